@@ -1,0 +1,6 @@
+namespace CYRETIX.Archiving.ServiceModel.DataContract
+{
+    public class SetDefaultConfigurationRequest
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace CYRETIX.Sequoia.Client.Interface.Services
+{
+    /// <summary>
+    /// Indicates whether a null argument is accepted.
+    /// </summary>
+    public enum NullArgument
+    {
+        /// <summary>
+        /// A null argument is accepted.
+        /// </summary>
+        Allowed = 0,
+
+        /// <summary>
+        /// A null argument is not accepted.
+        /// </summary>
+        Disallowed = 1
+    }
+}

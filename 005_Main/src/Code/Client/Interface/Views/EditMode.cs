@@ -1,0 +1,17 @@
+namespace CYRETIX.Sequoia.Client.Interface.Views
+{
+    /// <summary>
+    /// The edit mode with respect to data entry layer.
+    /// </summary>
+    public enum EditMode
+    {
+        /// <summary>
+        /// No update are possible.
+        /// </summary>
+        ReadOnly,
+        /// <summary>
+        /// Update are allowed and should be reflected.
+        /// </summary>
+        Edit
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Client.Interface.CdsDeclaration.CombinedCountryGroupLookup
+{
+    internal enum CountryLookupTypeEnum
+    {
+        CountryLookup,
+        CountryGroupLookup,
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Client.Interface.ConditionalControl
+{
+    public enum ControlConditionEnum
+    {
+        Optional,
+        ReadOnly
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Interface.ConsignmentTask
+{
+    public interface IConsignmentTaskView
+    {
+        void HostClosed();
+    }
+}

@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.Common.Domain.Events;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.Interface.Events
+{
+    public class ConsignmentLinksUpdatedEvent : CompositeEvent<IEntityIdentifier>
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.Interface.Events
+{
+    public class CreateCdsOfflineExportDeclarationDataEventPayload
+    {
+        public string MovementReferenceNumber
+        {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.Client.Interface.Events
+{
+    public class MainSplitContainerSplitterMovedEventPayload
+    {
+        public int Panel2Width
+        {
+            get; set;
+        }
+    }
+}

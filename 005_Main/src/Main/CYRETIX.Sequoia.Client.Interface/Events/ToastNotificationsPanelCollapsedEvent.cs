@@ -1,0 +1,12 @@
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.Interface.Events
+{
+    /// <summary>
+    /// Subscribed to by regions whenever the panel automatically collapses.
+    /// </summary>
+    public class ToastNotificationsPanelCollapsedEvent : CompositeEvent<object>
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Interface.PartyControl
+{
+    public interface IPartyAddressControl : IPartyControl
+    {
+        void SetBindingSource(IPartyViewObject partyViewObject);
+
+        void ToggleAddToCrmButtonVisible(bool isVisible);
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Interface.PartyControl
+{
+    public interface IPartyContactControl : IPartyControl
+    {
+        void SetBindingSource(IPartyViewObject partyViewObject, IPartyContactDetailsViewObject partyContactDetailsViewObject);
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Interface.PartyControl
+{
+    public enum PartyControlType
+    {
+        ContactPersonOnly,
+
+        AddressAndContactDetails
+    }
+}

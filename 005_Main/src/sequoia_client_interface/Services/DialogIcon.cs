@@ -1,0 +1,15 @@
+namespace CYRETIX.Sequoia.Client.Interface.Services
+{
+    public enum DialogIcon:uint
+    {
+        None = 0,
+
+        Warning = 1,
+
+        Error = 2,
+
+        Information = 3,
+
+        Shield = 4
+    }
+}

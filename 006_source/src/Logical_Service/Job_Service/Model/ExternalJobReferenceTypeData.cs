@@ -1,0 +1,20 @@
+using System;
+
+namespace CYRETIX.Sequoia.JobService.Model
+{
+    internal class ExternalJobReferenceTypeData : DataProvider.Contracts.Model.IExternalJobReferenceTypeData
+    {
+        public Guid JobReferenceTypeId { get; set; }
+        public string Code { get; set; }
+        public string Description { get; set; }
+        public bool IsUserDefined { get; set; }
+        public bool MapExternalReferenceOnInventoryLink { get; set; }
+        public bool MandatoryForAirImportJobs { get; set; }
+        public bool MandatoryForOceanImportJobs { get; set; }
+        public bool MandatoryForRoadImportJobs { get; set; }
+        public bool MandatoryForAirExportJobs { get; set; }
+        public bool MandatoryForOceanExportJobs { get; set; }
+        public bool MandatoryForRoadExportJobs { get; set; }
+        public bool MandatoryForTransitMovements { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.JobService
+{
+    public partial class JobService
+    {
+    }
+}

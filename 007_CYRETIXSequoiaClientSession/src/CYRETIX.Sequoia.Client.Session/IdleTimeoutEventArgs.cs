@@ -1,0 +1,9 @@
+using System;
+
+namespace CYRETIX.Sequoia.Client.Session
+{
+	public class IdleTimeoutEventArgs : EventArgs
+	{
+		public bool ShouldTerminate { get; set; }
+	}
+}

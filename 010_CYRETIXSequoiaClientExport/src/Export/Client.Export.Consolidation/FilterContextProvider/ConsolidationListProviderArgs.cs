@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Client.Export.FilterContextProvider
+{
+    public class ConsolidationListProviderArgs
+    {     
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Export.ShipmentMainPage
+{
+    public enum ShipmentTypeEnum
+    {
+        Air,
+        Ocean,
+        Road
+    }
+}

@@ -1,0 +1,781 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
+using CYRETIX.Sequoia.Client.Interface.Views;
+using CYRETIX.Sequoia.Controls.WinForms;
+using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
+using CYRETIX.Sequoia.Controls.WinForms.ExtenderProviders;
+using Microsoft.Practices.Unity;
+using FensaFen.UI.WinForms;
+using FensaFen.UI;
+using CYRETIX.Common;
+
+namespace CYRETIX.Sequoia.Client.Export.JobEditor
+{
+    public class ExportRoadJobDetailView : BaseAsynchronousDataView , IExportRoadJobDetailView
+    {
+        private IExportRoadJobDetailPresenter m_Presenter;
+        private IPersistenceController m_PersistenceController;
+
+        public IExportRoadJobDetailPresenter Presenter
+        {
+            get { return m_Presenter; }
+            set
+            {
+                m_Presenter = value;
+                OnPresenterSet();
+            }
+        }
+
+        public ExportRoadJobDetailView(IUnityContainer unityContainer)
+            : base(unityContainer)
+        {
+            InitializeComponent();
+
+            accountCustomer.ShowPopupAfterAccountSearchedFailure = true;
+            accountConsignor.ShowPopupAfterAccountSearchedFailure = true;
+            accountConsignee.ShowPopupAfterAccountSearchedFailure = true;
+        }
+
+        public void SetBindingSource(BindingSource bindingSource, IPersistenceController persistenceController)
+        {
+            cbmJobDetails.BindingSource = bindingSource;
+            SetCustomBindings();
+
+            m_PersistenceController = persistenceController;
+                         
+            cbmJobDetails.BindingSource.CurrentItemChanged+=this.CurrentItemChanged;
+            UpdateAccounts(persistenceController);
+        }
+
+        private void CurrentItemChanged(object sender, EventArgs e)
+        {
+            UpdateAccounts(m_PersistenceController);
+        }
+
+        private void UpdateAccounts(IPersistenceController persistenceController)
+        {
+            accountCustomer.Presenter.SetAccount(((JobHeader)cbmJobDetails.BindingSource.Current).Customer, persistenceController);
+            accountConsignee.Presenter.SetAccount(((JobHeader)cbmJobDetails.BindingSource.Current).Consignee, persistenceController);
+            accountConsignor.Presenter.SetAccount(((JobHeader)cbmJobDetails.BindingSource.Current).Consignor, persistenceController);
+        }
+        
+        private void OnPresenterSet()
+        {
+            BaseHostPresenter = (IBaseAsynchronousDataViewPresenter)m_Presenter;
+            BindCommandHandlers();
+        }
+
+        
+        private void BindCommandHandlers()
+        {
+            LookupControlShowLookupCommandBinder.Bind(m_Presenter.LookupOriginCommand, elcOrigin);
+            LookupControlShowLookupCommandBinder.Bind(m_Presenter.LookupDestinationCommand, elcDestination);
+        }
+
+        #region Events
+        #region Eventhandlers
+
+        #region Event Handlers
+
+        private void lblCustomer_Click(object sender, EventArgs e)
+        {
+            Presenter.ViewCustomerCommand.Execute(null);
+        }
+
+        private void lblConsignor_Click(object sender, EventArgs e)
+        {
+            Presenter.ViewConsignorCommand.Execute(null);
+        }
+
+        private void lblConsignee_Click(object sender, EventArgs e)
+        {
+            Presenter.ViewConsigneeCommand.Execute(null);
+        }
+
+        private void lblDimensions_Click(object sender, EventArgs e)
+        {
+            Presenter.EditDimensionsCommand.Execute(null);
+        }
+
+        #endregion
+
+        #endregion
+        #endregion
+
+        private void SetCustomBindings()
+        {
+            var jobPropertyDescriptors = EntityPropertyDescriptors.JobHeader;
+
+            cbmJobDetails.Descriptors.Add(new ControlBindingDescriptor(elcOrigin, typeof(JobHeader), jobPropertyDescriptors.Origin.Name, new DefaultConverter(Editability.Always)));
+            cbmJobDetails.Descriptors.Add(new ControlBindingDescriptor(elcDestination, typeof(JobHeader), jobPropertyDescriptors.Destination.Name, new DefaultConverter(Editability.Always)));
+        }
+                
+        public void ConfigureUserControls(IUnityContainer unityContainer, IPersistenceController persistenceController)
+        {
+            accountCustomer.Presenter.Configure(unityContainer, persistenceController);
+            accountConsignor.Presenter.Configure(unityContainer, persistenceController);
+            accountConsignee.Presenter.Configure(unityContainer, persistenceController);
+
+            accountCustomer.Presenter.AccountChanged += new EventHandler<EventArgs<Account>>(CustomerChanged);
+            accountConsignor.Presenter.AccountChanged += new EventHandler<EventArgs<Account>>(ConsignorChanged);
+            accountConsignee.Presenter.AccountChanged += new EventHandler<EventArgs<Account>>(ConsigneeChanged);
+        }
+        
+        private void CustomerChanged(object sender, EventArgs<Account> e)
+        {
+            if (e.Data == null)
+                return;
+
+            ((JobHeader)cbmJobDetails.BindingSource.Current).Customer = e.Data; 
+        }
+
+        private void ConsignorChanged(object sender, EventArgs<Account> e)
+        {
+            if (e.Data == null)
+                return;
+
+            ((JobHeader)cbmJobDetails.BindingSource.Current).Consignor = e.Data;
+        }
+
+        private void ConsigneeChanged(object sender, EventArgs<Account> e)
+        {
+            if (e.Data == null)
+                return;
+
+            ((JobHeader)cbmJobDetails.BindingSource.Current).Consignee = e.Data;
+        }
+
+        public void SetControlReadOnly(string objectNameToSetReadOnlyStatus, bool setReadOnly)
+        {
+            if (objectNameToSetReadOnlyStatus == "Origin")
+            {
+                elcOrigin.ReadOnly = setReadOnly;
+                cbmJobDetails.Descriptors.Get(elcOrigin).DataConverter.Editability =
+                    setReadOnly ? Editability.Never : Editability.Always;
+            }
+
+            if (objectNameToSetReadOnlyStatus == "Destination")
+            {
+                elcDestination.ReadOnly = setReadOnly;
+                cbmJobDetails.Descriptors.Get(elcDestination).DataConverter.Editability =
+                    setReadOnly ? Editability.Never : Editability.Always;
+            }
+
+            if (objectNameToSetReadOnlyStatus == "CtStatus")
+            {
+                lueCtStatus.Properties.ReadOnly = setReadOnly;
+                lueCtStatus.Properties.Buttons[0].Enabled = !setReadOnly;
+                lueCtStatus.Properties.Buttons[1].Enabled = !setReadOnly;
+
+                cbmJobDetails.Descriptors.Get(lueCtStatus).DataConverter.Editability =
+                    setReadOnly ? Editability.Never : Editability.Always;
+            }
+        }
+
+        public void ApplyListBuilder(IListBuilder listBuilder)
+        {
+            listBuilder.BuildList(this.cbmJobDetails);
+        }
+
+        /// <summary>
+        /// Adds the specified CT to the CT's shown if not already in the list
+        /// (Ex. CT wasn't found in any of the CT codes).
+        /// </summary>
+        /// <param name="communityTransit">The CT.</param>
+        public void AddCommunityTransitCodeIfMissing(CommunityTransit communityTransit)
+        {
+            if (communityTransit == null ||
+                BusinessObjectFunctions.IsBusinessObjectNull(communityTransit))
+                return;
+
+            var listConverter = cbmJobDetails.Descriptors.Get(EntityPropertyDescriptors.JobHeader.CommunityTransitStatus.PropertyPath).DataConverter as ListConverter;
+            if (listConverter == null)
+                return;
+
+            var listSource = listConverter.ListSource.DataSource as IList<CommunityTransit>;
+            if (listSource == null)
+                return;
+
+            if (!listSource.Any(x => x.Code == communityTransit.Code))
+                listSource.Add(communityTransit);
+        }
+
+        #region INotifyWindowClosed Members
+
+        public void HostClosed()
+        {
+            cbmJobDetails.BindingSource = null;
+            accountConsignee.Presenter.HostClosed();
+            accountConsignor.Presenter.HostClosed();
+            accountCustomer.Presenter.HostClosed();
+            m_PersistenceController = null;
+        }
+
+        public void SetDimensionsHyperLinkCaption(string caption)
+        {
+            lblDimensions.Text = caption;
+        }
+        #endregion
+
+        #region IDisposable
+
+        private System.ComponentModel.IContainer components;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            FensaFen.UI.TextConverter textConverter1 = new FensaFen.UI.TextConverter(FensaFen.UI.Editability.Always);
+            FensaFen.UI.NumericRangeConverter numericRangeConverter1 = new FensaFen.UI.NumericRangeConverter(typeof(System.Nullable<double>), FensaFen.UI.Editability.Always);
+            FensaFen.UI.ListConverter listConverter1 = new FensaFen.UI.ListConverter(typeof(CYRETIX.Sequoia.BusinessObjectModel.CommunityTransit), FensaFen.UI.Editability.Always);
+            FensaFen.UI.DefaultConverter defaultConverter1 = new FensaFen.UI.DefaultConverter(FensaFen.UI.Editability.Never);
+            FensaFen.UI.DefaultConverter defaultConverter2 = new FensaFen.UI.DefaultConverter(FensaFen.UI.Editability.Never);
+            FensaFen.UI.NumericConverter numericConverter1 = new FensaFen.UI.NumericConverter(typeof(System.Nullable<decimal>), FensaFen.UI.Editability.Always);
+            this.lblOrigin = new DevExpress.XtraEditors.LabelControl();
+            this.lblDestination = new DevExpress.XtraEditors.LabelControl();
+            this.lblPackages = new DevExpress.XtraEditors.LabelControl();
+            this.lblGrossWeight = new DevExpress.XtraEditors.LabelControl();
+            this.edtGoodsDescription = new DevExpress.XtraEditors.MemoEdit();
+            this.lblGoodsDescription = new DevExpress.XtraEditors.LabelControl();
+            this.tlpJobDetails = new System.Windows.Forms.TableLayoutPanel();
+            this.lblCtStatus = new DevExpress.XtraEditors.LabelControl();
+            this.txtGrossWeight = new CYRETIX.Sequoia.Controls.WinForms.CoreControls.TextboxCore();
+            this.txtPackages = new CYRETIX.Sequoia.Controls.WinForms.CoreControls.TextboxCore();
+            this.elcOrigin = new CYRETIX.Sequoia.Controls.WinForms.EntityLookupControl();
+            this.elcDestination = new CYRETIX.Sequoia.Controls.WinForms.EntityLookupControl();
+            this.accountCustomer = new CYRETIX.Sequoia.Client.Infrastructure.DevForce.AccountEditControl.AccountEditView();
+            this.accountConsignor = new CYRETIX.Sequoia.Client.Infrastructure.DevForce.AccountEditControl.AccountEditView();
+            this.accountConsignee = new CYRETIX.Sequoia.Client.Infrastructure.DevForce.AccountEditControl.AccountEditView();
+            this.lueCtStatus = new DevExpress.XtraEditors.LookUpEdit();
+            this.lblCustomer = new DevExpress.XtraEditors.LabelControl();
+            this.lblConsignor = new DevExpress.XtraEditors.LabelControl();
+            this.lblConsignee = new DevExpress.XtraEditors.LabelControl();
+            this.txtChargeableWeight = new CYRETIX.Sequoia.Controls.WinForms.CoreControls.TextboxCore();
+            this.lblChargeableWeight = new DevExpress.XtraEditors.LabelControl();
+            this.cbmJobDetails = new FensaFen.UI.WinForms.ControlBindingManager(this.components);
+            this.dblJobReference = new CYRETIX.Sequoia.Controls.WinForms.DataBoundLabel();
+            this.dblJobType = new CYRETIX.Sequoia.Controls.WinForms.DataBoundLabel();
+            this.regExMaskProvider = new CYRETIX.Sequoia.Controls.WinForms.ExtenderProviders.RegExMaskExtenderProvider();
+            this.pnlBorder = new System.Windows.Forms.Panel();
+            this.tlpReferences = new System.Windows.Forms.TableLayoutPanel();
+            this.lblReference = new DevExpress.XtraEditors.LabelControl();
+            this.lblDimensions = new DevExpress.XtraEditors.LabelControl();
+            ((System.ComponentModel.ISupportInitialize)(this.edtGoodsDescription.Properties)).BeginInit();
+            this.tlpJobDetails.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtGrossWeight.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtPackages.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lueCtStatus.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtChargeableWeight.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbmJobDetails)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dblJobReference.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dblJobType.Properties)).BeginInit();
+            this.pnlBorder.SuspendLayout();
+            this.tlpReferences.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // lblOrigin
+            // 
+            this.lblOrigin.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Right));
+            this.lblOrigin.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblOrigin.Location = new System.Drawing.Point(317, 7);
+            this.lblOrigin.Name = "lblOrigin";
+            this.lblOrigin.Size = new System.Drawing.Size(32, 13);
+            this.lblOrigin.TabIndex = 11;
+            this.lblOrigin.Text = "Origin:";
+            // 
+            // lblDestination
+            // 
+            this.lblDestination.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Right));
+            this.lblDestination.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblDestination.Location = new System.Drawing.Point(294, 34);
+            this.lblDestination.Name = "lblDestination";
+            this.lblDestination.Size = new System.Drawing.Size(55, 13);
+            this.lblDestination.TabIndex = 13;
+            this.lblDestination.Text = "Destination:";
+            // 
+            // lblPackages
+            // 
+            this.lblPackages.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Right));
+            this.lblPackages.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblPackages.Location = new System.Drawing.Point(300, 61);
+            this.lblPackages.Name = "lblPackages";
+            this.lblPackages.Size = new System.Drawing.Size(49, 13);
+            this.lblPackages.TabIndex = 15;
+            this.lblPackages.Text = "Packages:";
+            // 
+            // lblGrossWeight
+            // 
+            this.lblGrossWeight.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Right));
+            this.lblGrossWeight.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblGrossWeight.Location = new System.Drawing.Point(440, 58);
+            this.lblGrossWeight.Name = "lblGrossWeight";
+            this.lblGrossWeight.Size = new System.Drawing.Size(101, 19);
+            this.lblGrossWeight.TabIndex = 17;
+            this.lblGrossWeight.Text = "Gross Weight (Kilos):";
+            // 
+            // edtGoodsDescription
+            // 
+            this.edtGoodsDescription.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtGoodsDescription.Location = new System.Drawing.Point(69, 84);
+            this.edtGoodsDescription.Name = "edtGoodsDescription";
+            this.edtGoodsDescription.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.edtGoodsDescription.Properties.ScrollBars = System.Windows.Forms.ScrollBars.None;
+            this.tlpJobDetails.SetRowSpan(this.edtGoodsDescription, 3);
+            this.edtGoodsDescription.Size = new System.Drawing.Size(211, 75);
+            this.edtGoodsDescription.TabIndex = 10;
+            // 
+            // lblGoodsDescription
+            // 
+            this.lblGoodsDescription.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblGoodsDescription.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblGoodsDescription.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblGoodsDescription.Location = new System.Drawing.Point(3, 84);
+            this.lblGoodsDescription.Name = "lblGoodsDescription";
+            this.tlpJobDetails.SetRowSpan(this.lblGoodsDescription, 2);
+            this.lblGoodsDescription.Size = new System.Drawing.Size(60, 26);
+            this.lblGoodsDescription.TabIndex = 9;
+            this.lblGoodsDescription.Text = "Goods\r\nDescription:";
+            // 
+            // tlpJobDetails
+            // 
+            this.tlpJobDetails.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.tlpJobDetails.ColumnCount = 7;
+            this.tlpJobDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 66F));
+            this.tlpJobDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 70F));
+            this.tlpJobDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 8F));
+            this.tlpJobDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 61F));
+            this.tlpJobDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 72F));
+            this.tlpJobDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tlpJobDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 30F));
+            this.tlpJobDetails.Controls.Add(this.lblCtStatus, 3, 4);
+            this.tlpJobDetails.Controls.Add(this.lblGoodsDescription, 0, 3);
+            this.tlpJobDetails.Controls.Add(this.edtGoodsDescription, 1, 3);
+            this.tlpJobDetails.Controls.Add(this.txtGrossWeight, 6, 2);
+            this.tlpJobDetails.Controls.Add(this.lblGrossWeight, 5, 2);
+            this.tlpJobDetails.Controls.Add(this.lblPackages, 3, 2);
+            this.tlpJobDetails.Controls.Add(this.txtPackages, 4, 2);
+            this.tlpJobDetails.Controls.Add(this.lblDestination, 3, 1);
+            this.tlpJobDetails.Controls.Add(this.lblOrigin, 3, 0);
+            this.tlpJobDetails.Controls.Add(this.elcOrigin, 4, 0);
+            this.tlpJobDetails.Controls.Add(this.elcDestination, 4, 1);
+            this.tlpJobDetails.Controls.Add(this.accountCustomer, 1, 0);
+            this.tlpJobDetails.Controls.Add(this.accountConsignor, 1, 1);
+            this.tlpJobDetails.Controls.Add(this.accountConsignee, 1, 2);
+            this.tlpJobDetails.Controls.Add(this.lueCtStatus, 4, 4);
+            this.tlpJobDetails.Controls.Add(this.lblCustomer, 0, 0);
+            this.tlpJobDetails.Controls.Add(this.lblConsignor, 0, 1);
+            this.tlpJobDetails.Controls.Add(this.lblConsignee, 0, 2);
+            this.tlpJobDetails.Controls.Add(this.txtChargeableWeight, 6, 3);
+            this.tlpJobDetails.Controls.Add(this.lblChargeableWeight, 5, 3);
+            this.tlpJobDetails.Controls.Add(this.lblDimensions, 3, 3);
+            this.tlpJobDetails.Location = new System.Drawing.Point(0, 53);
+            this.tlpJobDetails.Name = "tlpJobDetails";
+            this.tlpJobDetails.RowCount = 6;
+            this.tlpJobDetails.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 27F));
+            this.tlpJobDetails.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 27F));
+            this.tlpJobDetails.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 27F));
+            this.tlpJobDetails.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 27F));
+            this.tlpJobDetails.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 27F));
+            this.tlpJobDetails.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpJobDetails.Size = new System.Drawing.Size(638, 162);
+            this.tlpJobDetails.TabIndex = 0;
+            // 
+            // lblCtStatus
+            // 
+            this.lblCtStatus.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Right));
+            this.lblCtStatus.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblCtStatus.Location = new System.Drawing.Point(298, 115);
+            this.lblCtStatus.Name = "lblCtStatus";
+            this.lblCtStatus.Size = new System.Drawing.Size(51, 13);
+            this.lblCtStatus.TabIndex = 20;
+            this.lblCtStatus.Text = "CT Status:";
+            // 
+            // txtGrossWeight
+            // 
+            this.txtGrossWeight.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtGrossWeight.EditMask = "[0-9]{1,11}(\\.[0-9]{1,3})?";
+            this.txtGrossWeight.Location = new System.Drawing.Point(547, 57);
+            this.txtGrossWeight.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.txtGrossWeight.Name = "txtGrossWeight";
+            this.txtGrossWeight.Properties.Appearance.Options.UseTextOptions = true;
+            this.txtGrossWeight.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtGrossWeight.Properties.Mask.EditMask = "[0-9]{1,11}(\\.[0-9]{1,3})?";
+            this.txtGrossWeight.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.txtGrossWeight.Properties.Mask.ShowPlaceHolders = false;
+            this.txtGrossWeight.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.regExMaskProvider.SetRegExMask(this.txtGrossWeight, "JobGrossWeight");
+            this.txtGrossWeight.SelectAllOnEnter = false;
+            this.txtGrossWeight.ShowPlaceHolders = false;
+            this.txtGrossWeight.Size = new System.Drawing.Size(88, 20);
+            this.txtGrossWeight.TabIndex = 18;
+            this.txtGrossWeight.TextBehavior.CueBannerText = null;
+            this.txtGrossWeight.UseMaskAsDisplayFormat = true;
+            // 
+            // txtPackages
+            // 
+            this.txtPackages.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtPackages.EditMask = "[0-9]{1,7}";
+            this.txtPackages.Location = new System.Drawing.Point(355, 57);
+            this.txtPackages.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.txtPackages.Name = "txtPackages";
+            this.txtPackages.Properties.Mask.EditMask = "[0-9]{1,7}";
+            this.txtPackages.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.txtPackages.Properties.Mask.ShowPlaceHolders = false;
+            this.txtPackages.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.regExMaskProvider.SetRegExMask(this.txtPackages, "JobPackagesExport");
+            this.txtPackages.SelectAllOnEnter = false;
+            this.txtPackages.ShowPlaceHolders = false;
+            this.txtPackages.Size = new System.Drawing.Size(66, 20);
+            this.txtPackages.TabIndex = 16;
+            this.txtPackages.TextBehavior.CueBannerText = null;
+            this.txtPackages.UseMaskAsDisplayFormat = true;
+            // 
+            // elcOrigin
+            // 
+            this.elcOrigin.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.elcOrigin.BackColor = System.Drawing.Color.Transparent;
+            this.tlpJobDetails.SetColumnSpan(this.elcOrigin, 3);
+            this.elcOrigin.CustomErrorText = null;
+            this.elcOrigin.DataSource = null;
+            this.elcOrigin.Location = new System.Drawing.Point(355, 3);
+            this.elcOrigin.LookupDescriptor = "Ocean Port Code";
+            this.elcOrigin.LookupQuery = null;
+            this.elcOrigin.MaxLength = 5;
+            this.elcOrigin.Name = "elcOrigin";
+            this.elcOrigin.ReadOnly = false;
+            this.elcOrigin.Size = new System.Drawing.Size(280, 20);
+            this.elcOrigin.TabIndex = 12;
+            // 
+            // elcDestination
+            // 
+            this.elcDestination.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.elcDestination.BackColor = System.Drawing.Color.Transparent;
+            this.tlpJobDetails.SetColumnSpan(this.elcDestination, 3);
+            this.elcDestination.CustomErrorText = null;
+            this.elcDestination.DataSource = null;
+            this.elcDestination.Location = new System.Drawing.Point(355, 30);
+            this.elcDestination.LookupDescriptor = "Ocean Port Code";
+            this.elcDestination.LookupQuery = null;
+            this.elcDestination.MaxLength = 5;
+            this.elcDestination.Name = "elcDestination";
+            this.elcDestination.ReadOnly = false;
+            this.elcDestination.Size = new System.Drawing.Size(280, 20);
+            this.elcDestination.TabIndex = 14;
+            // 
+            // accountCustomer
+            // 
+            this.accountCustomer.AddToCrmVisible = false;
+            this.accountCustomer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.accountCustomer.Location = new System.Drawing.Point(69, 3);
+            this.accountCustomer.Name = "accountCustomer";
+            this.accountCustomer.ReadOnly = false;
+            this.accountCustomer.ShowPopupAfterAccountSearchedFailure = false;
+            this.accountCustomer.Size = new System.Drawing.Size(211, 21);
+            this.accountCustomer.TabIndex = 4;
+            // 
+            // accountConsignor
+            // 
+            this.accountConsignor.AddToCrmVisible = false;
+            this.accountConsignor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.accountConsignor.Location = new System.Drawing.Point(69, 30);
+            this.accountConsignor.Name = "accountConsignor";
+            this.accountConsignor.ReadOnly = false;
+            this.accountConsignor.ShowPopupAfterAccountSearchedFailure = false;
+            this.accountConsignor.Size = new System.Drawing.Size(211, 21);
+            this.accountConsignor.TabIndex = 6;
+            // 
+            // accountConsignee
+            // 
+            this.accountConsignee.AddToCrmVisible = false;
+            this.accountConsignee.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.accountConsignee.Location = new System.Drawing.Point(69, 57);
+            this.accountConsignee.Name = "accountConsignee";
+            this.accountConsignee.ReadOnly = false;
+            this.accountConsignee.ShowPopupAfterAccountSearchedFailure = false;
+            this.accountConsignee.Size = new System.Drawing.Size(211, 21);
+            this.accountConsignee.TabIndex = 8;
+            // 
+            // lueCtStatus
+            // 
+            this.lueCtStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.tlpJobDetails.SetColumnSpan(this.lueCtStatus, 3);
+            this.lueCtStatus.Location = new System.Drawing.Point(355, 111);
+            this.lueCtStatus.Name = "lueCtStatus";
+            this.lueCtStatus.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.lueCtStatus.Size = new System.Drawing.Size(280, 20);
+            this.lueCtStatus.TabIndex = 20;
+            // 
+            // lblCustomer
+            // 
+            this.lblCustomer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblCustomer.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Underline);
+            this.lblCustomer.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(71)))), ((int)(((byte)(163)))));
+            this.lblCustomer.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblCustomer.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblCustomer.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblCustomer.Location = new System.Drawing.Point(3, 7);
+            this.lblCustomer.Name = "lblCustomer";
+            this.lblCustomer.Size = new System.Drawing.Size(60, 13);
+            this.lblCustomer.TabIndex = 27;
+            this.lblCustomer.Text = "Customer:";
+            this.lblCustomer.Click += new System.EventHandler(this.lblCustomer_Click);
+            // 
+            // lblConsignor
+            // 
+            this.lblConsignor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblConsignor.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Underline);
+            this.lblConsignor.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(71)))), ((int)(((byte)(163)))));
+            this.lblConsignor.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblConsignor.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblConsignor.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblConsignor.Location = new System.Drawing.Point(3, 34);
+            this.lblConsignor.Name = "lblConsignor";
+            this.lblConsignor.Size = new System.Drawing.Size(60, 13);
+            this.lblConsignor.TabIndex = 28;
+            this.lblConsignor.Text = "Consignor:";
+            this.lblConsignor.Click += new System.EventHandler(this.lblConsignor_Click);
+            // 
+            // lblConsignee
+            // 
+            this.lblConsignee.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblConsignee.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Underline);
+            this.lblConsignee.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(71)))), ((int)(((byte)(163)))));
+            this.lblConsignee.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblConsignee.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblConsignee.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblConsignee.Location = new System.Drawing.Point(3, 61);
+            this.lblConsignee.Name = "lblConsignee";
+            this.lblConsignee.Size = new System.Drawing.Size(60, 13);
+            this.lblConsignee.TabIndex = 29;
+            this.lblConsignee.Text = "Consignee:";
+            this.lblConsignee.Click += new System.EventHandler(this.lblConsignee_Click);
+            // 
+            // txtChargeableWeight
+            // 
+            this.txtChargeableWeight.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtChargeableWeight.EditMask = "[0-9]{0,11}\\.[0-9]{0,3}";
+            this.txtChargeableWeight.Location = new System.Drawing.Point(547, 84);
+            this.txtChargeableWeight.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.txtChargeableWeight.Name = "txtChargeableWeight";
+            this.txtChargeableWeight.Properties.Appearance.Options.UseTextOptions = true;
+            this.txtChargeableWeight.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtChargeableWeight.Properties.Mask.EditMask = "[0-9]{0,11}\\.[0-9]{0,3}";
+            this.txtChargeableWeight.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.txtChargeableWeight.Properties.Mask.ShowPlaceHolders = false;
+            this.txtChargeableWeight.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.txtChargeableWeight.SelectAllOnEnter = false;
+            this.txtChargeableWeight.ShowPlaceHolders = false;
+            this.txtChargeableWeight.Size = new System.Drawing.Size(88, 20);
+            this.txtChargeableWeight.TabIndex = 19;
+            this.txtChargeableWeight.TextBehavior.CueBannerText = null;
+            this.txtChargeableWeight.UseMaskAsDisplayFormat = true;
+            // 
+            // lblChargeableWeight
+            // 
+            this.lblChargeableWeight.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Right));
+            this.lblChargeableWeight.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblChargeableWeight.Location = new System.Drawing.Point(430, 85);
+            this.lblChargeableWeight.Name = "lblChargeableWeight";
+            this.lblChargeableWeight.Size = new System.Drawing.Size(111, 18);
+            this.lblChargeableWeight.TabIndex = 34;
+            this.lblChargeableWeight.Text = "Chg/Vol Weight (Kilos):";
+            // 
+            // cbmJobDetails
+            // 
+            this.cbmJobDetails.BoundType = typeof(CYRETIX.Sequoia.BusinessObjectModel.JobHeader);
+            textConverter1.MaxLength = 280;
+            numericRangeConverter1.FormatString = "n3";
+            numericRangeConverter1.MaxValue = 99999999999D;
+            numericRangeConverter1.MinValue = 0D;
+            listConverter1.ListSource = null;
+            defaultConverter1.Editability = FensaFen.UI.Editability.Never;
+            defaultConverter2.Editability = FensaFen.UI.Editability.Never;
+            numericConverter1.FormatString = "F5";
+            this.cbmJobDetails.Descriptors.Add(new FensaFen.UI.WinForms.ControlBindingDescriptor(this.edtGoodsDescription, typeof(CYRETIX.Sequoia.BusinessObjectModel.JobHeader), "GoodsDescription", textConverter1));
+            this.cbmJobDetails.Descriptors.Add(new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtPackages, typeof(CYRETIX.Sequoia.BusinessObjectModel.JobHeader), "Packages"));
+            this.cbmJobDetails.Descriptors.Add(new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtGrossWeight, typeof(CYRETIX.Sequoia.BusinessObjectModel.JobHeader), "GrossWeight", numericRangeConverter1));
+            this.cbmJobDetails.Descriptors.Add(new FensaFen.UI.WinForms.ControlBindingDescriptor(this.lueCtStatus, typeof(CYRETIX.Sequoia.BusinessObjectModel.JobHeader), "CommunityTransitStatus", listConverter1));
+            this.cbmJobDetails.Descriptors.Add(new FensaFen.UI.WinForms.ControlBindingDescriptor(this.dblJobReference, typeof(CYRETIX.Sequoia.BusinessObjectModel.JobHeader), "JobReference", defaultConverter1));
+            this.cbmJobDetails.Descriptors.Add(new FensaFen.UI.WinForms.ControlBindingDescriptor(this.dblJobType, typeof(CYRETIX.Sequoia.BusinessObjectModel.JobHeader), "JobType.Description", defaultConverter2));
+            this.cbmJobDetails.Descriptors.Add(new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtChargeableWeight, typeof(CYRETIX.Sequoia.BusinessObjectModel.JobHeader), "ChargeableWeight", numericConverter1));
+            // 
+            // dblJobReference
+            // 
+            this.dblJobReference.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.dblJobReference.EditValue = "JOB REFERENCE";
+            this.dblJobReference.Location = new System.Drawing.Point(72, 5);
+            this.dblJobReference.Margin = new System.Windows.Forms.Padding(0);
+            this.dblJobReference.Name = "dblJobReference";
+            this.dblJobReference.Properties.Appearance.BackColor = System.Drawing.Color.White;
+            this.dblJobReference.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dblJobReference.Properties.Appearance.Options.UseBackColor = true;
+            this.dblJobReference.Properties.Appearance.Options.UseFont = true;
+            this.dblJobReference.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.dblJobReference.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.dblJobReference.Size = new System.Drawing.Size(214, 24);
+            this.dblJobReference.TabIndex = 1;
+            this.dblJobReference.TabStop = false;
+            // 
+            // dblJobType
+            // 
+            this.dblJobType.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.tlpReferences.SetColumnSpan(this.dblJobType, 2);
+            this.dblJobType.EditValue = "JOB TYPE";
+            this.dblJobType.Location = new System.Drawing.Point(434, 0);
+            this.dblJobType.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
+            this.dblJobType.Name = "dblJobType";
+            this.dblJobType.Properties.Appearance.BackColor = System.Drawing.Color.White;
+            this.dblJobType.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dblJobType.Properties.Appearance.ForeColor = System.Drawing.Color.CornflowerBlue;
+            this.dblJobType.Properties.Appearance.Options.UseBackColor = true;
+            this.dblJobType.Properties.Appearance.Options.UseFont = true;
+            this.dblJobType.Properties.Appearance.Options.UseForeColor = true;
+            this.dblJobType.Properties.Appearance.Options.UseTextOptions = true;
+            this.dblJobType.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.dblJobType.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.dblJobType.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.dblJobType.Size = new System.Drawing.Size(190, 33);
+            this.dblJobType.TabIndex = 2;
+            this.dblJobType.TabStop = false;
+            // 
+            // pnlBorder
+            // 
+            this.pnlBorder.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlBorder.BackColor = System.Drawing.Color.White;
+            this.pnlBorder.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlBorder.Controls.Add(this.tlpReferences);
+            this.pnlBorder.Location = new System.Drawing.Point(0, 0);
+            this.pnlBorder.Name = "pnlBorder";
+            this.pnlBorder.Size = new System.Drawing.Size(638, 50);
+            this.pnlBorder.TabIndex = 27;
+            // 
+            // tlpReferences
+            // 
+            this.tlpReferences.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.tlpReferences.ColumnCount = 7;
+            this.tlpReferences.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 72F));
+            this.tlpReferences.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 70F));
+            this.tlpReferences.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 10F));
+            this.tlpReferences.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 68F));
+            this.tlpReferences.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 70F));
+            this.tlpReferences.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
+            this.tlpReferences.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 30F));
+            this.tlpReferences.Controls.Add(this.lblReference, 0, 0);
+            this.tlpReferences.Controls.Add(this.dblJobReference, 1, 0);
+            this.tlpReferences.Controls.Add(this.dblJobType, 5, 0);
+            this.tlpReferences.Location = new System.Drawing.Point(3, 7);
+            this.tlpReferences.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
+            this.tlpReferences.Name = "tlpReferences";
+            this.tlpReferences.RowCount = 1;
+            this.tlpReferences.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpReferences.Size = new System.Drawing.Size(627, 34);
+            this.tlpReferences.TabIndex = 0;
+            // 
+            // lblReference
+            // 
+            this.lblReference.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Right));
+            this.lblReference.Location = new System.Drawing.Point(15, 10);
+            this.lblReference.Name = "lblReference";
+            this.lblReference.Size = new System.Drawing.Size(54, 13);
+            this.lblReference.TabIndex = 0;
+            this.lblReference.Text = "Reference:";
+            // 
+            // lblDimensions
+            // 
+            this.lblDimensions.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblDimensions.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Underline);
+            this.lblDimensions.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(71)))), ((int)(((byte)(163)))));
+            this.lblDimensions.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblDimensions.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.tlpJobDetails.SetColumnSpan(this.lblDimensions, 2);
+            this.lblDimensions.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblDimensions.Location = new System.Drawing.Point(294, 84);
+            this.lblDimensions.Name = "lblDimensions";
+            this.lblDimensions.Size = new System.Drawing.Size(127, 21);
+            this.lblDimensions.TabIndex = 1;
+            this.lblDimensions.Text = "Add Dimensions";
+            this.lblDimensions.Click += new System.EventHandler(this.lblDimensions_Click);
+            // 
+            // ExportOceanJobDetailView
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.pnlBorder);
+            this.Controls.Add(this.tlpJobDetails);
+            this.Name = "ExportOceanJobDetailView";
+            this.Size = new System.Drawing.Size(638, 217);
+            ((System.ComponentModel.ISupportInitialize)(this.edtGoodsDescription.Properties)).EndInit();
+            this.tlpJobDetails.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtGrossWeight.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtPackages.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lueCtStatus.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtChargeableWeight.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbmJobDetails)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dblJobReference.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dblJobType.Properties)).EndInit();
+            this.pnlBorder.ResumeLayout(false);
+            this.tlpReferences.ResumeLayout(false);
+            this.tlpReferences.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.LabelControl lblOrigin;
+        private DevExpress.XtraEditors.LabelControl lblDestination;
+        private CYRETIX.Sequoia.Controls.WinForms.CoreControls.TextboxCore txtPackages;
+        private DevExpress.XtraEditors.LabelControl lblPackages;
+        private DevExpress.XtraEditors.LabelControl lblGrossWeight;
+        private CYRETIX.Sequoia.Controls.WinForms.CoreControls.TextboxCore txtGrossWeight;
+        private DevExpress.XtraEditors.MemoEdit edtGoodsDescription;
+        private System.Windows.Forms.TableLayoutPanel tlpJobDetails;
+        private DevExpress.XtraEditors.LabelControl lblGoodsDescription;
+        private FensaFen.UI.WinForms.ControlBindingManager cbmJobDetails;
+        private EntityLookupControl elcOrigin;
+        private EntityLookupControl elcDestination;
+        private CYRETIX.Sequoia.Client.Infrastructure.DevForce.AccountEditControl.AccountEditView accountCustomer;
+        private CYRETIX.Sequoia.Client.Infrastructure.DevForce.AccountEditControl.AccountEditView accountConsignor;
+        private CYRETIX.Sequoia.Client.Infrastructure.DevForce.AccountEditControl.AccountEditView accountConsignee;
+        private CYRETIX.Sequoia.Controls.WinForms.ExtenderProviders.RegExMaskExtenderProvider regExMaskProvider;
+        private DevExpress.XtraEditors.LabelControl lblCtStatus;
+        private DevExpress.XtraEditors.LookUpEdit lueCtStatus;
+        private System.Windows.Forms.Panel pnlBorder;
+        private System.Windows.Forms.TableLayoutPanel tlpReferences;
+        private DevExpress.XtraEditors.LabelControl lblReference;
+        private DataBoundLabel dblJobReference;
+        private DataBoundLabel dblJobType;
+        private DevExpress.XtraEditors.LabelControl lblCustomer;
+        private DevExpress.XtraEditors.LabelControl lblConsignor;
+        private DevExpress.XtraEditors.LabelControl lblConsignee;
+        private CYRETIX.Sequoia.Controls.WinForms.CoreControls.TextboxCore txtChargeableWeight;
+        private DevExpress.XtraEditors.LabelControl lblChargeableWeight;
+        private DevExpress.XtraEditors.LabelControl lblDimensions;
+        #endregion
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.DataProviders.ConsolidationAssociation.PetaPoco.Constants
+{
+    internal static class TaskTypeKeyConstants
+    {
+        public const string IcsCustomsActionTaskKey = "consolidationTask://exports.icsCustomsAction";
+    }
+}

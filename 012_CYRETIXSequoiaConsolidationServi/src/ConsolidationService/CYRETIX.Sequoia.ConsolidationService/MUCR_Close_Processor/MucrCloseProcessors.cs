@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.ConsolidationService.MucrCloseProcessor
+{   
+    public interface IConsolidationMucrCloseProcessor
+    {
+        void Start();
+        void Stop();
+    }
+
+}

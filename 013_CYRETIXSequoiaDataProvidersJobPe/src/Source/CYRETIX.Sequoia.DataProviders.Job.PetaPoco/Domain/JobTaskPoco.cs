@@ -1,0 +1,22 @@
+namespace CYRETIX.Sequoia.DataProviders.Job.PetaPoco.Domain
+{
+    using System;
+
+    using global::PetaPoco;
+
+    [TableName("[Job].[JobTask]")]
+    [PrimaryKey("JobTaskID", autoIncrement = false)]
+    public class JobTaskPoco
+    {
+        [Column("JobTaskID")]
+        public Guid JobTaskId { get; set; }
+
+        public string TaskName { get; set; }
+
+        public string TaskKey { get; set; }
+
+        public int DefaultDisplayLocation { get; set; }
+
+        public DateTime? ModifiedOn { get; set; }
+    }
+}

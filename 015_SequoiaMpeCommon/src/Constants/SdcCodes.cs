@@ -1,0 +1,18 @@
+namespace CYRETIX.Sequoia.Mpe.Common.Constants
+{
+    public static class SdcCodes
+    {
+        // Ref 3010 - number of consignments manifested
+
+        /* values are taken from http://www.customs.gov.au/webdata/resources/files/sdc3009v1.00.xls */
+        public const string TtotalConsignmentManifested = "2796bfa7-6909-4360-9f64-9ac700d34c62";
+
+        public const string MconsignmentManifestedOnMultipleFlights = "c7118bf3-ca20-43bc-9701-9ac700d3c80d";
+
+        // Ref 3011 - Community status
+        public const string CcommunityStatus = "93da18d7-21ab-472a-aa13-9ac700d3e2c0";
+        public const string EcommunityStatus = "1ff5ba53-3393-459d-826d-9ac700d3f31d";
+
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Declaration
+{
+    public enum FecFailure
+    {
+        NotDeclared,
+        Confirmed
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Cds
+{
+    public interface ICdsSpecificCircumstanceType : ISequoiaEntity, IUniqueIdentifier
+    {
+        string Code { get; set; }
+
+        string Description { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity
+{
+    public interface ISafetyAndSecurityResponse316 : ISequoiaEntity, IUniqueIdentifier
+    { 
+        Nullable<DateTime> RejectionDateAndTime { get; set; }
+        string RejectionReason { get; set; }
+        List<ISafetyAndSecurityFunctionalError> FunctionalErrors { get; set; } 
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity
+{
+    public interface ISafetyAndSecurityRoutingCountry : ISequoiaEntity, IUniqueIdentifier
+    {
+        string Country { get; set; }
+    }
+}

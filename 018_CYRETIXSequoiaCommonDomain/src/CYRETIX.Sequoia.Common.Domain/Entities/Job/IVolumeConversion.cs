@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Job
+{
+    public interface IVolumeConversion : ISequoiaEntity, IUniqueIdentifier
+    {
+        int Amount { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration
+{
+    public interface ICtcPreviousDocument : ISequoiaEntity, IUniqueIdentifier
+    {
+        int? SequenceNumber { get; set; }
+        string Type { get; set; }
+        string ReferenceNumber { get; set; }
+        string ComplementOfInformation { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Xml.Serialization;
+
+namespace CYRETIX.Sequoia.Common.Domain.Events
+{
+    [Serializable]
+    [XmlRoot("cdsDeclarationDocumentaryExaminationRequiredNotificationPayload")]
+    public class CdsDeclarationDocumentaryExaminationRequiredNotificationInternalPayload
+    {
+        [XmlElement("localReferenceNumber")]
+        public string LocalReferenceNumber { get; set; }
+    }
+}

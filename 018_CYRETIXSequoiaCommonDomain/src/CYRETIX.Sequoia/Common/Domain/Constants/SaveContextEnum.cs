@@ -1,0 +1,23 @@
+namespace CYRETIX.Sequoia.Common.Domain.Enum
+{
+	/// <summary>
+	/// Defines the Save context in the SaveContext class, determining what the context is.
+	/// </summary>
+	public enum SaveContextEnum
+	{
+		/// <summary>
+		/// Context is equal to an add operation.
+		/// </summary>
+		Add = 0,
+
+		/// <summary>
+		/// Context is equal to an edit operation.
+		/// </summary>
+		Update = 1,
+
+		/// <summary>
+		/// Context is equal to a delete operation.
+		/// </summary>
+		Delete = 2
+	}
+}

@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.Common.Domain.Enum
+{
+	public enum CdsMessageNotificationValidationResultType
+	{
+		Error,
+		Warn,
+		Info,
+		NA
+	}
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Common.Domain.Enum
+{
+	public enum DirectionOfShipmentEnum
+	{
+		Import,
+		Export
+	}
+}

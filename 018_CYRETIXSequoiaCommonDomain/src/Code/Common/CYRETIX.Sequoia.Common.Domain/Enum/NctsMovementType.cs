@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.Common.Domain.Enum
+{
+	public enum NctsMovementType
+	{
+		None,
+		Declaration,
+		Arrival,
+		DeclaredAndArrived
+	}
+}

@@ -1,0 +1,12 @@
+namespace CYRETIX.Sequoia.Common.Domain.Enum
+{
+    public enum ReportJobType
+    {
+        AirExport,
+        AirImport,
+        OceanExport,
+        OceanImport,
+        RoadExport,
+        RoadImport
+    }
+}

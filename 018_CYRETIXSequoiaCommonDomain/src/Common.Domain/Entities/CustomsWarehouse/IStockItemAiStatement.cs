@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse
+{
+    public interface IStockItemAiStatement : ISequoiaEntity
+    {
+        string AiStatementCode { get; set; }
+
+        string AiStatementText { get; set; }
+    }
+}

@@ -1,0 +1,73 @@
+namespace CYRETIX.Sequoia.Common.Domain.Constants
+{
+    public class CdsDeclarationStatus
+    {
+        public const string Created = "E198572E-D087-44CA-8D5C-A8A5009ABBD3";
+        public const string SubmittingDeclaration = "180727DF-221C-4AC2-8F46-A8A5009ABBD6";
+        public const string DeclarationSubmitted = "071ECCA4-7BB2-4747-B490-A8A5009ABBD8";
+        public const string CommunicationErrorSubmittingDeclaration = "83499968-DB00-4BD9-9292-A8A5009ABBD9";
+        public const string SubmittingAmendment = "BEB3B4CA-77CB-4253-8CF4-002A1D8307F8";
+        public const string AmendmentSubmitted = "1D07F429-B188-46E0-B74C-7130EA05C471";
+        public const string CommunicationErrorSubmittingAmendment = "EC274CC3-7908-4DC1-9D9F-74F83CB9AFFF";
+        public const string SubmittingCancellationRequest = "F006B437-0597-4721-9FA2-B28083B47D3A";
+        public const string CancellationRequestSubmitted = "1D1B77EB-C831-4B5E-A833-5A2117408172";
+        public const string CommunicationErrorSubmittingCancellationRequest = "B8586E89-30F9-410F-A891-BC7F969BB07E";
+        public const string Accepted = "A5D1C13A-04D8-46FD-B9B7-0C4709386AD5";
+        public const string AcceptedWithErrors = "08102C5D-79CD-435B-99CE-A8F00101283F";
+        public const string AcceptedWithCredibilityChecks = "5A00C980-CD10-4151-A1EC-76B45D522A51";
+        public const string Lodged = "CE4617EC-29C3-4B99-A640-A8F0010176F6";
+        public const string LodgedWithErrors = "DA57AC15-53A8-4770-8A67-A8F001018299";
+        public const string LodgedWitCredibilityChecks = "06B03354-3451-4EFD-AE57-7349C42E547C";
+        public const string ErrorsReported = "C45AAB4C-F32C-4515-B45E-74CA799C99A3";
+        public const string LodgedOnHoldDocumentCheck = "71B0E8CA-6A1E-42AB-86BB-FA2CED586529";
+        public const string AcceptedOnHoldDocumentCheck = "EC11601A-6241-4D5A-BA23-A8F001019562";
+        public const string LodgedOnHoldPhysicalCheck = "6589AFD5-B912-454D-A3A5-AF87D9881F60";
+        public const string AcceptedOnHoldPhysicalCheck = "FC4C2802-88FD-4D4C-BF05-A8F001019041";
+        public const string AcceptedOnHoldDocumentAndPhysicalCheck = "FE395700-A7F6-4661-9EA4-A67A1F82DDC4";
+        public const string AcceptedAndQueried = "014622FA-07DB-473E-9694-7DC1DCE1ECFE";
+        public const string LodgedOnHoldDefraCheck = "63040700-6207-4481-9716-D96CA34C5C2A";
+        public const string AcceptedOnHoldDefraCheck = "9CD97592-F7B2-4B2D-B16B-132187445152";
+        public const string LodgedPostClearanceDocumentCheck = "4E250FF3-EAAD-4CD9-9B4F-CEDC0B139A72";
+        public const string AcceptedPostClearanceDocumentCheck = "466A27B5-AD3F-400A-86CC-D388A94A88C4";
+        public const string Cleared = "ABACBC96-9AD1-4AD6-8F7C-A8F00101A2E6";
+        public const string PermittedToProgress = "C3A71A8E-8037-4B09-9A38-653AD0F03FC9";
+        public const string PermittedToProgressPostClearanceDocumentCheck = "95309C7A-8995-4FC8-B5F2-FDFB00C06913";
+        public const string AcceptedOnHoldPaymentRequired = "21CF4ECD-20C1-4070-A2CA-3BDF8BCDCEB3";
+        public const string AcceptedOnHoldIssueWithPayment = "11000F68-929C-4E1F-884A-B8FB4E86F873";
+        public const string GoodsReleased = "16612048-BEB4-44F3-93F7-FB0A635BCC6F";
+        public const string GoodsReleasedPostClearanceDocumentCheck = "C73B4BB4-B1A1-4433-B5E0-A8F001019C16";
+        public const string AwaitingCancellation = "D7705CF5-27FB-42D7-902F-0596A78DF9D1";
+        public const string AmendmentRejected = "0CD77DD5-4E5C-49D5-8E11-7C065C2551DC";
+        public const string CancellationRejected = "9A7F1894-ABA3-40E5-B67D-0EBDB032F54B";
+        public const string Cancelled = "5ED83065-CAF0-40ED-8ED9-A8F00101A8A5";
+        public const string HandledExternallySeized = "1858C2E6-52B3-4E5C-BD85-8B9CFF47888C";
+        public const string DepartureNotConfirmed = "6E04B271-A402-4E8C-B1C5-D17C39D151C2";
+        public const string Departed = "F06FA88B-208F-4CA3-81FD-A8F00101BE4C";
+        public const string LodgedAndQueried = "4CF011B5-B959-4935-9898-B8F186C864A4";
+        public const string LodgedAndArrivalSubmitting = "17CEFC4D-8857-4CC1-BB2E-5629C0FA4C8D";
+        public const string LodgedAndArrivalSubmitted = "A6054B4C-AF15-458E-AEA8-1876BB2F1341";
+        public const string CommunicationErrorSubmittingArrival = "59E32C7A-8CA1-4960-9E59-13A681509C4A";
+        public const string ManualFallbackRequired = "05B33F53-B0B7-4C0E-A558-A8F00101C29B";
+        public const string SeizedDestroyedOrReleasedToQw = "66D5EB8C-E59E-46B8-AD45-D6CF8102AFFC";
+        public const string AwaitingRelease = "6BDBFE4E-B067-4787-B44C-6FE4C5038C14";
+        public const string DepartedInland = "0F6C8355-D996-45C6-BA49-A172D709DAAA";
+        public const string DeclarationErrorDetectedByAnotherSystem = "5E27BD8A-5A1C-4AB7-A430-7E1B5CAFBA60";
+        public const string UcrDoesNotExist = "A134A328-DDBE-4A9E-BB54-C150032DEF34";
+        public const string UnknownStatus = "563B99E3-8D43-4C44-95ED-9D06206D0735";
+        public const string DEFRAIssueE01 = "15D69E96-2D4A-4392-BFC9-C6E30D93F306";
+        public const string DEFRAIssueE02 = "00FFDD63-172C-4788-8B18-B68184C6C770";
+        public const string DEFRAIssueE03 = "D7FF12C1-6C24-463F-B68A-6792F5FFC119";
+        public const string DEFRARefusalN01 = "B8723B82-3AAF-4064-B36A-74AFD63C2E8E";
+        public const string DEFRARefusalN02 = "02D6A7FD-C3EB-430F-879E-9EC516FD69B9";
+        public const string DEFRARefusalN03 = "4C1064B4-BE82-4000-B983-9B9E74494384";
+        public const string DEFRARefusalN04 = "EFE4BBEC-259B-4646-BC30-6FA0B14E409C";
+        public const string DEFRARefusalN05 = "505512E3-A7C1-4110-AACF-7B9B4B2D296F";
+        public const string DEFRARefusalN06 = "B36A21A0-48F8-43C3-8CE6-BE7F83183838";
+        public const string DEFRARefusalN07 = "5BA245F6-5227-4CAF-87FC-7733F0889E3D";
+        public const string DEFRANoMatchX00 = "14419B5D-AD45-45C4-BBE8-E3FD0430B8C4";
+        public const string DEFRANoMatch = "14419B5D-AD45-45C4-BBE8-E3FD0430B8C4";
+        public const string DEFRAHoldAwaitingDecisionH01 = "5EE8399D-5F6F-45E9-BECF-39FB17463FE3";
+        public const string DEFRAHoldToBeInspectedH02 = "81B79B5E-1A49-42B4-9376-A73F2B386193";
+        public const string LodgedOnHoldDEFRAcheck = "63040700-6207-4481-9716-D96CA34C5C2A";
+    }
+}

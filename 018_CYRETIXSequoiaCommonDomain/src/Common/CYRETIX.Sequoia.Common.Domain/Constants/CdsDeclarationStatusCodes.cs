@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Common.Domain.Constants
+{
+    public class CdsDeclarationStatusCodes
+    {
+        public const int PermittedToProgress = 28;
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Common.Domain.Constants
+{
+    public class CdsWorksheetStatus
+    {
+        public const string Created = "Created";
+        public const string Finalised = "Finalised";
+        public const string UnknownState = "Unknown state";
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace CYRETIX.Sequoia.Common.Domain.Reports.CtcTad
+{
+    [Serializable]
+    public class CtcDeclarationDocumentReportData
+    {
+        public int? SequenceNumber { get; set; }
+        public string Type { get; set; }
+        public string ReferenceNumber { get; set; }
+    }
+}

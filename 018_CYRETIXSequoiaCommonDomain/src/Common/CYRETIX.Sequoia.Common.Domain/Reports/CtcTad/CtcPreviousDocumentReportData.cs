@@ -1,0 +1,13 @@
+using System;
+
+namespace CYRETIX.Sequoia.Common.Domain.Reports.CtcTad
+{
+    [Serializable]
+    public class CtcPreviousDocumentReportData
+    {
+        public int? SequenceNumber { get; set; }
+        public string Type { get; set; }
+        public string ReferenceNumber { get; set; }
+        public string ComplementOfInformation { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities
+{
+    public interface ISequoiaEntity : IUniqueIdentifier
+    {
+        ISequoiaEntity Parent { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Common.Domain.Reports
+{
+    public class JobReportExternalReferenceData
+    {
+        public string Type { get; set; }
+
+        public string Reference { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Common.Domain.Enum
+{
+	public enum TradingConditionsType
+	{
+		CollectionNote = 0,
+		DeliveryNote = 1
+	}
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Common.Domain.Enum
+{
+	public enum DeclarationLevelEnum
+	{
+		Header,
+		Item,
+		Both
+	}
+}

@@ -1,0 +1,27 @@
+namespace CYRETIX.Sequoia.Common.Domain.Enum
+{
+	/// <summary>
+	/// Declared export process statuses
+	/// </summary>
+	public enum DepStatus
+	{
+		AwaitingCustomsStatus = 0,
+		NoDeclarationMade = 1,
+		DepartedInland = 2,
+		DeclarationErrorDetectedByAnotherSystem = 3,
+		DeclarationReprocessingError = 4,
+		AwaitingRelease = 5,
+		CancellationRequested = 6,
+		Detained = 7,
+		Queried = 8,
+		PermittedToProgress = 9,
+		Departed = 10,
+		SeizedDestroyedReleasedToQw = 11,
+		DeclarationCancelled = 12,
+		RequestToCancelDeclaration = 13,
+		ConsolidationOpen = 14,
+		ConsolidationStatusUnknown = 15,
+		AwaitingWithdrawal = 16,
+		Created = 17,
+	}
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Common.Domain.Enum
+{
+	public enum ItemTransferType
+	{
+		Cost = 1,
+		Sale = 2
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Linq;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Lookup
+{
+	public partial interface IIcsContainerPackedStatusLookup : ISequoiaEntity, IUniqueIdentifier
+	{
+
+
+		#region Access Properties
+		string Code { get; set; }
+		string Description { get; set; }
+		DateTime ValidFrom { get; set; }
+		#endregion
+
+	}
+}

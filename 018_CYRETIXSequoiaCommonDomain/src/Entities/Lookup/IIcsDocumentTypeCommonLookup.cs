@@ -1,0 +1,18 @@
+using System;
+using System.Linq;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Lookup
+{
+	public partial interface IIcsDocumentTypeCommonLookup : ISequoiaEntity, IUniqueIdentifier
+	{
+
+		
+		#region Access Properties
+		String Code { get; set; }
+		String Description { get; set; }
+		DateTime ValidFrom { get; set; }
+		Boolean TransportDocument { get; set; }
+		#endregion
+
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Linq;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Lookup
+{
+	public partial interface IIcsTypeOfMeansOfTransport : ISequoiaEntity, IUniqueIdentifier
+	{
+		#region Access Properties
+		string Code { get; set; }
+		string Description { get; set; }
+		DateTime ValidFrom { get; set; }
+		#endregion
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Linq;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Lookup
+{
+	public partial interface IJobCostingSalesInvoiceStatusLookup : ISequoiaEntity, IUniqueIdentifier
+	{
+
+
+		#region Access Properties
+		String Description { get; set; }
+		#endregion
+
+	}
+}

@@ -1,0 +1,13 @@
+using System.Linq;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Lookup
+{
+	public partial interface IMovementGuaranteeStatusLookup : ISequoiaEntity, IUniqueIdentifier
+	{
+
+		#region Access Properties
+		string Description { get; set; }
+		#endregion
+
+	}
+}

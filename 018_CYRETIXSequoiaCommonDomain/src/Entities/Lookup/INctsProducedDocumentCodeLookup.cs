@@ -1,0 +1,17 @@
+using System;
+using System.Linq;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Lookup
+{
+	public partial interface INctsProducedDocumentCodeLookup : ISequoiaEntity, IUniqueIdentifier
+	{
+
+
+		#region Access Properties
+		String Code { get; set; }
+		String Description { get; set; }
+		DateTime ModifiedOn { get; set; }
+		#endregion
+
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Linq;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Lookup
+{
+    public partial interface IOceanCarrierLookup:ISequoiaEntity,IUniqueIdentifier
+	{
+
+		#region Access Properties
+		String Code {get;set;}
+		String Name {get;set;}
+		Guid? CountryId {get;set;}
+		#endregion		
+    }
+}

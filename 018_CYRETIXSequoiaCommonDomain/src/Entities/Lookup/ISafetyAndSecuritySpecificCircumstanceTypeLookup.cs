@@ -1,0 +1,14 @@
+using System;
+using System.Linq;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Lookup
+{
+	public partial interface ISafetyAndSecuritySpecificCircumstanceTypeLookup : ISequoiaEntity, IUniqueIdentifier
+	{
+
+		#region Access Properties
+		String Code {get;set;}
+		String Description {get;set;}
+		#endregion  
+    }
+}

@@ -1,0 +1,11 @@
+using System.Linq;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Lookup
+{
+	public partial interface IStockRemovalStateLookup : ISequoiaEntity, IUniqueIdentifier
+	{
+		#region Access Properties
+		string Description { get; set; }
+		#endregion
+	}
+}

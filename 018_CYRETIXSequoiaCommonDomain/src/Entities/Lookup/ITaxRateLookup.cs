@@ -1,0 +1,15 @@
+using System;
+using System.Linq;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Lookup
+{
+	public partial interface ITaxRateLookup : ISequoiaEntity, IUniqueIdentifier
+	{
+		#region Access Properties
+		String Code { get; set; }
+		String Description { get; set; }
+		Boolean IsImport { get; set; }
+		Boolean IsExport { get; set; }
+		#endregion
+    }
+}

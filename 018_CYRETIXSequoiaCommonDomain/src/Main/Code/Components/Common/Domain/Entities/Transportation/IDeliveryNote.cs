@@ -1,0 +1,112 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Events;
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Transportation
+{
+    public interface IDeliveryNote : ISequoiaEntity, IUniqueIdentifier
+    {
+        IDriverDetail DriverDetail { get; set; }
+
+        IAccount Consignor { get; set; }
+
+        IAccount Consignee { get; set; }
+
+        Guid? SiteId { get; set; }
+
+        string Reference { get; set; }
+
+        DateTime? DeliveryDate { get; set; }
+
+        string DeliveryTime { get; set; }
+
+        string OurReference { get; set; }
+
+        string CustomerReference { get; set; }
+
+        string TransportCompany { get; set; }
+
+        string VehicleRegistration { get; set; }
+
+        string DriverName { get; set; }
+
+        string DriverIdentity { get; set; }
+
+        bool SuppressConsigneeDetails { get; set; }
+
+        bool SuppressShipperDetails { get; set; }
+
+        bool PrintDriverPhotograph { get; set; }
+
+        bool IncludeTradingConditions { get; set; }
+
+        string GoodsDescription { get; set; }
+
+        string PackagesAndMarks { get; set; }
+
+        int? NumberOfPackages { get; set; }
+
+        double? GrossWeight { get; set; }
+
+        string OtherInformation { get; set; }
+
+        IUnLocationLookup Origin { get; set; }
+
+        IUnLocationLookup Destination { get; set; }
+
+        string Master { get; set; }
+
+        string House { get; set; }
+
+        string Split { get; set; }
+
+        string TransportDetails { get; set; }
+
+        string DeliverToName { get; set; }
+
+        string DeliverToStreet1 { get; set; }
+
+        string DeliverToStreet2 { get; set; }
+
+        string DeliverToStreet3 { get; set; }
+
+        string DeliverToCity { get; set; }
+
+        string DeliverToState { get; set; }
+
+        string DeliverToPostCode { get; set; }
+
+        string DeliverToCountryCode { get; set; }
+
+        string DeliverToCountryName { get; set; }
+
+        string CollectFromName { get; set; }
+
+        string CollectFromStreet1 { get; set; }
+
+        string CollectFromStreet2 { get; set; }
+
+        string CollectFromStreet3 { get; set; }
+
+        string CollectFromCity { get; set; }
+
+        string CollectFromState { get; set; }
+
+        string CollectFromPostCode { get; set; }
+
+        string CollectFromCountryCode { get; set; }
+
+        string CollectFromCountryName { get; set; }
+
+        DateTime CreatedOn { get; set; }
+
+        Guid CreatedBy { get; set; }
+
+        DateTime? ModifiedOn { get; set; }
+
+        Guid? ModifiedBy { get; set; }
+
+        DateTime? PrintedOn { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Ics
+{
+    using System.Collections.Generic;
+    using Enumeration;
+    using Events;
+    using Platform.Services.Messaging.Tasks;
+
+    public interface IIcsClarificationQuery : ISequoiaEntity
+    {
+        string Reference { get; set; }
+
+        IList<IIcsClarificationQueryAdditionalInformation> AdditionalInformation { get; set; }
+    }
+}

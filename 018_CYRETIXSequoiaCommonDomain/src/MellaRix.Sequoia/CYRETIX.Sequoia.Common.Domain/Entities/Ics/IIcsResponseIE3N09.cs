@@ -1,0 +1,14 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Ics
+{
+    using System;
+    using Enumeration;
+    using Events;
+    using Platform.Services.Messaging.Tasks;
+
+    public interface IIcsResponseIE3N09 : ISequoiaEntity
+    {
+        DateTime? NotificationDateAndTime { get; set; }
+
+        DateTime? ScheduledControlDateAndTime { get; set; }
+    }
+}

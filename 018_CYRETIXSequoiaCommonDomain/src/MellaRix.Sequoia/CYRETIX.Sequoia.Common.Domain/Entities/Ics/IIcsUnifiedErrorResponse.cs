@@ -1,0 +1,25 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Ics
+{
+    using System;
+    using System.Collections.Generic;
+    using Enumeration;
+    using Events;
+    using Platform.Services.Messaging.Tasks;
+
+    public interface IIcsUnifiedErrorResponse : ISequoiaEntity
+    {
+        DateTime NotificationDate { get; set; }
+
+        string Country { get; set; }
+
+        string RepresentativeIdentification { get; set; }
+
+        IIcsTransportDocument TransportDocument { get; set; }
+
+        string DeclarantIdentification { get; set; }
+
+        string CustomsOfficeOfFirstEntryReferenceNumber { get; set; }
+
+        List<IIcsFunctionalError> FunctionalErrors { get; set; }
+    }
+}

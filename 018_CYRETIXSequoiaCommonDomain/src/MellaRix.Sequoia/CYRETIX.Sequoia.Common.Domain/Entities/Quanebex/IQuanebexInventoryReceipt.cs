@@ -1,0 +1,33 @@
+#region Using Directives
+
+using System;
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Events;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Enumeration;
+using CYRETIX.Sequoia.Common.Domain.Entities.Operational;
+using CYRETIX.Sequoia.Common.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.Document;
+using CYRETIX.Sequoia.Common.Domain.Entities.Finance;
+using CYRETIX.Sequoia.Common.Domain.Entities.Operational.Transport;
+using CYRETIX.Sequoia.Platform.Services.Messaging.Tasks;
+using CYRETIX.Sequoia.Common.Domain.Entities.Contact;
+using CYRETIX.Sequoia.Common.Domain.Entities.Location;
+
+#endregion
+
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Quanebex
+{
+    public interface IQuanebexInventoryReceipt : ISequoiaEntity
+    {
+        Guid QuanebexReceiptId { get; set; }
+        Guid QuanebexInventoryId { get; set; }
+        Guid QuanebexWarehouseLocationId { get; set; }
+        int? PiecesReceived { get; set; }
+        string WarehouseLocationReference { get; set; }
+        bool IsDeleted { get; set; }
+        DateTime ModifiedOn { get; set; }
+        Guid ModifiedBy { get; set; }
+        IList<IQuanebexInventoryRelease> QuanebexInventoryReleases { get; }
+    }
+}

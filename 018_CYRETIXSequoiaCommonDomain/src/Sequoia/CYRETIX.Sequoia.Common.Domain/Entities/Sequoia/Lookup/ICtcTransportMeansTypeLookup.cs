@@ -1,0 +1,25 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Lookup
+{
+    using System;
+
+    /// <summary>
+    /// An CTC Transport Means Type Lookup interface
+    /// </summary>
+    public interface ICtcTransportMeansTypeLookup : ISequoiaEntity, IUniqueIdentifier
+    {
+        /// <summary>
+        /// Gets or sets the Code of an CTC Transport Means Type Lookup instance
+        /// </summary>
+        string Code { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Description of an CTC Transport Means Type Lookup instance
+        /// </summary>
+        string Description { get; set; }
+
+        /// <summary>
+        /// Gets or sets the start date of the validation period of the instance
+        /// </summary>
+        DateTime ValidFrom { get; set; }
+    }
+}

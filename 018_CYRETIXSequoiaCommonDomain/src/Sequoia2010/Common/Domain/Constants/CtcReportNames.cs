@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Common.Domain.Constants
+{
+    public static class CtcReportNames
+    {
+        public const string CtGuaranteeReport = "CtGuaranteeReport";
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill
+{
+    public interface IAccountingInformation : ISequoiaEntity, IUniqueIdentifier
+    {
+        string FreeText { get; set; }
+        IFwbDataApplicable FwbDataApplicable { get; set; }
+    }
+}

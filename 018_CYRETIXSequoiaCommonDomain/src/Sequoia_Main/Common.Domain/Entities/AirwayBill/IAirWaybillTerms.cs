@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill
+{
+    public interface IAirWaybillTerms : ISequoiaEntity, IUniqueIdentifier
+    {
+        string MasterTradingConditions { get; set; }
+    }
+}

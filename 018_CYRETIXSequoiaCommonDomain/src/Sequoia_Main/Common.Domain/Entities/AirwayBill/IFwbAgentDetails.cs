@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill
+{
+    public interface IFwbAgentDetails : ISequoiaEntity, IUniqueIdentifier
+    {
+        string ParticipantIdentifier { get; set; }
+    }
+}

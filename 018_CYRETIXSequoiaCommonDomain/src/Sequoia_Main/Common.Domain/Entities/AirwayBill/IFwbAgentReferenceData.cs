@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill
+{
+    public interface IFwbAgentReferenceData : ISequoiaEntity, IUniqueIdentifier
+    {
+        string FileReference { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill
+{
+    public interface IFwbCustomsOriginData : ISequoiaEntity, IUniqueIdentifier
+    {
+        string CustomsOriginCode { get; set; }
+    }
+}

@@ -1,0 +1,55 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Crm
+{
+  using System;
+  using System.Collections.Generic;
+
+  public interface IAccount : ISequoiaEntity, IUniqueIdentifier
+  {
+    Guid SiteId { get; set; }
+
+    Guid? CountryId { get; set; }
+
+    string ShortCode { get; set; }
+
+    string Name { get; set; }
+
+    string AccountNumber { get; set; }
+
+    string Eori { get; set; }
+
+    string MainPhone { get; set; }
+
+    string Fax { get; set; }
+
+    string Website { get; set; }
+
+    bool? IsCustomer { get; set; }
+
+    bool? IsProspect { get; set; }
+
+    bool? IsSupplier { get; set; }
+
+    bool IsActive { get; set; }
+
+    bool IsSingleUse { get; set; }
+
+    string Notes { get; set; }
+
+    Guid CreatedBy { get; set; }
+
+    DateTime CreatedOn { get; set; }
+
+    Guid? ModifiedBy { get; set; }
+
+    DateTime? ModifiedOn { get; set; }
+
+    string UnpunctuatedName { get; set; }
+
+    string ExternalId { get; set; }
+
+    IList<IAccountAddress> Addresses { get; set; }
+
+    string VatNumber { get; set; }
+    string SecondaryEori { get; set; }
+  }
+}

@@ -1,0 +1,29 @@
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Crm
+{
+  using CYRETIX.Sequoia.Common.Domain.Events;
+
+  public interface ICrmCdsAdditionalInformation : ISequoiaEntity, IUniqueIdentifier
+  {
+    IEntityIdentifier Account { get; set; }
+
+    string RecordDescription { get; set; }
+
+    string Code { get; set; }
+
+    string Description { get; set; }
+
+    string ProcedureCode { get; set; }
+
+    string AdditionalProcedureCode1 { get; set; }
+
+    string AdditionalProcedureCode2 { get; set; }
+    
+    string AdditionalProcedureCode3 { get; set; }
+
+    string AdditionalProcedureCode4 { get; set; }
+
+    string AdditionalProcedureCode5 { get; set; }
+
+    bool AutoInsertIntoDeclaration { get; set; }
+  }
+}

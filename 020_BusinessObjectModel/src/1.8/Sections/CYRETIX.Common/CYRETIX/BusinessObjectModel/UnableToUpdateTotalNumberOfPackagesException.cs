@@ -1,0 +1,11 @@
+using System;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel
+{
+    public class UnableToUpdateTotalNumberOfPackagesException : Exception
+    {
+        public UnableToUpdateTotalNumberOfPackagesException()
+        {
+        }
+    }
+}

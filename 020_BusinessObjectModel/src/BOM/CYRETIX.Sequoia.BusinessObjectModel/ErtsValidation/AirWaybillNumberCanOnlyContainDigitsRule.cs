@@ -1,0 +1,59 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
+{
+    using System;
+    using System.Linq;
+
+    using CYRETIX.Common;
+    using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+    using CYRETIX.Sequoia.Common.Extension;
+
+    public class AirWaybillNumberCanOnlyContainDigitsRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get
+            {
+                return Properties.Resources.AirWaybillNumberContainsOnlyDigitsErrorMessage;
+            }
+        }
+
+        public int RuleType
+        {
+            get
+            {
+                return 40;
+            }
+        }
+
+        public string RuleName
+        {
+            get
+            {
+                return RuleConstants.AirWaybillNumberCanOnlyContainDigitsRule;
+            }
+        }
+
+        [Obsolete]
+        public string RulePropertyPath
+        {
+            get
+            {
+                throw new NotImplementedException();
+            }
+        }
+
+        public bool Execute(object objectToValidate)
+        {
+            Guard.Check.ArgumentIsValidBusinessObject<ErtsInventory>(
+                 objectToValidate as ErtsInventory,
+                 RuleConstants.ObjectToValidateArgumentName);
+
+            return ValidateRule(objectToValidate as ErtsInventory);
+        }
+
+        private static bool ValidateRule(ErtsInventory inventory)
+        {
+            return inventory.AirWaybillMaster.All(c => char.IsDigit(c));
+        }
+    }
+}

@@ -1,0 +1,61 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel.Factory
+{
+    using FensaFen.Persistence;
+
+    public class PersistenceManagerFactory : IPersistenceManagerFactory
+    {
+        public PersistenceManager CreatePersistenceManager()
+        {
+            const int retryCounter = 3;
+            var loginRetryCounter = 0;
+
+            while (true)
+            {
+                try
+                {
+                    var persistenceManager = GetPersistenceManager();
+
+                    var credentials = new LoginCredential(string.Empty, string.Empty, string.Empty);
+                    persistenceManager.Login(credentials);
+
+                    persistenceManager.PersistenceServerError +=
+                        new PersistenceServerErrorBehaviour().OnPersistenceServerError;
+
+                    return persistenceManager;
+                }
+                catch (PersistenceServerException)
+                {
+                    if (loginRetryCounter > retryCounter)
+                    {
+                        throw;
+                    }
+
+                    loginRetryCounter++;
+                }
+            }
+        }
+
+        private static PersistenceManager GetPersistenceManager()
+        {
+            return new PersistenceManager();
+        }
+
+        public PersistenceManager CreatePersistenceManager(PersistenctorleLixion typeOfConnection)
+        {
+            var persistenceManager = GetPersistenceManager(
+                typeOfConnection == PersistenctorleLixion.DocumentStore ? "SequoiaDocuments" : "default");
+
+            var credentials = new LoginCredential(string.Empty, string.Empty, string.Empty);
+            persistenceManager.Login(credentials);
+
+            persistenceManager.PersistenceServerError +=
+                new PersistenceServerErrorBehaviour().OnPersistenceServerError;
+            return persistenceManager;
+        }
+
+        private static PersistenceManager GetPersistenceManager(string rdbKey)
+        {
+            return new PersistenceManager(true, rdbKey);
+        }
+    }
+}

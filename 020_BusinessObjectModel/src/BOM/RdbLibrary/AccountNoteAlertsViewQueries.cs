@@ -1,0 +1,27 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
+{
+    using System.Collections.Generic;
+
+    using FensaFen.Persistence;
+    using FensaFen.Persistence.Rdb;
+
+    public static class AccountNoteAlertsViewQueries
+    {
+        public static RdbQuery GetAccountNotesForAccountsByType(IEnumerable<Account> accountsToQuery, AccountNoteAlertType alertType) 
+        {
+            var query = new RdbQuery(typeof(AccountNoteAlertsView));
+
+            // BUILD BRACKET
+            foreach (var item in accountsToQuery)
+            {
+                query.AddClause(AccountNoteAlertsViewDataRow.AccountIDEntityColumn, EntityQueryOp.EQ, item.AccountID);
+                query.AddOperator(EntityBooleanOp.Or);
+            }
+
+            // FINALIZE
+            query.AddClause(AccountNoteAlertsViewDataRow.InternalKeyEntityColumn, EntityQueryOp.EQ, alertType.InternalKey);
+
+            return query;
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using CYRETIX.Common;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using CYRETIX.Sequoia.Common.Resources;
+using CYRETIX.Sequoia.Common.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
+{
+	public class AgentInventoryRuleFlightDateMustBeWithinFourDays : IValidationRule
+	{
+		public string InvalidMessage
+		{
+			get { return BusinessObjectStringResources.AgentInventoryRuleFlightDateMustBeWithinFourDaysInvalidMessage; }
+		}
+		public int RuleType
+		{
+			get { return (int) FailedValidationType.PreArrivalIntakeValidation; }
+		}
+		public string RuleName
+		{
+			get { return AgentInventoryRuleConstants.AgentInventoryRuleFlightDateMustBeWithinFourDays; }
+		}
+		public string RulePropertyPath
+		{
+			get { throw new System.NotImplementedException(); }
+		}
+
+		public bool Execute(object objectToValidate)
+		{
+			Guard.Check.ArgumentIsValidBusinessObject<AgentInventory>(objectToValidate as AgentInventory, AgentInventoryRuleConstants.ObjectToValidateArgumentName);
+			
+			return ValidateRule(objectToValidate as AgentInventory);
+		}
+
+		private static bool ValidateRule(AgentInventory inventory)
+		{
+			if (inventory.FlightDate.HasValue)
+			{
+				return inventory.FlightDate.Value <= DateTime.Now.AddDays(4);
+			}
+
+			return true;
+		}
+	}
+}

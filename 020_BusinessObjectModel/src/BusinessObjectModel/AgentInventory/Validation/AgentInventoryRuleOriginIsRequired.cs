@@ -1,0 +1,40 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using CYRETIX.Sequoia.Common.Resources;
+using CYRETIX.Sequoia.Common.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
+{
+	public class AgentInventoryRuleOriginIsRequired : IValidationRule
+	{
+		public string InvalidMessage
+		{
+			get { return BusinessObjectStringResources.OriginIsRequiredRuleInvalidMessage; }
+		}
+		public int RuleType
+		{
+			get { return (int) FailedValidationType.PreArrivalIntakeValidation; }
+		}
+		public string RuleName
+		{
+			get { return AgentInventoryRuleConstants.AgentInventoryRuleOriginIsRequired; }
+		}
+		[System.Obsolete]
+		public string RulePropertyPath
+		{
+			get { throw new System.NotImplementedException(); }
+		}
+
+		public bool Execute(object objectToValidate)
+		{
+			Guard.Check.ArgumentIsValidBusinessObject<AgentInventory>(objectToValidate as AgentInventory, AgentInventoryRuleConstants.ObjectToValidateArgumentName);
+
+			return ValidateRule(objectToValidate as AgentInventory);
+		}
+
+		private static bool ValidateRule(AgentInventory inventory)
+		{
+			return !inventory.OriginUnLocation.IsNullEntity;
+		}
+	}
+}

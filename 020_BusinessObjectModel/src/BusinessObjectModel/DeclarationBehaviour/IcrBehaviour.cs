@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using FensaFen.Persistence;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
+{
+    internal class IcrBehaviour : DeclarationBehaviourBase
+    {
+        internal IcrBehaviour(Declaration declarationToManage) : base(declarationToManage)
+        {
+            DefaultSubDivision = "IMJ";
+        }
+
+        internal override List<EntitySpan> GetFullDeclarationSpan()
+        {
+            var entitySpans = new List<EntitySpan>();
+            GetBaseSpan(entitySpans);
+
+            entitySpans.Add(MakeItemSpan(new[] {
+                                EntityRelations.DeclarationItem_ValuationMethod}));
+
+            return entitySpans;
+
+        }
+    }
+}

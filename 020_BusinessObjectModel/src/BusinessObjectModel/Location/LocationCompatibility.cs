@@ -1,0 +1,23 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel
+{
+	public class LocationCompatibility : ILocationCompatibility
+	{
+		public bool CheckCompatibilityForDeclaration(UnLocation location, UnLocation locationToCompare)
+		{
+			if (location == locationToCompare)
+			{
+				return true;
+			}
+
+			switch (location.IataPortCode)
+			{
+				case "LHR":
+					return (locationToCompare.IataPortCode == "LGW");
+				case "LGW":
+					return (locationToCompare.IataPortCode == "LHR");
+				default:
+					return false;
+			}
+		}
+	}
+}

@@ -1,0 +1,56 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel.NctsArrivalValidation
+{
+    using Common.Validation;
+    using Properties;
+
+    /// <summary>
+    ///     The arrival agreed location code not required rule.
+    /// </summary>
+    public class ArrivalAgreedLocationCodeNotRequiredRule : ArrivalLevelRuleBase
+    {
+        public override string InvalidMessage { get; set; }
+
+        /// <summary>
+        ///     Gets RuleName.
+        /// </summary>
+        public override string RuleName
+        {
+            get { return "ArrivalAgreedLocationCodeNotRequiredRule"; }
+        }
+
+        /// <summary>
+        ///     Gets FailedValidationType.
+        /// </summary>
+        public override FailedValidationType FailedValidationType
+        {
+            get { return FailedValidationType.WarningMessage; }
+        }
+
+        /// <summary>
+        /// The do validation.
+        /// </summary>
+        /// <param name="recordToValidate">The record to validate.</param>
+        /// <returns>The result.</returns>
+        protected override bool DoValidation(NctsArrival recordToValidate)
+        {
+            if (!recordToValidate.IsSimplifiedProcedure.HasValue)
+            {
+                return true;
+            }
+
+            if (!recordToValidate.IsSimplifiedProcedure.Value)
+            {
+                return true;
+            }
+
+            if (string.IsNullOrEmpty(recordToValidate.AgreedLocationCode))
+            {
+                return true;
+            }
+
+            InvalidMessage = Resources.ArrivalAgreedLocationCodeNotRequiredRuleMessage;
+
+            return false;
+        }
+    }
+}

@@ -1,0 +1,56 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel.NctsArrivalValidation
+{
+    using Common.Validation;
+    using Properties;
+
+    /// <summary>
+    ///     The arrival authorised location of goods required rule.
+    /// </summary>
+    public class ArrivalAuthorisedLocationOfGoodsRequiredRule : ArrivalLevelRuleBase
+    {
+        public override string InvalidMessage { get; set; }
+
+        /// <summary>
+        ///     Gets RuleName.
+        /// </summary>
+        public override string RuleName
+        {
+            get { return "ArrivalAuthorisedLocationOfGoodsRequiredRule"; }
+        }
+
+        /// <summary>
+        ///     Gets FailedValidationType.
+        /// </summary>
+        public override FailedValidationType FailedValidationType
+        {
+            get { return FailedValidationType.WarningMessage; }
+        }
+
+        /// <summary>
+        /// The do validation.
+        /// </summary>
+        /// <param name="recordToValidate">The record to validate.</param>
+        /// <returns>The result.</returns>
+        protected override bool DoValidation(NctsArrival recordToValidate)
+        {
+            if (!recordToValidate.IsSimplifiedProcedure.HasValue)
+            {
+                return true;
+            }
+
+            if (!recordToValidate.IsSimplifiedProcedure.Value)
+            {
+                return true;
+            }
+
+            if (!string.IsNullOrEmpty(recordToValidate.AuthorisedLocationOfGoods))
+            {
+                return true;
+            }
+
+            InvalidMessage = Resources.ArrivalAuthorisedLocationOfGoodsRequiredRuleMessage;
+
+            return false;
+        }
+    }
+}

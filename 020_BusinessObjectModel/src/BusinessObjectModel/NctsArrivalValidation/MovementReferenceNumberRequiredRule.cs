@@ -1,0 +1,51 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel.NctsArrivalValidation
+{
+    using Common.Validation;
+    using Properties;
+
+    /// <summary>
+    ///     The movement reference number required rule.
+    /// </summary>
+    public class MovementReferenceNumberRequiredRule : ArrivalLevelRuleBase
+    {
+        public override string InvalidMessage { get; set; }
+
+        /// <summary>
+        ///     Gets RuleName.
+        /// </summary>
+        public override string RuleName
+        {
+            get { return "MovementReferenceNumberRequiredRule"; }
+        }
+
+        /// <summary>
+        ///     Gets FailedValidationType.
+        /// </summary>
+        public override FailedValidationType FailedValidationType
+        {
+            get { return FailedValidationType.ErrorMessage; }
+        }
+
+        /// <summary>
+        /// The do validation.
+        /// </summary>
+        /// <param name="recordToValidate">The record to validate.</param>
+        /// <returns>The result.</returns>
+        protected override bool DoValidation(NctsArrival recordToValidate)
+        {
+            if (recordToValidate.NctsMovement.IsBusinessObjectNull())
+            {
+                return false;
+            }
+
+            if (!string.IsNullOrEmpty(recordToValidate.MovementReferenceNumber))
+            {
+                return true;
+            }
+
+            InvalidMessage = Resources.MovementReferenceNumberRequiredRuleMessage;
+
+            return false;
+        }
+    }
+}

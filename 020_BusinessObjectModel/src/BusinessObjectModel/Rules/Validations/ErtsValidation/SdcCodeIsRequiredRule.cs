@@ -1,0 +1,45 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
+{
+    using CYRETIX.Common;
+    using CYRETIX.Sequoia.Common.Resources;
+    using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+
+    public class SdcCodeIsRequiredRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get { return BusinessObjectStringResources.SdcCodeIsRequiredRuleInvalidMessage; }
+        }
+
+        public int RuleType
+        {
+            get { return ErtsValidationRule.ErrorRule; }
+        }
+
+        public string RuleName
+        {
+            get { return RuleConstants.SdcCodeIsRequiredRule; }
+        }
+
+        [System.Obsolete]
+        public string RulePropertyPath
+        {
+            get { throw new System.NotImplementedException(); }
+        }
+
+        public bool Execute(object objectToValidate)
+        {
+            Guard.Check.ArgumentIsValidBusinessObject<ErtsInventory>(objectToValidate as ErtsInventory,
+                                                                     RuleConstants.ObjectToValidateArgumentName);
+            return ValidateRule(objectToValidate as ErtsInventory);
+        }
+
+        private static bool ValidateRule(ErtsInventory inventory)
+        {
+            if (inventory.PiecesExpected.HasValue)
+                if (inventory.PiecesExpected.Value != 0)
+                    return inventory.SdcCode.IsNullEntity == false;
+            return true;
+        }
+    }
+}

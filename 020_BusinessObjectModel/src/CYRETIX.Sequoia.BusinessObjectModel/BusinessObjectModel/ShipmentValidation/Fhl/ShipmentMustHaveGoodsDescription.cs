@@ -1,0 +1,38 @@
+using System;
+using CYRETIX.Sequoia.BusinessObjectModel.Properties;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using CYRETIX.Sequoia.Common.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentValidation.Fhl
+{
+    public class ShipmentMustHaveGoodsDescription : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get { return Resources.ShipmentMustHaveGoodsDescriptionMessage; }
+        }
+
+        public int RuleType
+        {
+            get { return (int) FailedValidationType.RootRule; }
+        }
+
+        public string RuleName
+        {
+            get { return System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name; }
+        }
+
+        public string RulePropertyPath { get; set; }
+
+        public bool Execute(object objectToValidate)
+        {
+            var shipment = objectToValidate as Shipment;
+            if (!(objectToValidate is Shipment))
+            {
+                throw new ArgumentException("objectToValidate");
+            }
+
+            return (!string.IsNullOrEmpty(shipment.GoodsDescription));
+        }
+    }
+}

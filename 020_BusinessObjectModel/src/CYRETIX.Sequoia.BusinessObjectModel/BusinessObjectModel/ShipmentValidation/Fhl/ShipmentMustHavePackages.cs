@@ -1,0 +1,43 @@
+using System;
+using CYRETIX.Sequoia.BusinessObjectModel.Properties;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using CYRETIX.Sequoia.Common.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentValidation.Fhl
+{
+    public class ShipmentMustHavePackages : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get { return Resources.ShipmentMustHavePackagesMessage; }
+        }
+
+        public int RuleType
+        {
+            get { return (int) FailedValidationType.RootRule; }
+        }
+
+        public string RuleName
+        {
+            get { return System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name; }
+        }
+
+        public string RulePropertyPath { get; set; }
+
+        public bool Execute(object objectToValidate)
+        {
+            var shipment = objectToValidate as Shipment;
+            if (shipment == null)
+            {
+                throw new ArgumentException("objectToValidate");
+            }
+
+            if ((shipment.Packages == null) || (shipment.Packages < 1))
+            {
+                return false;
+            }
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using FensaFen.Core;
+using FensaFen.Persistence;
+using FensaFen.Persistence.Rdb;
+using FensaFen.EntityModel;
+using FensaFen.EntityModel.Validation;
+using CYRETIX.Sequoia.Common;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using CYRETIX.Sequoia.BusinessObjectModel.Factories;
+using CYRETIX.Sequoia.BusinessObjectModel.Linq;      
+             
+namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary {
+    // ****** Static class used to store all named queries for the PreviousDocumentType Entity. ******
+    public static class PreviousDocumentTypeQueries {
+		
+		/// <summary>
+		/// Creates an RdbQuery that can be used to return PreviousDocumentType entities.
+		/// </summary>
+		/// <returns>The RdbQuery instance to use when executing the PreviousDocumentTypeLookup query.</returns>
+		public static RdbQuery PreviousDocumentTypeLookupQuery() {
+			// Create the RdbQuery instance using the type of the PreviousDocumentType entity.
+			var query = new RdbQuery(typeof(PreviousDocumentType));
+
+			return query;
+		}
+
+        /// <summary>
+        /// Creates an RdbQuery that can be used to return PreviousDocumentType entities.
+        /// </summary>
+        /// <returns>The RdbQuery instance to use when executing the PreviousDocumentTypeLookup query.</returns>
+        public static RdbQuery PreviousDocumentTypeLookupQueryFromCode(string code) {
+            // Create the RdbQuery instance using the type of the PreviousDocumentType entity.
+            var query = new RdbQuery(typeof(PreviousDocumentType), PreviousDocumentTypeDataRow.CodeEntityColumn, EntityQueryOp.EQ, code);
+
+            return query;
+        }
+    }
+}

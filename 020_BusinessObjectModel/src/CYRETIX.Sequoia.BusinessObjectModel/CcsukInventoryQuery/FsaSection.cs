@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery
+{
+    public enum FsaSection
+    {
+        Old = 0,
+        New = 1
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation
+{
+    public interface IDeclarationValidationRuleCache
+    {
+        IEnumerable<IDeclarationValidationRule<TBusinessObjectType>>
+            GetValidationRules<TBusinessObjectType>(Declaration declarationToValidate, ValidationProcessType processType, Common.Validation.FailedValidationType validationType)
+            where TBusinessObjectType:CYRETIXBusinessObject;
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation
+{
+    public enum ValidationProcessType
+    {
+        Post = 0,
+        Normal = 1
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel
+{
+    public enum DeleteSplits
+    {
+        None,
+        Current,
+        All
+    }
+}

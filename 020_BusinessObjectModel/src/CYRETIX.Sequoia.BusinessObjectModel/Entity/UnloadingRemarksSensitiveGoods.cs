@@ -1,0 +1,29 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel {
+  using System;
+  using System.Data;
+  using System.Data.Common;
+  using System.Linq.Expressions;
+
+  using FensaFen.Linq;
+  using FensaFen.Persistence;
+  using FensaFen.Persistence.Entity;
+  using FensaFen.Rdb;
+  using FensaFen.Util;
+  
+  using CYRETIX.Sequoia.Common;
+  using CYRETIX.Sequoia.Common.Resources;
+  using CYRETIX.Sequoia.BusinessObjectModel;
+
+	/// <summary>
+	/// Represents a single <see cref="UnloadingRemarksSensitiveGoods"/>
+	/// </summary>
+	[Serializable()]
+  public sealed class UnloadingRemarksSensitiveGoods : UnloadingRemarksSensitiveGoodsDataRow {
+    
+    private UnloadingRemarksSensitiveGoods() : this(null) { }
+
+    public UnloadingRemarksSensitiveGoods(DataRowBuilder pRowBuilder) : base(pRowBuilder) {		
+    }
+  }
+	
+}

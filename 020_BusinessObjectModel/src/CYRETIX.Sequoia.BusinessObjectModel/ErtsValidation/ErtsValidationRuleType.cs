@@ -1,0 +1,19 @@
+using System;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
+{
+    [Flags]
+    public enum ErtsValidationRuleType
+    {
+        None = 0,
+        Basic = 1,
+        Master = 1 << 1,
+        House = 1 << 2,
+        Split = 1 << 3,
+        PreArrivalBasic = 1 << 4,
+        PreArrivalMaster = 1 << 5,
+        PreArrivalHouse = 1 << 6,
+        UnidentifiedFreight = 1 << 7,
+        FreightOnlyConsignment = 1 << 8
+    }
+}

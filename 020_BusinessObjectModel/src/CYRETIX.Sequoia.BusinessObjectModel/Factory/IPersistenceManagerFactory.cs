@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel.Factory
+{
+    public interface IPersistenceManagerFactory
+    {
+        FensaFen.Persistence.PersistenceManager CreatePersistenceManager();
+
+        FensaFen.Persistence.PersistenceManager CreatePersistenceManager(
+            PersistenctorleLixion typeOfConnection);
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel
+{
+    interface IAccountRelationshipParty
+    {
+        Account Account { get; set; }
+    }
+}

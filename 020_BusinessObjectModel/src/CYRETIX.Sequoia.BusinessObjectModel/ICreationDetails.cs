@@ -1,0 +1,10 @@
+using System;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel
+{
+    public interface ICreationDetails
+    {
+        Guid CreatedBy { get; set; }
+        DateTime CreatedOn { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using CYRETIX.Sequoia.Common;
+using FensaFen.Persistence;
+using FensaFen.Persistence.Rdb;
+using FensaFen.Rdb;
+using FensaFen.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel
+{
+    public interface IEditableEntity : ICreationDetails
+    {
+        Guid? ModifiedBy { get; set; }
+        DateTime? ModifiedOn { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel
+{
+    public interface IEmpty
+    {
+        bool IsEmpty();
+    }
+}

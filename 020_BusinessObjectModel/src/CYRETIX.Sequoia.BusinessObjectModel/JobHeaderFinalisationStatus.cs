@@ -1,0 +1,12 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel
+{
+    public enum JobHeaderFinalisationStatus
+    {
+        Ok = 0,
+        NotDeclared = 1,
+        DeclarationStatus = 2,
+        DepStatus = 3,
+        DepOk = 4,
+        DepGoodsNotArrived = 5
+    }
+}

@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.NctsArrivalValidation
+{
+    public interface INctsArrivalValidationRule : IValidationRule
+    {
+        void TearDown();
+    }
+}

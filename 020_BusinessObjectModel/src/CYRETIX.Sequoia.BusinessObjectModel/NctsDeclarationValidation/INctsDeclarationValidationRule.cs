@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation
+{
+    public interface INctsDeclarationValidationRule : IValidationRule
+    {
+        void TearDown();
+    }
+}

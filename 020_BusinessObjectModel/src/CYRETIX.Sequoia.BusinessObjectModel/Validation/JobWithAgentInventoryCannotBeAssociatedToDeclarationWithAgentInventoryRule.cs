@@ -1,0 +1,56 @@
+using System;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.JobDeclarationAgentInventoryLinkValidation
+{
+    public class JobWithAgentInventoryCannotBeAssociatedToDeclarationWithAgentInventoryRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get
+            {
+                return Properties.Resources.JobWithAgentInventoryCannotBeAssociatedToDeclarationWithAgentInventoryErrorMessage;
+            }
+        }
+
+        public int RuleType
+        {
+            get
+            {
+                return 0;
+            }
+        }
+
+        public string RuleName
+        {
+            get
+            {
+                return "JobWithAgentInventoryCannotBeAssociatedToDeclarationWithAgentInventoryRule";
+            }
+        }
+
+        public string RulePropertyPath { get; private set; }
+
+        public bool Execute(object objectToValidate)
+        {
+            var args = objectToValidate as object[];
+            if (args == null || args.Length != 2)
+            {
+                throw new ArgumentException("objectToValidate");
+            }
+            var jobHeader = args[0] as JobHeader;
+            var declaration = args[1] as Declaration;
+            if (BusinessObjectFunctions.IsBusinessObjectNull(jobHeader) || BusinessObjectFunctions.IsBusinessObjectNull(declaration))
+            {
+                throw new ArgumentException("objectToValidate");
+            }
+
+            if (BusinessObjectFunctions.IsBusinessObjectNull(jobHeader.AgentInventory) || BusinessObjectFunctions.IsBusinessObjectNull(declaration.AgentInventory))
+            {
+                return true;
+            }
+
+            return jobHeader.AgentInventory == declaration.AgentInventory;
+        }
+    }
+}

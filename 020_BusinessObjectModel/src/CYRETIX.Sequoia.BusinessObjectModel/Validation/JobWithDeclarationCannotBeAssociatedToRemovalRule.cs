@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.JobDeclarationAgentInventoryLinkValidation
+{
+    public class JobWithDeclarationCannotBeAssociatedToRemovalRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get
+            {
+                return Properties.Resources.JobWithDeclarationCannotBeAssociatedToRemovalErrorMessage;
+            }
+        }
+
+        public int RuleType
+        {
+            get
+            {
+                return 0;
+            }
+        }
+
+        public string RuleName
+        {
+            get
+            {
+                return "JobWithDeclarationCannotBeAssociatedToRemovalRule";
+            }
+        }
+
+        public string RulePropertyPath { get; private set; }
+
+        public bool Execute(object objectToValidate)
+        {
+            var args = objectToValidate as object[];
+            if (args == null || args.Length != 2)
+            {
+                throw new ArgumentException("objectToValidate");
+            }
+            var jobHeader = args[0] as JobHeader;
+            var declaration = args[1] as Declaration;
+            if (BusinessObjectFunctions.IsBusinessObjectNull(jobHeader) || BusinessObjectFunctions.IsBusinessObjectNull(declaration))
+            {
+                throw new ArgumentException("objectToValidate");
+            }
+
+            if (jobHeader.Declarations.Count() != 1)
+            {
+                return true;
+            }
+
+            if (jobHeader.Declarations.First().DeclarationType.IsRemoval)
+            {
+                return true;
+            }
+
+            return !declaration.DeclarationType.IsRemoval;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Data.SqlTypes;
+using System.Data;
+using FensaFen.Util;
+using FensaFen.Persistence;
+using FensaFen.Persistence.Rdb;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel {
+	/// <summary>
+	/// <see cref = "EntryRoute"/> is an entity that is mapped to the data source via the <see cref="EntryRouteDataRow"/>.
+	/// This is the class that is used when executing queries and saves against the DataManager (inherited from the <see cref="EntityManager"/>) for rows of type 'EntryRoute'."/>. 
+	/// The row type can be changed during queries or fetches simply by setting the 'RowType' property.
+	/// </summary>
+	[Serializable()]
+	public sealed class EntryRoute : EntryRouteDataRow {
+
+		EntryRoute() : this(null) {
+		}
+
+		/// <summary>
+		/// Provides construction of a <see cref = "DataRow" /> by a <see cref = "EntityManager" />.
+		/// </summary>
+		public EntryRoute(DataRowBuilder pRowBuilder) : base(pRowBuilder) {
+		}
+
+	}
+
+} // BusinessObjectModel

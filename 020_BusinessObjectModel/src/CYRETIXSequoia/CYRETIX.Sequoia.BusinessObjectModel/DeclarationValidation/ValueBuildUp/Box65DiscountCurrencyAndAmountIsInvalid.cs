@@ -1,0 +1,58 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.Common;
+using CYRETIX.Sequoia.Common.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.ValueBuildUp
+{
+    /// <summary>
+    /// Represents Scenario EP126
+    /// Box 65 - Check that the Discount Currency and Amount is valid.
+    /// </summary>
+    public class Box65DiscountCurrencyAndAmountIsInvalid : DeclarationValidationRuleBase<ValueBuildup>
+    {
+        #region Properties
+
+        /// <summary>
+        /// Validation Context
+        /// </summary>
+        public override string[] ValidationContext
+        {
+            get { return new[] { DeclarationTypeConstants.ISW, DeclarationTypeConstants.ISD, DeclarationTypeConstants.IFD, DeclarationTypeConstants.IFW }; }
+        }
+
+        /// <summary>
+        /// Rule Type
+        /// </summary>
+        public override FailedValidationType RuleType
+        {
+            get { return FailedValidationType.Error; }
+        }
+
+        /// <summary>
+        /// Rule Name
+        /// </summary>
+        public override string RuleName
+        {
+            get { return "ValidPopulatedAllowableDiscountCurrencyAndAmount"; }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// The method will run if the rule would have to pass.
+        /// The method must return true of false depending on if the rule has passed or not.
+        /// </summary>
+        /// <param name = "objectToValidate"></param>
+        /// <returns>result</returns>
+        protected override bool Execute(ValueBuildup objectToValidate)
+        {
+            //rule
+            InvalidMessage = "Allowable Discount and Currency [65] must both be completed or both left blank.";
+            return objectToValidate.DiscountAmount.IsNullOrZero() == objectToValidate.DiscountCurr.IsBusinessObjectNull();
+        }
+
+        #endregion
+    }
+}

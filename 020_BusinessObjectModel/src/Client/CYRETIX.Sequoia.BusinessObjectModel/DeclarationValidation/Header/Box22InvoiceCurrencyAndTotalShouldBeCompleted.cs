@@ -1,0 +1,67 @@
+using System.Linq.Expressions;
+using CYRETIX.Sequoia.BusinessObjectModel.Properties;
+using CYRETIX.Sequoia.Common.Validation;
+using FensaFen.Persistence;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
+{
+    /// <summary>
+    /// Defines the rule validation the Invoice Currency [22].
+    /// </summary>
+    public class Box22InvoiceCurrencyAndTotalShouldBeCompleted : DeclarationValidationRuleBase<SadHeader>
+    {
+        #region Implementation of IDeclarationRule      
+
+        /// <summary>
+        /// The context in which this rule should be run.
+        /// </summary>
+        public override string[] ValidationContext
+        {
+            get
+            {
+                return new[]
+                           {
+                               DeclarationTypeConstants.ISD,
+                               DeclarationTypeConstants.IFD,
+                               DeclarationTypeConstants.ISW,
+                               DeclarationTypeConstants.SFD,
+                               DeclarationTypeConstants.IFW,
+                           };
+            }
+        }
+
+        /// <summary>
+        /// Get rule type.
+        /// </summary>
+        public override FailedValidationType RuleType
+        {
+            get
+            {
+                return FailedValidationType.Information;
+            }
+        }
+
+        /// <summary>
+        /// Get Rule Name.
+        /// </summary>
+        public override string RuleName
+        {
+            get { return "InvoiceCurrencyAndTotalShouldBeCompleted"; }
+        }
+
+        /// <summary>
+        /// Validate the value of Invoice Currency [22] on the supplied DeclarationHeader.
+        /// <para>Ensure Invoice Currency [22] is supplied if Invoice Amount [22] is supplied.</para>
+        /// </summary>
+        /// <param name="objectToValidate">The DeclarationHeader instance to validate.</param>
+        /// <returns>True if the value passes this rule, false otherwise.</returns>
+        protected override bool Execute(SadHeader objectToValidate)
+        {
+            if ((!objectToValidate.InvoiceAmount.HasValue == objectToValidate.InvoiceAmountCurrency.IsBusinessObjectNull()))
+                return true;
+            InvalidMessage = "Invoice Total [22] may be required.";
+            return false;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Common;
+using CYRETIX.Sequoia.BusinessObjectModel.Common;
+
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.SystemInformationQuery
+{
+    [DataContract]
+    [Serializable]
+    public class SystemInformationRequest : WcfObject
+    {
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using FensaFen.EntityModel;
+using FensaFen.Persistence;
+using FensaFen.Persistence.Linq;
+using FensaFen.Persistence.Rdb;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel {
+  #region CfspFrontierSummaryDataRow   
+
+  [Serializable]
+  public sealed class CfspFrontierSummary : CfspFrontierSummaryDataRow {
+
+    #region public methods
+
+    /// <summary>
+    /// Can be used by WinForms or WPF databinding.
+    /// </summary>
+    private CfspFrontierSummary() : this(null) { }
+
+    /// <summary>
+    /// Public constructor.  Required for object creation.
+    /// </summary>
+    /// <param name="pRowBuilder">Internal DataRowBuilder provided by data access framework.</param>
+    public CfspFrontierSummary(DataRowBuilder pRowBuilder) : base(pRowBuilder) { }
+
+    #endregion public methods
+  }
+  #endregion CfspFrontierSummaryDataRow
+}

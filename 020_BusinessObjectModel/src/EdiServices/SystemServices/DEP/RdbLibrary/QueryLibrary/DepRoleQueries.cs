@@ -1,0 +1,15 @@
+using FensaFen.Persistence.Rdb;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary {
+  public static class DepRoleQueries {
+
+    public static RdbQuery GetDepRoleByBadgeCode(string badgeCode) {
+      var roleQuery = new RdbQuery(typeof(DepRole));
+      var badgeSubquery = roleQuery.AddSubquery(EntityRelations.DepRole_DepRoleSetting).AddSubquery(EntityRelations.DepRoleSetting_DepRoleBadge).AddSubquery(EntityRelations.Badge_DepRoleBadge);
+      badgeSubquery.AddClause(BadgeDataRow.RoleEntityColumn, EntityQueryOp.EQ, badgeCode);
+
+      return roleQuery;
+    }
+
+  }
+}

@@ -1,0 +1,2 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel {
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.Attributes
+{
+    [Serializable]
+    [AttributeUsage(AttributeTargets.Property)]
+    public class SetPropertyPriorityAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,50 @@
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using FensaFen.Persistence;
+using CYRETIX.Common;
+using CYRETIX.Sequoia.Common;
+using CYRETIX.Sequoia.Common.Resources;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.RemovalValidation
+{
+    public class RemovalDestinationPortMustNotBeSameAsReceiptPortRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get { return BusinessObjectStringResources.RemovalDestinationPortMustNotBeSameAsReceiptPortRuleMessage; }
+        }
+
+        public int RuleType
+        {
+            get { return 40; }
+        }
+
+        public string RuleName
+        {
+            get { return RemovalRuleConstants.RemovalDestinationPortMustNotBeSameAsReceiptPortRule; }
+        }
+
+        [System.Obsolete]
+        public string RulePropertyPath
+        {
+            get { throw new System.NotImplementedException(); }
+        }
+
+        public bool Execute(object objectToValidate)
+        {
+            Guard.Check.ArgumentIsValidBusinessObject<Removal>(objectToValidate as Removal, RemovalRuleConstants.ObjectToValidateArgumentName);
+
+            return ValidateRule(objectToValidate as Removal);
+        }
+
+        private static bool ValidateRule(Removal removal)
+        {
+            if (BusinessObjectFunctions.IsBusinessObjectNull(removal.AgentInventory)) return true;
+            if (BusinessObjectFunctions.IsBusinessObjectNull(removal.DestinationLocation)) return true;
+            if (BusinessObjectFunctions.IsBusinessObjectNull(removal.AgentInventory.ReceiptUnLocation)) return true;
+
+            return (removal.DestinationLocation != removal.AgentInventory.ReceiptUnLocation);
+        }
+
+
+    }
+}

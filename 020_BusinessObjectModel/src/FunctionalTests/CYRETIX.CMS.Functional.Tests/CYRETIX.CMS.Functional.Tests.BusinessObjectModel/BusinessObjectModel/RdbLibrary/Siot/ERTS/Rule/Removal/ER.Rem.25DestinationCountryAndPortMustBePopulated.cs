@@ -1,0 +1,46 @@
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using FensaFen.Persistence;
+using CYRETIX.Common;
+using CYRETIX.Sequoia.Common;
+using CYRETIX.Sequoia.Common.Resources;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.RemovalValidation
+{
+    public class RemovalDestinationPortMustBePopulatedRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get { return BusinessObjectStringResources.RemovalDestinationPortMustBePopulated; }
+        }
+
+        public int RuleType
+        {
+            get { return 40; }
+        }
+
+        public string RuleName
+        {
+            get { return RemovalRuleConstants.RemovalDestinationPortMustBePopulatedRule; }
+        }
+
+        [System.Obsolete]
+        public string RulePropertyPath
+        {
+            get { throw new System.NotImplementedException(); }
+        }
+
+        public bool Execute(object objectToValidate)
+        {
+            Guard.Check.ArgumentIsValidBusinessObject<Removal>(objectToValidate as Removal, RemovalRuleConstants.ObjectToValidateArgumentName);
+
+            return ValidateRule(objectToValidate as Removal);
+        }
+
+        private static bool ValidateRule(Removal removal)
+        {
+            return !BusinessObjectFunctions.IsBusinessObjectNull(removal.DestinationLocation);
+        }
+
+
+    }
+}

@@ -1,0 +1,51 @@
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using FensaFen.Persistence;
+using CYRETIX.Common;
+using CYRETIX.Sequoia.Common;
+using CYRETIX.Sequoia.Common.Resources;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.RemovalValidation
+{
+    public class RemovalCurrencyAndValueMustBePopulatedRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get { return BusinessObjectStringResources.RemovalCurrencyAndValueMustBePopulatedErrorMessage; }
+        }
+
+        public int RuleType
+        {
+            get { return 40; }
+        }
+
+        public string RuleName
+        {
+            get { return RemovalRuleConstants.RemovalCurrencyAndValueMustBePopulatedRule; }
+        }
+
+        [System.Obsolete]
+        public string RulePropertyPath
+        {
+            get { throw new System.NotImplementedException(); }
+        }
+
+        public bool Execute(object objectToValidate)
+        {
+            Guard.Check.ArgumentIsValidBusinessObject<Removal>(objectToValidate as Removal, RemovalRuleConstants.ObjectToValidateArgumentName);
+
+            return ValidateRule(objectToValidate as Removal);
+        }
+
+        private static bool ValidateRule(Removal removal)
+        {
+            if (!BusinessObjectFunctions.IsBusinessObjectNull(removal.TranshipmentValueCurrency))
+            {
+                return removal.TranshipmentValue.HasValue ? removal.TranshipmentValue.Value > 0 : false;
+            }
+            return !removal.TranshipmentValue.HasValue;
+
+        }
+
+
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using CYRETIX.Sequoia.BusinessObjectModel.Properties;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.JobDeclarationAgentInventoryLinkValidation
+{
+    /// <summary>
+    /// Business rule that indicates that the declaration linked to an inventory
+    /// linked job does not have the job's master ucr value.
+    /// </summary>
+    public class InventoryLinkedDeclarationDoesNotMatchInventoryLinkedJobRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get
+            {
+                return Resources.InventoryLinkedDeclarationDoesNotMatchInventoryLinkedJobErrorMessage;
+            }
+        }
+
+        public int RuleType
+        {
+            get
+            {
+                return 0;
+            }
+        }
+
+        public string RuleName
+        {
+            get { return "InventoryLinkedDeclarationDoesNotMatchInventoryLinkedJobRule"; }
+        }
+
+        public string RulePropertyPath { get; private set; }
+
+        /// <summary>
+        /// Indicates whether the rule is satisfied.
+        /// </summary>
+        public bool Execute(object objectToValidate)
+        {
+            var objectsNeededToPerformValidationChecks = objectToValidate as object[];
+            if (objectsNeededToPerformValidationChecks == null || objectsNeededToPerformValidationChecks.Length != 2)
+            {
+                throw new ArgumentException("objectToValidate");
+            }
+
+            var jobHeader = objectsNeededToPerformValidationChecks[0] as JobHeader;
+            var declaration = objectsNeededToPerformValidationChecks[1] as Declaration;
+            if (jobHeader.IsBusinessObjectNull() || declaration.IsBusinessObjectNull())
+            {
+                throw new ArgumentException("objectToValidate");
+            }
+
+            // pass if the declaration is not inventory linked
+            if (declaration.SadHeader.IsBusinessObjectNull() || String.IsNullOrEmpty(declaration.SadHeader.MasterUcr)) return true;
+
+            // pass if the job record isn't linked to an inventory
+            if (jobHeader.AgentInventory.IsBusinessObjectNull()) return true;
+
+            return declaration.SadHeader.MasterUcr == jobHeader.AgentInventory.GenerateMasterUcr();
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using CYRETIX.Sequoia.Common.Validation;
+using CYRETIX.Sequoia.BusinessObjectModel.Properties;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLevel.PrincipalTrader
+{
+  public class PrincipalTraderPostCodeRequiredRule : NctsDeclarationHeaderValidationRuleBase
+  {
+    public override FailedValidationType FailedValidationType { get { return FailedValidationType.Error; } }
+
+    public override string InvalidMessage { get; set; }
+
+    public override string RuleName { get { return "PrincipalTraderPostCodeRequiredRule"; } }
+
+    public PrincipalTraderPostCodeRequiredRule(NctsValidationHelper nctsValidationHelper)
+      : base(nctsValidationHelper)
+    {
+    }
+
+    public override bool DoValidation(NctsDeclarationHeader recordToValidate)
+    {
+      // If the post code is not required (because the Trader Identity Number is set)
+      if (!string.IsNullOrEmpty(recordToValidate.PrincipalParty.TraderIdentityNumber))
+      {
+        return true;
+      }
+      
+      // If the post code is set then ignore validation
+      if (!string.IsNullOrEmpty(recordToValidate.PrincipalParty.PostCode))
+      {
+        return true;
+      }
+
+      // If the post code is required but not set then there is an error
+      InvalidMessage = Resources.PrincipalTraderPostCodeRequiredRuleMessage;
+      return false;
+    }
+  }
+}

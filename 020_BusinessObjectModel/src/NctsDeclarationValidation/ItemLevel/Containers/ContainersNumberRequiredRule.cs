@@ -1,0 +1,42 @@
+using CYRETIX.Sequoia.Common.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.ItemLevel.Containers
+{
+    public class ContainersNumberRequiredRule : NctsDeclarationItemChildValidationRuleBase<NctsDeclarationItemContainer>
+    {
+        public override FailedValidationType FailedValidationType
+        {
+            get { return Common.Validation.FailedValidationType.Essential; }
+        }
+
+        public override string InvalidMessage { get; set; }
+
+        public override string RuleName
+        {
+            get { return "ContainersNumberRequiredRule"; }
+        }
+
+        public ContainersNumberRequiredRule(NctsDeclarationItem parentItem, NctsDeclarationItemContainer recordToValidate,
+                                           NctsValidationHelper nctsValidationHelper)
+            : base(parentItem, recordToValidate, nctsValidationHelper)
+        {
+        }
+
+        #region IValidationRule<NctsDeclarationItemContainer> Members
+
+        public override bool DoValidation(NctsDeclarationItemContainer recordToValidate, NctsDeclarationItem parentItem,
+                                          NctsDeclaration parentDeclaration, NctsValidationHelper nctsValidationHelper)
+        {
+            if (!string.IsNullOrEmpty(recordToValidate.ContainerNumber))
+            {
+                return true;
+            }
+
+            InvalidMessage = string.Format(Properties.Resources.ContainersNumberRequiredRuleMessageFormat, parentItem.ItemNumber);
+
+            return false;
+        }
+
+        #endregion
+    }
+}

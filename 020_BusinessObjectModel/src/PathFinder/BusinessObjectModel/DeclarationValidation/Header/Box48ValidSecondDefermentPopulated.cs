@@ -1,0 +1,58 @@
+using CYRETIX.Sequoia.Common;
+using CYRETIX.Sequoia.Common.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
+{
+    public class Box48ValidSecondDefermentPopulated : DeclarationValidationRuleBase<SadHeader>
+    {
+        /// <summary>
+        /// Gets the validation context. This represents the declaration types for which
+        /// this rule should be applied to.
+        /// </summary>
+        /// <returns></returns>
+        public override string[] ValidationContext
+        {
+            get
+            {
+                return new[] { DeclarationTypeConstants.IFD, DeclarationTypeConstants.ISD, DeclarationTypeConstants.ISW, DeclarationTypeConstants.IFW, DeclarationTypeConstants.ICR };
+            }
+        }
+
+        /// <summary>
+        /// Gets the type of the rule, which is used to determine how the failures are displayed
+        /// to the customer.
+        /// </summary>
+        /// <value>The type of the rule.</value>
+        public override FailedValidationType RuleType
+        {
+            get
+            {
+                return FailedValidationType.Error;
+            }
+        }
+
+        /// <summary>
+        /// Gets the name of the rule.
+        /// </summary>
+        /// <value>The name of the rule.</value>
+        public override string RuleName
+        {
+            get
+            {
+                return "ValidSecondDefermentPopulated";
+            }
+        }
+
+        /// <summary>
+        /// Checks if second deferment data are populated together
+        /// </summary>
+        /// <param name="objectToValidate">The object to validate.</param>
+        /// <returns></returns>
+        protected override bool Execute(SadHeader objectToValidate)
+        {
+            InvalidMessage = "Second DAN [48] Prefix and Number are required.";
+            return (BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.SecondDanPrefix) && string.IsNullOrEmpty(objectToValidate.SecondDefermentNumber)) ||
+                (!BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.SecondDanPrefix) && !string.IsNullOrEmpty(objectToValidate.SecondDefermentNumber));
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using CYRETIX.Sequoia.Common.Validation;
+
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
+{
+    public class GoodsDepatureInlandIsMandatory : DeclarationValidationRuleBase<SadHeader>
+    {
+
+        public override string[] ValidationContext
+        {
+            get
+            {
+                return new[] { DeclarationTypeConstants.ELP};
+            }
+        }
+
+        public override FailedValidationType RuleType
+        {
+            get
+            {
+                return FailedValidationType.Error;
+            }
+        }
+
+        public override string RuleName
+        {
+            get
+            {
+                return "GoodsDepartureInlandRequired";
+            }
+        }
+
+        protected override bool Execute(SadHeader objectToValidate)
+        {
+            InvalidMessage = "Goods Departure Inland is required.";
+            return objectToValidate.GoodsDepartureInland.HasValue;
+        }
+    }
+}

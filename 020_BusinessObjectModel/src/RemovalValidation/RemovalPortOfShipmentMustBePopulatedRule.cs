@@ -1,0 +1,44 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using CYRETIX.Sequoia.Common.Resources;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.RemovalValidation
+{
+    public class RemovalPortOfShipmentMustBePopulatedRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get { return BusinessObjectStringResources.RemovalPortOfShipmentMustBePopulatedErrorMessage; }
+        }
+
+        public int RuleType
+        {
+            get { return (int)Common.Validation.FailedValidationType.Hard; }
+        }
+
+        public string RuleName
+        {
+            get { return RemovalRuleConstants.RemovalPortOfShipmentMustBePopulatedRule; }
+        }
+
+        [System.Obsolete]
+        public string RulePropertyPath
+        {
+            get
+            {
+                throw new System.NotImplementedException();
+            }
+        }
+
+        public bool Execute(object objectToValidate)
+        {
+            GuardBusinessObjectModelExtensions.ArgumentIsValidBusinessObject(Guard.Check, objectToValidate as Removal, RemovalRuleConstants.ObjectToValidateArgumentName);
+            return ValidateRule(objectToValidate as Removal);
+        }
+
+        private static bool ValidateRule(Removal removal)
+        {
+            return !BusinessObjectFunctions.IsBusinessObjectNull(removal.TranshipmentShipmentPort);
+        }
+    }
+}

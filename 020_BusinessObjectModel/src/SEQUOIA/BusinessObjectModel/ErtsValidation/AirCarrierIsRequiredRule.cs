@@ -1,0 +1,51 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using CYRETIX.Sequoia.Common.Resources;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
+{
+    public class AirCarrierIsRequiredRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get { return BusinessObjectStringResources.AirCarrierIsRequiredRuleInvalidMessage; }
+        }
+
+        public int RuleType
+        {
+            get { return (int) RuleConstants.RuleSeverityType.Severity40; }
+        }
+
+        public string RuleName
+        {
+            get { return RuleConstants.AirCarrierIsRequiredRule; }
+        }
+
+        [System.Obsolete]
+        public string RulePropertyPath
+        {
+            get { throw new System.NotImplementedException(); }
+        }
+
+        public bool Execute(object objectToValidate)
+        {
+            Guard.Check.ArgumentIsValidBusinessObject<ErtsInventory>(objectToValidate as ErtsInventory,
+                                                                     RuleConstants.ObjectToValidateArgumentName);
+
+            return ValidateRule(objectToValidate as ErtsInventory);
+        }
+
+        private static bool ValidateRule(ErtsInventory inventory)
+        {
+            if (inventory.PiecesExpected.HasValue)
+            {
+                if (inventory.PiecesExpected.Value != 0)
+                {
+                    return !inventory.AirCarrier.IsNullEntity;
+                }
+            }
+
+            return true;
+        }
+    }
+}

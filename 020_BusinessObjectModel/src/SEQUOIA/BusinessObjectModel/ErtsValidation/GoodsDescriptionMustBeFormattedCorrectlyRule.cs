@@ -1,0 +1,49 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using CYRETIX.Sequoia.Common;
+using CYRETIX.Sequoia.Common.Resources;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
+{
+    public class GoodsDescriptionMustBeFormattedCorrectlyRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get { return BusinessObjectStringResources.GoodsDescriptionMustBeFormattedCorrectlyRuleInvalidMessage; }
+        }
+
+        public int RuleType
+        {
+            get { return (int) RuleConstants.RuleSeverityType.Severity40; }
+        }
+
+        public string RuleName
+        {
+            get { return RuleConstants.GoodsDescriptionMustBeFormattedCorrectlyRule; }
+        }
+
+        [System.Obsolete]
+        public string RulePropertyPath
+        {
+            get { throw new System.NotImplementedException(); }
+        }
+
+        public bool Execute(object objectToValidate)
+        {
+            Guard.Check.ArgumentIsValidBusinessObject<ErtsInventory>(objectToValidate as ErtsInventory,
+                                                                     RuleConstants.ObjectToValidateArgumentName);
+
+            return ValidateRule(objectToValidate as ErtsInventory);
+        }
+
+        private static bool ValidateRule(ErtsInventory inventory)
+        {
+            if (inventory.PiecesExpected.HasValue && inventory.PiecesExpected.Value != 0)
+            {
+                return RegexLibrary.TestValid("^[A-Z0-9 ]{0,15}$", inventory.GoodsDescription);
+            }
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using CYRETIX.Sequoia.Common;
+using CYRETIX.Sequoia.Common.Resources;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
+{
+    public class HouseReferenceMustBeFormattedCorrectlyRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get { return BusinessObjectStringResources.HouseReferenceMustBeFormattedCorrectlyInvalidMessage; }
+        }
+
+        public int RuleType
+        {
+            get { return (int) RuleConstants.RuleSeverityType.Severity40; }
+        }
+
+        public string RuleName
+        {
+            get { return RuleConstants.HouseReferenceMustBeFormattedCorrectlyRule; }
+        }
+
+        [System.Obsolete]
+        public string RulePropertyPath
+        {
+            get { throw new System.NotImplementedException(); }
+        }
+
+        public bool Execute(object objectToValidate)
+        {
+            Guard.Check.ArgumentIsValidBusinessObject<ErtsInventory>(objectToValidate as ErtsInventory,
+                                                                     RuleConstants.ObjectToValidateArgumentName);
+            return ValidateRule(objectToValidate as ErtsInventory);
+        }
+
+        private static bool ValidateRule(ErtsInventory inventory)
+        {
+            return RegexLibrary.TestValid("^[A-Z0-9]{8}$", inventory.AirWaybillHouse);
+        }
+    }
+}

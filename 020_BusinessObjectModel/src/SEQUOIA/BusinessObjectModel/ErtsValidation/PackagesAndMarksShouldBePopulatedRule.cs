@@ -1,0 +1,50 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using CYRETIX.Sequoia.Common.Resources;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
+{
+    public class PackagesAndMarksShouldBePopulatedRule : IValidationRule
+    {
+        public string InvalidMessage
+        {
+            get { return BusinessObjectStringResources.PackagesAndMarksMustBePopulatedErrorMessage; }
+        }
+
+        public int RuleType
+        {
+            get { return (int) RuleConstants.RuleSeverityType.Severity40; }
+        }
+
+        public string RuleName
+        {
+            get { return RuleConstants.PackagesAndMarksShouldBePopulatedRule; }
+        }
+        
+        [System.Obsolete]
+        public string RulePropertyPath
+        {
+            get { throw new System.NotImplementedException(); }
+        }
+
+        public bool Execute(object objectToValidate)
+        {
+            Guard.Check.ArgumentIsValidBusinessObject<ErtsInventory>(objectToValidate as ErtsInventory,
+                                                                     RuleConstants.ObjectToValidateArgumentName);
+
+            return ValidateRule(objectToValidate as ErtsInventory);
+        }
+
+        private static bool ValidateRule(ErtsInventory inventory)
+        {
+            var awaitingDeletion = ErtsInventoryStatusDataRow.AwaitingDeletion(inventory.PersistenceManager);
+
+            if (inventory.ErtsInventoryStatus==awaitingDeletion)
+            {
+                return true;
+            }
+
+            return !string.IsNullOrEmpty(inventory.PackagesAndMarks);
+        }
+    }
+}

@@ -1,0 +1,77 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.JobValidation
+{
+    /// <summary>
+    /// Defines a job validation rule that verifies that CT status is always populated and never null
+    /// </summary>
+    public class JobCtStatusMandatoryRule : IValidationRule
+    {
+        /// <summary>
+        /// Gets the message to return if this validation rule fails on a <see cref="JobHeader"/> object.
+        /// </summary>
+        /// <value>The invalid message.</value>
+        public string InvalidMessage
+        {
+            get { return Properties.Resources.JobCtStatusMandatoryRuleMessage; }
+        }
+
+        /// <summary>
+        /// Gets the type of this rule; that is, the general condition which this validation rule attempts to enforce
+        /// </summary>
+        /// <value>The type of the rule.</value>
+        public int RuleType
+        {
+            get { return 40; }
+        }
+
+        /// <summary>
+        /// Gets the name associated with this rule. Defaults to the name of the class.
+        /// </summary>
+        /// <value>The name of the rule.</value>
+        public string RuleName
+        {
+            get
+            {
+                return JobValidationConstants.JobCtStatusMandatoryRuleName;
+            }
+        }
+
+        /// <summary>
+        /// Gets the property path of the property which is failing the validation.
+        /// </summary>
+        /// <value>The invalid property.</value>
+        /// <remarks>
+        /// This property was introduced initially to use this with the WPF-based Deployment Manager. 
+        /// The idea here was that when a user receives an invalid validation of a property with Data Binding, we
+        /// could display, as a warning in the UI, a message to the user indicating that the property 
+        /// is invalid. Unfortunately this never happened.
+        /// This property might be removed soon, if there is no use for it.
+        /// </remarks>
+        [System.Obsolete]
+        public string RulePropertyPath
+        {
+            get { throw new System.NotSupportedException(); }
+        }
+
+        /// <summary>
+        /// Executes validation on the object provided as parameter.
+        /// </summary>
+        /// <param name="objectToValidate">The object to validate.</param>
+        /// <returns>
+        /// A boolean value that indicates if the validation was successful or not.
+        /// </returns>
+        public bool Execute(object objectToValidate)
+        {
+            Guard.Check.ArgumentIsValidBusinessObject<JobHeader>(objectToValidate as JobHeader, JobValidationConstants.ObjectToValidateParameterName);
+
+            return ValidateRule(objectToValidate as JobHeader);
+        }
+
+        private static bool ValidateRule(JobHeader jobHeader)
+        {
+            return !jobHeader.CommunityTransitStatus.IsBusinessObjectNull();
+        }
+    }
+}

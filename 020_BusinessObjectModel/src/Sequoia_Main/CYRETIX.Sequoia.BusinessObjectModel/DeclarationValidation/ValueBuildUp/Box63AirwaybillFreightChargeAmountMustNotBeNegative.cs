@@ -1,0 +1,58 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.ValueBuildUp
+{
+    using CYRETIX.Sequoia.Common.Validation;
+
+    /// <summary>
+    /// Ensures the AWB/Freight Charges [63] amount is not negative when completed
+    /// </summary>
+    public class Box63AirwaybillFreightChargeAmountMustNotBeNegative : DeclarationValidationRuleBase<ValueBuildup>
+    {
+        /// <summary>
+        /// Gets the context in which this rule should execute
+        /// </summary>
+        public override string[] ValidationContext
+        {
+            get
+            {
+                return new[] { DeclarationTypeConstants.IFD, DeclarationTypeConstants.ISD, DeclarationTypeConstants.ISW, DeclarationTypeConstants.IFW };
+            }
+        }
+
+        /// <summary>
+        /// Gets the type of the rule.
+        /// </summary>
+        /// <value>The type of the rule.</value>
+        public override FailedValidationType RuleType
+        {
+            get { return FailedValidationType.Warning; }
+        }
+
+        /// <summary>
+        /// Gets the name of the rule
+        /// </summary>
+        public override string RuleName
+        {
+            get
+            {
+                return "Box63NegativeValuesNotAllowed";
+            }
+        }
+
+        /// <summary>
+        /// Executes the specified rule on the object provided
+        /// </summary>
+        /// <param name="objectToValidate">The use to validate</param>
+        /// <returns>True if rule passes, false otherwise</returns>
+        protected override bool Execute(ValueBuildup objectToValidate)
+        {
+            this.InvalidMessage = "AWB/Freight Charges [63] must not be negative.";
+
+            if (objectToValidate.FreightChargeAmount.HasValue)
+            {
+                return objectToValidate.FreightChargeAmount.Value >= 0M;
+            }
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.ConsolidationFinalisationValidation
+{
+    /// <summary>
+    /// Validation rule to ensure transport identity is provided when the destination is foreign
+    /// </summary>
+    public class TransportIdentityIsMandatoryRule : Validation.IValidationRule
+    {
+        /// <summary>
+        /// Gets a simple text that explains the meaning of the rule.
+        /// </summary>
+        public string InvalidMessage => Properties.Resources.ConsolidationFinalisationTransportIdentityIsMandatoryRuleMessage;
+
+        /// <summary>
+        /// The type of the validation rule
+        /// </summary>
+        public int RuleType => 40;
+
+        /// <summary>
+        /// Gets a simple text that describes the rule.
+        /// Use PropertyName.RuleName if you need to differentiate between two rules, both
+        /// relating to the same property.
+        /// </summary>
+        public string RuleName => "TransportIdentityIsMandatoryRule";
+
+        /// <summary>
+        /// Gets a simple text that describes the rule.
+        /// Use PropertyName.RuleName if you need to differentiate between two rules, both
+        /// relating to the same property.
+        /// </summary>
+        [Obsolete]
+        public string RulePropertyPath => throw new NotImplementedException();
+
+
+        /// <summary>
+        /// Validates whether destination transport identity has been provided when destination country is foreign
+        /// </summary>
+        /// <returns>True if transport identity has been provided when destination country is foreign</returns>
+        public bool Execute(object? objectToValidate)
+        {
+            CYRETIX.Common.Guard.Check.ArgumentIsValidBusinessObject(objectToValidate as Consolidation, nameof(objectToValidate));
+
+            return ValidateTransportIdentity(objectToValidate as Consolidation);
+        }
+
+        #region private methods
+        private static bool ValidateTransportIdentity(Consolidation consolidation)
+        {
+            return !string.IsNullOrEmpty(consolidation.DeliveryTransportIdentity) || 
+                    BusinessObjectFunctions.IsBusinessObjectNull(consolidation.DeliveryDestinationUnLocation) || 
+                    consolidation.DeliveryDestinationUnLocation!.Country!.IsoCode == "GB";
+        }
+        #endregion
+    }
+}

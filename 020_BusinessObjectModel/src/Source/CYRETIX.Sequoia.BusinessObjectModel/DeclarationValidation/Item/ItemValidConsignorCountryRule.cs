@@ -1,0 +1,23 @@
+using System;
+using CYRETIX.Sequoia.Common.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
+{
+    public class Box02ImportConsignorCountryIsMandatory : DeclarationValidationRuleBase<DeclarationItem>
+    {
+        public override string[] ValidationContext { get { return new string[] { DeclarationTypeConstants.IFD, DeclarationTypeConstants.IFW, DeclarationTypeConstants.ISW, DeclarationTypeConstants.ISD, DeclarationTypeConstants.SFD }; } }
+        public override FailedValidationType RuleType { get { return FailedValidationType.Internal; } }
+        public override string RuleName { get { return "ValidItemConsignorCountry"; } }
+
+        protected override bool Execute(DeclarationItem objectToValidate)
+        {
+            if (objectToValidate.ConsignorParty.IsEmpty()
+                || ! BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.ConsignorParty.Country))
+            {
+                return true;
+            }
+            InvalidMessage = String.Format("Item {0}: Consignor [02] Country is required.", objectToValidate.ItemNumber);
+            return false;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Linq;
+using CYRETIX.Sequoia.Common.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
+{
+    public class Box31PackageKindNumber : DeclarationValidationRuleBase<Package>
+    {
+        public override string[] ValidationContext { get { return new string[] { DeclarationTypeConstants.IFD, DeclarationTypeConstants.IFW, DeclarationTypeConstants.ISD, DeclarationTypeConstants.ISW, DeclarationTypeConstants.ICR, DeclarationTypeConstants.SFD, DeclarationTypeConstants.ESD, DeclarationTypeConstants.ELP, DeclarationTypeConstants.ESP, DeclarationTypeConstants.ECR, DeclarationTypeConstants.EFD }; } }
+        public override FailedValidationType RuleType { get { return FailedValidationType.Internal; } }
+        public override string RuleName { get { return "PackageKindNumber"; } }
+
+        protected override bool Execute(Package objectToValidate)
+        {
+            if (!objectToValidate.NumberOfPackages.HasValue) return true;
+            if (!new[] { "VG", "VQ", "VL", "VY", "VR", "VO" }.Contains(objectToValidate.PackageKind.Code)) return true;
+
+            InvalidMessage = string.Format("Item {0}: Package Number [31] must not be completed for this Package Kind.", objectToValidate.DeclarationItem.ItemNumber);
+            return false;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Linq;
+using CYRETIX.Sequoia.Common.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
+{
+    public class Box31PackageMarks : DeclarationValidationRuleBase<Package>
+    {
+        public override string[] ValidationContext { get { return new string[] { DeclarationTypeConstants.IFD, DeclarationTypeConstants.IFW, DeclarationTypeConstants.ISD, DeclarationTypeConstants.ISW, DeclarationTypeConstants.ICR, DeclarationTypeConstants.SFD, DeclarationTypeConstants.ESD, DeclarationTypeConstants.ELP, DeclarationTypeConstants.ESP, DeclarationTypeConstants.ECR, DeclarationTypeConstants.EFD }; } }
+        public override FailedValidationType RuleType { get { return FailedValidationType.Internal; } }
+        public override string RuleName { get { return "PackageMarks"; } }
+
+        protected override bool Execute(Package objectToValidate)
+        {
+            if (BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.PackageKind)) return true;
+            if (new[] { "NE", "NF", "NG", "VG", "VQ", "VL", "VY", "VR", "VO" }.Contains(objectToValidate.PackageKind.Code)) return true;
+            if (!string.IsNullOrEmpty(objectToValidate.Marks)) return true;
+    
+            InvalidMessage = string.Format("Item {0}: Package Marks [31] is required for this Package Kind.", objectToValidate.DeclarationItem.ItemNumber);
+            return false;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel
+{
+    using CYRETIX.Sequoia.BusinessObjectModel.Properties;
+    using System;
+    using System.Data;
+    using System.Data.SqlTypes;
+    using System.Xml.Serialization;
+    using System.Xml.Schema;
+    using System.Data.Common;
+    using FensaFen.Util;
+    using FensaFen.Core;
+    using FensaFen.Persistence;
+    using FensaFen.Persistence.Rdb;
+    using FensaFen.Persistence.Linq;
+    using FensaFen.Persistence.Linq.Rdb;
+    using FensaFen.EntityModel;
+
+    [Serializable]
+    public abstract class NctsDeclarationPartyBase : NctsDeclarationPartyBaseDataRow
+    {
+        protected NctsDeclarationPartyBase(System.Data.DataRowBuilder pRowBuilder)
+            : base(pRowBuilder) {}
+    }
+}

@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.BusinessObjectModel
+{
+    public class DeclarationAiStatementSanitizer
+    {
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using CYRETIX.Common;
+using CYRETIX.Sequoia.BusinessObjectModel.Properties;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentFinalisationValidation
+{
+    public class AllJobHeaderFinalisationStatusMustBeDepOkRule : IValidationRule
+    {
+        #region IValidationRule Members
+
+        public string InvalidMessage
+        {
+            get { return Resources.ShipmentFinalisationAllJobsFinalisationStatusMustBeDepOkRuleMessage; }
+        }
+
+        public int RuleType
+        {
+            get { return (int) ShipmentValidationErrorType.ShipmentFinalisation; }
+        }
+
+        public string RuleName
+        {
+            get { return MethodInfo.GetCurrentMethod().DeclaringType.Name; }
+        }
+
+        [Obsolete]
+        public string RulePropertyPath
+        {
+            get { throw new NotSupportedException(); }
+        }
+
+        public bool Execute(object objectToValidate)
+        {
+            Shipment shipment = objectToValidate as Shipment;
+            Guard.Check.ArgumentIsValidBusinessObject(shipment, "objectToValidate");
+
+            return CheckFinalisationStatusOfJobHeaders(objectToValidate as Shipment);
+        }
+
+        private static bool CheckFinalisationStatusOfJobHeaders(Shipment shipment)
+        {
+            if (shipment.DeliveryDestinationUnLocation.IsBusinessObjectNull() || 
+                shipment.DeliveryDestinationUnLocation.Country.IsoCode == "GB")
+            {
+                return true;
+            }
+
+    	    return shipment.JobHeaders.All(jobHeader => jobHeader.DetermineFinalisationStatus() == JobHeaderFinalisationStatus.DepOk);
+        }
+
+        #endregion
+    }
+}

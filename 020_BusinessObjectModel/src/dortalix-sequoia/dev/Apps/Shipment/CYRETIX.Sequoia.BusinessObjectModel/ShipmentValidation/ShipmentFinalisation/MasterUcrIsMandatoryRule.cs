@@ -1,0 +1,44 @@
+using System;
+using System.Reflection;
+using CYRETIX.Common;
+using CYRETIX.Sequoia.BusinessObjectModel.Properties;
+using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+
+namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentFinalisationValidation
+{
+    public class MasterUcrIsMandatoryRule : IValidationRule
+    {
+        #region IValidationRule Members
+
+        public string InvalidMessage
+        {
+            get { return Resources.ShipmentFinalisationMasterUcrIsMandatoryRuleMessage; }
+        }
+
+        public int RuleType
+        {
+            get { return (int) ShipmentValidationErrorType.ShipmentFinalisation; }
+        }
+
+        public string RuleName
+        {
+            get { return MethodInfo.GetCurrentMethod().DeclaringType.Name; }
+        }
+
+        [Obsolete]
+        public string RulePropertyPath
+        {
+            get { throw new NotSupportedException(); }
+        }
+
+        public bool Execute(object objectToValidate)
+        {
+            var shipment = objectToValidate as Shipment;
+            Guard.Check.ArgumentIsValidBusinessObject(shipment, "objectToValidate");
+
+            return !string.IsNullOrEmpty(shipment.MasterUcr);
+        }
+
+        #endregion
+    }
+}

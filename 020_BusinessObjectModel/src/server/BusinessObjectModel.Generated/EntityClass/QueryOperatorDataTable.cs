@@ -1,0 +1,141 @@
+#pragma warning disable 1591
+
+namespace CYRETIX.Sequoia.BusinessObjectModel {
+    using System;
+    using System.Data;
+    using FensaFen.Util;
+    using FensaFen.EntityModel;
+    using FensaFen.Persistence;
+    using FensaFen.Persistence.Rdb;
+    using System.Runtime.Serialization;
+    using System.Data.Common;
+  
+    /// <summary>
+    /// Represents the strongly named DataTable class.
+    /// </summary>
+    [Serializable]
+    [BindingBrowsable(false)]
+    public class QueryOperatorDataTable : CYRETIXBusinessObjectDataTable, IRdbTable {
+
+        private DataColumn mQueryOperatorIDColumn;
+        private DataColumn mOperatorNameColumn;
+    
+		#region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of <see cref="QueryOperatorDataTable" />.
+        /// </summary>
+        public QueryOperatorDataTable() {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of <see cref="QueryOperatorDataTable" /> when deserializing.
+        /// </summary>
+        protected QueryOperatorDataTable(SerializationInfo pInfo, StreamingContext pContext)
+            : base(pInfo, pContext) {
+        }
+
+        #endregion
+
+		#region New Row
+
+        /// <summary>
+        /// Generates a new typed entity from a <see cref="DataRowBuilder" />.
+        /// </summary>
+        protected override DataRow NewRowFromBuilder(DataRowBuilder pRowBuilder) {
+            return new QueryOperator(pRowBuilder);
+        }
+
+
+        /// <summary>
+        /// Returns the <see cref="Type" /> of the typed entity held by this <c>EntityTable</c>.
+        /// </summary>
+        protected override Type GetRowType() {
+            return typeof(QueryOperator);
+        }
+
+        #endregion
+
+		#region DataSourceKeyName
+
+        /// <summary>
+        /// Gets the name of the <c>DataSource</c> that this <c>EntityTable</c> is attached to.
+        /// </summary>
+        public override string DataSourceKeyName {
+            get { return "default"; }
+        }
+
+        #endregion
+
+        #region Columns
+    
+        /// <summary>
+        /// Gets the <see cref="DataColumn" /> that holds the primary key value for each row in this table.
+        /// </summary>
+        public DataColumn QueryOperatorIDColumn {
+            get {
+                if (mQueryOperatorIDColumn != null) {
+					return mQueryOperatorIDColumn;
+				} else {
+					mQueryOperatorIDColumn = GetColumn("QueryOperatorID", true); 
+					return mQueryOperatorIDColumn;
+				} 
+            }
+        }
+
+        public DataColumn OperatorNameColumn {
+            get {
+                if (mOperatorNameColumn != null) {
+					return mOperatorNameColumn;
+				} else {
+					mOperatorNameColumn = GetColumn("OperatorName", true); 
+					return mOperatorNameColumn;
+				} 
+            }
+        }
+
+        #endregion
+
+        #region TableMappingInfo
+
+        /// <summary>
+        /// Creates mapping object for this <c>EntityTable</c>.
+        /// </summary>
+        protected override TableMappingInfo CreateTableMappingInfo() {
+            var info = new RdbTableMappingInfo(this);
+
+            info.SourceOwnerName = @"Query";
+			info.SourceTableName = @"QueryOperator";
+			info.ConcurrencyColumnName = "";
+                info.SourceColumnNames = @"*";
+
+            // Initialize DestinationColumns to the same values as the SourceColumns
+
+            var tableMapping      = info.TableMapping;
+            var columnMappings    = tableMapping.ColumnMappings;
+
+            columnMappings.Clear();
+            columnMappings.Add("QueryOperatorID", "QueryOperatorID");
+            columnMappings.Add("OperatorName", "OperatorName");
+            return info;
+        }
+    
+        /// <summary>
+        /// Updates the mapping object for this <c>EntityTable</c>.
+        /// </summary>
+        protected override void UpdateTableMappingInfo() {
+            base.UpdateTableMappingInfo();
+        }
+                
+        /// <summary>
+        /// Initializes shared properties for each instance of this <c>EntityTable</c> class.
+        /// </summary>
+        public override void InitColumnProperties() {
+            base.InitColumnProperties();
+            QueryOperatorIDColumn.Caption = @"QueryOperatorID";
+			OperatorNameColumn.Caption = @"OperatorName";
+        }
+        #endregion
+    }
+}
+#pragma warning restore 1591

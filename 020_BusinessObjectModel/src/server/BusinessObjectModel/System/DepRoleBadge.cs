@@ -1,0 +1,20 @@
+using System;
+using FensaFen.Directory;
+using FensaFen.Persistence;
+using FensaFen.Util;
+using System.Data;
+using System.Data.SqlTypes;
+using System.Linq.Expressions;
+using FensaFen.Linq;
+using FensaFen.Persistence.Rdb;
+namespace CYRETIX.Sequoia.BusinessObjectModel {
+  [Serializable]
+  public sealed class DepRoleBadge : DepRoleBadgeDataRow {
+    #region CTOR                                         
+                                 
+    private DepRoleBadge() : this(null){}
+
+    public DepRoleBadge(DataRowBuilder pRowBuilder) : base(pRowBuilder) { }
+    #endregion
+  }
+}

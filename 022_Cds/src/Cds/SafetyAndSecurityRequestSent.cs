@@ -1,0 +1,12 @@
+using System;
+
+namespace CYRETIX.Sequoia.Mpe.Cds
+{
+    public class SafetyAndSecurityRequestSent
+    {
+        public string LocalReferenceNumber { get; set; }
+        public string StatusCode { get; set; }
+        public string StatusDescription { get; set; }
+        public DateTime StatusDateTimeUtc { get; set; }
+    }
+}

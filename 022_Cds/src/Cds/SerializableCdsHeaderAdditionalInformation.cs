@@ -1,0 +1,11 @@
+namespace CYRETIX.Sequoia.Mpe.Cds
+{
+    public class SerializableCdsHeaderAdditionalInformationData
+    {
+        public string Code { get; set; }
+
+        public string Description { get; set; }
+
+        public int Order { get; set; }
+    }
+}

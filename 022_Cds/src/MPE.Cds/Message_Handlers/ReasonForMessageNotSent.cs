@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers
+{
+    public class ReasonForMessageNotSent
+    {
+        public ResponseStatus ResponseStatus { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers
+{
+    public class RequestSuccessHandlerBase
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.CdsWorksheetService.WorksheetTranslators.Interfaces
+{
+    public interface ICdsWorksheetTranslatorFactory
+    {
+        ICdsWorksheetTranslator GetTranslator(string translatorName);
+    }
+}

@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+using CYRETIX.Sequoia.Common.Domain.Events;
+
+namespace CYRETIX.Sequoia.Client.JobCosting.Events
+{
+	public class ChargeCodeUpdatedEvent : CompositeEvent<IEntityIdentifier>
+	{
+	}
+}

@@ -1,0 +1,16 @@
+using CYRETIX.Sequoia.Client.Interface.Views;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.JobCosting.ChargeCode
+{
+    public interface IChargeCodePresenter : IStaticDataEditorPresenter, IBaseAsynchronousDataViewPresenter
+    {
+        ICommand NewCommand { get; }
+        ICommand SaveCommand { get; }
+        void HostClosing(ref bool cancel);
+
+        void HostClosed();
+
+        object ViewObject { get; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Client.JobCosting.Enums
+{
+    public enum ReadOnlyState
+    {
+        Editable,
+        ReadOnly
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.JobCosting.Enums
+{
+    public enum SalesInvoiceState
+    {
+        New, 
+        Open, 
+        Amend
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
+{
+    public interface IJobCostingChargeSummaryPresenter
+    {
+        IJobCostingChargeSummaryView View { get; }
+
+        void SetBindingSource(JobCostingChargeLineViewObject chargeLineViewObject);
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
+{
+    public interface IJobCostingChargeSummaryView
+    {
+        void SetDataSource(JobCostingInvoiceSummaryViewObject viewObject);
+    }
+}

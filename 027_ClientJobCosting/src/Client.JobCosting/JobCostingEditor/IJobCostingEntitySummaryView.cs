@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
+{
+    public interface IJobCostingEntitySummaryView
+    {
+        void SetBinding(object viewObject);
+
+        void SetPresenter(IJobCostingEntitySummaryPresenter presenter);
+    }
+}

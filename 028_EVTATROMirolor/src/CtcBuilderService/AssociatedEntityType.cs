@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.CtcBuilderService
+{
+    public enum AssociatedEntityType
+    {
+        Shipment,
+        Job,
+        Declaration
+    }
+}

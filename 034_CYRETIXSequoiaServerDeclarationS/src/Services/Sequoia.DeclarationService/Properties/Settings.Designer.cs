@@ -1,0 +1,34 @@
+namespace CYRETIX.Sequoia.DeclarationService.Properties {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "14.0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("endPointJobServiceNetTcp")]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string JobServiceEndpointName {
+            get {
+                return ((string)(this["JobServiceEndpointName"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("dataWarehouseEndpointName")]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string DataWarehouseEndpointName {
+            get {
+                return ((string)(this["DataWarehouseEndpointName"]));
+            }
+        }
+    }
+}

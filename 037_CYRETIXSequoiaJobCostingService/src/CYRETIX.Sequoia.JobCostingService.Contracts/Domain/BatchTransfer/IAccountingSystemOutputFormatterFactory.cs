@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.JobCostingService.BatchTransfer
+{
+    public interface IAccountingSystemOutputFormatterFactory
+    {
+        IAccountingSystemOutputFormatter GetAccountingSystemOutputFormatter(string accountingSystemCode);
+    }
+}

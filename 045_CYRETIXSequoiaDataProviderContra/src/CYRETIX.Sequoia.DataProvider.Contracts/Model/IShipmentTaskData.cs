@@ -1,0 +1,25 @@
+#region
+
+using System;
+using CYRETIX.Sequoia.Service.Contracts.Data;
+
+#endregion
+
+namespace CYRETIX.Sequoia.DataProvider.Contracts.Model
+{
+    /// <summary>
+    ///     Holds data necessary to define Shipment Track tasks.
+    /// </summary>
+    public interface IShipmentTaskData
+    {
+        Guid ShipmentId { get; set; }
+
+        Guid ShipmentTaskStatusId { get; set; }
+
+        string TaskType { get; set; }
+
+        int Position { get; set; }
+
+        Nullable<Guid> IcsDeclarationId { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.DataProvider.Contracts.Element;
+
+namespace CYRETIX.Sequoia.DataProvider.Contracts.Model
+{
+    /// <summary>
+    /// Defines the document queries.
+    /// </summary>
+    public interface IIcsDocumentQueryData
+    {
+        /// <summary>
+        /// Gets or sets the reference.
+        /// </summary>
+        /// <value>The reference.</value>
+        string Reference { get; set; }
+        /// <summary>
+        /// Gets or sets the additional information.
+        /// </summary>
+        /// <value>The additional information.</value>
+        IList<IIcsDocumentQueryAdditionalInformationData> AdditionalInformation { get; set; }
+    }
+}

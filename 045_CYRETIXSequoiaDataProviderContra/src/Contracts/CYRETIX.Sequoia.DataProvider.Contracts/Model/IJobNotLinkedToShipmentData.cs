@@ -1,0 +1,20 @@
+using System;
+
+namespace CYRETIX.Sequoia.DataProvider.Contracts.Model
+{
+
+    public interface IJobNotLinkedToShipmentData
+    {
+        Guid JobHeaderId { get; set; }
+        string JobReference { get; set; }
+        string Customer { get; set; }
+        string Origin { get; set; }
+        string Destination { get; set; }
+        Nullable<Int32> Packages { get; set; }
+        string Consignor { get; set; }
+        string Consignee { get; set; }
+        string GoodsDescription { get; set; }
+        string CommunityTransitStatus { get; set; }
+    }
+
+}

@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.DataProvider.Contracts.Model
+{
+    using System.Collections.Generic;
+
+    public interface IFindDeclarationsData
+    {
+        bool IsLastPage { get; set; }
+        IList<ICdsDeclarationSearchData> RecordsMatchingFindRequest { get; set; }
+    }
+}

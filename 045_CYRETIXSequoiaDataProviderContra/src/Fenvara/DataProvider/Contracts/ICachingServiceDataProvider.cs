@@ -1,0 +1,11 @@
+using System;
+
+namespace CYRETIX.Sequoia.DataProvider.Contracts
+{
+    public interface ICachingServiceDataProvider
+    {
+        void StoreValueInCache(string key, string value, TimeSpan timeToLive);
+        void RemoveValueFromCache(string key);
+        string GetValueFromCache(string key);
+    }
+}

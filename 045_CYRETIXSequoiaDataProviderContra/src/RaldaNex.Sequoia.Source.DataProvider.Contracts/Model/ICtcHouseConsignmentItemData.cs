@@ -1,0 +1,11 @@
+using System;
+
+namespace CYRETIX.Sequoia.DataProvider.Contracts.Model
+{
+    public interface ICtcHouseConsignmentItemData
+    {
+        int? DeclarationGoodsItemNumber { get; set; }
+
+        Guid? ConsigneeId { get; set; }
+    }
+}

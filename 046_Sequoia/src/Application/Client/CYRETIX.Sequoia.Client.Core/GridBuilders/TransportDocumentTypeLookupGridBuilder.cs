@@ -1,0 +1,40 @@
+using System.Linq.Expressions;
+
+using CYRETIX.Common;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+using CYRETIX.Sequoia.Client.Infrastructure.Extensions;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Client.Core.Properties;
+
+namespace CYRETIX.Sequoia.Client.Core.GridBuilders
+{
+    public class TransportDocumentTypeLookupGridBuilder : SequoiaEntityGridBuilderBase
+    {
+        protected override void ConfigureColumns()
+        {
+            GridViewAdapter.AddColumn(Resources.TransportDocumentTypeLookupGridBuilderCodeColumnCaption,
+                                      Utilities.GetMemberName<ICtcTransportDocumentTypeLookup>(x => x.Code), 60)
+                                      .DefaultPosition(100).DefaultVisible(true).CreateColumn();
+
+            GridViewAdapter.AddColumn(Resources.TransportDocumentTypeLookupGridBuilderDescriptionColumnCaption,
+                                      Utilities.GetMemberName<ICtcTransportDocumentTypeLookup>(x => x.Description), 200)
+                                      .DefaultPosition(200).DefaultVisible(true).CreateColumn();
+        }
+
+        protected override void ConfigureGridSettings()
+        {
+            GridViewAdapter.AllowMultipleRowSelect = false;
+
+            GridViewAdapter.ShowBorder = true;
+            GridViewAdapter.ShowRecordIndicator = false;
+            GridViewAdapter.ReadOnly = true;
+
+            GridViewAdapter.AllowColumnFiltering = true;
+            GridViewAdapter.AllowBestFitOptions = false;
+            GridViewAdapter.AllowColumnCustomisation = true;
+            GridViewAdapter.AllowSort = true;
+            GridViewAdapter.AllowCustomisationSaving = false;
+            GridViewAdapter.AllowGroupBy = false;
+        }
+    }
+}

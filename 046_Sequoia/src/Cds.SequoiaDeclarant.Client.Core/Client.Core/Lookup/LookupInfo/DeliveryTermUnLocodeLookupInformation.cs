@@ -1,0 +1,116 @@
+using System.Collections.Generic;
+using System.Linq;
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Query;
+
+namespace CYRETIX.Sequoia.Client.Core.Lookup.LookupInfo
+{
+    /// <summary>
+    /// Used for Delivery Term UnLocode Lookup
+    /// </summary>
+    public class DeliveryTermUnLocodeLookupInformation : ILookupInformation
+    {
+        #region Properties from ILookupInformation
+
+        /// <summary>
+        /// View Title
+        /// </summary>
+        public string Title
+        {
+            get
+            {
+                return "Delivery Terms UNLocode";
+            }
+        }
+        /// <summary>
+        /// View Description
+        /// </summary>
+        public string Description
+        {
+            get
+            {
+                return "Search for a Delivery Term UnLocode by Code or Name";
+            }
+        }
+
+        /// <summary>
+        /// The main query. Filters "Code" and "Name"
+        /// </summary>
+        public ISequoiaQuery SequoiaQuery { get; private set; }
+
+        /// <summary>
+        /// List of columns to be must available to filter with the Filter textbox
+        /// </summary>
+        public string[] FilterColumns
+        {
+            get
+            {
+                return new[] { "Code", "Name" };
+            }
+        }
+
+        /// <summary>
+        /// View to be used to build grid
+        /// </summary>
+        public string GridBuilderName
+        {
+            get
+            {
+                return "grid://deliveryTermsUnLocodeLookupGridBuilder";
+            }
+        }
+
+        /// <summary>
+        /// Lookup Screen width (only uses the width that it needs to be, not more)
+        /// </summary>
+        public int LookupWidth
+        {
+            get
+            {
+                return 292;
+            }
+        }
+        /// <summary>
+        /// Lookup Screen height (only uses the height that it needs to be, not more)
+        /// </summary>
+        public int LookupHeight
+        {
+            get
+            {
+                return 470;
+            }
+        }
+
+        /// <summary>
+        /// For overriding the default view used for lookup
+        /// </summary>
+        public string CustomLookupPresenterName
+        {
+            get
+            {
+                return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// For referenceing tools that needs it
+        /// </summary>
+        public string LookupInformationIdentifier
+        {
+            get
+            {
+                return "Delivery Terms";
+            }
+        }
+        #endregion Properties from ILookupInformation
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public DeliveryTermUnLocodeLookupInformation()
+        {
+            this.SequoiaQuery = new SequoiaQuery("[Code] Like '%{0}%' OR [Name] Like '%{0}%'");
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using System.Linq;
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Query;
+using CYRETIX.Sequoia.Client.Core.Constants;
+
+namespace CYRETIX.Sequoia.Client.Core.Lookup.LookupInfo
+{
+    /// <summary>
+    /// Used for CtcDeclarationHouseItemPreviousDocumentsMeasurementUnitLookup Lookup
+    /// </summary>
+    public class CtcPreviousDocumentMeasurementUnitLookupInformation : ILookupInformation
+    {
+        #region Properties from ILookupInformation
+
+        /// <summary>
+        /// View Title - "CtcPreviousDocumentMeasurementUnitLookupInformation"
+        /// </summary>
+        public string Title
+        {
+            get
+            {
+                return "Measurement Unit";
+            }
+        }
+
+        /// <summary>
+        /// View Description - "CtcPreviousDocumentMeasurementUnitLookupInformation"
+        /// </summary>
+        public string Description
+        {
+            get
+            {
+                return "Search for a measurement unit by Code or Description";
+            }
+        }
+
+        /// <summary>
+        /// The main query. Filters "Code" and "Description" - "CtcPreviousDocumentMeasurementUnitLookupInformation"
+        /// </summary>
+        public ISequoiaQuery SequoiaQuery { get; private set; }
+
+        /// <summary>
+        /// List of columns to be must available to filter with the Filter textbox - "CtcPreviousDocumentMeasurementUnitLookupInformation"
+        /// </summary>
+        public string[] FilterColumns
+        {
+            get { return new[] { "Code", "Description" }; }
+        }
+
+        /// <summary>
+        /// View to be used to build grid - "CtcPreviousDocumentMeasurementUnitLookupInformation"
+        /// </summary>
+        public string GridBuilderName
+        {
+            get { return GridBuilderNames.CtcDeclarationHouseItemPreviousDocumentsMeasurementUnitLookupGridBuilderName; }
+        }
+
+        /// <summary>
+        /// Lookup Screen width (only uses the width that it needs to be, not more)
+        /// - "CtcPreviousDocumentMeasurementUnitLookupInformation"
+        /// </summary>
+        public int LookupWidth
+        {
+            get { return 292; }
+        }
+        /// <summary>
+        /// Lookup Screen height (only uses the height that it needs to be, not more)
+        /// - "CtcPreviousDocumentMeasurementUnitLookupInformation"
+        /// </summary>
+        public int LookupHeight
+        {
+            get { return 470; }
+        }
+
+        /// <summary>
+        /// For overriding the default view used for lookup - "CtcPreviousDocumentMeasurementUnitLookupInformation"
+        /// </summary>
+        public string CustomLookupPresenterName
+        {
+            get { return string.Empty; }
+        }
+
+        /// <summary>
+        /// For referenceing tools that needs it
+        /// - "CtcPreviousDocumentMeasurementUnitLookupInformation"
+        /// </summary>
+        public string LookupInformationIdentifier
+        {
+            get { return string.Empty; }
+        }
+
+        #endregion Properties from ILookupInformation
+
+        /// <summary>
+        /// Constructor - "CtcPreviousDocumentMeasurementUnitLookupInformation"
+        /// </summary>
+        public CtcPreviousDocumentMeasurementUnitLookupInformation()
+        {
+            //{0} is the filter value on the filter box
+            this.SequoiaQuery = new SequoiaQuery("([Code] Like '%{0}%' OR [Description] Like '%{0}%')");
+        }
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Query;
+using CYRETIX.Sequoia.Client.Core.Constants;
+
+namespace CYRETIX.Sequoia.Client.Core.Lookup.LookupInfo
+{
+    /// <summary>
+    /// Used for CtcSupportingDocumentsTypeLookup Lookup
+    /// </summary>
+    public class CtcSupportingDocumentsTypeLookupInformation : ILookupInformation
+    {
+        #region Properties from ILookupInformation
+
+        /// <summary>
+        /// View Title - "CtcSupportingDocumentsTypeLookupInformation"
+        /// </summary>
+        public string Title
+        {
+            get { return "Supporting Document Type"; }
+        }
+
+        /// <summary>
+        /// View Description - "CtcSupportingDocumentsTypeLookupInformation"
+        /// </summary>
+        public string Description
+        {
+            get { return "Search for a type by code or description."; }
+        }
+
+        /// <summary>
+        /// The main query. Filters "Code" and "Description" - "CtcSupportingDocumentsTypeLookupInformation"
+        /// </summary>
+        public ISequoiaQuery SequoiaQuery { get; private set; }
+
+        /// <summary>
+        /// List of columns to be must available to filter with the Filter textbox - "CtcSupportingDocumentsTypeLookupInformation"
+        /// </summary>
+        public string[] FilterColumns
+        {
+            get { return new[] { "Code", "Description" }; }
+        }
+
+        /// <summary>
+        /// View to be used to build grid - "CtcSupportingDocumentsTypeLookupInformation"
+        /// </summary>
+        public string GridBuilderName
+        {
+            get { return GridBuilderNames.CtcDeclarationSupportingDocumentsTypeLookupGridBuilderName; }
+        }
+
+        /// <summary>
+        /// Lookup Screen width (only uses the width that it needs to be, not more)
+        /// - "CtcSupportingDocumentsTypeLookupInformation"
+        /// </summary>
+        public int LookupWidth
+        {
+            get { return 292; }
+        }
+        /// <summary>
+        /// Lookup Screen height (only uses the height that it needs to be, not more)
+        /// - "CtcSupportingDocumentsTypeLookupInformation"
+        /// </summary>
+        public int LookupHeight
+        {
+            get { return 470; }
+        }
+
+        /// <summary>
+        /// For overriding the default view used for lookup - "CtcSupportingDocumentsTypeLookupInformation"
+        /// </summary>
+        public string CustomLookupPresenterName
+        {
+            get { return string.Empty; }
+        }
+
+        /// <summary>
+        /// For referenceing tools that needs it
+        /// - "CtcSupportingDocumentsTypeLookupInformation"
+        /// </summary>
+        public string LookupInformationIdentifier
+        {
+            get { return string.Empty; }
+        }
+
+        #endregion Properties from ILookupInformation
+
+        /// <summary>
+        /// Constructor - "CtcSupportingDocumentsTypeLookupInformation"
+        /// </summary>
+        public CtcSupportingDocumentsTypeLookupInformation()
+        {
+            //{0} is the filter value on the filter box
+            this.SequoiaQuery = new SequoiaQuery("([Code] Like '%{0}%' OR [Description] Like '%{0}%')");
+        }
+    }
+}

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Query;
+using CYRETIX.Sequoia.Client.Core.Constants;
+
+namespace CYRETIX.Sequoia.Client.Core.Lookup.LookupInfo
+{
+    /// <summary>
+    /// Used for CtcTransportMeansTypeLookup Lookup
+    /// </summary>
+    public class CtcTransportMeansTypeLookupInformation : ILookupInformation
+    {
+        #region Properties from ILookupInformation
+
+        /// <summary>
+        /// View Title - "CtcTransportMeansTypeLookupInformation"
+        /// </summary>
+        public string Title
+        {
+            get
+            {
+                return "Type of Transport Means";
+            }
+        }
+
+        /// <summary>
+        /// View Description - "CtcTransportMeansTypeLookupInformation"
+        /// </summary>
+        public string Description
+        {
+            get
+            {
+                return "Search for a type by code or description";
+            }
+        }
+
+        /// <summary>
+        /// The main query. - "CtcTransportMeansTypeLookupInformation"
+        /// </summary>
+        public ISequoiaQuery SequoiaQuery { get; private set; }
+
+        /// <summary>
+        /// List of columns to be must available to filter with the Filter textbox - "CtcTransportMeansTypeLookupInformation"
+        /// </summary>
+        public string[] FilterColumns
+        {
+            get { return new[] { "Code", "Description" }; }
+        }
+
+        /// <summary>
+        /// View to be used to build grid - "CtcTransportMeansTypeLookupInformation"
+        /// </summary>
+        public string GridBuilderName
+        {
+            get { return GridBuilderNames.CtcTransportMeansTypeGridBuilderName; }
+        }
+
+        /// <summary>
+        /// Lookup Screen width (only uses the width that it needs to be, not more)
+        /// - "CtcTransportMeansTypeLookupInformation"
+        /// </summary>
+        public int LookupWidth
+        {
+            get { return 292; }
+        }
+        /// <summary>
+        /// Lookup Screen height (only uses the height that it needs to be, not more)
+        /// - "CtcTransportMeansTypeLookupInformation"
+        /// </summary>
+        public int LookupHeight
+        {
+            get { return 470; }
+        }
+
+        /// <summary>
+        /// For overriding the default view used for lookup - "CtcTransportMeansTypeLookupInformation"
+        /// </summary>
+        public string CustomLookupPresenterName
+        {
+            get { return string.Empty; }
+        }
+
+        /// <summary>
+        /// For referenceing tools that needs it
+        /// - "CtcTransportMeansTypeLookupInformation"
+        /// </summary>
+        public string LookupInformationIdentifier
+        {
+            get { return string.Empty; }
+        }
+
+        #endregion Properties from ILookupInformation
+
+        /// <summary>
+        /// Constructor - "CtcTransportMeansTypeLookupInformation"
+        /// </summary>
+        public CtcTransportMeansTypeLookupInformation()
+        {
+            //{0} is the filter value on the filter box
+            this.SequoiaQuery = new SequoiaQuery("([Code] Like '%{0}%' OR [Description] Like '%{0}%')");
+        }
+    }
+}

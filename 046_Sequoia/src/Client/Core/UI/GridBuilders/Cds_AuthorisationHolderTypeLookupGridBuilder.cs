@@ -1,0 +1,29 @@
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Common;
+
+namespace CYRETIX.Sequoia.Client.Core.GridBuilders
+{
+    public class AuthorisationHolderTypeLookupGridBuilder : SequoiaEntityGridBuilderBase<ICdsAuthorisationHolderTypeLookup>
+    {
+        protected override void ConfigureColumns()
+        {
+            GridViewAdapter.AddColumn(Properties.Resources.AuthorisationHolderTypeLookupGridBuilderCodeColumnCaption, Utilities.GetMemberName<ICdsAuthorisationHolderTypeLookup>(x => x.Code), 60).DefaultPosition(100).DefaultVisible(true).CreateColumn();
+            GridViewAdapter.AddColumn(Properties.Resources.AuthorisationHolderTypeLookupGridBuilderDescriptionColumnCaption, Utilities.GetMemberName<ICdsAuthorisationHolderTypeLookup>(x => x.Description), 200).DefaultPosition(200).DefaultVisible(true).CreateColumn();   
+        }
+
+        protected override void ConfigureGridSettings()
+        {
+            GridViewAdapter.AllowMultipleRowSelect = false;
+            GridViewAdapter.ShowBorder = true;
+            GridViewAdapter.ShowRecordIndicator = false;
+            GridViewAdapter.ReadOnly = true;
+            GridViewAdapter.AllowColumnFiltering = true;
+            GridViewAdapter.AllowBestFitOptions = true;
+            GridViewAdapter.AllowColumnCustomisation = true;
+            GridViewAdapter.AllowSort = true;
+            GridViewAdapter.AllowCustomisationSaving = false;
+            GridViewAdapter.AllowGroupBy = false;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Common;
+
+namespace CYRETIX.Sequoia.Client.Core.GridBuilders
+{
+    public class CountryDomainLookupGridBuilder : SequoiaEntityGridBuilderBase<ICountryLookup>
+    {
+        protected override void ConfigureColumns()
+        {
+            GridViewAdapter.AddColumn(Properties.Resources.CountryDomainLookupGridBuilderCodeColumnCaption, Utilities.GetMemberName<ICountryLookup>(x => x.IsoCode), 60).DefaultPosition(100).DefaultVisible(true).CreateColumn();
+            GridViewAdapter.AddColumn(Properties.Resources.CountryDomainLookupGridBuilderNameColumnCaption, Utilities.GetMemberName<ICountryLookup>(x => x.CountryName), 200).DefaultPosition(200).DefaultVisible(true).CreateColumn();   
+        }
+
+        protected override void ConfigureGridSettings()
+        {
+            GridViewAdapter.AllowMultipleRowSelect = false;
+            GridViewAdapter.ShowBorder = true;
+            GridViewAdapter.ShowRecordIndicator = false;
+            GridViewAdapter.ReadOnly = true;
+            GridViewAdapter.AllowColumnFiltering = true;
+            GridViewAdapter.AllowBestFitOptions = false;
+            GridViewAdapter.AllowColumnCustomisation = true;
+            GridViewAdapter.AllowSort = true;
+            GridViewAdapter.AllowCustomisationSaving = false;
+            GridViewAdapter.AllowGroupBy = false;
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.Client.Core.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+namespace CYRETIX.Sequoia.Client.Core.GridBuilders
+{
+    public class SequoiaIataOtherChargeCodeMaintenanceLookupGridBuilder : SequoiaEntityGridBuilderBase
+    {
+        /// <summary>
+        /// Configure the columns.
+        /// </summary>
+        protected override void ConfigureColumns()
+        {
+            GridViewAdapter.AddColumn(Resources.LookupGridBuilderCodeColumnCaption,
+                Utilities.GetMemberName<IIataOtherChargeCodeMaintenanceLookup>(x => x.Code), 75)
+                .DefaultPosition(0)
+                .CreateColumn();
+
+            GridViewAdapter.AddColumn(Resources.LookupGridBuilderDescriptionColumnCaption,
+                Utilities.GetMemberName<IIataOtherChargeCodeMaintenanceLookup>(x => x.Description), 300)
+                .DefaultPosition(10)
+                .CreateColumn();
+        }
+
+        /// <summary>
+        /// Configure the grid settings.
+        /// </summary>
+        protected override void ConfigureGridSettings()
+        {
+            GridViewAdapter.ReadOnly = true;
+            GridViewAdapter.AllowGroupBy = false;
+            GridViewAdapter.AllowFilterEditing = false;
+            GridViewAdapter.AllowColumnFiltering = false;
+            GridViewAdapter.AllowBestFitOptions = false;
+            GridViewAdapter.DisableContextMenus = true;
+            GridViewAdapter.AllowMultipleRowSelect = false;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.TorroVik.ConsolidationMainPage
+{
+	public class ConsolidationListProviderArgs
+	{
+		public ConsolidationListProviderArgs()
+		{
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
+{
+    public enum UnlinkJobFromShipmentDirection
+    {
+        UnlinkJobFromShipment,
+        UnlinkShipmentFromJob
+    }
+}

@@ -1,0 +1,39 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.Client.Core.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+namespace CYRETIX.Sequoia.Client.Core.GridBuilders
+{
+    public class PreviousDocumentTypeLookupGridBuilder : SequoiaEntityGridBuilderBase
+    {
+        protected override void ConfigureColumns()
+        {
+            GridViewAdapter.AddColumn(Resources.PreviousDocumentTypeLookupGridBuilderCodeColumnCaption,
+                                      Utilities.GetMemberName<ICdsPreviousDocumentTypeLookup>(x => x.Type), 60)
+                .DefaultPosition(100)
+                .DefaultVisible(true)
+                .CreateColumn();
+
+            GridViewAdapter.AddColumn(Resources.PreviousDocumentTypeLookupGridBuilderDescriptionColumnCaption,
+                                      Utilities.GetMemberName<ICdsPreviousDocumentTypeLookup>(x => x.DocumentName), 200)
+                .DefaultPosition(200)
+                .DefaultVisible(true)
+                .CreateColumn();
+        }
+
+        protected override void ConfigureGridSettings()
+        {
+            GridViewAdapter.AllowMultipleRowSelect = false;
+            GridViewAdapter.ShowBorder = true;
+            GridViewAdapter.ShowRecordIndicator = false;
+            GridViewAdapter.ReadOnly = true;
+            GridViewAdapter.AllowColumnFiltering = true;
+            GridViewAdapter.AllowBestFitOptions = false;
+            GridViewAdapter.AllowColumnCustomisation = true;
+            GridViewAdapter.AllowSort = true;
+            GridViewAdapter.AllowCustomisationSaving = false;
+            GridViewAdapter.AllowGroupBy = false;
+        }
+    }
+}

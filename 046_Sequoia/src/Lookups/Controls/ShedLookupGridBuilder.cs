@@ -1,0 +1,67 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.Client.Core.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+namespace CYRETIX.Sequoia.Client.Core.GridBuilders
+{
+	/// <summary>
+	/// Provides the ability to design the columns and related settings required in order to
+	/// display the list of <see cref="IShedLookup"/> objects in the form
+	/// of a grid.
+	/// </summary>
+	public class SequoiaShedLookupGridBuilder : SequoiaEntityGridBuilderBase
+	{
+		#region Private Methods
+
+		/// <summary>
+		/// Configures the columns used by the <see cref="SequoiaEntityGridBuilderBase"/> control.
+		/// </summary>
+		protected override void ConfigureColumns()
+		{
+			GridViewAdapter.AddColumn(Resources.LookupGridBuilderCodeColumnCaption,
+					Utilities.GetMemberName<IShedLookup>(x => x.Code), 70)
+					.DefaultPosition((int)DefaultPositionEnum.One)
+					.DefaultVisible(true)
+					.CreateColumn();
+			GridViewAdapter.AddColumn(Resources.LookupGridBuilderPortColumnCaption,
+					Utilities.GetMemberName<IShedLookup>(x => x.IataPortCode), 70)
+					.DefaultPosition((int)DefaultPositionEnum.Two)
+					.DefaultVisible(true)
+					.CreateColumn();
+			GridViewAdapter.AddColumn(Resources.LookupGridBuilderNameColumnCaption,
+					Utilities.GetMemberName<IShedLookup>(x => x.Name), 160)
+					.DefaultPosition((int)DefaultPositionEnum.Three)
+					.DefaultVisible(true)
+					.CreateColumn();
+		}
+
+		/// <summary>
+		/// Configures the general grid settings used by the <see cref="SequoiaEntityGridBuilderBase"/>
+		/// control.
+		/// </summary>
+		protected override void ConfigureGridSettings()
+		{
+			GridViewAdapter.ReadOnly = true;
+			GridViewAdapter.AllowGroupBy = false;
+			GridViewAdapter.AllowFilterEditing = false;
+			GridViewAdapter.AllowColumnFiltering = false;
+			GridViewAdapter.AllowBestFitOptions = false;
+			GridViewAdapter.DisableContextMenus = true;
+			GridViewAdapter.AllowMultipleRowSelect = false;
+		}
+
+		#endregion
+
+		#region Nested type: DefaultPositionEnum
+
+		private enum DefaultPositionEnum
+		{
+			One = 0,
+			Two = 10,
+			Three = 20,
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,13 @@
+using CYRETIX.Sequoia.Client.Interface.Views;
+
+namespace CYRETIX.Sequoia.Client.Core.LoggedInUsers
+{
+    public interface ILoggedInUsersView : IBaseAsynchronousDataView
+    {
+        void SetPresenter(ILoggedInUsersPresenter presenter);
+
+        void SetLoggedInUsersGrid(object controlToHost);
+
+        void SetBindingSource(LoggedInUsersViewObject viewObject);
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
+{
+    public interface IConsolidationDocumentsView
+    {
+        void SetView(Control controlToShow);
+    }
+}

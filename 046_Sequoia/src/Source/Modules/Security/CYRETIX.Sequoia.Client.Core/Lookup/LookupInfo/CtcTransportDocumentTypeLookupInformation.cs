@@ -1,0 +1,82 @@
+using CYRETIX.Sequoia.Client.Core.Constants;
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Query;
+
+namespace CYRETIX.Sequoia.Client.Core.Lookup.LookupInfo
+{
+    public class CtcTransportDocumentTypeLookupInformation : ILookupInformation
+    {
+        public string Title
+        {
+            get
+            {
+                return "Transport Document Type";
+            }
+        }
+
+        public string Description
+        {
+            get
+            {
+                return "Search for a type by code or description.";
+            }
+        }
+
+        public ISequoiaQuery SequoiaQuery { get; private set; }
+
+        public string[] FilterColumns
+        {
+            get
+            {
+                string[] columns = { "Code", "Description" };
+                return columns;
+            }
+        }
+
+        public string GridBuilderName
+        {
+            get
+            {
+                return GridBuilderNames.CtcTransportDocumentTypeLookupGridBuilderName;
+            }
+        }
+
+        public int LookupWidth
+        {
+            get
+            {
+                return 292;
+            }
+        }
+
+        public int LookupHeight
+        {
+            get
+            {
+                return 470;
+            }
+        }
+
+        public string CustomLookupPresenterName
+        {
+            get
+            {
+                return string.Empty;
+            }
+        }
+
+        public string LookupInformationIdentifier
+        {
+            get
+            {
+                return "CtcTransportDocumentTypeLookupInformation";
+            }
+        }
+
+        public CtcTransportDocumentTypeLookupInformation()
+        {
+            SequoiaQuery = new SequoiaQuery("([Code] Like '%{0}%' or [Description] Like '%{0}%')");
+        }
+    }
+}

@@ -1,0 +1,81 @@
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Query;
+
+namespace CYRETIX.Sequoia.Client.Core.Lookup.LookupInfo
+{
+    public class PlaceOfUnloadingUnLocodeLookupInformation : ILookupInformation
+    {
+        public string Title
+        {
+            get
+            {
+                return "Place of Unloading";
+            }
+        }
+
+        public string Description
+        {
+            get
+            {
+                return "Search for a location by code or name";
+            }
+        }
+
+        public ISequoiaQuery SequoiaQuery { get; private set; }
+
+        public string[] FilterColumns
+        {
+            get
+            {
+                string[] columns = { "Code", "Name" };
+                return columns;
+            }
+        }
+
+        public string GridBuilderName
+        {
+            get
+            {
+                return "grid://deliveryTermsUnLocodeLookupGridBuilder";
+            }
+        }
+
+        public int LookupWidth
+        {
+            get
+            {
+                return 292;
+            }
+        }
+
+        public int LookupHeight
+        {
+            get
+            {
+                return 470;
+            }
+        }
+
+        public string CustomLookupPresenterName
+        {
+            get
+            {
+                return string.Empty;
+            }
+        }
+
+        public string LookupInformationIdentifier
+        {
+            get
+            {
+                return "Place Of Unloading";
+            }
+        }
+
+        public PlaceOfUnloadingUnLocodeLookupInformation()
+        {
+            SequoiaQuery = new SequoiaQuery("[Code] Like '%{0}%' OR [Name] Like '%{0}%'");
+        }
+    }
+}

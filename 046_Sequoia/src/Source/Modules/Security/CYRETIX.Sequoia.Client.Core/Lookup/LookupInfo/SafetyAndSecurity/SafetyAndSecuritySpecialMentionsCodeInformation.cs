@@ -1,0 +1,81 @@
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Query;
+
+namespace CYRETIX.Sequoia.Client.Core.Lookup.LookupInfo.SafetyAndSecurity
+{
+    public class SafetyAndSecuritySpecialMentionsCodeInformation : ILookupInformation
+    {
+        public string Title
+        {
+            get
+            {
+                return "Special Mentions";
+            }
+        }
+
+        public string Description
+        {
+            get
+            {
+                return "Search for a Document Type by Code or Description";
+            }
+        }
+
+        public ISequoiaQuery SequoiaQuery { get; private set; }
+
+        public string[] FilterColumns
+        {
+            get
+            {
+                string[] columns = { "Code", "Description" };
+                return columns;
+            }
+        }
+
+        public string GridBuilderName
+        {
+            get
+            {
+                return "grid://safetyAndSecuritySpecialMentionsCodeLookupGridBuilder";
+            }
+        }
+
+        public int LookupWidth
+        {
+            get
+            {
+                return 300;
+            }
+        }
+
+        public int LookupHeight
+        {
+            get
+            {
+                return 470;
+            }
+        }
+
+        public string CustomLookupPresenterName
+        {
+            get
+            {
+                return string.Empty;
+            }
+        }
+
+        public string LookupInformationIdentifier
+        {
+            get
+            {
+                return string.Empty;
+            }
+        }
+
+        public SafetyAndSecuritySpecialMentionsCodeInformation()
+        {
+			SequoiaQuery = new SequoiaQuery("[Code] Like '%{0}%' OR [Description] Like '%{0}%'");
+        }
+    }
+}

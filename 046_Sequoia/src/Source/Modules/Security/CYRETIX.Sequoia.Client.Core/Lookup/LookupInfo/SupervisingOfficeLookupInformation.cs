@@ -1,0 +1,81 @@
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Query;
+
+namespace CYRETIX.Sequoia.Client.Core.Lookup.LookupInfo
+{
+    public class SupervisingOfficeLookupInformation : ILookupInformation
+    {
+        public string Title
+        {
+            get
+            {
+                return "Supervising Office";
+            }
+        }
+
+        public string Description
+        {
+            get
+            {
+                return "Search for an office by code or name";
+            }
+        }
+
+        public ISequoiaQuery SequoiaQuery { get; private set; }
+
+        public string[] FilterColumns
+        {
+            get
+            {
+                string[] columns = { "Code", "Name" };
+                return columns;
+            }
+        }
+
+        public string GridBuilderName
+        {
+            get
+            {
+                return "grid://supervisingAndPresentationOfficeLookupGridBuilderName";
+            }
+        }
+
+        public int LookupWidth
+        {
+            get
+            {
+                return 400;
+            }
+        }
+
+        public int LookupHeight
+        {
+            get
+            {
+                return 600;
+            }
+        }
+
+        public string CustomLookupPresenterName
+        {
+            get
+            {
+                return string.Empty;
+            }
+        }
+
+        public string LookupInformationIdentifier
+        {
+            get
+            {
+                return "SupervisingOffice";
+            }
+        }
+
+        public SupervisingOfficeLookupInformation()
+        {
+            SequoiaQuery = new SequoiaQuery("([Code] Like '%{0}%' or [Name] Like '%{0}%')");
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System.ComponentModel;
+
+using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using CYRETIX.Sequoia.Client.Core.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridColumnAdapter;
+
+namespace CYRETIX.Sequoia.Client.Core.GridBuilders
+{
+	public class TextMessageUserLookupGridBuilder : GridBuilderBase
+	{
+		#region Protected Methods
+
+		protected override void ConfigureColumns()
+		{
+			TextMessageUserPropertyDescriptor user = EntityPropertyDescriptors.TextMessageUser;
+
+			GridViewAdapter
+				.AddColumn(Resources.LookupGridBuilderCodeColumnCaption, user.Code.Name, 70)
+				.DefaultPosition(0)
+				.DefaultVisible(true)
+				.CreateColumn();
+
+			GridViewAdapter
+				.AddColumn(Resources.LookupGridBuilderNameColumnCaption, user.UserName.Name, 200)
+				.DefaultPosition(1)
+				.DefaultVisible(true)
+				.CreateColumn();
+		}
+
+		protected override void ConfigureGridSettings()
+		{
+			GridViewAdapter.ReadOnly = true;
+			GridViewAdapter.AllowGroupBy = false;
+			GridViewAdapter.AllowFilterEditing = false;
+			GridViewAdapter.AllowColumnFiltering = false;
+			GridViewAdapter.AllowBestFitOptions = false;
+			GridViewAdapter.DisableContextMenus = true;
+			GridViewAdapter.AllowMultipleRowSelect = false;
+		}
+
+		#endregion
+	}
+}

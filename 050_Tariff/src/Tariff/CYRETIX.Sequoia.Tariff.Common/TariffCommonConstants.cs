@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Tariff.Common
+{
+    public class TariffCommonConstants
+    {
+        public const string ProgramDataDefaultPath = @"CYRETIX\Sequoia\TariffRepository";
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace CYRETIX.Sequoia.TransportationService.BarcodeLabelDefaulter
+{
+    public interface IBarcodeLabelDataDefaulterFactory {
+        
+        IList<IBarcodeLabelDataDefaulter> GetBarcodeDefaulters();
+    }
+}

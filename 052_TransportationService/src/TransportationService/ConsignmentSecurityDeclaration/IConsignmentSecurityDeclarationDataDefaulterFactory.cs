@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace CYRETIX.Sequoia.TransportationService.ConsignmentSecurityDeclaration
+{
+    public interface IConsignmentSecurityDeclarationDataDefaulterFactory
+    {
+        List<IConsignmentSecurityDeclarationDataDefaulter> GetDefaulters();
+    }
+}

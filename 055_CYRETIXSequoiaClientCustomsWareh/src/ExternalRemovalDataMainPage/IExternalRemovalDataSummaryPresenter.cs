@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ExternalRemovalDataMainPage
+{
+    public interface IExternalRemovalDataSummaryPresenter
+    {
+        IExternalRemovalDataSummaryView View { get; }
+
+        IBindingList DataSource { get; set; }
+
+        void HostClosed();       
+    }   
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.BuildFromWarehouseStock.BuildStockItemFactory
+{
+    public interface IStockRemovalCdsDeclarationItemBuilderFactory
+    {
+        IList<IStockRemovalCdsDeclarationItemBuilder> GetCdsDeclarationItemBuilders();
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.CdsDeclarationBuilderService.Interfaces.Builders;
+
+namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.Interfaces.Factories
+{
+    public interface IPreProcessCdsDeclarationBuilderFactory
+    {
+        IEnumerable<IPreProcessCdsDeclarationBuilder> GetBuilders();
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.SafetyAndSecurityDeclaration
+{
+    public interface ISafetyAndSecurityLocalReferenceManager
+    {
+        string GetLocalReferenceNumber(int? lrnSerialNumber, string lrnOverride);
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using PetaPoco;
+
+namespace CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco.Models
+{
+    [TableName("[System].[AgentInventoryCdsDeclaration]")]
+    [PrimaryKey("AgentInventoryDeclarationID", autoIncrement = false)]
+    public class AgentInventoryCdsDeclarationPoco
+    {
+        [Column("AgentInventoryCdsDeclarationID")]
+        public Guid AgentInventoryDeclarationId { get; set; }
+
+        [Column("AgentInventoryID")]
+        public Guid AgentInventoryId { get; set; }
+
+        [Column("DeclarationID")]
+        public Guid DeclarationId { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using PetaPoco;
+
+namespace CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco.Models
+{
+    [TableName("[Job].[JobTaskStatusCollectionNote]")]
+    [PrimaryKey("JobTaskStatusCollectionNoteID", autoIncrement = false)]
+    public class JobTaskStatusCollectionNotePoco
+    {
+        [Column("JobTaskStatusCollectionNoteID")]
+        public Guid JobTaskStatusCollectionNoteId { get; set; }
+
+        [Column("JobTaskStatusID")]
+        public Guid JobTaskStatusId { get; set; }
+
+        [Column("CollectionNoteID")]
+        public Guid CollectionNoteId { get; set; }
+    }
+}

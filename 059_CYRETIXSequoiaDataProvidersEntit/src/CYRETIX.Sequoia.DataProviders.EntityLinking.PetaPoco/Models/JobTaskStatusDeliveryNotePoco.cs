@@ -1,0 +1,19 @@
+using System;
+using PetaPoco;
+
+namespace CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco.Models
+{
+    [TableName("[Job].[JobTaskStatusDeliveryNote]")]
+    [PrimaryKey("JobTaskStatusDeliveryNoteId", autoIncrement = false)]
+    public class JobTaskStatusDeliveryNotePoco
+    {
+        [Column("JobTaskStatusDeliveryNoteID")]
+        public Guid JobTaskStatusDeliveryNoteId { get; set; }
+
+        [Column("JobTaskStatusID")]
+        public Guid JobTaskStatusId { get; set; }
+
+        [Column("DeliveryNoteID")]
+        public Guid DeliveryNoteId { get; set; }
+    }
+}

@@ -1,0 +1,4 @@
+namespace CYRETIX.Sequoia.Reporting.Reports.Tad
+{
+    public enum TadReportType { TadReport, TadLoiReport }
+}

@@ -1,0 +1,4 @@
+namespace CYRETIX.Sequoia.Reporting.Reports.UnloadingPermissionReport
+{
+    public enum UnloadingPermissionReportType { UnloadingPermissionReport, UnloadingPermissionItemReport }
+}

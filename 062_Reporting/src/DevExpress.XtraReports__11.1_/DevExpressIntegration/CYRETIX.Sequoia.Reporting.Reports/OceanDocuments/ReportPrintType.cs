@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Reporting.Reports.OceanDocuments
+{
+    public enum ReportPrintType
+    {
+        Original,
+        Copy
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Reporting.Reports.Ead
+{
+    public enum EadReportType
+    {
+        EadReport,
+        EadLoiReport
+    }
+}

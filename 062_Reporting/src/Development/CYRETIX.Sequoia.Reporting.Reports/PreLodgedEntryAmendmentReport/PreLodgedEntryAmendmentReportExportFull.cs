@@ -1,0 +1,27 @@
+using CYRETIX.Sequoia.BusinessObjectModel;
+
+namespace CYRETIX.Sequoia.Reporting.Reports.PreLodgedEntryAmendmentReport
+{
+    [System.Serializable]
+    public class PreLodgedEntryAmendmentReportExportFull : PreLodgedEntryAmendmentReportBase
+    {
+        protected override void SetHeaderFooterTags()
+        {
+            if (ReportSubType == "DTI-P7")
+            {
+                new HeaderFooterTags(Tags, this, ResponseData, ReportSubType, ReportDateTime, false).SetTags();
+            }
+            else
+            {
+                base.SetHeaderFooterTags();
+            }
+        }
+
+        protected override void SetConsignmentDetailTagsBottom()
+        {
+            var forceCurrencyMark = ReportSubType == "DTI-X7";
+
+            new ConsignmentDetailTagsBottom(Tags, this, ResponseData, false, forceCurrencyMark, SetFieldAs.SetAsMandatory).SetTags();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Reporting.Reports.PreLodgedEntryAmendmentReport
+{
+    public enum SetFieldAs
+    {
+        DoNotSet,
+        SetAsNonMandatory,
+        SetAsMandatory
+    }
+}

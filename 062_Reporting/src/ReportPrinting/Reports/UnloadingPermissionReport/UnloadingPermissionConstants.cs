@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Reporting.Reports.UnloadingPermissionReport
+{
+    internal class UnloadingPermissionConstants
+    {
+        internal const string LinkUri = @"\nctsdeclaration\unloadingPermission";
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Reporting.Reports.CdsExportDeclarationReport
+{
+    public class BandSixDataSource
+    {
+        public int ItemNumber { get; set; }
+        public string AdditionalInformation { get; set; }
+    }
+}

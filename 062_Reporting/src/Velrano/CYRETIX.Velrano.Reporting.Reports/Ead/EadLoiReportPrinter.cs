@@ -1,0 +1,45 @@
+namespace CYRETIX.Velrano.Reporting.Reports.Ead
+{
+    using System;
+    using System.Globalization;
+    using CYRETIX.Common.Guard;
+
+    [Serializable]
+    public class EadLoiReportPrinter : XtraReportPrintingBase
+    {
+        private string m_PartNumber;
+
+        public override string LinkUri { get; set; }
+
+        public override string Name
+        {
+            get
+            {
+                if (!string.IsNullOrEmpty(m_PartNumber))
+                {
+                    return base.Name + string.Format(CultureInfo.InvariantCulture, " ({0})", m_PartNumber);
+                }
+
+                return base.Name;
+            }
+        }
+
+        protected override void GetReportDataSource()
+        {
+            var businessObjectSummary = ReferenceData.ReportDataSource as CYRETIX.Velrano.BusinessObjectModel.BusinessObjectSummary;
+            Check.ObjectNotNull(businessObjectSummary, "businessObjectSummary");
+
+            var pm = new CYRETIX.Velrano.BusinessObjectModel.Factory.PersistenceManagerFactory().CreatePersistenceManager();
+
+            var declaration = businessObjectSummary.GetBusinessObject(pm) as CYRETIX.Velrano.BusinessObjectModel.Declaration;
+            Check.ValidBusinessObject<CYRETIX.Velrano.BusinessObjectModel.Declaration>(declaration);
+
+            EadReportObject requestObject = EadReportObject.GetEadHeaderInformation(declaration, EadReportType.EadLoiReport);
+
+            ReferenceData.ReportDataSource = requestObject.Items;
+            LinkUri = "\\declaration\\ead";
+            Key = declaration.DeclarationID;
+            m_PartNumber = declaration.SadHeader.DeclartionUcrPartNumber;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Common.FileSystem
+{
+    public class MoveToOptions
+    {
+        public bool InheritSecurityPermissionsFromSourceFolder { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace CYRETIX.Common
+{
+    public static partial class WindowsApi
+    {
+		[DllImport("user32.dll", EntryPoint = "LockWindowUpdate", ExactSpelling = true, SetLastError = true, CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto)]
+        private static extern long LockWindow(long Handle);
+
+		[DllImport("Kernel32")]
+        public static extern bool SetConsoleCtrlHandler(ConsoleEventHandlerDelegate callback, bool add);
+
+        public static long LockSpecifiedWindow(IntPtr pointer)
+		{
+            return LockWindow((long)pointer);
+        }
+
+        public static long UnlockAllWindows()
+		{
+            return LockWindow(0);
+        }
+    }
+}

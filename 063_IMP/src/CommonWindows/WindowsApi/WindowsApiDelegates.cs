@@ -1,0 +1,7 @@
+namespace CYRETIX.Common
+{
+    public static partial class WindowsApi
+    {
+        public delegate bool ConsoleEventHandlerDelegate(CtrlTypes ctrlType);
+    }
+}

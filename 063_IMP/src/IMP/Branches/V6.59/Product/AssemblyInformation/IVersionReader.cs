@@ -1,0 +1,7 @@
+namespace CYRETIX.Common.AssemblyInformation
+{
+    public interface IVersionReader
+    {
+        string ExecutingAssemblyVersionNumber { get; }
+    }
+}

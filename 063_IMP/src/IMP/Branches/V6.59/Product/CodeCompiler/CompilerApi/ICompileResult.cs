@@ -1,0 +1,10 @@
+using System.Collections.ObjectModel;
+
+namespace CYRETIX.Common.CodeCompiler
+{
+    public interface ICompileResult
+    {
+        string PathToAssembly { get; }
+        ReadOnlyCollection<ICompileErrorInfo> ErrorList { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Common
+{
+    public interface IHybridConsoleApplicationInputBehavior
+    {
+        string ReadInputLine();
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Common.FileSystem
+{
+    public interface IDriveInfoWrapper
+    {
+        long TotalFreeSpace { get; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace CYRETIX.Common.Logging
+{
+    public interface IFluentLoggingExceptionDetail
+    {
+        void Exception(Exception exception);
+    }
+}

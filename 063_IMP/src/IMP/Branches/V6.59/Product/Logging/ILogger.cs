@@ -1,0 +1,12 @@
+namespace CYRETIX.Common.Logging
+{
+    public enum LoggingLevel
+    {
+        Trace,
+        Debug,
+        Info,
+        Warn,
+        Error,
+        Fatal
+    }
+}

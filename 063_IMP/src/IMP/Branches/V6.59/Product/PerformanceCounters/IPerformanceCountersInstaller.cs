@@ -1,0 +1,8 @@
+namespace CYRETIX.Common.PerformanceCounters
+{
+    public interface IPerformanceCountersInstaller
+    {
+        void Register(string name, string desciption);
+        void UnRegister(string name);
+    }
+}

@@ -1,0 +1,11 @@
+using System.Reflection;
+
+namespace CYRETIX.Common.Reflection
+{
+    public interface IAssemblyWrapper
+    {
+        Assembly Assembly { get; }
+
+        object CreateInstance(string typeName);
+    }
+}

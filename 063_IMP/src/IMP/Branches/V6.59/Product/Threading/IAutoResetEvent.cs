@@ -1,0 +1,10 @@
+using System;
+
+namespace CYRETIX.Common.Threading
+{
+    public interface IAutoResetEvent
+    {
+        bool WaitOne(TimeSpan timeout);
+        bool Set();
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Common.Threading
+{
+    public interface IThreadingFactory
+    {
+        IAutoResetEvent GetAutoResetEvent();
+    }
+}

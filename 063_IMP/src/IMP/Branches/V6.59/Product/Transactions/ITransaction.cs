@@ -1,0 +1,10 @@
+using System;
+
+namespace CYRETIX.Common.Transactions
+{
+    public interface ITransaction : IDisposable
+    {
+        void Complete();
+        void RollBack();
+    }
+}

@@ -1,0 +1,12 @@
+namespace CYRETIX.Common.Transactions
+{
+    public enum TransactionType
+    {
+        Ambient
+    }
+
+    public interface ITransactionFactory
+    {
+        ITransaction GetTransaction(TransactionType transactionType);
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Common.UriWrapper
+{
+    public interface IUriWrapper
+    {
+        string EscapeDataString(string stringToEscape);
+    }
+}

@@ -1,0 +1,10 @@
+namespace CYRETIX.Common
+{
+    public class TimerFactory : ITimerFactory
+    {
+        public IWrappedTimer GetTimer()
+        {
+            return new WrappedTimer();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.ValidationRulesEngine.Repository
+{
+	public enum ValidationRuleType
+	{
+		ValidationRule,
+		Iteration
+	}
+}

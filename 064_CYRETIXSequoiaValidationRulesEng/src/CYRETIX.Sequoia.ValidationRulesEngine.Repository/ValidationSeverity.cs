@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.ValidationRulesEngine.Repository
+{
+    public enum ValidationSeverity
+    {
+        Info,
+        Warning,
+        Error,
+        Fatal
+    }
+}

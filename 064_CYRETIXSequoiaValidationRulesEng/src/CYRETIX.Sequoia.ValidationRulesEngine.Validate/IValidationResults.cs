@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.ValidationRulesEngine.Validate
+{
+    using System.Collections.Generic;
+
+    public interface IValidationResults
+    {
+        IList<IValidationResult> BrokenValidationRules { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Toolbox.Api
+{
+    public interface INavigationService
+    {
+        INavigationGroup AddGroup(string text);
+    }
+}

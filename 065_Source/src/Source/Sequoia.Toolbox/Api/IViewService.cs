@@ -1,0 +1,9 @@
+using System;
+
+namespace CYRETIX.Sequoia.Toolbox.Api
+{
+    public interface IViewService
+    {
+        void NavigateTo(Uri uri);
+    }
+}

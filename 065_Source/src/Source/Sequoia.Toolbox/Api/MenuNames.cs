@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Toolbox.Api
+{
+    public static class MenuNames
+    {
+        public const string ToolsMenu = "menu://tools";
+    }
+}

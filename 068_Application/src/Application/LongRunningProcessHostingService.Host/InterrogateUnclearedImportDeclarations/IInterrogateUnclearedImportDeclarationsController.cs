@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.LongRunningProcessHostingService.InterrogateUnclearedImportDeclarations
+{
+    public interface IInterrogateUnclearedImportDeclarationsController
+    {
+        void Start();
+        void Stop();
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.LongRunningProcessHostingService.ResetSerialNumber
+{
+    public interface IResetSerialNumberController
+    {
+        void Start();
+        void Stop();
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.LongRunningProcessHostingService.StandingDataDownload
+{
+    public interface IStandingDataDownloadController
+    {
+        void Start();
+        void Stop();
+        void InitiateDownload();
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.LongRunningProcessHostingService.StoredProcedureRunner
+{
+    public interface IExecuteStoredProcedure
+    {
+        void ExecuteProcedure(StoredProcedureConfigurationElement storedProcedureToExecute);
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.LongRunningProcessHostingService.StoredProcedureRunner
+{
+    public interface IScheduledStoredProcedureController
+    {
+        void Start();
+        void Stop();
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.ShipmentConfiguration
+{
+    public interface IShipmentConfigurationPresenter
+    {
+        ShipmentConfigurationViewObject ViewObject { get; }
+
+        void SaveShipmentConfiguration();
+    }
+}

@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.MmcFramework;
+
+namespace CYRETIX.Sequoia.Configuration.LoggingConfiguration
+{
+    public interface ILogConfigurationUserControl : IPropertiesUserControl
+    {
+        void SetControlsReadOnly(LogSettingsEnum availableLogSettings);
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Configuration.PanelHost
+{
+    public interface IMmcHostedView
+    {
+        IMmcHostedPresenter Presenter { get;}
+    }
+}

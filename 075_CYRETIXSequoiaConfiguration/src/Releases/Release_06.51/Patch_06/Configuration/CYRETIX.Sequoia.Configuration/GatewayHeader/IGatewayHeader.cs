@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Configuration.GatewayHeader
+{
+    internal interface IGatewayHeader
+    {
+        void SetupNode();
+    }
+}

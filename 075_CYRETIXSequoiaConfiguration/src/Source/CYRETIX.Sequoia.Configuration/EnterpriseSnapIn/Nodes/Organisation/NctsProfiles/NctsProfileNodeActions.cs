@@ -1,0 +1,25 @@
+using System;
+using CYRETIX.Sequoia.MmcFramework;
+using Microsoft.ManagementConsole;
+
+namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.NctsProfiles
+{
+    [Serializable]
+    public class NctsProfileNodeActions : EnterpriseManagementActionsBase, INodeActions
+    {
+        #region Constructors
+
+        public NctsProfileNodeActions(ScopeNode node) : base(node){}
+
+        #endregion
+        #region Public Methods
+
+        public void ApplyActions()
+        {
+            ParentNode.EnabledStandardVerbs = StandardVerbs.Delete;
+            ParentNode.ActionsPaneItems.Clear();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.WarehouseAuthorisation.Mmc.AuthorisationNode
+{
+    public interface ICustomsWarehousingAuthorisationPresenter
+    {
+        void SaveChanges();
+    }
+}

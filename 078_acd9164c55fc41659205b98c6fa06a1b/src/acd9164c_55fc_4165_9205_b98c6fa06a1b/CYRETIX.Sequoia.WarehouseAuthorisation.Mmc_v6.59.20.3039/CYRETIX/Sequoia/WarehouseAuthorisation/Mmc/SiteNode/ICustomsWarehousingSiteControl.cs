@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.WarehouseAuthorisation.Mmc.SiteNode
+{
+    public interface ICustomsWarehousingSiteControl
+    {
+        ICustomsWarehousingSitePresenter Presenter { get; set; }
+        void SetDataSource(object dataSource);
+        void SetDisplayMode(CustomsWarehousingViewDisplayMode displayMode);
+    }
+}

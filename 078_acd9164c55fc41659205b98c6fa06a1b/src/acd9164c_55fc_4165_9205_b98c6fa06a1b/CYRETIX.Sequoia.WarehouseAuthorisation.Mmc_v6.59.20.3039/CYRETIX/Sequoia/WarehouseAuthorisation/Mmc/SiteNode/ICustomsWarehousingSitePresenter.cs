@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.WarehouseAuthorisation.Mmc.SiteNode
+{
+    public interface ICustomsWarehousingSitePresenter
+    {
+        void SaveChanges();
+    }
+}

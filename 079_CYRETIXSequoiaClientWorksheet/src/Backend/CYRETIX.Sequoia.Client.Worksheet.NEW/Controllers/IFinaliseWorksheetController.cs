@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Worksheet.Controllers
+{
+  public interface IFinaliseWorksheetController
+  {
+    bool ToggleWorksheetFinalisation(string worksheetReference);
+  }
+}

@@ -1,0 +1,139 @@
+namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData
+{
+    partial class TransitionalWorksheetDataEditorView
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.tlpWorksheetEditor = new System.Windows.Forms.TableLayoutPanel();
+            this.pnlGrid = new System.Windows.Forms.Panel();
+            this.dlgTitle = new CYRETIX.Sequoia.Controls.WinForms.DialogTitleBar();
+            this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
+            this.btnOk = new DevExpress.XtraEditors.SimpleButton();
+            this.pnlWorksheetHeaders = new System.Windows.Forms.Panel();
+            this.tlpWorksheetEditor.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tlpWorksheetEditor
+            // 
+            this.tlpWorksheetEditor.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.tlpWorksheetEditor.ColumnCount = 1;
+            this.tlpWorksheetEditor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpWorksheetEditor.Controls.Add(this.pnlGrid, 0, 1);
+            this.tlpWorksheetEditor.Controls.Add(this.pnlWorksheetHeaders, 0, 0);
+            this.tlpWorksheetEditor.Location = new System.Drawing.Point(0, 58);
+            this.tlpWorksheetEditor.Name = "tlpWorksheetEditor";
+            this.tlpWorksheetEditor.RowCount = 3;
+            this.tlpWorksheetEditor.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 137F));
+            this.tlpWorksheetEditor.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpWorksheetEditor.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 1F));
+            this.tlpWorksheetEditor.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tlpWorksheetEditor.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tlpWorksheetEditor.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tlpWorksheetEditor.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tlpWorksheetEditor.Size = new System.Drawing.Size(1066, 417);
+            this.tlpWorksheetEditor.TabIndex = 4;
+            // 
+            // pnlGrid
+            // 
+            this.pnlGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlGrid.Location = new System.Drawing.Point(3, 140);
+            this.pnlGrid.Name = "pnlGrid";
+            this.pnlGrid.Size = new System.Drawing.Size(1060, 273);
+            this.pnlGrid.TabIndex = 8;
+            // 
+            // dlgTitle
+            // 
+            this.dlgTitle.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.dlgTitle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(147)))), ((int)(((byte)(207)))));
+            this.dlgTitle.Description = "Create declaration by organising the worksheet rows into required declaration it" +
+                "ems";
+            this.dlgTitle.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dlgTitle.Location = new System.Drawing.Point(4, 4);
+            this.dlgTitle.Margin = new System.Windows.Forms.Padding(4);
+            this.dlgTitle.Name = "dlgTitle";
+            this.dlgTitle.Size = new System.Drawing.Size(1058, 50);
+            this.dlgTitle.TabIndex = 5;
+            this.dlgTitle.Title = "Create Declaration from Worksheet(s)";
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(979, 481);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 9;
+            this.btnCancel.Text = "Cancel";
+            // 
+            // btnOk
+            // 
+            this.btnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnOk.Location = new System.Drawing.Point(898, 481);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(75, 23);
+            this.btnOk.TabIndex = 8;
+            this.btnOk.Text = "OK";
+            this.btnOk.Click += new System.EventHandler(this.OnBtnOkClick);
+            // 
+            // pnlWorksheetHeaders
+            // 
+            this.pnlWorksheetHeaders.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlWorksheetHeaders.Location = new System.Drawing.Point(3, 3);
+            this.pnlWorksheetHeaders.Name = "pnlWorksheetHeaders";
+            this.pnlWorksheetHeaders.Size = new System.Drawing.Size(1060, 131);
+            this.pnlWorksheetHeaders.TabIndex = 9;
+            // 
+            // TransitionalWorksheetDataEditorView
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.dlgTitle);
+            this.Controls.Add(this.tlpWorksheetEditor);
+            this.Name = "TransitionalWorksheetDataEditorView";
+            this.Size = new System.Drawing.Size(1066, 515);
+            this.tlpWorksheetEditor.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.TableLayoutPanel tlpWorksheetEditor;
+        private System.Windows.Forms.Panel pnlGrid;
+        private CYRETIX.Sequoia.Controls.WinForms.DialogTitleBar dlgTitle;
+        private DevExpress.XtraEditors.SimpleButton btnCancel;
+        private DevExpress.XtraEditors.SimpleButton btnOk;
+        private System.Windows.Forms.Panel pnlWorksheetHeaders;
+    }
+}

@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.Common.Enums {
+
+    public enum LicenceModule {
+        CFSP,
+        CustomsWarehousing,
+        Tariff,
+        TariffVolume1And3,
+        WorksheetImport
+    }
+}

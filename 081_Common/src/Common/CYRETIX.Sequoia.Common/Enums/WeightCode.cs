@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Common.Enums {
+
+    public enum WeightCode {
+        K,
+        L
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Common.Http {
+
+    public interface IHttpServer {
+        void Start();
+        void Stop();
+    }
+}

@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Common.Http {
+
+    public interface IHttpServerConfigurationReader {
+        IHttpServerConfiguration Configuration { get; }
+    }
+}

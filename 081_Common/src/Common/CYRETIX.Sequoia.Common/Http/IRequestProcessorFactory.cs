@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Common.Http {
+
+    public interface IRequestProcessorFactory {
+        IRequestProcessor GetRequestProcessor(WebRequestInfo webRequestInfo, IHttpServerConfiguration httpServerConfiguration);
+    }
+}

@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.Common.Msmq {
+
+    public enum MessageQueueStatusEnum {
+        StartingUp,
+        Disconnected,
+        Listening,
+        AwaitingPost,
+        Faulted
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Common
+{
+    [Serializable]
+    [DataContract]
+    public class WcfObject
+    {
+    }
+}

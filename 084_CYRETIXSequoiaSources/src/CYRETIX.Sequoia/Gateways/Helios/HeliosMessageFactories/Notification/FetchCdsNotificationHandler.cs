@@ -1,0 +1,147 @@
+using System;
+using System.Threading.Tasks;
+using CYRETIX.Sequoia.Common.Http.Client;
+using CYRETIX.Sequoia.Common.Http.Configuration;
+using CYRETIX.Sequoia.Common.Domain.Events;
+using CYRETIX.Sequoia.Common.Domain.Enum;
+using CYRETIX.Common.Logging;
+using Microsoft.Practices.Unity;
+using CYRETIX.Sequoia.Common.Msmq;
+using System.Net.Http;
+
+namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Notification
+{
+    public class FetchCdsNotificationHandler : IFetchHeliosNotificationHandler
+    {
+        private readonly IHeliosConfigurationReader m_HeliosConfigurationReader;
+        private readonly IUnityContainer m_UnityContainer;
+        private readonly IHttpClient m_Client;
+
+        private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
+
+        public FetchCdsNotificationHandler(IHeliosConfigurationReader heliosConfigurationReader, IUnityContainer unityContainer)
+        {
+            m_HeliosConfigurationReader = heliosConfigurationReader;
+            m_UnityContainer = unityContainer;
+            m_Client = GetHttpClient();
+        }
+
+        public async Task HandleMessage(HeliosMessagePayload messagePayload, MessageQueueWrapper<HeliosMessagePayload> callbackQueue)
+        {
+            var localReferenceNumber = messagePayload.GetMetaDataValue("LocalReferenceNumber");
+            if (!messagePayload.HeliosMessageId.HasValue)
+            {
+                Logger.Error(x => x.Message("Unable to proceed with fetching unread helois notification as no MessageID is specified for message with LRN: [{0}].", localReferenceNumber));
+                return;
+            }
+
+            Guid messageId = messagePayload.HeliosMessageId.Value;
+
+            var cdsContent = await GetUnreadMessage(localReferenceNumber, messageId, messagePayload.MessageAction);
+            if (string.IsNullOrEmpty(cdsContent))
+            {
+                Logger.Error(x => x.Message("No message was returned from Helios for MessageID: [{0}] and LRN: [{1}]", messageId, localReferenceNumber));
+                return;
+            }
+
+            messagePayload.CommunicationType = MessageCommunicationType.FetchCDSContent;
+            messagePayload.MessageContent = cdsContent;
+
+            Logger.Info(x => x.Message("About to send message content for Local Reference Number:[{0}] with the Helios MessageId:[{1}]" +
+                                        "to Message Processing Engine queue.", localReferenceNumber, messageId));
+            SendHeliosMessageToMessageProcessingEngineQueue(messagePayload, callbackQueue);
+
+            Logger.Debug(x => x.Message("About to notify Helios message with Local Reference Number:[{0}] and Helios MessageId:[{1}] was processed successfully.",
+                                         localReferenceNumber, messageId));
+            await InvokeHeliosToAcknowledgeMessage(localReferenceNumber, messageId);
+        }
+
+        private async Task InvokeHeliosToAcknowledgeMessage(string localReferenceNumber, Guid messageId)
+        {
+            string confirmMessageReveivedUri = m_HeliosConfigurationReader.GetConfigurationValue("ConfirmMessageReceived");
+
+            try
+            {
+                string acknowledgementUri = string.Format(confirmMessageReveivedUri, localReferenceNumber, messageId);
+
+                Logger.Debug(x => x.Message("About to Put acknowledged message on URI: [{0}]", acknowledgementUri));
+                HttpResponseMessage response = await m_Client.PutAsync(acknowledgementUri);
+
+                string responseContent = string.Empty;
+                if (response.Content != null)
+                    responseContent = await response.Content?.ReadAsStringAsync();
+
+                if (!response.IsSuccessStatusCode)
+                {
+                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
+                        Logger.Error(x => x.Message("Response status was 404: Not Found."));
+                    else
+                        Logger.Error(x => x.Message("Response status when attempting to invoke {0} was: {1}. Content of the response was as follows: {2}",
+                            confirmMessageReveivedUri,
+                            (int)response.StatusCode,
+                            responseContent));
+                }
+                else
+                    Logger.Debug(x => x.Message("Response status for acknowledged : {0}{1}Response content: {2}", (int)response.StatusCode, Environment.NewLine, responseContent));
+            }
+            catch (Exception e)
+            {
+                Logger.Error(x => x.Message("An unexpected exception occured when attempting to invoke {0}", confirmMessageReveivedUri).Exception(e));
+                throw;
+            }
+        }
+
+        private async Task<string> GetUnreadMessage(string localReferenceNumber, Guid messageId, string messageAction)
+        {
+            Logger.Debug(x => x.Message("Retrieving serialised response content for Local Reference Number:[{0}] with the Helios MessageId:[{1}]",
+                                        localReferenceNumber, messageId));
+
+            var getUnreadMessageUri = m_HeliosConfigurationReader.GetConfigurationValue(messageAction);
+            try
+            {
+                string formattedUri = string.Format(getUnreadMessageUri, localReferenceNumber, messageId);
+
+                Logger.Debug(x => x.Message("About to GetMessageByLrnAndId on URI: [{0}]", formattedUri));
+                var response = await m_Client.GetAsync(formattedUri);
+
+                string responseContent = string.Empty;
+                if (response.Content != null)
+                    responseContent = await response.Content?.ReadAsStringAsync();
+
+                if (!response.IsSuccessStatusCode)
+                {
+                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
+                        Logger.Error(x => x.Message("Response status was 404: Not Found. No message returned."));
+                    else
+                        Logger.Error(x => x.Message("Response status when attempting to invoke {0} was: {1}. Content of the response was as follows: {2}",
+                            getUnreadMessageUri,
+                            (int)response.StatusCode,
+                            responseContent));
+                    return null;
+                }
+                else
+                    Logger.Debug(x => x.Message("Response status: {0}{1}Response content: {2}", (int)response.StatusCode, Environment.NewLine, responseContent));
+
+                return responseContent;
+            }
+            catch (Exception e)
+            {
+                Logger.Error(x => x.Message("An unexpected exception occured when attempting to invoke {0}", getUnreadMessageUri).Exception(e));
+                throw;
+            }
+        }
+
+        private void SendHeliosMessageToMessageProcessingEngineQueue(HeliosMessagePayload message, MessageQueueWrapper<HeliosMessagePayload> callbackQueue)
+        {
+            callbackQueue.Send(message);
+        }
+
+        private IHttpClient GetHttpClient()
+        {
+            Logger.Debug("Initialising Http client");
+            var clientFactory = m_UnityContainer.Resolve<IAuthHttpClientFactory>();
+            return clientFactory.GetHttpClient();
+        }
+    }
+}

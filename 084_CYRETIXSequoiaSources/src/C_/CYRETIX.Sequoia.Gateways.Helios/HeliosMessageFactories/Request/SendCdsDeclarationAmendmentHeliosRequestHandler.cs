@@ -1,0 +1,131 @@
+using System;
+using System.Linq.Expressions;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+using CYRETIX.Common.Logging;
+using CYRETIX.Sequoia.Common.Domain.Enum;
+using CYRETIX.Sequoia.Common.Domain.Events;
+using CYRETIX.Sequoia.Common.Http.Client;
+using CYRETIX.Sequoia.Common.Msmq;
+using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts;
+using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts.RequestFactory;
+using Microsoft.Practices.Unity;
+using Newtonsoft.Json;
+
+
+namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
+{
+    public class SendCdsDeclarationAmendmentHeliosRequestHandler : IHeliosRequestHandler
+    {
+        private readonly IUnityContainer m_UnityContainer;
+        private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(typeof(HeliosGatewayController));
+        private readonly IHttpClient m_Client;
+
+        public event Action<object, HeliosGatewayStatus> HeliosGatewayStatusChanged;
+        private HeliosGatewayStatus m_HeliosGatewayStatus;
+
+        private readonly IHttpRequestMessageBuilderFactory
+            m_HttpRequestMessageBuilderFactory;
+
+        public SendCdsDeclarationAmendmentHeliosRequestHandler(IUnityContainer unityContainer, IHttpRequestMessageBuilderFactory httpRequestMessageBuilderFactory)
+        {
+            m_UnityContainer = unityContainer;
+            m_HttpRequestMessageBuilderFactory = httpRequestMessageBuilderFactory;
+            m_Client = GetHttpClient();
+        }
+
+        public async Task HandleMessage(HeliosMessagePayload messagePayload, MessageQueueWrapper<HeliosMessagePayload> callbackQueue)
+        {
+            if (messagePayload == null) return;
+            var gateway = messagePayload.GetMetaDataValue("Gateway");
+            var sendRequestMessage = m_HttpRequestMessageBuilderFactory.GetHttpRequestMessage(gateway, MessageActionEnum.SendAmendment).GetHttpRequestMessage(messagePayload);
+
+            await SendDeclarationAmendment(sendRequestMessage, callbackQueue, messagePayload);
+        }
+
+        private async Task SendDeclarationAmendment(HttpRequestMessage sendRequestMessage, MessageQueueWrapper<HeliosMessagePayload> callbackQueue, HeliosMessagePayload messagePayload)
+        {
+            try
+            {
+                Logger.Debug(x => x.Message(string.Format("About to SendDeclarationAmendment on URI: [{0}]", sendRequestMessage.RequestUri)));
+                var response = await m_Client.SendAsync(sendRequestMessage);
+
+                var sb = new StringBuilder();
+                sb.AppendLine(string.Format("Response status: {0}", (int)response.StatusCode));
+                sb.AppendLine();
+
+                var responseObjectString = await response.Content.ReadAsStringAsync();
+
+                if (!response.IsSuccessStatusCode)
+                {
+                    Logger.Error(x => x.Message(string.Format("Status Code: [{0}] Response Content: {1}", (int)response.StatusCode, responseObjectString)));
+
+                    messagePayload.CommunicationType = MessageCommunicationType.CommunicationFailure;
+
+                    messagePayload.AddMetaDataValue("ReasonForMessageNotSent", responseObjectString);
+                }
+                else
+                {
+                    var heliosMessageRequestResponse = JsonConvert.DeserializeObject<HeliosMessageRequestResponse>(responseObjectString);
+
+                    if (heliosMessageRequestResponse != null && !string.IsNullOrEmpty(heliosMessageRequestResponse.MessageIdentifier))
+                    {
+                        messagePayload.HeliosMessageId = Guid.Parse(heliosMessageRequestResponse.MessageIdentifier);
+
+                        sb.AppendLine(heliosMessageRequestResponse.Message);
+                        sb.AppendLine(string.Format("Status Code: [{0}]", heliosMessageRequestResponse.StatusCode));
+                    }
+
+                    Logger.Debug(sb.ToString());
+
+                    messagePayload.CommunicationType = MessageCommunicationType.Acknowledgment;
+                }
+
+                PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
+            }
+            catch (Exception e)
+            {
+                Logger.Error(x => x.Message("error sending declaration amendment").Exception(e));
+
+                messagePayload.CommunicationType = MessageCommunicationType.CommunicationFailure;
+
+                PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
+            }
+        }
+
+        private void PostAcknowledgementMessage(HeliosMessagePayload heliosMessagePayload, MessageQueueWrapper<HeliosMessagePayload> callbackQueue, string messageAction)
+        {
+            if (callbackQueue == null)
+            {
+                Logger.Info(x => x.Message("Inbound queue (Helios --> Sequoia) is null"));
+                SetHeliosGatewayStatus(HeliosGatewayStatus.Faulted);
+                return;
+            }
+
+            heliosMessagePayload.MessageAction = messageAction;
+
+            callbackQueue.Send(heliosMessagePayload);
+        }
+
+        private void SetHeliosGatewayStatus(HeliosGatewayStatus status)
+        {
+            if (m_HeliosGatewayStatus == status) return;
+
+            m_HeliosGatewayStatus = status;
+
+            Logger.Debug(x => x.Message("GATEWAY STATUS CHANGED TO: [{0}]", status));
+
+            if (HeliosGatewayStatusChanged != null) HeliosGatewayStatusChanged(this, status);
+        }
+
+        private IHttpClient GetHttpClient()
+        {
+            Logger.Info("Initializing Http client");
+
+            var authHttpClientFactory = m_UnityContainer.Resolve<IAuthHttpClientFactory>();
+
+            return authHttpClientFactory.GetHttpClient();
+        }
+    }
+}

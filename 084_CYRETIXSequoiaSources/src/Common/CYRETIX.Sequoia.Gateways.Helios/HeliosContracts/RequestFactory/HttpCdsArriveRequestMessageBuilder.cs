@@ -1,0 +1,34 @@
+using System.Net.Http;
+
+using CYRETIX.Common.Logging;
+using CYRETIX.Sequoia.Common.Domain.Events;
+using CYRETIX.Sequoia.Common.Http.Configuration;
+
+namespace CYRETIX.Sequoia.Gateways.Helios.HeliosContracts.RequestFactory
+{
+    public class HttpCdsArriveRequestMessageBuilder : DeclarationRequestMessageBuilderBase, IHttpRequestMessageBuilder
+    {
+        private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(typeof(HeliosGatewayController));
+
+        public HttpCdsArriveRequestMessageBuilder(IHeliosConfigurationReader heliosConfigurationReader)
+            : base(heliosConfigurationReader)
+        {
+        }
+
+        public HttpRequestMessage GetHttpRequestMessage(HeliosMessagePayload messagePayload)
+        {
+            var localReferenceNumber = messagePayload.GetMetaDataValue("LocalReferenceNumber");
+            var gateway = messagePayload.GetMetaDataValue("Gateway");
+            var requestKey = messagePayload.GetMetaDataValue("RequestKey");
+
+            var uriSegment =
+                string.Format(
+                    HeliosConfigurationReader.GetConfigurationValue(string.Format("{0}{1}", requestKey, gateway)),
+                    localReferenceNumber);
+
+            Logger.Debug(x => x.Message("About to create a HttpRequestMessage for arriving a CDS declaration with LRN: [{0}] on URI: [{1}] to CDS", localReferenceNumber, uriSegment));
+
+            return CreateHttpRequestMessage(HttpMethod.Post, uriSegment, messagePayload.MessageContent);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.Gateways.Helios
+{
+    public enum HeliosGatewayStatus
+    {
+        NotRunning,
+        NotFaulted,
+        CannotRun,
+        Faulted
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using CYRETIX.Sequoia.CtcService;
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+
+namespace CYRETIX.Sequoia.CtcService.Model
+{
+    internal class CtcUnloadingRemarksData : ICtcUnloadingRemarksData
+    {
+        #region ICtcUnloadingRemarksData Members
+
+        public Guid CtcUnloadingRemarksId { get; set; }
+
+        public string MovementReferenceNumber { get; set; }
+
+        public string TraderReference { get; set; }
+
+        public Guid? DestinationTraderId { get; set; }
+
+        public Guid? ModifiedBy { get; set; }
+
+        public DateTime? ModifiedOn { get; set; }
+
+        #endregion
+    }
+}

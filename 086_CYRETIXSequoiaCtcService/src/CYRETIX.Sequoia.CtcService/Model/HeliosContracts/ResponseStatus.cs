@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace CYRETIX.Sequoia.CtcService.Model.HeliosContracts
+{
+    internal class ResponseStatus
+    {
+        public string ErrorCode { get; set; }
+        public string Message { get; set; }
+        public string StackTrace { get; set; }
+        public IList<Errors> Errors { get; set; }
+        public Meta Meta { get; set; }
+    }
+}

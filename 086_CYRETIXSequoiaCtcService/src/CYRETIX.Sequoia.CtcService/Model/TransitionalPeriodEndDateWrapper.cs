@@ -1,0 +1,9 @@
+using System;
+
+namespace CYRETIX.Sequoia.CtcService.Model
+{
+    internal class TransitionalPeriodEndDateWrapper
+    {
+        public DateTime TransitionalPeriodEndDate { get; set; }
+    }
+}

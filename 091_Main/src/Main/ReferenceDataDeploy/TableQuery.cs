@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.ReferenceDataDeploy
+{
+    public class TableQuery
+    {
+        public string Query { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+
+namespace CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco.WorksheetImplementation
+{
+    internal class CdsCommodityAdditionalCodeData : ICdsCommodityAdditionalCodeData
+    {
+        public string Code { get; set; }
+
+        public int Order { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+
+namespace CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco.WorksheetImplementation
+{
+    internal class CdsFiscalReferenceData : ICdsFiscalReferenceData
+    {
+        public string Role { get; set; }
+
+        public string Identifier { get; set; }
+
+        public int Order { get; set; }
+    }
+}

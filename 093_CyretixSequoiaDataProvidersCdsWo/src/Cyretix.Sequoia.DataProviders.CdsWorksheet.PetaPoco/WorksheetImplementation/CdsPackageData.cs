@@ -1,0 +1,15 @@
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+
+namespace CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco.WorksheetImplementation
+{
+    internal class CdsPackageData : ICdsPackageData
+    {
+        public string Type { get; set; }
+
+        public int Number { get; set; }
+
+        public string Marks { get; set; }
+
+        public int Order { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using CYRETIX.Common;
+using PetaPoco;
+
+namespace CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco.Poco
+{
+    [TableName("[CdsWorksheet].[CdsWorksheetRow]")]
+    [PrimaryKey("WorksheetRowId", autoIncrement = false)]
+    public class CdsWorksheetRowPoco
+    {
+        [PetaPoco.Column("WorksheetRowId")]
+        public Guid WorksheetRowId { get; set; }
+
+        [PetaPoco.Column("WorksheetHeaderId")]
+        public Guid WorksheetHeaderId { get; set; }
+
+		[PetaPoco.Column("RowData")]
+		public string RowData { get; set; }
+
+	    [PetaPoco.Column("IsUsed")]
+	    public bool IsUsed { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.ViewObjects
+{
+    public delegate void CtcUnloadingRemarksHouseConsignmentAddedEventArgs(CtcUnloadingRemarksHouseConsignmentViewObject houseConsignmentViewObject);
+    public delegate void CtcUnloadingRemarksHouseConsignmentItemAddedEventArgs(CtcUnloadingRemarksHouseConsignmentItemViewObject itemViewObject);
+}

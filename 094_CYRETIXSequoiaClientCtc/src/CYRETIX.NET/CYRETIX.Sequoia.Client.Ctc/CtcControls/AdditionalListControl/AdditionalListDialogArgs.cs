@@ -1,0 +1,11 @@
+namespace CYRETIX.Sequoia.Client.Ctc.CtcControls.AdditionalListControl
+{
+    public class AdditionalListDialogArgs
+    {
+        public string GridCaption { get; set; }
+        public string GridBuilderName { get; set; }
+        public string DialogCaption { get; set; }
+        public string EntityFriendlyName { get; set; } 
+        public bool IsReadOnly { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+#region
+
+
+#endregion
+
+namespace CYRETIX.Sequoia.Client.Ctc.CtcControls.AdditionalListControl
+{
+    public interface ICanBeEmpty
+    {
+        bool IsEmpty { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Ctc.CtcMessage
+{
+    internal interface ICtcMessageInformationProviderFactory
+    {
+        ICtcMessageInformationProvider GetMessageInformationProvider(string messageType);
+    }
+}

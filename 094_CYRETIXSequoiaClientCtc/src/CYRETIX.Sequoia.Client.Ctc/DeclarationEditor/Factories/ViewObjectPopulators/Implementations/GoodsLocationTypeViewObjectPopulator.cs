@@ -1,0 +1,49 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using CYRETIX.Common.Logging;
+using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.ViewObjects;
+using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Query;
+
+namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Factories.ViewObjectPopulators.Implementations
+{
+    public class GoodsLocationTypeViewObjectPopulator : IViewObjectPopulator
+    {
+        private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);
+        private readonly ISequoiaEntityLookupService m_SequoiaEntityLookupService;
+
+
+        public GoodsLocationTypeViewObjectPopulator(ISequoiaEntityLookupService sequoiaEntityLookupService)
+        {
+            m_SequoiaEntityLookupService = sequoiaEntityLookupService;
+        }
+        public void PopulateViewObject(CtcDeclarationViewObject viewObject)
+        {
+            try
+            {
+                if (!string.IsNullOrEmpty(viewObject.WrappedEntity.Consignment.GoodsLocation.LocationType ))
+                {
+                    viewObject.GoodsLocation.SelectedLocationType = viewObject.GoodsLocation.WrappedEntity.LocationType;
+                }
+
+                Logger.Debug(x => x.Message("About to invoke LookupService to GetCtcDeclarationTypeLookups"));
+                foreach (var result in m_SequoiaEntityLookupService.Lookup(typeof(ICtcTypeOfLocationLookup),
+                                                                           new
+                                                                               SequoiaQuery(string.Format("ValidFrom < '{0}'", DateTime.Now))).Cast<ICtcTypeOfLocationLookup>())
+                {
+                    viewObject.GoodsLocation.AvailalbeGoodsLocationTypes.Add(new GoodsLocationTypeViewObject(result.Code, result.Description));
+                }
+            }
+            catch (Exception exception)
+            {
+                Logger.Error(x => x.Message("Unexpected error occurred when Invoking SequoiaEntityLookupService to fetch GoodsLocationTypes").Exception(exception));
+                throw;
+            }
+
+        }
+    }
+
+}

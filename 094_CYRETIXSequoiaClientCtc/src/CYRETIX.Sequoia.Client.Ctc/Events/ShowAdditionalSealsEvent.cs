@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Client.Ctc.Events
+{
+	using CompositeEvent = CYRETIX.Sequoia.Composite.WinForms.Events.CompositeEvent<CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.ViewObjects.CtcTransportEquipmentViewObject>;
+
+	public class ShowAdditionalSealsEvent : CompositeEvent
+	{
+	}
+}

@@ -1,0 +1,30 @@
+using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.ViewObjects;
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+namespace CYRETIX.Sequoia.Client.Ctc.LookupBehaviours.Declaration
+{
+	public class HouseConsignmentPreviousDocumentGridExportTypeLookupBehaviour : IGridLookupBehaviour<CtcDeclarationViewObject>
+	{
+		private readonly ILookupHandler m_LookupHandler;
+
+		public HouseConsignmentPreviousDocumentGridExportTypeLookupBehaviour(ILookupHandler lookupHandler)
+		{
+			m_LookupHandler = lookupHandler;
+		}
+
+		public void SetViewObject(CtcDeclarationViewObject viewObject)
+		{
+		}
+
+		public void LookupAction(GridQuestionMarkArgs args, object row)
+		{
+			if (args.BoundPropertyName == "Type")
+			{
+				m_LookupHandler.HandleLookup<ICtcPreviousDocumentExportTypeLookup>(args.EnteredText, row, "Type", "Code");
+			}
+		}
+
+	}
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Client.Ctc.Events
+{
+    using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+    public class OpenCtcArrivalTemplateEvent : CompositeEvent<string>
+    {
+    }
+}

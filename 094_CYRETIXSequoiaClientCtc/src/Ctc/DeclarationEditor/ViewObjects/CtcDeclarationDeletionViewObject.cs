@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.ViewObjects {
+    public class CtcDeclarationDeletionViewObject {
+
+        public string ReasonForCancellation { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.Client.Ctc.FindTransitMovement.FindTransitStatusLookup
+{
+    using System.Collections.Generic;
+    using CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Input;
+
+    internal interface ICtcMovementStatusInputView : IQueryInputView
+    {
+        void SetDataSource(IList<CtcMovementStatusInputViewObject> ctcMovementStatusInputViewObjects);
+    }
+}

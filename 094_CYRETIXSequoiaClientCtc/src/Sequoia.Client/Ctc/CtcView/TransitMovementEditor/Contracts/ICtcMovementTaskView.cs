@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.Contracts
+{
+    public interface ICtcMovementTaskView
+    {
+        void HostClosed();
+    }
+}

@@ -1,0 +1,111 @@
+using System.ComponentModel;
+using CYRETIX.Sequoia.Client.Interface.FindEntities;
+using CYRETIX.Sequoia.Server.Client.Shipment;
+
+namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.ViewObjects
+{
+    /// <summary>
+    ///     Represents the finalised shipment that is available to be added in movement editor
+    /// </summary>
+    public class AvailableFinalisedShipmentsForCtcMovementViewObject : ISelecectableEntityViewObject, INotifyPropertyChanged
+    {
+        #region Private Fields
+
+        private bool m_IsSelected;
+
+        #endregion
+
+        #region Interface and Unmapped Properties
+
+        public ShipmentForCtcMovement WrappedEntity { get; set; }
+
+        public bool IsSelected
+        {
+            get { return m_IsSelected; }
+            set
+            {
+                m_IsSelected = value;
+                OnPropertyChanged("IsSelected");
+            }
+        }
+
+        public string ShipmentType
+        {
+            get { return WrappedEntity.ShipmentType; }
+            set
+            {
+                WrappedEntity.ShipmentType = value;
+                OnPropertyChanged("ShipmentType");
+            }
+        }
+
+        public string Master
+        {
+            get { return WrappedEntity.Master; }
+            set
+            {
+                WrappedEntity.Master = value;
+                OnPropertyChanged("Master");
+            }
+        }
+
+        public string House
+        {
+            get { return WrappedEntity.House; }
+            set
+            {
+                WrappedEntity.House = value;
+                OnPropertyChanged("House");
+            }
+        }
+
+        public string VehicleVessel
+        {
+            get { return WrappedEntity.VehicleVessel; }
+            set
+            {
+                WrappedEntity.VehicleVessel = value;
+                OnPropertyChanged("VehicleVessel");
+            }
+        }
+
+        public string Origin
+        {
+            get { return WrappedEntity.Origin; }
+            set
+            {
+                WrappedEntity.Origin = value;
+                OnPropertyChanged("Origin");
+            }
+        }
+
+        public string Destination
+        {
+            get { return WrappedEntity.Destination; }
+            set
+            {
+                WrappedEntity.Destination = value;
+                OnPropertyChanged("Destination");
+            }
+        }
+
+        #endregion
+
+        public AvailableFinalisedShipmentsForCtcMovementViewObject(ShipmentForCtcMovement shipmentForCtcMovement)
+        {
+            WrappedEntity = shipmentForCtcMovement;
+        }
+
+        #region INotifyProperty Implemenation
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null) handler(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        #endregion
+    }
+}

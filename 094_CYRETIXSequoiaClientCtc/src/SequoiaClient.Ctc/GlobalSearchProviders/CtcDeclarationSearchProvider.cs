@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Common.Query;
+using CYRETIX.Sequoia.Server.Client;
+using CYRETIX.Sequoia.Server.Client.CtcService;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Client.Ctc.GlobalSearchProviders
+{
+    public class CtcDeclarationSearchProvider : IReferenceSearchProvider
+    {
+        private readonly IServiceClientFactory m_ServiceClientFactory;
+        private readonly IUnityContainer m_UnityContainer;
+        private ICtcServiceClient m_CtcServiceClient;
+
+        private ICtcServiceClient CtcDeclarationServiceClient
+        {
+            get { return m_CtcServiceClient ?? (m_CtcServiceClient = m_ServiceClientFactory.GetServiceClient<ICtcServiceClient>()); }
+        }
+
+        public CtcDeclarationSearchProvider(IServiceClientFactory serviceClientFactory, IUnityContainer unityContainer)
+        {
+            m_ServiceClientFactory = serviceClientFactory;
+            m_UnityContainer = unityContainer;
+        }
+
+        public bool CanSearchString(string searchString)
+        {
+           return Regex.IsMatch(searchString, @"^[A-Z0-9]{1,22}$");
+        }
+
+        public IEnumerable<ISearchProviderResult> Search(string searchString)
+        {
+            var results = new List<ISearchProviderResult>();
+            if (searchString == null || !CanSearchString(searchString))
+            {
+                return results;
+            }
+            foreach(CtcDeclarationInformation dvo in CtcDeclarationServiceClient.GetCtcDeclarationInformation(new SequoiaQuery(string.Format("LocalReferenceNumber = '{0}' OR TraderReference = '{1}'", searchString, searchString))))
+            {
+                var searchResult = m_UnityContainer.Resolve<CtcDeclarationSearchProviderResult>();
+                searchResult.DeclarationId = dvo.CtcDeclarationId;
+                searchResult.Reference = dvo.LocalReferenceNumber;
+                searchResult.TraderReference = dvo.TraderReferenceNumber;
+                searchResult.LocalReferenceNumber = dvo.LocalReferenceNumber;
+                searchResult.Description = "Declaration";
+                results.Add(searchResult);
+            }
+            return results;
+        }
+    }
+}

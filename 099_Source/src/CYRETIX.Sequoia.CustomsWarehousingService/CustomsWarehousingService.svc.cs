@@ -1,0 +1,134 @@
+using System;
+using System.Linq;
+using System.Security;
+using CYRETIX.Common.Logging;
+using CYRETIX.Sequoia.CustomsWarehousingService.BusinessLogic;
+using CYRETIX.Sequoia.CustomsWarehousingService.Factories;
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+using CYRETIX.Sequoia.Service.Common.FaultHandling;
+using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.ServiceContracts;
+using CYRETIX.Sequoia.DataProvider.Contracts;
+using System.ServiceModel;
+using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
+using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
+using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto;
+
+namespace CYRETIX.Sequoia.CustomsWarehousingService
+{
+    public partial class CustomsWarehousingService : ICustomsWarehousingService
+    {
+        private void UpdateParentStockItem(IStockRemovalData stockRemovalData)
+        {
+            Logger.Debug(l => l.Message(string.Format("About to invoke Data Provider to get parent stock item with ID: [{0}]", stockRemovalData.StockItemId)));
+            var stockItemData = m_CustomsWarehousingDataProvider.GetStockItemById(stockRemovalData.StockItemId);
+
+            if (stockItemData.TimeFinalised.HasValue)
+            {
+                // Set back to null if any of the removals has been finalised
+                if (stockItemData.StockRemovals.Any(x => x.RemovalState == new Guid("EC93BB15-BC05-4364-A42D-891C56F57CC7")))
+                {
+                    stockItemData.TimeFinalised = null;
+                }
+                else
+                {
+                    // Don't perform data provider call if nothing needs updating
+                    return;
+                }
+            }
+            else if (stockItemData.QuantityRemaining == 0)
+            {
+                // Set if empty and none of the removals have been finalised
+                if (stockItemData.StockRemovals.All(x => x.RemovalState != new Guid("EC93BB15-BC05-4364-A42D-891C56F57CC7")))
+                {
+                    stockItemData.TimeFinalised = DateTime.Now;
+                }
+                else
+                {
+                    // Don't perform data provider call if nothing needs updating
+                    return;
+                }
+            }
+            else
+            {
+                // Don't perform data provider call if nothing needs updating
+                return;
+            }
+
+            Logger.Debug(l => l.Message(string.Format("Calling dataprovider to update TimeFinalised to [{0}] for StockItemID: [{1}]", stockItemData.TimeFinalised, stockItemData.StockItemId)));
+            m_CustomsWarehousingDataProvider.UpdateStockRecordItem(stockItemData);
+        }
+
+        #region Implementation of ICustomsWarehousingService
+
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public GetRemovalsAssociatedToDeclarationResponse GetRemovalsAssociatedToDeclaration(GetRemovalsAssociatedToDeclarationRequest request)
+        {
+            return BusinessLogicFactory.CreateGetRemovalsAssociatedToDeclarationLogic().Execute(request);
+        }
+
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public FinaliseRemovalsAssociatedToDeclarationResponse FinaliseRemovalsAssociatedToDeclaration(FinaliseRemovalsAssociatedToDeclarationRequest request)
+        {
+            return BusinessLogicFactory.CreateFinaliseRemovalsAssociatedToDeclarationsLogic().Execute(request);
+        }
+
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public UnlinkRemovalsFromDeclarationResponse UnlinkRemovalsFromDeclaration(UnlinkRemovalsFromDeclarationRequest request)
+        {
+            return BusinessLogicFactory.CreateUnlinkRemovalsFromDeclarationLogic().Execute(request);
+        }
+
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public GetDutyVatLiabilityReportResponse GetDutyVatLiabilityReport(GetDutyVatLiabilityReportRequest request)
+        {
+            return BusinessLogicFactory.CreateGetDutyVatLiabilityReportLogic().Execute(request);
+        }
+
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public GetAuditReportResponse GetAuditReport(GetAuditReportRequest request)
+        {
+            return BusinessLogicFactory.CreateGetAuditReportLogic(BusinessLogicFactory.CreateGetDutyVatLiabilityReportLogic()).Execute(request);
+        }
+
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public CreateDutyPaidStockRecordResponse CreateDutyPaidStockRecord(CreateDutyPaidStockRecordRequest request)
+        {
+            return BusinessLogicFactory.CreateCreateDutyPaidStockRecordLogic().Execute(request);
+        }
+
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public MiroLorangeOwnerEventResponse MiroLorangeOwnerEvent(MiroLorangeOwnerEventRequest request)
+        {
+            var logic = BusinessLogicFactory.CreateMiroLorangeOwnerEventLogic();
+            return logic.Execute(request);
+        }
+
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public LinkFsdToReportedStockRemovalsResponse LinkFsdToReportedStockRemovals(LinkFsdToReportedStockRemovalsRequest request)
+        {
+            return BusinessLogicFactory.CreateLinkFsdToReportedStockRemovalsLogic().Execute(request);
+        }
+
+        [OperationBehavior(TransactionScopeRequired = false)]
+        public GetStockRemovalReportItemsResponse GetStockRemovalReportItems(GetStockRemovalReportItemsRequest request)
+        {
+            return BusinessLogicFactory.CreateGetStockRemovalReportItemsLogic().Execute(request);
+        }
+
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public ImportExternalRemovalDataResponse ImportExternalRemovalData(System.IO.Stream fileStream)
+        {
+            return
+                BusinessLogicFactory.CreateStockRecordImportLogic()
+                    .Execute(new ImportExternalRemovalDataRequest(fileStream));
+        }
+
+        [OperationBehavior(TransactionScopeRequired = false)]
+        public GetCreationDateOfExternalRemovalDataResponse GetCreationDateOfExternalRemovalData(GetCreationDateOfExternalRemovalDataRequest request)
+        {
+            return BusinessLogicFactory.CreateGetCreationDateOfExternalRemovalLogic().Execute(request);
+        }
+
+        #endregion
+    }
+}

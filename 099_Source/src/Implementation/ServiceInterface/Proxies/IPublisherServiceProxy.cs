@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.Service.Contracts.Publisher.DataContract;
+
+namespace CYRETIX.Sequoia.CustomsWarehousingService.Proxies
+{
+    public interface IPublisherServiceProxy
+    {
+        void PublishMessage(string recipient, string eventOperation, object content);
+    }
+}

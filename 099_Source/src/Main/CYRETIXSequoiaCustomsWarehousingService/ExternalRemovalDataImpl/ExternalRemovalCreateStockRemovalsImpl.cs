@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using CYRETIX.Sequoia.DataProvider.Contracts;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
+using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
+using CYRETIX.Sequoia.CustomsWarehousingService.CreateStockRemovals;
+using CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods;
+using CYRETIX.Sequoia.Common.Domain.Events;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CustomsWarehousing;
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
+using CYRETIX.Common.Logging;
+using CYRETIX.Sequoia.Common.Domain.Validation;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
+using CYRETIX.Sequoia.Server.Client.UserService;
+
+namespace CYRETIX.Sequoia.CustomsWarehousingService.ExternalRemovalDataImpl
+{
+    
+    public class ExternalRemovalCreateStockRemovalsImpl
+    {
+        private readonly ICustomsWarehousingDataProvider m_DataProvider;
+        private readonly IDomainEntitiesProvider m_DomainEntitiesProvider;
+        private readonly ISequoiaEntityLookupService m_LookupService;
+        private readonly IUserServiceClient m_UserServiceClient;
+        private IStockParty m_RemovalCustomerStockParty;
+        private static readonly ILoggingService Logger = (new LoggerFactory()).GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);
+        
+        public ExternalRemovalCreateStockRemovalsImpl(
+            ICustomsWarehousingDataProvider dataProvider, 
+            IDomainEntitiesProvider domainEntitiesProvider, 
+            ISequoiaEntityLookupService lookupService,
+            IUserServiceClient userServiceClient)
+        {
+            m_DataProvider = dataProvider;
+            m_DomainEntitiesProvider = domainEntitiesProvider;
+            m_LookupService = lookupService;
+            m_UserServiceClient = userServiceClient;
+        }
+        
+        private class CreatedStockRemoval : ICreatedStockRemoval
+        {
+            public IStockRecordItem StockRecordItem { get; set; }
+            public IStockRemoval StockRemoval { get; set; }
+        }
+
+        internal IList<ICreatedStockRemoval> CreateStockRemovals(IExternalRemovalRowData externalRemovalRowData, ICreateRemovals createRemovals, ICredential credential)
+        {
+            Logger.Debug(x => x.Message("About to build up Stock Removals"));   
+            var saleInWarehouseValuePerItem = createRemovals.WarehouseValue == null ? null : createRemovals.WarehouseValue / createRemovals.RemovalsToCreate.Sum(x => x.QuantityToRemove);
+            Logger.Debug(x => x.Message(string.Format("Calculated Sale In Warehouse value as [{0}]", saleInWarehouseValuePerItem)));
+            var buildUpRemovalsResult = new List<ICreatedStockRemoval>();
+            foreach (var createRemoval in createRemovals.RemovalsToCreate)
+            {
+                Logger.Debug(x => x.Message(string.Format("Processing removal for StockItem: [{0}] for {1} pieces", createRemoval.StockItemNumber, createRemoval.QuantityToRemove)));
+                var stockItemData = m_DataProvider.GetStockItemByStockNumber(createRemoval.StockItemNumber);
+                if (stockItemData.QuantityRemaining < createRemoval.QuantityToRemove)
+                {
+                    SetExternalRemovalRowStateToProcessedWithErrors(externalRemovalRowData, "Quantity to remove exceeds the remaining quantity for the StockItem", credential);
+                    return new List<ICreatedStockRemoval>();
+                }
+                var removalToCreate = MapStockRemovalData(createRemovals, credential, createRemoval, stockItemData, saleInWarehouseValuePerItem);
+                if (removalToCreate == null)
+                {
+                    SetExternalRemovalRowStateToProcessedWithErrors(externalRemovalRowData, "Customer does not exist", credential);
+                    return new List<ICreatedStockRemoval>();
+                }
+                var retrievedValidationErrorsForRemovalAssociatedToThisStockItem =
+                    GetValidationErrorsAssociatedToStockRemoval(
+                        removalToCreate, stockItemData.ItemNumber.ToString());
+                if (retrievedValidationErrorsForRemovalAssociatedToThisStockItem.Any())
+                {
+                    Logger.Info(x => x.Message("The removal contained Validation error(s). The process will continue to gather validation errors on other removals, however no data will be inserted into the database."));
+                    SetExternalRemovalRowStateToProcessedWithErrors(externalRemovalRowData, "Validation errors", credential);
+                    return new List<ICreatedStockRemoval>();
+                }
+                var createdRemoval = CreateStockRemoval(removalToCreate, stockItemData, credential);
+                var updatedStockItem = UpdateParentStockItem(stockItemData, createdRemoval);
+                Logger.Debug(x =>
+                        x.Message(
+                            string.Format(
+                                "Mapping Removal: [{0}] and stock item: [{1}] to domain objects to add to return object.",
+                                createRemovals.RemovalReference, updatedStockItem.ItemNumber)));
+                buildUpRemovalsResult.Add(new CreatedStockRemoval()
+                {
+                    StockRecordItem = updatedStockItem.ToDomain(m_DomainEntitiesProvider, m_LookupService, m_UserServiceClient),
+                    StockRemoval = createdRemoval.ToDomain(m_DomainEntitiesProvider, m_LookupService),
+                });
+            }
+            return buildUpRemovalsResult;
+        }
+
+        private IStockRemovalData CreateStockRemoval(IStockRemoval removalToCreate, IStockRecordItemData stockRecordItemData, ICredential credential)
+        {
+            var persistedRemoval = removalToCreate.ToData(stockRecordItemData, credential, m_LookupService);
+            Logger.Info(x => x.Message("About to invoke data provider to CreateStockRemoval"));
+            m_DataProvider.CreateStockRemoval(persistedRemoval);
+            Logger.Debug(x => x.Message("Removal inserted. Now invoking data provider to retrieve the stock removal."));
+            var createdRemovalData = m_DataProvider.GetStockRemoval(persistedRemoval.StockRemovalId);
+            return createdRemovalData;
+        }
+
+        private IStockRecordItemData UpdateParentStockItem(IStockRecordItemData stockItemData, IStockRemovalData createdRemovalData)
+        {
+            var stockItemUpdater = new StockItemUpdater(m_DataProvider);
+            stockItemUpdater.UpdateParentStockItemAfterRemovalCreated(stockItemData, createdRemovalData);
+            Logger.Debug(x => x.Message(string.Format("Invoking data provider to retrieve the updated stock item with item number: [{0}]", stockItemData.ItemNumber)));
+            var updatedStockItem = m_DataProvider.GetStockItemByStockNumber(stockItemData.ItemNumber);
+            return updatedStockItem;
+        }
+
+        private IList<string> GetValidationErrorsAssociatedToStockRemoval(IStockRemoval removalToCreate, string stockItemNumber)
+        {
+            Logger.Debug(x => x.Message("Performing Validation on the created removal prior to inserting to database"));
+            var validationContext = new ValidationContext()
+                                        {
+                                            ValidationLevel = ValidationLevel.Warning,
+                                            ValidationMode = ValidationMode.OnlyFailures,
+                                            ValidationType = ValidationType.Standard,
+                                        };
+            var validationErrors = removalToCreate.Validate(validationContext).ToArray();
+            var retrievedValidationErrorsForRemovalAssociatedToThisStockItem = new List<string>();
+            if (validationErrors.Any())
+            {
+                retrievedValidationErrorsForRemovalAssociatedToThisStockItem
+                    .AddRange(
+                        validationErrors.Select(
+                            x => string.Format("L{0}: {1}", stockItemNumber.PadLeft(8, '0'), x.ErrorMessage))
+                            .ToList());
+                return retrievedValidationErrorsForRemovalAssociatedToThisStockItem;
+            }
+            return retrievedValidationErrorsForRemovalAssociatedToThisStockItem;
+        }
+
+        private IStockRemoval MapStockRemovalData(ICreateRemovals createRemovals, ICredential credential, ICreateRemoval createRemoval,
+                                    IStockRecordItemData stockItemData, decimal? saleInWarehouseValuePerItem)
+        {
+            Logger.Debug(x => x.Message("Mapping IStockRemoval object"));
+            var removalToCreate = m_DomainEntitiesProvider.CreateSequoiaEntity<IStockRemoval>();
+            var removalCustomer = GetStockParty(createRemovals.Customer);
+            if (removalCustomer == null)
+            {
+                return null;
+            }
+            removalToCreate.Customer = removalCustomer;
+            removalToCreate.Destination = createRemovals.DestinationCountry;
+            removalToCreate.Quantity = createRemoval.QuantityToRemove;
+            removalToCreate.CpcCode = createRemovals.RemovalCpcCode;
+            removalToCreate.DateOfRemoval = createRemovals.RemovalDate;
+            removalToCreate.CustomerRemovalReference = createRemovals.RemovalReference;
+            removalToCreate.DutyPaid = stockItemData.DutyPaid;
+            if (stockItemData.ItemNetMassRemaining.HasValue)
+            {
+                removalToCreate.NetMass = CalculateAmountForRemoval(stockItemData.ItemNetMassRemaining.Value, stockItemData.QuantityRemaining, createRemoval.QuantityToRemove, 3);    
+            }
+            if (stockItemData.ItemGrossMassRemaining.HasValue)
+            {
+                removalToCreate.GrossMass = CalculateAmountForRemoval(stockItemData.ItemGrossMassRemaining.Value, stockItemData.QuantityRemaining, createRemoval.QuantityToRemove, 3);    
+            }
+            removalToCreate.Value = CalculateAmountForRemoval(stockItemData.ValueRemaining, stockItemData.QuantityRemaining, createRemoval.QuantityToRemove, 2);
+            if (saleInWarehouseValuePerItem != null && saleInWarehouseValuePerItem > 0)
+            {
+                removalToCreate.WarehouseValueCurrency = createRemovals.WarehouseValueCurrency;
+                removalToCreate.WarehouseValue = Math.Round(saleInWarehouseValuePerItem.Value * createRemoval.QuantityToRemove, 2, MidpointRounding.AwayFromZero);
+                Logger.Debug(x => x.Message(string.Format("Calculated saleInWarehouseValue as [{0}] for this removal.", removalToCreate.WarehouseValue)));
+            }
+            removalToCreate.Epu = createRemovals.Epu;
+            removalToCreate.EntryNumber = createRemovals.EntryNumber;
+            removalToCreate.EntryDate = createRemovals.EntryDate;
+            removalToCreate.MovementReferenceNumber = createRemovals.MovementReferenceNumber;
+            removalToCreate.CreatedBy = credential.UserId;
+            removalToCreate.CreatedOn = DateTime.Now;
+            removalToCreate.ModifiedOn = DateTime.Now;
+            removalToCreate.ModifiedBy = credential.UserId;
+            return removalToCreate;
+        }
+
+        private decimal CalculateAmountForRemoval(decimal amountToApportion, decimal quantityRemaining, decimal quantityToApportion, int places)
+        {
+            var apportionedAmount = amountToApportion / quantityRemaining;
+            var smallestUnit = Convert.ToDecimal(Math.Pow(0.1, places));
+            var actualApportionedAmount = Math.Max(Math.Round(apportionedAmount * quantityToApportion, places, MidpointRounding.AwayFromZero), smallestUnit);
+            return actualApportionedAmount;
+        }
+
+        private IStockParty GetStockParty(IEntityIdentifier removalCustomer)
+        {
+            if (m_RemovalCustomerStockParty != null)
+            {
+                return m_RemovalCustomerStockParty;
+            }
+            Logger.Debug(x => x.Message(string.Format("Fetching removal customer account lookup wtih ID: [{0}]", removalCustomer.Id)));
+            var account = m_LookupService.GetSingleLookup<IAccountLookup>(string.Format("Id = '{0}'", removalCustomer.Id));
+            if (account == null)
+            {
+                Logger.Error(x => x.Message(string.Format("No account could be found with account ID: [{0}]", removalCustomer.Id)));
+                return null;
+            }
+            Logger.Debug(x => x.Message(string.Format("Mapping removal customer account with ShortCode: [{0}]", account.ShortCode)));
+            m_RemovalCustomerStockParty = m_DomainEntitiesProvider.CreateSequoiaEntity<IStockParty>();
+            m_RemovalCustomerStockParty.MapFromAccountLookup(account, m_LookupService);
+            return m_RemovalCustomerStockParty;
+        }
+
+        private void SetExternalRemovalRowStateToProcessedWithErrors(IExternalRemovalRowData rowData, string errorText, ICredential credential)
+        {
+            rowData.StateId = new Guid("256F4718-488E-437E-A80F-C0D2CF02384D");
+            rowData.ProcessingErrorText = String.IsNullOrEmpty(errorText) ? string.Empty : errorText.Length <= 120 ? errorText : errorText.Substring(0, 120);
+            rowData.ModifiedOn = DateTime.Now;
+            rowData.ModifiedBy = credential.UserId;
+            m_DataProvider.UpdateExternalRemovalRowData(rowData);
+        }
+    }
+}

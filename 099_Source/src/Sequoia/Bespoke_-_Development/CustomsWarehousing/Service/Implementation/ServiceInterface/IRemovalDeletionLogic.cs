@@ -1,0 +1,13 @@
+using System;
+
+namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl
+{
+    using CYRETIX.Sequoia.Common.Domain.Events;
+    using CYRETIX.Sequoia.Common.Domains.Request;
+    using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
+
+    public interface IRemovalDeletionLogic
+    {
+        void DeleteRemoval(IEntityIdentifier recordToDelete, Guid userId);
+    }
+}

@@ -1,0 +1,11 @@
+using System.ServiceModel;
+
+namespace CYRETIX.Sequoia.Reporting.ReportEngine
+{
+    [ServiceContract]
+    public interface IRegisterPrintClientService
+    {
+        [OperationContract]
+        void DoWork();
+    }
+}

@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.Reporting.ReportEngine
+{
+    public class RegisterPrintClientService : IRegisterPrintClientService
+    {
+        public void DoWork()
+        {
+           
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.EP.Common.Interface.Configuration
+{
+    public interface IOutputWriterCustomCfg
+    {
+        string Identifier { get; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using CYRETIX.Common.FileSystem;
+
+namespace CYRETIX.Sequoia.EP.Common.Interface.Configuration.StandardReader.FileSystem
+{
+    public interface IScheduledFileSystemInputReaderBehaviour : IInputReaderBehaviour
+    {
+        bool CanGenerateProcessorInput { get; }
+
+        object GenerateProcessorInput(IEnumerable<IFileWrapper> files);
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.EP.Common.Interface
+{
+    public interface IEventProcessingEngine
+    {
+        void Start();
+        void Stop();
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.EP.Common.Interface.UserContext
+{
+    public interface IRequiresUserContext
+    {
+        IUserContext UserContext { get; set; }
+    }
+}

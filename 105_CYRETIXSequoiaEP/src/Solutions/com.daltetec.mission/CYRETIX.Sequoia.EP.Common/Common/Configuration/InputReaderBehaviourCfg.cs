@@ -1,0 +1,47 @@
+using System.Xml;
+using System.Xml.Serialization;
+using CYRETIX.Sequoia.EP.Common.Interface.Configuration;
+
+namespace CYRETIX.Sequoia.EP.Common.Configuration
+{
+    /// <summary>
+    /// Input reader behavior configuration
+    /// </summary>
+    public class InputReaderBehaviourCfg : IInputReaderBehaviourCfg
+    {
+        [XmlAttribute("name")]
+        public string Name { get; set; }
+        [XmlAttribute("description")]
+        public string Description { get; set; }
+
+        /// <summary>
+        /// Behavior unique identifier string
+        /// </summary>
+        [XmlAttribute("identifier")]
+        public string Identifier { get; set; }
+
+        private string m_DataContent;
+
+        [XmlIgnore]
+        public string BehaviourConfiguration
+        {
+            get { return m_DataContent; }
+            set { m_DataContent = value; }
+        }
+
+        /// <summary>
+        /// For CData serialization of a str
+        /// </summary>
+        [XmlElement("customBehaviourConfiguration")]
+        public XmlCDataSection CDataContent
+        {
+            get
+            {
+                XmlDocument document = new XmlDocument();
+                return document.CreateCDataSection(m_DataContent);
+            }
+            set { m_DataContent = value.Value; }
+        }
+
+    }
+}

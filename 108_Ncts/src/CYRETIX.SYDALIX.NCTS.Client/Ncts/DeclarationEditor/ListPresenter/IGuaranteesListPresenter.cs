@@ -1,0 +1,9 @@
+using System;
+
+namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
+{
+    public interface IGuaranteesListPresenter : INctsListPresenter, IDisposable
+    {
+        void BeforeSave();
+    }
+}

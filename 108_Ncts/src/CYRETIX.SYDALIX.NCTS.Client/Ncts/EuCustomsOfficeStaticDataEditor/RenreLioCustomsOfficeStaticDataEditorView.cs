@@ -1,0 +1,14 @@
+using CYRETIX.Sequoia.Client.Interface.Views;
+using CYRETIX.Sequoia.Composite.WinForms.Views;
+
+namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
+{
+    public interface RenreLioCustomsOfficeStaticDataEditorView : IBaseAsynchronousDataView, INotifyWindowClosed,
+        INotifyWindowClosing, ISequoiaView
+    {
+        void SetPresenter(RenreLioCustomsOfficeStaticDataEditorPresenter presenter);
+        void SetBindingSource(EuCustomsOfficeViewObject viewObject);
+        void ToggleCustomsOfficeReferenceReadOnly(bool isReadOnly);
+        bool Validate();
+    }
+}

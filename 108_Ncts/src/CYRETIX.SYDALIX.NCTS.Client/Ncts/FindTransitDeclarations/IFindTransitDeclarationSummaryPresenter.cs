@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace CYRETIX.Sequoia.Client.Ncts.FindTransitDeclarations
+{
+    public interface IFindTransitDeclarationSummaryPresenter
+    {
+        IFindTransitDeclarationSummaryView View { get; }
+
+        IBindingList DataSource { get; set; }
+
+        void HostClosed();
+    }
+}

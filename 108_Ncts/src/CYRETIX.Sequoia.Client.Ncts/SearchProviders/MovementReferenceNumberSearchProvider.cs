@@ -1,0 +1,48 @@
+#region
+
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using FensaFen.Persistence;
+using Microsoft.Practices.Unity;
+
+#endregion
+
+namespace CYRETIX.Sequoia.Client.Ncts.SearchProviders
+{
+	internal class MovementReferenceNumberSearchProvider : IReferenceSearchProvider
+	{
+		#region Properties
+
+		protected IPersistenceController PersistenceController { get; private set; }
+		protected IUnityContainer Container { get; private set; }
+
+		#endregion
+
+		public MovementReferenceNumberSearchProvider(
+			IPersistenceControllerService persistenceControllerService, IUnityContainer container)
+		{
+			PersistenceController = persistenceControllerService.GetSharedPersistenceController();
+			Container = container;
+		}
+
+		public bool CanSearchString(string searchString)
+		{
+			return Regex.IsMatch(searchString, @"^[0-9]{2}[A-Z]{2}[A-Z0-9]{1,17}$", RegexOptions.IgnoreCase);
+		}
+
+		public IEnumerable<ISearchProviderResult> Search(string searchString)
+		{
+			var query = RdbLibrary.NctsMovementQueries.GetGlobalSearchNctsMovementListByMrn(searchString);
+			var nctsMovements = PersistenceController.FetchEntities<NctsMovement>(query, QueryStrategy.DataSourceOnly);
+			foreach (var nctsMovement in nctsMovements)
+			{
+				var result = Container.Resolve<MovementReferenceNumberSearchProviderResult>();
+				result.NctsMovement = nctsMovement;
+				yield return result;
+			}
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using CYRETIX.Sequoia.Client.Interface.Views;
+
+namespace CYRETIX.Sequoia.Client.Ncts.UnassignedAgentInventory
+{
+    public interface IUnassignedAgentInventorySelectionView : IViewInfoProvider
+    {
+        void SetPresenter(IUnassignedAgentInventorySelectionPresenter presenter);
+        void HostView(object controlToHost);
+    }
+}

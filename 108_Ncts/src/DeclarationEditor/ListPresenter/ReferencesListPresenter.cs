@@ -1,0 +1,196 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CYRETIX.Common;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Client.Ncts.Constants;
+using CYRETIX.Sequoia.Client.Ncts.Properties;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
+{
+	/// <summary>
+	/// ListPresenter for Previous document
+	/// </summary>
+	public class ReferencesListPresenter : INctsListPresenter
+	{
+		private bool m_Disposed;
+
+		protected IPersistenceController PersistenceController { get; private set; }
+		protected BindingSource BindingSource { get; private set; }
+		protected IUnityContainer Container { get; private set; }
+		protected IMessageBoxService MessageBoxService { get; set; }
+
+		public Control View
+		{
+			get { return ListPresenter.View as Control; }
+		}
+
+		public IToolbarGridPresenter<NctsPreviousDocument> ListPresenter { get; private set; }
+
+		public ICommand AddCommand { get; private set; }
+		public ICommand RemoveCommand { get; private set; }
+
+		public ReferencesListPresenter(IUnityContainer container, IMessageBoxService messageBoxService)
+		{ 
+			Container = container;
+			MessageBoxService = messageBoxService;
+		}
+
+		~ReferencesListPresenter()
+		{
+			Dispose(false);
+		}
+
+		public INctsListPresenter SetupPresenter(BindingSource bindingSource, IPersistenceController persistenceController)
+		{
+			ListPresenter = Container.Resolve<IToolbarGridPresenter<NctsPreviousDocument>>();
+			IGridBuilder gridBuilder = Container.Resolve<IGridBuilder>(GridBuilderNames.NctsPreviousDocumentGridBuilderName);
+            SetupAutoComplete(gridBuilder as ILookupEditColumnSettingsProvider, persistenceController);
+			ListPresenter.BuildGrid(gridBuilder);
+			
+			BindingSource = new BindingSource(bindingSource, CYRETIX.Common.Utilities.GetMemberName<NctsDeclarationItem>(x => x.NctsPreviousDocuments));
+			ListPresenter.DataSource = BindingSource;
+			ListPresenter.AddStaticToolbarItem(
+				Resources.ReferencesListPresenterCaption, null);
+			IDelegateCommandFactory commandFactory = Container.Resolve<IDelegateCommandFactory>();
+
+			AddCommand = commandFactory.CreateDelegateCommand<object>(AddNewRecord);
+			RemoveCommand = commandFactory.CreateDelegateCommand<object>(RemoveRecord);
+
+			ListPresenter.AddContextMenuItem(
+				Resources.ItemsListPresenterNewButtonCaption, Resources.addImage, 100, AddCommand);
+			ListPresenter.AddContextMenuItem(
+				Resources.ItemsListPresenterDeleteButtonCaption, Resources.deleteImage, 200, RemoveCommand);
+
+			ListPresenter.DownArrowCommand = AddCommand;
+
+			return this;
+		}
+
+        private static void SetupAutoComplete(ILookupEditColumnSettingsProvider gridBuilder, IPersistenceController persistenceController)
+        {
+            if (gridBuilder == null)
+                return;
+
+            var previousDocumentTypeCodes = persistenceController.FetchEntities<NctsPreviousDocumentType>();
+            var codeLookupInfo = new LookUpColumnInfo(EntityPropertyDescriptors.NctsPreviousDocumentType.Code.Name, string.Empty, 60,
+                FormatType.None, string.Empty, true, HorzAlignment.Default, ColumnSortOrder.Ascending);
+
+            gridBuilder.AddLookupEditColumnSetting("Code", new GridLookupEditColumnSettings
+            {
+                AllowNullInput = true,
+                NullText = string.Empty,
+                DataSource = previousDocumentTypeCodes,
+                ImmediatePopup = true,
+                ColumnInfos = new[] { codeLookupInfo }
+            });
+        }
+
+		private void AddNewRecord(object obj)
+		{
+			NctsDeclarationItem nctsDeclarationItem = Container.Resolve<GetRecordFromBindingSource>().GetItem(BindingSource);
+			if (BusinessObjectFunctions.IsBusinessObjectNull(nctsDeclarationItem))
+				return;
+
+			// Validate if a new item can be added - N#3257
+			var validationResults = nctsDeclarationItem.CanAddPreviousDocument().ToList();
+
+			if (validationResults.Any())
+			{
+				MessageBoxService.Alert(
+					Resources.PreviousDocumentListPresenterAddPreviousDocumentErrorCaption,
+					Resources.PreviousDocumentListPresenterAddPreviousDocumentErrorMessage,
+					string.Join(Environment.NewLine, validationResults.Select(x => x.ErrorMessage)));
+				return;
+			}
+			
+			nctsDeclarationItem.AddPreviousDocument();
+			ListPresenter.SetFocusFirstColumn(nctsDeclarationItem.NctsPreviousDocuments.Count - 1);  //Focus on the new document type at the end of the collection
+		}
+
+		private void RemoveRecord(object obj)
+		{
+			if (BindingSource.Current == null)
+				return;
+
+			var nctsPreviousDocument = BindingSource.Current as NctsPreviousDocument;
+			if (BusinessObjectFunctions.IsBusinessObjectNull(nctsPreviousDocument))
+				return;
+
+			NctsDeclarationItem nctsDeclarationItem = Container.Resolve<GetRecordFromBindingSource>().GetItem(BindingSource);
+			if (BusinessObjectFunctions.IsBusinessObjectNull(nctsDeclarationItem))
+				return;
+
+			var validationResults = nctsDeclarationItem.CanRemovePreviousDocument(nctsPreviousDocument).ToList();
+
+			// Validate whether delete should be allowed:
+			if (validationResults.Any())
+			{
+				MessageBoxService.Alert(
+					Resources.PreviousDocumentListPresenterRemovePreviousDocumentErrorCaption,
+					Resources.PreviousDocumentListPresenterRemovePreviousDocumentErrorMessage,
+					string.Join(Environment.NewLine, validationResults.Select(x => x.ErrorMessage)));
+				return;
+			}
+
+			if (MessageBoxService.PromptDelete(Resources.DeletePreviousDocumentMessage) == DialogResult.No)
+				return;
+
+			nctsDeclarationItem.RemovePreviousDocument(nctsPreviousDocument);
+		}
+
+		public void HostClosed()
+		{
+			Dispose();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			// This object will be cleaned up by the Dispose method.
+			// Therefore, you should call GC.SupressFinalize to
+			// take this object off the finalization queue
+			// and prevent finalization code for this object
+			// from executing a second time.
+			GC.SuppressFinalize(this);
+		}
+
+		protected virtual void Dispose(bool disposing)
+		{
+			// Check to see if Dispose has already been called.
+			if (!m_Disposed)
+			{
+
+				// If disposing equals true, dispose all managed
+				// and unmanaged resources.
+				// Protect the call to the listPresenter
+				if (disposing)
+				{
+					if (ListPresenter != null)
+					{
+						ListPresenter.HostClosed();
+						ListPresenter = null;
+					}
+
+					if (BindingSource != null)
+					{
+						BindingSource.Dispose();
+						BindingSource = null;
+					}
+
+					PersistenceController = null;
+				}
+				// Note disposing of managed resources has been taken
+				m_Disposed = true;
+			}
+		}
+	}
+}

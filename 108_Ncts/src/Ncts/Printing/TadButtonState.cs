@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Ncts.Printing
+{
+    public enum TadButtonState
+    {
+        Tsad,
+        Tad,
+        DontDisplay
+    }
+}

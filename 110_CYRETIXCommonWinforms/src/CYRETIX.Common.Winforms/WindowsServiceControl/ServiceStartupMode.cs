@@ -1,0 +1,12 @@
+namespace CYRETIX.Common.Winforms.WindowsServiceControl
+{
+    public enum ServiceStartupMode
+    {
+        Boot,
+        System,
+        Automatic,
+        Manual,
+        Disabled,
+        Unknown
+    }
+}

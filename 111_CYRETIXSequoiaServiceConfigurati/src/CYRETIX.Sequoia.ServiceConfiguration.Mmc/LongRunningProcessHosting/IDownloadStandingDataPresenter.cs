@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.Configuration.PanelHost;
+
+namespace CYRETIX.Sequoia.ServiceConfiguration.Mmc.LongRunningProcessHosting
+{
+    public interface IDownloadStandingDataPresenter : IMmcHostedPresenter
+    {
+        void BeginDownload();
+    }
+}

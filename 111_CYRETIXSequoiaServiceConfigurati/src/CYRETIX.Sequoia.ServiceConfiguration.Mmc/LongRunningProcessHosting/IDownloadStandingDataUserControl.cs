@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.ServiceConfiguration.Mmc.LongRunningProcessHosting
+{
+    public interface IDownloadStandingDataUserControl
+    {
+        void ToggleButton(bool enabled);
+    }
+}

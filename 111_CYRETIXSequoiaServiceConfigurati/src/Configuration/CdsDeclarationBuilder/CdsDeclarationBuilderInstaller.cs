@@ -1,0 +1,13 @@
+using System.ComponentModel;
+using Microsoft.ManagementConsole;
+
+namespace CYRETIX.Sequoia.ServiceConfiguration.Mmc.CdsDeclarationBuilder
+{
+	[RunInstaller(true)]
+	public partial class CdsDeclarationBuilderServiceConfigurationInstaller : SnapInInstaller
+	{
+		public CdsDeclarationBuilderServiceConfigurationInstaller()
+		{
+		}
+	}
+}

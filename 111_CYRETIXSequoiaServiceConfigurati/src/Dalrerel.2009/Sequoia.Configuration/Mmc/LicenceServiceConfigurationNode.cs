@@ -1,0 +1,54 @@
+namespace CYRETIX.Sequoia.ServiceConfiguration.Mmc.Licence
+{
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Reflection;
+    using CYRETIX.Sequoia.Configuration.LoggingConfiguration;
+    using CYRETIX.Sequoia.Configuration.PanelHost;
+    using CYRETIX.Sequoia.Configuration.WcfConfiguration;
+    using Microsoft.ManagementConsole;
+
+    [NodeType(Constants.LicenceServiceConfigurationNodeId)]
+    [System.Serializable]
+    public class LicenceServiceConfigurationNode : ScopeNode, IPanelHostNode
+    {
+        public LicenceServiceConfigurationNode()
+        {
+            DisplayName = Constants.LicenceServiceRootNodeDisplayName;
+            ImageIndex = 0;
+            SelectedImageIndex = 0;
+
+            string binDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            string serviceBinDirectory = Path.Combine(
+                Directory.GetParent(binDirectory).FullName,
+                "LicenceService");
+            string loggingConfigurationFilePath = Path.Combine(
+                serviceBinDirectory,
+                "CYRETIX.Sequoia.LicenceService.log4net.cfg");
+            string serviceConfigurationFilePath = Path.Combine(
+                serviceBinDirectory,
+                "CYRETIX.Sequoia.LicenceService.exe.config");
+
+            HostedPresenters = new List<IMmcHostedPresenter>
+            {
+                new LogConfigurationPresenter(loggingConfigurationFilePath),
+                new WcfConfigurationPresenter(serviceConfigurationFilePath)
+            };
+
+            var newView = new FormViewDescription
+            {
+                DisplayName = "Licence Service",
+                ControlType = typeof(PanelHostView)
+            };
+
+            ViewDescriptions.Add(newView);
+            ViewDescriptions.DefaultIndex = 0;
+        }
+
+        #region IPanelHostNode Members
+
+        public List<IMmcHostedPresenter> HostedPresenters { get; private set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+using System.Reflection;
+
+using Microsoft.ManagementConsole;
+
+using CYRETIX.Sequoia.Configuration.PanelHost;
+using CYRETIX.Sequoia.Configuration.LoggingConfiguration;
+using CYRETIX.Sequoia.Configuration.WcfConfiguration;
+
+namespace CYRETIX.Sequoia.ServiceConfiguration.Mmc.CdsDeclaration
+{
+	[Serializable]
+	[NodeType(Constants.CdsDeclarationServiceConfigurationNodeId)]
+	public class CdsDeclarationServiceConfigurationNode : ScopeNode, IPanelHostNode
+	{
+		public List<IMmcHostedPresenter> HostedPresenters { get; private set; }
+
+		public CdsDeclarationServiceConfigurationNode()
+		{
+			DisplayName = "CDS Declaration Service Configuration";
+			ImageIndex = SelectedImageIndex = 0;
+
+			#region Build out the Logging and Wcf Configuration TabPages
+			string assemblyLocation = Assembly.GetExecutingAssembly().Location;
+			DirectoryInfo parentDirectory = Directory.GetParent(Path.GetDirectoryName(assemblyLocation));
+			string serviceDir = Path.Combine(parentDirectory.FullName, "CdsDeclarationService");
+
+			// Log4Net Configuration
+			string logFile = Path.Combine(serviceDir, "CYRETIX.Sequoia.CdsDeclarationService.log4net.cfg");			
+			LogConfigurationPresenter loggingConfiguration = new LogConfigurationPresenter(logFile);
+
+			// Wcf Host Configuration
+			string configFile = Path.Combine(serviceDir, "CYRETIX.Sequoia.CdsDeclarationService.exe.config");			
+			WcfConfigurationPresenter wcfConfiguration = new WcfConfigurationPresenter(configFile);
+
+			HostedPresenters = new List<IMmcHostedPresenter>() { loggingConfiguration, wcfConfiguration };
+			#endregion
+
+			FormViewDescription view = new FormViewDescription();
+			view.DisplayName = "Cds Declaration Service";
+			view.ControlType = typeof(PanelHostView);
+
+			// Add the view
+			ViewDescriptions.Add(view);
+			ViewDescriptions.DefaultIndex = 0;
+		}
+	}
+}

@@ -1,0 +1,59 @@
+// <summary>Definition of the ShipmentServiceConfigurationNode class </summary>
+namespace CYRETIX.Sequoia.ServiceConfiguration.Mmc.Shipment
+{
+    using System;
+    using System.Collections.Generic;
+    using Microsoft.ManagementConsole;
+    using System.Windows.Forms;
+    using System.Reflection;
+    using System.IO;
+    using CYRETIX.Sequoia.Configuration.PanelHost;
+    using CYRETIX.Sequoia.Configuration.LoggingConfiguration;
+    using CYRETIX.Sequoia.Configuration.WcfConfiguration;
+
+    /// <summary>
+    /// Configuration for the Sequoia Shipment Service
+    /// </summary>
+    [Serializable]
+    [NodeType(Constants.ShipmentServiceConfigurationNodeId)]
+    public class ShipmentServiceConfigurationNode : ScopeNode, IPanelHostNode
+    {
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public ShipmentServiceConfigurationNode()
+        {
+            this.DisplayName = Constants.ShipmentServiceRootNodeDisplayName;
+            this.ImageIndex = 0;
+            this.SelectedImageIndex = 0;
+
+            string serviceFolder = Path.Combine(Directory.GetParent(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)).FullName, "ShipmentService");
+
+            string logConfigFullName = Path.Combine(serviceFolder, "CYRETIX.Sequoia.ShipmentService.log4net.cfg");
+            string wcfConfigFullName = Path.Combine(serviceFolder, "CYRETIX.Sequoia.ShipmentService.exe.config");
+
+            this.HostedPresenters = new List<IMmcHostedPresenter>() 
+                { 
+                    new LogConfigurationPresenter(logConfigFullName), 
+                    new WcfConfigurationPresenter(wcfConfigFullName)
+                };
+                
+            FormViewDescription view = new FormViewDescription()
+            {
+                DisplayName = "Shipment Service",
+                ControlType = typeof(PanelHostView)
+            };
+
+            this.ViewDescriptions.Add(view);
+            this.ViewDescriptions.DefaultIndex = 0;
+        }
+
+        /// <summary>
+        /// Gets the hosted presenters.
+        /// </summary>
+        /// <value>
+        /// The hosted presenters.
+        /// </value>
+        public List<IMmcHostedPresenter> HostedPresenters { get; private set; }
+    }
+}

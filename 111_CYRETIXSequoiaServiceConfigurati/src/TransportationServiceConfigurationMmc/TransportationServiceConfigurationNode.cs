@@ -1,0 +1,59 @@
+// <summary>Definition of the TransportationServiceConfigurationNode class </summary>
+namespace CYRETIX.Sequoia.ServiceConfiguration.Mmc.Transportation
+{
+    using System;
+    using System.Collections.Generic;
+    using Microsoft.ManagementConsole;
+    using System.Windows.Forms;
+    using System.Reflection;
+    using System.IO;
+    using CYRETIX.Sequoia.Configuration.PanelHost;
+    using CYRETIX.Sequoia.Configuration.LoggingConfiguration;
+    using CYRETIX.Sequoia.Configuration.WcfConfiguration;
+
+    /// <summary>
+    /// Configuration for the Sequoia Transportation Service
+    /// </summary>
+    [Serializable]
+    [NodeType(Constants.TransportationServiceConfigurationNodeId)]
+    public class TransportationServiceConfigurationNode : ScopeNode, IPanelHostNode
+    {
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public TransportationServiceConfigurationNode()
+        {
+            this.DisplayName = Constants.TransportationServiceRootNodeDisplayName;
+            this.ImageIndex = 0;
+            this.SelectedImageIndex = 0;
+
+            string serviceFolder = Path.Combine(Directory.GetParent(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)).FullName, "TransportationService");
+
+            string logConfigFullName = Path.Combine(serviceFolder, "CYRETIX.Sequoia.TransportationService.log4net.cfg");
+            string wcfConfigFullName = Path.Combine(serviceFolder, "CYRETIX.Sequoia.TransportationService.exe.config");
+
+            this.HostedPresenters = new List<IMmcHostedPresenter>() 
+                { 
+                    new LogConfigurationPresenter(logConfigFullName), 
+                    new WcfConfigurationPresenter(wcfConfigFullName)
+                };
+
+            FormViewDescription view = new FormViewDescription()
+            {
+                DisplayName = "Transportation Service",
+                ControlType = typeof(PanelHostView)
+            };
+
+            this.ViewDescriptions.Add(view);
+            this.ViewDescriptions.DefaultIndex = 0;
+        }
+
+        /// <summary>
+        /// Gets the hosted presenters.
+        /// </summary>
+        /// <value>
+        /// The hosted presenters.
+        /// </value>
+        public List<IMmcHostedPresenter> HostedPresenters { get; private set; }
+    }
+}

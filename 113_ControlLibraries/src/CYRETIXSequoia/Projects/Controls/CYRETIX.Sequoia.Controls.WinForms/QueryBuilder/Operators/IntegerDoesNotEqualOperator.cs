@@ -1,0 +1,64 @@
+namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
+{
+  using System;
+
+  using Common.Domain.Entities.Query.FilterCriteria.Enums;
+
+  public class IntegerDoesNotEqualOperator : IQueryOperator
+  {
+    #region Properties
+
+    #region IQueryOperator implementation
+
+    public ComparisonOperator ComparisonOperator
+    {
+      get
+      {
+        return ComparisonOperator.DoesNotEqual;
+      }
+    }
+
+    public Type[] InputType { get; private set; }
+
+    public string FormatterName
+    {
+      get
+      {
+        return string.Empty;
+      }
+    }
+
+    public string OperatorName
+    {
+      get
+      {
+        return "operator:\\\\numeric\\int\\doesNotEqual";
+      }
+    }
+
+    public string DisplayValue
+    {
+      get
+      {
+        return Properties.Resources.DoesNotEqualOperatorDisplayValue;
+      }
+    }
+
+    public string QueryLineBuilderName
+    {
+      get
+      {
+        return "queryLineBuilder:\\default";
+      }
+    }
+
+    #endregion
+
+    #endregion
+
+    public IntegerDoesNotEqualOperator()
+    {
+      InputType = new[] { typeof(int) };
+    }
+  }
+}

@@ -1,0 +1,64 @@
+namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
+{
+  using System;
+
+  using Common.Domain.Entities.Query.FilterCriteria.Enums;
+
+  public class StringStartsWithDelimitedOperator : IQueryOperator
+  {
+    #region Properties
+
+    #region IQueryOperator implementation
+
+    public ComparisonOperator ComparisonOperator
+    {
+      get
+      {
+        return ComparisonOperator.StartsWith;
+      }
+    }
+
+    public Type[] InputType { get; private set; }
+
+    public string FormatterName
+    {
+      get
+      {
+        return string.Empty;
+      }
+    }
+
+    public string OperatorName
+    {
+      get
+      {
+        return "operator:\\\\string\\startsWith\\delimited";
+      }
+    }
+
+    public string DisplayValue
+    {
+      get
+      {
+        return Properties.Resources.StringStartsWithOperatorDisplayValue;
+      }
+    }
+
+    public string QueryLineBuilderName
+    {
+      get
+      {
+        return "queryLineBuilder:\\delimitedStartsWith";
+      }
+    }
+
+    #endregion
+
+    #endregion
+
+    public StringStartsWithDelimitedOperator()
+    {
+      InputType = new[] { typeof(string) };
+    }
+  }
+}

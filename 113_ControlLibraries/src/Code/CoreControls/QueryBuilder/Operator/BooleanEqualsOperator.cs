@@ -1,0 +1,25 @@
+using CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria.Enums;
+using CYRETIX.Sequoia.Controls.WinForms.Properties;
+
+namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
+{
+    public class BooleanEqualsOperator : IQueryOperator
+    {
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.BooleanEquals; } }
+
+        public System.Type[] InputType { get; private set; }
+
+        public string FormatterName { get { return string.Empty; } }
+
+        public string OperatorName { get { return "operator:\\\\boolean\\equals"; } }
+
+        public string DisplayValue { get { return Resources.StringEqualsOperatorDisplayValue; } }
+
+        public string QueryLineBuilderName { get { return "queryLineBuilder:\\default"; } }
+
+        public BooleanEqualsOperator()
+        {
+            InputType = new[] {typeof (bool)};
+        }
+    }
+}

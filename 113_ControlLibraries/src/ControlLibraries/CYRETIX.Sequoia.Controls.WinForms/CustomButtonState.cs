@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Controls.WinForms
+{
+    public enum CustomButtonState
+    {
+        Normal,
+        MouseOver,
+        Pressed
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Controls
+{
+    public interface IDynamicUIControl
+    {
+        bool IsBusy { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Controls.WinForms.Notification
+{
+    public enum OpacityModeTypes
+    {
+        Dim,
+        Bright
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Controls.WinForms.PopupNotification
+{
+    public enum OpacityModeTypes
+    {
+        Dim,
+        Bright
+    }
+}

@@ -1,0 +1,15 @@
+using CYRETIX.Sequoia.Composite.WinForms.Regions;
+using CYRETIX.Sequoia.Composite.WinForms.Views;
+
+namespace CYRETIX.Sequoia.Controls.WinForms
+{
+    public interface ISplitViewControl<TPresenter> : INotifyWindowClosed, INavigable
+    {
+        string Title { get; set; }
+        TPresenter Presenter { get; set; }
+        string Text { get; set; }
+        void SetView1(object view);
+        void SetView2(object view);
+        void SetTitle(string title);
+    }
+}

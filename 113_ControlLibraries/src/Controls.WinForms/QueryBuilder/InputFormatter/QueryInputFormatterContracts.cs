@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.InputFormatters
+{
+    public interface IQueryBuilderFormatter
+    {        
+        void FormatControl(Control control);
+        void TearDown();
+    }    
+}

@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Controls.WinForms.ValuationIndicatorControl {
+    public interface IHostValuationIndicatorViewObject {
+        string ValuationIndicators { get; set; }
+        ValuationIndicatorViewObject ValuationIndicatorViewObject { get; }
+    }
+}

@@ -1,0 +1,10 @@
+using CYRETIX.Sequoia.Client.Interface.QueryBuilder.Views;
+
+namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
+{
+    internal class QueryListValue : IQueryListValue
+    {
+        public string DisplayValue { get; set; }
+        public object ActualValue { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+namespace CYRETIX.Sequoia.Controls.WinForms.Notification
+{
+    static class MessageFilterExtensions
+    {
+        public static bool IsSet(this MessageFilter source, MessageFilter test)
+        {
+            return (source & test) == test;
+        }
+    }
+    
+    class NotificationConstants
+    {
+        internal const int MessageRightPadding = 30;
+        internal const int MessageBottomPadding = 5;
+        internal const int ListBoxTextLeftMargin = 22;
+        internal const int CornerGripperSize = 10;
+        internal const double DimmedOpacityValue = 0.75;
+        internal const double BrightOpacityValue = 0.9f;
+        internal const int DefaultNotificationWindowToolbarOffset = 26;
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Api.IntermediaryService.Mapping
+{
+    public interface IEventResponseMapper
+    {
+        string CreateResponse(string eventName, string content);
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Api.IntermediaryService.Mapping
+{
+    public interface IResponseMapper
+    {
+        object CreateResponse(object response);
+    }
+}

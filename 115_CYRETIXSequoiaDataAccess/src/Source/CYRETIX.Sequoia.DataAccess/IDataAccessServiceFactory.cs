@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.DataAccess
+{
+    public interface IDataAccessServiceFactory
+    {
+        IDataAccessService GetDataAccessService();
+    }
+}

@@ -1,0 +1,10 @@
+using System.ServiceModel;
+
+namespace CYRETIX.Sequoia.Legacy.Contracts.OrchestrationEngine
+{
+    [MessageContract]
+    public class StartProcessWithCyretixBusinessObjectResponse
+    {
+       
+    }
+}

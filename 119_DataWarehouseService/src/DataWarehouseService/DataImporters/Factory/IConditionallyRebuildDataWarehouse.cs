@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.DataWarehouseService.DataImporters.Factory
+{
+    public interface IConditionallyRebuildDataWarehouse
+    {
+        void PopulateData();
+    }
+}

@@ -1,0 +1,11 @@
+namespace CYRETIX.Sequoia.Mpe.Exports.Contracts
+{
+    public class ExportQueriedMucr
+    {
+        public string Ucr { get; set; }
+        public string ParentMucr { get; set; }
+        public string RouteOfEntry { get; set; }
+        public string StatusOfEntry { get; set; }
+        public bool Shut { get; set; }
+    }
+}

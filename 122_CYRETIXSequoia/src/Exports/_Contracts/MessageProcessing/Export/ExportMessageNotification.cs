@@ -1,0 +1,11 @@
+using System;
+
+namespace CYRETIX.Sequoia.Mpe.Exports.Contracts
+{
+    public class ExportMessageNotification
+    {
+        public Guid MessageIdentifier { get; set; }
+
+        public string MessageType { get; set; }
+    }
+}

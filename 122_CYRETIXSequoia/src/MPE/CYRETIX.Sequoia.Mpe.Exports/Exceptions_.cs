@@ -1,0 +1,11 @@
+namespace CYRETIX.Sequoia.Mpe.Exports
+{
+    using System;
+
+    class UnexpectedHeliosEventNameException : Exception
+    {
+        public UnexpectedHeliosEventNameException() { }
+        public UnexpectedHeliosEventNameException(string message) : base(message) { }
+        public UnexpectedHeliosEventNameException(string message, Exception inner) : base(message, inner) { }
+    }
+}

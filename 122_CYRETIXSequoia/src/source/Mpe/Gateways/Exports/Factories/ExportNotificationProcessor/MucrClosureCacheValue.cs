@@ -1,0 +1,11 @@
+using System;
+
+namespace CYRETIX.Sequoia.Mpe.Exports.Factories.ExportNotificationProcessor
+{
+    internal class MucrClosureCacheValue
+    {
+        public string EntityType { get; set; }
+
+        public Guid Id { get; set; }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Common.Resources;
+using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusres;
+using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B;
+using CYRETIX.Sequoia.EdiMessages.Translators.Properties;
+
+namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
+{
+    public class Cusres96BType025MessageTranslator : IMessageTranslator
+    {
+        private Cusres96BMessage m_CusresMessage;
+
+        public IEdiMessage Message
+        {
+            get { return m_CusresMessage; }
+            set
+            {
+                if (value == null)
+                    throw new ArgumentNullException("value");
+                var nativeMessage = value as Cusres96BMessage;
+                if (nativeMessage == null)
+                    throw new ArgumentException(string.Format(EdiMessageResources.UnsupportedMessageType, value.GetType(), typeof(Cusres96BMessage)));
+                m_CusresMessage = nativeMessage;
+            }
+        }
+
+        public void Translate(string gateway, params object[] objectsToPopulate)
+        {
+            if (objectsToPopulate == null)
+                throw new ArgumentNullException("objectsToPopulate");
+
+            if (m_CusresMessage.MessageSubType != "025")
+                throw new InvalidOperationException(
+                    string.Format(
+                        Resources.Cusres96BMessageTranslatorXDoesNotHandleMessageTypeY,
+                        GetType().FullName,
+                        m_CusresMessage.MessageSubType));
+
+            foreach (var objectToPopulate in objectsToPopulate)
+            {
+                if (objectToPopulate is NctsArrival)
+                    PopulateNctsArrival(objectToPopulate as NctsArrival);
+            }
+        }
+
+        private void PopulateNctsArrival(NctsArrival nctsArrival)
+        {
+            var dateTimeDetail =
+                m_CusresMessage.DateTimeDetails.Where(dtmSegment => dtmSegment.DateTimeQualifier == "261").First();
+            nctsArrival.NctsMovement.GoodsReleaseDate = EdiMessageDateTimeConverter.GetDateTime
+                (dateTimeDetail.DateTimePeriod, DateTimeFormat.DateOnly);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+namespace CYRETIX.Sequoia.MessageBroker.MessagingQueue
+{
+    public interface IFsnMessageBrokerServiceQueueDataProviderData
+    {
+        string NaturalKey { get; set; }
+
+        string RawMessage { get; set; }
+
+        DateTime QueuedOn { get; set; }
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using System.Reflection;
+using CYRETIX.Common;
+using CYRETIX.Common.Guard;
+using CYRETIX.Common.Logging;
+using CYRETIX.Common.SpreadsheetReader;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Worksheet.Translators.Interface;
+using CYRETIX.Sequoia.Worksheet.Translators.Translator;
+using CYRETIX.SpreadsheetReaders.Koogra;
+
+namespace CYRETIX.Sequoia.Worksheet.Translators.Providers
+{
+    public class ExcelBiffImportWorksheetTranslatorProvider : IWorksheetTranslatorProvider
+    {
+        #region Private fields
+
+        private readonly IDomainEntitiesProvider m_DomainEntitiesProvider;
+        private static readonly ILoggingService Logger = new LoggingService(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
+        #endregion
+
+        #region ctor
+
+        public ExcelBiffImportWorksheetTranslatorProvider(IDomainEntitiesProvider domainEntitiesProvider)
+        {
+            m_DomainEntitiesProvider = domainEntitiesProvider;
+        }
+
+        #endregion
+
+        #region IWorksheetTranslatorProvider Members
+
+        public IWorksheetTranslator GetTranslator(Stream worksheetStream)
+        {
+            Check.ArgumentNotNull(worksheetStream, "worksheetStream");
+
+            Logger.Debug("Getting Provider for Excel Biff based worksbook");
+
+            IWorkbookProvider workbookProvider = new WorkbookProvider();
+
+            try
+            {
+                IWorkbook workbook = workbookProvider.GetWorkbook(worksheetStream, SpreadsheetType.BIFF);
+                Logger.Debug("Creating new reader for the BIFF worksheet");
+
+                var worksheetReader = new ExcelWorksheetReader(workbook);
+
+                Logger.Debug("Creating generic worksheet translator");
+
+                var worksheetTranslator = new ExcelImportWorksheetTranslator(worksheetReader, m_DomainEntitiesProvider);
+                return worksheetTranslator;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error("Exception thrown when try to get a translator for an import excel worksheet", ex);
+                throw;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationControls.MessageLogViewerEditor.MessageInfoProviders
+{
+	public class CommunicationErrorMessageInformationProvider : MessageInformationProviderBase
+	{
+		public CommunicationErrorMessageInformationProvider(IUnityContainer unityContainer) : base(unityContainer)
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationControls.MessageLogViewerEditor.MessageInfoProviders
+{
+	public class CusdecXtcMessageInformationProvider : MessageInformationProviderBase
+	{
+		public CusdecXtcMessageInformationProvider(IUnityContainer unityContainer) : base(unityContainer)
+		{
+		}
+	}
+}

@@ -1,0 +1,42 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
+using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.GridBuilders
+{
+    public class AuthorisationHolderGridBuilder : SequoiaEntityGridBuilderBase
+    {
+        protected override void ConfigureColumns()
+        {
+            GridViewAdapter.AddColumn(Resources.AuthorisationHolderGridBuilderTypeColumnCaption, Utilities.GetMemberName((AuthorisationHolderViewObject x) => x.Code), 80)
+                .DefaultPosition(100)
+                .DefaultVisible(true)
+                .Mask(CYRETIXMaskType.RegularExpression, "^[A-Z0-9 \\.,\\-\\(\\)/'\\+:=\\?\\{\\}\\[\\]!£\\$@|~^_#&%\\*;<>]{1,4}$")
+                .CreateColumn();
+
+            GridViewAdapter.AddColumn(Resources.AuthorisationHolderGridBuilderIdentifierColumnCaption, Utilities.GetMemberName((AuthorisationHolderViewObject x) => x.Identifier), 180)
+                .DefaultPosition(200)
+                .DefaultVisible(true)
+                .Mask(CYRETIXMaskType.RegularExpression, "^[A-Z0-9 \\.,\\-\\(\\)/'\\+:=\\?\\{\\}\\[\\]!£\\$@|~^_#&%\\*;<>]{1,17}$")
+                .CreateColumn();
+         
+        }
+
+        protected override void ConfigureGridSettings()
+        {
+            GridViewAdapter.AllowMultipleRowSelect = false;
+            GridViewAdapter.ShowBorder = false;
+            GridViewAdapter.ShowRecordIndicator = false;
+
+            GridViewAdapter.ReadOnly = false;
+            GridViewAdapter.AllowColumnFiltering = false;
+            GridViewAdapter.AllowBestFitOptions = true;
+            GridViewAdapter.AllowColumnCustomisation = false;
+            GridViewAdapter.AllowSort = false;
+
+            GridViewAdapter.AllowCustomisationSaving = false;
+            GridViewAdapter.AllowGroupBy = false;
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using CYRETIX.Common;
+using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
+using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.GridBuilders
+{
+    public class CommodityAdditionalCodeGridBuilder : SequoiaEntityGridBuilderBase
+    {
+        protected override void ConfigureColumns()
+        {
+            GridViewAdapter.AddColumn(Resources.CommodityAdditionalCodeGridBuilderCodeColumnCaption, Utilities.GetMemberName((CommodityAdditionalCodeViewObject x) => x.Code), 80)
+                .DefaultPosition(100)
+                .DefaultVisible(true)
+                .Mask(CYRETIXMaskType.RegularExpression, "^[A-Z0-9]{4}$")
+                .CreateColumn();
+        }
+
+        protected override void ConfigureGridSettings()
+        {
+            GridViewAdapter.AllowMultipleRowSelect = false;
+            GridViewAdapter.ShowBorder = false;
+            GridViewAdapter.ShowRecordIndicator = false;
+
+            GridViewAdapter.ReadOnly = false;
+            GridViewAdapter.AllowColumnFiltering = false;
+            GridViewAdapter.AllowBestFitOptions = false;
+            GridViewAdapter.AllowColumnCustomisation = false;
+            GridViewAdapter.AllowSort = false;
+
+            GridViewAdapter.AllowCustomisationSaving = false;
+            GridViewAdapter.AllowGroupBy = false;
+        }
+    }
+}

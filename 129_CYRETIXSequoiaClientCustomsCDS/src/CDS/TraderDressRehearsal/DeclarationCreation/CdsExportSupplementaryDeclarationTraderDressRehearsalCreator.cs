@@ -1,0 +1,62 @@
+using System;
+using CYRETIX.Sequoia.Client.Customs.CDS.Events;
+using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
+using CYRETIX.Sequoia.Client.Customs.CDS.TraderDressRehearsal.Contracts;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.TraderDressRehearsal.DeclarationCreation
+{
+    public class CdsExportSupplementaryDeclarationTraderDressRehearsalCreator : ICdsDeclarationTraderDressRehearsalCreationInfo
+    {
+        private readonly IEventPublicationService m_EventPublicationService;
+        private readonly ISequoiaEntityLookupService m_LookupService;
+
+        public string GroupName
+        {
+            get { return Resources.DeclarationCreationGroupName; }
+        }
+
+        public string SubGroupName
+        {
+            get { return "Export"; }
+        }
+
+        public int SubGroupOrder
+        {
+            get { return 40; }
+        }
+
+        public string DisplayText
+        {
+            get { return "Supplementary Declaration"; }
+        }
+
+        public string DeclarationType
+        {
+            get { return "Export"; }
+        }
+
+        public string DeclarationCreationAuthorisationKey
+        {
+            get { return "action://declaration/uk/create/esd"; }
+        }
+
+        public CdsExportSupplementaryDeclarationTraderDressRehearsalCreator(IEventPublicationService eventPublicationService, ISequoiaEntityLookupService lookupService)
+        {
+            m_EventPublicationService = eventPublicationService;
+            m_LookupService = lookupService;
+        }
+        
+
+        public bool Create()
+        {
+            m_EventPublicationService.PublishEvent("event://cds/traderDressRehearsal/newDeclaration", new NewCdsDeclarationTraderDressRehearsalEventPayload
+                                                                                                                {
+                                                                                                                    TypeOfCdsDeclarationToCreate = m_LookupService.GetSingleLookup<ICdsInternalDeclarationTypeLookup>(string.Format("Id = '{0}'", new Guid("8D8FB9F9-A93C-409B-ACFB-B334860468AF")))
+                                                                                                                });
+            return true;
+        }
+    }
+}

@@ -1,0 +1,72 @@
+namespace CYRETIX.Sequoia.Client.Customs.CDS.Constants
+{
+	public class GridBuilderNames
+	{
+		public const string AuthorisationHolderGridBuilder = "grid://authorisationHolderGridBuilder";
+		public const string ContainerGridBuilder = "grid://containerGridBuilder";
+		public const string GuaranteeGridBuilder = "grid://guaranteeGridBuilder";
+		public const string ImportItemSelectionGrid = "grid://importItemSelectionGrid";
+		public const string SupplyChainActorGridBuilder = "grid://supplyChainActorGrid";
+		public const string FiscalReferenceGridBuilder = "grid://fiscalReferenceGrid";
+		public const string PreviousDocumentGridBuilder = "grid://previousDocumentGrid";
+		public const string C21PreviousDocumentGridBuilder = "grid://c21PreviousDocumentGrid";
+		public const string CommodityAdditionalCodeGridBuilder = "grid://commodityAddCodeGrid";
+		public const string ProcedureCodeGridBuilder = "grid://procedureCodeGrid";
+		public const string AdditionsAndDeductionsGridBuilder = "grid://additionsAndDeductionsGridBuilder";
+		public const string ImportDeclarationPackagesGridBuilder = "grid://importDeclarationPackagesGridBuilder";
+		public const string ExportDeclarationPackagesGridBuilder = "grid://exportDeclarationPackagesGridBuilder";
+		public const string WarehouseLookupGridBuilderName = "grid://warehouseLookupGridBuilder";
+		public const string DocumentCertificateAuthorisationReferenceGridBuilder = "grid://documentCertificateAuthorisationReferenceGridBuilder";
+		public const string ImportDeclarationAdditionalInformationGridBuilder = "grid://importDeclarationAdditionalInformationGridBuilder";
+		public const string ExportDeclarationAdditionalInformationGridBuilder = "grid://exportDeclarationAdditionalInformationGridBuilder";
+		public const string C21AdditionalInformationGridBuilder = "grid://c21additionalInformationGridBuilder";
+		public const string MessagesGridBuilderName = "grid://messagesGridBuilderGridBuilder";
+		public const string OfflineExportMessagesGridBuilderName = "grid://offlineExportMessagesGridBuilderGridBuilder";
+		public const string TaxlineGridBuilderName = "grid://taxlineGridBuilder";
+		public const string SimplifiedTaxlineGridBuilderName = "grid://simplifiedTaxlineGridBuilder";
+		public const string DeclarationDataElementGridBuilderName = "grid://declarationDataElementGridBuilder";
+		public const string AccountLookupGridBuilderName = "grid://AccountLookupGridBuilder";
+		public const string GoodsLocationListGridBuilderName = "grid://cdsGoodsLocationGridBuilder";
+		public const string GoodsLocationLookupGridBuilderName = "grid://GoodsLocationLookupGridBuilder";
+		public const string AccountNotesGridBuilderName = "grid://accountNotesGridBuilder";
+		public const string CrmAdditionalInformationGridBuilderName = "grid://crmAdditionalInformationGridBuilder";
+		public const string CdsDeclarationItemFavouritesGridBuilderName = "grid://cdsDeclarationItemFavouritesGridBuilder";
+		public const string CrmCdsDocumentCertificateAuthorisationAdditionalReferenceGridBuilderName = "grid://crmCdsDocumentCertificateAuthorisationAdditionalReferenceGridBuilder";
+		public const string CrmClientRelationshipGridBuilderName = "grid://crmClientRelationshipGridBuilder";
+		public const string PackageTypeLookupGridBuilderName = "grid://packageTypeLookupGridBuilder";
+		public const string C21ContainerGridBuilder = "grid://c21ContainerGridBuilder";
+		public const string SealGridBuilder = "grid://sealGridBuilder";
+		public const string RoutingCountryGridBuilder = "grid://routingCountryGridBuilder";
+		public const string ExportItemSelectionGrid = "grid://exportItemSelectionGrid";
+		public const string DeclarationReportsGridBuilderName = "grid://declarationReportsGridBuilder";
+		public const string DeclarationErrorMessageGridBuilderName = "grid://declarationErrorMessageGridBuilder";
+		public const string DeclarationTemplateListGridBuilder = "grid://declarationTemplateListGridBuilder";
+		public const string CrmDeclarationTemplateListGridBuilder = "grid://crmDeclarationTemplateListGridBuilder";
+		public const string TestDeclarationTemplateListGridBuilder  = "grid://testDeclarationTemplateListGridBuilder";
+		public const string DeclarationValidationGridBuilder = "grid://declarationValidationGridBuilder";
+		public const string CreateDeclarationFromTemplateGridBuilder = "grid://createDeclarationFromTemplateGridBuilder";
+		public const string FileUploadGridBuilderName  = "grid://fileUploadGridBuilderGridBuilder";
+		public const string CountryLookupGridBuilderName  = "grid://cdsCountryLookupGridBuilder";
+		public const string HeliosCountryGroupLookupGridBuilderName = "grid://heliosCountryGroupLookupGridBuilder";
+		public const string BranchReferenceGridBuilder = "grid://branchReferenceGridBuilder";
+		public const string FinalSupplementaryDeclarationGridBuilderName = "grid://finalSupplementaryDeclarationGridBuilder";
+		public const string CdsFsdReportGridBuilderGridBuilder = "grid://cdsFsdReportGridBuilderGridBuilder";
+		public const string CdsDeclarationReportGridBuilderName = "grid://cdsDeclarationReportGridBuilder";
+		public const string ProducedDocumentCertificateAuthorisationAdditionalReferenceGridBuilderName = "grid://producedDocumentCertificateAuthorisationAdditionalReferenceGridBuilder";
+		public const string CrmCdsAdditionalInformationGridBuilderName = "grid://crmCdsAdditionalInformationGridBuilder";
+		public const string SafetyAndSecurityContainerGridBuilderName = "grid://safetyAndSecurityContainerGridBuilder";
+		public const string SafetyAndSecurityCustomsOfficeGridBuilderName = "grid://safetyAndSecurityCustomsOfficeGridBuilder";
+		public const string SafetyAndSecurityPackagesGridBuilderName = "grid://safetyAndSecurityPackagesGridBuilder";
+		public const string SafetyAndSecurityProducedDocumentsGridBuilderName = "grid://safetyAndSecurityProducedDocumentsGridBuilder";
+		public const string SafetyAndSecurityRoutingCountryGridBuilderName = "grid://safetyAndSecurityCountryGridBuilder";
+		public const string SafetyAndSecuritySealGridBuilderName = "grid://safetyAndSecuritySealGridBuilder";
+		public const string SafetyAndSecuritySpecialMentionGridBuilderName = "grid://safetyAndSecuritySpecialMentionGridBuilder";
+		public const string SafetyAndSecurityTransportAtBorderGridBuilderName = "grid://safetyAndSecurityTransportAtBorderGridBuilder";
+		public const string SafetyAndSecurityDeclarationItemSelectionGridBuilderName = "grid://safetyAndSecurityDeclarationItemSelection";
+		public const string FindSafetyAndSecurityDeclarationGridBuilderName = "grid://findSafetyAndSecurityDeclarationGridBuilder";
+		public const string SafetyAndSecurityDeclarationValidationGridBuilder = "grid://safetyAndSecurityDeclarationValidationGridBuilder";
+		public const string FindCdsOleDeclarationGridBuilderName = "grid://findCdsOleDeclarationGridBuilderName";
+		public const string UnLocationLookupCodeGridBuilder = "grid://deliveryTermsUnLocodeLookupGridBuilder";
+		public const string SafetyAndSecurityDeclarationReportsGridBuilderName = "grid://safetyAndSecurityDeclarationReportsGridBuilder";
+	}
+}

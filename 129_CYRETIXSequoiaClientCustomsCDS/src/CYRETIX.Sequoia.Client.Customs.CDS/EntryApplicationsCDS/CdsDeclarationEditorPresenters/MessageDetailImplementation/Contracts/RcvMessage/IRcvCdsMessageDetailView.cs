@@ -1,0 +1,17 @@
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsMessage.MessageDetailImplementation.RcvMessage
+{
+    public interface IRcvCdsMessageDetailView : ICdsMessageDetailView
+    {
+        /// <summary>
+        /// Sets a reference to the detail presenter.
+        /// </summary>
+        /// <param name="presenter"></param>
+        void SetPresenter(IRcvCdsMessageDetailPresenter presenter);
+
+        /// <summary>
+        /// Shows or hides the error button.
+        /// </summary>
+        /// <param name="showButton">True to show the button and false to hide the button</param>
+        void ShowErrorButton(bool showButton);
+    }
+}

@@ -1,0 +1,77 @@
+#region Using Directives
+
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Forms;
+using CYRETIX.Common.Controls.UserEvents;
+using CYRETIX.Sequoia.Client.Infrastructure.Lists;
+using CYRETIX.Sequoia.Client.Infrastructure.Validation;
+using CYRETIX.Sequoia.Common.AopPatterns.Common;
+using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
+using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
+using CYRETIX.Sequoia.Common.Domain.Entities.Common;
+
+#endregion
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.ViewObjects
+{
+    public class SafetyAndSecurityContainerViewObject : IEntityListViewObject<ISafetyAndSecurityContainer>, INotifyPropertyChanged
+    {
+        #region Fields
+
+        private ISafetyAndSecurityContainer m_WrappedEntity;
+        #endregion
+
+        #region Methods
+
+        public ISafetyAndSecurityContainer WrappedEntity
+        {
+            get
+            {
+                return m_WrappedEntity;
+            }
+        }
+
+        public string Number
+        {
+            get { return m_WrappedEntity.Number; }
+            set
+            {
+                m_WrappedEntity.Number = value;
+                OnPropertyChanged("Number");
+            }
+        }
+
+        #endregion
+
+        #region IEntityListViewObject
+
+        public int Order { get; set; }
+
+        public bool IsEmpty
+        {
+            get
+            {
+                return String.IsNullOrEmpty(Number);
+            }
+        }
+
+        public void WrapEntity(ISafetyAndSecurityContainer domainObjectToWrap)
+        {
+            m_WrappedEntity = domainObjectToWrap;
+        }
+        #endregion
+
+        #region INotifyPropertyChanged Members
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+
+        public event PropertyChangedEventHandler PropertyChanged;
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.TemplateCreation
+{
+    public interface IDeclarationCreationFromCdsTemplateView
+    {
+        IDeclarationCreationFromCdsTemplatePresenter Presenter { get; set; }
+        void SetListControl(Control control);
+    }
+}

@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.Client.Customs.CDS.Crm.ClientRelationships.MainPageEditor;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.ClientRelationships.SummaryEditor
+{
+    public interface IClientRelationshipSummaryView
+    {
+        void SetBindingSource(ClientRelationshipMainPageViewObject viewObject);
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.ItemFavourites
+{
+    public enum ItemFavouriteTypeEnum
+    {
+        Import,
+        Export
+    }
+}

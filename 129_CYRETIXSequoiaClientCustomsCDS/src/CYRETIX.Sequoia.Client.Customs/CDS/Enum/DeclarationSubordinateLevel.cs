@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Client.Customs.CDS.Enum
+{
+    public enum DeclarationSubordinateLevel
+    {
+        Header,
+        Item
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Customs.CDS.Enum
+{
+    public enum ParentFormType
+    {
+        CdsDeclaration,
+        Message,
+        NotSet
+    }
+}

@@ -1,0 +1,33 @@
+namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.GridBuilders
+{
+    using CYRETIX.Common;
+    using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
+    using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.ViewObjects;
+    using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+
+    public class SafetyAndSecurityRoutingCountryGridBuilder : SequoiaEntityGridBuilderBase
+    {
+        protected override void ConfigureColumns()
+        {
+            this.GridViewAdapter.AddColumn(Resources.RoutingCountryGridBuilderCountryCodeColumnCaption, Utilities.GetMemberName<SafetyAndSecurityRoutingCountryViewObject>(x => x.CountryCode), 30)
+                .DefaultPosition(100)
+                .DefaultVisible(true)
+                .Mask(CYRETIXMaskType.RegEx, @"^[A-Z]{2}$")
+                .CreateColumn();
+        }
+
+        protected override void ConfigureGridSettings()
+        {
+            this.GridViewAdapter.AllowMultipleRowSelect = false;
+            this.GridViewAdapter.ShowBorder = false;
+            this.GridViewAdapter.ShowRecordIndicator = false;
+            this.GridViewAdapter.ReadOnly = false;
+            this.GridViewAdapter.AllowColumnFiltering = false;
+            this.GridViewAdapter.AllowBestFitOptions = true;
+            this.GridViewAdapter.AllowColumnCustomisation = false;
+            this.GridViewAdapter.AllowSort = false;
+            this.GridViewAdapter.AllowCustomisationSaving = false;
+            this.GridViewAdapter.AllowGroupBy = false;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Common.Query;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.LookupBehaviours
+{
+    public class VbuAirportOfLoadingLookupBehaviour : ILookupBehaviour<CdsDeclarationViewObject>
+    {
+        private readonly ILookupHandler m_LookupHandler;
+        private CdsDeclarationViewObject m_ViewObject;
+
+        public ICommand LookupCommand { get; private set; }
+
+        public VbuAirportOfLoadingLookupBehaviour(ILookupHandler lookupHandler, IDelegateCommandFactory commandFactory)
+        {
+            m_LookupHandler = lookupHandler;
+
+            CreateCommands(commandFactory);
+        }
+
+        public void SetViewObject(CdsDeclarationViewObject viewObject)
+        {
+            m_ViewObject = viewObject;
+        }
+
+        private void CreateCommands(IDelegateCommandFactory commandFactory)
+        {
+            LookupCommand = commandFactory.CreateDelegateCommand<string>(LookupCommandHandler);
+        }
+
+        private void LookupCommandHandler(string filter)
+        {
+            m_LookupHandler.HandleLookupWithCustomQuery<IUnLocationLookup>(
+                filter,
+                m_ViewObject.ValueBuildUp,
+                "AirportOfLoading",
+                "IataPortCode",
+                new SequoiaQuery("[IataPortCode] Like '%{0}%' OR [Name] Like '%{0}%' AND [IataPortCode] IS NOT NULL"),
+                null,
+                null,
+                false);
+        }     
+    }
+}

@@ -1,0 +1,44 @@
+using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.LookupBehaviours
+{
+    public class VbuTotalFreightChargesCurrencyLookupBehaviour : ILookupBehaviour<CdsDeclarationViewObject>
+    {
+        private readonly ILookupHandler m_LookupHandler;
+        private CdsDeclarationViewObject m_ViewObject;
+
+        public ICommand LookupCommand { get; private set; }
+
+        public VbuTotalFreightChargesCurrencyLookupBehaviour(ILookupHandler lookupHandler, IDelegateCommandFactory commandFactory)
+        {
+            m_LookupHandler = lookupHandler;
+
+            CreateCommands(commandFactory);
+        }
+
+        public void SetViewObject(CdsDeclarationViewObject viewObject)
+        {
+            m_ViewObject = viewObject;
+        }
+
+        private void CreateCommands(IDelegateCommandFactory commandFactory)
+        {
+            LookupCommand = commandFactory.CreateDelegateCommand<string>(LookupCommandHandler);
+        }
+
+        private void LookupCommandHandler(string filter)
+        {
+            m_LookupHandler.HandleLookup<ICurrencyLookup>(filter,
+                m_ViewObject.ValueBuildUp,
+                "TotalFreightChargesCurrency",
+                "Code",
+                null,
+                null,
+                false);
+        }
+    }
+}

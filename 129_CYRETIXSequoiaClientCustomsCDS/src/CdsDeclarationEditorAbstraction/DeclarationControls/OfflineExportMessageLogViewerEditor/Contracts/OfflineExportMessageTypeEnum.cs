@@ -1,0 +1,18 @@
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationControls.OfflineExportMessageLogViewerEditor
+{
+    /// <summary>
+    /// Provides an enum to indicate the the message type (in/out messages)
+    /// </summary>
+    public enum OfflineExportMessageTypeEnum
+    {
+        /// <summary>
+        /// Indicates the offline export message type is a request
+        /// </summary>
+        Request,
+
+        /// <summary>
+        /// Indicates the offline export message type is a response
+        /// </summary>
+        Response
+    }
+}

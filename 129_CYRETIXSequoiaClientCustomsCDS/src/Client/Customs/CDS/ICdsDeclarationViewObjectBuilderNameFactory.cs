@@ -1,0 +1,9 @@
+using System;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts
+{
+    public interface ICdsDeclarationViewObjectBuilderNameFactory
+    {
+        string GetDeclarationViewObjectBuilderNameByType(Guid declarationTypeId); 
+    }
+}

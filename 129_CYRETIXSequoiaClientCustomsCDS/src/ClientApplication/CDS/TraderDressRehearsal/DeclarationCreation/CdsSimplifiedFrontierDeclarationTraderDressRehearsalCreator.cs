@@ -1,0 +1,62 @@
+using System;
+using CYRETIX.Sequoia.Client.Customs.CDS.Events;
+using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
+using CYRETIX.Sequoia.Client.Customs.CDS.TraderDressRehearsal.Contracts;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.TraderDressRehearsal.DeclarationCreation
+{
+    public class CdsSimplifiedFrontierDeclarationTraderDressRehearsalCreator : ICdsDeclarationTraderDressRehearsalCreationInfo
+    {
+        private readonly IEventPublicationService m_EventPublicationService;
+        private readonly ISequoiaEntityLookupService m_LookupService;
+
+        public string GroupName
+        {
+            get { return Resources.DeclarationCreationGroupName; }
+        }
+
+        public string SubGroupName
+        {
+            get { return "Import"; }
+        }
+
+        public int SubGroupOrder
+        {
+            get { return 20; }
+        }
+
+        public string DisplayText
+        {
+            get { return "Simplified Declaration"; }
+        }
+
+        public string DeclarationType
+        {
+            get { return "Import"; }
+        }
+
+        public string DeclarationCreationAuthorisationKey
+        {
+            get { return "action://declaration/uk/create/sfd"; }
+        }
+
+        public CdsSimplifiedFrontierDeclarationTraderDressRehearsalCreator(IEventPublicationService eventPublicationService, ISequoiaEntityLookupService lookupService)
+        {
+            m_EventPublicationService = eventPublicationService;
+            m_LookupService = lookupService;
+        }
+        
+
+        public bool Create()
+        {
+            m_EventPublicationService.PublishEvent("event://cds/traderDressRehearsal/newDeclaration", new NewCdsDeclarationTraderDressRehearsalEventPayload
+                                                                                                                {
+                                                                                                                    TypeOfCdsDeclarationToCreate = m_LookupService.GetSingleLookup<ICdsInternalDeclarationTypeLookup>(string.Format("Id = '{0}'", new Guid("53E23F3C-B7C8-494D-93EF-A89A0088406D")))
+                                                                                                                });
+            return true;
+        }
+    }
+}

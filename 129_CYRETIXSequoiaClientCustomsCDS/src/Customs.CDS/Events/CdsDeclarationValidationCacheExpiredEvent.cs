@@ -1,0 +1,8 @@
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.Events
+{
+    public class CdsDeclarationValidationCacheExpiredEvent : CompositeEvent<object>
+    {
+    }
+}

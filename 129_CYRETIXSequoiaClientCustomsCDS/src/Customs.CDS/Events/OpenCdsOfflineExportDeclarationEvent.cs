@@ -1,0 +1,6 @@
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.Events
+{
+    public class OpenCdsOfflineExportDeclarationEvent : CompositeEvent<string> { }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsMessage
+{
+    public interface ICdsMessageInformationProviderFactory
+    {
+        ICdsMessageInformationProvider GetMessageInformationProvider(string messageType);
+    }
+}

@@ -1,0 +1,14 @@
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts
+{
+    using Common.Domain.Events;
+
+    /// <summary>
+    /// Provides a contract for a structure to hold Crm party information.
+    /// </summary>
+    public interface ICrmDocumentSelectionInfo
+    {
+        IEntityIdentifier CrmAccountIdentifier { get; }
+
+        string PartyType { get; }
+    }
+}

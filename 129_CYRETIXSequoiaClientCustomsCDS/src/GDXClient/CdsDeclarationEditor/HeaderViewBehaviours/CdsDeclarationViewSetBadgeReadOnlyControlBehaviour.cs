@@ -1,0 +1,21 @@
+using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
+using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.HeaderViewBehaviour;
+using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.HeaderViewBehaviour.Behaviours
+{
+    public class CdsDeclarationViewSetBadgeReadOnlyControlBehaviour : ICdsDeclarationViewBehaviour
+    {
+        public void ConfigureView(ViewLogicBehaviourController controller, ICdsDeclarationHeaderPresenter headerPresenter, ICdsDeclarationItemPresenter itemPresenter, CdsDeclarationViewObject viewObject)
+        {
+            if (!string.IsNullOrEmpty(viewObject.MovementReferenceNumber))
+            {
+                headerPresenter.SetBadgeReadOnly();
+            }
+            if (viewObject.WrappedEntity.AssociatedAgentInventory != null)
+            {
+                headerPresenter.SetBadgeReadOnly();
+            }
+        }
+    }
+}

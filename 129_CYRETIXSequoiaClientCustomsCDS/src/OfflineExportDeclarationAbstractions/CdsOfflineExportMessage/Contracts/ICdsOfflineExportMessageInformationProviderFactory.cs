@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsOfflineExportMessage
+{
+    public interface ICdsOfflineExportMessageInformationProviderFactory
+    {
+        ICdsOfflineExportMessageInformationProvider GetMessageInformationProvider(string messageType);
+    }
+}

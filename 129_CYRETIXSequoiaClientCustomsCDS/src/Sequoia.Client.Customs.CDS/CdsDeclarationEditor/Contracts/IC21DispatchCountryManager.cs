@@ -1,0 +1,10 @@
+using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts
+{
+    public interface IC21DispatchCountryManager
+    {
+        void Manage(CdsDeclarationViewObject viewObject);
+        void TearDown();
+    }
+}

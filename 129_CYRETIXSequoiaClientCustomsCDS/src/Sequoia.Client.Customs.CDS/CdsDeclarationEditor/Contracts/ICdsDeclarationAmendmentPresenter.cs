@@ -1,0 +1,14 @@
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts
+{
+    public interface ICdsDeclarationAmendmentPresenter : IModalDialogPresenter
+    {
+        #region Commands
+
+        ICommand AcceptChangesCommand { get; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Common.Query;
+using CYRETIX.Sequoia.Server.Client;
+using CYRETIX.Sequoia.Server.Client.CdsService;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.GlobalSearchProviders
+{
+    public class CdsOliDeclarationLrnSearchProvider : IReferenceSearchProvider
+    {
+        private readonly IServiceClientFactory m_ServiceClientFactory;
+        private readonly IUnityContainer m_UnityContainer;
+        private ICdsDeclarationServiceClient m_CdsDeclarationServiceClient;
+
+        public CdsOliDeclarationLrnSearchProvider(IServiceClientFactory serviceClientFactory, IUnityContainer unityContainer)
+        {
+            m_ServiceClientFactory = serviceClientFactory;
+            m_UnityContainer = unityContainer;
+        }
+
+        private ICdsDeclarationServiceClient CdsDeclarationServiceClient
+        {
+            get { return m_CdsDeclarationServiceClient ?? (m_CdsDeclarationServiceClient = m_ServiceClientFactory.GetServiceClient<ICdsDeclarationServiceClient>()); }
+        }
+
+        public bool CanSearchString(string searchString)
+        {
+            return Regex.IsMatch(searchString, @"^[A-Z0-9]{1,22}$");
+        }
+
+        public IEnumerable<ISearchProviderResult> Search(string searchString)
+        {
+            var results = new List<ISearchProviderResult>();
+
+            var records = CdsDeclarationServiceClient.GetCdsOfflineDeclarationInformation(new SequoiaQuery(string.Format("LocalReferenceNumber = '{0}'", searchString)));
+            foreach (var record in records)
+            {
+                var result = m_UnityContainer.Resolve<CdsOliDeclarationSearchProviderResult>();
+                result.DeclarationId = record.DeclarationId;
+                result.Reference = record.DeclarationUcr;
+                result.Description = "Offline Import Declaration";
+
+                results.Add(result);
+            }
+
+            return results;
+        }
+    }
+}

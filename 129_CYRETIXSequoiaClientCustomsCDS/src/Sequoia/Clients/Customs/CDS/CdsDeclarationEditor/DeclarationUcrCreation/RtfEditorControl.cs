@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+using DevExpress.XtraRichEdit;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationUcrCreation
+{
+    public partial class RtfEditorControl : UserControl
+    {
+        public RtfEditorControl()
+        {
+            InitializeComponent();
+        }
+
+        public string RtfText
+        {
+            get { return rteRichText.RtfText; }
+            set { rteRichText.RtfText = value; }
+        }
+    }
+}

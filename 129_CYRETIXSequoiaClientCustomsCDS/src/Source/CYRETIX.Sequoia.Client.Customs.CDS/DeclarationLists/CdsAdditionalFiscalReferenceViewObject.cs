@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Customs.CDS.DeclarationLists
+{
+    public class CdsAdditionalFiscalReferenceViewObject
+    {
+        public CdsAdditionalFiscalReferenceViewObject() {}
+    }
+}

@@ -1,0 +1,11 @@
+using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts
+{
+    public interface ICdsDeclarationItemDocumentCertificateCopierBehaviour
+    {
+        ICommand CopyDocumentCertificateCommand { get; }
+        void Setup(CdsDeclarationViewObject viewObject);
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.OrchestrationEngine.Common.BusinessObjectTypeMapping
+{
+  public interface IBusinessObjectTypeNameFactory
+  {
+    string GetBusinessObjectTypeName(string entityTypeToMap);
+  }
+}

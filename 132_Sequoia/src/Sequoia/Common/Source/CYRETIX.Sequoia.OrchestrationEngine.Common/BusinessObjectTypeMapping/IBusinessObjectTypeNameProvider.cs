@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.OrchestrationEngine.Common.BusinessObjectTypeMapping
+{
+  public interface IBusinessObjectTypeNameProvider
+  {
+    string BusinessObjectTypeName { get; }
+  }
+}

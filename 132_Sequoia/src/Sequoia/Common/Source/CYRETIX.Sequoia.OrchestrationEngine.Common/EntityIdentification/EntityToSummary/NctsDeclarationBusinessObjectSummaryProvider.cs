@@ -1,0 +1,14 @@
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
+using CYRETIX.Sequoia.Common.Domain.Events;
+
+namespace CYRETIX.Sequoia.OrchestrationEngine.Common.EntityIdentification.EntityToSummary
+{
+  public class NctsDeclarationBusinessObjectSummaryProvider : BusinessObjectSummaryProviderBase<INctsDeclaration>
+  {
+    protected override BusinessObjectSummary DoGetBusinessObjectSummary(IEntityIdentifier entityIdentifier)
+    {
+      return BusinessObjectSummary.Create(entityIdentifier.Id, typeof (CYRETIX.Sequoia.BusinessObjectModel.NctsDeclaration));
+    }
+  }
+}

@@ -1,0 +1,9 @@
+namespace PetaPoco
+{
+    using System;
+
+    public interface ITransaction : IDisposable
+    {
+        void Complete();
+    }
+}

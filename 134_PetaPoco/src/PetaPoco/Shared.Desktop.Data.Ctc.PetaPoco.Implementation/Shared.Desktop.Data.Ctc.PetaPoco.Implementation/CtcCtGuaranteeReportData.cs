@@ -1,0 +1,17 @@
+using System;
+
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+
+namespace CYRETIX.Sequoia.DataProviders.Ctc.PetaPoco
+{
+    public class CtcCtGuaranteeReportData : ICtcCtGuaranteeReportData
+    {
+        public Guid CtcCtGuaranteeReportId { get; set; }
+        public Guid ReportId { get; set; }
+        public string ReportLocation { get; set; }
+        public int? CompletionPercentage { get; set; }
+        public DateTime? HeliosNotifiedComplete { get; set; }
+        public DateTime? LastUpdatedAt { get; set; }
+        public int ProcessAttempts { get; set; }
+    }
+}

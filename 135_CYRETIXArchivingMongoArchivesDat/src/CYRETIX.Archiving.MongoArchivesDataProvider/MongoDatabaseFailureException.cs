@@ -1,0 +1,11 @@
+using System;
+
+namespace CYRETIX.Archiving.MongoArchivesDataProvider
+{
+    public class MongoDatabaseFailureException : Exception
+    {
+        public MongoDatabaseFailureException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace PetaPoco
+{
+    public interface ITransaction : IDisposable
+    {
+        void Complete();
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
+
+namespace CYRETIX.Sequoia.Reporting.PrintService
+{
+    
+    public interface IQueuedReport
+    {
+        IPrinter Printer { get; }
+        IReportPrinter Report { get; }
+        DateTime QueuedAt { get; }
+    }
+}

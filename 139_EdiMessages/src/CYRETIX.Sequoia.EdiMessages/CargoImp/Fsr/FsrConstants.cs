@@ -1,0 +1,10 @@
+using System;
+
+namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fsr
+{
+    [Serializable]
+    internal class FsrConstants
+    {
+        public const string FsrHeader = "FSR";
+    }
+}

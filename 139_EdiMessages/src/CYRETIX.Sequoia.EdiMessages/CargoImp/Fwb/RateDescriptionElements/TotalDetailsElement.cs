@@ -1,0 +1,25 @@
+using System;
+using System.Text;
+using CYRETIX.Common.Guard;
+
+namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements
+{
+    [Serializable]
+    public class TotalDetailsElement
+    {
+        private readonly decimal m_ChargeAmountOrDiscount;
+
+        public TotalDetailsElement(decimal chargeAmountOrDiscount)
+        {
+            m_ChargeAmountOrDiscount = chargeAmountOrDiscount;
+        }
+
+        internal string BuildElement()
+        {
+            var b = new StringBuilder("/");
+            b.Append("T");
+            b.Append(m_ChargeAmountOrDiscount);
+            return b.ToString();
+        }
+    }
+}

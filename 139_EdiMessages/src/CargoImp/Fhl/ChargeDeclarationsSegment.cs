@@ -1,0 +1,45 @@
+using System;
+using System.Text;
+using CYRETIX.Common.Guard;
+
+namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fhl
+{
+    [Serializable]
+    public class ChargeDeclarationsSegment
+    {
+        public string IsoCurrencyCode { get; set; }
+        public ChargeIndicator WeightCharges { get; set; }
+        public ChargeIndicator OtherCharges { get; set; }
+
+        public decimal? ValueForCarriage { get; set; }
+        public decimal? ValueForCustoms { get; set; }
+        public decimal? ValueForInsurance { get; set; }
+
+        internal void BuildSegment(StringBuilder message)
+        {
+            if(String.IsNullOrWhiteSpace(IsoCurrencyCode))
+            {
+                return;
+            }
+
+            const string elementDelimiter = "/";
+            message.Append("CVD");
+            message.Append(elementDelimiter);
+
+            message.Append(IsoCurrencyCode);
+            message.Append(elementDelimiter);
+
+            message.Append((WeightCharges == ChargeIndicator.Prepaid) ? "P" : "C");
+            message.Append((OtherCharges == ChargeIndicator.Prepaid) ? "P" : "C");
+            message.Append(elementDelimiter);
+
+            message.Append(ValueForCarriage != null ? ValueForCarriage.Value.ToString("0.00") : "NVD");
+            message.Append(elementDelimiter);
+            message.Append(ValueForCustoms != null ? ValueForCustoms.Value.ToString("0.00") : "NCV");
+            message.Append(elementDelimiter);
+            message.Append(ValueForInsurance != null ? ValueForInsurance.Value.ToString("0.00") : "XXX");
+
+            message.Append(Environment.NewLine);
+        }
+    }
+}

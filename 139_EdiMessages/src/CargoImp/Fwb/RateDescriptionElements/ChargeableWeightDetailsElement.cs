@@ -1,0 +1,26 @@
+using System;
+using System.Text;
+using CYRETIX.Common.Guard;
+
+namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements
+{
+    [Serializable]
+    public class ChargeableWeightDetailsElement
+    {
+        private readonly decimal m_Weight;
+
+        public ChargeableWeightDetailsElement(decimal weight)
+        {
+            m_Weight = weight;
+        }
+
+        internal string BuildElement()
+        {
+            var b = new StringBuilder("/");
+            b.Append("W");
+            b.Append(m_Weight);
+            return b.ToString();
+        }
+
+    }
+}

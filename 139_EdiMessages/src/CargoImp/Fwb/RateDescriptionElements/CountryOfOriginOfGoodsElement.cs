@@ -1,0 +1,27 @@
+using System;
+using System.Text;
+using CYRETIX.Common.Guard;
+
+namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements
+{
+    [Serializable]
+    public class CountryOfOriginOfGoodsElement
+    {
+        private readonly string m_CountryCode;
+
+        public CountryOfOriginOfGoodsElement(string countryCode)
+        {
+            m_CountryCode = countryCode;
+        }
+
+        public string BuildElement()
+        {
+            var b = new StringBuilder("/");
+            b.Append("N");
+            b.Append("O");
+            b.Append("/");
+            b.Append(m_CountryCode);
+            return b.ToString();
+        }
+    }
+}

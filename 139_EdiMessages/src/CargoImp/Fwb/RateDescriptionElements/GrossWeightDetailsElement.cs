@@ -1,0 +1,28 @@
+using System;
+using System.Text;
+using CYRETIX.Common.Guard;
+
+namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements
+{
+    [Serializable]
+    public class GrossWeightDetailsElement
+    {
+        private readonly char m_WeightCode;
+        private readonly decimal m_Weight;
+
+        public GrossWeightDetailsElement(char weightCode, decimal grossWeight)
+        {
+            m_WeightCode = weightCode;
+            m_Weight = grossWeight;
+        }
+
+        internal string BuildElement()
+        {
+            var b = new StringBuilder("/");
+            b.Append(m_WeightCode);
+            b.Append(m_Weight);
+            return b.ToString();
+        }
+
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Text;
+using CYRETIX.Common.Guard;
+
+namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb
+{
+    [Serializable]
+    public class ShippersCertificationSegment 
+    {
+        public string Signature { get; set; }
+
+        internal void BuildSegment(StringBuilder message)
+        {
+            if(String.IsNullOrEmpty(Signature))
+            {
+                return;
+            }
+            message.Append("CER");
+            message.Append("/");
+            message.Append(Signature);
+            message.Append(Environment.NewLine);
+        }
+    }
+}

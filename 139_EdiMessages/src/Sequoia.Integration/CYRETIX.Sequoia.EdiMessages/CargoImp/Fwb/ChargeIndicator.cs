@@ -1,0 +1,18 @@
+namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb
+{
+    /// <summary>
+    /// Flight Terminating Information Charge Indicator Values.
+    /// </summary>
+    public enum ChargeIndicator
+    {
+        /// <summary>
+        /// Prepaid Indicator.
+        /// </summary>
+        Prepaid,
+
+        /// <summary>
+        /// Collect Indicator.
+        /// </summary>
+        Collect
+    }
+}

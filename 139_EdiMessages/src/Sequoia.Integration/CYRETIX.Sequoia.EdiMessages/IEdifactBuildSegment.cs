@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.EdiMessages
+{
+    public interface IEdifactBuildSegment
+    {
+        string BuildSegment();
+    }
+}

@@ -1,0 +1,11 @@
+namespace CYRETIX.Sequoia.EdiMessages
+{
+    public interface IUkctrlReferencesMessage
+    {
+        string DeclarationUcr { get; }
+
+        string DeclarationUcrPartNumber { get; }
+
+        string MessageDescription { get; }
+    }
+}

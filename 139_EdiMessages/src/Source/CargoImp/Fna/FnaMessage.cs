@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using CYRETIX.Common.Logging;
+using CYRETIX.Sequoia.EdiMessages.Properties;
+
+namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fna
+{
+    [Serializable]
+    public class FnaMessage : CargoImpMessageBase
+    {
+        private readonly IList<string> m_ReasonsForRejection = new List<string>();
+        private readonly IList<string> m_OriginalMessageDetails = new List<string>();
+
+        private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);
+
+        private const string FnaMessageIdentifier = "FNA";
+
+        public string MessageIdentifier
+        {
+            get { return FnaMessageIdentifier; }
+        }
+
+        public int MessageVersion { get; private set; }
+
+        public IEnumerable<string> ReasonsForRejection
+        {
+            get { return m_ReasonsForRejection; }
+        }
+
+        public IEnumerable<string> OriginalMessageDetails
+        {
+            get { return m_OriginalMessageDetails; }
+        }
+
+        public FnaMessage(IEdiCharacterSet characterSet) 
+            : base(characterSet)
+        {
+            MessageVersion = 0;
+        }
+
+        protected override string BuildCargoImpContent()
+        {
+            Logger.Error(x => x.Message("Building a FNA message is not currently supported."));
+            throw new NotSupportedException();
+        }
+
+        protected override void ParseCargoImpContent(string cargoImpContent)
+        {
+            Logger.Debug(x => x.Message("About to parse a FNA message."));
+
+            
+            if (string.IsNullOrEmpty(cargoImpContent))
+            {
+                var errorMessage = string.Format(CultureInfo.InvariantCulture, Resources.ErrorParsingX, FnaMessageIdentifier);
+                Logger.Error(x => x.Message(errorMessage));
+                throw new EdiMessageException(errorMessage);
+            }
+
+            Logger.Debug(x => x.Message("FNA message content: {0}", cargoImpContent));
+
+            try
+            {
+                var messageLines = cargoImpContent.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                DoParse(messageLines);
+
+                if (!m_OriginalMessageDetails.Any() || !m_ReasonsForRejection.Any())
+                {
+                    var message = string.Format("FNA message is malformed - {0} rejection reason lines / {1} original message detail lines", m_ReasonsForRejection.Count, m_OriginalMessageDetails.Count);
+                    Logger.Error(x => x.Message(message));
+                    throw new EdiMessageException(message);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(x => x.Message("An unexpected exception occured while parsing the FNA").Exception(ex));
+                throw;
+            }
+        }
+
+        private void DoParse(IEnumerable<string> messageLines)
+        {
+            var stillInReasonForRejection = false;
+            var first = true;
+
+            foreach (var line in messageLines)
+            {
+                var messageLine = line;
+                if (first)
+                {
+                    first = false;
+                    ParseVersionNumber(messageLine);
+                    continue;
+                }
+
+                if (messageLine.StartsWith("ACK/"))
+                {
+                    messageLine = line.Substring(4);
+                    stillInReasonForRejection = true;
+                }
+                else if (stillInReasonForRejection && messageLine.StartsWith("/"))
+                {
+                    messageLine = line.Substring(1);
+                }
+                else if (stillInReasonForRejection && !messageLine.StartsWith("/"))
+                {
+                    stillInReasonForRejection = false;
+                }
+
+                if (stillInReasonForRejection)
+                {
+                    m_ReasonsForRejection.Add(messageLine);
+                }
+                else if (m_ReasonsForRejection.Any())
+                {
+                    m_OriginalMessageDetails.Add(messageLine);
+                }
+            }
+        }
+
+        private void ParseVersionNumber(string messageLine)
+        {
+            if (messageLine.Length < 5)
+            {
+                Logger.Debug(x => x.Message("Unable to determine version number from FNA message"));
+                return;
+            }
+
+            var versionNumber = messageLine.Substring(4).Trim();
+
+            try
+            {
+                MessageVersion = Convert.ToInt32(versionNumber);
+            }
+            catch (Exception ex)
+            {
+                Logger.Warn(x => x.Message("An unexpected exception occured getting the version number from [{0}]", messageLine).Exception(ex));
+            }
+        }
+    }
+}

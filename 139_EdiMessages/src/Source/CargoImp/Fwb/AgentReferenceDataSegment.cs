@@ -1,0 +1,25 @@
+using System;
+using System.Text;
+using CYRETIX.Common.Guard;
+
+namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb
+{
+    [Serializable]
+    public class AgentReferenceDataSegment
+    {
+        public string FileReference { get; set; }
+
+        internal void BuildSegment(StringBuilder message)
+        {
+            if (string.IsNullOrEmpty(FileReference))
+            {
+                return;
+            }
+
+            message.Append("ARD");
+            message.Append("/");
+            message.Append(FileReference);
+            message.Append(Environment.NewLine);
+        }
+    }
+}

@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using CYRETIX.Common.Guard;
+
+namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb
+{
+    [Serializable]
+    public class AlsoNotifySegment
+    {
+        private IList<ContactDetails> m_ContactDetails;
+        
+        public string Name { get; set; }
+        public string StreetAddress { get; set; }
+        public string Place { get; set; }
+        public string StateProvince { get; set; }
+        public string IsoCountryCode { get; set; }
+        public string PostCode { get; set; }
+
+        internal void BuildSegment(StringBuilder message)
+        {
+            if (string.IsNullOrEmpty(Name))
+            {
+                return;
+            }
+            
+            message.Append("NFY");  
+            message.Append("/");
+            message.Append(Name);
+            message.Append(Environment.NewLine);
+            message.Append("/");
+            message.Append(StreetAddress);
+            message.Append(Environment.NewLine);
+            message.Append("/");
+            message.Append(Place);
+            if (!String.IsNullOrEmpty(StateProvince))
+            {
+                message.Append("/");
+                message.Append(StateProvince);
+            }
+            message.Append(Environment.NewLine);
+            message.Append("/");
+            message.Append(IsoCountryCode);
+            if (!String.IsNullOrEmpty(PostCode))
+            {
+                message.Append("/");
+                var post = PostCode.Trim();
+                message.Append(post);
+                if (m_ContactDetails != null && m_ContactDetails.Any())
+                {
+                    AppendContactDetails(message);
+                }
+            }
+            else if (m_ContactDetails != null && m_ContactDetails.Any())
+            {
+                message.Append("/");
+                AppendContactDetails(message);
+            }
+            message.Append(Environment.NewLine);
+        }
+
+        public void AddContactDetails(string contactIdentifier, string contactNumber)
+        {
+            Check.ArgumentNotNullString(contactIdentifier, "contactIdentifier");
+            Check.ArgumentNotNullString(contactNumber, "contactNumber");
+
+            if (m_ContactDetails == null)
+            {
+                m_ContactDetails = new List<ContactDetails>();
+            }
+
+            m_ContactDetails.Add(new ContactDetails(contactIdentifier, contactNumber));
+        }
+
+        private void AppendContactDetails(StringBuilder message)
+        {
+            foreach (var contactDetails in m_ContactDetails)
+            {
+                message.Append("/");
+                message.Append(contactDetails.ContactIdentifier);
+                message.Append("/");
+                message.Append(contactDetails.ContactNumber);
+            }
+        }
+
+        #region internal types
+
+        private class ContactDetails
+        {
+            public ContactDetails(string contactIdentifier, string contactNumber) 
+            {
+                ContactIdentifier = contactIdentifier;
+                ContactNumber = contactNumber;
+            }
+
+            public string ContactIdentifier { get; private set; }
+            public string ContactNumber { get; private set; }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Ics.Constants
+{
+    public class UnboundGridConstants
+    {
+        internal const string UnboundValidationStatusColumn = "UnboundValidationStatusColumn";
+    }
+}

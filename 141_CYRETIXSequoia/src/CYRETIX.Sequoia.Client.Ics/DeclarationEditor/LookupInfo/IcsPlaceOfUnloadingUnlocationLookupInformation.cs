@@ -1,0 +1,25 @@
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Query;
+using CYRETIX.Sequoia.Client.Ics.Constants;
+
+namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.LookupInfo
+{
+    public class IcsPlaceOfUnloadingUnlocationLookupInformation : ILookupInformation
+    {
+        public string Title => "Location";
+        public string Description => "Search for a location by code or name";
+        public ISequoiaQuery SequoiaQuery { get; }
+        public string[] FilterColumns => new[] { "Code", "Name"};
+        public string GridBuilderName => GridBuilderNames.IcsPlaceOfUnloadingUnlocationLookupGridBuilderName;
+        public int LookupWidth => 292;
+        public int LookupHeight => 470;
+        public string CustomLookupPresenterName => string.Empty;
+        public string LookupInformationIdentifier => LookupInformationIdentifiers.IcsPlaceOfUnloadingUnlocationLookupInformationName;
+
+        public IcsPlaceOfUnloadingUnlocationLookupInformation()
+        {
+            SequoiaQuery = new SequoiaQuery("[Code] Like '%{0}%' OR [Name] Like '%{0}%'");
+        }
+    }
+}

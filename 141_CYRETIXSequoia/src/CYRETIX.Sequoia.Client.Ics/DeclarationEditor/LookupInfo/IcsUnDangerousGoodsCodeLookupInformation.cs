@@ -1,0 +1,26 @@
+using System;
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Query;
+using CYRETIX.Sequoia.Client.Ics.Constants;
+
+namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.LookupInfo
+{
+    public class IcsUnDangerousGoodsCodeLookupInformation : ILookupInformation
+    {
+        public string Title => "UNDG Code";
+        public string Description => "Search for a dangerous goods number by code or description";
+        public ISequoiaQuery SequoiaQuery { get; }
+        public string[] FilterColumns => new[] { "Code", "Description"};
+        public string GridBuilderName => GridBuilderNames.IcsUnDangerousGoodsCodeLookupGridBuilderName;
+        public int LookupWidth => 292;
+        public int LookupHeight => 470;
+        public string CustomLookupPresenterName => string.Empty;
+        public string LookupInformationIdentifier => String.Empty;
+
+        public IcsUnDangerousGoodsCodeLookupInformation()
+        {
+            SequoiaQuery = new SequoiaQuery("([Code] Like '%{0}%' or [Description] Like '%{0}%')");
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+
+
+namespace CYRETIX.Sequoia.Client.Ics.GridBuilders
+{
+    public class IcsTypeOfMeansOfTransportGridBuilder : SequoiaEntityGridBuilderBase
+    {
+        protected override void ConfigureColumns()
+        {
+            GridViewAdapter.AddColumn(Properties.Resources.IcsTypeOfMeansOfTransportLookupGridBuilderCodeColumnCaption, "Code", 75)
+                .DefaultPosition(100).DefaultVisible(true).CreateColumn();
+            GridViewAdapter.AddColumn(Properties.Resources.IcsTypeOfMeansOfTransportLookupGridBuilderDescriptionColumnCaption, "Description", 170)
+                .DefaultPosition(200).DefaultVisible(true).CreateColumn();
+        }
+
+        protected override void ConfigureGridSettings()
+        {
+            GridViewAdapter.AllowMultipleRowSelect = false;
+            GridViewAdapter.ShowBorder = true;
+            GridViewAdapter.ShowRecordIndicator = false;
+            GridViewAdapter.ReadOnly = true;
+            GridViewAdapter.AllowColumnFiltering = false;
+            GridViewAdapter.AllowBestFitOptions = false;
+            GridViewAdapter.AllowColumnCustomisation = true;
+            GridViewAdapter.AllowSort = false;
+            GridViewAdapter.AllowCustomisationSaving = false;
+            GridViewAdapter.AllowGroupBy = false;
+        }
+    }
+}

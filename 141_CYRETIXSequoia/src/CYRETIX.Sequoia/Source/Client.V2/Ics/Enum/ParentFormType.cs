@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Ics.Enum
+{
+    public enum ParentFormType
+    {
+        IcsDeclaration,
+        Message,
+        NotSet
+    }
+}

@@ -1,0 +1,13 @@
+using CYRETIX.Sequoia.Client.Infrastructure.Lists;
+using CYRETIX.Sequoia.Client.Infrastructure.Lists.ExpandableListController;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+
+namespace CYRETIX.Sequoia.Client.Ics.ExpandableLists
+{
+    public interface IIcsDeclarationHeaderExpandableListFactory
+    {
+        IExpandableListControllerPresenter<TDomain, TViewObject> ResolveList<TDomain, TViewObject>() where TDomain : ISequoiaEntity where TViewObject : class, IEntityListViewObject<TDomain>, new();
+
+        void RegisterList<TDomain, TViewObject>() where TDomain : ISequoiaEntity where TViewObject : class, IEntityListViewObject<TDomain>, new();
+    }
+}

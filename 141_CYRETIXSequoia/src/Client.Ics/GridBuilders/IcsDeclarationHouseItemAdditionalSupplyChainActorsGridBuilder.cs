@@ -1,0 +1,39 @@
+using CYRETIX.Sequoia.Client.Ics.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+
+namespace CYRETIX.Sequoia.Client.Ics.GridBuilders
+{
+    public class IcsDeclarationHouseItemAdditionalSupplyChainActorsGridBuilder : SequoiaEntityGridBuilderBase
+    {
+        protected override void ConfigureColumns()
+        {
+            GridViewAdapter
+                .AddColumn(Resources.HouseItemAdditionalSupplyChainActorsRoleColumnCaption, "Role", 50)
+                .DefaultPosition(0)
+                .DefaultVisible(true)
+                .Mask(CYRETIXMaskType.RegularExpression, "^[A-Z]{1,3}$")
+                .CreateColumn();
+
+            GridViewAdapter
+                .AddColumn(Resources.HouseItemAdditionalSupplyChainActorsIdentificationNumberColumnCaption, "IdentificationNumber", 130)
+                .DefaultPosition(100)
+                .DefaultVisible(true)
+                .Mask(CYRETIXMaskType.RegularExpression, "^[A-Z0-9 \\.,\\-\\(\\)/'\\+:=\\?\\{\\}\\[\\]!£\\$@|~^_#&%\\*;<>\\\\]{1,17}$")
+                .CreateColumn();
+        }
+
+        protected override void ConfigureGridSettings()
+        {
+            GridViewAdapter.AllowMultipleRowSelect = false;
+            GridViewAdapter.ShowBorder = false;
+            GridViewAdapter.ShowRecordIndicator = false;
+            GridViewAdapter.ReadOnly = false;
+            GridViewAdapter.AllowColumnFiltering = false;
+            GridViewAdapter.AllowBestFitOptions = true;
+            GridViewAdapter.AllowColumnCustomisation = false;
+            GridViewAdapter.AllowSort = false;
+            GridViewAdapter.AllowCustomisationSaving = false;
+            GridViewAdapter.AllowGroupBy = false;
+        }
+    }
+}

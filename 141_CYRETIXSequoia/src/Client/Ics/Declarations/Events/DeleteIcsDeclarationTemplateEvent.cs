@@ -1,0 +1,6 @@
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.Ics.Events
+{
+    public class DeleteIcsDeclarationTemplateEvent : CompositeEvent<string> { }
+}

@@ -1,0 +1,8 @@
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.Ics.Events
+{
+    public class OpenIcsDeclarationEvent : CompositeEvent<string>
+    {
+    }
+}

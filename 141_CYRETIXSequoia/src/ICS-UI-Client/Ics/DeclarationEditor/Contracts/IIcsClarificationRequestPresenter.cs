@@ -1,0 +1,33 @@
+using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects.InformationRequest;
+using CYRETIX.Common.ServiceStack.DevExpressXtraGridBinding;
+using CYRETIX.Common.ServiceStack.DevExpressXtraGridBinding.Events;
+using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Contracts;
+using CYRETIX.Sequoia.Common.Domain.Events;
+using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Client.Editor.Views.Contracts.InformationRequests;
+using CYRETIX.Sequoia.Composite.WinForms.ExceptionManagement;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Contracts
+{
+    public interface IIcsClarificationRequestPresenter
+    {
+        IIcsClarificationRequestView View { get; }
+
+        void SetupPresenter(IcsAdditionalInformationQueryViewObject responseViewObject, IList<IcsResponseCodeViewObject> icsResponseCodes);
+        void TearDown();
+    }
+
+    public interface IIcsClarificationRequestView
+    {
+        void SetPresenter(IIcsClarificationRequestPresenter hostPresenter);
+
+        void SetRequestDetailsListView(object controlToSet);
+        void SetBindingSource(IcsAdditionalInformationQueryViewObject responseViewObject);
+
+        void SetAdditionalInformation(string additionalInformation);
+
+        void HostClosed();
+    }
+}

@@ -1,0 +1,39 @@
+using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects;
+using CYRETIX.Sequoia.Client.Infrastructure.Extensions;
+using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+using CYRETIX.Sequoia.Client.Infrastructure.Ui.Factories.Lookup;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.LookupBehaviours
+{
+    public class IcsNationalityLookupBehaviour : ILookupBehaviour<IcsDeclarationViewObject>
+    {
+        private readonly ILookupHandler m_LookupHandler;
+        private IcsDeclarationViewObject m_ViewObject;
+
+        public CYRETIX.Sequoia.Composite.WinForms.Events.ICommand LookupCommand { get; private set; }
+
+        public IcsNationalityLookupBehaviour(ILookupHandler lookupHandler, IDelegateCommandFactory commandFactory)
+        {
+            m_LookupHandler = lookupHandler;
+            CreateCommands(commandFactory);
+        }
+
+        private void CreateCommands(IDelegateCommandFactory commandFactory)
+        {
+            LookupCommand = commandFactory.CreateDelegateCommand<string>(LookupCommandHandler);
+        }
+
+        public void SetViewObject(IcsDeclarationViewObject viewObject)
+        {
+            m_ViewObject = viewObject;
+        }
+
+        private void LookupCommandHandler(string filter)
+        {
+            m_LookupHandler.HandleLookup<ICountryLookup>(filter, m_ViewObject, "Nationality", "IsoCode");
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using CYRETIX.Sequoia.Client.Ics.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
+
+namespace CYRETIX.Sequoia.Client.Ics.GridBuilders
+{
+    public class IcsHousePlaceOfDeliveryUnlocationLookupGridBuilder : SequoiaEntityGridBuilderBase
+    {
+        protected override void ConfigureColumns()
+        {
+            GridViewAdapter.AddColumn(Resources.IcsHousePlaceOfDeliveryUnlocationLookupGridBuilderCodeColumnCaption, "Code", 60).
+                DefaultPosition(100).DefaultVisible(true).
+                CreateColumn();
+
+            GridViewAdapter.AddColumn(Resources.IcsHousePlaceOfDeliveryUnlocationLookupGridBuilderNameColumnCaption, "Name", 200).
+                DefaultPosition(200).DefaultVisible(true).
+                CreateColumn();
+        }
+
+        protected override void ConfigureGridSettings()
+        {
+            GridViewAdapter.AllowMultipleRowSelect = false;
+            GridViewAdapter.ShowBorder = true;
+            GridViewAdapter.ShowRecordIndicator = false;
+            GridViewAdapter.ReadOnly = true;
+            GridViewAdapter.AllowColumnFiltering = true;
+            GridViewAdapter.AllowBestFitOptions = true;
+            GridViewAdapter.AllowColumnCustomisation = true;
+            GridViewAdapter.AllowSort = true;
+            GridViewAdapter.AllowCustomisationSaving = false;
+            GridViewAdapter.AllowGroupBy = false;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using System.Linq;
+using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Factories.ViewObjectPopulators;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Factories
+{
+    class ViewObjectPopulatorFactory: IViewObjectPopulatorFactory
+    {
+        private readonly IUnityContainer m_ChildContainer;
+
+
+        public ViewObjectPopulatorFactory(IUnityContainer unityContainer)
+        {
+            m_ChildContainer = unityContainer.MiroLorildContainer();
+        }
+
+        public void RegisterPopulator<TPopulator>(string name) where TPopulator : IViewObjectPopulator
+        {
+            m_ChildContainer.RegisterType<IViewObjectPopulator, TPopulator>(name);
+        }
+
+        public IList<IViewObjectPopulator> GetViewObjectPopulators()
+        {
+            return m_ChildContainer.ResolveAll<IViewObjectPopulator>().ToList();
+        }
+    }
+}

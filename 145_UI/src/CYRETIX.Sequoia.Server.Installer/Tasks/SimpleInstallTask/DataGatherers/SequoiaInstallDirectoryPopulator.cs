@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.IO;
+using CYRETIX.Common.FileSystem;
+
+namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
+{
+    public class SequoiaInstallDirectoryPopulator : IDataGatherer
+    {
+        private readonly IEnvironmentWrapper m_EnvironmentWrapper;
+        private readonly IFileSystemFactory m_FilerSystemFactory;
+
+        public int Priority => 10;
+
+        public SequoiaInstallDirectoryPopulator(IEnvironmentWrapper environmentWrapper, IFileSystemFactory filerSystemFactory)
+        {
+            m_EnvironmentWrapper = environmentWrapper;
+            m_FilerSystemFactory = filerSystemFactory;
+        }
+
+        public IList<DataGathererProblems> GatherData(IDictionary<string, object> stateBag)
+        {
+            string assemblyPath = m_EnvironmentWrapper.CurrentDirectory;
+
+            IDirectoryWrapper serverDirectory = m_FilerSystemFactory.GetDirectoryWrapper(assemblyPath).Parent;
+            IDirectoryWrapper mmcDirectory = m_FilerSystemFactory.GetDirectoryWrapper(Path.Combine(serverDirectory.FullName, "MMC Files"));
+            IDirectoryWrapper cyretixDirectory = serverDirectory.Parent;
+
+            SetDirectory(serverDirectory, stateBag, "ServerDirectory");
+            SetDirectory(mmcDirectory, stateBag, "MmcDirectory");
+            SetDirectory(cyretixDirectory, stateBag, "CyretixDirectory");
+
+            return new List<DataGathererProblems>();
+        }
+
+        private void SetDirectory(IDirectoryWrapper directory, IDictionary<string, object> stateBag, string stateBagKey)
+        {
+            if (!directory.Exists)
+            {
+                directory.Create();
+            }
+
+            stateBag.Add(stateBagKey, directory.FullName);
+        }
+
+
+    }
+}

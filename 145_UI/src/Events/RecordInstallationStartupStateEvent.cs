@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Server.Installer.Events
+{
+    public class RecordInstallationStartupStateEvent : CompositeEvent<string>
+    {
+    }
+}

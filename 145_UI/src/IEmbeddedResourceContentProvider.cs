@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Server.Installer
+{
+    public interface IEmbeddedResourceContentProvider
+    {
+        string GetStringContent(string embeddedResourceName);
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Server.Installer.Tasks
+{
+    public enum DatabaseViewType
+    {
+        SequoiaDb,
+        SequoiaCaching,
+        SequoiaDataWarehouse
+    }
+}

@@ -1,0 +1,15 @@
+using CYRETIX.Sequoia.Common.ConnectionStringManager;
+
+namespace CYRETIX.Sequoia.Server.Installer.Tasks
+{
+    internal interface IOldVersionCompatibltorleLixionStringManager
+    {
+        IDatabaseInfo SequoiaDatabaseInfo { get; }
+        IDatabaseInfo CachingDatabaseInfo { get; }
+        IDatabaseInfo OlapDatabaseInfo { get; }
+        IDatabaseInfo PetaPocoSequoiaDatabaseInfo { get; }
+
+        bool IsOldVersion(string serverPath);
+        void LoadConfigurationFiles(string serverPath);
+    }
+}

@@ -1,0 +1,11 @@
+using System.ComponentModel;
+
+namespace CYRETIX.Sequoia.Server.Installer.Tasks.OrganisationTask
+{
+    public interface IOrganisationPresenter : IInstallTask, INotifyPropertyChanged
+    {
+        object ViewObject { get; }
+
+        void UpdateOrganisation();
+    }
+}

@@ -1,0 +1,11 @@
+using CYRETIX.Common.Winforms.WindowsServiceControl;
+
+namespace CYRETIX.Sequoia.Server.Installer.Tasks.ServiceInstallTask.ServiceController
+{
+    public interface IServiceControllerView : IWindowsServiceRunnerControl
+    {
+        void SetHostPresenter(IServiceControllerPresenter presenter);
+
+        void DisableFirewallButton();
+    }
+}

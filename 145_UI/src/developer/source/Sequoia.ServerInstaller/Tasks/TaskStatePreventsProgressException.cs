@@ -1,0 +1,16 @@
+namespace CYRETIX.Sequoia.Server.Installer.Tasks
+{
+    using System;
+
+    internal class TaskStatePreventsProgressException : Exception
+    {
+        public TaskStatePreventsProgressException()
+        {
+        }
+
+        public TaskStatePreventsProgressException(string message)
+            : base(message)
+        {
+        }
+    }
+}

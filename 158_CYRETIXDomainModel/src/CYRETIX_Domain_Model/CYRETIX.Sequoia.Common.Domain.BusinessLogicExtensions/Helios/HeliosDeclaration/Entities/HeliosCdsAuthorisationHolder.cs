@@ -1,0 +1,15 @@
+using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
+
+namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS.Helios.HeliosDeclaration
+{
+	public class HelliosCdsAuthorisationHolder
+	{
+		#region [Properties]
+		public string Code { get; set; }
+
+		public string Identifier { get; set; }
+
+		public int Order { get; set; }
+		#endregion
+	}
+}

@@ -1,0 +1,25 @@
+using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS.Helios.HeliosDeclaration;
+using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using AutoMapper;
+using ImpromptuInterface;
+
+namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS.Helios.Mappers
+{
+	public static class HelliosCdsAuthorisationHolderMapper
+	{
+		public static ICdsAuthorisationHolder ToDomain(this HelliosCdsAuthorisationHolder mapFrom, IDomainEntitiesProvider domainEntitiesProvider)
+		{
+			if (mapFrom == null)
+				return null;
+
+			var mapTo = domainEntitiesProvider.CreateSequoiaEntity<ICdsAuthorisationHolder>();
+
+			mapTo.Code = mapFrom.Code;
+			mapTo.Identifier = mapFrom.Identifier;
+			mapTo.Order = mapFrom.Order;
+
+			return mapTo;
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Erts
+{
+	internal static class PrintNames
+	{
+		internal const string ReleaseNotePrintName = "releasenote";
+	}
+}

@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Client.Erts.FilterContextProvider
+{
+    public class ErtsListProviderArgs
+    {
+    }
+}

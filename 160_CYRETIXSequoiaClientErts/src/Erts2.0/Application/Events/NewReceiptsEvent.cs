@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.Erts.Events
+{
+    public class NewReceiptsEvent : CompositeEvent<IList<ErtsInventory>>
+    {
+    }
+}

@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.CdsWorksheet
+{
+    /// <summary>
+    /// Validates the Additions and Deductions maximum count.
+    /// </summary>
+    public class RowAdditionsDeductionsCannotExceed99Rule : OnDemandValidationRuleBase<ICdsWorksheetRow>
+    {
+        private int m_LineNumber;
+
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Commit;
+                yield return ValidationType.Edit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get
+            {
+                return ValidationLevel.Error;
+            }
+        }
+
+        public override string ErrorMessage
+        {
+            get
+            {
+                return string.Format(Properties.Resources.RowAdditionsDeductionsCannotExceed99RuleErrorMessage, m_LineNumber);
+            }
+        }
+
+        public override bool DoValidation(ICdsWorksheetRow objectToValidate, IValidationContext context)
+        {
+            m_LineNumber = objectToValidate.LineNumber;
+
+            return objectToValidate.AdditionsAndDeductions.Count <= 99;
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Crm
+{
+    /// <summary>
+    /// Where a branch reference code is specified, the customer must be specified and vice-versa.
+    /// </summary>
+    public class CrmCdsCfspWarehousingBranchReferenceCodeAndCustomerAreMandatoryRule : OnDemandValidationRuleBase<ICdsCrmCfspWarehouseDefault>
+    {
+        /// <summary>
+        /// The validation types that this rule applies to
+        /// </summary>
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        /// <summary>
+        /// The level of validation error if this rule fails
+        /// </summary>
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        /// <summary>
+        /// The message to return if this rule fails
+        /// </summary>
+        public override string ErrorMessage
+        {
+            get { return Resources.CrmCdsCfspWarehousingBranchReferenceCodeAndCustomerAreMandatoryRuleErrorMessage; }
+        }
+
+        /// <summary>
+        /// Do the validation checks for the object.
+        /// </summary>
+        /// <param name="objectToValidate">The object to run validation against</param>
+        /// <param name="context">The validation context, if required</param>
+        /// <returns>
+        /// Return true/false depending on whether the objectToValidate passes the validation.
+        /// </returns>
+        public override bool DoValidation(ICdsCrmCfspWarehouseDefault objectToValidate, IValidationContext context)
+        {
+            if (objectToValidate.BranchReferences == null)
+            {
+                return true;
+            }
+
+            foreach (var branchReference in objectToValidate.BranchReferences)
+            {
+                if (string.IsNullOrEmpty(branchReference.Code) || branchReference.Customer == null)
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+    }
+}

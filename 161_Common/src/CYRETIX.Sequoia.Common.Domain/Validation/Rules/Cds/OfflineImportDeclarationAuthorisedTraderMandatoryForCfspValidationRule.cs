@@ -1,0 +1,64 @@
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Cds
+{
+    using System.Collections.Generic;
+
+    using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
+    using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+    /// <summary>
+    /// Rule to ensure that the CFSP Parent Undertaking is populated for Offline CDS Imports that have been identified as being CFSP Entry Declarations.
+    /// </summary>
+    public class OfflineImportDeclarationAuthorisedTraderMandatoryForCfspValidationRule : OnDemandValidationRuleBase<ICdsOfflineImportDeclaration>
+    {
+        /// <summary>
+        /// Gets the validation types.
+        /// </summary>
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        /// <summary>
+        /// Gets the validation level.
+        /// </summary>
+        public override ValidationLevel ValidationLevel
+        {
+            get
+            {
+                return ValidationLevel.Error;
+            }
+        }
+
+        /// <summary>
+        /// Gets the error message.
+        /// </summary>
+        public override string ErrorMessage
+        {
+            get
+            {
+                return Resources.OfflineImportDeclarationAuthorisedTraderMandatoryForCfspValidationRuleErrorMessage;
+            }
+        }
+
+        /// <summary>
+        /// Performs the validation.
+        /// </summary>
+        /// <param name="objectToValidate">The object to validate.</param>
+        /// <param name="context">The validation context</param>
+        /// <returns>True if the object satisfies the rule.</returns>
+        public override bool DoValidation(ICdsOfflineImportDeclaration objectToValidate, IValidationContext context)
+        {
+            if (!objectToValidate.IsCfsp)
+            {
+                return true;
+            }
+
+            return objectToValidate.AuthorisedTrader != null;
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Cds
+{
+    using System;
+    using System.Collections.Generic;
+
+    using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
+    using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+    /// <summary>
+    /// Rule to condition if Declaration Type is mandatory or not. It is mandatory for Offline Import Declarations.
+    /// </summary>
+    public class OfflineImportDeclarationTypeMandatoryValidationRule : OnDemandValidationRuleBase<ICdsOfflineImportDeclaration>
+    {
+        /// <summary>
+        /// Gets the validation types.
+        /// </summary>
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        /// <summary>
+        /// Gets the validation level.
+        /// </summary>
+        public override ValidationLevel ValidationLevel
+        {
+            get
+            {
+                return ValidationLevel.Error;
+            }
+        }
+
+        /// <summary>
+        /// Gets the error message.
+        /// </summary>
+        public override string ErrorMessage
+        {
+            get
+            {
+                return Resources.OfflineCdsImportDeclarationTypeMandatoryValidationRuleErrorMessage;
+            }
+        }
+
+        /// <summary>
+        /// Performs the validation.
+        /// </summary>
+        /// <param name="objectToValidate">The object to validate.</param>
+        /// <param name="context">The validation context</param>
+        /// <returns>True if the object satisfies the rule.</returns>
+        public override bool DoValidation(ICdsOfflineImportDeclaration objectToValidate, IValidationContext context)
+        {
+            return !string.IsNullOrEmpty(objectToValidate.SubType);
+        }
+    }
+}

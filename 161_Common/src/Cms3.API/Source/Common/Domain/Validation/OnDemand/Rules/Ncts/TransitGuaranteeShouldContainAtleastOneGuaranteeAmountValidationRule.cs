@@ -1,0 +1,58 @@
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Ncts
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
+
+    /// <summary>
+    /// Ncts Transit Guarantee
+    /// </summary>
+    public class TransitGuaranteeShouldContainAtleastOneGuaranteeAmountValidationRule : OnDemandValidationRuleBase<ITransitGuarantee>
+    {
+        /// <summary>
+        /// Gets the validation types.
+        /// </summary>
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        /// <summary>
+        /// Gets the validation level.
+        /// </summary>
+        public override ValidationLevel ValidationLevel
+        {
+            get
+            {
+                return ValidationLevel.Error;
+            }
+        }
+
+        /// <summary>
+        /// Gets the error message.
+        /// </summary>
+        public override string ErrorMessage
+        {
+            get
+            {
+                return "Ncts Transit Guarantee should contain at least one Guarantee Amount";
+            }
+        }
+
+        /// <summary>
+        /// Does the validation.
+        /// </summary>
+        /// <param name="objectToValidate">The object to validate.</param>
+        /// <param name="context">The context.</param>
+        /// <returns>the result of validation</returns>
+        public override bool DoValidation(ITransitGuarantee objectToValidate, IValidationContext context)
+        {
+            return objectToValidate.Amounts != null && objectToValidate.Amounts.Any();
+        }
+    }
+}

@@ -1,0 +1,63 @@
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.CrmEmailReport
+{
+	using System.Collections.Generic;
+	using System.Diagnostics.CodeAnalysis;
+	using System.Linq;
+	using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
+	using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+	/// <summary>
+	/// A rule to verify that a Crm Email Report has at least one associated report.
+	/// </summary>
+	[ExcludeFromCodeCoverage]
+	[ValidationDomainObject("ICrmEmailReport")]
+	[SingleActivation]
+	public class AtLeastOneReportRequiredRule : OnDemandValidationRuleBase<ICrmEmailReport>
+	{
+		/// <summary>
+		/// The validation type the rule is applicable for
+		/// </summary>
+		public override IEnumerable<ValidationType> ValidationTypes
+		{
+			get
+			{
+				yield return ValidationType.Edit;
+				yield return ValidationType.Commit;
+				yield return ValidationType.Send;
+			}
+		}
+
+		/// <summary>
+		/// The validation level of the rule
+		/// </summary>
+		public override ValidationLevel ValidationLevel
+		{
+			get
+			{
+				return ValidationLevel.Error;
+			}
+		}
+
+		/// <summary>
+		/// The Error Message describing the failure
+		/// </summary>
+		public override string ErrorMessage
+		{
+			get { return Resources.AtLeastOneReportRequiredRuleErrorMessage; }
+		}
+
+		/// <summary>
+		/// Performs the validation
+		/// </summary>
+		/// <param name="objectToValidate">The object to validate.</param>
+		/// <param name="context">The context.</param>
+		/// <returns>
+		/// Validation result
+		/// </returns>
+		public override bool DoValidation(ICrmEmailReport objectToValidate, IValidationContext context)
+		{
+			return objectToValidate.AssociatedReports != null &&
+			       objectToValidate.AssociatedReports.Any();
+		}
+	}
+}

@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill.Fwb
+{
+    /* W3x0024.1.2 - Country Code - Format
+       Check that the Country Code conforms to the allowed "format" for Sender
+     * Use regex to match any upper case letter or digit, space and the allowed special chars */
+    public class FwbAddressCountryLengthValidationRule : OnDemandValidationRuleBase<IFwbAddress>
+    {
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Send;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get
+            {
+                return ValidationLevel.Error;
+            }
+        }
+
+        public override string ErrorMessage
+        {
+            get
+            {
+                return Resources.FwbAddressCountryLengthValidationRuleMessage;
+            }
+        }
+
+        public override bool DoValidation(IFwbAddress objectToValidate, IValidationContext context)
+        {
+            if (string.IsNullOrEmpty(objectToValidate.Country))
+            {
+                return true;
+            }
+
+            return RegexLibrary.TestValid("^[A-Z\\d\\.\\-\\/<= ]{2}$", objectToValidate.Country);
+        }
+    }
+}

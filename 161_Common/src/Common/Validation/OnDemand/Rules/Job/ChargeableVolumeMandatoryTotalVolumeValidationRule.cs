@@ -1,0 +1,44 @@
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Job
+{
+    using System.Collections.Generic;
+    using CYRETIX.Sequoia.Common.Domain.Caching;
+    using CYRETIX.Sequoia.Common.Domain.DataService;
+    using CYRETIX.Sequoia.Common.Domain.Entities.Job;
+    using CYRETIX.Sequoia.Common.Domain.Objects;
+    using CYRETIX.Sequoia.Common.Domain.Repositories;
+    using CYRETIX.Sequoia.Common.Validation.Domain;
+    using Microsoft.Practices.Unity;
+    using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+    
+    public class ChargeableVolumeMandatoryTotalVolumeValidationRule : OnDemandValidationRuleBase<IChargeableVolume>
+    {
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        public override string ErrorMessage
+        {
+            get
+            {
+                return "Total volume is mandatory";
+            }
+        }
+
+        public override bool DoValidation(
+            IChargeableVolume objectToValidate,
+            IValidationContext context)
+        {
+            return objectToValidate.TotalVolume > 0;
+        }
+    }
+}

@@ -1,0 +1,45 @@
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Job
+{
+    using System;
+    using System.Collections.Generic;
+    using CYRETIX.Sequoia.Common.Domain.Caching;
+    using CYRETIX.Sequoia.Common.Domain.DataService;
+    using CYRETIX.Sequoia.Common.Domain.Entities.Job;
+    using CYRETIX.Sequoia.Common.Domain.Objects;
+    using CYRETIX.Sequoia.Common.Domain.Repositories;
+    using CYRETIX.Sequoia.Common.Validation.Domain;
+    using Microsoft.Practices.Unity;
+    using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+    
+    public class ChargeableVolumeTotalVolumeBoundryValidationRule : OnDemandValidationRuleBase<IChargeableVolume>
+    {
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        public override string ErrorMessage
+        {
+            get
+            {
+                return Resources.ChargeableVolumeTotalVolumeBoundaryValidationRule;
+            }
+        }
+
+        public override bool DoValidation(
+            IChargeableVolume objectToValidate,
+            IValidationContext context)
+        {
+            return (objectToValidate.TotalVolume <= new Decimal(1215752191, 23, 0, false, 2));
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Product
+{
+    /// <summary>
+    /// Validation Rule which checks the length of the product code.
+    /// </summary>
+    public class ProductCodeLengthValidationRule : OnDemandValidationRuleBase<ICrmProduct>
+    {
+        /// <summary>
+        /// Gets the validation types
+        /// </summary>
+        public override System.Collections.Generic.IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        /// <summary>
+        /// Gets the validation level
+        /// </summary>
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        /// <summary>
+        /// Gets the error message
+        /// </summary>
+        public override string ErrorMessage
+        {
+            get { return Properties.Resources.ProductCodeLengthValidationRuleErrorMessage; }
+        }
+
+        /// <summary>
+        /// Performs the validation on the object.
+        /// </summary>
+        /// <param name="objectToValidate">The object that should be validated.</param>
+        /// <param name="context">The IValidationContext that determines the system state during validation - for example, is in edit or interactive mode.</param>
+        /// <returns>
+        /// True if successfully validated.
+        /// </returns>
+        public override bool DoValidation(Entities.Crm.ICrmProduct objectToValidate, IValidationContext context)
+        {
+            if (string.IsNullOrEmpty(objectToValidate.ProductCode))
+            {
+                return true;
+            }
+            return objectToValidate.ProductCode.Length <= 40;
+        }
+    }
+}

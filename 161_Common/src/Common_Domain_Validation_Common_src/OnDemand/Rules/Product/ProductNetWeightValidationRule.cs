@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+using System.Globalization;
+using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Product
+{
+    /// <summary>
+    /// Validation Rule which checks if the product's NetWeight is null or follow a given pattern.
+    /// </summary>
+    public class ProductNetWeightValidationRule : OnDemandValidationRuleBase<ICrmProduct>
+    {
+        #region Overrides of OnDemandValidationRuleBase<ICrmProduct>
+
+        /// <summary>
+        /// Gets the validation types
+        /// </summary>
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        /// <summary>
+        /// Gets the validation level
+        /// </summary>
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        /// <summary>
+        /// Gets the error message
+        /// </summary>
+        public override string ErrorMessage
+        {
+            get { return Properties.Resources.ProductNetWeightValidationRuleErrorMessage; }
+        }
+
+        /// <summary>
+        /// Performs the validation on the object.
+        /// </summary>
+        /// <param name="objectToValidate">The object that should be validated.</param>
+        /// <param name="context">The IValidationContext that determines the system state during validation - for example, is in edit or interactive mode.</param>
+        /// <returns>
+        /// True if successfully validated.
+        /// </returns>
+        public override bool DoValidation(Entities.Crm.ICrmProduct objectToValidate, IValidationContext context)
+        {
+            if (!objectToValidate.NetWeight.HasValue)
+            {
+                return true;
+            }
+            return RegexLibrary.TestValid(@"^[0-9]{1,11}(\.[0-9]{1,3})?$", objectToValidate.NetWeight.Value.ToString(CultureInfo.InvariantCulture));
+        }
+        #endregion
+    }
+}

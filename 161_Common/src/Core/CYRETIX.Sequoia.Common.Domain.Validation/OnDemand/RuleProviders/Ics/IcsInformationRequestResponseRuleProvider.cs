@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Ics;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.RuleProviders.Ics
+{
+    /// <summary>
+    /// Validation rule provider for ics additional information request responses.
+    /// </summary>
+    public class IcsInformationRequestResponseRuleProvider : OnDemandValidationRuleProviderBase, IOnDemandClientValidationRuleProvider, IOnDemandServerValidationRuleProvider
+    {
+        /// <summary>
+        /// Gets the <see cref="IIcsAdditionalInformationQuery"/> type.
+        /// </summary>
+        public override Type TypeRulesAreProvidedFor
+        {
+            get { return typeof(IIcsAdditionalInformationQuery); }
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="IcsInformationRequestResponseRuleProvider" /> class.
+        /// </summary>
+        /// <param name="container">The dependency injection container needed for resolving rules.</param>
+        public IcsInformationRequestResponseRuleProvider(IUnityContainer container) : base(container) { }
+
+        /// <summary>
+        /// Gets the rules for the validation provider.
+        /// </summary>
+        protected override IEnumerable<IOnDemandValidationRule> GetValidationRules()
+        {
+            yield return Container.Resolve<IcsAmendmentRequestResponsePsuedoRule>();
+            yield return Container.Resolve<IcsClarificationRequestResponsePsuedoRule>();
+            yield return Container.Resolve<IcsDocumentRequestResponsePsuedoRule>();
+        }
+    }
+}

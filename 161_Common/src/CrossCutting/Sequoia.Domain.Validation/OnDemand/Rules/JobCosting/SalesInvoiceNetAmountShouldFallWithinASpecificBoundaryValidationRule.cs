@@ -1,0 +1,56 @@
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.JobCosting
+{
+    using System.Collections.Generic;
+
+    using Sequoia.Common.Domain.Entities.JobCosting;
+    using Validation.Properties;
+
+    /// <summary>
+    /// Attribute based validation rule for validating a <see cref="ISalesInvoice"/>.
+    /// </summary>
+    /// <remarks>
+    /// Show which validation type this rule applies, the validation level and the error message.
+    /// </remarks>
+    public class SalesInvoiceNetAmountShouldFallWithinASpecificBoundaryValidationRule : OnDemandValidationRuleBase<ISalesInvoice>
+    {
+        /// <summary>
+        /// Gets the validation types to which this validation rule applies.
+        /// </summary>
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        /// <summary>
+        /// Gets the validation level of this Validation Rule.
+        /// </summary>
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        /// <summary>
+        /// Gets the <see cref="Resources.SalesNetAmountShouldFallWithinASpecificBoundaryValidationRuleErrorMessage"/>".
+        /// </summary>
+        public override string ErrorMessage
+        {
+            get { return Resources.SalesNetAmountShouldFallWithinASpecificBoundaryValidationRuleErrorMessage; }
+        }
+
+        /// <summary>
+        /// Performs the Validation
+        /// </summary>
+        /// <param name="objectToValidate">The object to validate.</param>
+        /// <param name="context">Validation context.</param>
+        /// <returns>Returns a value indicating whether the objectToValidate is valid.</returns>
+        public override bool DoValidation(ISalesInvoice objectToValidate, IValidationContext context)
+        {
+            return objectToValidate.NetAmount >= -99999999.99m && objectToValidate.NetAmount <= 99999999.99m;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+using CYRETIX.Sequoia.Common.Domain.Validation;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill
+{
+    public class AirWaybillDestinationPortFormatValidationRule : OnDemandValidationRuleBase<IRouting>
+    {
+        #region Overrides of OnDemandValidationRuleBase<IRouting>
+
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Send;
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get
+            {
+                return ValidationLevel.Error;
+            }
+        }
+
+        public override string ErrorMessage
+        {
+            get
+            {
+                return Resources.AirWaybillDestinationPortFormatValidationRuleMessage;
+            }
+        }
+
+        public override bool DoValidation(IRouting objectToValidate, IValidationContext context)
+        {
+            if (string.IsNullOrEmpty(objectToValidate.DestinationPort))
+                return true;
+            return RegexLibrary.TestValid(@"^[A-Za-z]{3}$", objectToValidate.DestinationPort);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+using CYRETIX.Sequoia.Common.Domain.Validation.Rules.CrossCheck;
+using CYRETIX.Sequoia.Common.Domain.Validation.Types;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill.Fwb {
+    /// <summary>
+    /// Air waybill
+    ///Currency mandatory when the FWB message is sent (chapter 2.4.4)
+    /// </summary>
+    public class FwbCurrencyMandatoryRule : OnDemandValidationRuleBase<IRouting> {
+
+        public override IEnumerable<ValidationType> ValidationTypes {
+            get {
+                yield return ValidationType.Send;  }
+        }
+
+        public override ValidationLevel ValidationLevel {
+            get { return ValidationLevel.Error; }
+        }
+
+
+        public override string ErrorMessage {
+            get { return Resources.FwbCurrencyMandatoryRuleMessage ; }
+        }
+
+
+        public override bool DoValidation(IRouting objectToValidate, IValidationContext context) {
+            return ((IAirWaybillHeader) RuleStateBag[typeof (IAirWaybillHeader).Name]).SendFwbMessage == false || (string.IsNullOrEmpty(objectToValidate.Currency) == false);
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.JobCosting
+{
+	public class ChargeLineAccrualExchangeRateShouldFallWithinASpecificBoundaryValidationRule : OnDemandValidationRuleBase<IChargeLine>
+	{
+		#region IOnDemandValidationRule Members
+
+		public override IEnumerable<ValidationType> ValidationTypes
+		{
+			get
+			{
+				yield return ValidationType.Edit;
+				yield return ValidationType.Commit;
+				yield return ValidationType.Send;
+			}
+		}
+
+		public override ValidationLevel ValidationLevel
+		{
+			get { return ValidationLevel.Error; }
+		}
+
+		public override string ErrorMessage
+		{
+			get { return Resources.JobCostingHeaderAccrualExchangeRateShouldFallWithinASpecificBoundaryValidationRule; }
+		}
+
+		public override bool DoValidation(IChargeLine objectToValidate, IValidationContext context)
+		{
+			if (null == objectToValidate.Accrual)
+				return true;
+
+			bool value;
+			if (objectToValidate.Accrual.ExchangeRate >= 0.0001m)
+			{
+				if (objectToValidate.Accrual.ExchangeRate <= 99999999.9999m)
+				{
+					value = true;
+				}
+				else
+				{
+					value = false;
+				}
+			}
+			else
+			{
+				value = false;
+			}
+
+			return value;
+		}
+
+		#endregion
+	}
+}

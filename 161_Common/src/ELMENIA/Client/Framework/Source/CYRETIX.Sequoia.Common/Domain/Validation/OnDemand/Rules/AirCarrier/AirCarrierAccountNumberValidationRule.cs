@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.ReferenceData;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirCarrier
+{
+    public class AirCarrierAccountNumberValidationRule : OnDemandValidationRuleBase<IAirCarrier>
+    {
+        #region IValidationRule<T> Members
+		
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+			get
+			{
+				yield return ValidationType.Edit;
+				yield return ValidationType.Commit;
+				yield return ValidationType.Send;
+			}
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get
+            {
+                return ValidationLevel.Error;
+            }
+        }
+
+        public override string ErrorMessage
+        {
+            get
+            {
+                return Resources.AirCarrierAccountNumberValidationRuleErrorMessage;
+            }
+        }
+
+        public override bool DoValidation(IAirCarrier objectToValidate, IValidationContext context)
+        {
+            if (string.IsNullOrEmpty(objectToValidate.AccountNumber))
+            {
+                return true;
+            }
+
+            return RegexLibrary.TestValid("^[A-Z0-9]{1,14}$", objectToValidate.AccountNumber);
+        }
+
+        #endregion
+    }
+}

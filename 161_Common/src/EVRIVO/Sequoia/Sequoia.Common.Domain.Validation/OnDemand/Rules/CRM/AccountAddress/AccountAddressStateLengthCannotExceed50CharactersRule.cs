@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Crm.AccountAddress
+{
+    /// <summary>
+    /// The AccountAddressStateLengthCannotExceed50CharactersRule Class.
+    /// </summary>
+    public class AccountAddressStateLengthCannotExceed50CharactersRule : OnDemandValidationRuleBase<IAccountAddress>
+    {
+        /// <summary>
+        /// Returns the validation type of the rule.
+        /// </summary>
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get { return new List<ValidationType> { ValidationType.Commit, ValidationType.Edit, ValidationType.Send }; }
+        }
+
+        /// <summary>
+        /// Returns the validation level of the rule.
+        /// </summary>
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        /// <summary>
+        /// Returns the validation error message of the rule.
+        /// </summary>
+        public override string ErrorMessage
+        {
+            get { return Resources.AccountAddressStateLengthCannotExceed50CharactersRuleErrorMessage; }
+        }
+
+        /// <summary>
+        /// Do AccountAddressStateLengthCannotExceed50CharactersRule Validation.
+        /// </summary>
+        /// <param name="objectToValidate">IAccountAddress</param>
+        /// <param name="context">validation context</param>
+        /// <returns>return true if the AccountAddressStateLengthCannotExceed50CharactersRule passes, return false if it fails.</returns>
+        public override bool DoValidation(IAccountAddress objectToValidate, IValidationContext context)
+        {
+            if (string.IsNullOrEmpty(objectToValidate.State))
+            {
+                return true;
+            }
+
+            return objectToValidate.State.Length <= 50;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Ncts;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.RuleProviders.Ncts
+{
+    public class TransitGuaranteeAmountRuleProvider : OnDemandValidationRuleProviderBase, IOnDemandClientValidationRuleProvider, IOnDemandServerValidationRuleProvider
+    {
+        public override Type TypeRulesAreProvidedFor
+        {
+            get { return typeof(ITransitGuaranteeAmount); }
+        }
+
+        public TransitGuaranteeAmountRuleProvider(Microsoft.Practices.Unity.IUnityContainer container)
+            : base(container)
+        {
+        }
+
+        protected override IEnumerable<IOnDemandValidationRule> GetValidationRules()
+        {
+            yield return Container.Resolve<TransitGuaranteeMandatoryAmountRangeValidationRule>();
+            yield return Container.Resolve<TransitGuaranteeAmountValidFromShouldNotBeGreaterThanValidToValidationRule>();
+        }
+    }
+}

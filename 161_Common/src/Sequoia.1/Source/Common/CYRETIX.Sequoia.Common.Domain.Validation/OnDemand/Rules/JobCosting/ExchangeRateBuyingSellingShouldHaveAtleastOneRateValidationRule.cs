@@ -1,0 +1,43 @@
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.JobCosting
+{
+    using System.Collections.Generic;
+    using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
+
+    /// <summary>
+    /// Defines the ExchangeRateBuyingSellingShouldHaveAtleastOneRateValidationRule
+    /// </summary>
+    public class ExchangeRateBuyingSellingShouldHaveAtleastOneRateValidationRule :
+        OnDemandValidationRuleBase<IExchangeRateBuyingSellingRate>
+    {
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        public override string ErrorMessage
+        {
+            get
+            {
+                return
+                    Properties
+                    .Resources
+                    .ExchangeRateBuyingSellingShouldHaveAtleastOneRateValidationRuleErrorMessage;
+            }
+        }
+
+        public override bool DoValidation(IExchangeRateBuyingSellingRate objectToValidate, IValidationContext context)
+        {
+            return objectToValidate.BuyingRate.HasValue || objectToValidate.SellingRate.HasValue;
+        }
+    }
+}

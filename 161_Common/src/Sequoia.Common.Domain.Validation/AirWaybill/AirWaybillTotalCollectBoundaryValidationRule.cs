@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill
+{
+    /// <summary>
+    /// A validation rule to compare ICharges TotalCollect against boundaries.
+    /// </summary>
+    public class AirWaybillTotalCollectBoundaryValidationRule : OnDemandValidationRuleBase<ICharges>
+    {
+        /// <summary>
+        /// Gets ValidationTypes.
+        /// </summary>
+        /// <returns>Validation Types.</returns>
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+            }
+        }
+
+        /// <summary>
+        /// Gets ValidationLevel.
+        /// </summary>
+        public override ValidationLevel ValidationLevel
+        {
+            get
+            {
+                return ValidationLevel.Error;
+            }
+        }
+
+        /// <summary>
+        /// Gets ErrorMessage.
+        /// </summary>
+        public override string ErrorMessage
+        {
+            get
+            {
+                return Resources.AirWaybillTotalCollectBoundaryValidationRuleMessage;
+            }
+        }
+
+        /// <summary>
+        /// Runs validation against the object.
+        /// </summary>
+        /// <param name="objectToValidate">The object to validate.</param>
+        /// <param name="context">The context.</param>
+        /// <returns>True if valid.</returns>
+        public override bool DoValidation(ICharges objectToValidate, IValidationContext context)
+        {
+            if (objectToValidate == null || !objectToValidate.TotalCollect.HasValue)
+            {
+                return true;
+            }
+
+            return objectToValidate.TotalCollect.Value > 0 && objectToValidate.TotalCollect.Value <= 999999999.99m;
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.CdsWorksheet
+{
+	public class RowTotalValueBoundaryRule : OnDemandValidationRuleBase<ICdsWorksheetRow>
+	{
+		private int m_LineNumber;
+
+		public override IEnumerable<ValidationType> ValidationTypes
+		{
+			get
+			{
+				return new List<ValidationType> { ValidationType.Commit, ValidationType.Edit, ValidationType.Send };
+			}
+		}
+
+		public override ValidationLevel ValidationLevel
+		{
+			get { return ValidationLevel.Error; }
+		}
+
+		public override string ErrorMessage
+		{
+			get { return string.Format(Resources.RowTotalValueValidationRuleErrorMessage, m_LineNumber); }
+		}
+
+		public override bool DoValidation(ICdsWorksheetRow objectToValidate, IValidationContext context)
+		{
+			m_LineNumber = objectToValidate.LineNumber;
+
+			if (!objectToValidate.TotalValue.HasValue)
+			{
+			    return true;
+			}
+
+			if (objectToValidate.TotalValue.Value < 0)
+			{
+			    return false;
+			}
+
+		    return objectToValidate.TotalValue.Value <= 9999999999999999m;
+		}
+	}
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Declaration
+{
+    public class CommodityCodeLengthValidationRule : OnDemandValidationRuleBase<IGbDeclarationItem>
+    {
+        private string m_ErrorMessage;
+
+        #region IValidationRule
+
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Warn; }
+        }
+
+        public override string ErrorMessage
+        {
+            get { return m_ErrorMessage; }
+        }
+
+        public override bool DoValidation(IGbDeclarationItem objectToValidate, IValidationContext context)
+        {
+            if (string.IsNullOrEmpty(objectToValidate.CommodityCode)) return true;
+            if (objectToValidate.CommodityCode.Equals("DEL", StringComparison.CurrentCultureIgnoreCase)) return true;
+            if (objectToValidate.CommodityCode.Length == 10) return true;
+
+            m_ErrorMessage = string.Format(Resources.CommodityCodeLengthValidationRuleErrorMessage, objectToValidate.ItemNumber);
+            return false;
+        }
+
+        #endregion
+    }
+}

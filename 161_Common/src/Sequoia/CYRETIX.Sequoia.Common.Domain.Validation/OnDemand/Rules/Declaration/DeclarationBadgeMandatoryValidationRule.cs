@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Declaration
+{
+    public class DeclarationBadgeMandatoryValidationRule : OnDemandValidationRuleBase<IGbDeclaration>
+    {
+        #region IValidationRule
+
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        public override string ErrorMessage
+        {
+            get { return Resources.DeclarationBadgeMandatoryValidationRuleErrorMessage; }
+        }
+
+        public override bool DoValidation(IGbDeclaration objectToValidate, IValidationContext context)
+        {
+            return objectToValidate.DeclarantBadge != null;
+        }
+
+        #endregion
+    }
+}

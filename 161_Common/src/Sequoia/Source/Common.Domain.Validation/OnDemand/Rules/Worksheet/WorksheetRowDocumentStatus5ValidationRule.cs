@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Linq;
+
+using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+using CYRETIX.Sequoia.Common.Query;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet
+{
+    public class WorksheetRowDocumentStatus5ValidationRule : OnDemandValidationRuleBase<IWorksheetRow>
+    {
+        private readonly ISequoiaEntityLookupService m_LookupService;
+
+        public WorksheetRowDocumentStatus5ValidationRule(ISequoiaEntityLookupService lookupService)
+        {
+            m_LookupService = lookupService;
+        }
+
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get { yield return ValidationType.Edit; yield return ValidationType.Commit; }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Warn; }
+        }
+
+        public override string ErrorMessage
+        {
+            get { return Resources.WorksheetRowDocumentStatus5ValidationRuleErrorMessage; }
+        }
+
+        public override bool DoValidation(IWorksheetRow objectToValidate, IValidationContext context)
+        {
+            if (string.IsNullOrEmpty(objectToValidate.DocumentStatus5))
+            {
+                return true;
+            }
+
+            var query = new SequoiaQuery(string.Format(@"([Code] = '{0}')", objectToValidate.DocumentStatus5.Replace("'", "''")));
+
+            return m_LookupService.Lookup(typeof(IDocumentStatusLookup), query).Any();
+        }
+    }
+}

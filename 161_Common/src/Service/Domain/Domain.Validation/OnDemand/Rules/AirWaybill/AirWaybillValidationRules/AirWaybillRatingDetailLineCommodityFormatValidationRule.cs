@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common;
+using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill
+{
+    /// <summary>
+    /// Class that master checks if the <see cref="IRatingDetailLine.Commodity"/> is in the correct format
+    /// Format is a four-digit to seven-digit number/Single digit, up to two characters/One upper case alphabet, up to three digits
+    /// </summary>
+    public class AirWaybillRatingDetailLineCommodityFormatValidationRule : OnDemandValidationRuleBase<IRatingDetailLine>
+    {
+        /// <summary>
+        /// Gets the types that the rule applies to when validating
+        /// </summary>
+        /// <value>The validation types.</value>
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+            }
+        }
+        /// <summary>
+        /// Gets the severity.
+        /// </summary>
+        /// <value>
+        /// Gets the <see cref="CYRETIX.Sequoia.Common.Domain.Validation.ValidationLevel"></see> of the given rule.
+        /// </value>
+        public override ValidationLevel ValidationLevel
+        {
+            get
+            {
+                 return ValidationLevel.Error;
+            }
+        }
+        /// <summary>
+        /// Gets the error message.
+        /// </summary>
+        /// <value>
+        /// The error message.
+        /// </value>
+        public override string ErrorMessage
+        {
+            get
+            {
+                return Properties.Resources.AirWaybillRatingDetailLineCommodityFormatValidationRuleMessage;
+            }
+        }
+
+        /// <summary>
+        /// Does the validation.
+        /// </summary>
+        /// <param name="objectToValidate">The object to validate.</param>
+        /// <param name="context">The context.</param>
+        /// <returns>
+        /// True - if format of value passed in is valid
+        /// False - Otherwise
+        /// </returns>
+        public override bool DoValidation(IRatingDetailLine objectToValidate, IValidationContext context)
+        {
+            if (string.IsNullOrEmpty(objectToValidate.Commodity))
+            {
+                return true;
+            }
+            return RegexLibrary.TestValid(@"^[0-9]{4,7}$|^[0-9]{1}[A-Z]{0,2}$|^[A-Z]{1}[0-9]{1,3}$", objectToValidate.Commodity);
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.JobCosting;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.RuleProviders.JobCosting
+{
+    public class ExchangeRateBuyingSellingRateRuleProvider : OnDemandValidationRuleProviderBase, IOnDemandClientValidationRuleProvider, IOnDemandServerValidationRuleProvider
+    {
+        #region Public Properties
+        public override Type TypeRulesAreProvidedFor
+        {
+            get { return typeof(IExchangeRateBuyingSellingRate); }
+        }
+        #endregion
+
+        #region Constructor
+        public ExchangeRateBuyingSellingRateRuleProvider(IUnityContainer container)
+            : base(container)
+        {
+        }
+        #endregion
+
+        #region Protected Methods
+        protected override IEnumerable<IOnDemandValidationRule> GetValidationRules()
+        {
+            yield return Container.Resolve<ExchangeRateBuyingSellingValidFromShouldNotBeGreaterThanValidToValidationRule>();
+            yield return Container.Resolve<ExchangeRateBuyingSellingShouldHaveAtleastOneRateValidationRule>();
+            yield return Container.Resolve<ExchangeRateBuyingSellingValidFromValidToShouldBeUniqueValidationRule>();
+        }
+        #endregion
+    }
+}

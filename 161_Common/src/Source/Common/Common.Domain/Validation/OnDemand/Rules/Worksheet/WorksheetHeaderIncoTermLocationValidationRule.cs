@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Base;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet
+{
+    /// <summary>
+    /// This rule applies to Inco Term Location on the Worksheet Header state.  It is an optional field and if populated, it needs to follow the rules of regex.
+    /// </summary>
+    public class WorksheetHeaderIncoTermLocationValidationRule : OnDemandValidationRuleBase<IWorksheetHeader>
+    {
+        /// <summary>
+        /// Gets a collection of ValidationTypes this rule applies to.
+        /// </summary>
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+            }
+        }
+
+        /// <summary>
+        /// Get severity level for this rule.
+        /// </summary>
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Warn; }
+        }
+
+        /// <summary>
+        /// Returns error message for validation failure.
+        /// </summary>
+        public override string ErrorMessage
+        {
+            get { return Resources.WorksheetHeaderIncoTermLocationValidationRuleErrorMessage; }
+        }
+
+        /// <summary>
+        /// this method performs the evaluations of the rule on the supplied object.
+        /// </summary>
+        /// <param name="objectToValidate">The object to validate.</param>
+        /// <param name="context">Additional information that can be used by the rule for the validation.</param>
+        /// <returns>A boolean flag indicating whether the object state is compliant with this rule.</returns>
+        public override bool DoValidation(IWorksheetHeader objectToValidate, IValidationContext context)
+        {
+            return string.IsNullOrEmpty(objectToValidate.IncoTermLocation) || 
+                RegexLibrary.TestValid("^[A-Za-z0-9 \\.,\\-\\(\\)\"/'\\+:=\\?!&%\\*;<>]{1,25}$", objectToValidate.IncoTermLocation);
+        }
+    }
+}

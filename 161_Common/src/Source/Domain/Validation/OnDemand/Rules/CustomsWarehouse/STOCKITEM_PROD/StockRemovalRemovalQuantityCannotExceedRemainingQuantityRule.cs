@@ -1,0 +1,39 @@
+using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.CustomsWarehouse
+{
+    public class
+        StockRemovalRemovalQuantityCannotExceedRemainingQuantityRule
+        : OnDemandValidationRuleBase<IStockRemoval>
+    {
+        public override System.Collections.Generic.IEnumerable<ValidationType> ValidationTypes
+        {
+            get { yield return ValidationType.Edit; yield return ValidationType.Commit; yield return ValidationType.Send; }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        public override string ErrorMessage
+        {
+            get { return Resources.StockRemovalRemovalQuantityCannotExceedRemainingQuantityRuleMessage; }
+        }
+
+        public override bool DoValidation(IStockRemoval objectToValidate, IValidationContext context)
+        {
+            if (objectToValidate.Id != System.Guid.Empty)
+            {
+                return true;
+            }
+            if(objectToValidate.StockItem == null)
+            {
+                return true;
+            }
+            return objectToValidate.Quantity <= objectToValidate.StockItem.QuantityRemaining;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+using System.Collections.Generic;
+
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.CustomsWarehouse
+{
+    public class WarehouseAuthorisationEirAuthNumberAndIsAuthorisedLcpRemovalsMutallyInclusiveValidationRule : OnDemandValidationRuleBase<IAuthorisation>
+    {
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        public override string ErrorMessage
+        {
+            get { return Resources.WarehouseEirAuithorisationNumberMandatoryValidationRuleErrorMessage; }
+        }
+
+        public override bool DoValidation(IAuthorisation objectToValidate, IValidationContext context)
+        {
+            return ((!objectToValidate.IsAuthorisedForLcpRemovals && string.IsNullOrEmpty(objectToValidate.EirAuthorisationNumber))
+                    || (objectToValidate.IsAuthorisedForLcpRemovals && !string.IsNullOrEmpty(objectToValidate.EirAuthorisationNumber)));
+        }
+    }
+}

@@ -1,0 +1,35 @@
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.JobCosting
+{
+    using System.Collections.Generic;
+
+    using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
+    using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+    public class VatCodeAccountsCodeLengthCannotExceed10CharactersValidationRule : OnDemandValidationRuleBase<IVatCode>
+    {
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel => ValidationLevel.Error;
+
+        public override string ErrorMessage =>
+            Resources.VatCodeAccountsCodeLengthCannotExceed10CharactersValidationRuleErrorMessage;
+
+        public override bool DoValidation(IVatCode objectToValidate, IValidationContext context)
+        {
+            if (string.IsNullOrEmpty(objectToValidate.AccountsCode))
+            {
+                return true;
+            }
+
+            return objectToValidate.AccountsCode.Length <= 10;
+        }
+    }
+}

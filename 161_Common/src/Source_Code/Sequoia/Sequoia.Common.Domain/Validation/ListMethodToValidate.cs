@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Common.Domain.Validation
+{
+    public enum ListMethodToValidate
+    {
+        Add,
+        Remove
+    }
+}

@@ -1,0 +1,20 @@
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand
+{
+    public enum ValidationRegistrationType
+    {
+        /// <summary>
+        /// Validation rules of this type will only run on the server
+        /// </summary>
+        Server,
+
+        /// <summary>
+        /// Validation rules of this type will only run on the client
+        /// </summary>
+        Client,
+
+        /// <summary>
+        /// This should not be used.  This indicates a programming error
+        /// </summary>
+        None
+    }
+}

@@ -1,0 +1,13 @@
+namespace CYRETIX.Sequoia.Common.Domain.Validation
+{
+    /// <summary>
+    /// This enum defines the different types of validation error that can occur with a validation rule.
+    /// </summary>
+    public enum ValidationLevel
+    {
+        Info, //info level messages
+        Warn, //warn level messages
+        Error, //error messages
+        System //system level error message.
+    }
+}

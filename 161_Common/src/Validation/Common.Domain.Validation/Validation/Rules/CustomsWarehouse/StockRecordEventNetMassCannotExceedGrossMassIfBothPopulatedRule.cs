@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.CustomsWarehouse
+{
+    public class StockRecordEventNetMassCannotExceedGrossMassIfBothPopulatedRule : OnDemandValidationRuleBase<IStockRecordEvent>
+    {
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Commit;
+                yield return ValidationType.Edit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        public override string ErrorMessage
+        {
+            get { return Resources.StockRecordEventNetMassCannotExceedGrossMassIfBothPopulatedRuleMessage; }
+        }
+
+        public override bool DoValidation(IStockRecordEvent objectToValidate, IValidationContext context)
+        {
+            if (!objectToValidate.StockRecordEventTypeLookup.Code.Equals("SA", StringComparison.InvariantCultureIgnoreCase))
+            {
+                return true;
+            }
+
+            if (!objectToValidate.NetMass.HasValue || !objectToValidate.GrossMass.HasValue ||
+                objectToValidate.NetMass.Value < 0 || objectToValidate.GrossMass.Value < 0)
+            {
+                return true;
+            }
+
+            if (objectToValidate.NetMass <= objectToValidate.GrossMass)
+            {
+                return true;
+            }
+
+            return false;
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Declaration
+{
+	/// <summary>
+	/// An On Demand Rule to test if 
+	/// an CRM CPC Default Entity meets the following criteria:
+	/// 1. Cpc Code is In Standing Data
+	/// </summary>
+	public class CrmCpcDefaultCpcShouldBeInStandingDataRule : OnDemandValidationRuleBase<ICrmCpcDefault>
+	{
+		#region Implementation of IValidationRule
+
+		/// <summary>
+		/// Gets the validation types for which this validation
+		/// rule should be run.
+		/// </summary>
+		public override IEnumerable<ValidationType> ValidationTypes
+		{
+			get
+			{
+				yield return ValidationType.Edit;
+				yield return ValidationType.Commit;
+				yield return ValidationType.Send;
+			}
+		}
+
+		/// <summary>
+		/// Gets the type of the validation.
+		/// </summary>
+		public override ValidationLevel ValidationLevel
+		{
+			get { return ValidationLevel.Error; }
+		}
+
+		/// <summary>
+		/// Gets the string to include in the Validation Result Message if validation fails.
+		/// </summary>
+		public override string ErrorMessage
+		{
+			get
+			{
+				return Resources.CrmCpcDefaultCpcShouldBeInStandingDataRuleMessage;
+			}
+		}
+		
+		#endregion
+
+		private readonly ISequoiaEntityLookupService m_LookupService;
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="CrmCpcDefaultCpcShouldBeInStandingDataRule"/> class.
+		/// </summary>
+		/// <param name="lookupService">The lookup service.</param>
+		public CrmCpcDefaultCpcShouldBeInStandingDataRule(ISequoiaEntityLookupService lookupService)
+		{
+			m_LookupService = lookupService;
+		}
+
+		/// <summary>
+		/// Determines whether the object passes the Validation Rule
+		/// </summary>
+		/// <param name="objectToValidate">The object to validate.</param>
+		/// <param name="context">The context.</param>
+		public override bool DoValidation(ICrmCpcDefault objectToValidate, IValidationContext context)
+		{
+			if (new RegexFunctions().TestValid("^[0-9]{4}[A-Z0-9][0-9]{2}$", objectToValidate.CpcCode))
+			{
+				return m_LookupService.GetSingleLookup<ICpcCodeLookup>("Code = '{0}'",objectToValidate.CpcCode) != null;
+			}
+			return true;
+		}
+	}
+}

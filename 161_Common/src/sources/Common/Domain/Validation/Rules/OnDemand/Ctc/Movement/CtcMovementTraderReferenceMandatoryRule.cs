@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Ctc.Movement
+{
+    public class CtcMovementTraderReferenceMandatoryRule : OnDemandValidationRuleBase<ICtcMovement>
+    {
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        public override string ErrorMessage
+        {
+            get { return Resources.CtcMovementTraderReferenceMandatoryValidationRuleErrorMessage; }
+        }
+
+        public override bool DoValidation(ICtcMovement objectToValidate, IValidationContext context)
+        {
+            return !string.IsNullOrEmpty(objectToValidate.TraderReference);
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
+using CYRETIX.Sequoia.Common.Domain.Enum;
+using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
+
+namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Ctc.Movement
+{
+    public class CtcMovementTypeMandatoryRule : OnDemandValidationRuleBase<ICtcMovement>
+    {
+        public override IEnumerable<ValidationType> ValidationTypes
+        {
+            get
+            {
+                yield return ValidationType.Edit;
+                yield return ValidationType.Commit;
+                yield return ValidationType.Send;
+            }
+        }
+
+        public override ValidationLevel ValidationLevel
+        {
+            get { return ValidationLevel.Error; }
+        }
+
+        public override string ErrorMessage
+        {
+            get { return Resources.CtcMovementTypeMandatoryValidationRuleErrorMessage; }
+        }
+
+        public override bool DoValidation(ICtcMovement objectToValidate, IValidationContext context)
+        {
+            return objectToValidate.MovementType == CtcMovementType.Outgoing ||
+                   objectToValidate.MovementType == CtcMovementType.Return ||
+                   objectToValidate.MovementType == CtcMovementType.Roll;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+using global::PetaPoco;
+
+namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco
+{
+    [TableName("Sequoia.CdsGuarantee")]
+    [PrimaryKey("Reference")]
+    internal class CdsGuaranteeData : ICdsGuaranteeData
+    {
+        public string Type { get; set; }
+
+        public string Reference { get; set; }
+
+        public string OtherReference { get; set; }
+
+        public string AccessCode { get; set; }
+
+        public string Currency { get; set; }
+
+        public decimal? Amount { get; set; }
+
+        public string Office { get; set; }
+
+        [Ignore]
+        public int Order { get; set; }
+    }
+}

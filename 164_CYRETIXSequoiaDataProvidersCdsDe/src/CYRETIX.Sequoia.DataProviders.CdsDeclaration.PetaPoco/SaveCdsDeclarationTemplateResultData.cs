@@ -1,0 +1,11 @@
+using System;
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+
+namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco
+{
+    internal class SaveCdsDeclarationTemplateResultData : ISaveCdsDeclarationTemplateResultData
+    {
+        public Guid PrimaryKey { get; set; }
+        public int RowVersion { get; set; }
+    }
+}

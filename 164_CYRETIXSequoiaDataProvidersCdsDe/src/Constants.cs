@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco
+{
+    public static class Constants
+    {
+        public const string PetaPocoSequoiaDataWarehouseDatabaseName = "PetaPocoSequoiaDataWarehouseDatabase";
+    }
+}

@@ -1,0 +1,32 @@
+using System.ServiceModel;
+using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Request.Quanebex;
+using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Response;
+using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Response.Quanebex;
+using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.Proxy;
+using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.ServiceContracts;
+using CYRETIX.Sequoia.WcfProxy.Aspects;
+
+namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
+{
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
+    public class QuanebexMessageProcessorProxy : IQuanebexMessageProcessingService
+    {
+        [TraceErrors(TagName = Constants.LogTags.CentralInventoryServiceProxy)]
+        public void UpdateCentralInventory(UpdateCentralInventoryRequest request)
+        {
+            UpdateCentralInventory(request);
+        }
+
+        [TraceErrors(TagName = Constants.LogTags.CentralInventoryServiceProxy)]
+        public void SendArrivalNotification(SendArrivalRequest request)
+        {
+            SendArrivalNotification(request);
+        }
+
+        [TraceErrors(TagName = Constants.LogTags.CentralInventoryServiceProxy)]
+        public UpdateCentralInventoryResponseSync UpdateCentralInventorySync(UpdateCentralInventoryRequestSync request)
+        {
+            return UpdateCentralInventorySync(request);
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System.IO;
+using System.Linq;
+using System.Xml;
+using System.Xml.Linq;
+using FensaFen.Persistence.Rdb;
+using CYRETIX.Common.Logging;
+using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
+using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Api.Services.Requests
+{
+    internal class GetFullAcceptanceResponseFromGbDeclaration : GetRecordFromRdbQueryBase<SadResponse>
+    {
+        public GetFullAcceptanceResponseFromGbDeclaration(ILoggingService logger, IUnityContainer injectionContainer) : base(logger, injectionContainer)
+        {
+        }
+
+        protected override string GetXsdFileName()
+        {
+            return "DeclarationGbIdentifier.xsd";
+        }
+
+        protected override string GetMappingClassName()
+        {
+            return @"mapping:\MapDeclarationGbResponseToXml";
+        }
+
+        protected override RdbQuery GetQueryFromRequest(GetSpecificRecordRequest request)
+        {
+            var requests = ParseXml(request.NaturalKey);
+            var ucr = GetElementValue(requests, "declarationUcr");
+            var partnumberString = GetElementValue(requests, "declarationUcrPartNumber");
+
+            if (!string.IsNullOrEmpty(partnumberString))
+            {
+                return SadResponseQueries.GetLatestSadResponseByDeclarationUcrAndPartNumber(ucr, partnumberString);
+            }
+
+            return SadResponseQueries.GetLatestSadResponseByDeclarationUcrOnly(ucr);
+        }
+
+        private static XDocument ParseXml(string xml)
+        {
+            var settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null, IgnoreWhitespace = true };
+            using (var reader = XmlReader.Create(new StringReader(xml), settings))
+            {
+                return XDocument.Load(reader);
+            }
+        }
+
+        private string GetElementValue(XDocument xDocument, string elementName)
+        {
+            return xDocument.Descendants().Where(element => element.Name.LocalName == elementName).Select(element => element.Value).FirstOrDefault();
+        }
+    }
+}

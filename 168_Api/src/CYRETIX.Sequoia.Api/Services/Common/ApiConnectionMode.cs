@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Api.Eventing
+{
+	public enum ApiConnectionMode
+	{
+		Single = 0,
+		Dual = 1
+	}
+}

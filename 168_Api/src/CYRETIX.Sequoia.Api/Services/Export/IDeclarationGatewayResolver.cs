@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.BusinessObjectModel;
+
+namespace CYRETIX.Sequoia.Api.Services
+{
+	public interface IDeclarationGatewayResolver
+	{
+		string GetGatewayName(Declaration declaration);
+	}
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Api.XmlMapping
+{
+  public enum ApiMappingType
+  {
+    Create,
+    Update,
+    Delete
+  }
+}

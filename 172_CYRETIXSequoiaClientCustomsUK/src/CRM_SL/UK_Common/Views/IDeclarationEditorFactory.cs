@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Customs.UK
+{
+    public interface IDeclarationEditorFactory
+    {
+        IDeclarationEditor GetEditor(object parameter);
+    }
+}

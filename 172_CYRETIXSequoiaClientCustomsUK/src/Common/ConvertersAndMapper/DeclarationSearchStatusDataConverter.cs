@@ -1,0 +1,80 @@
+namespace CYRETIX.Sequoia.Client.Customs.UK.DataConverters
+{
+    using System;
+
+    using CYRETIX.Sequoia.BusinessObjectModel;
+
+    /// <summary>
+    /// data converter to format the status description and modified time for the search result viewobject
+    /// </summary>
+    public class DeclarationSearchStatusDataConverter : FensaFen.UI.DataConverter
+    {
+        /// <summary>
+        /// Gets a value indicating whether [can parse].
+        /// </summary>
+        /// <value>
+        ///   <c>true</c> if this instance can parse; otherwise, <c>false</c>.
+        /// </value>
+        public override bool CanParse
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Gets the type of the data.
+        /// </summary>
+        /// <value>
+        /// The type of the data.
+        /// </value>
+        public override Type DataType
+        {
+            get
+            {
+                return typeof(DeclarationSearch);
+            }
+        }
+
+        #region Public Methods
+
+        /// <summary>
+        /// Formats the data and returns an object containing the formatted data.
+        /// </summary>
+        /// <param name="pDesiredType">Type of the desired.</param>
+        /// <param name="pValue">The value.</param>
+        /// <returns>
+        /// An object for the converted data.
+        /// </returns>
+        protected override object FormatCore(Type pDesiredType, object pValue)
+        {
+            if (pValue is string)
+            {
+                return pValue;
+            }
+
+            DeclarationSearch vo = pValue as DeclarationSearch;
+
+            // Not a valid model object - cannot format the request
+            if (vo == null || string.IsNullOrEmpty(vo.DeclarationStatus))
+            {
+                return string.Empty;
+            }
+
+            // If theres no modified time available, then just return the description
+            if (!vo.DeclarationStatusModified.HasValue)
+            {
+                return vo.DeclarationStatus;
+            }
+
+            // Otherwise, return the description + modified time in an agreed format
+            return string.Format(
+                "{0} at {1}",
+                vo.DeclarationStatus,
+                vo.DeclarationStatusModified.Value.ToString("g"));
+        }
+
+        #endregion
+    }
+}

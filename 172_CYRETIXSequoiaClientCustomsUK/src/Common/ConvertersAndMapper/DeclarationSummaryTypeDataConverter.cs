@@ -1,0 +1,64 @@
+namespace CYRETIX.Sequoia.Client.Customs.UK.DataConverters
+{
+    using System;
+
+    using CYRETIX.Sequoia.Client.Customs.UK.Properties;
+    using CYRETIX.Sequoia.Client.Data.Contracts.Domain.ListItems;
+
+    /// <summary>
+    /// data converter to create a formatted string from the declaration type code.
+    /// </summary>
+    public class DeclarationSummaryTypeDataConverter : FensaFen.UI.DataConverter
+    {
+        /// <summary>
+        /// Gets a value indicating whether [can parse].
+        /// </summary>
+        /// <value>
+        ///   <c>true</c> if this instance can parse; otherwise, <c>false</c>.
+        /// </value>
+        public override bool CanParse
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Gets the type of the data.
+        /// </summary>
+        /// <value>
+        /// The type of the data.
+        /// </value>
+        public override Type DataType
+        {
+            get
+            {
+                return typeof(IDeclarationListItem);
+            }
+        }
+
+        /// <summary>
+        /// Formats the declaration type code
+        /// </summary>
+        /// <param name="pDesiredType">Type of the p desired.</param>
+        /// <param name="pValue">The p value.</param>
+        /// <returns>An object containing the formatted data</returns>
+        protected override object FormatCore(Type pDesiredType, object pValue)
+        {
+            if (pValue is string)
+            {
+                return pValue;
+            }
+
+            IDeclarationListItem viewObject = pValue as IDeclarationListItem;
+
+            if (viewObject != null)
+            {
+                return string.Format(Resources.DeclarationSummaryTypeDataConverterFormat, viewObject.DeclarationTypeCode);
+            }
+
+            return string.Empty;
+        }
+    }
+}

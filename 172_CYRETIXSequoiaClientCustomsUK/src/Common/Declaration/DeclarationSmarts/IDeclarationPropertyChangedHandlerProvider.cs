@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationSmarts
+{
+  using System.Collections.Generic;
+
+  public interface IDeclarationPropertyChangedHandlerProvider
+  {
+    IEnumerable<IDeclarationPropertyChangedHandler> GetHandlers();
+  }
+}

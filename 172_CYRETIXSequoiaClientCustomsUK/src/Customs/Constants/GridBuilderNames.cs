@@ -1,0 +1,70 @@
+namespace CYRETIX.Sequoia.Client.Customs.UK
+{
+    internal class GridBuilderNames
+    {
+        public const string UKDeclarationGridBuilderName = "grid://ukDeclarationsList";
+        public const string DeclarationSearchGridBuilderName = "grid://ukSearchDeclarationsList";
+        public const string OfflineDeclarationListGridBuilderName = "grid://offlineDeclarationsList";
+        public const string OfflineImportListGridBuilderName = "grid://offlineImportDeclarationsList";
+        public const string UKImportDeclarationItemGridBuilderName = "grid://ukImportDeclarationItemsList";
+        public const string UKImportSimplifiedDeclarationItemGridBuilderName = "grid://ukImportSimplifiedDeclarationItemsList";
+        public const string UKExportDeclarationItemGridBuilderName = "grid://ukExportDeclarationItemsList";
+        public const string UKExportSupplementaryDeclarationItemGridBuilderName = "grid://ukExportSupplementaryDeclarationItemsList";
+        public const string UKExportElpEspDeclarationItemGridBuilderName = "grid://ukExportElpEspDeclarationItemsList";
+        public const string PreferenceCodeLookupGridBuilderName = "grid://PreferenceCodeLookupGrid";
+        public const string AiStatementCodeLookupGridBuilderName = "grid://AIStatementCodeLookupGrid";
+        public const string DocumentCodeLookupGridBuilderName = "grid://DocumentCodeLookupGrid";
+        public const string DocumentStatusLookupGridBuilderName = "grid://DocumentStatusLookupGrid";
+        public const string PreviousDocumentTypeLookupGridBuilderName = "grid://PreviousDocumentTypeLookupGrid";
+        public const string PreviousDocumentClassLookupGridBuilderName = "grid://PreviousDocumentClassLookupGrid";
+        public const string PackageKindLookupGridBuilderName = "grid://PackageKindLookupGrid";
+        public const string TaxTypeLookupGridBuilderName = "grid://TaxTypeLookupGrid";
+        public const string TaxRateLookupGridBuilderName = "grid://TaxRateLookupGrid";
+        public const string TaxPaymentMethodLookupGridBuilderName = "grid://TaxPaymentMethodLookupGrid";
+        public const string TaxOverrideCodeLookupGridBuilderName = "grid://TaxOverrideCodeLookupGrid";
+        public const string WarehousePremisesLookupGridBuilderName = "grid://WarehousePremisesLookupGrid";
+        public const string FsdDeclarationReportGridBuilderName = "grid://FsdDeclarationReportGrid";
+        public const string FsdCalculationGridBuilderName = "grid://FsdCalculationGrid";
+        public const string CfspDeclarationGridBuilderName = "grid://ukCfspDeclarationsGrid";
+        public const string SupervisingOfficeLookupGridBuilderName = "grid://QuasalixSupervisingOfficeLookupGrid";
+        public const string C21AiStatementCodeLookupGridBuilderName = "grid://C21AiStatementCodeLookupGrid";
+        public const string C21DocumentCodeLookupGridBuilderName = "grid://C21DocumentCodeLookupGrid";
+        public const string AiStatementCodeImportItemGridBuilderName = "grid://aiStatementCodeImportItemList";
+        public const string ImportItemDocumentsGridBuilderName = "grid://importItemDocumentsList";
+        public const string PreviousDocumentsGridBuilderName = "grid://previousDocumentsList";
+        public const string ContainerGridBuilderName = "grid://containerList";
+        public const string PackagesGridBuilderName = "grid://packagesList";
+        public const string ImportTaxlinesGridBuilderName = "grid://importTaxlinesList";
+        public const string ExportTaxlinesGridBuilderName = "grid://exportTaxlinesList";
+        public const string ImportHeaderAiStatementsGridBuilderName = "grid://importHeaderAiStatementsList";
+        public const string ImportHeaderDocumentsGridBuilderName = "grid://importHeaderDocumentsList";
+        public const string ImportC21AiStatementGridBuilderName = "grid://importC21AiStatementCodeList";
+        public const string ImportC21DocumentsGridBuilderName = "grid://importC21DocumentsList";
+        public const string C21TaxLineGridBuilderName = "grid://C21TaxLinesList";
+        public const string ExportC21TaxLineGridBuilderName = "grid://exportC21TaxLinesList";
+        public const string TemplateListGridBuilderName = "grid://templatesList";
+        public const string AccountSpecificTemplateListGridBuilderName = "grid://accountSpecificTemplateList";
+        public const string AccountSpecificCrmDocumentListGridBuilderName = "grid://accountSpecificCrmDocumentList";
+        public const string ItemTemplateLookupGridBuilderName = "grid://itemTemplateList";
+        public const string AccountSpecificAiStatementListGridBuilder = "grid://accountSpecificAiStatementList";
+        public const string DeclarationCreationTemplateListGridBuilderName = "grid://declarationCreationTemplatesList";
+        public const string GoodsLocationPortLookupGridBuilderName = "grid://goodsLocationPortLookupGrid";
+        public const string SealsGridBuilderName = "grid://sealsList";
+        public const string ItineraryGridBuilderName = "grid://itinerariesList";
+        public const string ItineraryLookupGridBuilder = "grid://itinerariesList/lookupGrid";
+        public const string ExportHeaderDocumentsGridBuilderName = "grid://exportHeaderDocumentsList";
+        public const string ExportHeaderAiStatementsGridBuilderName = "grid://exportHeaderAiStatementsList";
+        public const string ExportItemAiStatementGridBuilderName = "grid://exportItemAiStatementsList";
+        public const string ExportItemDocumentsGridBuilderName = "grid://exportItemDocumentsList";
+        public const string ExportC21DocumentsGridBuilderName = "grid://exportC21DocumentsList";
+        public const string ExportC21AiStatementGridBuilderName = "grid://exportC21AiStatementCodeList";
+        internal const string RePrintReportGridBuilderName = "view://declarationEditor/reprintDocument/list";
+        internal const string CrmFavouritesGridBuilderName = "grid://crmFavouritesList";
+        internal const string DeclarationCountryLookupGridBuilderName = "grid://declarationCountryLookupList";
+        internal const string DeclarationReportGridBuilderName = "grid://declaration/declarationreport";
+        internal const string FsdCalculationGridBuilder = "grid://unreportedDeclarations/fsdCalculationGrid";
+        internal const string AccountSpecificCpcDefaultGridBuilderName = "grid://accountSpecificCpcDefaultList";
+        internal const string SelectTaxlinesGridBuilderName = "grid://selectTaxlinesGrid";
+        internal const string CrmCfspDefaultBranchReferenceGridBuilderName = "grid://crmCfspDefaultBranchReferenceList";
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationItemEditor
+{
+  using BusinessObjectModel;
+
+  public interface IItemVisibilityControllerBehaviour
+  {
+    void HideRedundantControls(IDeclarationItemView viewToManage, DeclarationType declarationType);
+  }
+}

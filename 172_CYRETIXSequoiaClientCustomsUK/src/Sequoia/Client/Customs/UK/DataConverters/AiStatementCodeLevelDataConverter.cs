@@ -1,0 +1,56 @@
+using CYRETIX.Sequoia.BusinessObjectModel;
+using FensaFen.UI;
+
+namespace CYRETIX.Sequoia.Client.Customs.UK.DataConverters
+{
+	public class AiStatementCodeLevelDataConverter : DataConverter
+	{
+		public override System.Type DataType
+		{
+			get
+			{
+				return typeof (AIStatementCode);
+			}
+		}
+
+		public override bool CanParse
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		protected override object FormatCore(System.Type pDesiredType, object pValue)
+		{
+			if (pValue is string)
+			{
+				return pValue;
+			}
+
+			var aiStatementCode = pValue as AIStatementCode;
+
+			if (aiStatementCode.IsBusinessObjectNull())
+			{
+				return string.Empty;
+			}
+
+			if (!aiStatementCode.IsItemLevel && !aiStatementCode.IsHeaderLevel)
+			{
+				return string.Empty;
+			}
+			if (!aiStatementCode.IsItemLevel && aiStatementCode.IsHeaderLevel)
+			{
+				return Properties.Resources.AiStatementCodeLevelDataConverterHeaderDisplayValue;
+			}
+			if (aiStatementCode.IsItemLevel && !aiStatementCode.IsHeaderLevel)
+			{
+				return Properties.Resources.AiStatementCodeLevelDataConverterItemDisplayValue;
+			}
+			else
+			{
+				return Properties.Resources.AiStatementCodeLevelDataConverterHeaderAndItemDisplayValue;
+			}
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
+using FensaFen.Persistence.Rdb;
+using FensaFen.UI;
+
+namespace CYRETIX.Sequoia.Client.Customs.UK.DataConverters
+{
+	public class DocumentStatusDataConverter : DataConverter
+	{
+		private readonly IPersistenceController m_PersistenceController;
+
+		public override System.Type DataType
+		{
+			get
+			{
+				return typeof (DocumentStatus);
+			}
+		}
+
+		public DocumentStatusDataConverter(IPersistenceController persistenceController)
+		{
+			m_PersistenceController = persistenceController;
+		}
+
+		protected override object FormatCore(System.Type pDesiredType, object pValue)
+		{
+			if (pValue is string)
+			{
+				return pValue;
+			}
+			if (pValue == null || pValue == System.DBNull.Value)
+			{
+				return string.Empty;
+			}
+			var document = (DocumentStatus) pValue;
+			return document.Code;
+		}
+
+		protected override object ParseCore(System.Type pDesiredType, object pValue)
+		{
+			var code = pValue as string;
+			if (string.IsNullOrEmpty(code))
+			{
+				return base.ParseCore(pDesiredType, pValue);
+			}
+
+			RdbQuery query = DocumentQueries.DocumentStatusLookupQueryByCode(code);
+			IList<DocumentStatus> documentCodes = m_PersistenceController.FetchEntities<DocumentStatus>(query);
+
+			if (documentCodes.Count != 1)
+			{
+				return base.ParseCore(pDesiredType, pValue);
+			}
+
+			return documentCodes[0];
+		}
+	}
+}

@@ -1,0 +1,62 @@
+#region
+
+using System.Diagnostics.CodeAnalysis;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using CYRETIX.Sequoia.Client.Customs.UK.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Adapter;
+
+#endregion
+
+namespace CYRETIX.Sequoia.Client.Customs.UK.GuidBuilders
+{
+    /// <summary>
+    /// The class represents the <see cref="AIStatementCode"/> lookup grid builder
+    /// </summary>
+    [ExcludeFromCodeCoverage]
+    public class C21AiStatementCodeLookupGridBuilder : GridBuilderBase
+    {
+        /// <summary>
+        /// The configure columns.
+        /// </summary>
+        protected override void ConfigureColumns()
+        {
+            AIStatementCodePropertyDescriptor propertyDescriptor = AIStatementCode;
+
+            GridViewAdapter.AddColumn(Resources.AiStatementLookupHeaderColumnCaption, propertyDescriptor.IsHeaderLevel.Name, 70)
+                .DefaultPosition(10)
+                .ReadOnly()
+                .CreateColumn();
+
+            GridViewAdapter.AddColumn(Resources.AiStatementLookupItemColumnCaption, propertyDescriptor.IsItemLevel.Name, 70)
+                .DefaultPosition(20)
+                .ReadOnly()
+                .CreateColumn();
+
+            GridViewAdapter.AddColumn(Resources.AiStatementLookupCodeColumnCaption, propertyDescriptor.Code.Name, 75)
+                .DefaultPosition(30)
+                .ReadOnly()
+                .CreateColumn();
+
+            GridViewAdapter.AddColumn(Resources.AiStatementLookupNameColumnCaption, propertyDescriptor.Name_.Name, 300)
+                .DefaultPosition(40)
+                .ReadOnly()
+                .CreateColumn();
+        }
+
+        /// <summary>
+        /// The configure grid settings.
+        /// </summary>
+        protected override void ConfigureGridSettings()
+        {
+            GridViewAdapter.ReadOnly = true;
+            GridViewAdapter.AllowGroupBy = false;
+            GridViewAdapter.AllowFilterEditing = false;
+            GridViewAdapter.AllowColumnFiltering = false;
+            GridViewAdapter.AllowBestFitOptions = false;
+            GridViewAdapter.DisableContextMenus = true;
+            GridViewAdapter.AllowMultipleRowSelect = false;
+        }
+    }
+}

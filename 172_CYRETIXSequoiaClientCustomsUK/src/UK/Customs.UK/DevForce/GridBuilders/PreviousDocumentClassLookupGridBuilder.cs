@@ -1,0 +1,35 @@
+using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using CYRETIX.Sequoia.Client.Customs.UK.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
+
+namespace CYRETIX.Sequoia.Client.Customs.UK.GuidBuilders
+{
+    public class PreviousDocumentClassLookupGridBuilder : GridBuilderBase
+    {
+        protected override void ConfigureColumns()
+        {
+            var unitOfMeasure = EntityPropertyDescriptors.PreviousDocumentClass;
+
+            GridViewAdapter.AddColumn(Resources.PreviousDocumentClassLookupCodeColumnCaption, unitOfMeasure.Code.Name, 75)
+               .DefaultPosition(0)
+               .ReadOnly(true)
+               .CreateColumn();
+
+            GridViewAdapter.AddColumn(Resources.PreviousDocumentClassLookupDescriptionColumnCaption, unitOfMeasure.Description_.Name, 300)
+               .DefaultPosition(10)
+               .ReadOnly(true)
+               .CreateColumn();
+        }
+
+        protected override void ConfigureGridSettings()
+        {
+            GridViewAdapter.ReadOnly = true;
+            GridViewAdapter.AllowGroupBy = false;
+            GridViewAdapter.AllowFilterEditing = false;
+            GridViewAdapter.AllowColumnFiltering = false;
+            GridViewAdapter.AllowBestFitOptions = false;
+            GridViewAdapter.DisableContextMenus = true;
+            GridViewAdapter.AllowMultipleRowSelect = false;
+        }
+    }
+}

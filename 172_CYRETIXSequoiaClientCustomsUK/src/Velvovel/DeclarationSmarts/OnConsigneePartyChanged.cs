@@ -1,0 +1,28 @@
+using System;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Client.Customs.UK.DeclarationMainPage;
+using CYRETIX.Sequoia.Client.Customs.UK.Sequa.DataContracts;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
+
+namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationSmarts
+{
+    public class OnConsigneePartyChanged : IDeclarationPropertyChangedHandler
+    {        
+        public string PropertyName
+        {
+            get { return "ShortCode"; }
+        }
+        
+        public Type HandledObjectType
+        {
+            get { return typeof (ConsigneeParty); }
+        }
+        
+        public void OnPropertyChanged(Declaration parentDeclaration, object changedObject,
+            IPersistenceController persistenceController)
+        {
+            new DeclarationInsuranceDefaulterController().DefaultInsuranceValue(parentDeclaration,
+                persistenceController);
+        }
+    }
+}

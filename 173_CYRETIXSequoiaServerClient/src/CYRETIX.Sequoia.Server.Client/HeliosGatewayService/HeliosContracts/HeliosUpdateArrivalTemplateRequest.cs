@@ -1,0 +1,13 @@
+using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Arrival;
+
+namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts
+{
+    public class UpdateArrivalTemplateRequest
+    {
+        public string Name { get; set; }
+
+        public string Description { get; set; }
+
+        public Ncts5ArrivalHeliosDto Arrival { get; set; }
+    }
+}

@@ -1,0 +1,45 @@
+namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts.Ncts5.Mapping
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
+    using CYRETIX.Sequoia.Common.Domain.Factories;
+    using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts.Ncts5.Declaration;
+
+    public static class Ncts5GuaranteeReferenceHeliosDtoListMapper
+    {
+        public static List<Ncts5GuaranteeReferenceHeliosDto> ToHeliosContract(this List<ICtcGuaranteeReference> domainList)
+        {
+            if (domainList == null || !domainList.Any())
+            {
+                return null;
+            }
+
+            var result = new List<Ncts5GuaranteeReferenceHeliosDto>();
+
+            foreach (var domainObject in domainList)
+            {
+                result.Add(domainObject.ToHeliosContract());
+            }
+
+            return result;
+        }
+
+        public static List<ICtcGuaranteeReference> ToDomain(this List<Ncts5GuaranteeReferenceHeliosDto> publicDtoList, IDomainEntitiesProvider domainEntitiesProvider)
+        {
+            if (publicDtoList == null || !publicDtoList.Any())
+            {
+                return null;
+            }
+
+            var result = new List<ICtcGuaranteeReference>();
+
+            foreach (var publicDto in publicDtoList)
+            {
+                result.Add(publicDto.ToDomain(domainEntitiesProvider));
+            }
+
+            return result;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Server.Client
+{
+    public interface IServiceClientFactory
+    {
+        TServiceClient GetServiceClient<TServiceClient>(params object[] constructorOverrides) where TServiceClient : IServiceClient;
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Server.Client.ApiService
+{
+    public interface IDualChannelServiceClient<T>
+    {
+        T GetProxy();
+    }
+}

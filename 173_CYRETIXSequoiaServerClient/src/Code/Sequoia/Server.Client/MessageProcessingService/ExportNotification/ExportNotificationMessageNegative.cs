@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace CYRETIX.Sequoia.Server.Client.MessageProcessingService.ExportNotification
+{
+    public class ExportNotificationMessageNegative
+    {
+        public List<string> Errors { get; set; }
+        public string MessageCode { get; set; }
+        public string ActionCode { get; set; }
+        public string MovementReference { get; set; }
+        public string OperationType { get; set; }
+    }
+}

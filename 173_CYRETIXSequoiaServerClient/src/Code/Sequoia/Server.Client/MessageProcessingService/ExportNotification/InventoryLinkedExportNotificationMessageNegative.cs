@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace CYRETIX.Sequoia.Server.Client.MessageProcessingService.ExportNotification
+{
+    public class InventoryLinkedExportNotificationMessageNegative
+    {
+        public List<string> Errors { get; set; }
+        public string MessageCode { get; set; }
+        public string ActionCode { get; set; }
+        public string OperationType { get; set; }
+    }
+}

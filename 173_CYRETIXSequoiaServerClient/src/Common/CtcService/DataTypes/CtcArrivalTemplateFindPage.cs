@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
+
+namespace CYRETIX.Sequoia.Server.Client.CtcService
+{
+    public class CtcArrivalTemplateFindPage
+    {
+        public IList<CtcArrivalTemplateFindResult> Results = new List<CtcArrivalTemplateFindResult>();
+        public int TotalNumberOfRecords { get; set; }
+        public bool IsLastPage { get; set; }
+        public Guid? NextPageToken { get; set; }
+    }
+
+}

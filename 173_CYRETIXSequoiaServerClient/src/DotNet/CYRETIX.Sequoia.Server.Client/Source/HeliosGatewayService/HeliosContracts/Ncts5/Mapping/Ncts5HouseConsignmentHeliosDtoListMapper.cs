@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using System.Linq;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts.Ncts5.Declaration;
+
+namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts.Ncts5.Mapping
+{
+    public static class Ncts5HouseConsignmentHeliosDtoListMapper
+    {
+        public static List<Ncts5HouseConsignmentHeliosDto> ToHeliosContract(this List<ICtcHouseConsignment> domainList)
+        {
+            if (domainList == null || !domainList.Any()) return null;
+
+            var returnList = new List<Ncts5HouseConsignmentHeliosDto>();
+            foreach (var item in domainList)
+            {
+                returnList.Add(item.ToHeliosContract());
+            }
+
+            return returnList;
+        }
+
+        public static List<ICtcHouseConsignment> ToDomain(this List<Ncts5HouseConsignmentHeliosDto> publicDtoList, IDomainEntitiesProvider domainEntitiesProvider)
+        {
+            if (publicDtoList == null || !publicDtoList.Any()) return null;
+
+            var returnList = new List<ICtcHouseConsignment>();
+            foreach (var publicDtoItem in publicDtoList)
+            {
+                returnList.Add(publicDtoItem.ToDomain(domainEntitiesProvider));
+            }
+
+            return returnList;
+        }
+    }
+}

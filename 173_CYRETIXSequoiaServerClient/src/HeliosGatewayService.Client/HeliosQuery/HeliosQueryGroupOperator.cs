@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosQuery
+{
+    public class HeliosQueryGroupOperator
+    {
+        public string OperatorType { get; set; }
+    }
+}

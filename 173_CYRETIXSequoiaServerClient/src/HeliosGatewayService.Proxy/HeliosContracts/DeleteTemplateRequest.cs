@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts
+{
+    public class DeleteTemplateRequest
+    {
+        public string TemplateName { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService
+{
+    public class PagedArrivalTemplateResult
+    {
+        public bool? IsSimplified { get; set; }
+
+        public string Name { get; set; }
+
+        public string Description { get; set; }
+
+        public DateTime CreatedOn { get; set; }
+
+        public string CreatedBy { get; set; }
+
+        public PagedArrivalTemplateResult()
+        {
+
+        }
+    }
+}

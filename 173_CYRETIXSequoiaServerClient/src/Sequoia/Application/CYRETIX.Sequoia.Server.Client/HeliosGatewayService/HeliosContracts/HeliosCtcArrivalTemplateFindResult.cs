@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts
+{
+    public class HeliosStringResponseContent : HeliosResponse.HeliosResponseBase
+    {
+        public string ResponseContent { get; set; }
+    }
+}

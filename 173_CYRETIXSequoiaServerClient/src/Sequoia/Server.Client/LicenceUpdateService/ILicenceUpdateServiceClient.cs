@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Server.Client.LicenceUpdateService
+{
+    public interface ILicenceUpdateServiceClient : IServiceClient
+    {
+        void UpdateLicence();
+    }
+}

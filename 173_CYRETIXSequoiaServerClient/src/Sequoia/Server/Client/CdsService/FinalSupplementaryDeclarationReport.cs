@@ -1,0 +1,21 @@
+namespace CYRETIX.Sequoia.Server.Client.CdsService
+{
+    using System;
+
+    public class FinalSupplementaryDeclarationReport
+    {
+        public string DeclarationType { get; set; }
+
+        public string MovementReferenceNumber { get; set; }
+
+        public string LocalReferenceNumber { get; set; }
+
+        public DateTime TaxPointDate { get; set; }
+
+        public string ImporterName { get; set; }
+
+        public string ImporterEori { get; set; }
+
+        public string JobReference { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosResponse;
+
+namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts
+{
+    public class DeleteCdsDeclarationResult : HeliosResponseBase
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosResponse;
+
+namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts
+{
+    public class DeleteSafetyAndSecurityDeclarationHeliosResult
+    {
+        public ResponseStatus ResponseStatus { get; set; }
+        
+        public int StatusCode { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosResponse;
+
+namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts
+{
+    public class SaveCdsDeclarationResult : HeliosResponseBase
+    {
+        public string SerializedPayload { get; set; }
+    }
+}

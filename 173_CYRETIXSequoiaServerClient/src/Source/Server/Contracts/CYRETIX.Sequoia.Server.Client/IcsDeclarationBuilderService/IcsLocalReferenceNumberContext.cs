@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Server.Client.IcsDeclarationBuilderService
+{
+  public class IcsLocalReferenceNumberContext
+  {
+  }
+}

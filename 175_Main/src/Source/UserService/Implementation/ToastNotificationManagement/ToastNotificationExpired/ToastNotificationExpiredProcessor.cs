@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.UserService.ToastNotificationExpiredProcessor
+{
+    public interface IToastNotificationExpiredProcessor
+    {
+        void Start();
+        void Stop();
+    }
+}

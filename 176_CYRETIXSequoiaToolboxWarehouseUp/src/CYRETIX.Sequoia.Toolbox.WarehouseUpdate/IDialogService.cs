@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Toolbox.WarehouseUpdate
+{
+    public interface IDialogService
+    {
+        void ShowMessageBox(string windowCaption, string messageText);
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Infrastructure.Constants
+{
+    public static class QueryTranslatorConstants
+    {
+        public const string DevExpressQueryTranslator = "queryTranslatter://devexpressTranslater";
+    }
+}

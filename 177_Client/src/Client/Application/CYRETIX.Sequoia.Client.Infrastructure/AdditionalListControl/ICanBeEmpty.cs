@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Infrastructure.AdditionalListControl
+{
+    public interface ICanBeEmpty
+    {
+        bool IsEmpty { get; }
+    }
+}

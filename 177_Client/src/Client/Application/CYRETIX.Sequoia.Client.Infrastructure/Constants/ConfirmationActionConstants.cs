@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Infrastructure.Constants
+{
+    public static class ConfirmationActionConstants
+    {
+        public const string DeleteDeclarationUri = "confirm://deleteDeclaration";
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement
+{
+    public enum DocumentDisplayMode
+    {
+        None,
+        LargeIcons,
+        Details
+    }
+}

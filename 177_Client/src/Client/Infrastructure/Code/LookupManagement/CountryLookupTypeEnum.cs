@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Client.Infrastructure.LookupManagement
+{
+    internal enum CountryLookupTypeEnum
+    {
+        CountryLookup,
+        CountryGroupLookup
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Infrastructure.MultipleEntitySelection
+{
+    using System;
+
+    public interface IEntityToOpen
+    {
+        Action OpenEntityAction { get; }
+    }
+}

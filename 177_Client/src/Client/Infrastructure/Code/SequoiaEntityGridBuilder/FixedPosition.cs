@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
+{
+    public enum FixedPosition
+    {
+        Left,
+        Right,
+        None
+    }
+}

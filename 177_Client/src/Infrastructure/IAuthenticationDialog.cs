@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Infrastructure.Services
+{
+    public interface IAuthenticationDialog
+    {
+        bool PromptForCredentials(out string userName, out string password);
+    }
+}

@@ -1,0 +1,3 @@
+namespace CYRETIX.Sequoia.Client.Infrastructure.Services
+{
+}

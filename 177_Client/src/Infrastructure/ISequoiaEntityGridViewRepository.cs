@@ -1,0 +1,4 @@
+namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.Repository
+{
+    
+}

@@ -1,0 +1,9 @@
+using System;
+
+public class UsernameProvider
+{
+    public string GetUserName()
+    {
+        return Environment.UserName;
+    }
+}

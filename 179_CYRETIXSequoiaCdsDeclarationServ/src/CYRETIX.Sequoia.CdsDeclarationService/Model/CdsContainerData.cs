@@ -1,0 +1,10 @@
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+
+namespace CYRETIX.Sequoia.CdsDeclarationService.Model
+{
+    internal class CdsContainerData : ICdsContainerData
+    {
+        public string Number { get; set; }
+        public int Order { get; set; }
+    }
+}

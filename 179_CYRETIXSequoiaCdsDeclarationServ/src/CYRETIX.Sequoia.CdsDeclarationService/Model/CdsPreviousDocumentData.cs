@@ -1,0 +1,13 @@
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+
+namespace CYRETIX.Sequoia.CdsDeclarationService.Model
+{
+    internal class CdsPreviousDocumentData : ICdsPreviousDocumentData
+    {
+        public string Category { get; set; }
+        public string Type { get; set; }
+        public string Reference { get; set; }
+        public string Identifier { get; set; }
+        public int Order { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+
+namespace CYRETIX.Sequoia.CdsDeclarationService.Model
+{
+    internal class CdsSupplyChainActorData : ICdsSupplyChainActorData
+    {
+        public string Role { get; set; }
+        public string Identifier { get; set; }
+        public int Order { get; set; }
+    }
+}

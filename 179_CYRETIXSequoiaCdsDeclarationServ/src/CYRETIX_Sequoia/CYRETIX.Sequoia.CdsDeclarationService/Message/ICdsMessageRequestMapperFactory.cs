@@ -1,0 +1,9 @@
+using System;
+
+namespace CYRETIX.Sequoia.CdsDeclarationService.Message
+{
+    public interface ICdsMessageRequestMapperFactory
+    {
+        ICdsMessageRequestMapper GetMapper(String messageType);
+    }
+}

@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.CdsWorksheet.Events
+{
+  public class KeepSeperateEvent : CompositeEvent<CheckEditStatusEventPayload>
+  {
+    
+  }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.RpcGateway.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.RpcGateway.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetEventsResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public List<RemoteInvocationDto> RemoteInvocationDtos { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using CYRETIX.Sequoia.Service.Contracts.RpcGateway.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.RpcGateway.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class InvokeRemoteProcedureResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public RemoteInvocationResultDto RemoteInvocationResultDto { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.RpcGateway.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.RpcGateway.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class SendEventResponseRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public RemoteInvocationResultDto RemoteInvocationResultDto { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using ProtoBuf;
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetHeliosIcsDeclarationTemplateResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public String ResponseContent { get; set; }
+    }
+}

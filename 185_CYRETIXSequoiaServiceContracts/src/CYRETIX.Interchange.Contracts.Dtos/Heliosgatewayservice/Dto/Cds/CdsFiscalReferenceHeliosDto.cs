@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Cds
+{
+    public class CdsFiscalReferenceHeliosDto
+    {
+        public string Role { get; set; }
+        public string Identifier { get; set; }
+        public int Order { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    public class CdsCrmDeclarationDefaultValidationFault
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<string> ValidationErrors { get; set; }
+
+        public CdsCrmDeclarationDefaultValidationFault():base()
+        {
+            ValidationErrors = new List<string>();
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    public class CdsOfflineExportDeclarationValidationFault
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<string> ValidationErrors { get; set; }
+
+        public CdsOfflineExportDeclarationValidationFault()
+            : base()
+        {
+            ValidationErrors = new List<string>();
+        }
+
+    }
+}

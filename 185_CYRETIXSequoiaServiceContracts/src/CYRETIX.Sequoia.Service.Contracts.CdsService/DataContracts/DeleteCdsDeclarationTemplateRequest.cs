@@ -1,0 +1,15 @@
+using ProtoBuf;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class DeleteCdsDeclarationTemplateRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto DeclarationTemplateIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetCdsOfflineExportDeclarationResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public CdsOfflineExportDeclarationDto CdsOfflineExportDeclarationDto { get; set; }
+    }
+}

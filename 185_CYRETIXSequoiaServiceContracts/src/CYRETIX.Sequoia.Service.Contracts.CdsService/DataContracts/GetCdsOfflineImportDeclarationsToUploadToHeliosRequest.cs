@@ -1,0 +1,12 @@
+using ProtoBuf;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetCdsOfflineImportDeclarationsToUploadToHeliosRequest
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using ProtoBuf;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetLastTaxNotificationMessageResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public CdsMessageNotificationDto CdsMessageNotification { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetSupplementaryExportDeclarationInformationResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public SupplementaryExportDeclarationInformationDto SupplementaryExportDeclarationInformation { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobService.Dto
+{
+    [DataContract, ProtoContract]
+    public class FindJobsNotLinkedToShipmentResultDto
+    {
+        [DataMember, ProtoMember(10)]
+        public bool IsLastPage { get; set; }
+
+        [DataMember, ProtoMember(20)]
+        public IList<UnassignedJobHeaderDto> UnassignedJobHeaders { get; set; }
+
+        public FindJobsNotLinkedToShipmentResultDto()
+        {
+            UnassignedJobHeaders = new List<UnassignedJobHeaderDto>();
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobService.Dto
+{
+    [DataContract, ProtoContract]    
+    public class UnassignedJobHeaderDto
+    {        
+        [DataMember, ProtoMember(10)]
+        public Guid JobHeaderId { get; set; }
+
+        [DataMember, ProtoMember(20)]
+        public string Consignee { get; set; }
+
+        [DataMember, ProtoMember(30)]
+        public string Consignor { get; set; }
+
+        [DataMember, ProtoMember(40)]
+        public string Customer { get; set; }
+
+        [DataMember, ProtoMember(50)]
+        public string Origin { get; set; }
+
+        [DataMember, ProtoMember(60)]
+        public string Destination { get; set; }
+
+        [DataMember, ProtoMember(70)]
+        public int? Packages { get; set; }
+
+        [DataMember, ProtoMember(80)]
+        public string Reference { get; set; }
+
+        [DataMember, ProtoMember(90)]
+        public DateTime CreatedOn { get; set; }
+
+        [DataMember, ProtoMember(100)]
+        public string GoodsDescription { get; set; }
+
+        [DataMember, ProtoMember(110)]
+        public string CommunityTransitStatus { get; set; }
+    }
+}

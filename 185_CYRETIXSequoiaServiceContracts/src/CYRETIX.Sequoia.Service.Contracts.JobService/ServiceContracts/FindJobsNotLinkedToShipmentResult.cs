@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobService.ServiceContracts
+{
+    public class FindJobsNotLinkedToShipmentResult
+    {
+        public FindJobsNotLinkedToShipmentResult()
+        {
+            UnassignedJobHeaders = new List<UnassignedJobHeader>();
+        }
+
+        public bool IsLastPage { get; set; }
+        public IList<UnassignedJobHeader> UnassignedJobHeaders { get; set; }
+    }
+}

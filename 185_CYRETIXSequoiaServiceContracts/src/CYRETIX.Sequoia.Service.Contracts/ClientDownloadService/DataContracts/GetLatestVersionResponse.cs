@@ -1,0 +1,14 @@
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ClientDownloadService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetLatestVersionResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public string Version { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Linq;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Common.Domain.Entities.CustomsTariff.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CustomsTariffService.Dto
+{
+    /// <summary>
+    /// Will be returned from results of CustomsTariffService ChapterHeading()
+    /// </summary>
+    [DataContract]
+    [ProtoContract]
+    public class ChapterHeadingDto
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public int ChapterNumber { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public int? ChapterSubHeadingNumber { get; set; }
+
+        [DataMember]
+        [ProtoMember(30)]
+        public string Description { get; set; }
+
+        [DataMember]
+        [ProtoMember(40)]
+        public string ChapterNotes { get; set; }
+
+        [DataMember]
+        [ProtoMember(50)]
+        public string SectionNotes { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts
+{
+    public class RemovalStateDoesNotAllowResetFault
+    {
+    }
+}

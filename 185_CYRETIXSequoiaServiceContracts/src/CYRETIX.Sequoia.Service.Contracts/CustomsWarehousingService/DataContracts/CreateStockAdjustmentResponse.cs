@@ -1,0 +1,17 @@
+namespace CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts
+{
+  using System.Runtime.Serialization;
+
+  using ProtoBuf;
+
+  using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto;
+
+  [DataContract]
+  [ProtoContract]
+  public class CreateStockAdjustmentResponse
+  {
+    [DataMember]
+    [ProtoMember(10)]
+    public StockRecordEventDto StockRecordEvent { get; set; }
+  }
+}

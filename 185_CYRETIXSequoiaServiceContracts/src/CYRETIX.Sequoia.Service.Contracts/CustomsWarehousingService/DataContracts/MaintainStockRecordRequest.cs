@@ -1,0 +1,17 @@
+namespace CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts
+{
+  using System.Runtime.Serialization;
+
+  using ProtoBuf;
+
+  using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto;
+
+  [DataContract]
+  [ProtoContract]
+  public class MaintainStockRecordRequest
+  {
+    [DataMember]
+    [ProtoMember(10)]
+    public IntoWarehouseSummaryDto IntoWarehouseSummary { get; set; }
+  }
+}

@@ -1,0 +1,14 @@
+namespace CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts
+{
+  using System.Runtime.Serialization;
+
+  using ProtoBuf;
+
+  using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto;
+
+  [DataContract]
+  [ProtoContract]
+  public class MaintainStockRecordResponse
+  {
+  }
+}

@@ -1,0 +1,15 @@
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+using System.Runtime.Serialization;
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+	[DataContract]
+	[ProtoContract]
+	public class GetBarcodeLabelLinkedToConsolidationResponse
+	{
+		[DataMember]
+		[ProtoMember(10)]
+		public EntityIdentifierDto BarcodeLabelIdentier { get; set; }
+	}
+
+}

@@ -1,0 +1,24 @@
+namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.DataContracts
+{
+    /// <summary>
+    /// Contains details for deleting CTC arrival
+    /// </summary>
+    [ProtoBuf.ProtoContract]
+    [System.Runtime.Serialization.DataContract]
+    public class DeleteHeliosCtcArrivalRequest
+    {
+        /// <summary>
+        /// The movement reference number
+        /// </summary>
+        [ProtoBuf.ProtoMember(10)]
+        [System.Runtime.Serialization.DataMember]
+        public string MovementReferenceNumber { get; set; }
+
+        /// <summary>
+        /// The trader reference
+        /// </summary>
+        [ProtoBuf.ProtoMember(20)]
+        [System.Runtime.Serialization.DataMember]
+        public string TraderReference { get; set; }
+    }
+}

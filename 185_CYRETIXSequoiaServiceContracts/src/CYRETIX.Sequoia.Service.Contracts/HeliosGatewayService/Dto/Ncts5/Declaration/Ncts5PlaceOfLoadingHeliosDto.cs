@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration
+{
+    public class Ncts5PlaceOfLoadingHeliosDto
+    {
+        public string UNLocode { get; set; }
+        public string Country { get; set; }
+        public string Location { get; set; }
+    }
+}

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using System.Linq;
+using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.SafetyAndSecurity;
+
+namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Mapping.SafetyAndSecurity
+{
+    public static class SafetyAndSecurityCustomsOfficeHeliosDtoListMapper
+    {
+        public static List<SafetyAndSecurityCustomsOfficeHeliosDto> ToHeliosContract(this List<ISafetyAndSecurityCustomsOffice> domainList)
+        {
+            //Guard
+            if (domainList == null || !domainList.Any())
+            {
+                return null;
+            }
+
+            var heliosContractList = new List<SafetyAndSecurityCustomsOfficeHeliosDto>();
+            foreach (var domainObject in domainList)
+            {
+                heliosContractList.Add(domainObject.ToHeliosContract());
+            }
+
+            return heliosContractList;
+        }
+
+        public static List<ISafetyAndSecurityCustomsOffice> ToDomain(this List<SafetyAndSecurityCustomsOfficeHeliosDto> publicDtoList, IDomainEntitiesProvider domainEntitiesProvider)
+        {
+            //Guard
+            if (publicDtoList == null || !publicDtoList.Any())
+            {
+               return null;   
+            }
+
+            var domainList = new List<ISafetyAndSecurityCustomsOffice>();
+            foreach (var publicDto in publicDtoList)
+            {
+                domainList.Add(publicDto.ToDomain(domainEntitiesProvider));
+            }
+            
+            return domainList;
+        }
+    }
+}

@@ -1,0 +1,43 @@
+namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Dto
+{
+	using System;
+	using CYRETIX.Common.DesignByContract;
+	using CYRETIX.Sequoia.Common.Query.Enums;
+	using System.Runtime.Serialization;
+
+	using CYRETIX.Common.Core.Configuration;
+	using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+	using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Dto;
+	using ISequoiaUser = CYRETIX.Sequoia.Common.Domain.Security.SequoiaUser;
+
+	using ProtoBuf;
+
+	/// <summary>
+	/// AmendmentQueryAdditionalInformation message
+	/// </summary>
+	[DataContract]
+	[ProtoContract]
+	public class IcsAmendmentQueryAdditionalInformationDto
+	{
+
+		[DataMember]
+		[ProtoMember(10)]
+		public Guid IcsAmendmentQueryAdditionalInformationId { get; set; }
+
+		[DataMember]
+		[ProtoMember(20)]
+		public System.String RequestedInformation { get; set; }
+
+		[DataMember]
+		[ProtoMember(30)]
+		public System.String QueryAdditionalInformation { get; set; }
+
+		[DataMember]
+		[ProtoMember(40)]
+		public System.String ResponseCode { get; set; }
+
+		[DataMember]
+		[ProtoMember(50)]
+		public System.String UserAdditionalText { get; set; }
+	}
+}

@@ -1,0 +1,37 @@
+namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Dto
+{
+	using System;
+	using CYRETIX.Common.DesignByContract;
+	using CYRETIX.Sequoia.Common.Query.Enums;
+	using System.Collections.Generic;
+	using System.Runtime.Serialization;
+
+	using CYRETIX.Common.Core.Configuration;
+	using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+	using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Dto;
+	using ISequoiaUser = CYRETIX.Sequoia.Common.Domain.Security.SequoiaUser;
+
+	using ProtoBuf;
+
+	/// <summary>
+	/// IcsAmendmentQuery message, for each Reference (referenceNumberList) in AdditionalXmlInformation
+	///     case DocumentQueryType of the original request
+	/// </summary>
+	[DataContract]
+	[ProtoContract]
+	public class IcsAmendmentQueryDto
+	{
+
+		[DataMember]
+		[ProtoMember(10)]
+		public Guid IcsAmendmentQueryId { get; set; }
+
+		[DataMember]
+		[ProtoMember(20)]
+		public System.String Reference { get; set; }
+
+		[DataMember]
+		[ProtoMember(30)]
+		public IList<IcsAmendmentQueryAdditionalInformationDto> AdditionalInformation { get; set; }
+	}
+}

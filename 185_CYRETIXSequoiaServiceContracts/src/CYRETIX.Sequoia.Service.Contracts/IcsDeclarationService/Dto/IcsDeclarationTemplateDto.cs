@@ -1,0 +1,36 @@
+namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Dto
+{
+	using System;
+	using CYRETIX.Common.DesignByContract;
+	using CYRETIX.Sequoia.Common.Query.Enums;
+	using System.Runtime.Serialization;
+
+	using CYRETIX.Common.Core.Configuration;
+	using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+	using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Dto;
+	using ISequoiaUser = CYRETIX.Sequoia.Common.Domain.Security.SequoiaUser;
+
+	using ProtoBuf;
+
+	[DataContract]
+	[ProtoContract]
+	public class IcsDeclarationTemplateDto
+	{
+
+		[DataMember]
+		[ProtoMember(50)]
+		public Guid IcsDeclarationTemplateId { get; set; }
+
+		[DataMember]
+		[ProtoMember(100)]
+		public System.String Name { get; set; }
+
+		[DataMember]
+		[ProtoMember(200)]
+		public System.String Description { get; set; }
+
+		[DataMember]
+		[ProtoMember(300)]
+		public IcsDeclarationDto Declaration { get; set; }
+	}
+}

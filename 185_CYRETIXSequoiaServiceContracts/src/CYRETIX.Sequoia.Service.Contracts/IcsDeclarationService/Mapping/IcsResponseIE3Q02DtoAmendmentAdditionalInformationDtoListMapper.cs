@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using System.Linq;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Mapping
+{
+    public static class IcsResponseIE3Q02DtoAmendmentAdditionalInformationDtoListMapper
+    {
+        public static List<IcsResponseIE3Q02DtoAmendmentAdditionalInformationDto> ToDto( this List<IIcsResponseIE3Q02AmendmentAdditionalInformation> domainList )
+        {
+            if( ( domainList == null ) || ( !domainList.Any() ) )
+            {
+                return new List<IcsResponseIE3Q02DtoAmendmentAdditionalInformationDto>();
+            }
+
+            var publicDtoList = new List<IcsResponseIE3Q02DtoAmendmentAdditionalInformationDto>();
+
+            foreach( var domain in domainList )
+            {
+                publicDtoList.Add( domain.ToDto() );
+            }
+
+            return publicDtoList;
+        }
+
+        public static List<IIcsResponseIE3Q02AmendmentAdditionalInformation> ToDomain( this List<IcsResponseIE3Q02DtoAmendmentAdditionalInformationDto> publicDtoList, IDomainEntitiesProvider domainEntitiesProvider )
+        {
+            if( ( publicDtoList == null ) || ( !publicDtoList.Any() ) )
+            {
+                return new List<IIcsResponseIE3Q02AmendmentAdditionalInformation>();
+            }
+
+            var domainList = new List<IIcsResponseIE3Q02AmendmentAdditionalInformation>();
+
+            foreach( var publicDto in publicDtoList )
+            {
+                domainList.Add( publicDto.ToDomain( domainEntitiesProvider ) );
+            }
+
+            return domainList;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+#region Using Directories.
+
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Common.Query;
+
+using CYRETIX.Sequoia.Service.Contracts.Constants;
+using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using AutoMapper;
+using CYRETIX.Common.Contract.Version;
+using ProtoBuf;
+#endregion
+namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
+{
+	[DataContract]
+	[ProtoContract]
+	public class AddExchangeRateResponse
+	{
+		#region Constructors
+
+		#endregion Constructors
+
+		#region Properties
+		[DataMember]
+		[ProtoMember(10)]
+		public ExchangeRateDto ExchangeRate { get; set; }
+		#endregion Properties
+	}
+}

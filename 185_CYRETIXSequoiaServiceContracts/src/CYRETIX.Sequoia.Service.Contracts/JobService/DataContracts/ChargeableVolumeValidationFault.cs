@@ -1,0 +1,18 @@
+using CYRETIX.Sequoia.Common.Domain.Validation;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts
+{
+    [DataContract]
+    public class ChargeableVolumeValidationFault : ValidationHelper.IValidationFault
+    {
+        [DataMember]
+        public IList<string> ValidationErrors { get; set; }
+
+        public ChargeableVolumeValidationFault()
+        {
+            this.ValidationErrors = new List<string>();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts
+{
+    [DataContract]
+    public class DuplicateJobReferenceFault
+    {
+    }
+}

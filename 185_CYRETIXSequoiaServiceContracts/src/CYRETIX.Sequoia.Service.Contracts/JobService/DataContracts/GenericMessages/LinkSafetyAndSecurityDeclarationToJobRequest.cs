@@ -1,0 +1,19 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts
+{
+    [ProtoContract]
+    [DataContract]
+    public class LinkSafetyAndSecurityDeclarationToJobRequest
+    {
+        [ProtoMember(10)]
+        [DataMember]
+        public EntityIdentifierDto JobIdentifier { get; set; }
+
+        [ProtoMember(20)]
+        [DataMember]
+        public EntityIdentifierDto SafetyAndSecurityDeclarationIdentifier { get; set; }
+    }
+}

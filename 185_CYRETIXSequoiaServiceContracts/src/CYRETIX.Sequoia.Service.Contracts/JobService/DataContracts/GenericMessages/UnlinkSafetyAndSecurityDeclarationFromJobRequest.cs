@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts
+{
+    [ProtoContract]
+    [DataContract]
+    public class UnlinkSafetyAndSecurityDeclarationFromJobRequest
+    {
+        [ProtoMember(10)]
+        [DataMember]
+        public EntityIdentifierDto SafetyAndSecurityDeclarationIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using ProtoBuf;
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [DataContract]
+    [ProtoContract]
+    public class IcsCustomsOfficeOfFirstEntryLookupDto
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public Guid IcsCustomsOfficeOfFirstEntryLookupId { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public string ReferenceNumber { get; set; }
+
+        [DataMember]
+        [ProtoMember(30)]
+        public string Name { get; set; }
+
+        [DataMember]
+        [ProtoMember(40)]
+        public DateTime ValidFrom { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using ProtoBuf;
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [DataContract]
+    [ProtoContract]
+    public class IcsDocumentTypeCommonLookupDto
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public Guid IcsDocumentTypeCommonLookupId { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public string Code { get; set; }
+
+        [DataMember]
+        [ProtoMember(30)]
+        public string Description { get; set; }
+
+        [DataMember]
+        [ProtoMember(40)]
+        public DateTime ValidFrom { get; set; }
+
+        [DataMember]
+        [ProtoMember(50)]
+        public bool TransportDocument { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    public class SafetyAndSecurityDeclarationValidationRulesLookupDto
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public string ValidationRules { get; set; }
+    }
+}

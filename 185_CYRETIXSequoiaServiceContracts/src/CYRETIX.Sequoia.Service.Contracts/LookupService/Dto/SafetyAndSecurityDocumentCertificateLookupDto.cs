@@ -1,0 +1,23 @@
+using ProtoBuf;
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [DataContract]
+    [ProtoContract]
+    public class SafetyAndSecurityDocumentCertificateLookupDto
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public Guid SafetyAndSecurityDocumentCertificateLookupId { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public string Code { get; set; }
+
+        [DataMember]
+        [ProtoMember(30)]
+        public string Description { get; set; }
+    }
+}

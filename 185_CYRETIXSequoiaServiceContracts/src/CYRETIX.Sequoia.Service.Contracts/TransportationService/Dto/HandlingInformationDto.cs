@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.Serialization;
+
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto
+{
+	[DataContract]
+	[ProtoContract]
+	public class HandlingInformationDto
+	{
+		[DataMember]
+		[ProtoMember(10)]
+		public Guid AirWaybillHandlingInformationId { get; set; }
+
+		[DataMember]
+		[ProtoMember(20)]
+		public string FreeText { get; set; }
+
+		[DataMember]
+		[ProtoMember(30)]
+		public FwbDataApplicableDto FwbDataApplicable { get; set; }
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.Dto
+{
+    [DataContract]
+    [ProtoContract]
+    public class CdsFiscalReferenceDto
+    {
+        [DataMember]
+        [ProtoMember( 10 )]
+        public Guid CdsFiscalReferenceId { get; set; }
+
+        [DataMember]
+        [ProtoMember( 20 )]
+        public string Role { get; set; }
+
+        [DataMember]
+        [ProtoMember( 30 )]
+        public string Identifier { get; set; }
+
+        [DataMember]
+        [ProtoMember( 40 )]
+        public int Order { get; set; }
+    }
+}

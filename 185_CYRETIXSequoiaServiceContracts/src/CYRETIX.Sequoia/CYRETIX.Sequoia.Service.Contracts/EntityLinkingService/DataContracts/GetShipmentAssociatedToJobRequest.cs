@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+using ProtoBuf;
+
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetShipmentAssociatedToJobRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto JobIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Runtime.Serialization;
+
+using ProtoBuf;
+
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class LinkCollectionNoteToAgentInventoryRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto CollectionNoteIdentifier { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public EntityIdentifierDto AgentInventoryToLinkTo { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.QuanebexService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.QuanebexService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class AfterCentralInventoryUpdatedResponse
+    {
+       
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.QuanebexService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.QuanebexService.DataContracts
+{
+    public class GetQuanebexInventorySummaryResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<QuanebexInventorySummaryDto> QuanebexInventorySummaryList { get; set; }
+    }
+}

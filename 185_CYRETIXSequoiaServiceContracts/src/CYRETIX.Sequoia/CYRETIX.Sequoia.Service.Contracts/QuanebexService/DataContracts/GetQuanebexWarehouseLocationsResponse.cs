@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.QuanebexService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.QuanebexService.DataContracts
+{
+[DataContract]
+    [ProtoContract]
+    public class GetQuanebexWarehouseLocationsResponse
+    {
+        public GetQuanebexWarehouseLocationsResponse()
+        {
+            QuanebexWarehouseLocations = new List<QuanebexWarehouseLocationDto>();
+        }
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<QuanebexWarehouseLocationDto> QuanebexWarehouseLocations { get; set; }
+    }
+}

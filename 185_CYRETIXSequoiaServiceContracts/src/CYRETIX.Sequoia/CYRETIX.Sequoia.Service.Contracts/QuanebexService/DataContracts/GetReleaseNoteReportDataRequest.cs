@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.QuanebexService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.QuanebexService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetReleaseNoteReportDataRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public QuanebexReleaseNoteDto QuanebexReleaseNote { get; set; }
+    }
+}

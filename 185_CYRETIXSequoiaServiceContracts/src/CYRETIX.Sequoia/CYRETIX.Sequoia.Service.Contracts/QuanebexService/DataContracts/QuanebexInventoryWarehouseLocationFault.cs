@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.QuanebexService.DataContracts
+{
+    [DataContract]
+    public class QuanebexInventoryWarehouseLocationFault
+    {
+
+    }
+}

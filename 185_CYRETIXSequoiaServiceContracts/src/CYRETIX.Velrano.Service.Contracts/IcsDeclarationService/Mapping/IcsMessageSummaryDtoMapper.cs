@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Linq;
+using CYRETIX.Velrano.Common.Domain.Entities.Ics;
+using CYRETIX.Velrano.Common.Domain.Factories;
+using CYRETIX.Velrano.Service.Contracts.IcsDeclarationService.Dto;
+
+namespace CYRETIX.Velrano.Service.Contracts.IcsDeclarationService.Mapping
+{
+    public static class IcsMessageSummaryDtoMapper
+    {
+        public static List<IcsMessageSummaryDto> ToDto(this List<IIcsMessageSummary> domain)
+        {
+            if (domain == null || !domain.Any())
+            {
+                return new List<IcsMessageSummaryDto>();
+            }
+
+            return domain.Select(x => new IcsMessageSummaryDto
+                                          {
+                                              LocalReferenceNumber = x.LocalReferenceNumber,
+                                              MessageId = x.MessageId,
+                                              MessageName = x.MessageName,
+                                              Direction = x.Direction,
+                                              LocalReferenceNumberSuffix = x.LocalReferenceNumberSuffix,
+                                              MessageSendStatus = x.MessageSendStatus,
+                                              MessageSendStatusDescription = x.MessageSendStatusDescription,
+                                              MessageStatusDateTime = x.MessageStatusDateTime,
+                                              SubmittedBy = x.SubmittedBy,
+                                              DateSent = x.DateSent
+                                          }).ToList();
+        }
+        
+        public static List<IIcsMessageSummary> ToDomain(this List<IcsMessageSummaryDto> dtoList, IDomainEntitiesProvider domainEntitiesProvider)
+        {
+            if (dtoList == null || !dtoList.Any())
+            {
+                return new List<IIcsMessageSummary>();
+            }
+
+            var domainList = new List<IIcsMessageSummary>();
+            dtoList.ForEach(dto =>
+                {
+                    var domainObj = domainEntitiesProvider.CreateVelranoEntity<IIcsMessageSummary>();
+                    {
+                        domainObj.LocalReferenceNumber = dto.LocalReferenceNumber;
+                        domainObj.MessageId = dto.MessageId;
+                        domainObj.MessageName = dto.MessageName;
+                        domainObj.Direction = dto.Direction;
+                        domainObj.LocalReferenceNumberSuffix = dto.LocalReferenceNumberSuffix;
+                        domainObj.MessageSendStatus = dto.MessageSendStatus;
+                        domainObj.MessageSendStatusDescription = dto.MessageSendStatusDescription;
+                        domainObj.MessageStatusDateTime = dto.MessageStatusDateTime;
+                        domainObj.SubmittedBy = dto.SubmittedBy;
+                        domainObj.DateSent = dto.DateSent;
+                    };
+
+                    domainList.Add(domainObj);
+                });
+
+            return domainList;
+        }
+    }
+}

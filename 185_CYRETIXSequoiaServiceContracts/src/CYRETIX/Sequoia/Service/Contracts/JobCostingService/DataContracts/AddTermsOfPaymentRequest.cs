@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Common.Domain;
+using CYRETIX.Sequoia.Common.Domain.Validation;
+using CYRETIX.Sequoia.Service.Contracts.Events;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class AddTermsOfPaymentRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public TermsOfPaymentDto PaymentTerm { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Common.Domain;
+using CYRETIX.Sequoia.Common.Domain.Validation;
+using CYRETIX.Sequoia.Service.Contracts.Events;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetAvailableAccrualsRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto SupplierIdentifier { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public EntityIdentifierDto CurrencyIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetAvailableAccrualsResponse
+    {
+        public GetAvailableAccrualsResponse()
+        {
+            PurchaseInvoiceAccruals = new List<PurchaseInvoiceAccrualDto>();
+        }
+
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<PurchaseInvoiceAccrualDto> PurchaseInvoiceAccruals { get; set; }
+    }
+}

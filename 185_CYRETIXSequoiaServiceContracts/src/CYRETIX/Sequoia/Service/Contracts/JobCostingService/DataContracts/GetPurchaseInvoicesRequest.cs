@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Common.Domain;
+using CYRETIX.Sequoia.Common.Domain.Validation;
+using CYRETIX.Sequoia.Service.Contracts.Events;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetPurchaseInvoicesRequest
+    {
+        public GetPurchaseInvoicesRequest()
+        {
+            #region Contract
+
+            MatchingStatuses = new List<PurchaseInvoiceStatusLookupDto>();
+
+            #endregion
+        }
+
+        [DataMember]
+        [ProtoMember(10)]
+        public DateTime? DateFrom { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public DateTime? DateTo { get; set; }
+
+        [DataMember]
+        [ProtoMember(30)]
+        public IList<PurchaseInvoiceStatusLookupDto> MatchingStatuses { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
+using ProtoBuf;
+using CYRETIX.Sequoia.Service.Contracts.Person.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetSalesInvoicesByIdentifiersResponse
+    {
+        public GetSalesInvoicesByIdentifiersResponse()
+        {
+            SalesInvoices = new List<SalesInvoiceDto>();
+        }
+
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<SalesInvoiceDto> SalesInvoices { get; set; }
+    }
+}

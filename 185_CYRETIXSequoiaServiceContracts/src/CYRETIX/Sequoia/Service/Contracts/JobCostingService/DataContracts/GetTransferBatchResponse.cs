@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetTransferBatchResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public TransferBatchDto TransferBatch { get; set; }
+    }
+}

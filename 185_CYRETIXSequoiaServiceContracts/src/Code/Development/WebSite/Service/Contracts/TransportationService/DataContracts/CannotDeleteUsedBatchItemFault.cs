@@ -1,0 +1,17 @@
+namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts
+{
+	using System.Collections.Generic;
+	using System.Runtime.Serialization;
+
+	[DataContract]
+	public class CannotDeleteUsedBatchItemFault 
+	{
+		public CannotDeleteUsedBatchItemFault()
+		{
+			this.ValidationErrors = new List<string>();
+		}
+		
+		[DataMember]
+		public IList<string> ValidationErrors { get; set; }
+	}
+}

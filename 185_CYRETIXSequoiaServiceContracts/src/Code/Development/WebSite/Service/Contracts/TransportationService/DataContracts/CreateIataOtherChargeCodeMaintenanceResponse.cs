@@ -1,0 +1,19 @@
+namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts
+{
+	using System.Runtime.Serialization;
+	using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
+	using ProtoBuf;
+	
+	[DataContract]
+	[ProtoContract]
+	public class CreateIataOtherChargeCodeMaintenanceResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+		public IataOtherChargeCodeMaintenanceDto IataOtherChargeCodeMaintenance
+		{
+			get;
+			set;
+		}
+	}
+}

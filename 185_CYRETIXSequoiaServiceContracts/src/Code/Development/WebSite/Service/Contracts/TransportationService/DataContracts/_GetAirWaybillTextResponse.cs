@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts
+{
+	[DataContract]
+	[ProtoContract]
+	public class GetAirWaybillTextResponse
+	{
+		[DataMember]
+        [ProtoMember(10)]
+		public AirWaybillTextDto AirWaybillText { get; set; }
+	}
+}

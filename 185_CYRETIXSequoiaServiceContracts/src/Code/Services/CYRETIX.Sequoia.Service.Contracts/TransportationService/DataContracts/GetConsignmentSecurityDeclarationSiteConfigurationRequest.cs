@@ -1,0 +1,15 @@
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetConsignmentSecurityDeclarationSiteConfigurationRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto SiteIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetDriversByNameRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public string DriverName { get; set; }
+    }
+}

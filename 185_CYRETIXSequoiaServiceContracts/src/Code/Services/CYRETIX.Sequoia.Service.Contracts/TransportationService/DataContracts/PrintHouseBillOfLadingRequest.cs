@@ -1,0 +1,19 @@
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class PrintHouseBillOfLadingRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto ParentIdentifier { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public int DocumentType { get; set; }
+    }
+}

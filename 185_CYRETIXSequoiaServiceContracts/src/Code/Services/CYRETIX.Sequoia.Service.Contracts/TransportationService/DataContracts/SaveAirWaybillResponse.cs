@@ -1,0 +1,18 @@
+using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class SaveAirWaybillResponse
+    {
+        /// <summary>
+        /// The air waybill saved.
+        /// </summary>
+        [DataMember]
+        [ProtoMember(10)]
+        public AirWaybillHeaderDto AirWaybillHeader { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts
+{
+    public class SaveAirWaybillTextResponse
+    {
+        /// <summary>
+        /// The air waybill text saved.
+        /// </summary>
+        [DataMember]
+        [ProtoMember(10)]
+        public AirWaybillTextDto AirWaybillText { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+namespace CYRETIX.Sequoia.Service.Contracts.CrmService.DataContracts
+{
+    using CYRETIX.Sequoia.Service.Contracts.CrmService.Dto;
+    using global::ProtoBuf;
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// The data contract defining the GetAccountMatchingShortCode response.
+    /// </summary>
+    [DataContract]
+    [ProtoContract]
+    public class GetAccountMatchingShortCodeResponse
+    {
+        /// <summary>
+        /// Gets or sets the requested account.
+        /// </summary>
+        [DataMember]
+        [ProtoMember(10)]
+        public AccountDto Account { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace CYRETIX.Sequoia.Service.Contracts.CrmService.DataContracts
+{
+    using global::ProtoBuf;
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// Retrieves the primary declarant.
+    /// </summary>
+    [DataContract]
+    [ProtoContract]
+    public class GetPrimaryCdsDeclarantRequest
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [ProtoContract]
+    public class ShipmentTypeLookupDto
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public Guid Id { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public string Description { get; set; }
+
+        [DataMember]
+        [ProtoMember(30)]
+        public bool IsImport { get; set; }
+
+        [DataMember]
+        [ProtoMember(40)]
+        public bool IsExport { get; set; }
+    }
+}

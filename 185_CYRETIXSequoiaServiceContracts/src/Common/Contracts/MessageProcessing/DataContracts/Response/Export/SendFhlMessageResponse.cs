@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Response.Common;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Response.Export
+{
+    /// <summary>
+    /// The send fhl acceptance message response 
+    /// </summary>
+    [DataContract]
+    [ProtoContract]
+    public class SendFhlMessageResponse : BaseResponse
+    {
+    }
+}

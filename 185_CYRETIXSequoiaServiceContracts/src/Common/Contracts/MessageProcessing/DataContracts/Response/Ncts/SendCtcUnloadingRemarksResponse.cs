@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Response.Common;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Response.Ncts
+{
+    /// <summary>
+    /// The send ctc unloading remarks response
+    /// </summary>
+    [DataContract]
+    [ProtoContract]
+    public class SendCtcUnloadingRemarksResponse : BaseResponse
+    {
+    }
+}

@@ -1,0 +1,16 @@
+namespace CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts
+{
+    using System.Collections.Generic;
+    using System.Runtime.Serialization;
+    using CYRETIX.Sequoia.Service.Contracts.NctsService.Dto;
+    using ProtoBuf;
+
+    [DataContract]    
+    [ProtoContract]
+    public class FindMatchingRecordsResponse
+    {       
+        [DataMember]    
+        [ProtoMember(10)]
+        public IList<NctsFindDto> NctsRecords { get; set; }
+    }
+}

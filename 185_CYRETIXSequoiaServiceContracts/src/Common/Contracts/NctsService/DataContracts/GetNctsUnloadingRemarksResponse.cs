@@ -1,0 +1,15 @@
+namespace CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts
+{
+    using System.Runtime.Serialization;
+    using CYRETIX.Sequoia.Service.Contracts.NctsService.Dto;
+    using ProtoBuf;
+
+    [DataContract]    
+    [ProtoContract]
+    public class GetNctsUnloadingRemarksResponse
+    {
+        [DataMember]    
+        [ProtoMember(10)]
+        public NctsUnloadingRemarksDto UnloadingRemarks { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConsolidationService.DataContracts
+{
+    [ProtoContract]
+    [DataContract]
+    public class AfterConsolidationMucrClosedRequest
+    {
+        [ProtoMember(10)]
+        [DataMember]
+        public EntityIdentifierDto ConsolidationIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.Dto;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConsolidationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetFinalisableConsolidationsResponse
+    {
+        [DataMember(Order = 10)]
+        [ProtoMember(10)]
+        public IList<ConsolidationDto> FinalisableConsolidations { get; set; }
+
+        public GetFinalisableConsolidationsResponse()
+        {
+            FinalisableConsolidations = new List<ConsolidationDto>();
+        }
+    }
+}

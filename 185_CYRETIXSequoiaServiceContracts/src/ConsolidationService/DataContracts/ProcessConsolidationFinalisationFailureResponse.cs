@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CommonDto.DataContracts;
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConsolidationService.DataContracts
+{
+    [ProtoContract]
+    [DataContract]
+    public class ProcessConsolidationFinalisationFailureResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConsolidationService.DataContracts
+{
+    [DataContract]
+    public class ShipmentAndConsolidationTypeMustMatchFault
+    {
+    }
+}

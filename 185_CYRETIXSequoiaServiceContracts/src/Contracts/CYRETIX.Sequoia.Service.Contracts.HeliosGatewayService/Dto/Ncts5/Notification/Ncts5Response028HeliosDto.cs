@@ -1,0 +1,20 @@
+using System;
+using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration;
+
+namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Notification
+{
+	public class Ncts5Response028HeliosDto
+	{
+		public string LocalReferenceNumber { get; set; }
+
+		public string MovementReferenceNumber { get; set; }
+
+		public DateTime? AcceptanceDate { get; set; }
+
+		public string DepartureCustomsOffice { get; set; }
+
+		public string TirHolderIdentificationNumber { get; set; }
+
+		public Ncts5PartyHeliosDto HolderOfTheTransitProcedureAddress { get; set; }
+	}
+}

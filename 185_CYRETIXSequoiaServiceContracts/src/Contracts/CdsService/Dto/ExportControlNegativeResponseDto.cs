@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.Dto
+{
+    [DataContract]
+    [ProtoContract(SkipConstructor = true)]
+    public class ExportControlNegativeResponseDto 
+    {
+        [DataMember]
+        [ProtoMember(100)]
+        public List<string> Errors { get; set; } = new List<string>();
+
+        [DataMember]
+        [ProtoMember(200)]
+        public string MessageCode { get; set; }
+
+        [DataMember]
+        [ProtoMember(300)]
+        public string ActionCode { get; set; }
+
+        [DataMember]
+        [ProtoMember(400)]
+        public string MovementReference { get; set; }
+
+        [DataMember]
+        [ProtoMember(500)]
+        public string OperationType { get; set; }
+    }
+}

@@ -1,0 +1,44 @@
+namespace CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Dto
+{
+    using System;
+    using System.Runtime.Serialization;
+    using CYRETIX.Sequoia.Common.Domain;
+    using ProtoBuf;
+
+    [DataContract]
+    [ProtoContract]
+    public class DeliveryNoteConfigurationDto
+    {
+         [DataMember]
+        [ProtoMember(10)]
+        public Guid DeliveryNoteConfigurationId { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public byte[] HeaderContent { get; set; }
+
+        [DataMember]
+        [ProtoMember(30)]
+        public byte[] FooterContent { get; set; }
+
+        [DataMember]
+        [ProtoMember(40)]
+        public byte[] ExtraContent { get; set; }
+
+        [DataMember]
+        [ProtoMember(50)]
+        public bool IncludeTradingConditions { get; set; }
+
+        [DataMember]
+        [ProtoMember(60)]
+        public bool IncludeDriverPhoto { get; set; }
+
+        [DataMember]
+        [ProtoMember(70)]
+        public bool SuppressConsigneeDetails { get; set; }
+
+        [DataMember]
+        [ProtoMember(80)]
+        public bool SuppressShipperDetails { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace CYRETIX.Sequoia.Service.Contracts.DeclarationBuilderService.DataContracts
+{
+    using System.Collections.Generic;
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    public class DeclarationBuildFault
+    {
+        public IList<string> ErrorMessage { get; set; }
+
+        public DeclarationBuildFault()
+        {
+            ErrorMessage = new List<string>();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Service.Contracts.ExportService.DataContracts
+{
+    using System;
+
+    public class AssociationBadgeNotAvailableException : Exception { }
+}

@@ -1,0 +1,18 @@
+namespace CYRETIX.Sequoia.Service.Contracts.Interop.DataContracts
+{
+    using System.Xml.Serialization;
+    using System.Collections.Generic;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="cyretix.org.uk/Sequoia/CustomsExportCreation")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="cyretix.org.uk/Sequoia/CustomsExportCreation", IsNullable=true)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class accountTypeList {
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(Order=0)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("accountType")]
+        public List<string> accountTypes { get; set; }
+    }
+}

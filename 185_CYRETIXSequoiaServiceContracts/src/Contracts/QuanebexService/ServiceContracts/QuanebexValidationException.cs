@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace CYRETIX.Sequoia.Service.Contracts.QuanebexService.ServiceContracts
+{
+    using System;
+
+    public class QuanebexValidationException : Exception
+    {
+        public IList<string> ErrorMessages { get; set; }
+    }
+}

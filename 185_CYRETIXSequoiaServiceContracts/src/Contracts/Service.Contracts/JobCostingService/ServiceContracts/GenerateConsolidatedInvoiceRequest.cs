@@ -1,0 +1,17 @@
+namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts
+{
+    using System.Runtime.Serialization;
+    using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+    using ProtoBuf;
+
+    [DataContract]
+    [ProtoContract]
+    public class GenerateConsolidatedInvoiceRequest
+    {
+        [DataMember, ProtoMember(10)]
+        public EntityIdentifierDto SalesInvoiceIdentifier { get; set; }
+
+        [DataMember, ProtoMember(20)]
+        public bool SuppressPrint { get; set; }
+    }
+}

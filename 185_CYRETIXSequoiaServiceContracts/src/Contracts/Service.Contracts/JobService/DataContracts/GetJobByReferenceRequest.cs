@@ -1,0 +1,13 @@
+namespace CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts
+{
+    using System.Runtime.Serialization;
+    using ProtoBuf;
+
+    [DataContract]
+    [ProtoContract]
+    public class GetJobByReferenceRequest
+    {
+        [DataMember, ProtoMember(10)]
+        public string Reference { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts
+{
+    using System.Runtime.Serialization;
+    using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+    using ProtoBuf;
+
+    [DataContract]
+    [ProtoContract]
+    public class LinkJobToDeliveryNoteRequest
+    {
+        [DataMember, ProtoMember(10)]
+        public EntityIdentifierDto DeliveryNoteIdentifier { get; set; }
+
+        [DataMember, ProtoMember(20)]
+        public EntityIdentifierDto JobIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CtcService.Dto
+{
+    [DataContract]
+    [ProtoContract]
+    public class CtcDocumentDto
+    {
+        [DataMember]
+        [ProtoMember(100)]
+        public int? SequenceNumber { get; set; }
+
+        [DataMember]
+        [ProtoMember(200)]
+        public string Type { get; set; }
+
+        [DataMember]
+        [ProtoMember(300)]
+        public string ReferenceNumber { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using ProtoBuf;
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [DataContract]
+    [ProtoContract]
+    public class CtcOfficeOfDepartureLookupDto
+    {
+        [DataMember, ProtoMember(10)]
+        public Guid CtcCustomsOfficeOfDepartureLookupId { get; set; }
+
+        [DataMember, ProtoMember(20)]
+        public string ReferenceNumber { get; set; }
+
+        [DataMember, ProtoMember(30)]
+        public string OfficeName { get; set; }
+
+        [DataMember, ProtoMember(40)]
+        public DateTime ValidFrom { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [DataContract]
+    [ProtoContract]
+    public class CtcValidationRulesLookupDto
+    {
+        [DataMember, ProtoMember(10)]
+        public string ValidationRules { get; set; }
+      }
+    }

@@ -1,0 +1,21 @@
+using ProtoBuf;
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    public class DispatchCountryLookupDto
+    {
+        [DataMember, ProtoMember(10)]
+        public Guid DispatchCountryLookupId { get; set; }
+
+        [DataMember, ProtoMember(20)]
+        public string Code { get; set; }
+
+        [DataMember, ProtoMember(30)]
+        public string Name { get; set; }
+
+        [DataMember, ProtoMember(40)]
+        public DateTime ValidFrom { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using ProtoBuf;
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [DataContract]
+    [ProtoContract]
+    public class CtcDeclarationTypeLookupDto
+    {
+        [DataMember, ProtoMember(10)]
+        public Guid CtcDeclarationTypeLookupId { get; set; }
+
+        [DataMember, ProtoMember(20)]
+        public string Code { get; set; }
+
+        [DataMember, ProtoMember(30)]
+        public string Description { get; set; }
+
+        [DataMember, ProtoMember(40)]
+        public DateTime ValidFrom { get; set; }
+    }
+}

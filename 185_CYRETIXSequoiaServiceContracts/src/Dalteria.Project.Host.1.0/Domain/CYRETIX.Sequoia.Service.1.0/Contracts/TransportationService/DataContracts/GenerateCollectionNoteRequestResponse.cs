@@ -1,0 +1,25 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GenerateCollectionNoteRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public CollectionNoteDto CollectionNote { get; set; }
+        [DataMember]
+        [ProtoMember(20)]
+        public string RoleTypeKey { get; set; }
+    }
+
+    [DataContract]
+    [ProtoContract]
+    public class GenerateCollectionNoteResponse
+    {
+    }        
+}

@@ -1,0 +1,22 @@
+using ProtoBuf;
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [ProtoContract]
+    public class EntryRouteLookupDto
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public Guid Id { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public string Code { get; set; }
+
+        [DataMember]
+        [ProtoMember(30)]
+        public string Description { get; set; }
+    }
+}

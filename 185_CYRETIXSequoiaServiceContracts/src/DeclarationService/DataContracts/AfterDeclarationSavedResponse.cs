@@ -1,0 +1,10 @@
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts
+{
+    [DataContract, ProtoContract]
+    public class AfterDeclarationSavedResponse
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using ProtoBuf;
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [ProtoContract]
+    public class CurrencyLookupDto
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public Guid Id { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public string Name { get; set; }
+
+        [DataMember]
+        [ProtoMember(30)]
+        public string Code { get; set; }
+
+        [DataMember]
+        [ProtoMember(40)]
+        public string Symbol { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ShipmentService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class LinkIcsDeclarationToShipmentRequest
+    {
+        /// <summary>
+        /// Gets or sets IcsDeclarationIdentifier
+        /// </summary>
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto IcsDeclarationIdentifier { get; set; }
+
+        /// <summary>
+        /// Gets or sets ShipmentIdentifier
+        /// </summary>
+        [DataMember]
+        [ProtoMember(20)]
+        public EntityIdentifierDto ShipmentIdentifier { get; set; }
+    }
+}

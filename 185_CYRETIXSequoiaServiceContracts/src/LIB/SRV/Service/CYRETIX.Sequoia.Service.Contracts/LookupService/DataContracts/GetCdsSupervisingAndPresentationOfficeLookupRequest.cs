@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CommonDto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetCdsSupervisingAndPresentationOfficeLookupRequest
+    {
+    }
+}

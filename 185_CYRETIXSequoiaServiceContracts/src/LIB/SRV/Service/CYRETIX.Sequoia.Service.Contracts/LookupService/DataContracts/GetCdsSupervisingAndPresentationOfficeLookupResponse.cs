@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    [System.Runtime.Serialization.DataContract]
+    [ProtoContract]
+    public class GetCdsSupervisingAndPresentationOfficeLookupResponse
+    {
+        public GetCdsSupervisingAndPresentationOfficeLookupResponse()
+        {
+            SupervisingAndPresentationOffice = new List<CdsSupervisingAndPresentationOfficeLookupDto>();
+        }
+        [System.Runtime.Serialization.DataMember]
+        [ProtoMember(10)]
+        public IList<CdsSupervisingAndPresentationOfficeLookupDto> SupervisingAndPresentationOffice { get; set; }
+    }
+}

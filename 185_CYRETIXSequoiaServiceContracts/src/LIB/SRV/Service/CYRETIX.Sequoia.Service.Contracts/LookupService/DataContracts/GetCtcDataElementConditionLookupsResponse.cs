@@ -1,0 +1,16 @@
+using ProtoBuf;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetCtcDataElementConditionLookupsResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<CtcDataElementConditionLookupDto> CtcDataElementConditionLookups { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using CYRETIX.Sequoia.Service.Contracts.CommonDto;
+
+using ProtoBuf;
+
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetCtcTransportMeansTypeLookupRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public FilterCriteriaDto Query { get; set; }
+    }
+}

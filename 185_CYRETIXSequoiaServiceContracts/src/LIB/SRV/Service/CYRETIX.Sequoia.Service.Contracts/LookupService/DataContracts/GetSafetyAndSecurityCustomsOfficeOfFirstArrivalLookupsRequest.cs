@@ -1,0 +1,16 @@
+using ProtoBuf;
+
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CommonDto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetSafetyAndSecurityCustomsOfficeOfFirstArrivalLookupsRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public FilterCriteriaDto Query { get; set; }
+    }
+}

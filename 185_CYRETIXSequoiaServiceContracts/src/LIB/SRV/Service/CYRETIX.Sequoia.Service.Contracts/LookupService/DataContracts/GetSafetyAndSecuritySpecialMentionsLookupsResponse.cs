@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    public class GetSafetyAndSecuritySpecialMentionsLookupsResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<SafetyAndSecuritySpecialMentionsLookupDto> SpecialMentions { get; set; }
+    }
+}

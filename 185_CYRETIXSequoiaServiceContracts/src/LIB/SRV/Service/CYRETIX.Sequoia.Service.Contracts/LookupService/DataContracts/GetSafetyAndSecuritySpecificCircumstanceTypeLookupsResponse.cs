@@ -1,0 +1,17 @@
+using ProtoBuf;
+
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetSafetyAndSecuritySpecificCircumstanceTypeLookupsResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<SafetyAndSecuritySpecificCircumstanceTypeLookupDto> SafetyAndSecuritySpecificCircumstanceTypeLookups { get; set; }
+    }
+}

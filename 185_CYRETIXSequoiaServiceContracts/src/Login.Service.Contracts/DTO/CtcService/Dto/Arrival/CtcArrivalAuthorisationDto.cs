@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CtcService.Dto.Arrival
+{
+    [DataContract()]
+    [ProtoContract()]
+    public class CtcArrivalAuthorisationDto
+    {
+        [DataMember] [ProtoMember(100)] public int? SequenceNumber { get; set; }
+
+        [DataMember] [ProtoMember(200)] public string Type { get; set; }
+
+        [DataMember] [ProtoMember(300)] public string ReferenceNumber { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+using System.Runtime.Serialization;
+using ProtoBuf;
+using CYRETIX.Sequoia.Service.Contracts.CtcService.Dto.Declaration;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts
+{
+    [DataContract()]
+    [ProtoContract()]
+    public class CancelCtGuaranteeReportRequest
+    {
+        [DataMember()]
+        [ProtoMember(10)]
+        public Guid ReportId { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts
+{
+    [DataContract()]
+    [ProtoContract()]
+    public class CreateArrivalLocallyResponse
+    {
+        [DataMember()]
+        [ProtoMember(10)]
+        public Guid CtcArrivalId { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts
+{
+    [DataContract()]
+    [ProtoContract()]
+    public class CreateDeclarationLocallyRequest
+    {
+        [DataMember()]
+        [ProtoMember(10)]
+        public string TraderReference { get; set; }
+
+        [DataMember()]
+        [ProtoMember(20)]
+        public string LocalReferenceNumber { get; set; }
+    }
+}

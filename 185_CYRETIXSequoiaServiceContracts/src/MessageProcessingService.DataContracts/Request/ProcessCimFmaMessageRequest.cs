@@ -1,0 +1,23 @@
+using System.Runtime.Serialization;
+using CYRETIX.Common.Services.ProtoBuf;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using CYRETIX.Sequoia.Service.Contracts.UserService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Request.Export
+{
+    /// <summary>
+    /// Encapsulates the data required to initiate the process of receiving a CIM FMA message.
+    /// </summary>
+    [DataContract]
+    [ProtoContract]
+    public class ProcessCimFmaMessageRequest
+    {
+        /// <summary>
+        /// Gets or sets the message log identifier.
+        /// </summary>
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto MessageLogIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Runtime.Serialization;
+using CYRETIX.Common.Services.ProtoBuf;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using CYRETIX.Sequoia.Service.Contracts.UserService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Request.Ncts
+{
+    /// <summary>
+    /// Encapsulates the data required to initiate the process of sending a Ncts Declaration.
+    /// </summary>
+    [DataContract]
+    [ProtoContract]
+    public class SendNctsDeclarationRequest
+    {
+        /// <summary>
+        /// Gets or sets the NCTS Declaration identifier.
+        /// </summary>
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto NctsDeclarationIdentifier { get; set; }
+
+        /// <summary>
+        /// Gets or sets the requesting UserDto.
+        /// </summary>
+        [DataMember]
+        [ProtoMember(20)]
+        public UserInformationDto RequestingUser { get; set; }
+    }
+}

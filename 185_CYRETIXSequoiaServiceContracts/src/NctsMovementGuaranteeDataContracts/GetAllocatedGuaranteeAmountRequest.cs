@@ -1,0 +1,19 @@
+namespace CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts
+{
+    using System.Runtime.Serialization;
+    using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+    using ProtoBuf;
+
+    [DataContract]    
+    [ProtoContract]
+    public class GetAllocatedGuaranteeAmountRequest
+    {
+        [DataMember]    
+        [ProtoMember(10)]
+        public string GuaranteeReference { get; set; }
+
+        [DataMember]    
+        [ProtoMember(20)]
+        public EntityIdentifierDto MovementGuaranteeToExcludeIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts
+{
+    using System.Runtime.Serialization;
+    using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+    using ProtoBuf;
+
+    [DataContract]    
+    [ProtoContract]
+    public class GetMovementGuaranteeRequest
+    {
+        [DataMember]    
+        [ProtoMember(10)]
+        public EntityIdentifierDto NctsMovementIdentifier { get; set; }
+    }
+}

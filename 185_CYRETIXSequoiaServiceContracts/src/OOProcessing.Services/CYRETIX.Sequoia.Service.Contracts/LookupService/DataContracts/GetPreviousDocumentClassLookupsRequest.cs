@@ -1,0 +1,15 @@
+using CYRETIX.Sequoia.Service.Contracts.CommonDto;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    [DataContract()]
+    [ProtoContract()]
+    public class GetPreviousDocumentClassLookupsRequest
+    {
+        [DataMember()]
+        [ProtoMember(10)]
+        public FilterCriteriaDto Query { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using CYRETIX.Sequoia.Service.Contracts.CommonDto;
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+using ProtoBuf;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    [DataContract()]
+    [ProtoContract()]
+    public class GetPreviousDocumentTypeLookupsResponse
+    {
+        [DataMember()]
+        [ProtoMember(1)]
+        public IList<PreviousDocumentTypeLookupDto> PreviousDocumentTypes { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using CYRETIX.Sequoia.Service.Contracts.CommonDto;
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+using ProtoBuf;
+
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    [DataContract()]
+    [ProtoContract()]
+    public class GetShipmentCategoryLookupsRequest
+    {
+        [DataMember()]
+        [ProtoMember(10)]
+        public FilterCriteriaDto Query { get; set; }
+    }
+
+    [DataContract()]
+    [ProtoContract()]
+    public class GetShipmentCategoryLookupsResponse
+    {
+        [DataMember()]
+        [ProtoMember(10)]
+        public IList<ShipmentCategoryLookupDto> ShipmentCategories { get; set; }
+    }
+}

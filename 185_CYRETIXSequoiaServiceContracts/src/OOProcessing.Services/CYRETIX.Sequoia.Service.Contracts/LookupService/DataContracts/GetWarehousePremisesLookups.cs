@@ -1,0 +1,18 @@
+using CYRETIX.Sequoia.Service.Contracts.CommonDto;
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+using ProtoBuf;
+
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    [DataContract()]
+    [ProtoContract()]
+    public class GetWarehousePremisesLookupsResponse
+    {
+        [DataMember()]
+        [ProtoMember(1)]
+        public IList<WarehousePremisesLookupDto> WarehousePremises { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using CYRETIX.Sequoia.Service.Contracts.CommonDto;
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+using ProtoBuf;
+
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    public class GetWarehouseSiteLookupsRequest
+    {
+        [DataMember()]
+        [ProtoMember(10)]
+        public FilterCriteriaDto Query { get; set; }
+
+    }
+
+    [DataContract()]
+    [ProtoContract()]
+    public class GetWarehouseSitesLookupsResponse
+    {
+        [DataMember()]
+        [ProtoMember(1)]
+        public IList<WarehouseSiteLookupDto> WarehouseSites { get; set; }
+    }
+}

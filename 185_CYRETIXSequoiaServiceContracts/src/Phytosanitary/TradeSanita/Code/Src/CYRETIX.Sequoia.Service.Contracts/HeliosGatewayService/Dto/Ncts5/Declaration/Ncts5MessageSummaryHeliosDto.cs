@@ -1,0 +1,13 @@
+using System;
+
+namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration
+{
+	public class Ncts5MessageSummaryHeliosDto
+	{
+		public Guid MessageLogId { get; set; }
+		public string MessageStatus { get; set; }
+		public string MessageType { get; set; }
+		public DateTime MessageTimeUtc { get; set; }
+		public string SubmittedBy { get; set; }
+	}
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.WorksheetService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.WorksheetService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetWorksheetSummariesForDeclarationResponse
+    {
+        #region Properties
+        [DataMember(Order = 1)]
+        [ProtoMember(10, IsRequired = GlobalSettings.IsProtoMemberRequired)]
+        public List<WorksheetSummaryDto> WorksheetSummaries { get; set; }
+        #endregion
+
+        #region Constructors
+        #endregion
+    }
+}

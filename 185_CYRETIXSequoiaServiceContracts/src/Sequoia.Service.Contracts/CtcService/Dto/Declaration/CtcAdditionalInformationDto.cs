@@ -1,0 +1,22 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CtcService.Dto.Declaration
+{
+    [DataContract]
+    [ProtoContract]
+    public class CtcAdditionalInformationDto
+    {
+        [DataMember]
+        [ProtoMember(100)]
+        public int? SequenceNumber { get; set; }
+
+        [DataMember]
+        [ProtoMember(200)]
+        public string Code { get; set; }
+
+        [DataMember]
+        [ProtoMember(300)]
+        public string Text { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CustomsTariffService.ServiceContracts
+{
+    public class SearchTermNotAllowedException : Exception
+    {
+        public string InvalidSearchTerm { get; private set; }
+    }
+}

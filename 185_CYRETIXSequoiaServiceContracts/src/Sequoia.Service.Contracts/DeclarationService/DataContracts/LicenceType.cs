@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts
+{
+	[DataContract]
+	public enum LicenceType
+	{
+		[EnumMember] CFSP,
+		[EnumMember] Worksheet
+	}
+}

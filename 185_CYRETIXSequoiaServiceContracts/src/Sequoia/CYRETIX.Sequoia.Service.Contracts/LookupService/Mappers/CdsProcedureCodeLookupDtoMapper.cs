@@ -1,0 +1,39 @@
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers
+{
+    using Dto;
+    using Common.Domain.Entities.Lookup;
+    using Common.Domain.Factories;
+    using Omu.ValueInjecter;
+
+    /// <summary>
+    /// CDS procedure code lookup DTO mapper.
+    /// </summary>
+    public static class CdsProcedureCodeLookupDtoMapper
+    {
+        /// <summary>
+        /// Convert dto to domain.
+        /// </summary>
+        /// <param name="dto">The dto.</param>
+        /// <param name="domainEntitiesProvider">The domain entities provider.</param>
+        /// <returns>The domain.</returns>
+        public static ICdsProcedureCodeLookup ToDomain(this CdsProcedureCodeLookupDto dto, IDomainEntitiesProvider domainEntitiesProvider)
+        {
+            var domain = domainEntitiesProvider.CreateSequoiaEntity<ICdsProcedureCodeLookup>(dto.Id);
+            domain.InjectFrom(dto);
+            return domain;
+        }
+
+        /// <summary>
+        /// Converts domain to dto.
+        /// </summary>
+        /// <param name="domain">The domain.</param>
+        /// <returns>The dto.</returns>
+        public static CdsProcedureCodeLookupDto ToDto(this ICdsProcedureCodeLookup domain)
+        {
+            var dto = new CdsProcedureCodeLookupDto();
+            dto.InjectFrom(domain);
+            dto.Id = domain.Id;
+            return dto;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LicenceService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class KeepAliveRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public Guid Token { get; set; }
+    }
+}

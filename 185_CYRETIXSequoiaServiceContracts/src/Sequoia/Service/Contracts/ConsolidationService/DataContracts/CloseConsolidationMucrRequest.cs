@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CommonDto.DataContracts;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConsolidationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class CloseConsolidationMucrRequest
+    {
+        [DataMember(Order = 10)]
+        [ProtoMember(10)]
+        public EntityIdentifierDto ConsolidationIdentifier { get; set; }
+    }
+}

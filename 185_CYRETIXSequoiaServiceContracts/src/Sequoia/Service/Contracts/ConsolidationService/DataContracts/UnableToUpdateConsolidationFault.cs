@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CommonDto.DataContracts;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConsolidationService.DataContracts
+{
+    [DataContract]
+    public class UnableToUpdateConsolidationFault
+    {
+        [DataMember(Order = 10)]
+        public IList<string> ValidationErrors { get; set; }
+
+        public UnableToUpdateConsolidationFault()
+        {
+            ValidationErrors = new List<string>();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.DataContracts
+{
+    [DataContract]
+    public class CdsWorksheetCannotBeDeletedFault
+    {
+        public CdsWorksheetCannotBeDeletedFault() { }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetTransitionalDataRequest
+    {
+        [ProtoMember(10)]
+        [DataMember]
+        public EntityIdentifierDto CdsDeclarationIdentifier { get; set; }
+    }
+}

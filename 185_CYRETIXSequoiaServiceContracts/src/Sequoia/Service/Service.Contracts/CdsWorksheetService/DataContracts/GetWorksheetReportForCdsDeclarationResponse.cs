@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.DataContracts
+{
+    public class GetWorksheetReportForCdsDeclarationResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<CdsWorksheetReportRowDto> CdsWorksheetReportRows { get; set; }
+        public GetWorksheetReportForCdsDeclarationResponse()
+        {
+            CdsWorksheetReportRows = new List<CdsWorksheetReportRowDto>();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts
+{
+    using System.Runtime.Serialization;
+
+    using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+
+    using global::ProtoBuf;
+
+    [DataContract]
+    [ProtoContract]
+    public class GetExternalRemovalDataRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto ExternalRemovalDataHeaderIdentifier { get; set; }
+    } 
+}

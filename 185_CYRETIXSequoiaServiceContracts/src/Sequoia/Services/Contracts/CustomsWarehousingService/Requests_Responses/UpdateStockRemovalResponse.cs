@@ -1,0 +1,12 @@
+namespace CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts
+{
+    using System.Runtime.Serialization;
+
+    using global::ProtoBuf;
+
+    [DataContract]
+    [ProtoContract]
+    public class UpdateStockRemovalResponse
+    {        
+    }
+}

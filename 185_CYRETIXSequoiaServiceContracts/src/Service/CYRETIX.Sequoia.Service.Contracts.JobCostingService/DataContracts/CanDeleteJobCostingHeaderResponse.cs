@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
+{
+	[DataContract]
+	[ProtoContract]
+	public class CanDeleteJobCostingHeaderResponse
+	{
+		[DataMember]
+		[ProtoMember(10)]
+		public IList<string> FailedValidationResults { get; set; }
+
+		public CanDeleteJobCostingHeaderResponse()
+		{
+			FailedValidationResults = new List<string>();
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
+{
+	[DataContract]
+	[ProtoContract]
+	public class ReverseTransferBatchRequest
+	{
+		[DataMember]
+		[ProtoMember(10)]
+		public EntityIdentifierDto TransferBatchIdentifier { get; set; }
+	}
+}

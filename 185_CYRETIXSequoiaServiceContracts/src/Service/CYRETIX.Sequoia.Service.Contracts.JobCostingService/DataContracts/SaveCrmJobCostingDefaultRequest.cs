@@ -1,0 +1,13 @@
+using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
+{
+	public class SaveCrmJobCostingDefaultRequest
+	{
+		[DataMember]
+		[ProtoMember(10)]
+		public CrmJobCostingDefaultDto CrmJobCostingDefault { get; set; }
+	}
+}

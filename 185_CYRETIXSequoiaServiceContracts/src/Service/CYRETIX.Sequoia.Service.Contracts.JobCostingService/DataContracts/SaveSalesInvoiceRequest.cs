@@ -1,0 +1,15 @@
+using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
+{
+	[DataContract]
+	[ProtoContract]
+	public class SaveSalesInvoiceRequest
+	{
+		[DataMember]
+		[ProtoMember(10)]
+		public SalesInvoiceDto SalesInvoice { get; set; }
+	}
+}

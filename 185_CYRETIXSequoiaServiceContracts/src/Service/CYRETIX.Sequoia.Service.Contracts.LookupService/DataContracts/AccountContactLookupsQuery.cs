@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CommonDto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetAccountContactLookupsRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public FilterCriteriaDto Query { get; set; }
+    }
+}

@@ -1,0 +1,38 @@
+using ProtoBuf;
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [ProtoContract]
+    public class AiStatementCodeLookupDto
+    {
+        [DataMember]
+        [ProtoMember(1)]
+        public Guid Id { get; set; }
+
+        [DataMember]
+        [ProtoMember(2)]
+        public string Name { get; set; }
+
+        [DataMember]
+        [ProtoMember(3)]
+        public string Code { get; set; }
+
+        [DataMember]
+        [ProtoMember(4)]
+        public bool IsImport { get; set; }
+
+        [DataMember]
+        [ProtoMember(5)]
+        public bool IsExport { get; set; }
+
+        [DataMember]
+        [ProtoMember(6)]
+        public bool IsHeaderLevel { get; set; }
+
+        [DataMember]
+        [ProtoMember(7)]
+        public bool IsItemLevel { get; set; }
+    }
+}

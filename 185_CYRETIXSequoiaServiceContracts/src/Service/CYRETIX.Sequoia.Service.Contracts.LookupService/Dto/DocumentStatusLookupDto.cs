@@ -1,0 +1,23 @@
+using System;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [ProtoContract]
+    public class DocumentStatusLookupDto
+    {
+        [DataMember]
+        [ProtoMember(1)]
+        public Guid Id { get; set; }
+
+        [DataMember]
+        [ProtoMember(2)]
+        public string Description { get; set; }
+
+        [DataMember]
+        [ProtoMember(3)]
+        public string Code { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.Serialization;
+using ProtoBuf;
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [ProtoContract]
+   public class EuCustomsOfficeLookupDto
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public Guid Id { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public string CustomsOfficeReference { get; set; }
+
+        [DataMember]
+        [ProtoMember(30)]
+        public string Name { get; set; }
+    }
+}

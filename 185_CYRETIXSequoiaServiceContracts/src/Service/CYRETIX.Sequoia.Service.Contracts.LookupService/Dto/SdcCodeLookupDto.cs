@@ -1,0 +1,29 @@
+using ProtoBuf;
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [ProtoContract]
+    public class SdcCodeLookupDto
+    {
+        [DataMember]
+        [ProtoMember(1)]
+        public Guid Id { get; set; }
+
+        [DataMember]
+        [ProtoMember(2)]
+        public string Code { get; set; }
+
+        [DataMember]
+        [ProtoMember(3)]
+        public string Title { get; set; }
+        [DataMember]
+        [ProtoMember(4)]
+        public string Description { get; set; }
+
+        [DataMember]
+        [ProtoMember(5)]
+        public DateTime? ActiveTo { get; set; }
+    }
+}

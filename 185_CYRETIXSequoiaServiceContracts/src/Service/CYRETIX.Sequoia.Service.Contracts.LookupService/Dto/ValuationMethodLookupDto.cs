@@ -1,0 +1,30 @@
+using ProtoBuf;
+using System;
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [ProtoContract]
+    public class ValuationMethodLookupDto
+    {
+        [DataMember]
+        [ProtoMember(1)]
+        public Guid Id { get; set; }
+
+        [DataMember]
+        [ProtoMember(2)]
+        public string Name { get; set; }
+
+        [DataMember]
+        [ProtoMember(3)]
+        public string Code { get; set; }
+
+        [DataMember]
+        [ProtoMember(4)]
+        public bool AllowedOnImport { get; set; }
+
+        [DataMember]
+        [ProtoMember(5)]
+        public bool AllowedOnExport { get; set; }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [DataContract]
+    [ProtoContract]
+    public class VatRateLookupDto
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public Guid Id { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public string Description { get; set; }
+
+        [DataMember]
+        [ProtoMember(30)]
+        public string Code { get; set; }
+
+        [DataMember]
+        [ProtoMember(40)]
+        public bool IsImport { get; set; }
+
+        [DataMember]
+        [ProtoMember(50)]
+        public bool IsExport { get; set; }
+
+        [DataMember]
+        [ProtoMember(60)]
+        public string TariffCode { get; set; }
+
+        [DataMember]
+        [ProtoMember(70)]
+        public decimal Rate { get; set; }
+    }
+}

@@ -1,0 +1,60 @@
+namespace CYRETIX.Sequoia.Service.Contracts.CrmService.Dto
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Runtime.Serialization;
+
+    using ProtoBuf;
+
+    [DataContract]
+    [ProtoContract]
+    public class CdsItemFavouriteInformationDto
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public Guid AccountId { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public string CommodityCode { get; set; }
+        [DataMember]
+        [ProtoMember(30)]
+        public IList<string> CommodityAdditionalCodes { get; set; }
+        [DataMember]
+        [ProtoMember(40)]
+        public string GoodsDescription { get; set; }
+        [DataMember]
+        [ProtoMember(50)]
+        public string ProcedureCode { get; set; }
+        [DataMember]
+        [ProtoMember(60)]
+        public IList<string> ProcedureAdditionalCodes { get; set; }
+        [DataMember]
+        [ProtoMember(70)]
+        public string Preference { get; set; }
+        [DataMember]
+        [ProtoMember(80)]
+        public string OriginCountry { get; set; }
+        [DataMember]
+        [ProtoMember(90)]
+        public string CountryOfPreferentialOrigin { get; set; }
+        [DataMember]
+        [ProtoMember(100)]
+        public string DispatchCountry { get; set; }
+        [DataMember]
+        [ProtoMember(110)]
+        public string DestinationCountry { get; set; }
+        [DataMember]
+        [ProtoMember(120)]
+        public bool IsImport { get; set; }
+        [DataMember]
+        [ProtoMember(130)]
+        public bool IsExport { get; set; } 
+        
+        public CdsItemFavouriteInformationDto()
+        {
+            CommodityAdditionalCodes = new List<string>();
+            ProcedureAdditionalCodes = new List<string>();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.Service.Contracts.UserService.DataContracts
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// Data contract that defines the fault raised when a default search criteria is to be deleted
+    /// </summary>
+    [DataContract]
+    public class CannotDeleteDefaultSearchCriteriaFault { }
+}

@@ -1,0 +1,15 @@
+namespace CYRETIX.Sequoia.Service.Contracts.UserService.DataContracts
+{
+    using System.Runtime.Serialization;
+
+    using ProtoBuf;
+
+    /// <summary>
+    /// Data contract for Get Session Timeout  Request.
+    /// </summary>
+    [DataContract]
+    [ProtoContract]
+    public class GetSessionTimeoutRequest
+    {
+    }
+}

@@ -1,0 +1,23 @@
+namespace CYRETIX.Sequoia.Service.Contracts.UserService.DataContracts
+{
+    using System.Runtime.Serialization;
+
+    using CYRETIX.Sequoia.Service.Contracts.UserService.Dto;
+
+    using ProtoBuf;
+
+    /// <summary>
+    /// Data contract for User information by Id response
+    /// </summary>
+    [DataContract]
+    [ProtoContract]
+    public class GetUserInformationByIdResponse
+    {
+        /// <summary>
+        /// Gets or sets UserInformation - User information
+        /// </summary>
+        [DataMember]
+        [ProtoMember(10)]
+        public UserInformationDto UserInformation { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.BaseService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [DataContract, ProtoContract]
+    public class CdsAuthorisationHolderTypeLookupDto
+    {
+        [DataMember, ProtoMember(10)]
+        public Guid Id { get; set; }
+
+        [DataMember, ProtoMember(20)]
+        public string Code { get; set; }
+
+        [DataMember, ProtoMember(30)]
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.BaseService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [DataContract, ProtoContract]
+    public class CdsProcedureAdditionalCodeLookupDto
+    {
+        [DataMember, ProtoMember(10)]
+        public Guid Id { get; set; }
+
+        [DataMember, ProtoMember(20)]
+        public string ProcedureCode { get; set; }
+
+        [DataMember, ProtoMember(30)]
+        public string Code { get; set; }
+
+        [DataMember, ProtoMember(40)]
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.BaseService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    [DataContract, ProtoContract]
+    public class CdsTaxTypeLookupDto
+    {
+        [DataMember, ProtoMember(10)]
+        public Guid Id { get; set; }
+
+        [DataMember, ProtoMember(20)]
+        public string Code { get; set; }
+
+        [DataMember, ProtoMember(30)]
+        public string Description { get; set; }
+
+        [DataMember, ProtoMember(40)]
+        public DateTime ValidFrom { get; set; }
+
+        [DataMember, ProtoMember(50)]
+        public DateTime? ValidTo { get; set; }
+
+        [DataMember, ProtoMember(60)]
+        public bool IsSecurity { get; set; }
+    }
+}

@@ -1,0 +1,45 @@
+namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Mapping.Ncts5.UnloadingRemarks
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
+    using CYRETIX.Sequoia.Common.Domain.Factories;
+    using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.UnloadingRemarks;
+
+    public static class Ncts5TransportEquipmentHeliosDtoListMapper
+    {
+        public static List<Ncts5TransportEquipmentHeliosDto> ToHeliosContract(this List<ICtcTransportEquipment> domainList)
+        {
+            if (domainList == null || domainList.Any() == false)
+            {
+                return null;
+            }
+
+            var publicDtoList = new List<Ncts5TransportEquipmentHeliosDto>();
+
+            foreach (var domainObject in domainList)
+            {
+                publicDtoList.Add(domainObject.ToHeliosContract());
+            }
+
+            return publicDtoList;
+        }
+
+        public static List<ICtcTransportEquipment> ToDomain(this List<Ncts5TransportEquipmentHeliosDto> publicDtoList, IDomainEntitiesProvider domainEntitiesProvider)
+        {
+            if (publicDtoList == null || publicDtoList.Any() == false)
+            {
+                return null;
+            }
+
+            List<ICtcTransportEquipment> domainList = new List<ICtcTransportEquipment>();
+
+            foreach (var publicDto in publicDtoList)
+            {
+                domainList.Add(publicDto.ToDomain(domainEntitiesProvider));
+            }
+
+            return domainList;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Runtime.Serialization;
+
+using ProtoBuf;
+
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.Dto
+{
+	[DataContract]
+	[ProtoContract]
+	public class CdsMessageNotificationAdditionalInformationResultDto
+	{
+		[DataMember(Order = 10)]
+		[ProtoMember(10)]
+		public Guid CdsMessageNotificationAdditionalInformationResultId { get; set; }
+
+		[DataMember(Order = 20)]
+		[ProtoMember(20)]
+		public string Code { get; set; }
+
+		[DataMember(Order = 30)]
+		[ProtoMember(30)]
+		public int Item { get; set; }
+
+		[DataMember(Order = 40)]
+		[ProtoMember(40)]
+		public string Description { get; set; }
+
+		[DataMember(Order = 50)]
+		[ProtoMember(50)]
+		public CdsMessageNotificationAdditionalInformationResultDto Result { get; set; }
+	}
+}

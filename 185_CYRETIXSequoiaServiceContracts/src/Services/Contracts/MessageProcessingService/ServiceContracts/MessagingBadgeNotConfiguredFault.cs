@@ -1,0 +1,12 @@
+namespace CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.ServiceContracts
+{
+    using System.Runtime.Serialization;
+    using ProtoBuf;
+
+    [DataContract]
+    public class MessagingBadgeNotConfiguredFault
+    {
+        [DataMember]
+        public string Message { get; set; }
+    }
+}

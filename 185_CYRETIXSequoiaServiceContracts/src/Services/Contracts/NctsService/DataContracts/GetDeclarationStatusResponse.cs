@@ -1,0 +1,12 @@
+namespace CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts
+{
+    using System.Runtime.Serialization;
+    using ProtoBuf;
+
+    public class GetDeclarationStatusResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public Dto.NctsDeclarationStatusDto DeclarationStatus { get; set; }
+    }
+}

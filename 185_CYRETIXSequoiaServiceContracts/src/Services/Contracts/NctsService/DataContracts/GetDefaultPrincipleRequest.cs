@@ -1,0 +1,11 @@
+namespace CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts
+{
+    using System.Runtime.Serialization;
+    using ProtoBuf;
+    
+    [DataContract]
+    [ProtoContract]
+    public class GetDefaultPrincipleRequest
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts
+{
+    using System.Runtime.Serialization;
+    using ProtoBuf;
+
+    [DataContract]
+    [ProtoContract]
+    public class GetNctsArrivalByLocalReferenceNumberRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public string LocalReferenceNumber { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts
+{
+    using Events.Dto;
+    using System.Runtime.Serialization;
+    using ProtoBuf;
+    
+    [DataContract]
+    [ProtoContract]
+    public class GetNextNctsFallbackSerialNumberRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto ProfileIdentifier { get; set; }
+    }
+}

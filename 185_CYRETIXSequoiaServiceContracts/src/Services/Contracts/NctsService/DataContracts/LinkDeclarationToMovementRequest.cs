@@ -1,0 +1,19 @@
+namespace CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts
+{
+    using System.Runtime.Serialization;
+    using ProtoBuf;
+    using Events.Dto;
+
+    [DataContract]
+    [ProtoContract]
+    public class LinkDeclarationToMovementRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto DeclarationIdentifier { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public EntityIdentifierDto MovementIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts
+{
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    public class MandatoryMovementNotFoundFault
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts
+{
+	[DataContract] 
+	public class CustomsOfficeReferenceMustBeUniqueFault
+	{
+		
+	}
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts
+{
+	[DataContract] 
+	public class NctsDeclarationNotFoundFault
+	{
+	}
+}

@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts
+{
+    [DataContract, ProtoContract]
+    public class GetLatestCusdecMessageRequest
+    {
+        [DataMember, ProtoMember(10)]
+        public EntityIdentifierDto DeclarationIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts
+{
+    [DataContract, ProtoContract]
+    public class GetLatestCusdecMessageResponse
+    {
+        [DataMember, ProtoMember(10)]
+        public string Message { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using ProtoBuf;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.DeclarationService.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts
+{
+    [ProtoContract]
+    [DataContract]
+    public class UpdateCfspFrontierSummaryResponse
+    {
+        [DataMember, ProtoMember(10)]
+        public CfspDeclarationFrontierSummaryDto UpdatedCfspDeclarationFrontierSummary { get; set; }
+    }
+}

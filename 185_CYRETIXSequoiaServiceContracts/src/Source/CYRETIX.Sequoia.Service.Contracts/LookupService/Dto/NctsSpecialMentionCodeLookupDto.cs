@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
+{
+    /// <summary>
+    /// A Dto representing the NCTS SpecialMentionCode generic lookup entity
+    /// <summary>
+    [DataContract]
+    [ProtoContract]
+    public class NctsSpecialMentionCodeLookupDto
+    {
+        /// <summary>
+        /// The id of the NCTS SpecialMentionCode lookup entity
+        /// </summary>
+        [DataMember]
+        [ProtoMember(10)]
+        public Guid Id { get; set; }
+
+        /// <summary>
+        /// NCTS SpecialMentionCode lookup item Code
+        /// </summary>
+        [DataMember]
+        [ProtoMember(30)]
+        public string Code { get; set; }
+
+        /// <summary>
+        /// NCTS SpecialMentionCode lookup item Description
+        /// </summary>
+        [DataMember]
+        [ProtoMember(40)]
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.Serialization;
+
+using CYRETIX.Sequoia.Service.Contracts.ReferenceDataService.Dto;
+
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ReferenceDataService.DataContracts
+{
+	[DataContract] 
+	[ProtoContract]
+	public class GetQuasalixSupervisingOfficeRequest
+	{
+		
+		[DataMember] 
+		[ProtoMember(10)]
+		public Guid QuasalixSupervisingOfficeId{ get; set; }
+	}
+}

@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+
+using CYRETIX.Sequoia.Service.Contracts.ReferenceDataService.Dto;
+
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ReferenceDataService.DataContracts
+{
+	[DataContract] 
+	[ProtoContract]
+	public class GetQuasalixSupervisingOfficeResponse
+	{
+		
+		[DataMember] 
+		[ProtoMember(10)]
+		public QuasalixSupervisingOfficeDto QuasalixSupervisingOffice{ get; set; }
+	}
+}

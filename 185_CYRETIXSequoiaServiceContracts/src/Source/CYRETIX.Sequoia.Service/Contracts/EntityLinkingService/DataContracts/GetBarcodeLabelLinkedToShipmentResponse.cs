@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+	[DataContract]
+	[ProtoContract]
+	public class GetBarcodeLabelLinkedToShipmentResponse
+	{
+		[DataMember (Order = 10)]
+		[ProtoMember (10)]
+		public EntityIdentifierDto BarcodeLabelIdentier { get; set; }
+	}
+}

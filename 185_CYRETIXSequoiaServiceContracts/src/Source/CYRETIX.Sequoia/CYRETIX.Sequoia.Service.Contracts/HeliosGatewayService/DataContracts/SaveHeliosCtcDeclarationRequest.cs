@@ -1,0 +1,21 @@
+namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.DataContracts
+{
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    [ProtoBuf.ProtoContract]
+    public class SaveHeliosCtcDeclarationRequest
+    {
+        [DataMember]
+        [ProtoBuf.ProtoMember(10)]
+        public string DeclarationToSave { get; set; }
+
+        [DataMember]
+        [ProtoBuf.ProtoMember(20)]
+        public string TraderReference { get; set; }
+
+        [DataMember]
+        [ProtoBuf.ProtoMember(30)]
+        public string LocalReferenceNumber { get; set; }
+    }
+}

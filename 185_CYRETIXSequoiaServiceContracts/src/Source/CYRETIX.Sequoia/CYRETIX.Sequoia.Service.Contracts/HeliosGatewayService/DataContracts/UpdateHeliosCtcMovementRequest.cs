@@ -1,0 +1,17 @@
+namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.DataContracts
+{
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    [ProtoBuf.ProtoContract]
+    public class UpdateHeliosCtcMovementRequest
+    {
+        [DataMember]
+        [ProtoBuf.ProtoMember(10)]
+        public string Request { get; set; }
+
+        [DataMember]
+        [ProtoBuf.ProtoMember(20)]
+        public string TraderReference { get; set; }
+    }
+}

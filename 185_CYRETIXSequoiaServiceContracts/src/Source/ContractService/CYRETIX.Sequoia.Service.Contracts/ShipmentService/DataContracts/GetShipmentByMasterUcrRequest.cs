@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ShipmentService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetShipmentByMasterUcrRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public string MasterUcr { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ShipmentService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetShipmentFallbackStatusRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto ShipmentIdentifier { get; set; }
+    }
+}

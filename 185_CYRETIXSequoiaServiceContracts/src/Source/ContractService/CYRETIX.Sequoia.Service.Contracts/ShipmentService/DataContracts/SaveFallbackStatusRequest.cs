@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.ShipmentService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ShipmentService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class SaveFallbackStatusRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public ShipmentFallbackStatusDto ShipmentFallbackStatusDto { get; set; }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Mapping.Ncts5.Declaration
+{
+    public static class Ncts5PackagingHeliosDtoListMapper
+    {
+        public static System.Collections.Generic.List<CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration.Ncts5PackagingHeliosDto> ToHeliosContract(this List<CYRETIX.Sequoia.Common.Domain.Entities.Ctc.ICtcPackaging> domainList)
+        {
+            if (domainList == null || !domainList.Any())
+            {
+                return null;
+            }
+
+            var publicDtoList = new List<CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration.Ncts5PackagingHeliosDto>();
+
+            foreach (var domainObject in domainList)
+            {
+                publicDtoList.Add(CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Mapping.Ncts5.Declaration.Ncts5PackagingHeliosDtoMapper.ToHeliosContract(domainObject));
+            }
+
+            return publicDtoList;            
+        }
+
+        public static System.Collections.Generic.List<CYRETIX.Sequoia.Common.Domain.Entities.Ctc.ICtcPackaging> ToDomain(this List<CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration.Ncts5PackagingHeliosDto> publicDtoList, CYRETIX.Sequoia.Common.Domain.Factories.IDomainEntitiesProvider domainEntitiesProvider)
+        {
+            if (publicDtoList == null || !publicDtoList.Any())
+            {
+                return null;
+            }
+
+            var domainList = new List<CYRETIX.Sequoia.Common.Domain.Entities.Ctc.ICtcPackaging>();
+
+            foreach (var publicDto in publicDtoList)
+            {
+                domainList.Add(CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Mapping.Ncts5.Declaration.Ncts5PackagingHeliosDtoMapper.ToDomain(publicDto, domainEntitiesProvider));
+            }
+
+            return domainList;            
+        }
+    }
+}

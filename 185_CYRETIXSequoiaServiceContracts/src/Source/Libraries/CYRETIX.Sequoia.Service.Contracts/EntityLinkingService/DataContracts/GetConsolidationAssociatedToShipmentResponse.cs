@@ -1,0 +1,14 @@
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+using System.Runtime.Serialization;
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+	[DataContract]
+	[ProtoContract]
+	public class GetConsolidationAssociatedToShipmentResponse
+	{
+		[DataMember]
+		[ProtoMember(10)]
+		public EntityIdentifierDto ConsolidationIdentifier { get; set; }
+	}
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+    [ProtoContract]
+    [DataContract]
+    public class GetJobLinkedToCdsDeclarationRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto DeclarationIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetOceanDocumentLinkedToShipmentResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto OceanDocumentIdentifier { get; set; }
+    }
+}

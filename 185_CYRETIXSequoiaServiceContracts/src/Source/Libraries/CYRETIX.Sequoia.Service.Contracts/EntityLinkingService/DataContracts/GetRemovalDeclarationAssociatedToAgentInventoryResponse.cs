@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetRemovalDeclarationAssociatedToAgentInventoryResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto RemovalDeclarationIdentifier { get; set; }
+    }
+}

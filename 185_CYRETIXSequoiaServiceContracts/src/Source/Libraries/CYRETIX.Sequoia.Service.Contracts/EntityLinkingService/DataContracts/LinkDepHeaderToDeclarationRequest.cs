@@ -1,0 +1,19 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class LinkDepHeaderToDeclarationRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto DepHeaderIdentifier { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public EntityIdentifierDto DeclarationIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class LinkJobCostingHeaderToAgentInventoryResponse
+    {
+    }
+}

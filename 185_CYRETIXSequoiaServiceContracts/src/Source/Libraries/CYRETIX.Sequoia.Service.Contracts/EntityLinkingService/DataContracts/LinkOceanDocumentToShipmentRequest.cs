@@ -1,0 +1,19 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class LinkOceanDocumentToShipmentRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto OceanDocumentIdentifier { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public EntityIdentifierDto ShipmentIdentifier { get; set; }
+    }
+}

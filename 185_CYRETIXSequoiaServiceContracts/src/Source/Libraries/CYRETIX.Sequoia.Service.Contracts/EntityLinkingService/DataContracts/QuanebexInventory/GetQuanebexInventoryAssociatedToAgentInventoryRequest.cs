@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+    public class GetQuanebexInventoryAssociatedToAgentInventoryRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto AgentInventoryIdentifier { get; set; }
+    }
+}

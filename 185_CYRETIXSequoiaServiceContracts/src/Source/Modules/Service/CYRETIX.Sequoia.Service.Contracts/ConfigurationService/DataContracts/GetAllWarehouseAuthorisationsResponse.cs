@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConfigurationService.DataContracts
+{
+  [DataContract]
+  [ProtoContract]
+  public class GetAllWarehouseAuthorisationsResponse
+  {
+    [DataMember]
+    [ProtoMember (10)]
+    public IList<CustomsWarehouseAuthorisationDto> Authorisations { get; set; }
+  }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConfigurationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetCollectionNoteConfigurationRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto SiteIdentity { get; set; }
+    }
+}

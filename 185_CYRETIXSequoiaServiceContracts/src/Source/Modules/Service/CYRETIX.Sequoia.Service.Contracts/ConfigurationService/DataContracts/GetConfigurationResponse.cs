@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+using CYRETIX.Common.Domain;
+using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConfigurationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetConfigurationResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public ConsolidationConfigurationDto ConsolidationConfiguration { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Dto;
+using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConfigurationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetDeliveryNoteConfigurationResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public DeliveryNoteConfigurationDto DeliveryNoteConfiguration { get; set; }
+    }
+}

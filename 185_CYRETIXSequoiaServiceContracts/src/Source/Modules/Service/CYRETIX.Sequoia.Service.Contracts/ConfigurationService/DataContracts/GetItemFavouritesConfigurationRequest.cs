@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+using CYRETIX.Common.Domain;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConfigurationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetItemFavouritesConfigurationRequest
+    {
+    }
+}

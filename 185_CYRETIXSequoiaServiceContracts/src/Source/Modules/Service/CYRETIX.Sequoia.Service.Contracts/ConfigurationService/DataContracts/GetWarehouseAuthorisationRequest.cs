@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConfigurationService.DataContracts
+{
+  [DataContract]
+  [ProtoContract]
+  public class GetWarehouseAuthorisationRequest
+  {
+    [DataMember]
+    [ProtoMember(10)]
+    public string AuthorisationCode { get; set; }
+  }
+}

@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Dto;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConfigurationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class SaveDeliveryNoteDetailsRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto SiteIdentity { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public DeliveryNoteConfigurationDto Configuration { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConfigurationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class SaveEnterpriseAirWaybillConfigurationRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EnterpriseAirWaybillConfigurationDto EnterpriseAirWaybillConfiguration { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConfigurationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class SaveSmtpConfigurationResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public SmtpConfigurationDto SmtpConfiguration { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using CYRETIX.Common.Domain.Serialisation;
+using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.ConfigurationService.DataContracts
+{
+  [DataContract]
+  [ProtoContract]
+  public class UpdateWarehouseAuthorisationRequest
+  {
+    [DataMember]
+    [ProtoMember(10)]
+    public CustomsWarehouseAuthorisationDto Authorisation { get; set; }
+  }
+}

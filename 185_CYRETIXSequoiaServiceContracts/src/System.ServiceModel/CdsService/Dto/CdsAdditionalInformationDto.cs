@@ -1,0 +1,22 @@
+using System;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.Dto
+{
+    [DataContract, ProtoContract]
+    public class CdsAdditionalInformationDto
+    {
+        [DataMember, ProtoMember(10)]
+        public Guid CdsAdditionalInformationId { get; set; }
+
+        [DataMember, ProtoMember(20)]
+        public string Code { get; set; }
+
+        [DataMember, ProtoMember(30)]
+        public string Description { get; set; }
+
+        [DataMember, ProtoMember(40)]
+        public int Order { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.Dto
+{
+    [DataContract, ProtoContract]
+    public class CdsGoodsLocationTypeDto
+    {
+        [DataMember, ProtoMember(10)]
+        public Guid CdsGoodsLocationTypeId { get; set; }
+
+        [DataMember, ProtoMember(20)]
+        public string Code { get; set; }
+
+        [DataMember, ProtoMember(30)]
+        public string Description { get; set; }
+    }
+}

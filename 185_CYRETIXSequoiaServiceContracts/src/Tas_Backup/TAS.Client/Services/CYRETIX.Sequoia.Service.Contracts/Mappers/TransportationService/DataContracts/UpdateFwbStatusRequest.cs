@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class UpdateFwbStatusRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto AirWaybillIdentifier { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public FwbStatusLookupDto FwbStatus { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class ArriveRoadDeclarationsResponse
+    {
+    }
+}

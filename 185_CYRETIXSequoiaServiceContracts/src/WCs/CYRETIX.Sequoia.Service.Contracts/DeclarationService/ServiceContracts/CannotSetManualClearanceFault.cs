@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Common.Domain.Exceptions.Resources;
+using CYRETIX.Sequoia.Common.Domain.Validation.Service;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.DeclarationService.ServiceContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class CannotSetManualClearanceFault
+    {
+        public List<string> Errors { get; }
+
+        public CannotSetManualClearanceFault(List<string> errors)
+        {
+            Errors = errors;
+        }
+    }
+}

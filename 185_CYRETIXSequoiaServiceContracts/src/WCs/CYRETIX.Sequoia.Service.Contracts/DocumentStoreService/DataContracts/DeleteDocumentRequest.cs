@@ -1,0 +1,33 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.DocumentStoreService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class DeleteDocumentRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto DocumentIdentifier { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public bool ForceDeleteNonUserDocument { get; set; }
+
+		/// <summary>
+		/// Sometimes, duplicate document store events may be published by the Sequoia endpoint. Sometimes CDS
+		/// can receive these requests at around the same time, and an optimisitic concurrency exception about
+		/// the underlying record being updated will be received, which results in a CDS Fault being returned,
+		/// which eventually triggers an infinite retry loop. When this flag is set to TRUE, the processing of
+		/// the delete document request will not trigger a document store event. This should be used when deleting
+		/// a document via the CDS endpoint, which then will publish an OnTradeDocumentDeleted event which
+		/// is processed and no other processing is required.
+		/// </summary>
+		[DataMember]
+		[ProtoMember(30)]
+		public bool SuppressDocumentStoreEventPublication { get; set; }
+    }
+}

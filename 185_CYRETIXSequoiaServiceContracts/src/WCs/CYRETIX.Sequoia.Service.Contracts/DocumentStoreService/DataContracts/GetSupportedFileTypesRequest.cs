@@ -1,0 +1,12 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.DocumentStoreService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetSupportedFileTypesRequest
+    {
+    }
+}

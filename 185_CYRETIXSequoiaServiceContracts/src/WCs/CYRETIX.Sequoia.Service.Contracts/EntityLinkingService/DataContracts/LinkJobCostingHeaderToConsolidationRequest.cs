@@ -1,0 +1,20 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class LinkJobCostingHeaderToConsolidationRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto JobCostingHeaderIdentifier { get; set; }
+
+        [DataMember]
+        [ProtoMember(20)]
+        public EntityIdentifierDto ConsolidationIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using CYRETIX.Sequoia.Common.Domain.Validation;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CrmService.DataContracts
+{
+	[DataContract]
+	[ProtoContract]
+	public class EmailReportsValidationFailureFault
+	{
+		public EmailReportsValidationFailureFault()
+		{
+			this.ValidationErrors = new List<string>();
+		}
+
+		[DataMember]
+		[ProtoMember(10)]
+		public IList<string> ValidationErrors { get; set; }
+	}
+}

@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CtcService.Dto.Declaration;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts
+{
+    [DataContract, ProtoContract]
+    public class GetUnloadingPermissionArrivedDeclarationResponse
+    {
+        [DataMember, ProtoMember(10)]
+        public CtcDeclarationDto CtcDeclaration { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [ProtoContract]
+    [DataContract]
+    public class GetAllCdsDeclarationsRequest
+    {
+
+    }
+}

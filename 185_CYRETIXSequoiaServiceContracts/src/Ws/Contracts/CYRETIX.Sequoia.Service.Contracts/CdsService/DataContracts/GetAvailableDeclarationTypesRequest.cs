@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetAvailableDeclarationTypesRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto RequestedCdsDeclarationTypeIdentifier { get; set; }
+    }
+}

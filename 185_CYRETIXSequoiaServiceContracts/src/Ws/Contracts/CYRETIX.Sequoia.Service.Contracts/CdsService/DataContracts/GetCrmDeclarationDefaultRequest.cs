@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetCrmDeclarationDefaultRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto AccountIdentifier { get; set; }
+    }
+}

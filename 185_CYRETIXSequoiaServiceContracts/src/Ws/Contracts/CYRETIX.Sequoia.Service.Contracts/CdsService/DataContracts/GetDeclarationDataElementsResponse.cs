@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetDeclarationDataElementsResponse
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<CdsDeclarationDataElementDto> DeclarationDataElements { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetGoodsLocationsResponse
+    {
+        public GetGoodsLocationsResponse()
+        {
+            GoodsLocations = new List<CdsGoodsLocationDto>();
+        }
+
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<CdsGoodsLocationDto> GoodsLocations { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [ProtoContract]
+    [DataContract]
+    public class GetNextDeclarationUcrPartNumberRequest
+    {
+        [ProtoMember(10)]
+        [DataMember]
+        public string DeclarationUcr { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [ProtoContract]
+    [DataContract]
+    public class GetNextDeclarationUcrPartNumberResponse
+    {
+        [ProtoMember(10)]
+        [DataMember]
+        public string DeclarationUcrPartNumber { get; set; }
+    }
+}

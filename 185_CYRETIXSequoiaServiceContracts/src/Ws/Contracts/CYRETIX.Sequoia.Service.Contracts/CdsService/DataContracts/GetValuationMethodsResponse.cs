@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class GetValuationMethodsResponse
+    {
+        public GetValuationMethodsResponse()
+        {
+            ValuationMethods = new List<CdsValuationMethodDto>();
+        }
+
+        [DataMember]
+        [ProtoMember(10)]
+        public IList<CdsValuationMethodDto> ValuationMethods { get; set; }
+    }
+}

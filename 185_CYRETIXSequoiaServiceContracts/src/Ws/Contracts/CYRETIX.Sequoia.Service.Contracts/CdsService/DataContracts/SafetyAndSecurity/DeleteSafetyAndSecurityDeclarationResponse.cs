@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SafetyAndSecurity
+{
+    [ProtoContract]
+    [DataContract]
+    public class DeleteSafetyAndSecurityDeclarationResponse
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts
+{
+    [DataContract]
+    [ProtoContract]
+    public class SaveCrmCfspWarehouseDefaultRequest
+    {
+        [DataMember]
+        [ProtoMember(10)]
+        public CdsCrmCfspWarehouseDefaultDto CdsCrmCfspWarehouseDefault { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto
+{
+  [DataContract]
+  [ProtoContract]
+  public class StockDeclarationAdditionsDeductionsDto
+  {
+    [DataMember]
+    [ProtoMember(10)]
+    public Guid StockDeclarationAdditionsDeductionsId { get; set; }
+
+    [DataMember]
+    [ProtoMember(20)]
+    public string Currency { get; set; }
+
+    [DataMember]
+    [ProtoMember(30)]
+    public decimal? Amount { get; set; }
+
+    [DataMember]
+    [ProtoMember(40)]
+    public string Code { get; set; }
+
+    [DataMember]
+    [ProtoMember(50)]
+    public int Order { get; set; }
+  }
+}

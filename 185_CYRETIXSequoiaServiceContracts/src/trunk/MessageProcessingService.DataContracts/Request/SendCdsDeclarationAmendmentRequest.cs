@@ -1,0 +1,30 @@
+using System.Runtime.Serialization;
+using CYRETIX.Common.Services.ProtoBuf;
+using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using ProtoBuf;
+
+namespace CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Request.Cds
+{
+    /// <summary>
+    /// Represents a request to send a Declaration Amendment.
+    /// </summary>
+    [DataContract]
+    [ProtoContract]
+    public class SendCdsDeclarationAmendmentRequest
+    {
+        /// <summary>
+        /// Gets or sets the Declaration Identifier.
+        /// </summary>
+        [DataMember]
+        [ProtoMember(10)]
+        public EntityIdentifierDto DeclarationIdentifier { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Reason For Amendment.
+        /// </summary>
+        [DataMember]
+        [ProtoMember(20)]
+        public string ReasonForAmendment { get; set; }
+    }
+}

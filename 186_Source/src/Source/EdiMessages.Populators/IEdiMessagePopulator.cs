@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.Common.Domain.Entities;
+
+namespace CYRETIX.Sequoia.EdiMessages.Populators
+{
+    public interface IEdiMessagePopulator
+    {
+        void Populate(IEdiMessage ediMessage, ISequoiaEntity sequoiaEntity);
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+using FensaFen.Common.EntityModel;
+using FensaFen.Persistence;
+
+namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
+{
+    internal class MruEditRepositoryControl : MruEditRepositoryControlBase, ILookupDialog
+    {
+        public bool HandleQuestionMark { get; set; }
+
+        public string EditorTypeName { get; set; }
+
+        public event EventHandler<EventArgs> QueryContent;
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+
+            BoundEntity = EditValue as Entity;
+
+            KeyPress += KeyPressEventHandler;
+
+            Properties.Buttons.Clear();
+            Properties.ActionButtonIndex = -1;
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (!ValidateControlInput())
+            {
+                e.Cancel = true;
+                return;
+            }
+
+            EditValue = BoundEntity;
+        }
+
+        public void SetContents(Entity entity)
+        {
+            BoundEntity = entity.IsNullEntity
+                          ? BoundEntity.PersistenceManager.GetNullEntity(entity.GetType())
+                          : BoundEntity.PersistenceManager.GetEntity(((ICommonEntity)entity).PrimaryKey);
+        }
+
+        private void KeyPressEventHandler(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar != '?' || !HandleQuestionMark || QueryContent == null) return;
+
+            e.Handled = true;
+
+            RaiseQueryContent();
+        }
+
+        private void RaiseQueryContent()
+        {
+            if (QueryContent == null) return;
+
+            QueryContent(this, EventArgs.Empty);
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+
+            if (!AutoTab || Text.Length != Properties.MaxLength || SelectionStart != Properties.MaxLength)
+                return;
+
+            SendKey(new KeyEventArgs(Keys.Tab));
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job
+{
+    using System.Windows.Forms;
+    using CYRETIX.Sequoia.BusinessObjectModel;
+
+    public interface ICdsOfflineExportDeclarationJobBindingSourceProvider
+    {
+        BindingSource GetBindingSource(CdsOfflineExportDeclaration offlineExportDeclaration);
+    }
+}

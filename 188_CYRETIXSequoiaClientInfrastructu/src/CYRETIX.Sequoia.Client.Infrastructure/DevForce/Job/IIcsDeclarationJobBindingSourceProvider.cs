@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using CYRETIX.Sequoia.BusinessObjectModel;
+
+namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job
+{
+    public interface IIcsDeclarationJobBindingSourceProvider
+    {
+        BindingSource GetBindingSource(IcsDeclaration icsDeclaration);
+    }
+}

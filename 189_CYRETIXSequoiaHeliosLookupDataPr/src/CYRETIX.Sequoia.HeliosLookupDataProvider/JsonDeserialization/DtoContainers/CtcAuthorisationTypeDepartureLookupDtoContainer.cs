@@ -1,0 +1,28 @@
+namespace CYRETIX.Sequoia.HeliosLookupDataProvider.JsonDeserialization.DtoContainers
+{
+   using System.Collections.Generic;
+   using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+   
+   /// <summary>
+   /// Creates DTO container for AuthorisationTypeDeparture lookup.
+   /// </summary>
+   public class CtcAuthorisationTypeDepartureLookupDtoContainer
+   {
+      /// <summary>
+      /// Gets or sets the status code.
+      /// </summary>
+      /// <value>
+      /// The status code.
+      /// </value>
+      public int StatusCode { get; set; }
+
+      /// <summary>
+      /// Gets the records.
+      /// </summary>
+      /// <value>
+      /// The records.
+      /// </value>
+      public IList<CtcAuthorisationTypeDepartureLookupDto>
+         AuthorisationTypeDeparture { get; set; }
+   }
+}

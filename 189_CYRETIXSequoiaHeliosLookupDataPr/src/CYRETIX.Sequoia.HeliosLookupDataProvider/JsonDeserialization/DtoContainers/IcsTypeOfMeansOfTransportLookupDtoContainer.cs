@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
+
+namespace CYRETIX.Sequoia.HeliosLookupDataProvider.JsonDeserialization.DtoContainers
+{
+   /// <summary>
+   /// Creates the DTO container for <see cref="IcsTypeOfMeansOfTransportLookupDto"/>.
+   /// </summary>
+   public class IcsTypeOfMeansOfTransportLookupDtoContainer
+   {
+      /// <summary>
+      /// Gets or sets the status code.
+      /// </summary>
+      /// <value>
+      /// The status code.
+      /// </value>
+      public int StatusCode { get; set; }
+
+      /// <summary>
+      /// Gets the records.
+      /// </summary>
+      /// <value>
+      /// The records.
+      /// </value>
+      public IList<IcsTypeOfMeansOfTransportLookupDto> TypeOfMeansOfTransports { get; set; }
+   }
+}

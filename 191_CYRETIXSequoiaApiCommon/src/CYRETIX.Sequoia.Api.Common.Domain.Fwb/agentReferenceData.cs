@@ -1,0 +1,25 @@
+namespace CYRETIX.Sequoia.Api.Common.Domain.Fwb;
+
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+[GeneratedCodeAttribute("System.Xml", "4.6.1586.0")]
+[SerializableAttribute()]
+[DesignerCategoryAttribute("code")]
+[XmlTypeAttribute(Namespace="schemas.example/Sequoia/Fwb/AgentReferenceData")]
+public class agentReferenceData {
+    
+    private string agentFileReferenceField;
+    
+    [XmlElementAttribute(Order=0)]
+    public string agentFileReference {
+        get {
+            return this.agentFileReferenceField;
+        }
+        set {
+            this.agentFileReferenceField = value;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Api.Common.Domain.Cds
+{
+    public class CdsDeclarationState
+    {
+        public CdsDeclarationState()
+        { }
+    }
+}

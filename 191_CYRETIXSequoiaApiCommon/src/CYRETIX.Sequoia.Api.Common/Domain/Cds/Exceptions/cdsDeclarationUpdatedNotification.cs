@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Api.Common.Domain.Cds
+{
+    public class CdsDeclarationUpdatedNotification
+    {
+        public CdsDeclarationUpdatedNotification()
+        { }
+    }
+}

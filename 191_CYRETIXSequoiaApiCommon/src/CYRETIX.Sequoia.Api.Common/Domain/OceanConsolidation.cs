@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Api.Common.Domain
+{
+    public class OceanConsolidation
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Api.Common.Domain.Ctc;
+
+#pragma warning disable 1591
+public class CtcDeclarationIdentifier
+{
+}

@@ -1,0 +1,7 @@
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+
+namespace CYRETIX.Sequoia.Api.Common.Domain {			
+	public class InterShedRemovalNotification {		
+	}
+}

@@ -1,0 +1,13 @@
+using System.Xml.Serialization;
+
+	namespace CYRETIX.Sequoia.Api.Common.Domain.Ics
+{	
+	public partial class Header {
+	}
+
+	public partial class Additionalinformation {
+	}
+
+	public partial class ContactInformation {
+	}
+}

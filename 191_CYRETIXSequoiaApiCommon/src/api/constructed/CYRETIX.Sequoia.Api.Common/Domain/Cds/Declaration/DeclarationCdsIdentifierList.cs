@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration
+{
+    public class DeclarationCdsIdentifierList
+    {
+        public DeclarationCdsIdentifierList()
+        {
+            
+        }
+    }
+}

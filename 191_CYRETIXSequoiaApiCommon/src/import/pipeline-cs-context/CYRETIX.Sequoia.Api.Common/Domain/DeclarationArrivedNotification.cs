@@ -1,0 +1,5 @@
+namespace CYRETIX.Sequoia.Api.Common.Domain
+{
+    public class DeclarationArrivedNotification {
+    }
+}

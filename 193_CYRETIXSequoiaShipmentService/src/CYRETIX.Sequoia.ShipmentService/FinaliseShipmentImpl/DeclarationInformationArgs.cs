@@ -1,0 +1,10 @@
+ 
+namespace CYRETIX.Sequoia.ShipmentService.FinaliseShipmentImpl
+{
+    class DeclarationInformationArgs
+    {
+        public string DeclarationUcr { get; set; }
+        public string DeclarationUcrPtNo { get; set; }
+        public string ReferenceNumber { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.ShipmentService.MucrCloseProcessor
+{
+    public interface IShipmentMucrCloseProcessor
+    {
+        void Start();
+        void Stop();
+    }
+}

@@ -1,0 +1,23 @@
+namespace CYRETIX.Sequoia.Api.Contracts.DataContracts.Request
+{
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    public class GetRecordsRequest : TokenBasedRequest
+    {
+        #region Properties
+
+        [DataMember(Order = 10)]
+        public string Content { get; set; }
+
+        #endregion
+
+        #region CYRETIX extensions
+
+        public GetRecordsRequest()
+        {
+        }
+
+        #endregion
+    }
+}

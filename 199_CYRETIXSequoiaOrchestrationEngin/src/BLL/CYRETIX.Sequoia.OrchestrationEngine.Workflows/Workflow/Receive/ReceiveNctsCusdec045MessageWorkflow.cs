@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Receive {
+    public sealed partial class ReceiveNctsCusdec045MessageWorkflow : BaseEdiMessageWorkflow {
+        public ReceiveNctsCusdec045MessageWorkflow() {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,5 @@
+namespace  CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
+    public interface IDeclarationDataBusinessObject {
+        string PrimaryKeyName { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Composite.WinForms.Views
+{
+	public interface INotifyWindowClosed
+	{
+		void HostClosed();
+	}
+}

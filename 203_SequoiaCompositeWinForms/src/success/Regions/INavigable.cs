@@ -1,0 +1,11 @@
+#region
+
+#endregion
+
+namespace CYRETIX.Sequoia.Composite.WinForms.Regions
+{
+    public interface INavigable
+    {
+        string ParentModule { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+using CYRETIX.Sequoia.Client.Interface.Views;
+using CYRETIX.Sequoia.Common.Domain.Events;
+using CYRETIX.Sequoia.Common.Domain.Events.Shipment;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+using CYRETIX.Sequoia.Composite.WinForms.Views;
+using CYRETIX.Sequoia.Utils.Guard;
+
+namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
+{
+    public interface ICollectionDeliveryNoteSelectionPresenter : IBaseAsynchronousDataViewPresenter
+    {
+        ICollectionDeliveryNoteSelectionView View { get; set; }
+
+        ICommand CreateNewCommand { get; set; }
+
+        ICommand OpenCommand { get; set; }
+
+        ICommand DeleteCommand { get; set; }
+
+        ICommand DoubleClickCommand { get; set; }
+
+        void OpenSelectionPresenter(IEntityIdentifier parentIdentifier, NoteTypeEnum noteType);
+
+        void HostClosing(ref bool cancel);
+
+        void HostClosed();
+    }
+}

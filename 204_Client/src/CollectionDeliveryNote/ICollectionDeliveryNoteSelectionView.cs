@@ -1,0 +1,17 @@
+using CYRETIX.Sequoia.Client.Interface.Views;
+using CYRETIX.Sequoia.Common.Domain.Events.Shipment;
+using CYRETIX.Sequoia.Composite.WinForms.Views;
+
+namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
+{
+    public interface ICollectionDeliveryNoteSelectionView : IBaseAsynchronousDataView, INotifyWindowClosing, INotifyWindowClosed, IViewInfoProvider
+    {
+        void SetPresenter(ICollectionDeliveryNoteSelectionPresenter presenter);
+
+        void SetDataSource(object viewObject);
+
+        void SetGrid(object controlToHost);
+
+        void SetDialogTitleText(string caption, string description);
+    }
+}

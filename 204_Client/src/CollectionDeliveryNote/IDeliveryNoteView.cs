@@ -1,0 +1,20 @@
+using CYRETIX.Sequoia.Client.Interface.Views;
+using CYRETIX.Sequoia.Composite.WinForms.Views;
+
+namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
+{
+    public interface IDeliveryNoteView : IBaseAsynchronousDataView, INotifyWindowClosing, INotifyWindowClosed
+    {
+        void SetPresenter(ICollectionDeliveryNotePresenter collectionDeliveryNotePresenter);
+
+        void SetBindingSource(ICollectionDeliveryNoteViewObject collectionDeliveryNoteViewObject);
+
+        bool Validate();
+
+        void SetDimensionsOnGoodsDescription(string formattedDimensions);
+
+        void SetDimensionsOnPackageMarks(string formattedDimensions);
+
+        void SetDimensionsOnOtherInfo(string formattedDimensions);
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
+{
+    public enum NoteTypeEnum
+    {
+        Collection,
+        Delivery,
+        Unknown
+    }
+}

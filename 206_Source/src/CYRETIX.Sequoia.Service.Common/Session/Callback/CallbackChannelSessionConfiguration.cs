@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Service.Common.Session.Callback
+{
+    public class CallbackChannelSessionConfiguration : ISessionConfiguration
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Service.Common.Authorization
+{
+    public enum ServiceAuthorizationBehaviorDefault
+    {
+        Deny,
+        Allow
+    }
+}

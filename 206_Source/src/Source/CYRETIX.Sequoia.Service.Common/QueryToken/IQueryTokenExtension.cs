@@ -1,0 +1,9 @@
+using System.ServiceModel;
+
+namespace CYRETIX.Sequoia.Service.Common.QueryToken
+{
+    public interface IQueryTokenExtension : IExtension<InstanceContext>
+    {
+        IQueryTokenManager QueryTokenManager { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Service.Common.QueryToken
+{
+    public interface IQueryTokenManagerProvider
+    {
+        IQueryTokenManager GetQueryTokenManager();
+    }
+}

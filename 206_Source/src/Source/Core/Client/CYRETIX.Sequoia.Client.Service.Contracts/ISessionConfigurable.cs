@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Service.Common.Session
+{
+    public interface ISessionConfigurable
+    {
+        void Configure(ISessionConfiguration configuration);
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Service.Common.Session.FensaFen
+{
+    public interface IPersistenceControllerConfiguration
+    {
+        double TransactionTimeOutSeconds { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+using System;
+using CYRETIX.Sequoia.Common.EnterpriseLibrary;
+
+namespace CYRETIX.Sequoia.Common.Lookup 
+{
+    public class InvalidateLookupCacheEvent : CommonCompositeEvent<Type> { }
+}

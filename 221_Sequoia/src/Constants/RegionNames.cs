@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Job.Constants
+{
+    internal class RegionNames : CYRETIX.Sequoia.Client.Interface.Constants.RegionNames
+    {
+
+    }
+}

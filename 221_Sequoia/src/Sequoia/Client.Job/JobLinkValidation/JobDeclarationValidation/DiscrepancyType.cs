@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Job.JobLinkValidation.JobDeclarationValidation
+{
+    public enum DiscrepancyType
+    {
+        Consignee,
+        Consignor,
+        Pieces
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Client.Job.MaintainInventoryTask
+{
+    public interface IMaintainInventoryViewBase
+    {
+        void TearDown();
+    }
+}

@@ -1,0 +1,12 @@
+namespace CYRETIX.Sequoia.Client.WorksheetShared.Constants
+{
+    public class ModuleConstants
+    {
+        public const string ImportChiefWorksheet = "importChiefWorksheet";
+        public const string CreateCdsWorksheet = "createCdsWorksheet";
+        public const string MiroLoriefWorksheet = "miroLoriefWorksheet";
+        public const string DeleteCdsWorksheet = "deleteCdsWorksheet";
+        public const string DeleteChiefWorksheet = "deleteChiefWorksheet";
+        public const string ImportCdsWorksheet = "importCdsWorksheet";
+    }
+}

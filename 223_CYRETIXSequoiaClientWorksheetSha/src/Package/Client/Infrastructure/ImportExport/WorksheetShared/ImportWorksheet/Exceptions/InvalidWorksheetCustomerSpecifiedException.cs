@@ -1,0 +1,11 @@
+using System;
+
+namespace CYRETIX.Sequoia.Client.WorksheetShared.ImportWorksheet
+{
+    public class InvalidWorksheetCustomerSpecifiedException : Exception
+    {
+        public InvalidWorksheetCustomerSpecifiedException()
+        {
+        }
+    }
+}

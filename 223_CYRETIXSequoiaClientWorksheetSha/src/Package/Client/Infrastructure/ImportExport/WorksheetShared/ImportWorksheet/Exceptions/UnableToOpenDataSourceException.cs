@@ -1,0 +1,11 @@
+using System;
+
+namespace CYRETIX.Sequoia.Client.WorksheetShared.ImportWorksheet
+{
+    public class UnableToOpenDataSourceException : Exception 
+    {
+        public UnableToOpenDataSourceException()
+        {
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace CYRETIX.Sequoia.IcsDeclarationService.Model
+{
+    using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+
+    internal class IcsClarificationQueryAdditionalInformationData : IIcsClarificationQueryAdditionalInformationData
+    {
+        #region Properties
+
+        /// <summary>
+        ///   Gets or sets the requested additional information.
+        /// </summary>
+        public string RequestedInformation { get; set; }
+
+        /// <summary>
+        ///   Gets or sets additional information.
+        /// </summary>
+        public string QueryAdditionalInformation { get; set; }
+
+        /// <summary>
+        ///   Gets or sets the response code.
+        /// </summary>
+        public string ResponseCode { get; set; }
+
+        /// <summary>
+        ///   Gets or sets the user additional text.
+        /// </summary>
+        public string UserAdditionalText { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Archiving.Common
+{
+    public static class Constants
+    {
+        public const string ArchiveDataConfigurationFilename = "ArchiveDataConfiguration.xml";
+    }
+}

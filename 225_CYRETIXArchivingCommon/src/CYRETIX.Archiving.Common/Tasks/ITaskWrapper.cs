@@ -1,0 +1,10 @@
+using System;
+using System.Threading.Tasks;
+
+namespace CYRETIX.Archiving.Common.Tasks
+{
+    public interface ITaskWrapper
+    {
+        Task Run(Action action);
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.CrmService.ItemFavouritesCreation
+{
+    public interface IItemFavouritesAutoCreationProcessor
+    {
+        void Start();
+
+        void Stop();
+    }
+}

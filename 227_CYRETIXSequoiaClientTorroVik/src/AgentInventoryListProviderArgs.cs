@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Client.TorroVik.TorroVikMainPage
+{
+    public class AgentInventoryListProviderArgs
+    {
+    }
+}

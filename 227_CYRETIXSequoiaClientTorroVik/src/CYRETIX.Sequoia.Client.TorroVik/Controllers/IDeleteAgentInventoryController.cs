@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.BusinessObjectModel;
+
+namespace CYRETIX.Sequoia.Client.TorroVik.Controllers
+{
+    public interface IDeleteAgentInventoryController
+    {
+        void DeleteAgentInventory(AgentInventory agentInventory);
+    }
+}

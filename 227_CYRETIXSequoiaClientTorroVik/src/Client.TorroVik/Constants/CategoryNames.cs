@@ -1,0 +1,8 @@
+using CYRETIX.Sequoia.Client.Interface.Constants;
+
+namespace CYRETIX.Sequoia.Client.TorroVik.Constants
+{
+    internal class CategoryNames : Interface.Constants.CategoryNames
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Client.TorroVik.Events
+{
+    public class AgentInventoryReportEvent : CompositeEvent<AgentInventory>
+    {
+    }
+}

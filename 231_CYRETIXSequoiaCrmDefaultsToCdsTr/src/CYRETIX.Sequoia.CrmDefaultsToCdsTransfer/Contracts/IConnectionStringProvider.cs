@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.CrmDefaultsToCdsTransfer.Contracts
+{
+    public interface IConnectionStringProvider
+    {
+        string GetConnectionString();
+    }
+}

@@ -1,0 +1,9 @@
+using PetaPoco;
+
+namespace CYRETIX.Sequoia.CrmDefaultsToCdsTransfer.Contracts
+{
+    public interface IDatabaseFactory
+    {
+        IDatabase GetDatabase();
+    }
+}

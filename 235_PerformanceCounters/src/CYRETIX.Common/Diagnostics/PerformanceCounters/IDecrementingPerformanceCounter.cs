@@ -1,0 +1,7 @@
+namespace CYRETIX.Common.PerformanceCounters
+{
+    public interface IDecrementingPerformanceCounter : IPerformanceCounter
+    {
+        long Decrement();
+    }
+}

@@ -1,0 +1,10 @@
+namespace CYRETIX.Common.PerformanceCounters
+{
+    public interface IIncrementingPerformanceCounter : IPerformanceCounter
+    {
+        /// <summary>
+        /// Increments the current value by 1.
+        /// </summary>
+        long Increment();
+    }
+}

@@ -1,0 +1,11 @@
+namespace CYRETIX.Common.PerformanceCounters
+{
+    public interface IPerformanceCounterManager
+    {
+        #region Properties
+
+        IPerformanceCountersRepository PerformanceCountersRepository { get; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,37 @@
+using System.Drawing;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Client.Crm.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
+using CYRETIX.Sequoia.Common.Resources;
+using DevExpress.Data;
+
+namespace CYRETIX.Sequoia.Client.Crm.DataConverters
+{
+	public class ContactPrimaryIndicatorDataConverter : IGridDataConverter
+	{
+		private readonly Image m_NoImage = new Bitmap( 1, 1 );
+		private readonly Image m_PrimaryImage = Resources.crmSetAsPrimaryImage;
+
+		public UnboundColumnType ConvertsTo
+		{
+			get { return UnboundColumnType.Object; }
+		}
+
+		public object Convert( object rowData )
+		{
+			var contact = rowData as Contact;
+
+			if ( contact.IsBusinessObjectNull() )
+				return m_NoImage;
+
+			return GetImageForPrimaryContactRecord( contact );
+		}
+
+		private object GetImageForPrimaryContactRecord( Contact contact )
+		{
+			if ( contact.IsPrimaryContact == false )
+				return m_NoImage;
+			return m_PrimaryImage;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace CYRETIX.Sequoia.Client.Crm.Events
+{
+    using CYRETIX.Sequoia.BusinessObjectModel;
+    using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+    public class OpenCrmAccountEvent : CompositeEvent<Account>
+    {
+    }
+}

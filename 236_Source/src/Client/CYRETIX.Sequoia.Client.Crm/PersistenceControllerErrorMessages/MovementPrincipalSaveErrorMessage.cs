@@ -1,0 +1,45 @@
+using System;
+using FensaFen.Persistence;
+using CYRETIX.Sequoia.Client.Crm.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.PersistenceController;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
+
+namespace CYRETIX.Sequoia.Client.Crm.PersistenceControllerErrorMessages
+{
+    public class MovementPrincipalSaveErrorMessage : ISaveErrorMessage
+    {
+        #region Properties
+
+        public IPersistenceController PersistenceController { get; set; }
+        public IAlertMessage AlertMessage { get; set; }
+
+        #endregion
+
+        #region Methods
+
+        public bool CanProvideMessageForException(Exception exceptionMessage)
+        {
+            if (exceptionMessage.Message.Contains(
+                "Movement Principal Set on Other Account"))
+            {
+                var accounts = PersistenceController.FetchEntities<Account>(
+                        AccountQueries.GetMovementPrincipalAccount(), 
+                        QueryStrategy.DataSourceOnly);
+                AlertMessage = new AlertMessage
+                                   {
+                                       MessageText =
+                                           String.Format(
+                                               Resources.
+                                            ExistingAccountIsMovementPrincipalErrorMessage
+                                            , accounts[0].Name)
+                                   };
+                return true;
+            }
+            return false;
+        }
+
+        #endregion
+    }
+}

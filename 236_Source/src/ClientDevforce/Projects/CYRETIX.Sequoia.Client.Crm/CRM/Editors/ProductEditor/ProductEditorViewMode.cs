@@ -1,0 +1,8 @@
+namespace CYRETIX.Sequoia.Client.Crm.Editors
+{
+    public enum ProductEditorViewMode
+    {
+        Creating,
+        Editing
+    }
+}

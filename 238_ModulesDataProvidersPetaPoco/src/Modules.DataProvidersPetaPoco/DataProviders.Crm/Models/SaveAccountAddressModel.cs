@@ -1,0 +1,94 @@
+using PetaPoco;
+
+namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco.Models
+{
+   [TableName("[Crm].[AccountAddress]")]
+   [PrimaryKey("AccountAddressId", autoIncrement = false)]
+   public class SaveAccountAddressPoco
+   {
+      [Column("AccountAddressID")]
+      public System.Guid AccountAddressId { get; set; }
+
+      [Column("AccountID")]
+      public System.Guid AccountId { get; set; }
+
+      [Column("CountryId")]
+      public System.Guid CountryId { get; set; }
+
+      [Column("Street1")]
+      public string Street1 { get; set; }
+
+      [Column("Street2")]
+      public string Street2 { get; set; }
+
+      [Column("Street3")]
+      public string Street3 { get; set; }
+
+      [Column("City")]
+      public string City { get; set; }
+
+      [Column("State")]
+      public string State { get; set; }
+
+      [Column("PostCode")]
+      public string PostCode { get; set; }
+
+      [Column("Telephone")]
+      public string Telephone { get; set; }
+
+      [Column("Fax")]
+      public string Fax { get; set; }
+
+      [Column("Description")]
+      public string Description { get; set; }
+
+      [Column("IsPrimaryAddress")]
+      public bool IsPrimaryAddress { get; set; }
+
+      [Column("IsAirWaybill")]
+      public bool IsAirWaybill { get; set; }
+
+      [Column("IsInvoice")]
+      public bool IsInvoice { get; set; }
+
+      [Column("IsWarehouse")]
+      public bool IsWarehouse { get; set; }
+
+      [Column("IsConsignee")]
+      public bool IsConsignee { get; set; }
+
+      [Column("IsShipper")]
+      public bool IsShipper { get; set; }
+
+      [Column("IsCollection")]
+      public bool IsCollection { get; set; }
+
+      [Column("IsDelivery")]
+      public bool IsDelivery { get; set; }
+
+      [Column("IsCustomer")]
+      public bool IsCustomer { get; set; }
+
+      [Column("IsAirlineMessaging")]
+      public bool IsAirlineMessaging { get; set; }
+
+      [Column("IsOceanDocumentation")]
+      public bool IsOceanDocumentation { get; set; }
+
+      [Column("SearchHash")]
+      public string SearchHash { get; set; }
+
+      [Column("TraderIdentifier")]
+      private string TraderIdentifier { get; set; }
+
+      [Column("ContactName")]
+      private string ContactName { get; set; }
+
+      [Column("Email")]
+      private string Email { get; set; }
+
+      [Column("RowVersion")]
+      public int RowVersion { get; set; }
+
+   }
+}

@@ -1,0 +1,37 @@
+using System;
+using PetaPoco;
+
+namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco.Domain
+{
+    [TableName("[CustomsWarehouse].[Authorisation]")]
+    [PrimaryKey("AuthorisationId", autoIncrement = false)]
+    public class WarehouseAuthorisationPoco
+    {
+        #region " Public Properties "
+
+        [Column("AuthorisationID")]
+        public Guid AuthorisationId { get; set; }
+
+        [Column("WarehouseAuthorisation")]
+        public string WarehouseAuthorisation { get; set; }
+
+        [Column("WarehouseName")]
+        public string WarehouseName { get; set; }
+
+        [Column("AllowCommonStorage")]
+        public bool AllowCommonStorage { get; set; }
+
+        [Column("ActiveFromDate")]
+        public DateTime ActiveFromDate { get; set; }
+
+        [Column("ActiveToDate")]
+        public DateTime? ActiveToDate { get; set; }
+        
+        [Column("RowVersion")]
+        public int RowVersion { get; set; }
+
+        [Column("IsAuthorisedForLcpRemovals")]
+        public bool IsAuthorisedForLcpRemovals { get; set; }
+        #endregion
+    }
+}

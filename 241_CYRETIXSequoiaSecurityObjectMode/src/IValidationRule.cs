@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.SecurityObjectModel.Validation
+{
+    public interface IValidationRule
+    {
+        IFailedValidationDetail Execute(object objectToValidate);
+    }
+}

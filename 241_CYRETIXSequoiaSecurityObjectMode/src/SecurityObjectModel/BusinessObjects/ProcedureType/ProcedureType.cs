@@ -1,0 +1,26 @@
+using System;
+using System.Data;
+
+using FensaFen.Util;
+using FensaFen.Persistence;
+using FensaFen.Persistence.Linq;
+using FensaFen.Persistence.Rdb;
+
+using CYRETIX.Common.DataExtensions;
+using CYRETIX.Sequoia.Common;
+
+namespace CYRETIX.Sequoia.SecurityObjectModel {
+  [Serializable]
+  public sealed class ProcedureType : ProcedureTypeDataRow {
+    #region Constructors ************************************
+    private ProcedureType() : this(null) { }
+    
+    /// <summary>
+    /// Constructor for the ProcedureType (used by the DataTable).  Init of the value collection is deferired until needed
+    /// or until other methods check for null refrences.
+    /// </summary>
+    /// <param name="pRowBuilder">Builder used to create this row.</param>
+    public ProcedureType(System.Data.DataRowBuilder pRowBuilder) : base(pRowBuilder) {}
+    #endregion
+  }
+}

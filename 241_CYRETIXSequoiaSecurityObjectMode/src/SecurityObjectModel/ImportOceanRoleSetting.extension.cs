@@ -1,0 +1,8 @@
+using System.Security.Permissions;
+using FensaFen.EntityModel;
+using FensaFen.Persistence;
+using FensaFen.Persistence.Rdb;
+using FensaFen.Util;
+
+namespace CYRETIX.Sequoia.SecurityObjectModel {
+}

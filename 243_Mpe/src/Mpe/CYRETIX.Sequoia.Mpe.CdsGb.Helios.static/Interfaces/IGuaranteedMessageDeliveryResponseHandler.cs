@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.Common.Domain.Events;
+
+namespace CYRETIX.Sequoia.Mpe.Helios.Interfaces
+{
+	public interface IGuaranteedMessageDeliveryResponseHandler
+	{
+		void ProcessDeliveredMessageResponse(HeliosMessagePayload heliosMessagePayload);
+	}
+}

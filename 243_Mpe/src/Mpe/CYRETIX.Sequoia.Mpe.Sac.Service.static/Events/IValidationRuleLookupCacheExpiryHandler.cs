@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Mpe.Helios.Events
+{
+	public interface IValidationRuleLookupCacheExpiryHandler
+	{
+		void ExpireCache(string eventName);
+	}
+}

@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.DataProviders.AgentInventory.DevForce
+{
+	public interface IAgentInventoryBusinessObject
+	{
+		string PrimaryKeyName { get; }
+	}
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using CYRETIX.Sequoia.Common.Domain.Validation;
+
+namespace CYRETIX.Sequoia.Mpe.Ics.Helios_Contracts
+{
+    public class HeliosImportControlSystemDeclarationCancellation
+    {
+        public string LocalReferenceNumber { get; set; }
+
+        public string SubmittedBy { get; set; }
+    }
+}

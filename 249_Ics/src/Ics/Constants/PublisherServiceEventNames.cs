@@ -1,0 +1,6 @@
+namespace CYRETIX.Sequoia.Mpe.Ics.Constants
+{
+    public class PublisherServiceEventNames
+    {
+    }
+}

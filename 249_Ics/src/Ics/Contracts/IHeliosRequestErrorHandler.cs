@@ -1,0 +1,9 @@
+using CYRETIX.Sequoia.Common.Domain.Events;
+
+namespace CYRETIX.Sequoia.Mpe.Ics.Contracts
+{
+    public interface IHeliosRequestErrorHandler
+    {
+        void HandleMessage(HeliosMessagePayload messagePayload);
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ctc.Declaration
+{
+    public class CtcSupplyChainActor: ICtcSupplyChainActor
+    {
+        public Guid Id { get; set; }
+
+        /// <summary>
+        /// Entity references a parent, used in complex entity structures
+        /// It is automatically set by the Unity frammework
+        /// </summary>
+        public Common.Domain.Entities.ISequoiaEntity Parent { get; set; }
+
+        public int? SequenceNumber { get; set; }
+        public string Role { get; set; }
+        public string IdentificationNumber { get; set; }
+    }
+}

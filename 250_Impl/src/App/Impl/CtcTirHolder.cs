@@ -1,0 +1,21 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ctc.Declaration
+{
+    public class CtcTirHolder: ICtcTirHolder
+    {
+        public Guid Id { get; set; }
+
+        /// <summary>
+        /// Entity references a parent, used in complex entity structures
+        /// It is automatically set by the Unity frammework
+        /// </summary>
+        public Common.Domain.Entities.ISequoiaEntity Parent { get; set; }
+
+        public Guid? AssociatedAccountId { get; set; }
+        public string TirHolderIdentificationNumber { get; set; }
+        public ICtcParty PartyInformation { get; set; }
+    }
+}

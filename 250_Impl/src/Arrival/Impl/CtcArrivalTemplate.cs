@@ -1,0 +1,20 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Arrival;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ctc.Arrival
+{
+    public class CtcArrivalTemplate: ICtcArrivalTemplate
+    {
+        public Guid Id { get; set; }
+
+        /// <summary>
+        /// Entity references a parent, used in complex entity structures
+        /// It is automatically set by the Unity frammework
+        /// </summary>
+        public Common.Domain.Entities.ISequoiaEntity Parent { get; set; }
+
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public ICtcArrival ArrivalTemplate { get; set; }
+    }
+}

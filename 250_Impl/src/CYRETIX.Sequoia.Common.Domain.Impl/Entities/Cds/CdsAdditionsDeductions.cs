@@ -1,0 +1,35 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Impl.Extensions;
+using PostSharp.Aspects;
+using PostSharp.Extensibility;
+
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Cds
+{
+    [Implements(typeof(ICdsAdditionsDeductions), AttributeExclude = true)]
+    [MulticastAttributeUsage(MulticastTargets.Class, AttributeExclude = true)]
+    public class CdsAdditionsDeductions : ICdsAdditionsDeductions
+    {
+        public Guid Id { get; set; }
+        public ISequoiaEntity Parent { get; set; }
+
+        private string m_Currency;
+        public string Currency
+        {
+            get { return m_Currency; }
+            set { m_Currency = value == null ? null : value.RemoveCarriageReturnLineFeed(); }
+        }
+        public decimal? Amount { get; set; }
+
+        private string m_Code;
+        public string Code
+        {
+            get { return m_Code; }
+            set { m_Code = value == null ? null : value.RemoveCarriageReturnLineFeed(); }
+        }
+
+        public int Order { get; set; }
+    }
+}

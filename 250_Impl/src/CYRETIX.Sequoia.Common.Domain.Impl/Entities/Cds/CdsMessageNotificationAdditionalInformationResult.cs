@@ -1,0 +1,20 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using PostSharp.Aspects;
+using PostSharp.Extensibility;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Cds
+{
+    [Implements(typeof(ICdsMessageNotificationAdditionalInformationResult), AttributeExclude = true)]
+    [MulticastAttributeUsage(MulticastTargets.Class, AttributeExclude = true)]
+    public class CdsMessageNotificationAdditionalInformationResult : ICdsMessageNotificationAdditionalInformationResult
+    {
+        public Guid Id { get; set; }
+        public ISequoiaEntity Parent { get; set; }
+        public string Code { get; set; }
+        public int Item { get; set; }
+        public string Description { get; set; }
+        public ICdsMessageNotificationAdditionalInformationResult Result { get; set; }
+    }
+}

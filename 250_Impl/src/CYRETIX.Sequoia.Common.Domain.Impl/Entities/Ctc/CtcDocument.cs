@@ -1,0 +1,37 @@
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ctc
+{
+    using System;
+    using CYRETIX.Sequoia.Common.Domain.Entities;
+    using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
+
+    /// <summary>
+    /// CTC Document
+    /// </summary>
+    public class CtcDocument : ICtcDocument
+    {
+        /// <summary>
+        /// Gets and sets the Id of the entity.
+        /// </summary>
+        public Guid Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the parent.
+        /// </summary>
+        public ISequoiaEntity Parent { get; set; }
+
+        /// <summary>
+        /// Gets or sets the sequence number.
+        /// </summary>
+        public int? SequenceNumber { get; set; }
+
+        /// <summary>
+        /// Gets or sets the type of the document.
+        /// </summary>
+        public string Type { get; set; }
+
+        /// <summary>
+        /// Gets or sets the reference number.
+        /// </summary>
+        public string ReferenceNumber { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Transportation
+{
+    /// <summary>
+    /// Represents ocean documentattion configuraiton settings common to the entire system.
+    /// </summary>
+    public class OceanDocumentationConfiguration : IOceanDocumentationConfiguration
+    {
+        public Guid Id { get; set; }
+        public ISequoiaEntity Parent { get; set; }
+        public int NumberOfOriginalBillsOfLading { get; set; }
+        public int NumberOfCopyHouseBillsOfLading { get; set; }
+        public bool PrintTradingConditions { get; set; }
+        public bool PrintHouseBillOfLadingWatermark { get; set; }
+        public string TradingConditions { get; set; }
+        public byte[] LabelImage { get; set; }
+        public bool PrintToThermalPrinter { get; set; }
+        public Guid SiteId { get; set; }
+        public byte[] MainHouseBillOfLadingLogo { get; set; }
+        public byte[] AdditionalHouseBillOfLadingLogo { get; set; }
+        public byte[] StandardShippingNoteLogo { get; set; }
+        public byte[] OceanManifestLogo { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
+using Microsoft.Practices.Unity;
+using CYRETIX.Sequoia.Common.Domain.Mapper.Aspects;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Cds.SafetyAndSecurity {
+    public class SafetyAndSecuritySeal : ISafetyAndSecuritySeal {
+
+        public Guid Id { get; set; }
+        public Common.Domain.Entities.ISequoiaEntity Parent { get; set; }
+        public string IdentificationNumber { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+#region CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup.AirWaybillStatusLookup.cs
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup
+{
+  using System;
+
+  using CYRETIX.Sequoia.Common.Domain.Entities;
+  using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+  public class AirWaybillStatusLookup : IAirWaybillStatusLookup
+  {
+    public Guid Id { get; set; }
+
+    public ISequoiaEntity Parent { get; set; }
+
+    public string Description { get; set; }
+  }
+}
+
+#endregion

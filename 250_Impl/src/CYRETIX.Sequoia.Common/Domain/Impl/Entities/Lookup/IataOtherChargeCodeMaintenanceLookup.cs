@@ -1,0 +1,26 @@
+#region CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup.IataOtherChargeCodeMaintenanceLookup.cs
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup
+{
+  using System;
+
+  using CYRETIX.Sequoia.Common.Domain.Entities;
+  using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+  public class IataOtherChargeCodeMaintenanceLookup : IIataOtherChargeCodeMaintenanceLookup
+  {
+    public Guid Id { get; set; }
+
+    public ISequoiaEntity Parent { get; set; }
+
+    public string Code { get; set; }
+
+    public string Description { get; set; }
+
+    public string MasterDue { get; set; }
+
+    public string HouseDue { get; set; }
+  }
+}
+
+#endregion

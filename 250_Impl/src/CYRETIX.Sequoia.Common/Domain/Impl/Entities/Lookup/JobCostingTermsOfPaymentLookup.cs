@@ -1,0 +1,26 @@
+#region CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup.JobCostingTermsOfPaymentLookup.cs
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup
+{
+  using System;
+
+  using CYRETIX.Sequoia.Common.Domain.Entities;
+  using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+  public class JobCostingTermsOfPaymentLookup : IJobCostingTermsOfPaymentLookup
+  {
+    public Guid Id { get; set; }
+
+    public ISequoiaEntity Parent { get; set; }
+
+    public string PaymentTerm { get; set; }
+
+    public string Description { get; set; }
+
+    public DateTime ValidFrom { get; set; }
+
+    public DateTime? ValidTo { get; set; }
+  }
+}
+
+#endregion

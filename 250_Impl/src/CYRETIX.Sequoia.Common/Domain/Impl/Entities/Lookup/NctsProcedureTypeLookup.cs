@@ -1,0 +1,21 @@
+#region CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup.NctsProcedureTypeLookup.cs
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup
+{
+  using System;
+
+  using CYRETIX.Sequoia.Common.Domain.Entities;
+  using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+  public class NctsProcedureTypeLookup : INctsProcedureTypeLookup
+  {
+    public Guid Id { get; set; }
+
+    public ISequoiaEntity Parent { get; set; }
+
+    public string Description { get; set; }
+
+  }
+}
+
+#endregion

@@ -1,0 +1,101 @@
+using System;
+
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Notification;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ctc.Notification
+{
+	/// <summary>
+	/// Represents Ctc response 051.
+	/// </summary>
+	public class CtcResponse051 : ICtcResponse051
+	{
+		/// <summary>
+		/// Gets or sets the guid.
+		/// </summary>
+		/// <value>The id.</value>
+		public Guid Id { get; set; }
+
+		/// <summary>
+		/// Gets or sets the parent.
+		/// </summary>
+		/// <value>
+		/// The parent.
+		/// </value>
+		public ISequoiaEntity Parent { get; set; }
+
+		/// <summary>
+		/// Gets or sets the movement reference number.
+		/// </summary>
+		/// <value>
+		/// The movement reference number.
+		/// </value>
+		public string MovementReferenceNumber { get; set; }
+
+		/// <summary>
+		/// Gets or sets the declaration submission date.
+		/// </summary>
+		/// <value>
+		/// The declaration submission date.
+		/// </value>
+		public DateTime? DeclarationSubmissionUtc { get; set; }
+
+		/// <summary>
+		/// Gets or sets the code.
+		/// </summary>
+		/// <value>
+		/// The code.
+		/// </value>
+		public string Code { get; set; }
+
+		/// <summary>
+		/// Gets or sets the text.
+		/// </summary>
+		/// <value>
+		/// The text.
+		/// </value>
+		public string Text { get; set; }
+
+		/// <summary>
+		/// Gets or sets the departure customs office.
+		/// </summary>
+		/// <value>
+		/// The departure customs office.
+		/// </value>
+		public string DepartureCustomsOffice { get; set; }
+
+		/// <summary>
+		/// Gets or sets the tir holder identification number.
+		/// </summary>
+		/// <value>
+		/// The tir holder identification number.
+		/// </value>
+		public string TirHolderIdentificationNumber { get; set; }
+
+		/// <summary>
+		/// Gets or sets the holder of the transit procedure address.
+		/// </summary>
+		/// <value>
+		/// The holder of the transit procedure address.
+		/// </value>
+		public ICtcParty HolderOfTheTransitProcedureAddress { get; set; }
+
+		/// <summary>
+		/// Gets or sets the representative.
+		/// </summary>
+		/// <value>
+		/// The representative.
+		/// </value>
+		public ICtcRepresentative Representative { get; set; }
+
+		/// <summary>
+		/// Gets or sets the code description.
+		/// </summary>
+		/// <value>
+		/// The code description.
+		/// </value>
+		public string CodeDescription { get; set; }
+	}
+}

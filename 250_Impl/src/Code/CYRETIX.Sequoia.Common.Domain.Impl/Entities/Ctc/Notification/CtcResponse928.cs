@@ -1,0 +1,60 @@
+using System;
+
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Notification;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ctc.Notification
+{
+	/// <summary>
+	/// Represents Ctc response 928.
+	/// </summary>
+	public class CtcResponse928 : ICtcResponse928
+	{
+		/// <summary>
+		/// Gets or sets the guid.
+		/// </summary>
+		/// <value>The id.</value>
+		public Guid Id { get; set; }
+
+		/// <summary>
+		/// Gets or sets the parent.
+		/// </summary>
+		/// <value>
+		/// The parent.
+		/// </value>
+		public ISequoiaEntity Parent { get; set; }
+
+		/// <summary>
+		/// Gets or sets the local reference number.
+		/// </summary>
+		/// <value>
+		/// The local reference number.
+		/// </value>
+		public string LocalReferenceNumber { get; set; }
+
+		/// <summary>
+		/// Gets or sets the departure customs office.
+		/// </summary>
+		/// <value>
+		/// The departure customs office.
+		/// </value>
+		public string DepartureCustomsOffice { get; set; }
+
+		/// <summary>
+		/// Gets or sets the tir holder identification number.
+		/// </summary>
+		/// <value>
+		/// The tir holder identification number.
+		/// </value>
+		public string TirHolderIdentificationNumber { get; set; }
+
+		/// <summary>
+		/// Gets or sets the holder of the transit procedure address.
+		/// </summary>
+		/// <value>
+		/// The holder of the transit procedure address.
+		/// </value>
+		public ICtcParty HolderOfTheTransitProcedureAddress { get; set; }
+	}
+}

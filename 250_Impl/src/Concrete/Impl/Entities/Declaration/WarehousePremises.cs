@@ -1,0 +1,16 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Audit;
+using CYRETIX.Sequoia.Common.Domain.Domain;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Declaration
+{
+    [Auditable]
+    public class WarehousePremises : IWarehousePremises
+    {
+        public Guid Id { get; set; }
+        public ISequoiaEntity Parent { get; set; }
+        public string PremisesCode { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Cds.SafetyAndSecurity
+{
+    using System;
+    using Domain.Entities;
+    using Domain.Entities.Cds.SafetyAndSecurity;
+
+    public class SafetyAndSecurityCustomsOffice : ISafetyAndSecurityCustomsOffice
+    {
+        public Guid Id { get; set; }
+
+        public ISequoiaEntity Parent { get; set; }
+
+        public string ReferenceNumber { get; set; }
+
+        public DateTime? ExpectedDateOfArrivalUtc { get; set; }
+    }
+}

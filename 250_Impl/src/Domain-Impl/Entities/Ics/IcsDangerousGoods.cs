@@ -1,0 +1,12 @@
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ics
+{
+    using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
+    using System;
+
+    public class IcsDangerousGoods : IIcsDangerousGoods
+    {
+        public Guid Id { get; set; }
+        public Common.Domain.Entities.ISequoiaEntity Parent { get; set; }
+        public string UnNumber { get; set; }
+    }
+}

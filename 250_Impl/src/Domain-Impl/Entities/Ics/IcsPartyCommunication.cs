@@ -1,0 +1,13 @@
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ics
+{
+    using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
+    using System;
+
+    public class IcsPartyCommunication : IIcsPartyCommunication
+    {
+        public Guid Id { get; set; }
+        public Common.Domain.Entities.ISequoiaEntity Parent { get; set; }
+        public string Identifier { get; set; }
+        public string Type { get; set; }
+    }
+}

@@ -1,0 +1,36 @@
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Cds
+{
+    using System;
+
+    using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
+
+    /// <summary>
+    /// CDS Representation.
+    /// </summary>
+    public class CdsRepresentation : ICdsRepresentation
+    {
+        #region ICdsRepresentation Members
+
+        /// <summary>
+        /// Gets or sets the Id.
+        /// </summary>
+        public Guid Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets Parent.
+        /// </summary>
+        public Domain.Entities.ISequoiaEntity Parent { get; set; }
+
+        /// <summary>
+        /// Gets or sets Code.
+        /// </summary>
+        public int Code { get; set; }
+
+        /// <summary>
+        /// Gets or sets Description.
+        /// </summary>
+        public string Description { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Shipment
+{
+	public class FhlHouseWaybillSummary : IFhlHouseWaybillSummary
+	{
+		public Guid Id { get; set; }
+
+		public ISequoiaEntity Parent { get; set; }
+
+		public string SerialNumber { get; set; }
+
+		public string AirportCityOriginCode { get; set; }
+
+		public string AirportCityDestinationCode { get; set; }
+
+		public int NumberOfPieces { get; set; }
+
+		public string WeightCode { get; set; }
+
+		public decimal Weight { get; set; }
+
+		public int? Slac { get; set; }
+
+		public string GoodsDescription { get; set; }
+
+		public IList<string> SpecialHandlingCodes { get; set; }
+
+		public FhlHouseWaybillSummary()
+		{
+			SpecialHandlingCodes = new List<string>();
+		}
+	}
+}

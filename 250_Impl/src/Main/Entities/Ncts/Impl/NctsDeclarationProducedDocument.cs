@@ -1,0 +1,14 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ncts {
+    public class NctsDeclarationProducedDocument : INctsDeclarationProducedDocument {
+        public Guid Id { get; set; }
+        public ISequoiaEntity Parent { get; set; }
+        public INctsProducedDocumentCodeLookup Code { get; set; }
+        public string Reference { get; set; }
+        public string OtherInformation { get; set; }
+    }
+}

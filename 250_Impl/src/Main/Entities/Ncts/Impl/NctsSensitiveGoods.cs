@@ -1,0 +1,12 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ncts {
+    public class NctsSensitiveGoods : INctsSensitiveGoods {
+        public Guid Id { get; set; }
+        public ISequoiaEntity Parent { get; set; }
+        public int Code { get; set; }
+        public double Quantity { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup
+{
+    using System;
+    using Domain.Entities;
+    using Domain.Entities.Lookup;
+
+    public class CdsDocumentCodeLookup : ICdsDocumentCodeLookup
+    {
+        public Guid Id { get; set; }
+
+        public ISequoiaEntity Parent { get; set; }
+
+        public string Code { get; set; }
+
+        public string Description { get; set; }
+
+        public string AdditionalDetails { get; set; }
+
+        public bool IsImport { get; set; }
+
+        public bool IsExport { get; set; }
+
+        public string StaticText { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup
+{
+    using System;
+    using Domain.Entities;
+    using Domain.Entities.Lookup;
+
+    public class IcsTransportDocumentTypeLookup : IIcsTransportDocumentTypeLookup
+    {
+        public Guid Id { get; set; }
+
+        public ISequoiaEntity Parent { get; set; }
+
+        public string Code { get; set; }
+
+        public string Description { get; set; }
+
+        public DateTime ValidFrom { get; set; }
+    }
+}

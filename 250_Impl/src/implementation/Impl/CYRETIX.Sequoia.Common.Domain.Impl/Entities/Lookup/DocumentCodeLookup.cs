@@ -1,0 +1,18 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup
+{
+	public class DocumentCodeLookup : IDocumentCodeLookup
+	{
+		public Guid Id { get; set; }
+		public string Name { get; set; }
+		public string Code { get; set; }
+		public bool IsImport { get; set; }
+		public bool IsExport { get; set; }
+		public bool IsHeaderLevel { get; set; }
+		public bool IsItemLevel { get; set; }
+		public ISequoiaEntity Parent { get; set; }
+	}
+}

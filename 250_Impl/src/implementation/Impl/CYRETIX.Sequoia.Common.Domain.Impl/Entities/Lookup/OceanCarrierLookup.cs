@@ -1,0 +1,15 @@
+using System;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup
+{
+	public class OceanCarrierLookup : IOceanCarrierLookup
+	{
+		public Guid Id { get; set; }
+		public ISequoiaEntity Parent { get; set; }
+		public string Code { get; set; }
+		public string Name { get; set; }
+		public Guid? CountryId { get; set; }
+	}
+}

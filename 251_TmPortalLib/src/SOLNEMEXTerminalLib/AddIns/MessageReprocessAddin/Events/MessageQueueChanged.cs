@@ -1,0 +1,8 @@
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Toolbox.MessageReprocessAddin.Events
+{
+    public class MessageQueueChanged : CompositeEvent<string>
+    {
+    }
+}

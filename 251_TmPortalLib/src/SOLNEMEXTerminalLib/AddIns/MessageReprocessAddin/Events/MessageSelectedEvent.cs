@@ -1,0 +1,6 @@
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+
+namespace CYRETIX.Sequoia.Toolbox.MessageReprocessAddin.Events
+{
+    public class MessageSelectedEvent : CompositeEvent<MessageReprocessInformation> { }
+}
