@@ -131,7 +131,7 @@ namespace CYRETIX.Sequoia.MmcFramework
             // Add the Action button. The OnAction event runs in response.
             this.m_ParentNode.ActionsPaneItems.Add(new  Microsoft.ManagementConsole.Action(
                                                     Resources.New + " " + displayChildNodeName + "...",
-                                                    Resources.AddsANew + " " + displayChildNodeName,
+                                                    string.Format(Resources.AddsANew, displayChildNodeName),
                                                     0,"AddChildNode"));
         }
 
