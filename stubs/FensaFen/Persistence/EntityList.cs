@@ -1,0 +1,87 @@
+// Stand-in for the FensaFen framework (FensaFen.Persistence): bindable lists of entities.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data;
+
+namespace FensaFen.Persistence
+{
+  /// <summary>A bindable list of entities; bound to a relation, the entities added to it are linked to the parent.</summary>
+  [Serializable]
+  public class EntityList<T> : BindingList<T> where T : Entity
+  {
+    Entity mParent;
+    EntityRelation mRelation;
+    bool mShouldRemoveDeletedEntities;
+    [NonSerialized]
+    readonly HashSet<DataTable> mWatchedTables = new HashSet<DataTable>();
+
+    public EntityList() { }
+
+    public EntityList(IEnumerable<T> pEntities)
+    {
+      foreach (T entity in pEntities) {
+        Add(entity);
+      }
+    }
+
+    /// <summary>Ties the list to a parent entity: entities added later get the parent's key in their relation columns.</summary>
+    public void InitializeRelationConstraint(Entity pParent, EntityRelation pRelation, bool pPopulateOnOppositeEnd)
+    {
+      mParent = pParent;
+      mRelation = pRelation;
+    }
+
+    /// <summary>Whether entities leave the list when they are deleted.</summary>
+    public bool ShouldRemoveDeletedEntities
+    {
+      get { return mShouldRemoveDeletedEntities; }
+      set
+      {
+        mShouldRemoveDeletedEntities = value;
+        if (value) {
+          for (int i = Count - 1; i >= 0; i--) {
+            if (this[i].RowState == DataRowState.Deleted) {
+              RemoveAt(i);
+            }
+          }
+        }
+      }
+    }
+
+    protected override void InsertItem(int pIndex, T pItem)
+    {
+      if (mRelation != null) {
+        for (int i = 0; i < mRelation.ParentColumns.Length; i++) {
+          object key = mParent[mRelation.ParentColumns[i].ColumnName];
+          if (!Equals(pItem[mRelation.ChildColumns[i].ColumnName], key)) {
+            pItem[mRelation.ChildColumns[i].ColumnName] = key;
+          }
+        }
+      }
+      base.InsertItem(pIndex, pItem);
+      if (mWatchedTables.Add(pItem.Table)) {
+        pItem.Table.RowDeleted += TableRowDeleted;
+      }
+    }
+
+    void TableRowDeleted(object pSender, DataRowChangeEventArgs pArgs)
+    {
+      if (mShouldRemoveDeletedEntities && pArgs.Action == DataRowAction.Delete) {
+        T entity = pArgs.Row as T;
+        int index = entity == null ? -1 : IndexOf(entity);
+        if (index >= 0) {
+          RemoveAt(index);
+        }
+      }
+    }
+  }
+
+  /// <summary>A read-only view of an EntityList.</summary>
+  [Serializable]
+  public class ReadOnlyEntityList<T> : ReadOnlyCollection<T> where T : Entity
+  {
+    public ReadOnlyEntityList(EntityList<T> pList) : base(pList) { }
+  }
+}

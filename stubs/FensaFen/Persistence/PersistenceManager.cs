@@ -1,0 +1,152 @@
+// Stand-in for the FensaFen framework (FensaFen.Persistence): the PersistenceManager keeps the entity cache (one
+// EntityTable per entity type in a DataSet), answers queries from it and saves by accepting the pending changes.
+// No data source is connected: database reads and writes through ADO.NET are not part of this stand-in.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using FensaFen.Verification;
+
+namespace FensaFen.Persistence
+{
+  public class PersistenceManager
+  {
+    static PersistenceManager msDefaultManager;
+
+    readonly DataSet mDataSet = new DataSet("PersistenceManager");
+    readonly Dictionary<Type, EntityTable> mTables = new Dictionary<Type, EntityTable>();
+
+    public PersistenceManager()
+    {
+      DataSourceResolver = new DataSourceResolver();
+      VerifierEngine = new VerifierEngine();
+      DefaultQueryStrategy = QueryStrategy.Normal;
+    }
+
+    /// <summary>The manager used where no other is given.</summary>
+    public static PersistenceManager DefaultManager
+    {
+      get { return msDefaultManager ?? (msDefaultManager = new PersistenceManager()); }
+      set { msDefaultManager = value; }
+    }
+
+    /// <summary>The entity cache.</summary>
+    public DataSet DataSet { get { return mDataSet; } }
+
+    public DataSourceResolver DataSourceResolver { get; set; }
+
+    public VerifierEngine VerifierEngine { get; set; }
+
+    public QueryStrategy DefaultQueryStrategy { get; set; }
+
+    /// <summary>Whether a data source is connected (never, in this stand-in).</summary>
+    public bool IsConnected { get { return false; } }
+
+    /// <summary>Whether this manager works on the client side of a business object server.</summary>
+    public bool IsClient { get; set; }
+
+    /// <summary>The cache table of an entity type, created on first use.</summary>
+    public EntityTable GetTable(Type pEntityType)
+    {
+      EntityTable table;
+      if (!mTables.TryGetValue(pEntityType, out table)) {
+        table = EntityTypeInfo.CreateTable(pEntityType);
+        table.PersistenceManager = this;
+        mDataSet.Tables.Add(table);
+        mTables[pEntityType] = table;
+      }
+      return table;
+    }
+
+    /// <summary>A new detached entity; AddToManager puts it in the cache.</summary>
+    public Entity CreateEntity(Type pEntityType) { return (Entity)GetTable(pEntityType).NewRow(); }
+
+    public T CreateEntity<T>() where T : Entity { return (T)CreateEntity(typeof(T)); }
+
+    /// <summary>Assigns a temporary (negative) id to a key column that the data source would fill.</summary>
+    public void GenerateId(Entity pEntity, EntityColumn pColumn)
+    {
+      long id = ((EntityTable)pEntity.Table).NextTemporaryId();
+      pEntity[pColumn.ColumnName] = Convert.ChangeType(id, Nullable.GetUnderlyingType(pColumn.DataType) ?? pColumn.DataType);
+    }
+
+    public Entity GetNullEntity(Type pEntityType) { return GetTable(pEntityType).NullEntity; }
+
+    public T GetNullEntity<T>() where T : Entity { return (T)GetNullEntity(typeof(T)); }
+
+    /// <summary>The cached entity with this key, or the type's null entity.</summary>
+    public Entity GetEntity(PrimaryKey pKey) { return GetEntity(pKey, DefaultQueryStrategy); }
+
+    public Entity GetEntity(PrimaryKey pKey, QueryStrategy pStrategy)
+    {
+      EntityTable table = GetTable(pKey.EntityType);
+      Entity entity = (Entity)table.Rows.Find(pKey.Values);
+      if (entity == null || entity.RowState == DataRowState.Deleted) {
+        return table.NullEntity;
+      }
+      return entity;
+    }
+
+    /// <summary>All cached (not deleted) entities of a type.</summary>
+    public EntityList<T> GetEntities<T>() where T : Entity
+    {
+      return GetEntities<T>(new EntityQuery(typeof(T)), DefaultQueryStrategy);
+    }
+
+    public EntityList<T> GetEntities<T>(EntityQuery pQuery) where T : Entity
+    {
+      return GetEntities<T>(pQuery, DefaultQueryStrategy);
+    }
+
+    /// <summary>The cached (not deleted) entities that meet the query.</summary>
+    public EntityList<T> GetEntities<T>(EntityQuery pQuery, QueryStrategy pStrategy) where T : Entity
+    {
+      EntityList<T> result = new EntityList<T>();
+      foreach (DataRow row in GetTable(pQuery.EntityType).Rows) {
+        T entity = row as T;
+        if (entity != null && row.RowState != DataRowState.Deleted && pQuery.Matches(entity)) {
+          result.Add(entity);
+        }
+      }
+      return result;
+    }
+
+    /// <summary>Whether any cached entity has pending changes.</summary>
+    public bool HasChanges() { return mDataSet.HasChanges(); }
+
+    /// <summary>Saves every pending change.</summary>
+    public SaveResult SaveChanges()
+    {
+      List<Entity> changed = new List<Entity>();
+      foreach (EntityTable table in mTables.Values) {
+        foreach (DataRow row in table.Rows) {
+          if (row.RowState != DataRowState.Unchanged) {
+            changed.Add((Entity)row);
+          }
+        }
+      }
+      return SaveChanges(changed);
+    }
+
+    /// <summary>Saves the given entities: added and modified ones become unchanged, deleted ones leave the cache.</summary>
+    public SaveResult SaveChanges(IEnumerable<Entity> pEntities)
+    {
+      List<Entity> saved = new List<Entity>();
+      foreach (Entity entity in pEntities) {
+        if (entity.RowState == DataRowState.Added || entity.RowState == DataRowState.Modified
+            || entity.RowState == DataRowState.Deleted) {
+          entity.AcceptChanges();
+          saved.Add(entity);
+        }
+      }
+      return new SaveResult(saved);
+    }
+  }
+
+  /// <summary>The outcome of a save.</summary>
+  public class SaveResult
+  {
+    public SaveResult(IList<Entity> pSavedEntities) { SavedEntities = pSavedEntities; }
+
+    public IList<Entity> SavedEntities { get; private set; }
+  }
+}

@@ -1,0 +1,59 @@
+// Stand-in for the FensaFen framework (FensaFen.Persistence): the key of an entity (type and key column values).
+using System;
+using System.Collections.ObjectModel;
+
+namespace FensaFen.Persistence
+{
+  [Serializable]
+  public class PrimaryKey
+  {
+    public PrimaryKey(Type pEntityType, params object[] pValues)
+    {
+      EntityType = pEntityType;
+      Values = pValues;
+    }
+
+    /// <summary>A one-column key; with pConvert the value (e.g. a Guid as text) is converted to the key column's type.</summary>
+    public PrimaryKey(Type pEntityType, object pValue, bool pConvert)
+      : this(pEntityType, pValue)
+    {
+      if (pConvert) {
+        foreach (EntityColumn column in EntityColumn.GetEntityColumns(pEntityType)) {
+          if (column.IsPrimaryKeyColumn) {
+            Type type = Nullable.GetUnderlyingType(column.DataType) ?? column.DataType;
+            Values[0] = type == typeof(Guid) ? new Guid(pValue.ToString()) : Convert.ChangeType(pValue, type);
+            break;
+          }
+        }
+      }
+    }
+
+    public Type EntityType { get; private set; }
+    public object[] Values { get; private set; }
+
+    public override bool Equals(object pOther)
+    {
+      PrimaryKey other = pOther as PrimaryKey;
+      if (other == null || other.EntityType != EntityType || other.Values.Length != Values.Length) {
+        return false;
+      }
+      for (int i = 0; i < Values.Length; i++) {
+        if (!Equals(Values[i], other.Values[i])) {
+          return false;
+        }
+      }
+      return true;
+    }
+
+    public override int GetHashCode()
+    {
+      int hash = EntityType.GetHashCode();
+      foreach (object value in Values) {
+        hash = hash * 31 + (value == null ? 0 : value.GetHashCode());
+      }
+      return hash;
+    }
+
+    public override string ToString() { return EntityType.Name + ": " + string.Join(", ", Values); }
+  }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the FensaFen framework (FensaFen.Util): collections.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace FensaFen.Util
+{
+  /// <summary>A bindable list.</summary>
+  [Serializable]
+  public class BindableList<T> : BindingList<T>
+  {
+    public BindableList() { }
+
+    public BindableList(IEnumerable<T> pItems) : base(new List<T>(pItems)) { }
+  }
+}
