@@ -67,7 +67,7 @@ namespace FensaFen.UI.WinForms.DevExpressControls {
     protected virtual void CloseUpHandler(object pSender, DevExpress.XtraEditors.Controls.CloseUpEventArgs pArgs) {
       if (pArgs.Value == null) {
         LookUpEdit lue = (LookUpEdit)pSender;
-        FensaFenBinding ibBinding = (FensaFenBinding) lue.DataBindings[UIDataBinder.BindingPropertyName];
+        FensaFenBinding ibBinding = (FensaFenBinding) lue.DataBindings[this.BindingPropertyName];
         ibBinding.BindingManagerBase.CancelCurrentEdit();
       }
     }

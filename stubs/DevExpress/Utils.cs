@@ -1,0 +1,34 @@
+// Stand-in for DevExpress.Utils (DevExpress common utilities): formats, appearances and the three-state boolean.
+using System;
+using System.Drawing;
+
+namespace DevExpress.Utils {
+  public enum DefaultBoolean { True, False, Default }
+  public enum FormatType { None, Numeric, DateTime, Custom }
+  public enum HorzAlignment { Default, Near, Center, Far }
+
+  /// <summary>Format applied to a value before it is shown.</summary>
+  public class FormatInfo {
+    public FormatType FormatType { get; set; }
+    public string FormatString { get; set; } = string.Empty;
+
+    public string GetDisplayText(object value) {
+      if (value == null || value == DBNull.Value) return string.Empty;
+      var formattable = value as IFormattable;
+      if (FormatType != FormatType.None && formattable != null && !string.IsNullOrEmpty(FormatString)) {
+        return FormatString.Contains("{") ? string.Format(FormatString, value) : formattable.ToString(FormatString, null);
+      }
+      return value.ToString();
+    }
+  }
+
+  public class TextOptions {
+    public HorzAlignment HAlignment { get; set; }
+  }
+
+  public class AppearanceObject {
+    public Color ForeColor { get; set; }
+    public Color BackColor { get; set; }
+    public TextOptions TextOptions { get; } = new TextOptions();
+  }
+}

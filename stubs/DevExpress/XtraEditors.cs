@@ -1,0 +1,235 @@
+// Stand-in for DevExpress.XtraEditors (DevExpress editors): each editor is a WinForms control holding an edit value,
+// shown through its repository item and an inner WinForms control; look-and-feel is not rebuilt.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.Data.Filtering;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors {
+  /// <summary>Base editor: an edit value, its settings (Properties), and EditValueChanged for data binding.</summary>
+  public class BaseEdit : Control {
+    RepositoryItem properties;
+    object editValue;
+
+    protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
+
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+    public RepositoryItem Properties {
+      get {
+        if (properties == null) {
+          properties = CreateRepositoryItem();
+          properties.SetOwner(this);
+        }
+        return properties;
+      }
+    }
+
+    [Bindable(true)]
+    public virtual object EditValue {
+      get { return editValue; }
+      set {
+        if (Equals(editValue, value)) return;
+        editValue = value;
+        OnEditValueChanged(EventArgs.Empty);
+      }
+    }
+
+    public event EventHandler EditValueChanged;
+
+    protected virtual void OnEditValueChanged(EventArgs e) {
+      RefreshDisplay();
+      EditValueChanged?.Invoke(this, e);
+      OnTextChanged(EventArgs.Empty);
+    }
+
+    /// <summary>The text shown for the edit value.</summary>
+    [Bindable(false)]
+    public override string Text {
+      get { return Properties.GetDisplayText(EditValue); }
+      set { EditValue = Properties.ParseEditValueCore(value); }
+    }
+
+    /// <summary>Shows the edit value and settings in the inner control.</summary>
+    protected internal virtual void RefreshDisplay() { }
+
+    protected override void OnValidating(CancelEventArgs e) {
+      base.OnValidating(e);
+      if (!e.Cancel) Properties.RaiseValidating(this, e);
+    }
+  }
+
+  /// <summary>Text editor over a TextBox: typing parses into the edit value, the edit value is shown formatted.</summary>
+  public class TextEdit : BaseEdit {
+    readonly TextBox box = new TextBox { Dock = DockStyle.Fill };
+    bool updating;
+
+    public TextEdit() {
+      Controls.Add(box);
+      box.TextChanged += delegate {
+        if (updating) return;
+        updating = true;
+        try { EditValue = Properties.ParseEditValueCore(box.Text); } finally { updating = false; }
+      };
+    }
+
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
+    public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
+
+    protected internal override void RefreshDisplay() {
+      box.ReadOnly = Properties.ReadOnly;
+      box.Enabled = Properties.Enabled;
+      box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
+      if (updating) return;
+      updating = true;
+      try { box.Text = Text; } finally { updating = false; }
+    }
+  }
+
+  public class MemoEdit : TextEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
+    public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
+  }
+
+  public class ButtonEdit : TextEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(); }
+    public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
+
+    /// <summary>Presses one of the editor's buttons, raising ButtonPressed.</summary>
+    public void PerformClick(EditorButton button) { Properties.RaiseButtonPressed(this, button); }
+  }
+
+  public class PopupBaseEdit : ButtonEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
+    public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
+
+    public event CloseUpEventHandler CloseUp;
+
+    /// <summary>Closes the drop-down with <paramref name="value"/> chosen (null when nothing was chosen).</summary>
+    public void ClosePopup(object value) {
+      var e = new CloseUpEventArgs(value);
+      Properties.RaiseCloseUp(this, e);
+      CloseUp?.Invoke(this, e);
+      if (e.AcceptValue && e.Value != null) EditValue = e.Value;
+    }
+  }
+
+  public class DateEdit : PopupBaseEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
+    public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
+  }
+  public class CalcEdit : PopupBaseEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCalcEdit(); }
+    public new RepositoryItemCalcEdit Properties { get { return (RepositoryItemCalcEdit)base.Properties; } }
+  }
+  public class ColorEdit : PopupBaseEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemColorEdit(); }
+  }
+  public class PopupContainerEdit : PopupBaseEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(); }
+  }
+  public class ImageEdit : PopupBaseEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageEdit(); }
+    public new RepositoryItemImageEdit Properties { get { return (RepositoryItemImageEdit)base.Properties; } }
+  }
+  public class MemoExEdit : PopupBaseEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoExEdit(); }
+    public new RepositoryItemMemoExEdit Properties { get { return (RepositoryItemMemoExEdit)base.Properties; } }
+  }
+  public class ComboBoxEdit : PopupBaseEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
+    public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
+  }
+  public class ImageComboBoxEdit : ComboBoxEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
+    public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
+  }
+  public class LookUpEditBase : PopupBaseEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEditBase(); }
+  }
+  public class LookUpEdit : LookUpEditBase {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(); }
+    public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
+  }
+  public class GridLookUpEdit : LookUpEditBase {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemGridLookUpEdit(); }
+    public new RepositoryItemGridLookUpEdit Properties { get { return (RepositoryItemGridLookUpEdit)base.Properties; } }
+  }
+  public class SpinEdit : ButtonEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
+    public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
+  }
+  public class TimeEdit : ButtonEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTimeEdit(); }
+    public new RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)base.Properties; } }
+  }
+
+  /// <summary>Check editor over a CheckBox; the edit value is true, false or null (grayed).</summary>
+  public class CheckEdit : BaseEdit {
+    readonly CheckBox box = new CheckBox { Dock = DockStyle.Fill };
+    bool updating;
+
+    public CheckEdit() {
+      Controls.Add(box);
+      box.CheckStateChanged += delegate {
+        if (updating) return;
+        updating = true;
+        try { CheckState = box.CheckState; } finally { updating = false; }
+      };
+    }
+
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckEdit(); }
+    public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
+
+    [Bindable(true)]
+    public CheckState CheckState {
+      get { return EditValue is bool ? ((bool)EditValue ? CheckState.Checked : CheckState.Unchecked) : (Properties.AllowGrayed ? CheckState.Indeterminate : CheckState.Unchecked); }
+      set { EditValue = value == CheckState.Indeterminate ? (Properties.AllowGrayed ? null : (object)false) : (object)(value == CheckState.Checked); }
+    }
+    public bool Checked { get { return CheckState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
+    public event EventHandler CheckStateChanged;
+
+    protected override void OnEditValueChanged(EventArgs e) {
+      base.OnEditValueChanged(e);
+      CheckStateChanged?.Invoke(this, e);
+    }
+
+    protected internal override void RefreshDisplay() {
+      box.ThreeState = Properties.AllowGrayed;
+      box.Enabled = Properties.Enabled && !Properties.ReadOnly;
+      if (updating) return;
+      updating = true;
+      try { box.CheckState = CheckState; } finally { updating = false; }
+    }
+  }
+
+  public class PictureEdit : BaseEdit {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPictureEdit(); }
+    public new RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)base.Properties; } }
+  }
+
+  public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+
+  public class LabelControl : Label {
+    LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
+    public LabelAutoSizeMode AutoSizeMode {
+      get { return autoSizeMode; }
+      set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+    }
+  }
+
+  /// <summary>Filter editor: holds a filter string and the criterion parsed from it.</summary>
+  public class FilterControl : Control {
+    public string FilterString { get; set; }
+    public CriteriaOperator FilterCriteria {
+      get { return CriteriaOperator.Parse(FilterString); }
+      set { FilterString = CriteriaOperator.ToString(value); }
+    }
+  }
+}
+
+namespace DevExpress.XtraEditors.Filtering {
+  /// <summary>Columns offered by a filter editor.</summary>
+  public class FilterColumnCollection : System.Collections.ObjectModel.Collection<string> { }
+}

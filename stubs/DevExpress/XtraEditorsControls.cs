@@ -1,0 +1,76 @@
+// Stand-in for DevExpress.XtraEditors.Controls (DevExpress editors): editor buttons, lookup columns, combo items and event arguments.
+using System;
+using System.Collections;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+
+namespace DevExpress.XtraEditors.Controls {
+  public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+  public enum ShowDropDown { SingleClick, DoubleClick, Never }
+  public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
+  public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Minus, Plus, OK, Delete, Undo, Redo, Search, Clear, DropDown }
+
+  public class EditorButton {
+    public EditorButton() : this(ButtonPredefines.Ellipsis) { }
+    public EditorButton(ButtonPredefines kind) { Kind = kind; }
+    public ButtonPredefines Kind { get; set; }
+    public string Caption { get; set; }
+  }
+
+  public class EditorButtonCollection : Collection<EditorButton> {
+    public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
+  }
+
+  public class ButtonPressedEventArgs : EventArgs {
+    public ButtonPressedEventArgs(EditorButton button) { Button = button; }
+    public EditorButton Button { get; private set; }
+  }
+  public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+
+  public class CloseUpEventArgs : EventArgs {
+    public CloseUpEventArgs(object value) { Value = value; AcceptValue = true; }
+    public object Value { get; set; }
+    public bool AcceptValue { get; set; }
+  }
+  public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
+
+  public class ConvertEditValueEventArgs : EventArgs {
+    public ConvertEditValueEventArgs(object value) { Value = value; }
+    public object Value { get; set; }
+    public bool Handled { get; set; }
+  }
+  public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
+
+  public class InvalidValueExceptionEventArgs : EventArgs {
+    public InvalidValueExceptionEventArgs(string errorText, Exception exception, object value) {
+      ErrorText = errorText; Exception = exception; Value = value; ExceptionMode = ExceptionMode.DisplayError;
+    }
+    public string ErrorText { get; set; }
+    public Exception Exception { get; private set; }
+    public object Value { get; private set; }
+    public ExceptionMode ExceptionMode { get; set; }
+  }
+  public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
+
+  public class LookUpColumnInfo {
+    public LookUpColumnInfo(string fieldName) { FieldName = fieldName; Caption = fieldName; Visible = true; }
+    public string FieldName { get; set; }
+    public string Caption { get; set; }
+    public bool Visible { get; set; }
+  }
+  public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo> { }
+
+  public class ImageComboBoxItem {
+    public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }
+    public string Description { get; set; }
+    public object Value { get; set; }
+    public int ImageIndex { get; set; }
+    public override string ToString() { return Description; }
+  }
+  public class ImageComboBoxItemCollection : Collection<ImageComboBoxItem> {
+    public ImageComboBoxItem GetItem(object value) {
+      foreach (var i in this) if (Equals(i.Value, value)) return i;
+      return null;
+    }
+  }
+}

@@ -1,0 +1,186 @@
+// Stand-in for DevExpress.XtraEditors.Repository (DevExpress editors): the editor settings objects ("repository items")
+// shared by a stand-alone editor and a grid column; they format, parse and validate the edit value.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+
+namespace DevExpress.XtraEditors.Repository {
+  public class RepositoryItem : Component, ISupportInitialize {
+    bool readOnly, enabled = true;
+
+    public string Name { get; set; }
+    public bool AutoHeight { get; set; } = true;
+    public void BeginInit() { }
+    public void EndInit() { }
+
+    public AppearanceObject Appearance { get; } = new AppearanceObject();
+    public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+    public FormatInfo DisplayFormat { get; } = new FormatInfo();
+    public FormatInfo EditFormat { get; } = new FormatInfo();
+    public BorderStyles BorderStyle { get; set; }
+    public virtual string NullText { get; set; } = string.Empty;
+    public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnPropertiesChanged(); } }
+    public bool Enabled { get { return enabled; } set { enabled = value; OnPropertiesChanged(); } }
+
+    /// <summary>The editor these settings belong to; null for a grid column's item.</summary>
+    public BaseEdit OwnerEdit { get; private set; }
+    internal void SetOwner(BaseEdit edit) { OwnerEdit = edit; }
+
+    public event ConvertEditValueEventHandler FormatEditValue;
+    public event ConvertEditValueEventHandler ParseEditValue;
+    public event CancelEventHandler Validating;
+
+    /// <summary>The text shown for <paramref name="editValue"/>: FormatEditValue handlers first, then the display format.</summary>
+    public virtual string GetDisplayText(object editValue) {
+      var e = new ConvertEditValueEventArgs(editValue);
+      FormatEditValue?.Invoke((object)OwnerEdit ?? this, e);
+      if (e.Value == null || e.Value == DBNull.Value) return NullText;
+      return e.Handled && e.Value is string ? (string)e.Value : DisplayFormat.GetDisplayText(e.Value);
+    }
+
+    /// <summary>The edit value for an entered value, through the ParseEditValue handlers.</summary>
+    public virtual object ParseEditValueCore(object value) {
+      var e = new ConvertEditValueEventArgs(value);
+      ParseEditValue?.Invoke((object)OwnerEdit ?? this, e);
+      return e.Value;
+    }
+
+    internal void RaiseValidating(object sender, CancelEventArgs e) { Validating?.Invoke(sender, e); }
+
+    protected virtual void OnPropertiesChanged() { OwnerEdit?.RefreshDisplay(); }
+  }
+
+  public class RepositoryItemTextEdit : RepositoryItem {
+    int maxLength;
+    public int MaxLength { get { return maxLength; } set { maxLength = value; OnPropertiesChanged(); } }
+    public MaskProperties Mask { get; } = new MaskProperties();
+    public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
+
+    public override string GetDisplayText(object editValue) {
+      var formattable = editValue as IFormattable;
+      if (Mask.UseMaskAsDisplayFormat && formattable != null && !string.IsNullOrEmpty(Mask.EditMask)
+          && (Mask.MaskType == MaskType.Numeric || Mask.MaskType == MaskType.DateTime)) {
+        return formattable.ToString(Mask.EditMask, null);
+      }
+      return base.GetDisplayText(editValue);
+    }
+  }
+
+  public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
+
+  public class RepositoryItemButtonEdit : RepositoryItemTextEdit {
+    public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+    public int ActionButtonIndex { get; set; }
+    public event ButtonPressedEventHandler ButtonPressed;
+
+    /// <summary>Adds the default (ellipsis) button when there is none.</summary>
+    public virtual void CreateDefaultButton() {
+      if (Buttons.Count == 0) Buttons.Add(new EditorButton(DefaultButtonKind));
+    }
+    protected virtual ButtonPredefines DefaultButtonKind { get { return ButtonPredefines.Ellipsis; } }
+
+    internal void RaiseButtonPressed(object sender, EditorButton button) { ButtonPressed?.Invoke(sender, new ButtonPressedEventArgs(button)); }
+  }
+
+  public class RepositoryItemPopupBase : RepositoryItemButtonEdit {
+    public ShowDropDown ShowDropDown { get; set; }
+    public event CloseUpEventHandler CloseUp;
+    protected override ButtonPredefines DefaultButtonKind { get { return ButtonPredefines.Combo; } }
+    internal void RaiseCloseUp(object sender, CloseUpEventArgs e) { CloseUp?.Invoke(sender, e); }
+  }
+
+  public class RepositoryItemDateEdit : RepositoryItemPopupBase { }
+  public class RepositoryItemCalcEdit : RepositoryItemPopupBase { }
+  public class RepositoryItemColorEdit : RepositoryItemPopupBase { }
+  public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase { }
+  public class RepositoryItemBlobBaseEdit : RepositoryItemPopupBase { }
+  public class RepositoryItemImageEdit : RepositoryItemBlobBaseEdit { }
+  public class RepositoryItemMemoExEdit : RepositoryItemBlobBaseEdit {
+    public bool WordWrap { get; set; }
+  }
+
+  public class RepositoryItemComboBox : RepositoryItemPopupBase { }
+
+  public class RepositoryItemImageComboBox : RepositoryItemComboBox {
+    public ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
+    public bool CycleOnDblClick { get; set; } = true;
+    public object SmallImages { get; set; }
+    public object LargeImages { get; set; }
+
+    public override string GetDisplayText(object editValue) {
+      var item = Items.GetItem(editValue);
+      return item != null ? item.Description : base.GetDisplayText(editValue);
+    }
+  }
+
+  public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit { }
+  public class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit {
+    public decimal MaxValue { get; set; }
+    public decimal MinValue { get; set; }
+  }
+  public class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit { }
+
+  /// <summary>Lookup settings: the edit value is the ValueMember of an item of DataSource, shown by its DisplayMember.</summary>
+  public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase {
+    public RepositoryItemLookUpEditBase() { NullText = "[EditValue is null]"; }
+    public object DataSource { get; set; }
+    public string DisplayMember { get; set; } = string.Empty;
+    public string ValueMember { get; set; } = string.Empty;
+
+    /// <summary>The item of DataSource whose ValueMember equals <paramref name="value"/>, or null.</summary>
+    public object GetRowByKeyValue(object value) {
+      if (value == null) return null;
+      foreach (var row in Rows()) {
+        if (Equals(Member(row, ValueMember), value)) return row;
+      }
+      return null;
+    }
+
+    public override string GetDisplayText(object editValue) {
+      var row = GetRowByKeyValue(editValue);
+      if (row == null) return base.GetDisplayText(editValue);
+      var text = Member(row, DisplayMember);
+      return text == null ? string.Empty : DisplayFormat.GetDisplayText(text);
+    }
+
+    IEnumerable Rows() {
+      return DataSource == null ? new object[0] : (ListBindingHelper.GetList(DataSource) as IEnumerable ?? new object[0]);
+    }
+
+    static object Member(object row, string member) {
+      if (string.IsNullOrEmpty(member)) return row;
+      var property = TypeDescriptor.GetProperties(row).Find(member, true);
+      return property == null ? null : property.GetValue(row);
+    }
+  }
+
+  public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase {
+    public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
+    public bool ShowHeader { get; set; } = true;
+  }
+
+  public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase {
+    XtraGrid.Views.Grid.GridView view;
+    public XtraGrid.Views.Grid.GridView View { get { return view ?? (view = new XtraGrid.Views.Grid.GridView()); } }
+  }
+
+  public class RepositoryItemCheckEdit : RepositoryItem {
+    public bool AllowGrayed { get; set; }
+  }
+  public class RepositoryItemPictureEdit : RepositoryItem { }
+}
+
+namespace DevExpress.XtraEditors.Mask {
+  public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+
+  public class MaskProperties {
+    public MaskType MaskType { get; set; }
+    public string EditMask { get; set; } = string.Empty;
+    public bool UseMaskAsDisplayFormat { get; set; }
+  }
+}

@@ -1,0 +1,284 @@
+// Stand-in for DevExpress.XtraGrid (DevExpress grid): GridControl is a DataGridView whose columns and rows follow its main
+// view (GridView/CardView); grid columns format and parse cells through their repository items. No skins, grouping or cards drawn.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid {
+  public class GridControl : DataGridView {
+    public const int InvalidRowHandle = int.MinValue;
+    BaseView mainView;
+
+    public GridControl() {
+      AutoGenerateColumns = false;
+      LevelTree = new GridLevelNode(null, null);
+    }
+
+    public GridLevelNode LevelTree { get; private set; }
+    public bool ShowOnlyPredefinedDetails { get; set; }
+
+    public BaseView MainView {
+      get { if (mainView == null) MainView = new GridView(this); return mainView; }
+      set {
+        mainView = value;
+        LevelTree.LevelTemplate = value;
+        if (value != null) value.GridControl = this;
+        SyncColumns();
+      }
+    }
+
+    /// <summary>Rows of the bound list (DataSource/DataMember).</summary>
+    internal IList BoundRows { get { return DataSource == null ? null : ListBindingHelper.GetList(DataSource, DataMember) as IList; } }
+
+    /// <summary>Shows the main view's visible columns, in their visible order, as the DataGridView's columns.</summary>
+    internal void SyncColumns() {
+      var view = mainView as ColumnView;
+      Columns.Clear();
+      if (view == null) return;
+      foreach (var column in view.VisibleColumns) {
+        var c = new DataGridViewTextBoxColumn {
+          Name = column.Name ?? column.FieldName, HeaderText = column.Caption, DataPropertyName = column.FieldName,
+          ReadOnly = column.OptionsColumn.ReadOnly, Tag = column
+        };
+        if (column.Width > 0) c.Width = column.Width;
+        Columns.Add(c);
+      }
+    }
+
+    GridColumn GridColumnAt(int index) { return index >= 0 && index < Columns.Count ? Columns[index].Tag as GridColumn : null; }
+
+    protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e) {
+      var column = GridColumnAt(e.ColumnIndex);
+      if (column != null) { e.Value = column.RealColumnEdit.GetDisplayText(e.Value); e.FormattingApplied = true; }
+      base.OnCellFormatting(e);
+    }
+
+    protected override void OnCellParsing(DataGridViewCellParsingEventArgs e) {
+      var column = GridColumnAt(e.ColumnIndex);
+      if (column != null && column.ColumnEdit != null) { e.Value = column.ColumnEdit.ParseEditValueCore(e.Value); e.ParsingApplied = true; }
+      base.OnCellParsing(e);
+    }
+
+    protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) {
+      var view = mainView as ColumnView;
+      if (view != null && view.RaiseInvalidValue(GridColumnAt(e.ColumnIndex), e.Exception, Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue)) {
+        e.ThrowException = false;
+        return;
+      }
+      base.OnDataError(displayErrorDialogIfNoHandler, e);
+    }
+
+    protected override void OnCurrentCellChanged(EventArgs e) {
+      base.OnCurrentCellChanged(e);
+      var view = mainView as ColumnView;
+      if (view != null && CurrentCell != null) {
+        view.SetFocus(CurrentCell.RowIndex, GridColumnAt(CurrentCell.ColumnIndex));
+      }
+    }
+  }
+
+  /// <summary>A level of the grid's view tree: the root (main view) or a detail relation.</summary>
+  public class GridLevelNode {
+    internal GridLevelNode(string relationName, GridLevelNode parent) { RelationName = relationName; Parent = parent; Nodes = new GridLevelNodeCollection(this); }
+    public string RelationName { get; private set; }
+    public GridLevelNode Parent { get; private set; }
+    public bool IsRootLevel { get { return Parent == null; } }
+    public BaseView LevelTemplate { get; set; }
+    public GridLevelNodeCollection Nodes { get; private set; }
+  }
+
+  public class GridLevelNodeCollection : IEnumerable {
+    readonly GridLevelNode owner;
+    readonly List<GridLevelNode> nodes = new List<GridLevelNode>();
+    internal GridLevelNodeCollection(GridLevelNode owner) { this.owner = owner; }
+    public int Count { get { return nodes.Count; } }
+    public GridLevelNode Add(string relationName, BaseView template) {
+      var node = new GridLevelNode(relationName, owner) { LevelTemplate = template };
+      nodes.Add(node);
+      return node;
+    }
+    public IEnumerator GetEnumerator() { return nodes.GetEnumerator(); }
+  }
+}
+
+namespace DevExpress.XtraGrid.Columns {
+  public class OptionsColumn {
+    public bool ReadOnly { get; set; }
+    public bool AllowEdit { get; set; } = true;
+    public bool AllowFocus { get; set; } = true;
+    public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
+    public bool AllowSize { get; set; } = true;
+    public bool FixedWidth { get; set; }
+  }
+
+  public class GridColumn {
+    string fieldName = string.Empty, caption, name = string.Empty;
+    int visibleIndex = -1, width = 75;
+    RepositoryItem columnEdit, defaultEdit;
+
+    public ColumnView View { get; internal set; }
+    public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+    public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+    public UnboundColumnType UnboundType { get; set; }
+
+    public string FieldName { get { return fieldName; } set { fieldName = value ?? string.Empty; Changed(); } }
+    public string Name { get { return name; } set { name = value ?? string.Empty; Changed(); } }
+    /// <summary>Header text; the field name when no caption was given.</summary>
+    public string Caption { get { return string.IsNullOrEmpty(caption) ? FieldName : caption; } set { caption = value; Changed(); } }
+    public int Width { get { return width; } set { width = value; Changed(); } }
+    public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value < 0 ? -1 : value; Changed(); } }
+    public bool Visible {
+      get { return visibleIndex >= 0; }
+      set {
+        if (value == Visible) return;
+        VisibleIndex = value ? (View == null ? 0 : View.VisibleColumns.Count) : -1;
+      }
+    }
+
+    public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(); } }
+    /// <summary>The editor used for the cells: ColumnEdit, else a text editor.</summary>
+    public RepositoryItem RealColumnEdit { get { return columnEdit ?? (defaultEdit ?? (defaultEdit = new RepositoryItemTextEdit())); } }
+
+    public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
+
+    /// <summary>Widens the column to its caption or widest cell text.</summary>
+    public void BestFit() {
+      var texts = new List<string> { Caption };
+      var rows = View == null ? null : View.DataRows;
+      if (rows != null && !string.IsNullOrEmpty(FieldName)) {
+        foreach (var row in rows) {
+          var property = TypeDescriptor.GetProperties(row).Find(FieldName, true);
+          if (property != null) texts.Add(RealColumnEdit.GetDisplayText(property.GetValue(row)));
+        }
+      }
+      var font = View != null && View.GridControl != null ? View.GridControl.Font : Control.DefaultFont;
+      Width = texts.Max(t => TextRenderer.MeasureText(t ?? string.Empty, font).Width) + 10;
+    }
+
+    void Changed() { if (View != null) View.LayoutChanged(); }
+  }
+
+  public class GridColumnCollection : Collection<GridColumn> {
+    readonly ColumnView view;
+    public GridColumnCollection(ColumnView view) { this.view = view; }
+
+    public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
+    public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Name = "col" + fieldName }; Add(c); return c; }
+    public GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
+    public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => c.FieldName == fieldName); }
+    public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
+
+    protected override void InsertItem(int index, GridColumn item) { item.View = view; base.InsertItem(index, item); view.LayoutChanged(); }
+    protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.LayoutChanged(); }
+    protected override void ClearItems() { foreach (var c in this) c.View = null; base.ClearItems(); view.LayoutChanged(); }
+  }
+}
+
+namespace DevExpress.XtraGrid.Views.Base {
+  public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedCell, ShowForFocusedRow, ShowOnlyInEditor }
+
+  public class BaseView : Component {
+    public GridControl GridControl { get; internal set; }
+    public string ViewCaption { get; set; }
+    protected bool IsMainView { get { return GridControl != null && ReferenceEquals(GridControl.MainView, this); } }
+  }
+
+  /// <summary>A view of the grid's rows through columns; row handles are indexes into the bound list.</summary>
+  public class ColumnView : BaseView {
+    int focusedRowHandle = GridControl.InvalidRowHandle;
+    readonly List<int> selected = new List<int>();
+
+    public ColumnView() { Columns = new GridColumnCollection(this); }
+    public ColumnView(GridControl grid) : this() { GridControl = grid; }
+
+    public GridColumnCollection Columns { get; private set; }
+    public IList<GridColumn> VisibleColumns { get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList().AsReadOnly(); } }
+    public GridColumn FocusedColumn { get; set; }
+    public ShowButtonModeEnum ShowButtonMode { get; set; }
+
+    public event InvalidValueExceptionEventHandler InvalidValueException;
+
+    internal IList DataRows { get { return IsMainView ? GridControl.BoundRows : null; } }
+    public int RowCount { get { var rows = DataRows; return rows == null ? 0 : rows.Count; } }
+    public object GetRow(int rowHandle) {
+      var rows = DataRows;
+      return rows != null && rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
+    }
+
+    public int FocusedRowHandle {
+      get { return focusedRowHandle; }
+      set {
+        focusedRowHandle = value;
+        if (!IsMainView || value < 0) return;
+        var source = GridControl.DataSource as BindingSource;
+        if (source != null && value < source.Count) source.Position = value;
+        if (value < GridControl.Rows.Count && GridControl.Columns.Count > 0) GridControl.CurrentCell = GridControl.Rows[value].Cells[0];
+      }
+    }
+    internal void SetFocus(int rowHandle, GridColumn column) { focusedRowHandle = rowHandle; FocusedColumn = column; }
+
+    public int SelectedRowsCount { get { return selected.Count; } }
+    public int[] GetSelectedRows() { return selected.ToArray(); }
+    public void SelectRow(int rowHandle) { if (!selected.Contains(rowHandle)) selected.Add(rowHandle); }
+    public void ClearSelection() { selected.Clear(); if (IsMainView) GridControl.ClearSelection(); }
+
+    /// <summary>Applies column changes to the grid.</summary>
+    public void LayoutChanged() { if (IsMainView) GridControl.SyncColumns(); }
+
+    /// <summary>Raises InvalidValueException; true when the handlers took the error (not ThrowException).</summary>
+    internal bool RaiseInvalidValue(GridColumn column, Exception exception, object value) {
+      if (InvalidValueException == null) return false;
+      if (column != null) FocusedColumn = column;
+      var e = new InvalidValueExceptionEventArgs(exception == null ? null : exception.Message, exception, value);
+      InvalidValueException(this, e);
+      return e.ExceptionMode != ExceptionMode.ThrowException;
+    }
+  }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid {
+  public class GridOptionsBehavior { public bool AutoPopulateColumns { get; set; } = true; public bool Editable { get; set; } = true; }
+  public class GridOptionsView {
+    public bool ShowColumnHeaders { get; set; } = true;
+    public bool ColumnAutoWidth { get; set; } = true;
+    public bool ShowIndicator { get; set; } = true;
+    public bool ShowGroupPanel { get; set; } = true;
+  }
+  public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; }
+
+  public class GridView : ColumnView {
+    public GridView() { }
+    public GridView(GridControl grid) : base(grid) { }
+
+    public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+    public GridOptionsView OptionsView { get; } = new GridOptionsView();
+    public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+
+    /// <summary>Group rows have negative handles (there is no grouping here, so none arise).</summary>
+    public bool IsGroupRow(int rowHandle) { return rowHandle < 0 && rowHandle != GridControl.InvalidRowHandle; }
+
+    public void BestFitColumns() { foreach (var c in Columns) c.BestFit(); }
+
+    public void MakeRowVisible(int rowHandle, bool invalidate) {
+      if (IsMainView && rowHandle >= 0 && rowHandle < GridControl.Rows.Count) GridControl.FirstDisplayedScrollingRowIndex = rowHandle;
+    }
+  }
+}
+
+namespace DevExpress.XtraGrid.Views.Card {
+  public class CardView : ColumnView {
+    public CardView() { }
+    public CardView(GridControl grid) : base(grid) { }
+  }
+}

@@ -1,0 +1,63 @@
+// Stand-in for DevExpress.XtraTab (DevExpress tab control): the WinForms TabControl, with DevExpress's page-changed
+// and close-button events (a tab page's close button is its header's middle click here).
+using System;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraTab {
+  public class XtraTabPage : TabPage {
+    public DefaultBoolean ShowCloseButton { get; set; } = DefaultBoolean.Default;
+  }
+
+  public class TabPageChangedEventArgs : EventArgs {
+    public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
+    public XtraTabPage PrevPage { get; private set; }
+    public XtraTabPage Page { get; private set; }
+  }
+  public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+
+  public class XtraTabControl : TabControl {
+    private XtraTabPage m_Selected;
+
+    /// <summary>Raised once each time another page (or none) becomes the selected one.</summary>
+    public event TabPageChangedEventHandler SelectedPageChanged;
+    public event EventHandler CloseButtonClick;
+
+    public XtraTabPage SelectedTabPage {
+      get { return SelectedTab as XtraTabPage; }
+      set { SelectedTab = value; OnSelectedPageMaybeChanged(); }
+    }
+
+    public int SelectedTabPageIndex {
+      get { return SelectedIndex; }
+      set { SelectedIndex = value; OnSelectedPageMaybeChanged(); }
+    }
+
+    protected override void OnSelectedIndexChanged(EventArgs e) {
+      base.OnSelectedIndexChanged(e);
+      OnSelectedPageMaybeChanged();
+    }
+
+    protected override void OnControlRemoved(ControlEventArgs e) {
+      base.OnControlRemoved(e);
+      OnSelectedPageMaybeChanged();
+    }
+
+    protected override void OnMouseUp(MouseEventArgs e) {
+      base.OnMouseUp(e);
+      if (e.Button != MouseButtons.Middle) return;
+      for (int i = 0; i < TabPages.Count; i++) {
+        var page = TabPages[i] as XtraTabPage;
+        if (page != null && page.ShowCloseButton == DefaultBoolean.True && GetTabRect(i).Contains(e.Location)) CloseButtonClick?.Invoke(this, EventArgs.Empty);
+      }
+    }
+
+    private void OnSelectedPageMaybeChanged() {
+      var page = SelectedTabPage;
+      if (page == m_Selected) return;
+      var previous = m_Selected;
+      m_Selected = page;
+      SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, page));
+    }
+  }
+}
