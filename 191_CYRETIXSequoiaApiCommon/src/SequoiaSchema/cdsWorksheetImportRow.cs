@@ -663,7 +663,7 @@ namespace CYRETIX.Sequoia.Api {
         
         private string itemField;
         
-        private CountryChoiceType itemElementNameField;
+        private CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration.CountryChoiceType itemElementNameField;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("countryOfPreferentialOrigin", typeof(string), Order=0)]
@@ -681,7 +681,7 @@ namespace CYRETIX.Sequoia.Api {
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public CountryChoiceType ItemElementName {
+        public CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration.CountryChoiceType ItemElementName {
             get {
                 return this.itemElementNameField;
             }
