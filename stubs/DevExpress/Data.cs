@@ -6,18 +6,18 @@ namespace DevExpress.Data {
 }
 
 namespace DevExpress.Data.Filtering {
-  /// <summary>A filter criterion, kept as the filter string it was parsed from.</summary>
-  public class CriteriaOperator {
+  /// <summary>A filter criterion: the tree that Parse builds from a filter string (the node kinds are in DataFiltering.cs).</summary>
+  public partial class CriteriaOperator {
     readonly string text;
     protected CriteriaOperator(string text) { this.text = text; }
 
     /// <summary>Parses a filter string; an empty string gives no criterion (null), as DevExpress does.</summary>
     public static CriteriaOperator Parse(string criteria, params object[] parameters) {
       if (string.IsNullOrWhiteSpace(criteria)) return null;
-      return new CriteriaOperator(criteria.Trim());
+      return CriteriaParser.Parse(criteria.Trim(), parameters);
     }
 
-    public static string ToString(CriteriaOperator criteria) { return ReferenceEquals(criteria, null) ? string.Empty : criteria.text; }
+    public static string ToString(CriteriaOperator criteria) { return ReferenceEquals(criteria, null) ? string.Empty : criteria.ToString(); }
 
     public override string ToString() { return text; }
   }
