@@ -1,7 +1,6 @@
 using CYRETIX.Archiving.DataProvider.Contracts;
 using CYRETIX.Archiving.SequoiaDataProvider.Pocos;
 using CYRETIX.Archiving.ServiceModel.Types;
-using CYRETIX.Common.DataAccess.PetaPoco.Extensions;
 using CYRETIX.Common.Logging;
 using PetaPoco;
 using System;
@@ -67,13 +66,53 @@ namespace CYRETIX.Archiving.SequoiaDataProvider
             };
         }
 
-        private IList<DeclarationDataPoco> GetHierarchyForDeclarations(IDatabase database, IEnumerable<Guid?> declarationIds)
+        private IList<DeclarationDataPoco> GetHierarchyForDeclarations(IDatabase database, IEnumerable<Guid> declarationIds)
         {
             Logger.Debug(x => x.Message("About to invoke database to fetch declaration details for [{0}] Declaration(s)", declarationIds.Count()));
 
             var query = Queries.GetHierarchyForDeclarationsQuery(declarationIds);
 
             var declarations = new List<DeclarationDataPoco>();
+
+            // joins each declaration row with its item's parties (the relator the Fetch below names)
+            DeclarationSummaryPoco Combiner(DeclarationSummaryPoco d, DeclarationItemSummaryPoco i)
+            {
+                var declaration = declarations.FirstOrDefault(x => x.DeclarationId == d.DeclarationId);
+
+                if (declaration == null)
+                {
+                    declaration = new DeclarationDataPoco
+                    {
+                        DeclarationId = d.DeclarationId,
+                        Type = "Declaration",
+                        Mode = d.DeclarationType,
+                        DeclarationUcr = FormatDucrAndDucrPart(d.DeclarationUcr, d.DeclarationUcrPartNumber),
+                        MasterUcr = d.MasterUcr,
+                        TraderReference = d.TraderReference,
+                        AcceptanceDate = d.AcceptanceDate,
+                        EntryDetails = FormatEntryDetails(d),
+                        EntryDate = d.EntryDate,
+                        MovementReferenceNumber = d.MovementReferenceNumber,
+                        Consignor = FormatAccountNameAndShortCode(d.ConsignorShortCode, d.ConsignorName),
+                        Consignee = FormatAccountNameAndShortCode(d.ConsigneeShortCode, d.ConsigneeName),
+                        CreatedOn = d.CreatedOn,
+                        Items = new List<DeclarationItemDataPoco>()
+                    };
+
+                    declarations.Add(declaration);
+                }
+
+                if (i != null)
+                {
+                    declaration.Items.Add(new DeclarationItemDataPoco
+                    {
+                        Consignor = FormatAccountNameAndShortCode(i.ConsignorShortCode, i.ConsignorName),
+                        Consignee = FormatAccountNameAndShortCode(i.ConsigneeShortCode, i.ConsigneeName)
+                    });
+                }
+
+                return d;
+            }
 
             database.Fetch<DeclarationSummaryPoco, DeclarationItemSummaryPoco, DeclarationSummaryPoco>(Combiner, query);
 
@@ -85,7 +124,7 @@ namespace CYRETIX.Archiving.SequoiaDataProvider
                 }
 
                 Logger.Debug(x => x.Message("About to fetch documents associated to DeclarationID: [{0}]", declaration.DeclarationId));
-                declaration.Documents = GetAssociatedDocuments(database, new List<Guid?> { declaration.DeclarationId });
+                declaration.Documents = GetAssociatedDocuments(database, new List<Guid> { declaration.DeclarationId.Value });
             }
 
             return declarations;

@@ -32,23 +32,31 @@ namespace CYRETIX.Archiving.SequoiaDataProvider
                     {
                         var job = jobs.FirstOrDefault(x => x.JobHeaderId.Value == j.JobHeaderId);
 
-                        if (job != null)
+                        if (job == null)
                         {
-                            return j;
+                            job = (JobDataPoco)new JobDataPoco().InjectFrom(j);
+                            job.JobHeaderId = j.JobHeaderId;
+                            job.CreatedOn = j.CreatedOn;
+                            job.Customer = FormatAccountNameAndShortCode(j.CustomerShortCode, j.CustomerName);
+                            job.Consignor = FormatAccountNameAndShortCode(j.ConsignorShortCode, j.ConsignorName);
+                            job.Consignee = FormatAccountNameAndShortCode(j.ConsigneeShortCode, j.ConsigneeName);
+                            job.Origin = FormatPortCode(j.OriginCode, j.OriginIataPortCode, j.OriginName, j.JobType);
+                            job.Destination = FormatPortCode(j.DestinationCode, j.DestinationIataPortCode, j.DestinationName, j.JobType);
+                            job.ExternalReferences = new List<string>();
+                            job.Declarations = new List<DeclarationDataPoco>();
+
+                            jobs.Add(job);
                         }
 
-                        job = (JobDataPoco)new JobDataPoco().InjectFrom(new FilteredValueInjection(new LoopUnmatchedProps(), "JobHeaderId")
-                                                        {
-                                                            ["LastUpdated"] = () => j.LastUpdatedDateTime,
-                                                            ["Reference"]   = () => j.ConsignmentReference,
-                                                            ["Submitted"]   = () => j.SubmittedDateTime
-                                                        }, j);
-
-                        jobs.Add(job);
-
-                        if (e != null && e.JobHeaderId == job.JobHeaderId)
+                        if (e != null && !string.IsNullOrEmpty(e.ExternalJobReference))
                         {
-                            job.ExternalJobReference = e.RM1 + e.RM2 + e.RM3 + e.RM4 + e.RM5 + e.RM6 + e.RM7 + e.RM8;
+                            var externalReference = string.Format("{0}: {1}", e.ExternalJobReferenceCode, e.ExternalJobReference);
+                            if (!job.ExternalReferences.Contains(externalReference)) job.ExternalReferences.Add(externalReference);
+                        }
+
+                        if (d != null && job.Declarations.All(x => x.DeclarationId != d.DeclarationId))
+                        {
+                            job.Declarations.Add(new DeclarationDataPoco { DeclarationId = d.DeclarationId });
                         }
 
                         return j;
@@ -153,11 +161,10 @@ namespace CYRETIX.Archiving.SequoiaDataProvider
 
                                                                                                    declaration = new DeclarationDataPoco
                                                                                                                  {
-                                                                                                                     CdsPlatformReferenceNumber = d.PlatformReferenceNumber,
                                                                                                                      CdsDeclarationId           = d.DeclarationId,
                                                                                                                      Type                       = "Declaration",
-                                                                                                                     Mode                       = d.InternalDeclarationCode,
-                                                                                                                     DeclarationUcr             = GetFormattedCdsDeclarationUcr(d.DeclarationUcr, d.DeclarationUcrPart),
+                                                                                                                     Mode                       = t.Code,
+                                                                                                                     DeclarationUcr             = GetFormattedCdsDeclarationUcr(d.DeclarationUcr, d.DeclarationUcrPartNumber),
                                                                                                                      LocalReferenceNumber       = d.LocalReferenceNumber,
                                                                                                                      MovementReferenceNumber    = d.MovementReferenceNumber
                                                                                                                  };

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 namespace CYRETIX.Common;
 
 public static class CyretixEnvironment

@@ -13,7 +13,7 @@ namespace CYRETIX.Common.ServiceStack
         {
             var connString = ConfigUtils.GetConnectionString((string)connectionStringName);
             var sqlServerDialect = SqlServerDialect.Provider;
-            var dbFactory = new OrmLittorleLixionFactory(connString, sqlServerDialect);
+            var dbFactory = new OrmLiteConnectionFactory(connString, sqlServerDialect);
 
             return new ServiceStackCacheWrapper(new OrmLiteCacheClient { DbFactory = dbFactory });
         }

@@ -116,7 +116,7 @@ namespace CYRETIX.Sequoia.Diagnostics
         public ulong uliAssemblySizeInKB;
         
         [MarshalAs(UnmanagedType.LPWStr)] 
-        public string pszCurrentAssemblyPathBuf;
+        public string currentAssemblyPath;
 
         public uint cchBuf;
     }

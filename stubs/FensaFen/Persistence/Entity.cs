@@ -63,6 +63,9 @@ namespace FensaFen.Persistence
       }
     }
 
+    /// <summary>Marks the entity deleted (an added one leaves the cache); subclasses add their own cascade.</summary>
+    public new virtual void Delete() { base.Delete(); }
+
     /// <summary>Reverts the pending changes; an added entity leaves the cache.</summary>
     public virtual void Undo() { RejectChanges(); }
 

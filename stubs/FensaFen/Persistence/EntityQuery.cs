@@ -18,7 +18,7 @@ namespace FensaFen.Persistence
 
   /// <summary>A query for entities of one type: clauses joined by AND, and spans of related entities to fetch with them.</summary>
   [Serializable]
-  public class EntityQuery
+  public class EntityQuery : IEntityQuery
   {
     readonly List<EntityQueryClause> mClauses = new List<EntityQueryClause>();
     readonly List<EntitySpan> mSpans = new List<EntitySpan>();

@@ -115,6 +115,8 @@ namespace FensaFen.Persistence
   [AttributeUsage(AttributeTargets.Property)]
   public class RelationPropertyAttribute : Attribute
   {
+    public RelationPropertyAttribute(string pRelationName) : this(pRelationName, QueryDirection.ParentQuery) { }
+
     public RelationPropertyAttribute(string pRelationName, QueryDirection pQueryDirection)
     {
       RelationName = pRelationName;

@@ -44,7 +44,7 @@ namespace CYRETIX.Archiving.ConfigurationDataProvider
         private IConfigurationData GetConfigData()
         {
             //needs a directory called %ProgramData%\ASM\Sequoia
-            string relativeArchiveDataPath3 = Path.Combine(this.m_EnvironmentWrapper.GetCommonApplicationDataDirectoryName(), @"CYRETIX\Sequoia");
+            string relativeArchiveDataPath3 = Path.Combine(this.m_EnvironmentWrapper.GetCommonApplicationDataDirectoryName(), Path.Combine("CYRETIX", "Sequoia"));
 
             var archiveDataDirectory = Path.Combine(relativeArchiveDataPath3, "ArchivedData");
             Logger.Debug(x => x.Message("Getting Configuration Data from: [{0}]", archiveDataDirectory));
@@ -93,7 +93,7 @@ namespace CYRETIX.Archiving.ConfigurationDataProvider
         {
             try
             {
-                string relativeArchiveDataPath3 = Path.Combine(this.m_EnvironmentWrapper.GetCommonApplicationDataDirectoryName(), @"CYRETIX\Sequoia");
+                string relativeArchiveDataPath3 = Path.Combine(this.m_EnvironmentWrapper.GetCommonApplicationDataDirectoryName(), Path.Combine("CYRETIX", "Sequoia"));
                 var archiveDataDirectory = Path.Combine(relativeArchiveDataPath3, "ArchivedData");
                 Logger.Debug(x=>x.Message("Setting Configuration Data at: [{0}]", archiveDataDirectory));
 

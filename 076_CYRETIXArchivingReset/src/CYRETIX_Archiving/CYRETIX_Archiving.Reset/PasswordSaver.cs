@@ -45,7 +45,7 @@ namespace CYRETIX.Archiving.Reset
 
         private XDocument LoadConfigurationFile()
         {
-            string archivedDataDir = PathWrapper.Combine(PathWrapper.Combine(m_EnvironmentWrapper.GetCommonApplicationDataDirectoryName(), @"CYRETIX\Sequoia"), "ArchivedData");
+            string archivedDataDir = PathWrapper.Combine(PathWrapper.Combine(m_EnvironmentWrapper.GetCommonApplicationDataDirectoryName(), PathWrapper.Combine("CYRETIX", "Sequoia")), "ArchivedData");
             m_ArchiveDataDirectoryWrapper = m_FileSystemFactory.GetDirectoryWrapper(archivedDataDir);
             if (!m_ArchiveDataDirectoryWrapper.Exists)
             {

@@ -30,7 +30,7 @@ namespace CYRETIX.Common.Winforms.DataConfiguration
         /// </example>
         public static IEnumerable<string> EnumerateDatabases(IConnectionStringProvider connectionStringProvider)
         {
-            using (var connection = connectionStringProvider.ProviderFactory.CreattorleLixion())
+            using (var connection = connectionStringProvider.ProviderFactory.CreateConnection())
             {
                 if (connection == null)
                 {

@@ -144,7 +144,7 @@ namespace CYRETIX.Sequoia.Common.Configuration.PrintService
             // 
             // imgListItems
             // 
-            this.imgListItems.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgListItems.ImageStream")));
+            this.imgListItems.Images.AddRange(new System.Drawing.Image[] { global::CYRETIX.Sequoia.Common.Configuration.Properties.Resources.group, global::CYRETIX.Sequoia.Common.Configuration.Properties.Resources.imgCustomsBadge, global::CYRETIX.Sequoia.Common.Configuration.Properties.Resources.report, global::CYRETIX.Sequoia.Common.Configuration.Properties.Resources.printer }); // the form's .resx (imgListItems.ImageStream) is not in the source
             this.imgListItems.TransparentColor = System.Drawing.Color.Transparent;
             this.imgListItems.Images.SetKeyName(0, "role");
             this.imgListItems.Images.SetKeyName(1, "badge");

@@ -411,6 +411,8 @@ namespace CYRETIX.Sequoia.Controls.Wpf.PdfControl
 
         int FindNext(string text);
 
+        int FindFirst(string text, CyretixPdfSearchOrder searchOrder, bool up, bool wholeDocument);
+
         void DrawPageHdc(IntPtr getHdc);
 
         void NextPage();

@@ -46,13 +46,13 @@ namespace CYRETIX.Sequoia.Diagnostics.DiagnosticTests
         {
             ASSEMBLY_INFO assemblyInfo = new ASSEMBLY_INFO();
             assemblyInfo.cchBuf = 512;
-            assemblyInfo.currentAssemblyPath = new string('\0', assemblyInfo.cchBuf);
+            assemblyInfo.currentAssemblyPath = new string('\0', (int)assemblyInfo.cchBuf);
 
             IAssemblyCache assemblyCache = null;
             IntPtr functionResult = GacApi.CreateAssemblyCache(out assemblyCache, 0);
             if (functionResult == IntPtr.Zero)
             {
-                functionResult = assemblyCache.QueryAssemblyInfo(1, assemblyName, ref assemblyInfo);
+                functionResult = (IntPtr)assemblyCache.QueryAssemblyInfo(1, assemblyName, ref assemblyInfo);
                 if (functionResult != IntPtr.Zero)
                 {
                     Marshal.ThrowExceptionForHR(functionResult.ToInt32());

@@ -11,7 +11,7 @@ using Rectangle = System.Drawing.Rectangle;
 
 namespace CYRETIX.Sequoia.Controls.Wpf.PdfControl
 {
-    public class CyretixPdf32Wrapper : ICyretixPdfWrapper
+    public partial class CyretixPdf32Wrapper : ICyretixPdfWrapper
     {
         private static readonly ILoggingService Logger;
         private readonly PDFWrapper m_PdfDoc;

@@ -1,5 +1,4 @@
 using System;
-using CYRETIX.Common.Configuration;
 using PetaPoco;
 
 namespace CYRETIX.Sequoia.Configuration.JobCosting.DataProvider.PetaPoco.Models

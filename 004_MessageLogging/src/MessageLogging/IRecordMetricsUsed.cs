@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Api.MessageLogging
+{
+    public interface IRecordMetricsUsed
+    {
+        void DoOutputMetric();
+    }
+}

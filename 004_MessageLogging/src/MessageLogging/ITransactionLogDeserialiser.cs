@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Api.MessageLogging
+{
+    public interface ITransactionLogDeserialiser
+    {
+        object DeserializeObject(string objectType, object serialisedObject);
+    }
+}

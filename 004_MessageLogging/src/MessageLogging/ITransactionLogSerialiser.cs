@@ -1,0 +1,7 @@
+namespace CYRETIX.Sequoia.Api.MessageLogging
+{
+    public interface ITransactionLogSerialiser
+    {
+        string Serialize(object objectToSerialise);
+    }
+}

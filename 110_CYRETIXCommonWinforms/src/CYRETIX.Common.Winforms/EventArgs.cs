@@ -1,0 +1,17 @@
+using System;
+
+namespace CYRETIX.Common.Winforms
+{
+  /// <summary>
+  /// Event arguments carrying one value.
+  /// </summary>
+  public class EventArgs<T> : EventArgs
+  {
+    public EventArgs(T data)
+    {
+      Data = data;
+    }
+
+    public T Data { get; private set; }
+  }
+}

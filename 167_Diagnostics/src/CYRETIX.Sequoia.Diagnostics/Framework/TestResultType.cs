@@ -1,0 +1,10 @@
+namespace CYRETIX.Sequoia.Diagnostics
+{
+    public enum TestResultType
+    {
+        Unknown,
+        Passed,
+        Warning,
+        Failed
+    }
+}

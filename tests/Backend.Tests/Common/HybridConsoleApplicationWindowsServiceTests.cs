@@ -1,0 +1,44 @@
+using System.Collections.Concurrent;
+using System.Threading.Tasks;
+using CYRETIX.Common;
+using Xunit;
+
+namespace Backend.Tests.Common
+{
+    public class HybridConsoleApplicationWindowsServiceTests
+    {
+        private class TestHost : HybridConsoleApplicationWindowsService
+        {
+            public string[] StartArguments;
+            public bool Stopped;
+
+            protected override void OnStart(string[] args) => StartArguments = args;
+
+            protected override void OnStop() => Stopped = true;
+        }
+
+        private class FedInput : IHybridConsoleApplicationInputBehavior
+        {
+            public readonly BlockingCollection<string> Lines = new BlockingCollection<string>();
+
+            public string ReadInputLine() => Lines.Take();
+        }
+
+        [Fact]
+        public async Task ConsoleRunStartsTheHostAndStopsItWhenTheUserEntersALine()
+        {
+            var input = new FedInput();
+            var host = new TestHost { InputBehavior = input };
+
+            var run = Task.Run(() => host.RunAsConsoleApplication(new[] { "/debug" }));
+
+            Assert.NotSame(run, await Task.WhenAny(run, Task.Delay(300)));
+            Assert.Equal(new[] { "/debug" }, host.StartArguments);
+            Assert.False(host.Stopped);
+
+            input.Lines.Add(string.Empty);
+            Assert.Same(run, await Task.WhenAny(run, Task.Delay(5000)));
+            Assert.True(host.Stopped);
+        }
+    }
+}
