@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.String;
 using CYRETIX.Sequoia.Common.ConnectionStringManager;
 using System.Xml.Linq;
 
