@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace CYRETIX.Sequoia.Common.Domain.Entities.Transit
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Ncts
 {
     /// <summary>
     /// Interface for <see cref="TransitGuarantee"/>.

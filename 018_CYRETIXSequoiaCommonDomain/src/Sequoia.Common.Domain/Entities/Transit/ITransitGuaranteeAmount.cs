@@ -1,6 +1,6 @@
 using System;
 
-namespace CYRETIX.Sequoia.Common.Domain.Entities.Transit
+namespace CYRETIX.Sequoia.Common.Domain.Entities.Ncts
 {
     /// <summary>
     /// Interface for <see cref="TransitGuaranteeAmount"/>.

@@ -3,7 +3,6 @@ namespace CYRETIX.Sequoia.Common.Domain.Entities.EventLogging
     using System;
     using System.Collections.Generic;
     using Events;
-    using CYRETIX.Sequoia.Platform.Services.Messaging.Tasks;
 
     public interface IKnownProcess : ISequoiaEntity
     {

@@ -2,7 +2,6 @@ namespace CYRETIX.Sequoia.Common.Domain.Entities.EventLogging
 {
     using System;
     using Events;
-    using CYRETIX.Sequoia.Platform.Services.Messaging.Tasks;
 
     public interface ILogEvent : ISequoiaEntity
     {

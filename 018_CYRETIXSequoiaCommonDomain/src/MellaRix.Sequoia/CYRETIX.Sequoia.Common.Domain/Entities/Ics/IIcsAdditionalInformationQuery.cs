@@ -2,9 +2,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Entities.Ics
 {
     using System;
     using System.Collections.Generic;
-    using Enumeration;
     using Events;
-    using Platform.Services.Messaging.Tasks;
 
     public interface IIcsAdditionalInformationQuery : ISequoiaEntity
     {

@@ -1,9 +1,7 @@
 namespace CYRETIX.Sequoia.Common.Domain.Entities.Ics
 {
     using System.Collections.Generic;
-    using Enumeration;
     using Events;
-    using Platform.Services.Messaging.Tasks;
 
     public interface IIcsClarificationQuery : ISequoiaEntity
     {

@@ -1,8 +1,6 @@
 namespace CYRETIX.Sequoia.Common.Domain.Entities.Ics
 {
-    using Enumeration;
     using Events;
-    using Platform.Services.Messaging.Tasks;
 
     public interface IIcsSeal : ISequoiaEntity
     {

@@ -1,7 +1,5 @@
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Enumeration;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Platform.Services.Messaging.Tasks;
 
 namespace CYRETIX.Sequoia.Common.Domain.Entities.Job
 {

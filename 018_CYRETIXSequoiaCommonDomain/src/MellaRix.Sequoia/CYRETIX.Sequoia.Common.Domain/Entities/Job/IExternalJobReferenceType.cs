@@ -1,11 +1,3 @@
-using CYRETIX.Sequoia.Common.Domain.Enumeration;
-using CYRETIX.Sequoia.Platform.Services.Messaging.Tasks;
-using CYRETIX.Sequoia.Common.Domain.Entities.Operational;
-using CYRETIX.Sequoia.Common.Domain.Entities.Finance;
-using CYRETIX.Sequoia.Common.Domain.Entities.Operational.Transport;
-using CYRETIX.Sequoia.Common.Domain.Entities.Contact;
-using CYRETIX.Sequoia.Common.Domain.Entities.Location;
-using CYRETIX.Sequoia.Common.Entities;
 
 namespace CYRETIX.Sequoia.Common.Domain.Entities.Job
 {

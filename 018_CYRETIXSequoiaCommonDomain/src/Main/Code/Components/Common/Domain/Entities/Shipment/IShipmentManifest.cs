@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CYRETIX.Common.Interface.Structure;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Events;
 

@@ -1,4 +1,3 @@
-using CYRETIX.Common.Interface.Structure;
 using CYRETIX.Sequoia.Common.Domain.Events;
 
 namespace CYRETIX.Sequoia.Common.Domain.Entities.Shipment

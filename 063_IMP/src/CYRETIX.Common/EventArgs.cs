@@ -1,6 +1,6 @@
 using System;
 
-namespace CYRETIX.Common.Winforms
+namespace CYRETIX.Common
 {
   /// <summary>
   /// Event arguments carrying one value.
