@@ -13,8 +13,6 @@ namespace CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco
     /// </summary>
     public partial class DataProvider : IEntityLinkingDataProvider
     {
-        private readonly IDatabaseProvider m_DatabaseProvider;
-        private readonly ILoggingService m_Logger;
 
         /// <summary>
         /// This method will link a JobHeader record to a Declaration record if the declaration is not already linked.

@@ -4,9 +4,7 @@ using System.Linq;
 
 using CYRETIX.Common.DataAccess.PetaPoco;
 
-using CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco.Factories;
 using CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco.Models;
-using CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco.Converters;
 
 using PetaPoco;
 

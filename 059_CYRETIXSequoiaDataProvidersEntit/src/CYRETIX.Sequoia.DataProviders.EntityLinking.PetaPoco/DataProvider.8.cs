@@ -33,7 +33,7 @@ namespace CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco
 
                         var jobTaskStatusToCreate = CreateNewJobTaskStatusEntry(jobHeaderId, jobTask, userId,
                                                                                 (jobTaskStatusLinkedToDeclaration.DisplayOrder + 10),
-                                                                                complete: false); //Do not let cycle times to start automatically
+                                                                                isCompleted: false); //Do not let cycle times to start automatically
 
 
 

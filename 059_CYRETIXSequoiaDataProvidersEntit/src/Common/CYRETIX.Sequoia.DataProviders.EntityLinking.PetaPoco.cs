@@ -5,6 +5,7 @@ using CYRETIX.Common.DataAccess.PetaPoco;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco.Models;
+using CYRETIX.Sequoia.Common.Domain.Enum;
 
 namespace CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco
 {

@@ -1,5 +1,4 @@
 using System;
-using CYRETIX.Common.DataAccess.PetaPoco.Models;
 using PetaPoco;
 
 namespace CYRETIX.Sequoia.Configuration.Dormelio.PetaPoco.Models

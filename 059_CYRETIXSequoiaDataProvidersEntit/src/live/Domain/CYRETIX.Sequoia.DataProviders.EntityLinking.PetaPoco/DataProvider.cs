@@ -93,7 +93,7 @@ namespace CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco
 
 					var results = database.Fetch<DepHeaderPoco>(query);
 					if (results != null && results.Any())
-						return results.Select(x => x.DepHeaderID).ToList();
+						return results.Select(x => x.DepHeaderId).ToList();
 
 					m_Logger.Debug(x => x.Message("No DEP Headers found matching CDS Declaration ID: [{0}]", cdsDeclarationId));
 					return new List<Guid>();

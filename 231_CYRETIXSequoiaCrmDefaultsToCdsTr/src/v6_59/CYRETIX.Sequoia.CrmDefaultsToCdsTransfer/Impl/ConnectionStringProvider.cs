@@ -23,7 +23,7 @@ namespace CYRETIX.Sequoia.CrmDefaultsToCdsTransfer.Impl
             var currentDirectory = new DirectoryInfo(Environment.CurrentDirectory);
             var parentDirectory = currentDirectory.Parent;
 
-            var connectionStringFileDirectory = parentDirectory?.GetDirectories("Common\\Configuration",
+            var connectionStringFileDirectory = parentDirectory?.GetDirectories(Path.Combine("Common", "Configuration"),
                 SearchOption.TopDirectoryOnly).FirstOrDefault();
             if (connectionStringFileDirectory == null || !connectionStringFileDirectory.Exists)
             {
