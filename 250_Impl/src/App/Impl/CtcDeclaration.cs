@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
-using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ctc.Declaration
 {
+    using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
     /// <summary>
     /// Represents a Ctc declaration in the Sequoia domain, including all sub-elements
     /// such as gurantees and consignments

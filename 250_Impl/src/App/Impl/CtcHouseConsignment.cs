@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
-using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ctc.Declaration
 {
+    using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
     public class CtcHouseConsignment: ICtcHouseConsignment
     {
         public Guid Id { get; set; }

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
-using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Impl.Extensions;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ctc.Declaration
 {
+    using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
     public class CtcHouseConsignmentItem: ICtcHouseConsignmentItem
     {
         #region GoodsDescription Property

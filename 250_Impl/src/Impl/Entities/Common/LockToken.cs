@@ -2,7 +2,7 @@ using System;
 using CYRETIX.Sequoia.Common.Domain.Entities.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 
-namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Common
+namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities
 {
     [Serializable]
     public class LockToken : ILockToken

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CYRETIX.Common.Attributes;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsTariff;
 using CYRETIX.Sequoia.Common.Domain.Impl.Commands.Common.Attributes;

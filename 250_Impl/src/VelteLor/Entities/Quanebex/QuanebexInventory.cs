@@ -1,6 +1,5 @@
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Quanebex
 {
-    [System.Serializable]
     public partial class QuanebexInventory : CYRETIX.Sequoia.Common.Domain.Entities.Quanebex.IQuanebexInventory, CYRETIX.Sequoia.Common.Domain.Entities.ISequoiaEntity, CYRETIX.Sequoia.Common.Domain.Entities.IUniqueIdentifier
     {
         public System.Guid Id { get; set; }

@@ -4,11 +4,7 @@ using System.Collections.Generic;
 
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Mapper.Aspects;
-using CYRETIX.Sequoia.Common.Domain.Mapper;
-using CYRETIX.Sequoia.Common.Domain.Mapper.Handlers;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Arrival;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.CdsWorksheet {

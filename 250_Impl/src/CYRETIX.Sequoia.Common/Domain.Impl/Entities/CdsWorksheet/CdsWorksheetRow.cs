@@ -4,12 +4,8 @@ using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using System.Collections.Generic;
-using CYRETIX.Sequoia.Common.Domain.Mapper.Aspects;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Mapper;
-using CYRETIX.Sequoia.Common.Domain.Mapper.Handlers;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Arrival;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.CdsWorksheet {
 

@@ -2,7 +2,6 @@ using System;
 using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Common.Domain.Mapper.Aspects;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.CdsWorksheet {
 

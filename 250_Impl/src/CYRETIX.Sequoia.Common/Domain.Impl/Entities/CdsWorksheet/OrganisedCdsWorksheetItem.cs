@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Common.Domain.Mapper.Aspects;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.CdsWorksheet {
 

@@ -2,8 +2,6 @@ using System;
 using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Mapper.Handlers;
-using CYRETIX.Sequoia.Common.Domain.Mapper.Aspects;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.CdsWorksheet {
 

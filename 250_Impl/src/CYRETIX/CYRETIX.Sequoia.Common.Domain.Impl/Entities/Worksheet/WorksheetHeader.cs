@@ -1,9 +1,6 @@
 using System;
-using CYRETIX.Sequoia.Common.Domain.Entities.Shared;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
-using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Shared.Attributes;
 using PostSharp.Aspects;
-using PostSharp.Aspects.Advices;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Worksheet
 {

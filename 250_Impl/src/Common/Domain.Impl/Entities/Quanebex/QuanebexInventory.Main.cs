@@ -6,7 +6,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using PostSharp.Aspects;
-using PostSharp.Aspects.Dependencies;
 
 #endregion
 
@@ -32,5 +31,11 @@ namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Quanebex
         public string ExternalReference { get; set; }
 
         #endregion
+
+        public DateTime? P5ArrivalDate { get; set; }
+        public DateTime CreatedOn { get; set; }
+        public Guid CreatedBy { get; set; }
+        public DateTime? ModifiedOn { get; set; }
+        public Guid? ModifiedBy { get; set; }
     }
 }

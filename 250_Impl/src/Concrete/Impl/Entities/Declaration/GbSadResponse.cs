@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Audit;
-using CYRETIX.Sequoia.Common.Domain.Domain;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 

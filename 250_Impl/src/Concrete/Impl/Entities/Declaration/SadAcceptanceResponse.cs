@@ -1,6 +1,5 @@
 using System;
 using CYRETIX.Sequoia.Common.Domain.Audit;
-using CYRETIX.Sequoia.Common.Domain.Domain;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 

@@ -3,7 +3,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Quanebex
 {
-    [Serializable]
     public partial class QuanebexInventory : IQuanebexInventory 
     {
         public Guid? InterShedRemovalId { get; set; }

@@ -8,7 +8,6 @@ using System.Reflection;
 using CYRETIX.Common;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Logging.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Common.Domain.Entities;
@@ -24,7 +23,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Impl.Factories
 
         private const string DomainEntitiesDefinitionAssemblyName = "CYRETIX.Sequoia.Common.Domain";
 
-        private const string DomainEntitiesImplementationAssembly = @".\ASM.Sequoia.Common.Domain.Impl.dll";
+        private const string DomainEntitiesImplementationAssembly = "CYRETIX.Sequoia.Common.Domain.Impl.dll";
         
         private readonly IUnityContainer m_UnityContainer;
 
@@ -99,6 +98,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Impl.Factories
 
             var definitionType = ((object)sequoiaEntity).GetType()
                 .GetInterfaces()
+                .OrderByDescending(x => x.GetInterfaces().Length) // the most derived first: Mono lists base interfaces first
                 .First(x => x.GetInterfaces().Any(y => y == typeof(ISequoiaEntity)));
 
             entityIdentifier.EntityType = definitionType.Name;
@@ -237,7 +237,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Impl.Factories
               .Select(type => new
               {
                   DefinitionType =
-                      type.GetInterfaces().ToList().Intersect(entityDefinitionTypes, new TypeEqualityComparer()).First(),
+                      type.GetInterfaces().ToList().Intersect(entityDefinitionTypes, new TypeEqualityComparer()).OrderByDescending(x => x.GetInterfaces().Length).First(),
                   ImplementationType = type
               }).ToList();
 

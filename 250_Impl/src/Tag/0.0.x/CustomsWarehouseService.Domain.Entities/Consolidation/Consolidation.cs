@@ -1,5 +1,4 @@
 using System;
-using CYRETIX.Common.Attributes;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;

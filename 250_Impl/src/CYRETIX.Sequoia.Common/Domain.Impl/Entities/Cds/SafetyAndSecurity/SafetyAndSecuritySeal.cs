@@ -1,7 +1,6 @@
 using System;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Common.Domain.Mapper.Aspects;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Cds.SafetyAndSecurity {
     public class SafetyAndSecuritySeal : ISafetyAndSecuritySeal {

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
-using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ctc.Declaration
 {
+    using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 	/// <summary>
 	/// Represents Ctc consignment.
 	/// </summary>

@@ -6,8 +6,6 @@ using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
-using CYRETIX.Sequoia.Common.Domain.Entities.UserManagement;
-using CYRETIX.Sequoia.Common.Domain.Entities.CarrierManagement;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.JobCosting
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PostSharp.Aspects;
-using CYRETIX.Sequoia.Common.Domain.Validation.Aspects;
+using CYRETIX.Sequoia.Common.Domain.Audit;
 using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Quanebex

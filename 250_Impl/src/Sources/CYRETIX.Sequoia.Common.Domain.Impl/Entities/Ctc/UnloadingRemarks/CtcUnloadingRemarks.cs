@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.UnloadingRemarks;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ctc.UnloadingRemarks
 {
+    using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
     public class CtcUnloadingRemarks : ICtcUnloadingRemarks
     {
         #region ICtcUnloadingRemarks Members

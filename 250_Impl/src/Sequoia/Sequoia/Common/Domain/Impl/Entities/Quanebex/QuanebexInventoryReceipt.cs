@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 using PostSharp.Aspects;
-using CYRETIX.Sequoia.Common.Domain.Validation.Aspects;
+using CYRETIX.Sequoia.Common.Domain.Audit;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Quanebex
 {

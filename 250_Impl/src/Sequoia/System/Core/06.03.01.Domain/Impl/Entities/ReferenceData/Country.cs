@@ -1,13 +1,8 @@
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.ReferenceData
 {
   using System;
-  using CYRETIX.Security;
-  using CYRETIX.Diagnostics.Logging;
-  using CYRETIX.Diagnostics.Tracing;
   using CYRETIX.Sequoia.Common.Domain.Entities;
   using CYRETIX.Sequoia.Common.Domain.Entities.ReferenceData;
-  using CYRETIX.Sequoia.Common.Domain.Entities.Service.Criteria;
-  using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Service.Criteria;
 
   /// <summary>
   /// Represents the entity.Iso standard code to represent the names of countries.

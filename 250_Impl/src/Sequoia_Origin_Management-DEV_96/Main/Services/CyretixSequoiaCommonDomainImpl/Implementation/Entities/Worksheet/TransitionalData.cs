@@ -1,5 +1,5 @@
 using System;
-using CYRETIX.Common.Validation;
+using System.ComponentModel.DataAnnotations;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
 
