@@ -3,6 +3,7 @@ using System;
 
 namespace DevExpress.Data {
   public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+  public enum ColumnSortOrder { None, Ascending, Descending }
 }
 
 namespace DevExpress.Data.Filtering {

@@ -26,7 +26,13 @@ namespace DevExpress.Utils {
     public HorzAlignment HAlignment { get; set; }
   }
 
+  public class AppearanceOptions {
+    public bool UseForeColor { get; set; }
+    public bool UseBackColor { get; set; }
+  }
+
   public class AppearanceObject {
+    public AppearanceOptions Options { get; } = new AppearanceOptions();
     public Color ForeColor { get; set; }
     public Color BackColor { get; set; }
     public TextOptions TextOptions { get; } = new TextOptions();

@@ -140,6 +140,14 @@ namespace DevExpress.XtraEditors {
   public class ComboBoxEdit : PopupBaseEdit {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
     public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
+
+    /// <summary>Index of the edit value among the items; -1 when it is none of them.</summary>
+    public int SelectedIndex {
+      get { return Properties.Items.IndexOf(EditValue); }
+      set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
+    }
+    public event EventHandler SelectedIndexChanged;
+    protected override void OnEditValueChanged(EventArgs e) { base.OnEditValueChanged(e); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
   }
   public class ImageComboBoxEdit : ComboBoxEdit {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }

@@ -8,6 +8,7 @@ namespace DevExpress.XtraEditors.Controls {
   public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
   public enum ShowDropDown { SingleClick, DoubleClick, Never }
   public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
+  public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
   public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Minus, Plus, OK, Delete, Undo, Redo, Search, Clear, DropDown }
 
   public class EditorButton {

@@ -3,7 +3,15 @@
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors {
+  public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+
   public class SimpleButton : Button {
+    ImageLocation imageLocation;
+    /// <summary>Where the image stands on the button (Default: the button's own alignment).</summary>
+    public ImageLocation ImageLocation {
+      get { return imageLocation; }
+      set { imageLocation = value; if (value != ImageLocation.Default) ImageAlign = (System.Drawing.ContentAlignment)System.Enum.Parse(typeof(System.Drawing.ContentAlignment), value.ToString()); }
+    }
   }
 
   /// <summary>One of the two panels of a SplitContainerControl.</summary>

@@ -75,6 +75,8 @@ namespace DevExpress.XtraEditors.Repository {
 
   public class RepositoryItemButtonEdit : RepositoryItemTextEdit {
     public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+    public BorderStyles ButtonsStyle { get; set; }
+    public TextEditStyles TextEditStyle { get; set; }
     public int ActionButtonIndex { get; set; }
     public event ButtonPressedEventHandler ButtonPressed;
 
@@ -104,7 +106,13 @@ namespace DevExpress.XtraEditors.Repository {
     public bool WordWrap { get; set; }
   }
 
-  public class RepositoryItemComboBox : RepositoryItemPopupBase { }
+  public class RepositoryItemComboBox : RepositoryItemPopupBase {
+    public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+  }
+
+  public class ComboBoxItemCollection : System.Collections.ObjectModel.Collection<object> {
+    public void AddRange(object[] items) { foreach (var item in items) Add(item); }
+  }
 
   public class RepositoryItemImageComboBox : RepositoryItemComboBox {
     public ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();

@@ -26,6 +26,12 @@ namespace DevExpress.XtraGrid {
     }
 
     public GridLevelNode LevelTree { get; private set; }
+    public List<BaseView> ViewCollection { get; } = new List<BaseView>();
+
+    public void BeginUpdate() { SuspendLayout(); }
+    public void EndUpdate() { ResumeLayout(); }
+    /// <summary>Shows the bound list's current rows again.</summary>
+    public void RefreshDataSource() { var source = DataSource as BindingSource; if (source != null) source.ResetBindings(false); Refresh(); }
     public bool ShowOnlyPredefinedDetails { get; set; }
 
     public BaseView MainView {
@@ -90,9 +96,10 @@ namespace DevExpress.XtraGrid {
 
   /// <summary>A level of the grid's view tree: the root (main view) or a detail relation.</summary>
   public class GridLevelNode {
+    public GridLevelNode() : this(null, null) { }
     internal GridLevelNode(string relationName, GridLevelNode parent) { RelationName = relationName; Parent = parent; Nodes = new GridLevelNodeCollection(this); }
-    public string RelationName { get; private set; }
-    public GridLevelNode Parent { get; private set; }
+    public string RelationName { get; set; }
+    public GridLevelNode Parent { get; internal set; }
     public bool IsRootLevel { get { return Parent == null; } }
     public BaseView LevelTemplate { get; set; }
     public GridLevelNodeCollection Nodes { get; private set; }
@@ -108,6 +115,7 @@ namespace DevExpress.XtraGrid {
       nodes.Add(node);
       return node;
     }
+    public void AddRange(GridLevelNode[] levelNodes) { foreach (var node in levelNodes) { node.Parent = owner; nodes.Add(node); } }
     public IEnumerator GetEnumerator() { return nodes.GetEnumerator(); }
   }
 }
@@ -130,6 +138,8 @@ namespace DevExpress.XtraGrid.Columns {
     public ColumnView View { get; internal set; }
     public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
     public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+    /// <summary>The format of the cells' text (that of the column's editor).</summary>
+    public FormatInfo DisplayFormat { get { return RealColumnEdit.DisplayFormat; } }
     public UnboundColumnType UnboundType { get; set; }
 
     public string FieldName { get { return fieldName; } set { fieldName = value ?? string.Empty; Changed(); } }
@@ -169,11 +179,22 @@ namespace DevExpress.XtraGrid.Columns {
     void Changed() { if (View != null) View.LayoutChanged(); }
   }
 
+  public class GridColumnSortInfo {
+    public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
+    public GridColumn Column { get; private set; }
+    public ColumnSortOrder SortOrder { get; private set; }
+  }
+
+  public class GridColumnSortInfoCollection : Collection<GridColumnSortInfo> {
+    public void AddRange(GridColumnSortInfo[] sortInfos) { foreach (var s in sortInfos) Add(s); }
+  }
+
   public class GridColumnCollection : Collection<GridColumn> {
     readonly ColumnView view;
     public GridColumnCollection(ColumnView view) { this.view = view; }
 
     public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
+    public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
     public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Name = "col" + fieldName }; Add(c); return c; }
     public GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
     public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => c.FieldName == fieldName); }
@@ -188,8 +209,18 @@ namespace DevExpress.XtraGrid.Columns {
 namespace DevExpress.XtraGrid.Views.Base {
   public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedCell, ShowForFocusedRow, ShowOnlyInEditor }
 
-  public class BaseView : Component {
-    public GridControl GridControl { get; internal set; }
+  public class FocusedRowChangedEventArgs : EventArgs {
+    public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+    public int PrevFocusedRowHandle { get; private set; }
+    public int FocusedRowHandle { get; private set; }
+  }
+  public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+  public class BaseView : Component, ISupportInitialize {
+    public GridControl GridControl { get; set; }
+    public string Name { get; set; }
+    public void BeginInit() { }
+    public void EndInit() { }
     public string ViewCaption { get; set; }
     protected bool IsMainView { get { return GridControl != null && ReferenceEquals(GridControl.MainView, this); } }
   }
@@ -208,6 +239,7 @@ namespace DevExpress.XtraGrid.Views.Base {
     public ShowButtonModeEnum ShowButtonMode { get; set; }
 
     public event InvalidValueExceptionEventHandler InvalidValueException;
+    public event FocusedRowChangedEventHandler FocusedRowChanged;
 
     internal IList DataRows { get { return IsMainView ? GridControl.BoundRows : null; } }
     public int RowCount { get { var rows = DataRows; return rows == null ? 0 : rows.Count; } }
@@ -216,17 +248,24 @@ namespace DevExpress.XtraGrid.Views.Base {
       return rows != null && rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
     }
 
+    public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
+
     public int FocusedRowHandle {
       get { return focusedRowHandle; }
       set {
-        focusedRowHandle = value;
+        RaiseFocusedRowChanged(value);
         if (!IsMainView || value < 0) return;
         var source = GridControl.DataSource as BindingSource;
         if (source != null && value < source.Count) source.Position = value;
         if (value < GridControl.Rows.Count && GridControl.Columns.Count > 0) GridControl.CurrentCell = GridControl.Rows[value].Cells[0];
       }
     }
-    internal void SetFocus(int rowHandle, GridColumn column) { focusedRowHandle = rowHandle; FocusedColumn = column; }
+    internal void SetFocus(int rowHandle, GridColumn column) { RaiseFocusedRowChanged(rowHandle); FocusedColumn = column; }
+    void RaiseFocusedRowChanged(int rowHandle) {
+      var previous = focusedRowHandle;
+      focusedRowHandle = rowHandle;
+      if (previous != rowHandle && FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(previous, rowHandle));
+    }
 
     public int SelectedRowsCount { get { return selected.Count; } }
     public int[] GetSelectedRows() { return selected.ToArray(); }
@@ -254,8 +293,12 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public bool ColumnAutoWidth { get; set; } = true;
     public bool ShowIndicator { get; set; } = true;
     public bool ShowGroupPanel { get; set; } = true;
+    public bool ShowAutoFilterRow { get; set; }
   }
   public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; }
+  public class OptionsColumnLayout { public bool StoreAppearance { get; set; } }
+  public class GridOptionsLayout { public bool StoreAppearance { get; set; } public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout(); }
+  public class GridOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool UseIndicatorForSelection { get; set; } = true; }
 
   public class GridView : ColumnView {
     public GridView() { }
@@ -264,6 +307,9 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
     public GridOptionsView OptionsView { get; } = new GridOptionsView();
     public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+    public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();
+    public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+    public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
 
     /// <summary>Group rows have negative handles (there is no grouping here, so none arise).</summary>
     public bool IsGroupRow(int rowHandle) { return rowHandle < 0 && rowHandle != GridControl.InvalidRowHandle; }

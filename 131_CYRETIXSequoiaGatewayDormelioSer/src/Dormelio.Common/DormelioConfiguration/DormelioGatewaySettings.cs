@@ -11,9 +11,9 @@ using CYRETIX.Common;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Sequoia.Common.Validation;
 
-namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.DormelioConfiguration
+namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 {
-	public class DormelioGatewaySettings : INotifyPropertyChanged, IDormelioGatewaySettings
+	public class CcsukGatewaySettings : INotifyPropertyChanged, ICcsukGatewaySettings
 	{
 		/// <summary>
 		/// This file name is unique to the solution.
@@ -48,16 +48,16 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.DormelioConfiguration
 			}
 		}
 
-		public string DormelioHostAddress
+		public string CcsukHostAddress
 		{
-			get { return GatewaySettingsSection.GatewayConnection.DormelioHostAddress; }
-			set { GatewaySettingsSection.GatewayConnection.DormelioHostAddress = value; }
+			get { return GatewaySettingsSection.GatewayConnection.CcsukHostAddress; }
+			set { GatewaySettingsSection.GatewayConnection.CcsukHostAddress = value; }
 		}
 		
-		public int DormelioPort
+		public int CcsukPort
 		{
-			get { return GatewaySettingsSection.GatewayConnection.DormelioPort; }
-			set { GatewaySettingsSection.GatewayConnection.DormelioPort = value; }
+			get { return GatewaySettingsSection.GatewayConnection.CcsukPort; }
+			set { GatewaySettingsSection.GatewayConnection.CcsukPort = value; }
 		}
 		
 		public int LocalPort
@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.DormelioConfiguration
 			set { GatewaySettingsSection.GatewayMessageQueues.Inbound = value; }
 		}
 
-		public DormelioGatewaySettings()
+		public CcsukGatewaySettings()
 		{
 			var currentExecutingDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
@@ -207,7 +207,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.DormelioConfiguration
 
 		public IEnumerable<CYRETIX.Sequoia.Common.Validation.IFailedValidationResult> ValidateThis()
 		{
-			return DormelioGatewaySettingsValidator.ValidateThis(this);
+			return CcsukGatewaySettingsValidator.ValidateThis(this);
 		}
 		
 		/// <summary>

@@ -9,7 +9,6 @@ using System.Reflection;
 using CYRETIX.Common.Email.Pop3;
 using CYRETIX.Common.Email.Smtp;
 using CYRETIX.Common.Encryption;
-using CYRETIX.Common.Exceptions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Reflection;
 using Azure.Core;
@@ -203,8 +202,8 @@ namespace CYRETIX.Common.EmailAzure.Smtp
                     using (var smtpAttachmentStream = messageAttachment.Attachment)
                         Utilities.CopyStream(smtpAttachmentStream, stream);
 
-                    var contentType = new ContentType(messageAttachment.ContentType);
-                    var mailAttachment = new Attachment(stream, contentType);
+                    var contentType = new System.Net.Mime.ContentType(messageAttachment.ContentType);
+                    var mailAttachment = new System.Net.Mail.Attachment(stream, contentType);
 
                     mailAttachment.ContentDisposition.CreationDate = DateTime.Now;
                     mailAttachment.ContentDisposition.ModificationDate = DateTime.Now;

@@ -119,7 +119,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 
             return new FailedValidationResult
             {
-                ErrorMessage = Resources.CcsukGatewaySettingsConnectionRetryIntervalRangeMessage,
+                ErrorMessage = Resources.DormelioGatewaySettingsConnectionRetryIntervalRangeMessage,
                 RuleName = "ValidattorleLixionRetryIntervalInRange"
             };
         }
@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 
             return new FailedValidationResult
             {
-                ErrorMessage = Resources.CcsukGatewaySettingsConnectionPollIntervalRangeMessage,
+                ErrorMessage = Resources.DormelioGatewaySettingsConnectionPollIntervalRangeMessage,
                 RuleName = "ValidatePollIntervalInRange"
             };
         }
@@ -147,7 +147,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 
             return new FailedValidationResult
             {
-                ErrorMessage = Resources.CcsukGatewaySettingsConnectionLocalPortRangeMessage,
+                ErrorMessage = Resources.DormelioGatewaySettingsConnectionLocalPortRangeMessage,
                 RuleName = "ValidateLocalPortInRange"
             };
         }
@@ -161,7 +161,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 
             return new FailedValidationResult
             {
-                ErrorMessage = Resources.CcsukGatewaySettingsConnectionCcsukPortRangeMessage,
+                ErrorMessage = Resources.DormelioGatewaySettingsConnectionDormelioPortRangeMessage,
                 RuleName = "ValidateCcsukPortInRange"
             };
         }
@@ -180,7 +180,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 
             return new FailedValidationResult
             {
-                ErrorMessage = Resources.CcsukGatewaySettingsConnectionParticipantAddressFormatMessage,
+                ErrorMessage = Resources.DormelioGatewaySettingsConnectionParticipantAddressFormatMessage,
                 RuleName = "ValidateParticipantAddressValid"
             };
         }
@@ -194,7 +194,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 
             return new FailedValidationResult
             {
-                ErrorMessage = Resources.CcsukGatewaySettingsConnectionParticipantAddressMandatoryMessage,
+                ErrorMessage = Resources.DormelioGatewaySettingsConnectionParticipantAddressMandatoryMessage,
                 RuleName = "ValidateParticipantAddressPopulated"
             };
         }
@@ -213,7 +213,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 
             return new FailedValidationResult
             {
-                ErrorMessage = Resources.CcsukGatewaySettingsConnectionCcsukHostAddressFormatMessage,
+                ErrorMessage = Resources.DormelioGatewaySettingsConnectionDormelioHostAddressFormatMessage,
                 RuleName = "ValidateHostAddressValid"
             };
         }
@@ -227,7 +227,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 
             return new FailedValidationResult
             {
-                ErrorMessage = Resources.CcsukGatewaySettingsConnectionCcsukHostAddressMandatoryMessage,
+                ErrorMessage = Resources.DormelioGatewaySettingsConnectionDormelioHostAddressMandatoryMessage,
                 RuleName = "ValidateHostAddressPopulated"
             };
         }
@@ -256,7 +256,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 
             return new FailedValidationResult
             {
-                ErrorMessage = Resources.CcsukGatewaySettingsConnectionPasswordMandatoryMessage,
+                ErrorMessage = Resources.DormelioGatewaySettingsConnectionPasswordMandatoryMessage,
                 RuleName = "ValidatePasswordPopulated"
             };
         }
@@ -270,7 +270,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 
             return new FailedValidationResult
             {
-                ErrorMessage = Resources.CcsukGatewaySettingsConnectionLoginNameMandatoryMessage,
+                ErrorMessage = Resources.DormelioGatewaySettingsConnectionLoginNameMandatoryMessage,
                 RuleName = "ValidateLoginPopulated"
             };
         }
@@ -299,7 +299,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 
             return new FailedValidationResult
             {
-                ErrorMessage = Resources.CcsukGatewaySettingsConnectionInboundQueueNameMandatoryMessage,
+                ErrorMessage = Resources.DormelioGatewaySettingsConnectionInboundQueueNameMandatoryMessage,
                 RuleName = "InboundQueueNamePopulated"
             };
         }
@@ -313,7 +313,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 
             return new FailedValidationResult
             {
-                ErrorMessage = Resources.CcsukGatewaySettingsConnectionOutboundQueneNameMandatoryMessage,
+                ErrorMessage = Resources.DormelioGatewaySettingsConnectionOutboundQueneNameMandatoryMessage,
                 RuleName = "OutboundQueueNamePopulated"
             };
         }
