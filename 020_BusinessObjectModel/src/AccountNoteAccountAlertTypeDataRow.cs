@@ -31,7 +31,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       
     #region AccountNote Relation
      
-    [RelationProperty("AccountNote_AccountNoteAccountAlertType", QueryDirection.ToParent)]
+    [RelationProperty("AccountNote_AccountNoteAccountAlertType", QueryDirection.ParentQuery)]
     public virtual AccountNote AccountNote {
       get {
         AccountNote _T;
@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     #endregion
     #region AccountNoteAlertType Relation
      
-    [RelationProperty("AccountNoteAlertType_AccountNoteAccountAlertType", QueryDirection.ToParent)]
+    [RelationProperty("AccountNoteAlertType_AccountNoteAccountAlertType", QueryDirection.ParentQuery)]
     public virtual AccountNoteAlertType AccountNoteAlertType {
       get {
         AccountNoteAlertType _T;

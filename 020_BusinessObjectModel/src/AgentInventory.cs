@@ -11,9 +11,7 @@ using DevExpress.Utils;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Logging;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Sequoia.BusinessObjectModel.ValidationFunctions;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 using CYRETIX.Sequoia.Common.Validation;
@@ -686,12 +684,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
         private void ConvertPoundsToKilos()
         {
-            if (UnitOfWeight == WeightCode.Lb)
+            if (UnitOfWeight == WeightCode.L)
             {
                 if (GrossWeight != null)
                 {
                     GrossWeight = WeightConverter.PoundsToKilograms((decimal)GrossWeight);
-                    UnitOfWeight = WeightCode.Kg;
+                    UnitOfWeight = WeightCode.K;
                 }
             }
         }
@@ -795,7 +793,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
                 var failedValidationResult = new FailedValidationResult
                 {
                     ErrorMessage = BusinessObjectStringResources.AgentValidationAgentCodeMandatoryErrorMessage,
-                    ErrorType = FailedValidationType.EmptyAgentCodeOnRenomination
+                    ErrorType = FailedValidationType.Error
                 };
                 failedValidations.Add(failedValidationResult);
             }

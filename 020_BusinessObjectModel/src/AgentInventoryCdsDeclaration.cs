@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using CYRETIX.Common;
-using CYRETIX.Sequoia.Common.Logging;
 using FensaFen.Util;
 using CYRETIX.Sequoia.BusinessObjectModel;
 ///////////////////////////////////////////////////////////////////////////////

@@ -6,7 +6,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     using System.Runtime.Serialization;
     using FensaFen.Util;
     using FensaFen.Persistence;
-    using FensaFen.Persistence.Entity;
     using FensaFen.Persistence.Rdb;
     
     
@@ -89,7 +88,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Gets the <see cref="NctsDeclarationHeader"/> entities related to this entity by the 'ProcedureType_NctsDeclarationHeader' relation.
         /// </summary>
-        [RelationProperty("ProcedureType_NctsDeclarationHeader", QueryDirection.Inverse)]
+        [RelationProperty("ProcedureType_NctsDeclarationHeader", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsDeclarationHeader> NctsDeclarationHeaders {
             get {
                 ReadOnlyEntityList<NctsDeclarationHeader> value;
@@ -178,12 +177,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// Provides <see cref="EntityColumn"/> metadata for the 'ProcedureTypeID' column.
         /// </summary>
         /// <seealso cref="ProcedureTypeDataTable.ProcedureTypeIDColumn"/>
-        public static readonly EntityColumn ProcedureTypeIDEntityColumn = new EntityColumn(typeof(ProcedureType), "ProcedureTypeID", typeof(Guid), false, true, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn ProcedureTypeIDEntityColumn = new EntityColumn(typeof(ProcedureType), "ProcedureTypeID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Provides <see cref="EntityColumn"/> metadata for the 'Description' column.
         /// </summary>
         /// <seealso cref="ProcedureTypeDataTable.DescriptionColumn"/>
-        public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(ProcedureType), "Description", typeof(string), false, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(ProcedureType), "Description", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
     }
     
     /// <summary>
@@ -338,7 +337,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             return ((ProhibitionIndicator)(pManager.GetEntity(new PrimaryKey(typeof(ProhibitionIndicator), "e244d6b8-fec9-4b9a-87fe-9eb500a53082", true))));
         }
 
-        [RelationProperty("ProhibitionIndicator_Cpc", QueryDirection.Inverse)]
+        [RelationProperty("ProhibitionIndicator_Cpc", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<Cpc> Cpcs {
             get {
                 ReadOnlyEntityList<Cpc> value;
@@ -353,7 +352,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             return this.GetManagedChildren<Cpc>(EntityRelations.ProhibitionIndicator_Cpc);
         }
 
-        [RelationProperty("ProhibitionIndicator_Cpc_1", QueryDirection.Inverse)]
+        [RelationProperty("ProhibitionIndicator_Cpc_1", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<Cpc> Cpcs_1 {
             get {
                 ReadOnlyEntityList<Cpc> value;
@@ -493,19 +492,19 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// Provides <see cref="EntityColumn"/> metadata for the 'ProhibitionIndicatorID' column.
         /// </summary>
         /// <seealso cref="ProhibitionIndicatorDataTable.ProhibitionIndicatorIDColumn"/>
-        public static readonly EntityColumn ProhibitionIndicatorIDEntityColumn = new EntityColumn(typeof(ProhibitionIndicator), "ProhibitionIndicatorID", typeof(Guid), false, true, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn ProhibitionIndicatorIDEntityColumn = new EntityColumn(typeof(ProhibitionIndicator), "ProhibitionIndicatorID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         /// Provides <see cref="EntityColumn"/> metadata for the 'Code' column.
         /// </summary>
         /// <seealso cref="ProhibitionIndicatorDataTable.CodeColumn"/>
-        public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(ProhibitionIndicator), "Code", typeof(string), false, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(ProhibitionIndicator), "Code", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
         
         /// <summary>
         /// Provides <see cref="EntityColumn"/> metadata for the 'ModifiedOn' column.
         /// </summary>
         /// <seealso cref="ProhibitionIndicatorDataTable.ModifiedOnColumn"/>
-        public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(ProhibitionIndicator), "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(ProhibitionIndicator), "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
     }
     
     /// <summary>
@@ -650,7 +649,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             }
         }
         
-        [RelationProperty("QueryDefinition_QueryDefinitionQueryRepository", QueryDirection.Inverse)]
+        [RelationProperty("QueryDefinition_QueryDefinitionQueryRepository", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<QueryDefinitionQueryRepository> QueryDefinitionQueryRepositories {
             get {
                 ReadOnlyEntityList<QueryDefinitionQueryRepository> value;
@@ -747,13 +746,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// Provides <see cref="EntityColumn"/> metadata for the 'QueryDefinitionID' column.
         /// </summary>
         /// <seealso cref="QueryDefinitionDataTable.QueryDefinitionIDColumn"/>
-        public static readonly EntityColumn QueryDefinitionIDEntityColumn = new EntityColumn(typeof(QueryDefinition), "QueryDefinitionID", typeof(Guid), false, true, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn QueryDefinitionIDEntityColumn = new EntityColumn(typeof(QueryDefinition), "QueryDefinitionID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
         
         /// <summary>
         /// Provides <see cref="EntityColumn"/> metadata for the 'DefinitionName' column.
         /// </summary>
         /// <seealso cref="QueryDefinitionDataTable.DefinitionNameColumn"/>
-        public static readonly EntityColumn DefinitionNameEntityColumn = new EntityColumn(typeof(QueryDefinition), "DefinitionName", typeof(string), false, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn DefinitionNameEntityColumn = new EntityColumn(typeof(QueryDefinition), "DefinitionName", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
     }
     
     /// <summary>

@@ -8,7 +8,6 @@ using CYRETIX.Common;
 using DevExpress.Data;
 using CYRETIX.Sequoia.Common;
 using Omu.ValueInjecter;
-using FensaFen.EntityModel;
 using Newtonsoft.Json;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel

@@ -332,7 +332,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the <see cref="BadgeGateway" /> entities, if any, that represent all the 'BadgeGateway' <see cref="DataRow">DataRows</see> that are related to this <see cref="Gateway" /> in a Gateway (Parent) to BadgeGateway (Child) relationship. 
         /// </summary>
-        [RelationProperty("Gateway_BadgeGateway", QueryDirection.ToChildren )]
+        [RelationProperty("Gateway_BadgeGateway", QueryDirection.ChildQuery )]
         public virtual ReadOnlyEntityList<BadgeGateway> BadgeGateways
         {
             get

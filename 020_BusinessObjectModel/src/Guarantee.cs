@@ -29,7 +29,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 yield return new FailedValidationResult()
                                  {
                                      ErrorMessage = Resources.NctsGuaranteeMaximumNumberOfReferencesReached,
-                                     ErrorType = FailedValidationType.CannotSave,
+                                     ErrorType = FailedValidationType.Error,
                                      RuleName = "MaximumNumberOfGuaranteeReferencesCreated"
                                  };
             }
@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 yield return new FailedValidationResult()
                                  {
                                      ErrorMessage = Resources.NctsDeclarationStatusPreventGuaranteeReferenceDeletionErrorMessage,
-                                     ErrorType = FailedValidationType.CannotSave,
+                                     ErrorType = FailedValidationType.Error,
                                      RuleName = "DeclarationStatusPreventsGuaranteeReferenceRemoval"
                                  };
             }

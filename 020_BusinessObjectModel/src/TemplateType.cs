@@ -9,9 +9,6 @@ using System.Data.Common;
 using FensaFen.Common.EntityModel;
 using System.Runtime.Serialization;
 using FensaFen.Util;
-using System.Linq.Dynamic;
-using FensaFen.Persistence.Design;
-using FensaFen.Persistence.Rdb.Design;
 using CYRETIX.Sequoia.Common.Resources;
 
 

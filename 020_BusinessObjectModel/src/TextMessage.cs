@@ -10,9 +10,6 @@ using FensaFen.Common.EntityModel;
 using System.Collections;
 using System.Runtime.Serialization;
 using FensaFen.Util;
-using System.Linq.Dynamic;
-using FensaFen.Persistence.Design;
-using FensaFen.Persistence.Rdb.Design;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.Common.Validation;
 
@@ -66,7 +63,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 	    {
 	        if (Recipient.IsNullEntity)
 	        {
-                results.Add(new FailedValidationResult { ErrorMessage = ClientResources.TextMessageRecipientMandatory, ErrorType = FailedValidationType.ConstructionError});
+                results.Add(new FailedValidationResult { ErrorMessage = ClientResources.TextMessageRecipientMandatory, ErrorType = FailedValidationType.Exception});
 	        }
 	    }
 
@@ -74,7 +71,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             if (Sender.IsNullEntity)
             {
-                results.Add(new FailedValidationResult { ErrorMessage = ClientResources.TextMessageSenderMandatory, ErrorType = FailedValidationType.ConstructionError });
+                results.Add(new FailedValidationResult { ErrorMessage = ClientResources.TextMessageSenderMandatory, ErrorType = FailedValidationType.Exception });
             }
         }
 
@@ -82,7 +79,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             if (string.IsNullOrEmpty(Message))
             {
-                results.Add(new FailedValidationResult { ErrorMessage = ClientResources.TextMessageActualMessageMandatory, ErrorType = FailedValidationType.ConstructionError });
+                results.Add(new FailedValidationResult { ErrorMessage = ClientResources.TextMessageActualMessageMandatory, ErrorType = FailedValidationType.Exception });
             }
         }
 

@@ -192,7 +192,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 			}
 		}
 		
-		[RelationProperty("ImportAirRole_ImportAirRoleSetting", QueryDirection.Inverse)]
+		[RelationProperty("ImportAirRole_ImportAirRoleSetting", QueryDirection.ParentQuery)]
 		public virtual ImportAirRole ImportAirRole {
 			get {
 				ImportAirRole value = default(ImportAirRole);
@@ -222,7 +222,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 			OnPropertyChanged(new PropertyChangedEventArgs("ImportAirRole"));
 		}
 		
-		[RelationProperty("Representation_ImportAirRoleSetting", QueryDirection.Inverse)]
+		[RelationProperty("Representation_ImportAirRoleSetting", QueryDirection.ParentQuery)]
 		public virtual Representation DefaultRepresentation {
 			get {
 				Representation value = default(Representation);
@@ -252,7 +252,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 			OnPropertyChanged(new PropertyChangedEventArgs("DefaultRepresentation"));
 		}
 		
-		[RelationProperty("ImportAirRoleSetting_ImportAirRoleBadge", QueryDirection.Forward)]
+		[RelationProperty("ImportAirRoleSetting_ImportAirRoleBadge", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<ImportAirRoleBadge> ImportAirRoleBadges {
 			get {
 				ReadOnlyEntityList<ImportAirRoleBadge> value = default(ReadOnlyEntityList<ImportAirRoleBadge>);
@@ -483,19 +483,19 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 			SetColumnValue(RowVersionColumn, value);
 		}
 		
-		public static readonly EntityColumn ImportAirRoleIDEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "ImportAirRoleID", typeof(System.Guid), false, true, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn ImportAirRoleIDEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "ImportAirRoleID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 		
-		public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "RoleID", typeof(System.Guid), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "RoleID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
 		
-		public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "Name", typeof(string), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "Name", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 		
-		public static readonly EntityColumn DefaultRepresentationIDEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "DefaultRepresentationID", typeof(System.Guid), true, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn DefaultRepresentationIDEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "DefaultRepresentationID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		
-		public static readonly EntityColumn DefaultImportersDanEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "DefaultImportersDan", typeof(bool), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn DefaultImportersDanEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "DefaultImportersDan", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 		
-		public static readonly EntityColumn DefaultAgentsDanEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "DefaultAgentsDan", typeof(bool), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn DefaultAgentsDanEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "DefaultAgentsDan", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 		
-		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(ImportAirRoleSetting), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 	}
 	
 	[SerializableAttribute()]

@@ -507,7 +507,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Provides access to the relation named DepRole_AccessRights
 		/// </summary>
 		/// <seealso cref="AccessRights">Type AccessRights</seealso>
-		[RelationProperty("DepRole_AccessRights", QueryDirection.FromThisToRelated)]
+		[RelationProperty("DepRole_AccessRights", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<CYRETIX.Sequoia.SecurityObjectModel.AccessRights> AccessRightses {
 			get {
 				ReadOnlyEntityList<CYRETIX.Sequoia.SecurityObjectModel.AccessRights> interceptResult;
@@ -525,7 +525,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Provides access to the relation named DepRole_DepRoleSetting
 		/// </summary>
 		/// <seealso cref="DepRoleSetting">Type DepRoleSetting</seealso>
-		[RelationProperty("DepRole_DepRoleSetting", QueryDirection.FromThisToRelated)]
+		[RelationProperty("DepRole_DepRoleSetting", QueryDirection.ChildQuery)]
 		public virtual DepRoleSetting Settings {
 			get {
 				DepRoleSetting interceptResult;
@@ -556,7 +556,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Provides access to the relation named DepRole_RoleMembership
 		/// </summary>
 		/// <seealso cref="RoleMembership">Type RoleMembership</seealso>
-		[RelationProperty("DepRole_RoleMembership", QueryDirection.FromThisToRelated)]
+		[RelationProperty("DepRole_RoleMembership", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<CYRETIX.Sequoia.SecurityObjectModel.RoleMembership> RoleMemberships {
 			get {
 				ReadOnlyEntityList<CYRETIX.Sequoia.SecurityObjectModel.RoleMembership> interceptResult;
@@ -574,7 +574,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Provides access to the relation named Organisation_DepRole
 		/// </summary>
 		/// <value>Type Organisation</value>
-		[RelationProperty("Organisation_DepRole",QueryDirection.FromRelatedToThis)]
+		[RelationProperty("Organisation_DepRole",QueryDirection.ParentQuery)]
 		public virtual CYRETIX.Sequoia.SecurityObjectModel.Organisation Organisation {
 			get {
 				Organisation interceptResult;
@@ -605,7 +605,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Provides access to the relation named RoleType_DepRole
 		/// </summary>
 		/// <value>Type RoleType</value>
-		[RelationProperty("RoleType_DepRole",QueryDirection.FromRelatedToThis)]
+		[RelationProperty("RoleType_DepRole",QueryDirection.ParentQuery)]
 		public virtual CYRETIX.Sequoia.SecurityObjectModel.RoleType RoleType {
 			get {
 				RoleType interceptResult;
@@ -636,7 +636,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Provides access to the relation named DepRole_DepRoleBadge
 		/// </summary>
 		/// <seealso cref="DepRoleBadge">Type DepRoleBadge</seealso>
-		[RelationProperty("DepRole_DepRoleBadge", QueryDirection.FromThisToRelated)]
+		[RelationProperty("DepRole_DepRoleBadge", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<CYRETIX.Sequoia.SecurityObjectModel.DepRoleBadge> DepRoleBadges {
 			get {
 				ReadOnlyEntityList<CYRETIX.Sequoia.SecurityObjectModel.DepRoleBadge> interceptResult;

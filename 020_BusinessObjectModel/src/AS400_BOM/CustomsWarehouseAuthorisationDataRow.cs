@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     /// <summary>
     /// Gets Entity List with <see cref="CYRETIX.Sequoia.BusinessObjectModel.CustomsWarehouseSite">CustomsWarehouseSite</see> entities related to this entity with <see cref="EntityRelations.CustomsWarehouseAuthorisation_CustomsWarehouseSite">CustomsWarehouseAuthorisation_CustomsWarehouseSite</see> relation.
     /// </summary>
-    [RelationProperty(@"CustomsWarehouseAuthorisation_CustomsWarehouseSite", QueryDirection.Both)]
+    [RelationProperty(@"CustomsWarehouseAuthorisation_CustomsWarehouseSite", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<CustomsWarehouseSite> CustomsWarehouseSites
     {
       get
@@ -96,7 +96,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     /// <summary>
     /// Gets <see cref="CYRETIX.Sequoia.BusinessObjectModel.StockHeader">StockHeader</see> entity related to this entity with <see cref="EntityRelations.CustomsWarehouseAuthorisation_StockHeader">CustomsWarehouseAuthorisation_StockHeader</see> relation.
     /// </summary>
-    [RelationProperty(@"CustomsWarehouseAuthorisation_StockHeader", QueryDirection.Both)]
+    [RelationProperty(@"CustomsWarehouseAuthorisation_StockHeader", QueryDirection.ParentQuery)]
     public virtual StockHeader StockHeader
     {
       get

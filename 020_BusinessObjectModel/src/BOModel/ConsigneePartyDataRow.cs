@@ -41,7 +41,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       get {return false; }
     }
 
-    [RelationProperty("ConsigneeParty_Country", QueryDirection.Resolve)]
+    [RelationProperty("ConsigneeParty_Country", QueryDirection.ParentQuery)]
     public virtual Country Country {
       get { 
         Country value;
@@ -68,7 +68,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new PropertyChangedEventArgs("Country")); 
     }
 
-    [RelationProperty("ConsigneeParty_PartyType", QueryDirection.Resolve)]
+    [RelationProperty("ConsigneeParty_PartyType", QueryDirection.ParentQuery)]
     public virtual PartyType PartyType {
       get { 
         PartyType value;
@@ -95,7 +95,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new PropertyChangedEventArgs("PartyType")); 
     }
 
-    [RelationProperty("Account_ConsigneeParty", QueryDirection.Expose)]
+    [RelationProperty("Account_ConsigneeParty", QueryDirection.ParentQuery)]
     public virtual Account Account {
       get { 
         Account value;
@@ -122,7 +122,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new PropertyChangedEventArgs("Account")); 
     }
 
-    [RelationProperty("ConsigneeParty_SadHeaderParty", QueryDirection.Resolve)]
+    [RelationProperty("ConsigneeParty_SadHeaderParty", QueryDirection.ParentQuery)]
     public virtual SadHeaderParty SadHeaderParty {
       get { 
         SadHeaderParty value;
@@ -136,7 +136,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       return GetChild<SadHeaderParty>(EntityRelations.ConsigneeParty_SadHeaderParty, PersistenceManager.DefaultQueryStrategy);
     }
 
-    [RelationProperty("ConsigneeParty_DeclarationItemParty", QueryDirection.Resolve)]
+    [RelationProperty("ConsigneeParty_DeclarationItemParty", QueryDirection.ParentQuery)]
     public virtual DeclarationItemParty DeclarationItemParty {
       get { 
         DeclarationItemParty value;

@@ -3,11 +3,8 @@ using System.ComponentModel;
 using System.Data;
 using FensaFen.Util;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Validation;
 using FensaFen.Persistence.Rdb;
-using FensaFen.EntityModel;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using FensaFen.Persistence.Processor;
 namespace CYRETIX.Sequoia.BusinessObjectModel 
 {
 	/// <summary>
@@ -65,7 +62,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			
 		#region Relationship property accessors
 
-		[RelationProperty("ReportType_RemovalReport", QueryDirection.Inverse)]
+		[RelationProperty("ReportType_RemovalReport", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<RemovalReport> RemovalReports
 		{
 			get

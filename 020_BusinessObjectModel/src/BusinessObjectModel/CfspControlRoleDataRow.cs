@@ -4,8 +4,6 @@ using System.ComponentModel;
 using FensaFen.Persistence;
 using FensaFen.Util;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
-using FensaFen.EntityModel;
 
 using CYRETIX.Common;
 
@@ -53,7 +51,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets the <see cref="CYRETIX.Sequoia.BusinessObjectModel.AccessRight"/> children for this <see cref="CfspControlRole"/> by the foreign key on the database table.
 		/// </summary>
-		[RelationProperty("CfspControlRole_AccessRight", QueryDirection.ChildToParent)]
+		[RelationProperty("CfspControlRole_AccessRight", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<AccessRight> AccessRights {
 			get {
 				ReadOnlyEntityList<AccessRight> result;
@@ -68,7 +66,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets the <see cref="CYRETIX.Sequoia.BusinessObjectModel.CfspControlRoleSetting"/> children for this <see cref="CfspControlRole"/> by the foreign key on the database table.
 		/// </summary>
-		[RelationProperty("CfspControlRole_CfspControlRoleSetting", QueryDirection.ChildToParent)]
+		[RelationProperty("CfspControlRole_CfspControlRoleSetting", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<CfspControlRoleSetting> Settings {
 			get {
 				ReadOnlyEntityList<CfspControlRoleSetting> result;
@@ -83,7 +81,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets the <see cref="CYRETIX.Sequoia.BusinessObjectModel.RoleMembership"/> children for this <see cref="CfspControlRole"/> by the foreign key on the database table.
 		/// </summary>
-		[RelationProperty("CfspControlRole_RoleMembership", QueryDirection.ChildToParent)]
+		[RelationProperty("CfspControlRole_RoleMembership", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships {
 			get {
 				ReadOnlyEntityList<RoleMembership> result;
@@ -98,7 +96,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the <see cref="CYRETIX.Sequoia.BusinessObjectModel.RoleType"/> parent for this <see cref="CfspControlRole"/> by the foreign key on the database table.
         /// </summary>
-        [RelationProperty("RoleType_CfspControlRole", QueryDirection.ParentToChild)]
+        [RelationProperty("RoleType_CfspControlRole", QueryDirection.ParentQuery)]
         public virtual RoleType RoleType {
             get {
                 RoleType result;
@@ -575,29 +573,29 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		#region Optimized Properties and EntityColumns
 
 		/// <exclude/>
-		public static readonly EntityColumn CfspControlRoleIDEntityColumn = new EntityColumn(typeof(CfspControlRole), "CfspControlRoleID", typeof(Guid), false, true, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn CfspControlRoleIDEntityColumn = new EntityColumn(typeof(CfspControlRole), "CfspControlRoleID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
 		/// <exclude/>
-		public static readonly EntityColumn RoleTypeIDEntityColumn = new EntityColumn(typeof(CfspControlRole), "RoleTypeID", typeof(Guid), true, false, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn RoleTypeIDEntityColumn = new EntityColumn(typeof(CfspControlRole), "RoleTypeID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		/// <exclude/>
-		public static readonly EntityColumn OrganisationIDEntityColumn = new EntityColumn(typeof(CfspControlRole), "OrganisationID", typeof(Guid), false, false, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn OrganisationIDEntityColumn = new EntityColumn(typeof(CfspControlRole), "OrganisationID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
 		/// <exclude/>
-		public static readonly EntityColumn RoleNameEntityColumn = new EntityColumn(typeof(CfspControlRole), "RoleName", typeof(string), false, false, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn RoleNameEntityColumn = new EntityColumn(typeof(CfspControlRole), "RoleName", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 		/// <exclude/>
-		public static readonly EntityColumn PrintClientNameEntityColumn = new EntityColumn(typeof(CfspControlRole), "PrintClientName", typeof(string), true, false, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn PrintClientNameEntityColumn = new EntityColumn(typeof(CfspControlRole), "PrintClientName", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 		/// <exclude/>
-		public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(CfspControlRole), "Description", typeof(string), true, false, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(CfspControlRole), "Description", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 		/// <exclude/>
-		public static readonly EntityColumn RoleSettingsEntityColumn = new EntityColumn(typeof(CfspControlRole), "RoleSettings", typeof(string), true, false, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn RoleSettingsEntityColumn = new EntityColumn(typeof(CfspControlRole), "RoleSettings", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 		/// <exclude/>
-		public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(CfspControlRole), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(CfspControlRole), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 		/// <exclude/>
-		public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(CfspControlRole), "CreatedBy", typeof(string), false, false, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(CfspControlRole), "CreatedBy", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 		/// <exclude/>
-		public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(CfspControlRole), "ModifiedOn", typeof(DateTime), false, false, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(CfspControlRole), "ModifiedOn", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 		/// <exclude/>
-		public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(CfspControlRole), "ModifiedBy", typeof(string), false, false, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(CfspControlRole), "ModifiedBy", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 		/// <exclude/>
-		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(CfspControlRole), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(CfspControlRole), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 		#endregion
 	}
 }

@@ -3,7 +3,6 @@ using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Util;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
 
 using CYRETIX.Common;
 

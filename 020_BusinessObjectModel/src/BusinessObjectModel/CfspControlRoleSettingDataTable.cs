@@ -5,9 +5,7 @@ using System.Linq.Expressions;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.RdbToRdb;
 using FensaFen.Util;
-using FensaFen.Persistence.Validation;
 
 using CYRETIX.Common;
 

@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		#endregion
 		#region Parent Relations
 
-	[RelationProperty("CollectionNote_JobTaskStatusCollectionNote", QueryDirection.Forward)]
+	[RelationProperty("CollectionNote_JobTaskStatusCollectionNote", QueryDirection.ParentQuery)]
 	public virtual JobTaskStatusCollectionNote JobTaskStatusCollectionNote
 	{
 		get { 
@@ -73,7 +73,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		return GetChild<JobTaskStatusCollectionNote>(EntityRelations.CollectionNote_JobTaskStatusCollectionNote, PersistenceManager.DefaultQueryStrategy);
 	}
 
-	[RelationProperty("Account_CollectionNote", QueryDirection.Reverse)]
+	[RelationProperty("Account_CollectionNote", QueryDirection.ParentQuery)]
 	public virtual Account Consignee
 	{
 		get { 
@@ -102,7 +102,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Consignee"));
 	}
 
-	[RelationProperty("Account_CollectionNote_1", QueryDirection.Reverse)]
+	[RelationProperty("Account_CollectionNote_1", QueryDirection.ParentQuery)]
 	public virtual Account Consignor
 	{
 		get { 
@@ -131,7 +131,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Consignor"));
 	}
 
-	[RelationProperty("Site_CollectionNote", QueryDirection.Reverse)]
+	[RelationProperty("Site_CollectionNote", QueryDirection.ParentQuery)]
 	public virtual Site Site
 	{
 		get { 
@@ -160,7 +160,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Site"));
 	}
 
-	[RelationProperty("UnLocation_CollectionNote", QueryDirection.Reverse)]
+	[RelationProperty("UnLocation_CollectionNote", QueryDirection.ParentQuery)]
 	public virtual UnLocation Destination
 	{
 		get { 
@@ -189,7 +189,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Destination"));
 	}
 
-	[RelationProperty("UnLocation_CollectionNote_1", QueryDirection.Reverse)]
+	[RelationProperty("UnLocation_CollectionNote_1", QueryDirection.ParentQuery)]
 	public virtual UnLocation Origin
 	{
 		get { 

@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 
-using FensaFen.EntityModel;
 using FensaFen.Util;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Persistence;
@@ -191,7 +190,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         #endregion
         #region Relations
 
-        [RelationProperty("Account_CrmCpcDefault", QueryDirection.Either)]
+        [RelationProperty("Account_CrmCpcDefault", QueryDirection.ParentQuery)]
         public virtual Account Account {
             get
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using FensaFen.EntityModel;
 using FensaFen.Util;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Persistence;

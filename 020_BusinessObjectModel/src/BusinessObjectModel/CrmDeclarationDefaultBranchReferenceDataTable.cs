@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.Common;
 using System.Runtime.Serialization;
 
-using FensaFen.EntityModel;
 using FensaFen.Util;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Persistence;

@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// Gets or sets the related <see cref="BusinessObjectModel.CollectionNote"/> instance.
         /// </summary>        
 
-        [RelationProperty("CollectionNote_JobTaskStatusCollectionNote", QueryDirection.Backward)]
+        [RelationProperty("CollectionNote_JobTaskStatusCollectionNote", QueryDirection.ParentQuery)]
         public virtual CollectionNote CollectionNote 
         {
             get {
@@ -100,7 +100,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// Gets or sets the related <see cref="BusinessObjectModel.JobTaskStatus"/> instance.
         /// </summary>        
 
-        [RelationProperty("JobTaskStatus_JobTaskStatusCollectionNote", QueryDirection.Backward)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusCollectionNote", QueryDirection.ParentQuery)]
         public virtual JobTaskStatus JobTaskStatus 
         {
             get {

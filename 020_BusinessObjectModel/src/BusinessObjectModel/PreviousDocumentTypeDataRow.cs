@@ -329,7 +329,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 	/// Get the <see cref="PreviousDocument"/> parent entity, if any, to which this <see cref="PreviousDocumentType"/> child is related by the "PreviousDocument_PreviousDocumentType" relationship or a null reference otherwise.
 	/// </summary>
     [
-    RelationProperty("PreviousDocument_PreviousDocumentType", QueryDirection.ParentOf) 
+    RelationProperty("PreviousDocument_PreviousDocumentType", QueryDirection.ParentQuery) 
     ]
 	public virtual PreviousDocument PreviousDocument {
 	  get {

@@ -113,7 +113,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     #region Relationship Properties
 #pragma warning disable 1591 // disable warnings on XML comments not being present
 
-    [RelationProperty("Privilege_PrivilegeAction", QueryDirection.Backward)]
+    [RelationProperty("Privilege_PrivilegeAction", QueryDirection.ParentQuery)]
     public virtual Privilege Privilege {
       get {
         Privilege result;

@@ -129,7 +129,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// Gets the <see cref="AccessRight" /> related to this <see cref="Privilege" />
     /// via a TO_MANY relationship.
     /// </summary>
-    [RelationProperty("Privilege_AccessRight", QueryDirection.Forward)]
+    [RelationProperty("Privilege_AccessRight", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<AccessRight> AccessRights {
       get {
       ReadOnlyEntityList<AccessRight> result;
@@ -141,7 +141,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       return GetManagedChildren<AccessRight>(EntityRelations.Privilege_AccessRight);
     }
 
-    [RelationProperty("RoleType_Privilege", QueryDirection.Backward)]
+    [RelationProperty("RoleType_Privilege", QueryDirection.ParentQuery)]
     public virtual RoleType RoleType {
       get {
         RoleType result;
@@ -159,7 +159,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("RoleType"));
     }
 
-    [RelationProperty("Privilege_PrivilegeAction", QueryDirection.Forward)]
+    [RelationProperty("Privilege_PrivilegeAction", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<PrivilegeAction> PrivilegeActions {
       get {
       ReadOnlyEntityList<PrivilegeAction> result;

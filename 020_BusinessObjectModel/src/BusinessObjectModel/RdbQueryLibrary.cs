@@ -641,7 +641,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             lock (LockQuery)
             {
-                var nestedSubQuery = new RdbSubquery(EntityRelationLink.From(EntityRelations.Declaration_SadHeader, QueryDirection.Inverse))
+                var nestedSubQuery = new RdbSubquery(EntityRelationLink.From(EntityRelations.Declaration_SadHeader, QueryDirection.ParentQuery))
                 {
                     EnableUdfQueries = true
                 };

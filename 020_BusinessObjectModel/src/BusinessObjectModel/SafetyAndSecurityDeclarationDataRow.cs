@@ -1,4 +1,4 @@
-namespace CYRETIX.Velrano.BusinessObjectModel
+namespace CYRETIX.Sequoia.BusinessObjectModel
 {
 	using System;
 	using System.Data;
@@ -84,7 +84,7 @@ namespace CYRETIX.Velrano.BusinessObjectModel
 		#region Navigation Properties
 
 		/// <include file='CodeDoc/SafetyAndSecurityDeclarationDataRow.xml' path='//NavigationProperty[@prop="JobTaskStatusSafetyAndSecurityDeclarations" and @ctor="SafetyAndSecurityDeclaration_JobTaskStatusSafetyAndSecurityDeclaration"]/*'/>
-		[RelationProperty("SafetyAndSecurityDeclaration_JobTaskStatusSafetyAndSecurityDeclaration", QueryDirection.BackwardOnly)]
+		[RelationProperty("SafetyAndSecurityDeclaration_JobTaskStatusSafetyAndSecurityDeclaration", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<JobTaskStatusSafetyAndSecurityDeclaration> JobTaskStatusSafetyAndSecurityDeclarations 
 		{
 			get 

@@ -10,8 +10,6 @@ namespace CYRETIX.Velrano.BusinessObjectModel
 	using FensaFen.Persistence.Rdb;
 	using FensaFen.Util;
 	using FensaFen.Persistence;
-	using FensaFen.Persistence.Linq;
-	using FensaFen.Persistence.Rdb.Linq;
 	using FensaFen.Common;
 	using CYRETIX;
 

@@ -7,7 +7,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
   using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
   using FensaFen.Rdb;
-  using FensaFen.Persistence.Validation;
   using FensaFen.Util;
 
   [Serializable]
@@ -702,7 +701,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
 #region Typed Entity Relation Properties
 
-    [RelationProperty("SecureUser_RoleMembership", QueryDirection.ChildrenFirst)]
+    [RelationProperty("SecureUser_RoleMembership", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships {
       get {
         ReadOnlyEntityList<RoleMembership> interceptedValue;
@@ -716,7 +715,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       return this.GetManagedChildren<RoleMembership>(EntityRelations.SecureUser_RoleMembership);
     }
 
-    [RelationProperty("Site_SecureUser", QueryDirection.ParentsFirst)]
+    [RelationProperty("Site_SecureUser", QueryDirection.ParentQuery)]
     public virtual Site Site {
       get {
         Site interceptedValue;

@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using System.Data;
 using System.ComponentModel;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using BOM = CYRETIX.Sequoia.BusinessObjectModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

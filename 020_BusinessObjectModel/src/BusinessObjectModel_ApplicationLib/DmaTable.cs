@@ -11,7 +11,7 @@ using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 using CYRETIX.Sequoia.Common;
 #region Entity and Linq Metadata Attributes
-[assembly: RdbMapToClass(typeof(AirCarrierDataTable), typeof(AirCarrier)) ]
+[assembly: RdbMapToClass(typeof(CYRETIX.Sequoia.BusinessObjectModel.AirCarrierDataTable), typeof(CYRETIX.Sequoia.BusinessObjectModel.AirCarrier)) ]
 #endregion
 namespace CYRETIX.Sequoia.BusinessObjectModel {
     #region AirCarrierDataRow
@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             }
 
         #region Parent Property
-            [RelationProperty("AirCarrier_CreatedBy", QueryDirection.Forward )]
+            [RelationProperty("AirCarrier_CreatedBy", QueryDirection.ParentQuery )]
             public virtual User UserCreated {
                 get {
                     User value;
@@ -71,7 +71,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 
         #region Parent Property
-            [RelationProperty("AirCarrier_ModifiedBy", QueryDirection.Forward )]
+            [RelationProperty("AirCarrier_ModifiedBy", QueryDirection.ParentQuery )]
             public virtual User UserModified {
                 get {
                     User value;
@@ -86,7 +86,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 
         #region Parent Property
-            [RelationProperty( "Country_AirCarrier", QueryDirection.Reverse)]
+            [RelationProperty( "Country_AirCarrier", QueryDirection.ParentQuery)]
             public virtual Country Country {
                 get {
                         Country value;

@@ -124,7 +124,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         results.Add(new FailedValidationResult
                       {
                         ErrorMessage = BusinessObjectStringResources.AgentValidationAgentInUseErrorMessage,
-                        ErrorType = FailedValidationType.DataError,
+                        ErrorType = FailedValidationType.Error,
                         RuleName = "AgentCodeIsInUse"
                       });
       }
@@ -137,7 +137,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         results.Add(new FailedValidationResult
                     {
                       ErrorMessage = BusinessObjectStringResources.AgentValidationAgentTypeMandatoryErrorMessage,
-                      ErrorType = FailedValidationType.DataError,
+                      ErrorType = FailedValidationType.Error,
                       RuleName = "AgentTypeIsMandatory"
                     });
       }
@@ -150,7 +150,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         results.Add(new FailedValidationResult
                       {
                         ErrorMessage = BusinessObjectStringResources.AgentValidationAirportMandatoryErrorMessage,
-                        ErrorType = FailedValidationType.DataError,
+                        ErrorType = FailedValidationType.Error,
                         RuleName = "AgentAirportCodeIsMandatory"
                       });
       }
@@ -163,7 +163,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         results.Add(new FailedValidationResult
                       {
                         ErrorMessage = BusinessObjectStringResources.AgentValidationAgentCodeMandatoryErrorMessage,
-                        ErrorType = FailedValidationType.DataError,
+                        ErrorType = FailedValidationType.Error,
                         RuleName = "AgentCodeIsMandatory" 
                       });
       }
@@ -176,7 +176,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         results.Add(new FailedValidationResult
                       {
                         ErrorMessage = BusinessObjectStringResources.AgentValidationAgentNameMandatoryErrorMessage,
-                        ErrorType = FailedValidationType.DataError,
+                        ErrorType = FailedValidationType.Error,
                         RuleName = "AgentNameIsMandatory" 
                       });
       }

@@ -35,7 +35,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             }
         }
         
-        [global::FensaFen.Persistence.RelationPropertyAttribute("SadAcceptanceResponse_ItemAmendment", global::FensaFen.Persistence.QueryDirection.Forward)]
+        [global::FensaFen.Persistence.RelationPropertyAttribute("SadAcceptanceResponse_ItemAmendment", global::FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual SadAcceptanceResponse SadAcceptanceResponse {
             get {
                 SadAcceptanceResponse ic;

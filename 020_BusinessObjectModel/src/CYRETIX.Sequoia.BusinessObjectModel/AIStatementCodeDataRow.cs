@@ -4,12 +4,9 @@ using System.Data;
 using System.Data.Common;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using CYRETIX.Common.Exceptions;
-using CYRETIX.Common.Types;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using CYRETIX.Common.Interfaces;
 using CYRETIX.Common;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel

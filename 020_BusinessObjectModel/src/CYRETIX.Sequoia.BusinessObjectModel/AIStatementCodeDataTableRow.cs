@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
 using System.Xml.Serialization;
-using CYRETIX.Common.Exceptions;
-using CYRETIX.Common.Types;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using CYRETIX.Common.Interfaces;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {
@@ -85,7 +82,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the CrmAiStatements for this AIStatementCode.
         /// </summary>
-        [RelationProperty("AIStatementCode_CrmAiStatement",QueryDirection.Inbound)]
+        [RelationProperty("AIStatementCode_CrmAiStatement",QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<CrmAiStatement> CrmAiStatements
         {
             get

@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
 using System.Xml.Serialization;
-using CYRETIX.Common.Exceptions;
-using CYRETIX.Common.Types;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using CYRETIX.Common.Interfaces;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {
@@ -85,7 +82,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the AIStatementCode for this AIStatement.
         /// </summary>
-        [RelationProperty("AIStatement_AIStatementCode",QueryDirection.Inbound)]
+        [RelationProperty("AIStatement_AIStatementCode",QueryDirection.ParentQuery)]
         public virtual AIStatementCode AIStatementCode
         {
             get
@@ -114,7 +111,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the SadHeaderAiStatement for this AIStatement.
         /// </summary>
-        [RelationProperty("AIStatement_SadHeaderAiStatement",QueryDirection.Inbound)]
+        [RelationProperty("AIStatement_SadHeaderAiStatement",QueryDirection.ParentQuery)]
         internal virtual SadHeaderAiStatement SadHeaderAiStatement
         {
             get
@@ -131,7 +128,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the DeclarationItemAiStatement for this AIStatement.
         /// </summary>
-        [RelationProperty("AIStatement_DeclarationItemAiStatement",QueryDirection.Inbound)]
+        [RelationProperty("AIStatement_DeclarationItemAiStatement",QueryDirection.ParentQuery)]
         internal virtual DeclarationItemAiStatement DeclarationItemAiStatement
         {
             get

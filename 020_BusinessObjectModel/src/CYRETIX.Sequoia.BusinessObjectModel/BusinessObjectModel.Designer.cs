@@ -248,7 +248,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Gets/sets the related Badge.
 		/// </summary>
-		[RelationProperty("Badge_ExportAirRoleBadge", QueryDirection.Default)]
+		[RelationProperty("Badge_ExportAirRoleBadge", QueryDirection.ParentQuery)]
 		public virtual Badge Badge {
 			get {
 				Badge result;
@@ -280,7 +280,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Gets/sets the related ExportAirRoleSetting.
 		/// </summary>
-		[RelationProperty("ExportAirRoleSetting_ExportAirRoleBadge", QueryDirection.Default)]
+		[RelationProperty("ExportAirRoleSetting_ExportAirRoleBadge", QueryDirection.ParentQuery)]
 		public virtual ExportAirRoleSetting ExportAirRoleSetting {
 			get {
 				ExportAirRoleSetting result;

@@ -348,7 +348,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// This is always used in conjunction with the <see cref="EntityRelations.CdsOfflineExportDeclaration_JobTaskStatusCdsOfflineExport" /> entity relationship.
 		/// It implies the joining of the <see cref="CdsOfflineExportDeclaration" /> and <see cref="JobTaskStatusCdsOfflineExport" /> instances based on the join clause <c>CdsOfflineExportDeclaration.CdsOfflineExportDeclarationID = JobTaskStatusCdsOfflineExport.CdsOfflineExportDeclarationID</c>.
 		/// </remarks>		
-		[RelationProperty("CdsOfflineExportDeclaration_JobTaskStatusCdsOfflineExport", QueryDirection.Forward)]
+		[RelationProperty("CdsOfflineExportDeclaration_JobTaskStatusCdsOfflineExport", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<JobTaskStatusCdsOfflineExport> JobTaskStatusCdsOfflineExports
 		{              
 			get              
@@ -366,7 +366,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// This is always used in conjunction with the <see cref="EntityRelations.CdsOfflineExportDeclaration_DepHeader" /> entity relationship.
 		/// It implies the joining of the <see cref="CdsOfflineExportDeclaration" /> and <see cref="DepHeader" /> instances based on the join clause <c>CdsOfflineExportDeclaration.CdsOfflineExportDeclarationID = DepHeader.CdsOfflineExportDeclarationID</c>.
 		/// </remarks>		
-		[RelationProperty("CdsOfflineExportDeclaration_DepHeader", QueryDirection.Forward)]
+		[RelationProperty("CdsOfflineExportDeclaration_DepHeader", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<DepHeader> DepHeaders
 		{              
 			get              
@@ -727,37 +727,37 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// Provides strong-named access to the metadata for the columns associated with the <see cref="CdsOfflineExportDeclaration" /> entity.
 		/// </summary>
 		public static readonly EntityColumn CdsOfflineExportDeclarationIDEntityColumn =
-			new EntityColumn(typeof(CdsOfflineExportDeclaration), "CdsOfflineExportDeclarationID", typeof(System.Guid), false, true, false, DataSourceAccessType.Default); 	
+			new EntityColumn(typeof(CdsOfflineExportDeclaration), "CdsOfflineExportDeclarationID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite); 	
 		/// <summary>
 		/// Provides strong-named access to the metadata for the columns associated with the <see cref="CdsOfflineExportDeclaration" /> entity.
 		/// </summary>
 		public static readonly EntityColumn UniqueConsignmentReferenceEntityColumn =
-			new EntityColumn(typeof(CdsOfflineExportDeclaration), "UniqueConsignmentReference", typeof(System.String), false, false, false, DataSourceAccessType.Default); 	
+			new EntityColumn(typeof(CdsOfflineExportDeclaration), "UniqueConsignmentReference", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite); 	
 		/// <summary>
 		/// Provides strong-named access to the metadata for the columns associated with the <see cref="CdsOfflineExportDeclaration" /> entity.
 		/// </summary>
 		public static readonly EntityColumn RowVersionEntityColumn =
-			new EntityColumn(typeof(CdsOfflineExportDeclaration), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.Default); 	
+			new EntityColumn(typeof(CdsOfflineExportDeclaration), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite); 	
 		/// <summary>
 		/// Provides strong-named access to the metadata for the columns associated with the <see cref="CdsOfflineExportDeclaration" /> entity.
 		/// </summary>
 		public static readonly EntityColumn MovementReferenceNumberEntityColumn =
-			new EntityColumn(typeof(CdsOfflineExportDeclaration), "MovementReferenceNumber", typeof(System.String), true, false, false, DataSourceAccessType.Default); 	
+			new EntityColumn(typeof(CdsOfflineExportDeclaration), "MovementReferenceNumber", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite); 	
 		/// <summary>
 		/// Provides strong-named access to the metadata for the columns associated with the <see cref="CdsOfflineExportDeclaration" /> entity.
 		/// </summary>
 		public static readonly EntityColumn DeclarationStatusIDEntityColumn =
-			new EntityColumn(typeof(CdsOfflineExportDeclaration), "DeclarationStatusID", typeof(System.Guid), false, false, false, DataSourceAccessType.Default); 	
+			new EntityColumn(typeof(CdsOfflineExportDeclaration), "DeclarationStatusID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite); 	
 		/// <summary>
 		/// Provides strong-named access to the metadata for the columns associated with the <see cref="CdsOfflineExportDeclaration" /> entity.
 		/// </summary>
 		public static readonly EntityColumn StatusOfEntryEntityColumn =
-			new EntityColumn(typeof(CdsOfflineExportDeclaration), "StatusOfEntry", typeof(System.String), true, false, false, DataSourceAccessType.Default); 	
+			new EntityColumn(typeof(CdsOfflineExportDeclaration), "StatusOfEntry", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite); 	
 		/// <summary>
 		/// Provides strong-named access to the metadata for the columns associated with the <see cref="CdsOfflineExportDeclaration" /> entity.
 		/// </summary>
 		public static readonly EntityColumn ImportClearanceStatusEntityColumn =
-			new EntityColumn(typeof(CdsOfflineExportDeclaration), "ImportClearanceStatus", typeof(System.String), true, false, false, DataSourceAccessType.Default); 	
+			new EntityColumn(typeof(CdsOfflineExportDeclaration), "ImportClearanceStatus", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite); 	
 		#endregion
 
 	}

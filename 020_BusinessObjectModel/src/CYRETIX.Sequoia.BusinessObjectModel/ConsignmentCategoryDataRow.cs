@@ -209,7 +209,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             /// <summary>
             /// Returns this entity's related ErtsInventories entities.
             /// </summary>
-			[RelationProperty("ConsignmentCategory_ErtsInventory", QueryDirection.RelatedToThis)]
+			[RelationProperty("ConsignmentCategory_ErtsInventory", QueryDirection.ChildQuery)]
 			public virtual ReadOnlyEntityList<ErtsInventory> ErtsInventories { 
 				get {ReadOnlyEntityList<ErtsInventory> value;if(GetInterceptor<ReadOnlyEntityList<ErtsInventory>>("ErtsInventories", 
 					delegate {return this.GetErtsInventoriesImpl();} 

@@ -242,7 +242,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             /// <summary>
             /// Returns this entity's related ErtsInventories entities.
             /// </summary>
-			[RelationProperty("ConsignmentState_ErtsInventory", QueryDirection.RelatedToThis)]
+			[RelationProperty("ConsignmentState_ErtsInventory", QueryDirection.ChildQuery)]
 			public virtual ReadOnlyEntityList<ErtsInventory> ErtsInventories { 
 				get {ReadOnlyEntityList<ErtsInventory> value;if(GetInterceptor<ReadOnlyEntityList<ErtsInventory>>("ErtsInventories", 
 					delegate {return this.GetErtsInventoriesImpl();} 

@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       : this(null) {
     }
 
-    public ConsignorParty(FensaFen.Persistence.DataRowBuilder pRowBuilder) : base(pRowBuilder) {
+    public ConsignorParty(System.Data.DataRowBuilder pRowBuilder) : base(pRowBuilder) {
     }
 
     public bool IsPartyEmpty {

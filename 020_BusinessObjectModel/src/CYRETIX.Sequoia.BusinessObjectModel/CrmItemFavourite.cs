@@ -61,7 +61,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 results.Add(new FailedValidationResult
                 {
                     ErrorMessage = Resources.MandatoryTemplateGoodsDescriptionErrorMessage,
-                    ErrorType = FailedValidationType.Mandatory,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "MissingGoodsDescription"
                 });
             }
@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 results.Add(new FailedValidationResult
                 {
                     ErrorMessage = Resources.MandatoryTemplateCommodityCodeErrorMessage,
-                    ErrorType = FailedValidationType.Mandatory,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "MissingCommodityCode"
                 });
             }

@@ -6,7 +6,6 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 using FensaFen.Rdb;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   /// <summary>
@@ -52,7 +51,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       }
     }
 
-    [RelationProperty("Currency_Country", QueryDirection.RelationObjectIsParent)]
+    [RelationProperty("Currency_Country", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<Country> Countries {
       get {
         ReadOnlyEntityList<Country> result;
@@ -66,7 +65,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       return GetManagedChildren<Country>(EntityRelations.Currency_Country);
     }
 
-    [RelationProperty("Currency_ExchangeRate", QueryDirection.RelationObjectIsParent)]
+    [RelationProperty("Currency_ExchangeRate", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<ExchangeRate> ExchangeRates {
       get {
         ReadOnlyEntityList<ExchangeRate> result;

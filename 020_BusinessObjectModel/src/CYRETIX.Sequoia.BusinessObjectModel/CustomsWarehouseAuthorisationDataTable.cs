@@ -6,7 +6,6 @@ using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Rdb;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   /// <summary>

@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   /// Gets the row or rows of related parent <c>Badge</c> object/objects. 
   /// If the row can be null, use the <c>IsNull(DataColumn)</c> method to determine if the row exists before accessing its data.
   /// </summary>
-  [RelationProperty("Badge_CustomsWarehouseRoleSetting", QueryDirection.Default)]
+  [RelationProperty("Badge_CustomsWarehouseRoleSetting", QueryDirection.ParentQuery)]
   public virtual Badge Badge {
     get {
       Badge entity;
@@ -112,7 +112,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   /// Gets the row or rows of related parent <c>CustomsWarehouseRole</c> object/objects. 
   /// If the row can be null, use the <c>IsNull(DataColumn)</c> method to determine if the row exists before accessing its data.
   /// </summary>
-  [RelationProperty("CustomsWarehouseRole_CustomsWarehouseRoleSetting", QueryDirection.Default)]
+  [RelationProperty("CustomsWarehouseRole_CustomsWarehouseRoleSetting", QueryDirection.ParentQuery)]
   public virtual CustomsWarehouseRole CustomsWarehouseRole {
     get {
       CustomsWarehouseRole entity;
@@ -147,7 +147,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   /// <summary>
   /// Gets the collection of child <c>CustomsWarehouseRoleAuthorisation</c> objects. 
   /// </summary>
-  [RelationProperty("CustomsWarehouseRoleSetting_CustomsWarehouseRoleAuthorisation", QueryDirection.Forward)]
+  [RelationProperty("CustomsWarehouseRoleSetting_CustomsWarehouseRoleAuthorisation", QueryDirection.ChildQuery)]
   public virtual ReadOnlyEntityList<CustomsWarehouseRoleAuthorisation> CustomsWarehouseRoleAuthorisations {
     get {
       ReadOnlyEntityList<CustomsWarehouseRoleAuthorisation> entity;

@@ -5,6 +5,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
   using FensaFen.Util;
+  using System.Data;
 
   /// <summary>
   /// CustomsWarehouseSite provides the custom functionality and business logic for sites defined by Customs and Excise in the United Kingdom.

@@ -145,7 +145,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   /// Gets the row or rows of related parent <c>SadHeader</c> object/objects. 
   /// If the row can be null, use the <c>IsNull(DataColumn)</c> method to determine if the row exists before accessing its data.
   /// </summary>
-  [RelationProperty("SadHeader_FirstDanPrefix", QueryDirection.Default)]
+  [RelationProperty("SadHeader_FirstDanPrefix", QueryDirection.ParentQuery)]
   public virtual SadHeader SadHeader {
     get {
       SadHeader entity;
@@ -181,7 +181,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   /// Gets the row or rows of related parent <c>SadHeader</c> object/objects. 
   /// If the row can be null, use the <c>IsNull(DataColumn)</c> method to determine if the row exists before accessing its data.
   /// </summary>
-  [RelationProperty("SadHeader_SecondDanPrefix", QueryDirection.Default)]
+  [RelationProperty("SadHeader_SecondDanPrefix", QueryDirection.ParentQuery)]
   public virtual SadHeader SadHeader_1 {
     get {
       SadHeader entity;

@@ -65,7 +65,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets NctsControlRole (NctsControlRole).
         /// </summary>
-        [RelationProperty("NctsControlRole_NctsControlRoleSetting", QueryDirection.ToParent)]
+        [RelationProperty("NctsControlRole_NctsControlRoleSetting", QueryDirection.ParentQuery)]
         public virtual NctsControlRole NctsControlRole
         {
             get
@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets Gateway (DefaultGateway).
         /// </summary>
-        [RelationProperty("Gateway_NctsControlRoleSetting", QueryDirection.ToParent)]
+        [RelationProperty("Gateway_NctsControlRoleSetting", QueryDirection.ParentQuery)]
         public virtual Gateway DefaultGateway
         {
             get
@@ -143,7 +143,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets NctsRole (NctsRole).
         /// </summary>
-        [RelationProperty("NctsRole_NctsControlRoleSetting", QueryDirection.ToParent)]
+        [RelationProperty("NctsRole_NctsControlRoleSetting", QueryDirection.ParentQuery)]
         public virtual NctsRole NctsRole
         {
             get
@@ -569,7 +569,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets Country (Country).
         /// </summary>
-        [RelationProperty("Country_NctsCountryGroupCountry", QueryDirection.ToParent)]
+        [RelationProperty("Country_NctsCountryGroupCountry", QueryDirection.ParentQuery)]
         public virtual Country Country
         {
             get
@@ -608,7 +608,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets NctsCountryGroup (NctsCountryGroup).
         /// </summary>
-        [RelationProperty("NctsCountryGroup_NctsCountryGroupCountry", QueryDirection.ToParent)]
+        [RelationProperty("NctsCountryGroup_NctsCountryGroupCountry", QueryDirection.ParentQuery)]
         public virtual NctsCountryGroup NctsCountryGroup
         {
             get

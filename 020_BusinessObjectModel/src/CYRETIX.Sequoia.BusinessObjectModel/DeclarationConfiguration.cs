@@ -5,6 +5,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
   using FensaFen.Util;
+  using System.Data;
 
   /// <summary>
   /// DeclarationConfiguration provides the custom functionality and business logic for storage of Declaration configuration.

@@ -3,7 +3,6 @@ using CYRETIX.Sequoia.Common;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Rdb;
-using FensaFen.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {

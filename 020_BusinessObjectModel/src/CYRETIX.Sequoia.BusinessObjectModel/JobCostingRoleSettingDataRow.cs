@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
     #region Navigation Properties
 
-    [RelationProperty("JobCostingRole_JobCostingRoleSetting", QueryDirection.ToParent)]
+    [RelationProperty("JobCostingRole_JobCostingRoleSetting", QueryDirection.ParentQuery)]
     public virtual JobCostingRole JobCostingRole {
       get {
         JobCostingRole entity;
@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("JobCostingRole"));
     }
 
-    [RelationProperty("NctsRole_JobCostingRoleSetting", QueryDirection.ToParent)]
+    [RelationProperty("NctsRole_JobCostingRoleSetting", QueryDirection.ParentQuery)]
     public virtual NctsRole NctsRole {
       get {
         NctsRole entity;
@@ -168,11 +168,11 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     #endregion
     #region Static EntityColumn Fields
 public static readonly EntityColumn JobCostingRoleIDEntityColumn = new EntityColumn(typeof(JobCostingRoleSetting), "JobCostingRoleID", typeof(System.Guid), false, true, false,
-                    DataSourceAccessType.All);
+                    DataSourceAccessType.ReadWrite);
 public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(JobCostingRoleSetting), "RoleID", typeof(System.Guid), false, false, false,
-                    DataSourceAccessType.All);
+                    DataSourceAccessType.ReadWrite);
 public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(JobCostingRoleSetting), "RowVersion", typeof(int), false, false, false,
-                    DataSourceAccessType.All);
+                    DataSourceAccessType.ReadWrite);
     #endregion
   }
 }

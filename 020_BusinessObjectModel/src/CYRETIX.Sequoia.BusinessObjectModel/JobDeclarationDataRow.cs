@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
     #region Navigation Properties
 
-    [RelationProperty("Declaration_JobDeclaration", QueryDirection.ToParent)]
+    [RelationProperty("Declaration_JobDeclaration", QueryDirection.ParentQuery)]
     public virtual Declaration Declaration {
       get {
         Declaration entity;
@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Declaration"));
     }
 
-    [RelationProperty("JobHeader_JobDeclaration", QueryDirection.ToParent)]
+    [RelationProperty("JobHeader_JobDeclaration", QueryDirection.ParentQuery)]
     public virtual JobHeader JobHeader {
       get {
         JobHeader entity;
@@ -195,13 +195,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     #endregion
     #region Static EntityColumn Fields
 public static readonly EntityColumn JobDeclarationIDEntityColumn = new EntityColumn(typeof(JobDeclaration), "JobDeclarationID", typeof(System.Guid), false, true, false,
-                    DataSourceAccessType.All);
+                    DataSourceAccessType.ReadWrite);
 public static readonly EntityColumn JobHeaderIDEntityColumn = new EntityColumn(typeof(JobDeclaration), "JobHeaderID", typeof(System.Guid), false, false, false,
-                    DataSourceAccessType.All);
+                    DataSourceAccessType.ReadWrite);
 public static readonly EntityColumn DeclarationIDEntityColumn = new EntityColumn(typeof(JobDeclaration), "DeclarationID", typeof(System.Guid), false, false, false,
-                    DataSourceAccessType.All);
+                    DataSourceAccessType.ReadWrite);
 public static readonly EntityColumn IsDeletedEntityColumn = new EntityColumn(typeof(JobDeclaration), "IsDeleted", typeof(bool), false, false, false,
-                    DataSourceAccessType.All);
+                    DataSourceAccessType.ReadWrite);
     #endregion
   }
 }

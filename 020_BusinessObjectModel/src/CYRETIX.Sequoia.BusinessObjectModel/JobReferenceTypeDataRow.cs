@@ -127,7 +127,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 false, // IsNullable
                 true, // IsPrimaryKey
                 false, // IsForeignKey
-                (FensaFen.Persistence.DataSourceAccessType.Default));
+                (FensaFen.Persistence.DataSourceAccessType.ReadWrite));
         #endregion
 
         #region Code
@@ -189,7 +189,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 false, // IsNullable
                 false, // IsPrimaryKey
                 false, // IsForeignKey
-                (FensaFen.Persistence.DataSourceAccessType.Default));
+                (FensaFen.Persistence.DataSourceAccessType.ReadWrite));
         #endregion
 
         #region Description
@@ -251,7 +251,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 true, // IsNullable
                 false, // IsPrimaryKey
                 false, // IsForeignKey
-                (FensaFen.Persistence.DataSourceAccessType.Default));
+                (FensaFen.Persistence.DataSourceAccessType.ReadWrite));
         #endregion
 
         #region IsUserDefined
@@ -312,7 +312,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 true, // IsNullable
                 false, // IsPrimaryKey
                 false, // IsForeignKey
-                (FensaFen.Persistence.DataSourceAccessType.Default));
+                (FensaFen.Persistence.DataSourceAccessType.ReadWrite));
         #endregion
 
         #region RowVersion
@@ -373,7 +373,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 false, // IsNullable
                 false, // IsPrimaryKey
                 false, // IsForeignKey
-                (FensaFen.Persistence.DataSourceAccessType.Default));
+                (FensaFen.Persistence.DataSourceAccessType.ReadWrite));
         #endregion
     }
 }

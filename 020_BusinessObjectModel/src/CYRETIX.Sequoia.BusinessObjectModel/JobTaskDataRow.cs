@@ -112,7 +112,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 false, // IsNullable
                 true, // IsPrimaryKey
                 false, // IsForeignKey
-                (FensaFen.Persistence.DataSourceAccessType.Default));
+                (FensaFen.Persistence.DataSourceAccessType.ReadWrite));
         #endregion
 
         #region TaskName
@@ -174,7 +174,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 false, // IsNullable
                 false, // IsPrimaryKey
                 false, // IsForeignKey
-                (FensaFen.Persistence.DataSourceAccessType.Default));
+                (FensaFen.Persistence.DataSourceAccessType.ReadWrite));
         #endregion
 
         #region TaskKey
@@ -236,7 +236,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 false, // IsNullable
                 false, // IsPrimaryKey
                 false, // IsForeignKey
-                (FensaFen.Persistence.DataSourceAccessType.Default));
+                (FensaFen.Persistence.DataSourceAccessType.ReadWrite));
         #endregion
 
         #region DefaultDisplayLocation
@@ -297,7 +297,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 false, // IsNullable
                 false, // IsPrimaryKey
                 false, // IsForeignKey
-                (FensaFen.Persistence.DataSourceAccessType.Default));
+                (FensaFen.Persistence.DataSourceAccessType.ReadWrite));
         #endregion
     }
 }

@@ -40,7 +40,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         }
 
         #region startblock:ManyToOneRelationshipProperty(MessageStatus,TextMessageStatus,TextMessageStatus_TextMessage)
-        [RelationProperty("TextMessageStatus_TextMessage", QueryDirection.MasterToDetail)]
+        [RelationProperty("TextMessageStatus_TextMessage", QueryDirection.ParentQuery)]
         public virtual TextMessageStatus MessageStatus
         {
             get {
@@ -75,7 +75,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         #endregion endblock
 
         #region startblock:ManyToOneRelationshipProperty(Recipient,TextMessageUser,TextMessageUser_TextMessage_Recipient)
-        [RelationProperty("TextMessageUser_TextMessage_Recipient", QueryDirection.MasterToDetail)]
+        [RelationProperty("TextMessageUser_TextMessage_Recipient", QueryDirection.ParentQuery)]
         public virtual TextMessageUser Recipient
         {
             get {
@@ -110,7 +110,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         #endregion endblock
 
         #region startblock:ManyToOneRelationshipProperty(Sender,TextMessageUser,TextMessageUser_TextMessage_Sender)
-        [RelationProperty("TextMessageUser_TextMessage_Sender", QueryDirection.MasterToDetail)]
+        [RelationProperty("TextMessageUser_TextMessage_Sender", QueryDirection.ParentQuery)]
         public virtual TextMessageUser Sender
         {
             get {

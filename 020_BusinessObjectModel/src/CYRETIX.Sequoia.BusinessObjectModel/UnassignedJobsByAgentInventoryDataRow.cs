@@ -7,7 +7,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using FensaFen.Common.EntityModel;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Rdb;
 using FensaFen.Util;
@@ -75,7 +74,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
  		/// <summary>
 		/// Gets or sets the JobHeader entity related to this UnassignedJobsByAgentInventory record.
 		/// </summary>
-		[RelationProperty("UnassignedJobsByAgentInventory_JobHeader", QueryDirection.FromParentToChild)]
+		[RelationProperty("UnassignedJobsByAgentInventory_JobHeader", QueryDirection.ParentQuery)]
 		public virtual JobHeader JobHeader {
 			get {
 			  JobHeader currentVal;
@@ -382,7 +381,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			false,
 			true,
 			false,
-			DataSourceAccessType.FetchOnly		);
+			DataSourceAccessType.ReadOnly		);
 
 		/// <summary>
 		/// <see cref="FensaFen.Persistence.EntityColumn" /> instance corresponding to <see cref="UnassignedJobsByAgentInventory.JobReference" />.
@@ -394,7 +393,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			false,
 			false,
 			false,
-			DataSourceAccessType.FetchOnly		);
+			DataSourceAccessType.ReadOnly		);
 
 		/// <summary>
 		/// <see cref="FensaFen.Persistence.EntityColumn" /> instance corresponding to <see cref="UnassignedJobsByAgentInventory.Customer" />.
@@ -406,7 +405,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			true,
 			false,
 			false,
-			DataSourceAccessType.FetchOnly		);
+			DataSourceAccessType.ReadOnly		);
 
 		/// <summary>
 		/// <see cref="FensaFen.Persistence.EntityColumn" /> instance corresponding to <see cref="UnassignedJobsByAgentInventory.Origin" />.
@@ -418,7 +417,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			true,
 			false,
 			false,
-			DataSourceAccessType.FetchOnly		);
+			DataSourceAccessType.ReadOnly		);
 
 		/// <summary>
 		/// <see cref="FensaFen.Persistence.EntityColumn" /> instance corresponding to <see cref="UnassignedJobsByAgentInventory.Destination" />.
@@ -430,7 +429,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			true,
 			false,
 			false,
-			DataSourceAccessType.FetchOnly		);
+			DataSourceAccessType.ReadOnly		);
 
 		/// <summary>
 		/// <see cref="FensaFen.Persistence.EntityColumn" /> instance corresponding to <see cref="UnassignedJobsByAgentInventory.Packages" />.
@@ -442,7 +441,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			true,
 			false,
 			false,
-			DataSourceAccessType.FetchOnly		);
+			DataSourceAccessType.ReadOnly		);
 
 		/// <summary>
 		/// <see cref="FensaFen.Persistence.EntityColumn" /> instance corresponding to <see cref="UnassignedJobsByAgentInventory.Consignor" />.
@@ -454,7 +453,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			true,
 			false,
 			false,
-			DataSourceAccessType.FetchOnly		);
+			DataSourceAccessType.ReadOnly		);
 
 		/// <summary>
 		/// <see cref="FensaFen.Persistence.EntityColumn" /> instance corresponding to <see cref="UnassignedJobsByAgentInventory.Consignee" />.
@@ -466,7 +465,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			true,
 			false,
 			false,
-			DataSourceAccessType.FetchOnly		);
+			DataSourceAccessType.ReadOnly		);
 	#endregion
 
 	}  // UnassignedJobsByAgentInventoryDataRow

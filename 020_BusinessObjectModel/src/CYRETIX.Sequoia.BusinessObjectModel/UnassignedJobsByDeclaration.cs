@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Linq.Expressions;
 using FensaFen.Common.EntityModel;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Rdb;
 using FensaFen.Util;

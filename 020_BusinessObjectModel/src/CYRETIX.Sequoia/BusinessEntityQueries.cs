@@ -58,7 +58,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
         {
             RdbQuery query = new RdbQuery(typeof(Declaration));
 
-            RdbSubquery sub = new RdbSubquery(EntityRelationLink.From(EntityRelations.Declaration_SadHeader, QueryDirection.Forward));
+            RdbSubquery sub = new RdbSubquery(EntityRelationLink.From(EntityRelations.Declaration_SadHeader, QueryDirection.ChildQuery));
             sub.AddClause(EntityPropertyDescriptors.SadHeader.DeclarationUcr.Name, EntityQueryOp.EQ ,
                           declarationUcr);
             sub.AddClause(EntityPropertyDescriptors.SadHeader.DeclartionUcrPartNumber.Name, EntityQueryOp.IsNull);
@@ -107,7 +107,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
         public static RdbQuery GetDeclarationByUcrAndPartNumber(string declarationUcr, string partNumber)
         {
             RdbQuery query = new RdbQuery(typeof(Declaration));
-            RdbSubquery sub = new RdbSubquery(EntityRelationLink.From(EntityRelations.Declaration_SadHeader, QueryDirection.Forward));
+            RdbSubquery sub = new RdbSubquery(EntityRelationLink.From(EntityRelations.Declaration_SadHeader, QueryDirection.ChildQuery));
             var sadHeaderDescriptors = EntityPropertyDescriptors.SadHeader;
             sub.AddClause(sadHeaderDescriptors.DeclarationUcr.Name, EntityQueryOp.EQ, declarationUcr);
             sub.AddClause(sadHeaderDescriptors.DeclartionUcrPartNumber.Name, EntityQueryOp.EQ, partNumber);
@@ -122,7 +122,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
                                           EntityQueryOp.EQ,
                                           false);
 
-            var subquery = query.AddSubquery(new RdbSubquery(EntityRelationLink.From(EntityRelations.Declaration_DeclarationType, QueryDirection.Forward)));
+            var subquery = query.AddSubquery(new RdbSubquery(EntityRelationLink.From(EntityRelations.Declaration_DeclarationType, QueryDirection.ChildQuery)));
             subquery.AddClause(DeclarationTypeDataRow.CodeEntityColumn, EntityQueryOp.NE, "IAR");
             subquery.AddClause(DeclarationTypeDataRow.CodeEntityColumn, EntityQueryOp.NE, "TSR");
             subquery.AddClause(DeclarationTypeDataRow.CodeEntityColumn, EntityQueryOp.NE, "ISR");

@@ -237,7 +237,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   #endregion
   
   #region Relationships
-  [RelationProperty("InventoryStatus_AgentInventory", QueryDirection.RelatedEntitiesOnly)]
+  [RelationProperty("InventoryStatus_AgentInventory", QueryDirection.ChildQuery)]
   public virtual ReadOnlyEntityList<AgentInventory> AgentInventories {
 	get { ReadOnlyEntityList<AgentInventory> result;
 			if (this.GetInterceptor<ReadOnlyEntityList<AgentInventory>>("AgentInventories", GetAgentInventoriesImpl, out result))

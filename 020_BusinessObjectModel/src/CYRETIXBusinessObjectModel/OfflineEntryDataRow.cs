@@ -557,34 +557,34 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#region EntityColumn Accessors
 		
 		public static readonly EntityColumn OfflineEntryIDEntityColumn = 
-			new EntityColumn(typeof(OfflineEntry), "OfflineEntryID", typeof(System.Guid), false, true, false, DataSourceAccessType.BothReadAndWrite);
+			new EntityColumn(typeof(OfflineEntry), "OfflineEntryID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 		
 		public static readonly EntityColumn DeclarationIDEntityColumn = 
-			new EntityColumn(typeof(OfflineEntry), "DeclarationID", typeof(System.Guid), false, false, false, DataSourceAccessType.BothReadAndWrite);
+			new EntityColumn(typeof(OfflineEntry), "DeclarationID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
 		
 		public static readonly EntityColumn BadgeIDEntityColumn = 
-			new EntityColumn(typeof(OfflineEntry), "BadgeID", typeof(System.Guid), false, false, false, DataSourceAccessType.BothReadAndWrite);
+			new EntityColumn(typeof(OfflineEntry), "BadgeID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
 		
 		public static readonly EntityColumn ConsignmentReferenceEntityColumn = 
-			new EntityColumn(typeof(OfflineEntry), "ConsignmentReference", typeof(System.String), false, false, false, DataSourceAccessType.BothReadAndWrite);
+			new EntityColumn(typeof(OfflineEntry), "ConsignmentReference", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
 		
 		public static readonly EntityColumn PartNumberEntityColumn = 
-			new EntityColumn(typeof(OfflineEntry), "PartNumber", typeof(System.String), true, false, false, DataSourceAccessType.BothReadAndWrite);
+			new EntityColumn(typeof(OfflineEntry), "PartNumber", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		
 		public static readonly EntityColumn ModifiedOnEntityColumn = 
-			new EntityColumn(typeof(OfflineEntry), "ModifiedOn", typeof(System.DateTime), true, false, false, DataSourceAccessType.BothReadAndWrite);
+			new EntityColumn(typeof(OfflineEntry), "ModifiedOn", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 		
 		public static readonly EntityColumn ModifiedByEntityColumn = 
-			new EntityColumn(typeof(OfflineEntry), "ModifiedBy", typeof(System.Guid), true, false, false, DataSourceAccessType.BothReadAndWrite);
+			new EntityColumn(typeof(OfflineEntry), "ModifiedBy", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		
 		public static readonly EntityColumn CreatedOnEntityColumn = 
-			new EntityColumn(typeof(OfflineEntry), "CreatedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.BothReadAndWrite);
+			new EntityColumn(typeof(OfflineEntry), "CreatedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 		
 		public static readonly EntityColumn CreatedByEntityColumn = 
-			new EntityColumn(typeof(OfflineEntry), "CreatedBy", typeof(System.Guid), false, false, false, DataSourceAccessType.BothReadAndWrite);
+			new EntityColumn(typeof(OfflineEntry), "CreatedBy", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
 		
 		public static readonly EntityColumn RowVersionEntityColumn = 
-			new EntityColumn(typeof(OfflineEntry), "RowVersion", typeof(Int32), false, false, false, DataSourceAccessType.BothReadAndWrite);
+			new EntityColumn(typeof(OfflineEntry), "RowVersion", typeof(Int32), false, false, false, DataSourceAccessType.ReadWrite);
 		#endregion EntityColumn Accessors
 	}
 

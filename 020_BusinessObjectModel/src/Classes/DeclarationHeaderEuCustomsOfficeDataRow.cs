@@ -47,9 +47,9 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         #endregion TableType
 
         #region EntityColumn static fields
-        public static readonly FensaFen.Persistence.EntityColumn DeclarationHeaderEuCustomsOfficeIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(DeclarationHeaderEuCustomsOffice), @"DeclarationHeaderEuCustomsOfficeID", typeof(System.Guid), false, true, false, FensaFen.Persistence.DataSourceAccessType.Queryable);
-        public static readonly FensaFen.Persistence.EntityColumn NctsDeclarationHeaderIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(DeclarationHeaderEuCustomsOffice), @"NctsDeclarationHeaderID", typeof(System.Guid), false, false, false, FensaFen.Persistence.DataSourceAccessType.Queryable);
-        public static readonly FensaFen.Persistence.EntityColumn EuCustomsOfficeIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(DeclarationHeaderEuCustomsOffice), @"EuCustomsOfficeID", typeof(System.Guid), false, false, false, FensaFen.Persistence.DataSourceAccessType.Queryable);
+        public static readonly FensaFen.Persistence.EntityColumn DeclarationHeaderEuCustomsOfficeIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(DeclarationHeaderEuCustomsOffice), @"DeclarationHeaderEuCustomsOfficeID", typeof(System.Guid), false, true, false, FensaFen.Persistence.DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn NctsDeclarationHeaderIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(DeclarationHeaderEuCustomsOffice), @"NctsDeclarationHeaderID", typeof(System.Guid), false, false, false, FensaFen.Persistence.DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn EuCustomsOfficeIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(DeclarationHeaderEuCustomsOffice), @"EuCustomsOfficeID", typeof(System.Guid), false, false, false, FensaFen.Persistence.DataSourceAccessType.ReadOnly);
         #endregion EntityColumn static fields
         #endregion Static and Const
 
@@ -140,7 +140,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <value>
         ///     A <see cref="EuCustomsOffice" /> object.
         /// </value>
-        [FensaFen.Persistence.RelationPropertyAttribute("EuCustomsOffice_DeclarationHeaderEuCustomsOffice", FensaFen.Persistence.QueryDirection.Forward)]
+        [FensaFen.Persistence.RelationPropertyAttribute("EuCustomsOffice_DeclarationHeaderEuCustomsOffice", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual CYRETIX.Sequoia.BusinessObjectModel.EuCustomsOffice EuCustomsOffice
         {
             get
@@ -245,7 +245,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <value>
         ///     A <see cref="NctsDeclarationHeader" /> object.
         /// </value>
-        [FensaFen.Persistence.RelationPropertyAttribute("NctsDeclarationHeader_DeclarationHeaderEuCustomsOffice", FensaFen.Persistence.QueryDirection.Forward)]
+        [FensaFen.Persistence.RelationPropertyAttribute("NctsDeclarationHeader_DeclarationHeaderEuCustomsOffice", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationHeader NctsDeclarationHeader
         {
             get

@@ -83,7 +83,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ConsolidationFinalisationValidatio
         private List<IFailedValidationResult> DoValidation(Consolidation consolidation,
                                                            FailedValidationType failedValidationType)
         {
-            if (failedValidationType == FailedValidationType.All)
+            if (failedValidationType == FailedValidationType.Error)
             {
                 return DoValidation(consolidation);
             }
@@ -165,7 +165,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ConsolidationFinalisationValidatio
                         RuleName = rule.RuleName,
                         ErrorMessage = string.Format("{0}{1}", messagePrefix,
                                                      BusinessObjectStringResources.GeneralValidationErrorMessage),
-                        ErrorType = FailedValidationType.WorkflowWarning
+                        ErrorType = FailedValidationType.Alert
                     });
             }
 

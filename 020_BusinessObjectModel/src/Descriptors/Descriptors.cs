@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
-using FensaFen.EntityModel.Design;
 using System.Linq.Expressions;
-using FensaFen.Util.Interception;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Util;
 using CYRETIX.Common;

@@ -137,7 +137,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 		#region Relation Properties
 
-		[RelationProperty("ImportOceanRole_ImportOceanRoleSetting", QueryDirection.Forward)]
+		[RelationProperty("ImportOceanRole_ImportOceanRoleSetting", QueryDirection.ParentQuery)]
 		public virtual ImportOceanRole ImportOceanRole {
 			get {
 				ImportOceanRole result;
@@ -161,7 +161,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			OnPropertyChanged(new PropertyChangedEventArgs("ImportOceanRole"));
 		}
 
-		[RelationProperty("Representation_ImportOceanRoleSetting", QueryDirection.Forward)]
+		[RelationProperty("Representation_ImportOceanRoleSetting", QueryDirection.ParentQuery)]
 		public virtual Representation Representation {
 			get {
 				Representation result;
@@ -185,7 +185,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			OnPropertyChanged(new PropertyChangedEventArgs("Representation"));
 		}
 
-		[RelationProperty("ImportOceanRoleSetting_ImportOceanRoleBadge", QueryDirection.Inverse)]
+		[RelationProperty("ImportOceanRoleSetting_ImportOceanRoleBadge", QueryDirection.ChildQuery)]
 		protected virtual ReadOnlyEntityList<ImportOceanRoleBadge> ImportOceanRoleBadges {
 			get {
 				ReadOnlyEntityList<ImportOceanRoleBadge> result;

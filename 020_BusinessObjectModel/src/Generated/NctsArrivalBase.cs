@@ -80,7 +80,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This returns an <see cref="EuCustomsOffice" /> object.
     /// </remarks>
-    [RelationProperty("EuCustomsOffice_NctsArrival", QueryDirection.Parent)]
+    [RelationProperty("EuCustomsOffice_NctsArrival", QueryDirection.ParentQuery)]
     public virtual EuCustomsOffice PresentationCustomsOffice {
       get {
         EuCustomsOffice v;
@@ -119,7 +119,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This returns an <see cref="ArrivalStatus" /> object.
     /// </remarks>
-    [RelationProperty("ArrivalStatus_NctsArrival", QueryDirection.Parent)]
+    [RelationProperty("ArrivalStatus_NctsArrival", QueryDirection.ParentQuery)]
     public virtual ArrivalStatus ArrivalStatus {
       get {
         ArrivalStatus v;
@@ -158,7 +158,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This returns a list of <see cref="NctsArrivalParty" /> objects.
     /// </remarks>
-    [RelationProperty("NctsArrival_NctsArrivalParty", QueryDirection.Child)]
+    [RelationProperty("NctsArrival_NctsArrivalParty", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<NctsArrivalParty> NctsArrivalParties {
       get {
         ReadOnlyEntityList<NctsArrivalParty> v;
@@ -183,7 +183,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This returns a list of <see cref="NctsEvent" /> objects.
     /// </remarks>
-    [RelationProperty("NctsArrival_NctsEvent", QueryDirection.Child)]
+    [RelationProperty("NctsArrival_NctsEvent", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<NctsEvent> NctsEvents {
       get {
         ReadOnlyEntityList<NctsEvent> v;
@@ -208,7 +208,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This returns a list of <see cref="NctsErrorResponse" /> objects.
     /// </remarks>
-    [RelationProperty("NctsArrival_NctsErrorResponse", QueryDirection.Child)]
+    [RelationProperty("NctsArrival_NctsErrorResponse", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<NctsErrorResponse> NctsErrorResponses {
       get {
         ReadOnlyEntityList<NctsErrorResponse> v;
@@ -233,7 +233,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This returns an <see cref="NctsMovement" /> object.
     /// </remarks>
-    [RelationProperty("NctsMovement_NctsArrival", QueryDirection.Parent)]
+    [RelationProperty("NctsMovement_NctsArrival", QueryDirection.ParentQuery)]
     public virtual NctsMovement NctsMovement {
       get {
         NctsMovement v;

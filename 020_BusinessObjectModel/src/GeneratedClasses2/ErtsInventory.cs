@@ -13,7 +13,6 @@ using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel.Attributes;
 using CYRETIX.Sequoia.BusinessObjectModel.ErtsBehaviour;
 using CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation;
-using CYRETIX.Sequoia.BusinessObjectModel.Utility;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Enums;
@@ -1220,12 +1219,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				PropogateAmendedValues();
 			}
 
-			if (UnitOfWeight == WeightCode.Pounds)
+			if (UnitOfWeight == WeightCode.L)
 			{
 				if (GrossWeight != null)
 				{
 					GrossWeight = WeightConverter.PoundsToKilograms(Convert.ToDecimal(GrossWeight));
-					UnitOfWeight = WeightCode.Kilograms;
+					UnitOfWeight = WeightCode.K;
 				}
 			}
 
@@ -1245,7 +1244,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
 			if (
 				BusinessObjectFunctions.IsBusinessObjectNull(ErtsInventoryStatus) ||
-				!BusinessObjectFunctions.EntityEquals(ErtsInventoryStatus, ErtsInventoryStatusDataRow.IntershedTransfer(PersistenceManager)))
+				!BusinessObjectFunctions.AreRecordsTheSame(ErtsInventoryStatus, ErtsInventoryStatusDataRow.IntershedTransfer(PersistenceManager)))
 			{
 				return;
 			}
@@ -1279,9 +1278,9 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				return false;
 
 			//have a release note to delete: only delete if the status is released               
-			if (BusinessObjectFunctions.EntityEquals(ErtsInventoryStatus, ErtsInventoryStatusDataRow.ConsignmentReleased(PersistenceManager)) ||
-				BusinessObjectFunctions.EntityEquals(ErtsInventoryStatus, ErtsInventoryStatusDataRow.ConsignmentReleaseAndAwaitingPartDelivery(PersistenceManager)) ||
-				BusinessObjectFunctions.EntityEquals(ErtsInventoryStatus, ErtsInventoryStatusDataRow.ConsignmentReleasedAndAwaitingDelivery(PersistenceManager)))
+			if (BusinessObjectFunctions.AreRecordsTheSame(ErtsInventoryStatus, ErtsInventoryStatusDataRow.ConsignmentReleased(PersistenceManager)) ||
+				BusinessObjectFunctions.AreRecordsTheSame(ErtsInventoryStatus, ErtsInventoryStatusDataRow.ConsignmentReleaseAndAwaitingPartDelivery(PersistenceManager)) ||
+				BusinessObjectFunctions.AreRecordsTheSame(ErtsInventoryStatus, ErtsInventoryStatusDataRow.ConsignmentReleasedAndAwaitingDelivery(PersistenceManager)))
 			{
 				return true;
 			}
@@ -1907,19 +1906,19 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			var results = new List<IFailedValidationResult>();
 			if (IsPreArrival)
 			{
-				results.Add(new FailedValidationResult() { ErrorMessage = BusinessObjectStringResources.PrearrivalRemovalErrorMessage, ErrorType = FailedValidationType.NotPermitted, RuleName = "PreArrivalConsignmentRemovalRuleName" });
+				results.Add(new FailedValidationResult() { ErrorMessage = BusinessObjectStringResources.PrearrivalRemovalErrorMessage, ErrorType = FailedValidationType.Error, RuleName = "PreArrivalConsignmentRemovalRuleName" });
 			}
 			if (SdcCode.Code == "E" || SdcCode.Code == "C")
 			{
-				results.Add(new FailedValidationResult() { ErrorMessage = string.Format(BusinessObjectStringResources.EcStatusInterShedRemvalErrorMessage, SdcCode.Code), ErrorType = FailedValidationType.NotPermitted, RuleName = "PreArrivalEcConsignmentRemovalRuleName" });
+				results.Add(new FailedValidationResult() { ErrorMessage = string.Format(BusinessObjectStringResources.EcStatusInterShedRemvalErrorMessage, SdcCode.Code), ErrorType = FailedValidationType.Error, RuleName = "PreArrivalEcConsignmentRemovalRuleName" });
 			}
 			if (!CanCreateDeclaration())
 			{
-				results.Add(new FailedValidationResult() { ErrorMessage = BusinessObjectStringResources.SdcCodeMAndNotStatus1ErrorMessage, ErrorType = FailedValidationType.NotPermitted, RuleName = "PreArrivalSdcMAndStatus1ConsignmentRemovalRuleName" });
+				results.Add(new FailedValidationResult() { ErrorMessage = BusinessObjectStringResources.SdcCodeMAndNotStatus1ErrorMessage, ErrorType = FailedValidationType.Error, RuleName = "PreArrivalSdcMAndStatus1ConsignmentRemovalRuleName" });
 			}
 			if (!DoesNotHaveCustomsStatus())
 			{
-				results.Add(new FailedValidationResult() { ErrorMessage = Properties.Resources.InterShedRemovalErrorMessage, ErrorType = FailedValidationType.NotPermitted, RuleName = "ConsignmentRemovalWithCustomsStatusRuleName" });
+				results.Add(new FailedValidationResult() { ErrorMessage = Properties.Resources.InterShedRemovalErrorMessage, ErrorType = FailedValidationType.Error, RuleName = "ConsignmentRemovalWithCustomsStatusRuleName" });
 			}
 
 			return results;

@@ -53,7 +53,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         [BindingBrowsable(false)]
         public virtual bool ForceSqlDistinct { get { return false; } } 
 
-        [RelationProperty("AgentInventory_JobTaskStatusAgentInventory", QueryDirection.Parent)]
+        [RelationProperty("AgentInventory_JobTaskStatusAgentInventory", QueryDirection.ParentQuery)]
         public virtual AgentInventory AgentInventory
         {
         get
@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         }
         OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("AgentInventory"));
         }
-        [RelationProperty("JobTaskStatus_JobTaskStatusAgentInventory", QueryDirection.Parent)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusAgentInventory", QueryDirection.ParentQuery)]
         public virtual JobTaskStatus JobTaskStatus
         {
         get

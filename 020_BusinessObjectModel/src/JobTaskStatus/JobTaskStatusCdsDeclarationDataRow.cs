@@ -53,7 +53,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         [BindingBrowsable(false)]
         public virtual bool ForceSqlDistinct { get { return false; } } 
 
-        [RelationProperty("JobTaskStatus_JobTaskStatusCdsDeclaration", QueryDirection.Parent)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusCdsDeclaration", QueryDirection.ParentQuery)]
         public virtual JobTaskStatus JobTaskStatus
         {
         get
@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         }
         OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("JobTaskStatus"));
         }
-        [RelationProperty("CdsDeclaration_JobTaskStatusCdsDeclaration", QueryDirection.Parent)]
+        [RelationProperty("CdsDeclaration_JobTaskStatusCdsDeclaration", QueryDirection.ParentQuery)]
         public virtual CdsDeclaration CdsDeclaration
         {
         get

@@ -53,7 +53,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         [BindingBrowsable(false)]
         public virtual bool ForceSqlDistinct { get { return false; } } 
 
-        [RelationProperty("JobTaskStatus_JobTaskStatusCdsOfflineExport", QueryDirection.Parent)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusCdsOfflineExport", QueryDirection.ParentQuery)]
         public virtual JobTaskStatus JobTaskStatus
         {
         get
@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         }
         OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("JobTaskStatus"));
         }
-        [RelationProperty("CdsOfflineExportDeclaration_JobTaskStatusCdsOfflineExport", QueryDirection.Parent)]
+        [RelationProperty("CdsOfflineExportDeclaration_JobTaskStatusCdsOfflineExport", QueryDirection.ParentQuery)]
         public virtual CdsOfflineExportDeclaration CdsOfflineExportDeclaration
         {
         get
@@ -121,7 +121,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         }
         else
         {
-        SetColumnValue(CdsOfflineExportDeclarationIDColumn, value, value.DeclarationIDColumn);
+        SetColumnValue(CdsOfflineExportDeclarationIDColumn, value, value.CdsOfflineExportDeclarationIDColumn);
         }
         OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("CdsOfflineExportDeclaration"));
         }

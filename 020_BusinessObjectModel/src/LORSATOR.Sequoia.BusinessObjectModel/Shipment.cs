@@ -534,7 +534,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return new FailedValidationResult
             {
                 ErrorMessage = Resources.ShipmentDeletionErrorMessage,
-                ErrorType = FailedValidationType.Delete,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "ShipmentIsFinalisedRule"
             };
         }
@@ -547,7 +547,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return new FailedValidationResult
             {
                 ErrorMessage = string.Format(Resources.AssociatedConsolidationXPreventsShipmentDeletionMessage, Consolidation.ConsolidationReference),
-                ErrorType = FailedValidationType.Delete,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "AssociatedConsolidationPreventsDeletionRule"
             };
         }
@@ -650,7 +650,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             List<IFailedValidationResult> validationResults = new List<IFailedValidationResult>();
             ValidateJobsFinalisationStatus(validationResults);
-            validationResults.AddRange(ShipmentFinalisationValidation.ShipmentFinalisationController.Instance.Validate(this, FailedValidationType.Delete));
+            validationResults.AddRange(ShipmentFinalisationValidation.ShipmentFinalisationController.Instance.Validate(this, FailedValidationType.Error));
             return validationResults;
         }
 
@@ -658,12 +658,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             var invalidJobsQuery = from jobHeader in JobHeaders.Where(x => !x.IsDeleted)
                                    let finalisationStatus = jobHeader.DetermineFinalisationStatus()
-                                   where finalisationStatus != JobHeaderFinalisationStatus.ArrOk &&
+                                   where finalisationStatus != JobHeaderFinalisationStatus.Ok &&
                                          finalisationStatus != JobHeaderFinalisationStatus.DepOk
                                    select new FailedValidationResult
                                               {
                                                   ErrorMessage = string.Format(Resources.ShipmentAssociatedJobIsNotInFinalisableStateRuleMessage, jobHeader.JobReference),
-                                                  ErrorType = FailedValidationType.Delete,
+                                                  ErrorType = FailedValidationType.Error,
                                                   RuleName = "JobNotInFinalisableStateRule"
                                               };
             validationResults.AddRange(invalidJobsQuery);
@@ -722,7 +722,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 validationResults.Add(new FailedValidationResult
                 {
                     ErrorMessage = string.Format("Job {0} does not have a customs authorisation reference.", jobReference),
-                    ErrorType = FailedValidationType.Delete,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "JobShouldHaveACustomsAuthorisationReferenceRule"
                 });
             }
@@ -751,7 +751,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                     validationResults.Add(new FailedValidationResult
                         {
                             ErrorMessage = string.Format("Declaration with DUCR {0} of Job {1} does not contain mandatory AI Statement at header level for Agent Type '1 - Export goods with P2P or specific authorisation'", declaration.DeclarationUcr, jobReference),
-                            ErrorType = FailedValidationType.Delete,
+                            ErrorType = FailedValidationType.Error,
                             RuleName ="JobShouldHaveNonAcceptedFrontierDeclarationWithMandatoryAiStatementForFallbackType1AgentRule"
 
                         });
@@ -792,7 +792,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             {
                 validationResults.Add(new FailedValidationResult
                 {
-                    ErrorType = FailedValidationType.Delete,
+                    ErrorType = FailedValidationType.Error,
                     ErrorMessage = string.Format("Offline entry: {0}, associated with Job: {1}, prevents finalisation when Export Fallback is enabled.", declaration.OfflineEntry.ConsignmentReference, declaration.JobHeader.JobReference),
                     RuleName = "DeclarationCannotBeOfflineRule"
                 });
@@ -838,7 +838,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 validationResults.Add(new FailedValidationResult
                                           {
                                               ErrorMessage = string.Format(Resources.ShipmentContainsJobWhichIsNotAssociatedToDeclaration, jobsNotAssociatedToDeclaration),
-                                              ErrorType = FailedValidationType.Delete,
+                                              ErrorType = FailedValidationType.Error,
                                               RuleName = "JobShouldBeAssociatedToDeclarationRule"
                                           });
             }
@@ -883,7 +883,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             validationResults.Add(new FailedValidationResult
             {
                 ErrorMessage = Resources.ShipmentCategoryRequiredForFinalisingRuleMessage,
-                ErrorType = FailedValidationType.Delete,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "MissingShipmentCategoryRule"
             });
         }
@@ -906,7 +906,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             validationResults.Add(new FailedValidationResult
             {
                 ErrorMessage = string.Format(Resources.ShipmentIsInvalidCategoryForFinalisingRuleMessage, ShipmentCategory.Description),
-                ErrorType = FailedValidationType.Delete,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "InvalidShipmentCategoryRule"
 
             });
@@ -921,7 +921,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             validationResults.Add(new FailedValidationResult
                 {
                     ErrorMessage = Resources.ShipmentJobHeadersAreRequiredRuleMessage,
-                    ErrorType = FailedValidationType.Delete,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "JobHeadersAreRequiredRule"
                 });
         }
@@ -953,7 +953,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             validationResults.Add(new FailedValidationResult
             {
                 ErrorMessage = ruleMessage,
-                ErrorType = FailedValidationType.Delete,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "MasterDocumentNotPopulatedRule"
             });
         }
@@ -983,7 +983,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             validationResults.Add(new FailedValidationResult
             {
                 ErrorMessage = ruleMessage,
-                ErrorType = FailedValidationType.Delete,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "MasterDocumentMandatoryRule"
             });
         }
@@ -1017,7 +1017,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             validationResults.Add(new FailedValidationResult
             {
                 ErrorMessage = ruleMessage,
-                ErrorType = FailedValidationType.Delete,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "HouseDocumentShouldNotBePopulatedRule"
             });
         }
@@ -1036,7 +1036,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             validationResults.Add(new FailedValidationResult
             {
                 ErrorMessage = ruleMessage,
-                ErrorType = FailedValidationType.Delete,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "HouseDocumentMandatoryRule"
             });
         }
@@ -1070,7 +1070,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             validationResults.Add(new FailedValidationResult
             {
                 ErrorMessage = ruleMessage,
-                ErrorType = FailedValidationType.Delete,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "CarrierAndVoyageMandatoryRule"
             });
         }

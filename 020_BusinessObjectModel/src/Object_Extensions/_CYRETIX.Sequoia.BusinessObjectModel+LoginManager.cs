@@ -73,7 +73,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       private SecureUser GetUserBySsid(WindowsIdentity windowsIdentity, PersistenceManager manager, string userSsid) {
       // Get the user account info from the user database
       var user = SecureUser.GetUserByUserWindowsSid(manager, userSsid);
-      if (user.IsNullOrNullEntity()) {
+      if (CommonEntity.IsNullOrNullEntity(user)) {
         if (windowsIdentity != null) _ThrowLoginException(windowsIdentity.Name, "User does not exist");
         else _ThrowLoginException(userSsid, "User Service Set identifier (SSID) does not exist.");
       }
@@ -85,7 +85,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     private SecureUser GetUserFromCredentials(PersistenceManager manager, ILoginCredential credential) {
       // Get the user account info from the user database
       var user = SecureUser.GetUserByUserName(manager, credential.UserName);
-      if (user.IsNullOrNullEntity()) _ThrowLoginException(credential.UserName, "User does not exist");
+      if (CommonEntity.IsNullOrNullEntity(user)) _ThrowLoginException(credential.UserName, "User does not exist");
 
       // User name but no password
       if (string.IsNullOrEmpty(credential.Password)) _ThrowLoginException(credential.UserName, "Password cannot be empty");

@@ -129,7 +129,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// Validates the Removal message.
     /// </summary>
     public override IEnumerable<IFailedValidationResult> ValidateThis() {
-      return RemovalValidationController.Instance.Validate(this, FailedValidationType.ErrorValidation);
+      return RemovalValidationController.Instance.Validate(this, FailedValidationType.Error);
     }
 
     /// <summary>

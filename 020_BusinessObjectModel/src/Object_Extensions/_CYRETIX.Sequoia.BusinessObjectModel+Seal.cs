@@ -12,7 +12,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     #endregion
 
     #region Public Properties...
-    [EntityListGridColumn(visibleOnLoad: true, visibleIndex: 0, minWidth: 160)]
+    [EntityListGridColumn(true, 0, 160)]
     public override string SealNumber {
       get {
         return base.SealNumber;

@@ -182,7 +182,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 
         /// <summary>Related entities of type <see cref="CountryGroupMembership" />, where <see cref="CountryGroupIDColumn" /> = 'CountryGroupID'.</summary>
-        [RelationProperty("CountryGroup_CountryGroupMembership", QueryDirection.Inbound)]
+        [RelationProperty("CountryGroup_CountryGroupMembership", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<CountryGroupMembership> CountryGroupMemberships {
             get {
                 ReadOnlyEntityList<CountryGroupMembership> value;

@@ -160,7 +160,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 
         /// <summary>Related entity of type <see cref="Country" />, where <see cref="CountryIDColumn" /> = 'CountryID'.</summary>
-        [RelationProperty("Country_CountryGroupMembership", QueryDirection.Outbound)]
+        [RelationProperty("Country_CountryGroupMembership", QueryDirection.ParentQuery)]
         public virtual Country Country {
             get {
                 Country value;
@@ -187,7 +187,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         }
 
         /// <summary>Related entity of type <see cref="CountryGroup" />, where <see cref="CountryGroupIDColumn" /> = 'CountryGroupID'.</summary>
-        [RelationProperty("CountryGroup_CountryGroupMembership", QueryDirection.Outbound)]
+        [RelationProperty("CountryGroup_CountryGroupMembership", QueryDirection.ParentQuery)]
         public virtual CountryGroup CountryGroup {
             get {
                 CountryGroup value;

@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RemovalValidation
 
         public int RuleType
         {
-            get { return (int)FailedValidationType.Hard; }
+            get { return (int)FailedValidationType.Error; }
         }
 
         public string RuleName

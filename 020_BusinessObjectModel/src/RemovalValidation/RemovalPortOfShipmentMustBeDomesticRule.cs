@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RemovalValidation
 
         public int RuleType
         {
-            get { return (int)Common.Validation.FailedValidationType.Hard; }
+            get { return (int)CYRETIX.Sequoia.Common.Validation.FailedValidationType.Error; }
         }
 
         public string RuleName

@@ -122,7 +122,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RemovalValidation
                 {
                     RuleName = rule.RuleName,
                     ErrorMessage = BusinessObjectStringResources.GeneralValidationErrorMessage,
-                    ErrorType = FailedValidationType.Fatal
+                    ErrorType = FailedValidationType.Error
                 });
             }
 

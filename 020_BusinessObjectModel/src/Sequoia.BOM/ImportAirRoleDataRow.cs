@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <see cref="ImportAirRoleDataRow"/> through the Entity Relation named
 		/// 'ImportAirRole_AccessRight'.</para>
 		/// </summary>
-		[RelationProperty("ImportAirRole_AccessRight", QueryDirection.ParentChild)]
+		[RelationProperty("ImportAirRole_AccessRight", QueryDirection.ChildQuery)]
 		public virtual  ReadOnlyEntityList<AccessRight> AccessRights 
 		{ 
 			get
@@ -123,7 +123,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <see cref="ImportAirRoleDataRow"/> through the Entity Relation named
 		/// 'ImportAirRole_ImportAirRoleSetting'.</para>
 		/// </summary>
-		[RelationProperty("ImportAirRole_ImportAirRoleSetting", QueryDirection.ParentChild)]
+		[RelationProperty("ImportAirRole_ImportAirRoleSetting", QueryDirection.ParentQuery)]
 		public virtual ImportAirRoleSetting Settings 
 		{ 
 			get
@@ -148,7 +148,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <see cref="ImportAirRoleDataRow"/> through the Entity Relation named
 		/// 'ImportAirRole_RoleMembership'.</para>
 		/// </summary>
-		[RelationProperty("ImportAirRole_RoleMembership", QueryDirection.ParentChild)]
+		[RelationProperty("ImportAirRole_RoleMembership", QueryDirection.ChildQuery)]
 		public virtual  ReadOnlyEntityList<RoleMembership> RoleMemberships 
 		{ 
 			get
@@ -173,7 +173,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <see cref="ImportAirRoleDataRow"/> through the Entity Relation named
         /// 'RoleType_ImportAirRole'.</para>
         /// </summary>
-        [RelationProperty("RoleType_ImportAirRole", QueryDirection.ChildParent)]
+        [RelationProperty("RoleType_ImportAirRole", QueryDirection.ParentQuery)]
         public virtual RoleType RoleType
         {
             get

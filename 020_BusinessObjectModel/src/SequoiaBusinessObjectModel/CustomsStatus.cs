@@ -255,7 +255,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 		#region RemovalResponses
 
-		[RelationProperty("CustomsStatus_RemovalResponse", QueryDirection.Inverse)]
+		[RelationProperty("CustomsStatus_RemovalResponse", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<RemovalResponse> RemovalResponses {
 			get {
 				ReadOnlyEntityList<RemovalResponse> e;

@@ -52,7 +52,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 		#region CustomsWarehouseRoleSetting_CustomsWarehouseRoleAuthorisation
 
-		[RelationProperty("CustomsWarehouseRoleSetting_CustomsWarehouseRoleAuthorisation", QueryDirection.Default)]
+		[RelationProperty("CustomsWarehouseRoleSetting_CustomsWarehouseRoleAuthorisation", QueryDirection.ParentQuery)]
 		public virtual CustomsWarehouseRoleSetting CustomsWarehouseRoleSetting {
 			get {
 				CustomsWarehouseRoleSetting e;
@@ -86,7 +86,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 		#region CustomsWarehouseAuthorisation_CustomsWarehouseRoleAuthorisation
 
-		[RelationProperty("CustomsWarehouseAuthorisation_CustomsWarehouseRoleAuthorisation", QueryDirection.Default)]
+		[RelationProperty("CustomsWarehouseAuthorisation_CustomsWarehouseRoleAuthorisation", QueryDirection.ParentQuery)]
 		public virtual CustomsWarehouseAuthorisation CustomsWarehouseAuthorisation {
 			get {
 				CustomsWarehouseAuthorisation e;

@@ -323,7 +323,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             }
         }
 
-        [FensaFen.Persistence.RelationPropertyAttribute("ConsignorParty_Country", FensaFen.Persistence.QueryDirection.Child)]
+        [FensaFen.Persistence.RelationPropertyAttribute("ConsignorParty_Country", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual Country Country
         {
             get
@@ -366,7 +366,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Country"));
         }
 
-        [FensaFen.Persistence.RelationPropertyAttribute("ConsignorParty_PartyType", FensaFen.Persistence.QueryDirection.Child)]
+        [FensaFen.Persistence.RelationPropertyAttribute("ConsignorParty_PartyType", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual PartyType PartyType
         {
             get
@@ -409,7 +409,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("PartyType"));
         }
 
-        [FensaFen.Persistence.RelationPropertyAttribute("Account_ConsignorParty", FensaFen.Persistence.QueryDirection.Parent)]
+        [FensaFen.Persistence.RelationPropertyAttribute("Account_ConsignorParty", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual Account Account
         {
             get
@@ -452,7 +452,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Account"));
         }
 
-        [FensaFen.Persistence.RelationPropertyAttribute("ConsignorParty_SadHeaderParty", FensaFen.Persistence.QueryDirection.Child)]
+        [FensaFen.Persistence.RelationPropertyAttribute("ConsignorParty_SadHeaderParty", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual SadHeaderParty SadHeaderParty
         {
             get
@@ -475,7 +475,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return GetChild<SadHeaderParty>(EntityRelations.ConsignorParty_SadHeaderParty, PersistenceManager.DefaultQueryStrategy);
         }
 
-        [FensaFen.Persistence.RelationPropertyAttribute("ConsignorParty_DeclarationItemParty", FensaFen.Persistence.QueryDirection.Child)]
+        [FensaFen.Persistence.RelationPropertyAttribute("ConsignorParty_DeclarationItemParty", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual DeclarationItemParty DeclarationItemParty
         {
             get
@@ -979,66 +979,66 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         ///     Represents the strongly named EntityColumn instance corresponding to the
         ///     'PartyID' column.
         /// </devdoc>
-        public static readonly FensaFen.Persistence.EntityColumn PartyIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "PartyID", typeof(System.Guid), false, true, false, FensaFen.Persistence.DataSourceAccessType.Default);
+        public static readonly FensaFen.Persistence.EntityColumn PartyIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "PartyID", typeof(System.Guid), false, true, false, FensaFen.Persistence.DataSourceAccessType.ReadWrite);
 
         /// <devdoc>
         ///     Represents the strongly named EntityColumn instance corresponding to the
         ///     'PartyTypeID' column.
         /// </devdoc>
-        public static readonly FensaFen.Persistence.EntityColumn PartyTypeIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "PartyTypeID", typeof(System.Guid), true, false, false, FensaFen.Persistence.DataSourceAccessType.Default);
+        public static readonly FensaFen.Persistence.EntityColumn PartyTypeIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "PartyTypeID", typeof(System.Guid), true, false, false, FensaFen.Persistence.DataSourceAccessType.ReadWrite);
 
         /// <devdoc>
         ///     Represents the strongly named EntityColumn instance corresponding to the
         ///     'AccountID' column.
         /// </devdoc>
-        public static readonly FensaFen.Persistence.EntityColumn AccountIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "AccountID", typeof(System.Guid), true, false, false, FensaFen.Persistence.DataSourceAccessType.Default);
+        public static readonly FensaFen.Persistence.EntityColumn AccountIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "AccountID", typeof(System.Guid), true, false, false, FensaFen.Persistence.DataSourceAccessType.ReadWrite);
 
         /// <devdoc>
         ///     Represents the strongly named EntityColumn instance corresponding to the
         ///     'TradersIdentityNumber' column.
         /// </devdoc>
-        public static readonly FensaFen.Persistence.EntityColumn TradersIdentityNumberEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "TradersIdentityNumber", typeof(string), true, false, false, FensaFen.Persistence.DataSourceAccessType.Default);
+        public static readonly FensaFen.Persistence.EntityColumn TradersIdentityNumberEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "TradersIdentityNumber", typeof(string), true, false, false, FensaFen.Persistence.DataSourceAccessType.ReadWrite);
 
         /// <devdoc>
         ///     Represents the strongly named EntityColumn instance corresponding to the
         ///     'Name' column.
         /// </devdoc>
-        public static readonly FensaFen.Persistence.EntityColumn NameEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "Name", typeof(string), true, false, false, FensaFen.Persistence.DataSourceAccessType.Default);
+        public static readonly FensaFen.Persistence.EntityColumn NameEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "Name", typeof(string), true, false, false, FensaFen.Persistence.DataSourceAccessType.ReadWrite);
 
         /// <devdoc>
         ///     Represents the strongly named EntityColumn instance corresponding to the
         ///     'ShortCode' column.
         /// </devdoc>
-        public static readonly FensaFen.Persistence.EntityColumn ShortCodeEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "ShortCode", typeof(string), true, false, false, FensaFen.Persistence.DataSourceAccessType.Default);
+        public static readonly FensaFen.Persistence.EntityColumn ShortCodeEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "ShortCode", typeof(string), true, false, false, FensaFen.Persistence.DataSourceAccessType.ReadWrite);
 
         /// <devdoc>
         ///     Represents the strongly named EntityColumn instance corresponding to the
         ///     'Street' column.
         /// </devdoc>
-        public static readonly FensaFen.Persistence.EntityColumn StreetEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "Street", typeof(string), true, false, false, FensaFen.Persistence.DataSourceAccessType.Default);
+        public static readonly FensaFen.Persistence.EntityColumn StreetEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "Street", typeof(string), true, false, false, FensaFen.Persistence.DataSourceAccessType.ReadWrite);
 
         /// <devdoc>
         ///     Represents the strongly named EntityColumn instance corresponding to the
         ///     'City' column.
         /// </devdoc>
-        public static readonly FensaFen.Persistence.EntityColumn CityEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "City", typeof(string), true, false, false, FensaFen.Persistence.DataSourceAccessType.Default);
+        public static readonly FensaFen.Persistence.EntityColumn CityEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "City", typeof(string), true, false, false, FensaFen.Persistence.DataSourceAccessType.ReadWrite);
 
         /// <devdoc>
         ///     Represents the strongly named EntityColumn instance corresponding to the
         ///     'PostCode' column.
         /// </devdoc>
-        public static readonly FensaFen.Persistence.EntityColumn PostCodeEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "PostCode", typeof(string), true, false, false, FensaFen.Persistence.DataSourceAccessType.Default);
+        public static readonly FensaFen.Persistence.EntityColumn PostCodeEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "PostCode", typeof(string), true, false, false, FensaFen.Persistence.DataSourceAccessType.ReadWrite);
 
         /// <devdoc>
         ///     Represents the strongly named EntityColumn instance corresponding to the
         ///     'CountryID' column.
         /// </devdoc>
-        public static readonly FensaFen.Persistence.EntityColumn CountryIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "CountryID", typeof(System.Guid), true, false, false, FensaFen.Persistence.DataSourceAccessType.Default);
+        public static readonly FensaFen.Persistence.EntityColumn CountryIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "CountryID", typeof(System.Guid), true, false, false, FensaFen.Persistence.DataSourceAccessType.ReadWrite);
 
         /// <devdoc>
         ///     Represents the strongly named EntityColumn instance corresponding to the
         ///     'RowVersion' column.
         /// </devdoc>
-        public static readonly FensaFen.Persistence.EntityColumn RowVersionEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "RowVersion", typeof(int), false, false, false, FensaFen.Persistence.DataSourceAccessType.Default);
+        public static readonly FensaFen.Persistence.EntityColumn RowVersionEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ConsignorParty), "RowVersion", typeof(int), false, false, false, FensaFen.Persistence.DataSourceAccessType.ReadWrite);
     }
 }

@@ -227,9 +227,9 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
 
             var serviceInstaller = new ServiceInstaller();
 
-            serviceInstaller.Description = Common.Properties.Resources.CcsukGatewayHostInstallerServiceInstallerDescription;
+            serviceInstaller.Description = Common.Properties.Resources.DormelioGatewayHostInstallerServiceInstallerDescription;
             serviceInstaller.ServiceName = "asmccsukgw";
-            serviceInstaller.DisplayName = Common.Properties.Resources.CcsukGatewayHostInstallerServiceInstallerDisplayName;
+            serviceInstaller.DisplayName = Common.Properties.Resources.DormelioGatewayHostInstallerServiceInstallerDisplayName;
             serviceInstaller.ServicesDependedOn = new[]
             {"MSMQ"};
 

@@ -129,7 +129,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
         {
             Logger.Info("Initialising Message Queues");
 
-            if (InboundMessageQueue.Status.Equals(MessageQueueStatusEnum.Error))
+            if (InboundMessageQueue.Status.Equals(MessageQueueStatusEnum.Faulted))
             {
                 Logger.Error("Creating Inbound queue failed");
                 SetStatus(GatewayStatus.ReceiveQueueFaulted);
@@ -139,7 +139,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
             m_OutboundMessageQueue = MessageQueueWrapper<string>.CreateListeningQueue(
                 m_Settings.SendQueueName);
           
-            if (m_OutboundMessageQueue.Status.Equals(MessageQueueStatusEnum.Error))
+            if (m_OutboundMessageQueue.Status.Equals(MessageQueueStatusEnum.Faulted))
             {
                 Logger.Error("Creating Outbound queue failed");
                 SetStatus(GatewayStatus.SendQueueFaulted);

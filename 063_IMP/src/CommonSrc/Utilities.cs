@@ -370,7 +370,7 @@ namespace CYRETIX.Common
         }
 
         [Obsolete("Use Cyretix.Common.XmlSerialization instead")]
-        public static TObject DeserializeFromXml<TObject>(string xml)
+        public static TObject DeserializeFromXml<TObject>(this string xml)
         {
             using (var sr = new StringReader(xml))
             {

@@ -6,7 +6,6 @@ using System.ComponentModel.Design;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Rule;
 using FensaFen.Util;
 
 

@@ -8,7 +8,6 @@ using System.ComponentModel.Design;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Rule;
 using FensaFen.Util;
 
 

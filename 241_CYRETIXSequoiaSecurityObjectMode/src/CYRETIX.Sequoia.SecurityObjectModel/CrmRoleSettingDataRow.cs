@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
 		/// </value> 
 		[RelationProperty(
 			"CrmRole_CrmRoleSetting", 
-			QueryDirection.ForwardOnly)]
+			QueryDirection.ParentQuery)]
 		public virtual CrmRole CrmRole {
 			get {
 				CrmRole lParentObject;
@@ -209,17 +209,17 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
 		/// <summary>
 		/// Identifies the metadata for the <see cref="CrmRoleID"/> property.
 		/// </summary>
-		public static readonly EntityColumn CrmRoleIDEntityColumn = new EntityColumn(typeof(CrmRoleSetting), "CrmRoleID", typeof(System.Guid), false, true, false,  DataSourceAccessType.Normal);
+		public static readonly EntityColumn CrmRoleIDEntityColumn = new EntityColumn(typeof(CrmRoleSetting), "CrmRoleID", typeof(System.Guid), false, true, false,  DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// Identifies the metadata for the <see cref="RoleID"/> property.
 		/// </summary>
-		public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(CrmRoleSetting), "RoleID", typeof(System.Guid), false, false, false,  DataSourceAccessType.Normal);
+		public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(CrmRoleSetting), "RoleID", typeof(System.Guid), false, false, false,  DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// Identifies the metadata for the <see cref="RowVersion"/> property.
 		/// </summary>
-		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(CrmRoleSetting), "RowVersion", typeof(System.Int32), false, false, false,  DataSourceAccessType.Normal);
+		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(CrmRoleSetting), "RowVersion", typeof(System.Int32), false, false, false,  DataSourceAccessType.ReadWrite);
 		#endregion
 
 	}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using FensaFen.Persistence;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Common.AOP;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel {
   /// <summary>

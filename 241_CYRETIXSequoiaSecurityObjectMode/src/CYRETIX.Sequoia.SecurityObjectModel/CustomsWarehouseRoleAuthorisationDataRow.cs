@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
 		/// </value> 
 		[RelationProperty(
 			"CustomsWarehouseRoleSetting_CustomsWarehouseRoleAuthorisation", 
-			QueryDirection.ForwardOnly)]
+			QueryDirection.ParentQuery)]
 		public virtual CustomsWarehouseRoleSetting CustomsWarehouseRoleSetting {
 			get {
 				CustomsWarehouseRoleSetting lParentObject;
@@ -210,17 +210,17 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
 		/// <summary>
 		/// Identifies the metadata for the <see cref="CustomsWarehouseRoleAuthorisationID"/> property.
 		/// </summary>
-		public static readonly EntityColumn CustomsWarehouseRoleAuthorisationIDEntityColumn = new EntityColumn(typeof(CustomsWarehouseRoleAuthorisation), "CustomsWarehouseRoleAuthorisationID", typeof(System.Guid), false, true, false,  DataSourceAccessType.Normal);
+		public static readonly EntityColumn CustomsWarehouseRoleAuthorisationIDEntityColumn = new EntityColumn(typeof(CustomsWarehouseRoleAuthorisation), "CustomsWarehouseRoleAuthorisationID", typeof(System.Guid), false, true, false,  DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// Identifies the metadata for the <see cref="CustomsWarehouseRoleID"/> property.
 		/// </summary>
-		public static readonly EntityColumn CustomsWarehouseRoleIDEntityColumn = new EntityColumn(typeof(CustomsWarehouseRoleAuthorisation), "CustomsWarehouseRoleID", typeof(System.Guid), false, false, false,  DataSourceAccessType.Normal);
+		public static readonly EntityColumn CustomsWarehouseRoleIDEntityColumn = new EntityColumn(typeof(CustomsWarehouseRoleAuthorisation), "CustomsWarehouseRoleID", typeof(System.Guid), false, false, false,  DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// Identifies the metadata for the <see cref="AuthorisationID"/> property.
 		/// </summary>
-		public static readonly EntityColumn AuthorisationIDEntityColumn = new EntityColumn(typeof(CustomsWarehouseRoleAuthorisation), "AuthorisationID", typeof(System.Guid), false, false, false,  DataSourceAccessType.Normal);
+		public static readonly EntityColumn AuthorisationIDEntityColumn = new EntityColumn(typeof(CustomsWarehouseRoleAuthorisation), "AuthorisationID", typeof(System.Guid), false, false, false,  DataSourceAccessType.ReadWrite);
 		#endregion
 
 	}

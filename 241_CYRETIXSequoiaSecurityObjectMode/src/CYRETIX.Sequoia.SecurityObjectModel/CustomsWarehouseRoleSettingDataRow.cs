@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 
 		#region CustomsWarehouseRole
 
-		[RelationProperty("CustomsWarehouseRole_CustomsWarehouseRoleSetting", QueryDirection.Parent)]
+		[RelationProperty("CustomsWarehouseRole_CustomsWarehouseRoleSetting", QueryDirection.ParentQuery)]
 		public virtual CustomsWarehouseRole CustomsWarehouseRole {
 			get {
 				CustomsWarehouseRole	lInterceptedValue;
@@ -88,7 +88,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 
 		#region Badge
 
-		[RelationProperty("Badge_CustomsWarehouseRoleSetting", QueryDirection.Parent)]
+		[RelationProperty("Badge_CustomsWarehouseRoleSetting", QueryDirection.ParentQuery)]
 		public virtual Badge Badge {
 			get {
 				Badge	lInterceptedValue;
@@ -120,7 +120,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 
 		#region CustomsWarehouseRoleAuthorisations
 
-		[RelationProperty("CustomsWarehouseRoleSetting_CustomsWarehouseRoleAuthorisation", QueryDirection.Child)]
+		[RelationProperty("CustomsWarehouseRoleSetting_CustomsWarehouseRoleAuthorisation", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<CustomsWarehouseRoleAuthorisation> CustomsWarehouseRoleAuthorisations {
 			get {
 				ReadOnlyEntityList<CustomsWarehouseRoleAuthorisation> lInterceptedValue;
@@ -279,25 +279,25 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 
 		#region CustomsWarehouseRoleIDEntityColumn
 
-		public static readonly EntityColumn CustomsWarehouseRoleIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.CustomsWarehouseRoleSetting), "CustomsWarehouseRoleID", typeof(System.Guid), false, true, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn CustomsWarehouseRoleIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.CustomsWarehouseRoleSetting), "CustomsWarehouseRoleID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
 		#endregion CustomsWarehouseRoleIDEntityColumn
 
 		#region RoleIDEntityColumn
 
-		public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.CustomsWarehouseRoleSetting), "RoleID", typeof(System.Guid), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.CustomsWarehouseRoleSetting), "RoleID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
 
 		#endregion RoleIDEntityColumn
 
 		#region BadgeIDEntityColumn
 
-		public static readonly EntityColumn BadgeIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.CustomsWarehouseRoleSetting), "BadgeID", typeof(System.Guid), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn BadgeIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.CustomsWarehouseRoleSetting), "BadgeID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
 
 		#endregion BadgeIDEntityColumn
 
 		#region RowVersionEntityColumn
 
-		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.CustomsWarehouseRoleSetting), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.CustomsWarehouseRoleSetting), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite);
 
 		#endregion RowVersionEntityColumn
 

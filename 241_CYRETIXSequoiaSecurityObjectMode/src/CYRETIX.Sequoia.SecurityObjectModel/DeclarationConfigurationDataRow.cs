@@ -162,9 +162,9 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
             this.SetColumnValue(RowVersionColumn, value);
         }
 
-        public static readonly EntityColumn DeclarationConfigurationIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.DeclarationConfiguration), "DeclarationConfigurationID", typeof(System.Guid), false, true, false, DataSourceAccessType.Default);
-        public static readonly EntityColumn UseItemFavouritesEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.DeclarationConfiguration), "UseItemFavourites", typeof(System.Boolean), false, false, false, DataSourceAccessType.Default);
-        public static readonly EntityColumn CfspStartDateEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.DeclarationConfiguration), "CfspStartDate", typeof(System.DateTime), true, false, false, DataSourceAccessType.Default);
-        public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.DeclarationConfiguration), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn DeclarationConfigurationIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.DeclarationConfiguration), "DeclarationConfigurationID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn UseItemFavouritesEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.DeclarationConfiguration), "UseItemFavourites", typeof(System.Boolean), false, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn CfspStartDateEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.DeclarationConfiguration), "CfspStartDate", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.SecurityObjectModel.DeclarationConfiguration), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite);
     }
 }

@@ -3,7 +3,6 @@ using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.Persistence.Configuration;
 using CYRETIX.Common;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel

@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Returns a list of related <see cref="RoleMembership"/> entities.
 		/// </summary>
 #pragma warning disable 1591
-		[RelationProperty("StandingDataRole_RoleMembership", QueryDirection.ChildParent)]
+		[RelationProperty("StandingDataRole_RoleMembership", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships {
 			get {
 				ReadOnlyEntityList<RoleMembership> interceptorRetVal;
@@ -79,7 +79,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Returns a list of related <see cref="AccessRights"/> entities.
 		/// </summary>
 #pragma warning disable 1591
-		[RelationProperty("StandingDataRole_AccessRights", QueryDirection.ChildParent)]
+		[RelationProperty("StandingDataRole_AccessRights", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<AccessRights> AccessRightses {
 			get {
 				ReadOnlyEntityList<AccessRights> interceptorRetVal;
@@ -99,7 +99,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Returns the parent <see cref="Organisation"/> entity.
 		/// </summary>
 #pragma warning disable 1591
-		[RelationProperty("Organisation_StandingDataRole", QueryDirection.ParentChild)]
+		[RelationProperty("Organisation_StandingDataRole", QueryDirection.ParentQuery)]
 		public virtual Organisation Organisation {
 			get {
 				Organisation interceptorRetVal;
@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Returns the parent <see cref="RoleType"/> entity.
 		/// </summary>
 #pragma warning disable 1591
-		[RelationProperty("RoleType_StandingDataRole", QueryDirection.ParentChild)]
+		[RelationProperty("RoleType_StandingDataRole", QueryDirection.ParentQuery)]
 		public virtual RoleType RoleType {
 			get {
 				RoleType interceptorRetVal;
@@ -167,7 +167,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Returns child <see cref="StandingDataRoleSetting"/> entity.
 		/// </summary>
 #pragma warning disable 1591
-		[RelationProperty("StandingDataRole_StandingDataRoleSetting", QueryDirection.ChildParent)]
+		[RelationProperty("StandingDataRole_StandingDataRoleSetting", QueryDirection.ChildQuery)]
 		public virtual StandingDataRoleSetting Settings {
 			get {
 				StandingDataRoleSetting interceptorRetVal;
@@ -550,84 +550,84 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Represents the metadata for this <see cref="EntityRow"/>.
 		/// </summary>
 		public static readonly EntityColumn RoleIDEntityColumn
-			= new EntityColumn(typeof(StandingDataRole), "RoleID", typeof(Guid), false, true, false, DataSourceAccessType.Both);
+			= new EntityColumn(typeof(StandingDataRole), "RoleID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
 
 		/// <summary>
 		/// Represents the metadata for this <see cref="EntityRow"/>.
 		/// </summary>
 		public static readonly EntityColumn RoleTypeIDEntityColumn
-			= new EntityColumn(typeof(StandingDataRole), "RoleTypeID", typeof(Guid), true, false, false, DataSourceAccessType.Both);
+			= new EntityColumn(typeof(StandingDataRole), "RoleTypeID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
 
 		/// <summary>
 		/// Represents the metadata for this <see cref="EntityRow"/>.
 		/// </summary>
 		public static readonly EntityColumn OrganisationIDEntityColumn
-			= new EntityColumn(typeof(StandingDataRole), "OrganisationID", typeof(Guid), false, false, false, DataSourceAccessType.Both);
+			= new EntityColumn(typeof(StandingDataRole), "OrganisationID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
 
 
 		/// <summary>
 		/// Represents the metadata for this <see cref="EntityRow"/>.
 		/// </summary>
 		public static readonly EntityColumn RoleNameEntityColumn
-			= new EntityColumn(typeof(StandingDataRole), "RoleName", typeof(string), false, false, false, DataSourceAccessType.Both);
+			= new EntityColumn(typeof(StandingDataRole), "RoleName", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
 
 		/// <summary>
 		/// Represents the metadata for this <see cref="EntityRow"/>.
 		/// </summary>
 		public static readonly EntityColumn PrintClientNameEntityColumn
-			= new EntityColumn(typeof(StandingDataRole), "PrintClientName", typeof(string), true, false, false, DataSourceAccessType.Both);
+			= new EntityColumn(typeof(StandingDataRole), "PrintClientName", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
 
 		/// <summary>
 		/// Represents the metadata for this <see cref="EntityRow"/>.
 		/// </summary>
 		public static readonly EntityColumn DescriptionEntityColumn
-			= new EntityColumn(typeof(StandingDataRole), "Description", typeof(string), true, false, false, DataSourceAccessType.Both);
+			= new EntityColumn(typeof(StandingDataRole), "Description", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
 
 		/// <summary>
 		/// Represents the metadata for this <see cref="EntityRow"/>.
 		/// </summary>
 		public static readonly EntityColumn RoleSettingsEntityColumn
-			= new EntityColumn(typeof(StandingDataRole), "RoleSettings", typeof(string), true, false, false, DataSourceAccessType.Both);
+			= new EntityColumn(typeof(StandingDataRole), "RoleSettings", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
 
 		/// <summary>
 		/// Represents the metadata for this <see cref="EntityRow"/>.
 		/// </summary>
 		public static readonly EntityColumn CreatedOnEntityColumn
-			= new EntityColumn(typeof(StandingDataRole), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.Both);
+			= new EntityColumn(typeof(StandingDataRole), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 
 
 		/// <summary>
 		/// Represents the metadata for this <see cref="EntityRow"/>.
 		/// </summary>
 		public static readonly EntityColumn CreatedByEntityColumn
-			= new EntityColumn(typeof(StandingDataRole), "CreatedBy", typeof(string), false, false, false, DataSourceAccessType.Both);
+			= new EntityColumn(typeof(StandingDataRole), "CreatedBy", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
 
 		/// <summary>
 		/// Represents the metadata for this <see cref="EntityRow"/>.
 		/// </summary>
 		public static readonly EntityColumn ModifiedOnEntityColumn
-			= new EntityColumn(typeof(StandingDataRole), "ModifiedOn", typeof(DateTime), false, false, false, DataSourceAccessType.Both);
+			= new EntityColumn(typeof(StandingDataRole), "ModifiedOn", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 
 
 		/// <summary>
 		/// Represents the metadata for this <see cref="EntityRow"/>.
 		/// </summary>
 		public static readonly EntityColumn ModifiedByEntityColumn
-			= new EntityColumn(typeof(StandingDataRole), "ModifiedBy", typeof(string), false, false, false, DataSourceAccessType.Both);
+			= new EntityColumn(typeof(StandingDataRole), "ModifiedBy", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
 
 		/// <summary>
 		/// Represents the metadata for this <see cref="EntityRow"/>.
 		/// </summary>
 		public static readonly EntityColumn RowVersionEntityColumn
-			= new EntityColumn(typeof(StandingDataRole), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Both);
+			= new EntityColumn(typeof(StandingDataRole), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 	}
 }
 #pragma warning restore 1591

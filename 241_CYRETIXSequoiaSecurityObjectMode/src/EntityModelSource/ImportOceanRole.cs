@@ -85,7 +85,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         /// <summary>
         /// The AccessRightses property get method.
         /// </summary>
-        [RelationProperty("ImportOceanRole_AccessRights", QueryDirection.Forward)]
+        [RelationProperty("ImportOceanRole_AccessRights", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<AccessRights> AccessRightses
         {
             get
@@ -109,7 +109,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         /// <summary>
         /// The Settings property get method.
         /// </summary>
-        [RelationProperty("ImportOceanRole_ImportOceanRoleSetting", QueryDirection.Forward)]
+        [RelationProperty("ImportOceanRole_ImportOceanRoleSetting", QueryDirection.ChildQuery)]
         public virtual ImportOceanRoleSetting Settings
         {
             get
@@ -154,7 +154,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         /// <summary>
         /// The RoleMemberships property get method.
         /// </summary>
-        [RelationProperty("ImportOceanRole_RoleMembership", QueryDirection.Forward)]
+        [RelationProperty("ImportOceanRole_RoleMembership", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships
         {
             get
@@ -178,7 +178,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         /// <summary>
         /// The Organisation property get and set method.
         /// </summary>
-        [RelationProperty("Organisation_ImportOceanRole", QueryDirection.Reverse)]
+        [RelationProperty("Organisation_ImportOceanRole", QueryDirection.ParentQuery)]
         public virtual Organisation Organisation
         {
             get
@@ -223,7 +223,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         /// <summary>
         /// The RoleType property get and set method.
         /// </summary>
-        [RelationProperty("RoleType_ImportOceanRole", QueryDirection.Reverse)]
+        [RelationProperty("RoleType_ImportOceanRole", QueryDirection.ParentQuery)]
         public virtual RoleType RoleType
         {
             get

@@ -72,7 +72,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// This is the parent BadgeFunctions associated with this BadgeTypeFunctions via the BadgeFunctionsID <br/><b>Foreign Key to BadgeFunctions BadgeFunctionsID</b>
     /// </summary>
-    [FensaFen.Persistence.RelationProperty("BadgeFunctions_BadgeTypeFunctions", QueryDirection.FromChild)]
+    [FensaFen.Persistence.RelationProperty("BadgeFunctions_BadgeTypeFunctions", QueryDirection.ParentQuery)]
     public virtual BadgeFunctions BadgeFunctions {
       get {
         BadgeFunctions value;
@@ -110,7 +110,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// This is the parent BadgeType associated with this BadgeTypeFunctions via the BadgeTypeID <br/><b>Foreign Key to BadgeType BadgeTypeID</b>
     /// </summary>
-    [FensaFen.Persistence.RelationProperty("BadgeType_BadgeTypeFunctions", QueryDirection.FromChild)]
+    [FensaFen.Persistence.RelationProperty("BadgeType_BadgeTypeFunctions", QueryDirection.ParentQuery)]
     public virtual BadgeType BadgeType {
       get {
         BadgeType value;

@@ -172,7 +172,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// This is the ReadOnlyEntityList for the child relation: Badge
     /// </summary>
-    [FensaFen.Persistence.RelationProperty("BadgeType_Badge", QueryDirection.FromParent)]
+    [FensaFen.Persistence.RelationProperty("BadgeType_Badge", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<Badge> Badges { get {
       ReadOnlyEntityList<Badge> returnValue;
       if (this.GetInterceptor<ReadOnlyEntityList<Badge>>("Badges", new PropertyGetterCore<ReadOnlyEntityList<Badge>>(GetBadgesImpl), out returnValue)) {
@@ -193,7 +193,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// This is the ReadOnlyEntityList for the child relation: AllowedGateway
     /// </summary>
-    [FensaFen.Persistence.RelationProperty("BadgeType_AllowedGateway", QueryDirection.FromParent)]
+    [FensaFen.Persistence.RelationProperty("BadgeType_AllowedGateway", QueryDirection.ChildQuery)]
     protected virtual ReadOnlyEntityList<AllowedGateway> AllowedGateways { get {
       ReadOnlyEntityList<AllowedGateway> returnValue;
       if (this.GetInterceptor<ReadOnlyEntityList<AllowedGateway>>("AllowedGateways", new PropertyGetterCore<ReadOnlyEntityList<AllowedGateway>>(GetAllowedGatewaysImpl), out returnValue)) {
@@ -213,7 +213,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// This is the ReadOnlyEntityList for the child relation: BadgeTypeFunctions
     /// </summary>
-    [FensaFen.Persistence.RelationProperty("BadgeType_BadgeTypeFunctions", QueryDirection.FromParent)]
+    [FensaFen.Persistence.RelationProperty("BadgeType_BadgeTypeFunctions", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<BadgeTypeFunctions> AssociatedFunctions { get {
       ReadOnlyEntityList<BadgeTypeFunctions> returnValue;
       if (this.GetInterceptor<ReadOnlyEntityList<BadgeTypeFunctions>>("AssociatedFunctions", new PropertyGetterCore<ReadOnlyEntityList<BadgeTypeFunctions>>(GetAssociatedFunctionsImpl), out returnValue)) {

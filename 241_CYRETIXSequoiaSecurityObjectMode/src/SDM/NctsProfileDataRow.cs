@@ -42,7 +42,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 
 
 
-     [RelationProperty("NctsProfile_NctsRoleProfile", QueryDirection.ChildrenFirst)]          
+     [RelationProperty("NctsProfile_NctsRoleProfile", QueryDirection.ChildQuery)]          
      public virtual ReadOnlyEntityList<NctsRoleProfile> NctsRoleProfiles {
         get {			
 			ReadOnlyEntityList<NctsRoleProfile> result;
@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       return  GetManagedChildren<NctsRoleProfile>(EntityRelations.NctsProfile_NctsRoleProfile);
     }          
 
-     [RelationProperty("NctsProfile_NctsProfileGuarantee", QueryDirection.ChildrenFirst)]          
+     [RelationProperty("NctsProfile_NctsProfileGuarantee", QueryDirection.ChildQuery)]          
      public virtual ReadOnlyEntityList<NctsProfileGuarantee> NctsProfileGuarantees {
         get {			
 			ReadOnlyEntityList<NctsProfileGuarantee> result;
@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       return  GetManagedChildren<NctsProfileGuarantee>(EntityRelations.NctsProfile_NctsProfileGuarantee);
     }          
 
-    [RelationProperty("NctsGuaranteeType_NctsProfile", QueryDirection.ParentFirst)]                       
+    [RelationProperty("NctsGuaranteeType_NctsProfile", QueryDirection.ParentQuery)]                       
      public virtual NctsGuaranteeType NctsGuaranteeType
     {
         get {	
@@ -115,7 +115,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
  
     
 
-    [RelationProperty("ProcedureType_NctsProfile", QueryDirection.ParentFirst)]                       
+    [RelationProperty("ProcedureType_NctsProfile", QueryDirection.ParentQuery)]                       
      public virtual ProcedureType ProcedureType
     {
         get {	

@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 		/// This is <see cref="RelationDirection.OneToMany"/> relation.
 		/// </remarks>
 		/// <returns>The <see cref="ManagedEntityCollection{UnLocation}"/> of related <see cref="UnLocation"/> entities.</returns>
-		[RelationProperty("Country_UnLocation", QueryDirection.ForwardRelation)]
+		[RelationProperty("Country_UnLocation", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<UnLocation> UnLocations {
 		    get {
 		    	ReadOnlyEntityList<UnLocation> interceptedValue;
@@ -107,7 +107,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 		/// This is <see cref="RelationDirection.OneToMany"/> relation.
 		/// </remarks>
 		/// <returns>The <see cref="ManagedEntityCollection{Agent}"/> of related <see cref="Agent"/> entities.</returns>
-		[RelationProperty("Country_Agent", QueryDirection.ForwardRelation)]
+		[RelationProperty("Country_Agent", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Agent> Agents {
 		    get {
 		    	ReadOnlyEntityList<Agent> interceptedValue;
@@ -443,42 +443,42 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 		/// EntityColumn for CountryID property
 		/// </summary>
 		public readonly static EntityColumn CountryIDEntityColumn = 
-		    new EntityColumn(typeof(Country), "CountryID", typeof(System.Guid), false, true, false, DataSourceAccessType.Normal);
+		    new EntityColumn(typeof(Country), "CountryID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
    		/// <summary>
 		/// EntityColumn for CountryName property
 		/// </summary>
 		public readonly static EntityColumn CountryNameEntityColumn = 
-		    new EntityColumn(typeof(Country),  "CountryName", typeof(string), false, false, false, DataSourceAccessType.Normal);
+		    new EntityColumn(typeof(Country),  "CountryName", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
    		/// <summary>
 		/// EntityColumn for IsoCode property
 		/// </summary>
 		public readonly static EntityColumn IsoCodeEntityColumn = 
-		    new EntityColumn(typeof(Country),  "IsoCode", typeof(string), false, false, false, DataSourceAccessType.Normal);
+		    new EntityColumn(typeof(Country),  "IsoCode", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
    		/// <summary>
 		/// EntityColumn for CreatedOn property
 		/// </summary>
 		public readonly static EntityColumn CreatedOnEntityColumn = 
-		    new EntityColumn(typeof(Country),  "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.Normal);
+		    new EntityColumn(typeof(Country),  "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
    		/// <summary>
 		/// EntityColumn for CreatedByID property
 		/// </summary>
 		public readonly static EntityColumn CreatedByIDEntityColumn = 
-		    new EntityColumn(typeof(Country),  "CreatedByID", typeof(System.Guid), true, false, false, DataSourceAccessType.Normal);
+		    new EntityColumn(typeof(Country),  "CreatedByID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
    		/// <summary>
 		/// EntityColumn for ModifiedOn property
 		/// </summary>
 		public readonly static EntityColumn ModifiedOnEntityColumn = 
-		    new EntityColumn(typeof(Country),  "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.Normal);
+		    new EntityColumn(typeof(Country),  "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
    		/// <summary>
 		/// EntityColumn for ModifiedByID property
 		/// </summary>
 		public readonly static EntityColumn ModifiedByIDEntityColumn = 
-		    new EntityColumn(typeof(Country),  "ModifiedByID", typeof(System.Guid), true, false, false, DataSourceAccessType.Normal);
+		    new EntityColumn(typeof(Country),  "ModifiedByID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
    		/// <summary>
 		/// EntityColumn for RowVersion property
 		/// </summary>
 		public readonly static EntityColumn RowVersionEntityColumn = 
-		    new EntityColumn(typeof(Country),  "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Normal);
+		    new EntityColumn(typeof(Country),  "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 		#endregion
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Data.Common;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Persistence;
 using FensaFen.Util;

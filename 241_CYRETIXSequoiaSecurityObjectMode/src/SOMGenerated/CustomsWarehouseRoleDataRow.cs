@@ -51,7 +51,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     }
     
     #region "Relationship Properties"
-    [RelationPropertyAttribute("CustomsWarehouseRole_AccessRights", QueryDirection.Reverse)]
+    [RelationPropertyAttribute("CustomsWarehouseRole_AccessRights", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<AccessRights> AccessRightses {
       get {
         ReadOnlyEntityList<AccessRights> result;
@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       return this.GetManagedChildren<AccessRights>(EntityRelations.CustomsWarehouseRole_AccessRights);
     }
     
-    [RelationPropertyAttribute("CustomsWarehouseRole_CustomsWarehouseRoleSetting", QueryDirection.Reverse)]
+    [RelationPropertyAttribute("CustomsWarehouseRole_CustomsWarehouseRoleSetting", QueryDirection.ChildQuery)]
     public virtual CustomsWarehouseRoleSetting Settings {
       get {
         CustomsWarehouseRoleSetting result;
@@ -96,7 +96,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       this.OnPropertyChanged(new PropertyChangedEventArgs("Settings"));
     }
     
-    [RelationPropertyAttribute("CustomsWarehouseRole_RoleMembership", QueryDirection.Reverse)]
+    [RelationPropertyAttribute("CustomsWarehouseRole_RoleMembership", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships {
       get {
         ReadOnlyEntityList<RoleMembership> result;
@@ -111,7 +111,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       return this.GetManagedChildren<RoleMembership>(EntityRelations.CustomsWarehouseRole_RoleMembership);
     }
     
-    [RelationPropertyAttribute("Organisation_CustomsWarehouseRole", QueryDirection.Forward)]
+    [RelationPropertyAttribute("Organisation_CustomsWarehouseRole", QueryDirection.ParentQuery)]
     public virtual Organisation Organisation {
       get {
         Organisation result;
@@ -141,7 +141,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       this.OnPropertyChanged(new PropertyChangedEventArgs("Organisation"));
     }
     
-    [RelationPropertyAttribute("RoleType_CustomsWarehouseRole", QueryDirection.Forward)]
+    [RelationPropertyAttribute("RoleType_CustomsWarehouseRole", QueryDirection.ParentQuery)]
     public virtual RoleType RoleType {
       get {
         RoleType result;
@@ -589,29 +589,29 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     #endregion
     
     #region "Column Metadata"
-    public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "RoleID", typeof(System.Guid), false, true, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "RoleID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
     
-    public static readonly EntityColumn RoleTypeIDEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "RoleTypeID", typeof(System.Guid), true, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn RoleTypeIDEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "RoleTypeID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
     
-    public static readonly EntityColumn OrganisationIDEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "OrganisationID", typeof(System.Guid), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn OrganisationIDEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "OrganisationID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
     
-    public static readonly EntityColumn RoleNameEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "RoleName", typeof(string), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn RoleNameEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "RoleName", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
     
-    public static readonly EntityColumn PrintClientNameEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "PrintClientName", typeof(string), true, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn PrintClientNameEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "PrintClientName", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
     
-    public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "Description", typeof(string), true, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "Description", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
     
-    public static readonly EntityColumn RoleSettingsEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "RoleSettings", typeof(string), true, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn RoleSettingsEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "RoleSettings", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
     
-    public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "CreatedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "CreatedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.ReadWrite);
     
-    public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "CreatedBy", typeof(string), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "CreatedBy", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
     
-    public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "ModifiedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "ModifiedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.ReadWrite);
     
-    public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "ModifiedBy", typeof(string), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "ModifiedBy", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
     
-    public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(CustomsWarehouseRole), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion
     }
 }

@@ -124,7 +124,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// Relation to Badge.
     /// </summary>
-    [RelationProperty("Badge_ExportOceanRoleBadge", QueryDirection.Up)]
+    [RelationProperty("Badge_ExportOceanRoleBadge", QueryDirection.ParentQuery)]
     public virtual Badge Badge {
       get {
         Badge result;
@@ -169,7 +169,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// Relation to ExportOceanRoleSetting.
     /// </summary>
-    [RelationProperty("ExportOceanRoleSetting_ExportOceanRoleBadge", QueryDirection.Up)]
+    [RelationProperty("ExportOceanRoleSetting_ExportOceanRoleBadge", QueryDirection.ParentQuery)]
     public virtual ExportOceanRoleSetting ExportOceanRoleSetting {
       get {
         ExportOceanRoleSetting result;

@@ -1,5 +1,4 @@
 using System.Security.Permissions;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;

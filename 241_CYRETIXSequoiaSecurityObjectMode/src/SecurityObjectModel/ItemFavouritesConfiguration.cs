@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.Common;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;

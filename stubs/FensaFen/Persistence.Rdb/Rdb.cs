@@ -36,6 +36,9 @@ namespace FensaFen.Persistence.Rdb
   /// <summary>Table mapping onto an owner (schema) and table of a relational database.</summary>
   public class RdbTableMappingInfo : TableMappingInfo
   {
+    /// <summary>The relational mapping of a table.</summary>
+    public static RdbTableMappingInfo GetFromTable(EntityTable pTable) { return (RdbTableMappingInfo)pTable.TableMappingInfo; }
+
     public RdbTableMappingInfo(EntityTable pTable) : base(pTable)
     {
       SourceTableName = pTable.RowType.Name;
@@ -47,9 +50,27 @@ namespace FensaFen.Persistence.Rdb
 
   /// <summary>A query against a relational data source (answered from the cache by the PersistenceManager).</summary>
   [Serializable]
-  public class RdbQuery : EntityQuery
+  public partial class RdbQuery : EntityQuery
   {
     public RdbQuery(Type pEntityType) : base(pEntityType) { }
+
+    /// <summary>The strategy this query runs with (the manager's default when null).</summary>
+    public QueryStrategy QueryStrategy { get; set; }
+
+    /// <summary>At most this many entities (all when null).</summary>
+    public int? Top { get; set; }
+
+    /// <summary>Lets clauses call the database's user-defined functions.</summary>
+    public bool EnableUdfQueries { get; set; }
+
+    /// <summary>A copy of the query that can be changed on its own.</summary>
+    public virtual object Clone() { return MemberwiseCloneDeep(); }
+
+    public RdbQuery(Type pEntityType, EntityColumn pColumn, EntityQueryOp pOperator, object pValue)
+      : base(pEntityType, pColumn, pOperator, pValue) { }
+
+    public RdbQuery(Type pEntityType, string pColumnName, EntityQueryOp pOperator, object pValue)
+      : base(pEntityType, pColumnName, pOperator, pValue) { }
   }
 
   /// <summary>SQL text with its parameter values.</summary>

@@ -43,6 +43,7 @@ namespace FensaFen.Persistence
       Table = pTable;
       TableMapping = new DataTableMapping(pTable.RowType.Name, pTable.TableName);
       ColumnUpdateMap = new Dictionary<string, string>();
+      ColumnInsertMap = new Dictionary<string, string>();
       SourceColumnNames = "*";
     }
 
@@ -53,6 +54,9 @@ namespace FensaFen.Persistence
 
     /// <summary>Column name to the expression written on update (e.g. "RowVersion" to "RowVersion+1").</summary>
     public IDictionary<string, string> ColumnUpdateMap { get; private set; }
+
+    /// <summary>Column name to the expression written on insert (e.g. a fixed type id, or "0" for RowVersion).</summary>
+    public IDictionary<string, string> ColumnInsertMap { get; private set; }
 
     /// <summary>The source column of an entity column.</summary>
     public string GetSourceColumnName(string pColumnName)

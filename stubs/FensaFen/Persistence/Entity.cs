@@ -69,9 +69,18 @@ namespace FensaFen.Persistence
     /// <summary>Reverts the pending changes; an added entity leaves the cache.</summary>
     public virtual void Undo() { RejectChanges(); }
 
+    /// <summary>Orders entities by their primary keys; generated entities override it with their own order.</summary>
+    public virtual int CompareTo(object pObject)
+    {
+      Entity other = pObject as Entity;
+      if (other == null) {
+        throw new ArgumentException("Object is not an Entity.", "pObject");
+      }
+      return ReferenceEquals(this, other) ? 0 : string.CompareOrdinal(PrimaryKey.ToString(), other.PrimaryKey.ToString());
+    }
+
     #region Column access (generated properties)
 
-    /// <summary>Returns false: no interceptor is registered on the stand-in, the caller then runs its own getter.</summary>
     /// <summary>The getter a generated property hands to its interceptor.</summary>
     public delegate T PropertyGetterCore<T>();
 
@@ -88,6 +97,45 @@ namespace FensaFen.Persistence
     protected bool SetInterceptor<T>(string pPropertyName, T pValue, PropertySetterCore<T> pSetter)
     {
       return false;
+    }
+
+    /// <summary>Returns false: no interceptor is registered on the stand-in, the caller then runs its own setter. Takes a
+    /// parameterless setter ("() => SetXImpl(value)"); not generic, so "delegate { … }" stays on the overload above.</summary>
+    protected bool SetInterceptor(string pPropertyName, object pValue, Action pSetter)
+    {
+      return false;
+    }
+
+    /// <summary>Runs a property getter through its interceptor (none is registered on the stand-in).</summary>
+    protected T InterceptableGet<T>(string pPropertyName, PropertyGetterCore<T> pGetter)
+    {
+      T result;
+      return GetInterceptor(pPropertyName, pGetter, out result) ? result : pGetter();
+    }
+
+    /// <summary>Runs a property setter through its interceptor (none is registered on the stand-in).</summary>
+    protected void InterceptableSet<T>(string pPropertyName, T pValue, PropertySetterCore<T> pSetter)
+    {
+      if (!SetInterceptor(pPropertyName, pValue, pSetter)) {
+        pSetter(pValue);
+      }
+    }
+
+    /// <summary>The values of the given columns (null for DBNull), in their order.</summary>
+    public object[] GetColumnValues(IList<EntityColumn> pColumns)
+    {
+      object[] values = new object[pColumns.Count];
+      for (int i = 0; i < values.Length; i++) {
+        object value = this[pColumns[i].ColumnName];
+        values[i] = value == DBNull.Value ? null : value;
+      }
+      return values;
+    }
+
+    /// <summary>Reads a column; DBNull gives null (a value type's default when the type is not nullable).</summary>
+    protected object GetColumnValue(DataColumn pColumn, Type pType)
+    {
+      return GetColumnValue(pColumn, pType, false);
     }
 
     /// <summary>Reads a column; DBNull gives null, or the type's default for a non-nullable value type.</summary>
@@ -164,6 +212,40 @@ namespace FensaFen.Persistence
       return new ReadOnlyEntityList<T>(children);
     }
 
+    /// <summary>The one child of this entity along a (one-to-one) relation, or the child type's null entity.</summary>
+    public T GetChild<T>(EntityRelation pRelation) where T : Entity { return GetChild<T>(pRelation, null); }
+
+    public T GetChild<T>(EntityRelation pRelation, QueryStrategy pStrategy) where T : Entity
+    {
+      PersistenceManager pm = PersistenceManager ?? PersistenceManager.DefaultManager;
+      if (!mIsNullEntity) {
+        // some generated properties name a look-up (this entity holds the key) as a child: follow the relation to its other end
+        bool holdsKey = pRelation.ChildType.IsInstanceOfType(this) && !pRelation.ParentType.IsInstanceOfType(this);
+        EntityQuery query = holdsKey ? pRelation.ParentQuery(this) : pRelation.ChildQuery(this);
+        if (query != null) {
+          foreach (T child in pm.GetEntities<T>(query, pStrategy)) {
+            return child;
+          }
+        }
+      }
+      return pm.GetNullEntity<T>();
+    }
+
+    /// <summary>The parent of this entity along a relation, typed as the relation's parent type.</summary>
+    public Entity GetParent(EntityRelation pRelation) { return GetParent<Entity>(pRelation, null); }
+
+    public Entity GetParent(EntityRelation pRelation, QueryStrategy pStrategy)
+    {
+      PersistenceManager pm = PersistenceManager ?? PersistenceManager.DefaultManager;
+      EntityQuery query = mIsNullEntity ? null : pRelation.ParentQuery(this);
+      if (query != null) {
+        foreach (Entity parent in pm.GetEntities<Entity>(query, pStrategy)) {
+          return parent;
+        }
+      }
+      return pm.GetNullEntity(pRelation.ParentType);
+    }
+
     /// <summary>The parent of this entity along a relation, or the parent type's null entity.</summary>
     public T GetParent<T>(EntityRelation pRelation) where T : Entity
     {
@@ -182,7 +264,7 @@ namespace FensaFen.Persistence
           }
         }
       }
-      return pm.GetNullEntity<T>();
+      return typeof(T) == typeof(Entity) ? (T)pm.GetNullEntity(pRelation.ParentType) : pm.GetNullEntity<T>();
     }
 
     #endregion
@@ -191,6 +273,9 @@ namespace FensaFen.Persistence
 
     [field: NonSerialized]
     public event PropertyChangedEventHandler PropertyChanged;
+
+    /// <summary>Announces a change of a property that is not a column (e.g. one computed from a related entity).</summary>
+    public void ForcePropertyChanged(PropertyChangedEventArgs pArgs) { OnPropertyChanged(pArgs); }
 
     protected virtual void OnPropertyChanged(PropertyChangedEventArgs pArgs)
     {

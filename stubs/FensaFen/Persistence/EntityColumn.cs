@@ -22,9 +22,26 @@ namespace FensaFen.Persistence
   {
     static readonly Dictionary<Type, List<EntityColumn>> msColumns = new Dictionary<Type, List<EntityColumn>>();
 
+    public EntityColumn(Type pEntityType, string pColumnName, Type pDataType, bool pIsNullable)
+      : this(pEntityType, pColumnName, pDataType, pIsNullable, false, false)
+    {
+    }
+
+    public EntityColumn(Type pEntityType, string pColumnName, Type pDataType, bool pIsNullable, bool pIsPrimaryKeyColumn)
+      : this(pEntityType, pColumnName, pDataType, pIsNullable, pIsPrimaryKeyColumn, false)
+    {
+    }
+
     public EntityColumn(Type pEntityType, string pColumnName, Type pDataType, bool pIsNullable, bool pIsPrimaryKeyColumn,
       bool pIsAutoIncrement)
       : this(pEntityType, pColumnName, pDataType, pIsNullable, pIsPrimaryKeyColumn, pIsAutoIncrement, DataSourceAccessType.ReadWrite)
+    {
+    }
+
+    /// <summary>The generated form that names its arguments (entityType:, propertyName:, …; isComputed is an auto-increment column).</summary>
+    public EntityColumn(Type entityType, string propertyName, Type propertyType, bool isNullable, bool isPrimaryKey, bool isComputed,
+      DataSourceAccessType dataSourceAccessType, int pUnused = 0)
+      : this(entityType, propertyName, propertyType, isNullable, isPrimaryKey, isComputed, dataSourceAccessType)
     {
     }
 
@@ -55,6 +72,17 @@ namespace FensaFen.Persistence
     public bool IsPrimaryKeyColumn { get; private set; }
     public bool IsAutoIncrement { get; private set; }
     public DataSourceAccessType DataSourceAccessType { get; private set; }
+
+    /// <summary>The named column of an entity type (null when it has none).</summary>
+    public static EntityColumn GetEntityColumn(Type pEntityType, string pColumnName)
+    {
+      foreach (EntityColumn column in GetEntityColumns(pEntityType)) {
+        if (column.ColumnName == pColumnName) {
+          return column;
+        }
+      }
+      return null;
+    }
 
     /// <summary>The columns of an entity type, its base entity types' included.</summary>
     public static ReadOnlyCollection<EntityColumn> GetEntityColumns(Type pEntityType)

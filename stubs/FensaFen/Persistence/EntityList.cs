@@ -9,7 +9,7 @@ namespace FensaFen.Persistence
 {
   /// <summary>A bindable list of entities; bound to a relation, the entities added to it are linked to the parent.</summary>
   [Serializable]
-  public class EntityList<T> : BindingList<T> where T : Entity
+  public class EntityList<T> : FensaFen.Util.BindableList<T> where T : Entity
   {
     Entity mParent;
     EntityRelation mRelation;
@@ -31,6 +31,17 @@ namespace FensaFen.Persistence
     {
       mParent = pParent;
       mRelation = pRelation;
+    }
+
+    /// <summary>The first entity that meets the condition, or null.</summary>
+    public T Find(Predicate<T> pMatch)
+    {
+      foreach (T entity in this) {
+        if (pMatch(entity)) {
+          return entity;
+        }
+      }
+      return null;
     }
 
     /// <summary>Whether entities leave the list when they are deleted.</summary>

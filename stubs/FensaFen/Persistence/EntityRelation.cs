@@ -13,7 +13,9 @@ namespace FensaFen.Persistence
     To,
     From,
     ChildQuery,
-    ParentQuery
+    ParentQuery,
+    /// <summary>Along the relation from parent to children (as To).</summary>
+    Forward
   }
 
   /// <summary>A relation between parent key columns and child columns.</summary>
@@ -24,6 +26,12 @@ namespace FensaFen.Persistence
 
     public EntityRelation(EntityColumn pParentColumn, EntityColumn pChildColumn)
       : this(pParentColumn.EntityType.Name + "_" + pChildColumn.EntityType.Name, new[] { pParentColumn }, new[] { pChildColumn })
+    {
+    }
+
+    /// <summary>A relation as generated EntityRelations classes declare it; the flag they pass (false throughout) is not used here.</summary>
+    public EntityRelation(EntityColumn[] pParentColumns, EntityColumn[] pChildColumns, bool pFlag, string pName)
+      : this(pName, pParentColumns, pChildColumns)
     {
     }
 
@@ -43,6 +51,25 @@ namespace FensaFen.Persistence
     }
 
     public string Name { get; private set; }
+    public string RelationName { get { return Name; } }
+
+    /// <summary>The child's property that navigates to the parent (the parent type's name when none is marked).</summary>
+    public string ParentRelationPropertyName { get { return RelationPropertyName(ChildType, QueryDirection.ParentQuery) ?? ParentType.Name; } }
+
+    /// <summary>The parent's property that navigates to the children (the child type's name when none is marked).</summary>
+    public string ChildRelationPropertyName { get { return RelationPropertyName(ParentType, QueryDirection.ChildQuery) ?? ChildType.Name; } }
+
+    string RelationPropertyName(Type pType, QueryDirection pDirection)
+    {
+      foreach (PropertyInfo property in pType.GetProperties()) {
+        foreach (RelationPropertyAttribute attribute in property.GetCustomAttributes(typeof(RelationPropertyAttribute), true)) {
+          if (attribute.RelationName == Name && EntityRelationLink.From(this, attribute.QueryDirection) == EntityRelationLink.From(this, pDirection)) {
+            return property.Name;
+          }
+        }
+      }
+      return null;
+    }
     public Type ParentType { get { return ParentColumns[0].EntityType; } }
     public Type ChildType { get { return ChildColumns[0].EntityType; } }
     public EntityColumn[] ParentColumns { get; private set; }
@@ -109,6 +136,13 @@ namespace FensaFen.Persistence
     public QueryDirection QueryDirection { get; private set; }
     public Type FromType { get { return QueryDirection == QueryDirection.To ? EntityRelation.ParentType : EntityRelation.ChildType; } }
     public Type ToType { get { return QueryDirection == QueryDirection.To ? EntityRelation.ChildType : EntityRelation.ParentType; } }
+
+    /// <summary>The link along a relation: ChildQuery (or To) goes from parent to children, ParentQuery (or From) from child to parent.</summary>
+    public static EntityRelationLink From(EntityRelation pRelation, QueryDirection pDirection)
+    {
+      return pDirection == QueryDirection.To || pDirection == QueryDirection.ChildQuery || pDirection == QueryDirection.Forward
+        ? pRelation.ToChild : pRelation.ToParent;
+    }
   }
 
   /// <summary>Marks a generated property that navigates a relation.</summary>

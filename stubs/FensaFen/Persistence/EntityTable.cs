@@ -41,6 +41,9 @@ namespace FensaFen.Persistence
     /// <summary>Name of the data source key the entities are stored under.</summary>
     public virtual string DataSourceKeyName { get { return "default"; } }
 
+    /// <summary>Returns the named column, which must exist.</summary>
+    public DataColumn GetColumn(string pColumnName) { return GetColumn(pColumnName, true); }
+
     /// <summary>Returns the named column; a required column that is missing is an error.</summary>
     public DataColumn GetColumn(string pColumnName, bool pIsRequired)
     {

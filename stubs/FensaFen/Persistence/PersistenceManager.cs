@@ -8,7 +8,7 @@ using FensaFen.Verification;
 
 namespace FensaFen.Persistence
 {
-  public class PersistenceManager
+  public partial class PersistenceManager
   {
     static PersistenceManager msDefaultManager;
 
@@ -86,6 +86,41 @@ namespace FensaFen.Persistence
       return entity;
     }
 
+    public Entity GetEntity(IEntityKey pKey) { return GetEntity((PrimaryKey)pKey, DefaultQueryStrategy); }
+
+    /// <summary>All cached (not deleted) entities of a type.</summary>
+    public EntityList<Entity> GetEntities(Type pEntityType)
+    {
+      return GetEntities<Entity>(new EntityQuery(pEntityType), DefaultQueryStrategy);
+    }
+
+    public T GetEntity<T>(PrimaryKey pKey) where T : Entity { return (T)GetEntity(pKey, DefaultQueryStrategy); }
+
+    public T GetEntity<T>(PrimaryKey pKey, QueryStrategy pStrategy) where T : Entity { return (T)GetEntity(pKey, pStrategy); }
+
+    /// <summary>The first entity that meets the query, or the type's null entity.</summary>
+    public Entity GetEntity(IEntityQuery pQuery) { return GetEntity(pQuery, DefaultQueryStrategy); }
+
+    public Entity GetEntity(IEntityQuery pQuery, QueryStrategy pStrategy)
+    {
+      EntityQuery query = (EntityQuery)pQuery;
+      foreach (Entity entity in GetEntities<Entity>(query, pStrategy)) {
+        return entity;
+      }
+      return GetNullEntity(query.EntityType);
+    }
+
+    public T GetEntity<T>(IEntityQuery pQuery) where T : Entity { return (T)GetEntity(pQuery, DefaultQueryStrategy); }
+
+    public T GetEntity<T>(IEntityQuery pQuery, QueryStrategy pStrategy) where T : Entity { return (T)GetEntity(pQuery, pStrategy); }
+
+    public EntityList<T> GetEntities<T>(IEntityQuery pQuery) where T : Entity { return GetEntities<T>((EntityQuery)pQuery, DefaultQueryStrategy); }
+
+    public EntityList<T> GetEntities<T>(IEntityQuery pQuery, QueryStrategy pStrategy) where T : Entity
+    {
+      return GetEntities<T>((EntityQuery)pQuery, pStrategy);
+    }
+
     /// <summary>All cached (not deleted) entities of a type.</summary>
     public EntityList<T> GetEntities<T>() where T : Entity
     {
@@ -100,14 +135,19 @@ namespace FensaFen.Persistence
     /// <summary>The cached (not deleted) entities that meet the query.</summary>
     public EntityList<T> GetEntities<T>(EntityQuery pQuery, QueryStrategy pStrategy) where T : Entity
     {
-      EntityList<T> result = new EntityList<T>();
+      List<T> found = new List<T>();
       foreach (DataRow row in GetTable(pQuery.EntityType).Rows) {
         T entity = row as T;
         if (entity != null && row.RowState != DataRowState.Deleted && pQuery.Matches(entity)) {
-          result.Add(entity);
+          found.Add(entity);
         }
       }
-      return result;
+      pQuery.Sort(found);
+      Rdb.RdbQuery rdbQuery = pQuery as Rdb.RdbQuery;
+      if (rdbQuery != null && rdbQuery.Top.HasValue && found.Count > rdbQuery.Top.Value) {
+        found.RemoveRange(rdbQuery.Top.Value, found.Count - rdbQuery.Top.Value);
+      }
+      return new EntityList<T>(found);
     }
 
     /// <summary>Whether any cached entity has pending changes.</summary>
@@ -131,14 +171,20 @@ namespace FensaFen.Persistence
     public SaveResult SaveChanges(IEnumerable<Entity> pEntities)
     {
       List<Entity> saved = new List<Entity>();
-      foreach (Entity entity in pEntities) {
+      List<Entity> toSave = new List<Entity>(pEntities);
+      if (OnSaving(toSave)) {
+        return new SaveResult(saved);
+      }
+      foreach (Entity entity in toSave) {
         if (entity.RowState == DataRowState.Added || entity.RowState == DataRowState.Modified
             || entity.RowState == DataRowState.Deleted) {
           entity.AcceptChanges();
           saved.Add(entity);
         }
       }
-      return new SaveResult(saved);
+      SaveResult result = new SaveResult(saved);
+      OnSaved(result);
+      return result;
     }
   }
 
@@ -148,5 +194,8 @@ namespace FensaFen.Persistence
     public SaveResult(IList<Entity> pSavedEntities) { SavedEntities = pSavedEntities; }
 
     public IList<Entity> SavedEntities { get; private set; }
+
+    /// <summary>The entities that could not be saved (none when the save went through).</summary>
+    public IList<Entity> EntitiesWithErrors { get { return new List<Entity>(); } }
   }
 }

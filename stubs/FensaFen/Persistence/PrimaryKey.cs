@@ -1,11 +1,40 @@
 // Stand-in for the FensaFen framework (FensaFen.Persistence): the key of an entity (type and key column values).
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 namespace FensaFen.Persistence
 {
+  /// <summary>Identifies one entity.</summary>
+  public interface IEntityKey
+  {
+    Type EntityType { get; }
+  }
+
+  /// <summary>A query for the entities with the given keys.</summary>
   [Serializable]
-  public class PrimaryKey
+  public class PrimaryKeyList : EntityQuery
+  {
+    public PrimaryKeyList(IEnumerable<PrimaryKey> pKeys) : base(FirstType(pKeys))
+    {
+      Keys = new List<PrimaryKey>(pKeys);
+    }
+
+    static Type FirstType(IEnumerable<PrimaryKey> pKeys)
+    {
+      foreach (PrimaryKey key in pKeys) {
+        return key.EntityType;
+      }
+      throw new ArgumentException("A key list needs at least one key.", "pKeys");
+    }
+
+    public IList<PrimaryKey> Keys { get; private set; }
+
+    public override bool Matches(Entity pEntity) { return Keys.Contains(pEntity.PrimaryKey); }
+  }
+
+  [Serializable]
+  public class PrimaryKey : IEntityKey
   {
     public PrimaryKey(Type pEntityType, params object[] pValues)
     {

@@ -12,5 +12,16 @@ namespace FensaFen.Util
     public BindableList() { }
 
     public BindableList(IEnumerable<T> pItems) : base(new List<T>(pItems)) { }
+
+    /// <summary>The first item that matches, or the type's default.</summary>
+    public T Find(Predicate<T> pMatch)
+    {
+      foreach (T item in this) {
+        if (pMatch(item)) {
+          return item;
+        }
+      }
+      return default(T);
+    }
   }
 }

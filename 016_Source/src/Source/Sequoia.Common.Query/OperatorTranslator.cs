@@ -26,7 +26,7 @@ namespace CYRETIX.Sequoia.Common.Query
             }
             switch (comparisonOperator)
             {
-                case ComparisonOperator.ThisWeek:
+                case ComparisonOperator.InThisWeek:
                     {
                         whereClause = new SqlWhereClause
                                           {
@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.Common.Query
                                           };
                     }
                     break;
-                case ComparisonOperator.ThisMonth:
+                case ComparisonOperator.InThisMonth:
                     whereClause = new SqlWhereClause
                                       {
                                           WhereClause =
@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.Common.Query
                                                   }
                                       };
                     break;
-                case ComparisonOperator.ThisYear:
+                case ComparisonOperator.InThisYear:
                     whereClause = new SqlWhereClause
                                       {
                                           WhereClause =
@@ -71,7 +71,7 @@ namespace CYRETIX.Sequoia.Common.Query
                                                   }
                                       };
                     break;
-                case ComparisonOperator.LastWeek:
+                case ComparisonOperator.InLastWeek:
                     whereClause = new SqlWhereClause
                                       {
                                           WhereClause =
@@ -85,7 +85,7 @@ namespace CYRETIX.Sequoia.Common.Query
                                                   }
                                       };
                     break;
-                case ComparisonOperator.LastMonth:
+                case ComparisonOperator.InLastMonth:
                     whereClause = new SqlWhereClause
                                       {
                                           WhereClause =
@@ -101,7 +101,7 @@ namespace CYRETIX.Sequoia.Common.Query
                                                   }
                                       };
                     break;
-                case ComparisonOperator.LastYear:
+                case ComparisonOperator.InLastYear:
                     whereClause = new SqlWhereClause
                                       {
                                           WhereClause =
@@ -124,7 +124,7 @@ namespace CYRETIX.Sequoia.Common.Query
                                           Parameters = new List<object> {matchArguments.First(), matchArguments.Last()}
                                       };
                     break;
-                case ComparisonOperator.WithinDays:
+                case ComparisonOperator.InLastNumberOfDays:
                     double daysPrevious = Convert.ToDouble(matchArguments.First());
                     var nowTime = new DateTime(currentTime.Year,
                                                currentTime.Month,
@@ -152,7 +152,7 @@ namespace CYRETIX.Sequoia.Common.Query
                                           Parameters = new List<object> { matchArguments.First() }
                                       };
                     break;
-                case ComparisonOperator.GreaterThanOrEqualTo:
+                case ComparisonOperator.GreaterThanOrEqual:
                     whereClause = new SqlWhereClause
                                       {
                                           WhereClause = string.Format("[{0}] >= @{1}", queryField, parameterCount++),
@@ -166,7 +166,7 @@ namespace CYRETIX.Sequoia.Common.Query
                                           Parameters = new List<object> { matchArguments.First() }
                                       };
                     break;
-                case ComparisonOperator.LessThanOrEqualTo:
+                case ComparisonOperator.LessThanOrEqual:
                     var matchArgument = matchArguments.First();
                     DateTime? lessThanEturnOrEqualTo = matchArgument as DateTime?;
                     if (lessThanEturnOrEqualTo != null)
@@ -182,7 +182,7 @@ namespace CYRETIX.Sequoia.Common.Query
                                           Parameters = new List<object> { matchArgument }
                                       };
                     break;
-                case ComparisonOperator.IsMonth:
+                case ComparisonOperator.IsInMonth:
                     {
                         var matchDate = (DateTime)(matchArguments.First());
                         whereClause = new SqlWhereClause
@@ -200,26 +200,26 @@ namespace CYRETIX.Sequoia.Common.Query
                                           };
                     }
                     break;
-                case ComparisonOperator.IsNullOrEmpty:
+                case ComparisonOperator.IsBlank:
                     whereClause = new SqlWhereClause
                                       {
                                           WhereClause = string.Format("([{0}] = '' Or [{0}] is null)", queryField)
                                       };
                     break;
-                case ComparisonOperator.IsNotNullOrEmpty:
+                case ComparisonOperator.IsNotBlank:
                     whereClause = new SqlWhereClause
                                       {
                                           WhereClause = string.Format("([{0}] <> '' And [{0}] is not null)", queryField)
                                       };
                     break;
-                case ComparisonOperator.EqualTo:
+                case ComparisonOperator.Equal:
                     whereClause = new SqlWhereClause
                                       {
                                           WhereClause = string.Format("[{0}] = @{1}", queryField, parameterCount++),
                                           Parameters = new List<object> { matchArguments.First() }
                                       };
                     break;
-                case ComparisonOperator.NotEqualTo:
+                case ComparisonOperator.NotEqual:
                     whereClause = new SqlWhereClause
                                       {
                                           WhereClause = string.Format("[{0}] <> @{1}", queryField, parameterCount++),

@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// This property contains the parent JobTaskStatus object of this JobTaskStatusJobCosting object.
 		/// </summary>
-		[RelationProperty("JobTaskStatus_JobTaskStatusJobCosting", QueryDirection.Parent)]
+		[RelationProperty("JobTaskStatus_JobTaskStatusJobCosting", QueryDirection.ParentQuery)]
 		public virtual JobTaskStatus JobTaskStatus
 		{
 			get
@@ -123,7 +123,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// This property contains the parent JobCostingHeader object of this JobTaskStatusJobCosting object.
 		/// </summary>
-		[RelationProperty("JobCostingHeader_JobTaskStatusJobCosting", QueryDirection.Parent)]
+		[RelationProperty("JobCostingHeader_JobTaskStatusJobCosting", QueryDirection.ParentQuery)]
 		public virtual JobCostingHeader JobCostingHeader
 		{
 			get

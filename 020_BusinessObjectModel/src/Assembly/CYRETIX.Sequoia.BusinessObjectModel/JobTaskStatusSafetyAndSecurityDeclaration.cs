@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// This property contains the parent SafetyAndSecurityDeclaration object of this JobTaskStatusSafetyAndSecurityDeclaration object.
 		/// </summary>
-		[RelationProperty("SafetyAndSecurityDeclaration_JobTaskStatusSafetyAndSecurityDeclaration", QueryDirection.Parent)]
+		[RelationProperty("SafetyAndSecurityDeclaration_JobTaskStatusSafetyAndSecurityDeclaration", QueryDirection.ParentQuery)]
 		public virtual SafetyAndSecurityDeclaration SafetyAndSecurityDeclaration
 		{
 			get
@@ -150,7 +150,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// This property contains the parent JobTaskStatus object of this JobTaskStatusSafetyAndSecurityDeclaration object.
 		/// </summary>
-		[RelationProperty("JobTaskStatus_JobTaskStatusSafetyAndSecurityDeclaration", QueryDirection.Parent)]
+		[RelationProperty("JobTaskStatus_JobTaskStatusSafetyAndSecurityDeclaration", QueryDirection.ParentQuery)]
 		public virtual JobTaskStatus JobTaskStatus
 		{
 			get

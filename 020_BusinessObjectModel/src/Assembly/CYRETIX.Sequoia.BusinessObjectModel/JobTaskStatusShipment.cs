@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// This property contains the parent Shipment object of this JobTaskStatusShipment object.
 		/// </summary>
-		[RelationProperty("Shipment_JobTaskStatusShipment", QueryDirection.Parent)]
+		[RelationProperty("Shipment_JobTaskStatusShipment", QueryDirection.ParentQuery)]
 		public virtual Shipment Shipment
 		{
 			get
@@ -150,7 +150,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// This property contains the parent JobTaskStatus object of this JobTaskStatusShipment object.
 		/// </summary>
-		[RelationProperty("JobTaskStatus_JobTaskStatusShipment", QueryDirection.Parent)]
+		[RelationProperty("JobTaskStatus_JobTaskStatusShipment", QueryDirection.ParentQuery)]
 		public virtual JobTaskStatus JobTaskStatus
 		{
 			get

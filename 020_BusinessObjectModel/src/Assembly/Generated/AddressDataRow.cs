@@ -8,7 +8,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 	using FensaFen.Util;
 	using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
-  using FensaFen.Persistence.Entity;
 	
 	/// <summary>
 	/// Represents an DataRow of type 'Address'.

@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Data;
 
-using FensaFen.EntityModel;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   /// <summary>

@@ -3,11 +3,9 @@ using System.Data;
 using System.Data.Common;
 using System.Runtime.Serialization;
 
-using FensaFen.EntityModel;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   /// <summary>

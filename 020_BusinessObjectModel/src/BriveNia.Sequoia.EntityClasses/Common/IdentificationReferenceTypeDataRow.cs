@@ -277,12 +277,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// EntityColumn representation for the IdentificationReferenceTypeID <see cref="DataProperty" />.
 		/// </summary>
-		public static readonly EntityColumn IdentificationReferenceTypeIDEntityColumn = new EntityColumn(typeof(IdentificationReferenceType), "IdentificationReferenceTypeID", typeof(System.Guid), false, true, false, DataSourceAccessType.Both);
+		public static readonly EntityColumn IdentificationReferenceTypeIDEntityColumn = new EntityColumn(typeof(IdentificationReferenceType), "IdentificationReferenceTypeID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// EntityColumn representation for the Name <see cref="DataProperty" />.
 		/// </summary>
-		public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(IdentificationReferenceType), "Name", typeof(System.String), true, false, false, DataSourceAccessType.Both);
+		public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(IdentificationReferenceType), "Name", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		
 		#endregion // DataProperties
     }

@@ -5,7 +5,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   using FensaFen.Util;
   using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
-  using FensaFen.Persistence.ObjectModel;
 
   #region GuaranteeReference
   [Serializable()]

@@ -6,7 +6,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     using System.Runtime.Serialization;
   using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
-  using FensaFen.Persistence.ObjectModel;
 
   #region HandlingCodeDataTable
   [Serializable()]

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using CYRETIX.Common.BusinessObjectModel;
 using System.Runtime.Serialization;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;

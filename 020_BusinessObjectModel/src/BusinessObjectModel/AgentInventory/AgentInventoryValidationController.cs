@@ -257,7 +257,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
 				{
 					RuleName = rule.RuleName,
 					ErrorMessage = string.Format("{0}{1}", messagePrefix, BusinessObjectStringResources.GeneralValidationErrorMessage),
-					ErrorType = FailedValidationType.SystemError
+					ErrorType = FailedValidationType.Exception
 				});
 			}
 

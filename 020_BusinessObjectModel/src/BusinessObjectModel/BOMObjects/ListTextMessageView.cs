@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Runtime.Serialization;
 using FensaFen.Util;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 
 
@@ -792,91 +791,91 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     /// Metadata for the <see cref="TextMessageID"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn TextMessageIDEntityColumn = new EntityColumn(typeof(ListTextMessageView), "TextMessageID", typeof(Guid), false, true, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn TextMessageIDEntityColumn = new EntityColumn(typeof(ListTextMessageView), "TextMessageID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
     //* IB_Code_Start
     /// <summary>
     /// Metadata for the <see cref="Message"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn MessageEntityColumn = new EntityColumn(typeof(ListTextMessageView), "Message", typeof(string), true, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn MessageEntityColumn = new EntityColumn(typeof(ListTextMessageView), "Message", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
     //* IB_Code_Start
     /// <summary>
     /// Metadata for the <see cref="SenderID"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn SenderIDEntityColumn = new EntityColumn(typeof(ListTextMessageView), "SenderID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn SenderIDEntityColumn = new EntityColumn(typeof(ListTextMessageView), "SenderID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
     //* IB_Code_Start
     /// <summary>
     /// Metadata for the <see cref="RecipientID"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn RecipientIDEntityColumn = new EntityColumn(typeof(ListTextMessageView), "RecipientID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn RecipientIDEntityColumn = new EntityColumn(typeof(ListTextMessageView), "RecipientID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
     //* IB_Code_Start
     /// <summary>
     /// Metadata for the <see cref="MessageStatusID"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn MessageStatusIDEntityColumn = new EntityColumn(typeof(ListTextMessageView), "MessageStatusID", typeof(Guid), false, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn MessageStatusIDEntityColumn = new EntityColumn(typeof(ListTextMessageView), "MessageStatusID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
 
     //* IB_Code_Start
     /// <summary>
     /// Metadata for the <see cref="Sender"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn SenderEntityColumn = new EntityColumn(typeof(ListTextMessageView), "Sender", typeof(string), true, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn SenderEntityColumn = new EntityColumn(typeof(ListTextMessageView), "Sender", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
     //* IB_Code_Start
     /// <summary>
     /// Metadata for the <see cref="SenderCode"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn SenderCodeEntityColumn = new EntityColumn(typeof(ListTextMessageView), "SenderCode", typeof(string), true, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn SenderCodeEntityColumn = new EntityColumn(typeof(ListTextMessageView), "SenderCode", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
     //* IB_Code_Start
     /// <summary>
     /// Metadata for the <see cref="Recipient"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn RecipientEntityColumn = new EntityColumn(typeof(ListTextMessageView), "Recipient", typeof(string), true, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn RecipientEntityColumn = new EntityColumn(typeof(ListTextMessageView), "Recipient", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
     //* IB_Code_Start
     /// <summary>
     /// Metadata for the <see cref="RecipientCode"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn RecipientCodeEntityColumn = new EntityColumn(typeof(ListTextMessageView), "RecipientCode", typeof(string), true, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn RecipientCodeEntityColumn = new EntityColumn(typeof(ListTextMessageView), "RecipientCode", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
     //* IB_Code_Start
     /// <summary>
     /// Metadata for the <see cref="CreatedOn"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(ListTextMessageView), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(ListTextMessageView), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 
     //* IB_Code_Start
     /// <summary>
     /// Metadata for the <see cref="ModifiedOn"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(ListTextMessageView), "ModifiedOn", typeof(DateTime), false, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(ListTextMessageView), "ModifiedOn", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 
     //* IB_Code_Start
     /// <summary>
     /// Metadata for the <see cref="Status"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn StatusEntityColumn = new EntityColumn(typeof(ListTextMessageView), "Status", typeof(string), true, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn StatusEntityColumn = new EntityColumn(typeof(ListTextMessageView), "Status", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
     //* IB_Code_Start
     /// <summary>
     /// Metadata for the <see cref="IsDeleted"/> entity column.
     /// </summary>
     //* IB_Code_End
-    public static readonly EntityColumn IsDeletedEntityColumn = new EntityColumn(typeof(ListTextMessageView), "IsDeleted", typeof(bool), false, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn IsDeletedEntityColumn = new EntityColumn(typeof(ListTextMessageView), "IsDeleted", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion
   }
 }

@@ -4,10 +4,7 @@ using System.Data;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Query;
 
-using FensaFen.Persistence.Validation;
-using FensaFen.Persistence.Security;
 
 using FensaFen.Util;
 
@@ -58,7 +55,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             get { return false; }
         }
 
-        [RelationProperty("DepState_DepHeader", QueryDirection.Forward)]
+        [RelationProperty("DepState_DepHeader", QueryDirection.ParentQuery)]
         public virtual DepState DepState
         {
             get
@@ -98,7 +95,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("DepState"));
         }
 
-        [RelationProperty("CustomsStatus_DepHeader", QueryDirection.Forward)]
+        [RelationProperty("CustomsStatus_DepHeader", QueryDirection.ParentQuery)]
         public virtual CustomsStatus CustomsStatus
         {
             get
@@ -138,7 +135,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("CustomsStatus"));
         }
 
-        [RelationProperty("DepHeader_DepResponse", QueryDirection.Reverse)]
+        [RelationProperty("DepHeader_DepResponse", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<DepResponse> DepResponses
         {
             get
@@ -157,7 +154,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return GetManagedChildren<DepResponse>(EntityRelations.DepHeader_DepResponse);
         }
                 
-        [RelationProperty("Badge_DepHeader", QueryDirection.Forward)]
+        [RelationProperty("Badge_DepHeader", QueryDirection.ParentQuery)]
         public virtual Badge Badge
         {
             get
@@ -197,7 +194,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Badge"));
         }
 
-        [RelationProperty("DepHeader_JobTaskStatusDepHeader", QueryDirection.Reverse)]
+        [RelationProperty("DepHeader_JobTaskStatusDepHeader", QueryDirection.ParentQuery)]
         internal virtual JobTaskStatusDepHeader JobTaskStatusDepHeader
         {
             get
@@ -217,7 +214,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return GetChild<JobTaskStatusDepHeader>(EntityRelations.DepHeader_JobTaskStatusDepHeader, PersistenceManager.DefaultQueryStrategy);
         }
                 
-        [RelationProperty("Declaration_DepHeader", QueryDirection.Forward)]
+        [RelationProperty("Declaration_DepHeader", QueryDirection.ParentQuery)]
         public virtual Declaration Declaration
         {
             get
@@ -257,7 +254,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Declaration"));
         }
 
-        [RelationProperty("CdsDeclaration_DepHeader", QueryDirection.Forward)]
+        [RelationProperty("CdsDeclaration_DepHeader", QueryDirection.ParentQuery)]
         public virtual CdsDeclaration CdsDeclaration
         {
             get
@@ -297,7 +294,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("CdsDeclaration"));
         }
 
-        [RelationProperty("DepHeader_DepHeader", QueryDirection.Forward)]
+        [RelationProperty("DepHeader_DepHeader", QueryDirection.ParentQuery)]
         public virtual DepHeader DepHeader
         {
             get
@@ -338,7 +335,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         }
 
 
-        [RelationProperty("DepHeader_DepHeader", QueryDirection.Reverse)]
+        [RelationProperty("DepHeader_DepHeader", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<DepHeader> DepHeaders
         {
             get
@@ -357,7 +354,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return GetManagedChildren<DepHeader>(EntityRelations.DepHeader_DepHeader);
         }
                         
-        [RelationProperty("CdsOfflineExportDeclaration_DepHeader", QueryDirection.Forward)]
+        [RelationProperty("CdsOfflineExportDeclaration_DepHeader", QueryDirection.ParentQuery)]
         public virtual CdsOfflineExportDeclaration CdsOfflineExportDeclaration
         {
             get

@@ -54,7 +54,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This defines the relationship between the <see cref="Country"/> and the <see cref="CountryGroupMembership"/>, which is the children property 'CountryGroupMemberships'.
         /// </summary>
-        [RelationProperty("Country_CountryGroupMembership", QueryDirection.ParentToChild)]
+        [RelationProperty("Country_CountryGroupMembership", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<CountryGroupMembership> CountryGroupMemberships { 
             get {
                 ReadOnlyEntityList<CountryGroupMembership> value;
@@ -71,7 +71,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This defines the relationship between the <see cref="Country"/> and the <see cref="Currency"/>, which is the parent property 'Currency'.
         /// </summary>
-        [RelationProperty("Currency_Country", QueryDirection.ChildToParent)]
+        [RelationProperty("Currency_Country", QueryDirection.ParentQuery)]
         public virtual Currency Currency { 
             get {
                 Currency value;
@@ -102,7 +102,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This defines the relationship between the <see cref="Country"/> and the <see cref="CustomsAuthority"/>, which is the children property 'CustomsAuthorities'.
         /// </summary>
-        [RelationProperty("Country_CustomsAuthority", QueryDirection.ParentToChild)]
+        [RelationProperty("Country_CustomsAuthority", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<CustomsAuthority> CustomsAuthorities { 
             get {
                 ReadOnlyEntityList<CustomsAuthority> value;
@@ -119,7 +119,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This defines the relationship between the <see cref="Country"/> and the <see cref="User"/>, which is the parent property 'CreatedBy'.
         /// </summary>
-        [RelationProperty("User_Country_CreatedBy", QueryDirection.ChildToParent)]
+        [RelationProperty("User_Country_CreatedBy", QueryDirection.ParentQuery)]
         public virtual User CreatedBy { 
             get {
                 User value;
@@ -150,7 +150,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This defines the relationship between the <see cref="Country"/> and the <see cref="User"/>, which is the parent property 'ModifiedBy'.
         /// </summary>
-        [RelationProperty("User_Country_ModifiedBy", QueryDirection.ChildToParent)]
+        [RelationProperty("User_Country_ModifiedBy", QueryDirection.ParentQuery)]
         public virtual User ModifiedBy { 
             get {
                 User value;
@@ -181,7 +181,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This defines the relationship between the <see cref="Country"/> and the <see cref="OceanCarrier"/>, which is the children property 'OceanCarriers'.
         /// </summary>
-        [RelationProperty("Country_OceanCarrier", QueryDirection.ParentToChild)]
+        [RelationProperty("Country_OceanCarrier", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<OceanCarrier> OceanCarriers { 
             get {
                 ReadOnlyEntityList<OceanCarrier> value;
@@ -198,7 +198,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
         /// This defines the relationship between the <see cref="Country"/> and the <see cref="Shed"/>, which is the parent property 'Shed'.
         /// </summary>
-        [RelationProperty("Shed_Country", QueryDirection.ChildToParent)]
+        [RelationProperty("Shed_Country", QueryDirection.ParentQuery)]
         public virtual Shed Shed { 
             get {
                 Shed value;
@@ -673,55 +673,55 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Returns the EntityColumn instance for the 'CountryID' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn CountryIDEntityColumn = new EntityColumn(typeof(Country), "CountryID", typeof(Guid), false, true, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn CountryIDEntityColumn = new EntityColumn(typeof(Country), "CountryID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Returns the EntityColumn instance for the 'CountryName' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn CountryNameEntityColumn = new EntityColumn(typeof(Country), "CountryName", typeof(String), false, false, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn CountryNameEntityColumn = new EntityColumn(typeof(Country), "CountryName", typeof(String), false, false, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Returns the EntityColumn instance for the 'IsoCode' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn IsoCodeEntityColumn = new EntityColumn(typeof(Country), "IsoCode", typeof(String), false, false, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn IsoCodeEntityColumn = new EntityColumn(typeof(Country), "IsoCode", typeof(String), false, false, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Returns the EntityColumn instance for the 'ChiefCode' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn ChiefCodeEntityColumn = new EntityColumn(typeof(Country), "ChiefCode", typeof(String), false, false, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn ChiefCodeEntityColumn = new EntityColumn(typeof(Country), "ChiefCode", typeof(String), false, false, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Returns the EntityColumn instance for the 'EuCode' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn EuCodeEntityColumn = new EntityColumn(typeof(Country), "EuCode", typeof(String), false, false, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn EuCodeEntityColumn = new EntityColumn(typeof(Country), "EuCode", typeof(String), false, false, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Returns the EntityColumn instance for the 'Notes' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn NotesEntityColumn = new EntityColumn(typeof(Country), "Notes", typeof(String), true, false, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn NotesEntityColumn = new EntityColumn(typeof(Country), "Notes", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Returns the EntityColumn instance for the 'CurrencyID' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn CurrencyIDEntityColumn = new EntityColumn(typeof(Country), "CurrencyID", typeof(Guid), true, false, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn CurrencyIDEntityColumn = new EntityColumn(typeof(Country), "CurrencyID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Returns the EntityColumn instance for the 'CreatedOn' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(Country), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(Country), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Returns the EntityColumn instance for the 'CreatedByID' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn CreatedByIDEntityColumn = new EntityColumn(typeof(Country), "CreatedByID", typeof(Guid), true, false, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn CreatedByIDEntityColumn = new EntityColumn(typeof(Country), "CreatedByID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Returns the EntityColumn instance for the 'ModifiedOn' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(Country), "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(Country), "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Returns the EntityColumn instance for the 'ModifiedByID' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn ModifiedByIDEntityColumn = new EntityColumn(typeof(Country), "ModifiedByID", typeof(Guid), true, false, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn ModifiedByIDEntityColumn = new EntityColumn(typeof(Country), "ModifiedByID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Returns the EntityColumn instance for the 'RowVersion' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(Country), "RowVersion", typeof(Int32), false, false, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(Country), "RowVersion", typeof(Int32), false, false, false, DataSourceAccessType.ReadWrite);
         /// <summary>
         /// Returns the EntityColumn instance for the 'IsActive' column defined in the database table definition.
         /// </summary>
-        public static readonly EntityColumn IsActiveEntityColumn = new EntityColumn(typeof(Country), "IsActive", typeof(Boolean), false, false, false, DataSourceAccessType.Db);
+        public static readonly EntityColumn IsActiveEntityColumn = new EntityColumn(typeof(Country), "IsActive", typeof(Boolean), false, false, false, DataSourceAccessType.ReadWrite);
         #endregion
 
     }

@@ -63,7 +63,7 @@ public abstract class ErtsInventoryReleaseDataRow : CYRETIXBusinessObject, IRdbE
 	#region ErtsInventoryReceipt
 
 	[RelationProperty("ErtsInventoryReceipt_ErtsInventoryRelease",
-		QueryDirection.Forward)]
+		QueryDirection.ParentQuery)]
 	public virtual ErtsInventoryReceipt ErtsInventoryReceipt
 	{
 		get
@@ -105,7 +105,7 @@ public abstract class ErtsInventoryReleaseDataRow : CYRETIXBusinessObject, IRdbE
 	#region ErtsReleaseNote
 
 	[RelationProperty("ErtsReleaseNote_ErtsInventoryRelease",
-		QueryDirection.Forward)]
+		QueryDirection.ParentQuery)]
 	public virtual ErtsReleaseNote ErtsReleaseNote
 	{
 		get

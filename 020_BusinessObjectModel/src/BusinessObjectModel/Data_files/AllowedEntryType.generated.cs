@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     /// <summary>
     /// Gets the <see cref="Cpc"/> children related to this entity by the AllowedEntryType_Cpc relationship.
     /// </summary>
-    [RelationProperty("AllowedEntryType_Cpc", QueryDirection.Children)]
+    [RelationProperty("AllowedEntryType_Cpc", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<Cpc> Cpcs { 
       get {
         ReadOnlyEntityList<Cpc> __value;
@@ -243,10 +243,10 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
     #region EntityColumns
 
-    public static readonly EntityColumn AllowedEntryTypeIDEntityColumn = new EntityColumn(typeof(AllowedEntryType), "AllowedEntryTypeID", typeof(Guid), false, true, false, DataSourceAccessType.FetchAndSave);
-    public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(AllowedEntryType), "Code", typeof(string), false, false, false, DataSourceAccessType.FetchAndSave);
-    public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(AllowedEntryType), "Description", typeof(string), false, false, false, DataSourceAccessType.FetchAndSave);
-    public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(AllowedEntryType), "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.FetchAndSave);
+    public static readonly EntityColumn AllowedEntryTypeIDEntityColumn = new EntityColumn(typeof(AllowedEntryType), "AllowedEntryTypeID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(AllowedEntryType), "Code", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(AllowedEntryType), "Description", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(AllowedEntryType), "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
     #endregion  // EntityColumns
   }
 

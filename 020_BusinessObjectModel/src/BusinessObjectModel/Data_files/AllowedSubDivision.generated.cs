@@ -183,7 +183,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     /// <summary>
     /// Gets the parent <see cref="DeclarationType"/> related to this entity by the relationship DeclarationType_AllowedSubDivision.
     /// </summary>
-    [RelationProperty("DeclarationType_AllowedSubDivision", QueryDirection.Parent)]
+    [RelationProperty("DeclarationType_AllowedSubDivision", QueryDirection.ParentQuery)]
     public virtual DeclarationType DeclarationType {
       get {
         DeclarationType __value;
@@ -212,7 +212,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     /// <summary>
     /// Gets the parent <see cref="SubDivision"/> related to this entity by the relationship SubDivision_AllowedSubDivision.
     /// </summary>
-    [RelationProperty("SubDivision_AllowedSubDivision", QueryDirection.Parent)]
+    [RelationProperty("SubDivision_AllowedSubDivision", QueryDirection.ParentQuery)]
     public virtual SubDivision SubDivision {
       get {
         SubDivision __value;

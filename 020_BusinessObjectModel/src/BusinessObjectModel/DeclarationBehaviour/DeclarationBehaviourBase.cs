@@ -292,7 +292,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
                                 EntityRelations.SadResponse_SadErrorResponse}));
         }
 
-        protected EntitySpan MakeBaseSpan(EntityRelation[] children)
+        protected EntitySpan MakeBaseSpan(params EntityRelation[] children)
         {
             var relations = new EntityRelation[children.Length];
 
@@ -304,7 +304,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
             return new EntitySpan(typeof(Declaration), relations);
         }
 
-        protected EntitySpan MakeHeaderSpan(EntityRelation[] children)
+        protected EntitySpan MakeHeaderSpan(params EntityRelation[] children)
         {
             var relations = new EntityRelation[children.Length + 1];
             relations[0] = EntityRelations.Declaration_SadHeader;
@@ -317,7 +317,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
             return new EntitySpan(typeof(Declaration), relations);
         }
 
-        protected EntitySpan MakeItemSpan(EntityRelation[] children)
+        protected EntitySpan MakeItemSpan(params EntityRelation[] children)
         {
             var relations = new EntityRelation[children.Length + 2];
             relations[0] = EntityRelations.Declaration_SadHeader;

@@ -2,10 +2,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   using System;
   using System.ComponentModel;
   using System.Data;
-  using FensaFen.EntityModel;
   using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
-  using FensaFen.Persistence.Validation;
   using FensaFen.Util;
 
   /// <summary>
@@ -411,13 +409,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     #region EntityColumns
 #pragma warning disable 1591
 
-    public static readonly EntityColumn CfspSupplementarySummaryIDEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "CfspSupplementarySummaryID", typeof(System.Guid), false, true, false, DataSourceAccessType.Default);
-    public static readonly EntityColumn CfspFrontierSummaryIDEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "CfspFrontierSummaryID", typeof(System.Guid), false, false, false, DataSourceAccessType.Default);
-    public static readonly EntityColumn DeclarationIDEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "DeclarationID", typeof(System.Guid), false, false, false, DataSourceAccessType.Default);
-    public static readonly EntityColumn FsdDeclarationIDEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "FsdDeclarationID", typeof(System.Guid), true, false, false, DataSourceAccessType.Default);
-    public static readonly EntityColumn ReportingDueDateEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "ReportingDueDate", typeof(System.DateTime), true, false, false, DataSourceAccessType.Default);
-    public static readonly EntityColumn ReportingAcceptanceDateEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "ReportingAcceptanceDate", typeof(System.DateTime), true, false, false, DataSourceAccessType.Default);
-    public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn CfspSupplementarySummaryIDEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "CfspSupplementarySummaryID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn CfspFrontierSummaryIDEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "CfspFrontierSummaryID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn DeclarationIDEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "DeclarationID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn FsdDeclarationIDEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "FsdDeclarationID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn ReportingDueDateEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "ReportingDueDate", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn ReportingAcceptanceDateEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "ReportingAcceptanceDate", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(CfspSupplementarySummary), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite);
 #pragma warning restore 1591
     #endregion
   }

@@ -1,10 +1,8 @@
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   using System;
   using System.Data;
-  using FensaFen.EntityModel;
   using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
-  using FensaFen.Persistence.Validation;
   using FensaFen.Util;
   using pc = FensaFen.Persistence;
   using pcr = FensaFen.Persistence.Rdb;

@@ -15,8 +15,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			}
 		}
 
-		public static void PropertyIsValidBusinessObject<TBusinessObject>(this Guard guard, CYRETIXBusinessObject businessObject, string argumentName)
-			where TBusinessObject : Entity
+		public static void PropertyIsValidBusinessObject<TBusinessObject>(this Guard guard, TBusinessObject businessObject, string argumentName)
+			where TBusinessObject : CYRETIXBusinessObject
 		{
 			if (!(businessObject is TBusinessObject) || BusinessObjectFunctions.IsBusinessObjectNull(businessObject))
 			{
@@ -24,8 +24,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			}
 		}
 
-		public static void ArgumentIsValidBusinessObject<TBusinessObject>(this Guard guard, CYRETIXBusinessObject businessObject, string propertyName)
-			where TBusinessObject : Entity
+		public static void ArgumentIsValidBusinessObject<TBusinessObject>(this Guard guard, TBusinessObject businessObject, string propertyName)
+			where TBusinessObject : CYRETIXBusinessObject
 		{
 			if (!(businessObject is TBusinessObject) || BusinessObjectFunctions.IsBusinessObjectNull(businessObject))
 			{

@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
         [RelationProperty(
             "ListJobHeaderViewObject_JobType",
-            QueryDirection.ParentOfSelf
+            QueryDirection.ParentQuery
         )]
         public virtual  JobType JobType
         {
@@ -1585,128 +1585,128 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 #endregion
 
 		public static readonly EntityColumn JobHeaderIDEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "JobHeaderID", typeof(System.Guid), false, true, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "JobHeaderID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn JobTypeIDEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "JobTypeID", typeof(System.Guid), false, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "JobTypeID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn JobTypeDescriptionEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "JobTypeDescription", typeof(System.String), false, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "JobTypeDescription", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn CustomerAccountIDEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "CustomerAccountID", typeof(System.Guid), false, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "CustomerAccountID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ConsignorAccountIDEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ConsignorAccountID", typeof(System.Guid), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ConsignorAccountID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ConsigneeAccountIDEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ConsigneeAccountID", typeof(System.Guid), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ConsigneeAccountID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn OriginUnLocationIDEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "OriginUnLocationID", typeof(System.Guid), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "OriginUnLocationID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DestinationUnLocationIDEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "DestinationUnLocationID", typeof(System.Guid), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "DestinationUnLocationID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn JobReferenceEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "JobReference", typeof(System.String), false, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "JobReference", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn PackagesEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "Packages", typeof(System.Int32), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "Packages", typeof(System.Int32), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn GrossWeightEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "GrossWeight", typeof(System.Double), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "GrossWeight", typeof(System.Double), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn GoodsDescriptionEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "GoodsDescription", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "GoodsDescription", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn UniqueConsignmentReferenceEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "UniqueConsignmentReference", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "UniqueConsignmentReference", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn CommunityTransitIDEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "CommunityTransitID", typeof(System.Guid), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "CommunityTransitID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn FinalisedEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "Finalised", typeof(System.DateTime), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "Finalised", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ShipmentIDEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentID", typeof(System.Guid), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn IsDeletedEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "IsDeleted", typeof(System.Boolean), false, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "IsDeleted", typeof(System.Boolean), false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ModifiedOnEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ModifiedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ModifiedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn CreatedOnEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "CreatedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "CreatedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn JobReferenceCodeEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "JobReferenceCode", typeof(System.String), false, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "JobReferenceCode", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn BuilderKeyEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "BuilderKey", typeof(System.String), false, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "BuilderKey", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn IsImportEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "IsImport", typeof(System.Boolean), false, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "IsImport", typeof(System.Boolean), false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn IsExportEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "IsExport", typeof(System.Boolean), false, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "IsExport", typeof(System.Boolean), false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn OfflineEntryUcrEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "OfflineEntryUcr", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "OfflineEntryUcr", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn OfflineEntryUcrPartNumberEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "OfflineEntryUcrPartNumber", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "OfflineEntryUcrPartNumber", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn AgentInventoryIDEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "AgentInventoryID", typeof(System.Guid), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "AgentInventoryID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DeclarationUcrEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "DeclarationUcr", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "DeclarationUcr", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DeclartionUcrPartNumberEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "DeclartionUcrPartNumber", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "DeclartionUcrPartNumber", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn AgentInventoryAirCarrierEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "AgentInventoryAirCarrier", typeof(System.Guid), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "AgentInventoryAirCarrier", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn AgentInventoryAirCarrierCodeEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "AgentInventoryAirCarrierCode", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "AgentInventoryAirCarrierCode", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn AgentInventoryFlightNumberEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "AgentInventoryFlightNumber", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "AgentInventoryFlightNumber", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn AgentInventoryFlightDateEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "AgentInventoryFlightDate", typeof(System.DateTime), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "AgentInventoryFlightDate", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn AirWaybillPrefixEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "AirWaybillPrefix", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "AirWaybillPrefix", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn AirWaybillMasterEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "AirWaybillMaster", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "AirWaybillMaster", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn AirWaybillHouseEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "AirWaybillHouse", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "AirWaybillHouse", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn AirWaybillSplitReferenceEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "AirWaybillSplitReference", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "AirWaybillSplitReference", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn CustomsAuthorisationReferenceEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "CustomsAuthorisationReference", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "CustomsAuthorisationReference", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ShipmentFlightNumberEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentFlightNumber", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentFlightNumber", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ShipmentDateEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentDate", typeof(System.DateTime), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentDate", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ShipmentMasterEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentMaster", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentMaster", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ShipmentHouseEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentHouse", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentHouse", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ShipmentMasterUcrEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentMasterUcr", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentMasterUcr", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ShipmentVoyageEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentVoyage", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentVoyage", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ShipmentReferenceEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentReference", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentReference", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ShipmentAirCarrierIDEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentAirCarrierID", typeof(System.Guid), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentAirCarrierID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn OceanCarrierIDEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "OceanCarrierID", typeof(System.Guid), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "OceanCarrierID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn CommunityTransitCodeEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "CommunityTransitCode", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "CommunityTransitCode", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn CommunityTransitDescriptionEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "CommunityTransitDescription", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "CommunityTransitDescription", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ConsigneeNameEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ConsigneeName", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ConsigneeName", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn CustomerNameEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "CustomerName", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "CustomerName", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ConsignorNameEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ConsignorName", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ConsignorName", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ShipmentOceanCarrierCodeEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentOceanCarrierCode", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentOceanCarrierCode", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ShipmentOceanCarrierNameEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentOceanCarrierName", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentOceanCarrierName", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ShipmentAirCarrierCodeEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentAirCarrierCode", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ShipmentAirCarrierCode", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn OriginCodeEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "OriginCode", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "OriginCode", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn OriginIataPortCodeEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "OriginIataPortCode", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "OriginIataPortCode", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn OriginNameEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "OriginName", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "OriginName", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DestinationCodeEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "DestinationCode", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "DestinationCode", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DestinationIataPortCodeEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "DestinationIataPortCode", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "DestinationIataPortCode", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DestinationNameEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "DestinationName", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "DestinationName", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ModifiedByEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "ModifiedBy", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "ModifiedBy", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn CreatedByEntityColumn =
-			new EntityColumn(typeof(ListJobHeaderViewObject), "CreatedBy", typeof(System.String), true, false, false, DataSourceAccessType.Single);
+			new EntityColumn(typeof(ListJobHeaderViewObject), "CreatedBy", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
     }
 }

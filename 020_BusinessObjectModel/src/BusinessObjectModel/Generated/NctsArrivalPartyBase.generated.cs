@@ -380,17 +380,17 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         ///INTERNAL USE ONLY - Use for entity query expressions.
         /// </summary>
-        public static readonly EntityColumn NctsArrivalPartyIDEntityColumn = new EntityColumn(typeof (NctsArrivalParty), "NctsArrivalPartyID", typeof(Guid), false, true, false, DataSourceAccessType.BothWays);
+        public static readonly EntityColumn NctsArrivalPartyIDEntityColumn = new EntityColumn(typeof (NctsArrivalParty), "NctsArrivalPartyID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         ///INTERNAL USE ONLY - Use for entity query expressions.
         /// </summary>
-        public static readonly EntityColumn ArrivalIDEntityColumn = new EntityColumn(typeof (NctsArrivalParty), "ArrivalID", typeof(Guid), false, false, false, DataSourceAccessType.BothWays);
+        public static readonly EntityColumn ArrivalIDEntityColumn = new EntityColumn(typeof (NctsArrivalParty), "ArrivalID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         ///INTERNAL USE ONLY - Use for entity query expressions.
         /// </summary>
-        public static readonly EntityColumn NctsPartyIDEntityColumn = new EntityColumn(typeof (NctsArrivalParty), "NctsPartyID", typeof(Guid), false, false, false, DataSourceAccessType.BothWays);
+        public static readonly EntityColumn NctsPartyIDEntityColumn = new EntityColumn(typeof (NctsArrivalParty), "NctsPartyID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
 
         #endregion
     }

@@ -327,17 +327,17 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         ///INTERNAL USE ONLY - Use for entity query expressions.
         /// </summary>
-        public static readonly EntityColumn NctsControlIndicatorCodeIDEntityColumn = new EntityColumn(typeof (NctsControlIndicatorCode), "NctsControlIndicatorCodeID", typeof(Guid), false, true, false, DataSourceAccessType.BothWays);
+        public static readonly EntityColumn NctsControlIndicatorCodeIDEntityColumn = new EntityColumn(typeof (NctsControlIndicatorCode), "NctsControlIndicatorCodeID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         ///INTERNAL USE ONLY - Use for entity query expressions.
         /// </summary>
-        public static readonly EntityColumn ControlIndicatorEntityColumn = new EntityColumn(typeof (NctsControlIndicatorCode), "ControlIndicator", typeof(string), false, false, false, DataSourceAccessType.BothWays);
+        public static readonly EntityColumn ControlIndicatorEntityColumn = new EntityColumn(typeof (NctsControlIndicatorCode), "ControlIndicator", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         ///INTERNAL USE ONLY - Use for entity query expressions.
         /// </summary>
-        public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof (NctsControlIndicatorCode), "Description", typeof(string), false, false, false, DataSourceAccessType.BothWays);
+        public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof (NctsControlIndicatorCode), "Description", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
         #endregion
     }

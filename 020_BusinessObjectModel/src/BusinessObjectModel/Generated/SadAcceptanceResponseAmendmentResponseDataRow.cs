@@ -1,7 +1,6 @@
 using System.Data;
 using System.ComponentModel;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 
@@ -60,7 +59,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// </para>
         /// </summary>
         /// <seealso cref="CYRETIX.Sequoia.BusinessObjectModel.EntityRelations.AmendmentResponse_SadAcceptanceResponseAmendmentResponse"/>
-        [RelationProperty("AmendmentResponse_SadAcceptanceResponseAmendmentResponse", QueryDirection.Source)]
+        [RelationProperty("AmendmentResponse_SadAcceptanceResponseAmendmentResponse", QueryDirection.ParentQuery)]
         public virtual AmendmentResponse AmendmentResponse {
           get {
             AmendmentResponse __retVal;
@@ -95,7 +94,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// </para>
         /// </summary>
         /// <seealso cref="CYRETIX.Sequoia.BusinessObjectModel.EntityRelations.SadAcceptanceResponse_SadAcceptanceResponseAmendmentResponse"/>
-        [RelationProperty("SadAcceptanceResponse_SadAcceptanceResponseAmendmentResponse", QueryDirection.Source)]
+        [RelationProperty("SadAcceptanceResponse_SadAcceptanceResponseAmendmentResponse", QueryDirection.ParentQuery)]
         public virtual SadAcceptanceResponse SadAcceptanceResponse {
           get {
             SadAcceptanceResponse __retVal;
@@ -364,11 +363,11 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         #endregion
         #region Entity Column Definitions
         /// <summary>Contains metadata for the <see cref="SadAcceptanceResponseAmendmentResponseDataTable.SadAcceptanceResponseAmendmentResponseIDColumn"/> column.</summary>
-        public static readonly FensaFen.Persistence.EntityColumn SadAcceptanceResponseAmendmentResponseIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.SadAcceptanceResponseAmendmentResponse), "SadAcceptanceResponseAmendmentResponseID", typeof(System.Guid), false, true, false, FensaFen.Persistence.DataSourceAccessType.Undefined);
+        public static readonly FensaFen.Persistence.EntityColumn SadAcceptanceResponseAmendmentResponseIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.SadAcceptanceResponseAmendmentResponse), "SadAcceptanceResponseAmendmentResponseID", typeof(System.Guid), false, true, false, FensaFen.Persistence.DataSourceAccessType.None);
         /// <summary>Contains metadata for the <see cref="SadAcceptanceResponseAmendmentResponseDataTable.SadAcceptanceResponseIDColumn"/> column.</summary>
-        public static readonly FensaFen.Persistence.EntityColumn SadAcceptanceResponseIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.SadAcceptanceResponseAmendmentResponse), "SadAcceptanceResponseID", typeof(System.Guid), true, false, false, FensaFen.Persistence.DataSourceAccessType.Undefined);
+        public static readonly FensaFen.Persistence.EntityColumn SadAcceptanceResponseIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.SadAcceptanceResponseAmendmentResponse), "SadAcceptanceResponseID", typeof(System.Guid), true, false, false, FensaFen.Persistence.DataSourceAccessType.None);
         /// <summary>Contains metadata for the <see cref="SadAcceptanceResponseAmendmentResponseDataTable.AmendmentResponseIDColumn"/> column.</summary>
-        public static readonly FensaFen.Persistence.EntityColumn AmendmentResponseIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.SadAcceptanceResponseAmendmentResponse), "AmendmentResponseID", typeof(System.Guid), true, false, false, FensaFen.Persistence.DataSourceAccessType.Undefined);
+        public static readonly FensaFen.Persistence.EntityColumn AmendmentResponseIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.SadAcceptanceResponseAmendmentResponse), "AmendmentResponseID", typeof(System.Guid), true, false, false, FensaFen.Persistence.DataSourceAccessType.None);
         #endregion
     }
 }

@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#endregion
 
 		#region Navigation Properties
-		[RelationProperty("SadHeader_Amendment", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_Amendment", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Amendment> Amendments
 		{
 			get
@@ -105,7 +105,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			return GetManagedChildren<Amendment>(EntityRelations.SadHeader_Amendment);
 		}
 
-		[RelationProperty("SadHeader_DeclarationItem", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_DeclarationItem", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<DeclarationItem> DeclarationItems
 		{
 			get
@@ -121,7 +121,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			return GetManagedChildren<DeclarationItem>(EntityRelations.SadHeader_DeclarationItem);
 		}
 
-		[RelationProperty("Declaration_SadHeader", QueryDirection.Forward)]
+		[RelationProperty("Declaration_SadHeader", QueryDirection.ParentQuery)]
 		public virtual Declaration Declaration
 		{
 			get
@@ -153,7 +153,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("Declaration"));
 	    }
 
-		[RelationProperty("SadHeader_ValueBuildup", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_ValueBuildup", QueryDirection.ParentQuery)]
 		public virtual ValueBuildup ValueBuildup
 		{
 			get
@@ -185,7 +185,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("ValueBuildup"));
 	    }
 
-		[RelationProperty("SadHeader_Seal", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_Seal", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Seal> Seals
 		{
 			get
@@ -201,7 +201,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			return GetManagedChildren<Seal>(EntityRelations.SadHeader_Seal);
 		}
 
-		[RelationProperty("SadHeader_Itinerary", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_Itinerary", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Itinerary> Itineraries
 		{
 			get
@@ -217,7 +217,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			return GetManagedChildren<Itinerary>(EntityRelations.SadHeader_Itinerary);
 		}
 
-		[RelationProperty("SadHeader_MethodOfPayment", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_MethodOfPayment", QueryDirection.ParentQuery)]
 		public virtual MethodOfPayment MethodOfPayment
 		{
 			get
@@ -249,7 +249,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("MethodOfPayment"));
 	    }
 
-		[RelationProperty("SadHeader_Representation", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_Representation", QueryDirection.ParentQuery)]
 		public virtual Representation Representation
 		{
 			get
@@ -281,7 +281,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("Representation"));
 	    }
 
-		[RelationProperty("SadHeader_Badge", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_Badge", QueryDirection.ParentQuery)]
 		public virtual Badge Badge
 		{
 			get
@@ -313,7 +313,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("Badge"));
 	    }
 
-		[RelationProperty("SadHeader_DestinationCountry", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_DestinationCountry", QueryDirection.ParentQuery)]
 		public virtual Country DestinationCountry
 		{
 			get
@@ -345,7 +345,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("DestinationCountry"));
 	    }
 
-		[RelationProperty("SadHeader_DispatchCountry", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_DispatchCountry", QueryDirection.ParentQuery)]
 		public virtual Country DispatchCountry
 		{
 			get
@@ -377,7 +377,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("DispatchCountry"));
 	    }
 
-		[RelationProperty("SadHeader_TransportCountry", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_TransportCountry", QueryDirection.ParentQuery)]
 		public virtual Country TransportCountry
 		{
 			get
@@ -409,7 +409,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("TransportCountry"));
 	    }
 
-		[RelationProperty("SadHeader_InlandTransportMode", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_InlandTransportMode", QueryDirection.ParentQuery)]
 		public virtual TransportMode InlandTransportMode
 		{
 			get
@@ -441,7 +441,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("InlandTransportMode"));
 	    }
 
-		[RelationProperty("SadHeader_BorderTransportMode", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_BorderTransportMode", QueryDirection.ParentQuery)]
 		public virtual TransportMode BorderTransportMode
 		{
 			get
@@ -473,7 +473,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("BorderTransportMode"));
 	    }
 
-		[RelationProperty("SadHeader_InvoiceCurrency", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_InvoiceCurrency", QueryDirection.ParentQuery)]
 		public virtual Currency InvoiceAmountCurrency
 		{
 			get
@@ -505,7 +505,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("InvoiceAmountCurrency"));
 	    }
 
-		[RelationProperty("SadHeader_DeclarationCurrency", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_DeclarationCurrency", QueryDirection.ParentQuery)]
 		public virtual Currency DeclarationCurrency
 		{
 			get
@@ -537,7 +537,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("DeclarationCurrency"));
 	    }
 
-		[RelationProperty("SadHeader_FirstDanPrefix", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_FirstDanPrefix", QueryDirection.ParentQuery)]
 		public virtual DanPrefix FirstDanPrefix
 		{
 			get
@@ -569,7 +569,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("FirstDanPrefix"));
 	    }
 
-		[RelationProperty("SadHeader_SecondDanPrefix", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_SecondDanPrefix", QueryDirection.ParentQuery)]
 		public virtual DanPrefix SecondDanPrefix
 		{
 			get
@@ -601,7 +601,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("SecondDanPrefix"));
 	    }
 
-		[RelationProperty("SadHeader_Shed", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_Shed", QueryDirection.ParentQuery)]
 		public virtual Shed GoodsLocationShed
 		{
 			get
@@ -633,7 +633,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("GoodsLocationShed"));
 	    }
 
-		[RelationProperty("SadHeader_OfficeOfExit", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_OfficeOfExit", QueryDirection.ParentQuery)]
 		public virtual EuCustomsOffice OfficeOfExit
 		{
 			get
@@ -665,7 +665,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("OfficeOfExit"));
 	    }
 
-		[RelationProperty("SadHeader_SubDivision", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_SubDivision", QueryDirection.ParentQuery)]
 		public virtual SubDivision SubDivision
 		{
 			get
@@ -697,7 +697,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("SubDivision"));
 	    }
 
-		[RelationProperty("SadHeader_SadResponse", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_SadResponse", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<SadResponse> SadResponses
 		{
 			get
@@ -713,7 +713,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			return GetManagedChildren<SadResponse>(EntityRelations.SadHeader_SadResponse);
 		}
 
-		[RelationProperty("SadHeader_GoodsLocation", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_GoodsLocation", QueryDirection.ParentQuery)]
 		public virtual GoodsLocation GoodsLocation
 		{
 			get
@@ -745,7 +745,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("GoodsLocation"));
 	    }
 
-		[RelationProperty("SadHeader_SadHeaderAiStatement", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_SadHeaderAiStatement", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<SadHeaderAiStatement> SadHeaderAiStatements
 		{
 			get
@@ -761,7 +761,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			return GetManagedChildren<SadHeaderAiStatement>(EntityRelations.SadHeader_SadHeaderAiStatement);
 		}
 
-		[RelationProperty("SadHeader_SadHeaderParty", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_SadHeaderParty", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<SadHeaderParty> SadHeaderParties
 		{
 			get
@@ -777,7 +777,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			return GetManagedChildren<SadHeaderParty>(EntityRelations.SadHeader_SadHeaderParty);
 		}
 
-		[RelationProperty("SadHeader_SadHeaderDocument", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_SadHeaderDocument", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<SadHeaderDocument> SadHeaderDocuments
 		{
 			get
@@ -793,7 +793,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			return GetManagedChildren<SadHeaderDocument>(EntityRelations.SadHeader_SadHeaderDocument);
 		}
 
-		[RelationProperty("SadHeader_SadHeaderFecFailure", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_SadHeaderFecFailure", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<SadHeaderFecFailure> SadHeaderFecFailures
 		{
 			get
@@ -809,7 +809,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			return GetManagedChildren<SadHeaderFecFailure>(EntityRelations.SadHeader_SadHeaderFecFailure);
 		}
 
-		[RelationProperty("SadHeader_AcceptanceSummary", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_AcceptanceSummary", QueryDirection.ParentQuery)]
 		public virtual AcceptanceSummary AcceptanceSummary
 		{
 			get
@@ -825,7 +825,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			return GetChild<AcceptanceSummary>(EntityRelations.SadHeader_AcceptanceSummary, this.PersistenceManager.DefaultQueryStrategy);
 		}
 
-		[RelationProperty("SadHeader_DeclaredWarehouseSite", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_DeclaredWarehouseSite", QueryDirection.ParentQuery)]
 		public virtual DeclaredWarehouseSite DeclaredWarehouseSite
 		{
 			get

@@ -1,3 +1,4 @@
+using CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation;
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {
 	public class LocationCompatibility : ILocationCompatibility

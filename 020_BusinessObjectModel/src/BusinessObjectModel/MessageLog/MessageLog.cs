@@ -1,8 +1,8 @@
-using CYRETIX.Common.Guard;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using System;
 using System.Data;
+using CYRETIX.Common;
 
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
@@ -188,7 +188,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     public static MessageLog CreateOutgoing(PersistenceManager pManager, Guid userId, string processUri, string gateway,
          string messageType, Guid workflowInstanceId, Guid entityId, string entityType) {
 
-      Check.ArgumentNotEmptyGuid(entityId, "entityId");
+      Guard.Check.ArgumentNotEmptyGuid(entityId, "entityId");
       var messageLog = Create<MessageLog>(pManager);
 
       messageLog.PopulateInitialOutgoingValues(userId, processUri, gateway, messageType, workflowInstanceId, entityId, entityType);
@@ -205,8 +205,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
     private void PopulateInitialIncomingValues(string gateway, string message) {
 
-      Check.ArgumentNotNullString(gateway, "gateway");
-      Check.ArgumentNotNullString(message, "message");
+      Guard.Check.ArgumentNotNullString(gateway, "gateway");
+      Guard.Check.ArgumentNotNullString(message, "message");
 
       this.InternalDirection = InDirection;
       this.InternalGateway = gateway;
@@ -220,10 +220,10 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
     private void PopulateInitialOutgoingValues(Guid userId, string processUri, string gateway, string messageType,
                                   Guid workflowInstanceId, Guid entityId, string entityType) {
-      Check.ArgumentNotNullString(processUri, "processUri");
-      Check.ArgumentNotEmptyGuid(workflowInstanceId, "workflowInstanceId");
-      Check.ArgumentNotNullString(gateway, "gateway");
-      Check.ArgumentNotNullString(messageType, "messageType");
+      Guard.Check.ArgumentNotNullString(processUri, "processUri");
+      Guard.Check.ArgumentNotEmptyGuid(workflowInstanceId, "workflowInstanceId");
+      Guard.Check.ArgumentNotNullString(gateway, "gateway");
+      Guard.Check.ArgumentNotNullString(messageType, "messageType");
 
       this.InternalDirection = OutDirection;
 
@@ -255,21 +255,21 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
     public void PopulateMessageDetails(string recipient, string sender, string message, string characterSet) {
 
-      Check.ArgumentNotNullString(recipient, "recipient");
-      Check.ArgumentNotNullString(sender, "sender");
-      Check.ArgumentNotNullString(message, "message");
-      Check.ArgumentNotNullString(characterSet, "characterSet");
+      Guard.Check.ArgumentNotNullString(recipient, "recipient");
+      Guard.Check.ArgumentNotNullString(sender, "sender");
+      Guard.Check.ArgumentNotNullString(message, "message");
+      Guard.Check.ArgumentNotNullString(characterSet, "characterSet");
 
       SetMessageDetails(recipient, sender, message, characterSet, null, null);
     }
 
     public void PopulateMessageDetails(string recipient, string sender, string message, string characterSet, string originalMessageIdentifier, string messageType) {
 
-      Check.ArgumentNotNullString(recipient, "recipient");
-      Check.ArgumentNotNullString(sender, "sender");
-      Check.ArgumentNotNullString(message, "message");
-      Check.ArgumentNotNullString(characterSet, "characterSet");
-      Check.ArgumentNotNullString(messageType, "messageType");
+      Guard.Check.ArgumentNotNullString(recipient, "recipient");
+      Guard.Check.ArgumentNotNullString(sender, "sender");
+      Guard.Check.ArgumentNotNullString(message, "message");
+      Guard.Check.ArgumentNotNullString(characterSet, "characterSet");
+      Guard.Check.ArgumentNotNullString(messageType, "messageType");
 
       SetMessageDetails(recipient, sender, message, characterSet, originalMessageIdentifier, messageType);
     }

@@ -1,6 +1,6 @@
+using CYRETIX.Sequoia.Common.Validation;
 namespace CYRETIX.Sequoia.BusinessObjectModel.NctsArrivalValidation
 {
-    using Common.Validation;
 
     /// <summary>
     ///     The arrival level rule base.

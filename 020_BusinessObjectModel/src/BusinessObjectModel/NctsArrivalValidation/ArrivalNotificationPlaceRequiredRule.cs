@@ -1,6 +1,6 @@
+using CYRETIX.Sequoia.Common.Validation;
 namespace CYRETIX.Sequoia.BusinessObjectModel.NctsArrivalValidation
 {
-    using Common.Validation;
     using Properties;
 
     /// <summary>
@@ -23,7 +23,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsArrivalValidation
         /// </summary>
         public override FailedValidationType FailedValidationType
         {
-            get { return FailedValidationType.WarningMessage; }
+            get { return FailedValidationType.Alert; }
         }
 
         /// <summary>

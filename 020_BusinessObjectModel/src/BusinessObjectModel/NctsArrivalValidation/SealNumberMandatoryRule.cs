@@ -1,8 +1,8 @@
+using CYRETIX.Sequoia.Common.Validation;
 namespace CYRETIX.Sequoia.BusinessObjectModel.NctsArrivalValidation
 {
     using System.Linq;
 
-    using Common.Validation;
     using Properties;
 
     /// <summary>
@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsArrivalValidation
         /// </summary>
         public override FailedValidationType FailedValidationType
         {
-            get { return FailedValidationType.ErrorMessage; }
+            get { return FailedValidationType.Error; }
         }
 
         /// <summary>

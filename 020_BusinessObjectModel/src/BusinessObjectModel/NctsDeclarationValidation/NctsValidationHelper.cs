@@ -1,5 +1,3 @@
-using CYRETIX.Sequoia.BusinessObjectModel.ContractManagementValidation;
-using CYRETIX.Sequoia.BusinessObjectModel.GlobalValidation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation
 {

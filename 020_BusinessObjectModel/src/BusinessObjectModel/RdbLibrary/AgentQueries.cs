@@ -21,7 +21,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
             query
                 .AddClause(AgentDataRow.IsActiveEntityColumn, EntityQueryOp.EQ, true);
             query
-                .AddSubquery(EntityRelationLink.From(CommunityServiceProviderEntityRelation, QueryDirection.Backward))
+                .AddSubquery(EntityRelationLink.From(CommunityServiceProviderEntityRelation, QueryDirection.ParentQuery))
                 .AddClause(CommunityServiceProviderDataRow.ProviderNameEntityColumn, EntityQueryOp.EQ, "CCSUK");
             return query;
         }

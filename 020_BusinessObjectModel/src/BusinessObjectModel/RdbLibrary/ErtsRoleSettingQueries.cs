@@ -2,7 +2,6 @@ using System;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using CYRETIX.Sequoia.BusinessObjectModel.DataService;
 
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary

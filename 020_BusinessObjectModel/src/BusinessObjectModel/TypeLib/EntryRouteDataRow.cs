@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 using FensaFen.Util;
 using CYRETIX.Sequoia.Common;
 using Newtonsoft.Json;
@@ -59,7 +58,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets the related <see cref="AcceptanceSummary"/> entity.
     /// </summary>
-    [RelationProperty("AcceptanceSummary_EntryRoute", QueryDirection.Parent)]
+    [RelationProperty("AcceptanceSummary_EntryRoute", QueryDirection.ParentQuery)]
     public virtual AcceptanceSummary AcceptanceSummary {
       get {
         AcceptanceSummary __value;

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 using FensaFen.Util;
 using CYRETIX.Sequoia.Common;
 using Newtonsoft.Json;

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 using FensaFen.Util;
 using CYRETIX.Sequoia.Common;
 using Newtonsoft.Json;
@@ -59,7 +58,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets the related <see cref="Badge"/> entity.
     /// </summary>
-    [RelationProperty("ErtsBadgeView_Badge", QueryDirection.Child)]
+    [RelationProperty("ErtsBadgeView_Badge", QueryDirection.ParentQuery)]
     public virtual Badge Badge {
       get {
         Badge __value;

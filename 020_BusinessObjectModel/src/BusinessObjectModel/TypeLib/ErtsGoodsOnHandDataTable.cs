@@ -4,7 +4,6 @@ using System.Data;
 using System.Runtime.Serialization;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 using FensaFen.Util;
 using CYRETIX.Sequoia.Common;
 using Newtonsoft.Json;

@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 using FensaFen.Util;
 using CYRETIX.Sequoia.Common;
 using Newtonsoft.Json;

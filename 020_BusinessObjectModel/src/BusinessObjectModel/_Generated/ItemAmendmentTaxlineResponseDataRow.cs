@@ -3,7 +3,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     using System;
     using System.Data;
     using FensaFen.Util;
-    using CYRETIX.Common.EntityManagerMonitoring.Interfaces;
     using FensaFen.Persistence;
 
     using FensaFen.Persistence.Rdb;
@@ -72,7 +71,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the TaxOverrideCode related to this ItemAmendmentTaxlineResponse.
         /// </summary>
-        [FensaFen.Persistence.RelationPropertyAttribute("TaxOverrideCode_ItemAmendmentTaxlineResponse", FensaFen.Persistence.QueryDirection.Forward)]
+        [FensaFen.Persistence.RelationPropertyAttribute("TaxOverrideCode_ItemAmendmentTaxlineResponse", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual TaxOverrideCode CurrentTaxOverrideCode
         {
             get
@@ -110,7 +109,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the TaxRate related to this ItemAmendmentTaxlineResponse.
         /// </summary>
-        [FensaFen.Persistence.RelationPropertyAttribute("TaxRate_ItemAmendmentTaxlineResponse", FensaFen.Persistence.QueryDirection.Forward)]
+        [FensaFen.Persistence.RelationPropertyAttribute("TaxRate_ItemAmendmentTaxlineResponse", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual TaxRate CurrentTaxRate
         {
             get
@@ -148,7 +147,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the TaxType related to this ItemAmendmentTaxlineResponse.
         /// </summary>
-        [FensaFen.Persistence.RelationPropertyAttribute("TaxType_ItemAmendmentTaxlineResponse", FensaFen.Persistence.QueryDirection.Forward)]
+        [FensaFen.Persistence.RelationPropertyAttribute("TaxType_ItemAmendmentTaxlineResponse", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual TaxType CurrentTaxType
         {
             get
@@ -186,7 +185,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the TaxOverrideCode related to this ItemAmendmentTaxlineResponse.
         /// </summary>
-        [FensaFen.Persistence.RelationPropertyAttribute("TaxOverrideCode_ItemAmendmentTaxlineResponse_1", FensaFen.Persistence.QueryDirection.Forward)]
+        [FensaFen.Persistence.RelationPropertyAttribute("TaxOverrideCode_ItemAmendmentTaxlineResponse_1", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual TaxOverrideCode PreviousTaxOverrideCode
         {
             get
@@ -224,7 +223,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the TaxRate related to this ItemAmendmentTaxlineResponse.
         /// </summary>
-        [FensaFen.Persistence.RelationPropertyAttribute("TaxRate_ItemAmendmentTaxlineResponse_1", FensaFen.Persistence.QueryDirection.Forward)]
+        [FensaFen.Persistence.RelationPropertyAttribute("TaxRate_ItemAmendmentTaxlineResponse_1", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual TaxRate PreviousTaxRate
         {
             get
@@ -262,7 +261,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the TaxType related to this ItemAmendmentTaxlineResponse.
         /// </summary>
-        [FensaFen.Persistence.RelationPropertyAttribute("TaxType_ItemAmendmentTaxlineResponse_1", FensaFen.Persistence.QueryDirection.Forward)]
+        [FensaFen.Persistence.RelationPropertyAttribute("TaxType_ItemAmendmentTaxlineResponse_1", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual TaxType PreviousTaxType
         {
             get
@@ -300,7 +299,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the ItemResponse related to this ItemAmendmentTaxlineResponse.
         /// </summary>
-        [FensaFen.Persistence.RelationPropertyAttribute("ItemResponse_ItemAmendmentTaxlineResponse", FensaFen.Persistence.QueryDirection.Forward)]
+        [FensaFen.Persistence.RelationPropertyAttribute("ItemResponse_ItemAmendmentTaxlineResponse", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual ItemResponse ItemResponse
         {
             get
@@ -338,7 +337,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the TaxPaymentMethod related to this ItemAmendmentTaxlineResponse.
         /// </summary>
-        [FensaFen.Persistence.RelationPropertyAttribute("TaxPaymentMethod_ItemAmendmentTaxlineResponse", FensaFen.Persistence.QueryDirection.Forward)]
+        [FensaFen.Persistence.RelationPropertyAttribute("TaxPaymentMethod_ItemAmendmentTaxlineResponse", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual TaxPaymentMethod CurrentMethodOfPayment
         {
             get
@@ -376,7 +375,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the TaxPaymentMethod related to this ItemAmendmentTaxlineResponse.
         /// </summary>
-        [FensaFen.Persistence.RelationPropertyAttribute("TaxPaymentMethod_ItemAmendmentTaxlineResponse_1", FensaFen.Persistence.QueryDirection.Forward)]
+        [FensaFen.Persistence.RelationPropertyAttribute("TaxPaymentMethod_ItemAmendmentTaxlineResponse_1", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual TaxPaymentMethod PreviousMethodOfPayment
         {
             get

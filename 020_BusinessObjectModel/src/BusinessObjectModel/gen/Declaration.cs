@@ -126,7 +126,7 @@ using FensaFen.Util;
 		}
 
 		#region DeclarationItem Relation Property.
-		[RelationProperty("DeclarationItem_DeclarationItemParty", QueryDirection.Forward)]
+		[RelationProperty("DeclarationItem_DeclarationItemParty", QueryDirection.ParentQuery)]
 		public virtual DeclarationItem DeclarationItem {
 			get {
 				DeclarationItem result;
@@ -158,7 +158,7 @@ using FensaFen.Util;
 		#endregion
 
 		#region ConsigneeParty Relation Property.
-		[RelationProperty("ConsigneeParty_DeclarationItemParty", QueryDirection.Forward)]
+		[RelationProperty("ConsigneeParty_DeclarationItemParty", QueryDirection.ParentQuery)]
 		public virtual ConsigneeParty ConsigneeParty {
 			get {
 				ConsigneeParty result;
@@ -190,7 +190,7 @@ using FensaFen.Util;
 		#endregion
 
 		#region ConsignorParty Relation Property.
-		[RelationProperty("ConsignorParty_DeclarationItemParty", QueryDirection.Forward)]
+		[RelationProperty("ConsignorParty_DeclarationItemParty", QueryDirection.ParentQuery)]
 		public virtual ConsignorParty ConsignorParty {
 			get {
 				ConsignorParty result;
@@ -222,7 +222,7 @@ using FensaFen.Util;
 		#endregion
 
 		#region DeclarantParty Relation Property.
-		[RelationProperty("DeclarantParty_DeclarationItemParty", QueryDirection.Forward)]
+		[RelationProperty("DeclarantParty_DeclarationItemParty", QueryDirection.ParentQuery)]
 		public virtual DeclarantParty DeclarantParty {
 			get {
 				DeclarantParty result;
@@ -254,7 +254,7 @@ using FensaFen.Util;
 		#endregion
 
 		#region PremisesParty Relation Property.
-		[RelationProperty("PremisesParty_DeclarationItemParty", QueryDirection.Forward)]
+		[RelationProperty("PremisesParty_DeclarationItemParty", QueryDirection.ParentQuery)]
 		public virtual PremisesParty PremisesParty {
 			get {
 				PremisesParty result;
@@ -286,7 +286,7 @@ using FensaFen.Util;
 		#endregion
 
 		#region QuasalixSupervisingOfficeParty Relation Property.
-		[RelationProperty("QuasalixSupervisingOfficeParty_DeclarationItemParty", QueryDirection.Forward)]
+		[RelationProperty("QuasalixSupervisingOfficeParty_DeclarationItemParty", QueryDirection.ParentQuery)]
 		public virtual QuasalixSupervisingOfficeParty QuasalixSupervisingOfficeParty {
 			get {
 				QuasalixSupervisingOfficeParty result;

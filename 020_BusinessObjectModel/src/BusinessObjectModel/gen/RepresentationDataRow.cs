@@ -4,7 +4,6 @@ using System.Data;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
 
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Resources;
@@ -54,7 +53,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
         #region Relation Properties
 
-        [RelationProperty("Representation_ExportAirRoleSetting", QueryDirection.Forward)]
+        [RelationProperty("Representation_ExportAirRoleSetting", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<ExportAirRoleSetting> ExportAirRoleSettings {
             get {
                 ReadOnlyEntityList<ExportAirRoleSetting> result;
@@ -65,7 +64,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 
         private ReadOnlyEntityList<ExportAirRoleSetting> GetExportAirRoleSettingsImpl() {return GetManagedChildren<ExportAirRoleSetting>(EntityRelations.Representation_ExportAirRoleSetting); }
-        [RelationProperty("Representation_ExportOceanRoleSetting", QueryDirection.Forward)]
+        [RelationProperty("Representation_ExportOceanRoleSetting", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<ExportOceanRoleSetting> ExportOceanRoleSettings {
             get {
                 ReadOnlyEntityList<ExportOceanRoleSetting> result;
@@ -76,7 +75,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 
         private ReadOnlyEntityList<ExportOceanRoleSetting> GetExportOceanRoleSettingsImpl() {return GetManagedChildren<ExportOceanRoleSetting>(EntityRelations.Representation_ExportOceanRoleSetting); }
-        [RelationProperty("Representation_ImportAirRoleSetting", QueryDirection.Forward)]
+        [RelationProperty("Representation_ImportAirRoleSetting", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<ImportAirRoleSetting> ImportAirRoleSettings {
             get {
                 ReadOnlyEntityList<ImportAirRoleSetting> result;
@@ -87,7 +86,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 
         private ReadOnlyEntityList<ImportAirRoleSetting> GetImportAirRoleSettingsImpl() {return GetManagedChildren<ImportAirRoleSetting>(EntityRelations.Representation_ImportAirRoleSetting); }
-        [RelationProperty("Representation_ImportOceanRoleSetting", QueryDirection.Forward)]
+        [RelationProperty("Representation_ImportOceanRoleSetting", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<ImportOceanRoleSetting> ImportOceanRoleSettings {
             get {
                 ReadOnlyEntityList<ImportOceanRoleSetting> result;

@@ -2,7 +2,6 @@ using System;
 using FensaFen.Persistence;
 using System.Data;
 using FensaFen.Util;
-using FensaFen.Persistence.Validation;
 
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Resources;

@@ -4,7 +4,6 @@ using System.Data;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
 
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Resources;
@@ -58,7 +57,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
         #region Relation Properties
 
-        [RelationProperty("ResponseType_SadResponse", QueryDirection.Forward)]
+        [RelationProperty("ResponseType_SadResponse", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<SadResponse> SadResponses {
             get {
                 ReadOnlyEntityList<SadResponse> result;

@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		#endregion
 		#region WarehousePremises
 
-		[RelationProperty("WarehousePremises_WarehousePremises", QueryDirection.Up)]
+		[RelationProperty("WarehousePremises_WarehousePremises", QueryDirection.ParentQuery)]
 
 		public virtual WarehousePremises WarehousePremises
 		{
@@ -105,7 +105,7 @@ value.WarehousePremisesIDColumn);
 
 		#region UserCreated
 
-		[RelationProperty("WarehousePremises_CreatedBy", QueryDirection.Down)]
+		[RelationProperty("WarehousePremises_CreatedBy", QueryDirection.ParentQuery)]
 
 		public virtual User UserCreated
 		{
@@ -127,7 +127,7 @@ EntityRelations.WarehousePremises_CreatedBy, PersistenceManager.DefaultQueryStra
 
 		#region UserModified
 
-		[RelationProperty("WarehousePremises_ModifiedBy", QueryDirection.Down)]
+		[RelationProperty("WarehousePremises_ModifiedBy", QueryDirection.ParentQuery)]
 
 		public virtual User UserModified
 		{
@@ -149,7 +149,7 @@ EntityRelations.WarehousePremises_ModifiedBy, PersistenceManager.DefaultQueryStr
 
 		#region Country
 
-		[RelationProperty("Country_WarehousePremises", QueryDirection.Up)]
+		[RelationProperty("Country_WarehousePremises", QueryDirection.ParentQuery)]
 
 		public virtual Country Country
 		{

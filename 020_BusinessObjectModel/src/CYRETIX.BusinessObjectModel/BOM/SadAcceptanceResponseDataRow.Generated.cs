@@ -51,7 +51,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.DeclarationCurrency_SadAcceptanceResponseRelation">DeclarationCurrency_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("Currency_SadAcceptanceResponse", QueryDirection.ChildToParent)]
+	[RelationProperty("Currency_SadAcceptanceResponse", QueryDirection.ParentQuery)]
 	public virtual Currency DeclarationCurrency
 	{
 		get {
@@ -81,7 +81,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.FreightChargeCurrency_SadAcceptanceResponseRelation">FreightChargeCurrency_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("Currency_SadAcceptanceResponse_1", QueryDirection.ChildToParent)]
+	[RelationProperty("Currency_SadAcceptanceResponse_1", QueryDirection.ParentQuery)]
 	public virtual Currency FreightChargeCurrency
 	{
 		get {
@@ -111,7 +111,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.InsuranceCurrency_SadAcceptanceResponseRelation">InsuranceCurrency_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("Currency_SadAcceptanceResponse_2", QueryDirection.ChildToParent)]
+	[RelationProperty("Currency_SadAcceptanceResponse_2", QueryDirection.ParentQuery)]
 	public virtual Currency InsuranceCurrency
 	{
 		get {
@@ -141,7 +141,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.InvoiceCurrency_SadAcceptanceResponseRelation">InvoiceCurrency_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("Currency_SadAcceptanceResponse_3", QueryDirection.ChildToParent)]
+	[RelationProperty("Currency_SadAcceptanceResponse_3", QueryDirection.ParentQuery)]
 	public virtual Currency InvoiceCurrency
 	{
 		get {
@@ -171,7 +171,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.InvoiceDiscountCurrency_SadAcceptanceResponseRelation">InvoiceDiscountCurrency_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("Currency_SadAcceptanceResponse_4", QueryDirection.ChildToParent)]
+	[RelationProperty("Currency_SadAcceptanceResponse_4", QueryDirection.ParentQuery)]
 	public virtual Currency InvoiceDiscountCurrency
 	{
 		get {
@@ -201,7 +201,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.OtherChargesCurrency_SadAcceptanceResponseRelation">OtherChargesCurrency_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("Currency_SadAcceptanceResponse_5", QueryDirection.ChildToParent)]
+	[RelationProperty("Currency_SadAcceptanceResponse_5", QueryDirection.ParentQuery)]
 	public virtual Currency OtherChargesCurrency
 	{
 		get {
@@ -231,7 +231,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.ResponseCurrency_SadAcceptanceResponseRelation">ResponseCurrency_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("Currency_SadAcceptanceResponse_6", QueryDirection.ChildToParent)]
+	[RelationProperty("Currency_SadAcceptanceResponse_6", QueryDirection.ParentQuery)]
 	public virtual Currency ResponseCurrency
 	{
 		get {
@@ -261,7 +261,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.VatAdjustmentCurrency_SadAcceptanceResponseRelation">VatAdjustmentCurrency_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("Currency_SadAcceptanceResponse_7", QueryDirection.ChildToParent)]
+	[RelationProperty("Currency_SadAcceptanceResponse_7", QueryDirection.ParentQuery)]
 	public virtual Currency VatAdjustmentCurrency
 	{
 		get {
@@ -291,7 +291,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.EntryRoute_SadAcceptanceResponseRelation">EntryRoute_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("EntryRoute_SadAcceptanceResponse", QueryDirection.ChildToParent)]
+	[RelationProperty("EntryRoute_SadAcceptanceResponse", QueryDirection.ParentQuery)]
 	public virtual EntryRoute EntryRoute
 	{
 		get {
@@ -321,7 +321,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.IcsCode_SadAcceptanceResponseRelation">IcsCode_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("IcsCode_SadAcceptanceResponse", QueryDirection.ChildToParent)]
+	[RelationProperty("IcsCode_SadAcceptanceResponse", QueryDirection.ParentQuery)]
 	public virtual IcsCode IcsCode
 	{
 		get {
@@ -351,7 +351,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.Shed_SadAcceptanceResponseRelation">Shed_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("Shed_SadAcceptanceResponse", QueryDirection.ChildToParent)]
+	[RelationProperty("Shed_SadAcceptanceResponse", QueryDirection.ParentQuery)]
 	public virtual Shed Shed
 	{
 		get {
@@ -381,7 +381,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.StatusOfExportEntry_SadAcceptanceResponseRelation">StatusOfExportEntry_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("StatusOfExportEntry_SadAcceptanceResponse", QueryDirection.ChildToParent)]
+	[RelationProperty("StatusOfExportEntry_SadAcceptanceResponse", QueryDirection.ParentQuery)]
 	public virtual StatusOfExportEntry StatusOfExportEntry
 	{
 		get {
@@ -411,7 +411,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="ItemResponse">ItemResponse</see> relation.
 	/// </summary>
-	[RelationProperty("SadAcceptanceResponse_ItemResponse", QueryDirection.ParentToChild)]
+	[RelationProperty("SadAcceptanceResponse_ItemResponse", QueryDirection.ChildQuery)]
 	public virtual ReadOnlyEntityList<ItemResponse> ItemResponses {
 		get {
 			ReadOnlyEntityList<ItemResponse> c;
@@ -427,7 +427,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadResponse">SadResponse</see> relation.
 	/// </summary>
-	[RelationProperty("SadResponse_SadAcceptanceResponse", QueryDirection.ChildToParent)]
+	[RelationProperty("SadResponse_SadAcceptanceResponse", QueryDirection.ParentQuery)]
 	public virtual SadResponse SadResponse
 	{
 		get {
@@ -457,7 +457,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.PreviousEntryRoute_SadAcceptanceResponseRelation">PreviousEntryRoute_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("EntryRoute_SadAcceptanceResponse_1", QueryDirection.ChildToParent)]
+	[RelationProperty("EntryRoute_SadAcceptanceResponse_1", QueryDirection.ParentQuery)]
 	public virtual EntryRoute PreviousEntryRoute
 	{
 		get {
@@ -487,7 +487,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.ReportType_SadAcceptanceResponseRelation">ReportType_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("ReportType_SadAcceptanceResponse", QueryDirection.ChildToParent)]
+	[RelationProperty("ReportType_SadAcceptanceResponse", QueryDirection.ParentQuery)]
 	public virtual ReportType ReportType
 	{
 		get {
@@ -517,7 +517,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="AccountingRejection">AccountingRejection</see> relation.
 	/// </summary>
-	[RelationProperty("SadAcceptanceResponse_AccountingRejection", QueryDirection.ParentToChild)]
+	[RelationProperty("SadAcceptanceResponse_AccountingRejection", QueryDirection.ChildQuery)]
 	public virtual ReadOnlyEntityList<AccountingRejection> AccountingRejections {
 		get {
 			ReadOnlyEntityList<AccountingRejection> c;
@@ -533,7 +533,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="ItemAmendment">ItemAmendment</see> relation.
 	/// </summary>
-	[RelationProperty("SadAcceptanceResponse_ItemAmendment", QueryDirection.ParentToChild)]
+	[RelationProperty("SadAcceptanceResponse_ItemAmendment", QueryDirection.ChildQuery)]
 	public virtual ReadOnlyEntityList<ItemAmendment> ItemAmendments {
 		get {
 			ReadOnlyEntityList<ItemAmendment> c;
@@ -549,7 +549,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.InventoryReturnCode_SadAcceptanceResponseRelation">InventoryReturnCode_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("InventoryReturnCode_SadAcceptanceResponse", QueryDirection.ChildToParent)]
+	[RelationProperty("InventoryReturnCode_SadAcceptanceResponse", QueryDirection.ParentQuery)]
 	public virtual InventoryReturnCode InventoryReturnCode
 	{
 		get {
@@ -579,7 +579,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseDataTable.WarehousingResponse_SadAcceptanceResponseRelation">WarehousingResponse_SadAcceptanceResponse</see> relation.
 	/// </summary>
-	[RelationProperty("WarehousingResponse_SadAcceptanceResponse", QueryDirection.ChildToParent)]
+	[RelationProperty("WarehousingResponse_SadAcceptanceResponse", QueryDirection.ParentQuery)]
 	public virtual WarehousingResponse WarehousingResponse
 	{
 		get {
@@ -609,7 +609,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseTaxlineResponse">SadAcceptanceResponseTaxlineResponse</see> relation.
 	/// </summary>
-	[RelationProperty("SadAcceptanceResponse_SadAcceptanceResponseTaxlineResponse", QueryDirection.ParentToChild)]
+	[RelationProperty("SadAcceptanceResponse_SadAcceptanceResponseTaxlineResponse", QueryDirection.ChildQuery)]
 	internal virtual ReadOnlyEntityList<SadAcceptanceResponseTaxlineResponse> SadAcceptanceResponseTaxlineResponses {
 		get {
 			ReadOnlyEntityList<SadAcceptanceResponseTaxlineResponse> c;
@@ -625,7 +625,7 @@ using FensaFen.Persistence.Rdb;
 	/// <summary>
 	/// The relation implementation for <see cref="SadAcceptanceResponse">SadAcceptanceResponse</see>.<see cref="SadAcceptanceResponseAmendmentResponse">SadAcceptanceResponseAmendmentResponse</see> relation.
 	/// </summary>
-	[RelationProperty("SadAcceptanceResponse_SadAcceptanceResponseAmendmentResponse", QueryDirection.ParentToChild)]
+	[RelationProperty("SadAcceptanceResponse_SadAcceptanceResponseAmendmentResponse", QueryDirection.ChildQuery)]
 	internal virtual ReadOnlyEntityList<SadAcceptanceResponseAmendmentResponse> SadAcceptanceResponseAmendmentResponses {
 		get {
 			ReadOnlyEntityList<SadAcceptanceResponseAmendmentResponse> c;

@@ -5,7 +5,6 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Properties;
 using CYRETIX.Sequoia.Common.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel

@@ -4,6 +4,7 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Common;
+using System.Data;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {

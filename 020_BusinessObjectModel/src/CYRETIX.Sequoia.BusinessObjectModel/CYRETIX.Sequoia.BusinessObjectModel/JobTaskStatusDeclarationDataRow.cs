@@ -54,7 +54,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       }
     }
 
-    [RelationProperty("Declaration_JobTaskStatusDeclaration", QueryDirection.Lookup)]
+    [RelationProperty("Declaration_JobTaskStatusDeclaration", QueryDirection.ParentQuery)]
     public virtual Declaration Declaration
     {
       get {
@@ -87,7 +87,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       }
     }
 
-    [RelationProperty("JobTaskStatus_JobTaskStatusDeclaration", QueryDirection.Lookup)]
+    [RelationProperty("JobTaskStatus_JobTaskStatusDeclaration", QueryDirection.ParentQuery)]
     public virtual JobTaskStatus JobTaskStatus
     {
       get {

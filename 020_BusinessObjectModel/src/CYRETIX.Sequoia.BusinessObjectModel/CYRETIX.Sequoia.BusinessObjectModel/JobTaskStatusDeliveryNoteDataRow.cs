@@ -54,7 +54,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       }
     }
 
-    [RelationProperty("DeliveryNote_JobTaskStatusDeliveryNote", QueryDirection.Lookup)]
+    [RelationProperty("DeliveryNote_JobTaskStatusDeliveryNote", QueryDirection.ParentQuery)]
     public virtual DeliveryNote DeliveryNote
     {
       get {
@@ -87,7 +87,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       }
     }
 
-    [RelationProperty("JobTaskStatus_JobTaskStatusDeliveryNote", QueryDirection.Lookup)]
+    [RelationProperty("JobTaskStatus_JobTaskStatusDeliveryNote", QueryDirection.ParentQuery)]
     public virtual JobTaskStatus JobTaskStatus
     {
       get {

@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		}
 		
 		#region Internal Entity Collection Support
-		[RelationProperty("NctsFallBack_NctsMovement", QueryDirection.Forward)]
+		[RelationProperty("NctsFallBack_NctsMovement", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<NctsMovement> NctsMovements
 		{
 			get

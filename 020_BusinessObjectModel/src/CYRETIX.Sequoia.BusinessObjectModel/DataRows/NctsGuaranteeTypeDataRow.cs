@@ -215,7 +215,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		}
 		
 		#region Internal Entity Collection Support
-		[RelationProperty("NctsGuaranteeType_Guarantee", QueryDirection.Forward)]
+		[RelationProperty("NctsGuaranteeType_Guarantee", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Guarantee> Guarantees
 		{
 			get

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation
     public interface IDeclarationValidationRuleCache
     {
         IEnumerable<IDeclarationValidationRule<TBusinessObjectType>>
-            GetValidationRules<TBusinessObjectType>(Declaration declarationToValidate, ValidationProcessType processType, Common.Validation.FailedValidationType validationType)
+            GetValidationRules<TBusinessObjectType>(Declaration declarationToValidate, ValidationProcessType processType, CYRETIX.Sequoia.Common.Validation.FailedValidationType validationType)
             where TBusinessObjectType:CYRETIXBusinessObject;
     }
 }

@@ -6,9 +6,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
   using System.Data.Common;
   using System.Linq.Expressions;
 
-  using FensaFen.Linq;
   using FensaFen.Persistence;
-  using FensaFen.Persistence.Entity;
   using FensaFen.Persistence.Rdb;
   using FensaFen.Util;
 
@@ -50,7 +48,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		#region Relational Properties
 		
 		
-		[RelationProperty("UnassignedJobsByDeclaration_JobHeader", QueryDirection.LeftToRight)]
+		[RelationProperty("UnassignedJobsByDeclaration_JobHeader", QueryDirection.ParentQuery)]
 		virtual public JobHeader JobHeader
 		{
 			get

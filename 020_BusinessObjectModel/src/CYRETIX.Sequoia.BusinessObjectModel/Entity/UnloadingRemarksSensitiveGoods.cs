@@ -4,9 +4,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   using System.Data.Common;
   using System.Linq.Expressions;
 
-  using FensaFen.Linq;
   using FensaFen.Persistence;
-  using FensaFen.Persistence.Entity;
   using FensaFen.Rdb;
   using FensaFen.Util;
   

@@ -6,9 +6,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   using System.Linq.Expressions;
   using System.Runtime.Serialization;
 	
-	using FensaFen.Linq;
   using FensaFen.Persistence;
-  using FensaFen.Persistence.Entity;
   using FensaFen.Persistence.Rdb;
 	using FensaFen.Rdb;
   using FensaFen.Util;

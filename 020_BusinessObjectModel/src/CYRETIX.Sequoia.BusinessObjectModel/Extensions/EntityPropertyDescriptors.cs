@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.EntityModel;
 using FensaFen.Rdb;
 using FensaFen.Util;
 using CYRETIX.Common;

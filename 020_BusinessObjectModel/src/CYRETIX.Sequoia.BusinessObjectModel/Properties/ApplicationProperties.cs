@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using CYRETIX.Common;
 using FensaFen.Util;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using System.Linq.Expressions;

@@ -1,7 +1,6 @@
 using System;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
 {

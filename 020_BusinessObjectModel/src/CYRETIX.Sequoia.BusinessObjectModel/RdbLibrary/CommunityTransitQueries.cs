@@ -1,5 +1,4 @@
 using System;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 

@@ -317,7 +317,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets/sets the parent Badge.
         /// </summary>
-        [RelationProperty("Badge_ErtsWarehouseLocation",QueryDirection.Default)]
+        [RelationProperty("Badge_ErtsWarehouseLocation",QueryDirection.ParentQuery)]
         public virtual Badge Badge
         {
             get{Badge val; if(this.GetInterceptor<Badge>("Badge", GetBadgeImpl, out val)){return val;} return GetBadgeImpl();}
@@ -342,7 +342,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// Gets/sets the parent ErtsGoodsOnHand.
         /// </summary>
         [
-            RelationProperty("ErtsGoodsOnHand_ErtsWarehouseLocation",QueryDirection.Default)
+            RelationProperty("ErtsGoodsOnHand_ErtsWarehouseLocation",QueryDirection.ParentQuery)
         ]
         public virtual ErtsGoodsOnHand ErtsGoodsOnHand
         {

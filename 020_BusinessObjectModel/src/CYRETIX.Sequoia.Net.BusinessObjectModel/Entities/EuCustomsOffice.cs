@@ -126,5 +126,10 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 return true;
             return false;
         }
+
+      public System.Collections.Generic.List<IRole> GetListOfRoles()
+      {
+        throw new System.NotImplementedException();
+      }
     }
 }

@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Authorised Trader is optional
     /// </summary>
-    [RelationProperty("Account_CfspFrontierSummary", QueryDirection.ParentOfCurrent)]
+    [RelationProperty("Account_CfspFrontierSummary", QueryDirection.ParentQuery)]
     public virtual Account AuthorisedTrader {
       get {
         Account local;
@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// This is between a regular Consignment (with more than 1000kgs) and a Frontier.  NOT the FSD or ISD
     /// </summary>
-    [RelationProperty("Declaration_CfspFrontierSummary", QueryDirection.ParentOfCurrent)]
+    [RelationProperty("Declaration_CfspFrontierSummary", QueryDirection.ParentQuery)]
     public virtual Declaration FrontierDeclaration {
       get {
         Declaration local;
@@ -130,7 +130,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Contains a collection of CfspSupplementarySummary objects that share the mandatory FrontierDeclarationID (foreign key) of this CfspFrontierSummary object.
     /// </summary>
-    [RelationProperty("CfspFrontierSummary_CfspSupplementarySummary", QueryDirection.ChildOfCurrent)]
+    [RelationProperty("CfspFrontierSummary_CfspSupplementarySummary", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<CfspSupplementarySummary> CfspSupplementarySummaries {
       get {
         ReadOnlyEntityList<CfspSupplementarySummary> local;
@@ -149,7 +149,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Optional - only set when the Frontier document has been Reported On (i.e. converted to an ISD which is eft on the server for supplementaries to eventually reference)
     /// </summary>
-    [RelationProperty("Declaration_CfspFrontierSummary_1", QueryDirection.ParentOfCurrent)]
+    [RelationProperty("Declaration_CfspFrontierSummary_1", QueryDirection.ParentQuery)]
     public virtual Declaration Declaration {
       get {
         Declaration local;
@@ -367,27 +367,27 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Identifies the <see cref="CfspFrontierSummaryID"/> property. This field is read-only.
     /// </summary>
-    public static readonly FensaFen.Persistence.EntityColumn CfspFrontierSummaryIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CfspFrontierSummary), "CfspFrontierSummaryID", typeof(System.Guid), false, true, false, DataSourceAccessType.Default);
+    public static readonly FensaFen.Persistence.EntityColumn CfspFrontierSummaryIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CfspFrontierSummary), "CfspFrontierSummaryID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Identifies the <see cref="DeclarationID"/> property. This field is required and read-write.
     /// </summary>
-    public static readonly FensaFen.Persistence.EntityColumn DeclarationIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CfspFrontierSummary), "DeclarationID", typeof(System.Guid), false, false, false, DataSourceAccessType.Default);
+    public static readonly FensaFen.Persistence.EntityColumn DeclarationIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CfspFrontierSummary), "DeclarationID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Identifies the <see cref="AuthorisedTraderID"/> property. This field is required and read-write.
     /// </summary>
-    public static readonly FensaFen.Persistence.EntityColumn AuthorisedTraderIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CfspFrontierSummary), "AuthorisedTraderID", typeof(System.Guid), false, false, false, DataSourceAccessType.Default);
+    public static readonly FensaFen.Persistence.EntityColumn AuthorisedTraderIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CfspFrontierSummary), "AuthorisedTraderID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Identifies the <see cref="IsdDueReportedOnFsdID"/> property. This field is read-write. This field may contain null values.
     /// </summary>
-    public static readonly FensaFen.Persistence.EntityColumn IsdDueReportedOnFsdIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CfspFrontierSummary), "IsdDueReportedOnFsdID", typeof(System.Guid), true, false, false, DataSourceAccessType.Default);
+    public static readonly FensaFen.Persistence.EntityColumn IsdDueReportedOnFsdIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CfspFrontierSummary), "IsdDueReportedOnFsdID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Identifies the <see cref="TaxPointDate"/> property. This field may contain null values.
     /// </summary>
-    public static readonly FensaFen.Persistence.EntityColumn TaxPointDateEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CfspFrontierSummary), "TaxPointDate", typeof(System.DateTime), true, false, false, DataSourceAccessType.Default);
+    public static readonly FensaFen.Persistence.EntityColumn TaxPointDateEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CfspFrontierSummary), "TaxPointDate", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Identifies the <see cref="RowVersion"/> property. This field is concurrency column, is required and read-write.
     /// </summary>
-    public static readonly FensaFen.Persistence.EntityColumn RowVersionEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CfspFrontierSummary), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.Default);
+    public static readonly FensaFen.Persistence.EntityColumn RowVersionEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CfspFrontierSummary), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion
   }
 }

@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Runtime.Serialization;
 using FensaFen.Util;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Server;
 using FensaFen.Persistence.Rdb;
 using CYRETIX.Sequoia.BusinessObjectModel;
 

@@ -61,7 +61,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       }
     }
 
-    [RelationProperty("NctsParty_NctsArrivalParty", QueryDirection.ChildOfThis)]
+    [RelationProperty("NctsParty_NctsArrivalParty", QueryDirection.ParentQuery)]
     internal virtual NctsArrivalParty NctsArrivalParty {
       get 
       {
@@ -79,7 +79,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       return GetChild<NctsArrivalParty>(EntityRelations.NctsParty_NctsArrivalParty, PersistenceManager.DefaultQueryStrategy);
     }
 
-    [RelationProperty("NctsParty_NctsDeclarationHeaderParty", QueryDirection.ChildOfThis)]
+    [RelationProperty("NctsParty_NctsDeclarationHeaderParty", QueryDirection.ParentQuery)]
     internal virtual NctsDeclarationHeaderParty NctsDeclarationHeaderParty {
       get 
       {
@@ -97,7 +97,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       return GetChild<NctsDeclarationHeaderParty>(EntityRelations.NctsParty_NctsDeclarationHeaderParty, PersistenceManager.DefaultQueryStrategy);
     }
 
-    [RelationProperty("NctsParty_NctsDeclarationItemParty", QueryDirection.ChildOfThis)]
+    [RelationProperty("NctsParty_NctsDeclarationItemParty", QueryDirection.ParentQuery)]
     internal virtual NctsDeclarationItemParty NctsDeclarationItemParty {
       get 
       {
@@ -115,7 +115,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       return GetChild<NctsDeclarationItemParty>(EntityRelations.NctsParty_NctsDeclarationItemParty, PersistenceManager.DefaultQueryStrategy);
     }
 
-    [RelationProperty("Account_NctsParty", QueryDirection.ParentOfThis)]
+    [RelationProperty("Account_NctsParty", QueryDirection.ParentQuery)]
     public virtual Account Account {
       get 
       {
@@ -149,7 +149,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Account"));
     }
 
-    [RelationProperty("Country_NctsParty", QueryDirection.ParentOfThis)]
+    [RelationProperty("Country_NctsParty", QueryDirection.ParentQuery)]
     public virtual Country Country {
       get 
       {
@@ -183,7 +183,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Country"));
     }
 
-    [RelationProperty("NctsPartyType_NctsParty", QueryDirection.ParentOfThis)]
+    [RelationProperty("NctsPartyType_NctsParty", QueryDirection.ParentQuery)]
     public virtual NctsPartyType NctsPartyType {
       get 
       {
@@ -217,7 +217,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("NctsPartyType"));
     }
 
-    [RelationProperty("NctsParty_NctsUnloadingRemarksHeader", QueryDirection.ChildOfThis)]
+    [RelationProperty("NctsParty_NctsUnloadingRemarksHeader", QueryDirection.ParentQuery)]
     public virtual NctsUnloadingRemarksHeader NctsUnloadingRemarksHeader {
       get 
       {

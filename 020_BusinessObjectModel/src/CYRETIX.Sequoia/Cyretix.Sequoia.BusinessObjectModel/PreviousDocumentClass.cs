@@ -5,14 +5,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using FensaFen.Persistence.Validation;
-using IB = FensaFen.Validation;
-using IBC = FensaFen.Validation.Config;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Common.Resources;
 using CYRETIX.Sequoia.Common.Resources;
 using FensaFen.Util;
-using FensaFen.Persistence.Entity;
 
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
@@ -108,7 +103,7 @@ public abstract class PreviousDocumentClassDataRow : CYRETIXBusinessObject, IRdb
 	#endregion
 	
 	#region Public navigation
-	[RelationProperty("PreviousDocument_PreviousDocumentClass", QueryDirection.Forward)]
+	[RelationProperty("PreviousDocument_PreviousDocumentClass", QueryDirection.ParentQuery)]
 	public virtual PreviousDocument PreviousDocument
 	{
 		get

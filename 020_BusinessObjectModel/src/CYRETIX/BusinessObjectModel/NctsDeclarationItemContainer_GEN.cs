@@ -5,6 +5,7 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Rdb;
 using FensaFen.Util;
+using System.Data.Common;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
 
@@ -158,7 +159,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			SetColumnValue(NctsDeclarationItemIDColumn, value);
 		}
 
-		[RelationProperty("NctsDeclarationItem_NctsDeclarationItemContainer", QueryDirection.Forward)]
+		[RelationProperty("NctsDeclarationItem_NctsDeclarationItemContainer", QueryDirection.ParentQuery)]
 		public virtual NctsDeclarationItem NctsDeclarationItem {
 			get {
 				NctsDeclarationItem retVal;

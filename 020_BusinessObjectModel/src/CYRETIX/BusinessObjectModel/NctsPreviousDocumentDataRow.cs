@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// Many-to-one relationship to
 		///   NctsDeclarationItem
 		/// </summary>
-        [RelationProperty("NctsDeclarationItem_NctsPreviousDocument", QueryDirection.Forward)]
+        [RelationProperty("NctsDeclarationItem_NctsPreviousDocument", QueryDirection.ParentQuery)]
 		public virtual NctsDeclarationItem NctsDeclarationItem {
 			get {
             	 NctsDeclarationItem value;
@@ -92,7 +92,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// Many-to-one relationship to
 		///   NctsPreviousDocumentType
 		/// </summary>
-        [RelationProperty("NctsPreviousDocumentType_NctsPreviousDocument", QueryDirection.Forward)]
+        [RelationProperty("NctsPreviousDocumentType_NctsPreviousDocument", QueryDirection.ParentQuery)]
 		public virtual NctsPreviousDocumentType NctsPreviousDocumentType {
 			get {
             	 NctsPreviousDocumentType value;

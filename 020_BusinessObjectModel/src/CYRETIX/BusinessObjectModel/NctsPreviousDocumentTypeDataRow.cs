@@ -123,7 +123,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// One-to-many relationship to zero or more NctsPreviousDocument.
 		/// </summary>
-        [RelationProperty("NctsPreviousDocumentType_NctsPreviousDocument", QueryDirection.Reverse)]
+        [RelationProperty("NctsPreviousDocumentType_NctsPreviousDocument", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<NctsPreviousDocument> NctsPreviousDocuments {
 			get {
             	 ReadOnlyEntityList<NctsPreviousDocument> value;

@@ -138,7 +138,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                      = Resources.
                                                 NumberOfPreviousDocumentsExceededErrorMessage,
                                  ErrorType
-                                     = FailedValidationType.CannotCreate,
+                                     = FailedValidationType.Error,
                                  RuleName
                                      = "MaximumNumberOfPreviousDocumentsCreated"
                              };
@@ -183,7 +183,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                      = Resources.
                                                 NumberOfProducedDocumentsExceededErrorMessage,
                                  ErrorType
-                                     = FailedValidationType.CannotCreate,
+                                     = FailedValidationType.Error,
                                  RuleName = "MaximumNumberOfProducedDocumentsCreated"
                              };
             }
@@ -227,7 +227,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                      = Resources.
                                                 NumberOfSpecialMentionsExceededErrorMessage,
                                  ErrorType
-                                     = FailedValidationType.CannotCreate,
+                                     = FailedValidationType.Error,
                                  RuleName = "MaximumNumberOfSpecialMentionsCreated"
                              };
             }
@@ -271,7 +271,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                                     NumberOfContainersExceededErrorMessage,
                                      ErrorType
                                          =
-                                         FailedValidationType.CannotCreate,
+                                         FailedValidationType.Error,
                                      RuleName
                                          =
                                          "MaximumNumberOfContainersCreated"
@@ -320,7 +320,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                                 MaximumNumberOfSensitiveGoodsExceededErrorMessage,
                                  ErrorType
                                      =
-                                     FailedValidationType.CannotCreate,
+                                     FailedValidationType.Error,
                                  RuleName
                                      = "MaximumNumberOfSensitiveGoodsCreated"
                              };
@@ -367,7 +367,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                                     MaximumNumberOfPackagesExceededErrorMessage,
                                      ErrorType
                                          =
-                                         FailedValidationType.CannotCreate,
+                                         FailedValidationType.Error,
                                      RuleName = "MaximumNumberOfPackagesCreated"
                                  };
             }
@@ -443,7 +443,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                      = Resources.
                                                 NctsDeclarationStatusPreventsPreviousDocumentDeletionErrorMessage,
                                  ErrorType
-                                     = FailedValidationType.CannotCreate,
+                                     = FailedValidationType.Error,
                                  RuleName
                                      =
                                      "DeclarationStatusPreventsPreviousDocumentRemoval"
@@ -503,7 +503,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                      = Resources.
                                                 NctsDeclarationStatusPreventsDocumentDeletionErrorMessage,
                                  ErrorType
-                                     = FailedValidationType.CannotCreate,
+                                     = FailedValidationType.Error,
                                  RuleName
                                      =
                                      "DeclarationStatusPreventsDocumentRemoval"
@@ -563,7 +563,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                      = Resources.
                                                 NctsDeclarationStatusPreventsSpecialMentionDeletionErrorMessage,
                                  ErrorType
-                                     = FailedValidationType.CannotCreate,
+                                     = FailedValidationType.Error,
                                  RuleName
                                      =
                                      "DeclarationStatusPreventsSpecialMentionRemoval"
@@ -622,7 +622,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                      = Resources.
                                                 NctsDeclarationStatusPreventsContainerDeletionErrorMessage,
                                  ErrorType
-                                     = FailedValidationType.CannotCreate,
+                                     = FailedValidationType.Error,
                                  RuleName
                                      =
                                      "DeclarationStatusPreventsContainerRemoval"
@@ -684,7 +684,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                      = Resources.
                                                 NctsDeclarationStatusPreventsSensitiveGoodsDeletionErrorMessage,
                                  ErrorType
-                                     = FailedValidationType.CannotCreate,
+                                     = FailedValidationType.Error,
                                  RuleName
                                      =
                                      "DeclarationStatusPreventsSensitiveGoodsRemoval"
@@ -743,7 +743,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                      = Resources.
                                                 NctsDeclarationStatusPreventsPackageDeletionErrorMessage,
                                  ErrorType
-                                     = FailedValidationType.CannotCreate,
+                                     = FailedValidationType.Error,
                                  RuleName
                                      =
                                      "DeclarationStatusPreventsPackageRemoval"

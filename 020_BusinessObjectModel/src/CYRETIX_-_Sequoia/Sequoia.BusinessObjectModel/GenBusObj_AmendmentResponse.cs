@@ -81,7 +81,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     #region Class Public Methods
     #region Children Relation Accessors
 
-    [RelationProperty("AmendmentResponse_ItemResponseAmendmentResponse", QueryDirection.ChildToParent)]
+    [RelationProperty("AmendmentResponse_ItemResponseAmendmentResponse", QueryDirection.ParentQuery)]
     public virtual ItemResponseAmendmentResponse ItemResponseAmendmentResponse { 
       get {
         ItemResponseAmendmentResponse value;
@@ -96,7 +96,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       return base.GetChild<ItemResponseAmendmentResponse>(EntityRelations.AmendmentResponse_ItemResponseAmendmentResponse,  base.PersistenceManager.DefaultQueryStrategy);
     }
 
-    [RelationProperty("AmendmentResponse_SadAcceptanceResponseAmendmentResponse", QueryDirection.ChildToParent)]
+    [RelationProperty("AmendmentResponse_SadAcceptanceResponseAmendmentResponse", QueryDirection.ParentQuery)]
     public virtual SadAcceptanceResponseAmendmentResponse SadAcceptanceResponseAmendmentResponse { 
       get {
         SadAcceptanceResponseAmendmentResponse value;

@@ -3,11 +3,9 @@ using FensaFen.Persistence;
 using FensaFen.Rdb;
 using FensaFen.Persistence.Rdb;
 using System.Data.SqlTypes;
-using FensaFen.Persistence.Rdb.Extensions;
 using System.Data;
 using System.Linq;
 using System.Runtime.Serialization;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
 	[Serializable,

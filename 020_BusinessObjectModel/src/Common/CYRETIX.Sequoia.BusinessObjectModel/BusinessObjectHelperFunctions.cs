@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 {
     internal static class BusinessObjectHelperFunctions
     {
-        internal static T CloneObject<T>(T originalObject, PersistenceManager persistenceManager)
+        internal static T CloneObject<T>(this T originalObject, PersistenceManager persistenceManager)
             where T : Entity, ICyretixBusinessObject
         {
             var objectClone = BusinessObjectFunctions.Create<T>(persistenceManager);

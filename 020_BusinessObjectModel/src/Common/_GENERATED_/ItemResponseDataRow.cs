@@ -2,13 +2,10 @@ using System;
 using System.Data;
 using System.Linq;
 using System.ComponentModel;
-using CYRETIX.Sequoia.BusinessObjectModel.Caches;
-using CYRETIX.Sequoia.Common.Soap.SADAmmendmentService;
 using CYRETIX.Sequoia.Common;
 using FensaFen.Persistence;
 using FensaFen.Util;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Linq;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {
@@ -84,7 +81,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// From SadAcceptanceResponse - Direction.Forward
 		/// </summary>
-		[RelationProperty("SadAcceptanceResponse_ItemResponse", QueryDirection.Forward)]
+		[RelationProperty("SadAcceptanceResponse_ItemResponse", QueryDirection.ParentQuery)]
 		public virtual CYRETIX.Sequoia.BusinessObjectModel.SadAcceptanceResponse SadAcceptanceResponse
 		{
 			get 
@@ -122,7 +119,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// From ItemResponse - Direction.Reverse
 		/// </summary>
-		[RelationProperty("ItemResponse_ItemAmendmentTaxlineResponse", QueryDirection.Reverse)]
+		[RelationProperty("ItemResponse_ItemAmendmentTaxlineResponse", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<CYRETIX.Sequoia.BusinessObjectModel.ItemAmendmentTaxlineResponse> ItemAmendmentTaxlineResponses
 		{
 			get 
@@ -146,7 +143,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// From ItemResponse - Direction.Reverse
 		/// </summary>
-		[RelationProperty("ItemResponse_DeclarationItemResponseTaxlineResponse", QueryDirection.Reverse)]
+		[RelationProperty("ItemResponse_DeclarationItemResponseTaxlineResponse", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<CYRETIX.Sequoia.BusinessObjectModel.DeclarationItemResponseTaxlineResponse> DeclarationItemResponseTaxlineResponses
 		{
 			get 
@@ -170,7 +167,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// From ItemResponse - Direction.Reverse
 		/// </summary>
-		[RelationProperty("ItemResponse_ItemResponseAmendmentResponse", QueryDirection.Reverse)]
+		[RelationProperty("ItemResponse_ItemResponseAmendmentResponse", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<CYRETIX.Sequoia.BusinessObjectModel.ItemResponseAmendmentResponse> ItemResponseAmendmentResponses
 		{
 			get 

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using CYRETIX.Sequoia.BusinessObjectModel.Attributes;
-using CYRETIX.Sequoia.BusinessObjectModel.Functions;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Linq;
 using System.Data;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel

@@ -6,6 +6,7 @@ using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.BusinessObjectModel.Properties;
 using DevExpress.Data.Filtering;
 using FensaFen.Persistence;
+using System.Data;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlTypes;
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Common.Exceptions;
-using CYRETIX.Sequoia.Common.ExtendedProperties;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;

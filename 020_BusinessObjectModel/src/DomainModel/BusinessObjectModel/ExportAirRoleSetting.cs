@@ -6,7 +6,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     using FensaFen.Persistence; 
  	using FensaFen.Persistence.Rdb; 
 	using FensaFen.Util; 
-    using FensaFen.EntityModel; 
 
     [Serializable]
     public sealed class ExportAirRoleSetting : ExportAirRoleSettingDataRow

@@ -905,8 +905,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
         #region EntityColumn Accessors
 
-        public static readonly EntityColumn DeclarationStatusIDEntityColumn = new EntityColumn(typeof(DeclarationStatus), "DeclarationStatusID", typeof(Guid), false, true, false, DataSourceAccessType.Both);
-        public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(DeclarationStatus), "Description", typeof(string), false, false, false, DataSourceAccessType.Both);
+        public static readonly EntityColumn DeclarationStatusIDEntityColumn = new EntityColumn(typeof(DeclarationStatus), "DeclarationStatusID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(DeclarationStatus), "Description", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
         #endregion
     } // End of class DeclarationStatusDataRow

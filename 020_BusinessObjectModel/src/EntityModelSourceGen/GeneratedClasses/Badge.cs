@@ -4,13 +4,8 @@ using System.Runtime.Serialization;
 using System.Data;
 using System.Data.Common;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Serialization;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Linq;
-using FensaFen.Persistence.Validation;
 using FensaFen.Util;
-using FensaFen.Aop;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
 	[Serializable()]

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Util;
 // Class: NctsUnloadingRemarksProducedDocument
 
@@ -37,7 +36,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			get {
 				return false;}}
 
-		[RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksProducedDocument", QueryDirection.Forward)]
+		[RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksProducedDocument", QueryDirection.ParentQuery)]
 		public virtual NctsUnloadingRemarksItem NctsUnloadingRemarksItem {
 			get {
 				NctsUnloadingRemarksItem gotValue;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Util;
 // Class: NctsUnloadingRemarksResultOfControl
 
@@ -35,7 +34,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			get {
 				return false;}}
 
-		[RelationProperty("NctsResultsOfControl_NctsUnloadingRemarksResultOfControl", QueryDirection.Forward)]
+		[RelationProperty("NctsResultsOfControl_NctsUnloadingRemarksResultOfControl", QueryDirection.ParentQuery)]
 		public virtual NctsResultsOfControl NctsResultsOfControl {
 			get {
 				NctsResultsOfControl gotValue;
@@ -57,7 +56,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			}
 			OnPropertyChanged(new PropertyChangedEventArgs("NctsResultsOfControl"));}
 
-		[RelationProperty("NctsUnloadingRemarksHeader_NctsUnloadingRemarksResultOfControl", QueryDirection.Forward)]
+		[RelationProperty("NctsUnloadingRemarksHeader_NctsUnloadingRemarksResultOfControl", QueryDirection.ParentQuery)]
 		public virtual NctsUnloadingRemarksHeader NctsUnloadingRemarksHeader {
 			get {
 				NctsUnloadingRemarksHeader gotValue;

@@ -22,13 +22,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		}
 		#endregion
 
-		[EntityListGridColumn(shouldDisplay: true, displayOrder:2, columnWidth:150)]
+		[EntityListGridColumn(true, 2, 150)]
 		public string FullName
 		{
 			get { return FirstName + " " + LastName; }
 		}
 		#region Overridden Entity Properties
-		[EntityListGridColumn(shouldDisplay: true, displayOrder: 3, columnWidth:100)]
+		[EntityListGridColumn(true, 3, 100)]
 		[EntityColumnFilter]
 		public override string Telephone
 		{
@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			set { base.Telephone = value; }
 		}
 
-		[EntityListGridColumn(shouldDisplay: true, displayOrder: 4, columnWidth:150)]
+		[EntityListGridColumn(true, 4, 150)]
 		[EntityColumnFilter]
 		public override string Email
 		{
@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			set { base.Email = value; }
 		}
 
-		[EntityListGridColumn(shouldDisplay: true, displayOrder: 5, columnWidth:100)]
+		[EntityListGridColumn(true, 5, 100)]
 		[EntityColumnFilter]
 		public override string Mobile
 		{
@@ -52,7 +52,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			set { base.Mobile = value; }
 		}
 
-		[EntityListGridColumn(shouldDisplay: true, displayOrder: 6, columnWidth:200)]
+		[EntityListGridColumn(true, 6, 200)]
 		[EntityColumnFilter]
 		public override string Position
 		{
@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			set { base.Position = value; }
 		}
 
-		[EntityListGridColumn(shouldDisplay: false, displayOrder: 7, columnWidth:100)]
+		[EntityListGridColumn(false, 7, 100)]
 		[EntityColumnFilter]
 		public override string Fax
 		{
@@ -68,7 +68,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			set { base.Fax = value; }
 		}
 
-		[EntityListGridColumn(shouldDisplay: false, displayOrder: 8, columnWidth:100)]
+		[EntityListGridColumn(false, 8, 100)]
 		[EntityColumnFilter]
 		public override string FirstName
 		{
@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			set { base.FirstName = value; }
 		}
 
-		[EntityListGridColumn(shouldDisplay: false, displayOrder: 9, columnWidth:100)]
+		[EntityListGridColumn(false, 9, 100)]
 		[EntityColumnFilter]
 		public override string LastName
 		{
@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			set { base.LastName = value; }
 		}
 
-		[EntityListGridColumn(shouldDisplay: false, displayOrder: 10, columnWidth:200)]
+		[EntityListGridColumn(false, 10, 200)]
 		public override string Notes
 		{
 			get { return base.Notes; }

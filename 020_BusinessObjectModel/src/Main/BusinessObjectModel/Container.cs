@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.Util.Xml;
 using CYRETIX.Sequoia.Common.Resources;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.Util.Xml;
 using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using System.Data.SqlClient;
@@ -76,7 +75,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		///<summary>
 		///Backing store for DeclarationItem relation.
 		///</summary>
-		[RelationProperty("DeclarationItem_Container", QueryDirection.ToParent)]
+		[RelationProperty("DeclarationItem_Container", QueryDirection.ParentQuery)]
 		public virtual DeclarationItem DeclarationItem {
 			get
 			{

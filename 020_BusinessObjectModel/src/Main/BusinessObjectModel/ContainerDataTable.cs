@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.Util.Xml;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {

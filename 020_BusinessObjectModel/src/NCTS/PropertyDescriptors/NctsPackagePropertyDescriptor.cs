@@ -1,5 +1,4 @@
 using CYRETIX.Common;
-using CYRETIX.Common.Comparison;
 using FensaFen.Util;
 using System;
 using System.Linq.Expressions;

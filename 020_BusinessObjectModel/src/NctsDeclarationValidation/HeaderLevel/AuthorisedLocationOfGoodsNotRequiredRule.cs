@@ -19,7 +19,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
     public override bool DoValidation(NctsDeclarationHeader recordToValidate)
     {
       // If the procedure type is a simplified procedure then validation is ignored
-      if (!Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.ProcedureType) &&
+      if (!BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.ProcedureType) &&
         recordToValidate.ProcedureType == ProcedureTypeDataRow.Simplified(recordToValidate.PersistenceManager))
       {
         return true;

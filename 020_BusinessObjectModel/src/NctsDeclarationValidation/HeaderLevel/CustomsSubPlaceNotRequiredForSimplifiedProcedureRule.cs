@@ -18,7 +18,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 
     public override bool DoValidation(NctsDeclarationHeader recordToValidate)
     {
-      if (Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.ProcedureType))
+      if (BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.ProcedureType))
       {
         return true;
       }

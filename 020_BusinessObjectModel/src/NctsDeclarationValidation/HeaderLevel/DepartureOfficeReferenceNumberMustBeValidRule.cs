@@ -26,7 +26,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
       InvalidMessage = Resources.DepartureOfficeReferenceNumberMustBeValidRuleMessage;
 
 
-      if (Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DepartureEuCustomsOffice))
+      if (BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DepartureEuCustomsOffice))
       {
         return false;
       }

@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
       }
 
       // If the transport country is not specified then this rule passed
-      if (Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DepartureTransportCountry))
+      if (BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DepartureTransportCountry))
       {
         return true;
       }
@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 
     private bool DoesTransportModeProhibitDepartureTransportCountry(NctsDeclarationHeader recordToValidate)
     {
-      if (Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.InlandTransportMode))
+      if (BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.InlandTransportMode))
       {
         return false;
       }

@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 
     private bool DoesTransportModeProhibitDepartureTransportId(NctsDeclarationHeader recordToValidate)
     {
-      if (Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.InlandTransportMode))
+      if (BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.InlandTransportMode))
       {
         return false;
       }

@@ -18,12 +18,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 
     public override bool DoValidation(NctsDeclarationHeader recordToValidate)
     {
-      if (Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DepartureEuCustomsOffice))
+      if (BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DepartureEuCustomsOffice))
       {
         return true;
       }
 
-      if (Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DepartureEuCustomsOffice.Country))
+      if (BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DepartureEuCustomsOffice.Country))
       {
         return true;
       }
@@ -34,12 +34,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
         return true;
       }
 
-      if (Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DestinationEuCustomsOffice))
+      if (BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DestinationEuCustomsOffice))
       {
         return true;
       }
 
-      if (Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DestinationEuCustomsOffice.Country))
+      if (BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DestinationEuCustomsOffice.Country))
       {
         return true;
       }

@@ -19,13 +19,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
     public override bool DoValidation(NctsDeclarationHeader recordToValidate)
     {
       // If the departure office is null then ignore it
-      if (Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DepartureEuCustomsOffice))
+      if (BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DepartureEuCustomsOffice))
       {
         return true;
       }
 
       // If the departure country is null then ignore it
-      if (Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DepartureEuCustomsOffice.Country))
+      if (BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DepartureEuCustomsOffice.Country))
       {
         return true;
       }
@@ -37,8 +37,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
       }
 
       // If the destination office is in the EU then there is no error
-      if (!Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DestinationEuCustomsOffice) &&
-        !Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DestinationEuCustomsOffice.Country) &&
+      if (!BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DestinationEuCustomsOffice) &&
+        !BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DestinationEuCustomsOffice.Country) &&
         recordToValidate.DestinationEuCustomsOffice.Country.IsMemberOfCountryGroup("EU"))
       {
         return true;

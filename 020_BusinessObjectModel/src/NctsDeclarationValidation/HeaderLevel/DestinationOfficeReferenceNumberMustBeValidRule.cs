@@ -26,7 +26,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
       InvalidMessage = Resources.DestinationOfficeReferenceNumberMustBeValidRuleMessage;
 
 
-      if (Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DestinationEuCustomsOffice))
+      if (BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.DestinationEuCustomsOffice))
       {
         return false;
       }

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 {
   public class HeaderDeclarationTypeMandatoryRule : NctsDeclarationHeaderValidationRuleBase
   {
-    public override FailedValidationType FailedValidationType { get { return FailedValidationType.Fatal; } }
+    public override FailedValidationType FailedValidationType { get { return FailedValidationType.Error; } }
 
     public override string InvalidMessage { get; set; }
 
@@ -19,7 +19,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
     public override bool DoValidation(NctsDeclarationHeader recordToValidate)
     {
       // If the declaration type is not null then there is no error
-      if (!Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.NctsDeclaration.NctsDeclarationType))
+      if (!BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.NctsDeclaration.NctsDeclarationType))
       {
         return true;
       }

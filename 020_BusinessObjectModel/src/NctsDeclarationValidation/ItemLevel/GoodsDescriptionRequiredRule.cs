@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.ItemLeve
         {
             get
             {
-                return FailedValidationType.ValidationFailed;
+                return FailedValidationType.Error;
             }
         }
 

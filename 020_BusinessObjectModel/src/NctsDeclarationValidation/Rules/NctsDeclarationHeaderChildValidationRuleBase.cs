@@ -1,8 +1,6 @@
 using System;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
 using CYRETIX.Sequoia.Common.Validation;
-using CYRETIX.Sequoia.Common.Collections;
-using CYRETIX.Sequoia.Common.Validation.FailedValidationResult;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation
 {

@@ -1,6 +1,5 @@
 using System;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
-using CYRETIX.Sequoia.Common.Collections;
 using CYRETIX.Sequoia.Common.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation

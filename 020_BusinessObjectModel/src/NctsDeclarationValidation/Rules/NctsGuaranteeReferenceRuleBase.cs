@@ -1,7 +1,6 @@
 using System;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
 using CYRETIX.Sequoia.Common.Validation;
-using CYRETIX.Sequoia.Common.Collections;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation
 {

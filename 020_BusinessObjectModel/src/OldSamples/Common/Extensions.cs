@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
 #region "Relations" 
 
-        [RelationProperty("Account_NctsMovement", QueryDirection.Parent)]
+        [RelationProperty("Account_NctsMovement", QueryDirection.ParentQuery)]
         public virtual Account Consignor {
             get {
               Account tmpAccount;
@@ -99,7 +99,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Consignor"));
         }
 
-        [RelationProperty("Account_NctsMovement_1", QueryDirection.Parent)]
+        [RelationProperty("Account_NctsMovement_1", QueryDirection.ParentQuery)]
         public virtual Account Consignee {
             get {
               Account tmpAccount;
@@ -132,7 +132,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Consignee"));
         }
 
-        [RelationProperty("Country_NctsMovement", QueryDirection.Parent)]
+        [RelationProperty("Country_NctsMovement", QueryDirection.ParentQuery)]
         public virtual Country DestinationCountry {
             get {
               Country tmpCountry;
@@ -165,7 +165,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("DestinationCountry"));
         }
 
-        [RelationProperty("Country_NctsMovement_1", QueryDirection.Parent)]
+        [RelationProperty("Country_NctsMovement_1", QueryDirection.ParentQuery)]
         public virtual Country DispatchCountry {
             get {
               Country tmpCountry;
@@ -198,7 +198,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("DispatchCountry"));
         }
 
-        [RelationProperty("NctsFallBack_NctsMovement", QueryDirection.Parent)]
+        [RelationProperty("NctsFallBack_NctsMovement", QueryDirection.ParentQuery)]
         public virtual NctsFallBack NctsFallBack {
             get {
               NctsFallBack tmpNctsFallBack;
@@ -231,7 +231,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("NctsFallBack"));
         }
 
-        [RelationProperty("Country_NctsMovement_2", QueryDirection.Parent)]
+        [RelationProperty("Country_NctsMovement_2", QueryDirection.ParentQuery)]
         public virtual Country TransportCountry {
             get {
               Country tmpCountry;
@@ -264,7 +264,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("TransportCountry"));
         }
 
-        [RelationProperty("TransportMode_NctsMovement", QueryDirection.Parent)]
+        [RelationProperty("TransportMode_NctsMovement", QueryDirection.ParentQuery)]
         public virtual TransportMode TransportMode {
             get {
               TransportMode tmpTransportMode;
@@ -297,7 +297,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("TransportMode"));
         }
 
-        [RelationProperty("NctsMovement_NctsShipmentConsignment", QueryDirection.Child)]
+        [RelationProperty("NctsMovement_NctsShipmentConsignment", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsShipmentConsignment> NctsShipmentConsignments {
             get {
               ReadOnlyEntityList<NctsShipmentConsignment> tmpReadOnlyEntityList;
@@ -312,7 +312,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return this.GetManagedChildren<NctsShipmentConsignment>(EntityRelations.NctsMovement_NctsShipmentConsignment);
         }
 
-        [RelationProperty("NctsStatus_NctsMovement", QueryDirection.Parent)]
+        [RelationProperty("NctsStatus_NctsMovement", QueryDirection.ParentQuery)]
         public virtual NctsStatus NctsStatus {
             get {
               NctsStatus tmpNctsStatus;
@@ -345,7 +345,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("NctsStatus"));
         }
 
-        [RelationProperty("NctsMovement_NctsDeclaration", QueryDirection.Child)]
+        [RelationProperty("NctsMovement_NctsDeclaration", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsDeclaration> NctsDeclarations {
             get {
               ReadOnlyEntityList<NctsDeclaration> tmpReadOnlyEntityList;
@@ -360,7 +360,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return this.GetManagedChildren<NctsDeclaration>(EntityRelations.NctsMovement_NctsDeclaration);
         }
 
-        [RelationProperty("NctsMovement_NctsArrival", QueryDirection.Child)]
+        [RelationProperty("NctsMovement_NctsArrival", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsArrival> NctsArrivals {
             get {
               ReadOnlyEntityList<NctsArrival> tmpReadOnlyEntityList;
@@ -375,7 +375,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return this.GetManagedChildren<NctsArrival>(EntityRelations.NctsMovement_NctsArrival);
         }
 
-        [RelationProperty("NctsMovement_NctsUnloadingRemarksHeader", QueryDirection.Child)]
+        [RelationProperty("NctsMovement_NctsUnloadingRemarksHeader", QueryDirection.ParentQuery)]
         public virtual NctsUnloadingRemarksHeader NctsUnloadingRemarksHeader {
             get {
               NctsUnloadingRemarksHeader tmpNctsUnloadingRemarksHeader;
@@ -390,7 +390,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return this.GetChild<NctsUnloadingRemarksHeader>(EntityRelations.NctsMovement_NctsUnloadingRemarksHeader, this.PersistenceManager.DefaultQueryStrategy);
         }
 
-        [RelationProperty("NctsMovement_MovementGuarantee", QueryDirection.Child)]
+        [RelationProperty("NctsMovement_MovementGuarantee", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<MovementGuarantee> MovementGuarantees {
             get {
               ReadOnlyEntityList<MovementGuarantee> tmpReadOnlyEntityList;
@@ -1286,59 +1286,59 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
 #region "EntityColumns" 
 
-        public static readonly EntityColumn NctsMovementIDEntityColumn = new EntityColumn(typeof(NctsMovement), "NctsMovementID", typeof(Guid), false, true, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn NctsMovementIDEntityColumn = new EntityColumn(typeof(NctsMovement), "NctsMovementID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn DispatchCountryIDEntityColumn = new EntityColumn(typeof(NctsMovement), "DispatchCountryID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn DispatchCountryIDEntityColumn = new EntityColumn(typeof(NctsMovement), "DispatchCountryID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn DestinationCountryIDEntityColumn = new EntityColumn(typeof(NctsMovement), "DestinationCountryID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn DestinationCountryIDEntityColumn = new EntityColumn(typeof(NctsMovement), "DestinationCountryID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn ConsignorIDEntityColumn = new EntityColumn(typeof(NctsMovement), "ConsignorID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn ConsignorIDEntityColumn = new EntityColumn(typeof(NctsMovement), "ConsignorID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn ConsigneeIDEntityColumn = new EntityColumn(typeof(NctsMovement), "ConsigneeID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn ConsigneeIDEntityColumn = new EntityColumn(typeof(NctsMovement), "ConsigneeID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn TransportModeIDEntityColumn = new EntityColumn(typeof(NctsMovement), "TransportModeID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn TransportModeIDEntityColumn = new EntityColumn(typeof(NctsMovement), "TransportModeID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn TransportCountryIDEntityColumn = new EntityColumn(typeof(NctsMovement), "TransportCountryID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn TransportCountryIDEntityColumn = new EntityColumn(typeof(NctsMovement), "TransportCountryID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn NctsStatusIDEntityColumn = new EntityColumn(typeof(NctsMovement), "NctsStatusID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn NctsStatusIDEntityColumn = new EntityColumn(typeof(NctsMovement), "NctsStatusID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn FallbackIDEntityColumn = new EntityColumn(typeof(NctsMovement), "FallbackID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn FallbackIDEntityColumn = new EntityColumn(typeof(NctsMovement), "FallbackID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn LocalReferenceEntityColumn = new EntityColumn(typeof(NctsMovement), "LocalReference", typeof(string), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn LocalReferenceEntityColumn = new EntityColumn(typeof(NctsMovement), "LocalReference", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn MovementReferenceEntityColumn = new EntityColumn(typeof(NctsMovement), "MovementReference", typeof(string), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn MovementReferenceEntityColumn = new EntityColumn(typeof(NctsMovement), "MovementReference", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn TransportIdentityEntityColumn = new EntityColumn(typeof(NctsMovement), "TransportIdentity", typeof(string), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn TransportIdentityEntityColumn = new EntityColumn(typeof(NctsMovement), "TransportIdentity", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn StatusDateTimeEntityColumn = new EntityColumn(typeof(NctsMovement), "StatusDateTime", typeof(DateTime), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn StatusDateTimeEntityColumn = new EntityColumn(typeof(NctsMovement), "StatusDateTime", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn FallbackDateTimeEntityColumn = new EntityColumn(typeof(NctsMovement), "FallbackDateTime", typeof(DateTime), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn FallbackDateTimeEntityColumn = new EntityColumn(typeof(NctsMovement), "FallbackDateTime", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn WriteOffDateEntityColumn = new EntityColumn(typeof(NctsMovement), "WriteOffDate", typeof(DateTime), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn WriteOffDateEntityColumn = new EntityColumn(typeof(NctsMovement), "WriteOffDate", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn IntoTransitDateEntityColumn = new EntityColumn(typeof(NctsMovement), "IntoTransitDate", typeof(DateTime), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn IntoTransitDateEntityColumn = new EntityColumn(typeof(NctsMovement), "IntoTransitDate", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn GoodsReleaseDateEntityColumn = new EntityColumn(typeof(NctsMovement), "GoodsReleaseDate", typeof(DateTime), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn GoodsReleaseDateEntityColumn = new EntityColumn(typeof(NctsMovement), "GoodsReleaseDate", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn IsDeletedEntityColumn = new EntityColumn(typeof(NctsMovement), "IsDeleted", typeof(bool), false, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn IsDeletedEntityColumn = new EntityColumn(typeof(NctsMovement), "IsDeleted", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn MovementTypeEntityColumn = new EntityColumn(typeof(NctsMovement), "MovementType", typeof(int), false, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn MovementTypeEntityColumn = new EntityColumn(typeof(NctsMovement), "MovementType", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(NctsMovement), "CreatedBy", typeof(Guid), false, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(NctsMovement), "CreatedBy", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(NctsMovement), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(NctsMovement), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(NctsMovement), "ModifiedBy", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(NctsMovement), "ModifiedBy", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(NctsMovement), "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(NctsMovement), "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn MovementTypeExplanationEntityColumn = new EntityColumn(typeof(NctsMovement), "MovementTypeExplanation", typeof(string), true, false, false, DataSourceAccessType.ExpressionOnly);
+        public static readonly EntityColumn MovementTypeExplanationEntityColumn = new EntityColumn(typeof(NctsMovement), "MovementTypeExplanation", typeof(string), true, false, false, DataSourceAccessType.None);
 
-        public static readonly EntityColumn IsFallbackEntityColumn = new EntityColumn(typeof(NctsMovement), "IsFallback", typeof(bool), false, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn IsFallbackEntityColumn = new EntityColumn(typeof(NctsMovement), "IsFallback", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn RowversionEntityColumn = new EntityColumn(typeof(NctsMovement), "Rowversion", typeof(int), false, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn RowversionEntityColumn = new EntityColumn(typeof(NctsMovement), "Rowversion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 
-        public static readonly EntityColumn NctsMovementStatusDescriptionEntityColumn = new EntityColumn(typeof(NctsMovement), "NctsMovementStatusDescription", typeof(string), true, false, false, DataSourceAccessType.Default); 
+        public static readonly EntityColumn NctsMovementStatusDescriptionEntityColumn = new EntityColumn(typeof(NctsMovement), "NctsMovementStatusDescription", typeof(string), true, false, false, DataSourceAccessType.ReadWrite); 
 
         #endregion
 

@@ -127,7 +127,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#endregion
 		#region ReadOnlyEntityList
 
-		[RelationProperty("SpecificCircumstanceIndicator_NctsDeclarationHeader", QueryDirection.ToChildren)]
+		[RelationProperty("SpecificCircumstanceIndicator_NctsDeclarationHeader", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<NctsDeclarationHeader> NctsDeclarationHeaders {
 			get {
 				ReadOnlyEntityList<NctsDeclarationHeader> ret;
@@ -256,17 +256,17 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// References the EntityColumn for the SpecificCircumstanceIndicatorID field of the SpecificCircumstanceIndicator entity.
 		/// </summary>
-		public static readonly FensaFen.Persistence.EntityColumn SpecificCircumstanceIndicatorIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.SpecificCircumstanceIndicator), "SpecificCircumstanceIndicatorID", typeof(System.Guid), false, true, false, FensaFen.Persistence.DataSourceAccessType.Unknown);
+		public static readonly FensaFen.Persistence.EntityColumn SpecificCircumstanceIndicatorIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.SpecificCircumstanceIndicator), "SpecificCircumstanceIndicatorID", typeof(System.Guid), false, true, false, FensaFen.Persistence.DataSourceAccessType.None);
 
 		/// <summary>
 		/// References the EntityColumn for the Code field of the SpecificCircumstanceIndicator entity.
 		/// </summary>
-		public static readonly FensaFen.Persistence.EntityColumn CodeEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.SpecificCircumstanceIndicator), "Code", typeof(string), false, false, false, FensaFen.Persistence.DataSourceAccessType.Unknown);
+		public static readonly FensaFen.Persistence.EntityColumn CodeEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.SpecificCircumstanceIndicator), "Code", typeof(string), false, false, false, FensaFen.Persistence.DataSourceAccessType.None);
 
 		/// <summary>
 		/// References the EntityColumn for the Description field of the SpecificCircumstanceIndicator entity.
 		/// </summary>
-		public static readonly FensaFen.Persistence.EntityColumn DescriptionEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.SpecificCircumstanceIndicator), "Description", typeof(string), false, false, false, FensaFen.Persistence.DataSourceAccessType.Unknown);
+		public static readonly FensaFen.Persistence.EntityColumn DescriptionEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.SpecificCircumstanceIndicator), "Description", typeof(string), false, false, false, FensaFen.Persistence.DataSourceAccessType.None);
 		#endregion
 		#endregion
 	}

@@ -197,7 +197,7 @@ public abstract class ImportAirRoleSettingDataRow : CYRETIXBusinessObject, Fensa
       }
     }
 
-    [RelationProperty("ImportAirRole_ImportAirRoleSetting", QueryDirection.Parent)]
+    [RelationProperty("ImportAirRole_ImportAirRoleSetting", QueryDirection.ParentQuery)]
     public virtual CYRETIX.Sequoia.BusinessObjectModel.ImportAirRole ImportAirRole {
       get {
          CYRETIX.Sequoia.BusinessObjectModel.ImportAirRole retVal;
@@ -224,7 +224,7 @@ public abstract class ImportAirRoleSettingDataRow : CYRETIXBusinessObject, Fensa
       this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("ImportAirRole"));
     }
 
-    [RelationProperty("Representation_ImportAirRoleSetting", QueryDirection.Parent)]
+    [RelationProperty("Representation_ImportAirRoleSetting", QueryDirection.ParentQuery)]
     public virtual CYRETIX.Sequoia.BusinessObjectModel.Representation Representation {
       get {
          CYRETIX.Sequoia.BusinessObjectModel.Representation retVal;
@@ -251,7 +251,7 @@ public abstract class ImportAirRoleSettingDataRow : CYRETIXBusinessObject, Fensa
       this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Representation"));
     }
 
-    [RelationProperty("ImportAirRoleSetting_ImportAirRoleBadge", QueryDirection.Child)]
+    [RelationProperty("ImportAirRoleSetting_ImportAirRoleBadge", QueryDirection.ChildQuery)]
     protected virtual FensaFen.Persistence.ReadOnlyEntityList<CYRETIX.Sequoia.BusinessObjectModel.ImportAirRoleBadge> ImportAirRoleBadges {
       get {
          FensaFen.Persistence.ReadOnlyEntityList<CYRETIX.Sequoia.BusinessObjectModel.ImportAirRoleBadge> retVal;
@@ -485,15 +485,5 @@ public abstract class ImportAirRoleSettingDataRow : CYRETIXBusinessObject, Fensa
     public static readonly FensaFen.Persistence.EntityColumn RowVersionEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(ImportAirRoleSetting), "RowVersion", typeof(int), false, false, false, FensaFen.Persistence.DataSourceAccessType.None);
   }
   
-  [Serializable()]
-public sealed class ImportAirRoleSetting : ImportAirRoleSettingDataRow {
-    
-    private ImportAirRoleSetting() : 
-            this(null) {
-    }
-    
-    public ImportAirRoleSetting(System.Data.DataRowBuilder pRowBuilder) : 
-            base(pRowBuilder) {
-    }
-  }
+  // ImportAirRoleSetting: a second copy of the entity class stood here; the fuller one (with Badges) is in Sequoia.BOM/ImportAirRoleSetting.cs
 }

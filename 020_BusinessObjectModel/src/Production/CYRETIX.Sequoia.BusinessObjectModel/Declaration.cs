@@ -6,14 +6,10 @@ using System.Xml.Serialization;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel.Attributes;
 using CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour;
-using CYRETIX.Sequoia.BusinessObjectModel.Utility;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Sequoia.Common.Utilities.CAE;
 using CYRETIX.Sequoia.Common.Validation;
-using CYRETIX.Sequoia.WorkFlow.Business.Core.Kernel;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Rdb;
@@ -630,7 +626,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Properties.Resources.ManualClearanceInventoryLinkDeclarationRuleMessage,
-                    ErrorType = FailedValidationType.Red,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "ManualClearanceInventoryLinkDeclarationRule"
                 };
             }
@@ -640,7 +636,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Properties.Resources.ManualClearanceOfExportRecordIsNotAllowedRuleMessage,
-                    ErrorType = FailedValidationType.Red,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "ManualClearanceOfExportRecordIsNotAllowedRule"
                 };
             }
@@ -652,7 +648,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Properties.Resources.ManualClearanceNotAcceptedDeclarationRuleMessage,
-                    ErrorType = FailedValidationType.Red,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "ManualClearanceNotAcceptedDeclarationRule"
                 };
             }
@@ -665,7 +661,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Properties.Resources.DeclarationCanUndoManualClearanceForInventoryLinkedDeclarationMessage,
-                    ErrorType = FailedValidationType.Red,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "CannotUndoManualClearanceForInventoryLinkedDeclaration"
                 };
             }
@@ -675,7 +671,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Properties.Resources.DeclarationCanUndoManualClearanceForExportDeclarationMessage,
-                    ErrorType = FailedValidationType.Red,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "CannotUndoManualClearanceForExportDeclaration"
                 };
             }
@@ -685,7 +681,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Properties.Resources.DeclarationCanUndoManualClearanceForDeclarationWhichHasNotBeenManuallyClearedMessage,
-                    ErrorType = FailedValidationType.Red,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "CannotUndoManualClearanceForDeclarationWhichHasNotBeenManuallyCleared"
                 };
             }

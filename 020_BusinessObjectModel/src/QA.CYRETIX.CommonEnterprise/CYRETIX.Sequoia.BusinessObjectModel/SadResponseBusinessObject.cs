@@ -79,7 +79,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         // Relation Properties
 
         /// <summary>Gets or sets the SadHeader associated with this SadResponse.</summary>
-        [RelationProperty("SadHeader_SadResponse", QueryDirection.Backward)]
+        [RelationProperty("SadHeader_SadResponse", QueryDirection.ParentQuery)]
         public virtual SadHeader SadHeader
         {
             get
@@ -122,7 +122,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
         /// <summary>Gets the child SadErrorResponses.</summary>
         /// <value>An enumerable collection of type ReadOnlyEntityList<SadErrorResponse>.</value>
-        [RelationProperty("SadResponse_SadErrorResponse", QueryDirection.Forward)]
+        [RelationProperty("SadResponse_SadErrorResponse", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<SadErrorResponse> SadErrorResponses
         {
             get
@@ -142,7 +142,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         }
 
         /// <summary>Gets the ResponseType associated with this SadResponse.</summary>
-        [RelationProperty("ResponseType_SadResponse", QueryDirection.Backward)]
+        [RelationProperty("ResponseType_SadResponse", QueryDirection.ParentQuery)]
         public virtual ResponseType TypeOfResponse
         {
             get
@@ -183,7 +183,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
         /// <summary>Gets the child SadAcceptanceResponses.</summary>
         /// <value>An enumerable collection of type ReadOnlyEntityList<SadAcceptanceResponse>.</value>
-        [RelationProperty("SadResponse_SadAcceptanceResponse", QueryDirection.Forward)]
+        [RelationProperty("SadResponse_SadAcceptanceResponse", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<SadAcceptanceResponse> SadAcceptanceResponses
         {
             get

@@ -52,7 +52,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
 		#region Relationship Methods
 
-		[RelationProperty(EntityRelations.ErtsReceipt_ErtsInventoryReceipt, QueryDirection.FirstLevelChildren)]
+		[RelationProperty("ErtsReceipt_ErtsInventoryReceipt", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<ErtsInventoryReceipt> ErtsInventoryReceipts { 
      	    get {
 
@@ -67,7 +67,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			return GetManagedChildren<ErtsInventoryReceipt>(EntityRelations.ErtsReceipt_ErtsInventoryReceipt); 
 		}
 
-		[RelationProperty(EntityRelations.Badge_ErtsReceipt, QueryDirection.FirstLevelParent)]
+		[RelationProperty("Badge_ErtsReceipt", QueryDirection.ParentQuery)]
 		public virtual Badge Badge {
 			get {
 				Badge retEntity;

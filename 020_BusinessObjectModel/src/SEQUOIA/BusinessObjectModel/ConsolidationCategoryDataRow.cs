@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 

@@ -47,7 +47,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     #endregion // Entity Table
 
     #region Managed Relations
-    [RelationProperty("CustomsWarehouseRole_AccessRight", QueryDirection.ForwardOnly)]
+    [RelationProperty("CustomsWarehouseRole_AccessRight", QueryDirection.ChildQuery)]
     virtual public ReadOnlyEntityList<AccessRight> AccessRights {
       get {
         ReadOnlyEntityList<AccessRight> accessRights;
@@ -62,7 +62,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       return GetManagedChildren<AccessRight>(EntityRelations.CustomsWarehouseRole_AccessRight);
     }
 
-    [RelationProperty("CustomsWarehouseRole_CustomsWarehouseRoleSetting", QueryDirection.ForwardOnly)]
+    [RelationProperty("CustomsWarehouseRole_CustomsWarehouseRoleSetting", QueryDirection.ChildQuery)]
     virtual public ReadOnlyEntityList<CustomsWarehouseRoleSetting> Settings {
       get {
         ReadOnlyEntityList<CustomsWarehouseRoleSetting> settings;
@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       return GetManagedChildren<CustomsWarehouseRoleSetting>(EntityRelations.CustomsWarehouseRole_CustomsWarehouseRoleSetting);
     }
 
-    [RelationProperty("CustomsWarehouseRole_RoleMembership", QueryDirection.ForwardOnly)]
+    [RelationProperty("CustomsWarehouseRole_RoleMembership", QueryDirection.ChildQuery)]
     virtual public ReadOnlyEntityList<RoleMembership> RoleMemberships {
       get {
         ReadOnlyEntityList<RoleMembership> roleMemberships;
@@ -94,7 +94,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     #endregion // Managed Relations
 
     #region Parent Relations
-    [RelationProperty("RoleType_CustomsWarehouseRole", QueryDirection.BackwardOnly)]
+    [RelationProperty("RoleType_CustomsWarehouseRole", QueryDirection.ParentQuery)]
     virtual public CYRETIX.Sequoia.BusinessObjectModel.RoleType RoleType{
       get {
         RoleType roleType;

@@ -900,12 +900,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             SadHeader.BindToPropertyChangedEntity(this);
 
-            SadHeader.BindToPropertyChangedEntityList(Taxlines);
-            SadHeader.BindToPropertyChangedEntityList(PreviousDocuments);
-            SadHeader.BindToPropertyChangedEntityList(Containers);
-            SadHeader.BindToPropertyChangedEntityList(Packages);
-            SadHeader.BindToPropertyChangedEntityList(AIStatements);
-            SadHeader.BindToPropertyChangedEntityList(Documents);
+            SadHeader.BindToPropertyChangedEntityList<ReadOnlyEntityList<Taxline>, Taxline>(Taxlines);
+            SadHeader.BindToPropertyChangedEntityList<ReadOnlyEntityList<PreviousDocument>, PreviousDocument>(PreviousDocuments);
+            SadHeader.BindToPropertyChangedEntityList<ReadOnlyEntityList<Container>, Container>(Containers);
+            SadHeader.BindToPropertyChangedEntityList<ReadOnlyEntityList<Package>, Package>(Packages);
+            SadHeader.BindToPropertyChangedEntityList<ReadOnlyEntityList<AIStatement>, AIStatement>(AIStatements);
+            SadHeader.BindToPropertyChangedEntityList<ReadOnlyEntityList<Document>, Document>(Documents);
 
             SadHeader.BindToPropertyChangedEntity(ConsignorParty);
             SadHeader.BindToPropertyChangedEntity(ConsigneeParty);
@@ -916,12 +916,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             SadHeader.UnbindEvents(this);
 
-            SadHeader.UnbindList(Taxlines);
-            SadHeader.UnbindList(PreviousDocuments);
-            SadHeader.UnbindList(Containers);
-            SadHeader.UnbindList(Packages);
-            SadHeader.UnbindList(AIStatements);
-            SadHeader.UnbindList(Documents);
+            SadHeader.UnbindList<ReadOnlyEntityList<Taxline>, Taxline>(Taxlines);
+            SadHeader.UnbindList<ReadOnlyEntityList<PreviousDocument>, PreviousDocument>(PreviousDocuments);
+            SadHeader.UnbindList<ReadOnlyEntityList<Container>, Container>(Containers);
+            SadHeader.UnbindList<ReadOnlyEntityList<Package>, Package>(Packages);
+            SadHeader.UnbindList<ReadOnlyEntityList<AIStatement>, AIStatement>(AIStatements);
+            SadHeader.UnbindList<ReadOnlyEntityList<Document>, Document>(Documents);
 
             SadHeader.UnbindEvents(ConsignorParty);
             SadHeader.UnbindEvents(ConsigneeParty);

@@ -73,7 +73,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Parent DepRole of this DepRoleSetting based on the DepRole_DepRoleSetting relationship.
         /// </summary>
-        [RelationProperty("DepRole_DepRoleSetting", QueryDirection.ToParent)]
+        [RelationProperty("DepRole_DepRoleSetting", QueryDirection.ParentQuery)]
         public virtual DepRole DepRole {
             get {
                 DepRole vValue;
@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Children DepRoleBadges of this DepRoleSetting based on the DepRoleSetting_DepRoleBadge relationship.
         /// </summary>
-        [RelationProperty("DepRoleSetting_DepRoleBadge", QueryDirection.ToChildren)]
+        [RelationProperty("DepRoleSetting_DepRoleBadge", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<DepRoleBadge> DepRoleBadges {
             get {
                 ReadOnlyEntityList<DepRoleBadge> vValue;

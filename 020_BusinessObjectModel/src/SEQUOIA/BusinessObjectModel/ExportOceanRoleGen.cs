@@ -293,7 +293,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 		#region Relations
 		
-		[RelationProperty("Badge_ExportOceanRoleBadge", QueryDirection.FirstToSecond)]
+		[RelationProperty("Badge_ExportOceanRoleBadge", QueryDirection.ParentQuery)]
 		public virtual Badge Badge {
 		    get {
 				Badge badge;
@@ -324,7 +324,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Badge"));
 		}
 
-		[RelationProperty("ExportOceanRoleSetting_ExportOceanRoleBadge", QueryDirection.FirstToSecond)]
+		[RelationProperty("ExportOceanRoleSetting_ExportOceanRoleBadge", QueryDirection.ParentQuery)]
 		public virtual ExportOceanRoleSetting ExportOceanRoleSetting {
 		    get {
 				ExportOceanRoleSetting exportOceanRoleSetting;

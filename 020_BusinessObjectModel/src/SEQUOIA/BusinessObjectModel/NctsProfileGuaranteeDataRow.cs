@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 using FensaFen.Util;
 using System;
 using System.Data;
@@ -43,7 +42,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 		#region NctsProfile
 
-		[RelationProperty("NctsProfile_NctsProfileGuarantee", QueryDirection.Default)]
+		[RelationProperty("NctsProfile_NctsProfileGuarantee", QueryDirection.ParentQuery)]
 		public virtual NctsProfile NctsProfile {
         get { 
             NctsProfile retval;

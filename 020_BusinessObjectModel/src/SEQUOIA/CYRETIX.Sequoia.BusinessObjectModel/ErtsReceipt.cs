@@ -8,11 +8,10 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.ErrorHandling;
 using CYRETIX.Sequoia.Common.Validation;
-using CYRETIX.Common.Guard;
 using FensaFen.Util;
 using FensaFen.Common.EntityModel;
+using CYRETIX.Common;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {
@@ -163,7 +162,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       var ertsInventories = new ErtsInventory[recordsToReceive.Count];
       recordsToReceive.CopyTo(ertsInventories, 0);
 
-      Check.ArgumentArrayLengthNotZero(ertsInventories, "recordsToReceive");
+      Guard.Check.ArgumentArrayLengthNotZero(ertsInventories, "recordsToReceive");
 
       var ertsReceipt = Create(manager);
 
@@ -345,7 +344,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             ErrorMessage = string.Format(
               Sequoia.BusinessObjectModel.Properties.Resources.ErtsReceiptWarehouseLocationIsInactiveErrorMessage,
               inventoryReceipt.ErtsWarehouseLocation.Location),
-            ErrorType = FailedValidationType.DataIntegrityIssue,
+            ErrorType = FailedValidationType.Error,
             RuleName = "WarehouseLocationIsInactiveRule"
           });
         }
@@ -364,7 +363,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                     ErrorMessage = string.Format(
                         Sequoia.BusinessObjectModel.Properties.Resources.ErtsReceiptWarehouseLocationInvalidForShedErrorMessage,
                         inventoryReceipt.ErtsWarehouseLocation.Location, inventoryReceipt.ErtsInventory.Badge.Role),
-                    ErrorType = FailedValidationType.DataIntegrityIssue,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "WarehouseLocationNotValidForBadgeRule"
                 });
             }
@@ -390,8 +389,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       {
         validationResults.Add(new FailedValidationResult()
         {
-          ErrorMessage = Common.Resources.BusinessObjectStringResources.ErtsReceiptNumberOfPiecesIsMandatoryErrorMessage,
-          ErrorType = FailedValidationType.DataIntegrityIssue,
+          ErrorMessage = CYRETIX.Sequoia.Common.Resources.BusinessObjectStringResources.ErtsReceiptNumberOfPiecesIsMandatoryErrorMessage,
+          ErrorType = FailedValidationType.Error,
           RuleName = "ErtsReceiptNumberOfPiecesIsMandatoryRule"
         });
       }
@@ -404,8 +403,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       {
         validationResults.Add(new FailedValidationResult()
         {
-          ErrorMessage = Common.Resources.BusinessObjectStringResources.ErtsReceiptWarehouseLocationIsMandatoryErrorMessage,
-          ErrorType = FailedValidationType.DataIntegrityIssue,
+          ErrorMessage = CYRETIX.Sequoia.Common.Resources.BusinessObjectStringResources.ErtsReceiptWarehouseLocationIsMandatoryErrorMessage,
+          ErrorType = FailedValidationType.Error,
           RuleName = "ErtsReceiptWarehouseLocationIsMandatoryRule"
         });
       }

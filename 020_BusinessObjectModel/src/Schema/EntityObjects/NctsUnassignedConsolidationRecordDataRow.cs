@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using FensaFen.Util;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 using System.ComponentModel;
 using System.Linq.Expressions;
@@ -18,7 +17,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			#endregion
 			#region Convenience Members
 
-			[FensaFen.Util.BindingBrowsable(Browsable.Never)]
+			[FensaFen.Util.BindingBrowsable(false)]
 			[EditorBrowsable(EditorBrowsableState.Advanced)]
 			public NctsUnassignedConsolidationRecordDataTable TypedTable {get {return (NctsUnassignedConsolidationRecordDataTable)this.Table;}}
 			[EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -34,7 +33,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			/// Treat this as protected internal (FRIEND). this property overrides
 			/// the .ctor version that doesn't have a where clause
 			/// </summary>
-			[FensaFen.Util.BindingBrowsable(Browsable.Never)]
+			[FensaFen.Util.BindingBrowsable(false)]
 			[EditorBrowsable(EditorBrowsableState.Advanced)]
 			public virtual String SqlWhereClause { get { return @""; } }
 
@@ -42,7 +41,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			/// Treat this as protected internal (FRIEND). this property overrides
 			/// the .ctor version that doesn't have a where clause
 			/// </summary>
-			[FensaFen.Util.BindingBrowsable(Browsable.Never)]
+			[FensaFen.Util.BindingBrowsable(false)]
 			[EditorBrowsable(EditorBrowsableState.Advanced)]
 			public virtual bool ForceSqlDistinct { get { return false; } }
 
@@ -50,7 +49,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			#region ConsolidationID
 
 			[EditorBrowsable(EditorBrowsableState.Advanced)]
-			[FensaFen.Util.BindingBrowsable(Browsable.Never)]
+			[FensaFen.Util.BindingBrowsable(false)]
 			public virtual System.Data.DataColumn ConsolidationIDColumn {
 				get { return TypedTable.ConsolidationIDColumn; }
 			}
@@ -74,7 +73,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			#region InternalReference
 
 			[EditorBrowsable(EditorBrowsableState.Advanced)]
-			[FensaFen.Util.BindingBrowsable(Browsable.Never)]
+			[FensaFen.Util.BindingBrowsable(false)]
 			public virtual System.Data.DataColumn InternalReferenceColumn {
 				get { return TypedTable.InternalReferenceColumn; }
 			}
@@ -107,7 +106,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			#region ConsolidationType
 
 			[EditorBrowsable(EditorBrowsableState.Advanced)]
-			[FensaFen.Util.BindingBrowsable(Browsable.Never)]
+			[FensaFen.Util.BindingBrowsable(false)]
 			public virtual System.Data.DataColumn ConsolidationTypeColumn {
 				get { return TypedTable.ConsolidationTypeColumn; }
 			}
@@ -140,7 +139,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			#region Origin
 
 			[EditorBrowsable(EditorBrowsableState.Advanced)]
-			[FensaFen.Util.BindingBrowsable(Browsable.Never)]
+			[FensaFen.Util.BindingBrowsable(false)]
 			public virtual System.Data.DataColumn OriginColumn {
 				get { return TypedTable.OriginColumn; }
 			}
@@ -173,7 +172,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			#region Destination
 
 			[EditorBrowsable(EditorBrowsableState.Advanced)]
-			[FensaFen.Util.BindingBrowsable(Browsable.Never)]
+			[FensaFen.Util.BindingBrowsable(false)]
 			public virtual System.Data.DataColumn DestinationColumn {
 				get { return TypedTable.DestinationColumn; }
 			}
@@ -206,7 +205,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			#region Master
 
 			[EditorBrowsable(EditorBrowsableState.Advanced)]
-			[FensaFen.Util.BindingBrowsable(Browsable.Never)]
+			[FensaFen.Util.BindingBrowsable(false)]
 			public virtual System.Data.DataColumn MasterColumn {
 				get { return TypedTable.MasterColumn; }
 			}
@@ -239,7 +238,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			#region House
 
 			[EditorBrowsable(EditorBrowsableState.Advanced)]
-			[FensaFen.Util.BindingBrowsable(Browsable.Never)]
+			[FensaFen.Util.BindingBrowsable(false)]
 			public virtual System.Data.DataColumn HouseColumn {
 				get { return TypedTable.HouseColumn; }
 			}

@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// Represents the strongly named DataTable class.
 		/// </summary>
 		[Serializable]
-		[FensaFen.Util.BindingBrowsable(Browsable.Never)]
+		[FensaFen.Util.BindingBrowsable(false)]
 		public class NctsUnassignedConsolidationRecordDataTable : CYRETIXBusinessObjectDataTable, IRdbTable {
 			#region Constructors
 

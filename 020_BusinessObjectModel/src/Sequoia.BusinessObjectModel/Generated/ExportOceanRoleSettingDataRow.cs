@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets [ExportOceanRole].
         /// </summary>
-        [RelationProperty("ExportOceanRole_ExportOceanRoleSetting", QueryDirection.ToParent)]
+        [RelationProperty("ExportOceanRole_ExportOceanRoleSetting", QueryDirection.ParentQuery)]
         public virtual ExportOceanRole ExportOceanRole {
             get {
                 ExportOceanRole value;
@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets [Representation].
         /// </summary>
-        [RelationProperty("Representation_ExportOceanRoleSetting", QueryDirection.ToParent)]
+        [RelationProperty("Representation_ExportOceanRoleSetting", QueryDirection.ParentQuery)]
         public virtual Representation Representation {
             get {
                 Representation value;
@@ -146,7 +146,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets [ExportOceanRoleBadge].
         /// </summary>
-        [RelationProperty("ExportOceanRoleSetting_ExportOceanRoleBadge", QueryDirection.ToChildren)]
+        [RelationProperty("ExportOceanRoleSetting_ExportOceanRoleBadge", QueryDirection.ChildQuery)]
         protected virtual ReadOnlyEntityList<ExportOceanRoleBadge> ExportOceanRoleBadges {
             get {
                 ReadOnlyEntityList<ExportOceanRoleBadge> value;
@@ -412,37 +412,37 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <see cref="ExportOceanRoleSetting.ExportOceanRoleIDEntityColumn"/> is an <see cref="EntityColumn"/>.
 		/// Use to access <see cref="PredicateExpression"/>(s) and other meta-data.
 		/// </summary>
-		public static readonly EntityColumn ExportOceanRoleIDEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "ExportOceanRoleID", typeof(System.Guid), false, true, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn ExportOceanRoleIDEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "ExportOceanRoleID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 		/// <summary>
 		/// <see cref="ExportOceanRoleSetting.RoleIDEntityColumn"/> is an <see cref="EntityColumn"/>.
 		/// Use to access <see cref="PredicateExpression"/>(s) and other meta-data.
 		/// </summary>
-		public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "RoleID", typeof(System.Guid), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "RoleID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
 		/// <summary>
 		/// <see cref="ExportOceanRoleSetting.NameEntityColumn"/> is an <see cref="EntityColumn"/>.
 		/// Use to access <see cref="PredicateExpression"/>(s) and other meta-data.
 		/// </summary>
-		public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "Name", typeof(System.String), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "Name", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
 		/// <summary>
 		/// <see cref="ExportOceanRoleSetting.HbolFreeTextEntityColumn"/> is an <see cref="EntityColumn"/>.
 		/// Use to access <see cref="PredicateExpression"/>(s) and other meta-data.
 		/// </summary>
-		public static readonly EntityColumn HbolFreeTextEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "HbolFreeText", typeof(System.String), true, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn HbolFreeTextEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "HbolFreeText", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
 		/// <summary>
 		/// <see cref="ExportOceanRoleSetting.AuthorisedForSDPEntityColumn"/> is an <see cref="EntityColumn"/>.
 		/// Use to access <see cref="PredicateExpression"/>(s) and other meta-data.
 		/// </summary>
-		public static readonly EntityColumn AuthorisedForSDPEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "AuthorisedForSDP", typeof(System.Boolean), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn AuthorisedForSDPEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "AuthorisedForSDP", typeof(System.Boolean), false, false, false, DataSourceAccessType.ReadWrite);
 		/// <summary>
 		/// <see cref="ExportOceanRoleSetting.DefaultRepresentationIDEntityColumn"/> is an <see cref="EntityColumn"/>.
 		/// Use to access <see cref="PredicateExpression"/>(s) and other meta-data.
 		/// </summary>
-		public static readonly EntityColumn DefaultRepresentationIDEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "DefaultRepresentationID", typeof(System.Guid), true, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn DefaultRepresentationIDEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "DefaultRepresentationID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		/// <summary>
 		/// <see cref="ExportOceanRoleSetting.RowVersionEntityColumn"/> is an <see cref="EntityColumn"/>.
 		/// Use to access <see cref="PredicateExpression"/>(s) and other meta-data.
 		/// </summary>
-		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(ExportOceanRoleSetting), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite);
 		#endregion Explicit Column Definitions
 	}
 }

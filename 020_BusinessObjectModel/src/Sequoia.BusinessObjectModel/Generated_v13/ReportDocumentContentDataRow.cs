@@ -32,7 +32,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		#endregion
 		#region Relations
 
-		[RelationProperty("ReportDocument_ReportDocumentContent", QueryDirection.ToParent)]
+		[RelationProperty("ReportDocument_ReportDocumentContent", QueryDirection.ParentQuery)]
 		internal virtual ReportDocument ReportDocument { 
 			get { ReportDocument retVal; return this.GetInterceptor("ReportDocument", GetReportDocumentImpl, out retVal) ? retVal : GetReportDocumentImpl(); }
 			set { if (!this.SetInterceptor("ReportDocument", value, SetReportDocumentImpl)) SetReportDocumentImpl(value); }

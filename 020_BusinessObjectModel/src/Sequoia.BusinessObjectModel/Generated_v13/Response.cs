@@ -32,7 +32,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		#endregion
 		#region Relations
 
-		[RelationProperty("Removal_RemovalResponse", QueryDirection.ToParent)]
+		[RelationProperty("Removal_RemovalResponse", QueryDirection.ParentQuery)]
 		public virtual Removal Removal { 
 			get { Removal retVal; return this.GetInterceptor("Removal", GetRemovalImpl, out retVal) ? retVal : GetRemovalImpl(); }
 			set { if (!this.SetInterceptor("Removal", value, SetRemovalImpl)) SetRemovalImpl(value); }
@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         SetColumnValue(RemovalIDColumn, value, value.RemovalIDColumn);
   		OnPropertyChanged(new PropertyChangedEventArgs("Removal"));
     }
-		[RelationProperty("CustomsStatus_RemovalResponse", QueryDirection.ToParent)]
+		[RelationProperty("CustomsStatus_RemovalResponse", QueryDirection.ParentQuery)]
 		public virtual CustomsStatus CustomsStatus { 
 			get { CustomsStatus retVal; return this.GetInterceptor("CustomsStatus", GetCustomsStatusImpl, out retVal) ? retVal : GetCustomsStatusImpl(); }
 			set { if (!this.SetInterceptor("CustomsStatus", value, SetCustomsStatusImpl)) SetCustomsStatusImpl(value); }

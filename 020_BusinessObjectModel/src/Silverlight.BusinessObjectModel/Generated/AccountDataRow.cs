@@ -5,7 +5,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   using System.ComponentModel;
   using FensaFen.Util;
   using FensaFen.Persistence;
-  using FensaFen.Persistence.Entity;
   using FensaFen.Persistence.Rdb;
 
   [Serializable]
@@ -1094,7 +1093,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the Acccount_AccountAddress table/entity.
     /// </remarks>
-    [RelationProperty("Account_AccountAddress", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_AccountAddress", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<AccountAddress> Addresses {
       get {
         ReadOnlyEntityList<AccountAddress> result;
@@ -1121,7 +1120,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the ContactT table/entity.
     /// </remarks>
-    [RelationProperty("Account_Contact", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_Contact", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<Contact> Contacts {
       get {
         ReadOnlyEntityList<Contact> result;
@@ -1148,7 +1147,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CRM_AccountType_Join table/entity.
     /// </remarks>
-    [RelationProperty("Account_AccountTypeMembership", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_AccountTypeMembership", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<AccountTypeMembership> AccountTypes {
       get {
         ReadOnlyEntityList<AccountTypeMembership> result;
@@ -1175,7 +1174,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a many-to-one/one-to-one relationship. The foreign key is on the CRM_Account table/entity.
     /// </remarks>
-    [RelationProperty("Country_Account", QueryDirection.ChildToParent)]
+    [RelationProperty("Country_Account", QueryDirection.ParentQuery)]
     public virtual Country Country {
       get {
         Country result;
@@ -1217,7 +1216,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the AccountTemplate table/entity.
     /// </remarks>
-    [RelationProperty("Account_Template", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_Template", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<Template> Templates {
       get {
         ReadOnlyEntityList<Template> result;
@@ -1244,7 +1243,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CRM_AiStatement table/entity.
     /// </remarks>
-    [RelationProperty("Account_CrmAiStatement", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_CrmAiStatement", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<CrmAiStatement> CrmAiStatements {
       get {
         ReadOnlyEntityList<CrmAiStatement> result;
@@ -1271,7 +1270,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CRM_Document table/entity.
     /// </remarks>
-    [RelationProperty("Account_CrmDocument", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_CrmDocument", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<CrmDocument> CrmDocuments {
       get {
         ReadOnlyEntityList<CrmDocument> result;
@@ -1298,7 +1297,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a many-to-one/one-to-one relationship. The foreign key is on the CRM_Account table/entity.
     /// </remarks>
-    [RelationProperty("Site_Account", QueryDirection.ChildToParent)]
+    [RelationProperty("Site_Account", QueryDirection.ParentQuery)]
     public virtual Site Site {
       get {
         Site result;
@@ -1340,7 +1339,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a many-to-one/one-to-one relationship. The foreign key is on the CRM_DeclarationDefault table/entity.
     /// </remarks>
-    [RelationProperty("Account_CrmDeclarationDefault", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_CrmDeclarationDefault", QueryDirection.ParentQuery)]
     public virtual CrmDeclarationDefault DeclarationDefaults {
       get {
         CrmDeclarationDefault result;
@@ -1367,7 +1366,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CT_Movement table/entity.
     /// </remarks>
-    [RelationProperty("Account_NctsMovement", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_NctsMovement", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<NctsMovement> NctsMovements {
       get {
         ReadOnlyEntityList<NctsMovement> result;
@@ -1394,7 +1393,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CT_Movement table/entity.
     /// </remarks>
-    [RelationProperty("Account_NctsMovement_1", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_NctsMovement_1", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<NctsMovement> NctsMovements_1 {
       get {
         ReadOnlyEntityList<NctsMovement> result;
@@ -1421,7 +1420,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a many-to-one/one-to-one relationship. The foreign key is on the CRM_NctsDefault table/entity.
     /// </remarks>
-    [RelationProperty("Account_CrmNctsDefault", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_CrmNctsDefault", QueryDirection.ParentQuery)]
     public virtual CrmNctsDefault CrmNctsDefault {
       get {
         CrmNctsDefault result;
@@ -1448,7 +1447,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a many-to-one optional/one-to-one optional relationship. The foreign key is on the Account table/entity.
     /// </remarks>
-    [RelationProperty("Account_CreatedBy", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_CreatedBy", QueryDirection.ParentQuery)]
     public virtual User UserCreated {
       get {
         User result;
@@ -1490,7 +1489,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to one optional/many-to-one optional relationship. The foreign key is on the CRM_User table/entity.
     /// </remarks>
-    [RelationProperty("Account_ModifiedBy", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_ModifiedBy", QueryDirection.ParentQuery)]
     public virtual User UserModified {
       get {
         User result;
@@ -1532,7 +1531,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CT_Party table/entity.
     /// </remarks>
-    [RelationProperty("Account_NctsParty", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_NctsParty", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<NctsParty> NctsParties {
       get {
         ReadOnlyEntityList<NctsParty> result;
@@ -1559,7 +1558,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a many-to-one/one-to-one relationship. The foreign key is on the CRM_Account table/entity.
     /// </remarks>
-    [RelationProperty("LookupNctsAccount_Account", QueryDirection.ChildToParent)]
+    [RelationProperty("LookupNctsAccount_Account", QueryDirection.ParentQuery)]
     public virtual LookupNctsAccount LookupNctsAccount {
       get {
         LookupNctsAccount result;
@@ -1601,7 +1600,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CRM_AccountNote table/entity.
     /// </remarks>
-    [RelationProperty("Account_AccountNote", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_AccountNote", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<AccountNote> AccountNotes {
       get {
         ReadOnlyEntityList<AccountNote> result;
@@ -1628,7 +1627,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CRM_CpcDefault table/entity.
     /// </remarks>
-    [RelationProperty("Account_CrmCpcDefault", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_CrmCpcDefault", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<CrmCpcDefault> CrmCpcDefaults {
       get {
         ReadOnlyEntityList<CrmCpcDefault> result;
@@ -1655,7 +1654,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a many-to-one/one-to-one-optional relationship. The foreign key is on the CRM_Account table/entity.
     /// </remarks>
-    [RelationProperty("Account_Account", QueryDirection.ChildToParent)]
+    [RelationProperty("Account_Account", QueryDirection.ParentQuery)]
     public virtual Account Account {
       get {
         Account result;
@@ -1697,7 +1696,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CRM_Account table/entity.
     /// </remarks>
-    [RelationProperty("Account_Account", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_Account", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<Account> Accounts {
       get {
         ReadOnlyEntityList<Account> result;
@@ -1724,7 +1723,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CRM_CollectionNote table/entity.
     /// </remarks>
-    [RelationProperty("Account_CollectionNote", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_CollectionNote", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<CollectionNote> CollectionNotes {
       get {
         ReadOnlyEntityList<CollectionNote> result;
@@ -1751,7 +1750,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CRM_CollectionNote table/entity.
     /// </remarks>
-    [RelationProperty("Account_CollectionNote_1", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_CollectionNote_1", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<CollectionNote> CollectionNotes_1 {
       get {
         ReadOnlyEntityList<CollectionNote> result;
@@ -1778,7 +1777,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CRM_DeliveryNote table/entity.
     /// </remarks>
-    [RelationProperty("Account_DeliveryNote", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_DeliveryNote", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<DeliveryNote> DeliveryNotes {
       get {
         ReadOnlyEntityList<DeliveryNote> result;
@@ -1805,7 +1804,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a one to many-to-one relationship. The foreign key is on the CRM_DeliveryNote table/entity.
     /// </remarks>
-    [RelationProperty("Account_DeliveryNote_1", QueryDirection.ParentToChild)]
+    [RelationProperty("Account_DeliveryNote_1", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<DeliveryNote> DeliveryNotes_1 {
       get {
         ReadOnlyEntityList<DeliveryNote> result;
@@ -1832,7 +1831,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// This relationship is a many-to-one/one-to-one relationship. The foreign key is on the CRM_Account table/entity.
     /// </remarks>
-    [RelationProperty("Currency_Account", QueryDirection.ChildToParent)]
+    [RelationProperty("Currency_Account", QueryDirection.ParentQuery)]
     public virtual Currency Currency {
       get {
         Currency result;

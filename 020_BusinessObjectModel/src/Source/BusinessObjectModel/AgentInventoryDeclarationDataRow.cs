@@ -5,7 +5,6 @@ using System.Data.Common;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.EntityModel;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
@@ -60,7 +59,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// associated with this <see cref="CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryDeclaration"/> object through the 
         /// <see cref="AgentInventory_AgentInventoryDeclaration"/> data relation.
         /// </summary>
-        [RelationProperty("AgentInventory_AgentInventoryDeclaration", QueryDirection.Forward)]
+        [RelationProperty("AgentInventory_AgentInventoryDeclaration", QueryDirection.ParentQuery)]
         public virtual AgentInventory AgentInventory {
             get {
                 if (GetInterceptor<AgentInventory>("AgentInventory", GetAgentInventoryImpl, out AgentInventory entity))
@@ -97,7 +96,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// associated with this <see cref="CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryDeclaration"/> object through the 
         /// <see cref="Declaration_AgentInventoryDeclaration"/> data relation.
         /// </summary>
-        [RelationProperty("Declaration_AgentInventoryDeclaration", QueryDirection.Forward)]
+        [RelationProperty("Declaration_AgentInventoryDeclaration", QueryDirection.ParentQuery)]
         public virtual Declaration Declaration {
             get {
                 if (GetInterceptor<Declaration>("Declaration", GetDeclarationImpl, out Declaration entity))

@@ -8,7 +8,6 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {

@@ -6,7 +6,6 @@ using System.Resources;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel.Properties;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Interfaces;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.Common.Validation;
 

@@ -3,11 +3,8 @@ using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using CYRETIX.Common;
-using CYRETIX.Sequoia.DataAccessLayer;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.EntityModel;
-using FensaFen.EntityModel.Rdb;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

@@ -10,61 +10,8 @@ using FensaFen.Util;
 #endregion
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
-  #region EntityRelations Structure
-
-  // ReSharper disable InconsistentNaming
-  public partial struct EntityRelations {
-    #region CrmDeclarationDefaultDataRow Relations
-
-    /// <summary>
-    /// Represents the Account_CrmDeclarationDefault relation where the current entity is a child of the related Account.
-    /// </summary>
-    public static readonly EntityRelation Account_CrmDeclarationDefault = new EntityRelation("Account_CrmDeclarationDefault", new EntityKeyMember(EntityDomainModel.Account, "AccountID"), new EntityKeyMember(EntityDomainModel.CrmDeclarationDefault, "AccountID"));
-
-    /// <summary>
-    /// Represents the Country_CrmDeclarationDefault relation where the current entity is a child of the related Country.
-    /// </summary>
-    public static readonly EntityRelation Country_CrmDeclarationDefault = new EntityRelation("Country_CrmDeclarationDefault", new EntityKeyMember(EntityDomainModel.Country, "CountryID"), new EntityKeyMember(EntityDomainModel.CrmDeclarationDefault, "DefaultCountryID"));
-
-    /// <summary>
-    /// Represents the DanPrefix_CrmDeclarationDefault relation where the current entity is a child of the related DanPrefix.
-    /// </summary>
-    public static readonly EntityRelation DanPrefix_CrmDeclarationDefault = new EntityRelation("DanPrefix_CrmDeclarationDefault", new EntityKeyMember(EntityDomainModel.DanPrefix, "DanPrefixID"), new EntityKeyMember(EntityDomainModel.CrmDeclarationDefault, "DefermentPrefixID"));
-
-    /// <summary>
-    /// Represents the Representation_CrmDeclarationDefault relation where the current entity is a child of the related Representation.
-    /// </summary>
-    public static readonly EntityRelation Representation_CrmDeclarationDefault = new EntityRelation("Representation_CrmDeclarationDefault", new EntityKeyMember(EntityDomainModel.Representation, "RepresentationID"), new EntityKeyMember(EntityDomainModel.CrmDeclarationDefault, "RepresentationID"));
-
-    /// <summary>
-    /// Represents the Account_CrmDeclarationDefault_1 relation where the current entity is a child of the related Account.
-    /// </summary>
-    public static readonly EntityRelation Account_CrmDeclarationDefault_1 = new EntityRelation("Account_CrmDeclarationDefault_1", new EntityKeyMember(EntityDomainModel.Account, "AccountID"), new EntityKeyMember(EntityDomainModel.CrmDeclarationDefault, "DefaultRemovalCustomerID"));
-
-    /// <summary>
-    /// Represents the Badge_CrmDeclarationDefault relation where the current entity is a child of the related Badge.
-    /// </summary>
-    public static readonly EntityRelation Badge_CrmDeclarationDefault = new EntityRelation("Badge_CrmDeclarationDefault", new EntityKeyMember(EntityDomainModel.Badge, "BadgeID"), new EntityKeyMember(EntityDomainModel.CrmDeclarationDefault, "DefaultIsdBadgeID"));
-
-    /// <summary>
-    /// Represents the SubDivision_CrmDeclarationDefault relation where the current entity is a child of the related SubDivision.
-    /// </summary>
-    public static readonly EntityRelation SubDivision_CrmDeclarationDefault = new EntityRelation("SubDivision_CrmDeclarationDefault", new EntityKeyMember(EntityDomainModel.SubDivision, "SubDivisionID"), new EntityKeyMember(EntityDomainModel.CrmDeclarationDefault, "DefaultInventoryLinkedOceanSubDivisionID"));
-
-    /// <summary>
-    /// Represents the SubDivision_CrmDeclarationDefault_1 relation where the current entity is a child of the related SubDivision.
-    /// </summary>
-    public static readonly EntityRelation SubDivision_CrmDeclarationDefault_1 = new EntityRelation("SubDivision_CrmDeclarationDefault_1", new EntityKeyMember(EntityDomainModel.SubDivision, "SubDivisionID"), new EntityKeyMember(EntityDomainModel.CrmDeclarationDefault, "DefaultNonInventoryLinkedSubDivisionID"));
-
-    /// <summary>
-    /// Represents the CrmDeclarationDefault_CrmDeclarationDefaultBranchReference relation where the current entity is a parent of the related CrmDeclarationDefaultBranchReference.
-    /// </summary>
-    public static readonly EntityRelation CrmDeclarationDefault_CrmDeclarationDefaultBranchReference = new EntityRelation("CrmDeclarationDefault_CrmDeclarationDefaultBranchReference", new EntityKeyMember(EntityDomainModel.CrmDeclarationDefault, "CrmDeclarationDefaultID"), new EntityKeyMember(EntityDomainModel.CrmDeclarationDefaultBranchReference, "CrmDeclarationDefaultID"));
-
-    #endregion
-  }
-  // ReSharper restore InconsistentNaming
-  #endregion
+  // EntityRelations: these nine relations are declared in BusinessObjectModel/Base/EntityRelations.cs (the copy that builds);
+  // the struct that stood here came from another generator version (EntityDomainModel, EntityKeyMember).
 
   /// <summary>
   /// Represents a strongly typed CrmDeclarationDefault data row.
@@ -105,6 +52,16 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     }
 
     /// <summary>
+    /// Gets the key of this entity as a SQL literal (NULL while it has none).
+    /// </summary>
+    protected string KeyOrDefault {
+      get {
+        var key = this["CrmDeclarationDefaultID"];
+        return key == DBNull.Value ? "NULL" : "'" + key + "'";
+      }
+    }
+
+    /// <summary>
     /// Gets a value indicating whether the select statement for this class should use the SQL DISTINCT modifier.
     /// </summary>
     /// <value><c>true</c> if [force generation distinct]; otherwise, <c>false</c>.</value>
@@ -116,7 +73,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the related Account, via a relation on AccountID.
     /// </summary>
-    [RelationProperty("Account_CrmDeclarationDefault", QueryDirection.Source)]
+    [RelationProperty("Account_CrmDeclarationDefault", QueryDirection.ParentQuery)]
     public virtual Account Account {
       get {
         Account result;
@@ -141,7 +98,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the related Country, via a relation on DefaultCountryID.
     /// </summary>
-    [RelationProperty("Country_CrmDeclarationDefault", QueryDirection.Source)]
+    [RelationProperty("Country_CrmDeclarationDefault", QueryDirection.ParentQuery)]
     public virtual Country Country {
       get {
         Country result;
@@ -166,7 +123,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the related DanPrefix, via a relation on DefermentPrefixID.
     /// </summary>
-    [RelationProperty("DanPrefix_CrmDeclarationDefault", QueryDirection.Source)]
+    [RelationProperty("DanPrefix_CrmDeclarationDefault", QueryDirection.ParentQuery)]
     public virtual DanPrefix DanPrefix {
       get {
         DanPrefix result;
@@ -191,7 +148,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the related Representation, via a relation on RepresentationID.
     /// </summary>
-    [RelationProperty("Representation_CrmDeclarationDefault", QueryDirection.Source)]
+    [RelationProperty("Representation_CrmDeclarationDefault", QueryDirection.ParentQuery)]
     public virtual Representation Representation {
       get {
         Representation result;
@@ -216,7 +173,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the related Account, via a relation on DefaultRemovalCustomerID.
     /// </summary>
-    [RelationProperty("Account_CrmDeclarationDefault_1", QueryDirection.Source)]
+    [RelationProperty("Account_CrmDeclarationDefault_1", QueryDirection.ParentQuery)]
     public virtual Account DefaultRemovalAccount {
       get {
         Account result;
@@ -241,7 +198,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the related Badge, via a relation on DefaultIsdBadgeID.
     /// </summary>
-    [RelationProperty("Badge_CrmDeclarationDefault", QueryDirection.Source)]
+    [RelationProperty("Badge_CrmDeclarationDefault", QueryDirection.ParentQuery)]
     public virtual Badge Badge {
       get {
         Badge result;
@@ -266,7 +223,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the related SubDivision, via a relation on DefaultInventoryLinkedOceanSubDivisionID.
     /// </summary>
-    [RelationProperty("SubDivision_CrmDeclarationDefault", QueryDirection.Source)]
+    [RelationProperty("SubDivision_CrmDeclarationDefault", QueryDirection.ParentQuery)]
     public virtual SubDivision DefaultInventoryLinkedOceanSubDivision {
       get {
         SubDivision result;
@@ -291,7 +248,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the related SubDivision, via a relation on DefaultNonInventoryLinkedSubDivisionID.
     /// </summary>
-    [RelationProperty("SubDivision_CrmDeclarationDefault_1", QueryDirection.Source)]
+    [RelationProperty("SubDivision_CrmDeclarationDefault_1", QueryDirection.ParentQuery)]
     public virtual SubDivision DefaultNonInventoryLinkedSubDivision {
       get {
         SubDivision result;
@@ -317,7 +274,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// Gets a read-only list of related CrmDeclarationDefaultBranchReference entities as specified by the
     /// CrmDeclarationDefault_CrmDeclarationDefaultBranchReference relation.
     /// </summary>
-    [RelationProperty("CrmDeclarationDefault_CrmDeclarationDefaultBranchReference", QueryDirection.Target)]
+    [RelationProperty("CrmDeclarationDefault_CrmDeclarationDefaultBranchReference", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<CrmDeclarationDefaultBranchReference> CrmDeclarationDefaultBranchReferences {
       get {
         ReadOnlyEntityList<CrmDeclarationDefaultBranchReference> result;

@@ -184,7 +184,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets and sets the <see cref="ListJobHeaderViewObject"/> associated with this <see cref="JobType"/>.
         /// </summary>
-        [RelationProperty("ListJobHeaderViewObject_JobType", QueryDirection.None)]
+        [RelationProperty("ListJobHeaderViewObject_JobType", QueryDirection.ParentQuery)]
         public virtual ListJobHeaderViewObject ListJobHeaderViewObject
         {
             get

@@ -4,7 +4,6 @@ using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.EntityModel;
 
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
@@ -45,7 +44,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
         #region Entity level member relations with other entities
 
-        [RelationProperty("ExportAirRole_AccessRight", QueryDirection.ChildrenOfThisEntity)]
+        [RelationProperty("ExportAirRole_AccessRight", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<AccessRight> AccessRights {
             get {
                 ReadOnlyEntityList<AccessRight> accessRights;
@@ -58,7 +57,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
           return GetManagedChildren<AccessRight>(EntityRelations.ExportAirRole_AccessRight);
         }
 
-        [RelationProperty("ExportAirRole_ExportAirRoleSetting", QueryDirection.ChildrenOfThisEntity)]
+        [RelationProperty("ExportAirRole_ExportAirRoleSetting", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<ExportAirRoleSetting> Settings {
             get {
                 ReadOnlyEntityList<ExportAirRoleSetting> exportAirRoleSettings;
@@ -71,7 +70,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
           return GetManagedChildren<ExportAirRoleSetting>(EntityRelations.ExportAirRole_ExportAirRoleSetting);
         }
 
-        [RelationProperty("ExportAirRole_RoleMembership", QueryDirection.ChildrenOfThisEntity)]
+        [RelationProperty("ExportAirRole_RoleMembership", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships {
             get {
                 ReadOnlyEntityList<RoleMembership> roleMemberships;
@@ -84,7 +83,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
           return GetManagedChildren<RoleMembership>(EntityRelations.ExportAirRole_RoleMembership);
         }
 
-        [RelationProperty("RoleType_ExportAirRole", QueryDirection.ParentOfThisEntity)]
+        [RelationProperty("RoleType_ExportAirRole", QueryDirection.ParentQuery)]
         public virtual RoleType RoleType {
             get {
                 RoleType roleType;

@@ -70,7 +70,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 		#region Relationship Property Attributes 
 
-		[RelationProperty("StandingDataRole_StandingDataRoleSetting", QueryDirection.RelatedInto)]
+		[RelationProperty("StandingDataRole_StandingDataRoleSetting", QueryDirection.ParentQuery)]
 
 		#endregion
 		public virtual StandingDataRole StandingDataRole {
@@ -115,7 +115,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 		#region Relationship Property Attributes 
 
-		[RelationProperty("NctsRole_StandingDataRoleSetting", QueryDirection.RelatedInto)]
+		[RelationProperty("NctsRole_StandingDataRoleSetting", QueryDirection.ParentQuery)]
 
 		#endregion
 		public virtual NctsRole NctsRole {

@@ -70,7 +70,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 		#region Relationship Property Attributes 
 
-		[RelationProperty("AcceptanceSummary_StatusOfExportEntry", QueryDirection.RelatedInto)]
+		[RelationProperty("AcceptanceSummary_StatusOfExportEntry", QueryDirection.ParentQuery)]
 
 		#endregion
 		public virtual AcceptanceSummary AcceptanceSummary {

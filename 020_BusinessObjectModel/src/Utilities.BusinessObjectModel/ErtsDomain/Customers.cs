@@ -5,7 +5,6 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
-  using Common.Resources;
 	using CYRETIX.Common;
 
   public static partial class EntityPropertyDescriptors {

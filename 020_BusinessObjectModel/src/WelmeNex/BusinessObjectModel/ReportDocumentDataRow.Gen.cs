@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.LinqExtensions;
 using FensaFen.Util;
-using FensaFen.Validation;
 // ReSharper disable InconsistentNaming
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   [Serializable]
@@ -45,7 +43,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
 	/// CYRETIX.Sequoia.BusinessObjectModel.ReportDocumentContent relation
 	/// </summary>
-    [RelationProperty("ReportDocument_ReportDocumentContent",FensaFen.Persistence.QueryDirection.Child)]
+    [RelationProperty("ReportDocument_ReportDocumentContent",FensaFen.Persistence.QueryDirection.ParentQuery)]
     internal virtual CYRETIX.Sequoia.BusinessObjectModel.ReportDocumentContent ReportDocumentContent {
 	  get {
         ReportDocumentContent output;
@@ -58,7 +56,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
 	/// CYRETIX.Sequoia.BusinessObjectModel.ReportDocumentLink relation
 	/// </summary>
-    [RelationProperty("ReportDocument_ReportDocumentLink",FensaFen.Persistence.QueryDirection.Child)]
+    [RelationProperty("ReportDocument_ReportDocumentLink",FensaFen.Persistence.QueryDirection.ChildQuery)]
     internal virtual ReadOnlyEntityList<CYRETIX.Sequoia.BusinessObjectModel.ReportDocumentLink> ReportDocumentLinks {
 	  get {
         ReadOnlyEntityList<ReportDocumentLink> output;
@@ -71,7 +69,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
 	/// CYRETIX.Sequoia.BusinessObjectModel.ReportDocumentThumbnail relation
 	/// </summary>
-    [RelationProperty("ReportDocument_ReportDocumentThumbnail",FensaFen.Persistence.QueryDirection.Child)]
+    [RelationProperty("ReportDocument_ReportDocumentThumbnail",FensaFen.Persistence.QueryDirection.ParentQuery)]
     internal virtual CYRETIX.Sequoia.BusinessObjectModel.ReportDocumentThumbnail ReportDocumentThumbnail {
 	  get {
         ReportDocumentThumbnail output;

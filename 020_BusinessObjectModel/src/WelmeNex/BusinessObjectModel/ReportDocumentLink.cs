@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       if (RowState != System.Data.DataRowState.Added) {
         throw new InvalidOperationException(Resources.RepoertDocumentCanNotUpdateRecord);
       }
-      if (Common.BusinessObjectFunctions.IsBusinessObjectNull(ReportDocument.ReportDocumentThumbnail)) {
+      if (BusinessObjectFunctions.IsBusinessObjectNull(ReportDocument.ReportDocumentThumbnail)) {
         var entity = Create<ReportDocumentThumbnail>(PersistenceManager);
         entity.ReportDocument = ReportDocument;
       }

@@ -1,11 +1,7 @@
 using System;
-using FensaFen.Core;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.LinqExtensions;
 using FensaFen.Util;
-using FensaFen.Validation;
 using System.Runtime.Serialization;
 // ReSharper disable InconsistentNaming
 namespace CYRETIX.Sequoia.BusinessObjectModel {

@@ -1,5 +1,4 @@
 using System;
-using FensaFen.EntityModel;
 using FensaFen.Util;
 
 #pragma warning disable 1591

@@ -7,10 +7,7 @@ using System.Xml.XPath;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using CYRETIX.Sequoia.Common;
-using Common.Data;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Linq;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 

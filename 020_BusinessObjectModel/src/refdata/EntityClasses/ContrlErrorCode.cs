@@ -2,12 +2,8 @@ using System;
 using System.Data;
 using System.ComponentModel;
 using System.Drawing.Design;
-using FensaFen.Core;
 using FensaFen.Util;
-using FensaFen.Util.Design;
-using FensaFen.Validation;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

@@ -2,12 +2,8 @@ using System;
 using System.Data;
 using System.ComponentModel;
 using System.Drawing.Design;
-using FensaFen.Core;
 using FensaFen.Util;
-using FensaFen.Util.Design;
-using FensaFen.Validation;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
@@ -53,7 +49,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
       #region NctsDeclarationHeader
 
-      [RelationProperty("ControlResultCode_NctsDeclarationHeader", QueryDirection.ChildToParent)]
+      [RelationProperty("ControlResultCode_NctsDeclarationHeader", QueryDirection.ParentQuery)]
       public virtual CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationHeader NctsDeclarationHeader
       {
          get

@@ -54,7 +54,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		///<summary>
 		/// Represents the column mapping for the <see cref="SdcCodeID"/> property.
 		///</summary>
-		public static readonly EntityColumn SdcCodeIDEntityColumn = new EntityColumn(typeof(SdcCode),"SdcCodeID", typeof(System.Guid), false, true, false, DataSourceAccessType.All);
+		public static readonly EntityColumn SdcCodeIDEntityColumn = new EntityColumn(typeof(SdcCode),"SdcCodeID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 		
 		///<summary>
 		/// The DataColumn object that corresponds to the <see cref="SdcCodeID"/> property.
@@ -83,7 +83,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		///<summary>
 		/// Represents the column mapping for the <see cref="Code"/> property.
 		///</summary>
-		public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(SdcCode),"Code", typeof(string), false, false, false, DataSourceAccessType.All);
+		public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(SdcCode),"Code", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 		
 		///<summary>
 		/// The DataColumn object that corresponds to the <see cref="Code"/> property.
@@ -124,7 +124,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		///<summary>
 		/// Represents the column mapping for the <see cref="Title"/> property.
 		///</summary>
-		public static readonly EntityColumn TitleEntityColumn = new EntityColumn(typeof(SdcCode),"Title", typeof(string), false, false, false, DataSourceAccessType.All);
+		public static readonly EntityColumn TitleEntityColumn = new EntityColumn(typeof(SdcCode),"Title", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 		
 		///<summary>
 		/// The DataColumn object that corresponds to the <see cref="Title"/> property.
@@ -165,7 +165,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		///<summary>
 		/// Represents the column mapping for the <see cref="Description"/> property.
 		///</summary>
-		public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(SdcCode),"Description", typeof(string), false, false, false, DataSourceAccessType.All);
+		public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(SdcCode),"Description", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 		
 		///<summary>
 		/// The DataColumn object that corresponds to the <see cref="Description"/> property.
@@ -206,7 +206,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		///<summary>
 		/// Represents the column mapping for the <see cref="ActiveTo"/> property.
 		///</summary>
-		public static readonly EntityColumn ActiveToEntityColumn = new EntityColumn(typeof(SdcCode),"ActiveTo", typeof(System.DateTime), true, false, false, DataSourceAccessType.All);
+		public static readonly EntityColumn ActiveToEntityColumn = new EntityColumn(typeof(SdcCode),"ActiveTo", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 		
 		///<summary>
 		/// The DataColumn object that corresponds to the <see cref="ActiveTo"/> property.

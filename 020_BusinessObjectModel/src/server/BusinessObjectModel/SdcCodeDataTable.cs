@@ -103,7 +103,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// </summary>
 		protected override TableMappingInfo CreateTableMappingInfo() {
 			RdbTableMappingInfo info = new RdbTableMappingInfo(this);
-			info.SourceOwnerName = DataSourceOwnerName;
+			info.SourceOwnerName = "Ccsuk";
 			info.SourceTableName = "SdcCode";
 			info.SourceColumnNames = "*";
 			

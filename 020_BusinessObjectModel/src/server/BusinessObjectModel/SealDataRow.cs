@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		///<summary>
 		/// Represents the column mapping for the <see cref="SealID"/> property.
 		///</summary>
-		public static readonly EntityColumn SealIDEntityColumn = new EntityColumn(typeof(Seal),"SealID", typeof(System.Guid), false, true, false, DataSourceAccessType.All);
+		public static readonly EntityColumn SealIDEntityColumn = new EntityColumn(typeof(Seal),"SealID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 		
 		///<summary>
 		/// The DataColumn object that corresponds to the <see cref="SealID"/> property.
@@ -111,7 +111,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		///<summary>
 		/// Represents the column mapping for the <see cref="SadHeaderID"/> property.
 		///</summary>
-		public static readonly EntityColumn SadHeaderIDEntityColumn = new EntityColumn(typeof(Seal),"SadHeaderID", typeof(System.Guid), false, false, false, DataSourceAccessType.All);
+		public static readonly EntityColumn SadHeaderIDEntityColumn = new EntityColumn(typeof(Seal),"SadHeaderID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
 		
 		///<summary>
 		/// The DataColumn object that corresponds to the <see cref="SadHeaderID"/> property.
@@ -152,7 +152,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		///<summary>
 		/// Represents the column mapping for the <see cref="SealNumber"/> property.
 		///</summary>
-		public static readonly EntityColumn SealNumberEntityColumn = new EntityColumn(typeof(Seal),"SealNumber", typeof(string), false, false, false, DataSourceAccessType.All);
+		public static readonly EntityColumn SealNumberEntityColumn = new EntityColumn(typeof(Seal),"SealNumber", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 		
 		///<summary>
 		/// The DataColumn object that corresponds to the <see cref="SealNumber"/> property.
@@ -193,7 +193,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		///<summary>
 		/// Represents the column mapping for the <see cref="RowVersion"/> property.
 		///</summary>
-		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(Seal),"RowVersion", typeof(int), false, false, false, DataSourceAccessType.All);
+		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(Seal),"RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 		
 		///<summary>
 		/// The DataColumn object that corresponds to the <see cref="RowVersion"/> property.

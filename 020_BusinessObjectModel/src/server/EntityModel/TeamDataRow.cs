@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     /// <summary>
     /// Gets the list of <see cref="CYRETIX.Sequoia.BusinessObjectModel.User"/> children entities related to this entity through the 'Team_User' relation.
     /// </summary>
-    [RelationProperty("Team_User", QueryDirection.DetailToMaster)]
+    [RelationProperty("Team_User", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<User> Users {
       get {
         ReadOnlyEntityList<User> result;
@@ -101,7 +101,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     /// <summary>
     /// Gets or sets the <see cref="CYRETIX.Sequoia.BusinessObjectModel.Site"/> parent entity related to this entity through the 'Site_Team' relation.
     /// </summary>
-    [RelationProperty("Site_Team", QueryDirection.MasterToDetail)]
+    [RelationProperty("Site_Team", QueryDirection.ParentQuery)]
     public virtual Site Site {
       get {
         Site result;

@@ -5,11 +5,9 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 
-using CYRETIX.BusinessObjects;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.Common.Validation;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 
@@ -179,7 +177,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     {
       if (string.IsNullOrEmpty(Name))
       {
-        results.Add(new FailedValidationResult { ErrorMessage = ClientResources.TemplateNameIsRequired, ErrorType = FailedValidationType.ObjectError, RuleName = "MissingTemplateNameRule" });
+        results.Add(new FailedValidationResult { ErrorMessage = ClientResources.TemplateNameIsRequired, ErrorType = FailedValidationType.Error, RuleName = "MissingTemplateNameRule" });
       }
     }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Utilities;
+using static CYRETIX.Common.Utilities;
 using CYRETIX.Sequoia.Api.Common.Domain;
 using CYRETIX.Sequoia.Api.Common.IntermediaryService;
 using CYRETIX.Sequoia.Api.IntermediaryService.Common.Mapping;

@@ -195,7 +195,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
 
             Logger.InfoFormat("SendChannel: Sending handshake: '{0}'", request);
 
-            var message = new CcsukMessage { Content = request };
+            var message = new DormelioMessage { Content = request };
 
             var data = message.GetMessageData();
 
@@ -273,10 +273,10 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
         {
             try
             {
-                var messageToSend = new CcsukMessage { Content = message };
+                var messageToSend = new DormelioMessage { Content = message };
 
                 var dataToSend = messageToSend.GetMessageData();
-                var receivedMessage = new CcsukMessage();
+                var receivedMessage = new DormelioMessage();
                 var tempDataBuffer = new byte[m_ClientSocket.ReceiveBufferSize];
 
                 var nSent = 0;
@@ -297,7 +297,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
 
                 return receivedMessage.Content;
             }
-            catch (CcsukGatewayException ex)
+            catch (DormelioGatewayException ex)
             {
                 Logger.Error(x => x.Message("Corrupt message response recieved")
                     .Exception(ex));

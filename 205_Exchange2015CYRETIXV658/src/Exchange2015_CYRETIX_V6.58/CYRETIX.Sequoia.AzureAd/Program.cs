@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.EP.AzureAd
 		private static void UpdateEdcsGatwayConfiguration(string clientId, string tennantId, string encrypedData, string username)
 		{
 			var fileSystemFactory = new FileSystemFactory();
-			var sequoiaGatewayPath = System.IO.Path.GetFullPath(System.IO.Path.Combine(Environment.CurrentDirectory, @"..\..\EdcsGateway"));
+			var sequoiaGatewayPath = System.IO.Path.GetFullPath(System.IO.Path.Combine(Environment.CurrentDirectory, "..", "..", "EdcsGateway"));
 			var sequoiaDirectoryWrapper = fileSystemFactory.GetDirectoryWrapper(sequoiaGatewayPath);
 			if (sequoiaDirectoryWrapper.Exists == false)
 			{

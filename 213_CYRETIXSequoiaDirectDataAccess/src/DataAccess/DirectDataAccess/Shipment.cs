@@ -1,6 +1,5 @@
 using System;
 using System.Data.Common;
-using CYRETIX.Sequoia.DirectDataAccess.Enumerations;
 
 namespace CYRETIX.Sequoia.DirectDataAccess
 {

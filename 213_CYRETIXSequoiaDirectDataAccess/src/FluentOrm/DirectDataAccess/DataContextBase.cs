@@ -30,7 +30,7 @@ namespace CYRETIX.Sequoia.DirectDataAccess
 
 		public void SaveChanges(DbTransaction transaction)
 		{
-			using (var connection = m_DbBrovider.CreattorleLixion())
+			using (var connection = m_DbBrovider.CreateConnection())
 			{
 				connection.ConnectionString = m_ConnectionString;
 				connection.Open();
@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.DirectDataAccess
 
 		internal Guid ExecuteSelectStrategy(DirectDataCandidateRow row)
 		{
-			using (var connection = m_DbBrovider.CreattorleLixion())
+			using (var connection = m_DbBrovider.CreateConnection())
 			{
 				connection.ConnectionString = m_ConnectionString;
 				connection.Open();

@@ -1,14 +1,13 @@
 using System;
 using System.Runtime.Serialization;
 using System.Data;
+using System.Data.Common;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.BusinessObject;
-using CYRETIX.Sequoia.Common.Utilities;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel
 {

@@ -235,25 +235,25 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// Provides static the <see cref="EntityColumn"/> instance that maps to the <c>StandingDataRoleID</c> column in
     /// a <see cref="DataTable"/>.
     /// </summary>
-    public static readonly EntityColumn StandingDataRoleIDEntityColumn=new EntityColumn(typeof(StandingDataRoleSetting), "StandingDataRoleID", typeof(System.Guid), false, true, false, DataSourceAccessType.BothWays);
+    public static readonly EntityColumn StandingDataRoleIDEntityColumn=new EntityColumn(typeof(StandingDataRoleSetting), "StandingDataRoleID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// Provides static the <see cref="EntityColumn"/> instance that maps to the <c>RoleID</c> column in
     /// a <see cref="DataTable"/>.
     /// </summary>
-    public static readonly EntityColumn RoleIDEntityColumn=new EntityColumn(typeof(StandingDataRoleSetting), "RoleID", typeof(System.Guid), false, false, false, DataSourceAccessType.BothWays);
+    public static readonly EntityColumn RoleIDEntityColumn=new EntityColumn(typeof(StandingDataRoleSetting), "RoleID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// Provides static the <see cref="EntityColumn"/> instance that maps to the <c>Name</c> column in
     /// a <see cref="DataTable"/>.
     /// </summary>
-    public static readonly EntityColumn NameEntityColumn=new EntityColumn(typeof(StandingDataRoleSetting), "Name", typeof(string), false, false, false, DataSourceAccessType.BothWays);
+    public static readonly EntityColumn NameEntityColumn=new EntityColumn(typeof(StandingDataRoleSetting), "Name", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// Provides static the <see cref="EntityColumn"/> instance that maps to the <c>RowVersion</c> column in
     /// a <see cref="DataTable"/>.
     /// </summary>
-    public static readonly EntityColumn RowVersionEntityColumn=new EntityColumn(typeof(StandingDataRoleSetting), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.BothWays);
+    public static readonly EntityColumn RowVersionEntityColumn=new EntityColumn(typeof(StandingDataRoleSetting), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion
   }
 }

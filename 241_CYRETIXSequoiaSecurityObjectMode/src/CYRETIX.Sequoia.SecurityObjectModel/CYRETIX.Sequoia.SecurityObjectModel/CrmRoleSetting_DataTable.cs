@@ -4,8 +4,6 @@ using System.Data.Common;
 using System.Runtime.Serialization;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Metadata;
-using FensaFen.Persistence.Validation;
 using FensaFen.Util;
 #pragma warning disable 1591
 

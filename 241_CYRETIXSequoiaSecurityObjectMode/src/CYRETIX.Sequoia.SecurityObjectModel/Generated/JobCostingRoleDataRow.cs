@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     }
 
     /// <include file='EntityModelHelp.xml' path='EntityRowHelp/Members/member[@name="AccessRightses"]/*' />
-    [RelationProperty("JobCostingRole_AccessRights", QueryDirection.ChildOf)]
+    [RelationProperty("JobCostingRole_AccessRights", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<AccessRights> AccessRightses {
       get {
         ReadOnlyEntityList<AccessRights> pVal;
@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     }
 
     /// <include file='EntityModelHelp.xml' path='EntityRowHelp/Members/member[@name="Settings"]/*' />
-    [RelationProperty("JobCostingRole_JobCostingRoleSetting", QueryDirection.ChildOf)]
+    [RelationProperty("JobCostingRole_JobCostingRoleSetting", QueryDirection.ChildQuery)]
     public virtual JobCostingRoleSetting Settings {
       get {
         JobCostingRoleSetting pVal;
@@ -107,7 +107,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     }
 
     /// <include file='EntityModelHelp.xml' path='EntityRowHelp/Members/member[@name="RoleMemberships"]/*' />
-    [RelationProperty("JobCostingRole_RoleMembership", QueryDirection.ChildOf)]
+    [RelationProperty("JobCostingRole_RoleMembership", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships {
       get {
         ReadOnlyEntityList<RoleMembership> pVal;
@@ -134,7 +134,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     }
 
     /// <include file='EntityModelHelp.xml' path='EntityRowHelp/Members/member[@name="Organisation"]/*' />
-    [RelationProperty("Organisation_JobCostingRole", QueryDirection.ParentOf)]
+    [RelationProperty("Organisation_JobCostingRole", QueryDirection.ParentQuery)]
     public virtual Organisation Organisation {
       get {
         Organisation pVal;
@@ -166,7 +166,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     }
 
     /// <include file='EntityModelHelp.xml' path='EntityRowHelp/Members/member[@name="RoleType"]/*' />
-    [RelationProperty("RoleType_JobCostingRole", QueryDirection.ParentOf)]
+    [RelationProperty("RoleType_JobCostingRole", QueryDirection.ParentQuery)]
     public virtual RoleType RoleType {
       get {
         RoleType pVal;

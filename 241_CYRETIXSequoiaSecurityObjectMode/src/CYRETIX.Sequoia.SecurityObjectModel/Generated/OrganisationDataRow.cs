@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using CYRETIX.Sequoia.Common;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 
@@ -85,7 +84,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// <remarks>
 		/// Returns the parent Address, as a strongly typed Entity.
 		/// </remarks>
-		[RelationProperty("Address_Organisation", QueryDirection.Backward)]
+		[RelationProperty("Address_Organisation", QueryDirection.ParentQuery)]
 		public virtual Address Address {
 			get {
 				Address result;
@@ -115,7 +114,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called
 		/// </remarks>
-		[RelationProperty("Organisation_Site", QueryDirection.Forward)]
+		[RelationProperty("Organisation_Site", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Site> Sites {
 			get {
 				ReadOnlyEntityList<Site> result;
@@ -135,7 +134,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called
 		/// </remarks>
-		[RelationProperty("Organisation_User", QueryDirection.Forward)]
+		[RelationProperty("Organisation_User", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<User> Users {
 			get {
 				ReadOnlyEntityList<User> result;
@@ -156,7 +155,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called.
 		/// </remarks>
-		[RelationProperty("Organisation_CfspControlRole", QueryDirection.Forward)]
+		[RelationProperty("Organisation_CfspControlRole", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<CfspControlRole> CfspControlRoles {
 			get {
 				ReadOnlyEntityList<CfspControlRole> result;
@@ -177,7 +176,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called.
 		/// </remarks>
-		[RelationProperty("Organisation_CustomsWarehouseRole", QueryDirection.Forward)]
+		[RelationProperty("Organisation_CustomsWarehouseRole", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<CustomsWarehouseRole> CustomsWarehouseRoles {
 			get {
 				ReadOnlyEntityList<CustomsWarehouseRole> result;
@@ -197,7 +196,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called
 		/// </remarks>
-		[RelationProperty("Organisation_DepRole", QueryDirection.Forward)]
+		[RelationProperty("Organisation_DepRole", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<DepRole> DepRoles {
 			get {
 				ReadOnlyEntityList<DepRole> result;
@@ -217,7 +216,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called
 		/// </remarks>
-		[RelationProperty("Organisation_ErtsRole", QueryDirection.Forward)]
+		[RelationProperty("Organisation_ErtsRole", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<ErtsRole> ErtsRoles {
 			get {
 				ReadOnlyEntityList<ErtsRole> result;
@@ -238,7 +237,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called.
 		/// </remarks>
-		[RelationProperty("Organisation_ExportAirRole", QueryDirection.Forward)]
+		[RelationProperty("Organisation_ExportAirRole", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<ExportAirRole> ExportAirRoles {
 			get {
 				ReadOnlyEntityList<ExportAirRole> result;
@@ -259,7 +258,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called.
 		/// </remarks>
-		[RelationProperty("Organisation_ExportOceanRole", QueryDirection.Forward)]
+		[RelationProperty("Organisation_ExportOceanRole", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<ExportOceanRole> ExportOceanRoles {
 			get {
 				ReadOnlyEntityList<ExportOceanRole> result;
@@ -280,7 +279,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called.
 		/// </remarks>
-		[RelationProperty("Organisation_ImportAirRole", QueryDirection.Forward)]
+		[RelationProperty("Organisation_ImportAirRole", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<ImportAirRole> ImportAirRoles {
 			get {
 				ReadOnlyEntityList<ImportAirRole> result;
@@ -301,7 +300,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called.
 		/// </remarks>
-		[RelationProperty("Organisation_ImportOceanRole", QueryDirection.Forward)]
+		[RelationProperty("Organisation_ImportOceanRole", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<ImportOceanRole> ImportOceanRoles {
 			get {
 				ReadOnlyEntityList<ImportOceanRole> result;
@@ -322,7 +321,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called.
 		/// </remarks>
-		[RelationProperty("Organisation_JobCostingRole", QueryDirection.Forward)]
+		[RelationProperty("Organisation_JobCostingRole", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<JobCostingRole> JobCostingRoles {
 			get {
 				ReadOnlyEntityList<JobCostingRole> result;
@@ -343,7 +342,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called.
 		/// </remarks>
-		[RelationProperty("Organisation_NctsControlRole", QueryDirection.Forward)]
+		[RelationProperty("Organisation_NctsControlRole", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<NctsControlRole> NctsControlRoles {
 			get {
 				ReadOnlyEntityList<NctsControlRole> result;
@@ -363,7 +362,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called
 		/// </remarks>
-		[RelationProperty("Organisation_Badge", QueryDirection.Forward)]
+		[RelationProperty("Organisation_Badge", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Badge> Badges {
 			get {
 				ReadOnlyEntityList<Badge> result;
@@ -383,7 +382,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called
 		/// </remarks>
-		[RelationProperty("Organisation_CrmRole", QueryDirection.Forward)]
+		[RelationProperty("Organisation_CrmRole", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<CrmRole> CrmRoles {
 			get {
 				ReadOnlyEntityList<CrmRole> result;
@@ -404,7 +403,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		///
 		/// The first time a child entity is fetch the records will be cached until PersistenceManager.ClearCache() is called.
 		/// </remarks>
-		[RelationProperty("Organisation_StandingDataRole", QueryDirection.Forward)]
+		[RelationProperty("Organisation_StandingDataRole", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<StandingDataRole> StandingDataRoles {
 			get {
 				ReadOnlyEntityList<StandingDataRole> result;

@@ -5,8 +5,6 @@ using System.ComponentModel;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
-using FensaFen.Persistence.Validation.Rules;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel
 {
@@ -52,7 +50,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 	        get { return false; }
         }
 
-		[RelationProperty("ExportOceanRole_ExportOceanRoleSetting", QueryDirection.ReverseIfExpanded)]
+		[RelationProperty("ExportOceanRole_ExportOceanRoleSetting", QueryDirection.ParentQuery)]
 	    public virtual ExportOceanRole ExportOceanRole
 		{
 			get
@@ -95,7 +93,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 			this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("ExportOceanRole"));
         }
 
-		[RelationProperty("Representation_ExportOceanRoleSetting", QueryDirection.ReverseIfExpanded)]
+		[RelationProperty("Representation_ExportOceanRoleSetting", QueryDirection.ParentQuery)]
 	    public virtual Representation DefaultRepresentation
 		{
 			get
@@ -138,7 +136,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 			this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("DefaultRepresentation"));
         }
 
-		[RelationProperty("ExportOceanRoleSetting_ExportOceanRoleBadge", QueryDirection.Forward)]
+		[RelationProperty("ExportOceanRoleSetting_ExportOceanRoleBadge", QueryDirection.ChildQuery)]
 	    public virtual ReadOnlyEntityList<ExportOceanRoleBadge> ExportOceanRoleBadges
 		{
 			get

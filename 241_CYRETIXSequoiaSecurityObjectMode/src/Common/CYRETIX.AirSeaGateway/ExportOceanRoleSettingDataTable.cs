@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel
 {

@@ -17,16 +17,16 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
      public abstract class ErtsRoleSettingDataRow : CyretixBusinessObject, IRdbEntity {
         
         #region EntityColumn Definitions
-        public static readonly EntityColumn ErtsRoleIDEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "ErtsRoleID", typeof (System.Guid), false, true, false, DataSourceAccessType.Default);
-        public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "RoleID", typeof (System.Guid), false, false, false, DataSourceAccessType.Default);
-        public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "Name", typeof (string), false, false, false, DataSourceAccessType.Default);
-        public static readonly EntityColumn IsAirlineFallbackShedEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "IsAirlineFallbackShed", typeof (bool), false, false, false, DataSourceAccessType.Default);
-        public static readonly EntityColumn RequireWarehouseLocationEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "RequireWarehouseLocation", typeof (bool), false, false, false, DataSourceAccessType.Default);
-        public static readonly EntityColumn PrintReleaseNoteOnClearanceEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "PrintReleaseNoteOnClearance", typeof (bool), false, false, false, DataSourceAccessType.Default);
-        public static readonly EntityColumn CreatePrearrivalFromP5EntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "CreatePrearrivalFromP5", typeof (bool), false, false, false, DataSourceAccessType.Default);
-        public static readonly EntityColumn RenominateOnFrnEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "RenominateOnFrn", typeof (bool), false, false, false, DataSourceAccessType.Default);
-        public static readonly EntityColumn SplitOnFrdEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "SplitOnFrd", typeof (bool), false, false, false, DataSourceAccessType.Default);
-        public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "RowVersion", typeof (int), false, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn ErtsRoleIDEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "ErtsRoleID", typeof (System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "RoleID", typeof (System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "Name", typeof (string), false, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn IsAirlineFallbackShedEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "IsAirlineFallbackShed", typeof (bool), false, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn RequireWarehouseLocationEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "RequireWarehouseLocation", typeof (bool), false, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn PrintReleaseNoteOnClearanceEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "PrintReleaseNoteOnClearance", typeof (bool), false, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn CreatePrearrivalFromP5EntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "CreatePrearrivalFromP5", typeof (bool), false, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn RenominateOnFrnEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "RenominateOnFrn", typeof (bool), false, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn SplitOnFrdEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "SplitOnFrd", typeof (bool), false, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof (ErtsRoleSetting), "RowVersion", typeof (int), false, false, false, DataSourceAccessType.ReadWrite);
         #endregion
 
         protected ErtsRoleSettingDataRow(DataRowBuilder pRowBuilder) : base(pRowBuilder) { }
@@ -62,7 +62,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         #region Parent Relation ErtsRole_ErtsRoleSetting
 
         
-        [RelationProperty("ErtsRole_ErtsRoleSetting", QueryDirection.FromChildren)]                        
+        [RelationProperty("ErtsRole_ErtsRoleSetting", QueryDirection.ParentQuery)]                        
         public virtual ErtsRole ErtsRole {
             get {
                 ErtsRole value;
@@ -97,7 +97,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         #region Referencing Relation ErtsRoleSetting_ErtsRoleBadge
 
         
-        [RelationProperty("ErtsRoleSetting_ErtsRoleBadge", QueryDirection.FromParent)]        
+        [RelationProperty("ErtsRoleSetting_ErtsRoleBadge", QueryDirection.ChildQuery)]        
         public virtual ReadOnlyEntityList<ErtsRoleBadge> ErtsRoleBadges {
             get {
                 ReadOnlyEntityList<ErtsRoleBadge> value;

@@ -270,7 +270,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 				/* nullable                 */ false,
 				/* isPartOfKey              */ true,
                 /* isPartOfConcurrency      */ false,
-				/* accessType               */ DataSourceAccessType.Any); 
+				/* accessType               */ DataSourceAccessType.ReadWrite); 
 
 		///<summary>
 		/// Provides access to the EntityColumn objects for this Entity's columns.
@@ -282,7 +282,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 				/* nullable                 */ false,
 				/* isPartOfKey              */ false,
                 /* isPartOfConcurrency      */ false,
-				/* accessType               */ DataSourceAccessType.Any); 
+				/* accessType               */ DataSourceAccessType.ReadWrite); 
 
 		///<summary>
 		/// Provides access to the EntityColumn objects for this Entity's columns.
@@ -294,7 +294,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 				/* nullable                 */ true,
 				/* isPartOfKey              */ false,
                 /* isPartOfConcurrency      */ false,
-				/* accessType               */ DataSourceAccessType.Any); 
+				/* accessType               */ DataSourceAccessType.ReadWrite); 
 
 		///<summary>
 		/// Provides access to the EntityColumn objects for this Entity's columns.
@@ -306,7 +306,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 				/* nullable                 */ true,
 				/* isPartOfKey              */ false,
                 /* isPartOfConcurrency      */ false,
-				/* accessType               */ DataSourceAccessType.Any); 
+				/* accessType               */ DataSourceAccessType.ReadWrite); 
 
 		///<summary>
 		/// Provides access to the EntityColumn objects for this Entity's columns.
@@ -318,7 +318,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 				/* nullable                 */ true,
 				/* isPartOfKey              */ false,
                 /* isPartOfConcurrency      */ false,
-				/* accessType               */ DataSourceAccessType.Any); 
+				/* accessType               */ DataSourceAccessType.ReadWrite); 
 
 		///<summary>
 		/// Provides access to the EntityColumn objects for this Entity's columns.
@@ -330,7 +330,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 				/* nullable                 */ false,
 				/* isPartOfKey              */ false,
                 /* isPartOfConcurrency      */ false,
-				/* accessType               */ DataSourceAccessType.Any); 
+				/* accessType               */ DataSourceAccessType.ReadWrite); 
 		#endregion
     }
 }

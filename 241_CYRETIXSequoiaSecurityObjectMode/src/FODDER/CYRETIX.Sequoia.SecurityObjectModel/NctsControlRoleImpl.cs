@@ -4,10 +4,7 @@ using System.Linq;
 using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Security;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Security.FensaFen;
-using CYRETIX.Common.Core.Data;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel {

@@ -1,6 +1,5 @@
 using System;
 using FensaFen.Util;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel
 {

@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		#region Relation Properties
 
 		// Default implementation for Relation Property 'Badge'
-		[RelationProperty("Badge_BadgeFunction", QueryDirection.ToParents)]
+		[RelationProperty("Badge_BadgeFunction", QueryDirection.ParentQuery)]
 		public virtual Badge Badge {
 			get {
 			    Badge interceptedValue;
@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     
 
 		// Default implementation for Relation Property 'BadgeFunctions'
-		[RelationProperty("BadgeFunctions_BadgeFunction", QueryDirection.ToParents)]
+		[RelationProperty("BadgeFunctions_BadgeFunction", QueryDirection.ParentQuery)]
 		public virtual BadgeFunctions BadgeFunctions {
 			get {
 			    BadgeFunctions interceptedValue;

@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		#region Relation Properties
 
 		// Default implementation for Relation Property 'BadgeFunctions'
-		[RelationProperty("BadgeFunctions_BadgeFunction", QueryDirection.ToChildren)]
+		[RelationProperty("BadgeFunctions_BadgeFunction", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<BadgeFunction> BadgeFunctions {
 			get {
 			    ReadOnlyEntityList<BadgeFunction> interceptedValue;
@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     
 
 		// Default implementation for Relation Property 'BadgeTypeFunctionses'
-		[RelationProperty("BadgeFunctions_BadgeTypeFunctions", QueryDirection.ToChildren)]
+		[RelationProperty("BadgeFunctions_BadgeTypeFunctions", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<BadgeTypeFunctions> BadgeTypeFunctionses {
 			get {
 			    ReadOnlyEntityList<BadgeTypeFunctions> interceptedValue;

@@ -420,7 +420,7 @@ public static readonly EntityColumn SettingEntityColumn =
     }
 
             
-        [RelationProperty("DocumentCode_AllowedDocumentStatus", QueryDirection.ForwardIfLoaded)]
+        [RelationProperty("DocumentCode_AllowedDocumentStatus", QueryDirection.ChildQuery)]
         internal virtual ReadOnlyEntityList<AllowedDocumentStatus> AllowedDocumentStatuses {
             get {
                 ReadOnlyEntityList<AllowedDocumentStatus> retValue;
@@ -436,7 +436,7 @@ public static readonly EntityColumn SettingEntityColumn =
         }
 
     
-        [RelationProperty("DocumentCode_CrmDocument", QueryDirection.ForwardIfLoaded)]
+        [RelationProperty("DocumentCode_CrmDocument", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<CrmDocument> CrmDocuments {
             get {
                 ReadOnlyEntityList<CrmDocument> retValue;

@@ -1,6 +1,5 @@
 using System.Linq;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.ExpressionParser;
 using FensaFen.Util;
 using FensaFen.Persistence;
 

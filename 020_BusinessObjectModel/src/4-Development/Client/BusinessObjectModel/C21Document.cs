@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.ExpressionParser;
 using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel

@@ -4,15 +4,11 @@ using System.Data;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.EntityModel;
 
 using CYRETIX;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Resources;
 
-using CYRETIX.Common.CommonBaseLibrary.LoggerErrorManager;
-using CYRETIX.Common.CommonBaseLibrary.PersistenceObjectLibrary;
-using CYRETIX.Common.CommonBaseLibrary.BusinessObjectLibrary.AbstractAndInterfaceClasses;
 using CYRETIX.Sequoia.BusinessObjectModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

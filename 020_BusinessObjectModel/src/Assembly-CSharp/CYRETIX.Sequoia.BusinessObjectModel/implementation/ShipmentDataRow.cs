@@ -126,7 +126,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// the  <tt>ParentEntityContext</tt>4 and the relation.
 		/// <seealso cref="FensaFen.Persistence.BusinessObject.GetEntityList">GetEntityList</seealso>
 		/// </summary>
-		[RelationProperty("Shipment_JobHeader", QueryDirection.Backwards)]
+		[RelationProperty("Shipment_JobHeader", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<JobHeader> JobHeaders
 		{
 			get
@@ -151,7 +151,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>Consignee_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("Consignee_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("Consignee_Shipment", QueryDirection.ParentQuery)]
 		public virtual Account Consignee
 		{
 			get
@@ -201,7 +201,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>Consignor_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("Consignor_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("Consignor_Shipment", QueryDirection.ParentQuery)]
 		public virtual Account Consignor
 		{
 			get
@@ -251,7 +251,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>Destination_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("Destination_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("Destination_Shipment", QueryDirection.ParentQuery)]
 		public virtual UnLocation Destination
 		{
 			get
@@ -301,7 +301,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>Origin_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("Origin_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("Origin_Shipment", QueryDirection.ParentQuery)]
 		public virtual UnLocation Origin
 		{
 			get
@@ -351,7 +351,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>ShipmentType_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("ShipmentType_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("ShipmentType_Shipment", QueryDirection.ParentQuery)]
 		public virtual ShipmentType ShipmentType
 		{
 			get
@@ -401,7 +401,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>ShipmentCategory_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("ShipmentCategory_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("ShipmentCategory_Shipment", QueryDirection.ParentQuery)]
 		public virtual ShipmentCategory ShipmentCategory
 		{
 			get
@@ -451,7 +451,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>Consolidation_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("Consolidation_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("Consolidation_Shipment", QueryDirection.ParentQuery)]
 		public virtual Consolidation Consolidation
 		{
 			get
@@ -501,7 +501,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>OceanCarrier_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("OceanCarrier_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("OceanCarrier_Shipment", QueryDirection.ParentQuery)]
 		public virtual OceanCarrier OceanCarrier
 		{
 			get
@@ -551,7 +551,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>ShipmentState_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("ShipmentState_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("ShipmentState_Shipment", QueryDirection.ParentQuery)]
 		public virtual ShipmentState ShipmentState
 		{
 			get
@@ -601,7 +601,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>DeliveryTransportCountry_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("DeliveryTransportCountry_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("DeliveryTransportCountry_Shipment", QueryDirection.ParentQuery)]
 		public virtual Country DeliveryTransportCountry
 		{
 			get
@@ -651,7 +651,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>DeliveryDestinationUnLocation_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("DeliveryDestinationUnLocation_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("DeliveryDestinationUnLocation_Shipment", QueryDirection.ParentQuery)]
 		public virtual UnLocation DeliveryDestinationUnLocation
 		{
 			get
@@ -701,7 +701,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>DeliveryDestinationShed_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("DeliveryDestinationShed_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("DeliveryDestinationShed_Shipment", QueryDirection.ParentQuery)]
 		public virtual Shed DeliveryDestinationShed
 		{
 			get
@@ -751,7 +751,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>DeliveryDestinationTransportMode_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("DeliveryDestinationTransportMode_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("DeliveryDestinationTransportMode_Shipment", QueryDirection.ParentQuery)]
 		public virtual TransportMode DeliveryTransportMode
 		{
 			get
@@ -801,7 +801,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>Shipment_NctsShipmentConsignment</tt> relationship.
 		/// </summary>
-		[RelationProperty("Shipment_NctsShipmentConsignment", QueryDirection.Backwards)]
+		[RelationProperty("Shipment_NctsShipmentConsignment", QueryDirection.ParentQuery)]
 		public virtual NctsShipmentConsignment NctsShipmentConsignment
 		{
 			get
@@ -827,7 +827,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>Shipment_JobTaskStatusShipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("Shipment_JobTaskStatusShipment", QueryDirection.Backwards)]
+		[RelationProperty("Shipment_JobTaskStatusShipment", QueryDirection.ParentQuery)]
 		internal virtual JobTaskStatusShipment JobTaskStatusShipment
 		{
 			get
@@ -853,7 +853,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// associated with this <tt>Shipment</tt> via
 		/// the <tt>AirCarrier_Shipment</tt> relationship.
 		/// </summary>
-		[RelationProperty("AirCarrier_Shipment", QueryDirection.Forwards)]
+		[RelationProperty("AirCarrier_Shipment", QueryDirection.ParentQuery)]
 		public virtual AirCarrier AirCarrier
 		{
 			get
@@ -919,7 +919,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// the  <tt>ParentEntityContext</tt>4 and the relation.
 		/// <seealso cref="FensaFen.Persistence.BusinessObject.GetEntityList">GetEntityList</seealso>
 		/// </summary>
-		[RelationProperty("Shipment_ShipmentContainer", QueryDirection.Backwards)]
+		[RelationProperty("Shipment_ShipmentContainer", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<ShipmentContainer> ShipmentContainers
 		{
 			get
@@ -3137,7 +3137,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"ShipmentID", 
 				typeof(System.Guid),
 				false, true, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3149,7 +3149,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"ShipmentTypeID", 
 				typeof(System.Guid),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3161,7 +3161,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"ShipmentCategoryID", 
 				typeof(System.Guid),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3173,7 +3173,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"ShipmentStateID", 
 				typeof(System.Guid),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3185,7 +3185,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"ConsolidationID", 
 				typeof(System.Guid),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3197,7 +3197,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"OriginUnLocationID", 
 				typeof(System.Guid),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3209,7 +3209,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"DestinationUnLocationID", 
 				typeof(System.Guid),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3221,7 +3221,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"ConsignorAccountID", 
 				typeof(System.Guid),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3233,7 +3233,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"ConsigneeAccountID", 
 				typeof(System.Guid),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3245,7 +3245,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"AirCarrierID", 
 				typeof(System.Guid),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3257,7 +3257,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"OceanCarrierID", 
 				typeof(System.Guid),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3269,7 +3269,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"DeliveryDestinationUnLocationID", 
 				typeof(System.Guid),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3281,7 +3281,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"DeliveryTransportCountryID", 
 				typeof(System.Guid),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3293,7 +3293,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"DeliveryTransportModeID", 
 				typeof(System.Guid),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3305,7 +3305,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"DeliveryDestinationShedID", 
 				typeof(System.Guid),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3317,7 +3317,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"ShipmentReference", 
 				typeof(System.String),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3329,7 +3329,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"FlightNumber", 
 				typeof(System.String),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3341,7 +3341,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"ShipmentDate", 
 				typeof(System.DateTime),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3353,7 +3353,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"Packages", 
 				typeof(System.Int32),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3365,7 +3365,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"GrossWeight", 
 				typeof(System.Double),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3377,7 +3377,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"GoodsDescription", 
 				typeof(System.String),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3389,7 +3389,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"Master", 
 				typeof(System.String),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3401,7 +3401,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"House", 
 				typeof(System.String),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3413,7 +3413,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"MasterUcr", 
 				typeof(System.String),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3425,7 +3425,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"MasterUcrCloseDateTime", 
 				typeof(System.DateTime),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3437,7 +3437,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"Voyage", 
 				typeof(System.String),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3449,7 +3449,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"Vessel", 
 				typeof(System.String),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3461,7 +3461,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"ShipmentStateDateTime", 
 				typeof(System.DateTime),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3473,7 +3473,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"DeliveryTransportIdentity", 
 				typeof(System.String),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3485,7 +3485,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"DeliveryDestinationDate", 
 				typeof(System.DateTime),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3497,7 +3497,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"IsPendingDisassociation", 
 				typeof(System.Boolean),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3509,7 +3509,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"HasCloseMucrBeenSent", 
 				typeof(System.Boolean),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3521,7 +3521,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"CanCloseMucrBeSent", 
 				typeof(System.Boolean),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3533,7 +3533,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"FhlStatus", 
 				typeof(System.Int32),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3545,7 +3545,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"FhlStatusDateTime", 
 				typeof(System.DateTime),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3557,7 +3557,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"FwbStatus", 
 				typeof(System.Int32),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3569,7 +3569,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"IsDeleted", 
 				typeof(System.Boolean),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3581,7 +3581,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"CreatedBy", 
 				typeof(System.Guid),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3593,7 +3593,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"CreatedOn", 
 				typeof(System.DateTime),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3605,7 +3605,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"ModifiedBy", 
 				typeof(System.Guid),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3617,7 +3617,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"ModifiedOn", 
 				typeof(System.DateTime),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3629,7 +3629,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"RowVersion", 
 				typeof(System.Int32),
 				false, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3641,7 +3641,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"FhlStatusExplanation", 
 				typeof(System.String),
 				true, false, false, 
-				DataSourceAccessType.ReadOnlyDataSource);
+				DataSourceAccessType.ReadOnly);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3653,7 +3653,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"FwbStatusExplanation", 
 				typeof(System.String),
 				true, false, false, 
-				DataSourceAccessType.ReadOnlyDataSource);
+				DataSourceAccessType.ReadOnly);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3665,7 +3665,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"TrailerNumber", 
 				typeof(System.String),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// FensaFen.Persistence.EntityColumn specification for the
@@ -3677,7 +3677,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 				"LatestMessageLogID", 
 				typeof(System.Guid),
 				true, false, false, 
-				DataSourceAccessType.Both);
+				DataSourceAccessType.ReadWrite);
 		#endregion
 	}
 }

@@ -5,7 +5,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
 
     using CYRETIX.Common;
     using CYRETIX.Sequoia.BusinessObjectModel.Validation;
-    using CYRETIX.Sequoia.Common.Extension;
 
     public class AirWaybillNumberCanOnlyContainDigitsRule : IValidationRule
     {

@@ -4,7 +4,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
 
     using CYRETIX.Common;
     using CYRETIX.Sequoia.BusinessObjectModel.Validation;
-    using CYRETIX.Sequoia.Common.Extension;
     using CYRETIX.Sequoia.Common.Resources;
 
     public class OriginShouldNotBePopulatedRule : IValidationRule

@@ -109,7 +109,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.Factory
 
             foreach (var entityColumn in EntityColumn.GetEntityColumns(updatedObject.GetType()))
             {
-                if (entityColumn.IsPrimaryKeyColumn || entityColumn.IsAutoIncrementing)
+                if (entityColumn.IsPrimaryKeyColumn || entityColumn.IsAutoIncrement)
                 {
                     continue;
                 }

@@ -1,6 +1,5 @@
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Common.Validation;
-using Model;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 {

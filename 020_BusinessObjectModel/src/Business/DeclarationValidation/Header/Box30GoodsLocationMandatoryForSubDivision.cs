@@ -1,6 +1,5 @@
 using System.Linq;
 using CYRETIX.Sequoia.Common.Validation;
-using Model;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 {

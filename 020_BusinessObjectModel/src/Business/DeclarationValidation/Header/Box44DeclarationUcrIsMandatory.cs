@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.Common.Validation;
-using Model;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 {
@@ -11,7 +10,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
                                                                            DeclarationTypeConstants.ECR, DeclarationTypeConstants.EFD, DeclarationTypeConstants.ESP }; } 
         }
 
-        public override FailedValidationType RuleType { get { return FailedValidationType.MissingField; } }
+        public override FailedValidationType RuleType { get { return FailedValidationType.Error; } }
 
         public override string RuleName { get { return "MandatoryDeclarationUcr"; } }
 

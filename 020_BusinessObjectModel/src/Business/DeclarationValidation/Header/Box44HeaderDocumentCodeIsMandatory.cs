@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.Common.Validation;
-using Model;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 {
@@ -10,7 +9,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
                                                                           DeclarationTypeConstants.ESP, DeclarationTypeConstants.EFD }; }
         }
 
-        public override FailedValidationType RuleType { get { return FailedValidationType.MissingField; } }
+        public override FailedValidationType RuleType { get { return FailedValidationType.Error; } }
 
         public override string RuleName { get { return "HeaderDocumentCode"; } }
 

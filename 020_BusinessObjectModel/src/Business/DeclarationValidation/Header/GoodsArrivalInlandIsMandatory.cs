@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.Common.Validation;
-using Model;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 {

@@ -72,7 +72,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// Relation Name: <b>UnassignedDeclaration_Declaration</b>
     /// </remarks>
-    [RelationProperty("UnassignedDeclaration_Declaration", QueryDirection.Down)]
+    [RelationProperty("UnassignedDeclaration_Declaration", QueryDirection.ParentQuery)]
     public virtual Declaration Declaration {
       get {
         Declaration interceptedValue;

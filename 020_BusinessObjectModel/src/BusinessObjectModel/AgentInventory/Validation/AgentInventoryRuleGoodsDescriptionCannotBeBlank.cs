@@ -13,7 +13,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
 		}
 		public int RuleType
 		{
-			get { return (int) FailedValidationType.PreArrivalIntakeValidation; }
+			get { return (int) FailedValidationType.Error; }
 		}
 		public string RuleName
 		{

@@ -3821,5 +3821,38 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.Properties {
                 return ResourceManager.GetString("WarehousePremisesStreet1MandatoryErrorMessage", resourceCulture);
             }
         }
+    
+        /// <summary>
+        ///   Looks up a localized string similar to Package Kind.
+        /// </summary>
+        internal static string SADBox31MPackageKindLabel {
+            get {
+                return ResourceManager.GetString("SADBox31MPackageKindLabel", resourceCulture);
+            }
+        }        
+        /// <summary>
+        ///   Looks up a localized string similar to 31.
+        /// </summary>
+        internal static string SADBox31MPackageKindNumber {
+            get {
+                return ResourceManager.GetString("SADBox31MPackageKindNumber", resourceCulture);
+            }
+        }        
+        /// <summary>
+        ///   Looks up a localized string similar to Valuation Adjustment.
+        /// </summary>
+        internal static string SADBox45Label {
+            get {
+                return ResourceManager.GetString("SADBox45Label", resourceCulture);
+            }
+        }        
+        /// <summary>
+        ///   Looks up a localized string similar to 45.
+        /// </summary>
+        internal static string SADBox45Number {
+            get {
+                return ResourceManager.GetString("SADBox45Number", resourceCulture);
+            }
+        }
     }
 }

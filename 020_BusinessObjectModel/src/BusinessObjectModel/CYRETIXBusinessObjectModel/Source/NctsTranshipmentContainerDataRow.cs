@@ -4,9 +4,7 @@ using System.ComponentModel;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Rdb.Extensions;
 using FensaFen.Util;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
 	    /// <summary>

@@ -1,10 +1,8 @@
 using System;
 using System.Data.Common;
 using System.Runtime.Serialization;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Rdb.Extensions;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

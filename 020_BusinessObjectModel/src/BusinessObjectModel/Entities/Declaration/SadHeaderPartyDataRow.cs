@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlTypes;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
+using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
     [Serializable]
@@ -388,19 +388,19 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// An <see cref="EntityColumn"/> metadata instance corresponding to the <see cref="SadHeaderParty.SadHeaderPartyID"/> property.
         /// </summary>
         public static readonly EntityColumn SadHeaderPartyIDEntityColumn = 
-			new EntityColumn(typeof(SadHeaderParty), "SadHeaderPartyID", typeof(Guid), false, true, false, DataSourceAccessType.BothClientAndServer); 
+			new EntityColumn(typeof(SadHeaderParty), "SadHeaderPartyID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite); 
 
         /// <summary>
         /// An <see cref="EntityColumn"/> metadata instance corresponding to the <see cref="SadHeaderParty.SadHeaderID"/> property.
         /// </summary>
         public static readonly EntityColumn SadHeaderIDEntityColumn = 
-			new EntityColumn(typeof(SadHeaderParty), "SadHeaderID", typeof(Guid), false, false, false, DataSourceAccessType.BothClientAndServer); 
+			new EntityColumn(typeof(SadHeaderParty), "SadHeaderID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite); 
 
         /// <summary>
         /// An <see cref="EntityColumn"/> metadata instance corresponding to the <see cref="SadHeaderParty.PartyID"/> property.
         /// </summary>
         public static readonly EntityColumn PartyIDEntityColumn = 
-			new EntityColumn(typeof(SadHeaderParty), "PartyID", typeof(Guid), false, false, false, DataSourceAccessType.BothClientAndServer); 
+			new EntityColumn(typeof(SadHeaderParty), "PartyID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite); 
         #endregion
 
 

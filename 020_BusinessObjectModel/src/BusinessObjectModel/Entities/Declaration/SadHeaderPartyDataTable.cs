@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using System.Data.SqlTypes;
 using System.Runtime.Serialization;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
+using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
     [Serializable]

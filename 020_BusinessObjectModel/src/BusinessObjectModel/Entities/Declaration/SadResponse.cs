@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlTypes;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 

@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			}
 		}
 
-		[FensaFen.Persistence.RelationProperty("Badge_DepRoleBadge", FensaFen.Persistence.QueryDirection.ToParent)]
+		[FensaFen.Persistence.RelationProperty("Badge_DepRoleBadge", FensaFen.Persistence.QueryDirection.ParentQuery)]
 		public virtual Badge 	Badge
 		{
 			get
@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Badge"));
 		}
 
-		[FensaFen.Persistence.RelationProperty("DepRoleSetting_DepRoleBadge", FensaFen.Persistence.QueryDirection.ToParent)]
+		[FensaFen.Persistence.RelationProperty("DepRoleSetting_DepRoleBadge", FensaFen.Persistence.QueryDirection.ParentQuery)]
 		public virtual DepRoleSetting 	DepRoleSetting
 		{
 			get

@@ -1,7 +1,6 @@
 using System;
 
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel  {
 	/// <summary>

@@ -4,11 +4,8 @@ using System.Data;
 using System.Runtime.Serialization;
 
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
 using FensaFen.Util;
-using FensaFen.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel  {
   #region JobTaskStatusIcsDeclarationDataTable
@@ -191,7 +188,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel  {
     /// <summary>
     /// Gets and sets the JobTaskStatus.
     /// </summary>
-    [RelationProperty(@"JobTaskStatus_JobTaskStatusIcsDeclaration", QueryDirection.Ignore)]
+    [RelationProperty(@"JobTaskStatus_JobTaskStatusIcsDeclaration", QueryDirection.ParentQuery)]
     public virtual JobTaskStatus JobTaskStatus { 
       get {
         JobTaskStatus result;
@@ -220,7 +217,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel  {
     /// <summary>
     /// Gets and sets the IcsDeclaration.
     /// </summary>
-    [RelationProperty(@"IcsDeclaration_JobTaskStatusIcsDeclaration", QueryDirection.Ignore)]
+    [RelationProperty(@"IcsDeclaration_JobTaskStatusIcsDeclaration", QueryDirection.ParentQuery)]
     public virtual IcsDeclaration IcsDeclaration { 
       get {
         IcsDeclaration result;

@@ -3,11 +3,8 @@ using System.Data;
 using System.Runtime.Serialization;
 
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
 using FensaFen.Util;
-using FensaFen.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel  {
   #region JobTaskStatusJobCostingDataTable

@@ -656,7 +656,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             /* isNullable */ false,
             /* isKey */ true,
             /* isForeignKey */ false,
-            /* accessType */ DataSourceAccessType.Both);
+            /* accessType */ DataSourceAccessType.ReadWrite);
     #endregion
     #region RoleIDEntityColumn Property
     /// <summary>
@@ -670,7 +670,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             /* isNullable */ false,
             /* isKey */ false,
             /* isForeignKey */ false,
-            /* accessType */ DataSourceAccessType.Both);
+            /* accessType */ DataSourceAccessType.ReadWrite);
     #endregion
     #region UserIDEntityColumn Property
     /// <summary>
@@ -684,7 +684,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             /* isNullable */ false,
             /* isKey */ false,
             /* isForeignKey */ false,
-            /* accessType */ DataSourceAccessType.Both);
+            /* accessType */ DataSourceAccessType.ReadWrite);
     #endregion
   }
 }

@@ -29,13 +29,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             var obj = pManager.CreateEntity<T>();
 
-            obj[obj.PrimaryKeyName] = GuidComb.NewComb();
+            obj[obj.PrimaryKeyName] = FensaFen.Common.EntityModel.GuidComb.NewComb();
             obj.AddToManager();
 
             return obj;
         }
 
-        public static T CloneEntityValues<T>(T originalEntity, T newEntity) where T : Entity, ICyretixBusinessObject
+        public static T CloneEntityValues<T>(this T originalEntity, T newEntity) where T : Entity, ICyretixBusinessObject
         {
             var entityColumns = GetEntityColumns<T>(false);
 
@@ -92,7 +92,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// in the same manager as specified in the manager parameter, the entityToImport is returned.
         /// Otherwise the entity is imported into the manager and a copy of it is returned.
         /// </summary>
-        public static TBusinessObject ImportEntity<TBusinessObject>(TBusinessObject entityToImport, PersistenceManager manager) where TBusinessObject : Entity, ICyretixBusinessObject
+        public static TBusinessObject ImportEntity<TBusinessObject>(this TBusinessObject entityToImport, PersistenceManager manager) where TBusinessObject : Entity, ICyretixBusinessObject
         {
             // See if the entity is already part of the specified manager
             if (entityToImport.PersistenceManager == manager)
@@ -110,9 +110,14 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return Equals(businessObject1.PrimaryKey, businessObject2.PrimaryKey);
         }
 
-        public static bool IsBusinessObjectNull(ICommonEntity businessObject)
+        public static bool IsBusinessObjectNull(this ICommonEntity businessObject)
         {
             return businessObject == null || businessObject.IsNullEntity;
+        }
+
+        public static bool IsBusinessObjectNotNull(this ICommonEntity businessObject)
+        {
+            return !IsBusinessObjectNull(businessObject);
         }
 
         public static string GenerateAirInventoryLinkedMasterUcr(string airportCode, string shedCode, string prefix, string master, string house, string split)

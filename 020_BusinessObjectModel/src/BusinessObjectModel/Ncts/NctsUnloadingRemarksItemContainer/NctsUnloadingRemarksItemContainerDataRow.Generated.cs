@@ -13,9 +13,9 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   [Serializable]
   public abstract class NctsUnloadingRemarksItemContainerDataRow : CYRETIXBusinessObject, IRdbEntity
  {
-    public static readonly EntityColumn NctsUnloadingRemarksItemContainerIDEntityColumn = new EntityColumn(typeof(NctsUnloadingRemarksItemContainer), "NctsUnloadingRemarksItemContainerID", typeof(global::System.Guid), false, true, false, DataSourceAccessType.Normal);
-    public static readonly EntityColumn NctsUnloadingRemarksItemIDEntityColumn = new EntityColumn(typeof(NctsUnloadingRemarksItemContainer), "NctsUnloadingRemarksItemID", typeof(global::System.Guid), false, false, false, DataSourceAccessType.Normal);
-    public static readonly EntityColumn ContainerNumberEntityColumn = new EntityColumn(typeof(NctsUnloadingRemarksItemContainer), "ContainerNumber", typeof(global::System.String), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn NctsUnloadingRemarksItemContainerIDEntityColumn = new EntityColumn(typeof(NctsUnloadingRemarksItemContainer), "NctsUnloadingRemarksItemContainerID", typeof(global::System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn NctsUnloadingRemarksItemIDEntityColumn = new EntityColumn(typeof(NctsUnloadingRemarksItemContainer), "NctsUnloadingRemarksItemID", typeof(global::System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn ContainerNumberEntityColumn = new EntityColumn(typeof(NctsUnloadingRemarksItemContainer), "ContainerNumber", typeof(global::System.String), false, false, false, DataSourceAccessType.ReadWrite);
 
     protected NctsUnloadingRemarksItemContainerDataRow(System.Data.DataRowBuilder pRowBuilder) : base(pRowBuilder) {}
     /// <summary>

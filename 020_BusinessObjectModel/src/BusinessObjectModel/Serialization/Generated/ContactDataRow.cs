@@ -39,7 +39,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       }
     }
 
-    [RelationProperty("Account_Contact", QueryDirection.Forward)]
+    [RelationProperty("Account_Contact", QueryDirection.ParentQuery)]
     public virtual Account Account {
       get { 
         Account value;

@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
           yield return new FailedValidationResult {
             RuleName = "MaximumNumberOfGuaranteeLimitationsCreated",
             ErrorMessage = Resources.NctsGuaranteeReferenceMaximumNumberOfValidityLimitationsReached,
-            ErrorType = FailedValidationType.BusinessRuleViolation
+            ErrorType = FailedValidationType.Error
           };
     }
 
@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
           yield return new FailedValidationResult {
             RuleName = "DeclarationStatusPreventsGuaranteeValidityLimitationRemoval",
             ErrorMessage = Resources.NctsDeclarationStatusPreventGuaranteeValidityLimitationDeletionErrorMessage,
-            ErrorType = FailedValidationType.BusinessRuleViolation
+            ErrorType = FailedValidationType.Error
           };
     }
 

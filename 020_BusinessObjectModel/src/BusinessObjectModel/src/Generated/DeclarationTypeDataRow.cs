@@ -30,7 +30,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns a read-only list of <see cref="AllowedSubDivision" /> entities that are related to the current <c>DeclarationType</c> through the <see cref="EntityRelations.DeclarationType_AllowedSubDivision" /> relation.
 		/// </summary>
-		[RelationProperty("DeclarationType_AllowedSubDivision", QueryDirection.BackwardOneToMany)]
+		[RelationProperty("DeclarationType_AllowedSubDivision", QueryDirection.ChildQuery)]
 		protected virtual ReadOnlyEntityList<AllowedSubDivision> AllowedSubDivisionsLink
 		{
 			get
@@ -51,7 +51,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns a read-only list of <see cref="AllowedCpc" /> entities that are related to the current <c>DeclarationType</c> through the <see cref="EntityRelations.DeclarationType_AllowedCpc" /> relation.
 		/// </summary>
-		[RelationProperty("DeclarationType_AllowedCpc", QueryDirection.BackwardOneToMany)]
+		[RelationProperty("DeclarationType_AllowedCpc", QueryDirection.ChildQuery)]
 		protected virtual ReadOnlyEntityList<AllowedCpc> AllowedCpcsLink
 		{
 			get
@@ -72,7 +72,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns the <see cref="CustomsAuthority" /> entity that is related to the current <c>DeclarationType</c> through the <see cref="EntityRelations.CustomsAuthority_DeclarationType" /> relation.
 		/// </summary>
-		[RelationProperty("CustomsAuthority_DeclarationType", QueryDirection.ForwardManyToOne)]
+		[RelationProperty("CustomsAuthority_DeclarationType", QueryDirection.ParentQuery)]
 		public virtual CustomsAuthority CustomsAuthority
 		{
 			get
@@ -106,7 +106,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns a read-only list of <see cref="FecInstructionDeclarationType" /> entities that are related to the current <c>DeclarationType</c> through the <see cref="EntityRelations.DeclarationType_FecInstructionDeclarationType" /> relation.
 		/// </summary>
-		[RelationProperty("DeclarationType_FecInstructionDeclarationType", QueryDirection.BackwardOneToMany)]
+		[RelationProperty("DeclarationType_FecInstructionDeclarationType", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<FecInstructionDeclarationType> FecInstructionDeclarationTypes
 		{
 			get
@@ -127,7 +127,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns the <see cref="ListDeclarationViewObject" /> entity that is related to the current <c>DeclarationType</c> through the <see cref="EntityRelations.ListDeclarationViewObject_DeclarationType" /> relation.
 		/// </summary>
-		[RelationProperty("ListDeclarationViewObject_DeclarationType", QueryDirection.ForwardManyToOne)]
+		[RelationProperty("ListDeclarationViewObject_DeclarationType", QueryDirection.ParentQuery)]
 		public virtual ListDeclarationViewObject ListDeclarationViewObject
 		{
 			get

@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Criteria;
 using FensaFen.Util;
 
 using CYRETIX.Common;

@@ -131,7 +131,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		///</remarks>
 		#region NctsDeclarationHeader
 
-        [RelationProperty("NctsDeclaration_NctsDeclarationHeader", QueryDirection.Reverse)]
+        [RelationProperty("NctsDeclaration_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual NctsDeclarationHeader NctsDeclarationHeader
         {
             get
@@ -158,7 +158,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		///</remarks>
 		#region NctsDeclarationStatus
 
-        [RelationProperty("NctsDeclarationStatus_NctsDeclaration", QueryDirection.Forward)]
+        [RelationProperty("NctsDeclarationStatus_NctsDeclaration", QueryDirection.ParentQuery)]
         public virtual NctsDeclarationStatus NctsDeclarationStatus
         {
             get
@@ -203,7 +203,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		///</remarks>
 		#region NctsDeclarationType
 
-        [RelationProperty("NctsDeclarationType_NctsDeclaration", QueryDirection.Forward)]
+        [RelationProperty("NctsDeclarationType_NctsDeclaration", QueryDirection.ParentQuery)]
         public virtual NctsDeclarationType NctsDeclarationType
         {
             get
@@ -248,7 +248,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		///</remarks>
 		#region NctsMovement
 
-        [RelationProperty("NctsMovement_NctsDeclaration", QueryDirection.Forward)]
+        [RelationProperty("NctsMovement_NctsDeclaration", QueryDirection.ParentQuery)]
         public virtual NctsMovement NctsMovement
         {
             get
@@ -294,7 +294,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		///</remarks>
 		#region NctsErrorResponses
 
-        [RelationProperty("NctsDeclaration_NctsErrorResponse", QueryDirection.Reverse)]
+        [RelationProperty("NctsDeclaration_NctsErrorResponse", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsErrorResponse> NctsErrorResponses
         {
             get

@@ -3,12 +3,8 @@ using System.Data;
 using System.Data.Common;
 using System.ComponentModel;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
-using FensaFen.Persistence.Linq;
 using FensaFen.Persistence.Rdb;
-using FensaFen.EntityModel;
 using FensaFen.Util;
-using FensaFen.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel{
 	[Serializable]

@@ -21,6 +21,10 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     public Country(DataRowBuilder pRowBuilder) : base(pRowBuilder) {}
     private Country() : this(null) {}
 
+    public System.Collections.Generic.List<IRole> GetListOfRoles() {
+      throw new System.NotImplementedException();
+    }
+
     public Country Self {
       get { return this; }
     }
@@ -121,7 +125,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       if (string.IsNullOrEmpty(CountryName)) {
         validationResults.Add(new FailedValidationResult {
           ErrorMessage = CYRETIX.Sequoia.Common.Resources.ClientResources.CountryNameIsMandatory,
-          ErrorType = FailedValidationType.PreventsSubmission,
+          ErrorType = FailedValidationType.Error,
           RuleName = "CountryNameMandatory"
         });
       }
@@ -131,7 +135,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       if (string.IsNullOrEmpty(IsoCode)) {
         validationResults.Add(new FailedValidationResult {
           ErrorMessage = CYRETIX.Sequoia.Common.Resources.ClientResources.CountryIsoCodeIsMandatory,
-          ErrorType = FailedValidationType.PreventsSubmission,
+          ErrorType = FailedValidationType.Error,
           RuleName = "CountryIsoCodeMandatory"
         });
       }
@@ -143,7 +147,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       if (countries.Count == 1 && countries.Contains(this)) { return;}
       validationResults.Add(new FailedValidationResult {
         ErrorMessage = CYRETIX.Sequoia.Common.Resources.ClientResources.CountryIsoCodeAlreadyInUse,
-        ErrorType = FailedValidationType.PreventsSubmission,
+        ErrorType = FailedValidationType.Error,
         RuleName = "CountryIsoCodeUnique"
       });
     }
@@ -370,5 +374,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       IsActiveColumn.Caption = "IsActive";
     }
   }
+
 }
 #pragma warning restore 1591

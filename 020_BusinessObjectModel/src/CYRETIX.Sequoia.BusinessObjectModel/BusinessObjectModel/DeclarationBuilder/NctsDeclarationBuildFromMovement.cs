@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder
 
             header.DeclarationDate = DateTime.Now;
             header.DeclarationPlace = GetDeclarationPlace(declarationToBuild.PersistenceManager);
-            header.DispatchCountry = declarationToBuild.PersistenceManager.GetEntity(RdbLibrary.CountryQueries.GetCountryByIsoCode("GB"));
+            header.DispatchCountry = declarationToBuild.PersistenceManager.GetEntity<Country>(RdbLibrary.CountryQueries.GetCountryByIsoCode("GB"));
 
             PopulateHeaderFromMovement(header, movementToBuildFrom);
 
@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder
         private void AddProducedDocumentFromShipmentCategory(NctsDeclarationItem nctsDeclarationItem, string documentType, string masterReference)
         {
             var nctsProducedDocumentCode =
-                nctsDeclarationItem.PersistenceManager.GetEntity(
+                nctsDeclarationItem.PersistenceManager.GetEntity<NctsProducedDocumentCode>(
                     RdbLibrary.NctsProducedDocumentCodeQueries.GetNctsProducedDocumentCodeByCode(documentType));
             if (BusinessObjectFunctions.IsBusinessObjectNull(nctsProducedDocumentCode))
             {
@@ -148,7 +148,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder
                 return string.Empty;
             }
 
-            var address = manager.GetEntity(RdbLibrary.AddressQueries.GetUserSiteAddress(user));
+            var address = manager.GetEntity<Address>(RdbLibrary.AddressQueries.GetUserSiteAddress(user));
             if (!BusinessObjectFunctions.IsBusinessObjectNull(address) && !string.IsNullOrEmpty(address.City))
             {
                 return address.City.ToUpper();
@@ -404,7 +404,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder
                 }
             }
 
-            var nctsProducedDocumentCode = nctsDeclarationItem.PersistenceManager.GetEntity(RdbLibrary.NctsProducedDocumentCodeQueries.GetNctsProducedDocumentCodeByCode("ZZZ"));
+            var nctsProducedDocumentCode = nctsDeclarationItem.PersistenceManager.GetEntity<NctsProducedDocumentCode>(RdbLibrary.NctsProducedDocumentCodeQueries.GetNctsProducedDocumentCodeByCode("ZZZ"));
 
             if (BusinessObjectFunctions.IsBusinessObjectNull(nctsProducedDocumentCode))
             {
@@ -476,7 +476,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder
             headerToPopulate.InlandTransportMode = movementToBuildFrom.TransportMode;
             headerToPopulate.BorderTransportMode = movementToBuildFrom.TransportMode;
 
-            var account = headerToPopulate.PersistenceManager.GetEntity(RdbLibrary.AccountQueries.GetMovementPrincipalAccount());
+            var account = headerToPopulate.PersistenceManager.GetEntity<Account>(RdbLibrary.AccountQueries.GetMovementPrincipalAccount());
             if (!BusinessObjectFunctions.IsBusinessObjectNull(account))
             {
                 NctsPartyBuilder.BuildParty(headerToPopulate.PrincipalParty, account);
@@ -608,7 +608,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder
             }
 
             var packageKind =
-                persistenceManager.GetEntity(RdbLibrary.PackageKindQueries.GetPackageKindFromCode(packageKindCode));
+                persistenceManager.GetEntity<PackageKind>(RdbLibrary.PackageKindQueries.GetPackageKindFromCode(packageKindCode));
 
             if (BusinessObjectFunctions.IsBusinessObjectNull(packageKind))
             {

@@ -17,7 +17,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentValidation
 
         public int RuleType
         {
-            get { return (int) FailedValidationType.RootRule; }
+            get { return (int) FailedValidationType.Error; }
         }
 
         public string RuleName

@@ -69,7 +69,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentValidation
 
         private List<IFailedValidationResult> DoValidation(Shipment shipment, FailedValidationType failedValidationType)
         {
-            if (failedValidationType == FailedValidationType.Undefined)
+            if (failedValidationType == FailedValidationType.None)
             {
                 return DoValidation(shipment);
             }
@@ -154,7 +154,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentValidation
                 {
                     RuleName = rule.RuleName,
                     ErrorMessage =  string.Format("{0}{1}",messagePrefix,BusinessObjectStringResources.GeneralValidationErrorMessage),
-                    ErrorType = FailedValidationType.ExceptionWhileValidating
+                    ErrorType = FailedValidationType.Exception
                 });
             }
             

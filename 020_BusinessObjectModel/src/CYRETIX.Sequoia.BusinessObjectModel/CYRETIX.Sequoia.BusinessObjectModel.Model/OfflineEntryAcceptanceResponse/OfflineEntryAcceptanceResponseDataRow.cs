@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   public abstract class OfflineEntryAcceptanceResponseDataRow : CYRETIXBusinessObject, IRdbEntity {
     #region Collections & References
   
-    [RelationProperty("OfflineEntryResponse_OfflineEntryAcceptanceResponse", QueryDirection.Forward)]
+    [RelationProperty("OfflineEntryResponse_OfflineEntryAcceptanceResponse", QueryDirection.ParentQuery)]
     public virtual OfflineEntryResponse OfflineEntryResponse {
       get {
         return InterceptableGet<OfflineEntryResponse>("OfflineEntryResponse", GetOfflineEntryResponseImpl);

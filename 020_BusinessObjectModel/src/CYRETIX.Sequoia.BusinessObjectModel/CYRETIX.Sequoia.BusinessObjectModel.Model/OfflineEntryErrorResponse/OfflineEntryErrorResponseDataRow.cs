@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   public abstract class OfflineEntryErrorResponseDataRow : CYRETIXBusinessObject, IRdbEntity {
     #region Collections & References
   
-    [RelationProperty("OfflineEntryResponse_OfflineEntryErrorResponse", QueryDirection.Forward)]
+    [RelationProperty("OfflineEntryResponse_OfflineEntryErrorResponse", QueryDirection.ParentQuery)]
     public virtual OfflineEntryResponse OfflineEntryResponse {
       get {
         return InterceptableGet<OfflineEntryResponse>("OfflineEntryResponse", GetOfflineEntryResponseImpl);

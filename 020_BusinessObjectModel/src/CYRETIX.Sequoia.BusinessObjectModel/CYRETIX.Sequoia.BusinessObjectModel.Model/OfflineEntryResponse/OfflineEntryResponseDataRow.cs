@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     public abstract class OfflineEntryResponseDataRow : CYRETIXBusinessObject, IRdbEntity {
         #region Collections & References
 
-        [RelationProperty("OfflineEntryResponse_OfflineEntryAcceptanceResponse", QueryDirection.Reverse)]
+        [RelationProperty("OfflineEntryResponse_OfflineEntryAcceptanceResponse", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<OfflineEntryAcceptanceResponse> OfflineEntryAcceptanceResponses {
             get {
                 return InterceptableGet<ReadOnlyEntityList<OfflineEntryAcceptanceResponse>>(
@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
                 EntityRelations.OfflineEntryResponse_OfflineEntryAcceptanceResponse);
         }
 
-        [RelationProperty("OfflineEntryResponse_OfflineEntryErrorResponse", QueryDirection.Reverse)]
+        [RelationProperty("OfflineEntryResponse_OfflineEntryErrorResponse", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<OfflineEntryErrorResponse> OfflineEntryErrorResponses {
             get {
                 return InterceptableGet<ReadOnlyEntityList<OfflineEntryErrorResponse>>("OfflineEntryErrorResponses",
@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
                 EntityRelations.OfflineEntryResponse_OfflineEntryErrorResponse);
         }
 
-        [RelationProperty("OfflineEntry_OfflineEntryResponse", QueryDirection.Forward)]
+        [RelationProperty("OfflineEntry_OfflineEntryResponse", QueryDirection.ParentQuery)]
         public virtual OfflineEntry OfflineEntry {
             get { return InterceptableGet<OfflineEntry>("OfflineEntry", GetOfflineEntryImpl); }
             set { InterceptableSet("OfflineEntry", value, SetOfflineEntryImpl); }

@@ -1,14 +1,9 @@
-using FensaFen.Core;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.EntityModel;
-using FensaFen.EntityModel.Validation;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
-using CYRETIX.Sequoia.BusinessObjectModel.Factories;
-using CYRETIX.Sequoia.BusinessObjectModel.Linq;      
              
 namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary {
     // ****** Static class used to store all named queries for the JobTask Entity. ******

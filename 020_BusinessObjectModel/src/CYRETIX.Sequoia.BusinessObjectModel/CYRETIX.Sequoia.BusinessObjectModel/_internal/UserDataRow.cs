@@ -80,7 +80,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets an <see cref="ReadOnlyEntityList{T}" /> of related <see cref="RoleMembership" /> entities.
 		/// </summary>
-		[RelationProperty("User_RoleMembership", QueryDirection.ChildrenProperty)]
+		[RelationProperty("User_RoleMembership", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships
 		{
 			get
@@ -100,7 +100,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets an <see cref="ReadOnlyEntityList{T}" /> of related <see cref="Country" /> entities.
 		/// </summary>
-		[RelationProperty("User_Country_CreatedBy", QueryDirection.ChildrenProperty)]
+		[RelationProperty("User_Country_CreatedBy", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Country> Countries
 		{
 			get
@@ -120,7 +120,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets an <see cref="ReadOnlyEntityList{T}" /> of related <see cref="Country" /> entities.
 		/// </summary>
-		[RelationProperty("User_Country_ModifiedBy", QueryDirection.ChildrenProperty)]
+		[RelationProperty("User_Country_ModifiedBy", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Country> Countries_1
 		{
 			get
@@ -140,7 +140,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets the related <see cref="Site" /> entity.
 		/// </summary>
-		[RelationProperty("Site_User", QueryDirection.ParentProperty)]
+		[RelationProperty("Site_User", QueryDirection.ParentQuery)]
 		public virtual Site Site
 		{
 			get
@@ -174,7 +174,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets the related <see cref="Team" /> entity.
 		/// </summary>
-		[RelationProperty("Team_User", QueryDirection.ParentProperty)]
+		[RelationProperty("Team_User", QueryDirection.ParentQuery)]
 		public virtual Team Team
 		{
 			get
@@ -208,7 +208,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets the related <see cref="Account" /> entity.
 		/// </summary>
-		[RelationProperty("Account_CreatedBy", QueryDirection.ParentProperty)]
+		[RelationProperty("Account_CreatedBy", QueryDirection.ParentQuery)]
 		public virtual Account Account
 		{
 			get
@@ -242,7 +242,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets the related <see cref="Account" /> entity.
 		/// </summary>
-		[RelationProperty("Account_ModifiedBy", QueryDirection.ParentProperty)]
+		[RelationProperty("Account_ModifiedBy", QueryDirection.ParentQuery)]
 		public virtual Account Account_1
 		{
 			get
@@ -276,7 +276,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets the related <see cref="AccountNote" /> entity.
 		/// </summary>
-		[RelationProperty("AccountNote_UserCreatedBy", QueryDirection.ParentProperty)]
+		[RelationProperty("AccountNote_UserCreatedBy", QueryDirection.ParentQuery)]
 		public virtual AccountNote AccountNote
 		{
 			get
@@ -310,7 +310,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets the related <see cref="AccountNote" /> entity.
 		/// </summary>
-		[RelationProperty("AccountNote_ModifiedBy", QueryDirection.ParentProperty)]
+		[RelationProperty("AccountNote_ModifiedBy", QueryDirection.ParentQuery)]
 		public virtual AccountNote AccountNote_1
 		{
 			get

@@ -5,13 +5,10 @@ using System.Runtime.Serialization;
 using System.Data.SqlTypes;
 using System.ComponentModel.Design;
 using System.Data.SqlClient;
-using System.ComponentModel.DataAnnotations;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.Aop;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
 	/// <summary>

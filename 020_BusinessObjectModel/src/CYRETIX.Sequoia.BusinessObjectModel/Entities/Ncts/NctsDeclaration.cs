@@ -182,9 +182,9 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			return new NctsDeclarationValidationManager()
 										.PerformValidation(this,
 											default(FailedValidationType),
-											FailedValidationType.Submit,
-											FailedValidationType.Send,
-											FailedValidationType.Arrival
+											FailedValidationType.Error,
+											FailedValidationType.Error,
+											FailedValidationType.Error
 										);
 		}
 

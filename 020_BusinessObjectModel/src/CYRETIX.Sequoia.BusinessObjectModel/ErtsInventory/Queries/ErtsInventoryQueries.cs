@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
-using CYRETIX.Common.Guard;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
+using CYRETIX.Common;
 
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
@@ -11,9 +11,9 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
     {
         public static RdbQuery GetHouseErtsInventory(string shed, string airportCode, string airWaybillHouse)
         {
-            Check.PropertyNotNullString(shed, "shed");
-            Check.PropertyNotNullString(airportCode, "airportCode");
-            Check.PropertyNotNullString(airWaybillHouse, "airWaybillHouse", 8);
+            Guard.Check.PropertyNotNullString(shed, "shed");
+            Guard.Check.PropertyNotNullString(airportCode, "airportCode");
+            Guard.Check.PropertyNotNullString(airWaybillHouse, "airWaybillHouse", 8);
 
             var query = new RdbQuery(typeof(ErtsInventory));
 

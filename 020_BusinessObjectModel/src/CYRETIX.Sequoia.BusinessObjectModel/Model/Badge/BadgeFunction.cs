@@ -146,7 +146,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             get { return false;}
         }
 
-        [RelationProperty("Badge_BadgeFunction", QueryDirection.Source)]
+        [RelationProperty("Badge_BadgeFunction", QueryDirection.ParentQuery)]
         public virtual Badge Badge
         {
             get
@@ -177,7 +177,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new PropertyChangedEventArgs("Badge"));
         }
 
-        [RelationProperty("BadgeFunctions_BadgeFunction", QueryDirection.Source)]
+        [RelationProperty("BadgeFunctions_BadgeFunction", QueryDirection.ParentQuery)]
         public virtual BadgeFunctions BadgeFunctions
         {
             get

@@ -146,7 +146,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             get { return false;}
         }
 
-        [RelationProperty("BadgeFunctions_BadgeFunction", QueryDirection.Target)]
+        [RelationProperty("BadgeFunctions_BadgeFunction", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<BadgeFunction> BadgeFunctions
         {
             get

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
 using FensaFen.Util;
 
 using System.Data;

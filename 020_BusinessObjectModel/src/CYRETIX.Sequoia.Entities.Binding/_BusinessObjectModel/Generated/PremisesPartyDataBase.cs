@@ -10,7 +10,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 	using BindingBrowsableAttribute = FensaFen.Util.BindingBrowsableAttribute;
 	using FensaFen.Persistence;
 	using FensaFen.Persistence.Rdb;
-	using FensaFen.Persistence.Entity;
 
 	/// <summary>
 	/// Represents a strongly typed in-memory cache of data.
@@ -675,27 +674,27 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		}
 
 		public new static readonly EntityColumn PartyIDEntityColumn =
-			new EntityColumn(typeof(PremisesParty), "PartyID", typeof(Guid), false, true, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(PremisesParty), "PartyID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
 		public new static readonly EntityColumn PartyTypeIDEntityColumn =
-			new EntityColumn(typeof(PremisesParty), "PartyTypeID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(PremisesParty), "PartyTypeID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public new static readonly EntityColumn AccountIDEntityColumn =
-			new EntityColumn(typeof(PremisesParty), "AccountID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(PremisesParty), "AccountID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public new static readonly EntityColumn TradersIdentityNumberEntityColumn =
-			new EntityColumn(typeof(PremisesParty), "TradersIdentityNumber", typeof(string), true, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(PremisesParty), "TradersIdentityNumber", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 		public new static readonly EntityColumn NameEntityColumn =
-			new EntityColumn(typeof(PremisesParty), "Name", typeof(string), true, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(PremisesParty), "Name", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 		public new static readonly EntityColumn ShortCodeEntityColumn =
-			new EntityColumn(typeof(PremisesParty), "ShortCode", typeof(string), true, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(PremisesParty), "ShortCode", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 		public new static readonly EntityColumn StreetEntityColumn =
-			new EntityColumn(typeof(PremisesParty), "Street", typeof(string), true, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(PremisesParty), "Street", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 		public new static readonly EntityColumn CityEntityColumn =
-			new EntityColumn(typeof(PremisesParty), "City", typeof(string), true, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(PremisesParty), "City", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 		public new static readonly EntityColumn PostCodeEntityColumn =
-			new EntityColumn(typeof(PremisesParty), "PostCode", typeof(string), true, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(PremisesParty), "PostCode", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 		public new static readonly EntityColumn CountryIDEntityColumn =
-			new EntityColumn(typeof(PremisesParty), "CountryID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(PremisesParty), "CountryID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 		public new static readonly EntityColumn RowVersionEntityColumn =
-			new EntityColumn(typeof(PremisesParty), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(PremisesParty), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 
 	}
 }

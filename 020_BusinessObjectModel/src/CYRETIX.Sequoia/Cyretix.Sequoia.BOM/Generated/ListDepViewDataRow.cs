@@ -7,7 +7,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 	using FensaFen.Persistence;
 	using FensaFen.Util;
 	using FensaFen.Persistence.Rdb;
-	using FensaFen.Persistence.Rdb.TypeUtils;
 
 
 
@@ -572,76 +571,76 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#region Entity Column Infos
 		public static readonly EntityColumn DepHeaderIDEntityColumn =
 			new EntityColumn(typeof(ListDepView), "DepHeaderID", typeof(Guid),
-				false, true, false, DataSourceAccessType.Any);
+				false, true, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DepLocationEntityColumn =
 			new EntityColumn(typeof(ListDepView), "DepLocation", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn JobReferenceEntityColumn =
 			new EntityColumn(typeof(ListDepView), "JobReference", typeof(string),
-				false, false, false, DataSourceAccessType.Any);
+				false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DeclarationUcrEntityColumn =
 			new EntityColumn(typeof(ListDepView), "DeclarationUcr", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DeclarationUcrPartNumberEntityColumn =
 			new EntityColumn(typeof(ListDepView), "DeclarationUcrPartNumber", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ArrivalDateTimeEntityColumn =
 			new EntityColumn(typeof(ListDepView), "ArrivalDateTime", typeof(DateTime),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn StatusOfEntryEntityColumn =
 			new EntityColumn(typeof(ListDepView), "StatusOfEntry", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn IcsEntityColumn =
 			new EntityColumn(typeof(ListDepView), "Ics", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn CustomsStatusCodeEntityColumn =
 			new EntityColumn(typeof(ListDepView), "CustomsStatusCode", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn StatusDateTimeEntityColumn =
 			new EntityColumn(typeof(ListDepView), "StatusDateTime", typeof(DateTime),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn StateEntityColumn =
 			new EntityColumn(typeof(ListDepView), "State", typeof(string),
-				false, false, false, DataSourceAccessType.Any);
+				false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DestinationDateTimeEntityColumn =
 			new EntityColumn(typeof(ListDepView), "DestinationDateTime", typeof(DateTime),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DestinationPortEntityColumn =
 			new EntityColumn(typeof(ListDepView), "DestinationPort", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DestinationShedEntityColumn =
 			new EntityColumn(typeof(ListDepView), "DestinationShed", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn TransportIdentityEntityColumn =
 			new EntityColumn(typeof(ListDepView), "TransportIdentity", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn TransportModeDescriptionEntityColumn =
 			new EntityColumn(typeof(ListDepView), "TransportModeDescription", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn TransportNationalityEntityColumn =
 			new EntityColumn(typeof(ListDepView), "TransportNationality", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn CustomsStatusEntityColumn =
 			new EntityColumn(typeof(ListDepView), "CustomsStatus", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn IsDeletedEntityColumn =
 			new EntityColumn(typeof(ListDepView), "IsDeleted", typeof(bool),
-				false, false, false, DataSourceAccessType.Any);
+				false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn DepStateIDEntityColumn =
 			new EntityColumn(typeof(ListDepView), "DepStateID", typeof(Guid),
-				false, false, false, DataSourceAccessType.Any);
+				false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn CreatedByEntityColumn =
 			new EntityColumn(typeof(ListDepView), "CreatedBy", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn CreatedOnEntityColumn =
 			new EntityColumn(typeof(ListDepView), "CreatedOn", typeof(DateTime),
-				false, false, false, DataSourceAccessType.Any);
+				false, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ModifiedByEntityColumn =
 			new EntityColumn(typeof(ListDepView), "ModifiedBy", typeof(string),
-				true, false, false, DataSourceAccessType.Any);
+				true, false, false, DataSourceAccessType.ReadWrite);
 		public static readonly EntityColumn ModifiedOnEntityColumn =
 			new EntityColumn(typeof(ListDepView), "ModifiedOn", typeof(DateTime),
-				false, false, false, DataSourceAccessType.Any);
+				false, false, false, DataSourceAccessType.ReadWrite);
 
 		#endregion
 	}

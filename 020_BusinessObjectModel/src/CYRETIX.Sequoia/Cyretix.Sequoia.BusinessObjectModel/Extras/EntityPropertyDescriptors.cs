@@ -1,4 +1,3 @@
-using FensaFen.EntityModel;
 using FensaFen.Util;
 using System;
 

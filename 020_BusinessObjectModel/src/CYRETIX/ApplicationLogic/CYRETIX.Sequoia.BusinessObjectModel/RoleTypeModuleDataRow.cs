@@ -53,7 +53,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		///<Summary>
 		/// This method retrieves the parent Module entity instance identified by the ModuleID relation.
 		///</summary>
-		[RelationProperty("Module_RoleTypeModule", QueryDirection.ParentOfTarget)]
+		[RelationProperty("Module_RoleTypeModule", QueryDirection.ParentQuery)]
 		public virtual Module Module 
 		{
             get
@@ -85,7 +85,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		///<Summary>
 		/// This method retrieves the parent RoleType entity instance identified by the RoleTypeID relation.
 		///</summary>
-		[RelationProperty("RoleType_RoleTypeModule", QueryDirection.ParentOfTarget)]
+		[RelationProperty("RoleType_RoleTypeModule", QueryDirection.ParentQuery)]
 		public virtual RoleType RoleType 
 		{
             get

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
-using CYRETIX.Sequoia.Common.Logging;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.Common.Validation;
 using FensaFen.Persistence;
@@ -54,14 +53,14 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
             errors.Add(new FailedValidationResult
                            {
                                ErrorMessage = Properties.Resources.AgentInventoryDeclarationConsignmentIsThroughTransitErrorMessage,
-                               ErrorType = FailedValidationType.FailCreate
+                               ErrorType = FailedValidationType.Error
                            });
         }
 
         private static void CheckExistingDeclaration(AgentInventory recordToValidate, ICollection<IFailedValidationResult> errors)
         {
             var masterRef = recordToValidate.GenerateMasterUcr();
-            if (recordToValidate.PersistenceManager.GetEntity(SadHeaderQueries.GetSadHeaderByMasterUcr(masterRef), QueryStrategy.DataSourceOnly).IsBusinessObjectNull())
+            if (recordToValidate.PersistenceManager.GetEntity<SadHeader>(SadHeaderQueries.GetSadHeaderByMasterUcr(masterRef), QueryStrategy.DataSourceOnly).IsBusinessObjectNull())
             {
                 return;
             }
@@ -69,7 +68,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
             errors.Add(new FailedValidationResult
                            {
                                ErrorMessage = BusinessObjectStringResources.AgentInventoryDeclarationConsignmentHasExistingDeclaration,
-                               ErrorType = FailedValidationType.FailCreate
+                               ErrorType = FailedValidationType.Error
                            });
         }
 
@@ -83,7 +82,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
             errors.Add(new FailedValidationResult
                            {
                                ErrorMessage = BusinessObjectStringResources.AgentInventoryDeclarationConsignmentHasAssociatedRemoval,
-                               ErrorType = FailedValidationType.FailCreate
+                               ErrorType = FailedValidationType.Error
                            });
         }
 
@@ -100,7 +99,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
                 errors.Add(new FailedValidationResult
                                {
                                    ErrorMessage = BusinessObjectStringResources.AgentInventoryDeclarationConsignmentHasAnAssociatedEntry,
-                                   ErrorType = FailedValidationType.FailCreate
+                                   ErrorType = FailedValidationType.Error
                                });
             }
         }
@@ -113,7 +112,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
                                {
                                    ErrorMessage = string
                                        .Format(BusinessObjectStringResources.AgentInventoryDeclarationConsignmentSdcCodeIsX, "C"),
-                                   ErrorType = FailedValidationType.FailCreate
+                                   ErrorType = FailedValidationType.Error
                                });
             }
 
@@ -123,7 +122,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
                                {
                                    ErrorMessage = string
                                        .Format(BusinessObjectStringResources.AgentInventoryDeclarationConsignmentSdcCodeIsX, "E"),
-                                   ErrorType = FailedValidationType.FailCreate
+                                   ErrorType = FailedValidationType.Error
                                });
             }
 
@@ -134,7 +133,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
                     errors.Add(new FailedValidationResult
                                    {
                                        ErrorMessage = BusinessObjectStringResources.AgentInventoryDeclarationConsignmentSdcCodeMStatus1NotSet,
-                                       ErrorType = FailedValidationType.FailCreate
+                                       ErrorType = FailedValidationType.Error
                                    });
                 }
             }
@@ -153,7 +152,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
             errors.Add(new FailedValidationResult
                            {
                                ErrorMessage = BusinessObjectStringResources.AgentInventoryDeclarationConsignmentHasSubordinateRecords,
-                               ErrorType = FailedValidationType.FailCreate
+                               ErrorType = FailedValidationType.Error
                            });
         }
     }

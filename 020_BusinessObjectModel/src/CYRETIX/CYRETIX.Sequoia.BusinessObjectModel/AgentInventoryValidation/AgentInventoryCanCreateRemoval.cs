@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.Common.Logging;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.Common.Validation;
 using System.Text;
@@ -52,7 +51,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
             errors.Add(new FailedValidationResult
             {
                 ErrorMessage = BusinessObjectStringResources.AgentInventoryRemovalConsignmentHasSubordinateRecords,
-                ErrorType = FailedValidationType.FailCreate
+                ErrorType = FailedValidationType.Error
             });
         }
         #endregion Subordinate Records
@@ -62,7 +61,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
         private static void ValidateExistingDeclaration(AgentInventory recordToValidate, ICollection<IFailedValidationResult> errors)
         {
             var masterReference = recordToValidate.GenerateMasterUcr();
-            if (recordToValidate.PersistenceManager.GetEntity(SadHeaderQueries.GetSadHeaderByMasterUcr(masterReference)).IsBusinessObjectNull())
+            if (recordToValidate.PersistenceManager.GetEntity<SadHeader>(SadHeaderQueries.GetSadHeaderByMasterUcr(masterReference)).IsBusinessObjectNull())
             {
                 return;
             }
@@ -70,7 +69,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
             errors.Add(new FailedValidationResult
             {
                 ErrorMessage = BusinessObjectStringResources.AgentInventoryRemovalConsignmentHasAssociatedDeclaration,
-                ErrorType = FailedValidationType.FailCreate
+                ErrorType = FailedValidationType.Error
             });
         }
         #endregion Declaration
@@ -86,7 +85,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
                 errors.Add(new FailedValidationResult
                                 {
                                     ErrorMessage = BusinessObjectStringResources.AgentInventoryRemovalConsignmentCannotBemovedDueToCustomsStatus,
-                                    ErrorType = FailedValidationType.FailReconcile
+                                    ErrorType = FailedValidationType.Error
                                 });
             }
         }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.Common.Logging;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.Common.Validation;
 
@@ -35,7 +34,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
 
             if (
                 !m_InventoryRecord.Shed.IsBusinessObjectNull() &&
-                !m_InventoryRecord.PersistenceManager.GetEntity(
+                !m_InventoryRecord.PersistenceManager.GetEntity<Badge>(
                      BadgeQueries.GetErtsBadgeByCodeAndLocationQuery(m_InventoryRecord.Shed.Code, m_InventoryRecord.Shed.UnLocation.IataPortCode))
                      .IsBusinessObjectNull())
             {
@@ -45,7 +44,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
             m_Errors.Add(new FailedValidationResult
                              {
                                  ErrorMessage = BusinessObjectStringResources.AgentInventoryValidationNotLocallyCreatedPreArrivalErrorMessage,
-                                 ErrorType = FailedValidationType.FailDelete,
+                                 ErrorType = FailedValidationType.Error,
                                  RuleName = AgentInventoryRuleConstants.AgentInventoryIsNotAPreArrivalRule
                              });
         }
@@ -61,7 +60,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
             m_Errors.Add(new FailedValidationResult
             {
                 ErrorMessage = BusinessObjectStringResources.AgentInventoryValidationInvalidCustomsStatusErrorMessage,
-                ErrorType = FailedValidationType.FailDelete,
+                ErrorType = FailedValidationType.Error,
                 RuleName = AgentInventoryRuleConstants.AgentInventoryHasExistingDeclarationRule
             });
         }
@@ -93,7 +92,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
             m_Errors.Add(new FailedValidationResult
             {
                 ErrorMessage = BusinessObjectStringResources.AgentInventoryPreArrivalConsolidationDeletionErrorMessage,
-                ErrorType = FailedValidationType.FailDelete,
+                ErrorType = FailedValidationType.Error,
                 RuleName = AgentInventoryRuleConstants.AgentInventoryPreArrivalConsolidationCannotDeleteSubordinateRule
             });
             return false;

@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
-using CYRETIX.Sequoia.Common.Logging;
 using CYRETIX.Sequoia.Common.Validation;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Resources;
@@ -39,7 +38,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
                 errors.Add(new FailedValidationResult
                 {
                     ErrorMessage = BusinessObjectStringResources.AgentInventoryRenominationErrorMessage,
-                    ErrorType = FailedValidationType.FailCreate
+                    ErrorType = FailedValidationType.Error
                 });
             }
         }

@@ -16,7 +16,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
 
         public int RuleType
         {
-            get { return (int)FailedValidationType.FailCreate; }
+            get { return (int)FailedValidationType.Error; }
         }
 
         public string RuleName

@@ -61,7 +61,7 @@ public abstract class CrmRoleSettingDataRow : CYRETIXBusinessObject, FensaFen.Pe
   #endregion
   
   #region CrmRole Property
-  [FensaFen.Persistence.RelationProperty("CrmRole_CrmRoleSetting", FensaFen.Persistence.QueryDirection.Forward)]
+  [FensaFen.Persistence.RelationProperty("CrmRole_CrmRoleSetting", FensaFen.Persistence.QueryDirection.ParentQuery)]
   public virtual CrmRole CrmRole
   {
     get
@@ -92,7 +92,7 @@ public abstract class CrmRoleSettingDataRow : CYRETIXBusinessObject, FensaFen.Pe
   #endregion
 
   #region NctsRole Property
-  [FensaFen.Persistence.RelationProperty("NctsRole_CrmRoleSetting", FensaFen.Persistence.QueryDirection.Forward)]
+  [FensaFen.Persistence.RelationProperty("NctsRole_CrmRoleSetting", FensaFen.Persistence.QueryDirection.ParentQuery)]
   public virtual NctsRole NctsRole
   {
     get

@@ -61,7 +61,7 @@ public abstract class CustomsAuthorityDataRow : CYRETIXBusinessObject, FensaFen.
   #endregion
   
   #region DeclarationTypes Property
-  [FensaFen.Persistence.RelationProperty("CustomsAuthority_DeclarationType", FensaFen.Persistence.QueryDirection.Reverse)]
+  [FensaFen.Persistence.RelationProperty("CustomsAuthority_DeclarationType", FensaFen.Persistence.QueryDirection.ChildQuery)]
   public virtual FensaFen.Persistence.ReadOnlyEntityList<DeclarationType> DeclarationTypes
   {
     get
@@ -79,7 +79,7 @@ public abstract class CustomsAuthorityDataRow : CYRETIXBusinessObject, FensaFen.
   #endregion
 
   #region Country Property
-  [FensaFen.Persistence.RelationProperty("Country_CustomsAuthority", FensaFen.Persistence.QueryDirection.Forward)]
+  [FensaFen.Persistence.RelationProperty("Country_CustomsAuthority", FensaFen.Persistence.QueryDirection.ParentQuery)]
   public virtual Country Country
   {
     get

@@ -6,8 +6,6 @@ using System.ComponentModel;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
-using FensaFen.Persistence.Server;
 using FensaFen.Rdb;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
@@ -173,13 +171,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#region EntityColumns
 		#region EdiErrorCode EntityColumns
 		public static readonly EntityColumn EdiErrorCodeIDEntityColumn = 
-			new EntityColumn(typeof(EdiErrorCode), "EdiErrorCodeID", /* FullName:EdiErrorCode.EdiErrorCodeID */ typeof(System.Guid), false, true, false, DataSourceAccessType.Default); // Col:EdiErrorCodeID
+			new EntityColumn(typeof(EdiErrorCode), "EdiErrorCodeID", /* FullName:EdiErrorCode.EdiErrorCodeID */ typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite); // Col:EdiErrorCodeID
 
 		public static readonly EntityColumn ErrorCodeEntityColumn = 
-			new EntityColumn(typeof(EdiErrorCode), "ErrorCode", /* FullName:EdiErrorCode.ErrorCode */ typeof(System.String), true, false, false, DataSourceAccessType.Default); // Col:ErrorCode
+			new EntityColumn(typeof(EdiErrorCode), "ErrorCode", /* FullName:EdiErrorCode.ErrorCode */ typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite); // Col:ErrorCode
 
 		public static readonly EntityColumn ErrorMessageEntityColumn = 
-			new EntityColumn(typeof(EdiErrorCode), "ErrorMessage", /* FullName:EdiErrorCode.ErrorMessage */ typeof(System.String), true, false, false, DataSourceAccessType.Default); // Col:ErrorMessage
+			new EntityColumn(typeof(EdiErrorCode), "ErrorMessage", /* FullName:EdiErrorCode.ErrorMessage */ typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite); // Col:ErrorMessage
 
 		#endregion
 		#endregion

@@ -6,8 +6,6 @@ using System.ComponentModel;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
-using FensaFen.Persistence.Server;
 using FensaFen.Rdb;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
@@ -76,7 +74,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 		#region ErtsProofOfDelivery
 
-		[RelationProperty("ErtsDelivery_ErtsProofOfDelivery", QueryDirection.Forward)]
+		[RelationProperty("ErtsDelivery_ErtsProofOfDelivery", QueryDirection.ParentQuery)]
 		public virtual ErtsProofOfDelivery ErtsProofOfDelivery
 		{
 		get {
@@ -94,7 +92,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#endregion
 		#region ErtsReleaseNotes
 
-		[RelationProperty("ErtsDelivery_ErtsReleaseNote", QueryDirection.Forward)]
+		[RelationProperty("ErtsDelivery_ErtsReleaseNote", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<ErtsReleaseNote> ErtsReleaseNotes
 		{
 		get {
@@ -374,28 +372,28 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#region EntityColumns
 		#region ErtsDelivery EntityColumns
 		public static readonly EntityColumn ErtsDeliveryIDEntityColumn = 
-			new EntityColumn(typeof(ErtsDelivery), "ErtsDeliveryID", /* FullName:ErtsDelivery.ErtsDeliveryID */ typeof(System.Guid), false, true, false, DataSourceAccessType.Default); // Col:ErtsDeliveryID, Table:ErtsDelivery
+			new EntityColumn(typeof(ErtsDelivery), "ErtsDeliveryID", /* FullName:ErtsDelivery.ErtsDeliveryID */ typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite); // Col:ErtsDeliveryID, Table:ErtsDelivery
 
 		public static readonly EntityColumn ReferenceEntityColumn = 
-			new EntityColumn(typeof(ErtsDelivery), "Reference", /* FullName:ErtsDelivery.Reference */ typeof(System.String), false, false, false, DataSourceAccessType.Default); // Col:Reference, Table:ErtsDelivery
+			new EntityColumn(typeof(ErtsDelivery), "Reference", /* FullName:ErtsDelivery.Reference */ typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite); // Col:Reference, Table:ErtsDelivery
 
 		public static readonly EntityColumn DeliveredOnEntityColumn = 
-			new EntityColumn(typeof(ErtsDelivery), "DeliveredOn", /* FullName:ErtsDelivery.DeliveredOn */ typeof(System.DateTime), false, false, false, DataSourceAccessType.Default); // Col:DeliveredOn, Table:ErtsDelivery
+			new EntityColumn(typeof(ErtsDelivery), "DeliveredOn", /* FullName:ErtsDelivery.DeliveredOn */ typeof(System.DateTime), false, false, false, DataSourceAccessType.ReadWrite); // Col:DeliveredOn, Table:ErtsDelivery
 
 		public static readonly EntityColumn DeliveredByIDEntityColumn = 
-			new EntityColumn(typeof(ErtsDelivery), "DeliveredByID", /* FullName:ErtsDelivery.DeliveredByID */ typeof(System.Guid), false, false, false, DataSourceAccessType.Default); // Col:DeliveredByID, Table:ErtsDelivery
+			new EntityColumn(typeof(ErtsDelivery), "DeliveredByID", /* FullName:ErtsDelivery.DeliveredByID */ typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite); // Col:DeliveredByID, Table:ErtsDelivery
 
 		public static readonly EntityColumn NotesEntityColumn = 
-			new EntityColumn(typeof(ErtsDelivery), "Notes", /* FullName:ErtsDelivery.Notes */ typeof(System.String), true, false, false, DataSourceAccessType.Default); // Col:Notes, Table:ErtsDelivery
+			new EntityColumn(typeof(ErtsDelivery), "Notes", /* FullName:ErtsDelivery.Notes */ typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite); // Col:Notes, Table:ErtsDelivery
 
 		public static readonly EntityColumn ModifiedOnEntityColumn = 
-			new EntityColumn(typeof(ErtsDelivery), "ModifiedOn", /* FullName:ErtsDelivery.ModifiedOn */ typeof(System.DateTime), true, false, false, DataSourceAccessType.Default); // Col:ModifiedOn, Table:ErtsDelivery
+			new EntityColumn(typeof(ErtsDelivery), "ModifiedOn", /* FullName:ErtsDelivery.ModifiedOn */ typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite); // Col:ModifiedOn, Table:ErtsDelivery
 
 		public static readonly EntityColumn ModifiedByEntityColumn = 
-			new EntityColumn(typeof(ErtsDelivery), "ModifiedBy", /* FullName:ErtsDelivery.ModifiedBy */ typeof(System.Guid), true, false, false, DataSourceAccessType.Default); // Col:ModifiedBy, Table:ErtsDelivery
+			new EntityColumn(typeof(ErtsDelivery), "ModifiedBy", /* FullName:ErtsDelivery.ModifiedBy */ typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite); // Col:ModifiedBy, Table:ErtsDelivery
 
 		public static readonly EntityColumn RowVersionEntityColumn = 
-			new EntityColumn(typeof(ErtsDelivery), "RowVersion", /* FullName:ErtsDelivery.RowVersion */ typeof(System.Int32), false, false, false, DataSourceAccessType.Default); // Col:RowVersion, Table:ErtsDelivery
+			new EntityColumn(typeof(ErtsDelivery), "RowVersion", /* FullName:ErtsDelivery.RowVersion */ typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite); // Col:RowVersion, Table:ErtsDelivery
 
 		#endregion
 		#endregion

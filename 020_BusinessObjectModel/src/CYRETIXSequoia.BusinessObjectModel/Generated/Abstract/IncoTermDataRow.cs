@@ -358,7 +358,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// EntityCollections returned from property access allows inner join and a reduce for update operation.
         /// </remarks>
         /// <value>A ReadOnlyEntityList of type: <see cref="AccountRelationshipDefault"/>.</value>
-        [RelationProperty("IncoTerm_AccountRelationshipDefault", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("IncoTerm_AccountRelationshipDefault", FensaFen.Persistence.QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<AccountRelationshipDefault> AccountRelationshipDefaults
 		{
 			get
@@ -853,55 +853,55 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// Represents the <see cref="EntityColumn"/> for the column: <c>IncoTermID</c>.
 		/// </summary>
 		public readonly static FensaFen.Persistence.EntityColumn IncoTermIDEntityColumn = 
-			new EntityColumn(typeof(IncoTerm), "IncoTermID", typeof(System.Guid), false, true, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(IncoTerm), "IncoTermID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// Represents the <see cref="EntityColumn"/> for the column: <c>IncoTermCode</c>.
 		/// </summary>
 		public readonly static FensaFen.Persistence.EntityColumn IncoTermCodeEntityColumn = 
-			new EntityColumn(typeof(IncoTerm), "IncoTermCode", typeof(System.String), false, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(IncoTerm), "IncoTermCode", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// Represents the <see cref="EntityColumn"/> for the column: <c>IncoTermName</c>.
 		/// </summary>
 		public readonly static FensaFen.Persistence.EntityColumn IncoTermNameEntityColumn = 
-			new EntityColumn(typeof(IncoTerm), "IncoTermName", typeof(System.String), false, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(IncoTerm), "IncoTermName", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// Represents the <see cref="EntityColumn"/> for the column: <c>CreatedOn</c>.
 		/// </summary>
 		public readonly static FensaFen.Persistence.EntityColumn CreatedOnEntityColumn = 
-			new EntityColumn(typeof(IncoTerm), "CreatedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(IncoTerm), "CreatedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// Represents the <see cref="EntityColumn"/> for the column: <c>CreatedByID</c>.
 		/// </summary>
 		public readonly static FensaFen.Persistence.EntityColumn CreatedByIDEntityColumn = 
-			new EntityColumn(typeof(IncoTerm), "CreatedByID", typeof(System.Guid), true, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(IncoTerm), "CreatedByID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// Represents the <see cref="EntityColumn"/> for the column: <c>ModifiedOn</c>.
 		/// </summary>
 		public readonly static FensaFen.Persistence.EntityColumn ModifiedOnEntityColumn = 
-			new EntityColumn(typeof(IncoTerm), "ModifiedOn", typeof(System.DateTime), true, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(IncoTerm), "ModifiedOn", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// Represents the <see cref="EntityColumn"/> for the column: <c>ModifiedByID</c>.
 		/// </summary>
 		public readonly static FensaFen.Persistence.EntityColumn ModifiedByIDEntityColumn = 
-			new EntityColumn(typeof(IncoTerm), "ModifiedByID", typeof(System.Guid), true, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(IncoTerm), "ModifiedByID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// Represents the <see cref="EntityColumn"/> for the column: <c>IsActive</c>.
 		/// </summary>
 		public readonly static FensaFen.Persistence.EntityColumn IsActiveEntityColumn = 
-			new EntityColumn(typeof(IncoTerm), "IsActive", typeof(System.Boolean), false, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(IncoTerm), "IsActive", typeof(System.Boolean), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary>
 		/// Represents the <see cref="EntityColumn"/> for the column: <c>RowVersion</c>.
 		/// </summary>
 		public readonly static FensaFen.Persistence.EntityColumn RowVersionEntityColumn = 
-			new EntityColumn(typeof(IncoTerm), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.Default);
+			new EntityColumn(typeof(IncoTerm), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite);
 
 		#endregion
     }

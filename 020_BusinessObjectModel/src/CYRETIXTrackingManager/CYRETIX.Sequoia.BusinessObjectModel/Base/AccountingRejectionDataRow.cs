@@ -146,7 +146,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// For information about the different way to control this behavior and add additional functionality please see the PersistenceManager's help topic.
 		/// </para>
 		/// </value>
-		[RelationProperty("SadAcceptanceResponse_AccountingRejection",QueryDirection.Forward)]
+		[RelationProperty("SadAcceptanceResponse_AccountingRejection",QueryDirection.ParentQuery)]
 		public virtual SadAcceptanceResponse SadAcceptanceResponse 
 		{
 		    get
@@ -199,7 +199,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// For information about the different way to control this behavior and add additional functionality please see the PersistenceManager's help topic.
 		/// </para>
 		/// </value>
-		[RelationProperty("AccountingRejectionType_AccountingRejection",QueryDirection.Forward)]
+		[RelationProperty("AccountingRejectionType_AccountingRejection",QueryDirection.ParentQuery)]
 		public virtual AccountingRejectionType AccountingRejectionType 
 		{
 		    get

@@ -72,7 +72,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		#endregion
 		#region Relations
 
-		[RelationProperty("ErtsInventory_InterShedRemoval", QueryDirection.ToParent)]
+		[RelationProperty("ErtsInventory_InterShedRemoval", QueryDirection.ParentQuery)]
 		public virtual ErtsInventory ErtsInventory 
 		{
 			get
@@ -113,7 +113,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("ErtsInventory"));
 		}
 
-		[RelationProperty("Shed_InterShedRemoval", QueryDirection.ToParent)]
+		[RelationProperty("Shed_InterShedRemoval", QueryDirection.ParentQuery)]
 		public virtual Shed Shed 
 		{
 			get

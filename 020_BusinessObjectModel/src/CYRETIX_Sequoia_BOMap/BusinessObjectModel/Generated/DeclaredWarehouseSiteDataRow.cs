@@ -47,7 +47,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			}
 		}
 		
-		[RelationProperty("SadHeader_DeclaredWarehouseSite", QueryDirection.Inverse)]
+		[RelationProperty("SadHeader_DeclaredWarehouseSite", QueryDirection.ParentQuery)]
 		public virtual SadHeader SadHeader {
 			get {
 				SadHeader entityResult;
@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("SadHeader"));
 		}
 		
-		[RelationProperty("CustomsWarehouseSite_DeclaredWarehouseSite", QueryDirection.Inverse)]
+		[RelationProperty("CustomsWarehouseSite_DeclaredWarehouseSite", QueryDirection.ParentQuery)]
 		public virtual CustomsWarehouseSite CustomsWarehouseSite {
 			get {
 				CustomsWarehouseSite entityResult;

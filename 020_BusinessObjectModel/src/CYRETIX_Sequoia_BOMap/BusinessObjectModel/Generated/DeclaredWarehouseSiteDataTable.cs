@@ -6,6 +6,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 	using FensaFen.Util;
 	using FensaFen.Persistence;
 	using FensaFen.Persistence.Rdb;
+	using System.Data.Common;
 	
 	
 	/// <summary>

@@ -5,6 +5,7 @@ using CYRETIX.Sequoia.BusinessObjectModel.Common;
 using CYRETIX.Common;
 
 using CYRETIX.Sequoia.BusinessObjectModel.Properties;
+using CYRETIX.Sequoia.Common.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentValidation
 {

@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// Provides access to the related <see cref='CYRETIX.Sequoia.BusinessObjectModel.Package'/>.<br></br> <br></br> 
     /// </remarks>
-    [RelationProperty("Package_PackageKind", QueryDirection.ChildToParent)]public virtual Package Package {
+    [RelationProperty("Package_PackageKind", QueryDirection.ParentQuery)]public virtual Package Package {
       get {
         Package tempEntity;
         if (GetInterceptor<Package>("Package", () => GetPackageImpl(), out tempEntity)) return tempEntity; 
@@ -72,7 +72,7 @@ OnPropertyChanged(new PropertyChangedEventArgs("Package"));}
     /// <remarks>
     /// Provides access to the related <see cref='CYRETIX.Sequoia.BusinessObjectModel.NctsPackage'/> list.<br></br> <br></br> 
     /// </remarks>
-    [RelationProperty("PackageKind_NctsPackage", QueryDirection.ParentToChild)]public virtual ReadOnlyEntityList<NctsPackage> NctsPackages {
+    [RelationProperty("PackageKind_NctsPackage", QueryDirection.ParentQuery)]public virtual ReadOnlyEntityList<NctsPackage> NctsPackages {
       get {
         ReadOnlyEntityList<NctsPackage> tempEntity;
         if (GetInterceptor<ReadOnlyEntityList<NctsPackage>>("NctsPackages", () => GetNctsPackagesImpl(), out tempEntity)) return tempEntity; 

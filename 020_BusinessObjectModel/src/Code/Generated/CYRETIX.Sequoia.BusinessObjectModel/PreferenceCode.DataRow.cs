@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// Provides access to the related <see cref='CYRETIX.Sequoia.BusinessObjectModel.DeclarationItem'/> list.<br></br> <br></br> 
     /// </remarks>
-    [RelationProperty("PreferenceCode_DeclarationItem", QueryDirection.ParentToChild)]public virtual ReadOnlyEntityList<DeclarationItem> DeclarationItems {
+    [RelationProperty("PreferenceCode_DeclarationItem", QueryDirection.ParentQuery)]public virtual ReadOnlyEntityList<DeclarationItem> DeclarationItems {
       get {
         ReadOnlyEntityList<DeclarationItem> tempEntity;
         if (GetInterceptor<ReadOnlyEntityList<DeclarationItem>>("DeclarationItems", () => GetDeclarationItemsImpl(), out tempEntity)) return tempEntity; 
@@ -65,7 +65,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <remarks>
     /// Provides access to the related <see cref='CYRETIX.Sequoia.BusinessObjectModel.DeclarationItem'/>.<br></br> <br></br> 
     /// </remarks>
-    [RelationProperty("DeclarationItem_PreferenceCode", QueryDirection.ChildToParent)]public virtual DeclarationItem DeclarationItem {
+    [RelationProperty("DeclarationItem_PreferenceCode", QueryDirection.ParentQuery)]public virtual DeclarationItem DeclarationItem {
       get {
         DeclarationItem tempEntity;
         if (GetInterceptor<DeclarationItem>("DeclarationItem", () => GetDeclarationItemImpl(), out tempEntity)) return tempEntity; 

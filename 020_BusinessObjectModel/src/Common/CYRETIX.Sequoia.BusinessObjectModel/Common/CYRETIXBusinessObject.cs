@@ -99,7 +99,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
         private void SetCreatedFieldValues(IEditableEntity businessObject, DateTime modified)
         {
-            businessObject.ModifiedBy = new Nullable<Guid>(businessObject.PersistenceManager.GetLoggedInUserId());
+            businessObject.ModifiedBy = new Nullable<Guid>(((Entity)businessObject).PersistenceManager.GetLoggedInUserId());
             businessObject.ModifiedOn = new Nullable<DateTime>(modified);
             if (RowState != DataRowState.Added)
                 return;
@@ -122,7 +122,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             try
             {
                 businessObject.CreatedOn = DateTime.Now;
-                businessObject.CreatedBy = businessObject.PersistenceManager.GetLoggedInUserId();
+                businessObject.CreatedBy = ((Entity)businessObject).PersistenceManager.GetLoggedInUserId();
             }
             catch (NullReferenceException) { }
         }
@@ -148,6 +148,23 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
         public virtual void OnPersistenceManagerSaving(IList<Entity> entitiesToSave)
         {
+        }
+
+        /// <summary>
+        /// Perform all validation for the current entity; entities with rules of their own override this.
+        /// The metadata rules run under the entity's name as context.
+        /// </summary>
+        public virtual IEnumerable<IFailedValidationResult> ValidateThis()
+        {
+            return ValidateThis(GetType().Name);
+        }
+
+        /// <summary>
+        /// Perform the validation of the current entity whose failures are of the given type.
+        /// </summary>
+        public virtual IEnumerable<IFailedValidationResult> ValidateThis(FailedValidationType validationType)
+        {
+            return ValidateThis(GetType().Name, validationType);
         }
 
         /// <summary>

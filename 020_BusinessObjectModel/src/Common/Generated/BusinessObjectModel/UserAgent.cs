@@ -4,8 +4,6 @@ using System.Data;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Rdb.Validation;
-using FensaFen.Persistence.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   /// <summary>

@@ -69,7 +69,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
         #region Relationship definition
 
-        [ RelationProperty("LookupNctsAccount_Account", QueryDirection.UniqueChildToParent)]
+        [ RelationProperty("LookupNctsAccount_Account", QueryDirection.ParentQuery)]
         public virtual  Account Account
         {
             get

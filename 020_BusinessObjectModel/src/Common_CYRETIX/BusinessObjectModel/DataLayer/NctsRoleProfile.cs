@@ -3,12 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using CYRETIX.Linq;
-using CYRETIX.Sequoia.BusinessObjectModel.Extensions;
-using CYRETIX.Sequoia.BusinessObjectModel.ValueInjecters;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Extensions;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;

@@ -200,7 +200,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsBehaviour
                               new FailedValidationResult
                                   {
                                       ErrorMessage = BusinessObjectStringResources.ErtsInventoryCannotConvertToConsolAsInvalidForRecordMessage
-                                      , ErrorType = FailedValidationType.EnterpriseViolation
+                                      , ErrorType = FailedValidationType.Error
                                       , RuleName = "ConvertToConsolidationFailedInvalidForErtsInventory"
                                   }
                           };
@@ -213,7 +213,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsBehaviour
                             new FailedValidationResult
                                 {
                                     ErrorMessage = BusinessObjectStringResources.ErtsInventoryCannotConvertToBasicAsInvalidForRecordMessage
-                                    , ErrorType = FailedValidationType.EnterpriseViolation
+                                    , ErrorType = FailedValidationType.Error
                                     , RuleName = "ConvertToBasicFailedInvalidForErtsInventory"
                                 }
                         };
@@ -235,7 +235,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsBehaviour
                 validationResults.Add(new FailedValidationResult
                                           {
                                               ErrorMessage = BusinessObjectStringResources.ErtsInventoryCannotReceiveGoodsDueToCustomsStatusErrorMessage,
-                                              ErrorType = FailedValidationType.EnterpriseViolation,
+                                              ErrorType = FailedValidationType.Error,
                                               RuleName = "CustomsStatusProhibitsReceiptOfGoods"
                                           });
         }
@@ -250,7 +250,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsBehaviour
                 validationResults.Add(new FailedValidationResult
                                           {
                                               ErrorMessage = BusinessObjectStringResources.ErtsInventoryCannotReceiveGoodsDueToInventoryStatusErrorMessage,
-                                              ErrorType = FailedValidationType.EnterpriseViolation,
+                                              ErrorType = FailedValidationType.Error,
                                               RuleName = "InventoryStatusProhibitsReceiptOfGoods"
                                           });
         }

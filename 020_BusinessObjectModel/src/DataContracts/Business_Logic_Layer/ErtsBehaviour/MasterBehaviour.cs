@@ -80,7 +80,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsBehaviour
                                     ErrorMessage =
                                         BusinessObjectStringResources.
                                             ErtsInventoryCannontConvertToBasicAsHousesExist,
-                                    ErrorType = FailedValidationType.EnterpriseViolation,
+                                    ErrorType = FailedValidationType.Error,
                                     RuleName = "ConvertToBasicFailedRecordIsParent"
                                 });
 

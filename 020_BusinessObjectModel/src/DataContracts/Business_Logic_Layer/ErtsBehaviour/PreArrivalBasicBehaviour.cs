@@ -52,7 +52,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsBehaviour
                                                     ErrorMessage =
                                                         BusinessObjectStringResources.
                                                             ErtsInventoryCannontConvertToMasterAsRecordSplit,
-                                                    ErrorType = FailedValidationType.EnterpriseViolation,
+                                                    ErrorType = FailedValidationType.Error,
                                                     RuleName = "ConvertToConsolidationFailedRecordIsParent"
                                                 });
 
@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsBehaviour
                                                     ErrorMessage =
                                                         BusinessObjectStringResources.
                                                             ErtsInventoryCannontConvertToMasterAsRecordActionedByCustoms,
-                                                    ErrorType = FailedValidationType.EnterpriseViolation,
+                                                    ErrorType = FailedValidationType.Error,
                                                     RuleName = "ConvertToConsolidationFailedRecordIsActioned"
                                                 });
 
@@ -80,7 +80,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsBehaviour
                            new FailedValidationResult
                                {
                                    ErrorMessage = BusinessObjectStringResources.ErtsInventoryPreArrivalCannotReceiveGoodsErrorMessage
-                                   , ErrorType = FailedValidationType.EnterpriseViolation
+                                   , ErrorType = FailedValidationType.Error
                                    , RuleName = "PreArrivalProhibitsReceiptOfGoods"
                                }
                        };

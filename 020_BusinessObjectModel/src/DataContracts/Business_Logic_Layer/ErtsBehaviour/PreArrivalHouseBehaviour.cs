@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsBehaviour
                            new FailedValidationResult
                                {
                                    ErrorMessage = BusinessObjectStringResources.ErtsInventoryPreArrivalCannotReceiveGoodsErrorMessage
-                                   , ErrorType = FailedValidationType.EnterpriseViolation
+                                   , ErrorType = FailedValidationType.Error
                                    , RuleName = "PreArrivalProhibitsReceiptOfGoods"
                                }
                        };

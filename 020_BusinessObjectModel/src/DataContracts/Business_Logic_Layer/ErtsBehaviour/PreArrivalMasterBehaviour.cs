@@ -95,7 +95,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsBehaviour
                                                     ErrorMessage =
                                                         BusinessObjectStringResources.
                                                             ErtsInventoryCannontConvertToBasicAsHousesExist,
-                                                    ErrorType = FailedValidationType.EnterpriseViolation,
+                                                    ErrorType = FailedValidationType.Error,
                                                     RuleName = "ConvertToBasicFailedRecordIsParent"
                                                 });
 
@@ -109,7 +109,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsBehaviour
                            new FailedValidationResult
                                {
                                    ErrorMessage = BusinessObjectStringResources.ErtsInventoryPreArrivalCannotReceiveGoodsErrorMessage
-                                   , ErrorType = FailedValidationType.EnterpriseViolation
+                                   , ErrorType = FailedValidationType.Error
                                    , RuleName = "PreArrivalProhibitsReceiptOfGoods"
                                }
                        };

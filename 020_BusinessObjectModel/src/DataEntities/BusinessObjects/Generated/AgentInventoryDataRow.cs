@@ -85,7 +85,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual UnLocation OriginUnLocation Property
 
-		[RelationProperty("OriginUnLocation_AgentInventory", QueryDirection.ChildToParent)]
+		[RelationProperty("OriginUnLocation_AgentInventory", QueryDirection.ParentQuery)]
 		public virtual UnLocation OriginUnLocation {
 			get {
 				UnLocation entity;
@@ -118,7 +118,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual UnLocation DestinationUnLocation Property
 
-		[RelationProperty("DestinationUnLocation_AgentInventory", QueryDirection.ChildToParent)]
+		[RelationProperty("DestinationUnLocation_AgentInventory", QueryDirection.ParentQuery)]
 		public virtual UnLocation DestinationUnLocation {
 			get {
 				UnLocation entity;
@@ -151,7 +151,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual SdcCode SdcCode Property
 
-		[RelationProperty("SdcCode_AgentInventory", QueryDirection.ChildToParent)]
+		[RelationProperty("SdcCode_AgentInventory", QueryDirection.ParentQuery)]
 		public virtual SdcCode SdcCode {
 			get {
 				SdcCode entity;
@@ -184,7 +184,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual UnLocation ReceiptUnLocation Property
 
-		[RelationProperty("UnLocation_AgentInventory", QueryDirection.ChildToParent)]
+		[RelationProperty("UnLocation_AgentInventory", QueryDirection.ParentQuery)]
 		public virtual UnLocation ReceiptUnLocation {
 			get {
 				UnLocation entity;
@@ -217,7 +217,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual Agent Agent Property
 
-		[RelationProperty("Agent_AgentInventory", QueryDirection.ChildToParent)]
+		[RelationProperty("Agent_AgentInventory", QueryDirection.ParentQuery)]
 		public virtual Agent Agent {
 			get {
 				Agent entity;
@@ -250,7 +250,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual Shed Shed Property
 
-		[RelationProperty("Shed_AgentInventory", QueryDirection.ChildToParent)]
+		[RelationProperty("Shed_AgentInventory", QueryDirection.ParentQuery)]
 		public virtual Shed Shed {
 			get {
 				Shed entity;
@@ -283,7 +283,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual InventoryStatus InventoryStatus Property
 
-		[RelationProperty("InventoryStatus_AgentInventory", QueryDirection.ChildToParent)]
+		[RelationProperty("InventoryStatus_AgentInventory", QueryDirection.ParentQuery)]
 		public virtual InventoryStatus InventoryStatus {
 			get {
 				InventoryStatus entity;
@@ -316,7 +316,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual AgentInventory AgentInventory Property
 
-		[RelationProperty("AgentInventory_AgentInventory", QueryDirection.ChildToParent)]
+		[RelationProperty("AgentInventory_AgentInventory", QueryDirection.ParentQuery)]
 		public virtual AgentInventory AgentInventory {
 			get {
 				AgentInventory entity;
@@ -349,7 +349,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual ReadOnlyEntityList<AgentInventory> AgentInventories Property
 
-		[RelationProperty("AgentInventory_AgentInventory", QueryDirection.ParentToChild)]
+		[RelationProperty("AgentInventory_AgentInventory", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<AgentInventory> AgentInventories {
 			get {
 				ReadOnlyEntityList<AgentInventory> entity;
@@ -369,7 +369,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual CustomsStatus CustomsStatus Property
 
-		[RelationProperty("CustomsStatus_AgentInventory", QueryDirection.ChildToParent)]
+		[RelationProperty("CustomsStatus_AgentInventory", QueryDirection.ParentQuery)]
 		public virtual CustomsStatus CustomsStatus {
 			get {
 				CustomsStatus entity;
@@ -402,7 +402,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual Agent RenominateToAgent Property
 
-		[RelationProperty("Agent_AgentInventory_1", QueryDirection.ChildToParent)]
+		[RelationProperty("Agent_AgentInventory_1", QueryDirection.ParentQuery)]
 		public virtual Agent RenominateToAgent {
 			get {
 				Agent entity;
@@ -435,7 +435,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual ErtsInventory ErtsInventory Property
 
-		[RelationProperty("ErtsInventory_AgentInventory", QueryDirection.ChildToParent)]
+		[RelationProperty("ErtsInventory_AgentInventory", QueryDirection.ParentQuery)]
 		public virtual ErtsInventory ErtsInventory {
 			get {
 				ErtsInventory entity;
@@ -468,7 +468,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual NctsShipmentConsignment NctsShipmentConsignment Property
 
-		[RelationProperty("AgentInventory_NctsShipmentConsignment", QueryDirection.ParentToChild)]
+		[RelationProperty("AgentInventory_NctsShipmentConsignment", QueryDirection.ParentQuery)]
 		public virtual NctsShipmentConsignment NctsShipmentConsignment {
 			get {
 				NctsShipmentConsignment entity;
@@ -488,7 +488,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region internal virtual ReadOnlyEntityList<AgentInventoryDeclaration> AgentInventoryDeclarations Property
 
-		[RelationProperty("AgentInventory_AgentInventoryDeclaration", QueryDirection.ParentToChild)]
+		[RelationProperty("AgentInventory_AgentInventoryDeclaration", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<AgentInventoryDeclaration> AgentInventoryDeclarations {
 			get {
 				ReadOnlyEntityList<AgentInventoryDeclaration> entity;
@@ -508,7 +508,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region internal virtual JobAgentInventory JobAgentInventory Property
 
-		[RelationProperty("AgentInventory_JobAgentInventory", QueryDirection.ParentToChild)]
+		[RelationProperty("AgentInventory_JobAgentInventory", QueryDirection.ParentQuery)]
 		internal virtual JobAgentInventory JobAgentInventory {
 			get {
 				JobAgentInventory entity;
@@ -528,7 +528,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region internal virtual JobTaskStatusAgentInventory JobTaskStatusAgentInventory Property
 
-		[RelationProperty("AgentInventory_JobTaskStatusAgentInventory", QueryDirection.ParentToChild)]
+		[RelationProperty("AgentInventory_JobTaskStatusAgentInventory", QueryDirection.ParentQuery)]
 		internal virtual JobTaskStatusAgentInventory JobTaskStatusAgentInventory {
 			get {
 				JobTaskStatusAgentInventory entity;
@@ -548,7 +548,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual AirCarrier AirCarrier Property
 
-		[RelationProperty("AirCarrier_AgentInventory", QueryDirection.ChildToParent)]
+		[RelationProperty("AirCarrier_AgentInventory", QueryDirection.ParentQuery)]
 		public virtual AirCarrier AirCarrier {
 			get {
 				AirCarrier entity;
@@ -581,7 +581,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual ReadOnlyEntityList<AgentInventoryCommunityHandlingCode> AgentInventoryCommunityHandlingCodes Property
 
-		[RelationProperty("AgentInventory_AgentInventoryCommunityHandlingCode", QueryDirection.ParentToChild)]
+		[RelationProperty("AgentInventory_AgentInventoryCommunityHandlingCode", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<AgentInventoryCommunityHandlingCode> AgentInventoryCommunityHandlingCodes {
 			get {
 				ReadOnlyEntityList<AgentInventoryCommunityHandlingCode> entity;
@@ -601,7 +601,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		#region public virtual ReadOnlyEntityList<AgentInventoryCdsDeclaration> AgentInventoryCdsDeclarations Property
 
-		[RelationProperty("AgentInventory_AgentInventoryCdsDeclaration", QueryDirection.ParentToChild)]
+		[RelationProperty("AgentInventory_AgentInventoryCdsDeclaration", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<AgentInventoryCdsDeclaration> AgentInventoryCdsDeclarations {
 			get {
 				ReadOnlyEntityList<AgentInventoryCdsDeclaration> entity;

@@ -175,7 +175,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#endregion
 
 		#region Parent Property
-		[RelationProperty("QueryOperator_QueryRepositoryQueryOperator", QueryDirection.Default)]
+		[RelationProperty("QueryOperator_QueryRepositoryQueryOperator", QueryDirection.ParentQuery)]
 		public virtual QueryOperator QueryOperator {
 			get {
 				QueryOperator value;
@@ -217,7 +217,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#endregion
 
 		#region Parent Property
-		[RelationProperty("QueryRepository_QueryRepositoryQueryOperator", QueryDirection.Default)]
+		[RelationProperty("QueryRepository_QueryRepositoryQueryOperator", QueryDirection.ParentQuery)]
 		public virtual QueryRepository QueryRepository {
 			get {
 				QueryRepository value;

@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel{
 
 		#region BadgeGatewayDataRow R E L A T I O N   P R O P E R T I E S
 
-		[RelationProperty("Badge_BadgeGateway", QueryDirection.ToParent)]
+		[RelationProperty("Badge_BadgeGateway", QueryDirection.ParentQuery)]
 		public virtual Badge Badge {
 			get {
 				Badge value;
@@ -93,7 +93,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel{
 			this.OnPropertyChanged(new PropertyChangedEventArgs("Badge"));
 		}
 
-		[RelationProperty("Gateway_BadgeGateway", QueryDirection.ToParent)]
+		[RelationProperty("Gateway_BadgeGateway", QueryDirection.ParentQuery)]
 		public virtual Gateway Gateway {
 			get {
 				Gateway value;

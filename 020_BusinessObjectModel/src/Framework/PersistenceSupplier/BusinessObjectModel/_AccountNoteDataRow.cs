@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {
@@ -68,7 +67,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the Account related to this AccountNote. Relation source columns [AccountNote.AccountID] ==> [Account.AccountID]
         /// </summary>
-        [RelationProperty(RelationNames.Account_AccountNote, QueryDirection.ChildToParent)]
+        [RelationProperty("Account_AccountNote", QueryDirection.ParentQuery)]
         public virtual Account Account {
             get { Account result; if (GetInterceptor<Account>("Account", GetAccountImpl, out result)) return result; return GetAccountImpl(); }
             set { if (!SetInterceptor<Account>("Account", value, SetAccountImpl)) SetAccountImpl(value); }
@@ -88,7 +87,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the collection of AccountNoteAccountAlertType related to this AccountNote. Relation source columns [AccountNote.AccountNoteID] ==> [AccountNoteAccountAlertType.AccountNoteID]
         /// </summary>
-        [RelationProperty(RelationNames.AccountNote_AccountNoteAccountAlertType, QueryDirection.ParentToChild)]
+        [RelationProperty("AccountNote_AccountNoteAccountAlertType", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<AccountNoteAccountAlertType> AccountNoteAccountAlertTypes {
             get { ReadOnlyEntityList<AccountNoteAccountAlertType> result; if (GetInterceptor<ReadOnlyEntityList<AccountNoteAccountAlertType>>("AccountNoteAccountAlertTypes", GetAccountNoteAccountAlertTypesImpl, out result)) return result; return GetAccountNoteAccountAlertTypesImpl(); }
         }
@@ -99,7 +98,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the User related to this AccountNote through the CreatedBy relation.
         /// </summary>
-        [RelationProperty(RelationNames.AccountNote_UserCreatedBy, QueryDirection.ParentToChild)]
+        [RelationProperty("AccountNote_UserCreatedBy", QueryDirection.ParentQuery)]
         public virtual User UserCreatedBy {
             get { User result; if (GetInterceptor<User>("UserCreatedBy", GetUserCreatedByImpl, out result)) return result; return GetUserCreatedByImpl(); }
         }
@@ -110,7 +109,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the User related to this AccountNote through the ModifiedBy relation.
         /// </summary>
-        [RelationProperty(RelationNames.AccountNote_ModifiedBy, QueryDirection.ParentToChild)]
+        [RelationProperty("AccountNote_ModifiedBy", QueryDirection.ParentQuery)]
         public virtual User UserModifiedBy {
             get { User result; if (GetInterceptor<User>("UserModifiedBy", GetUserModifiedByImpl, out result)) return result; return GetUserModifiedByImpl(); }
             set { if (!SetInterceptor<User>("UserModifiedBy", value, SetUserModifiedByImpl)) SetUserModifiedByImpl(value); }
@@ -130,7 +129,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets or sets the AccountNoteAlertLevel related to this AccountNote. Relation source columns [AccountNote.AccountNoteAlertLevelID] ==> [AccountNoteAlertLevel.AccountNoteAlertLevelID]
         /// </summary>
-        [RelationProperty(RelationNames.AccountNoteAlertLevel_AccountNote, QueryDirection.ChildToParent)]
+        [RelationProperty("AccountNoteAlertLevel_AccountNote", QueryDirection.ParentQuery)]
         public virtual AccountNoteAlertLevel AccountNoteAlertLevel {
             get { AccountNoteAlertLevel result; if (GetInterceptor<AccountNoteAlertLevel>("AccountNoteAlertLevel", GetAccountNoteAlertLevelImpl, out result)) return result; return GetAccountNoteAlertLevelImpl(); }
             set { if (!SetInterceptor<AccountNoteAlertLevel>("AccountNoteAlertLevel", value, SetAccountNoteAlertLevelImpl)) SetAccountNoteAlertLevelImpl(value); }

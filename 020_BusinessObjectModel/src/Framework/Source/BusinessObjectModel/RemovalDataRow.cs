@@ -6,7 +6,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
   using System.ComponentModel;
   using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
-  using FensaFen.Persistence.Entity;
   using FensaFen.Common.EntityModel;
 
   [Serializable]

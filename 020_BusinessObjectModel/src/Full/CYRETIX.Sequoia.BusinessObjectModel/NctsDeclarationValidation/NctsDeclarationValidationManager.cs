@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation
 
     public class NctsDeclarationValidationManager
     {
-        public IEnumerable<IFailedValidationResult> PerformValidation(NctsDeclaration nctsDeclaration, FailedValidationType[] failedValidationTypes)
+        public IEnumerable<IFailedValidationResult> PerformValidation(NctsDeclaration nctsDeclaration, params FailedValidationType[] failedValidationTypes)
         {
             NctsValidationHelper validationHelper = new NctsValidationHelper();
 
@@ -735,7 +735,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation
         private IFailedValidationResult ExecuteValidationRule(INctsDeclarationValidationRule ruleToExecute, FailedValidationType[] failedValidationTypes, bool doNotDispose, NctsDeclaration nctsDeclaration)
         {
             IFailedValidationResult result = null;
-            if (failedValidationTypes.Contains(ruleToExecute.RuleType))
+            if (failedValidationTypes.Contains((FailedValidationType)ruleToExecute.RuleType))
             {
                 bool isValid = ruleToExecute.Execute(nctsDeclaration);
 
@@ -744,7 +744,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation
                     result = new FailedValidationResult()
                     {
                         ErrorMessage = ruleToExecute.InvalidMessage,
-                        ErrorType = ruleToExecute.RuleType,
+                        ErrorType = (FailedValidationType)ruleToExecute.RuleType,
                         RuleName = ruleToExecute.RuleName
                     };
                 }

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.ComponentModel;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
-using FensaFen.Persistence.Linq;
 using FensaFen.Util;
 using CYRETIX.Common;
 using FensaFen.Persistence.Rdb;
@@ -60,7 +58,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
         #region -- EntityRelation_SadHeader_AcceptanceSummary  --
         
-        [RelationProperty("SadHeader_AcceptanceSummary", QueryDirection.Parent)]
+        [RelationProperty("SadHeader_AcceptanceSummary", QueryDirection.ParentQuery)]
         /// <summary>
         /// Returns the <see cref="SadHeader" /> related to this <see cref="AcceptanceSummary" />.
         /// </summary>
@@ -99,7 +97,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     	
         #region -- EntityRelation_AcceptanceSummary_EntryRoute  --
         
-        [RelationProperty("AcceptanceSummary_EntryRoute", QueryDirection.Child)]
+        [RelationProperty("AcceptanceSummary_EntryRoute", QueryDirection.ParentQuery)]
         /// <summary>
         /// Returns the <see cref="EntryRoute" /> related to this <see cref="AcceptanceSummary" />.
         /// </summary>
@@ -138,7 +136,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     	
         #region -- EntityRelation_AcceptanceSummary_StatusOfExportEntry  --
         
-        [RelationProperty("AcceptanceSummary_StatusOfExportEntry", QueryDirection.Child)]
+        [RelationProperty("AcceptanceSummary_StatusOfExportEntry", QueryDirection.ParentQuery)]
         /// <summary>
         /// Returns the <see cref="StatusOfExportEntry" /> related to this <see cref="AcceptanceSummary" />.
         /// </summary>
@@ -177,7 +175,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     	
         #region -- EntityRelation_AcceptanceSummary_IcsCode  --
         
-        [RelationProperty("AcceptanceSummary_IcsCode", QueryDirection.Child)]
+        [RelationProperty("AcceptanceSummary_IcsCode", QueryDirection.ParentQuery)]
         /// <summary>
         /// Returns the <see cref="IcsCode" /> related to this <see cref="AcceptanceSummary" />.
         /// </summary>
@@ -951,27 +949,27 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
         #region -- EntityColumns --
 
-        public static readonly FensaFen.Persistence.EntityColumn AcceptanceSummaryIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "AcceptanceSummaryID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn SadheaderIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "SadheaderID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn AcceptanceTimeEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "AcceptanceTime", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn EntryEpuNumberEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "EntryEpuNumber", typeof(System.String), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn EntryNumberEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "EntryNumber", typeof(System.String), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn EntryRouteIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "EntryRouteID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWriteSource);
-        public static readonly FensaFen.Persistence.EntityColumn StatusOfExportEntryIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "StatusOfExportEntryID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn MrnEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "Mrn", typeof(System.String), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn VatPayableEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "VatPayable", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn VatPaidEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "VatPaid", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadWriteSource);
-        public static readonly FensaFen.Persistence.EntityColumn CustomsDutyPayableEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "CustomsDutyPayable", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn DutyPaidEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "DutyPaid", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadWriteSource);
-        public static readonly FensaFen.Persistence.EntityColumn OtherRevenueEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "OtherRevenue", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn OtherRevenuePaidEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "OtherRevenuePaid", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadWriteSource);
-        public static readonly FensaFen.Persistence.EntityColumn RevenuePayableEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "RevenuePayable", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn RevenuePaidEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "RevenuePaid", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadWriteSource);
-        public static readonly FensaFen.Persistence.EntityColumn DeferedRevenueEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "DeferedRevenue", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn ImmediateRevenueEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "ImmediateRevenue", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn EntryVersionNumberEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "EntryVersionNumber", typeof(System.String), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn IcsCodeIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "IcsCodeID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadOnlySource);
-        public static readonly FensaFen.Persistence.EntityColumn EntryTimeEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "EntryTime", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadOnlySource);
+        public static readonly FensaFen.Persistence.EntityColumn AcceptanceSummaryIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "AcceptanceSummaryID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn SadheaderIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "SadheaderID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn AcceptanceTimeEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "AcceptanceTime", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn EntryEpuNumberEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "EntryEpuNumber", typeof(System.String), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn EntryNumberEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "EntryNumber", typeof(System.String), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn EntryRouteIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "EntryRouteID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly FensaFen.Persistence.EntityColumn StatusOfExportEntryIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "StatusOfExportEntryID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn MrnEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "Mrn", typeof(System.String), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn VatPayableEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "VatPayable", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn VatPaidEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "VatPaid", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly FensaFen.Persistence.EntityColumn CustomsDutyPayableEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "CustomsDutyPayable", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn DutyPaidEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "DutyPaid", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly FensaFen.Persistence.EntityColumn OtherRevenueEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "OtherRevenue", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn OtherRevenuePaidEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "OtherRevenuePaid", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly FensaFen.Persistence.EntityColumn RevenuePayableEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "RevenuePayable", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn RevenuePaidEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "RevenuePaid", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadWrite);
+        public static readonly FensaFen.Persistence.EntityColumn DeferedRevenueEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "DeferedRevenue", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn ImmediateRevenueEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "ImmediateRevenue", typeof(System.Decimal), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn EntryVersionNumberEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "EntryVersionNumber", typeof(System.String), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn IcsCodeIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "IcsCodeID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadOnly);
+        public static readonly FensaFen.Persistence.EntityColumn EntryTimeEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(AcceptanceSummary), "EntryTime", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadOnly);
 
         #endregion
     }

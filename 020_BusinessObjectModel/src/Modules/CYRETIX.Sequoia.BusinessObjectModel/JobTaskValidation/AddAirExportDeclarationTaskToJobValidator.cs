@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.JobTaskValidation
                 {
                     RuleName = "AddAirExportTaskToJobValidatorCannotAddDeclarationToStatusJob",
                     ErrorMessage = Resources.AddTaskToJobValidatorCannotAddCStatusJobToDeclarationTask,
-                    ErrorType = FailedValidationType.ClientError
+                    ErrorType = FailedValidationType.Error
                 };
             }
         }

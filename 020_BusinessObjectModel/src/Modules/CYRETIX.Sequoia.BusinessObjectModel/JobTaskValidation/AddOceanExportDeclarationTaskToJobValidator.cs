@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.JobTaskValidation
                 {
                     RuleName = "AddOceanExportTaskToJobValidatorCannotAddDeclarationToStatusJob",
                     ErrorMessage = Resources.AddTaskToJobValidatorCannotAddCStatusJobToDeclarationTask,
-                    ErrorType = FailedValidationType.ClientError
+                    ErrorType = FailedValidationType.Error
                 };
             }
         }

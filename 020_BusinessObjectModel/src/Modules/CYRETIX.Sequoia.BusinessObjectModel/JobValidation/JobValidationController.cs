@@ -148,7 +148,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.JobValidation
             catch (System.Exception)
             {
                 // Exception occurred during validation
-                resultList.Add(new FailedValidationResult { RuleName = rule.RuleName, ErrorMessage = String.Format("{0}{1}", messagePrefix, BusinessObjectStringResources.GeneralValidationErrorMessage), ErrorType = FailedValidationType.SystemError });
+                resultList.Add(new FailedValidationResult { RuleName = rule.RuleName, ErrorMessage = String.Format("{0}{1}", messagePrefix, BusinessObjectStringResources.GeneralValidationErrorMessage), ErrorType = FailedValidationType.Exception });
             }
 
             if (result.HasValue && !result.Value)

@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
       if (allFieldsAreNull == String.IsNullOrEmpty(recordToValidate.PrincipalParty.Street) &&
           allFieldsAreNull == String.IsNullOrEmpty(recordToValidate.PrincipalParty.City) &&
           allFieldsAreNull == String.IsNullOrEmpty(recordToValidate.PrincipalParty.PostCode) &&
-          allFieldsAreNull == Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.PrincipalParty.Country))
+          allFieldsAreNull == BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.PrincipalParty.Country))
       {
         return true;
       }

@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
       }
       
       // If the country is set then ignore validation
-      if (!Common.Validation.BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.PrincipalParty.Country))
+      if (!BusinessObjectFunctions.IsBusinessObjectNull(recordToValidate.PrincipalParty.Country))
       {
         return true;
       }

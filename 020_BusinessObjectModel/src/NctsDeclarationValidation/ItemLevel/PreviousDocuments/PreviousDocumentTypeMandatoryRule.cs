@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.ItemLeve
     {
         public override FailedValidationType FailedValidationType
         {
-            get { return Common.Validation.FailedValidationType.Essential; }
+            get { return CYRETIX.Sequoia.Common.Validation.FailedValidationType.Error; }
         }
 
         public override string InvalidMessage { get; set; }

@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.ItemLeve
     {
         public override FailedValidationType FailedValidationType
         {
-            get { return Common.Validation.FailedValidationType.Important; }
+            get { return CYRETIX.Sequoia.Common.Validation.FailedValidationType.Alert; }
         }
 
         public override string InvalidMessage { get; set; }
@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.ItemLeve
     {
         public override FailedValidationType FailedValidationType
         {
-            get { return Common.Validation.FailedValidationType.Important; }
+            get { return CYRETIX.Sequoia.Common.Validation.FailedValidationType.Alert; }
         }
 
         public override string InvalidMessage { get; set; }

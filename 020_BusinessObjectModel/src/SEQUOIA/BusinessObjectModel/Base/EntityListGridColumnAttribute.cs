@@ -42,6 +42,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       get { return m_FormatType; }
     }
 
+    // the named forms some entities use: [EntityListGridColumn(ColumnDisplayOrder = 1, MaxWidth = 60, Visible = true)]
+    public int ColumnDisplayOrder { get { return m_DefaultVisibleIndex; } set { m_DefaultVisibleIndex = value; } }
+    public int MaxWidth { get { return m_DefaultWidth; } set { m_DefaultWidth = value; } }
+    public bool Visible { get { return m_DefaultVisible; } set { m_DefaultVisible = value; } }
+    public HorzAlignment ColumnAlignment { get { return m_HorzAlignment; } set { m_HorzAlignment = value; } }
+
     public EntityListGridColumnAttribute() {
       m_DefaultVisible = true;
     }

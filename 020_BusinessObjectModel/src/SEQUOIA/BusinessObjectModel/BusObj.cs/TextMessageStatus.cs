@@ -20,7 +20,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         }
         #endregion
         #region Data Relations
-        [FensaFen.Persistence.RelationProperty("TextMessageStatus_TextMessage", FensaFen.Persistence.QueryDirection.InverseOnly)]
+        [FensaFen.Persistence.RelationProperty("TextMessageStatus_TextMessage", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<CYRETIX.Sequoia.BusinessObjectModel.TextMessage> TextMessages {
             get {
                 FensaFen.Persistence.ReadOnlyEntityList<CYRETIX.Sequoia.BusinessObjectModel.TextMessage> entity;

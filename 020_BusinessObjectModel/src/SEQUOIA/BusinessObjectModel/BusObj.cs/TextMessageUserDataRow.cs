@@ -20,7 +20,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         #endregion
         #region Properties
 
-        [FensaFen.Persistence.RelationProperty("TextMessageUserType_TextMessageUser", FensaFen.Persistence.QueryDirection.DirectOnly)]
+        [FensaFen.Persistence.RelationProperty("TextMessageUserType_TextMessageUser", FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual CYRETIX.Sequoia.BusinessObjectModel.TextMessageUserType UserType {
             get {
                 CYRETIX.Sequoia.BusinessObjectModel.TextMessageUserType entity;

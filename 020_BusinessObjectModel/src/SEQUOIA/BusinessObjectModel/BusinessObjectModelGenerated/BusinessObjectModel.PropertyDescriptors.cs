@@ -6,8 +6,6 @@ using System.ComponentModel;
 
 using FensaFen.Util;
 
-using CYRETIX.Sequoia.Common.Entity;
-using CYRETIX.Sequoia.Common.Entity.EntityBase;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel 
 {

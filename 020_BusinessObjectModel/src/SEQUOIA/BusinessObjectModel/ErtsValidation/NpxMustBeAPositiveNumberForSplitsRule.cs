@@ -1,6 +1,7 @@
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
 using CYRETIX.Sequoia.Common.Resources;
+using CYRETIX.Sequoia.Common.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
 {
@@ -16,7 +17,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
 
         public int RuleType
         {
-            get { return (int) RuleConstants.RuleSeverityType.Severity40; }
+            get { return (int)FailedValidationType.Error; }
         }
 
         public string RuleName

@@ -105,7 +105,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// 	<item><term>CrmRole_AccessRight</term></item>
 		/// </list>
 		/// </remarks>
-		[RelationProperty("CrmRole_AccessRight", QueryDirection.ParentToChild)]
+		[RelationProperty("CrmRole_AccessRight", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<AccessRight> AccessRights {
 			get {
 				ReadOnlyEntityList<AccessRight> cached;
@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// 	<item><term>CrmRole_CrmRoleSetting</term></item>
 		/// </list>
 		/// </remarks>
-		[RelationProperty("CrmRole_CrmRoleSetting", QueryDirection.ParentToChild)]
+		[RelationProperty("CrmRole_CrmRoleSetting", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<CrmRoleSetting> Settings {
 			get {
 				ReadOnlyEntityList<CrmRoleSetting> cached;
@@ -161,7 +161,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// 	<item><term>CrmRole_RoleMembership</term></item>
 		/// </list>
 		/// </remarks>
-		[RelationProperty("CrmRole_RoleMembership", QueryDirection.ParentToChild)]
+		[RelationProperty("CrmRole_RoleMembership", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships {
 			get {
 				ReadOnlyEntityList<RoleMembership> cached;
@@ -189,7 +189,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// 	<item><term>RoleType_CrmRole</term></item>
 		/// </list>
 		/// </remarks>
-		[RelationProperty("RoleType_CrmRole", QueryDirection.ChildToParent)]
+		[RelationProperty("RoleType_CrmRole", QueryDirection.ParentQuery)]
 		public virtual RoleType RoleType {
 			get {
 				RoleType cached;

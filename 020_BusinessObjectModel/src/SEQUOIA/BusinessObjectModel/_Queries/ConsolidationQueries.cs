@@ -9,8 +9,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
 
     using CYRETIX.Common.Threading;
     using CYRETIX.Sequoia.Common;
-    using CYRETIX.Sequoia.Common.Persistence;
-    using CYRETIX.Sequoia.Common.UI;
 
     // 
     // Static class with convenient methods for building EntityQuery objects

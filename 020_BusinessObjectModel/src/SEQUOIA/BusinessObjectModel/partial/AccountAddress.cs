@@ -261,7 +261,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 results.Add(new FailedValidationResult()
                 {
                     ErrorMessage = string.Format("{0} should not be populated", propertyName),
-                    ErrorType = FailedValidationType.Critical,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = string.Format("{0}PopulatedErrorRule", propertyName)
                 });
             }
@@ -274,7 +274,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 results.Add(new FailedValidationResult()
                 {
                     ErrorMessage = string.Format("{0} has invalid characters", propertyName),
-                    ErrorType = FailedValidationType.Critical,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = string.Format("{0}InvalidCharactersRule", propertyName)
                 });
             }
@@ -287,7 +287,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 results.Add(new FailedValidationResult()
                 {
                     ErrorMessage = ClientResources.AccountAddressDescriptionMandatoryMessage,
-                    ErrorType = FailedValidationType.Critical,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "AccountAddressDescriptionMandatory"
                 });
             }
@@ -300,7 +300,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 results.Add(new FailedValidationResult()
                 {
                     ErrorMessage = ClientResources.AccountAddressStreet1Mandatory,
-                    ErrorType = FailedValidationType.Critical,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "AccountAddressStreet1Mandatory"
                 });
             }
@@ -313,7 +313,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 results.Add(new FailedValidationResult()
                 {
                     ErrorMessage = ClientResources.AccountAddressCountryMandatoryMessage,
-                    ErrorType = FailedValidationType.Critical,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "AccountAddressCountryMandatory"
                 });
             }

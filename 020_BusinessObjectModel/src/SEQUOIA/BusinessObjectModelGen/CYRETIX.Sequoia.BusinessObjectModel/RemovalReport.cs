@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.Common;
 
 using FensaFen.Persistence;
-using FensaFen.Persistence.Validation;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// </summary>
 	    [BindingBrowsable(false)]
 	    [EditorBrowsable(EditorBrowsableState.Advanced)]
-	    public override String SqlWhereClause
+	    public virtual String SqlWhereClause
         {
             get { return "";}
 
@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// </summary>
 	    [BindingBrowsable(false)]
 	    [EditorBrowsable(EditorBrowsableState.Advanced)]
-	    public override bool ForceSqlDistinct
+	    public virtual bool ForceSqlDistinct
         {
             get { return false;}
         }
@@ -65,7 +65,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Identifies the related <see cref="Common.User"/> entity.
         /// </summary>
-        [RelationProperty("OceanCarrier_CreatedBy", QueryDirection.ParentByChild)]
+        [RelationProperty("OceanCarrier_CreatedBy", QueryDirection.ParentQuery)]
         public virtual User UserCreated {
             get {
                 User value;
@@ -81,7 +81,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Identifies the related <see cref="Common.User"/> entity.
         /// </summary>
-        [RelationProperty("OceanCarrier_ModifiedBy", QueryDirection.ParentByChild)]
+        [RelationProperty("OceanCarrier_ModifiedBy", QueryDirection.ParentQuery)]
         public virtual User UserModified {
             get {
                 User value;
@@ -97,7 +97,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Identifies a collection of <see cref="Shipment"/> entities.
         /// </summary>
-        [RelationProperty("OceanCarrier_Shipment", QueryDirection.ParentByChild)]
+        [RelationProperty("OceanCarrier_Shipment", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<Shipment> Shipments {
             get {
                 ReadOnlyEntityList<Shipment> value;
@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Identifies a related <see cref="Country"/> entity.
         /// </summary>
-        [RelationProperty("Country_OceanCarrier", QueryDirection.ChildByParent)]
+        [RelationProperty("Country_OceanCarrier", QueryDirection.ParentQuery)]
         public virtual Country Country {
             get {
                 Country value;
@@ -952,102 +952,102 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn OceanCarrierIDEntityColumn = new EntityColumn(typeof(OceanCarrier), "OceanCarrierID", typeof(Guid), false, true, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn OceanCarrierIDEntityColumn = new EntityColumn(typeof(OceanCarrier), "OceanCarrierID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn CountryIDEntityColumn = new EntityColumn(typeof(OceanCarrier), "CountryID", typeof(Guid), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn CountryIDEntityColumn = new EntityColumn(typeof(OceanCarrier), "CountryID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(OceanCarrier), "Code", typeof(String), false, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(OceanCarrier), "Code", typeof(String), false, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(OceanCarrier), "Name", typeof(String), false, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(OceanCarrier), "Name", typeof(String), false, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn Street1EntityColumn = new EntityColumn(typeof(OceanCarrier), "Street1", typeof(String), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn Street1EntityColumn = new EntityColumn(typeof(OceanCarrier), "Street1", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn Street2EntityColumn = new EntityColumn(typeof(OceanCarrier), "Street2", typeof(String), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn Street2EntityColumn = new EntityColumn(typeof(OceanCarrier), "Street2", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn Street3EntityColumn = new EntityColumn(typeof(OceanCarrier), "Street3", typeof(String), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn Street3EntityColumn = new EntityColumn(typeof(OceanCarrier), "Street3", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn CityEntityColumn = new EntityColumn(typeof(OceanCarrier), "City", typeof(String), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn CityEntityColumn = new EntityColumn(typeof(OceanCarrier), "City", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn StateEntityColumn = new EntityColumn(typeof(OceanCarrier), "State", typeof(String), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn StateEntityColumn = new EntityColumn(typeof(OceanCarrier), "State", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn PostCodeEntityColumn = new EntityColumn(typeof(OceanCarrier), "PostCode", typeof(String), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn PostCodeEntityColumn = new EntityColumn(typeof(OceanCarrier), "PostCode", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn ContactNumberEntityColumn = new EntityColumn(typeof(OceanCarrier), "ContactNumber", typeof(String), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn ContactNumberEntityColumn = new EntityColumn(typeof(OceanCarrier), "ContactNumber", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn FaxNumberEntityColumn = new EntityColumn(typeof(OceanCarrier), "FaxNumber", typeof(String), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn FaxNumberEntityColumn = new EntityColumn(typeof(OceanCarrier), "FaxNumber", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn EmailEntityColumn = new EntityColumn(typeof(OceanCarrier), "Email", typeof(String), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn EmailEntityColumn = new EntityColumn(typeof(OceanCarrier), "Email", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn WebsiteEntityColumn = new EntityColumn(typeof(OceanCarrier), "Website", typeof(String), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn WebsiteEntityColumn = new EntityColumn(typeof(OceanCarrier), "Website", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn IsActiveEntityColumn = new EntityColumn(typeof(OceanCarrier), "IsActive", typeof(Boolean), false, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn IsActiveEntityColumn = new EntityColumn(typeof(OceanCarrier), "IsActive", typeof(Boolean), false, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(OceanCarrier), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(OceanCarrier), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(OceanCarrier), "CreatedBy", typeof(Guid), false, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(OceanCarrier), "CreatedBy", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(OceanCarrier), "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(OceanCarrier), "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(OceanCarrier), "ModifiedBy", typeof(Guid), true, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(OceanCarrier), "ModifiedBy", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 	
 	    /// <summary>
         /// Identifies EntityColumn objects.
         /// </summary>
-	    public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(OceanCarrier), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Standard);
+	    public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(OceanCarrier), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 	    
 	    #endregion
     }

@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			}
 		}
 
-        [RelationProperty("UnLocation_Agent", QueryDirection.ChildToParent)]
+        [RelationProperty("UnLocation_Agent", QueryDirection.ParentQuery)]
         public virtual CYRETIX.Sequoia.BusinessObjectModel.UnLocation UnLocation {
             get { 
                 CYRETIX.Sequoia.BusinessObjectModel.UnLocation retValue;
@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("UnLocation"));
         }
 
-        [RelationProperty("CommunityServiceProvider_Agent", QueryDirection.ChildToParent)]
+        [RelationProperty("CommunityServiceProvider_Agent", QueryDirection.ParentQuery)]
         public virtual CYRETIX.Sequoia.BusinessObjectModel.CommunityServiceProvider CommunityServiceProvider {
             get { 
                 CYRETIX.Sequoia.BusinessObjectModel.CommunityServiceProvider retValue;
@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("CommunityServiceProvider"));
         }
 
-        [RelationProperty("Agent_Badge", QueryDirection.ParentToChild)]
+        [RelationProperty("Agent_Badge", QueryDirection.ParentQuery)]
         public virtual CYRETIX.Sequoia.BusinessObjectModel.Badge Badge {
             get { 
                 CYRETIX.Sequoia.BusinessObjectModel.Badge retValue;
@@ -134,7 +134,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Badge"));
         }
 
-        [RelationProperty("Country_Agent", QueryDirection.ChildToParent)]
+        [RelationProperty("Country_Agent", QueryDirection.ParentQuery)]
         public virtual CYRETIX.Sequoia.BusinessObjectModel.Country Country {
             get { 
                 CYRETIX.Sequoia.BusinessObjectModel.Country retValue;
@@ -164,7 +164,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Country"));
         }
 
-        [RelationProperty("ListAgentInventoryViewObject_Agent", QueryDirection.ChildToParent)]
+        [RelationProperty("ListAgentInventoryViewObject_Agent", QueryDirection.ParentQuery)]
         public virtual CYRETIX.Sequoia.BusinessObjectModel.ListAgentInventoryViewObject ListAgentInventoryViewObject {
             get { 
                 CYRETIX.Sequoia.BusinessObjectModel.ListAgentInventoryViewObject retValue;
@@ -194,7 +194,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("ListAgentInventoryViewObject"));
         }
 
-        [RelationProperty("Agent_UserAgent", QueryDirection.ParentToChild)]
+        [RelationProperty("Agent_UserAgent", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<CYRETIX.Sequoia.BusinessObjectModel.UserAgent> UserAgents {
             get { 
                 ReadOnlyEntityList<CYRETIX.Sequoia.BusinessObjectModel.UserAgent> retValue;

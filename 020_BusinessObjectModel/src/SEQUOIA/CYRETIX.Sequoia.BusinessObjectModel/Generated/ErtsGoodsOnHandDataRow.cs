@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		
 		#region Relation Properties
 		
-		[RelationProperty("ErtsGoodsOnHand_ErtsInventory", QueryDirection.Inward)]
+		[RelationProperty("ErtsGoodsOnHand_ErtsInventory", QueryDirection.ParentQuery)]
 		public virtual ErtsInventory ErtsInventory {
 			get {
 				ErtsInventory value;
@@ -92,7 +92,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			OnPropertyChanged(new PropertyChangedEventArgs("ErtsInventory"));
 		}
 		
-		[RelationProperty("ErtsGoodsOnHand_ErtsWarehouseLocation", QueryDirection.Inward)]
+		[RelationProperty("ErtsGoodsOnHand_ErtsWarehouseLocation", QueryDirection.ParentQuery)]
 		public virtual ErtsWarehouseLocation ErtsWarehouseLocation {
 			get {
 				ErtsWarehouseLocation value;

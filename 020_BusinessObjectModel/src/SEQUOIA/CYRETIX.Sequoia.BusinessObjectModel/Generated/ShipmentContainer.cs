@@ -173,7 +173,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     }
 
     #region Shipment property
-    [RelationProperty("Shipment_ShipmentContainer", QueryDirection.ToParent)]
+    [RelationProperty("Shipment_ShipmentContainer", QueryDirection.ParentQuery)]
     public virtual Shipment Shipment {
       get {
       Shipment result; 

@@ -61,7 +61,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Gets or sets the parent NctsResultsOfControl entity provided that this NctsUnloadingRemarksItemResultsOfControl entity is loaded.
         /// </summary>
-        [RelationProperty("NctsResultsOfControl_NctsUnloadingRemarksItemResultsOfControl", QueryDirection.FromChildToParent)]
+        [RelationProperty("NctsResultsOfControl_NctsUnloadingRemarksItemResultsOfControl", QueryDirection.ParentQuery)]
         public virtual NctsResultsOfControl NctsResultsOfControl {
             get {
                 NctsResultsOfControl value;
@@ -93,7 +93,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Gets or sets the parent NctsUnloadingRemarksItem entity provided that this NctsUnloadingRemarksItemResultsOfControl entity is loaded.
         /// </summary>
-        [RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksItemResultsOfControl", QueryDirection.FromChildToParent)]
+        [RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksItemResultsOfControl", QueryDirection.ParentQuery)]
         public virtual NctsUnloadingRemarksItem NctsUnloadingRemarksItem {
             get {
                 NctsUnloadingRemarksItem value;

@@ -61,7 +61,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Gets or sets the parent NctsUnloadingRemarksItem entity provided that this NctsUnloadingRemarksPackage entity is loaded.
         /// </summary>
-        [RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksPackage", QueryDirection.FromChildToParent)]
+        [RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksPackage", QueryDirection.ParentQuery)]
         public virtual NctsUnloadingRemarksItem NctsUnloadingRemarksItem {
             get {
                 NctsUnloadingRemarksItem value;

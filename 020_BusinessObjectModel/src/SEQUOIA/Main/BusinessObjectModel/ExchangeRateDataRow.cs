@@ -41,7 +41,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             get { return false; }
         }
 
-		[RelationProperty("Currency_ExchangeRate", QueryDirection.Parent)]
+		[RelationProperty("Currency_ExchangeRate", QueryDirection.ParentQuery)]
 		public virtual Currency Currency 
 		{
 			get
@@ -79,7 +79,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Currency"));
         }
-        [RelationProperty("ExchangeRateType_ExchangeRate", QueryDirection.Parent)]
+        [RelationProperty("ExchangeRateType_ExchangeRate", QueryDirection.ParentQuery)]
 		public virtual ExchangeRateType ExchangeRateType 
 		{
 			get
@@ -359,12 +359,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             SetColumnValue(RowVersionColumn, value);
         }
 
-		public static readonly EntityColumn ExchangeRateIDEntityColumn = new EntityColumn(typeof(ExchangeRate), "ExchangeRateID", typeof(Guid), false, true, false, DataSourceAccessType.Standard);
-		public static readonly EntityColumn CurrencyIDEntityColumn = new EntityColumn(typeof(ExchangeRate), "CurrencyID", typeof(Guid), false, false, false, DataSourceAccessType.Standard);
-		public static readonly EntityColumn ExchangeRateTypeIDEntityColumn = new EntityColumn(typeof(ExchangeRate), "ExchangeRateTypeID", typeof(Guid), false, false, false, DataSourceAccessType.Standard);
-		public static readonly EntityColumn ExchangeRateEntityColumn = new EntityColumn(typeof(ExchangeRate), "ExchangeRate", typeof(decimal), false, false, false, DataSourceAccessType.Standard);
-		public static readonly EntityColumn ValidFromEntityColumn = new EntityColumn(typeof(ExchangeRate), "ValidFrom", typeof(DateTime), false, false, false, DataSourceAccessType.Standard);
-		public static readonly EntityColumn ValidToEntityColumn = new EntityColumn(typeof(ExchangeRate), "ValidTo", typeof(DateTime), true, false, false, DataSourceAccessType.Standard);
-		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(ExchangeRate), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Standard);
+		public static readonly EntityColumn ExchangeRateIDEntityColumn = new EntityColumn(typeof(ExchangeRate), "ExchangeRateID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
+		public static readonly EntityColumn CurrencyIDEntityColumn = new EntityColumn(typeof(ExchangeRate), "CurrencyID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
+		public static readonly EntityColumn ExchangeRateTypeIDEntityColumn = new EntityColumn(typeof(ExchangeRate), "ExchangeRateTypeID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
+		public static readonly EntityColumn ExchangeRateEntityColumn = new EntityColumn(typeof(ExchangeRate), "ExchangeRate", typeof(decimal), false, false, false, DataSourceAccessType.ReadWrite);
+		public static readonly EntityColumn ValidFromEntityColumn = new EntityColumn(typeof(ExchangeRate), "ValidFrom", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
+		public static readonly EntityColumn ValidToEntityColumn = new EntityColumn(typeof(ExchangeRate), "ValidTo", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
+		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(ExchangeRate), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 	}
 }

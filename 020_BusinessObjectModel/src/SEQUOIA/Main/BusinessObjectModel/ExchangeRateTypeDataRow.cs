@@ -41,7 +41,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             get { return false; }
         }
 
-        [RelationProperty("ExchangeRateType_ExchangeRate", QueryDirection.Child)]
+        [RelationProperty("ExchangeRateType_ExchangeRate", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<ExchangeRate> ExchangeRates 
 		{
 			get
@@ -157,8 +157,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             SetColumnValue(RowVersionColumn, value);
         }
 
-		public static readonly EntityColumn ExchangeRateTypeIDEntityColumn = new EntityColumn(typeof(ExchangeRateType), "ExchangeRateTypeID", typeof(Guid), false, true, false, DataSourceAccessType.Standard);
-		public static readonly EntityColumn TypeEntityColumn = new EntityColumn(typeof(ExchangeRateType), "Type", typeof(String), false, false, false, DataSourceAccessType.Standard);
-		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(ExchangeRateType), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Standard);
+		public static readonly EntityColumn ExchangeRateTypeIDEntityColumn = new EntityColumn(typeof(ExchangeRateType), "ExchangeRateTypeID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
+		public static readonly EntityColumn TypeEntityColumn = new EntityColumn(typeof(ExchangeRateType), "Type", typeof(String), false, false, false, DataSourceAccessType.ReadWrite);
+		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(ExchangeRateType), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 	}
 }

@@ -51,7 +51,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns the <see cref="NctsErrorResponse"/> DataRow related to the current <see cref="NctsErrorDetail"/> DataRow.
     /// </summary>
-    [RelationProperty("NctsErrorResponse_NctsErrorDetail", QueryDirection.ToParent)]
+    [RelationProperty("NctsErrorResponse_NctsErrorDetail", QueryDirection.ParentQuery)]
     public virtual NctsErrorResponse NctsErrorResponse {
       get {
         NctsErrorResponse lNewValue;
@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns the <see cref="NctsErrorCode"/> DataRow related to the current <see cref="NctsErrorDetail"/> DataRow.
     /// </summary>
-    [RelationProperty("NctsErrorCode_NctsErrorDetail", QueryDirection.ToParent)]
+    [RelationProperty("NctsErrorCode_NctsErrorDetail", QueryDirection.ParentQuery)]
     public virtual NctsErrorCode NctsErrorCode {
       get {
         NctsErrorCode lNewValue;
@@ -117,7 +117,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns the <see cref="NctsRuleCondition"/> DataRow related to the current <see cref="NctsErrorDetail"/> DataRow.
     /// </summary>
-    [RelationProperty("NctsRuleCondition_NctsErrorDetail", QueryDirection.ToParent)]
+    [RelationProperty("NctsRuleCondition_NctsErrorDetail", QueryDirection.ParentQuery)]
     public virtual NctsRuleCondition NctsRuleCondition {
       get {
         NctsRuleCondition lNewValue;
@@ -468,46 +468,46 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// Entity column for NctsErrorDetailID.
     /// </summary>
     public static readonly EntityColumn NctsErrorDetailIDEntityColumn = 
-      new EntityColumn(typeof(NctsErrorDetail), "NctsErrorDetailID", typeof(Guid), false, true, false, DataSourceAccessType.Default);
+      new EntityColumn(typeof(NctsErrorDetail), "NctsErrorDetailID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Entity column for NctsErrorResponseID.
     /// </summary>
     public static readonly EntityColumn NctsErrorResponseIDEntityColumn = 
-      new EntityColumn(typeof(NctsErrorDetail), "NctsErrorResponseID", typeof(Guid), false, false, false, DataSourceAccessType.Default);
+      new EntityColumn(typeof(NctsErrorDetail), "NctsErrorResponseID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Entity column for NctsErrorCodeID.
     /// </summary>
     public static readonly EntityColumn NctsErrorCodeIDEntityColumn = 
-      new EntityColumn(typeof(NctsErrorDetail), "NctsErrorCodeID", typeof(Guid), false, false, false, DataSourceAccessType.Default);
+      new EntityColumn(typeof(NctsErrorDetail), "NctsErrorCodeID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Entity column for NctsRuleConditionID.
     /// </summary>
     public static readonly EntityColumn NctsRuleConditionIDEntityColumn = 
-      new EntityColumn(typeof(NctsErrorDetail), "NctsRuleConditionID", typeof(Guid), true, false, false, DataSourceAccessType.Default);
+      new EntityColumn(typeof(NctsErrorDetail), "NctsRuleConditionID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Entity column for Type.
     /// </summary>
     public static readonly EntityColumn TypeEntityColumn = 
-      new EntityColumn(typeof(NctsErrorDetail), "Type", typeof(String), true, false, false, DataSourceAccessType.Default);
+      new EntityColumn(typeof(NctsErrorDetail), "Type", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Entity column for Pointer.
     /// </summary>
     public static readonly EntityColumn PointerEntityColumn = 
-      new EntityColumn(typeof(NctsErrorDetail), "Pointer", typeof(String), false, false, false, DataSourceAccessType.Default);
+      new EntityColumn(typeof(NctsErrorDetail), "Pointer", typeof(String), false, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Entity column for FormattedError.
     /// </summary>
     public static readonly EntityColumn FormattedErrorEntityColumn = 
-      new EntityColumn(typeof(NctsErrorDetail), "FormattedError", typeof(String), true, false, false, DataSourceAccessType.Default);
+      new EntityColumn(typeof(NctsErrorDetail), "FormattedError", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Entity column for Reason.
     /// </summary>
     public static readonly EntityColumn ReasonEntityColumn = 
-      new EntityColumn(typeof(NctsErrorDetail), "Reason", typeof(String), true, false, false, DataSourceAccessType.Default);
+      new EntityColumn(typeof(NctsErrorDetail), "Reason", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Entity column for OriginalValue.
     /// </summary>
     public static readonly EntityColumn OriginalValueEntityColumn = 
-      new EntityColumn(typeof(NctsErrorDetail), "OriginalValue", typeof(String), true, false, false, DataSourceAccessType.Default);
+      new EntityColumn(typeof(NctsErrorDetail), "OriginalValue", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
   }
 }

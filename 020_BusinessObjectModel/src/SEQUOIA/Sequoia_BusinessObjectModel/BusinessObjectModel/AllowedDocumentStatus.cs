@@ -352,15 +352,15 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
         public static readonly FensaFen.Persistence.EntityColumn DocumentCodeStatusIDEntityColumn = 
             new FensaFen.Persistence.EntityColumn
-                (typeof(AllowedDocumentStatus), "DocumentCodeStatusID", typeof(global::System.Guid), false, true, false, DataSourceAccessType.Read);
+                (typeof(AllowedDocumentStatus), "DocumentCodeStatusID", typeof(global::System.Guid), false, true, false, DataSourceAccessType.ReadOnly);
             
         public static readonly FensaFen.Persistence.EntityColumn DocumentCodeIDEntityColumn = 
             new FensaFen.Persistence.EntityColumn
-                (typeof(AllowedDocumentStatus), "DocumentCodeID", typeof(global::System.Guid), false, false, false, DataSourceAccessType.Read);
+                (typeof(AllowedDocumentStatus), "DocumentCodeID", typeof(global::System.Guid), false, false, false, DataSourceAccessType.ReadOnly);
             
         public static readonly FensaFen.Persistence.EntityColumn DocumentStatusIDEntityColumn = 
             new FensaFen.Persistence.EntityColumn
-                (typeof(AllowedDocumentStatus), "DocumentStatusID", typeof(global::System.Guid), false, false, false, DataSourceAccessType.Read);
+                (typeof(AllowedDocumentStatus), "DocumentStatusID", typeof(global::System.Guid), false, false, false, DataSourceAccessType.ReadOnly);
             
         #endregion
     }

@@ -68,7 +68,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets the NctsProfileGuarantees.
 		/// </summary>
-		[RelationProperty("NctsProfile_NctsProfileGuarantee", QueryDirection.OneToMany)]
+		[RelationProperty("NctsProfile_NctsProfileGuarantee", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<NctsProfileGuarantee> NctsProfileGuarantees
 		{
 			get
@@ -88,7 +88,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets the NctsRoleProfiles.
 		/// </summary>
-		[RelationProperty("NctsProfile_NctsRoleProfile", QueryDirection.OneToMany)]
+		[RelationProperty("NctsProfile_NctsRoleProfile", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<NctsRoleProfile> NctsRoleProfiles
 		{
 			get
@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Gets or Sets the ProcedureType.
 		/// </summary>
-		[RelationProperty("ProcedureType_NctsProfile", QueryDirection.ManyToOne)]
+		[RelationProperty("ProcedureType_NctsProfile", QueryDirection.ParentQuery)]
 		public virtual ProcedureType ProcedureType
 		{
 			get

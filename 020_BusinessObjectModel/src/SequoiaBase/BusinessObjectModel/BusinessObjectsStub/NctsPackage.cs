@@ -3,15 +3,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Runtime.Serialization;
-using FensaFen.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.PlatformTypes;
-using FensaFen.Security;
 using FensaFen.Util;
-using FensaFen.Validation;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Ext;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {
@@ -369,7 +364,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets and sets the parent <c>NctsDeclarationItem</c> for this <c>NctsPackage</c> entity.
         /// </summary>
-        [RelationProperty("NctsDeclarationItem_NctsPackage", QueryDirection.Parent)]
+        [RelationProperty("NctsDeclarationItem_NctsPackage", QueryDirection.ParentQuery)]
         public virtual NctsDeclarationItem NctsDeclarationItem
         {
             get
@@ -408,7 +403,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets and sets the parent <c>PackageKind</c> for this <c>NctsPackage</c> entity.
         /// </summary>
-        [RelationProperty("PackageKind_NctsPackage", QueryDirection.Parent)]
+        [RelationProperty("PackageKind_NctsPackage", QueryDirection.ParentQuery)]
         public virtual PackageKind PackageKind
         {
             get

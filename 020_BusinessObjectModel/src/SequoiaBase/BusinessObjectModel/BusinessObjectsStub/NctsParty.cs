@@ -2,13 +2,9 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Runtime.Serialization;
-using FensaFen.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.PlatformTypes;
-using FensaFen.Security;
 using FensaFen.Util;
-using FensaFen.Validation;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel

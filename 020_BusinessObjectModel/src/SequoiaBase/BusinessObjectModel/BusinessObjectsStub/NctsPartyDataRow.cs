@@ -1,15 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using FensaFen.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.PlatformTypes;
-using FensaFen.Security;
 using FensaFen.Util;
-using FensaFen.Validation;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Ext;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {

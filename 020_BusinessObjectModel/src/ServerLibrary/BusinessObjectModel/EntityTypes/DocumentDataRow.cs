@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 
@@ -88,7 +87,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       /// <summary>
       /// Gets the <c>DocumentCode</c> related to this <c>Document</c>.
       /// </summary>
-      [RelationProperty("Document_DocumentCode", QueryDirection.ToParent)]
+      [RelationProperty("Document_DocumentCode", QueryDirection.ParentQuery)]
       public virtual DocumentCode DocumentCode
       {
         get
@@ -135,7 +134,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       /// <summary>
       /// Gets the <c>DocumentStatus</c> related to this <c>Document</c>.
       /// </summary>
-      [RelationProperty("Document_DocumentStatus", QueryDirection.ToParent)]
+      [RelationProperty("Document_DocumentStatus", QueryDirection.ParentQuery)]
       public virtual DocumentStatus DocumentStatus
       {
         get
@@ -180,7 +179,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       /// <summary>
       /// Gets the <c>SadHeaderDocument</c> related to this <c>Document</c>.
       /// </summary>
-      [RelationProperty("Document_SadHeaderDocument", QueryDirection.ToParent)]
+      [RelationProperty("Document_SadHeaderDocument", QueryDirection.ParentQuery)]
       public virtual SadHeaderDocument SadHeaderDocument
       {
         get
@@ -202,7 +201,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       /// <summary>
       /// Gets the <c>DeclarationItemDocument</c> related to this <c>Document</c>.
       /// </summary>
-      [RelationProperty("Document_DeclarationItemDocument", QueryDirection.ToParent)]
+      [RelationProperty("Document_DeclarationItemDocument", QueryDirection.ParentQuery)]
       public virtual DeclarationItemDocument DeclarationItemDocument
       {
         get
@@ -606,42 +605,42 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>DocumentID</c> property.
       /// </summary>
-      public static readonly EntityColumn DocumentIDEntityColumn = new EntityColumn(typeof(Document), "DocumentID", typeof(System.Guid), false, true, false, DataSourceAccessType.Read);
+      public static readonly EntityColumn DocumentIDEntityColumn = new EntityColumn(typeof(Document), "DocumentID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadOnly);
 
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>CodeID</c> property.
       /// </summary>
-      public static readonly EntityColumn CodeIDEntityColumn = new EntityColumn(typeof(Document), "CodeID", typeof(System.Guid), false, false, false, DataSourceAccessType.Read);
+      public static readonly EntityColumn CodeIDEntityColumn = new EntityColumn(typeof(Document), "CodeID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadOnly);
 
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>Part</c> property.
       /// </summary>
-      public static readonly EntityColumn PartEntityColumn = new EntityColumn(typeof(Document), "Part", typeof(System.String), true, false, false, DataSourceAccessType.Read);
+      public static readonly EntityColumn PartEntityColumn = new EntityColumn(typeof(Document), "Part", typeof(System.String), true, false, false, DataSourceAccessType.ReadOnly);
 
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>Quantity</c> property.
       /// </summary>
-      public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(Document), "Quantity", typeof(System.Double), true, false, false, DataSourceAccessType.Read);
+      public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(Document), "Quantity", typeof(System.Double), true, false, false, DataSourceAccessType.ReadOnly);
 
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>Reference</c> property.
       /// </summary>
-      public static readonly EntityColumn ReferenceEntityColumn = new EntityColumn(typeof(Document), "Reference", typeof(System.String), true, false, false, DataSourceAccessType.Read);
+      public static readonly EntityColumn ReferenceEntityColumn = new EntityColumn(typeof(Document), "Reference", typeof(System.String), true, false, false, DataSourceAccessType.ReadOnly);
 
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>Reason</c> property.
       /// </summary>
-      public static readonly EntityColumn ReasonEntityColumn = new EntityColumn(typeof(Document), "Reason", typeof(System.String), true, false, false, DataSourceAccessType.Read);
+      public static readonly EntityColumn ReasonEntityColumn = new EntityColumn(typeof(Document), "Reason", typeof(System.String), true, false, false, DataSourceAccessType.ReadOnly);
 
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>StatusID</c> property.
       /// </summary>
-      public static readonly EntityColumn StatusIDEntityColumn = new EntityColumn(typeof(Document), "StatusID", typeof(System.Guid), true, false, false, DataSourceAccessType.Read);
+      public static readonly EntityColumn StatusIDEntityColumn = new EntityColumn(typeof(Document), "StatusID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadOnly);
 
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>RowVersion</c> property.
       /// </summary>
-      public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(Document), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.Read);
+      public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(Document), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadOnly);
       #endregion
     }
 #pragma warning restore 1591

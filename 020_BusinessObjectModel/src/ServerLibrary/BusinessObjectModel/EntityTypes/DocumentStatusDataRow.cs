@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 
@@ -86,7 +85,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       /// <summary>
       /// Gets the collection of <c>AllowedDocumentStatus</c> related to this <c>DocumentStatus</c>.
       /// </summary>
-      [RelationProperty("DocumentStatus_AllowedDocumentStatus", QueryDirection.ToParent)]
+      [RelationProperty("DocumentStatus_AllowedDocumentStatus", QueryDirection.ChildQuery)]
       public virtual ReadOnlyEntityList<AllowedDocumentStatus> AllowedDocumentStatuses
       {
         get
@@ -108,7 +107,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       /// <summary>
       /// Gets the collection of <c>CrmDocument</c> related to this <c>DocumentStatus</c>.
       /// </summary>
-      [RelationProperty("DocumentStatus_CrmDocument", QueryDirection.ToParent)]
+      [RelationProperty("DocumentStatus_CrmDocument", QueryDirection.ChildQuery)]
       public virtual ReadOnlyEntityList<CrmDocument> CrmDocuments
       {
         get
@@ -247,17 +246,17 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>DocumentStatusID</c> property.
       /// </summary>
-      public static readonly EntityColumn DocumentStatusIDEntityColumn = new EntityColumn(typeof(DocumentStatus), "DocumentStatusID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadCreate);
+      public static readonly EntityColumn DocumentStatusIDEntityColumn = new EntityColumn(typeof(DocumentStatus), "DocumentStatusID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>Code</c> property.
       /// </summary>
-      public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(DocumentStatus), "Code", typeof(System.String), false, false, false, DataSourceAccessType.ReadCreate);
+      public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(DocumentStatus), "Code", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
 
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>Description</c> property.
       /// </summary>
-      public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(DocumentStatus), "Description", typeof(System.String), false, false, false, DataSourceAccessType.ReadCreate);
+      public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(DocumentStatus), "Description", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
       #endregion
     }
 #pragma warning restore 1591

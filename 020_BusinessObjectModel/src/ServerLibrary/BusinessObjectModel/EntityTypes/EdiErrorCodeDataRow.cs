@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 
@@ -200,17 +199,17 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>EdiErrorCodeID</c> property.
       /// </summary>
-      public static readonly EntityColumn EdiErrorCodeIDEntityColumn = new EntityColumn(typeof(EdiErrorCode), "EdiErrorCodeID", typeof(System.Guid), false, true, false, DataSourceAccessType.Read);
+      public static readonly EntityColumn EdiErrorCodeIDEntityColumn = new EntityColumn(typeof(EdiErrorCode), "EdiErrorCodeID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadOnly);
 
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>ErrorCode</c> property.
       /// </summary>
-      public static readonly EntityColumn ErrorCodeEntityColumn = new EntityColumn(typeof(EdiErrorCode), "ErrorCode", typeof(System.Int32), false, false, false, DataSourceAccessType.Read);
+      public static readonly EntityColumn ErrorCodeEntityColumn = new EntityColumn(typeof(EdiErrorCode), "ErrorCode", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadOnly);
 
       /// <summary>
       /// Supplies the <see cref="IPropertyMetadata"/> for the <c>ErrorMessage</c> property.
       /// </summary>
-      public static readonly EntityColumn ErrorMessageEntityColumn = new EntityColumn(typeof(EdiErrorCode), "ErrorMessage", typeof(System.String), true, false, false, DataSourceAccessType.Read);
+      public static readonly EntityColumn ErrorMessageEntityColumn = new EntityColumn(typeof(EdiErrorCode), "ErrorMessage", typeof(System.String), true, false, false, DataSourceAccessType.ReadOnly);
       #endregion
     }
 #pragma warning restore 1591

@@ -15,8 +15,6 @@ using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 
 
-using CYRETIX.Sequoia.Core;
-using CYRETIX.Sequoia.Model;
 #endregion
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
@@ -64,7 +62,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// <seealso cref="NctsControlRoleSetting" />
     /// </summary>
-    [RelationProperty("NctsRole_NctsControlRoleSetting", FensaFen.Persistence.QueryDirection.Forward)]
+    [RelationProperty("NctsRole_NctsControlRoleSetting", FensaFen.Persistence.QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<NctsControlRoleSetting> NctsControlRoleSettings {
       get {
         ReadOnlyEntityList<NctsControlRoleSetting> result;
@@ -80,7 +78,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// <seealso cref="NctsRoleProfile" />
     /// </summary>
-    [RelationProperty("NctsRole_NctsRoleProfile", FensaFen.Persistence.QueryDirection.Forward)]
+    [RelationProperty("NctsRole_NctsRoleProfile", FensaFen.Persistence.QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<NctsRoleProfile> NctsRoleProfiles {
       get {
         ReadOnlyEntityList<NctsRoleProfile> result;
@@ -96,7 +94,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// <seealso cref="RoleMembership" />
     /// </summary>
-    [RelationProperty("NctsRole_RoleMembership", FensaFen.Persistence.QueryDirection.Forward)]
+    [RelationProperty("NctsRole_RoleMembership", FensaFen.Persistence.QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships {
       get {
         ReadOnlyEntityList<RoleMembership> result;
@@ -112,7 +110,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// <seealso cref="AccessRight" />
     /// </summary>
-    [RelationProperty("NctsRole_AccessRight", FensaFen.Persistence.QueryDirection.Forward)]
+    [RelationProperty("NctsRole_AccessRight", FensaFen.Persistence.QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<AccessRight> AccessRights {
       get {
         ReadOnlyEntityList<AccessRight> result;
@@ -128,7 +126,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// <seealso cref="RoleType" />
     /// </summary>
-    [RelationProperty("RoleType_NctsRole", FensaFen.Persistence.QueryDirection.Reverse)]
+    [RelationProperty("RoleType_NctsRole", FensaFen.Persistence.QueryDirection.ParentQuery)]
     public virtual RoleType RoleType {
       get {
         RoleType result;

@@ -14,8 +14,6 @@ using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 
 
-using CYRETIX.Sequoia.Core;
-using CYRETIX.Sequoia.Model;
 #endregion
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

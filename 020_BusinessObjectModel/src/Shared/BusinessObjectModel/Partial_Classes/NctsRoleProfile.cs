@@ -3,7 +3,6 @@ using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using CYRETIX.Sequoia.Model;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   [Serializable]

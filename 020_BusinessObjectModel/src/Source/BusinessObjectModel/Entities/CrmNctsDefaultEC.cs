@@ -75,7 +75,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     #region Relations
     #region Account (One To Many) - Reverse direction
 
-    [RelationProperty("Account_CrmNctsDefault", QueryDirection.ParentDirection)]
+    [RelationProperty("Account_CrmNctsDefault", QueryDirection.ParentQuery)]
     public virtual Account Account {
       get {
         Account v;
@@ -257,11 +257,11 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     #endregion // End of Table Columns
 
     #region EntityColumns
-    public static readonly FensaFen.Persistence.EntityColumn CrmNctsDefaultIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.CrmNctsDefault), "CrmNctsDefaultID", typeof(System.Guid), false, true, false, DataSourceAccessType.Both);
-    public static readonly FensaFen.Persistence.EntityColumn AccountIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.CrmNctsDefault), "AccountID", typeof(System.Guid), false, false, false, DataSourceAccessType.Both);
-    public static readonly FensaFen.Persistence.EntityColumn IsMovementPrincipalEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.CrmNctsDefault), "IsMovementPrincipal", typeof(bool), false, false, false, DataSourceAccessType.Both);
-    public static readonly FensaFen.Persistence.EntityColumn NctsDeclarationTraderIdentityEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.CrmNctsDefault), "NctsDeclarationTraderIdentity", typeof(string), true, false, false, DataSourceAccessType.Both);
-    public static readonly FensaFen.Persistence.EntityColumn RowVersionEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.CrmNctsDefault), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Both);
+    public static readonly FensaFen.Persistence.EntityColumn CrmNctsDefaultIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.CrmNctsDefault), "CrmNctsDefaultID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
+    public static readonly FensaFen.Persistence.EntityColumn AccountIDEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.CrmNctsDefault), "AccountID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly FensaFen.Persistence.EntityColumn IsMovementPrincipalEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.CrmNctsDefault), "IsMovementPrincipal", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly FensaFen.Persistence.EntityColumn NctsDeclarationTraderIdentityEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.CrmNctsDefault), "NctsDeclarationTraderIdentity", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly FensaFen.Persistence.EntityColumn RowVersionEntityColumn = new FensaFen.Persistence.EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.CrmNctsDefault), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion
   }
 

@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using FensaFen.Persistence;
 using FensaFen.Rdb;
 using FensaFen.Util;
-using FensaFen.EntityModel;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Common;
 

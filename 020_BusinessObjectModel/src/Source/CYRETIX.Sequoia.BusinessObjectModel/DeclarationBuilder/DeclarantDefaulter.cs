@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.Common.Extensions;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder
 {

@@ -3,7 +3,6 @@ using System.Reflection;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.Common.Extensions;
 using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder

@@ -10,12 +10,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     using System.Runtime.Serialization;
     using System.Data.Common;
     using FensaFen.Util;
-    using FensaFen.Core;
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
-    using FensaFen.Persistence.Linq;
-    using FensaFen.Persistence.Linq.Rdb;
-    using FensaFen.EntityModel;
 
     [Serializable]
     [FensaFen.Util.BindingBrowsableAttribute(false)]
@@ -136,7 +132,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             get { return false;}
         }
         
-        [RelationProperty("NctsDeclarationItem_NctsDeclarationItemResultsOfControl", QueryDirection.Forward)]
+        [RelationProperty("NctsDeclarationItem_NctsDeclarationItemResultsOfControl", QueryDirection.ParentQuery)]
         public virtual NctsDeclarationItem NctsDeclarationItem
         {
             get
@@ -170,7 +166,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         }
 
 
-        [RelationProperty("NctsResultsOfControl_NctsDeclarationItemResultsOfControl", QueryDirection.Forward)]
+        [RelationProperty("NctsResultsOfControl_NctsDeclarationItemResultsOfControl", QueryDirection.ParentQuery)]
         public virtual NctsResultsOfControl NctsResultsOfControl
         {
             get

@@ -8,7 +8,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     using System.Runtime.Serialization;
     using System.Data.Common;
     using FensaFen.Util;
-    using FensaFen.Core;
     using FensaFen.Persistence;
 
     [Serializable]

@@ -9,7 +9,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     using System.Xml.Schema;
     using System.Data.Common;
     using FensaFen.Util;
-    using FensaFen.Core;
     using FensaFen.Persistence;
 
     [Serializable]

@@ -8,12 +8,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     using System.Xml.Schema;
     using System.Data.Common;
     using FensaFen.Util;
-    using FensaFen.Core;
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
-    using FensaFen.Persistence.Linq;
-    using FensaFen.Persistence.Linq.Rdb;
-    using FensaFen.EntityModel;
 
     [Serializable]
     public sealed class NctsDeclarationSeal : NctsDeclarationSealDataRow

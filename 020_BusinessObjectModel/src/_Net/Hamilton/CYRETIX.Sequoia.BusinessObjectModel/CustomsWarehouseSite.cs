@@ -1,7 +1,6 @@
 using System;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Validation;
 using System.ComponentModel;
 using FensaFen.Util;
 using System.Data;
@@ -50,7 +49,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
 	#region Relations
 
-	[RelationProperty("CustomsWarehouseAuthorisation_CustomsWarehouseSite",QueryDirection.Forward)]
+	[RelationProperty("CustomsWarehouseAuthorisation_CustomsWarehouseSite",QueryDirection.ParentQuery)]
 	public virtual CustomsWarehouseAuthorisation CustomsWarehouseAuthorisation
 	{
 		get
@@ -89,7 +88,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		}
 		OnPropertyChanged(new PropertyChangedEventArgs("CustomsWarehouseAuthorisation"));
 	}
-	[RelationProperty("CustomsWarehouseSite_StockHeader",QueryDirection.Backward)]
+	[RelationProperty("CustomsWarehouseSite_StockHeader",QueryDirection.ParentQuery)]
 	public virtual StockHeader StockHeader
 	{
 		get
@@ -108,7 +107,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 	{
 		return (StockHeader)GetChild<StockHeader>(EntityRelations.CustomsWarehouseSite_StockHeader, PersistenceManager.DefaultQueryStrategy);
 	}
-	[RelationProperty("CustomsWarehouseSite_DeclaredWarehouseSite",QueryDirection.Backward)]
+	[RelationProperty("CustomsWarehouseSite_DeclaredWarehouseSite",QueryDirection.ParentQuery)]
 	public virtual DeclaredWarehouseSite DeclaredWarehouseSite
 	{
 		get

@@ -5,9 +5,6 @@ using System.Runtime.Serialization;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Configuration;
-using FensaFen.Persistence.Validation;
-using FensaFen.Validation;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

@@ -176,7 +176,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
                 return new FailedValidationResult {
                     ErrorMessage = Properties.Resources.NctsMovementShipmentAssociatedToAnotherMovementErrorMessage,
-                    ErrorType = FailedValidationType.Critical,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "ShipmentAlreadyAssociatedRule"
                 };
             }
@@ -194,7 +194,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             if (agentInventory.NctsShipmentConsignment.IsNullEntity == false) {
                 return new FailedValidationResult {
                     ErrorMessage = Properties.Resources.NctsMovementAgentInventoryAssociatedToAnotherMovementErrorMessage,
-                    ErrorType = FailedValidationType.Critical,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "AgentInventoryAlreadyAssociatedRule"
                 };
             }
@@ -269,7 +269,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
             return new FailedValidationResult {
                 ErrorMessage = Properties.Resources.NctsMovementLocalReferenceIsMandatoryMessage,
-                ErrorType = FailedValidationType.Critical,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "ValidateLrnSupplied"
             };
         }
@@ -309,7 +309,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
             return new FailedValidationResult {
                 ErrorMessage = Sequoia.BusinessObjectModel.Properties.Resources.UnloadingPermissionNotGrantedMessage,
-                ErrorType = FailedValidationType.Critical,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "UnloadingRemarksNotPermittedRule"
             };
         }
@@ -328,7 +328,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
                 return null;
 
             return new FailedValidationResult {
-                ErrorType = FailedValidationType.Critical,
+                ErrorType = FailedValidationType.Error,
                 ErrorMessage =
                     Properties.Resources.
                             NctsMovementTypePreventsDeclarationCreationErrorMessage,
@@ -360,7 +360,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
             return new FailedValidationResult {
                 ErrorMessage = errorMessage,
-                ErrorType = FailedValidationType.Critical,
+                ErrorType = FailedValidationType.Error,
                 RuleName = errorRuleName
             };
         }
@@ -388,7 +388,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             }
 
             return new FailedValidationResult {
-                ErrorType = FailedValidationType.Critical,
+                ErrorType = FailedValidationType.Error,
                 ErrorMessage =
                     Properties.Resources.
                             NctsMovementTypePreventsArrivalCreationErrorMessage,
@@ -412,7 +412,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
             return new FailedValidationResult {
                 ErrorMessage = Properties.Resources.NctsDeclarationStatusPreventsArrivalErrorMessage,
-                ErrorType = FailedValidationType.Critical,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "DeclarationStatusPreventsArrivalRule"
             };
         }
@@ -440,7 +440,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
             return new FailedValidationResult {
                 ErrorMessage = Properties.Resources.AssociatedUnloadingRemarksPreventsMovementDeletionErrorMessage,
-                ErrorType = FailedValidationType.Critical,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "AssociatedUnloadingRemarksPreventDeletionRule"
             };
         }
@@ -451,7 +451,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
             return new FailedValidationResult {
                 ErrorMessage = Properties.Resources.AssociatedArrivalPreventsMovementDeletionErrorMessage,
-                ErrorType = FailedValidationType.Critical,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "AssociatedArrivalPreventsDeletionRule"
             };
         }
@@ -470,7 +470,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
             return new FailedValidationResult {
                 ErrorMessage = Properties.Resources.AssociatedDeclarationPreventsMovementDeletionErrorMessage,
-                ErrorType = FailedValidationType.Critical,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "AssociatedDeclarationPreventsDeletionRule"
             };
         }
@@ -481,7 +481,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
             return new FailedValidationResult {
                 ErrorMessage = Properties.Resources.AssociatedConsignmentsPreventMovementDeletionErrorMessage,
-                ErrorType = FailedValidationType.Critical,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "AssociatedConsignmentsPreventDeletionRule"
             };
         }

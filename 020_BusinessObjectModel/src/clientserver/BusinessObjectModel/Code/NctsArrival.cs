@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using FensaFen.Persistence;
 using FensaFen.Util;
 using CYRETIX.Common;
-using CYRETIX.Sequoia.BusinessObjectModel.ExceptionsManagement;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder;
@@ -111,7 +110,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       return new FailedValidationResult
       {
         ErrorMessage = Properties.Resources.NctsArrivalStatusProhibitsArrivalDeletionErrorMessage,
-        ErrorType = FailedValidationType.BusinessRuleViolation,
+        ErrorType = FailedValidationType.Error,
         RuleName = "ArrivalStatusPreventsDeletionRule"
       };
     }
@@ -133,7 +132,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         yield return new FailedValidationResult
         {
           ErrorMessage = Properties.Resources.NctsArrivalCanAddEventMaximumNumberOfEventsReached,
-          ErrorType = FailedValidationType.BusinessRuleViolation,
+          ErrorType = FailedValidationType.Error,
           RuleName = "MaximumNumberOfEventsCreated"
         };
       }
@@ -163,7 +162,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
       yield return new FailedValidationResult
                {
                  ErrorMessage = Properties.Resources.NctsArrivalStatusPreventEventDeletionErrorMessage,
-                 ErrorType = FailedValidationType.BusinessRuleViolation,
+                 ErrorType = FailedValidationType.Error,
                  RuleName = "ArrivalStatusPreventsEventRemoval"
                };
     }
@@ -231,10 +230,10 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     public override IEnumerable<IFailedValidationResult> ValidateThis()
     {
       return new NctsArrivalValidationManager().PerformValidation(this,
-                                                                  FailedValidationType.Fatal,
-                                                                  FailedValidationType.Errors,
-                                                                  FailedValidationType.Warning,
-                                                                  FailedValidationType.BusinessRuleViolation);
+                                                                  FailedValidationType.Error,
+                                                                  FailedValidationType.Error,
+                                                                  FailedValidationType.Alert,
+                                                                  FailedValidationType.Error);
     }
 
     public override IEnumerable<IFailedValidationResult> ValidateThis(FailedValidationType validationType)

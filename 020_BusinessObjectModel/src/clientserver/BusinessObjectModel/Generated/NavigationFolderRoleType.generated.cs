@@ -5,8 +5,6 @@ using System.Runtime.Serialization;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Rdb.Linq;
-using FensaFen.Persistence.Validation;
 
 using CYRETIX.Sequoia.BusinessObjectModel;
 namespace CYRETIX.Sequoia.BusinessObjectModel {

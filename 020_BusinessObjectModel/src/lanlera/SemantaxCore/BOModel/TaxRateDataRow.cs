@@ -5,7 +5,6 @@ using System.ComponentModel;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
     [Serializable()]

@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

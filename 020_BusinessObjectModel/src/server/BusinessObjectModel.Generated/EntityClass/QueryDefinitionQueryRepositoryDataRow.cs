@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// A non-<see langword="null"/> value is also
         /// assigned to the <see cref="QueryDefinition.QueryDefinitionQueryRepositories"/> property.
         /// </summary>
-        [RelationProperty("QueryDefinition_QueryDefinitionQueryRepository", QueryDirection.Forward)]
+        [RelationProperty("QueryDefinition_QueryDefinitionQueryRepository", QueryDirection.ParentQuery)]
         public virtual QueryDefinition QueryDefinition {
             get {
                 QueryDefinition entity;
@@ -113,7 +113,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// A non-<see langword="null"/> value is also
         /// assigned to the <see cref="QueryRepository.QueryDefinitionQueryRepositories"/> property.
         /// </summary>
-        [RelationProperty("QueryRepository_QueryDefinitionQueryRepository", QueryDirection.Forward)]
+        [RelationProperty("QueryRepository_QueryDefinitionQueryRepository", QueryDirection.ParentQuery)]
         public virtual QueryRepository QueryRepository {
             get {
                 QueryRepository entity;

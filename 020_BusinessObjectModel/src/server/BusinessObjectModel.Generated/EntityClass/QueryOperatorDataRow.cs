@@ -80,7 +80,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// Gets the <see cref="QueryRepositoryQueryOperator">QueryRepositoryQueryOperators</see> associated with this <see cref="QueryOperator"/>.
 		/// </summary>
 		[RelationProperty("QueryOperator_QueryRepositoryQueryOperator",
-		QueryDirection.Reverse)]
+		QueryDirection.ChildQuery)]
                 public virtual ReadOnlyEntityList<QueryRepositoryQueryOperator> QueryRepositoryQueryOperators {
 			get {
 			ReadOnlyEntityList<QueryRepositoryQueryOperator> entity;

@@ -4,7 +4,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     using System;
     using System.Data;
     using FensaFen.Util;
-    using FensaFen.EntityModel;
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
     using System.Runtime.Serialization;

@@ -80,7 +80,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// Gets the <see cref="QueryDefinitionQueryRepository">QueryDefinitionQueryRepositories</see> associated with this <see cref="QueryRepository"/>.
 		/// </summary>
 		[RelationProperty("QueryRepository_QueryDefinitionQueryRepository",
-		QueryDirection.Reverse)]
+		QueryDirection.ChildQuery)]
                 public virtual ReadOnlyEntityList<QueryDefinitionQueryRepository> QueryDefinitionQueryRepositories {
 			get {
 			ReadOnlyEntityList<QueryDefinitionQueryRepository> entity;
@@ -97,7 +97,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// Gets the <see cref="QueryRepositoryQueryOperator">QueryRepositoryQueryOperators</see> associated with this <see cref="QueryRepository"/>.
 		/// </summary>
 		[RelationProperty("QueryRepository_QueryRepositoryQueryOperator",
-		QueryDirection.Reverse)]
+		QueryDirection.ChildQuery)]
                 public virtual ReadOnlyEntityList<QueryRepositoryQueryOperator> QueryRepositoryQueryOperators {
 			get {
 			ReadOnlyEntityList<QueryRepositoryQueryOperator> entity;

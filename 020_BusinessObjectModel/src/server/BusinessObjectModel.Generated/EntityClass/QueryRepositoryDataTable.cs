@@ -5,7 +5,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     using System.ComponentModel;
     using System.Data;
     using FensaFen.Util;
-    using FensaFen.EntityModel;
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
     using System.Runtime.Serialization;

@@ -1,11 +1,9 @@
 using System;
-using FensaFen.Directory;
 using FensaFen.Persistence;
 using FensaFen.Util;
 using System.Data;
 using System.Data.SqlTypes;
 using System.Linq.Expressions;
-using FensaFen.Linq;
 using FensaFen.Persistence.Rdb;
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   [Serializable]

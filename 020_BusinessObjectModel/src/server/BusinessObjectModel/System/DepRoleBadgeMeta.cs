@@ -1,5 +1,4 @@
 using System;
-using FensaFen.Directory;
 using System.ComponentModel;
 using FensaFen.Persistence;
 using FensaFen.Util;
@@ -7,7 +6,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
-using FensaFen.Linq;
 
 using FensaFen.Persistence.Rdb;
 
@@ -156,111 +154,5 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     }
     #endregion
   }
-  #region DepRoleBadgeDataRow
-
-  [System.Serializable()]
-  public abstract class DepRoleBadgeDataRow : CYRETIXBusinessObject, IRdbEntity {
-    #region CTOR
-
-
-    protected DepRoleBadgeDataRow(DataRowBuilder pRowBuilder) : base(pRowBuilder) {}
-
-
-    #endregion
-
-
-
-    #region Table property
-
-    [BindingBrowsable(false)]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    public DepRoleBadgeDataTable TypedTable {
-      get {return (DepRoleBadgeDataTable)Table;}
-    }
-    
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]		
-    public static Type GetTableType() {
-      return typeof(DepRoleBadgeDataTable);
-    }
-    #endregion
-    #region SqlWhereClause
-
-    /// <summary>
-    /// Gets the default SQL <c>WHERE</c> clause to be used when executing <see cref="DepRoleBadge" /> queries.
-    /// </summary>
-
-    [BindingBrowsable(false)]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    public virtual String SqlWhereClause {
-      get {
-        return "";
-      }
-    }
-    #endregion
-
-    #region ForceSqlDistinct
-
-    /// <summary>
-    /// Indicates whether all queries for <see cref="DepRoleBadge" /> include the DISTINCT keyword in their generated SQL.
-    /// </summary>
-
-    [BindingBrowsable(false)]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    public virtual bool ForceSqlDistinct {
-      get {
-        return false;
-      }
-    }
-    #endregion
-
-    #region DepRoleBadgeID
-
-    /// <summary>
-    /// Gets the underlying <see cref="DataColumn" /> for <see cref="DepRoleBadge.DepRoleBadgeID"/>.
-    /// </summary>
-    [BindingBrowsable(false)]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    public virtual DataColumn DepRoleBadgeIDColumn {
-      get {return TypedTable.DepRoleBadgeIDColumn;}
-    }
-
-    #endregion
-    #region DepRoleID
-
-    /// <summary>
-    /// Gets the underlying <see cref="DataColumn" /> for <see cref="DepRoleBadge.DepRoleID"/>.
-    /// </summary>
-    [BindingBrowsable(false)]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    public virtual DataColumn DepRoleIDColumn {
-      get {return TypedTable.DepRoleIDColumn;}
-    }
-
-    #endregion
-    #region BadgeID
-
-    /// <summary>
-    /// Gets the underlying <see cref="DataColumn" /> for <see cref="DepRoleBadge.BadgeID"/>.
-    /// </summary>
-    [BindingBrowsable(false)]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    public virtual DataColumn BadgeIDColumn {
-      get {return TypedTable.BadgeIDColumn;}
-    }
-
-    #endregion
-    #region RowVersion
-
-    /// <summary>
-    /// Gets the underlying <see cref="DataColumn" /> for <see cref="DepRoleBadge.RowVersion"/>.
-    /// </summary>
-    [BindingBrowsable(false)]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    public virtual DataColumn RowVersionColumn {
-      get {return TypedTable.RowVersionColumn;}
-    }
-
-    #endregion
-  }
-  #endregion
+  // DepRoleBadgeDataRow: a second copy stood here; the fuller one is in BusinessObjectModel/EntityModel/CYRETIXRdb/EntityQueries.cs
 }

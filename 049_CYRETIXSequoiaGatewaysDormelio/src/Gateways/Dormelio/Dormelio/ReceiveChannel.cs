@@ -26,7 +26,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
         private WrappedTimer m_LiveTimer = new WrappedTimer();
 
         public ReceiveChannelStatus Status { get; private set; }
-        public IDormelioGatewaySettings Settings { get; set; }
+        public ICcsukGatewaySettings Settings { get; set; }
 
         #region IReceiveChannel Members
 

@@ -1,7 +1,8 @@
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using System.Data;
 using System.Reflection;
+using CYRETIX.Sequoia.ReferenceDataDeploy.Import;
 
 namespace CYRETIX.Sequoia.ReferenceDataDeploy.Export
 {

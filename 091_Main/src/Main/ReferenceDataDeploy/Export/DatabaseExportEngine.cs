@@ -5,7 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using CYRETIX.Common.FileSystem;
-using CYRETIX.Common.Guard;
+using CYRETIX.Common;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.ReferenceDataDeploy.SchemaModel;
 

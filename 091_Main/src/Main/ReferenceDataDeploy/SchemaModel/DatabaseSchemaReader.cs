@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.ReferenceDataDeploy.SchemaModel
 
             //find the schema
             var returnValue = new Database();
-            using (DbConnection connection = dbAdapter.CreattorleLixion())
+            using (DbConnection connection = dbAdapter.CreateConnection())
             {
                 connection.ConnectionString = connectionString;
                 connection.Open();

@@ -58,7 +58,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         {
             var bo = pManager.CreateEntity<T>();
 
-            bo[bo.PrimaryKeyName] = GuidComb.NewComb();
+            bo[bo.PrimaryKeyName] = CYRETIX.Common.GuidComb.NewComb();
 
             bo.AddToManager();
 

@@ -11,7 +11,6 @@ using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 
-using CYRETIX.Sequoia.Utilities.Entities;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel {
   #region ExportOceanRole
@@ -78,7 +77,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 
     #region Children
 
-    [RelationProperty("ExportOceanRole_AccessRights", QueryDirection.Forward)]
+    [RelationProperty("ExportOceanRole_AccessRights", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<AccessRights> AccessRightses {
       get {
         ReadOnlyEntityList<AccessRights> result;
@@ -94,7 +93,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       return GetManagedChildren<AccessRights>(EntityRelations.ExportOceanRole_AccessRights);
     }
 
-    [RelationProperty("ExportOceanRole_ExportOceanRoleSetting", QueryDirection.Forward)]
+    [RelationProperty("ExportOceanRole_ExportOceanRoleSetting", QueryDirection.ChildQuery)]
     public virtual ExportOceanRoleSetting Settings {
       get {
         ExportOceanRoleSetting result;
@@ -123,7 +122,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       this.OnPropertyChanged(new PropertyChangedEventArgs("Settings"));
     }
 
-    [RelationProperty("ExportOceanRole_RoleMembership", QueryDirection.Forward)]
+    [RelationProperty("ExportOceanRole_RoleMembership", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships {
       get {
         ReadOnlyEntityList<RoleMembership> result;
@@ -142,7 +141,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 
     #region Parents
 
-    [RelationProperty("Organisation_ExportOceanRole", QueryDirection.Reverse)]
+    [RelationProperty("Organisation_ExportOceanRole", QueryDirection.ParentQuery)]
     public virtual Organisation Organisation {
       get {
         Organisation result;
@@ -171,7 +170,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       this.OnPropertyChanged(new PropertyChangedEventArgs("Organisation"));
     }
 
-    [RelationProperty("RoleType_ExportOceanRole", QueryDirection.Reverse)]
+    [RelationProperty("RoleType_ExportOceanRole", QueryDirection.ParentQuery)]
     public virtual RoleType RoleType {
       get {
         RoleType result;
@@ -226,7 +225,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     }
     
 
-    public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(ExportOceanRole), "RoleID" , typeof(System.Guid), false, true, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(ExportOceanRole), "RoleID" , typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
     #endregion //RoleID
 
     #region RoleTypeID
@@ -261,7 +260,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       SetColumnValue(RoleTypeIDColumn, value);
     }
 
-    public static readonly EntityColumn RoleTypeIDEntityColumn = new EntityColumn(typeof(ExportOceanRole), "RoleTypeID" , typeof(System.Guid), true, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn RoleTypeIDEntityColumn = new EntityColumn(typeof(ExportOceanRole), "RoleTypeID" , typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
     #endregion //RoleTypeID
 
     #region OrganisationID
@@ -296,11 +295,11 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       SetColumnValue(OrganisationIDColumn, value);
     }
 
-    public static readonly EntityColumn OrganisationIDEntityColumn = new EntityColumn(typeof(ExportOceanRole), "OrganisationID" , typeof(System.Guid), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn OrganisationIDEntityColumn = new EntityColumn(typeof(ExportOceanRole), "OrganisationID" , typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion //OrganisationID
 
     #region RoleName
-    public static readonly EntityColumn RoleNameEntityColumn = new EntityColumn(typeof(ExportOceanRole), "RoleName" , typeof(System.String), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn RoleNameEntityColumn = new EntityColumn(typeof(ExportOceanRole), "RoleName" , typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion //RoleName
 
     #region PrintClientName
@@ -336,7 +335,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       SetColumnValue(PrintClientNameColumn, value);
     }
 
-    public static readonly EntityColumn PrintClientNameEntityColumn = new EntityColumn(typeof(ExportOceanRole), "PrintClientName" , typeof(System.String), true, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn PrintClientNameEntityColumn = new EntityColumn(typeof(ExportOceanRole), "PrintClientName" , typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
     #endregion //PrintClientName
 
     #region Description
@@ -372,7 +371,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       SetColumnValue(DescriptionColumn, value);
     }
 
-    public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(ExportOceanRole), "Description" , typeof(System.String), true, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(ExportOceanRole), "Description" , typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
     #endregion //Description
 
     #region RoleSettings
@@ -408,7 +407,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       SetColumnValue(RoleSettingsColumn, value);
     }
 
-    public static readonly EntityColumn RoleSettingsEntityColumn = new EntityColumn(typeof(ExportOceanRole), "RoleSettings" , typeof(System.String), true, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn RoleSettingsEntityColumn = new EntityColumn(typeof(ExportOceanRole), "RoleSettings" , typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
     #endregion //RoleSettings
 
     #region CreatedOn
@@ -443,7 +442,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       SetColumnValue(CreatedOnColumn, value);
     }
 
-    public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(ExportOceanRole), "CreatedOn" , typeof(System.DateTime), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(ExportOceanRole), "CreatedOn" , typeof(System.DateTime), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion //CreatedOn
 
     #region CreatedBy
@@ -479,7 +478,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       SetColumnValue(CreatedByColumn, value);
     }
 
-    public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(ExportOceanRole), "CreatedBy" , typeof(System.String), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(ExportOceanRole), "CreatedBy" , typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion //CreatedBy
 
     #region ModifiedOn
@@ -514,7 +513,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       SetColumnValue(ModifiedOnColumn, value);
     }
 
-    public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(ExportOceanRole), "ModifiedOn" , typeof(System.DateTime), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(ExportOceanRole), "ModifiedOn" , typeof(System.DateTime), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion //ModifiedOn
 
     #region ModifiedBy
@@ -550,7 +549,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       SetColumnValue(ModifiedByColumn, value);
     }
 
-    public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(ExportOceanRole), "ModifiedBy" , typeof(System.String), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(ExportOceanRole), "ModifiedBy" , typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion //ModifiedBy
 
     #region RowVersion
@@ -585,7 +584,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
       SetColumnValue(RowVersionColumn, value);
     }
 
-    public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(ExportOceanRole), "RowVersion" , typeof(System.Int32), false, false, false, DataSourceAccessType.Normal);
+    public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(ExportOceanRole), "RowVersion" , typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion //RowVersion
     #endregion  // Public Members
   }

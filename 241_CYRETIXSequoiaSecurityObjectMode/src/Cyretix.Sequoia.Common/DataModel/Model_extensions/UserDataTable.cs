@@ -625,7 +625,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 
     #region TableMappingInfo Factory
     protected override TableMappingInfo CreateTableMappingInfo() {
-      TableMappingInfo lTableMappingInfo = new RdbTableMappingInfo(this);
+      RdbTableMappingInfo lTableMappingInfo = new RdbTableMappingInfo(this);
 
       lTableMappingInfo.SourceOwnerName = @"System";
 

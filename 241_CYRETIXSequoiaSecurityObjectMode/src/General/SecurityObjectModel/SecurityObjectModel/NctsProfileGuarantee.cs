@@ -1,11 +1,10 @@
 using System;
 using System.Data;
 using System.Security.Principal;
-using CYRETIX.Velrano.Common;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 
-namespace CYRETIX.Velrano.SecurityObjectModel
+namespace CYRETIX.Sequoia.SecurityObjectModel
 {
   [Serializable]
   public sealed class NctsProfileGuarantee : NctsProfileGuaranteeDataRow, IModifiedByNameAndTimeStamp

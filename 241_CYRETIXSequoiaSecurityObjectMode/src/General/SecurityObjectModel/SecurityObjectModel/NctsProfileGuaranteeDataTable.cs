@@ -7,9 +7,8 @@ using CYRETIX.Common;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using CYRETIX.Velrano.Common;
 
-namespace CYRETIX.Velrano.SecurityObjectModel
+namespace CYRETIX.Sequoia.SecurityObjectModel
 {
   [Serializable()]
   [BindingBrowsableAttribute(false)]

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.EntityModel;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel

@@ -3,11 +3,9 @@ using System.Data;
 using System.ComponentModel;
 
 using FensaFen.Persistence;
-using FensaFen.Persistence.Linq;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 
-using CYRETIX.Common.DataExtensions;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel {
@@ -129,7 +127,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     #region Foreign Key Relation Properties **********************************
 
 
-    [RelationProperty("Privilege_AccessRights", QueryDirection.SourceIsChild)]
+    [RelationProperty("Privilege_AccessRights", QueryDirection.ChildQuery)]
     public virtual FensaFen.Persistence.ReadOnlyEntityList<AccessRights> AccessRightses {
       get { 
         FensaFen.Persistence.ReadOnlyEntityList<AccessRights> value;
@@ -142,7 +140,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 
     private FensaFen.Persistence.ReadOnlyEntityList<AccessRights> GetAccessRightsesImpl() {
       return this.GetManagedChildren<AccessRights>(EntityRelations.Privilege_AccessRights);    }
-    [RelationProperty("RoleType_Privilege", QueryDirection.SourceIsParent)]
+    [RelationProperty("RoleType_Privilege", QueryDirection.ParentQuery)]
     public virtual CYRETIX.Sequoia.SecurityObjectModel.RoleType RoleType {
       get { 
         CYRETIX.Sequoia.SecurityObjectModel.RoleType value;

@@ -3,11 +3,9 @@ using System.Data;
 using System.ComponentModel;
 
 using FensaFen.Persistence;
-using FensaFen.Persistence.Linq;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 
-using CYRETIX.Common.DataExtensions;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel {
@@ -97,7 +95,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     #region Foreign Key Relation Properties **********************************
 
 
-    [RelationProperty("ProcedureType_NctsProfile", QueryDirection.SourceIsChild)]
+    [RelationProperty("ProcedureType_NctsProfile", QueryDirection.ChildQuery)]
     public virtual FensaFen.Persistence.ReadOnlyEntityList<NctsProfile> NctsProfiles {
       get { 
         FensaFen.Persistence.ReadOnlyEntityList<NctsProfile> value;

@@ -3,10 +3,8 @@ using System.Data;
 
 using FensaFen.Util;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Linq;
 using FensaFen.Persistence.Rdb;
 
-using CYRETIX.Common.DataExtensions;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel {

@@ -3,11 +3,9 @@ using System.Data;
 using System.ComponentModel;
 
 using FensaFen.Persistence;
-using FensaFen.Persistence.Linq;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 
-using CYRETIX.Common.DataExtensions;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel {

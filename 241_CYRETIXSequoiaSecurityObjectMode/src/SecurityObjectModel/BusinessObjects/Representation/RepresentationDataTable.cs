@@ -4,11 +4,9 @@ using System.Data;
 
 using FensaFen.Util;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Linq;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Rdb;
 
-using CYRETIX.Common.DataExtensions;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel {

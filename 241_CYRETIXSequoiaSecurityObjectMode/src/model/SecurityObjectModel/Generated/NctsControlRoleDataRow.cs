@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// This property defines the 1:m relationship from 
     /// NctsControlRole to AccessRights via the NctsControlRole_AccessRights relation. 
     /// </summary>
-    [RelationProperty("NctsControlRole_AccessRights", QueryDirection.ChildQueryFormed)]
+    [RelationProperty("NctsControlRole_AccessRights", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<AccessRights> AccessRightses {
       get {
         ReadOnlyEntityList<AccessRights> result;
@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// This property defines the 1:1 relationship from 
     /// NctsControlRole to NctsControlRoleSetting via the NctsControlRole_NctsControlRoleSetting relation. 
     /// </summary>
-    [RelationProperty("NctsControlRole_NctsControlRoleSetting", QueryDirection.ChildQueryFormed)]
+    [RelationProperty("NctsControlRole_NctsControlRoleSetting", QueryDirection.ChildQuery)]
     public virtual NctsControlRoleSetting Settings {
       get {
         NctsControlRoleSetting result;
@@ -105,7 +105,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// This property defines the 1:m relationship from 
     /// NctsControlRole to RoleMembership via the NctsControlRole_RoleMembership relation. 
     /// </summary>
-    [RelationProperty("NctsControlRole_RoleMembership", QueryDirection.ChildQueryFormed)]
+    [RelationProperty("NctsControlRole_RoleMembership", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships {
       get {
         ReadOnlyEntityList<RoleMembership> result;
@@ -122,7 +122,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// This property defines the 1:1 relationship from 
     /// NctsControlRole to Organisation via the Organisation_NctsControlRole relation. 
     /// </summary>
-    [RelationProperty("Organisation_NctsControlRole", QueryDirection.ParentQueryFormed)]
+    [RelationProperty("Organisation_NctsControlRole", QueryDirection.ParentQuery)]
     public virtual Organisation Organisation {
       get {
         Organisation result;
@@ -151,7 +151,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// This property defines the 1:1 relationship from 
     /// NctsControlRole to RoleType via the RoleType_NctsControlRole relation. 
     /// </summary>
-    [RelationProperty("RoleType_NctsControlRole", QueryDirection.ParentQueryFormed)]
+    [RelationProperty("RoleType_NctsControlRole", QueryDirection.ParentQuery)]
     public virtual RoleType RoleType {
       get {
         RoleType result;
@@ -180,7 +180,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// This property defines the 1:m relationship from 
     /// NctsControlRole to NctsRoleProfile via the NctsControlRole_NctsRoleProfile relation. 
     /// </summary>
-    [RelationProperty("NctsControlRole_NctsRoleProfile", QueryDirection.ChildQueryFormed)]
+    [RelationProperty("NctsControlRole_NctsRoleProfile", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<NctsRoleProfile> NctsRoleProfiles {
       get {
         ReadOnlyEntityList<NctsRoleProfile> result;

@@ -71,7 +71,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// Privilege_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("Privilege_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("Privilege_AccessRights", QueryDirection.ParentQuery)]
 		public virtual Privilege Privilege {
 			get {
 				Privilege value;
@@ -110,7 +110,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// CfspControlRole_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("CfspControlRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("CfspControlRole_AccessRights", QueryDirection.ParentQuery)]
 		public virtual CfspControlRole CfspControlRole {
 			get {
 				CfspControlRole value;
@@ -149,7 +149,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// CustomsWarehouseRole_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("CustomsWarehouseRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("CustomsWarehouseRole_AccessRights", QueryDirection.ParentQuery)]
 		public virtual CustomsWarehouseRole CustomsWarehouseRole {
 			get {
 				CustomsWarehouseRole value;
@@ -188,7 +188,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// DepRole_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("DepRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("DepRole_AccessRights", QueryDirection.ParentQuery)]
 		public virtual DepRole DepRole {
 			get {
 				DepRole value;
@@ -227,7 +227,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// ErtsRole_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("ErtsRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("ErtsRole_AccessRights", QueryDirection.ParentQuery)]
 		public virtual ErtsRole ErtsRole {
 			get {
 				ErtsRole value;
@@ -266,7 +266,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// ExportAirRole_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("ExportAirRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("ExportAirRole_AccessRights", QueryDirection.ParentQuery)]
 		public virtual ExportAirRole ExportAirRole {
 			get {
 				ExportAirRole value;
@@ -305,7 +305,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// ExportOceanRole_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("ExportOceanRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("ExportOceanRole_AccessRights", QueryDirection.ParentQuery)]
 		public virtual ExportOceanRole ExportOceanRole {
 			get {
 				ExportOceanRole value;
@@ -344,7 +344,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// ImportAirRole_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("ImportAirRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("ImportAirRole_AccessRights", QueryDirection.ParentQuery)]
 		public virtual ImportAirRole ImportAirRole {
 			get {
 				ImportAirRole value;
@@ -383,7 +383,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// ImportOceanRole_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("ImportOceanRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("ImportOceanRole_AccessRights", QueryDirection.ParentQuery)]
 		public virtual ImportOceanRole ImportOceanRole {
 			get {
 				ImportOceanRole value;
@@ -422,7 +422,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// JobCostingRole_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("JobCostingRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("JobCostingRole_AccessRights", QueryDirection.ParentQuery)]
 		public virtual JobCostingRole JobCostingRole {
 			get {
 				JobCostingRole value;
@@ -461,7 +461,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// NctsControlRole_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("NctsControlRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("NctsControlRole_AccessRights", QueryDirection.ParentQuery)]
 		public virtual NctsControlRole NctsControlRole {
 			get {
 				NctsControlRole value;
@@ -500,7 +500,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// CrmRole_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("CrmRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("CrmRole_AccessRights", QueryDirection.ParentQuery)]
 		public virtual CrmRole CrmRole {
 			get {
 				CrmRole value;
@@ -539,7 +539,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 		/// StandingDataRole_AccessRights.
 		/// </para>
 		///</summary>
-		[RelationProperty("StandingDataRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("StandingDataRole_AccessRights", QueryDirection.ParentQuery)]
 		public virtual StandingDataRole StandingDataRole {
 			get {
 				StandingDataRole value;

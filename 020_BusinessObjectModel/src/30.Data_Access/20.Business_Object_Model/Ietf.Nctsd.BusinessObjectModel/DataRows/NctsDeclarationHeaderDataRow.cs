@@ -72,7 +72,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets a <see cref="ReadOnlyEntityList{T}"> list of <see cref="DeclarationHeaderEuCustomsOffice"/></see> that are related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("NctsDeclarationHeader_DeclarationHeaderEuCustomsOffice", QueryDirection.Parent)]
+        [RelationProperty("NctsDeclarationHeader_DeclarationHeaderEuCustomsOffice", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<DeclarationHeaderEuCustomsOffice> DeclarationHeaderEuCustomsOffices
         {
             get { ReadOnlyEntityList<DeclarationHeaderEuCustomsOffice> result; 
@@ -88,7 +88,7 @@ return result; } return GetDeclarationHeaderEuCustomsOfficesImpl(); }
         /// <summary>
         /// Gets a <see cref="ReadOnlyEntityList{T}"> list of <see cref="Guarantee"/></see> that are related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("NctsDeclarationHeader_Guarantee", QueryDirection.Parent)]
+        [RelationProperty("NctsDeclarationHeader_Guarantee", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<Guarantee> Guarantees
         {
             get { ReadOnlyEntityList<Guarantee> result; 
@@ -104,7 +104,7 @@ return result; } return GetGuaranteesImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="NctsDeclaration"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("NctsDeclaration_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("NctsDeclaration_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual NctsDeclaration NctsDeclaration
         {
             get { NctsDeclaration result; 
@@ -134,7 +134,7 @@ return result; } return GetNctsDeclarationImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="Country"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("BorderTransportCountry_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("BorderTransportCountry_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual Country BorderTransportCountry
         {
             get { Country result; 
@@ -164,7 +164,7 @@ return result; } return GetBorderTransportCountryImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="TransportMode"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("BorderTransportMode_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("BorderTransportMode_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual TransportMode BorderTransportMode
         {
             get { TransportMode result; 
@@ -194,7 +194,7 @@ return result; } return GetBorderTransportModeImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="TransportMode"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("CrossingBorderTransportMode_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("CrossingBorderTransportMode_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual TransportMode CrossingBorderTransportMode
         {
             get { TransportMode result; 
@@ -224,7 +224,7 @@ return result; } return GetCrossingBorderTransportModeImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="EuCustomsOffice"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("DepartureEuCustomsOffice_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("DepartureEuCustomsOffice_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual EuCustomsOffice DepartureEuCustomsOffice
         {
             get { EuCustomsOffice result; 
@@ -254,7 +254,7 @@ return result; } return GetDepartureEuCustomsOfficeImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="Country"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("DepartureCountry_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("DepartureCountry_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual Country DepartureTransportCountry
         {
             get { Country result; 
@@ -284,7 +284,7 @@ return result; } return GetDepartureTransportCountryImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="Country"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("DestinationCountry_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("DestinationCountry_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual Country DestinationCountry
         {
             get { Country result; 
@@ -314,7 +314,7 @@ return result; } return GetDestinationCountryImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="EuCustomsOffice"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("DestinationEuCustomsOffice_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("DestinationEuCustomsOffice_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual EuCustomsOffice DestinationEuCustomsOffice
         {
             get { EuCustomsOffice result; 
@@ -344,7 +344,7 @@ return result; } return GetDestinationEuCustomsOfficeImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="Country"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("DispatchCountry_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("DispatchCountry_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual Country DispatchCountry
         {
             get { Country result; 
@@ -374,7 +374,7 @@ return result; } return GetDispatchCountryImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="TransportMode"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("InlandTransportMode_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("InlandTransportMode_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual TransportMode InlandTransportMode
         {
             get { TransportMode result; 
@@ -404,7 +404,7 @@ return result; } return GetInlandTransportModeImpl(); }
         /// <summary>
         /// Gets a <see cref="ReadOnlyEntityList{T}"> list of <see cref="NctsDeclarationHeaderParty"/></see> that are related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("NctsDeclarationHeader_NctsDeclarationHeaderParty", QueryDirection.Parent)]
+        [RelationProperty("NctsDeclarationHeader_NctsDeclarationHeaderParty", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsDeclarationHeaderParty> NctsDeclarationHeaderParties
         {
             get { ReadOnlyEntityList<NctsDeclarationHeaderParty> result; 
@@ -420,7 +420,7 @@ return result; } return GetNctsDeclarationHeaderPartiesImpl(); }
         /// <summary>
         /// Gets a <see cref="ReadOnlyEntityList{T}"> list of <see cref="NctsDeclarationItem"/></see> that are related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("NctsDeclarationHeader_NctsDeclarationItem", QueryDirection.Parent)]
+        [RelationProperty("NctsDeclarationHeader_NctsDeclarationItem", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsDeclarationItem> NctsDeclarationItems
         {
             get { ReadOnlyEntityList<NctsDeclarationItem> result; 
@@ -436,7 +436,7 @@ return result; } return GetNctsDeclarationItemsImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="ProcedureType"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("ProcedureType_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("ProcedureType_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual ProcedureType ProcedureType
         {
             get { ProcedureType result; 
@@ -466,7 +466,7 @@ return result; } return GetProcedureTypeImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="Gateway"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("Gateway_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("Gateway_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual Gateway Gateway
         {
             get { Gateway result; 
@@ -496,7 +496,7 @@ return result; } return GetGatewayImpl(); }
         /// <summary>
         /// Gets a <see cref="ReadOnlyEntityList{T}"> list of <see cref="NctsDeclarationHeaderTransitCustomsOffice"/></see> that are related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("NctsDeclarationHeader_NctsDeclarationHeaderTransitCustomsOffice", QueryDirection.Parent)]
+        [RelationProperty("NctsDeclarationHeader_NctsDeclarationHeaderTransitCustomsOffice", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsDeclarationHeaderTransitCustomsOffice> NctsDeclarationHeaderTransitCustomsOffices
         {
             get { ReadOnlyEntityList<NctsDeclarationHeaderTransitCustomsOffice> result; 
@@ -512,7 +512,7 @@ return result; } return GetNctsDeclarationHeaderTransitCustomsOfficesImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="ControlResultCode"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("ControlResultCode_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("ControlResultCode_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual ControlResultCode ControlResultCode
         {
             get { ControlResultCode result; 
@@ -542,7 +542,7 @@ return result; } return GetControlResultCodeImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="SpecificCircumstanceIndicator"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("SpecificCircumstanceIndicator_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("SpecificCircumstanceIndicator_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual SpecificCircumstanceIndicator SpecificCircumstanceIndicator
         {
             get { SpecificCircumstanceIndicator result; 
@@ -572,7 +572,7 @@ return result; } return GetSpecificCircumstanceIndicatorImpl(); }
         /// <summary>
         /// Gets or sets the <see cref="MethodOfPayment"/> that is related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("MethodOfPayment_NctsDeclarationHeader", QueryDirection.Child)]
+        [RelationProperty("MethodOfPayment_NctsDeclarationHeader", QueryDirection.ParentQuery)]
         public virtual MethodOfPayment MethodOfPayment
         {
             get { MethodOfPayment result; 
@@ -602,7 +602,7 @@ return result; } return GetMethodOfPaymentImpl(); }
         /// <summary>
         /// Gets a <see cref="ReadOnlyEntityList{T}"> list of <see cref="NctsDeclarationHeaderResultsOfControl"/></see> that are related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("NctsDeclarationHeader_NctsDeclarationHeaderResultsOfControl", QueryDirection.Parent)]
+        [RelationProperty("NctsDeclarationHeader_NctsDeclarationHeaderResultsOfControl", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsDeclarationHeaderResultsOfControl> NctsDeclarationHeaderResultsOfControls
         {
             get { ReadOnlyEntityList<NctsDeclarationHeaderResultsOfControl> result; 
@@ -618,7 +618,7 @@ return result; } return GetNctsDeclarationHeaderResultsOfControlsImpl(); }
         /// <summary>
         /// Gets a <see cref="ReadOnlyEntityList{T}"> list of <see cref="NctsItinerary"/></see> that are related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("NctsDeclarationHeader_NctsItinerary", QueryDirection.Parent)]
+        [RelationProperty("NctsDeclarationHeader_NctsItinerary", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsItinerary> NctsItineraries
         {
             get { ReadOnlyEntityList<NctsItinerary> result; 
@@ -634,7 +634,7 @@ return result; } return GetNctsItinerariesImpl(); }
         /// <summary>
         /// Gets a <see cref="ReadOnlyEntityList{T}"> list of <see cref="NctsDeclarationSeal"/></see> that are related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("NctsDeclarationHeader_NctsDeclarationSeal", QueryDirection.Parent)]
+        [RelationProperty("NctsDeclarationHeader_NctsDeclarationSeal", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsDeclarationSeal> NctsDeclarationSeals
         {
             get { ReadOnlyEntityList<NctsDeclarationSeal> result; 
@@ -650,7 +650,7 @@ return result; } return GetNctsDeclarationSealsImpl(); }
         /// <summary>
         /// Gets a <see cref="ReadOnlyEntityList{T}"> list of <see cref="NctsUnloadingRemarksHeader"/></see> that are related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("NctsDeclarationHeader_NctsUnloadingRemarksHeader", QueryDirection.Parent)]
+        [RelationProperty("NctsDeclarationHeader_NctsUnloadingRemarksHeader", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsUnloadingRemarksHeader> NctsUnloadingRemarksHeaders
         {
             get { ReadOnlyEntityList<NctsUnloadingRemarksHeader> result; 
@@ -666,7 +666,7 @@ return result; } return GetNctsUnloadingRemarksHeadersImpl(); }
         /// <summary>
         /// Gets a <see cref="ReadOnlyEntityList{T}"> list of <see cref="NctsDeclarationExternalReference"/></see> that are related to the current 'NctsDeclarationHeader' Entity through a <see cref="EntityRelation"/>.
         /// </summary>
-        [RelationProperty("NctsDeclarationHeader_NctsDeclarationExternalReference", QueryDirection.Parent)]
+        [RelationProperty("NctsDeclarationHeader_NctsDeclarationExternalReference", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsDeclarationExternalReference> NctsDeclarationExternalReferences
         {
             get { ReadOnlyEntityList<NctsDeclarationExternalReference> result; 

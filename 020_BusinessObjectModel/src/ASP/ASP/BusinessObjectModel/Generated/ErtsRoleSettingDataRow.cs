@@ -56,7 +56,7 @@ public abstract class ErtsRoleSettingDataRow : CYRETIXBusinessObject, IRdbEntity
   /// <summary>
   /// Gets the <see cref="ErtsRole">ErtsRole</see> - Modeled as a property rather than as an IDataRelation child of the DataRow.
   /// </summary>
-  [RelationProperty(Sequoia.BusinessObjectModel.EntityRelations.ErtsRole_ErtsRoleSetting, QueryDirection.ReverseOnly)]
+  [RelationProperty("ErtsRole_ErtsRoleSetting", QueryDirection.ParentQuery)]
   public virtual Sequoia.BusinessObjectModel.ErtsRole ErtsRole {
     get { 
       ErtsRole retVal;
@@ -90,7 +90,7 @@ public abstract class ErtsRoleSettingDataRow : CYRETIXBusinessObject, IRdbEntity
   /// <summary>
   /// Gets a ReadOnlyRdbEntityList containing the <see cref="ErtsRoleBadge.ErtsRoleBadgeDataRow">ErtsRoleBadgeDataRow</see> entity objects related as children to this instance.
   /// </summary>
-  [RelationProperty(CYRETIX.Sequoia.BusinessObjectModel.EntityRelations.ErtsRoleSetting_ErtsRoleBadge, QueryDirection.ForwardOnly)]
+  [RelationProperty("ErtsRoleSetting_ErtsRoleBadge", QueryDirection.ChildQuery)]
   public virtual ReadOnlyEntityList<ErtsRoleBadge> ErtsRoleBadges { 
     get { 
       ReadOnlyEntityList<ErtsRoleBadge> retVal;

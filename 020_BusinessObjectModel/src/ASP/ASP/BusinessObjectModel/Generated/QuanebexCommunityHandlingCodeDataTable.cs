@@ -8,14 +8,11 @@ using System.Xml.Serialization;
 using System.Data.Common;
 using System.Data.SqlTypes;
 using FensaFen.Rdb;
-using FensaFen.EntityModel;
-using FensaFen.Validation;
 using FensaFen.Persistence;
 using FensaFen.Util;
 using FensaFen.Persistence.Rdb;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.ResourceLibrary;
 namespace CYRETIX.Sequoia.BusinessObjectModel {
 /// <summary>
 /// DataTable class for the QuanebexCommunityHandlingCode table.

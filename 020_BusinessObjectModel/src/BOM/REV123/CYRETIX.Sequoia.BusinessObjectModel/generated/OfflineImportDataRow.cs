@@ -4,9 +4,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   using System.Data;
   using System.Data.SqlClient;
   using FensaFen.Persistence;
-  using FensaFen.Persistence.Validation;
   using FensaFen.Persistence.Rdb;
-  using FensaFen.Persistence.Rdb.Association;
   using FensaFen.Util;
 
   /// <summary>
@@ -55,7 +53,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// cref="EntityRelationNames.Account_OfflineImport">Account_OfflineImport</see>
     /// relation.
     /// </summary>
-    [RelationProperty(EntityRelationNames.Account_OfflineImport, QueryDirection.ParentQuery)]
+    [RelationProperty("Account_OfflineImport", QueryDirection.ParentQuery)]
     public virtual Account Account {
       get {
         Account retrieveEntity;
@@ -84,7 +82,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// cref="EntityRelationNames.Declaration_OfflineImport">Declaration_OfflineImport</see>
     /// relation.
     /// </summary>
-    [RelationProperty(EntityRelationNames.Declaration_OfflineImport, QueryDirection.ParentQuery)]
+    [RelationProperty("Declaration_OfflineImport", QueryDirection.ParentQuery)]
     public virtual Declaration Declaration {
       get {
         Declaration retrieveEntity;
@@ -113,7 +111,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// cref="EntityRelationNames.DeclarationType_OfflineImport">DeclarationType_OfflineImport</see>
     /// relation.
     /// </summary>
-    [RelationProperty(EntityRelationNames.DeclarationType_OfflineImport, QueryDirection.ParentQuery)]
+    [RelationProperty("DeclarationType_OfflineImport", QueryDirection.ParentQuery)]
     public virtual DeclarationType DeclarationType {
       get {
         DeclarationType retrieveEntity;
@@ -142,7 +140,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// cref="EntityRelationNames.WarehousePremises_OfflineImport">WarehousePremises_OfflineImport</see>
     /// relation.
     /// </summary>
-    [RelationProperty(EntityRelationNames.WarehousePremises_OfflineImport, QueryDirection.ParentQuery)]
+    [RelationProperty("WarehousePremises_OfflineImport", QueryDirection.ParentQuery)]
     public virtual WarehousePremises WarehousePremises {
       get {
         WarehousePremises retrieveEntity;
@@ -171,7 +169,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// cref="EntityRelationNames.CustomsWarehouseSite_OfflineImport">CustomsWarehouseSite_OfflineImport</see>
     /// relation.
     /// </summary>
-    [RelationProperty(EntityRelationNames.CustomsWarehouseSite_OfflineImport, QueryDirection.ParentQuery)]
+    [RelationProperty("CustomsWarehouseSite_OfflineImport", QueryDirection.ParentQuery)]
     public virtual CustomsWarehouseSite CustomsWarehouseSite {
       get {
         CustomsWarehouseSite retrieveEntity;

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
-using FensaFen.EntityModel;
 using BNO = CYRETIX.Sequoia.BusinessObjectModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
@@ -30,7 +28,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     public virtual bool ForceSqlDistinct { get { return false; }}
 
     #region Relation Properties
-    [RelationProperty("AgentInventory_NctsShipmentConsignment", QueryDirection.Forward)]
+    [RelationProperty("AgentInventory_NctsShipmentConsignment", QueryDirection.ParentQuery)]
     public virtual AgentInventory AgentInventory {
       get { AgentInventory value; if(GetInterceptor<AgentInventory>("AgentInventory", () => { return GetAgentInventoryImpl();}, out value)) return value; return GetAgentInventoryImpl(); }
       set { if(!SetInterceptor<AgentInventory>("AgentInventory", value, (input) => { SetAgentInventoryImpl(input); })) SetAgentInventoryImpl(value); }
@@ -47,7 +45,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("AgentInventory"));
     }
 
-    [RelationProperty("NctsMovement_NctsShipmentConsignment", QueryDirection.Forward)]
+    [RelationProperty("NctsMovement_NctsShipmentConsignment", QueryDirection.ParentQuery)]
     public virtual NctsMovement NctsMovement {
       get { NctsMovement value; if(GetInterceptor<NctsMovement>("NctsMovement", () => { return GetNctsMovementImpl();}, out value)) return value; return GetNctsMovementImpl(); }
       set { if(!SetInterceptor<NctsMovement>("NctsMovement", value, (input) => { SetNctsMovementImpl(input); })) SetNctsMovementImpl(value); }
@@ -64,7 +62,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("NctsMovement"));
     }
 
-    [RelationProperty("Shipment_NctsShipmentConsignment", QueryDirection.Forward)]
+    [RelationProperty("Shipment_NctsShipmentConsignment", QueryDirection.ParentQuery)]
     public virtual Shipment Shipment {
       get { Shipment value; if(GetInterceptor<Shipment>("Shipment", () => { return GetShipmentImpl();}, out value)) return value; return GetShipmentImpl(); }
       set { if(!SetInterceptor<Shipment>("Shipment", value, (input) => { SetShipmentImpl(input); })) SetShipmentImpl(value); }

@@ -3,8 +3,6 @@ using System.Data;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
-using FensaFen.EntityModel;
 using BNO = CYRETIX.Sequoia.BusinessObjectModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

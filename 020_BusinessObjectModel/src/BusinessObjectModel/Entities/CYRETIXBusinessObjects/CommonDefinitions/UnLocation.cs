@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Sequoia.BusinessObjectModel.Properties;
-using CYRETIX.Sequoia.Common.Infrastructure.Objects;
 using CYRETIX.Sequoia.Common.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
@@ -201,7 +200,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = Resources.UnLocationPortCodePrefixMustMatchCountryCodeErrorMessage,
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationPortCodePrefixDoesNotMatchCountryRuleName"
            };
        }
@@ -222,7 +221,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = string.Format(Resources.UnLocationIataPortCodeAlreadyInUseErrorMessage, existingUnLocation.Name),
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationIataPortCodeIsInUseRuleName"
            };
        }
@@ -243,7 +242,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = string.Format(Resources.UnLocationChiefCodeAlreadyInUseErrorMessage, existingUnLocation.Name),
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationChiefCodeIsInUseRuleName"
            };
        }
@@ -258,7 +257,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = Resources.UnLocationMaritimeTranshipmentPortMustBeOceanErrorMessage,
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationMaritimeTranshipmentPortMustBeOceanPortRuleName"
            };
        }
@@ -278,7 +277,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = Resources.UnLocationMaritimeTranshipmentPortMustBeInTheUkErrorMessage,
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationMaritimeTranshipmentPortMustBeInUkRuleName"
            };
        }
@@ -293,7 +292,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = Resources.UnLocationIataPortCodeMandatoryForAirTranshipmentPortErrorMessage,
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationMustHaveIataCodeForAirTranshipmentRuleName"
            };
        }
@@ -308,7 +307,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = Resources.UnLocationAirTranshipmentPortMustBeAirErrorMessage,
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationAirTranshipmentPortMustBeAirPortRuleName"
            };
        }
@@ -323,7 +322,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = Resources.UnLocationChiefCodeMandatoryForInterAirportErrorMessage,
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationMustHaveChiefCodeForInterAirportDestinationRuleName"
            };
        }
@@ -338,7 +337,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = Resources.UnLocationIataPortCodeMandatoryForInterAirportDestinationErrorMessage,
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationMustHaveIataCodeForInterAirportDestinationRuleName"
            };
        }
@@ -358,7 +357,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = Resources.UnLocationAirTranshipmentPortMustBeInUkErrorMessage,
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationAirTranshipmentPortMustBeInUkRuleName"
            };
        }
@@ -373,7 +372,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = Resources.UnLocationInterAirportDestinationMustBeSetAsAirPortErrorMessage,
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationMustBeSetAsAirForInterAirportDestinationRuleName"
            };
        }
@@ -393,7 +392,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = Resources.UnLocationInterAirportDestinationMustBeInUkErrorMessage,
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationInterAirportDestinationCannotBeOutsideUkRuleName"
            };
        }
@@ -417,7 +416,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = string.Format(Resources.UnLocationPortCodeInUseErrorMessage, existingUnLocation.Name),
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationCodeIsInUseRuleName"
            };
        }
@@ -432,7 +431,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
                {
                    ErrorMessage = Resources.UnLocationCountryIsMandatoryErrorMessage,
-                   ErrorType = FailedValidationType.CommitValidation,
+                   ErrorType = FailedValidationType.Error,
                    RuleName = "UnLocationCountryIsMandatoryRuleName"
                };
        }
@@ -447,7 +446,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = Resources.UnLocationNameIsMandatoryErrorMessage,
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationNameIsMandatoryRuleName"
            };
        }
@@ -462,7 +461,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
            return new FailedValidationResult
            {
                ErrorMessage = Resources.UnLocationPortCodeIsMandatoryErrorMessage,
-               ErrorType = FailedValidationType.CommitValidation,
+               ErrorType = FailedValidationType.Error,
                RuleName = "UnLocationCodeIsMandatoryRuleName"
            };
        }

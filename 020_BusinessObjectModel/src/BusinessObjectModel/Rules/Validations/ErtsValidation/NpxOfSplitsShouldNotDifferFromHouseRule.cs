@@ -1,6 +1,6 @@
+using CYRETIX.Sequoia.Common.Resources;
 namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
 {
-    using Common.Resources;
 
     public class NpxOfSplitsShouldNotDifferFromHouseRule : NpxOfSubordinatesShouldNotDifferFromSuperiorAbstractRule
     {

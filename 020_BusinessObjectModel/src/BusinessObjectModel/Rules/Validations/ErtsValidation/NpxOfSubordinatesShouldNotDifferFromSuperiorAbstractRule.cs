@@ -3,6 +3,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
     using System.Linq;
     using CYRETIX.Common;
     using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+    using CYRETIX.Sequoia.Common.Validation;
 
     public abstract class NpxOfSubordinatesShouldNotDifferFromSuperiorAbstractRule : IValidationRule
     {
@@ -10,7 +11,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
 
         public int RuleType
         {
-            get { return ErtsValidationRule.ErrorRule; }
+            get { return (int)FailedValidationType.Error; }
         }
 
         public abstract string RuleName { get; }

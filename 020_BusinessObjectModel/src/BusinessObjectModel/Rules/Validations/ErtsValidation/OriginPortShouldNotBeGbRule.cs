@@ -3,6 +3,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
     using CYRETIX.Common;
     using CYRETIX.Sequoia.Common.Resources;
     using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+    using CYRETIX.Sequoia.Common.Validation;
 
     public class OriginPortShouldNotBeGbRule : IValidationRule
     {
@@ -13,7 +14,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
 
         public int RuleType
         {
-            get { return ErtsValidationRule.WarningRule; }
+            get { return (int)FailedValidationType.Alert; }
         }
 
         public string RuleName

@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Accessor for the Country property.
         /// </summary>
-        [RelationProperty(@"DeclarantParty_Country", QueryDirection.ChildToParent)]
+        [RelationProperty(@"DeclarantParty_Country", QueryDirection.ParentQuery)]
         public virtual Country Country {
             get {
                 Country lValue;
@@ -96,7 +96,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Accessor for the PartyType property.
         /// </summary>
-        [RelationProperty(@"DeclarantParty_PartyType", QueryDirection.ChildToParent)]
+        [RelationProperty(@"DeclarantParty_PartyType", QueryDirection.ParentQuery)]
         public virtual PartyType PartyType {
             get {
                 PartyType lValue;
@@ -126,7 +126,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Accessor for the Account property.
         /// </summary>
-        [RelationProperty(@"Account_DeclarantParty", QueryDirection.ParentToChild)]
+        [RelationProperty(@"Account_DeclarantParty", QueryDirection.ParentQuery)]
         public virtual Account Account {
             get {
                 Account lValue;
@@ -156,7 +156,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Accessor for the SadHeaderParty property.
         /// </summary>
-        [RelationProperty(@"DeclarantParty_SadHeaderParty", QueryDirection.ChildToParent)]
+        [RelationProperty(@"DeclarantParty_SadHeaderParty", QueryDirection.ParentQuery)]
         public virtual SadHeaderParty SadHeaderParty {
             get {
                 SadHeaderParty lValue;
@@ -172,7 +172,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Accessor for the DeclarationItemParty property.
         /// </summary>
-        [RelationProperty(@"DeclarantParty_DeclarationItemParty", QueryDirection.ChildToParent)]
+        [RelationProperty(@"DeclarantParty_DeclarationItemParty", QueryDirection.ParentQuery)]
         public virtual DeclarationItemParty DeclarationItemParty {
             get {
                 DeclarationItemParty lValue;
@@ -554,57 +554,57 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// PartyID property metadata
         /// </summary>
-        public static readonly EntityColumn PartyIDEntityColumn = new EntityColumn(typeof(DeclarantParty), "PartyID", typeof(System.Guid), false, true, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn PartyIDEntityColumn = new EntityColumn(typeof(DeclarantParty), "PartyID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         /// PartyTypeID property metadata
         /// </summary>
-        public static readonly EntityColumn PartyTypeIDEntityColumn = new EntityColumn(typeof(DeclarantParty), "PartyTypeID", typeof(System.Guid), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn PartyTypeIDEntityColumn = new EntityColumn(typeof(DeclarantParty), "PartyTypeID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         /// AccountID property metadata
         /// </summary>
-        public static readonly EntityColumn AccountIDEntityColumn = new EntityColumn(typeof(DeclarantParty), "AccountID", typeof(System.Guid), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn AccountIDEntityColumn = new EntityColumn(typeof(DeclarantParty), "AccountID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         /// TradersIdentityNumber property metadata
         /// </summary>
-        public static readonly EntityColumn TradersIdentityNumberEntityColumn = new EntityColumn(typeof(DeclarantParty), "TradersIdentityNumber", typeof(String), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn TradersIdentityNumberEntityColumn = new EntityColumn(typeof(DeclarantParty), "TradersIdentityNumber", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         /// Name property metadata
         /// </summary>
-        public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(DeclarantParty), "Name", typeof(String), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(DeclarantParty), "Name", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         /// ShortCode property metadata
         /// </summary>
-        public static readonly EntityColumn ShortCodeEntityColumn = new EntityColumn(typeof(DeclarantParty), "ShortCode", typeof(String), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn ShortCodeEntityColumn = new EntityColumn(typeof(DeclarantParty), "ShortCode", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         /// Street property metadata
         /// </summary>
-        public static readonly EntityColumn StreetEntityColumn = new EntityColumn(typeof(DeclarantParty), "Street", typeof(String), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn StreetEntityColumn = new EntityColumn(typeof(DeclarantParty), "Street", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         /// City property metadata
         /// </summary>
-        public static readonly EntityColumn CityEntityColumn = new EntityColumn(typeof(DeclarantParty), "City", typeof(String), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn CityEntityColumn = new EntityColumn(typeof(DeclarantParty), "City", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         /// PostCode property metadata
         /// </summary>
-        public static readonly EntityColumn PostCodeEntityColumn = new EntityColumn(typeof(DeclarantParty), "PostCode", typeof(String), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn PostCodeEntityColumn = new EntityColumn(typeof(DeclarantParty), "PostCode", typeof(String), true, false, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         /// CountryID property metadata
         /// </summary>
-        public static readonly EntityColumn CountryIDEntityColumn = new EntityColumn(typeof(DeclarantParty), "CountryID", typeof(System.Guid), true, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn CountryIDEntityColumn = new EntityColumn(typeof(DeclarantParty), "CountryID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
         /// <summary>
         /// RowVersion property metadata
         /// </summary>
-        public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(DeclarantParty), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Default);
+        public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(DeclarantParty), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 
         #endregion
     }

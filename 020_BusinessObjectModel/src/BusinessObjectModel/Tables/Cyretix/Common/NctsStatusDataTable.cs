@@ -3,7 +3,6 @@ using System.Data;
 using System.Runtime.Serialization;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

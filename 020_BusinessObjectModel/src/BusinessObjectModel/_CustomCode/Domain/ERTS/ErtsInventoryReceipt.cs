@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             get
             {
                 return
-                    ErtsInventoryReleases.Where(inventoryRelease => !inventoryRelease.ErtsReleaseNote.ErtsDelivery.IsNull())
+                    ErtsInventoryReleases.Where(inventoryRelease => !inventoryRelease.ErtsReleaseNote.ErtsDelivery.IsBusinessObjectNull())
                                          .Select(inventoryRelease => inventoryRelease.PiecesDelivered)
                                          .Sum();
             }
@@ -103,7 +103,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         public IList<ErtsReleaseNote> GetOutstandingReleaseNotes()
         {
             return ErtsInventoryReleases.Where(
-                inventoryRelease => inventoryRelease.ErtsReleaseNote.ErtsDelivery.IsNull()).Select(
+                inventoryRelease => inventoryRelease.ErtsReleaseNote.ErtsDelivery.IsBusinessObjectNull()).Select(
                     inventoryRelease => inventoryRelease.ErtsReleaseNote).ToList();
         }
 

@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentValidation.Fhl
 
         public int RuleType
         {
-            get { return (int) FailedValidationType.RootRule; }
+            get { return (int) FailedValidationType.Error; }
         }
 
         public string RuleName

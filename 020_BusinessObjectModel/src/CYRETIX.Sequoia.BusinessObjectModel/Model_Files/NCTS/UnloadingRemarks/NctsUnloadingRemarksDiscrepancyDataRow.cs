@@ -63,7 +63,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         #endregion
 
         #region Parent Relations
-        [RelationProperty("NctsUnloadingRemarksHeader_NctsUnloadingRemarksDiscrepancy", QueryDirection.Forward)]
+        [RelationProperty("NctsUnloadingRemarksHeader_NctsUnloadingRemarksDiscrepancy", QueryDirection.ParentQuery)]
         public virtual NctsUnloadingRemarksHeader NctsUnloadingRemarksHeader {
             get {
                 NctsUnloadingRemarksHeader val;

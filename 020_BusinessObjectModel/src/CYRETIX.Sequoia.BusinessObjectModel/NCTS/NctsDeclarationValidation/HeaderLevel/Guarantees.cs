@@ -17,7 +17,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 		/// <returns>A valid <see cref="FailedValidationType"/> value.</returns>
 		public override FailedValidationType FailedValidationType
 		{
-			get { return FailedValidationType.RelatedFields; }
+			get { return FailedValidationType.Error; }
 		}
 
 		public override string InvalidMessage { get; set; }
@@ -80,7 +80,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 		/// <returns>A valid <see cref="FailedValidationType"/> value.</returns>
 		public override FailedValidationType FailedValidationType
 		{
-			get { return FailedValidationType.RelatedFields; }
+			get { return FailedValidationType.Error; }
 		}
 
 		public override string InvalidMessage { get; set; }
@@ -137,7 +137,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 		/// <returns>A valid <see cref="FailedValidationType"/> value.</returns>
 		public override FailedValidationType FailedValidationType
 		{
-			get { return FailedValidationType.RelatedFields; }
+			get { return FailedValidationType.Error; }
 		}
 
 		public override string InvalidMessage { get; set; }
@@ -186,7 +186,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 		/// <returns>A valid <see cref="FailedValidationType"/> value.</returns>
 		public override FailedValidationType FailedValidationType
 		{
-			get { return FailedValidationType.Field; }
+			get { return FailedValidationType.Error; }
 		}
 
 		public override string InvalidMessage { get; set; }

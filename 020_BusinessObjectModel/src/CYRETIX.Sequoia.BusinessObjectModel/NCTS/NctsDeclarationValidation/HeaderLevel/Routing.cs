@@ -16,7 +16,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 		/// <returns>A valid <see cref="FailedValidationType"/> value.</returns>
 		public override FailedValidationType FailedValidationType
 		{
-			get { return FailedValidationType.Field; }
+			get { return FailedValidationType.Error; }
 		}
 
 		public override string InvalidMessage { get; set; }

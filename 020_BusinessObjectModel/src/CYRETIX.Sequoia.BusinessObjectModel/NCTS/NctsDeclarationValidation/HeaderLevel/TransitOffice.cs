@@ -17,7 +17,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 		/// <returns>A valid <see cref="FailedValidationType"/> value.</returns>
 		public override FailedValidationType FailedValidationType
 		{
-			get { return FailedValidationType.RelatedFields; }
+			get { return FailedValidationType.Error; }
 		}
 
 		public override string InvalidMessage { get; set; }
@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 		/// <returns>A valid <see cref="FailedValidationType"/> value.</returns>
 		public override FailedValidationType FailedValidationType
 		{
-			get { return FailedValidationType.RelatedFields; }
+			get { return FailedValidationType.Error; }
 		}
 
 		public override string InvalidMessage { get; set; }
@@ -159,7 +159,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 		/// <returns>A valid <see cref="FailedValidationType"/> value.</returns>
 		public override FailedValidationType FailedValidationType
 		{
-			get { return FailedValidationType.RelatedFields; }
+			get { return FailedValidationType.Error; }
 		}
 
 		public override string InvalidMessage { get; set; }
@@ -223,7 +223,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 		/// <returns>A valid <see cref="FailedValidationType"/> value.</returns>
 		public override FailedValidationType FailedValidationType
 		{
-			get { return FailedValidationType.RelatedFields; }
+			get { return FailedValidationType.Error; }
 		}
 
 		public override string InvalidMessage { get; set; }
@@ -289,7 +289,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 		/// <returns>A valid <see cref="FailedValidationType"/> value.</returns>
 		public override FailedValidationType FailedValidationType
 		{
-			get { return FailedValidationType.RelatedFields; }
+			get { return FailedValidationType.Error; }
 		}
 
 		public override string InvalidMessage { get; set; }
@@ -393,7 +393,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 		/// <returns>A valid <see cref="FailedValidationType"/> value.</returns>
 		public override FailedValidationType FailedValidationType
 		{
-			get { return FailedValidationType.RelatedFields; }
+			get { return FailedValidationType.Error; }
 		}
 
 		public override string InvalidMessage { get; set; }
@@ -439,7 +439,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
 		/// <returns>A valid <see cref="FailedValidationType"/> value.</returns>
 		public override FailedValidationType FailedValidationType
 		{
-			get { return FailedValidationType.Field; }
+			get { return FailedValidationType.Error; }
 		}
 
 		public override string InvalidMessage { get; set; }

@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         ///Returns a <see cref="ReadOnlyEntityList"/> of <see cref="Cpc"/> matching the criteria specified by the associated <see cref="EntityRelation"/>, <see cref="EntityRelations.ImportExportIndicator_Cpc"/>.
         ///</summary>
         ///<remarks>This relation is defined as <see cref="QueryDirection.Inverse"/> and therefore will use the <see cref="Entity.PersistenceManager"/>'s <see cref="EntityQueryStrategy"/> to perform a query if the child collection has not already been fetched.</remarks>
-        [RelationProperty("ImportExportIndicator_Cpc", QueryDirection.Inverse)]
+        [RelationProperty("ImportExportIndicator_Cpc", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<Cpc> Cpcs {
             get{
                 ReadOnlyEntityList<Cpc> value;

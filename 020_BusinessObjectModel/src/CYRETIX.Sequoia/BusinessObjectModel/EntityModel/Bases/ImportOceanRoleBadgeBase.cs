@@ -218,7 +218,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         ///<summary>
         ///Returns the parent <see cref="Badge"/> for the <see cref="EntityRelation"/> <see cref="EntityRelations.Badge_ImportOceanRoleBadge"/>.
         ///</summary>
-        [RelationProperty("Badge_ImportOceanRoleBadge", QueryDirection.Direct)]
+        [RelationProperty("Badge_ImportOceanRoleBadge", QueryDirection.ParentQuery)]
         public virtual Badge Badge {
             get{
                 Badge value;
@@ -249,7 +249,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         ///<summary>
         ///Returns the parent <see cref="ImportOceanRoleSetting"/> for the <see cref="EntityRelation"/> <see cref="EntityRelations.ImportOceanRoleSetting_ImportOceanRoleBadge"/>.
         ///</summary>
-        [RelationProperty("ImportOceanRoleSetting_ImportOceanRoleBadge", QueryDirection.Direct)]
+        [RelationProperty("ImportOceanRoleSetting_ImportOceanRoleBadge", QueryDirection.ParentQuery)]
         public virtual ImportOceanRoleSetting ImportOceanRoleSetting {
             get{
                 ImportOceanRoleSetting value;

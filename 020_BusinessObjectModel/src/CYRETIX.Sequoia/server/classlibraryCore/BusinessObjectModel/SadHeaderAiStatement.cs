@@ -172,7 +172,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Gets or sets the parent <see cref="AIStatement"/> in a parent-child relationship.
 		/// </summary>
-		[global::FensaFen.Persistence.RelationProperty("AIStatement_SadHeaderAiStatement", global::FensaFen.Persistence.QueryDirection.Normal)]
+		[global::FensaFen.Persistence.RelationProperty("AIStatement_SadHeaderAiStatement", global::FensaFen.Persistence.QueryDirection.ParentQuery)]
 		public virtual CYRETIX.Sequoia.BusinessObjectModel.AIStatement AIStatement {
 			get {
 				global::CYRETIX.Sequoia.BusinessObjectModel.AIStatement lInterceptTemp;
@@ -196,7 +196,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Gets or sets the parent <see cref="SadHeader"/> in a parent-child relationship.
 		/// </summary>
-		[global::FensaFen.Persistence.RelationProperty("SadHeader_SadHeaderAiStatement", global::FensaFen.Persistence.QueryDirection.Normal)]
+		[global::FensaFen.Persistence.RelationProperty("SadHeader_SadHeaderAiStatement", global::FensaFen.Persistence.QueryDirection.ParentQuery)]
 		public virtual CYRETIX.Sequoia.BusinessObjectModel.SadHeader SadHeader {
 			get {
 				CYRETIX.Sequoia.BusinessObjectModel.SadHeader lInterceptTemp;

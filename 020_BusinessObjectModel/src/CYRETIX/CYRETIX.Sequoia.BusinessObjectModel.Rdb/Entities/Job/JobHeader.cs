@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using CYRETIX.Sequoia.BusinessObjectModel.DepLibrary;
 using CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder;
 using CYRETIX.Sequoia.BusinessObjectModel.JobTaskValidation;
 using CYRETIX.Sequoia.BusinessObjectModel.JobDeclarationAgentInventoryLinkValidation;

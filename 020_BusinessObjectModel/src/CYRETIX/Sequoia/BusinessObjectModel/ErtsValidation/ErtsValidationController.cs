@@ -73,7 +73,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
             m_ErtsRules.Add(new RuleAndRuleType(new FlightDateShouldBePopulatedWhenNpxIsZeroRule(), ErtsValidationRuleType.Basic));
         }
 
-        public List<IFailedValidationResult> Validate(ErtsInventory ertsInventory, FailedValidationType failedValidationType)
+        public List<IFailedValidationResult> Validate(ErtsInventory ertsInventory, FailedValidationType failedValidationType = FailedValidationType.None)
         {
             PersistenceManager manager = ertsInventory.PersistenceManager;
 
@@ -185,7 +185,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
                 {
                     RuleName = rule.RuleName,
                     ErrorMessage = String.Format("{0}{1}", messagePrefix,BusinessObjectStringResources.GeneralValidationErrorMessage),
-                    ErrorType = FailedValidationType.Client
+                    ErrorType = FailedValidationType.Error
                 });
             }
             if (valid.HasValue && (valid.Value == false))

@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.ValueBuildUp
         /// </summary>
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.Critical; }
+            get { return FailedValidationType.Error; }
         }
 
         /// <summary>

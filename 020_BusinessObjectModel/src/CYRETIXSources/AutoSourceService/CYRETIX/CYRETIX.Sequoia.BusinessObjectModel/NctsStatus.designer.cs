@@ -540,7 +540,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Specifies NctsStatus RelationEntity which is inverse of the NctsMovements.
 		/// </summary>
-[RelationProperty("NctsStatus_NctsMovement", QueryDirection.ForwardOnly)]
+[RelationProperty("NctsStatus_NctsMovement", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<NctsMovement> NctsMovements {
 			get {
 				ReadOnlyEntityList<NctsMovement> result;
@@ -649,14 +649,14 @@ public virtual DataColumn DescrptionColumn {
 		///<summary>
 		///A statically typed <see cref="EntityColumn" /> which provides metadata about the <see cref="NctsStatus.NctsStatusID" /> column.
 		///</summary>
-		public static readonly EntityColumn NctsStatusIDEntityColumn = new EntityColumn(typeof(NctsStatus), "NctsStatusID", typeof(System.Guid), false, true, false, DA.Local);
+		public static readonly EntityColumn NctsStatusIDEntityColumn = new EntityColumn(typeof(NctsStatus), "NctsStatusID", typeof(System.Guid), false, true, false, DA.ReadWrite);
 		///<summary>
 		///A statically typed <see cref="EntityColumn" /> which provides metadata about the <see cref="NctsStatus.Code" /> column.
 		///</summary>
-		public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(NctsStatus), "Code", typeof(string), false, false, false, DA.Local);
+		public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(NctsStatus), "Code", typeof(string), false, false, false, DA.ReadWrite);
 		///<summary>
 		///A statically typed <see cref="EntityColumn" /> which provides metadata about the <see cref="NctsStatus.Descrption" /> column.
 		///</summary>
-		public static readonly EntityColumn DescrptionEntityColumn = new EntityColumn(typeof(NctsStatus), "Descrption", typeof(string), false, false, false, DA.Local);
+		public static readonly EntityColumn DescrptionEntityColumn = new EntityColumn(typeof(NctsStatus), "Descrption", typeof(string), false, false, false, DA.ReadWrite);
 	}
 }

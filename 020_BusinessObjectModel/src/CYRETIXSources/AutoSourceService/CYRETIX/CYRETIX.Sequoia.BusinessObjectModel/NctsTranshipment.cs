@@ -46,7 +46,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Properties.Resources.NctsIncidentMaximumNumberOfContainersReached,
-                    ErrorType = FailedValidationType.Validation,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "MaximumNumberOfContainersCreated"
                 };
             }
@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Properties.Resources.NctsContainerDoesNotBelongToCollectionMessage,
-                    ErrorType = FailedValidationType.Validation,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "NctsContainerDoesNotBelongToCollection"
                 };
             }

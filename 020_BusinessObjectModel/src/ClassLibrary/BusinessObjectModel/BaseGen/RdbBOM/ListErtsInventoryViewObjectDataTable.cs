@@ -6,6 +6,7 @@ using FensaFen.Util;
 namespace CYRETIX.Sequoia.BusinessObjectModel {
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
+    using System.Data.Common;
     
 
     [Serializable()]

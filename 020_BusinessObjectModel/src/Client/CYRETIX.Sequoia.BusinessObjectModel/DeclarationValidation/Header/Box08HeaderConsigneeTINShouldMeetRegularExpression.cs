@@ -3,7 +3,6 @@ using CYRETIX.Sequoia.BusinessObjectModel.Properties;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Validation;
 using FensaFen.Persistence;
-using ResourcesLite= CYRETIX.Sequoia.Common.Resources.ResourcesLite;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 {

@@ -51,7 +51,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
 	#region Parent Entity Properties ( 'Declaration', 'Declaration_ExternalDeclarationReference' )
 
-        [RelationProperty("Declaration_ExternalDeclarationReference", QueryDirection.ToParent)]
+        [RelationProperty("Declaration_ExternalDeclarationReference", QueryDirection.ParentQuery)]
         public virtual Declaration Declaration
         { 
             get 

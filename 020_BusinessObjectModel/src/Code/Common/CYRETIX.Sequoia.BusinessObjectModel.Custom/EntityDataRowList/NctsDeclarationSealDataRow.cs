@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		#region Relational Mapping
 
 		#region Parent
-		[RelationProperty("NctsDeclarationHeader_NctsDeclarationSeal", QueryDirection.Parent)]
+		[RelationProperty("NctsDeclarationHeader_NctsDeclarationSeal", QueryDirection.ParentQuery)]
 		public virtual NctsDeclarationHeader NctsDeclarationHeader
 		{
 			get{

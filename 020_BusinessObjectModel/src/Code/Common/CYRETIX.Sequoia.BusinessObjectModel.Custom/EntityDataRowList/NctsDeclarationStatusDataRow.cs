@@ -209,7 +209,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		#region Relational Mapping
 
 		#region Children
-		[RelationProperty("NctsDeclarationStatus_NctsDeclaration", QueryDirection.Child)]
+		[RelationProperty("NctsDeclarationStatus_NctsDeclaration", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<NctsDeclaration> NctsDeclarations
 		{
 			get {

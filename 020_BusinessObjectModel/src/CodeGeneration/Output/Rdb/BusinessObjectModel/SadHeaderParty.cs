@@ -7,7 +7,6 @@ using System.Data.Common;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using CYRETIX.Data;
 using CYRETIX.Sequoia.Common.Resources;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

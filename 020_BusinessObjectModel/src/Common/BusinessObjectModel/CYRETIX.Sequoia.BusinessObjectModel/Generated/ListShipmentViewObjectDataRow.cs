@@ -6,7 +6,6 @@ using System.Xml.Schema;
 
 using FensaFen;
 using FensaFen.Util;
-using FensaFen.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 

@@ -312,7 +312,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <value>
         /// A parent 'Account' relation.
         /// </value>
-        [global::FensaFen.Persistence.RelationPropertyAttribute("Account_CrmAiStatement", global::FensaFen.Persistence.QueryDirection.Forward)]
+        [global::FensaFen.Persistence.RelationPropertyAttribute("Account_CrmAiStatement", global::FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual CYRETIX.Sequoia.BusinessObjectModel.Account Account {
             get {
                 global::CYRETIX.Sequoia.BusinessObjectModel.Account interceptorValue;
@@ -351,7 +351,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <value>
         /// A parent 'AIStatementCode' relation.
         /// </value>
-        [global::FensaFen.Persistence.RelationPropertyAttribute("AIStatementCode_CrmAiStatement", global::FensaFen.Persistence.QueryDirection.Forward)]
+        [global::FensaFen.Persistence.RelationPropertyAttribute("AIStatementCode_CrmAiStatement", global::FensaFen.Persistence.QueryDirection.ParentQuery)]
         public virtual CYRETIX.Sequoia.BusinessObjectModel.AIStatementCode AIStatementCode {
             get {
                 global::CYRETIX.Sequoia.BusinessObjectModel.AIStatementCode interceptorValue;

@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns all related child Accounts objects.
 		/// </summary>
-		[RelationProperty("Site_Account", QueryDirection.Children)]
+		[RelationProperty("Site_Account", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Account> Accounts {
 			get { ReadOnlyEntityList<Account> interceptedValue;
 				if (this.GetInterceptor<ReadOnlyEntityList<Account>>("Accounts", (Entity.PropertyGetterCore<ReadOnlyEntityList<Account>>) delegate { return GetAccountsImpl(); }, out interceptedValue)) return interceptedValue;
@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns all related child Users objects.
 		/// </summary>
-		[RelationProperty("Site_User", QueryDirection.Children)]
+		[RelationProperty("Site_User", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<User> Users {
 			get { ReadOnlyEntityList<User> interceptedValue;
 				if (this.GetInterceptor<ReadOnlyEntityList<User>>("Users", (Entity.PropertyGetterCore<ReadOnlyEntityList<User>>) delegate { return GetUsersImpl(); }, out interceptedValue)) return interceptedValue;
@@ -94,7 +94,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns all related child SecureUsers objects.
 		/// </summary>
-		[RelationProperty("Site_SecureUser", QueryDirection.Children)]
+		[RelationProperty("Site_SecureUser", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<SecureUser> SecureUsers {
 			get { ReadOnlyEntityList<SecureUser> interceptedValue;
 				if (this.GetInterceptor<ReadOnlyEntityList<SecureUser>>("SecureUsers", (Entity.PropertyGetterCore<ReadOnlyEntityList<SecureUser>>) delegate { return GetSecureUsersImpl(); }, out interceptedValue)) return interceptedValue;
@@ -111,7 +111,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns or assigns the associated Address object.
 		/// </summary>
-		[RelationProperty("Address_Site", QueryDirection.Parent)]
+		[RelationProperty("Address_Site", QueryDirection.ParentQuery)]
 		public virtual Address Address {
 			get { Address interceptedValue;
 				if (this.GetInterceptor<Address>("Address", (Entity.PropertyGetterCore<Address>) delegate { return GetAddressImpl(); }, out interceptedValue)) return interceptedValue;
@@ -137,7 +137,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns all related child Teams objects.
 		/// </summary>
-		[RelationProperty("Site_Team", QueryDirection.Children)]
+		[RelationProperty("Site_Team", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Team> Teams {
 			get { ReadOnlyEntityList<Team> interceptedValue;
 				if (this.GetInterceptor<ReadOnlyEntityList<Team>>("Teams", (Entity.PropertyGetterCore<ReadOnlyEntityList<Team>>) delegate { return GetTeamsImpl(); }, out interceptedValue)) return interceptedValue;
@@ -154,7 +154,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns or assigns the associated Organisation object.
 		/// </summary>
-		[RelationProperty("Organisation_Site", QueryDirection.Parent)]
+		[RelationProperty("Organisation_Site", QueryDirection.ParentQuery)]
 		public virtual Organisation Organisation {
 			get { Organisation interceptedValue;
 				if (this.GetInterceptor<Organisation>("Organisation", (Entity.PropertyGetterCore<Organisation>) delegate { return GetOrganisationImpl(); }, out interceptedValue)) return interceptedValue;
@@ -180,7 +180,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns all related child CollectionNotes objects.
 		/// </summary>
-		[RelationProperty("Site_CollectionNote", QueryDirection.Children)]
+		[RelationProperty("Site_CollectionNote", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<CollectionNote> CollectionNotes {
 			get { ReadOnlyEntityList<CollectionNote> interceptedValue;
 				if (this.GetInterceptor<ReadOnlyEntityList<CollectionNote>>("CollectionNotes", (Entity.PropertyGetterCore<ReadOnlyEntityList<CollectionNote>>) delegate { return GetCollectionNotesImpl(); }, out interceptedValue)) return interceptedValue;
@@ -197,7 +197,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Returns all related child DeliveryNotes objects.
 		/// </summary>
-		[RelationProperty("Site_DeliveryNote", QueryDirection.Children)]
+		[RelationProperty("Site_DeliveryNote", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<DeliveryNote> DeliveryNotes {
 			get { ReadOnlyEntityList<DeliveryNote> interceptedValue;
 				if (this.GetInterceptor<ReadOnlyEntityList<DeliveryNote>>("DeliveryNotes", (Entity.PropertyGetterCore<ReadOnlyEntityList<DeliveryNote>>) delegate { return GetDeliveryNotesImpl(); }, out interceptedValue)) return interceptedValue;
@@ -822,52 +822,52 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#endregion
 		#region 3.2 - Table EntityColumn Instances
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.SiteID</c>. </summary> 
-		public static readonly EntityColumn SiteIDEntityColumn = new EntityColumn(typeof(Site), "SiteID", typeof(Guid), false, true, false, DataSourceAccessType.External);
+		public static readonly EntityColumn SiteIDEntityColumn = new EntityColumn(typeof(Site), "SiteID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.OrganisationID</c>. </summary> 
-		public static readonly EntityColumn OrganisationIDEntityColumn = new EntityColumn(typeof(Site), "OrganisationID", typeof(Guid), false, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn OrganisationIDEntityColumn = new EntityColumn(typeof(Site), "OrganisationID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.AddressID</c>. </summary> 
-		public static readonly EntityColumn AddressIDEntityColumn = new EntityColumn(typeof(Site), "AddressID", typeof(Guid), false, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn AddressIDEntityColumn = new EntityColumn(typeof(Site), "AddressID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.SiteName</c>. </summary> 
-		public static readonly EntityColumn SiteNameEntityColumn = new EntityColumn(typeof(Site), "SiteName", typeof(string), false, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn SiteNameEntityColumn = new EntityColumn(typeof(Site), "SiteName", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.IsActive</c>. </summary> 
-		public static readonly EntityColumn IsActiveEntityColumn = new EntityColumn(typeof(Site), "IsActive", typeof(bool), false, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn IsActiveEntityColumn = new EntityColumn(typeof(Site), "IsActive", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.Phone</c>. </summary> 
-		public static readonly EntityColumn PhoneEntityColumn = new EntityColumn(typeof(Site), "Phone", typeof(string), true, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn PhoneEntityColumn = new EntityColumn(typeof(Site), "Phone", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.Fax</c>. </summary> 
-		public static readonly EntityColumn FaxEntityColumn = new EntityColumn(typeof(Site), "Fax", typeof(string), true, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn FaxEntityColumn = new EntityColumn(typeof(Site), "Fax", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.Description</c>. </summary> 
-		public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(Site), "Description", typeof(string), true, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(Site), "Description", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.ReferenceCode</c>. </summary> 
-		public static readonly EntityColumn ReferenceCodeEntityColumn = new EntityColumn(typeof(Site), "ReferenceCode", typeof(string), false, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn ReferenceCodeEntityColumn = new EntityColumn(typeof(Site), "ReferenceCode", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.BranchSuffix</c>. </summary> 
-		public static readonly EntityColumn BranchSuffixEntityColumn = new EntityColumn(typeof(Site), "BranchSuffix", typeof(string), true, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn BranchSuffixEntityColumn = new EntityColumn(typeof(Site), "BranchSuffix", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.UseSiteAddressInDeclarations</c>. </summary> 
-		public static readonly EntityColumn UseSiteAddressInDeclarationsEntityColumn = new EntityColumn(typeof(Site), "UseSiteAddressInDeclarations", typeof(bool), false, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn UseSiteAddressInDeclarationsEntityColumn = new EntityColumn(typeof(Site), "UseSiteAddressInDeclarations", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.CreatedOn</c>. </summary> 
-		public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(Site), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(Site), "CreatedOn", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.CreatedBy</c>. </summary> 
-		public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(Site), "CreatedBy", typeof(string), false, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(Site), "CreatedBy", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.ModifiedOn</c>. </summary> 
-		public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(Site), "ModifiedOn", typeof(DateTime), false, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(Site), "ModifiedOn", typeof(DateTime), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.ModifiedBy</c>. </summary> 
-		public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(Site), "ModifiedBy", typeof(string), false, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(Site), "ModifiedBy", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
 		/// <summary> Gets the <see cref="EntityColumn" /> for <c>Site.RowVersion</c>. </summary> 
-		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(Site), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.External);
+		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(Site), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 		#endregion
 	}
 }

@@ -3,11 +3,9 @@ using System.Data;
 using System.Data.Common;
 using System.ComponentModel;
 
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.Validation;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
@@ -62,7 +60,7 @@ public abstract class ValuationAdjustmentDataRow : CYRETIXBusinessObject, IRdbEn
 	/// <summary>
     /// Returns the list of AccountRelationshipDefaults
     /// </summary>
-    [RelationProperty("ValuationAdjustment_AccountRelationshipDefault", QueryDirection.ChildrenForParent)]
+    [RelationProperty("ValuationAdjustment_AccountRelationshipDefault", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<AccountRelationshipDefault> AccountRelationshipDefaults
     {
         get

@@ -1,11 +1,9 @@
 using System;
 using System.Data;
 
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.Validation;
 
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Common;

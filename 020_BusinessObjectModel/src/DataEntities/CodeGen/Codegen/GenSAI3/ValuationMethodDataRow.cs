@@ -2,11 +2,9 @@ using System;
 using System.Data;
 using System.ComponentModel;
 
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.Validation;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
@@ -61,7 +59,7 @@ public abstract class ValuationMethodDataRow : CYRETIXBusinessObject, IRdbEntity
 	/// <summary>
     /// Returns the list of AccountRelationshipDefaults
     /// </summary>
-    [RelationProperty("ValuationMethod_AccountRelationshipDefault", QueryDirection.ChildrenForParent)]
+    [RelationProperty("ValuationMethod_AccountRelationshipDefault", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<AccountRelationshipDefault> AccountRelationshipDefaults
     {
         get

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Runtime.Serialization;
 
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq.Expressions;
 using FensaFen.Util;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Linq;
 using FensaFen.Persistence.Rdb;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
@@ -50,7 +48,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the related CfspControlRole.
     /// </summary>
-    [RelationProperty("CfspControlRole_CfspControlRoleSetting", QueryDirection.ToParent)]
+    [RelationProperty("CfspControlRole_CfspControlRoleSetting", QueryDirection.ParentQuery)]
     public virtual CYRETIX.Sequoia.BusinessObjectModel.CfspControlRole CfspControlRole {
       get { 
         CfspControlRole getValue;
@@ -83,7 +81,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the related NctsRole.
     /// </summary>
-    [RelationProperty("NctsRole_CfspControlRoleSetting", QueryDirection.ToParent)]
+    [RelationProperty("NctsRole_CfspControlRoleSetting", QueryDirection.ParentQuery)]
     public virtual CYRETIX.Sequoia.BusinessObjectModel.NctsRole NctsRole {
       get { 
         NctsRole getValue;

@@ -1,8 +1,7 @@
 using System;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Linq;
 using FensaFen.Persistence.Rdb;
+using System.Data;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   #region CfspFrontierSummaryDataRow   

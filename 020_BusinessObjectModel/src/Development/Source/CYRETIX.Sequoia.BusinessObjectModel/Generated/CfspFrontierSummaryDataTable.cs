@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Runtime.Serialization;
 using FensaFen.Util;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Linq;
 
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

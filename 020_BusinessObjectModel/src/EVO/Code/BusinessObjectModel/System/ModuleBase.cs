@@ -118,7 +118,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		[BindingBrowsable(false), EditorBrowsable(EditorBrowsableState.Advanced)]
 		public virtual bool ForceSqlDistinct { get { return false; } }
         #region Relation Collections
-		[RelationProperty("Module_RoleTypeModule", QueryDirection.Backward)]
+		[RelationProperty("Module_RoleTypeModule", QueryDirection.ChildQuery)]
 		public virtual FensaFen.Persistence.ReadOnlyEntityList<RoleTypeModule> RoleTypeModules { 
 			get { FensaFen.Persistence.ReadOnlyEntityList<RoleTypeModule> ret;if (GetInterceptor("RoleTypeModules", GetRoleTypeModulesImpl, out ret)) return ret; else return GetRoleTypeModulesImpl(); } 
 		} 
@@ -127,9 +127,9 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		} 
 		#endregion
         #region Columns
-		public readonly static EntityColumn ModuleIDEntityColumn = new EntityColumn(typeof(Module), "ModuleID", typeof(System.Guid), false, true, false, DataSourceAccessType.Read);
-		public readonly static EntityColumn NameEntityColumn = new EntityColumn(typeof(Module), "Name", typeof(string), false, false, false, DataSourceAccessType.Read);
-		public readonly static EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(Module), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Read);
+		public readonly static EntityColumn ModuleIDEntityColumn = new EntityColumn(typeof(Module), "ModuleID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadOnly);
+		public readonly static EntityColumn NameEntityColumn = new EntityColumn(typeof(Module), "Name", typeof(string), false, false, false, DataSourceAccessType.ReadOnly);
+		public readonly static EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(Module), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadOnly);
 
 		[BindingBrowsable(false), EditorBrowsable(EditorBrowsableState.Advanced)]
 		public virtual DataColumn ModuleIDColumn { get { return TypedTable.ModuleIDColumn; } }

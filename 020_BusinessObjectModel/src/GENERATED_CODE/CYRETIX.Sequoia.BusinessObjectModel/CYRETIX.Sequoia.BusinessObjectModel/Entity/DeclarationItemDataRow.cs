@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with FkDeclarationItemContainer. A read-only property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_Container", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_Container", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Container> Containers {
 			get { 
 				ReadOnlyEntityList<Container> c;
@@ -68,7 +68,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with FkDeclarationItemPackage. A read-only property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_Package", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_Package", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Package> Packages {
 			get { 
 				ReadOnlyEntityList<Package> c;
@@ -86,7 +86,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with FkDeclarationItemPreviousDocument. A read-only property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_PreviousDocument", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_PreviousDocument", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<PreviousDocument> PreviousDocuments {
 			get { 
 				ReadOnlyEntityList<PreviousDocument> c;
@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with FkSadHeaderDeclarationItem. An editable property.
 		/// </summary>
-		[RelationProperty("SadHeader_DeclarationItem", QueryDirection.ParentForward)]
+		[RelationProperty("SadHeader_DeclarationItem", QueryDirection.ParentQuery)]
 		public virtual SadHeader SadHeader {
 			get {
 				SadHeader c;
@@ -132,7 +132,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with FkTaxlineDeclarationItem. A read-only property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_Taxline", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_Taxline", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Taxline> Taxlines {
 			get { 
 				ReadOnlyEntityList<Taxline> c;
@@ -150,7 +150,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with FkDeclarationItemPreferenceCode. An editable property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_PreferenceCode", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_PreferenceCode", QueryDirection.ParentQuery)]
 		public virtual PreferenceCode PreferenceCode {
 			get {
 				PreferenceCode c;
@@ -178,7 +178,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with FkDeclarationItemValuationAdjustment. An editable property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_ValuationAdjustment", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_ValuationAdjustment", QueryDirection.ParentQuery)]
 		public virtual ValuationAdjustment ValuationAdjustment {
 			get {
 				ValuationAdjustment c;
@@ -206,7 +206,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with FkDeclarationItemValuationMethod. An editable property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_ValuationMethod", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_ValuationMethod", QueryDirection.ParentQuery)]
 		public virtual ValuationMethod ValuationMethod {
 			get {
 				ValuationMethod c;
@@ -234,7 +234,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with FkDeclarationItemOriginCountry. An editable property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_OriginCountry", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_OriginCountry", QueryDirection.ParentQuery)]
 		public virtual Country OriginCountry {
 			get {
 				Country c;
@@ -262,7 +262,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with FkDeclarationItemDestinationCountry. An editable property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_DestinationCountry", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_DestinationCountry", QueryDirection.ParentQuery)]
 		public virtual Country DestinationCountry {
 			get {
 				Country c;
@@ -290,7 +290,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with FkDeclarationItemDispatchCountry. An editable property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_DispatchCountry", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_DispatchCountry", QueryDirection.ParentQuery)]
 		public virtual Country DispatchCountry {
 			get {
 				Country c;
@@ -318,7 +318,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with FKMethodOfPaymentDeclarationItem. An editable property.
 		/// </summary>
-		[RelationProperty("MethodOfPayment_DeclarationItem", QueryDirection.ParentForward)]
+		[RelationProperty("MethodOfPayment_DeclarationItem", QueryDirection.ParentQuery)]
 		public virtual MethodOfPayment MethodOfPayment {
 			get {
 				MethodOfPayment c;
@@ -346,7 +346,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with DeclarationItemDocument. A read-only property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_DeclarationItemDocument", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_DeclarationItemDocument", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<DeclarationItemDocument> DeclarationItemDocuments {
 			get { 
 				ReadOnlyEntityList<DeclarationItemDocument> c;
@@ -364,7 +364,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with DeclarationItemAiStatement. A read-only property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_DeclarationItemAiStatement", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_DeclarationItemAiStatement", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<DeclarationItemAiStatement> DeclarationItemAiStatements {
 			get { 
 				ReadOnlyEntityList<DeclarationItemAiStatement> c;
@@ -382,7 +382,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with DeclarationItemFecFailure. A read-only property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_DeclarationItemFecFailure", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_DeclarationItemFecFailure", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<DeclarationItemFecFailure> DeclarationItemFecFailures {
 			get { 
 				ReadOnlyEntityList<DeclarationItemFecFailure> c;
@@ -400,7 +400,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// <summary>
 		/// Define this DataRow's relationship with DeclarationItemParty. A read-only property.
 		/// </summary>
-		[RelationProperty("DeclarationItem_DeclarationItemParty", QueryDirection.ChildrenForward)]
+		[RelationProperty("DeclarationItem_DeclarationItemParty", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<DeclarationItemParty> DeclarationItemParties {
 			get { 
 				ReadOnlyEntityList<DeclarationItemParty> c;

@@ -20,17 +20,14 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.Validation
             int ruleType = default(int);
             switch (validationType)
             {
-                case FailedValidationType.Warning:
-                    ruleType = (int)FailedValidationType.Warning;
+                case FailedValidationType.Alert:
+                    ruleType = (int)FailedValidationType.Alert;
                     break;
                 case FailedValidationType.Error:
                     ruleType = (int)FailedValidationType.Error;
                     break;
-                case FailedValidationType.Confirm:
-                    ruleType = (int)FailedValidationType.Confirm;
-                    break;
-                case FailedValidationType.ExceptionCaught:
-                    ruleType = (int)FailedValidationType.ExceptionCaught;
+                case FailedValidationType.Exception:
+                    ruleType = (int)FailedValidationType.Exception;
                     break;
                 default:
                     ruleType = (int)FailedValidationType.None;
@@ -62,7 +59,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.Validation
                 return new[] { new FailedValidationResult
                 {
                     ErrorMessage = string.Format(ClientResources.ValidationRuleThrowAnException, rule.RuleName, e.Message),
-                    ErrorType = FailedValidationType.ExceptionCaught,
+                    ErrorType = FailedValidationType.Exception,
                     RuleName = rule.RuleName
                 }};
             }
@@ -92,7 +89,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.Validation
                 {
                     ErrorMessage =
                         string.Format(ClientResources.ValidationRuleThrowAnException, rule.RuleName, e.Message),
-                    ErrorType = FailedValidationType.ExceptionCaught,
+                    ErrorType = FailedValidationType.Exception,
                     RuleName = rule.RuleName
                 };
             }

@@ -3,9 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Linq.Dynamic;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Common;
+using System.Linq.Dynamic.Core;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.Validation
 {
@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.Validation
             return DoDynamicLinq(parameters).Count() == 1;
         }
 
-        public static bool FindAnyMatchingValueUsingLinq(object[] parameters)
+        public static bool FindAnyMatchingValueUsingLinq(params object[] parameters)
         {
             return DoDynamicLinq(parameters).Count() > 0;
         }

@@ -61,7 +61,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the <see cref="CYRETIX.Sequoia.BusinessObjectModel.ErtsInventory">ErtsInventory</see> related to this <see cref="ErtsInventoryReceiptDataRow"/>
     /// </summary>
-    [RelationProperty("ErtsInventory_ErtsInventoryReceipt", QueryDirection.ToParent)]
+    [RelationProperty("ErtsInventory_ErtsInventoryReceipt", QueryDirection.ParentQuery)]
     public virtual ErtsInventory ErtsInventory {
       get {
         ErtsInventory intercepted;
@@ -96,7 +96,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the <see cref="CYRETIX.Sequoia.BusinessObjectModel.ErtsWarehouseLocation">ErtsWarehouseLocation</see> related to this <see cref="ErtsInventoryReceiptDataRow"/>
     /// </summary>
-    [RelationProperty("ErtsWarehouseLocation_ErtsInventoryReceipt", QueryDirection.ToParent)]
+    [RelationProperty("ErtsWarehouseLocation_ErtsInventoryReceipt", QueryDirection.ParentQuery)]
     public virtual ErtsWarehouseLocation ErtsWarehouseLocation {
       get {
         ErtsWarehouseLocation intercepted;
@@ -131,7 +131,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the <see cref="CYRETIX.Sequoia.BusinessObjectModel.ErtsReceipt">ErtsReceipt</see> related to this <see cref="ErtsInventoryReceiptDataRow"/>
     /// </summary>
-    [RelationProperty("ErtsReceipt_ErtsInventoryReceipt", QueryDirection.ToParent)]
+    [RelationProperty("ErtsReceipt_ErtsInventoryReceipt", QueryDirection.ParentQuery)]
     public virtual ErtsReceipt ErtsReceipt {
       get {
         ErtsReceipt intercepted;
@@ -166,7 +166,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets an Enumerable of <see cref="CYRETIX.Sequoia.BusinessObjectModel.ErtsInventoryRelease">ErtsInventoryRelease</see> objects related to this <see cref="ErtsInventoryReceiptDataRow"/>
     /// </summary>
-    [RelationProperty("ErtsInventoryReceipt_ErtsInventoryRelease", QueryDirection.ToChildren)]
+    [RelationProperty("ErtsInventoryReceipt_ErtsInventoryRelease", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<ErtsInventoryRelease> ErtsInventoryReleases {
       get {
         ReadOnlyEntityList<ErtsInventoryRelease> intercepted;

@@ -22,7 +22,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
         {
             get
             {
-                return FailedValidationType.Warn;
+                return FailedValidationType.Alert;
             }
         }
 

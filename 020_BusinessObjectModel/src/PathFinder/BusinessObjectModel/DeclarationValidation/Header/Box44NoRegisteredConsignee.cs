@@ -32,7 +32,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
         {
             get
             {
-                return FailedValidationType.Warn;
+                return FailedValidationType.Alert;
             }
         }
 

@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
         protected override bool Execute(SadHeader objectToValidate)
         {
             // Box 48 is populated
-            if (CYRETIX.Sequoia.Common.BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.FirstDanPrefix) || string.IsNullOrEmpty(objectToValidate.FirstDefermentNumber))
+            if (BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.FirstDanPrefix) || string.IsNullOrEmpty(objectToValidate.FirstDefermentNumber))
             {
                 return true;
             }

@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 		{
 			InvalidMessage = "Premises [49] City is required at Header level when the premises is not UK registered.";            
             // Not mandatory as the traders data might be mandatory, which we don't know at this point.
-            if (CYRETIX.Sequoia.Common.BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.PremisesParty))
+            if (BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.PremisesParty))
             {
                 return true;
             }

@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 		protected override bool Execute(SadHeader objectToValidate)
 		{
 			InvalidMessage = "Premises [49] Country is required at Header level when the premises is not UK registered.";
-		    if (CYRETIX.Sequoia.Common.BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.PremisesParty))
+		    if (BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.PremisesParty))
 		    {
 		        return true;
 		    }
@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 		    }
 
 			// Valid
-			return objectToValidate.PremisesParty.TradersIdentityNumber.Substring(0,2) == "GB" || ! CYRETIX.Sequoia.Common.BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.PremisesParty.Country);
+			return objectToValidate.PremisesParty.TradersIdentityNumber.Substring(0,2) == "GB" || ! BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.PremisesParty.Country);
 		}
     }
 }

@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 		protected override bool Execute(SadHeader objectToValidate)
 		{
 			InvalidMessage = "Premises [49] Name is required at Header level when the premises is not UK registered.";
-            if (CYRETIX.Sequoia.Common.BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.PremisesParty))
+            if (BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.PremisesParty))
             {
                 return true;
             }

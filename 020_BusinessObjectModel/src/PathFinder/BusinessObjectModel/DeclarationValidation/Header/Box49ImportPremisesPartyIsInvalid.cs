@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 		protected override bool Execute(SadHeader objectToValidate)
 		{
 			InvalidMessage = "Premises ID [49] is required when the premises address is completed.";
-            return CYRETIX.Sequoia.Common.BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.PremisesParty) || ! string.IsNullOrEmpty(objectToValidate.PremisesParty.TradersIdentityNumber);
+            return BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.PremisesParty) || ! string.IsNullOrEmpty(objectToValidate.PremisesParty.TradersIdentityNumber);
 		}
     }
 }

@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return new FailedValidationResult
                        {
                            ErrorMessage = Resources.NctsUnloadingDateErrorMessage,
-                           ErrorType = FailedValidationType.BusinessError,
+                           ErrorType = FailedValidationType.Error,
                            RuleName = @"UnloadingDateInFutureRuleName"
                        };
         }

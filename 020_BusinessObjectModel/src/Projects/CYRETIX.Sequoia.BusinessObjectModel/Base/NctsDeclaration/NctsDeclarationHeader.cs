@@ -180,7 +180,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             if (this.NctsDeclarationItems.Count == 999) yield return new FailedValidationResult
             {
                 ErrorMessage = Resources.NctsDeclarationHeaderCanAddItemMaximumNumberOfItemsReached,
-                ErrorType = FailedValidationType.MissingRequired,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "MaximumNumberOfItemsCreated"
             };
         }
@@ -194,7 +194,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         public IEnumerable<IFailedValidationResult> CanAddSeal()
         {
             if (this.NctsDeclarationSeals.Count == 99) 
-                yield return new FailedValidationResult{ErrorMessage = Resources.NctsSealsCountExceededExceptionMessage, ErrorType = FailedValidationType.MissingRequired, RuleName = "MaximumNumberOfSealsCreated"};
+                yield return new FailedValidationResult{ErrorMessage = Resources.NctsSealsCountExceededExceptionMessage, ErrorType = FailedValidationType.Error, RuleName = "MaximumNumberOfSealsCreated"};
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         public IEnumerable<IFailedValidationResult> CanAddTransitOffice()
         {
             if (this.NctsDeclarationHeaderTransitCustomsOffices.Count == 9)
-                yield return new FailedValidationResult { ErrorMessage = Resources.NctsDeclarationHeaderMaximumNumberOfTransitCustomsOfficesReached, ErrorType = FailedValidationType.MissingRequired, RuleName = "MaximumNumberOfTransitCustomsOfficesCreated" };
+                yield return new FailedValidationResult { ErrorMessage = Resources.NctsDeclarationHeaderMaximumNumberOfTransitCustomsOfficesReached, ErrorType = FailedValidationType.Error, RuleName = "MaximumNumberOfTransitCustomsOfficesCreated" };
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         public IEnumerable<IFailedValidationResult> CanAddGuarantee()
         {
             if (this.Guarantees.Count == 9)
-                yield return new FailedValidationResult { ErrorMessage = Resources.NumberOfGuaranteesExceededErrorMessage, ErrorType = FailedValidationType.MissingRequired, RuleName = "MaximumNumberOfGuaranteesCreated" };
+                yield return new FailedValidationResult { ErrorMessage = Resources.NumberOfGuaranteesExceededErrorMessage, ErrorType = FailedValidationType.Error, RuleName = "MaximumNumberOfGuaranteesCreated" };
         }
 
         /// <summary>
@@ -297,7 +297,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         public IEnumerable<IFailedValidationResult> CanAddItinerary()
         {
             if (this.NctsItineraries.Count == 99) 
-                yield return new FailedValidationResult { ErrorMessage = Resources.NctsItineraryEntriesExceededErrorMessage, ErrorType = FailedValidationType.MissingRequired, RuleName = "MaximumNumberOfItineraryEntriesCreated" };
+                yield return new FailedValidationResult { ErrorMessage = Resources.NctsItineraryEntriesExceededErrorMessage, ErrorType = FailedValidationType.Error, RuleName = "MaximumNumberOfItineraryEntriesCreated" };
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         public IEnumerable<IFailedValidationResult> CanRemoveItem(NctsDeclarationItem recordToRemove)
         {
             if (!((this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationCreated(PersistenceManager)) || (this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationRejected(PersistenceManager)) || (this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationTransmissionFailed(PersistenceManager))))
-                yield return new FailedValidationResult { ErrorMessage = Resources.NctsDeclarationStatusPreventItemDeletionErrorMessage, ErrorType = FailedValidationType.MissingRequired, RuleName = "DeclarationStatusPreventsItemRemoval" };
+                yield return new FailedValidationResult { ErrorMessage = Resources.NctsDeclarationStatusPreventItemDeletionErrorMessage, ErrorType = FailedValidationType.Error, RuleName = "DeclarationStatusPreventsItemRemoval" };
         }
 
         /// <summary>
@@ -381,7 +381,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         public IEnumerable<IFailedValidationResult> CanRemoveTransitOffice(NctsDeclarationHeaderTransitCustomsOffice recordToRemove)
         {
             if (!((this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationCreated(PersistenceManager)) || (this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationRejected(PersistenceManager)) || (this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationTransmissionFailed(PersistenceManager))))
-                yield return new FailedValidationResult { ErrorMessage = Resources.NctsDeclarationStatusPreventsTransitOfficeDeletionErrorMessage, ErrorType = FailedValidationType.MissingRequired, RuleName = "DeclarationStatusPreventsTransitOfficeRemoval" };
+                yield return new FailedValidationResult { ErrorMessage = Resources.NctsDeclarationStatusPreventsTransitOfficeDeletionErrorMessage, ErrorType = FailedValidationType.Error, RuleName = "DeclarationStatusPreventsTransitOfficeRemoval" };
         }
 
         /// <summary>
@@ -414,7 +414,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         public IEnumerable<IFailedValidationResult> CanRemoveSeal(NctsDeclarationSeal recordToRemove)
         {
             if (!((this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationCreated(PersistenceManager)) || (this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationRejected(PersistenceManager)) || (this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationTransmissionFailed(PersistenceManager))))
-                yield return new FailedValidationResult { ErrorMessage = Resources.NctsDeclarationStatusPreventSealDeletionErrorMessage, ErrorType = FailedValidationType.MissingRequired, RuleName = "DeclarationStatusPreventsSealRemoval" };
+                yield return new FailedValidationResult { ErrorMessage = Resources.NctsDeclarationStatusPreventSealDeletionErrorMessage, ErrorType = FailedValidationType.Error, RuleName = "DeclarationStatusPreventsSealRemoval" };
         }
 
         /// <summary>
@@ -447,7 +447,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         public IEnumerable<IFailedValidationResult> CanRemoveGuarantee(Guarantee recordToRemove)
         {
             if (!((this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationCreated(PersistenceManager)) || (this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationRejected(PersistenceManager)) || (this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationTransmissionFailed(PersistenceManager))))
-                yield return new FailedValidationResult { ErrorMessage = "Declaration Status prevents removal of this Guarantee", ErrorType = FailedValidationType.MissingRequired, RuleName = "DeclarationStatusPreventsGuaranteeRemoval" };
+                yield return new FailedValidationResult { ErrorMessage = "Declaration Status prevents removal of this Guarantee", ErrorType = FailedValidationType.Error, RuleName = "DeclarationStatusPreventsGuaranteeRemoval" };
         }
         /// <summary>
         /// Removes a given guaranntee
@@ -479,7 +479,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         public IEnumerable<IFailedValidationResult> CanRemoveItinerary(NctsItinerary recordToRemove)
         {
             if (!((this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationCreated(PersistenceManager)) || (this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationRejected(PersistenceManager)) || (this.NctsDeclaration.NctsDeclarationStatus == NctsDeclarationStatusDataRow.DeclarationTransmissionFailed(PersistenceManager))))
-                yield return new FailedValidationResult { ErrorMessage = Resources.NctsDeclarationStatusPreventItineraryDeletionErrorMessage, ErrorType = FailedValidationType.MissingRequired, RuleName = "DeclarationStatusPreventsItineraryRemoval" };
+                yield return new FailedValidationResult { ErrorMessage = Resources.NctsDeclarationStatusPreventItineraryDeletionErrorMessage, ErrorType = FailedValidationType.Error, RuleName = "DeclarationStatusPreventsItineraryRemoval" };
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 			}
 		}
 
-		[RelationProperty("ErtsInventory_QuanebexCommunityHandlingCode", QueryDirection.Upstream)]
+		[RelationProperty("ErtsInventory_QuanebexCommunityHandlingCode", QueryDirection.ParentQuery)]
 		public virtual ErtsInventory ErtsInventory {
 			get {
 				ErtsInventory relIntResult;
@@ -158,8 +158,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		private void SetCommunityHandlingCodeImpl(string value) {
 			this.SetColumnValue(CommunityHandlingCodeColumn, value);
 		}
-		public static readonly EntityColumn QuanebexCommunityHandlingCodeIDEntityColumn = new EntityColumn(typeof(QuanebexCommunityHandlingCode), "QuanebexCommunityHandlingCodeID", typeof(System.Guid), false, true, false, DataSourceAccessType.Normal);
-		public static readonly EntityColumn ErtsInventoryIDEntityColumn = new EntityColumn(typeof(QuanebexCommunityHandlingCode), "ErtsInventoryID", typeof(System.Guid), false, false, false, DataSourceAccessType.Normal);
-		public static readonly EntityColumn CommunityHandlingCodeEntityColumn = new EntityColumn(typeof(QuanebexCommunityHandlingCode), "CommunityHandlingCode", typeof(string), false, false, false, DataSourceAccessType.Normal);
+		public static readonly EntityColumn QuanebexCommunityHandlingCodeIDEntityColumn = new EntityColumn(typeof(QuanebexCommunityHandlingCode), "QuanebexCommunityHandlingCodeID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
+		public static readonly EntityColumn ErtsInventoryIDEntityColumn = new EntityColumn(typeof(QuanebexCommunityHandlingCode), "ErtsInventoryID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
+		public static readonly EntityColumn CommunityHandlingCodeEntityColumn = new EntityColumn(typeof(QuanebexCommunityHandlingCode), "CommunityHandlingCode", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 	}
 }

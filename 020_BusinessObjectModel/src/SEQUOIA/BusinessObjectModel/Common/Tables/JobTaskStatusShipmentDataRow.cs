@@ -5,7 +5,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
-    using FensaFen.EntityModel;
     using FensaFen.Util;
 
     /// <seealso cref="JobTaskStatusShipment"/>
@@ -46,7 +45,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Gets or Sets the JobTaskStatus entity.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusShipment", QueryDirection.Forward)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusShipment", QueryDirection.ParentQuery)]
         public virtual JobTaskStatus	JobTaskStatus	{
             get {
                 JobTaskStatus value;
@@ -74,7 +73,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Gets or Sets the Shipment entity.
         /// </summary>
-        [RelationProperty("Shipment_JobTaskStatusShipment", QueryDirection.Forward)]
+        [RelationProperty("Shipment_JobTaskStatusShipment", QueryDirection.ParentQuery)]
         public virtual Shipment	Shipment	{
             get {
                 Shipment value;

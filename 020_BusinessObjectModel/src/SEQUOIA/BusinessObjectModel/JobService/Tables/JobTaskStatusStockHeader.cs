@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using FensaFen.Persistence;
-using FensaFen.EntityModel;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

@@ -5,7 +5,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
-    using FensaFen.EntityModel;
     using FensaFen.Util;
 
     /// <seealso cref="JobTaskStatusStockHeader"/>
@@ -46,7 +45,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Gets or Sets the JobTaskStatus entity.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusStockHeader", QueryDirection.Forward)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusStockHeader", QueryDirection.ParentQuery)]
         public virtual JobTaskStatus	JobTaskStatus	{
             get {
                 JobTaskStatus value;
@@ -74,7 +73,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// Gets or Sets the StockHeader entity.
         /// </summary>
-        [RelationProperty("StockHeader_JobTaskStatusStockHeader", QueryDirection.Forward)]
+        [RelationProperty("StockHeader_JobTaskStatusStockHeader", QueryDirection.ParentQuery)]
         public virtual StockHeader	StockHeader	{
             get {
                 StockHeader value;

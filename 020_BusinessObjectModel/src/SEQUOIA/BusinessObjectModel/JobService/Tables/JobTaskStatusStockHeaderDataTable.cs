@@ -5,7 +5,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
-    using FensaFen.EntityModel;
     using FensaFen.Util;
 
 

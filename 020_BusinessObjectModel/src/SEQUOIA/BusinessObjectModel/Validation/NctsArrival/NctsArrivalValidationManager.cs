@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsArrivalValidation
         /// <param name="nctsArrival">An <see cref="NctsArrival"/> object.</param>
         /// <param name="failedValidationTypes">The <see cref="FailedValidationType"/> array that describes what group of <see cref="NctsArrival"/> validation has to be run.</param>
         /// <returns>a collection of <see cref="IFailedValidationResult"/> instances.</returns>
-        public IEnumerable<IFailedValidationResult> PerformValidation(NctsArrival nctsArrival, FailedValidationType[] failedValidationTypes)
+        public IEnumerable<IFailedValidationResult> PerformValidation(NctsArrival nctsArrival, params FailedValidationType[] failedValidationTypes)
         {
             IFailedValidationResult result = ExecuteValidationRule(new MovementReferenceNumberRequiredRule(), failedValidationTypes, nctsArrival);
             if (result != null)

@@ -73,7 +73,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// </remarks>
     /// <seealso cref="QueryStrategy"/>
     /// <seealso cref="FensaFen.Persistence.PersistenceManager.DefaultQueryStrategy"/>
-    [RelationProperty("DeclarationItem_PreviousDocument", QueryDirection.Forward)]
+    [RelationProperty("DeclarationItem_PreviousDocument", QueryDirection.ParentQuery)]
     public virtual DeclarationItem DeclarationItem {
       get {
         DeclarationItem val;
@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// </remarks>
     /// <seealso cref="QueryStrategy"/>
     /// <seealso cref="FensaFen.Persistence.PersistenceManager.DefaultQueryStrategy"/>
-    [RelationProperty("PreviousDocument_PreviousDocumentClass", QueryDirection.Backward)]
+    [RelationProperty("PreviousDocument_PreviousDocumentClass", QueryDirection.ParentQuery)]
     public virtual PreviousDocumentClass PreviousDocumentClass {
       get {
         PreviousDocumentClass val;
@@ -143,7 +143,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// </remarks>
     /// <seealso cref="QueryStrategy"/>
     /// <seealso cref="FensaFen.Persistence.PersistenceManager.DefaultQueryStrategy"/>
-    [RelationProperty("PreviousDocument_PreviousDocumentType", QueryDirection.Backward)]
+    [RelationProperty("PreviousDocument_PreviousDocumentType", QueryDirection.ParentQuery)]
     public virtual PreviousDocumentType PreviousDocumentType {
       get {
         PreviousDocumentType val;

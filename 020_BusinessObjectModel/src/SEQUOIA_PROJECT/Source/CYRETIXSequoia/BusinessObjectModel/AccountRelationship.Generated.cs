@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             {
                 if (mAccountRelationshipIDColumn != null)
                     return mAccountRelationshipIDColumn;
-                mAccountRelationshipIDColumn = GetColumn(AccountRelationship.AccountRelationshipIDEntityColumn.Name, true);
+                mAccountRelationshipIDColumn = GetColumn(AccountRelationship.AccountRelationshipIDEntityColumn.ColumnName, true);
                 return mAccountRelationshipIDColumn;
             }
         }
@@ -71,7 +71,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             {
                 if (mConsigneeIDColumn != null)
                     return mConsigneeIDColumn;
-                mConsigneeIDColumn = GetColumn(AccountRelationship.ConsigneeIDEntityColumn.Name, true);
+                mConsigneeIDColumn = GetColumn(AccountRelationship.ConsigneeIDEntityColumn.ColumnName, true);
                 return mConsigneeIDColumn;
             }
         }
@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             {
                 if (mConsignorIDColumn != null)
                     return mConsignorIDColumn;
-                mConsignorIDColumn = GetColumn(AccountRelationship.ConsignorIDEntityColumn.Name, true);
+                mConsignorIDColumn = GetColumn(AccountRelationship.ConsignorIDEntityColumn.ColumnName, true);
                 return mConsignorIDColumn;
             }
         }
@@ -93,7 +93,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             {
                 if (mCustomerIDColumn != null)
                     return mCustomerIDColumn;
-                mCustomerIDColumn = GetColumn(AccountRelationship.CustomerIDEntityColumn.Name, true);
+                mCustomerIDColumn = GetColumn(AccountRelationship.CustomerIDEntityColumn.ColumnName, true);
                 return mCustomerIDColumn;
             }
         }
@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             {
                 if (mCreatedOnColumn != null)
                     return mCreatedOnColumn;
-                mCreatedOnColumn = GetColumn(AccountRelationship.CreatedOnEntityColumn.Name, true);
+                mCreatedOnColumn = GetColumn(AccountRelationship.CreatedOnEntityColumn.ColumnName, true);
                 return mCreatedOnColumn;
             }
         }
@@ -115,7 +115,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             {
                 if (mRowVersionColumn != null)
                     return mRowVersionColumn;
-                mRowVersionColumn = GetColumn(AccountRelationship.RowVersionEntityColumn.Name, true);
+                mRowVersionColumn = GetColumn(AccountRelationship.RowVersionEntityColumn.ColumnName, true);
                 return mRowVersionColumn;
             }
         }

@@ -13,7 +13,6 @@ using CYRETIX.Sequoia.Common.Validation;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using ExtentionMethods = CYRETIX.Common.ExtentionMethods;
 
 #endregion
 

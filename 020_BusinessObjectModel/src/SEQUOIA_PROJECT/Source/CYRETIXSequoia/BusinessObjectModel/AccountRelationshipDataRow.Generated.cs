@@ -54,7 +54,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
         #region Relation Properties
 
-        [RelationProperty("Account_AccountRelationship_Consignee", QueryDirection.ToParent)]
+        [RelationProperty("Account_AccountRelationship_Consignee", QueryDirection.ParentQuery)]
         public virtual Account Consignee
         {
             get
@@ -86,7 +86,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new PropertyChangedEventArgs("Consignee"));
         }
 
-        [RelationProperty("Account_AccountRelationship_Consignor", QueryDirection.ToParent)]
+        [RelationProperty("Account_AccountRelationship_Consignor", QueryDirection.ParentQuery)]
         public virtual Account Consignor
         {
             get
@@ -118,7 +118,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new PropertyChangedEventArgs("Consignor"));
         }
 
-        [RelationProperty("Account_AccountRelationship_Customer", QueryDirection.ToParent)]
+        [RelationProperty("Account_AccountRelationship_Customer", QueryDirection.ParentQuery)]
         public virtual Account Customer
         {
             get
@@ -150,7 +150,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             OnPropertyChanged(new PropertyChangedEventArgs("Customer"));
         }
 
-        [RelationProperty("AccountRelationship_AccountRelationshipDefault", QueryDirection.ToChildren)]
+        [RelationProperty("AccountRelationship_AccountRelationshipDefault", QueryDirection.ParentQuery)]
         public virtual AccountRelationshipDefault AccountRelationshipDefault
         {
             get

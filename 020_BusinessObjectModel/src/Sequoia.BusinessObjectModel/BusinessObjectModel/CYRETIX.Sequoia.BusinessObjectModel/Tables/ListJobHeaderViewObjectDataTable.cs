@@ -9,7 +9,6 @@ using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 using CYRETIX.Sequoia.BusinessObjectModel;
 
-using CYRETIX.Sequoia.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
 {

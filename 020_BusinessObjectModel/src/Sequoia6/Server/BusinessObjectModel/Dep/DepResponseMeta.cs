@@ -1,5 +1,4 @@
 using System;
-using FensaFen.Directory;
 using System.ComponentModel;
 using FensaFen.Persistence;
 using FensaFen.Util;
@@ -7,7 +6,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
-using FensaFen.Linq;
 using FensaFen.Persistence.Rdb;
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   [Serializable]
@@ -296,7 +294,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the parent <see cref="DepHeader" /> related to this <see cref="DepResponse" /> under the <c>DepHeader_DepResponse</c> relationship.
     /// </summary>
-    [RelationProperty("DepHeader_DepResponse", QueryDirection.Parent)]
+    [RelationProperty("DepHeader_DepResponse", QueryDirection.ParentQuery)]
     public virtual DepHeader DepHeader {
       get {
         DepHeader value;
@@ -325,7 +323,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the parent <see cref="EntryRoute" /> related to this <see cref="DepResponse" /> under the <c>EntryRoute_DepResponse</c> relationship.
     /// </summary>
-    [RelationProperty("EntryRoute_DepResponse", QueryDirection.Parent)]
+    [RelationProperty("EntryRoute_DepResponse", QueryDirection.ParentQuery)]
     public virtual EntryRoute EntryRoute {
       get {
         EntryRoute value;
@@ -354,7 +352,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the parent <see cref="IcsCode" /> related to this <see cref="DepResponse" /> under the <c>IcsCode_DepResponse</c> relationship.
     /// </summary>
-    [RelationProperty("IcsCode_DepResponse", QueryDirection.Parent)]
+    [RelationProperty("IcsCode_DepResponse", QueryDirection.ParentQuery)]
     public virtual IcsCode IcsCode {
       get {
         IcsCode value;
@@ -383,7 +381,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Gets or sets the parent <see cref="StatusOfExportEntry" /> related to this <see cref="DepResponse" /> under the <c>StatusOfExportEntry_DepResponse</c> relationship.
     /// </summary>
-    [RelationProperty("StatusOfExportEntry_DepResponse", QueryDirection.Parent)]
+    [RelationProperty("StatusOfExportEntry_DepResponse", QueryDirection.ParentQuery)]
     public virtual StatusOfExportEntry StatusOfExportEntry {
       get {
         StatusOfExportEntry value;

@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
         /// <value>The type of the rule.</value>
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.Fatal; }
+            get { return FailedValidationType.Error; }
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
         /// <returns>True if rule passes, false otherwise</returns>
         protected override bool Execute(DeclarationItem objectToValidate)
         {
-            if (objectToValidate.FirstAdditionalCode.IsNullOrEmpty())
+            if (string.IsNullOrEmpty(objectToValidate.FirstAdditionalCode))
             {
                 return true;
             }

@@ -26,7 +26,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
         /// <value>The type of the rule.</value>
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.Warning; }
+            get { return FailedValidationType.Alert; }
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
         /// <value>The type of the rule.</value>
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.Fatal; }
+            get { return FailedValidationType.Error; }
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
         /// <value>The type of the rule.</value>
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.Warning; }
+            get { return FailedValidationType.Alert; }
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
         /// <returns>True if rule passes, false otherwise</returns>
         protected override bool Execute(DeclarationItem objectToValidate)
         {
-            if (objectToValidate.UNDangerousGoods.IsNullOrEmpty())
+            if (string.IsNullOrEmpty(objectToValidate.UNDangerousGoods))
             {
                 return true;
             }

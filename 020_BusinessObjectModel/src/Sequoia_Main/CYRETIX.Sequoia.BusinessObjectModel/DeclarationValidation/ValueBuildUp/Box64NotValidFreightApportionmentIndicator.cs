@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.ValueBuildUp
         /// <value>The type of the rule.</value>
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.Warning; }
+            get { return FailedValidationType.Alert; }
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.ValueBuildUp
         {
             this.InvalidMessage = "Freight Apportionment [64] must not be completed.";
 
-            return objectToValidate.FreightApportionmentCode.IsNullOrEmpty();
+            return string.IsNullOrEmpty(objectToValidate.FreightApportionmentCode);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.ValueBuildUp
         /// <value>The type of the rule.</value>
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.Warning; }
+            get { return FailedValidationType.Alert; }
         }
 
         /// <summary>

@@ -4,10 +4,8 @@ using System.Data.Common;
 using System.ComponentModel;
 
 using FensaFen.Util;
-using FensaFen.Configuration;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Rdb.Linq;
 using CYRETIX.Common;
 
 

@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
     public class Box49PopulatedWarehouseCpcCode : DeclarationValidationRuleBase<DeclarationItem>
     {
         public override string[] ValidationContext { get { return new string[] { DeclarationTypeConstants.ISD, DeclarationTypeConstants.IFD, DeclarationTypeConstants.IFW, DeclarationTypeConstants.ISW, DeclarationTypeConstants.SFD, DeclarationTypeConstants.FSD }; } }
-        public override FailedValidationType RuleType { get { return FailedValidationType.Internal; } }
+        public override FailedValidationType RuleType { get { return FailedValidationType.Exception; } }
         public override string RuleName { get { return "PopulatedWarehouseCpcCode"; } }
 
         protected override bool Execute(DeclarationItem objectToValidate)

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
     public class Box31GoodsDescriptionNotAllowed : DeclarationValidationRuleBase<DeclarationItem>
     {
         public override string[] ValidationContext { get { return new string[] { DeclarationTypeConstants.FSD, DeclarationTypeConstants.ESD }; } }
-        public override FailedValidationType RuleType { get { return FailedValidationType.Internal; } }
+        public override FailedValidationType RuleType { get { return FailedValidationType.Exception; } }
         public override string RuleName { get { return "Box31GoodsDescriptionNotAllowed"; } }
 
         protected override bool Execute(DeclarationItem objectToValidate)

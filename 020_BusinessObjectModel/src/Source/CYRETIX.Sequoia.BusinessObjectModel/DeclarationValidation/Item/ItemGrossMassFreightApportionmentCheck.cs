@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
     public class Box35ImportGrossMassFreightApportionmentCheck : DeclarationValidationRuleBase<DeclarationItem>
     {
         public override string[] ValidationContext { get { return new string[] { DeclarationTypeConstants.ISW, DeclarationTypeConstants.ISD, DeclarationTypeConstants.IFD, DeclarationTypeConstants.IFW }; } }
-        public override FailedValidationType RuleType { get { return FailedValidationType.Internal; } }
+        public override FailedValidationType RuleType { get { return FailedValidationType.Exception; } }
         public override string RuleName { get { return "GrossMassFreightApportionment"; } }
 
         protected override bool Execute(DeclarationItem objectToValidate)

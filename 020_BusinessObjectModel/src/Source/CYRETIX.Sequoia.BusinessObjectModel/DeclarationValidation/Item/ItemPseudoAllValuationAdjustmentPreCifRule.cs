@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
     public class PseudoAllValuationAdjustmentPreCif : DeclarationValidationRuleBase<DeclarationItem>
     {
         public override string[] ValidationContext { get { return new string[] { DeclarationTypeConstants.IFD, DeclarationTypeConstants.ISD, DeclarationTypeConstants.ISW, DeclarationTypeConstants.IFW }; } }
-        public override FailedValidationType RuleType { get { return FailedValidationType.Internal; } }
+        public override FailedValidationType RuleType { get { return FailedValidationType.Exception; } }
         public override string RuleName { get { return "PseudoAllValuationAdjustmentPreCif"; } }
 
         protected override bool Execute(DeclarationItem objectToValidate)

@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
 
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.Internal; }
+            get { return FailedValidationType.Exception; }
         }
 
         public override string RuleName

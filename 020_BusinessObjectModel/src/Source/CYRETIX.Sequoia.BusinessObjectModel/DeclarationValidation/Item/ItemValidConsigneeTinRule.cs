@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
     public class Box08ConsigneeTINShouldMeetRegularExpression : DeclarationValidationRuleBase<DeclarationItem>
     {
         public override string[] ValidationContext { get { return new string[] { DeclarationTypeConstants.ISD, DeclarationTypeConstants.IFW, DeclarationTypeConstants.ISW, DeclarationTypeConstants.IFD, DeclarationTypeConstants.SFD }; } }
-        public override FailedValidationType RuleType { get { return FailedValidationType.Internal; } }
+        public override FailedValidationType RuleType { get { return FailedValidationType.Exception; } }
         public override string RuleName { get { return "ValidItemConsigneeTIN"; } }
 
         protected override bool Execute(DeclarationItem objectToValidate)

@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
     public class Box02ConsignorIsMandatory : DeclarationValidationRuleBase<DeclarationItem>
     {
         public override string[] ValidationContext { get { return new string[] { DeclarationTypeConstants.ISD, DeclarationTypeConstants.IFW, DeclarationTypeConstants.IFD, DeclarationTypeConstants.ELP, DeclarationTypeConstants.ESP, DeclarationTypeConstants.EFD, DeclarationTypeConstants.ISW, DeclarationTypeConstants.SFD, DeclarationTypeConstants.ESD }; } }
-        public override FailedValidationType RuleType { get { return FailedValidationType.Internal; } }
+        public override FailedValidationType RuleType { get { return FailedValidationType.Exception; } }
 
         public override string RuleName
         {

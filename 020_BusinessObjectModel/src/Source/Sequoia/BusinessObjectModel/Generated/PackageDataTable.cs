@@ -165,7 +165,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     }
 
     #region Entity Properties
-    [RelationProperty("DeclarationItem_Package", QueryDirection.Backward)]
+    [RelationProperty("DeclarationItem_Package", QueryDirection.ParentQuery)]
     public virtual DeclarationItem DeclarationItem {
       get {
         DeclarationItem value;
@@ -183,7 +183,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
       OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("DeclarationItem"));
     }
-    [RelationProperty("Package_PackageKind", QueryDirection.Forward)]
+    [RelationProperty("Package_PackageKind", QueryDirection.ParentQuery)]
     public virtual PackageKind PackageKind {
       get {
         PackageKind value;

@@ -67,7 +67,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
 		/// This relation retrieves the Removal child objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_Removal", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_Removal", QueryDirection.ParentQuery)]
 		public virtual Removal Removal
 		{
 			get
@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
 		/// This relation retrieves the SadHeader child objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_SadHeader", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_SadHeader", QueryDirection.ParentQuery)]
 		public virtual SadHeader SadHeader
 		{
 			get
@@ -111,7 +111,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
 		/// This relation retrieves the DeclarationType child objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_DeclarationType", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_DeclarationType", QueryDirection.ParentQuery)]
 		public virtual DeclarationType DeclarationType
 		{
 			get
@@ -149,7 +149,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
 		/// This relation retrieves the DeclarationStatus child objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_DeclarationStatus", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_DeclarationStatus", QueryDirection.ParentQuery)]
 		public virtual DeclarationStatus DeclarationStatus
 		{
 			get
@@ -187,7 +187,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
 		/// This relation retrieves the Gateway parent object.
 		/// </summary> 
-        [RelationPropertyAttribute("Gateway_Declaration", QueryDirection.ChildToParent)]
+        [RelationPropertyAttribute("Gateway_Declaration", QueryDirection.ParentQuery)]
 		public virtual Gateway Gateway
 		{
 			get
@@ -225,7 +225,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
 		/// This relation retrieves the PreClearanceDeclarationStatus parent object.
 		/// </summary> 
-        [RelationPropertyAttribute("DeclarationStatus_Declaration_1", QueryDirection.ChildToParent)]
+        [RelationPropertyAttribute("DeclarationStatus_Declaration_1", QueryDirection.ParentQuery)]
 		public virtual DeclarationStatus PreClearanceDeclarationStatus
 		{
 			get
@@ -263,7 +263,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
 		/// This relation retrieves the OfflineEntry child objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_OfflineEntry", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_OfflineEntry", QueryDirection.ParentQuery)]
 		public virtual OfflineEntry OfflineEntry
 		{
 			get
@@ -285,7 +285,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
  		/// This relation retrieves the AgentInventoryDeclaration peer objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_AgentInventoryDeclaration", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_AgentInventoryDeclaration", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<AgentInventoryDeclaration> AgentInventoryDeclarations
 		{
 			get
@@ -307,7 +307,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
  		/// This relation retrieves the JobDeclaration peer objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_JobDeclaration", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_JobDeclaration", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<JobDeclaration> JobDeclarations
 		{
 			get
@@ -329,7 +329,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
  		/// This relation retrieves the JobTaskStatusDeclaration peer objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_JobTaskStatusDeclaration", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_JobTaskStatusDeclaration", QueryDirection.ChildQuery)]
 		internal virtual ReadOnlyEntityList<JobTaskStatusDeclaration> JobTaskStatusDeclarations
 		{
 			get
@@ -351,7 +351,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
  		/// This relation retrieves the DepHeader child objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_DepHeader", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_DepHeader", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<DepHeader> DepHeaders
 		{
 			get
@@ -374,7 +374,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
 		/// This relation retrieves the TrainingEntry child objects.
 		/// </summary> 
-        [RelationPropertyAttribute("OriginalDeclaration_TrainingModeEntry", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("OriginalDeclaration_TrainingModeEntry", QueryDirection.ParentQuery)]
 		public virtual TrainingModeEntry TrainingEntry
 		{
 			get
@@ -396,7 +396,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
 		/// This relation retrieves the OriginalEntry child objects.
 		/// </summary> 
-        [RelationPropertyAttribute("TrainingDeclaration_TrainingModeEntry", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("TrainingDeclaration_TrainingModeEntry", QueryDirection.ParentQuery)]
 		public virtual TrainingModeEntry OriginalEntry
 		{
 			get
@@ -418,7 +418,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
  		/// This relation retrieves the ExternalDeclarationReference peer objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_ExternalDeclarationReference", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_ExternalDeclarationReference", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<ExternalDeclarationReference> ExternalDeclarationReferences
 		{
 			get
@@ -440,7 +440,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
 		/// This relation retrieves the OfflineImport child objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_OfflineImport", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_OfflineImport", QueryDirection.ParentQuery)]
 		public virtual OfflineImport OfflineImport
 		{
 			get
@@ -462,7 +462,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
 		/// This relation retrieves the CfspFrontierSummary child objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_CfspFrontierSummary", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_CfspFrontierSummary", QueryDirection.ParentQuery)]
 		public virtual CfspFrontierSummary CfspFrontierSummary
 		{
 			get
@@ -484,7 +484,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
 		/// This relation retrieves the CfspSupplementarySummary child objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_CfspSupplementarySummary", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_CfspSupplementarySummary", QueryDirection.ParentQuery)]
 		public virtual CfspSupplementarySummary CfspSupplementarySummary
 		{
 			get
@@ -506,7 +506,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
  		/// This relation retrieves the CfspFrontierSummary peer objects.
 		/// </summary> 
-        [RelationPropertyAttribute("Declaration_CfspFrontierSummary_1", QueryDirection.ParentToChild)]
+        [RelationPropertyAttribute("Declaration_CfspFrontierSummary_1", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<CfspFrontierSummary> CfspFrontierSummaries
 		{
 			get
@@ -1252,24 +1252,24 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		}
 
 
-        public readonly static EntityColumn DeclarationIDEntityColumn = new EntityColumn(typeof(Declaration), "DeclarationID", typeof(System.Guid), false, true, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn DeclarationTypeIDEntityColumn = new EntityColumn(typeof(Declaration), "DeclarationTypeID", typeof(System.Guid), true, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn GatewayIDEntityColumn = new EntityColumn(typeof(Declaration), "GatewayID", typeof(System.Guid), true, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn DeclarationStatusIDEntityColumn = new EntityColumn(typeof(Declaration), "DeclarationStatusID", typeof(System.Guid), true, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn PreClearanceDeclarationStatusIDEntityColumn = new EntityColumn(typeof(Declaration), "PreClearanceDeclarationStatusID", typeof(System.Guid), true, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn DeclarationTimeEntityColumn = new EntityColumn(typeof(Declaration), "DeclarationTime", typeof(System.DateTime), true, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn StatusSummaryEntityColumn = new EntityColumn(typeof(Declaration), "StatusSummary", typeof(System.String), true, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn StatusModifiedTimeEntityColumn = new EntityColumn(typeof(Declaration), "StatusModifiedTime", typeof(System.DateTime), true, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn AcceptanceTimeEntityColumn = new EntityColumn(typeof(Declaration), "AcceptanceTime", typeof(System.DateTime), true, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn DeclarationStatusModifiedTimeEntityColumn = new EntityColumn(typeof(Declaration), "DeclarationStatusModifiedTime", typeof(System.DateTime), true, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn LockedEntityColumn = new EntityColumn(typeof(Declaration), "Locked", typeof(bool), false, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn FinalisedEntityColumn = new EntityColumn(typeof(Declaration), "Finalised", typeof(System.DateTime), true, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn IsDeletedEntityColumn = new EntityColumn(typeof(Declaration), "IsDeleted", typeof(bool), false, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(Declaration), "CreatedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(Declaration), "CreatedBy", typeof(System.Guid), false, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(Declaration), "ModifiedOn", typeof(System.DateTime), true, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(Declaration), "ModifiedBy", typeof(System.Guid), true, false, false, DataSourceAccessType.DataSource);
-        public readonly static EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(Declaration), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.DataSource);
+        public readonly static EntityColumn DeclarationIDEntityColumn = new EntityColumn(typeof(Declaration), "DeclarationID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn DeclarationTypeIDEntityColumn = new EntityColumn(typeof(Declaration), "DeclarationTypeID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn GatewayIDEntityColumn = new EntityColumn(typeof(Declaration), "GatewayID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn DeclarationStatusIDEntityColumn = new EntityColumn(typeof(Declaration), "DeclarationStatusID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn PreClearanceDeclarationStatusIDEntityColumn = new EntityColumn(typeof(Declaration), "PreClearanceDeclarationStatusID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn DeclarationTimeEntityColumn = new EntityColumn(typeof(Declaration), "DeclarationTime", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn StatusSummaryEntityColumn = new EntityColumn(typeof(Declaration), "StatusSummary", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn StatusModifiedTimeEntityColumn = new EntityColumn(typeof(Declaration), "StatusModifiedTime", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn AcceptanceTimeEntityColumn = new EntityColumn(typeof(Declaration), "AcceptanceTime", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn DeclarationStatusModifiedTimeEntityColumn = new EntityColumn(typeof(Declaration), "DeclarationStatusModifiedTime", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn LockedEntityColumn = new EntityColumn(typeof(Declaration), "Locked", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn FinalisedEntityColumn = new EntityColumn(typeof(Declaration), "Finalised", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn IsDeletedEntityColumn = new EntityColumn(typeof(Declaration), "IsDeleted", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn CreatedOnEntityColumn = new EntityColumn(typeof(Declaration), "CreatedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(Declaration), "CreatedBy", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(Declaration), "ModifiedOn", typeof(System.DateTime), true, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(Declaration), "ModifiedBy", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
+        public readonly static EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(Declaration), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite);
 
         #endregion
 

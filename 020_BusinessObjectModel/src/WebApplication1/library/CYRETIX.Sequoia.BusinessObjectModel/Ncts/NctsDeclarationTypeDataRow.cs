@@ -87,7 +87,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       return (NctsDeclarationType) pManager.GetEntity(new PrimaryKey(typeof(NctsDeclarationType),(object) "6490dd8e-28f1-4a53-8a48-9f8e00a7b561",true));
     }
 
-    [RelationProperty("NctsDeclarationType_NctsDeclaration", QueryDirection.Forward)]
+    [RelationProperty("NctsDeclarationType_NctsDeclaration", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<NctsDeclaration> NctsDeclarations{
       get{
         ReadOnlyEntityList<NctsDeclaration> interceptValue;
@@ -101,7 +101,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       return this.GetManagedChildren<NctsDeclaration>(EntityRelations.NctsDeclarationType_NctsDeclaration);
     }
 
-    [RelationProperty("NctsDeclarationType_NctsDeclarationItem", QueryDirection.Forward)]
+    [RelationProperty("NctsDeclarationType_NctsDeclarationItem", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<NctsDeclarationItem> NctsDeclarationItems{
       get{
         ReadOnlyEntityList<NctsDeclarationItem> interceptValue;

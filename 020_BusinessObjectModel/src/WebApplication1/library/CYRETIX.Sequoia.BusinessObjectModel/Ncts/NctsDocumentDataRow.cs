@@ -39,7 +39,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       }
     }
 
-    [RelationProperty("NctsDeclarationItem_NctsDocument", QueryDirection.Inverse)]
+    [RelationProperty("NctsDeclarationItem_NctsDocument", QueryDirection.ParentQuery)]
     public virtual CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationItem NctsDeclarationItem{
       get{
         CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationItem interceptValue;
@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("NctsDeclarationItem"));
     }
 
-    [RelationProperty("NctsProducedDocumentCode_NctsDocument", QueryDirection.Inverse)]
+    [RelationProperty("NctsProducedDocumentCode_NctsDocument", QueryDirection.ParentQuery)]
     public virtual CYRETIX.Sequoia.BusinessObjectModel.NctsProducedDocumentCode NctsProducedDocumentCode{
       get{
         CYRETIX.Sequoia.BusinessObjectModel.NctsProducedDocumentCode interceptValue;

@@ -5,7 +5,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     using FensaFen.Util;
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
-    using FensaFen.Persistence.Rdb.Extensions;
 
 
 
@@ -38,7 +37,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         #endregion
         #region Relation Properties
 
-        [RelationProperty("NctsArrival_NctsErrorResponse", QueryDirection.Up)]
+        [RelationProperty("NctsArrival_NctsErrorResponse", QueryDirection.ParentQuery)]
         public virtual NctsArrival NctsArrival {
             get {
                 NctsArrival __value;
@@ -61,7 +60,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("NctsArrival"));
         }
 
-        [RelationProperty("NctsDeclaration_NctsErrorResponse", QueryDirection.Up)]
+        [RelationProperty("NctsDeclaration_NctsErrorResponse", QueryDirection.ParentQuery)]
         public virtual NctsDeclaration NctsDeclaration {
             get {
                 NctsDeclaration __value;
@@ -84,7 +83,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("NctsDeclaration"));
         }
 
-        [RelationProperty("NctsDeclarationType_NctsErrorResponse", QueryDirection.Up)]
+        [RelationProperty("NctsDeclarationType_NctsErrorResponse", QueryDirection.ParentQuery)]
         public virtual NctsDeclarationType NctsDeclarationType {
             get {
                 NctsDeclarationType __value;
@@ -107,7 +106,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             OnPropertyChanged(new PropertyChangedEventArgs("NctsDeclarationType"));
         }
 
-        [RelationProperty("NctsErrorResponse_NctsErrorDetail", QueryDirection.Down)]
+        [RelationProperty("NctsErrorResponse_NctsErrorDetail", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<NctsErrorDetail> NctsErrorDetails {
             get {
                 ReadOnlyEntityList<NctsErrorDetail> __value;
@@ -117,7 +116,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         private ReadOnlyEntityList<NctsErrorDetail> GetNctsErrorDetailsImpl() {
             return GetManagedChildren<NctsErrorDetail>(EntityRelations.NctsErrorResponse_NctsErrorDetail);
         }
-        [RelationProperty("NctsUnloadingRemarksHeader_NctsErrorResponse", QueryDirection.Up)]
+        [RelationProperty("NctsUnloadingRemarksHeader_NctsErrorResponse", QueryDirection.ParentQuery)]
         public virtual NctsUnloadingRemarksHeader NctsUnloadingRemarksHeader {
             get {
                 NctsUnloadingRemarksHeader __value;

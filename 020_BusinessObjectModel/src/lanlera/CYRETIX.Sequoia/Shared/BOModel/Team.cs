@@ -4,7 +4,6 @@ using System.Data;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {

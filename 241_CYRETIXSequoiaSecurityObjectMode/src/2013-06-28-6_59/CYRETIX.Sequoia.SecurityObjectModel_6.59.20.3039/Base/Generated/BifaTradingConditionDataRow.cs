@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// Returns the loaded or newly constructed <see cref="ReadOnlyEntityList{ExportAirRoleSetting}"/>of related ExportAirRoleSettings for this BifaTradingCondition,
     /// via the "BifaTradingCondition_ExportAirRoleSetting" relation.
     /// </summary>
-    [RelationProperty("BifaTradingCondition_ExportAirRoleSetting", QueryDirection.Inverse)]
+    [RelationProperty("BifaTradingCondition_ExportAirRoleSetting", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<ExportAirRoleSetting> ExportAirRoleSettings {
       get {
 				ReadOnlyEntityList<ExportAirRoleSetting> toReturn;
@@ -196,15 +196,15 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// <see cref="EntityColumn" /> metadata object for the property <see cref="BifaTradingConditionID" />.
     /// </summary>
-    public static readonly EntityColumn BifaTradingConditionIDEntityColumn = new EntityColumn(typeof(BifaTradingCondition), "BifaTradingConditionID", typeof(System.Guid), false, true, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn BifaTradingConditionIDEntityColumn = new EntityColumn(typeof(BifaTradingCondition), "BifaTradingConditionID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// <see cref="EntityColumn" /> metadata object for the property <see cref="Description" />.
     /// </summary>
-    public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(BifaTradingCondition), "Description", typeof(System.String), false, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(BifaTradingCondition), "Description", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// <see cref="EntityColumn" /> metadata object for the property <see cref="RowVersion" />.
     /// </summary>
-    public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(BifaTradingCondition), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.Default);
+    public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(BifaTradingCondition), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite);
 
   }
 }

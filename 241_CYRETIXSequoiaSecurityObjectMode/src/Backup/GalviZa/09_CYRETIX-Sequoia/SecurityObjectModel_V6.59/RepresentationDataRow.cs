@@ -101,7 +101,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         /// <summary>
         /// Relation property exposing the child entities of the <see cref="Representation_ExportAirRoleSetting" /> relation.
         /// </summary>
-        [RelationProperty("Representation_ExportAirRoleSetting", QueryDirection.Reverse)]
+        [RelationProperty("Representation_ExportAirRoleSetting", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<ExportAirRoleSetting> ExportAirRoleSettings
         {
             get
@@ -123,7 +123,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         /// <summary>
         /// Relation property exposing the child entities of the <see cref="Representation_ExportOceanRoleSetting" /> relation.
         /// </summary>
-        [RelationProperty("Representation_ExportOceanRoleSetting", QueryDirection.Reverse)]
+        [RelationProperty("Representation_ExportOceanRoleSetting", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<ExportOceanRoleSetting> ExportOceanRoleSettings
         {
             get
@@ -145,7 +145,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         /// <summary>
         /// Relation property exposing the child entities of the <see cref="Representation_ImportAirRoleSetting" /> relation.
         /// </summary>
-        [RelationProperty("Representation_ImportAirRoleSetting", QueryDirection.Reverse)]
+        [RelationProperty("Representation_ImportAirRoleSetting", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<ImportAirRoleSetting> ImportAirRoleSettings
         {
             get
@@ -167,7 +167,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         /// <summary>
         /// Relation property exposing the child entities of the <see cref="Representation_ImportOceanRoleSetting" /> relation.
         /// </summary>
-        [RelationProperty("Representation_ImportOceanRoleSetting", QueryDirection.Reverse)]
+        [RelationProperty("Representation_ImportOceanRoleSetting", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<ImportOceanRoleSetting> ImportOceanRoleSettings
         {
             get

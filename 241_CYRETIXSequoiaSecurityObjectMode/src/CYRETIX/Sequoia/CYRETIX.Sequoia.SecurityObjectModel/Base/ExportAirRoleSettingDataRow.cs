@@ -79,7 +79,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// Gets/sets the parent ExportAirRole of this ExportAirRoleSetting instance.
     /// </summary>
-    [RelationProperty("ExportAirRole_ExportAirRoleSetting", QueryDirection.Parent)]
+    [RelationProperty("ExportAirRole_ExportAirRoleSetting", QueryDirection.ParentQuery)]
     public virtual ExportAirRole ExportAirRole {
       get {
         ExportAirRole interceptable;
@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// Gets/sets the parent ExportAirRoleSetting of this ExportAirRoleSetting instance.
     /// </summary>
-    [RelationProperty("ExportAirRoleSetting_ExportAirRoleSetting", QueryDirection.Parent)]
+    [RelationProperty("ExportAirRoleSetting_ExportAirRoleSetting", QueryDirection.ParentQuery)]
     public virtual ExportAirRoleSetting ExportAirRoleSetting {
       get {
         ExportAirRoleSetting interceptable;
@@ -149,7 +149,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// Gets a ReadOnlyEntityList containing all the child ExportAirRoleSetting entities.
     /// </summary>
-    [RelationProperty("ExportAirRoleSetting_ExportAirRoleSetting", QueryDirection.Child)]
+    [RelationProperty("ExportAirRoleSetting_ExportAirRoleSetting", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<ExportAirRoleSetting> ExportAirRoleSettings {
       get {
         ReadOnlyEntityList<ExportAirRoleSetting> interceptable;
@@ -169,7 +169,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// Gets/sets the parent Representation of this ExportAirRoleSetting instance.
     /// </summary>
-    [RelationProperty("Representation_ExportAirRoleSetting", QueryDirection.Parent)]
+    [RelationProperty("Representation_ExportAirRoleSetting", QueryDirection.ParentQuery)]
     public virtual Representation DefaultRepresentation {
       get {
         Representation interceptable;
@@ -204,7 +204,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// Gets/sets the parent BifaTradingCondition of this ExportAirRoleSetting instance.
     /// </summary>
-    [RelationProperty("BifaTradingCondition_ExportAirRoleSetting", QueryDirection.Parent)]
+    [RelationProperty("BifaTradingCondition_ExportAirRoleSetting", QueryDirection.ParentQuery)]
     public virtual BifaTradingCondition BifaTradingCondition {
       get {
         BifaTradingCondition interceptable;
@@ -239,7 +239,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// Gets a ReadOnlyEntityList containing all the child ExportAirRoleBadge entities.
     /// </summary>
-    [RelationProperty("ExportAirRoleSetting_ExportAirRoleBadge", QueryDirection.Child)]
+    [RelationProperty("ExportAirRoleSetting_ExportAirRoleBadge", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<ExportAirRoleBadge> ExportAirRoleBadges {
       get {
         ReadOnlyEntityList<ExportAirRoleBadge> interceptable;
@@ -931,91 +931,91 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.ExportAirRoleID column.
     /// </summary>
-    public static readonly EntityColumn ExportAirRoleIDEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "ExportAirRoleID", typeof(Guid), false, true, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn ExportAirRoleIDEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "ExportAirRoleID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.RoleID column.
     /// </summary>
-    public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "RoleID", typeof(Guid), false, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn RoleIDEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "RoleID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.Name column.
     /// </summary>
-    public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "Name", typeof(string), false, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "Name", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.DefaultRepresentationID column.
     /// </summary>
-    public static readonly EntityColumn DefaultRepresentationIDEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "DefaultRepresentationID", typeof(Guid), true, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn DefaultRepresentationIDEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "DefaultRepresentationID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.PrintOnOKProceed column.
     /// </summary>
-    public static readonly EntityColumn PrintOnOKProceedEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "PrintOnOKProceed", typeof(bool), false, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn PrintOnOKProceedEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "PrintOnOKProceed", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.DefaultToExportersDan column.
     /// </summary>
-    public static readonly EntityColumn DefaultToExportersDanEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "DefaultToExportersDan", typeof(bool), false, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn DefaultToExportersDanEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "DefaultToExportersDan", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.RequireApplicationReference column.
     /// </summary>
-    public static readonly EntityColumn RequireApplicationReferenceEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "RequireApplicationReference", typeof(bool), false, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn RequireApplicationReferenceEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "RequireApplicationReference", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.CassNumber column.
     /// </summary>
-    public static readonly EntityColumn CassNumberEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "CassNumber", typeof(string), true, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn CassNumberEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "CassNumber", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.IataAgentNumber column.
     /// </summary>
-    public static readonly EntityColumn IataAgentNumberEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "IataAgentNumber", typeof(string), true, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn IataAgentNumberEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "IataAgentNumber", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.IataAccountNumber column.
     /// </summary>
-    public static readonly EntityColumn IataAccountNumberEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "IataAccountNumber", typeof(string), true, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn IataAccountNumberEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "IataAccountNumber", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.AwbRateLinesAsAgreed column.
     /// </summary>
-    public static readonly EntityColumn AwbRateLinesAsAgreedEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "AwbRateLinesAsAgreed", typeof(bool), false, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn AwbRateLinesAsAgreedEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "AwbRateLinesAsAgreed", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.AuthorisedForSDP column.
     /// </summary>
-    public static readonly EntityColumn AuthorisedForSDPEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "AuthorisedForSDP", typeof(bool), false, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn AuthorisedForSDPEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "AuthorisedForSDP", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.UseCcsAms column.
     /// </summary>
-    public static readonly EntityColumn UseCcsAmsEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "UseCcsAms", typeof(bool), false, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn UseCcsAmsEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "UseCcsAms", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.PrintCompanyLogoOnHawb column.
     /// </summary>
-    public static readonly EntityColumn PrintCompanyLogoOnHawbEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "PrintCompanyLogoOnHawb", typeof(bool), false, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn PrintCompanyLogoOnHawbEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "PrintCompanyLogoOnHawb", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.PrintCompanyAddressOnManifest column.
     /// </summary>
-    public static readonly EntityColumn PrintCompanyAddressOnManifestEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "PrintCompanyAddressOnManifest", typeof(bool), false, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn PrintCompanyAddressOnManifestEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "PrintCompanyAddressOnManifest", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.PrintCompanyLogoOnManifest column.
     /// </summary>
-    public static readonly EntityColumn PrintCompanyLogoOnManifestEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "PrintCompanyLogoOnManifest", typeof(bool), false, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn PrintCompanyLogoOnManifestEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "PrintCompanyLogoOnManifest", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.BifaTradingConditionsID column.
     /// </summary>
-    public static readonly EntityColumn BifaTradingConditionsIDEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "BifaTradingConditionsID", typeof(Guid), true, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn BifaTradingConditionsIDEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "BifaTradingConditionsID", typeof(Guid), true, false, false, DataSourceAccessType.ReadWrite);
 
     /// <summary>
     /// An EntityColumn instance representing the ExportAirRoleSetting.RowVersion column.
     /// </summary>
-    public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Rdb);
+    public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(ExportAirRoleSetting), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
   } // ExportAirRoleSettingDataRow
 } // CYRETIX.Sequoia.SecurityObjectModel

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using FensaFen.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Util;
 

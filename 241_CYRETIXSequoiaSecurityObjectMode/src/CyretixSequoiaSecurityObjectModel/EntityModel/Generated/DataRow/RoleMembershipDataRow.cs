@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       get { return false; }
     }
   
-    [FensaFen.Persistence.RelationProperty("User_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("User_RoleMembership", QueryDirection.ParentQuery)]
     public virtual User User {
       get {
         User val;
@@ -71,7 +71,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       }
       OnPropertyChanged(new PropertyChangedEventArgs("User"));
     }
-    [FensaFen.Persistence.RelationProperty("CfspControlRole_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("CfspControlRole_RoleMembership", QueryDirection.ParentQuery)]
     public virtual CfspControlRole CfspControlRole {
       get {
         CfspControlRole val;
@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       }
       OnPropertyChanged(new PropertyChangedEventArgs("CfspControlRole"));
     }
-    [FensaFen.Persistence.RelationProperty("CustomsWarehouseRole_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("CustomsWarehouseRole_RoleMembership", QueryDirection.ParentQuery)]
     public virtual CustomsWarehouseRole CustomsWarehouseRole {
       get {
         CustomsWarehouseRole val;
@@ -125,7 +125,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       }
       OnPropertyChanged(new PropertyChangedEventArgs("CustomsWarehouseRole"));
     }
-    [FensaFen.Persistence.RelationProperty("DepRole_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("DepRole_RoleMembership", QueryDirection.ParentQuery)]
     public virtual DepRole DepRole {
       get {
         DepRole val;
@@ -152,7 +152,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       }
       OnPropertyChanged(new PropertyChangedEventArgs("DepRole"));
     }
-    [FensaFen.Persistence.RelationProperty("ErtsRole_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("ErtsRole_RoleMembership", QueryDirection.ParentQuery)]
     public virtual ErtsRole ErtsRole {
       get {
         ErtsRole val;
@@ -179,7 +179,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       }
       OnPropertyChanged(new PropertyChangedEventArgs("ErtsRole"));
     }
-    [FensaFen.Persistence.RelationProperty("ExportAirRole_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("ExportAirRole_RoleMembership", QueryDirection.ParentQuery)]
     public virtual ExportAirRole ExportAirRole {
       get {
         ExportAirRole val;
@@ -206,7 +206,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       }
       OnPropertyChanged(new PropertyChangedEventArgs("ExportAirRole"));
     }
-    [FensaFen.Persistence.RelationProperty("ExportOceanRole_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("ExportOceanRole_RoleMembership", QueryDirection.ParentQuery)]
     public virtual ExportOceanRole ExportOceanRole {
       get {
         ExportOceanRole val;
@@ -233,7 +233,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       }
       OnPropertyChanged(new PropertyChangedEventArgs("ExportOceanRole"));
     }
-    [FensaFen.Persistence.RelationProperty("ImportAirRole_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("ImportAirRole_RoleMembership", QueryDirection.ParentQuery)]
     public virtual ImportAirRole ImportAirRole {
       get {
         ImportAirRole val;
@@ -260,7 +260,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       }
       OnPropertyChanged(new PropertyChangedEventArgs("ImportAirRole"));
     }
-    [FensaFen.Persistence.RelationProperty("ImportOceanRole_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("ImportOceanRole_RoleMembership", QueryDirection.ParentQuery)]
     public virtual ImportOceanRole ImportOceanRole {
       get {
         ImportOceanRole val;
@@ -287,7 +287,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       }
       OnPropertyChanged(new PropertyChangedEventArgs("ImportOceanRole"));
     }
-    [FensaFen.Persistence.RelationProperty("JobCostingRole_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("JobCostingRole_RoleMembership", QueryDirection.ParentQuery)]
     public virtual JobCostingRole JobCostingRole {
       get {
         JobCostingRole val;
@@ -314,7 +314,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       }
       OnPropertyChanged(new PropertyChangedEventArgs("JobCostingRole"));
     }
-    [FensaFen.Persistence.RelationProperty("NctsControlRole_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("NctsControlRole_RoleMembership", QueryDirection.ParentQuery)]
     public virtual NctsControlRole NctsControlRole {
       get {
         NctsControlRole val;
@@ -341,7 +341,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       }
       OnPropertyChanged(new PropertyChangedEventArgs("NctsControlRole"));
     }
-    [FensaFen.Persistence.RelationProperty("CrmRole_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("CrmRole_RoleMembership", QueryDirection.ParentQuery)]
     public virtual CrmRole CrmRole {
       get {
         CrmRole val;
@@ -368,7 +368,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel{
       }
       OnPropertyChanged(new PropertyChangedEventArgs("CrmRole"));
     }
-    [FensaFen.Persistence.RelationProperty("StandingDataRole_RoleMembership", QueryDirection.Inverse)]
+    [FensaFen.Persistence.RelationProperty("StandingDataRole_RoleMembership", QueryDirection.ParentQuery)]
     public virtual StandingDataRole StandingDataRole {
       get {
         StandingDataRole val;

@@ -1,8 +1,6 @@
 using System;
 
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.BusinessObject;
-using CYRETIX.Sequoia.Common.Utilities;
 using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel

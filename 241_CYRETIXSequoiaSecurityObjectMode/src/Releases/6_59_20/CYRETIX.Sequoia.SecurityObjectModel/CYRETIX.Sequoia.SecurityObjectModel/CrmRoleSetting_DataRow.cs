@@ -1,12 +1,8 @@
 using System;
 using System.Data;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Metadata;
-using FensaFen.Persistence.Query;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
 using FensaFen.Util;
-using FensaFen.EntityModel;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Common;
 #pragma warning disable 1591

@@ -3,8 +3,6 @@ using System.Data;
 using System.ComponentModel;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Metadata;
-using FensaFen.Persistence.Validation;
 using FensaFen.Util;
 #pragma warning disable 1591
 
@@ -76,7 +74,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 		/// Returns the related <see cref="AccessRights"/> entities.
 		/// </summary>
 		/// <value></value>
-		[RelationProperty("CrmRole_AccessRights", QueryDirection.Forward)]
+		[RelationProperty("CrmRole_AccessRights", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<AccessRights> AccessRightses
 		{
 			get
@@ -98,7 +96,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 		/// Returns the related <see cref="CrmRoleSetting"/> entity.
 		/// </summary>
 		/// <value></value>
-		[RelationProperty("CrmRole_CrmRoleSetting", QueryDirection.Forward)]
+		[RelationProperty("CrmRole_CrmRoleSetting", QueryDirection.ChildQuery)]
 		public virtual CrmRoleSetting Settings
 		{
 			get
@@ -134,7 +132,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 		/// Returns the related <see cref="RoleMembership"/> entities.
 		/// </summary>
 		/// <value></value>
-		[RelationProperty("CrmRole_RoleMembership", QueryDirection.Forward)]
+		[RelationProperty("CrmRole_RoleMembership", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<RoleMembership> RoleMemberships
 		{
 			get
@@ -156,7 +154,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 		/// Returns the related <see cref="Organisation"/> entity.
 		/// </summary>
 		/// <value></value>
-		[RelationProperty("Organisation_CrmRole", QueryDirection.Backward)]
+		[RelationProperty("Organisation_CrmRole", QueryDirection.ParentQuery)]
 		public virtual Organisation Organisation
 		{
 			get
@@ -192,7 +190,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 		/// Returns the related <see cref="RoleType"/> entity.
 		/// </summary>
 		/// <value></value>
-		[RelationProperty("RoleType_CrmRole", QueryDirection.Backward)]
+		[RelationProperty("RoleType_CrmRole", QueryDirection.ParentQuery)]
 		public virtual RoleType RoleType
 		{
 			get

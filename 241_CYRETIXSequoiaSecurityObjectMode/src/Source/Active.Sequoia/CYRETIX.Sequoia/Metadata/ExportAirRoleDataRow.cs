@@ -6,7 +6,6 @@ using System.ComponentModel.Design;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.EntityModel;
 
 
 

@@ -12,12 +12,8 @@ using System.Xml.Serialization;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.EntityModel;
-using FensaFen.EntityModel.Rdb;
 using CYRETIX.Common;
-using CYRETIX.Common.Security;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Security;
 using SM = CYRETIX.Sequoia.SecurityObjectModel;
 using Props = CYRETIX.Sequoia.SecurityObjectModel.Properties;
 

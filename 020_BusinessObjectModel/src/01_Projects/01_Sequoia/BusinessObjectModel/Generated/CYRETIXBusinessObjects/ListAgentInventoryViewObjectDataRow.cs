@@ -67,7 +67,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <docs group="Agent">
     /// The Agent that this ListAgentInventoryViewObject object is nominated for
     /// </docs>
-    [RelationProperty("ListAgentInventoryViewObject_Agent", QueryDirection.Reverse)]
+    [RelationProperty("ListAgentInventoryViewObject_Agent", QueryDirection.ParentQuery)]
     public virtual Agent Agent { 
       get {
         Agent retValue;

@@ -28,7 +28,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
             {
                 return true;
             }
-            if(Common.RegexLibrary.TestValid("^[A-Z][A-Z][A-Z0-9]{1,15}$", objectToValidate.ConsignorParty.TradersIdentityNumber)
+            if(CYRETIX.Sequoia.Common.RegexLibrary.TestValid("^[A-Z][A-Z][A-Z0-9]{1,15}$", objectToValidate.ConsignorParty.TradersIdentityNumber)
                 && objectToValidate.ConsignorParty.Country.IsoCode == objectToValidate.ConsignorParty.TradersIdentityNumber.Substring(0, 2))
             {
                 return true;

@@ -41,7 +41,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
         protected override bool Execute(DeclarationItem objectToValidate)
         {
             if (objectToValidate.GrossMass.IsNullOrZero()
-                || Common.RegexLibrary.TestValid("^[0-9]{1,11}(\\.[0-9]{1,3})?$", Convert.ToString(objectToValidate.GrossMass.Value)))
+                || CYRETIX.Sequoia.Common.RegexLibrary.TestValid("^[0-9]{1,11}(\\.[0-9]{1,3})?$", Convert.ToString(objectToValidate.GrossMass.Value)))
             {
                 return true;
             }

@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.BusinessObjectModel.Interface.Codes;
 using CYRETIX.Sequoia.Common.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
@@ -19,7 +18,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
                            };
             }
         }
-        public override FailedValidationType RuleType { get { return FailedValidationType.Warning; } }
+        public override FailedValidationType RuleType { get { return FailedValidationType.Alert; } }
 
         public override string RuleName { get { return "TaxLinesType"; } }
 

@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.BusinessObjectModel.Interface.Codes;
 using CYRETIX.Sequoia.Common.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item

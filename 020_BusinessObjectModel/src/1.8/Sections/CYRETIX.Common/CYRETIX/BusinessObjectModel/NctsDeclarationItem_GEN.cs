@@ -4,6 +4,7 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Rdb;
 using FensaFen.Util;
+using System.Data.Common;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
 	[Serializable]

@@ -1,8 +1,8 @@
+using CYRETIX.Sequoia.Common.Validation;
 namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLevel.Guarantees.Reference
 {
     using System.Linq;
 
-    using Common.Validation;
     using Properties;
 
     /// <summary>
@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
         /// </summary>
         public override FailedValidationType FailedValidationType
         {
-            get { return FailedValidationType.WarningMessage; }
+            get { return FailedValidationType.Alert; }
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
+using CYRETIX.Sequoia.Common.Validation;
 namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLevel.Guarantees.Reference
 {
-    using Common.Validation;
     using Properties;
 
     /// <summary>
@@ -13,7 +13,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
         /// </summary>
         public override FailedValidationType FailedValidationType
         {
-            get { return FailedValidationType.WarningMessage; }
+            get { return FailedValidationType.Alert; }
         }
 
         /// <summary>

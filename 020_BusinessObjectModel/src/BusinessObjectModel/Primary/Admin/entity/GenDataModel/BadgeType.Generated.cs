@@ -176,7 +176,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// Exposes the value for the parent many-to-one EntityRowRelation 'BadgeType_Badge'.
 		/// </summary>
-		[RelationProperty("BadgeType_Badge", QueryDirection.ToMany)]
+		[RelationProperty("BadgeType_Badge", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<Badge> Badges
 		{
 			get
@@ -358,18 +358,18 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// <see cref="EntityColumn"/> for BadgeTypeID property.
 		/// </summary>
-		public static readonly EntityColumn BadgeTypeIDEntityColumn = new EntityColumn(typeof(BadgeType), "BadgeTypeID", typeof(Guid), false, true, false, DataSourceAccessType.Source);
+		public static readonly EntityColumn BadgeTypeIDEntityColumn = new EntityColumn(typeof(BadgeType), "BadgeTypeID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
 		/// <summary>
 		/// <see cref="EntityColumn"/> for BadgeTypeName property.
 		/// </summary>
-		public static readonly EntityColumn BadgeTypeNameEntityColumn = new EntityColumn(typeof(BadgeType), "BadgeTypeName", typeof(string), false, false, false, DataSourceAccessType.Source);
+		public static readonly EntityColumn BadgeTypeNameEntityColumn = new EntityColumn(typeof(BadgeType), "BadgeTypeName", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 		/// <summary>
 		/// <see cref="EntityColumn"/> for RowVersion property.
 		/// </summary>
-		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(BadgeType), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.Source);
+		public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(BadgeType), "RowVersion", typeof(int), false, false, false, DataSourceAccessType.ReadWrite);
 		/// <summary>
 		/// <see cref="EntityColumn"/> for ModifiedOn property.
 		/// </summary>
-		public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(BadgeType), "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.Source);
+		public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(BadgeType), "ModifiedOn", typeof(DateTime), true, false, false, DataSourceAccessType.ReadWrite);
 	}
 }

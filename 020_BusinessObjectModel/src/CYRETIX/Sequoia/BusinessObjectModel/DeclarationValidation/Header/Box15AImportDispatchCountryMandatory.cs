@@ -12,7 +12,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.Ead; }
+            get { return FailedValidationType.Error; }
         }
 
         public override string RuleName

@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.Validation; }
+            get { return FailedValidationType.Error; }
         }
 
         public override string RuleName

@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Common.DataHelpers;
 using CYRETIX.Sequoia.Common.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
@@ -12,7 +11,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
 
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.Validation; }
+            get { return FailedValidationType.Error; }
         }
 
         public override string RuleName

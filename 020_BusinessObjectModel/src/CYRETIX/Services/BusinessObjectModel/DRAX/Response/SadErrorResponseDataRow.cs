@@ -4,7 +4,6 @@ using System.Data;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Rdb.Validation;
 using IQueryable = System.Linq.IQueryable;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
@@ -76,7 +75,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <value>
         /// A <see cref="SadResponse"/>
         /// </value>
-        [RelationProperty("SadResponse_SadErrorResponse", QueryDirection.ParentPropertyOnly)]
+        [RelationProperty("SadResponse_SadErrorResponse", QueryDirection.ParentQuery)]
         public virtual SadResponse SadResponse
         {
             get

@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="SdcCode"/> SdcCode via the SdcCode_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("SdcCode_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("SdcCode_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual SdcCode SdcCode {
       get {
         SdcCode result;
@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="Agent"/> Agent via the Agent_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("Agent_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("Agent_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual Agent Agent {
       get {
         Agent result;
@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="UnLocation"/> DestinationUnLocation via the UnLocation_ErtsInventory_1 relation.
     /// </summary>
-    [RelationProperty("UnLocation_ErtsInventory_1", QueryDirection.Previous)]
+    [RelationProperty("UnLocation_ErtsInventory_1", QueryDirection.ParentQuery)]
     public virtual UnLocation DestinationUnLocation {
       get {
         UnLocation result;
@@ -139,7 +139,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="ErtsInventoryStatus"/> ErtsInventoryStatus via the ErtsInventoryStatus_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("ErtsInventoryStatus_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("ErtsInventoryStatus_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual ErtsInventoryStatus ErtsInventoryStatus {
       get {
         ErtsInventoryStatus result;
@@ -164,7 +164,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="Badge"/> Badge via the Badge_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("Badge_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("Badge_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual Badge Badge {
       get {
         Badge result;
@@ -189,7 +189,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="CustomsStatus"/> CustomsStatus via the CustomsStatus_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("CustomsStatus_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("CustomsStatus_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual CustomsStatus CustomsStatus {
       get {
         CustomsStatus result;
@@ -214,7 +214,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="UnLocation"/> OriginUnLocation via the UnLocation_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("UnLocation_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("UnLocation_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual UnLocation OriginUnLocation {
       get {
         UnLocation result;
@@ -239,7 +239,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="ConsignmentCategory"/> ConsignmentCategory via the ConsignmentCategory_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("ConsignmentCategory_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("ConsignmentCategory_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual ConsignmentCategory ConsignmentCategory {
       get {
         ConsignmentCategory result;
@@ -264,7 +264,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="ErtsInventory"/> ParentErtsInventory via the ErtsInventory_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("ErtsInventory_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("ErtsInventory_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual ErtsInventory ParentErtsInventory {
       get {
         ErtsInventory result;
@@ -290,7 +290,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns child <see cref="ErtsInventory"/> ChildErtsInventories via the ErtsInventory_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("ErtsInventory_ErtsInventory", QueryDirection.Next)]
+    [RelationProperty("ErtsInventory_ErtsInventory", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<ErtsInventory> ChildErtsInventories {
       get {
         ReadOnlyEntityList<ErtsInventory> result;
@@ -308,7 +308,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="ConsignmentState"/> ConsignmentState via the ConsignmentState_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("ConsignmentState_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("ConsignmentState_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual ConsignmentState ConsignmentState {
       get {
         ConsignmentState result;
@@ -334,7 +334,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns child <see cref="ErtsInventoryReceipt"/> ErtsInventoryReceipts via the ErtsInventory_ErtsInventoryReceipt relation.
     /// </summary>
-    [RelationProperty("ErtsInventory_ErtsInventoryReceipt", QueryDirection.Next)]
+    [RelationProperty("ErtsInventory_ErtsInventoryReceipt", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<ErtsInventoryReceipt> ErtsInventoryReceipts {
       get {
         ReadOnlyEntityList<ErtsInventoryReceipt> result;
@@ -353,7 +353,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns child <see cref="InterShedRemoval"/> InterShedRemoval via the ErtsInventory_InterShedRemoval relation.
     /// </summary>
-    [RelationProperty("ErtsInventory_InterShedRemoval", QueryDirection.Next)]
+    [RelationProperty("ErtsInventory_InterShedRemoval", QueryDirection.ParentQuery)]
     public virtual InterShedRemoval InterShedRemoval {
       get {
         InterShedRemoval result;
@@ -372,7 +372,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns child <see cref="ErtsReleaseNote"/> ErtsReleaseNotes via the ErtsInventory_ErtsReleaseNote relation.
     /// </summary>
-    [RelationProperty("ErtsInventory_ErtsReleaseNote", QueryDirection.Next)]
+    [RelationProperty("ErtsInventory_ErtsReleaseNote", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<ErtsReleaseNote> ErtsReleaseNotes {
       get {
         ReadOnlyEntityList<ErtsReleaseNote> result;
@@ -390,7 +390,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="ErtsGoodsOnHand"/> ErtsGoodsOnHand via the ErtsGoodsOnHand_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("ErtsGoodsOnHand_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("ErtsGoodsOnHand_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual ErtsGoodsOnHand ErtsGoodsOnHand {
       get {
         ErtsGoodsOnHand result;
@@ -416,7 +416,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns child <see cref="AgentInventory"/> AgentInventory via the ErtsInventory_AgentInventory relation.
     /// </summary>
-    [RelationProperty("ErtsInventory_AgentInventory", QueryDirection.Next)]
+    [RelationProperty("ErtsInventory_AgentInventory", QueryDirection.ParentQuery)]
     public virtual AgentInventory AgentInventory {
       get {
         AgentInventory result;
@@ -434,7 +434,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="TransportMode"/> TransportMode via the TransportMode_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("TransportMode_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("TransportMode_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual TransportMode TransportMode {
       get {
         TransportMode result;
@@ -458,7 +458,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="AirCarrier"/> AirCarrier via the AirCarrier_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("AirCarrier_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("AirCarrier_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual AirCarrier AirCarrier {
       get {
         AirCarrier result;
@@ -483,7 +483,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns parent <see cref="Shed"/> PreviousShed via the Shed_ErtsInventory relation.
     /// </summary>
-    [RelationProperty("Shed_ErtsInventory", QueryDirection.Previous)]
+    [RelationProperty("Shed_ErtsInventory", QueryDirection.ParentQuery)]
     public virtual Shed PreviousShed {
       get {
         Shed result;
@@ -509,7 +509,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns child <see cref="QuanebexCommunityHandlingCode"/> QuanebexCommunityHandlingCodes via the ErtsInventory_QuanebexCommunityHandlingCode relation.
     /// </summary>
-    [RelationProperty("ErtsInventory_QuanebexCommunityHandlingCode", QueryDirection.Next)]
+    [RelationProperty("ErtsInventory_QuanebexCommunityHandlingCode", QueryDirection.ChildQuery)]
     public virtual ReadOnlyEntityList<QuanebexCommunityHandlingCode> QuanebexCommunityHandlingCodes {
       get {
         ReadOnlyEntityList<QuanebexCommunityHandlingCode> result;

@@ -72,7 +72,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <remarks> 
 		/// No remarks.
 		/// </remarks>
-		[RelationProperty("NctsUnloadingRemarksHeader_NctsUnloadingRemarksItem", QueryDirection.Backward)]
+		[RelationProperty("NctsUnloadingRemarksHeader_NctsUnloadingRemarksItem", QueryDirection.ParentQuery)]
 		public virtual NctsUnloadingRemarksHeader NctsUnloadingRemarksHeader
 		{
 			get
@@ -119,7 +119,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <remarks> 
 		/// No remarks.
 		/// </remarks>
-		[RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksItemContainer", QueryDirection.Forward)]
+		[RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksItemContainer", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<NctsUnloadingRemarksItemContainer> NctsUnloadingRemarksItemContainers
 		{
 			get
@@ -147,7 +147,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <remarks> 
 		/// No remarks.
 		/// </remarks>
-		[RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksItemResultsOfControl", QueryDirection.Forward)]
+		[RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksItemResultsOfControl", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<NctsUnloadingRemarksItemResultsOfControl> NctsUnloadingRemarksItemResultsOfControls
 		{
 			get
@@ -175,7 +175,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <remarks> 
 		/// No remarks.
 		/// </remarks>
-		[RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksPackage", QueryDirection.Forward)]
+		[RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksPackage", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<NctsUnloadingRemarksPackage> NctsUnloadingRemarksPackages
 		{
 			get
@@ -203,7 +203,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <remarks> 
 		/// No remarks.
 		/// </remarks>
-		[RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksProducedDocument", QueryDirection.Forward)]
+		[RelationProperty("NctsUnloadingRemarksItem_NctsUnloadingRemarksProducedDocument", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<NctsUnloadingRemarksProducedDocument> NctsUnloadingRemarksProducedDocuments
 		{
 			get
@@ -231,7 +231,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <remarks> 
 		/// No remarks.
 		/// </remarks>
-		[RelationProperty("NctsUnloadingRemarksItem_UnloadingRemarksSensitiveGoods", QueryDirection.Forward)]
+		[RelationProperty("NctsUnloadingRemarksItem_UnloadingRemarksSensitiveGoods", QueryDirection.ChildQuery)]
 		public virtual ReadOnlyEntityList<UnloadingRemarksSensitiveGoods> UnloadingRemarksSensitiveGoodses
 		{
 			get
@@ -259,7 +259,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <remarks> 
 		/// No remarks.
 		/// </remarks>
-		[RelationProperty("NctsDeclarationItem_NctsUnloadingRemarksItem", QueryDirection.Backward)]
+		[RelationProperty("NctsDeclarationItem_NctsUnloadingRemarksItem", QueryDirection.ParentQuery)]
 		public virtual NctsDeclarationItem NctsDeclarationItem
 		{
 			get

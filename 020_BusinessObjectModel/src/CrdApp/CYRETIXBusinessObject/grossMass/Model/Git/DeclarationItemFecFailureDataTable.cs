@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.RuleExtension;
-using FensaFen.Security;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
@@ -80,7 +78,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			}
 		}
 
-		[RelationPropertyAttribute(EntityRelations.FecFailure_DeclarationItemFecFailure, QueryDirection.Parent)]
+		[RelationPropertyAttribute("FecFailure_DeclarationItemFecFailure", QueryDirection.ParentQuery)]
 		public virtual FecFailure FecFailure
 		{
 			get
@@ -119,7 +117,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
       OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("FecFailure"));
     }
-		[RelationPropertyAttribute(EntityRelations.DeclarationItem_DeclarationItemFecFailure, QueryDirection.Parent)]
+		[RelationPropertyAttribute("DeclarationItem_DeclarationItemFecFailure", QueryDirection.ParentQuery)]
 		public virtual DeclarationItem DeclarationItem
 		{
 			get

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.RuleExtension;
-using FensaFen.Security;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
@@ -77,7 +75,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			}
 		}
 
-		[RelationProperty(EntityRelations.ItemResponse_DeclarationItemResponseTaxlineResponse, QueryDirection.Parent)]
+		[RelationProperty("ItemResponse_DeclarationItemResponseTaxlineResponse", QueryDirection.ParentQuery)]
 		public virtual ItemResponse ItemResponse
 		{
 			get
@@ -116,7 +114,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
       OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("ItemResponse"));
     }
-		[RelationProperty(EntityRelations.TaxlineResponse_DeclarationItemResponseTaxlineResponse, QueryDirection.Parent)]
+		[RelationProperty("TaxlineResponse_DeclarationItemResponseTaxlineResponse", QueryDirection.ParentQuery)]
 		public virtual TaxlineResponse TaxlineResponse
 		{
 			get

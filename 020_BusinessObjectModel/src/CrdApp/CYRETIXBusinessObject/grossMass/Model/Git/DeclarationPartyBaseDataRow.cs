@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.RuleExtension;
-using FensaFen.Security;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel

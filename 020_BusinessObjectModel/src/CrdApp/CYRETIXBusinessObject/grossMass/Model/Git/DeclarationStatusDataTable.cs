@@ -4,8 +4,6 @@ using System.Data.Common;
 using System.Runtime.Serialization;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.RuleExtension;
-using FensaFen.Security;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel

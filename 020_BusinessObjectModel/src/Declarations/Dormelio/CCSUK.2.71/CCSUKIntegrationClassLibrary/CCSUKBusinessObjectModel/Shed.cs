@@ -184,5 +184,10 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             IsActive = false;
         }
+
+      public System.Collections.Generic.List<IRole> GetListOfRoles()
+      {
+        throw new System.NotImplementedException();
+      }
     }
 }

@@ -31,7 +31,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Related <see cref="CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationItem"/> entity.
         /// </summary>
-        [RelationProperty("NctsDeclarationItem_SensitiveGoods", QueryDirection.ToParent)]
+        [RelationProperty("NctsDeclarationItem_SensitiveGoods", QueryDirection.ParentQuery)]
         public virtual CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationItem NctsDeclarationItem 
         {
 			get {

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using FensaFen.Persistence.Rdb;
+using FensaFen.Persistence;
 
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary {

@@ -1,4 +1,5 @@
 using FensaFen.Persistence.Rdb;
+using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary {
   public static class DepRoleQueries {

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using FensaFen.Persistence.Rdb;
+using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary {
   public static class SadResponseQueries {

@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.Common
         private static void Initialize()
         {
             msManager = PersistenceManager.DefaultManager;
-            EntityTypeInfo.DefaultPersistenceManager = msManager;
+            FensaFen.Common.EntityModel.EntityTypeInfo.DefaultPersistenceManager = msManager;
 
             InitializeStaticVerifierEngineEvents();
         }

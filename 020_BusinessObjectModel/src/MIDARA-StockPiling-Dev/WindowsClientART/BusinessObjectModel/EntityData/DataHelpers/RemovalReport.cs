@@ -196,7 +196,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// Returns a strongly typed object that represents the parent Removal object.
         /// </summary>
 		/// <value>The parent Removal attached to this object.</value>
-		[RelationProperty("Removal_RemovalReport", QueryDirection.FromPrimaryKeyToForeignKey)]
+		[RelationProperty("Removal_RemovalReport", QueryDirection.ParentQuery)]
 		public virtual Removal Removal {
 			get {
 				Removal value;
@@ -232,7 +232,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// Returns a strongly typed object that represents the parent ReportType object.
         /// </summary>
 		/// <value>The parent ReportType attached to this object.</value>
-		[RelationProperty("ReportType_RemovalReport", QueryDirection.FromPrimaryKeyToForeignKey)]
+		[RelationProperty("ReportType_RemovalReport", QueryDirection.ParentQuery)]
 		public virtual ReportType ReportType {
 			get {
 				ReportType value;
@@ -503,7 +503,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			false, 
 			true, 
 			false, 
-			DataSourceAccessType.Any);
+			DataSourceAccessType.ReadWrite);
 
 		/// <summary>
         /// The EntityColumn for the RemovalID field. Can be accessed without instantiating the entity.
@@ -515,7 +515,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			false, 
 			false, 
 			false, 
-			DataSourceAccessType.Any);
+			DataSourceAccessType.ReadWrite);
 
 		/// <summary>
         /// The EntityColumn for the ReportTypeID field. Can be accessed without instantiating the entity.
@@ -527,7 +527,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			false, 
 			false, 
 			false, 
-			DataSourceAccessType.Any);
+			DataSourceAccessType.ReadWrite);
 
 		/// <summary>
         /// The EntityColumn for the NumberOfPieces field. Can be accessed without instantiating the entity.
@@ -539,7 +539,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			false, 
 			false, 
 			false, 
-			DataSourceAccessType.Any);
+			DataSourceAccessType.ReadWrite);
 
 		/// <summary>
         /// The EntityColumn for the ReportDate field. Can be accessed without instantiating the entity.
@@ -551,7 +551,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			true, 
 			false, 
 			false, 
-			DataSourceAccessType.Any);
+			DataSourceAccessType.ReadWrite);
 
 		/// <summary>
         /// The EntityColumn for the IsReprint field. Can be accessed without instantiating the entity.
@@ -563,6 +563,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			true, 
 			false, 
 			false, 
-			DataSourceAccessType.Any);
+			DataSourceAccessType.ReadWrite);
 	}
 }

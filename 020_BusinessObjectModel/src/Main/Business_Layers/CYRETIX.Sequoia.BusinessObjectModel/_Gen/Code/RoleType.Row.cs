@@ -92,7 +92,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children Privileges using the RoleType_Privilege relation.
         /// </summary>
-        [RelationProperty("RoleType_Privilege", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_Privilege", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<Privilege> Privileges
         {
             get 
@@ -111,7 +111,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children CfspControlRoles using the RoleType_CfspControlRole relation.
         /// </summary>
-        [RelationProperty("RoleType_CfspControlRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_CfspControlRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<CfspControlRole> CfspControlRoles
         {
             get 
@@ -130,7 +130,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children CustomsWarehouseRoles using the RoleType_CustomsWarehouseRole relation.
         /// </summary>
-        [RelationProperty("RoleType_CustomsWarehouseRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_CustomsWarehouseRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<CustomsWarehouseRole> CustomsWarehouseRoles
         {
             get 
@@ -149,7 +149,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children DepRoles using the RoleType_DepRole relation.
         /// </summary>
-        [RelationProperty("RoleType_DepRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_DepRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<DepRole> DepRoles
         {
             get 
@@ -168,7 +168,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children ErtsRoles using the RoleType_ErtsRole relation.
         /// </summary>
-        [RelationProperty("RoleType_ErtsRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_ErtsRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<ErtsRole> ErtsRoles
         {
             get 
@@ -187,7 +187,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children ExportAirRoles using the RoleType_ExportAirRole relation.
         /// </summary>
-        [RelationProperty("RoleType_ExportAirRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_ExportAirRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<ExportAirRole> ExportAirRoles
         {
             get 
@@ -206,7 +206,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children ExportOceanRoles using the RoleType_ExportOceanRole relation.
         /// </summary>
-        [RelationProperty("RoleType_ExportOceanRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_ExportOceanRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<ExportOceanRole> ExportOceanRoles
         {
             get 
@@ -225,7 +225,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children ImportAirRoles using the RoleType_ImportAirRole relation.
         /// </summary>
-        [RelationProperty("RoleType_ImportAirRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_ImportAirRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<ImportAirRole> ImportAirRoles
         {
             get 
@@ -244,7 +244,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children ImportOceanRoles using the RoleType_ImportOceanRole relation.
         /// </summary>
-        [RelationProperty("RoleType_ImportOceanRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_ImportOceanRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<ImportOceanRole> ImportOceanRoles
         {
             get 
@@ -263,7 +263,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children JobCostingRoles using the RoleType_JobCostingRole relation.
         /// </summary>
-        [RelationProperty("RoleType_JobCostingRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_JobCostingRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<JobCostingRole> JobCostingRoles
         {
             get 
@@ -282,7 +282,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children NctsControlRoles using the RoleType_NctsControlRole relation.
         /// </summary>
-        [RelationProperty("RoleType_NctsControlRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_NctsControlRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<NctsControlRole> NctsControlRoles
         {
             get 
@@ -301,7 +301,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children CrmRoles using the RoleType_CrmRole relation.
         /// </summary>
-        [RelationProperty("RoleType_CrmRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_CrmRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<CrmRole> CrmRoles
         {
             get 
@@ -320,7 +320,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children RoleTypeModules using the RoleType_RoleTypeModule relation.
         /// </summary>
-        [RelationProperty("RoleType_RoleTypeModule", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_RoleTypeModule", FensaFen.Persistence.QueryDirection.ChildQuery)]
         internal virtual FensaFen.Persistence.ReadOnlyEntityList<RoleTypeModule> RoleTypeModules
         {
             get 
@@ -339,7 +339,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children StandingDataRoles using the RoleType_StandingDataRole relation.
         /// </summary>
-        [RelationProperty("RoleType_StandingDataRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_StandingDataRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<StandingDataRole> StandingDataRoles
         {
             get 
@@ -358,7 +358,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children NavigationFolderRoleTypes using the RoleType_NavigationFolderRoleType relation.
         /// </summary>
-        [RelationProperty("RoleType_NavigationFolderRoleType", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_NavigationFolderRoleType", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<NavigationFolderRoleType> NavigationFolderRoleTypes
         {
             get 
@@ -377,7 +377,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         /// <summary>
         /// Gets the children NctsRoles using the RoleType_NctsRole relation.
         /// </summary>
-        [RelationProperty("RoleType_NctsRole", FensaFen.Persistence.QueryDirection.Forward)]
+        [RelationProperty("RoleType_NctsRole", FensaFen.Persistence.QueryDirection.ChildQuery)]
         public virtual FensaFen.Persistence.ReadOnlyEntityList<NctsRole> NctsRoles
         {
             get 

@@ -9,7 +9,6 @@ using FensaFen.Persistence.Rdb;
 using FensaFen.Rdb;
 using FensaFen.Util;
 using CYRETIX.Sequoia.BusinessObjectModel.Properties;
-using CYRETIX.Sequoia.Common.Infrastructure.Objects;
 using CYRETIX.Sequoia.Common.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel

@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
 		#region JobTaskStatusDeliveryNote (1:N)
 
-	  [RelationProperty(EntityRelations_Names.DeliveryNote_JobTaskStatusDeliveryNote, QueryDirection.ToChildren)]
+	  [RelationProperty("DeliveryNote_JobTaskStatusDeliveryNote", QueryDirection.ParentQuery)]
 		public virtual JobTaskStatusDeliveryNote JobTaskStatusDeliveryNote {
 			get {
 				JobTaskStatusDeliveryNote result;
@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#region Consignee (N:1)
 
 		/// <exclude/>
-	  [RelationProperty(EntityRelations_Names.Account_DeliveryNote, QueryDirection.ToParents)]
+	  [RelationProperty("Account_DeliveryNote", QueryDirection.ParentQuery)]
 		public virtual Account Consignee {
 			get {
 				Account result;
@@ -102,7 +102,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#region Consignor (N:1)
 
 		/// <exclude/>
-	  [RelationProperty(EntityRelations_Names.Account_DeliveryNote_1, QueryDirection.ToParents)]
+	  [RelationProperty("Account_DeliveryNote_1", QueryDirection.ParentQuery)]
 		public virtual Account Consignor {
 			get {
 				Account result;
@@ -130,7 +130,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#region Site (N:1)
 
 		/// <exclude/>
-	  [RelationProperty(EntityRelations_Names.Site_DeliveryNote, QueryDirection.ToParents)]
+	  [RelationProperty("Site_DeliveryNote", QueryDirection.ParentQuery)]
 		public virtual Site Site {
 			get {
 				Site result;
@@ -158,7 +158,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#region Destination (N:1)
 
 		/// <exclude/>
-	  [RelationProperty(EntityRelations_Names.UnLocation_DeliveryNote, QueryDirection.ToParents)]
+	  [RelationProperty("UnLocation_DeliveryNote", QueryDirection.ParentQuery)]
 		public virtual UnLocation Destination {
 			get {
 				UnLocation result;
@@ -186,7 +186,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		#region Origin (N:1)
 
 		/// <exclude/>
-	  [RelationProperty(EntityRelations_Names.UnLocation_DeliveryNote_1, QueryDirection.ToParents)]
+	  [RelationProperty("UnLocation_DeliveryNote_1", QueryDirection.ParentQuery)]
 		public virtual UnLocation Origin {
 			get {
 				UnLocation result;

@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   [Serializable]
@@ -137,7 +136,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       get { return false; }
     }
 
-    [RelationProperty("OriginalDeclaration_TrainingModeEntry", QueryDirection.ToParent)]
+    [RelationProperty("OriginalDeclaration_TrainingModeEntry", QueryDirection.ParentQuery)]
     public virtual Declaration OriginalDeclaration
     {
       get
@@ -174,7 +173,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       OnPropertyChanged(new PropertyChangedEventArgs("OriginalDeclaration"));
     }
 
-    [RelationProperty("TrainingDeclaration_TrainingModeEntry", QueryDirection.ToParent)]
+    [RelationProperty("TrainingDeclaration_TrainingModeEntry", QueryDirection.ParentQuery)]
     public virtual Declaration TrainingModeDeclaration
     {
       get

@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   [Serializable]
@@ -210,8 +209,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     #endregion
 
     // column properties
-    public static readonly EntityColumn TransportModeIDEntityColumn = new EntityColumn(typeof(TransportMode), "TransportModeID", typeof(Guid), false, true, false, DataSourceAccessType.Read);
-    public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(TransportMode), "Code", typeof(String), false, false, false, DataSourceAccessType.Read);
-    public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(TransportMode), "Description", typeof(String), false, false, false, DataSourceAccessType.Read);
+    public static readonly EntityColumn TransportModeIDEntityColumn = new EntityColumn(typeof(TransportMode), "TransportModeID", typeof(Guid), false, true, false, DataSourceAccessType.ReadOnly);
+    public static readonly EntityColumn CodeEntityColumn = new EntityColumn(typeof(TransportMode), "Code", typeof(String), false, false, false, DataSourceAccessType.ReadOnly);
+    public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(TransportMode), "Description", typeof(String), false, false, false, DataSourceAccessType.ReadOnly);
   }
 }

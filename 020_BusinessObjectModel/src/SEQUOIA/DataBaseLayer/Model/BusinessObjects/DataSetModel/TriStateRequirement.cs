@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
   [Serializable]

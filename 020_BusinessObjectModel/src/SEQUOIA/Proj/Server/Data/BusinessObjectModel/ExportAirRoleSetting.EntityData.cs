@@ -95,7 +95,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     	/// <summary>
 		/// This is the parent of this element
 		/// </summary>
-        [RelationProperty("ExportAirRole_ExportAirRoleSetting", QueryDirection.ToParent)]
+        [RelationProperty("ExportAirRole_ExportAirRoleSetting", QueryDirection.ParentQuery)]
         public virtual ExportAirRole ExportAirRole
         {
             get
@@ -134,7 +134,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     	/// <summary>
 		/// This is the parent of this element
 		/// </summary>
-        [RelationProperty("Representation_ExportAirRoleSetting", QueryDirection.ToParent)]
+        [RelationProperty("Representation_ExportAirRoleSetting", QueryDirection.ParentQuery)]
         public virtual Representation Representation
         {
             get
@@ -173,7 +173,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     	/// <summary>
 		/// This is the collection of children of this element
 		/// </summary>
-		[RelationProperty("ExportAirRoleSetting_ExportAirRoleBadge", QueryDirection.FromParent)]
+		[RelationProperty("ExportAirRoleSetting_ExportAirRoleBadge", QueryDirection.ChildQuery)]
         protected virtual ReadOnlyEntityList<ExportAirRoleBadge> ExportAirRoleBadges
         {
             get

@@ -179,7 +179,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		/// </summary>
 		///<relationinfo lazy="true">
 		///<relation name="NctsUnloadingRemarksHeader_NctsUnloadingRemarksSeal" kind="ForeignKeyConstraint" query="SingleWhereParent"><column name="NctsUnloadingRemarksSeal.NctsUnloadingRemarksHeaderID" target="NctsUnloadingRemarksHeader.NctsUnloadingRemarksHeaderID"/><foreignkey source="NctsUnloadingRemarksHeader" target="NctsUnloadingRemarksSeal"/></relation></relationinfo>
-		[RelationProperty("NctsUnloadingRemarksHeader_NctsUnloadingRemarksSeal", QueryDirection.SingleWhereParent)]
+		[RelationProperty("NctsUnloadingRemarksHeader_NctsUnloadingRemarksSeal", QueryDirection.ParentQuery)]
 		public virtual NctsUnloadingRemarksHeader NctsUnloadingRemarksHeader {
 			get {
 			    NctsUnloadingRemarksHeader propertyValue;
@@ -303,9 +303,9 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         #endregion
 
         #region EntityColumn Struct
-		public static readonly EntityColumn NctsUnloadingRemarksSealsIDEntityColumn = new EntityColumn(typeof(NctsUnloadingRemarksSeal), "NctsUnloadingRemarksSealsID", typeof(Guid), false, true, false, DataSourceAccessType.Default);
-		public static readonly EntityColumn NctsUnloadingRemarksHeaderIDEntityColumn = new EntityColumn(typeof(NctsUnloadingRemarksSeal), "NctsUnloadingRemarksHeaderID", typeof(Guid), false, false, false, DataSourceAccessType.Default);
-		public static readonly EntityColumn SealNumberEntityColumn = new EntityColumn(typeof(NctsUnloadingRemarksSeal), "SealNumber", typeof(string), false, false, false, DataSourceAccessType.Default);
+		public static readonly EntityColumn NctsUnloadingRemarksSealsIDEntityColumn = new EntityColumn(typeof(NctsUnloadingRemarksSeal), "NctsUnloadingRemarksSealsID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
+		public static readonly EntityColumn NctsUnloadingRemarksHeaderIDEntityColumn = new EntityColumn(typeof(NctsUnloadingRemarksSeal), "NctsUnloadingRemarksHeaderID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
+		public static readonly EntityColumn SealNumberEntityColumn = new EntityColumn(typeof(NctsUnloadingRemarksSeal), "SealNumber", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
         #endregion
 
 	}

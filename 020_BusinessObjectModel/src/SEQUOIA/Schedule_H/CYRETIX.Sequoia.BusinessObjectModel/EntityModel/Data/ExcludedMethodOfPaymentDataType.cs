@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.Common;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using FensaFen.EntityModel;
 using FensaFen.Util;
 using FensaFen.Persistence;
 using FensaFen.Rdb;
@@ -143,7 +142,7 @@ public abstract class ExcludedMethodOfPaymentDataRow : CYRETIXBusinessObject, IR
 
     #region Parent relationships
 
-    [RelationProperty("Cpc_ExcludedMethodOfPayment", QueryDirection.Default)]
+    [RelationProperty("Cpc_ExcludedMethodOfPayment", QueryDirection.ParentQuery)]
     public virtual Cpc Cpc
     {
         get
@@ -175,7 +174,7 @@ public abstract class ExcludedMethodOfPaymentDataRow : CYRETIXBusinessObject, IR
         OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Cpc"));
     }
 
-    [RelationProperty("TaxPaymentMethod_ExcludedMethodOfPayment", QueryDirection.Default)]
+    [RelationProperty("TaxPaymentMethod_ExcludedMethodOfPayment", QueryDirection.ParentQuery)]
     public virtual TaxPaymentMethod TaxPaymentMethod
     {
         get

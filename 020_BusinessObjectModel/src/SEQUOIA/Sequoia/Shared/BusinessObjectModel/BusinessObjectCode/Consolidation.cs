@@ -232,7 +232,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Properties.Resources.ConsolidationCanNotBeDeletedIfFinalisedMessage,
-                    ErrorType = FailedValidationType.ErrorMessage,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "ConsolidationCanNotBeDeletedIfFinalised"
                 };
             }
@@ -242,7 +242,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Properties.Resources.ConsolidationCanNotBeDeletedIfLinkedToShipmentMessage,
-                    ErrorType = FailedValidationType.ErrorMessage,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "ConsolidationCanNotBeDeletedIfLinkedToShipment"
                 };
             }
@@ -253,7 +253,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             var validationResults = new List<IFailedValidationResult>();
 
             ValidateJobsFinalisationStatus(validationResults);
-            validationResults.AddRange(ConsolidationFinalisationController.Instance.Validate(this, FailedValidationType.ErrorMessage));
+            validationResults.AddRange(ConsolidationFinalisationController.Instance.Validate(this, FailedValidationType.Error));
 
             return validationResults;
         }
@@ -275,7 +275,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                     .Select(c => new FailedValidationResult
                                 {
                                     ErrorMessage = string.Format(Properties.Resources.ConsolidationAssociatedJobIsNotInFinalisableStateRuleMessage, c.jobHeader.JobReference),
-                                    ErrorType = FailedValidationType.ErrorMessage,
+                                    ErrorType = FailedValidationType.Error,
                                     RuleName = "JobNotInFinalisableStateRule"
                                 }).Cast<IFailedValidationResult>());
         }
@@ -351,7 +351,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return new FailedValidationResult
                    {
                        ErrorMessage = Properties.Resources.MasterUcrValidFormatRuleMessage,
-                       ErrorType = FailedValidationType.ErrorMessage,
+                       ErrorType = FailedValidationType.Error,
                        RuleName = "CheckMasterUcrIsInValidFormatRule"
                    };
         }
@@ -376,7 +376,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return new FailedValidationResult
                    {
                        ErrorMessage = string.Format(Properties.Resources.ConsolidationHouseXLinkedToEcStatusJobRuleMessage, shipment.House),
-                       ErrorType = FailedValidationType.ErrorMessage,
+                       ErrorType = FailedValidationType.Error,
                        RuleName = "CheckEcStatusShipmentNotAssociatedToNonEcStatusConsolidationRule"
                    };
         }
@@ -416,7 +416,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             }
             return new FailedValidationResult
             {
-                ErrorType = FailedValidationType.ErrorMessage,
+                ErrorType = FailedValidationType.Error,
                 ErrorMessage = Properties.Resources.ConsolidationCheckCloseOutDateNotLaterThanDepartureDateRuleMessage,
                 RuleName = "CheckCloseOutDateNotLaterThanDepartureDate"
             };
@@ -430,7 +430,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             }
             return new FailedValidationResult
             {
-                ErrorType = FailedValidationType.ErrorMessage,
+                ErrorType = FailedValidationType.Error,
                 ErrorMessage = Properties.Resources.ConsolidationCheckOriginDoesNotMatchDestinationRuleMessage,
                 RuleName = "CheckOriginDoesNotMatchDestination"
             };
@@ -445,7 +445,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             }
             return new FailedValidationResult
             {
-                ErrorType = FailedValidationType.ErrorMessage,
+                ErrorType = FailedValidationType.Error,
                 ErrorMessage = Properties.Resources.ConsolidationCheckConsolidationCategoryPopulatedRuleMessage,
                 RuleName = "CheckConsolidationCategoryPopulated"
             };
@@ -487,7 +487,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
             return new FailedValidationResult
             {
-                ErrorType = FailedValidationType.ErrorMessage,
+                ErrorType = FailedValidationType.Error,
                 ErrorMessage = Properties.Resources.ConsolidationCheckDepartureDateNotModifedToDateInPastRuleMessage,
                 RuleName = "CheckDepartureDateNotModifedToDateInPast"
             };
@@ -517,7 +517,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
             return new FailedValidationResult
                        {
-                           ErrorType = FailedValidationType.ErrorMessage,
+                           ErrorType = FailedValidationType.Error,
                            ErrorMessage = Properties.Resources.ConsolidationFinalisedErrorMessage,
                            RuleName = "CheckFinalisedConsolidationState"
                        };
@@ -532,7 +532,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
             return new FailedValidationResult
                        {
-                           ErrorType = FailedValidationType.ErrorMessage,
+                           ErrorType = FailedValidationType.Error,
                            ErrorMessage = Properties.Resources.ConsolidationFinalisingErrorMessage,
                            RuleName = "CheckFinalisingConsolidationState"
                        };
@@ -574,7 +574,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             return
                 new FailedValidationResult
                     {
-                        ErrorType = FailedValidationType.ErrorMessage,
+                        ErrorType = FailedValidationType.Error,
                         ErrorMessage = Properties.Resources.ConsolidationCheckEuPortsErrorMessage,
                         RuleName = "CheckEuPorts"
                     };
@@ -653,7 +653,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             validationResults.Add(new FailedValidationResult
             {
                 ErrorMessage = Properties.Resources.ConsolidationFinalisationMasterUcrIsMandatoryRuleMessage,
-                ErrorType = FailedValidationType.ErrorMessage,
+                ErrorType = FailedValidationType.Error,
                 RuleName = "MasterUcrIsMandatoryRule"
             });
         }
@@ -687,7 +687,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                     validationResults.Add(new FailedValidationResult
                     {
                         ErrorMessage = string.Format(Properties.Resources.ConsolidationContainsShipmentWhichIsNotAssociatedToDeclaration, shipment.House, shipment.ShipmentReference),
-                        ErrorType = FailedValidationType.ErrorMessage,
+                        ErrorType = FailedValidationType.Error,
                         RuleName = "ShipmentShouldBeAssociatedToDeclarationRule"
                     });
                 }
@@ -704,7 +704,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             validationResults.Add(new FailedValidationResult
                                       {
                                           ErrorMessage = Properties.Resources.ConsolidationShipmentsAreRequiredRuleMessage,
-                                          ErrorType = FailedValidationType.ErrorMessage,
+                                          ErrorType = FailedValidationType.Error,
                                           RuleName = "ShipmentsAreRequiredRule"
                                       });
         }
@@ -740,7 +740,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             validationResults.Add(new FailedValidationResult
                                       {
                                           ErrorMessage = message,
-                                          ErrorType = FailedValidationType.ErrorMessage,
+                                          ErrorType = FailedValidationType.Error,
                                           RuleName = "MasterDocumentMandatoryRule"
                                       });
         }
@@ -766,7 +766,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             validationResults.Add(new FailedValidationResult
                                       {
                                           ErrorMessage = message,
-                                          ErrorType = FailedValidationType.ErrorMessage,
+                                          ErrorType = FailedValidationType.Error,
                                           RuleName = "HouseDocumentMandatoryRule"
                                       });
         }
@@ -799,7 +799,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
             validationResults.Add(new FailedValidationResult
                                       {
-                                          ErrorMessage = message, ErrorType = FailedValidationType.ErrorMessage,
+                                          ErrorMessage = message, ErrorType = FailedValidationType.Error,
                                           RuleName = "CarrierAndVoyageMandatoryRule"
                                       });
         }

@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// <summary>
 		/// The strongly-named parent <see cref="CdsDeclaration" /> instance to which this instance is related.          
 		/// </summary>
-		[RelationProperty("CdsDeclaration_CdsDeclarationItem", QueryDirection.Backward)]
+		[RelationProperty("CdsDeclaration_CdsDeclarationItem", QueryDirection.ParentQuery)]
 		public virtual CdsDeclaration CdsDeclaration         
 		{              
 			get              
@@ -274,22 +274,22 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		/// Provides strong-named access to the metadata for the columns associated with the <see cref="CdsDeclarationItem" /> entity.
 		/// </summary>
 		public static readonly EntityColumn DeclarationItemIDEntityColumn =
-			new EntityColumn(typeof(CdsDeclarationItem), "DeclarationItemID", typeof(System.Guid), false, true, false, DataSourceAccessType.Default); 	
+			new EntityColumn(typeof(CdsDeclarationItem), "DeclarationItemID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite); 	
 		/// <summary>
 		/// Provides strong-named access to the metadata for the columns associated with the <see cref="CdsDeclarationItem" /> entity.
 		/// </summary>
 		public static readonly EntityColumn DeclarationIDEntityColumn =
-			new EntityColumn(typeof(CdsDeclarationItem), "DeclarationID", typeof(System.Guid), false, false, false, DataSourceAccessType.Default); 	
+			new EntityColumn(typeof(CdsDeclarationItem), "DeclarationID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite); 	
 		/// <summary>
 		/// Provides strong-named access to the metadata for the columns associated with the <see cref="CdsDeclarationItem" /> entity.
 		/// </summary>
 		public static readonly EntityColumn ItemDataEntityColumn =
-			new EntityColumn(typeof(CdsDeclarationItem), "ItemData", typeof(System.String), false, false, false, DataSourceAccessType.Default); 	
+			new EntityColumn(typeof(CdsDeclarationItem), "ItemData", typeof(System.String), false, false, false, DataSourceAccessType.ReadWrite); 	
 		/// <summary>
 		/// Provides strong-named access to the metadata for the columns associated with the <see cref="CdsDeclarationItem" /> entity.
 		/// </summary>
 		public static readonly EntityColumn ItemNumberEntityColumn =
-			new EntityColumn(typeof(CdsDeclarationItem), "ItemNumber", typeof(System.Int32), false, false, false, DataSourceAccessType.Default); 	
+			new EntityColumn(typeof(CdsDeclarationItem), "ItemNumber", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite); 	
 		#endregion
 
 	}

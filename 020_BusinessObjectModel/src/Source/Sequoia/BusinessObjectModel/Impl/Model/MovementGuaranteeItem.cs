@@ -6,10 +6,8 @@ using System.Linq;
 using CYRETIX.Common.Extensions;
 using CYRETIX.Sequoia.Common;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using CYRETIX.Sequoia.Common.LocalisedResources;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel {
 	/// <summary>
@@ -49,7 +47,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 	/// <seealso cref="MovementGuaranteeItem"/>
 	/// <seealso cref="MovementGuarantee"/>
 	/// <seealso cref="EntityRelations.MovementGuarantee_MovementGuaranteeItem"/>
-	[RelationProperty("MovementGuarantee_MovementGuaranteeItem", QueryDirection.Backwards)]
+	[RelationProperty("MovementGuarantee_MovementGuaranteeItem", QueryDirection.ParentQuery)]
   public virtual MovementGuarantee MovementGuarantee {
     get {
       MovementGuarantee interceptedValue;

@@ -239,7 +239,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This parent property will be set during queries if the 'JobHeader_JobTaskStatus' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobHeader_JobTaskStatus", QueryDirection.ToParent)]
+        [RelationProperty("JobHeader_JobTaskStatus", QueryDirection.ParentQuery)]
         public virtual JobHeader JobHeader  {
           get {
                 JobHeader value;
@@ -283,7 +283,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This parent property will be set during queries if the 'JobTask_JobTaskStatus' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTask_JobTaskStatus", QueryDirection.ToParent)]
+        [RelationProperty("JobTask_JobTaskStatus", QueryDirection.ParentQuery)]
         public virtual JobTask JobTask  {
           get {
                 JobTask value;
@@ -328,7 +328,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusAgentInventory' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusAgentInventory", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusAgentInventory", QueryDirection.ParentQuery)]
         internal virtual JobTaskStatusAgentInventory JobTaskStatusAgentInventory  {
           get {
                 JobTaskStatusAgentInventory value;
@@ -354,7 +354,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusDeclaration' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusDeclaration", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusDeclaration", QueryDirection.ChildQuery)]
         internal virtual ReadOnlyEntityList<JobTaskStatusDeclaration> JobTaskStatusDeclarations  {
           get {
                 ReadOnlyEntityList<JobTaskStatusDeclaration> value;
@@ -380,7 +380,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusDepHeader' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusDepHeader", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusDepHeader", QueryDirection.ParentQuery)]
         internal virtual JobTaskStatusDepHeader JobTaskStatusDepHeader  {
           get {
                 JobTaskStatusDepHeader value;
@@ -406,7 +406,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusShipment' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusShipment", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusShipment", QueryDirection.ParentQuery)]
         internal virtual JobTaskStatusShipment JobTaskStatusShipment  {
           get {
                 JobTaskStatusShipment value;
@@ -432,7 +432,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusStockHeader' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusStockHeader", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusStockHeader", QueryDirection.ParentQuery)]
         internal virtual JobTaskStatusStockHeader JobTaskStatusStockHeader  {
           get {
                 JobTaskStatusStockHeader value;
@@ -457,7 +457,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusCollectionNote' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusCollectionNote", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusCollectionNote", QueryDirection.ParentQuery)]
         public virtual JobTaskStatusCollectionNote JobTaskStatusCollectionNote  {
           get {
                 JobTaskStatusCollectionNote value;
@@ -481,7 +481,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusDeliveryNote' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusDeliveryNote", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusDeliveryNote", QueryDirection.ParentQuery)]
         public virtual JobTaskStatusDeliveryNote JobTaskStatusDeliveryNote  {
           get {
                 JobTaskStatusDeliveryNote value;
@@ -505,7 +505,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusJobCosting' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusJobCosting", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusJobCosting", QueryDirection.ParentQuery)]
         public virtual JobTaskStatusJobCosting JobTaskStatusJobCosting  {
           get {
                 JobTaskStatusJobCosting value;
@@ -529,7 +529,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusCdsDeclaration' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusCdsDeclaration", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusCdsDeclaration", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<JobTaskStatusCdsDeclaration> JobTaskStatusCdsDeclarations  {
           get {
                 ReadOnlyEntityList<JobTaskStatusCdsDeclaration> value;
@@ -553,7 +553,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusCdsOfflineImport' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusCdsOfflineImport", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusCdsOfflineImport", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<JobTaskStatusCdsOfflineImport> JobTaskStatusCdsOfflineImports  {
           get {
                 ReadOnlyEntityList<JobTaskStatusCdsOfflineImport> value;
@@ -577,7 +577,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusCdsOfflineExport' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusCdsOfflineExport", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusCdsOfflineExport", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<JobTaskStatusCdsOfflineExport> JobTaskStatusCdsOfflineExports  {
           get {
                 ReadOnlyEntityList<JobTaskStatusCdsOfflineExport> value;
@@ -601,7 +601,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusIcsDeclaration' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusIcsDeclaration", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusIcsDeclaration", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<JobTaskStatusIcsDeclaration> JobTaskStatusIcsDeclarations  {
           get {
                 ReadOnlyEntityList<JobTaskStatusIcsDeclaration> value;
@@ -625,7 +625,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         /// <summary>
         /// This childproperty will be set during queries if the 'JobTaskStatus_JobTaskStatusSafetyAndSecurityDeclaration' relation is part of the part of the query strategy.
         /// </summary>
-        [RelationProperty("JobTaskStatus_JobTaskStatusSafetyAndSecurityDeclaration", QueryDirection.ToChildren)]
+        [RelationProperty("JobTaskStatus_JobTaskStatusSafetyAndSecurityDeclaration", QueryDirection.ChildQuery)]
         public virtual ReadOnlyEntityList<JobTaskStatusSafetyAndSecurityDeclaration> JobTaskStatusSafetyAndSecurityDeclarations  {
           get {
                 ReadOnlyEntityList<JobTaskStatusSafetyAndSecurityDeclaration> value;

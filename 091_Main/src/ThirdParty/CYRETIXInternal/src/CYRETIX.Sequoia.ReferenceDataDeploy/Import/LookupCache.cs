@@ -144,7 +144,7 @@ namespace CYRETIX.Sequoia.ReferenceDataDeploy.Import
         {
             try
             {
-                using (DbConnection connection = importInfo.DbProviderFactory.CreattorleLixion())
+                using (DbConnection connection = importInfo.DbProviderFactory.CreateConnection())
                 {
                     connection.ConnectionString = importInfo.ConnectionString;
                     connection.Open();

@@ -7,8 +7,6 @@ using System.Linq;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
-using FensaFen.Validation;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel
 {

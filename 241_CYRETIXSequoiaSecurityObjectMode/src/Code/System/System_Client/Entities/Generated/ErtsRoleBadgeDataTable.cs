@@ -5,7 +5,6 @@ using System.Security.Permissions;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using System.Runtime.Serialization;
-using FensaFen.EntityModel;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.SecurityObjectModel

@@ -4,7 +4,6 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
   using System.ComponentModel;
   using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
-  using FensaFen.Persistence.Linq.Query;
   using FensaFen.Util;
 
 [Serializable()]

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using CYRETIX.Sequoia.Common;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Linq.Query;
 using FensaFen.Persistence.Rdb;
 using System.Security.Principal;
 using CYRETIX.Sequoia.SecurityObjectModel.Properties;

@@ -4,7 +4,6 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
   using System.ComponentModel;
   using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
-  using FensaFen.Persistence.Linq.Query;
   using FensaFen.Util;
 
 [Serializable()]
@@ -41,7 +40,7 @@ public abstract class BadgeGatewayDataRow : CyretixBusinessObject{
 	/// <summary>
 	/// Gets or sets the parent Badge related to this BadgeGateway.
 	/// </summary>
-	[RelationProperty("Badge_BadgeGateway", QueryDirection.Both)]
+	[RelationProperty("Badge_BadgeGateway", QueryDirection.ParentQuery)]
 	public virtual Badge Badge {
 		get {
 			Badge result__;
@@ -72,7 +71,7 @@ public abstract class BadgeGatewayDataRow : CyretixBusinessObject{
 	/// <summary>
 	/// Gets or sets the parent Gateway related to this BadgeGateway.
 	/// </summary>
-	[RelationProperty("Gateway_BadgeGateway", QueryDirection.Both)]
+	[RelationProperty("Gateway_BadgeGateway", QueryDirection.ParentQuery)]
 	public virtual Gateway Gateway {
 		get {
 			Gateway result__;

@@ -5,7 +5,6 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
   using System.Runtime.Serialization;
   using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
-  using FensaFen.Persistence.Linq.Query;
   using FensaFen.Util;
 
 [Serializable()]

@@ -99,7 +99,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
     #region Relationships
         #region FecInstruction
-        [RelationProperty("FecFailure_FecInstruction", QueryDirection.Back)]
+        [RelationProperty("FecFailure_FecInstruction", QueryDirection.ParentQuery)]
         public virtual FecInstruction FecInstruction {
             get {
               FecInstruction retVal;
@@ -132,7 +132,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         #endregion FecInstruction
       
         #region SadHeaderFecFailure
-        [RelationProperty("FecFailure_SadHeaderFecFailure", QueryDirection.Back)]
+        [RelationProperty("FecFailure_SadHeaderFecFailure", QueryDirection.ParentQuery)]
         public virtual SadHeaderFecFailure SadHeaderFecFailure {
             get {
               SadHeaderFecFailure retVal;
@@ -149,7 +149,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         #endregion SadHeaderFecFailure
       
         #region DeclarationItemFecFailure
-        [RelationProperty("FecFailure_DeclarationItemFecFailure", QueryDirection.Back)]
+        [RelationProperty("FecFailure_DeclarationItemFecFailure", QueryDirection.ParentQuery)]
         public virtual DeclarationItemFecFailure DeclarationItemFecFailure {
             get {
               DeclarationItemFecFailure retVal;
@@ -311,7 +311,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// </value>
     // ***********************************************************************
     public static readonly EntityColumn FecFailureIDEntityColumn = 
-        new EntityColumn(typeof(FecFailure), "FecFailureID", typeof(Guid), false, true, false, DataSourceAccessType.Default);
+        new EntityColumn(typeof(FecFailure), "FecFailureID", typeof(Guid), false, true, false, DataSourceAccessType.ReadWrite);
     #endregion FecFailureIDEntityColumn
     
     #region FecInstructionIDEntityColumn
@@ -324,7 +324,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// </value>
     // ***********************************************************************
     public static readonly EntityColumn FecInstructionIDEntityColumn = 
-        new EntityColumn(typeof(FecFailure), "FecInstructionID", typeof(Guid), false, false, false, DataSourceAccessType.Default);
+        new EntityColumn(typeof(FecFailure), "FecInstructionID", typeof(Guid), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion FecInstructionIDEntityColumn
     
     #region RowVersionEntityColumn
@@ -337,7 +337,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// </value>
     // ***********************************************************************
     public static readonly EntityColumn RowVersionEntityColumn = 
-        new EntityColumn(typeof(FecFailure), "RowVersion", typeof(Int32), false, false, false, DataSourceAccessType.Default);
+        new EntityColumn(typeof(FecFailure), "RowVersion", typeof(Int32), false, false, false, DataSourceAccessType.ReadWrite);
     #endregion RowVersionEntityColumn
     #endregion EntityColumns
     

@@ -245,7 +245,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
     #region Relationships
         #region FecFailure
-        [RelationProperty("FecFailure_FecInstruction", QueryDirection.Forward)]
+        [RelationProperty("FecFailure_FecInstruction", QueryDirection.ParentQuery)]
         public virtual FecFailure FecFailure {
             get {
               FecFailure retVal;
@@ -278,7 +278,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
         #endregion FecFailure
 
         #region FecInstructionDeclarationTypes
-        [RelationProperty("FecInstruction_FecInstructionDeclarationType", QueryDirection.Back)]
+        [RelationProperty("FecInstruction_FecInstructionDeclarationType", QueryDirection.ChildQuery)]
         protected virtual ReadOnlyEntityList<FecInstructionDeclarationType> FecInstructionDeclarationTypes {
             get {
               ReadOnlyEntityList<FecInstructionDeclarationType> retVal;

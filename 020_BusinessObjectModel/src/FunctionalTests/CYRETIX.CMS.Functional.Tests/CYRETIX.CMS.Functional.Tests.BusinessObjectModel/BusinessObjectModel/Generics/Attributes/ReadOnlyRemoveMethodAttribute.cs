@@ -1,5 +1,4 @@
 using System;
-using CYRETIX.Sequoia.BusinessObjectModel.Generics;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.Attributes

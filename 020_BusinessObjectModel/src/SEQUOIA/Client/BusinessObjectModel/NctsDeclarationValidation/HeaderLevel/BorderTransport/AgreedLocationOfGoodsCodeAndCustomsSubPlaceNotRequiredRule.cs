@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.Common.Validation;
-using CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLevel.CustomsSubPlace;
 using CYRETIX.Sequoia.BusinessObjectModel.Properties;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLevel

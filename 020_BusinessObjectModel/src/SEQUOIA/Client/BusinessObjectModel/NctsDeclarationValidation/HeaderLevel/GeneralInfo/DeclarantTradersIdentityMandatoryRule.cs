@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLe
     {
         public override FailedValidationType FailedValidationType
         {
-            get { return FailedValidationType.Warning; }
+            get { return FailedValidationType.Alert; }
         }
 
         public override string InvalidMessage

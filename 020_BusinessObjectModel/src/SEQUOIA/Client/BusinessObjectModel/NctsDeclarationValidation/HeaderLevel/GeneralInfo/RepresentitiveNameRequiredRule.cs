@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Common.EntityModel;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.BusinessObjectModel.Properties;
 

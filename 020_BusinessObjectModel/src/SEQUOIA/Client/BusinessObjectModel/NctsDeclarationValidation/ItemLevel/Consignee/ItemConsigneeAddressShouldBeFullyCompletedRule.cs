@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.HeaderLevel.CarrierParty;
 using CYRETIX.Sequoia.Common.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.ItemLevel.Consignee

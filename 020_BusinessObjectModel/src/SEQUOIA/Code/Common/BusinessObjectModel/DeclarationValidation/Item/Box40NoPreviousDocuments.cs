@@ -17,7 +17,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
 
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.FailWhenValid; }
+            get { return FailedValidationType.Error; }
         }
 
         public override string RuleName

@@ -19,7 +19,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Item
 
         public override FailedValidationType RuleType
         {
-            get { return FailedValidationType.FailWhenInvalid; }
+            get { return FailedValidationType.Error; }
         }
 
         public override string RuleName

@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		 /// <summary>
 		/// Get the parent NctsMovement via the NctsMovement_MovementGuarantee 1-to-1 relation.
 		/// </summary>			
-		[RelationProperty("NctsMovement_MovementGuarantee", QueryDirection.Parent)]
+		[RelationProperty("NctsMovement_MovementGuarantee", QueryDirection.ParentQuery)]
 		virtual public NctsMovement NctsMovement {
 			get {
 				NctsMovement retVal;
@@ -102,7 +102,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 		 /// <summary>
 		/// Get the collection of child objects of type MovementGuaranteeItem from the MovementGuaranteeItems via the MovementGuarantee_MovementGuaranteeItem one-to-many relation.
 		/// </summary>			
-		[RelationProperty("MovementGuarantee_MovementGuaranteeItem", QueryDirection.Child)]
+		[RelationProperty("MovementGuarantee_MovementGuaranteeItem", QueryDirection.ChildQuery)]
 		virtual public ReadOnlyEntityList<MovementGuaranteeItem> MovementGuaranteeItems {
 			get {
 				ReadOnlyEntityList<MovementGuaranteeItem> retVal;

@@ -5,8 +5,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 
   using FensaFen.Util;
   using FensaFen.Persistence;
-  using FensaFen.EntityModel;
-  using Common = CYRETIX.Common.Framework;
+  using System.Data;
 
   /// <summary>
   /// Represents an export air role setting that defines the badges allowed to use the role

@@ -2,7 +2,6 @@ using System;
 using System.Linq.Expressions;
 
 using FensaFen.Util;
-using FensaFen.EntityModel;
 using CYRETIX.Common;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel

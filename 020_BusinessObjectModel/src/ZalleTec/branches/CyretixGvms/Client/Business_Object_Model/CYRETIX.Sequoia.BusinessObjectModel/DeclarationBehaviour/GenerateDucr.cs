@@ -73,21 +73,21 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
 
             var glastDeclaration = ( from declaration in
                 SadHeader.Declaration.JobHeader.Declarations
-                where !declaration.SadHeader.IsNull() || !declaration.OfflineImport.IsNull()
+                where !declaration.SadHeader.IsBusinessObjectNull() || !declaration.OfflineImport.IsBusinessObjectNull()
                 orderby declaration.CreatedOn
                 select declaration).FirstOrDefault();
 
-            if ((glastDeclaration.IsNotNull()) && (glastDeclaration.SadHeader.IsNotNull()) && 
+            if ((glastDeclaration.IsBusinessObjectNotNull()) && (glastDeclaration.SadHeader.IsBusinessObjectNotNull()) && 
                 (glastDeclaration.SadHeader != SadHeader))
             {
                 _LastCreatedDeclarationUcr = glastDeclaration.SadHeader.DeclarationUcr;
             }
-            if ((glastDeclaration.IsNotNull()) && (glastDeclaration.OfflineImport.IsNotNull()))
+            if ((glastDeclaration.IsBusinessObjectNotNull()) && (glastDeclaration.OfflineImport.IsBusinessObjectNotNull()))
             {
                 _LastCreatedDeclarationUcr = glastDeclaration.OfflineImport.DeclarationUcr;
             }
             SadHeader.DeclarationUcr = _LastCreatedDeclarationUcr;
-            if (!SadHeader.Declaration.JobHeader.IsNull())
+            if (!SadHeader.Declaration.JobHeader.IsBusinessObjectNull())
             {
                 PopulatePartNumber();
             }
@@ -128,7 +128,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
 
         private bool CanGenerateDucr()
         {
-            if (SadHeader.IsNull() || SadHeader.Declaration.IsNull())
+            if (SadHeader.IsBusinessObjectNull() || SadHeader.Declaration.IsBusinessObjectNull())
             {
                 return false;
             }
@@ -166,7 +166,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
                 }
             }
 
-            if (SadHeader.DeclarantParty.IsNull() || string.IsNullOrEmpty(SadHeader.DeclarantParty.TradersIdentityNumber)
+            if (SadHeader.DeclarantParty.IsBusinessObjectNull() || string.IsNullOrEmpty(SadHeader.DeclarantParty.TradersIdentityNumber)
                 || string.IsNullOrEmpty(SadHeader.TraderReference))
             {
                 return false;
@@ -194,7 +194,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
                 return SadHeader.DeclarationUcr.Substring(1, 14);
             }
 
-            if (!SadHeader.DeclarantParty.Account.IsNull() && !SadHeader.DeclarantParty.Account.IsSingleUse)
+            if (!SadHeader.DeclarantParty.Account.IsBusinessObjectNull() && !SadHeader.DeclarantParty.Account.IsSingleUse)
             {
                 return SadHeader.DeclarantParty.Account.Eori;
             }
@@ -252,7 +252,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
 
         private void UpdateExportDeclarationUcr(string reference)
         {
-            if (!SadHeader.ConsignorParty.Account.IsNull() && !SadHeader.ConsignorParty.Account.IsSingleUse && SadHeader.ConsignorParty.Account.DeclarationDefaults.UseEoriOnExportDeclarations)
+            if (!SadHeader.ConsignorParty.Account.IsBusinessObjectNull() && !SadHeader.ConsignorParty.Account.IsSingleUse && SadHeader.ConsignorParty.Account.DeclarationDefaults.UseEoriOnExportDeclarations)
             {
                 GenerateUcr(SadHeader.ConsignorParty.Account.Eori, reference);
                 return;
@@ -263,7 +263,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
 
         private void UpdateImportDeclarationUcr(string reference)
         {
-            if (!SadHeader.ConsigneeParty.Account.IsNull() && !SadHeader.ConsigneeParty.Account.IsSingleUse && SadHeader.ConsigneeParty.Account.DeclarationDefaults.UseEoriOnImportDeclarations)
+            if (!SadHeader.ConsigneeParty.Account.IsBusinessObjectNull() && !SadHeader.ConsigneeParty.Account.IsSingleUse && SadHeader.ConsigneeParty.Account.DeclarationDefaults.UseEoriOnImportDeclarations)
             {
                 GenerateUcr(SadHeader.ConsigneeParty.Account.Eori, reference);
                 return;
@@ -285,7 +285,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
 
         private void UpdateExportDeclarationUcrFromTraderReference()
         {
-            if (!SadHeader.ConsignorParty.Account.IsNull() && !SadHeader.ConsignorParty.Account.IsSingleUse)
+            if (!SadHeader.ConsignorParty.Account.IsBusinessObjectNull() && !SadHeader.ConsignorParty.Account.IsSingleUse)
             {
                 GenerateUcr(SadHeader.ConsignorParty.Account.Eori, SadHeader.TraderReference);
                 return;
@@ -296,7 +296,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
 
         private void UpdateImportDeclarationUcrFromTraderReference()
         {
-            if (!SadHeader.ConsigneeParty.Account.IsNull() && !SadHeader.ConsigneeParty.Account.IsSingleUse)
+            if (!SadHeader.ConsigneeParty.Account.IsBusinessObjectNull() && !SadHeader.ConsigneeParty.Account.IsSingleUse)
             {
                 GenerateUcr(SadHeader.ConsigneeParty.Account.Eori, SadHeader.TraderReference);
                 return;

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using CYRETIX.Sequoia.Common.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentValidation.Fhl
 {
@@ -16,7 +17,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentValidation.Fhl
 
         public int RuleType
         {
-            get { return (int)ShipmentValidationErrorType.ShipmentFinalisation; }
+            get { return (int)FailedValidationType.Error; }
         }
 
         public string RuleName

@@ -3,6 +3,7 @@ using System.Reflection;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel.Properties;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
+using CYRETIX.Sequoia.Common.Validation;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentFinalisationValidation
 {
@@ -17,7 +18,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentFinalisationValidation
 
         public int RuleType
         {
-            get { return (int) ShipmentValidationErrorType.ShipmentFinalisation; }
+            get { return (int)FailedValidationType.Error; }
         }
 
         public string RuleName

@@ -120,7 +120,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentFinalisationValidation
                 {
                     RuleName = rule.RuleName,
                     ErrorMessage = string.Format("{0}{1}", messagePrefix, BusinessObjectStringResources.GeneralValidationErrorMessage),
-                    ErrorType = FailedValidationType.RuleFailed
+                    ErrorType = FailedValidationType.Error
                 });
             }
 

@@ -90,7 +90,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 	/// <summary>
 	/// Provides access to the FensaFen.Persistence.EntityColumn for this data table's "ItemFavouritesConfigurationID" column.
 	/// </summary>
-	public static readonly EntityColumn ItemFavouritesConfigurationIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.ItemFavouritesConfiguration), "ItemFavouritesConfigurationID", typeof(System.Guid), false, true, false, DataSourceAccessType.Any);
+	public static readonly EntityColumn ItemFavouritesConfigurationIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.ItemFavouritesConfiguration), "ItemFavouritesConfigurationID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 	/// <summary>
 	/// Provides access to the DataColumn for this data table's "ItemFavouritesConfigurationID" column.
     /// </summary>
@@ -126,7 +126,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 	/// <summary>
 	/// Provides access to the FensaFen.Persistence.EntityColumn for this data table's "PropertyUri" column.
 	/// </summary>
-	public static readonly EntityColumn PropertyUriEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.ItemFavouritesConfiguration), "PropertyUri", typeof(string), false, false, false, DataSourceAccessType.Any);
+	public static readonly EntityColumn PropertyUriEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.ItemFavouritesConfiguration), "PropertyUri", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 	/// <summary>
 	/// Provides access to the DataColumn for this data table's "PropertyUri" column.
     /// </summary>
@@ -171,7 +171,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 	/// <summary>
 	/// Provides access to the FensaFen.Persistence.EntityColumn for this data table's "PropertyName" column.
 	/// </summary>
-	public static readonly EntityColumn PropertyNameEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.ItemFavouritesConfiguration), "PropertyName", typeof(string), false, false, false, DataSourceAccessType.Any);
+	public static readonly EntityColumn PropertyNameEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.ItemFavouritesConfiguration), "PropertyName", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 	/// <summary>
 	/// Provides access to the DataColumn for this data table's "PropertyName" column.
     /// </summary>
@@ -216,7 +216,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 	/// <summary>
 	/// Provides access to the FensaFen.Persistence.EntityColumn for this data table's "PropertyPath" column.
 	/// </summary>
-	public static readonly EntityColumn PropertyPathEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.ItemFavouritesConfiguration), "PropertyPath", typeof(string), false, false, false, DataSourceAccessType.Any);
+	public static readonly EntityColumn PropertyPathEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.ItemFavouritesConfiguration), "PropertyPath", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 	/// <summary>
 	/// Provides access to the DataColumn for this data table's "PropertyPath" column.
     /// </summary>
@@ -261,7 +261,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 	/// <summary>
 	/// Provides access to the FensaFen.Persistence.EntityColumn for this data table's "IsStored" column.
 	/// </summary>
-	public static readonly EntityColumn IsStoredEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.ItemFavouritesConfiguration), "IsStored", typeof(bool), false, false, false, DataSourceAccessType.Any);
+	public static readonly EntityColumn IsStoredEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.ItemFavouritesConfiguration), "IsStored", typeof(bool), false, false, false, DataSourceAccessType.ReadWrite);
 	/// <summary>
 	/// Provides access to the DataColumn for this data table's "IsStored" column.
     /// </summary>

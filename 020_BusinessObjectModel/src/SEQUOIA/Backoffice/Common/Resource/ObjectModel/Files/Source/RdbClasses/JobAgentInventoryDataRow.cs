@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns the parent <see cref="AgentInventory"/> instance or <c>null</c> if not found.
     /// </summary>
-    [RelationProperty("AgentInventory_JobAgentInventory", QueryDirection.AsDefined)]
+    [RelationProperty("AgentInventory_JobAgentInventory", QueryDirection.ParentQuery)]
     public virtual global::CYRETIX.Sequoia.BusinessObjectModel.AgentInventory AgentInventory {
       get {
         global::CYRETIX.Sequoia.BusinessObjectModel.AgentInventory returnValue;
@@ -125,7 +125,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns the parent <see cref="JobHeader"/> instance or <c>null</c> if not found.
     /// </summary>
-    [RelationProperty("JobHeader_JobAgentInventory", QueryDirection.AsDefined)]
+    [RelationProperty("JobHeader_JobAgentInventory", QueryDirection.ParentQuery)]
     public virtual global::CYRETIX.Sequoia.BusinessObjectModel.JobHeader JobHeader {
       get {
         global::CYRETIX.Sequoia.BusinessObjectModel.JobHeader returnValue;
@@ -160,7 +160,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Provides access to the FensaFen.Persistence.EntityColumn for this data table's "JobAgentInventoryID" column.
     /// </summary>
-    public static readonly EntityColumn JobAgentInventoryIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.JobAgentInventory), "JobAgentInventoryID", typeof(System.Guid), false, true, false, DataSourceAccessType.Any);
+    public static readonly EntityColumn JobAgentInventoryIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.JobAgentInventory), "JobAgentInventoryID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Provides access to the DataColumn for this data table's "JobAgentInventoryID" column.
     /// </summary>
@@ -196,7 +196,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Provides access to the FensaFen.Persistence.EntityColumn for this data table's "JobHeaderID" column.
     /// </summary>
-    public static readonly EntityColumn JobHeaderIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.JobAgentInventory), "JobHeaderID", typeof(System.Guid), false, false, false, DataSourceAccessType.Any);
+    public static readonly EntityColumn JobHeaderIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.JobAgentInventory), "JobHeaderID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Provides access to the DataColumn for this data table's "JobHeaderID" column.
     /// </summary>
@@ -240,7 +240,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Provides access to the FensaFen.Persistence.EntityColumn for this data table's "AgentInventoryID" column.
     /// </summary>
-    public static readonly EntityColumn AgentInventoryIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.JobAgentInventory), "AgentInventoryID", typeof(System.Guid), false, false, false, DataSourceAccessType.Any);
+    public static readonly EntityColumn AgentInventoryIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.JobAgentInventory), "AgentInventoryID", typeof(System.Guid), false, false, false, DataSourceAccessType.ReadWrite);
     /// <summary>
     /// Provides access to the DataColumn for this data table's "AgentInventoryID" column.
     /// </summary>

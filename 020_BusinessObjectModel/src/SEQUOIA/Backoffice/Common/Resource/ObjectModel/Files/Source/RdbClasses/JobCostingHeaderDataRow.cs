@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
     /// <summary>
     /// Returns the child <see cref="JobTaskStatusJobCosting"/> instance or <c>null</c> if not found.
     /// </summary>
-    [RelationProperty("JobCostingHeader_JobTaskStatusJobCosting", QueryDirection.Inverse)]
+    [RelationProperty("JobCostingHeader_JobTaskStatusJobCosting", QueryDirection.ParentQuery)]
     public virtual global::CYRETIX.Sequoia.BusinessObjectModel.JobTaskStatusJobCosting JobTaskStatusJobCosting {
       get {
         global::CYRETIX.Sequoia.BusinessObjectModel.JobTaskStatusJobCosting returnValue;
@@ -113,7 +113,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 	/// <summary>
 	/// Provides access to the FensaFen.Persistence.EntityColumn for this data table's "JobCostingHeaderID" column.
 	/// </summary>
-	public static readonly EntityColumn JobCostingHeaderIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.JobCostingHeader), "JobCostingHeaderID", typeof(System.Guid), false, true, false, DataSourceAccessType.Any);
+	public static readonly EntityColumn JobCostingHeaderIDEntityColumn = new EntityColumn(typeof(CYRETIX.Sequoia.BusinessObjectModel.JobCostingHeader), "JobCostingHeaderID", typeof(System.Guid), false, true, false, DataSourceAccessType.ReadWrite);
 	/// <summary>
 	/// Provides access to the DataColumn for this data table's "JobCostingHeaderID" column.
     /// </summary>

@@ -1,0 +1,15 @@
+using System;
+
+namespace CYRETIX.Sequoia.Configuration.DataProviders.Domain
+{
+    public interface ICollectionNoteConfigurationData
+    {
+        Guid SiteId { get; set; }
+        byte[] HeaderContent { get; set; }
+        byte[] FooterContent { get; set; }
+        bool IncludeTradingConditions { get; set; }
+        bool IncludeDriverPhoto { get; set; }
+        bool SuppressConsigneeDetails { get; set; }
+        bool SuppressShipperDetails { get; set; }
+    }
+}

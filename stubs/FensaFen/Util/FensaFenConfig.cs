@@ -1,0 +1,50 @@
+// Stand-in for the FensaFen framework (FensaFen.Util): the framework's configuration, read from FensaFen.ibconfig in the
+// program's folder (<rdbKeys><rdbKey name="default" databaseProduct="…" connection="…" /></rdbKeys>).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace FensaFen.Util
+{
+  public class FensaFenConfig
+  {
+    public const string FileName = "FensaFen.ibconfig";
+
+    private static FensaFenConfig sInstance;
+
+    /// <summary>The configuration of this program (read once).</summary>
+    public static FensaFenConfig Instance
+    {
+      get { return sInstance ?? (sInstance = Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName))); }
+    }
+
+    public FensaFenConfig() { RdbKeys = new List<RdbKeyElement>(); }
+
+    /// <summary>The relational data source keys.</summary>
+    public List<RdbKeyElement> RdbKeys { get; private set; }
+
+    /// <summary>Reads a configuration file; a missing file gives an empty configuration.</summary>
+    public static FensaFenConfig Load(string pFileName)
+    {
+      var config = new FensaFenConfig();
+      if (!File.Exists(pFileName)) return config;
+      config.RdbKeys.AddRange(XDocument.Load(pFileName).Descendants("rdbKeys").Elements("rdbKey").Select(x => new RdbKeyElement
+      {
+        Name = (string)x.Attribute("name"),
+        DatabaseProduct = (string)x.Attribute("databaseProduct"),
+        Connection = (string)x.Attribute("connection")
+      }));
+      return config;
+    }
+  }
+
+  /// <summary>A relational data source key of the configuration.</summary>
+  public class RdbKeyElement
+  {
+    public string Name { get; set; }
+    public string DatabaseProduct { get; set; }
+    public string Connection { get; set; }
+  }
+}

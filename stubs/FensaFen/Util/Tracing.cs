@@ -1,0 +1,12 @@
+// Stand-in for the FensaFen framework (FensaFen.Util): the framework's trace output, written to System.Diagnostics.Trace.
+using System.Diagnostics;
+
+namespace FensaFen.Util
+{
+  public static class TraceFns
+  {
+    public static void WriteLine(string pMessage) { Trace.WriteLine(pMessage, "FensaFen"); }
+
+    public static void Flush() { Trace.Flush(); }
+  }
+}
