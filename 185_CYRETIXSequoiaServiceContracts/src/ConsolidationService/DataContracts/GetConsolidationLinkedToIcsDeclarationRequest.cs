@@ -1,6 +1,4 @@
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Common.Query.Fetching;
-using CYRETIX.Sequoia.Service.Contracts.CommonDto.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.ShipmentService.Dto;
 using ProtoBuf;

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Service.Contracts.CommonDto.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using ProtoBuf;
 

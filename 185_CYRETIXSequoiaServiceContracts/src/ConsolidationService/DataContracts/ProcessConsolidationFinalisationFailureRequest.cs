@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Service.Contracts.CommonDto.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
 using ProtoBuf;
 

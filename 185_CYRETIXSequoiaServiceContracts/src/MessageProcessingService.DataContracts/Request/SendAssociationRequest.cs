@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using CYRETIX.Common.Services.ProtoBuf;
 using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.Dto.Export;
 using ProtoBuf;
 

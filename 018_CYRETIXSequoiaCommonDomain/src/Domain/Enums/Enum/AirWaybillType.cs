@@ -4,6 +4,11 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 	{
 		Master = 0,
 		House = 1,
-		MasterHouse = 2
+		MasterHouse = 2,
+		// the value the air waybill header DTO mapper of the service contracts gives an unknown type
+		Unknown = 3,
+		// named by the air waybill rules of 161_Common (a historical waybill skips the prefix/master checks; a negotiated one the origin airport check)
+		Historical = 4,
+		Negotiated = 5
 	}
 }

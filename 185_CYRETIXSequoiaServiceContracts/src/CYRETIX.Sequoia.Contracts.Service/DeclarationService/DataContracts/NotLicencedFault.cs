@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Common.Domain.Enumerations;
 
 namespace CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts
 {

@@ -9,6 +9,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.DataContracts
     using CYRETIX.Sequoia.Common.Domain.Enum;
     using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
     using CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.Dto;
+    using CdsSaveDeclarationResultInformationDto = CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.Dto.CdsSaveDeclarationResultInformationDto;
     using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
     using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
 

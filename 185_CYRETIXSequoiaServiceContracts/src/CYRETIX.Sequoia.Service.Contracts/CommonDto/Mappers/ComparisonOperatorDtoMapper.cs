@@ -3,6 +3,8 @@ using CYRETIX.Sequoia.Service.Contracts.CommonDto.Dto;
 
 namespace CYRETIX.Sequoia.Service.Contracts.CommonDto.Mappers
 {
+    // The ids of ComparisonOperatorDto map one to one onto the members of the domain ComparisonOperator
+    // (matching names where the two lists share one: Equal, Contains, GreaterThan, IsBlank, Between, …).
     public static class ComparisonOperatorDtoMapper
     {
         public static ComparisonOperator ToDomain(this ComparisonOperatorDto dto)
@@ -12,67 +14,67 @@ namespace CYRETIX.Sequoia.Service.Contracts.CommonDto.Mappers
             switch (dto.ComparisonOperatorId)
             {
                 case 0:
-                    comparisonOperator = ComparisonOperator.Like;
+                    comparisonOperator = ComparisonOperator.Contains;
                     break;
                 case 1:
-                    comparisonOperator = ComparisonOperator.EqualTo;
+                    comparisonOperator = ComparisonOperator.Equal;
                     break;
                 case 2:
-                    comparisonOperator = ComparisonOperator.NotEqualTo;
+                    comparisonOperator = ComparisonOperator.NotEqual;
                     break;
                 case 3:
-                    comparisonOperator = ComparisonOperator.EqualToAny;
+                    comparisonOperator = ComparisonOperator.InThisWeek;
                     break;
                 case 4:
-                    comparisonOperator = ComparisonOperator.NotEqualToAny;
+                    comparisonOperator = ComparisonOperator.InThisMonth;
                     break;
                 case 5:
                     comparisonOperator = ComparisonOperator.GreaterThan;
                     break;
                 case 6:
-                    comparisonOperator = ComparisonOperator.GreaterThanOrEqualTo;
+                    comparisonOperator = ComparisonOperator.GreaterThanOrEqual;
                     break;
                 case 7:
                     comparisonOperator = ComparisonOperator.LessThan;
                     break;
                 case 8:
-                    comparisonOperator = ComparisonOperator.LessThanOrEqualTo;
+                    comparisonOperator = ComparisonOperator.LessThanOrEqual;
                     break;
                 case 9:
-                    comparisonOperator = ComparisonOperator.NotLike;
+                    comparisonOperator = ComparisonOperator.DoesNotContain;
                     break;
                 case 10:
-                    comparisonOperator = ComparisonOperator.IsNull;
+                    comparisonOperator = ComparisonOperator.IsBlank;
                     break;
                 case 11:
-                    comparisonOperator = ComparisonOperator.NotNull;
+                    comparisonOperator = ComparisonOperator.IsNotBlank;
                     break;
                 case 12:
-                    comparisonOperator = ComparisonOperator.Include;
+                    comparisonOperator = ComparisonOperator.InThisYear;
                     break;
                 case 13:
-                    comparisonOperator = ComparisonOperator.DoesNotInclude;
+                    comparisonOperator = ComparisonOperator.InLastWeek;
                     break;
                 case 14:
-                    comparisonOperator = ComparisonOperator.IncludeSelectedSubscriptionCharges;
+                    comparisonOperator = ComparisonOperator.InLastMonth;
                     break;
                 case 15:
-                    comparisonOperator = ComparisonOperator.DoesNotIncludeSelectedSubscriptionCharges;
+                    comparisonOperator = ComparisonOperator.InLastYear;
                     break;
                 case 16:
-                    comparisonOperator = ComparisonOperator.NotIncludeSelectedOtherCharges;
+                    comparisonOperator = ComparisonOperator.InLastNumberOfDays;
                     break;
                 case 17:
-                    comparisonOperator = ComparisonOperator.NotDoesNotIncludeSelectedOtherCharges;
+                    comparisonOperator = ComparisonOperator.IsInMonth;
                     break;
                 case 18:
-                    comparisonOperator = ComparisonOperator.Empty;
+                    comparisonOperator = ComparisonOperator.StartsWith;
                     break;
                 case 19:
-                    comparisonOperator = ComparisonOperator.NotEmpty;
+                    comparisonOperator = ComparisonOperator.EndsWith;
                     break;
                 case 20:
-                    comparisonOperator = ComparisonOperator.GreaterThanOrEqualToLessThan;
+                    comparisonOperator = ComparisonOperator.Between;
                     break;
             }
             return comparisonOperator;
@@ -83,67 +85,67 @@ namespace CYRETIX.Sequoia.Service.Contracts.CommonDto.Mappers
             var comparisonOperatorDto = new ComparisonOperatorDto();
             switch (comparisonOperator)
             {
-                case ComparisonOperator.Like:
+                case ComparisonOperator.Contains:
                     comparisonOperatorDto.ComparisonOperatorId = 0;
                     break;
-                case ComparisonOperator.EqualTo:
+                case ComparisonOperator.Equal:
                     comparisonOperatorDto.ComparisonOperatorId = 1;
                     break;
-                case ComparisonOperator.NotEqualTo:
+                case ComparisonOperator.NotEqual:
                     comparisonOperatorDto.ComparisonOperatorId = 2;
                     break;
-                case ComparisonOperator.EqualToAny:
+                case ComparisonOperator.InThisWeek:
                     comparisonOperatorDto.ComparisonOperatorId = 3;
                     break;
-                case ComparisonOperator.NotEqualToAny:
+                case ComparisonOperator.InThisMonth:
                     comparisonOperatorDto.ComparisonOperatorId = 4;
                     break;
                 case ComparisonOperator.GreaterThan:
                     comparisonOperatorDto.ComparisonOperatorId = 5;
                     break;
-                case ComparisonOperator.GreaterThanOrEqualTo:
+                case ComparisonOperator.GreaterThanOrEqual:
                     comparisonOperatorDto.ComparisonOperatorId = 6;
                     break;
                 case ComparisonOperator.LessThan:
                     comparisonOperatorDto.ComparisonOperatorId = 7;
                     break;
-                case ComparisonOperator.LessThanOrEqualTo:
+                case ComparisonOperator.LessThanOrEqual:
                     comparisonOperatorDto.ComparisonOperatorId = 8;
                     break;
-                case ComparisonOperator.NotLike:
+                case ComparisonOperator.DoesNotContain:
                     comparisonOperatorDto.ComparisonOperatorId = 9;
                     break;
-                case ComparisonOperator.IsNull:
+                case ComparisonOperator.IsBlank:
                     comparisonOperatorDto.ComparisonOperatorId = 10;
                     break;
-                case ComparisonOperator.NotNull:
+                case ComparisonOperator.IsNotBlank:
                     comparisonOperatorDto.ComparisonOperatorId = 11;
                     break;
-                case ComparisonOperator.Include:
+                case ComparisonOperator.InThisYear:
                     comparisonOperatorDto.ComparisonOperatorId = 12;
                     break;
-                case ComparisonOperator.DoesNotInclude:
+                case ComparisonOperator.InLastWeek:
                     comparisonOperatorDto.ComparisonOperatorId = 13;
                     break;
-                case ComparisonOperator.IncludeSelectedSubscriptionCharges:
+                case ComparisonOperator.InLastMonth:
                     comparisonOperatorDto.ComparisonOperatorId = 14;
                     break;
-                case ComparisonOperator.DoesNotIncludeSelectedSubscriptionCharges:
+                case ComparisonOperator.InLastYear:
                     comparisonOperatorDto.ComparisonOperatorId = 15;
                     break;
-                case ComparisonOperator.NotIncludeSelectedOtherCharges:
+                case ComparisonOperator.InLastNumberOfDays:
                     comparisonOperatorDto.ComparisonOperatorId = 16;
                     break;
-                case ComparisonOperator.NotDoesNotIncludeSelectedOtherCharges:
+                case ComparisonOperator.IsInMonth:
                     comparisonOperatorDto.ComparisonOperatorId = 17;
                     break;
-                case ComparisonOperator.Empty:
+                case ComparisonOperator.StartsWith:
                     comparisonOperatorDto.ComparisonOperatorId = 18;
                     break;
-                case ComparisonOperator.NotEmpty:
+                case ComparisonOperator.EndsWith:
                     comparisonOperatorDto.ComparisonOperatorId = 19;
                     break;
-                case ComparisonOperator.GreaterThanOrEqualToLessThan:
+                case ComparisonOperator.Between:
                     comparisonOperatorDto.ComparisonOperatorId = 20;
                     break;
             }

@@ -12,7 +12,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.CommonDto.Mappers
             switch (dto.QueryOperatorId)
             {
                 case 0:
-                    queryOperator = QueryOperator.None;
+                    queryOperator = QueryOperator.NotSet;
                     break;
                 case 1:
                     queryOperator = QueryOperator.And;
@@ -30,7 +30,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.CommonDto.Mappers
 
             switch (queryOperator)
             {
-                case QueryOperator.None:
+                case QueryOperator.NotSet:
                     queryOperatorDto.QueryOperatorId = 0;
                     break;
                 case QueryOperator.And:

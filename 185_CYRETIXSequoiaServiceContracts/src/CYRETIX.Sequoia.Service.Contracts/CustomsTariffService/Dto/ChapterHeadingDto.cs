@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Common.Domain.Entities.CustomsTariff.Dto;
 using ProtoBuf;
 
 namespace CYRETIX.Sequoia.Service.Contracts.CustomsTariffService.Dto

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Service.Contracts.RegistryService.Dto;
 
 namespace CYRETIX.Sequoia.Service.Contracts.DeclarationService.Dto
 {

@@ -1,4 +1,3 @@
-using CYRETIX.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Dto;

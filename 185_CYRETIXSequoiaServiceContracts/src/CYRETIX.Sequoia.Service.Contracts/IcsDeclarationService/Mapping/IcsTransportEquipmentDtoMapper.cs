@@ -1,7 +1,5 @@
 namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Mapping
 {
-	using CYRETIX.Common.DesignByContract;
-	using CYRETIX.Sequoia.Common.Domain.Facades;
 
 	using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
 	using CYRETIX.Sequoia.Common.Domain.Factories;

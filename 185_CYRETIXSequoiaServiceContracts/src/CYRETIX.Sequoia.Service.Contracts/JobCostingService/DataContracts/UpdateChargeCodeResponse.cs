@@ -3,11 +3,9 @@
 using System.Runtime.Serialization;
 using CYRETIX.Sequoia.Common.Query;
 
-using CYRETIX.Sequoia.Service.Contracts.Constants;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using AutoMapper;
-using CYRETIX.Common.Contract.Version;
 using ProtoBuf;
 #endregion
 namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using CYRETIX.Sequoia.Common.Query;
-using CYRETIX.Sequoia.Service.Contracts.Constants;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
 namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
 {

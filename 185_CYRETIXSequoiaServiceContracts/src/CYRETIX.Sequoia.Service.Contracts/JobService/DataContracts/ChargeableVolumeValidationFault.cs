@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 namespace CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts
 {
     [DataContract]
-    public class ChargeableVolumeValidationFault : ValidationHelper.IValidationFault
+    public class ChargeableVolumeValidationFault : CYRETIX.Sequoia.Common.Domain.Validation.ValidationHelper.IValidationFault
     {
         [DataMember]
         public IList<string> ValidationErrors { get; set; }

@@ -3,8 +3,6 @@ namespace CYRETIX.Sequoia.Service.Contracts.NctsService.Mappers
     using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
     using CYRETIX.Sequoia.Common.Domain.Factories;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-    using CYRETIX.Sequoia.Common.Api.Dto.Errors;
-    using CYRETIX.Sequoia.Common.Api.Mapping;
     using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
     using CYRETIX.Sequoia.Service.Contracts.NctsService.Dto;
     using System.ServiceModel;

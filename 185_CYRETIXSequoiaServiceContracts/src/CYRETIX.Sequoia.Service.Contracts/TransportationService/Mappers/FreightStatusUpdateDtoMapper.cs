@@ -1,7 +1,6 @@
 using System.Linq;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Service.Contracts.RoutingService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
 using Omu.ValueInjecter;
 

@@ -1,9 +1,9 @@
 using System.Linq;
-using CYRETIX.Velrano.Common.Domain.Entities.Ics;
-using CYRETIX.Velrano.Common.Domain.Factories;
-using CYRETIX.Velrano.Service.Contracts.IcsDeclarationService.Dto;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Dto;
 
-namespace CYRETIX.Velrano.Service.Contracts.IcsDeclarationService.Mapping
+namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Mapping
 {
     /// <summary>
     /// Mapping extensions for <see cref="IcsGoodsShipmentDto"/> object.
@@ -49,7 +49,7 @@ namespace CYRETIX.Velrano.Service.Contracts.IcsDeclarationService.Mapping
             }
 
             //// Create a new domain object
-            var cyretixDomainObject = domainEntitiesProvider.CreateVelranoEntity<IIcsGoodsShipment>();
+            var cyretixDomainObject = domainEntitiesProvider.CreateSequoiaEntity<IIcsGoodsShipment>();
 
             //// populate the values
             cyretixDomainObject.Buyer = publicDto.Buyer.ToDomain(domainEntitiesProvider);

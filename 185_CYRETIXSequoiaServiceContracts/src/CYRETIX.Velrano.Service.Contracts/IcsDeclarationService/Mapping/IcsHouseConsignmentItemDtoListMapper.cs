@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using CYRETIX.Velrano.Common.Domain.Entities.Ics;
-using CYRETIX.Velrano.Common.Domain.Factories;
-using CYRETIX.Velrano.Service.Contracts.IcsDeclarationService.Dto;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Dto;
 
-namespace CYRETIX.Velrano.Service.Contracts.IcsDeclarationService.Mapping
+namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Mapping
 {
     /// <summary>
     /// Mapping extensions for list of <see cref="IcsHouseConsignmentItemDto"/> objects.

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using CYRETIX.Velrano.Common.Domain.Entities.Ics;
-using CYRETIX.Velrano.Common.Domain.Factories;
-using CYRETIX.Velrano.Service.Contracts.IcsDeclarationService.Dto;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Dto;
 
-namespace CYRETIX.Velrano.Service.Contracts.IcsDeclarationService.Mapping
+namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Mapping
 {
     public static class IcsMessageSummaryDtoMapper
     {
@@ -40,7 +40,7 @@ namespace CYRETIX.Velrano.Service.Contracts.IcsDeclarationService.Mapping
             var domainList = new List<IIcsMessageSummary>();
             dtoList.ForEach(dto =>
                 {
-                    var domainObj = domainEntitiesProvider.CreateVelranoEntity<IIcsMessageSummary>();
+                    var domainObj = domainEntitiesProvider.CreateSequoiaEntity<IIcsMessageSummary>();
                     {
                         domainObj.LocalReferenceNumber = dto.LocalReferenceNumber;
                         domainObj.MessageId = dto.MessageId;

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using CYRETIX.Common.Services.ProtoBuf;
 using ProtoBuf;
 
 namespace CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Request.Ics

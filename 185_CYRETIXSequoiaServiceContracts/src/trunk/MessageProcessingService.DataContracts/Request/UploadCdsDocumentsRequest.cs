@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using CYRETIX.Common.Services.ProtoBuf;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
 using ProtoBuf;
 

@@ -4,9 +4,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.Query;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
-using CYRETIX.Sequoia.Service.Contracts.TransportationService.Enum;
 using Omu.ValueInjecter;
 
 namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.Mappers

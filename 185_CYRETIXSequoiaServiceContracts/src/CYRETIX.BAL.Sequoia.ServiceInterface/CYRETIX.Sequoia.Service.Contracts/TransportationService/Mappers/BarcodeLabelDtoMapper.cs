@@ -2,7 +2,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.Query;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using Omu.ValueInjecter;

@@ -1,8 +1,6 @@
 using System.Linq;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.TimeAndDistance;
-using CYRETIX.Sequoia.Service.Contracts.Query;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
 using Omu.ValueInjecter;
 

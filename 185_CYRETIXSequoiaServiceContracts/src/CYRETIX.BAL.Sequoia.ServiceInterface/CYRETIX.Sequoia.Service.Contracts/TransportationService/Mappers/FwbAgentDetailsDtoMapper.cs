@@ -3,7 +3,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.Query;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
 using Omu.ValueInjecter;
 

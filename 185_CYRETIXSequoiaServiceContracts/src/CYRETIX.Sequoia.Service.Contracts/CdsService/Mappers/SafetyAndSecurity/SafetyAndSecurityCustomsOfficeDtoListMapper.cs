@@ -1,9 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using Sequoia = CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
 
 namespace CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers.SafetyAndSecurity
 {
+    using Sequoia = CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
+
     public static class SafetyAndSecurityCustomsOfficeDtoListMapper
     {
         #region "To Dto"

@@ -1,7 +1,7 @@
-using Sequoia = CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
-
 namespace CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers.SafetyAndSecurity
 {
+    using Sequoia = CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
+
     public static class SafetyAndSecurityDeclarationItemDtoMapper
     {
         #region "To Dto"

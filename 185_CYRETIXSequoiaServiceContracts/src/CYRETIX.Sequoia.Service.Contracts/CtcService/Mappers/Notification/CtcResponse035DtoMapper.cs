@@ -2,7 +2,6 @@ namespace CYRETIX.Sequoia.Service.Contracts.CtcService.Mappers.Notification
 {
     using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Notification;
     using CYRETIX.Sequoia.Common.Domain.Factories;
-    using CYRETIX.Sequoia.Common.Domain.Services;
     using CYRETIX.Sequoia.Service.Contracts.CtcService.Dto.Notification;
     using CYRETIX.Sequoia.Service.Contracts.CtcService.Mappers.Declaration;
 

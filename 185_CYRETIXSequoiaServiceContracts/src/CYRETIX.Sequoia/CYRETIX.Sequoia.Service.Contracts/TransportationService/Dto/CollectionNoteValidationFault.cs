@@ -5,7 +5,7 @@ using CYRETIX.Sequoia.Common.Domain.Validation;
 namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto
 {
     [DataContract]
-    public class CollectionNoteValidationFault : ValidationHelper.IValidationFault
+    public class CollectionNoteValidationFault : CYRETIX.Sequoia.Common.Domain.Validation.ValidationHelper.IValidationFault
     {
         public CollectionNoteValidationFault()
         {

@@ -5,7 +5,7 @@ using CYRETIX.Sequoia.Common.Domain.Validation;
 namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto
 {
     [DataContract]
-    public class DeliveryNoteValidationFault : ValidationHelper.IValidationFault
+    public class DeliveryNoteValidationFault : CYRETIX.Sequoia.Common.Domain.Validation.ValidationHelper.IValidationFault
     {
         public DeliveryNoteValidationFault()
         {

@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Common.Domain.Entities.Configuration;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Dto;

@@ -1,7 +1,6 @@
 using System.Linq;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Validation.Events;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers;
 using Omu.ValueInjecter;

@@ -2,7 +2,6 @@ namespace CYRETIX.Sequoia.Service.Contracts.UserService.DataContracts
 {
     using System.Runtime.Serialization;
 
-    using CYRETIX.Sequoia.Service.Contracts.BificService.Dto;
     using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 
     using ProtoBuf;

@@ -3,7 +3,6 @@ namespace CYRETIX.Sequoia.Service.Contracts.UserService.DataContracts
     using System;
     using System.Runtime.Serialization;
 
-    using CYRETIX.Sequoia.Service.Contracts.BificService.Dto;
 
     using ProtoBuf;
 

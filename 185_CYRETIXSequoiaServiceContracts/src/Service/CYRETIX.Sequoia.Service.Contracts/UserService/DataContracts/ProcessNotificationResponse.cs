@@ -1,7 +1,6 @@
 namespace CYRETIX.Sequoia.Service.Contracts.UserService.DataContracts
 {
     using System.Runtime.Serialization;
-    using CYRETIX.Sequoia.Service.Contracts.BificService.Dto;
 
     using ProtoBuf;
 

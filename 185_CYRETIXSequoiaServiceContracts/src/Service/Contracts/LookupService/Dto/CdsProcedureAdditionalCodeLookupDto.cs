@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Service.Contracts.BaseService.Dto;
 using ProtoBuf;
 
 namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto

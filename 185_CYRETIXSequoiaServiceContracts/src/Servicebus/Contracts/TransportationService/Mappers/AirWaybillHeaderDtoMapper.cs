@@ -152,11 +152,11 @@ namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.Mappers
             switch (airWaybillType)
             {
                 case 0:
-                    return AirWaybillType.Unknown;
-                case 1:
                     return AirWaybillType.Master;
-                case 2:
+                case 1:
                     return AirWaybillType.House;
+                case 2:
+                    return AirWaybillType.MasterHouse;
                 default:
                     return AirWaybillType.Unknown;
             }

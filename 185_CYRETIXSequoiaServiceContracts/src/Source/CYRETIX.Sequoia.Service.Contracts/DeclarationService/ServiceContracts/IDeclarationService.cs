@@ -1,7 +1,4 @@
 using System.ServiceModel;
-using CYRETIX.Common.ServiceModel;
-using CYRETIX.Sequoia.Common.SoaSecurity;
-using CYRETIX.Sequoia.Common.SoaSecurity.ServiceModel;
 using CYRETIX.Sequoia.Service.Contracts.CrmService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts;
 

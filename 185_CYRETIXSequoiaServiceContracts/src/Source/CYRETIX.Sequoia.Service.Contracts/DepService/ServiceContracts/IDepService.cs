@@ -1,6 +1,3 @@
-using CYRETIX.Common.ServiceModel;
-using CYRETIX.Sequoia.Common.SoaSecurity;
-using CYRETIX.Sequoia.Common.SoaSecurity.ServiceModel;
 using CYRETIX.Sequoia.Service.Contracts.DepService.DataContracts;
 using System.ServiceModel;
 

@@ -1,5 +1,3 @@
-using CYRETIX.Sequoia.Common.Domain.Exceptions.Resources;
-using CYRETIX.Sequoia.Common.Domain.Validation.Service;
 
 namespace CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts
 {

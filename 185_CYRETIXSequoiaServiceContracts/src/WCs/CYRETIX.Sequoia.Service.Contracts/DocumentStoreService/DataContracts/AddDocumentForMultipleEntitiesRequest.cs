@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Common.Domain.Contracts.DocumentStore;
-using CYRETIX.Sequoia.Common.Domain.ValueObjects.Document;
 using CYRETIX.Sequoia.Service.Contracts.DocumentStoreService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using ProtoBuf;

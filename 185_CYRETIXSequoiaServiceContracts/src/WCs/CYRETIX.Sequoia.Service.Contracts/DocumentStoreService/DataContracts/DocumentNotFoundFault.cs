@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Common.Domain.Exceptions.Resources;
 
 namespace CYRETIX.Sequoia.Service.Contracts.DocumentStoreService.DataContracts
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Common.Domain.Validation.Service;
 
 namespace CYRETIX.Sequoia.Service.Contracts.DocumentStoreService.DataContracts
 {

@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.Common.Domain.Entities.DocumentStore;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Validation.Service;
 using CYRETIX.Sequoia.Service.Contracts.DocumentStoreService.Dto;
 using Omu.ValueInjecter;
 

@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Query.Entities;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers;

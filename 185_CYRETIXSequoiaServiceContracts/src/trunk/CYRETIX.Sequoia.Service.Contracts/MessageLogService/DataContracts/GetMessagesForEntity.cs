@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using CYRETIX.Common.Services.Data;
-using CYRETIX.Common.Services.ProtoBuf;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.MessageLogService.Dto;
 using ProtoBuf;

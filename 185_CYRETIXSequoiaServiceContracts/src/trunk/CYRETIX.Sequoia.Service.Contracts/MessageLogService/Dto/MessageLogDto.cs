@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using CYRETIX.Common.Services.ProtoBuf;
 using ProtoBuf;
 
 namespace CYRETIX.Sequoia.Service.Contracts.MessageLogService.Dto

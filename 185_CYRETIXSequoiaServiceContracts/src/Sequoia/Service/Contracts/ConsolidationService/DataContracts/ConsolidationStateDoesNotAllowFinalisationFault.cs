@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Service.Contracts.CommonDto.DataContracts;
 
 namespace CYRETIX.Sequoia.Service.Contracts.ConsolidationService.DataContracts
 {

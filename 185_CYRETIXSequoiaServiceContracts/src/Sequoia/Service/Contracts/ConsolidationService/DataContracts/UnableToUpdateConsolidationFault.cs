@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using CYRETIX.Sequoia.Service.Contracts.CommonDto.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 
 namespace CYRETIX.Sequoia.Service.Contracts.ConsolidationService.DataContracts

@@ -2,7 +2,6 @@ namespace CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts
 {
     using System;
     using System.Runtime.Serialization;
-    using CommonDto.DataContracts.Errors;
     using ProtoBuf;
 
     /// <summary>

@@ -1,7 +1,6 @@
 namespace CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts
 {
     using System.Runtime.Serialization;
-    using CommonDto.DataContracts.Errors;
 
     /// <summary>
     /// Fault generated in the event that a guarantee report request is made by 

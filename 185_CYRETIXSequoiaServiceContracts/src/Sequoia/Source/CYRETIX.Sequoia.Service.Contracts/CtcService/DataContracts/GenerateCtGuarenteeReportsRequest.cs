@@ -1,7 +1,6 @@
 namespace CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts
 {
     using System.Runtime.Serialization;
-    using CommonDto.DataContracts.Errors;
     using CommonDto.Dto;
     using ProtoBuf;
 

@@ -2,8 +2,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts
 {
     using System;
     using System.Runtime.Serialization;
-    using CommonDto.DataContracts.Errors;
-    using Domain.Enum;
+    using CYRETIX.Sequoia.Common.Domain.Enum;
     using ProtoBuf;
 
     /// <summary>

@@ -3,7 +3,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.Validation;
 using CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using Omu.ValueInjecter;
@@ -15,7 +14,6 @@ namespace CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.Mappers
     using CYRETIX.Sequoia.Common.Domain.Factories;
     using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
     using CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers;
-    using CYRETIX.Sequoia.Service.Contracts.CdsService.Validation;
     using CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.Dto;
     using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
     using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;

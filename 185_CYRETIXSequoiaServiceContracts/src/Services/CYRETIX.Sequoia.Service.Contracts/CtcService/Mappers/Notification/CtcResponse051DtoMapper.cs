@@ -3,7 +3,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Notification;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.Dto.Notification;
-using CYRETIX.Sequoia.Service.Contracts.CtcService.Enums;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.Mappers.Declaration;
 
 namespace CYRETIX.Sequoia.Service.Contracts.CtcService.Mappers.Notification

@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto
 {
     [DataContract]
-    public class ConsignmentSecurityDeclarationFault : ValidationHelper.IValidationFault
+    public class ConsignmentSecurityDeclarationFault : CYRETIX.Sequoia.Common.Domain.Validation.ValidationHelper.IValidationFault
     {
         [DataMember]
         public IList<string> ValidationErrors { get; set; }

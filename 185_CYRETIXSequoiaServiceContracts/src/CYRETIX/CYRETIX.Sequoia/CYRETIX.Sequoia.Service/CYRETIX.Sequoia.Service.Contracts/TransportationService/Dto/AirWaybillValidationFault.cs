@@ -8,7 +8,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto
     /// Represents an AirWaybillValidationFault DTO.
     /// </summary>
     [DataContract]
-    public class AirWaybillValidationFault : ValidationHelper.IValidationFault
+    public class AirWaybillValidationFault : CYRETIX.Sequoia.Common.Domain.Validation.ValidationHelper.IValidationFault
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="AirWaybillValidationFault"/> class.

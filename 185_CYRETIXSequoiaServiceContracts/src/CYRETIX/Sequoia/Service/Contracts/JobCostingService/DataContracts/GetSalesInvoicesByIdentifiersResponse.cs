@@ -4,7 +4,6 @@ using CYRETIX.Sequoia.Service.Contracts.Events;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
 using ProtoBuf;
-using CYRETIX.Sequoia.Service.Contracts.Person.Dto;
 
 namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
 {

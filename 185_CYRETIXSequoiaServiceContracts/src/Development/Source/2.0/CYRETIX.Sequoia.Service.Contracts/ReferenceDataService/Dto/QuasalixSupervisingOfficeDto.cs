@@ -8,7 +8,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.ReferenceData;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Common.Domain.Query;
 
 namespace CYRETIX.Sequoia.Service.Contracts.ReferenceDataService.Dto
 {

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using CYRETIX.Common.Domain;
 using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Dto;
 using ProtoBuf;
 

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using CYRETIX.Common.Domain;
 using ProtoBuf;
 
 namespace CYRETIX.Sequoia.Service.Contracts.ConfigurationService.DataContracts

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using CYRETIX.Common.Domain.Serialisation;
 using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Dto;
 using ProtoBuf;
 

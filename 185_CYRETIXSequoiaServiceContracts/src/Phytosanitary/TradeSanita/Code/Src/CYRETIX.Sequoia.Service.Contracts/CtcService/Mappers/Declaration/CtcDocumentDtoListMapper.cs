@@ -1,5 +1,7 @@
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Service.Contracts.CtcService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.Dto.Declaration;
 using System.Collections.Generic;
 using System.Linq;
