@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.SpreadsheetReader;
 using CYRETIX.Sequoia.Common.Domain.Factories;
@@ -42,7 +42,7 @@ namespace CYRETIX.Sequoia.Worksheet.Translators.Providers
 
             try
             {
-                IWorkbook workbook = workbookProvider.GetWorkbook(worksheetStream, SpreadsheetType.Xssf);
+                IWorkbook workbook = workbookProvider.GetWorkbook(worksheetStream, SpreadsheetType.Xlsx);
 
                 Logger.Debug("Creating new reader for the Xlsx worksheet");
                 var worksheetReader = new ExcelWorksheetReader(workbook);
@@ -88,7 +88,7 @@ namespace CYRETIX.Sequoia.Worksheet.Translators.Providers
 
             try
             {
-                IWorkbook workbook = workbookProvider.GetWorkbook(worksheetStream, SpreadsheetType.BIFF);
+                IWorkbook workbook = workbookProvider.GetWorkbook(worksheetStream, SpreadsheetType.Biff);
                 Logger.Debug("Creating new reader for the BIFF worksheet");
 
                 var worksheetReader = new ExcelWorksheetReader(workbook);

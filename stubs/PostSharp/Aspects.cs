@@ -174,7 +174,7 @@ namespace PostSharp.Aspects
             m_Body = body;
         }
 
-        public MethodBase Method { get; private set; }
+        public MethodBase Method { get; set; }
         public Arguments Arguments { get; private set; }
         public object ReturnValue { get; set; }
 
@@ -192,7 +192,7 @@ namespace PostSharp.Aspects
     [Serializable]
     [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Event, AllowMultiple = true, Inherited = false)]
     [MulticastAttributeUsage(MulticastTargets.Method)]
-    public abstract class MethodInterceptionAspect : MethodLevelAspect
+    public abstract class MethodInterceptionAspect : MethodLevelAspect, IMethodInterceptionAspect
     {
         public virtual void OnInvoke(MethodInterceptionArgs args)
         {

@@ -18,7 +18,7 @@ namespace CYRETIX.Sequoia.DevForce.Filtering.QueryTranslators
 
             foreach (var queryGroup in queryGroups)
             {
-                if (queryGroup.GroupOperator != Common.Domain.Entities.Query.FilterCriteria.Enums.QueryOperator.NOT)
+                if (queryGroup.GroupOperator != Common.Domain.Entities.Query.FilterCriteria.Enums.QueryOperator.NotSet)
                 {
                     sb.Append(string.Format(" {0} ", queryGroup.GroupOperator));
                 }
@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.DevForce.Filtering.QueryTranslators
 
                 foreach (var queryLine in queryGroup.QueryLines)
                 {                    
-                    if (queryLine.LineOperator != Common.Domain.Entities.Query.FilterCriteria.Enums.QueryOperator.NOT)
+                    if (queryLine.LineOperator != Common.Domain.Entities.Query.FilterCriteria.Enums.QueryOperator.NotSet)
                     {
                         sb.Append(string.Format (" {0} ", queryLine.LineOperator));
                     }
@@ -43,58 +43,55 @@ namespace CYRETIX.Sequoia.DevForce.Filtering.QueryTranslators
         {
             switch (queryLine.Operator)
             {
-                case ComparisonOperator.Equals:
+                case ComparisonOperator.Equal:
                     return string.Format("[{0}] = '{1}'",
                                          queryLine.QueryField, EscapeValue(queryLine.MatchArguments.First()));
-                case ComparisonOperator.DoesNotEqual:
+                case ComparisonOperator.NotEqual:
                     return string.Format("[{0}] <> '{1}'",
                                          queryLine.QueryField, EscapeValue(queryLine.MatchArguments.First()));
                 case ComparisonOperator.StartsWith:
                     return string.Format("[{0}] Like '{1}%'",
                                          queryLine.QueryField, EscapeValue(queryLine.MatchArguments.First()));
-                case ComparisonOperator.DoesNotStartWith:
-                    return string.Format("[{0}] not Like '{1}%'",
-                                         queryLine.QueryField, EscapeValue(queryLine.MatchArguments.First()));
                 case ComparisonOperator.Contains:
                     return string.Format("[{0}] Like '%{1}%'",
                                          queryLine.QueryField, EscapeValue(queryLine.MatchArguments.First()));
-                case ComparisonOperator.DoestNotContain:
+                case ComparisonOperator.DoesNotContain:
                     return string.Format("[{0}] not Like '%{1}%'",
                                          queryLine.QueryField, EscapeValue(queryLine.MatchArguments.First()));
-                case ComparisonOperator.IsEmptyOrZero:
+                case ComparisonOperator.IsBlank:
                     return string.Format("([{0}] = '' Or [{0}] is null)",
                                          queryLine.QueryField);
-                case ComparisonOperator.IsNotEmpty:
+                case ComparisonOperator.IsNotBlank:
                     return string.Format("([{0}] <> '' And [{0}] is not null)",
                                          queryLine.QueryField);
 
-            	case ComparisonOperator.ThisWeek:
+            	case ComparisonOperator.InThisWeek:
                     var today1 = DateTime.Now;
 					return string.Format("[{0}] Between('{1}', '{2}')", queryLine.QueryField, today1.GetFirstDayOfWeek(), today1.GetLastDayOfWeek());
-                case ComparisonOperator.LastWeek:
+                case ComparisonOperator.InLastWeek:
                     var today2 = DateTime.Now;
 					return string.Format("[{0}] Between('{1}', '{2}')", queryLine.QueryField, today2.GetFirstDayOfWeek().AddDays(-7), today2.GetLastDayOfWeek().AddDays(-7));
-                case ComparisonOperator.ThisMonth:
+                case ComparisonOperator.InThisMonth:
                     var today3 = DateTime.Now;
 					return string.Format("[{0}] Between('{1}', '{2}')", queryLine.QueryField, GetFirstDayOfThisMonth(today3), today3.GetLastDayOfMonth());
-                case ComparisonOperator.LastMonth:
+                case ComparisonOperator.InLastMonth:
                     var today4 = DateTime.Now;
                     return string.Format("[{0}] Between('{1}', '{2}')", queryLine.QueryField, GetFirstDayOfLastMonth(today4), GetLastDayOfLastMonth(today4));
-                case ComparisonOperator.ThisYear:
+                case ComparisonOperator.InThisYear:
                     var today5 = DateTime.Now;
                     return string.Format("[{0}] Between('{1}', '{2}')", queryLine.QueryField, GetFirstDayOfThisYear(today5), GetLastDayOfThisYear(today5));
-                case ComparisonOperator.LastYear:
+                case ComparisonOperator.InLastYear:
                     var today6 = DateTime.Now;
                     return string.Format("[{0}] Between('{1}', '{2}')", queryLine.QueryField, GetFirstDayOfLastYear(today6), GetLastDayOfLastYear(today6));
                 case ComparisonOperator.Between:
                     return string.Format("[{0}] Between('{1}', '{2}')", queryLine.QueryField, EscapeValue(queryLine.MatchArguments.First()), EscapeValue(queryLine.MatchArguments.Last()));
-                case ComparisonOperator.GreaterThanDate:
+                case ComparisonOperator.GreaterThanOrEqual:
                     return string.Format("[{0}] >= '{1}'", queryLine.QueryField, EscapeValue(queryLine.MatchArguments.First()));
-                case ComparisonOperator.LeesThanDate:
+                case ComparisonOperator.LessThanOrEqual:
                     return string.Format("[{0}] <= '{1}'", queryLine.QueryField, EscapeValue(queryLine.MatchArguments.First()));
-                case ComparisonOperator.ThisMonthFromToday:
+                case ComparisonOperator.IsInMonth:
 					return string.Format("[{0}] Between('{1}', '{2}')", queryLine.QueryField, GetFirstDayOfThisMonth((DateTime)queryLine.MatchArguments.First()), ((DateTime)queryLine.MatchArguments.First()).GetLastDayOfMonth());
-                case ComparisonOperator.Newerthandays:
+                case ComparisonOperator.InLastNumberOfDays:
                     var today8 = DateTime.Now; 
                     var days = Convert.ToDouble(queryLine.MatchArguments.First());
                     var minuteRounded = new DateTime(today8.Year, today8.Month, today8.Day, today8.Hour, today8.Minute, today8.Second);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 
 namespace CYRETIX.Sequoia.DevForce.Filtering
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using CYRETIX.Common;
 using CYRETIX.Common.SpreadsheetReader;
-using CYRETIX.Common.SpreadsheetReader.Excel;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Worksheet.Translators.Interface;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
 using CYRETIX.Sequoia.Reporting.Common.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;

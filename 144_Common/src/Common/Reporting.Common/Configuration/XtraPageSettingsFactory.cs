@@ -35,7 +35,7 @@ namespace CYRETIX.Sequoia.Reporting.Common.Configuration
             catch (Exception exception)
             {
                 Microsoft.Practices.EnterpriseLibrary.ExceptionHandling.ExceptionPolicy.HandleException(exception, "Page Settings Policy");
-                Log.WriteErrorEntry("Could not open application configuration, returning default page size", Priority.Warning);
+                Log.WriteErrorEntry("Could not open application configuration, returning default page size", Priority.Medium);
             }
 
             if (pageSettings == null)

@@ -180,7 +180,7 @@ namespace CYRETIX.Sequoia.Reporting.Common.Renderers
             }
             catch (Exception exception)
             {
-                Log.WriteDebugEntry("HashCode is " + result, Priority.Debug);
+                Log.WriteDebugEntry("HashCode is " + result, Priority.Low);
                 if (Microsoft.Practices.EnterpriseLibrary.ExceptionHandling.ExceptionPolicy.HandleException(exception, "Reporting Engine Policy"))
                     throw;
             }

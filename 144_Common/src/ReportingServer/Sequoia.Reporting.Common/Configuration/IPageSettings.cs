@@ -1,8 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing.Printing;
 using CYRETIX.Sequoia.Common.Configuration;
-using CYRETIX.Sequoia.Common.Exceptions;
-using CYRETIX.Sequoia.Common.Utilities;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace CYRETIX.Sequoia.Reporting.Common.Configuration
