@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
-using CYRETIX.Common.Exceptions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.ServiceStack;
 using CYRETIX.Sequoia.Service.Contracts.PublisherService.DataContracts;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.ListService.DataContracts;
 

@@ -1,5 +1,4 @@
 using System.Threading;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
 using CYRETIX.Sequoia.Service.Contracts.ListService.DataContracts;
 
 namespace CYRETIX.Sequoia.DataProvider.Contracts

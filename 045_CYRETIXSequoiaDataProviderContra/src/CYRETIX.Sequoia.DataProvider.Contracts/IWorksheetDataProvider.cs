@@ -90,7 +90,7 @@ namespace CYRETIX.Sequoia.DataProvider.Contracts
         /// <param name="customerShortCode">Short code for customer.</param>
         /// <param name="declarationMovement">Declaration Movement (Import or Export).</param>
         /// <returns>All available worksheets.</returns>
-        IList<IWorksheetSummary> GetWorksheetsAvailableForDeclaration(string customerShortCode, Enums.Movement declarationMovement);
+        IList<IWorksheetSummary> GetWorksheetsAvailableForDeclaration(string customerShortCode, Enums::Movement declarationMovement);
 
         /// <summary>
         /// Get all worksheet headers for a collection of identifiers

@@ -16,6 +16,9 @@ namespace CYRETIX.Common
     {
         protected static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(typeof(HybridConsoleApplicationWindowsService));
 
+        /// <summary>Whether the host is bound to the Sequoia licence; the hosts that need none (print service, service monitor, …) set it to false.</summary>
+        protected static bool IsLicensable { get; set; } = true;
+
         /// <summary>Where the console run reads the user's input from (the console by default).</summary>
         public IHybridConsoleApplicationInputBehavior InputBehavior { get; set; } = new ConsoleInputBehavior();
 

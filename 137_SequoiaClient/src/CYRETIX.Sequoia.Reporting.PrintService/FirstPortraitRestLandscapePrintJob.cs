@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Drawing.Printing;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Reporting.Common;
 using CYRETIX.Sequoia.Reporting.PrintService.Configuration;

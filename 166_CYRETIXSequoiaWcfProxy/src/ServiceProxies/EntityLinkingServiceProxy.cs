@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.ServiceContracts;
 
 namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
 {
-  [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
   public partial class EntityLinkingServiceProxy : IEntityLinkingService
   {
     public LinkAirWaybillToShipmentResponse LinkAirWaybillToShipment(LinkAirWaybillToShipmentRequest request)

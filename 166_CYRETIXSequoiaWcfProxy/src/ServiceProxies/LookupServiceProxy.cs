@@ -4,16 +4,12 @@ using System.ServiceModel;
 using System.ServiceModel.Configuration;
 
 using PostSharp.Aspects;
-using CYRETIX.Common.Client.Channel.WebChannelFactories;
-using CYRETIX.Common.Client.Aspect;
-using CYRETIX.Common.Client.Aspect.Attribute;
 
 namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
 {
     /// <summary>
     /// LookupService proxy - instance context is per call
     /// </summary>
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     public partial class LookupServiceProxy : ILookupService
     {
         [OperationData(Direction.Bidirectional)]

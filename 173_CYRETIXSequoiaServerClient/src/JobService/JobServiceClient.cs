@@ -18,7 +18,6 @@ using CYRETIX.Sequoia.Service.Contracts.JobService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
-using CYRETIX.Sequoia.Common.Domain.Query.Job;
 using CYRETIX.Sequoia.Service.Contracts.JobService.ServiceContracts;
 using Omu.ValueInjecter;
 

@@ -2,8 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using CYRETIX.Sequoia.Service.Contracts.Data;
-using CYRETIX.Sequoia.Service.Contracts.Data.Shipment;
 
 #endregion
 

@@ -1,7 +1,6 @@
 #region
 
 using System;
-using CYRETIX.Sequoia.Service.Contracts.Data;
 
 #endregion
 

@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
-using CYRETIX.Sequoia.Service.Contracts.Data;
 
 #endregion
 

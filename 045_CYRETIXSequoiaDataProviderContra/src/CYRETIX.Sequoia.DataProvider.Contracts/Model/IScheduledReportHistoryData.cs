@@ -2,7 +2,6 @@
 
 using System;
 using CYRETIX.Sequoia.Common.Domain.Enum;
-using CYRETIX.Sequoia.Service.Contracts.Data;
 
 #endregion
 

@@ -1,6 +1,5 @@
 #region
 
-using CYRETIX.Sequoia.Service.Contracts.Data;
 
 #endregion
 

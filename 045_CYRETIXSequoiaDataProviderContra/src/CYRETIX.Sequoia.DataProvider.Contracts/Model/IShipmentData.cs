@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using CYRETIX.Sequoia.Service.Contracts.Data;
 
 #endregion
 

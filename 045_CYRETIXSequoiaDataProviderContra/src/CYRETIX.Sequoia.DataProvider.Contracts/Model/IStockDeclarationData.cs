@@ -2,9 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using CYRETIX.Sequoia.Service.Contracts.Data;
-using CYRETIX.Sequoia.Service.Contracts.Data.Declaration;
-using CYRETIX.Sequoia.Service.Contracts.Data.Reference;
 
 #endregion
 

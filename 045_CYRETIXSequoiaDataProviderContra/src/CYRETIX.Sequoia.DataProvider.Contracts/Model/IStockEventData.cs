@@ -1,8 +1,6 @@
 #region
 
 using System;
-using CYRETIX.Sequoia.Service.Contracts.Data;
-using CYRETIX.Sequoia.Service.Contracts.Data.Reference;
 
 #endregion
 

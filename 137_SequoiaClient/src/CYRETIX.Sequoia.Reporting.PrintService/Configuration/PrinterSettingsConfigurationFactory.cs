@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.Reporting.PrintService.Configuration
     using System.Linq;
     using System.Reflection;
 	
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Configuration.PrintService.Configuration;
 

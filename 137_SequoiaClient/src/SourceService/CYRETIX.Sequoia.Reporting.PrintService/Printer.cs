@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Common.Configuration.PrintService.Configuration;
-using CYRETIX.Sequoia.Common.Domain.Entities.Printing;
 using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
 
 namespace CYRETIX.Sequoia.Reporting.PrintService

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
-using CYRETIX.Sequoia.Common.Domain.Validation.Rules.CrossCheck;
-using CYRETIX.Sequoia.Common.Domain.Validation.Types;
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill.Fwb {
     ///<summary>

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
-using CYRETIX.Sequoia.Common.Domain.Validation.Rules.CrossCheck;
-using CYRETIX.Sequoia.Common.Domain.Validation.Types;
 
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill.Fwb

@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.ServiceContracts;
-using CYRETIX.Common.Core.Runtime.Domain.Aspects.Mq;
 using PostSharp.Extensibility;
 using PostSharp.Aspects;
 

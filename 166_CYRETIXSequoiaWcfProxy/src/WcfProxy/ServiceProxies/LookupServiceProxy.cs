@@ -3,10 +3,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 
 using CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.LookupService.FaultContracts;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.ServiceContracts;
-using CYRETIX.Sequoia.WcfProxy.Diagnostics;
-using CYRETIX.Sequoia.WcfProxy.Diagnostics.Aspects;
 
 namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
     public partial class LookupServiceProxy : ILookupService {
@@ -22,7 +19,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetCtcCustomsOfficeTransitExitLookupsResponse GetCtcCustomsOfficeTransitExitLookups(GetCtcCustomsOfficeTransitExitLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcCustomsOfficeTransitExitLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcCustomsOfficeTransitExitLookups(request);
         }
 
         /// <summary>
@@ -34,7 +31,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetCtcCustomsOfficeTransitLookupsResponse GetCtcCustomsOfficeTransitLookups(GetCtcCustomsOfficeTransitLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcCustomsOfficeTransitLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcCustomsOfficeTransitLookups(request);
         }
 
         /// <summary>
@@ -46,7 +43,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetCtcGuaranteeTypeLookupsResponse GetCtcGuaranteeTypeLookups(GetCtcGuaranteeTypeLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcGuaranteeTypeLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcGuaranteeTypeLookups(request);
         }
 
         /// <summary>
@@ -58,7 +55,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetCtcAuthorisationTypeDepartureLookupsResponse GetCtcAuthorisationTypeDepartureLookups(GetCtcAuthorisationTypeDepartureLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcAuthorisationTypeDepartureLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcAuthorisationTypeDepartureLookups(request);
         }
 
         /// <summary>
@@ -70,7 +67,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetHeliosCurrencyCodeLookupsResponse GetHeliosCurrencyCodeLookups(GetHeliosCurrencyCodeLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetHeliosCurrencyCodeLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetHeliosCurrencyCodeLookups(request);
         }
 
         /// <summary>
@@ -82,7 +79,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetOfficeOfDestinationLookupsResponse GetOfficeOfDestinationLookups(GetOfficeOfDestinationLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetOfficeOfDestinationLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetOfficeOfDestinationLookups(request);
         }
 
         /// <summary>
@@ -94,7 +91,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetDispatchCountryLookupsResponse GetDispatchCountryLookups(GetDispatchCountryLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetDispatchCountryLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetDispatchCountryLookups(request);
         }
 
         /// <summary>
@@ -106,7 +103,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetDestinationCountryLookupsResponse GetDestinationCountryLookups(GetDestinationCountryLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetDestinationCountryLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetDestinationCountryLookups(request);
         }
 
         /// <summary>
@@ -118,7 +115,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetKindOfPackagesLookupsResponse GetKindOfPackagesLookups(GetKindOfPackagesLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetKindOfPackagesLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetKindOfPackagesLookups(request);
         }
 
         /// <summary>
@@ -130,7 +127,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetCtcTransportModeCodeLookupsResponse GetCtcTransportModeCodeLookups(GetCtcTransportModeCodeLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcTransportModeCodeLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcTransportModeCodeLookups(request);
         }
 
         /// <summary>
@@ -142,7 +139,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetCtcTransportChargesMethodOfPaymentLookupsResponse GetCtcTransportChargesMethodOfPaymentLookups(GetCtcTransportChargesMethodOfPaymentLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcTransportChargesMethodOfPaymentLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcTransportChargesMethodOfPaymentLookups(request);
         }
 
         /// <summary>
@@ -154,7 +151,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetCtcOfficeOfDepartureLookupsResponse GetCtcOfficeOfDepartureLookups(GetCtcOfficeOfDepartureLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcOfficeOfDepartureLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcOfficeOfDepartureLookups(request);
         }
 
         /// <summary>
@@ -166,7 +163,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetCtcQualifierOfTheIdentificationLookupsResponse GetCtcQualifierOfTheIdentificationLookups(GetCtcQualifierOfTheIdentificationLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcQualifierOfTheIdentificationLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcQualifierOfTheIdentificationLookups(request);
         }
 
         /// <summary>
@@ -178,7 +175,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetCtcRepresentativeStatusCodeLookupsResponse GetCtcRepresentativeStatusCodeLookups(GetCtcRepresentativeStatusCodeLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcRepresentativeStatusCodeLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcRepresentativeStatusCodeLookups(request);
         }
 
         /// <summary>
@@ -190,7 +187,7 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies {
         [RetryIndefinitely]
         [KeepChannelAlive]
         public GetCtcTypeOfLocationLookupsResponse GetCtcTypeOfLocationLookups(GetCtcTypeOfLocationLookupsRequest request) {
-            return Channel.MiroLorannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcTypeOfLocationLookups(request);
+            return Channel.CreateChannel<ILookupService>(ProxyConfiguration.ServicePort).GetCtcTypeOfLocationLookups(request);
         }
         #endregion
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.AgentInventory;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.ReferenceData.Scheduler.Contracts.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.ServiceContracts;

@@ -6,7 +6,6 @@ namespace CYRETIX.Sequoia.Server.Client.CustomsWarehousingService
     using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
     using CYRETIX.Sequoia.Common.Domain.Entities.Query;
     using CYRETIX.Sequoia.Common.Domain.Events;
-    using CYRETIX.Sequoia.Common.Wcf;
 
     public interface ICustomsWarehousingServiceClient : IServiceClient
     {

@@ -3,7 +3,6 @@ namespace CYRETIX.Sequoia.Server.Client.DeclarationBuilderService
     using System.Collections.Generic;
     using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
     using CYRETIX.Sequoia.Common.Domain.Entities.DeclarationBuilder;
-    using CYRETIX.Sequoia.Common.Wcf;
 
     public interface IDeclarationBuilderServiceClient : IServiceClient
     {

@@ -5,7 +5,6 @@ namespace CYRETIX.Sequoia.Server.Client.DeclarationService
     using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Events;
-    using CYRETIX.Sequoia.Common.Wcf;
     using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts;
 
     public interface IDeclarationServiceClient : IServiceClient

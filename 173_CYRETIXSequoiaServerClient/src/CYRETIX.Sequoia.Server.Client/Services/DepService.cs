@@ -1,14 +1,8 @@
 namespace CYRETIX.Sequoia.Server.Client.DepService
 {
-    using CYRETIX.Sequoia.Common.DataExchange;
     using CYRETIX.Sequoia.Common.Domain.Entities.Dep;
     using CYRETIX.Sequoia.Common.Domain.Enum;
-    using CYRETIX.Sequoia.Common.Logging;
-    using CYRETIX.Sequoia.Common.Wcf;
-    using CYRETIX.Sequoia.Server.Client.Configuration;
     using CYRETIX.Sequoia.Service.Contracts;
-    using CYRETIX.Sequoia.Service.Contracts.DepService.RequestMessages;
-    using CYRETIX.Sequoia.Service.Contracts.DepService.ResponseMessages;
 
     public interface IDepServiceClient : IServiceClient
     {

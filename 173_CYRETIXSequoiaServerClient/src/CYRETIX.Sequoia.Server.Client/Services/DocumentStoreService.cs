@@ -2,13 +2,8 @@ namespace CYRETIX.Sequoia.Server.Client.DocumentStoreService
 {
     using System.Collections.Generic;
     using System.IO;
-    using CYRETIX.Sequoia.Common.DataExchange;
     using CYRETIX.Sequoia.Common.Domain.Entities.DocumentStore;
-    using CYRETIX.Sequoia.Common.Logging;
-    using CYRETIX.Sequoia.Common.Wcf;
-    using CYRETIX.Sequoia.Server.Client.Configuration;
     using CYRETIX.Sequoia.Service.Contracts;
-    using CYRETIX.Sequoia.Service.Contracts.DocumentStorageService.RequestMessages;
 
     public interface IDocumentStoreServiceClient : IServiceClient
     {

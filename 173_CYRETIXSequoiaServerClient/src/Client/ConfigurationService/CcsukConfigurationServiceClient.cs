@@ -1,8 +1,6 @@
 using System.ServiceModel;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Server.Client.JobCostingConfigurationService;
-using CYRETIX.Sequoia.Service.Contracts.JobCostingConfigurationService;
 
 namespace CYRETIX.Sequoia.Server.Client.ConfigurationService
 {

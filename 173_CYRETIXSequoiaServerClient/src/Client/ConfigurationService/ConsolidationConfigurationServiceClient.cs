@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Server.Client.ConsolidationConfigurationService;
 using CYRETIX.Sequoia.Service.Contracts.ConsolidationService;
 
 namespace CYRETIX.Sequoia.Server.Client.ConfigurationService

@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
-using CYRETIX.Sequoia.Server.Client.CrmConfigurationService;
 
 namespace CYRETIX.Sequoia.Server.Client.ConfigurationService
 {

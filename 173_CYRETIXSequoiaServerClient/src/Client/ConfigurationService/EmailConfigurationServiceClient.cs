@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 using CYRETIX.Sequoia.Common.Domain.Entities.Email;
-using CYRETIX.Sequoia.Common.Domain.Entities.Profiling.Core;
-using CYRETIX.Sequoia.Server.Client.EmailConfigurationService;
-using CYRETIX.Sequoia.Service.Contracts.EmailConfigurationService;
 
 namespace CYRETIX.Sequoia.Server.Client.ConfigurationService
 {

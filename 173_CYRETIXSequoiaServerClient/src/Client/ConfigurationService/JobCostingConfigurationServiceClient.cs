@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
-using CYRETIX.Sequoia.Common.Domain.Entities.Profiling.Core;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Server.Client.JobCostingConfigurationService;
-using CYRETIX.Sequoia.Service.Contracts.JobCostingConfigurationService;
 
 namespace CYRETIX.Sequoia.Server.Client.ConfigurationService
 {

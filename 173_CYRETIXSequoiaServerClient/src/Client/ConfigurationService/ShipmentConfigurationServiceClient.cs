@@ -1,7 +1,5 @@
 using System.ServiceModel;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
-using CYRETIX.Sequoia.Server.Client.ShipmentConfigurationService;
-using CYRETIX.Sequoia.Service.Contracts.ShipmentConfigurationService;
 
 namespace CYRETIX.Sequoia.Server.Client.ConfigurationService
 {

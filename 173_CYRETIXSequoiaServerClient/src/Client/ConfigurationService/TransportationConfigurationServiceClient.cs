@@ -1,7 +1,6 @@
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Server.Client.TransportationConfigurationService;
 
 namespace CYRETIX.Sequoia.Server.Client.ConfigurationService
 {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Server.Client.WarehouseConfigurationService;
-using CYRETIX.Sequoia.Service.Contracts.WarehouseConfigurationService;
 
 namespace CYRETIX.Sequoia.Server.Client.ConfigurationService
 {

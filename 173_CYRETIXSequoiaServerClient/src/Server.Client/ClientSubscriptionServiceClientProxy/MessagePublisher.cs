@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
 

@@ -47,6 +47,7 @@ using CtcBuilderPartyDto = CYRETIX.Sequoia.Service.Contracts.HeliosGatewayServic
 using CtcDeclarationSummary = CYRETIX.Sequoia.Server.Client.CtcService.CtcDeclarationSummary;
 using CtcUnloadingRemarksSummary = CYRETIX.Sequoia.Server.Client.CtcService.CtcUnloadingRemarksSummary;
 using DeclarationSummary = CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosResponse.DeclarationSummary;
+using GetCtcUnloadingRemarksResult = CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts.GetCtcUnloadingRemarksResult;
 using FetchCtcDeclarationDataContractResponse = CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.DataContracts.GetCtcDeclarationResponse;
 using FetchCtcMovementDataContractResponse = CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.DataContracts.GetCtcMovementResponse;
 using FetchHeliosCtcDeclarationRequestResult = CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosResponse.GetHeliosCtcDeclarationResult;

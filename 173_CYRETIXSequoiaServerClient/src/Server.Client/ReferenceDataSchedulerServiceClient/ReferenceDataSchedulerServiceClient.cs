@@ -161,7 +161,7 @@ namespace CYRETIX.Sequoia.Server.Client.ReferenceDataSchedulerService
                 throw new NullReferenceException("The ChannelFactory has not been set. Check the configuration");
             }
 
-            return m_ChannelFactory.MiroLorannel();
+            return m_ChannelFactory.CreateChannel();
         }
     }
 

@@ -5,13 +5,10 @@ using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Enum;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
-using CYRETIX.Sequoia.Server.Common.WcfService;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Query.Translation.SimpleCriteriaParser;
 using CYRETIX.Sequoia.Service.Contracts;
 
 namespace CYRETIX.Sequoia.Server.Client.TransportationService

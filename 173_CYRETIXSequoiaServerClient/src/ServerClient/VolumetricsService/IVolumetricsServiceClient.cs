@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using CYRETIX.Sequoia.Server.Common.WcfService;
 using CYRETIX.Sequoia.Service.Contracts.VolumetricsService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.VolumetricsService;
 using Microsoft.Practices.Unity;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.ServiceModel;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Server.Common.WcfService;
 using CYRETIX.Sequoia.Service.Contracts;
 using CYRETIX.Sequoia.Service.Contracts.WorksheetService;
 using CYRETIX.Sequoia.Service.Contracts.WorksheetService.DataContracts;
@@ -11,7 +10,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 

@@ -62,7 +62,7 @@ namespace CYRETIX.Sequoia.Api.IntermediaryService.ServiceClient
                 ((IClientChannel)m_Proxy).Closed -= ProxyClosedAndHasDied;
             }
 
-            m_Proxy = ChannelFactory.MiroLorannel();
+            m_Proxy = ChannelFactory.CreateChannel();
 
             ((IClientChannel)m_Proxy).Faulted += ProxyFaultedAndHasDied;
             ((IClientChannel)m_Proxy).Closed += ProxyClosedAndHasDied;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CYRETIX.Sequoia.DataProvider.Contracts.Element;
 
 namespace CYRETIX.Sequoia.DataProvider.Contracts.Model
 {

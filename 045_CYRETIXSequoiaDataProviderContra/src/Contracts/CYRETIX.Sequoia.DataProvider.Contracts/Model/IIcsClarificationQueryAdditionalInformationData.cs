@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.DataProvider.Contracts.Element;
 
 
 namespace CYRETIX.Sequoia.DataProvider.Contracts.Model

@@ -1,5 +1,4 @@
 using System;
-using CYRETIX.Sequoia.DataProvider.Contracts.Element;
 
 
 namespace CYRETIX.Sequoia.DataProvider.Contracts.Model

@@ -13,6 +13,10 @@ namespace CYRETIX.Sequoia.Common.EnterpriseLibrary {
             Logger.ErrorFormat("[{0}] {1}", priority, message);
         }
 
+        public static void WriteErrorEntry(string message, Exception exception) {
+            Logger.Error(message, exception);
+        }
+
         public static void WriteDebugEntry(string message, Priority priority) {
             Logger.DebugFormat("[{0}] {1}", priority, message);
         }

@@ -3,7 +3,7 @@ using System.ServiceModel;
 
 namespace CYRETIX.Sequoia.Reporting.PrintService
 {
-    public interface IPrintServiceCallback : IDisposable
+    public interface IPrintServiceCallback : IDisposable, ICommunicationObject
     {
         [OperationContract(IsOneWay = true)]
         void OnConnected();

@@ -107,7 +107,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand
                 }
 
                 // Information (Show information, warnings and errors)
-                if (context.ValidationLevel == ValidationLevel.Information && validationRule.ValidationLevel == ValidationLevel.Information)
+                if (context.ValidationLevel == ValidationLevel.Info && validationRule.ValidationLevel == ValidationLevel.Info)
                 {
                     yield return validationRule;
                     continue;

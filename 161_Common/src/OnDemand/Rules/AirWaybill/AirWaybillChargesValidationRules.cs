@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
-using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Messages;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
-using CYRETIX.Sequoia.Common.Service.Contracts;
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill
 {

@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.WcfProxy
 				CopyMessageHeaders(channelFactory);
 
 				// Get channel on which to call methods
-				var externalService = channelFactory.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).First(x => x.Name == "MiroLorannel" && x.GetParameters().Length == 0).Invoke(channelFactory, null);
+				var externalService = channelFactory.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).First(x => x.Name == "CreateChannel" && x.GetParameters().Length == 0).Invoke(channelFactory, null);
 
 				// Invoke and return result
 				var result = externalService.GetType().GetMethod(args.Method.Name).Invoke(externalService, args.Arguments.ToArray());

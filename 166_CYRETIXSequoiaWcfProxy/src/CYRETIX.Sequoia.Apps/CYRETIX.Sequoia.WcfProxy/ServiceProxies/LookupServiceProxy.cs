@@ -2,13 +2,9 @@
 
 namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
 {
-    using CYRETIX.Common.Objects.LookupModels;
-    using CYRETIX.Common.ServiceHelpers;
-    using CYRETIX.Exceptions;
     using CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts;
     using CYRETIX.Sequoia.Service.Contracts.LookupService.ServiceContracts;
     using System.ServiceModel;
-    using ErrorHandler = CYRETIX.Sequoia.Service.Contracts.ErrorService.DataContracts.ErrorHandler;
 
     public partial class LookupServiceProxy : ILookupService
     {
@@ -17,49 +13,49 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetTaxPaymentMethodLookupsResponse GetTaxPaymentMethodLookups(GetTaxPaymentMethodLookupsRequest request)
         {
-            return new GetTaxPaymentMethodLookupsResponse() { TaxPaymentMethod = new CYRETIX.Components.Business.LookupModels.TaxPaymentMethods("EN-GB").GetEntities() };
+            return new GetTaxPaymentMethodLookupsResponse() { TaxPaymentMethodRecords = new CYRETIX.Components.Business.LookupModels.TaxPaymentMethods("EN-GB").GetEntities() };
         }
 
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetDanPrefixLookupsResponse GetDanPrefixLookups(GetDanPrefixLookupsRequest request)
         {
-            return new GetDanPrefixLookupsResponse() { DanPrefix = new CYRETIX.Components.Business.LookupModels.DanPrefixes("EN-GB").GetEntities() };
+            return new GetDanPrefixLookupsResponse() { DanPrefixRecords = new CYRETIX.Components.Business.LookupModels.DanPrefixes("EN-GB").GetEntities() };
         }
 
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetQuasalixSupervisingOfficeLookupsResponse GetQuasalixSupervisingOfficeLookups(GetQuasalixSupervisingOfficeLookupsRequest request)
         {
-            return new GetQuasalixSupervisingOfficeLookupsResponse() { QuasalixSupervisingOffice = new CYRETIX.Components.Business.LookupModels.QuasalixSupervisingOfficeses("EN-GB").GetEntities() };
+            return new GetQuasalixSupervisingOfficeLookupsResponse() { QuasalixSupervisingOfficeRecords = new CYRETIX.Components.Business.LookupModels.QuasalixSupervisingOfficeses("EN-GB").GetEntities() };
         }
 
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetSubDivisionLookupsResponse GetSubDivisionLookups(GetSubDivisionLookupsRequest request)
         {
-            return new GetSubDivisionLookupsResponse() { SubDivision = new CYRETIX.Components.Business.LookupModels.SubDivisions("EN-GB").GetEntities() };
+            return new GetSubDivisionLookupsResponse() { SubDivisionRecords = new CYRETIX.Components.Business.LookupModels.SubDivisions("EN-GB").GetEntities() };
         }
 
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetFecInstructionLookupsResponse GetFecInstructionLookups(GetFecInstructionLookupsRequest request)
         {
-            return new GetFecInstructionLookupsResponse() { FecInstruction = new CYRETIX.Components.Business.LookupModels.FecInstructions("EN-GB").GetEntities() };
+            return new GetFecInstructionLookupsResponse() { FecInstructionRecords = new CYRETIX.Components.Business.LookupModels.FecInstructions("EN-GB").GetEntities() };
         }
 
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetStockRemovalStateLookupsResponse GetStockRemovalStateLookups(GetStockRemovalStateLookupsRequest request)
         {
-            return new GetStockRemovalStateLookupsResponse() { StockRemovalState = new CYRETIX.Components.Business.LookupModels.StockRemovalStates("EN-GB").GetEntities() };
+            return new GetStockRemovalStateLookupsResponse() { StockRemovalStates = new CYRETIX.Components.Business.LookupModels.StockRemovalStates("EN-GB").GetEntities() };
         }
 
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetCpcMeasureGroupLookupsResponse GetCpcMeasureGroupLookups(GetCpcMeasureGroupLookupsRequest request)
         {
-            return new GetCpcMeasureGroupLookupsResponse() { CpcMeasureGroup = new CYRETIX.Components.Business.LookupModels.CpcMeasureGroups("EN-GB").GetEntities() };
+            return new GetCpcMeasureGroupLookupsResponse() { CpcMeasureGroups = new CYRETIX.Components.Business.LookupModels.CpcMeasureGroups("EN-GB").GetEntities() };
         }
 
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetCpcMeasureTypeLookupsResponse GetCpcMeasureTypeLookups(GetCpcMeasureTypeLookupsRequest request)
         {
-            return new GetCpcMeasureTypeLookupsResponse() { CpcMeasureType = new CYRETIX.Components.Business.LookupModels.CpcMeasureTypes("EN-GB").GetEntities() };
+            return new GetCpcMeasureTypeLookupsResponse() { CpcMeasureTypes = new CYRETIX.Components.Business.LookupModels.CpcMeasureTypes("EN-GB").GetEntities() };
         }
 
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
@@ -77,31 +73,31 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetStockRecordEventTypeLookupsResponse GetStockRecordEventTypeLookups(GetStockRecordEventTypeLookupsRequest request)
         {
-            return new GetStockRecordEventTypeLookupsResponse() { StockRecordEventType = new CYRETIX.Components.Business.LookupModels.StockRecordEventTypes("EN-GB").GetEntities() };
+            return new GetStockRecordEventTypeLookupsResponse() { StockRecordEventTypeLookups = new CYRETIX.Components.Business.LookupModels.StockRecordEventTypes("EN-GB").GetEntities() };
         }
 
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetOceanCarrierLookupsResponse GetOceanCarrierLookups(GetOceanCarrierLookupsRequest request)
         {
-            return new GetOceanCarrierLookupsResponse() { OceanCarrier = new CYRETIX.Components.Business.LookupModels.OceanCarriers("EN-GB").GetEntities() };
+            return new GetOceanCarrierLookupsResponse() { OceanCarriers = new CYRETIX.Components.Business.LookupModels.OceanCarriers("EN-GB").GetEntities() };
         }
 
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetConsolidationStateLookupsResponse GetConsolidationStateLookups(GetConsolidationStateLookupsRequest request)
         {
-            return new GetConsolidationStateLookupsResponse() { ConsolidationState = new CYRETIX.Components.Business.LookupModels.ConsolidationStates("EN-GB").GetEntities() };
+            return new GetConsolidationStateLookupsResponse() { ConsolidationStateLookups = new CYRETIX.Components.Business.LookupModels.ConsolidationStates("EN-GB").GetEntities() };
         }
 
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetConsolidationTypeLookupsResponse GetConsolidationTypeLookups(GetConsolidationTypeLookupsRequest request)
         {
-            return new GetConsolidationTypeLookupsResponse() { ConsolidationType = new CYRETIX.Components.Business.LookupModels.ConsolidationTypes("EN-GB").GetEntities() };
+            return new GetConsolidationTypeLookupsResponse() { ConsolidationTypeLookups = new CYRETIX.Components.Business.LookupModels.ConsolidationTypes("EN-GB").GetEntities() };
         }
 
         [CYRETIX.Sequoia.WcfProxy.Logging.LogActivity(typeof(CYRETIX.Sequoia.DataLayer.Logging.Loggers.EventLoggerToDatabaseTableStorage))]
         public GetConsolidationCategoryLookupsResponse GetConsolidationCategoryLookups(GetConsolidationCategoryLookupsRequest request)
         {
-            return new GetConsolidationCategoryLookupsResponse() { ConsolidationCategory = new CYRETIX.Components.Business.LookupModels.ConsolidationCategories("EN-GB").GetEntities() };
+            return new GetConsolidationCategoryLookupsResponse() { ConsolidationCategoryLookups = new CYRETIX.Components.Business.LookupModels.ConsolidationCategories("EN-GB").GetEntities() };
         }
 
         #endregion

@@ -2,9 +2,6 @@ using System.ServiceModel;
 
 using PostSharp.Aspects;
 
-using CYRETIX.Common.ExceptionHandling;
-using CYRETIX.Common.ExceptionHandling.AspectHandlers;
-using CYRETIX.Common.HttpConfiguration.AspectHandlers;
 using CYRETIX.Sequoia.Service.Contracts.JobService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts;
 

@@ -3,7 +3,6 @@ using System.ServiceModel;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SafetyAndSecurity;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
-using CYRETIX.Sequoia.WcfProxy.Attributes;
 using PostSharp.Aspects;
 using PostSharp.Extensibility;
 

@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
 using System.ServiceModel;
-using CYRETIX.Sequoia.WcfProxy.ProxyHelper;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
 
 namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies

@@ -10,7 +10,6 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
     /// <summary>
     /// Service Behavior Attribute of InstanceContextMode with PerCall
     /// </summary>
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     public partial class LookupServiceProxy : ILookupService
     {
         /// <summary>

@@ -2,9 +2,7 @@ using System.ServiceModel;
 using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Request.Quanebex;
 using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Response;
 using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.Response.Quanebex;
-using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.Proxy;
 using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.ServiceContracts;
-using CYRETIX.Sequoia.WcfProxy.Aspects;
 
 namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
 {

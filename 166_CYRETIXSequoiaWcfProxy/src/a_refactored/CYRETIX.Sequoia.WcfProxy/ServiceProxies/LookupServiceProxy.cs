@@ -1,9 +1,6 @@
 using System.ServiceModel;
-using CYRETIX.Common.ServiceModel.Aspect.Logger;
-using CYRETIX.Common.ServiceModel.Aspect.Tracer;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.ServiceContracts;
-using CYRETIX.Common.ServiceModel.Interception.CallInterception.ConfiguredInterception;
 using PostSharp.Aspects;
 using PostSharp.Aspects.Internals;
 using PostSharp.ImplementationDetails;

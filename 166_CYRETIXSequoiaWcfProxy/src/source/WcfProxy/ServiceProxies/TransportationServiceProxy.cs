@@ -3,7 +3,6 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
     using System.ServiceModel;
     using Sequoia.Service.Contracts.TransportationService;
     using Sequoia.Service.Contracts.TransportationService.ServiceContracts;
-    using Sequoia.WcfProxy.Bindings;
     using Sequoia.Service.Contracts.TransportationService.DataContracts;
 
     public partial class TransportationServiceProxy : ITransportationService

@@ -1,5 +1,4 @@
 using System.Threading;
-using CYRETIX.Sequoia.Common.Domain.Entities.Publication;
 using CYRETIX.Sequoia.Service.Contracts.PublisherService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.PublisherService.ServiceContracts;
 using CYRETIX.Common.Logging;

@@ -10,7 +10,7 @@ using CYRETIX.Sequoia.Service.Contracts.QuanebexService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.QuanebexService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.QuanebexService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 
 namespace CYRETIX.Sequoia.Server.Client.QuanebexService
 {

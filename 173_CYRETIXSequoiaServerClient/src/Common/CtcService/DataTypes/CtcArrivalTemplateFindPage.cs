@@ -4,6 +4,15 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 
 namespace CYRETIX.Sequoia.Server.Client.CtcService
 {
+    public class CtcArrivalTemplateFindResult
+    {
+        public bool? Type { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public DateTime CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+    }
+
     public class CtcArrivalTemplateFindPage
     {
         public IList<CtcArrivalTemplateFindResult> Results = new List<CtcArrivalTemplateFindResult>();

@@ -4,6 +4,15 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 
 namespace CYRETIX.Sequoia.Server.Client.CtcService
 {
+    public class CtcDeclarationTemplateFindResult
+    {
+        public string Type { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public DateTime CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+    }
+
     public class CtcDeclarationTemplateFindPage
     {
         public IList<CtcDeclarationTemplateFindResult> Results = new List<CtcDeclarationTemplateFindResult>();

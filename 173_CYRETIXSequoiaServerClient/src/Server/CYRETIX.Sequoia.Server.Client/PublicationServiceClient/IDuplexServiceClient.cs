@@ -47,7 +47,7 @@ namespace CYRETIX.Sequoia.Server.Client.PublicationService
             if (m_Proxy == null)
             {
                 m_Logger.Debug("DuplexServiceClient: Creating a new DuplexServiceClient off the ChannelFactory");
-                m_Proxy = ChannelFactory.MiroLorannel();
+                m_Proxy = ChannelFactory.CreateChannel();
             }
             return m_Proxy;
         }

@@ -21,7 +21,6 @@ namespace CYRETIX.Sequoia.Server.Client.CrmService
     using CYRETIX.Sequoia.Service.Contracts.CrmService.Dto;
     using CYRETIX.Sequoia.Service.Contracts.CrmService.Mappers;
     using CYRETIX.Sequoia.Service.Contracts.CrmService.ServiceContracts;
-    using CYRETIX.Sequoia.Service.Contracts.Decorators.ExtensionMethods;
     using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 
     public class CrmServiceClient : ServiceClient<ICrmService>, ICrmServiceClient

@@ -3,9 +3,8 @@ namespace CYRETIX.Sequoia.Client.Data.Spot
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
-    using Contracts.Dao.Query;
     using Contracts.Domain;
     using Contracts.Domain.ListItems;
     using Omu.ValueInjecter;
@@ -15,6 +14,7 @@ namespace CYRETIX.Sequoia.Client.Data.Spot
     using Domain;
     using Service.Contracts.ListService.DataContracts;
     using CYRETIX.Sequoia.Service.Contracts.CommonDto;
+    using IRecordIdentifier = CYRETIX.Sequoia.Client.Data.Contracts.Domain.IRecordIdentifier;
 
     public class ListSourceProvider : IListSourceProvider
     {

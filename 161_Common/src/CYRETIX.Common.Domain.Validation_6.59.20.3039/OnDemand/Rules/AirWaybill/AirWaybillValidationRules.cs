@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
 using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
-using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Messages;
-using CYRETIX.Sequoia.Common.Service.Contracts;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common;
 

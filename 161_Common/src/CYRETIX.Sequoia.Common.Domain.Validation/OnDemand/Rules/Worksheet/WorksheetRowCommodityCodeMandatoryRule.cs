@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
-using CYRETIX.Sequoia.Common.Domain.Validation.Pipelines.Inport;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
 using CYRETIX.Sequoia.Common.Query;
   

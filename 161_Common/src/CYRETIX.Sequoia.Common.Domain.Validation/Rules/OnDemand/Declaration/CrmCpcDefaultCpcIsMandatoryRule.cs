@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 
-using CYRETIX.Sequoia.Client.Service.Contracts.RetrieveCrmCpcDefaultByCpcService;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
-using CYRETIX.Sequoia.Common.Domain.Services;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet;
 using Microsoft.Practices.Unity;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
-using CYRETIX.Sequoia.Common.Domain.Services;
 using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.RuleProviders.Worksheet

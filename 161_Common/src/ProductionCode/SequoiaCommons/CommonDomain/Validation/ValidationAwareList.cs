@@ -9,7 +9,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities;
 namespace CYRETIX.Sequoia.Common.Domain.Validation
 {
     [Serializable]
-    public class ValidationAwareList<T> : IValidationAwareList<T> where T : ISequoiaEntity
+    public class ValidationAwareList<T> : IValidationAwareList<T>, IBindingList where T : ISequoiaEntity
     {
         #region Private Fields
 

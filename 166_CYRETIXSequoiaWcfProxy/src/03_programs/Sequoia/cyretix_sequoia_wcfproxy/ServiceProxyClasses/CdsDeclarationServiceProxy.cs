@@ -2,12 +2,11 @@ using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
 using System.ServiceModel;
 using PostSharp.Aspects;
-using CYRETIX.Sequoia.PostSharp.Aspects.WCFProxy;
 
 namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
 {
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-    public class CdsDeclarationServiceProxy : ICdsDeclarationService
+    public partial class CdsDeclarationServiceProxy : ICdsDeclarationService
     {
         [WcfServiceProxyFaultHandlingAspect]
         public GetDeclarationResponse GetDeclaration(GetDeclarationRequest request)

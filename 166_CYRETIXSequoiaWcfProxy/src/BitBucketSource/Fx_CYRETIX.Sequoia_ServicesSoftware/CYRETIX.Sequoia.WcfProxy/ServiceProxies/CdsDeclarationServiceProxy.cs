@@ -2,9 +2,7 @@
 
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.ExceptionHandler;
 using PostSharp.Aspects;
-using CYRETIX.Sequoia.Service.Contracts.Journalling.DataContracts;
 using System.ServiceModel;
 
 #endregion

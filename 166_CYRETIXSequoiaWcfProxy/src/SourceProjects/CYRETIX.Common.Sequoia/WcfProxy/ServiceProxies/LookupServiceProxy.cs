@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ServiceModel;
-using CYRETIX.Sequoia.Service.Contracts.Base.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.ServiceContracts;
 

@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.ReportingDeclaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.Reporting;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers.Reporting;
-using LabelDto = CYRETIX.Sequoia.Service.Contracts.CdsService.Dto.LabelDto;
 
 namespace CYRETIX.Sequoia.Server.Client.CdsService
 {

@@ -90,7 +90,7 @@ namespace CYRETIX.Sequoia.Server.Client.ApiService
 
             var channelFactory = GetChannelFactory();
             AddCredentialsBehavior(channelFactory);
-            m_Proxy = channelFactory.MiroLorannel();
+            m_Proxy = channelFactory.CreateChannel();
             {
                 var clientChannel = (IClientChannel)m_Proxy;
                 clientChannel.Faulted += OnChannelFaultedOrClosed;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration;
+using Ncts5GoodsLocationHeliosDto = CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration.Ncts5GoodsLocationHeliosDto;
 
 namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts
 {

@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Common.Domain.Entities.Validation;
 
 namespace CYRETIX.Sequoia.Server.Client.NctsService
 {

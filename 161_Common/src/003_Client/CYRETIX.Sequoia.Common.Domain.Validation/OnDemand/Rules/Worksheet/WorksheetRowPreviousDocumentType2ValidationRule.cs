@@ -3,7 +3,6 @@ using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
-using CYRETIX.Sequoia.Common.Domain.Validation.Rules;
 using CYRETIX.Sequoia.Common.Query;
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet

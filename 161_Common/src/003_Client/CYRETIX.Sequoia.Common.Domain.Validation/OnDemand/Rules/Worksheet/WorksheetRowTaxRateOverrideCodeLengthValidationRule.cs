@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
-using CYRETIX.Sequoia.Common.Domain.Validation.Rules;
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet
 {

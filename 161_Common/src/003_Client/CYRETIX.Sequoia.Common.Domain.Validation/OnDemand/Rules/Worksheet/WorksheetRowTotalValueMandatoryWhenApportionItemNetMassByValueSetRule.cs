@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
-using CYRETIX.Sequoia.Common.Domain.Validation.Rules;
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet
 {

@@ -1,12 +1,7 @@
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Job
 {
     using System.Collections.Generic;
-    using CYRETIX.Sequoia.Common.Domain.Caching;
-    using CYRETIX.Sequoia.Common.Domain.DataService;
     using CYRETIX.Sequoia.Common.Domain.Entities.Job;
-    using CYRETIX.Sequoia.Common.Domain.Objects;
-    using CYRETIX.Sequoia.Common.Domain.Repositories;
-    using CYRETIX.Sequoia.Common.Validation.Domain;
     using Microsoft.Practices.Unity;
     using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
     

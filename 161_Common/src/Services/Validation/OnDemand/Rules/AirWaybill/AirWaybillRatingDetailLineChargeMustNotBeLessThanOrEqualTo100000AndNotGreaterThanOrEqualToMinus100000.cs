@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CYRETIX.Sequoia.Common.Contracts;
 using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
 

@@ -25,6 +25,11 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Csd
             get { return null; }
         }
 
+        public override bool DoValidation(IConsignmentSecurityDeclaration objectToValidate, IValidationContext context)
+        {
+            throw new System.NotSupportedException();
+        }
+
         public override IEnumerable<IValidationError> Validate(object objectToValidate, IValidationContext context, Dictionary<string, object> ruleStateBag)
         {
             var csd = objectToValidate as IConsignmentSecurityDeclaration;

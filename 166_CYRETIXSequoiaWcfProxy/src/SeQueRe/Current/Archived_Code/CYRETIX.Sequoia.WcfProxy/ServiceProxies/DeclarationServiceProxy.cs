@@ -4,13 +4,8 @@ using System.ServiceModel.Channels;
 
 namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
 {
-  using CYRETIX.Common.ErlmsEssentials.Logging.Eventing;
-  using CYRETIX.Common.ErlmsEssentials.Logging.Eventing.ServiceCommunication;
-  using CYRETIX.Common.ErlmsEssentials.Logging.Tracing;
-  using CYRETIX.Sequoia.WcfProxy.Logging.EventSources;
   using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts;
   using CYRETIX.Sequoia.Service.Contracts.DeclarationService.ServiceContracts;
-  using CYRETIX.Sequoia.WcfProxy.Security;
 
   [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
   public partial class DeclarationServiceProxy: IDeclarationService

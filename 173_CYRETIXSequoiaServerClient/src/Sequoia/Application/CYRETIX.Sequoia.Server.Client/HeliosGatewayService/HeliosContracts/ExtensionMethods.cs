@@ -122,8 +122,8 @@ namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts
             movement.TraderReference = domain.TraderReference;
             movement.LocalReferenceNumber = domain.LocalReferenceNumber;
             movement.TransportId = domain.TransportIdentity;
-            movement.IsArrival = (domain.MovementType == CtcMovementType.Both || domain.MovementType == CtcMovementType.Arrival);
-            movement.IsDeparture = (domain.MovementType == CtcMovementType.Both || domain.MovementType == CtcMovementType.Departure);
+            movement.IsArrival = (domain.MovementType == CtcMovementType.DeclaredAndArrived || domain.MovementType == CtcMovementType.Arrival);
+            movement.IsDeparture = (domain.MovementType == CtcMovementType.DeclaredAndArrived || domain.MovementType == CtcMovementType.Declaration);
             movement.TransportCountry = domain.TransportCountry;
             movement.TransportType = domain.TransportType;
             movement.CreatedBy = domain.CreatedBy;
@@ -187,12 +187,12 @@ namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts
         {
             if (movement.IsArrival && movement.IsDeparture)
             {
-                return CtcMovementType.Both;
+                return CtcMovementType.DeclaredAndArrived;
             }
 
             if (!movement.IsArrival)
             {
-                return CtcMovementType.Departure;
+                return CtcMovementType.Declaration;
             }
 
             return CtcMovementType.Arrival;

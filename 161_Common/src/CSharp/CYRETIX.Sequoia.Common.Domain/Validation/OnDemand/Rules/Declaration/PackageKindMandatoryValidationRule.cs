@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
-using CYRETIX.Sequoia.Common.Domain.Rules;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Declaration

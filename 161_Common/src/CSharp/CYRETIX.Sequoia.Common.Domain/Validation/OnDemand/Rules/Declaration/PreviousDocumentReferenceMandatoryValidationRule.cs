@@ -4,7 +4,6 @@ using System.Linq;
 
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
-using CYRETIX.Sequoia.Common.Domain.Rules;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Declaration

@@ -33,11 +33,11 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.ScheduledRepor
         {
             m_EntityType = ScheduledReportRuleHelper.GetEntityTypeFromScheduleReportType(objectToValidate.ScheduledReportType);
             var frequency = objectToValidate.Frequency;
-            if (frequency == ReportFrequencyEnum.None)
+            if (frequency == ReportFrequencyEnum.NotSet)
                 return false;
             if (frequency == ReportFrequencyEnum.Monthly)
                 return objectToValidate.DayOfMonth != null;
-            return frequency.HasFlag(ReportFrequencyEnum.OnSpecificDaysMask) && frequency > ReportFrequencyEnum.OnSpecificDaysMask && frequency < ReportFrequencyEnum.Monthly;
+            return frequency.HasFlag(ReportFrequencyEnum.Weekly) && frequency > ReportFrequencyEnum.Weekly && frequency < ReportFrequencyEnum.Monthly;
         }
     }
 }

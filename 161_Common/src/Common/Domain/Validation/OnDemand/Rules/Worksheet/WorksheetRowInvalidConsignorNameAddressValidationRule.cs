@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
-using CYRETIX.Sequoia.Common.Domain.Validation.Messaging;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet

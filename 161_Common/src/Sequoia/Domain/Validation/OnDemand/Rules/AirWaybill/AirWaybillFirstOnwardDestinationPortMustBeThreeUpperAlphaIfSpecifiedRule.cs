@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
-using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.ValidationContext;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill

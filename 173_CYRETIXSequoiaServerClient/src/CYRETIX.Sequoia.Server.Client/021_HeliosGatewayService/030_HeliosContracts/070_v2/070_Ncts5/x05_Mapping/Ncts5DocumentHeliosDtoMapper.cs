@@ -1,4 +1,5 @@
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts.Ncts5.Declaration;
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts.Ncts5.Declaration;
 

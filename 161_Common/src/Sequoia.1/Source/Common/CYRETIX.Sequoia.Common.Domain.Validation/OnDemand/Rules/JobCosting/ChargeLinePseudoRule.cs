@@ -26,6 +26,11 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.JobCosting
             get { return string.Empty; }
         }
 
+        public override bool DoValidation(IJobCostingHeader objectToValidate, IValidationContext context)
+        {
+            throw new System.NotSupportedException();
+        }
+
         public override IEnumerable<IValidationError> Validate(object objectToValidate, IValidationContext context, Dictionary<string, object> ruleStateBag)
         {
             if (objectToValidate is IJobCostingHeader &&

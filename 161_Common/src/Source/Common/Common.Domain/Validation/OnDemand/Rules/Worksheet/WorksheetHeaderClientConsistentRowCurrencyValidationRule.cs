@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
-using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Base;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet

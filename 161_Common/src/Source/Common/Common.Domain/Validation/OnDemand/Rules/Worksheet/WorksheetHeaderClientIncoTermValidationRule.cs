@@ -5,7 +5,6 @@ using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
-using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Base;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
 using CYRETIX.Sequoia.Common.Query;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
-using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Base;
 using CYRETIX.Sequoia.Common.Domain.Validation.Properties;
 
 namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet

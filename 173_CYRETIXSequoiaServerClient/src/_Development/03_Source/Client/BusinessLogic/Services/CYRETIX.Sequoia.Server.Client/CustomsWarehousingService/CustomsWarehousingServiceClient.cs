@@ -162,6 +162,35 @@ namespace CYRETIX.Sequoia.Server.Client.CustomsWarehousingService
 
 
         /// <summary>
+        /// Gets the stock records matching the query.
+        /// </summary>
+        /// <param name="query">The query.</param>
+        /// <param name="key">The key.</param>
+        /// <returns>The stock summaries</returns>
+        public List<IWarehouseStockSummary> GetStockRecords(ISequoiaQuery query, int key)
+        {
+            var results = new List<IWarehouseStockSummary>();
+
+            GetStockRecordsResponse response;
+
+            using (var disposableProxy = GetDisposableProxy())
+            {
+                response =
+                    disposableProxy.Channel.GetStockRecords(
+                        new GetStockRecordsRequest { SequoiaQuery = SequoiaQueryDtoMapper.ToDto(query), Key = key });
+            }
+
+            if (response.WarehouseStockSummaryList != null)
+            {
+                response.WarehouseStockSummaryList.ForEach(
+                    x =>
+                    results.Add(WarehouseStockSummaryDtoMapper.ToDomain(x, m_DomainEntitiesProvider)));
+            }
+
+            return results;
+        }
+
+        /// <summary>
         /// Gets the stock record.
         /// </summary>
         /// <param name="stockReferenceNumber">The stock reference number.</param>

@@ -1,0 +1,43 @@
+// Written for the build: what the PostSharp weaver generated for the woven proxy files (the aspect instances and
+// method handles their calls hand on, and the method bindings); no file held it. Each aspect is the product's
+// ProxyAspectAttribute, which forwards the call to the service behind the endpoint named after its contract.
+
+using CYRETIX.Sequoia.Service.Contracts.CdsService;
+using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
+using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
+
+namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
+{
+    public partial class CdsDeclarationServiceProxy
+    {
+        private sealed class GetTransportChargesMethodOfPaymentBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetTransportChargesMethodOfPaymentResponse> { public static readonly GetTransportChargesMethodOfPaymentBinding singleton = new GetTransportChargesMethodOfPaymentBinding(); }
+        private sealed class SaveCdsMessageLogBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SaveCdsMessageLogResponse> { public static readonly SaveCdsMessageLogBinding singleton = new SaveCdsMessageLogBinding(); }
+        private sealed class GetCdsMessagesBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCdsMessagesResponse> { public static readonly GetCdsMessagesBinding singleton = new GetCdsMessagesBinding(); }
+        private sealed class GetRawMessageBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetRawMessageResponse> { public static readonly GetRawMessageBinding singleton = new GetRawMessageBinding(); }
+        private sealed class GenerateImportDeclarationReportBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GenerateImportDeclarationReportResponse> { public static readonly GenerateImportDeclarationReportBinding singleton = new GenerateImportDeclarationReportBinding(); }
+        private sealed class GenerateExportDeclarationReportBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GenerateExportDeclarationReportResponse> { public static readonly GenerateExportDeclarationReportBinding singleton = new GenerateExportDeclarationReportBinding(); }
+        private sealed class GetReportInformationBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetReportInformationResponse> { public static readonly GetReportInformationBinding singleton = new GetReportInformationBinding(); }
+        private sealed class GetDeclarationsNotLinkedToJobBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetDeclarationsNotLinkedToJobResponse> { public static readonly GetDeclarationsNotLinkedToJobBinding singleton = new GetDeclarationsNotLinkedToJobBinding(); }
+        private sealed class JobAssociationInformationBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.JobAssociationInformationResponse> { public static readonly JobAssociationInformationBinding singleton = new JobAssociationInformationBinding(); }
+        private sealed class GetMaximumNumberOfItemsAllowedBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetMaximumNumberOfItemsAllowedResponse> { public static readonly GetMaximumNumberOfItemsAllowedBinding singleton = new GetMaximumNumberOfItemsAllowedBinding(); }
+        private sealed class GetCdsDeclarationStateBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCdsDeclarationStateResponse> { public static readonly GetCdsDeclarationStateBinding singleton = new GetCdsDeclarationStateBinding(); }
+        private sealed class SaveDeclarationNotificationMessageBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SaveDeclarationNotificationMessageResponse> { public static readonly SaveDeclarationNotificationMessageBinding singleton = new SaveDeclarationNotificationMessageBinding(); }
+        private sealed class GetDeclarationErrorsFromMessageBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetDeclarationErrorsFromMessageResponse> { public static readonly GetDeclarationErrorsFromMessageBinding singleton = new GetDeclarationErrorsFromMessageBinding(); }
+        private sealed class GetCdsDeclarationTemplateInformationBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCdsDeclarationTemplateInformationResponse> { public static readonly GetCdsDeclarationTemplateInformationBinding singleton = new GetCdsDeclarationTemplateInformationBinding(); }
+        private sealed class SaveDeclarationTemplateResultBinding : ProxyMethodBinding<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SaveDeclarationTemplateResultResponse> { public static readonly SaveDeclarationTemplateResultBinding singleton = new SaveDeclarationTemplateResultBinding(); }
+        private sealed class UpdateMessageLogActionByMessageIdBinding : ProxyMethodBinding<UpdateCdsMessageLogActionByMessageIdResponse> { public static readonly UpdateMessageLogActionByMessageIdBinding singleton = new UpdateMessageLogActionByMessageIdBinding(); }
+        private sealed class SetHeliosMessageIdOnMessageLogBinding : ProxyMethodBinding<SetHeliosMessageIdOnCdsMessageLogResponse> { public static readonly SetHeliosMessageIdOnMessageLogBinding singleton = new SetHeliosMessageIdOnMessageLogBinding(); }
+        private sealed class AvailableDeclarationsForCtcMovementBinding : ProxyMethodBinding<GetAvailableCdsDeclarationsForCtcMovementResponse> { public static readonly AvailableDeclarationsForCtcMovementBinding singleton = new AvailableDeclarationsForCtcMovementBinding(); }
+        private sealed class SaveOfflineExportDeclarationBinding : ProxyMethodBinding<SaveOfflineExportDeclarationResponse> { public static readonly SaveOfflineExportDeclarationBinding singleton = new SaveOfflineExportDeclarationBinding(); }
+        private sealed class OfflineExportDeclarationBinding : ProxyMethodBinding<GetCdsOfflineExportDeclarationResponse> { public static readonly OfflineExportDeclarationBinding singleton = new OfflineExportDeclarationBinding(); }
+        private sealed class OfflineExportDeclarationByMovementReferenceBinding : ProxyMethodBinding<GetCdsOfflineExportDeclarationByMovementReferenceNumberResponse> { public static readonly OfflineExportDeclarationByMovementReferenceBinding singleton = new OfflineExportDeclarationByMovementReferenceBinding(); }
+        private sealed class DeleteOfflineExportDeclarationBinding : ProxyMethodBinding<DeleteCdsOfflineExportDeclarationResponse> { public static readonly DeleteOfflineExportDeclarationBinding singleton = new DeleteOfflineExportDeclarationBinding(); }
+        private sealed class OfflineDeclarationInformationBinding : ProxyMethodBinding<GetCdsOfflineDeclarationInformationResponse> { public static readonly OfflineDeclarationInformationBinding singleton = new OfflineDeclarationInformationBinding(); }
+        private sealed class RawOfflineExportMessageBinding : ProxyMethodBinding<GetRawOfflineExportMessageResponse> { public static readonly RawOfflineExportMessageBinding singleton = new RawOfflineExportMessageBinding(); }
+        private sealed class CreateOfflineExportMessageBinding : ProxyMethodBinding<CreateOfflineExportMessageResponse> { public static readonly CreateOfflineExportMessageBinding singleton = new CreateOfflineExportMessageBinding(); }
+        private sealed class SetHeliosMessageIdOnOfflineExportMessageBinding : ProxyMethodBinding<SetHeliosMessageIdOnOfflineExportMessageResponse> { public static readonly SetHeliosMessageIdOnOfflineExportMessageBinding singleton = new SetHeliosMessageIdOnOfflineExportMessageBinding(); }
+        private sealed class OfflineExportMessagesBinding : ProxyMethodBinding<GetOfflineExportMessagesResponse> { public static readonly OfflineExportMessagesBinding singleton = new OfflineExportMessagesBinding(); }
+        private sealed class SupplementaryExportDeclarationInformationBinding : ProxyMethodBinding<GetSupplementaryExportDeclarationInformationResponse> { public static readonly SupplementaryExportDeclarationInformationBinding singleton = new SupplementaryExportDeclarationInformationBinding(); }
+        private sealed class DeclarationInLastKnownAcceptedStateBinding : ProxyMethodBinding<GetCdsDeclarationInLastKnownAcceptedStateResponse> { public static readonly DeclarationInLastKnownAcceptedStateBinding singleton = new DeclarationInLastKnownAcceptedStateBinding(); }
+    }
+}

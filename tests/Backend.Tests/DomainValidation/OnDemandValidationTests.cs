@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Enum;
+using CYRETIX.Sequoia.Common.Domain.Impl.Entities.CustomsWarehouse;
+using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Declaration;
+using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Job;
+using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Reporting;
+using CYRETIX.Sequoia.Common.Domain.Validation;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.CustomsWarehouse;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Job;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.ScheduledReport;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace Backend.Tests.DomainValidation
+{
+    public class OnDemandValidationTests
+    {
+        private class CpcLookupService : ISequoiaEntityLookupService
+        {
+            public IEnumerable<ISequoiaEntity> Lookup(Type entityType, ISequoiaQuery filterQuery)
+            {
+                return new ISequoiaEntity[] { new CpcCodeLookup { Code = "4071000", IsImport = true, IsExport = false } };
+            }
+        }
+
+        private static void InitialiseServerValidation()
+        {
+            var container = new UnityContainer();
+            container.RegisterInstance<ISequoiaEntityLookupService>(new CpcLookupService());
+            new ValidationInitialiser(container, ValidationRegistrationType.Server);
+        }
+
+        [Fact]
+        public void ServerValidationRunsTheRulesOfTheEntitysProvider()
+        {
+            InitialiseServerValidation();
+            var context = new ValidationContext { ValidationType = ValidationType.Commit };
+
+            var complete = new ChargeableDimension { NumberOfPieces = 2, Length = 1, Width = 1, Height = 1 };
+            Assert.Empty(complete.Validate(context));
+
+            var noHeight = new ChargeableDimension { NumberOfPieces = 2, Length = 1, Width = 1 };
+            var error = Assert.Single(noHeight.Validate(context));
+            Assert.Equal(typeof(ChargeableDimensionMandatoryHeightValidationRule).FullName, error.RuleName);
+            Assert.Equal("Height is mandatory", error.ErrorMessage);
+        }
+
+        [Fact]
+        public void RuleMessagesComeFromTheEmbeddedResources()
+        {
+            InitialiseServerValidation();
+
+            var error = Assert.Single(new GbDeclarationTaxline().Validate(new ValidationContext()));
+            Assert.Equal("Duty/tax type mandatory", error.ErrorMessage);
+        }
+
+        [Fact]
+        public void ExportEntryDetailsAreRefusedForANonExportCpc()
+        {
+            var rule = new StockRemovalExportEntryDetailsShouldNotBePopulatedForImportCpc(new CpcLookupService());
+
+            Assert.True(rule.DoValidation(new StockRemoval { CpcCode = "4071000" }, new ValidationContext()));
+            Assert.False(rule.DoValidation(new StockRemoval { CpcCode = "4071000", Epu = "120" }, new ValidationContext()));
+        }
+
+        [Fact]
+        public void PartialEntryDetailsAreRefused()
+        {
+            var rule = new StockRemovalExportPartialEntryDetailsNotAllowedValidationRule();
+
+            Assert.True(rule.DoValidation(new StockRemoval { Epu = "120", EntryNumber = "123456A", EntryDate = DateTime.Today }, new ValidationContext()));
+            Assert.False(rule.DoValidation(new StockRemoval { Epu = "120", EntryNumber = "123456A" }, new ValidationContext()));
+        }
+
+        [Fact]
+        public void AWeeklyScheduleNeedsAtLeastOneDay()
+        {
+            var rule = new ScheduledReportFrequencyMandatoryRule();
+
+            Assert.True(rule.DoValidation(new ScheduledReport { Frequency = ReportFrequencyEnum.Weekly | ReportFrequencyEnum.Monday }, new ValidationContext()));
+            Assert.False(rule.DoValidation(new ScheduledReport { Frequency = ReportFrequencyEnum.Weekly }, new ValidationContext()));
+            Assert.False(rule.DoValidation(new ScheduledReport { Frequency = ReportFrequencyEnum.NotSet }, new ValidationContext()));
+        }
+    }
+}
