@@ -12,7 +12,7 @@ namespace CYRETIX.Sequoia.Client.Data.Spot
     using Server.Client.ListService;
     using CYRETIX.Sequoia.Common.Domain.Entities.Query;
     using Domain;
-    using Service.Contracts.ListService.DataContracts;
+    using CYRETIX.Sequoia.Service.Contracts.ListService.DataContracts;
     using CYRETIX.Sequoia.Service.Contracts.CommonDto;
     using IRecordIdentifier = CYRETIX.Sequoia.Client.Data.Contracts.Domain.IRecordIdentifier;
 
