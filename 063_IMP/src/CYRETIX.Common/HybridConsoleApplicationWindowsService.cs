@@ -3,6 +3,7 @@ using System.Configuration.Install;
 using System.Linq;
 using System.ServiceProcess;
 using System.Threading;
+using CYRETIX.Common.Licensing;
 using CYRETIX.Common.Logging;
 
 namespace CYRETIX.Common
@@ -37,6 +38,12 @@ namespace CYRETIX.Common
                 if (!createdNew)
                 {
                     Logger.ErrorFormat("{0} is already running ({1}).", typeof(THost).Name, mutexName);
+                    return;
+                }
+
+                if (IsLicensable && !new LicenseReader().IsValid)
+                {
+                    Logger.ErrorFormat("{0} cannot start: there is no valid Sequoia licence.", typeof(THost).Name);
                     return;
                 }
 

@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using System.Configuration.Install;
 using System.Threading.Tasks;
 using CYRETIX.Common;
 using Xunit;
@@ -15,6 +16,15 @@ namespace Backend.Tests.Common
             protected override void OnStart(string[] args) => StartArguments = args;
 
             protected override void OnStop() => Stopped = true;
+        }
+
+        private class LicensedHost : HybridConsoleApplicationWindowsService
+        {
+            public static bool Started;
+
+            static LicensedHost() => IsLicensable = true;
+
+            protected override void OnStart(string[] args) => Started = true;
         }
 
         private class FedInput : IHybridConsoleApplicationInputBehavior
@@ -39,6 +49,15 @@ namespace Backend.Tests.Common
             input.Lines.Add(string.Empty);
             Assert.Same(run, await Task.WhenAny(run, Task.Delay(5000)));
             Assert.True(host.Stopped);
+        }
+
+        [Fact]
+        public async Task ALicensableHostDoesNotStartWithoutAValidLicence()
+        {
+            var run = Task.Run(() => HybridConsoleApplicationWindowsService.Run<LicensedHost, Installer>("Backend.Tests.LicensedHost"));
+
+            Assert.Same(run, await Task.WhenAny(run, Task.Delay(5000)));
+            Assert.False(LicensedHost.Started);
         }
     }
 }
