@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.CommonTypes;
 
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusdec
 {

@@ -93,7 +93,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     }
 
     [RelationProperty("Gateway_NctsControlRoleSetting", QueryDirection.ParentQuery)]
-    public virtual Gateway Gateway {
+    public virtual Gateway DefaultGateway {
       get { return GetParent<Gateway>(EntityRelations.Gateway_NctsControlRoleSetting); }
       set { SetColumnValue(DefaultGatewayIDColumn, value == null || value.IsNullEntity ? null : value["GatewayID"]); }
     }

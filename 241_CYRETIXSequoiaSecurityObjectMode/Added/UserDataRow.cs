@@ -156,9 +156,9 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 
     [BindingBrowsable(false), EditorBrowsable(EditorBrowsableState.Advanced)]
     public virtual DataColumn WindowsSIDColumn { get { return TypedTable.GetColumn("WindowsSID"); } }
-    [DBDataType(typeof(System.Guid))]
-    public virtual System.Guid? WindowsSID {
-      get { return (System.Guid?)GetColumnValue(WindowsSIDColumn, typeof(System.Guid), true); }
+    [DBDataType(typeof(System.String))]
+    public virtual System.String WindowsSID {
+      get { return (System.String)GetColumnValue(WindowsSIDColumn, typeof(System.String), true); }
       set { SetColumnValue(WindowsSIDColumn, value); }
     }
 
@@ -196,9 +196,9 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 
     [BindingBrowsable(false), EditorBrowsable(EditorBrowsableState.Advanced)]
     public virtual DataColumn UserPrincipalNameColumn { get { return TypedTable.GetColumn("UserPrincipalName"); } }
-    [DBDataType(typeof(System.Boolean))]
-    public virtual System.Boolean UserPrincipalName {
-      get { return (System.Boolean)GetColumnValue(UserPrincipalNameColumn, typeof(System.Boolean), false); }
+    [DBDataType(typeof(System.String))]
+    public virtual System.String UserPrincipalName {
+      get { return (System.String)GetColumnValue(UserPrincipalNameColumn, typeof(System.String), true); }
       set { SetColumnValue(UserPrincipalNameColumn, value); }
     }
 
@@ -242,11 +242,11 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
     public static readonly EntityColumn ModifiedOnEntityColumn = new EntityColumn(typeof(User), "ModifiedOn", typeof(System.DateTime), false, false, false, DataSourceAccessType.ReadWrite);
     public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(User), "ModifiedBy", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
     public static readonly EntityColumn EmailAddressEntityColumn = new EntityColumn(typeof(User), "EmailAddress", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
-    public static readonly EntityColumn WindowsSIDEntityColumn = new EntityColumn(typeof(User), "WindowsSID", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn WindowsSIDEntityColumn = new EntityColumn(typeof(User), "WindowsSID", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
     public static readonly EntityColumn AllowImpersonationEntityColumn = new EntityColumn(typeof(User), "AllowImpersonation", typeof(System.Boolean), false, false, false, DataSourceAccessType.ReadWrite);
     public static readonly EntityColumn ExternalIdEntityColumn = new EntityColumn(typeof(User), "ExternalId", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
     public static readonly EntityColumn RowVersionEntityColumn = new EntityColumn(typeof(User), "RowVersion", typeof(System.Int32), false, false, false, DataSourceAccessType.ReadWrite);
     public static readonly EntityColumn UniqueExternalIdEntityColumn = new EntityColumn(typeof(User), "UniqueExternalId", typeof(System.Guid), true, false, false, DataSourceAccessType.ReadWrite);
-    public static readonly EntityColumn UserPrincipalNameEntityColumn = new EntityColumn(typeof(User), "UserPrincipalName", typeof(System.Boolean), false, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn UserPrincipalNameEntityColumn = new EntityColumn(typeof(User), "UserPrincipalName", typeof(System.String), true, false, false, DataSourceAccessType.ReadWrite);
   }
 }

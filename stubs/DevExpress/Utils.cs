@@ -6,6 +6,7 @@ namespace DevExpress.Utils {
   public enum DefaultBoolean { True, False, Default }
   public enum FormatType { None, Numeric, DateTime, Custom }
   public enum HorzAlignment { Default, Near, Center, Far }
+  public enum VertAlignment { Default, Top, Center, Bottom }
 
   /// <summary>Format applied to a value before it is shown.</summary>
   public class FormatInfo {
@@ -24,11 +25,13 @@ namespace DevExpress.Utils {
 
   public class TextOptions {
     public HorzAlignment HAlignment { get; set; }
+    public VertAlignment VAlignment { get; set; }
   }
 
   public class AppearanceOptions {
     public bool UseForeColor { get; set; }
     public bool UseBackColor { get; set; }
+    public bool UseFont { get; set; }
   }
 
   public class AppearanceObject {
@@ -36,5 +39,6 @@ namespace DevExpress.Utils {
     public Color ForeColor { get; set; }
     public Color BackColor { get; set; }
     public TextOptions TextOptions { get; } = new TextOptions();
+    public Font Font { get; set; }
   }
 }

@@ -215,4 +215,7 @@ namespace DevExpress.XtraBars {
       return null;
     }
   }
+
+  /// <summary>A context menu of bar items (005's shell and toolbar service name it; no member is called yet).</summary>
+  public class PopupMenu : Component { }
 }

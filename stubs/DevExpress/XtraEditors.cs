@@ -54,6 +54,9 @@ namespace DevExpress.XtraEditors {
     /// <summary>Shows the edit value and settings in the inner control.</summary>
     protected internal virtual void RefreshDisplay() { }
 
+    /// <summary>The editor's accessibility object.</summary>
+    protected virtual DevExpress.Accessibility.BaseAccessible CreateAccessibleInstance() { return new DevExpress.Accessibility.BaseAccessible(); }
+
     protected override void OnValidating(CancelEventArgs e) {
       base.OnValidating(e);
       if (!e.Cancel) Properties.RaiseValidating(this, e);
@@ -77,7 +80,10 @@ namespace DevExpress.XtraEditors {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
     public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
 
+    public int SelectionLength { get { return box.SelectionLength; } set { box.SelectionLength = value; } }
+
     protected internal override void RefreshDisplay() {
+      box.PasswordChar = Properties.PasswordChar;
       box.ReadOnly = Properties.ReadOnly;
       box.Enabled = Properties.Enabled;
       box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
@@ -98,6 +104,11 @@ namespace DevExpress.XtraEditors {
 
     /// <summary>Presses one of the editor's buttons, raising ButtonPressed.</summary>
     public void PerformClick(EditorButton button) { Properties.RaiseButtonPressed(this, button); }
+
+    public event ButtonPressedEventHandler ButtonPressed {
+      add { Properties.ButtonPressed += value; }
+      remove { Properties.ButtonPressed -= value; }
+    }
   }
 
   public class PopupBaseEdit : ButtonEdit {
@@ -205,6 +216,7 @@ namespace DevExpress.XtraEditors {
 
     protected internal override void RefreshDisplay() {
       box.ThreeState = Properties.AllowGrayed;
+      box.Text = Properties.Caption;
       box.Enabled = Properties.Enabled && !Properties.ReadOnly;
       if (updating) return;
       updating = true;
@@ -215,11 +227,21 @@ namespace DevExpress.XtraEditors {
   public class PictureEdit : BaseEdit {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPictureEdit(); }
     public new RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)base.Properties; } }
+
+    /// <summary>The picture: the edit value as an image.</summary>
+    public System.Drawing.Image Image { get { return EditValue as System.Drawing.Image; } set { EditValue = value; } }
+    public event EventHandler ImageChanged;
+
+    protected override void OnEditValueChanged(EventArgs e) {
+      base.OnEditValueChanged(e);
+      ImageChanged?.Invoke(this, e);
+    }
   }
 
   public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
 
   public class LabelControl : Label {
+    public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
     public LabelAutoSizeMode AutoSizeMode {
       get { return autoSizeMode; }

@@ -9,5 +9,6 @@ namespace DevExpress.XtraEditors {
   /// <summary>A captioned group box.</summary>
   public class GroupControl : GroupBox {
     public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    public DevExpress.Utils.AppearanceObject AppearanceCaption { get; } = new DevExpress.Utils.AppearanceObject();
   }
 }

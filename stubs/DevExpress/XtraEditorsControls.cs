@@ -55,6 +55,7 @@ namespace DevExpress.XtraEditors.Controls {
 
   public class LookUpColumnInfo {
     public LookUpColumnInfo(string fieldName) { FieldName = fieldName; Caption = fieldName; Visible = true; }
+    public LookUpColumnInfo(string fieldName, string caption) : this(fieldName) { Caption = caption; }
     public string FieldName { get; set; }
     public string Caption { get; set; }
     public bool Visible { get; set; }

@@ -60,6 +60,8 @@ namespace DevExpress.XtraEditors.Repository {
     public int MaxLength { get { return maxLength; } set { maxLength = value; OnPropertiesChanged(); } }
     public MaskProperties Mask { get; } = new MaskProperties();
     public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
+    char passwordChar;
+    public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
 
     public override string GetDisplayText(object editValue) {
       var formattable = editValue as IFormattable;
@@ -96,7 +98,10 @@ namespace DevExpress.XtraEditors.Repository {
     internal void RaiseCloseUp(object sender, CloseUpEventArgs e) { CloseUp?.Invoke(sender, e); }
   }
 
-  public class RepositoryItemDateEdit : RepositoryItemPopupBase { }
+  public class RepositoryItemDateEdit : RepositoryItemPopupBase {
+    /// <summary>The settings of the time part of the drop-down.</summary>
+    public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
+  }
   public class RepositoryItemCalcEdit : RepositoryItemPopupBase { }
   public class RepositoryItemColorEdit : RepositoryItemPopupBase { }
   public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase { }
@@ -170,6 +175,16 @@ namespace DevExpress.XtraEditors.Repository {
   public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase {
     public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
     public bool ShowHeader { get; set; } = true;
+
+    /// <summary>Makes one column per property of the data source's items.</summary>
+    public void PopulateColumns() {
+      Columns.Clear();
+      if (DataSource == null) return;
+      foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(DataSource)) Columns.Add(new LookUpColumnInfo(property.Name, property.DisplayName));
+    }
+
+    /// <summary>Ends the initialisation of settings made before the editor exists (nothing is deferred here).</summary>
+    public void ForceInitialize() { }
   }
 
   public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase {
@@ -179,8 +194,13 @@ namespace DevExpress.XtraEditors.Repository {
 
   public class RepositoryItemCheckEdit : RepositoryItem {
     public bool AllowGrayed { get; set; }
+    string caption = string.Empty;
+    public string Caption { get { return caption; } set { caption = value; OnPropertiesChanged(); } }
+    public HorzAlignment GlyphAlignment { get; set; }
   }
-  public class RepositoryItemPictureEdit : RepositoryItem { }
+  public class RepositoryItemPictureEdit : RepositoryItem {
+    public System.Drawing.ContentAlignment PictureAlignment { get; set; }
+  }
 }
 
 namespace DevExpress.XtraEditors.Mask {
@@ -190,5 +210,6 @@ namespace DevExpress.XtraEditors.Mask {
     public MaskType MaskType { get; set; }
     public string EditMask { get; set; } = string.Empty;
     public bool UseMaskAsDisplayFormat { get; set; }
+    public bool ShowPlaceHolders { get; set; } = true;
   }
 }

@@ -287,6 +287,13 @@ namespace DevExpress.XtraGrid.Views.Base {
 }
 
 namespace DevExpress.XtraGrid.Views.Grid {
+  public class RowClickEventArgs : System.Windows.Forms.MouseEventArgs {
+    public RowClickEventArgs(System.Windows.Forms.MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
+    public int RowHandle { get; private set; }
+    public bool Handled { get; set; }
+  }
+  public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
   public class GridOptionsBehavior { public bool AutoPopulateColumns { get; set; } = true; public bool Editable { get; set; } = true; }
   public class GridOptionsView {
     public bool ShowColumnHeaders { get; set; } = true;

@@ -16,12 +16,41 @@ namespace DevExpress.XtraTab {
   }
   public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
+  /// <summary>Raised before another page is selected; Cancel keeps the previous page.</summary>
+  public class TabPageChangingEventArgs : TabPageChangedEventArgs {
+    public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : base(prevPage, page) { }
+    public bool Cancel { get; set; }
+  }
+  public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
+
+  /// <summary>The pages of an XtraTabControl; Add(text) makes and returns an XtraTabPage.</summary>
+  public class XtraTabPageCollection : TabControl.TabPageCollection {
+    public XtraTabPageCollection(XtraTabControl owner) : base(owner) { }
+    public new XtraTabPage Add(string text) {
+      var page = new XtraTabPage { Text = text };
+      Add(page);
+      return page;
+    }
+  }
+
   public class XtraTabControl : TabControl {
     private XtraTabPage m_Selected;
 
     /// <summary>Raised once each time another page (or none) becomes the selected one.</summary>
     public event TabPageChangedEventHandler SelectedPageChanged;
     public event EventHandler CloseButtonClick;
+    public event TabPageChangingEventHandler SelectedPageChanging;
+
+    private XtraTabPageCollection m_Pages;
+    public new XtraTabPageCollection TabPages { get { return m_Pages ?? (m_Pages = new XtraTabPageCollection(this)); } }
+
+    protected override void OnSelecting(TabControlCancelEventArgs e) {
+      base.OnSelecting(e);
+      if (e.Cancel || SelectedPageChanging == null || m_Selected == null) return;
+      var args = new TabPageChangingEventArgs(m_Selected, e.TabPage as XtraTabPage);
+      SelectedPageChanging(this, args);
+      e.Cancel = args.Cancel;
+    }
 
     public XtraTabPage SelectedTabPage {
       get { return SelectedTab as XtraTabPage; }

@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.DataProviders.DataWarehouse.PetaPoco
 
         private IEnumerable<List<Guid>> FetchAllDeclarationIdsWhereDeclarationUsesPva()
         {
-            using (var database = m_DatabaseProvider.GetDatabase("PetaPocoSequoiaDatabase"))
+            using (var database = m_DatabaseProvider.GetDatabase())
             using (database.Enlist())
             {
                 var date = new DateTime(2021, 1, 1);

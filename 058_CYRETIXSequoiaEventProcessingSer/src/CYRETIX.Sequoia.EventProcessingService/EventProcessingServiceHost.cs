@@ -3,6 +3,7 @@ using System.Threading;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Validation;
+using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
 using CYRETIX.Sequoia.EP.Common.Interface;
 using Microsoft.Practices.Unity;

@@ -136,7 +136,7 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Quanebex
         {
             var entityIdentifier = GetQuanebexInventoryIdentifier(quanebexInventory);
 
-            return new ValidationError(ValidationLevel.Warning, string.Format(message, entityIdentifier), ruleName);
+            return new ValidationError(ValidationLevel.Warn, string.Format(message, entityIdentifier), ruleName);
         }
 
         /// <summary>

@@ -4,9 +4,7 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Xml.Serialization;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Rdb.Extensions;
 using FensaFen.Util;
 
 

@@ -2,14 +2,12 @@ using System;
 using System.Reflection;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.Agent;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using Measurement = CYRETIX.Sequoia.Common.Domain.Entities.Declaration.Measurement;
 using Omu.ValueInjecter;
 
 namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce

@@ -4,8 +4,6 @@ using System.ComponentModel;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Linq;
-using FensaFen.Persistence.Server;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {

@@ -6,8 +6,6 @@ using System.Transactions;
 
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Linq;
-using FensaFen.Persistence.Server;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {

@@ -17,6 +17,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
         Organisation Organisation { get; set; }
         ReadOnlyEntityList<AccessRights> AccessRightses { get; }
         PersistenceManager PersistenceManager { get; }
+        System.Data.DataRowState RowState { get; }
         ReadOnlyEntityList<RoleMembership> RoleMemberships { get; }
         ReadOnlyEntityList<User> Users { get; }
 

@@ -157,6 +157,18 @@ namespace FensaFen.Persistence
       return Activator.CreateInstance(pType);
     }
 
+    /// <summary>Reads the column an EntityColumn describes.</summary>
+    protected object GetColumnValue(EntityColumn pColumn, Type pType, bool pIsNullable)
+    {
+      return GetColumnValue(Table.Columns[pColumn.ColumnName], pType, pIsNullable);
+    }
+
+    /// <summary>Writes the column an EntityColumn describes.</summary>
+    protected void SetColumnValue(EntityColumn pColumn, object pValue)
+    {
+      SetColumnValue(Table.Columns[pColumn.ColumnName], pValue);
+    }
+
     /// <summary>Writes a column (null is stored as DBNull) and lets subclasses react through AfterSetValue.</summary>
     protected void SetColumnValue(DataColumn pColumn, object pValue)
     {

@@ -13,7 +13,11 @@ namespace FensaFen.Persistence
   {
     None,
     ReadOnly,
-    ReadWrite
+    ReadWrite,
+    /// <summary>Other names the generated entities of 202 give a column read and written as usual.</summary>
+    Normal = ReadWrite, Readwrite = ReadWrite, Default = ReadWrite, Always = ReadWrite, Any = ReadWrite, Sql = ReadWrite, Table = ReadWrite,
+    /// <summary>A column only read.</summary>
+    Read = ReadOnly
   }
 
   /// <summary>Describes a column of an entity type.</summary>
@@ -42,6 +46,14 @@ namespace FensaFen.Persistence
     public EntityColumn(Type entityType, string propertyName, Type propertyType, bool isNullable, bool isPrimaryKey, bool isComputed,
       DataSourceAccessType dataSourceAccessType, int pUnused = 0)
       : this(entityType, propertyName, propertyType, isNullable, isPrimaryKey, isComputed, dataSourceAccessType)
+    {
+    }
+
+    /// <summary>The generated form of 202 that names its last arguments (isNullable:, isPrimaryKey:, concurrencyLocked:, …); a
+    /// concurrency-locked column is checked against the database on save, which the cache does not need.</summary>
+    public EntityColumn(Type pEntityType, string pColumnName, Type pDataType, bool isNullable, bool isPrimaryKey, bool concurrencyLocked,
+      DataSourceAccessType dataSourceAccessType, long pUnused = 0)
+      : this(pEntityType, pColumnName, pDataType, isNullable, isPrimaryKey, false, dataSourceAccessType)
     {
     }
 

@@ -94,6 +94,12 @@ namespace FensaFen.Persistence
       throw new ArgumentException("No column '" + pColumnName + "' in " + EntityType.Name + ".", "pColumnName");
     }
 
+    /// <summary>A Between clause on an entity column: low and high, both included.</summary>
+    public void AddClause(EntityColumn pColumn, EntityQueryOp pOperator, object pValue1, object pValue2)
+    {
+      AddClause(pColumn, pOperator, new[] { pValue1, pValue2 });
+    }
+
     /// <summary>A Between clause: low and high, both included.</summary>
     public void AddClause(string pColumnName, EntityQueryOp pOperator, object pValue1, object pValue2)
     {
@@ -176,6 +182,7 @@ namespace FensaFen.Persistence
       if (related == null) {
         return false;
       }
+      pm.FetchFromDataSource(related.EntityType, null);
       foreach (DataRow row in pm.GetTable(related.EntityType).Rows) {
         Entity entity = row as Entity;
         if (entity != null && row.RowState != DataRowState.Deleted && related.Matches(entity) && Matches(entity)) {

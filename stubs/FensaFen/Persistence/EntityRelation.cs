@@ -15,7 +15,12 @@ namespace FensaFen.Persistence
     ChildQuery,
     ParentQuery,
     /// <summary>Along the relation from parent to children (as To).</summary>
-    Forward
+    Forward,
+    /// <summary>Other names the generated entities of 202 give the two directions: to the children (lists) …</summary>
+    PreferChildResolution, ForwardReference, ToChildren, Inverse, ChildInFilter,
+    /// <summary>… and to the parent (or the other end of a look-up).</summary>
+    ToParent, Parent, Backward, Reverse, RelatedEntityFirst, ParentToChild, ParentEntityFirst, MasterInFilter, ChildToParent,
+    Target, Source, Default, Lookup
   }
 
   /// <summary>A relation between parent key columns and child columns.</summary>
@@ -120,6 +125,9 @@ namespace FensaFen.Persistence
     }
 
     public override string ToString() { return Name; }
+
+    /// <summary>The link from the relation's parent to its children (what 202's subqueries follow).</summary>
+    public EntityRelationLink From() { return ToChild; }
   }
 
   /// <summary>One direction of a relation.</summary>
@@ -141,6 +149,8 @@ namespace FensaFen.Persistence
     public static EntityRelationLink From(EntityRelation pRelation, QueryDirection pDirection)
     {
       return pDirection == QueryDirection.To || pDirection == QueryDirection.ChildQuery || pDirection == QueryDirection.Forward
+        || pDirection == QueryDirection.PreferChildResolution || pDirection == QueryDirection.ForwardReference
+        || pDirection == QueryDirection.ToChildren || pDirection == QueryDirection.Inverse || pDirection == QueryDirection.ChildInFilter
         ? pRelation.ToChild : pRelation.ToParent;
     }
   }

@@ -78,6 +78,7 @@ namespace FensaFen.Persistence
 
     public Entity GetEntity(PrimaryKey pKey, QueryStrategy pStrategy)
     {
+      FetchFromDataSource(pKey.EntityType, pStrategy);
       EntityTable table = GetTable(pKey.EntityType);
       Entity entity = (Entity)table.Rows.Find(pKey.Values);
       if (entity == null || entity.RowState == DataRowState.Deleted) {
@@ -135,6 +136,7 @@ namespace FensaFen.Persistence
     /// <summary>The cached (not deleted) entities that meet the query.</summary>
     public EntityList<T> GetEntities<T>(EntityQuery pQuery, QueryStrategy pStrategy) where T : Entity
     {
+      FetchFromDataSource(pQuery.EntityType, pStrategy);
       List<T> found = new List<T>();
       foreach (DataRow row in GetTable(pQuery.EntityType).Rows) {
         T entity = row as T;
@@ -152,6 +154,28 @@ namespace FensaFen.Persistence
 
     /// <summary>Whether any cached entity has pending changes.</summary>
     public bool HasChanges() { return mDataSet.HasChanges(); }
+
+    /// <summary>Undoes every pending change: added entities leave the cache, modified and deleted ones get their original values.</summary>
+    public void RejectChanges() { mDataSet.RejectChanges(); }
+
+    /// <summary>The cached entities of a type in the given row state (deleted ones included when asked for).</summary>
+    public EntityList<T> GetEntities<T>(DataRowState pRowState) where T : Entity
+    {
+      List<T> found = new List<T>();
+      foreach (DataRow row in GetTable(typeof(T)).Rows) {
+        if (row is T && (row.RowState & pRowState) != 0) {
+          found.Add((T)row);
+        }
+      }
+      return new EntityList<T>(found);
+    }
+
+    /// <summary>Saves every pending change; the options are for the database save, which the cache does not need.</summary>
+    public SaveResult SaveChanges(SaveOptions pOptions) { return SaveChanges(); }
+
+    public SaveResult SaveChanges(IEnumerable<Entity> pEntities, SaveOptions pOptions) { return SaveChanges(pEntities); }
+
+    public SaveResult SaveChanges(System.Collections.IEnumerable pEntities, SaveOptions pOptions) { return SaveChanges(System.Linq.Enumerable.Cast<Entity>(pEntities)); }
 
     /// <summary>Saves every pending change.</summary>
     public SaveResult SaveChanges()
@@ -173,11 +197,12 @@ namespace FensaFen.Persistence
       List<Entity> saved = new List<Entity>();
       List<Entity> toSave = new List<Entity>(pEntities);
       if (OnSaving(toSave)) {
-        return new SaveResult(saved);
+        return new SaveResult(saved) { Ok = false };
       }
       foreach (Entity entity in toSave) {
         if (entity.RowState == DataRowState.Added || entity.RowState == DataRowState.Modified
             || entity.RowState == DataRowState.Deleted) {
+          WriteToDataSource(entity);
           entity.AcceptChanges();
           saved.Add(entity);
         }
@@ -188,10 +213,27 @@ namespace FensaFen.Persistence
     }
   }
 
+  /// <summary>How a save is made.</summary>
+  public class SaveOptions
+  {
+    public bool IsTransactional { get; set; }
+
+    /// <summary>The transaction a database save runs in (202 sets it).</summary>
+    public TransactionSettings TransactionSettings { get; set; }
+
+    /// <summary>The order in which entity types are written (parents first); the cache needs none.</summary>
+    public Type[] PersistenceOrder { get; set; }
+
+    public void SetPersistenceOrder(Type[] pOrder) { PersistenceOrder = pOrder; }
+  }
+
   /// <summary>The outcome of a save.</summary>
   public class SaveResult
   {
-    public SaveResult(IList<Entity> pSavedEntities) { SavedEntities = pSavedEntities; }
+    public SaveResult(IList<Entity> pSavedEntities) { SavedEntities = pSavedEntities; Ok = true; }
+
+    /// <summary>False when the save was cancelled.</summary>
+    public bool Ok { get; internal set; }
 
     public IList<Entity> SavedEntities { get; private set; }
 

@@ -178,6 +178,9 @@ namespace FensaFen.Persistence
     public PersistenceManager(bool pShouldConnect, string pDataSourceKeyName) : this()
     {
       DataSourceKeyName = pDataSourceKeyName;
+      if (pShouldConnect) {
+        ConnectToDataSource(pDataSourceKeyName ?? "default");
+      }
     }
 
     /// <summary>Name of the data source key this manager works against.</summary>

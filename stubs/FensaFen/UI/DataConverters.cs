@@ -7,7 +7,11 @@ using System.Globalization;
 using FensaFen.Util;
 
 namespace FensaFen.UI {
-  public enum Editability { Editable, Nullable, ReadOnly, NonEditable, Disabled, NotEditableAndNotScrollable }
+  public enum Editability {
+    Editable, Nullable, ReadOnly, NonEditable, Disabled, NotEditableAndNotScrollable,
+    // the other names the designer files give the same settings
+    None = Editable, Normal = Editable, ReadWrite = Editable, Default = Editable, Optional = Nullable, Read = ReadOnly, No = NonEditable
+  }
 
   public interface IDataConverter {
     Type DataType { get; }
@@ -22,6 +26,8 @@ namespace FensaFen.UI {
   /// <summary>Converts between a property's values and what a control shows, through the type's TypeConverter.</summary>
   public class DefaultConverter : IDataConverter {
     public DefaultConverter(Type dataType) { DataType = dataType; }
+    /// <summary>A converter for any type, the bound property's type deciding how values parse.</summary>
+    public DefaultConverter(Editability editability) : this(typeof(object)) { Editability = editability; }
 
     public Type DataType { get; set; }
     public Editability Editability { get; set; }
@@ -58,6 +64,11 @@ namespace FensaFen.UI {
     }
   }
 
+  /// <summary>A converter for values of one type.</summary>
+  public class DataConverter : DefaultConverter {
+    public DataConverter(Type dataType) : base(dataType) { }
+  }
+
   public class TextConverter : DefaultConverter {
     public TextConverter() : base(typeof(string)) { }
     public TextConverter(int maxLength) : this() { MaxLength = maxLength; }
@@ -66,6 +77,24 @@ namespace FensaFen.UI {
     public override object Parse(Type targetType, object value) {
       var text = value == null ? null : value.ToString();
       if (MaxLength > 0 && text != null && text.Length > MaxLength) throw new FormatException("The text is longer than " + MaxLength + " characters.");
+      return text;
+    }
+  }
+
+  /// <summary>Text that must match a regular expression (when one is set).</summary>
+  public class RegexConverter : TextConverter {
+    public RegexConverter(Editability editability) { Editability = editability; }
+    /// <summary>The pattern the text must match.</summary>
+    public string Regex { get; set; }
+    /// <summary>Whether leading and trailing blanks are taken off before the text is checked.</summary>
+    public bool TrimWhitespace { get; set; }
+
+    public override object Parse(Type targetType, object value) {
+      var text = (string)base.Parse(targetType, value);
+      if (TrimWhitespace && text != null) text = text.Trim();
+      if (!string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(Regex) && !System.Text.RegularExpressions.Regex.IsMatch(text, Regex)) {
+        throw new FormatException("The text does not have the expected form.");
+      }
       return text;
     }
   }
@@ -88,6 +117,7 @@ namespace FensaFen.UI {
 
   public class NumericRangeConverter : NumericConverter {
     public NumericRangeConverter(Type dataType, object minValue, object maxValue) : base(dataType) { MinValue = minValue; MaxValue = maxValue; }
+    public NumericRangeConverter(Type dataType, Editability editability) : base(dataType) { Editability = editability; }
     public object MinValue { get; set; }
     public object MaxValue { get; set; }
 
@@ -122,12 +152,18 @@ namespace FensaFen.UI {
     public ListConverter(Type dataType, IList list, string displayMember, string valueMember) : base(dataType) {
       List = list; DisplayMember = displayMember; ValueMember = valueMember;
     }
+    public ListConverter(Type dataType, Editability editability) : this(dataType, null, null, null) { Editability = editability; }
     public IList List { get; set; }
+    /// <summary>The list as a data source: a list, or a list source (such as a BindingSource) giving one.</summary>
+    public object ListSource {
+      get { return List; }
+      set { List = value as IList ?? (value is IListSource ? ((IListSource)value).GetList() : null); }
+    }
     public string DisplayMember { get; set; }
     public string ValueMember { get; set; }
 
     protected override string FormatText(object value) {
-      foreach (var item in List) {
+      foreach (var item in List ?? new object[0]) {
         if (Equals(Member(item, ValueMember), value)) return Convert.ToString(Member(item, DisplayMember), CultureInfo.CurrentCulture);
       }
       return base.FormatText(value);
@@ -136,7 +172,7 @@ namespace FensaFen.UI {
     public override object Parse(Type targetType, object value) {
       var text = value as string;
       if (text != null && text.Length > 0) {
-        foreach (var item in List) {
+        foreach (var item in List ?? new object[0]) {
           if (Convert.ToString(Member(item, DisplayMember), CultureInfo.CurrentCulture) == text) return Member(item, ValueMember);
         }
       }

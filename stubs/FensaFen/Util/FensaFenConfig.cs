@@ -20,7 +20,10 @@ namespace FensaFen.Util
       get { return sInstance ?? (sInstance = Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName))); }
     }
 
-    public FensaFenConfig() { RdbKeys = new List<RdbKeyElement>(); }
+    public FensaFenConfig() { RdbKeys = new List<RdbKeyElement>(); Remoting = new RemotingElement(); }
+
+    /// <summary>How clients reach the business object server (<remoting><communicationsTechnology>…</communicationsTechnology></remoting>).</summary>
+    public RemotingElement Remoting { get; private set; }
 
     /// <summary>The relational data source keys.</summary>
     public List<RdbKeyElement> RdbKeys { get; private set; }
@@ -36,8 +39,25 @@ namespace FensaFen.Util
         DatabaseProduct = (string)x.Attribute("databaseProduct"),
         Connection = (string)x.Attribute("connection")
       }));
+      CommunicationsTechnology technology;
+      if (Enum.TryParse((string)XDocument.Load(pFileName).Descendants("remoting").Elements("communicationsTechnology").FirstOrDefault(), true, out technology)) {
+        config.Remoting.CommunicationsTechnology = technology;
+      }
       return config;
     }
+  }
+
+  /// <summary>The technology the business object server is reached by.</summary>
+  public enum CommunicationsTechnology
+  {
+    DotNetRemoting,
+    WindowsCommunicationFoundation
+  }
+
+  /// <summary>The remoting settings of the configuration.</summary>
+  public class RemotingElement
+  {
+    public CommunicationsTechnology CommunicationsTechnology { get; set; }
   }
 
   /// <summary>A relational data source key of the configuration.</summary>

@@ -5,7 +5,11 @@ namespace FensaFen.Util
 {
   public static class TraceFns
   {
-    public static void WriteLine(string pMessage) { Trace.WriteLine(pMessage, "FensaFen"); }
+    public static void WriteLine(string pMessage)
+    {
+      Trace.WriteLine(pMessage, "FensaFen");
+      TracePublisher.LocalInstance.Publish(pMessage);
+    }
 
     public static void Flush() { Trace.Flush(); }
   }

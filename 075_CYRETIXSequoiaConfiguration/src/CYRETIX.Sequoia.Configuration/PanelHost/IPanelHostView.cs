@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Configuration.PanelHost
     /// <summary>
     /// Interface for PanelHostView
     /// </summary>
-    public interface IPanelHostView
+    public interface IPanelHostView : IFormViewControl
     {
         /// <summary>
         /// Hosts the control.

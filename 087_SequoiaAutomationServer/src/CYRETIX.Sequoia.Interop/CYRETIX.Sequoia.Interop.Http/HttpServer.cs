@@ -3,7 +3,6 @@ using System.Reflection;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.ServiceStack;
 using CYRETIX.Common.ServiceStack.Licensing;
-using CYRETIX.Common.ServiceStack.Security;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.Interop.Http.Properties;

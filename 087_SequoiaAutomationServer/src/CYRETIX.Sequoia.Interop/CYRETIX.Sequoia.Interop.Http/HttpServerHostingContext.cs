@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.ServiceStack;
-using CYRETIX.Common.ServiceStack.Security;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.ClientSubscriptionService;
@@ -19,7 +18,6 @@ namespace CYRETIX.Sequoia.Interop.Http
 	using System.Reflection;
 	using CYRETIX.Common.Logging;
 	using CYRETIX.Common.ServiceStack;
-	using CYRETIX.Common.ServiceStack.Security;
 	using CYRETIX.Sequoia.Common.Domain.Entities.User;
 	using CYRETIX.Sequoia.Server.Client;
 	using CYRETIX.Sequoia.Server.Client.ClientSubscriptionService;

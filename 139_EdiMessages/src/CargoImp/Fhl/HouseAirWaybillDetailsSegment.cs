@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using CYRETIX.Common.Guard;
+using CYRETIX.Common;
 
 namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fhl
 {

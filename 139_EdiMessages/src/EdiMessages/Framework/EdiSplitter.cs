@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.EdiMessages
                 messageText = messageText.Substring(0, messageText.Length - 1);
             }
 
-            return messageText.SplitEdiString(characterSet, EdiDelimeter.FourthDelimiter);
+            return messageText.SplitEdiString(characterSet, EdiDelimeter.Is4);
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.EdiMessages
                 messageText = messageText.Substring(0, messageText.Length - 1);
             }
 
-            var segments = messageText.SplitEdiString(characterSet, EdiDelimeter.FourthDelimiter);
+            var segments = messageText.SplitEdiString(characterSet, EdiDelimeter.Is4);
 
             if (segments.Length != expectedSegmentCount)
             {
@@ -85,7 +85,7 @@ namespace CYRETIX.Sequoia.EdiMessages
                 messageText = messageText.Substring(0, messageText.Length - 1);
             }
 
-            var segments = messageText.SplitEdiString(characterSet, EdiDelimeter.FourthDelimiter);
+            var segments = messageText.SplitEdiString(characterSet, EdiDelimeter.Is4);
 
             if (segments.Length < expectedSegmentCount)
             {
@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.EdiMessages
                 segmentText = segmentText.Substring(0, segmentText.Length - 1);
             }
 
-            return segmentText.SplitEdiString(characterSet, EdiDelimeter.ThirdDelimiter);
+            return segmentText.SplitEdiString(characterSet, EdiDelimeter.Is3);
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace CYRETIX.Sequoia.EdiMessages
                 segmentText = segmentText.Substring(0, segmentText.Length - 1);
             }
 
-            var elements = segmentText.SplitEdiString(characterSet, EdiDelimeter.ThirdDelimiter);
+            var elements = segmentText.SplitEdiString(characterSet, EdiDelimeter.Is3);
 
             if (elements.Length != expectedElementCount)
             {
@@ -167,7 +167,7 @@ namespace CYRETIX.Sequoia.EdiMessages
                 segmentText = segmentText.Substring(0, segmentText.Length - 1);
             }
 
-            var elements = segmentText.SplitEdiString(characterSet, EdiDelimeter.ThirdDelimiter);
+            var elements = segmentText.SplitEdiString(characterSet, EdiDelimeter.Is3);
 
             if (elements.Length < expectedElementCount)
             {
@@ -196,7 +196,7 @@ namespace CYRETIX.Sequoia.EdiMessages
                 elementText = elementText.Substring(0, elementText.Length - 1);
             }
 
-            return elementText.SplitEdiString(characterSet, EdiDelimeter.FirstDelimiter);
+            return elementText.SplitEdiString(characterSet, EdiDelimeter.Is1);
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace CYRETIX.Sequoia.EdiMessages
                 elementText = elementText.Substring(0, elementText.Length - 1);
             }
 
-            var components = elementText.SplitEdiString(characterSet, EdiDelimeter.FirstDelimiter);
+            var components = elementText.SplitEdiString(characterSet, EdiDelimeter.Is1);
 
             if (components.Length != expectedComponentCount)
             {
@@ -249,7 +249,7 @@ namespace CYRETIX.Sequoia.EdiMessages
                 elementText = elementText.Substring(0, elementText.Length - 1);
             }
 
-            var components = elementText.SplitEdiString(characterSet, EdiDelimeter.FirstDelimiter);
+            var components = elementText.SplitEdiString(characterSet, EdiDelimeter.Is1);
 
             if (components.Length < expectedComponentCount)
             {

@@ -74,13 +74,13 @@ namespace CYRETIX.Sequoia.EdiMessages
             stringBuilder.Replace(ediSplitCharacters.EscapedEscapeCharacter, ediSplitCharacters.TemporaryEscapeCharacter);
             switch (delimiterToSplitOn)
             {
-                case EdiDelimeter.FirstDelimiter:
+                case EdiDelimeter.Is1:
                     stringBuilder.Replace(ediSplitCharacters.EscapedIs1, ediSplitCharacters.TemporaryIs1);
                     break;
-                case EdiDelimeter.ThirdDelimiter:
+                case EdiDelimeter.Is3:
                     stringBuilder.Replace(ediSplitCharacters.EscapedIs3, ediSplitCharacters.TemporaryIs3);
                     break;
-                case EdiDelimeter.FourthDelimiter:
+                case EdiDelimeter.Is4:
                     stringBuilder.Replace(ediSplitCharacters.EscapedIs4, ediSplitCharacters.TemporaryIs4);
                     break;
                 default:
@@ -96,13 +96,13 @@ namespace CYRETIX.Sequoia.EdiMessages
         {
             switch (delimiterToSplitOn)
             {
-                case EdiDelimeter.FirstDelimiter:
+                case EdiDelimeter.Is1:
                     stringToFixUp.Replace(ediSplitCharacters.TemporaryIs1, ediSplitCharacters.EscapedIs1);
                     break;
-                case EdiDelimeter.ThirdDelimiter:
+                case EdiDelimeter.Is3:
                     stringToFixUp.Replace(ediSplitCharacters.TemporaryIs3, ediSplitCharacters.EscapedIs3);
                     break;
-                case EdiDelimeter.FourthDelimiter:
+                case EdiDelimeter.Is4:
                     stringToFixUp.Replace(ediSplitCharacters.TemporaryIs4, ediSplitCharacters.EscapedIs4);
                     break;
                 default:
@@ -118,11 +118,11 @@ namespace CYRETIX.Sequoia.EdiMessages
         {
             switch (delimiterToSplitOn)
             {
-                case EdiDelimeter.FirstDelimiter:
+                case EdiDelimeter.Is1:
                     return characterSet.IS1;
-                case EdiDelimeter.ThirdDelimiter:
+                case EdiDelimeter.Is3:
                     return characterSet.IS3;
-                case EdiDelimeter.FourthDelimiter:
+                case EdiDelimeter.Is4:
                     return characterSet.IS4;
                 default:
                     throw new ArgumentOutOfRangeException("delimiterToSplitOn");

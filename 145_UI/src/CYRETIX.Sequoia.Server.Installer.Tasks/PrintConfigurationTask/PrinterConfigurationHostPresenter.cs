@@ -101,7 +101,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrintConfigurationTask
 		{
 			State = InstallStateEnum.Executing;
 
-			if (m_InstallationType == InstallType.NewInstallation)
+			if (m_InstallationType == InstallType.Fresh)
 			{
 				Logger.Debug(x => x.Message("Nothing to update for a fresh installation."));
 				State = InstallStateEnum.OK;

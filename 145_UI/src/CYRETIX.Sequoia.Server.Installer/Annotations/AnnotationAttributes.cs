@@ -96,4 +96,12 @@ namespace CYRETIX.Sequoia.Server.Installer.Annotations
         [NotNull]
         public Type BaseType { get; private set; }
     }
+
+    /// <summary>
+    /// Indicates that the value of the marked element could never be <c>null</c>
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Delegate | AttributeTargets.Field, AllowMultiple = false, Inherited = true)]
+    public sealed class NotNullAttribute : Attribute
+    {
+    }
 }

@@ -172,7 +172,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrerequisiteTask
                 var option = gridView1.GetRowCellValue(rowIndex, nameof(PrerequisiteGridData.Check)).ToString();
                 var outputObject =
                     m_ViewObject.TestsToRun.FirstOrDefault(x => x.Description == option);
-                if ((outputObject.Result != TestResultType.Fail) && (outputObject.Result != TestResultType.Unknown))
+                if ((outputObject.Result != TestResultType.Failed) && (outputObject.Result != TestResultType.Unknown))
                 {
                     return;
                 }

@@ -1,19 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CYRETIX.Common.Date;
 using CYRETIX.Common.Logging;
 using Omu.ValueInjecter;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
-using CYRETIX.Sequoia.Common.Domain.Entities.Enumerations.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using FensaFen.Persistence.Rdb;
-using CYRETIX.Sequoia.Common.Extensions.DataProvider;
 using CYRETIX.Sequoia.DataProvider.Contracts;
-using FensaFen.Persistence.DataSources;
 using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce

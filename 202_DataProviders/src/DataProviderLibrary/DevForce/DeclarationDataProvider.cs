@@ -13,7 +13,6 @@ using CYRETIX.Sequoia.DataProviders.Declaration.DevForce;
 
 using CYRETIX.Sequoia.Common.Domain.Constants;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.ValueObjects;
 
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using System.Diagnostics;

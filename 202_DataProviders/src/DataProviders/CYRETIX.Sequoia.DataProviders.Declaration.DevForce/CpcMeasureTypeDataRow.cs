@@ -4,7 +4,6 @@ using System.Data;
 using FensaFen.Persistence;
 using FensaFen.Util;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Entity;
 
 namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
 	/// <summary>

@@ -1,7 +1,6 @@
 using CYRETIX.Sequoia.Common;
 using FensaFen.Util;
 using System;
-using FensaFen.EntityModel;
 
 namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 {

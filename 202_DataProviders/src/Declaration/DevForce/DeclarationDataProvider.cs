@@ -3,7 +3,6 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using CYRETIX.Sequoia.Common.ServiceContracts;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
@@ -11,7 +10,6 @@ using Omu.ValueInjecter;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Entities.LicenceApplication;
 
 #endregion
 
@@ -21,6 +19,52 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
     {
 
         #region "LEGACY" - Methods not re-factored
+        /// <summary>
+        /// Creates an offline import declaration (its Declaration and OfflineImport records) of the given sub type.
+        /// </summary>
+        /// <param name="declarationToCreate"></param>
+        /// <returns>The created declaration, read back from the new records.</returns>
+        public IOfflineImportDeclaration CreateOfflineImportDeclaration(IOfflineImportDeclaration declarationToCreate)
+        {
+            try
+            {
+                m_Logger.Debug(x => x.Message("Request to create an OfflineImport with Ducr [{0}] and Ducr Part [{1}]",
+                               declarationToCreate.DeclarationUcr, declarationToCreate.DeclarationUcrPartNumber));
+
+                var manager = GetPersistenceManager();
+                var declarationSubType = manager.GetEntity<DeclarationType>(new PrimaryKey(typeof(DeclarationType), declarationToCreate.DeclarationSubTypeId));
+                if (declarationSubType.IsNullEntity)
+                    throw new InvalidOperationException(string.Format(
+                        "Declaration type [{0}] does not exist", declarationToCreate.DeclarationSubTypeId));
+
+                var newBusinessObject = OfflineImport.Create(declarationSubType);
+                newBusinessObject.InjectFrom(declarationToCreate);
+                newBusinessObject.AuthorisedTraderID = declarationToCreate.AuthorisedTraderId;
+                newBusinessObject.WarehousePremesisID = declarationToCreate.WarehousePremisesId;
+                newBusinessObject.WarehouseSiteID = declarationToCreate.WarehouseSiteId;
+                newBusinessObject.Declaration.CreatedBy = declarationToCreate.CreatedBy;
+                newBusinessObject.Declaration.CreatedOn = DateTime.Now;
+
+                try
+                {
+                    manager.SaveChanges();
+                }
+                catch (PersistenceManagerSaveException saveException)
+                {
+                    m_Logger.Error(s => s.Message("Save failed when creating OfflineImport {0}",
+                                                  newBusinessObject.OfflineImportID).Exception(saveException));
+                    throw;
+                }
+                return GetMappedOfflineImportDomainObject(newBusinessObject);
+            }
+            catch (Exception ex)
+            {
+                m_Logger.Error(s => s.Message("Unexpected error when creating an OfflineImport record with Ducr [{0}]",
+                            declarationToCreate.DeclarationUcr).Exception(ex));
+                throw;
+            }
+        }
+
         /// <summary>
         /// Updates everything EXCEPT the declaration Movement.
         /// Expects to be updating an already existing offline import declaration.

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using FensaFen.Persistence;
 using CYRETIX.Sequoia.Common.Domain;
-using CYRETIX.Sequoia.Common.Domain.Data;
 
 namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
     [Serializable]

@@ -5,7 +5,6 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 using CYRETIX.Sequoia.Common.Domain;
-using CYRETIX.Sequoia.Common.Domain.Data;
 
 namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
     [Serializable]

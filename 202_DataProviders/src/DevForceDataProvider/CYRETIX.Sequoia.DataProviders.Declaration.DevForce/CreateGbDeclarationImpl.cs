@@ -575,7 +575,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
         private void SetFecFailure(FecInstruction fecInstruction, SadHeader sadHeader,
                                    CYRETIX.Sequoia.Common.Domain.Entities.Declaration.FecFailure fecFailure)
         {
-            if (fecFailure == CYRETIX.Sequoia.Common.Domain.Entities.Declaration.FecFailure.YES)
+            if (fecFailure == CYRETIX.Sequoia.Common.Domain.Entities.Declaration.FecFailure.Clearance)
             {
                 DataProviders.Declaration.DevForce.FecFailure.Create(fecInstruction, sadHeader);
             }
@@ -583,7 +583,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
         private void SetItemFecFailure(FecInstruction fecInstruction, Item item, CYRETIX.Sequoia.Common.Domain.Entities.Declaration.FecFailure fecFailure)
         {
-            if (fecFailure == CYRETIX.Sequoia.Common.Domain.Entities.Declaration.FecFailure.YES)
+            if (fecFailure == CYRETIX.Sequoia.Common.Domain.Entities.Declaration.FecFailure.OverriddenByClient)
             {
                 DataProviders.Declaration.DevForce.FecFailure.Create(fecInstruction, item);
             }

@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
     /// <preliminary/>
     [BindingBrowsable(false)]
     [Serializable]
-    public class SadHeaderParty : SadHeaderPartyDataRow
+    public partial class SadHeaderParty : SadHeaderPartyDataRow
     {
         /// <summary>
         /// SadHeaderParty parameterless constructor.

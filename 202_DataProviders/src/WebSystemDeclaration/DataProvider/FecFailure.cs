@@ -8,7 +8,6 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
   using System.Xml.Schema;
   using FensaFen.Persistence;
   using FensaFen.Persistence.Rdb;
-  using FensaFen.Persistence.Validation;
   using FensaFen.Util;
   using CYRETIX.Common;
 

@@ -4,9 +4,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
     
     using FensaFen.Util;
     
-    using FensaFen.EntityModel;
     
-    using FensaFen.EntityModel.Validation;
     
     
     public static partial class EntityPropertyDescriptors {

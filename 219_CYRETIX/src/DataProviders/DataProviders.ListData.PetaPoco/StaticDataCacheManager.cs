@@ -7,11 +7,11 @@ namespace CYRETIX.Sequoia.DataProviders.ListData.PetaPoco
     using System.Data.OleDb;
     using System.Diagnostics;
     using System.Linq;
-    using System.Linq.Dynamic;
+    using System.Linq.Dynamic.Core;
     using System.Reflection;
     using System.Threading;
 
-    using CYRETIX.Common.Filtering;
+    using CYRETIX.Sequoia.Common;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Service.Contracts.ListService.DataContracts;
 

@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.WarehouseAuthorisation.Mmc.RootNode
             UnityContainer.RegisterType<IOnDemandValidationRuleProvider, CustomsWarehouseAuthorisationRuleProvider>(typeof(CustomsWarehouseAuthorisationRuleProvider).AssemblyQualifiedName);
             UnityContainer.RegisterType<IOnDemandValidationRuleProvider, CustomsWarehouseSiteRuleProvider>(typeof(CustomsWarehouseSiteRuleProvider).AssemblyQualifiedName);
 
-            new ValidationInitialiser(UnityContainer, ValidationRegistrationType.FensaFenEntityAndProperty);
+            new ValidationInitialiser(UnityContainer, ValidationRegistrationType.None);
 
             m_WarehouseConfigurationServiceClient = UnityContainer.Resolve<IWarehouseConfigurationServiceClient>();
 

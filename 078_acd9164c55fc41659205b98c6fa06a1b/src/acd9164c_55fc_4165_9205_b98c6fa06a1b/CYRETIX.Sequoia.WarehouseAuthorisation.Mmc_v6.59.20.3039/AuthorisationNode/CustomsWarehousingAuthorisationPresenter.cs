@@ -5,7 +5,6 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Locking;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.Server.Client;
@@ -126,9 +125,9 @@ namespace CYRETIX.Sequoia.WarehouseAuthorisation.Mmc.AuthorisationNode
             List<IValidationError> validationErrors = m_Authorisation.Validate(
                 new ValidationContext
                     {
-                        ValidationLevel = ValidationLevel.Warning,
-                        ValidationType = ValidationType.Shallow,
-                        ValidationMode = ValidationMode.AllIssues,
+                        ValidationLevel = ValidationLevel.Warn,
+                        ValidationType = ValidationType.Edit,
+                        ValidationMode = ValidationMode.UpToSpecifiedLevel,
                     }).ToList();
 
             if (validationErrors.Any())

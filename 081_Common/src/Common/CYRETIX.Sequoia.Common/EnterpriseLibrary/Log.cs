@@ -17,6 +17,10 @@ namespace CYRETIX.Sequoia.Common.EnterpriseLibrary {
             Logger.Error(message, exception);
         }
 
+        public static void WriteErrorEntry(string message, Exception exception, Priority priority) {
+            Logger.Error(string.Format("[{0}] {1}", priority, message), exception);
+        }
+
         public static void WriteDebugEntry(string message, Priority priority) {
             Logger.DebugFormat("[{0}] {1}", priority, message);
         }

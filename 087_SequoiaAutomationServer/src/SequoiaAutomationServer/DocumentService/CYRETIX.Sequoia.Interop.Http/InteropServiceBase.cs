@@ -12,7 +12,7 @@ namespace CYRETIX.Sequoia.Interop.Http
     /// <summary>
     /// Default interop service
     /// </summary>
-    public abstract class InteropServiceBase : Service
+    public abstract class InteropServiceBase : ServiceStack.Service
     {
         #region Constructors
 

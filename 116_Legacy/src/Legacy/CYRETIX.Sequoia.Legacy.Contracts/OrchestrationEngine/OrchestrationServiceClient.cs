@@ -8,7 +8,6 @@ using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.OrchestrationEngineService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.OrchestrationEngineService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.ServiceInfrastructure.DataContracts;
 using System.Reflection;
 
 namespace CYRETIX.Sequoia.Legacy.Contracts.OrchestrationEngine

@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Linq;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using System.Linq;
 
 namespace CYRETIX.Sequoia.EdiMessages.CodeLookup.EmailGateway

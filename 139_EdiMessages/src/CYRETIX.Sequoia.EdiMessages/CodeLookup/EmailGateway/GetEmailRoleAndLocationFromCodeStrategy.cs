@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Linq;
-using CYRETIX.Common.Guard;
+using CYRETIX.Common;
 using System.Linq;
 
 namespace CYRETIX.Sequoia.EdiMessages.CodeLookup.EmailGateway

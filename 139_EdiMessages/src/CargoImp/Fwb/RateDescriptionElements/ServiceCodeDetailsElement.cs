@@ -1,5 +1,5 @@
 using System;
-using CYRETIX.Common.Guard;
+using CYRETIX.Common;
 
 namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements
 {

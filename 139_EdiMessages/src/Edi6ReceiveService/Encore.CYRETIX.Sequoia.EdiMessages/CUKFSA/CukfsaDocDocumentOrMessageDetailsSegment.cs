@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Linq;
 using CYRETIX.Sequoia.EdiMessages.Properties;
 using System.Collections.ObjectModel;
-using CYRETIX.Sequoia.EdiMessages.CargoRelease;
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
 {
     /// <summary>

@@ -1,7 +1,7 @@
 namespace CYRETIX.Sequoia.EdiMessages.CodeLookup.CcsukGateway
 {
     using System;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.EdiMessages.Properties;
     using CYRETIX.Sequoia.DataProvider.Contracts;
 

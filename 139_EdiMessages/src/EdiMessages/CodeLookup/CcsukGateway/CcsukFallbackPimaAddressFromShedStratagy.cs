@@ -1,6 +1,6 @@
 namespace CYRETIX.Sequoia.EdiMessages.CodeLookup.CcsukGateway
 {
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.EdiMessages.Properties;
     using CYRETIX.Sequoia.DataProvider.Contracts;
 

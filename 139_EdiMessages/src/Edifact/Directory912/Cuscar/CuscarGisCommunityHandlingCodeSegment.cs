@@ -1,6 +1,5 @@
 using System;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.EdiMessages.Edifact.Directory;
 
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar
 {

@@ -4,7 +4,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact {
     using System.IO;
     using System.Text;
 
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.EdiMessages.Properties;
     using CYRETIX.Sequoia.OrchestrationEngine;
 

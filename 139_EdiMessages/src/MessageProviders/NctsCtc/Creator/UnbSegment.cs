@@ -4,7 +4,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact {
     using System.Text;
 
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.Common;
     using CYRETIX.Sequoia.EdiMessages.Properties;
 

@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.EdiMessages.EdiMessages;
 
 namespace CYRETIX.Sequoia.EdiMessages.MessageProviders
 {

@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CodeLookup
     using System.Text;
 
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common;
     using CYRETIX.Sequoia.Common.Domain.Enum;
@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CodeLookup
         {
             StringBuilder builder = new StringBuilder();
             builder.AppendFormat(StrategyNameFormat, gatewayName, codeType, retrieveCodeType);
-            return this.InjectionContainer.GetInstance<T>(builder.ToString());
+            return this.InjectionContainer.Resolve<T>(builder.ToString());
         }
 
         #region ICodeLookup Members

@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using CYRETIX.Common.Guard;
+using CYRETIX.Common;
 
 namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb
 {

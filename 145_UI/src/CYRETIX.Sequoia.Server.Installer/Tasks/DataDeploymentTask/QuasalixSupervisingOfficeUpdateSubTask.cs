@@ -87,7 +87,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataDeploymentTask.SubTasks
                 ErrorDetails.Add(new ErrorDetail(InstallStateEnum.Error, "Unexpected error occurred updating QUASALIX Supervising Office data."));
             }
 
-            State = ErrorDetails.Any() ? InstallStateEnum.Error : InstallStateEnum.Success;
+            State = ErrorDetails.Any() ? InstallStateEnum.Error : InstallStateEnum.OK;
         }
 
         private void ComputeHashes(IInstallationMetaData metaData)

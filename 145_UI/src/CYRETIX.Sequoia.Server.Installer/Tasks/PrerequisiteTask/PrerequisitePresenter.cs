@@ -10,9 +10,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrerequisiteTask
     using CYRETIX.Common;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Diagnostics;
-    using CYRETIX.Sequoia.Server.Installer.Datastore;
     using CYRETIX.Sequoia.Server.Installer.Events;
-    using CYRETIX.Sequoia.Server.Installer.Utilities;
 
     using Microsoft.Practices.Composite.Events;
     using Microsoft.Practices.ObjectBuilder2;
@@ -440,7 +438,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrerequisiteTask
                                 case TestResultType.Passed:
                                     gridData.ImageIdentifier = 1;
                                     break;
-                                case TestResultType.Warned:
+                                case TestResultType.Warning:
                                     gridData.ImageIdentifier = 4;
                                     break;
                             }
@@ -457,7 +455,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrerequisiteTask
                         m_SafeInvoker.SafeInvokeAsync(update);
                     }
 
-                    if (e.Test.TestType == typeof(DiagnosticTests.CheckForCRuntimeInstalledVersion))
+                    if (e.Test.TestType == typeof(Diagnostics.DiagnosticTests.CheckForCRuntimeInstalledVersion))
                     {
                         object value;
                         if (!m_StateBag.TryGetValue(Constants.DatabaseBackupAllowed, out value))
@@ -493,7 +491,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrerequisiteTask
                     return;
                 }
 
-                if (m_ViewObject.TestsToRun.Any(x => x.Result == TestResultType.Warned))
+                if (m_ViewObject.TestsToRun.Any(x => x.Result == TestResultType.Warning))
                 {
                     m_View.SetContinueButtonTextAndState($"Ignore warnings{Environment.NewLine}and continue", true, ContinueButtonImage.OrangeFlag);
                     State = InstallStateEnum.Warn;

@@ -159,18 +159,18 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataDeploymentTask
             foreach (var subTask in subTasks)
             {
                 subTask.Execute(m_StateBag);
-                var subTaskState = subTask.ErrorDetails == null ? CYRETIX.Sequoia.Server.Installer.InstallStateEnum.OK : subTask.ErrorDetails.Any(x => x.State == CYRETIX.Sequoia.Server.Installer.InstallStateEnum.Error) ? CYRETIX.Sequoia.Server.Installer.InstallStateEnum.Error : subTask.ErrorDetails.Any(x => x.State == CYRETIX.Sequoia.Server.Installer.InstallStateEnum.Warn) ? CYRETIX.Sequoia.Server.Installer.InstallStateEnum.Warn : CYRETIX.Sequoia.Server.Installer.InstallStateEnum.OK;
+                var subTaskState = subTask.ErrorDetails == null ? CYRETIX.Sequoia.Server.Installer.Tasks.InstallStateEnum.OK : subTask.ErrorDetails.Any(x => x.State == CYRETIX.Sequoia.Server.Installer.Tasks.InstallStateEnum.Error) ? CYRETIX.Sequoia.Server.Installer.Tasks.InstallStateEnum.Error : subTask.ErrorDetails.Any(x => x.State == CYRETIX.Sequoia.Server.Installer.Tasks.InstallStateEnum.Warn) ? CYRETIX.Sequoia.Server.Installer.Tasks.InstallStateEnum.Warn : CYRETIX.Sequoia.Server.Installer.Tasks.InstallStateEnum.OK;
 
                 if (subTaskState != InstallStateEnum.OK)
                 {
                     ErrorDetails.AddRange(subTask.ErrorDetails);
-                    if (state == CYRETIX.Sequoia.Server.Installer.InstallStateEnum.OK)
+                    if (state == CYRETIX.Sequoia.Server.Installer.Tasks.InstallStateEnum.OK)
                     {
                         state = subTaskState;
                     }
-                    else if (state == CYRETIX.Sequoia.Server.Installer.InstallStateEnum.Warn && subTaskState == CYRETIX.Sequoia.Server.Installer.InstallStateEnum.Error)
+                    else if (state == CYRETIX.Sequoia.Server.Installer.Tasks.InstallStateEnum.Warn && subTaskState == CYRETIX.Sequoia.Server.Installer.Tasks.InstallStateEnum.Error)
                     {
-                        state = CYRETIX.Sequoia.Server.Installer.InstallStateEnum.Error;
+                        state = CYRETIX.Sequoia.Server.Installer.Tasks.InstallStateEnum.Error;
                     }
                 }
             }
@@ -297,7 +297,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataDeploymentTask
 
         private void RaiseTableUpdateStatusChanged(PackageDetail eventArgs, EngineStatusEventArgs.ProcessStatus status, string errorMessage)
         {
-            if (status == EngineStatusEventArgs.ProcessStatus.ERROR)
+            if (status == EngineStatusEventArgs.ProcessStatus.Error)
                 ErrorDetails.Add(new ErrorDetail(InstallStateEnum.Error, errorMessage));
             if (TableUpdateStatusChanged != null)
                 TableUpdateStatusChanged(eventArgs, status, errorMessage);

@@ -126,19 +126,19 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataDeploymentTask
             Logger.InfoFormat("Status is: {0}", status);
             switch (status)
             {
-                case EngineStatusEventArgs.ProcessStatus.STARTED:
+                case EngineStatusEventArgs.ProcessStatus.Intiated:
                     item.ImageIndex = 2;
                     Logger.Info("Found image");
                     item.SubItems[2].Text = "Deploying...";
                     break;
 
-                case EngineStatusEventArgs.ProcessStatus.OK:
+                case EngineStatusEventArgs.ProcessStatus.Success:
                     item.ImageIndex = 5;
                     Logger.Info("Found image");
                     item.SubItems[2].Text = "Deployed OK";
                     break;
 
-                case EngineStatusEventArgs.ProcessStatus.ERROR:
+                case EngineStatusEventArgs.ProcessStatus.Error:
                     Logger.InfoFormat("Error = {0}", errorMessage);
                     item.ImageIndex = 4;
                     Logger.Info("Found image");

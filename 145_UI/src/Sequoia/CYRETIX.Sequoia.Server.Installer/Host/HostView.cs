@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Host
                 if (isInProgress)
                 {
                     pnlWarning.Visible = true;
-                    lblWarning.Text = String.Format("{0} ", installType == InstallType.Install ? "Installation" : "Upgrade") + "of Sequoia is in progress. This may take some time.";
+                    lblWarning.Text = String.Format("{0} ", installType == InstallType.Fresh ? "Installation" : "Upgrade") + "of Sequoia is in progress. This may take some time.";
                     pnlWarning.BringToFront();
                     tabPages.Location = new Point(206, 38);
                     tabPages.Size = new Size(tabPages.Size.Width, tabPages.Size.Height-38);

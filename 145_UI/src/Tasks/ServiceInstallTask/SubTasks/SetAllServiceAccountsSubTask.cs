@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.ServiceInstallTask.SubTasks
             foreach (var result in results)
             {
                 //If not all good, create an errorDetail
-                if (result.Value != ServiceAccountStatus.AccountSetSuccessfully)
+                if (result.Value != ServiceAccountStatus.Success)
                 {
                     overallState = InstallStateEnum.Error;
 

@@ -11,5 +11,10 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
 		/// Upgrade to existing version(s) of software
 		/// </summary>
 		Upgrade,
+
+		/// <summary>
+		/// Not known (no installation type in the state bag)
+		/// </summary>
+		None,
     }
 }

@@ -53,7 +53,7 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Quanebex
 
         private static IValidationError MakeValidationError(string message, IQuanebexInventory quanebexInventory, string ruleName)
         {
-            return new ValidationError(ValidationLevel.Warning, string.Format(message, GetQuanebexInventoryIdentifier(quanebexInventory)), ruleName);
+            return new ValidationError(ValidationLevel.Warn, string.Format(message, GetQuanebexInventoryIdentifier(quanebexInventory)), ruleName);
         }
 
         private static string GetQuanebexInventoryIdentifier(IQuanebexInventory quanebexInventory)

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.DataProvider.Contracts.Handlers;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;

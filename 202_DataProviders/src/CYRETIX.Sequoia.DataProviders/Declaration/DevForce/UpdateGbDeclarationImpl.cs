@@ -448,14 +448,14 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
             if (fecFailure == null)
             {
-                if (fecConfirmationType == FecConfirmationType.RevisionRequested)
+                if (fecConfirmationType == FecConfirmationType.Clearance)
                 {
                     FecFailure.Create(fecInstruction, sadHeader);
                 }
             }
             else
             {
-                if (fecConfirmationType == FecConfirmationType.NotAssessed)
+                if (fecConfirmationType == FecConfirmationType.None)
                 {
                     fecFailure.Delete();
                 }
@@ -871,14 +871,14 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
             if (fecFailure == null)
             {
-                if (fecConfirmationType == FecConfirmationType.RevisionRequested)
+                if (fecConfirmationType == FecConfirmationType.OverriddenByClient)
                 {
                     FecFailure.Create(fecInstruction, item);
                 }
             }
             else
             {
-                if (fecConfirmationType == FecConfirmationType.NotAssessed)
+                if (fecConfirmationType == FecConfirmationType.None)
                 {
                     fecFailure.Delete();
                 }

@@ -39,7 +39,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
             where T : Entity, IDeclarationDataBusinessObject
         {
             T returnFoundEntity = pManager.CreateEntity<T>();
-            returnFoundEntity[returnFoundEntity.PrimaryKeyName] = GuidComb.NewComb();
+            returnFoundEntity[returnFoundEntity.PrimaryKeyName] = CYRETIX.Common.GuidComb.NewComb();
             returnFoundEntity.AddToManager();
             return returnFoundEntity;
         }

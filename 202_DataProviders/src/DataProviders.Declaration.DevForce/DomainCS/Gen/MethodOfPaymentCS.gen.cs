@@ -177,7 +177,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
                 if (!this.SetInterceptor(
                             "Code", 
                             value, 
-                            (Entity.PropertySetterCore<string>)(() => this.SetCodeImpl(value)))) {
+                            (Entity.PropertySetterCore<string>)(v => this.SetCodeImpl(v)))) {
                     this.SetCodeImpl(value);
                 }
             }
@@ -229,7 +229,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
                 if (!this.SetInterceptor(
                             "Name", 
                             value, 
-                            (Entity.PropertySetterCore<string>)(() => this.SetNameImpl(value)))) {
+                            (Entity.PropertySetterCore<string>)(v => this.SetNameImpl(v)))) {
                     this.SetNameImpl(value);
                 }
             }
@@ -280,7 +280,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
                 if (!this.SetInterceptor(
                             "ModifiedOn", 
                             value, 
-                            (Entity.PropertySetterCore<Nullable<System.DateTime>>)(() => this.SetModifiedOnImpl(value)))) {
+                            (Entity.PropertySetterCore<Nullable<System.DateTime>>)(v => this.SetModifiedOnImpl(v)))) {
                     this.SetModifiedOnImpl(value);
                 }
             }

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using FensaFen.Util;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 using System.Data.SqlTypes;
 using System.Linq.Expressions;

@@ -28,7 +28,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static QuanebexRelatedDeclarationPropertyDescriptor Instance = new QuanebexRelatedDeclarationPropertyDescriptor(typeof(global::QuanebexRelatedDeclaration));
+      internal static QuanebexRelatedDeclarationPropertyDescriptor Instance = new QuanebexRelatedDeclarationPropertyDescriptor(typeof(QuanebexRelatedDeclaration));
     }
     #endregion
 
@@ -69,7 +69,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static EuCustomsOfficePropertyDescriptor Instance = new EuCustomsOfficePropertyDescriptor(typeof(global::EuCustomsOffice));
+      internal static EuCustomsOfficePropertyDescriptor Instance = new EuCustomsOfficePropertyDescriptor(typeof(EuCustomsOffice));
     }
     #endregion
 
@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static ExcludedMethodOfPaymentPropertyDescriptor Instance = new ExcludedMethodOfPaymentPropertyDescriptor(typeof(global::ExcludedMethodOfPayment));
+      internal static ExcludedMethodOfPaymentPropertyDescriptor Instance = new ExcludedMethodOfPaymentPropertyDescriptor(typeof(ExcludedMethodOfPayment));
     }
     #endregion
 
@@ -113,7 +113,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static FecFailurePropertyDescriptor Instance = new FecFailurePropertyDescriptor(typeof(global::FecFailure));
+      internal static FecFailurePropertyDescriptor Instance = new FecFailurePropertyDescriptor(typeof(FecFailure));
     }
     #endregion
 
@@ -135,7 +135,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static FecInstructionPropertyDescriptor Instance = new FecInstructionPropertyDescriptor(typeof(global::FecInstruction));
+      internal static FecInstructionPropertyDescriptor Instance = new FecInstructionPropertyDescriptor(typeof(FecInstruction));
     }
     #endregion
 
@@ -159,7 +159,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static FecInstructionDeclarationTypePropertyDescriptor Instance = new FecInstructionDeclarationTypePropertyDescriptor(typeof(global::FecInstructionDeclarationType));
+      internal static FecInstructionDeclarationTypePropertyDescriptor Instance = new FecInstructionDeclarationTypePropertyDescriptor(typeof(FecInstructionDeclarationType));
     }
     #endregion
 
@@ -186,7 +186,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static FsdDeclarationReportViewPropertyDescriptor Instance = new FsdDeclarationReportViewPropertyDescriptor(typeof(global::FsdDeclarationReportView));
+      internal static FsdDeclarationReportViewPropertyDescriptor Instance = new FsdDeclarationReportViewPropertyDescriptor(typeof(FsdDeclarationReportView));
     }
     #endregion
 
@@ -206,7 +206,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static FsdDeclarationViewPropertyDescriptor Instance = new FsdDeclarationViewPropertyDescriptor(typeof(global::FsdDeclarationView));
+      internal static FsdDeclarationViewPropertyDescriptor Instance = new FsdDeclarationViewPropertyDescriptor(typeof(FsdDeclarationView));
     }
     #endregion
 
@@ -228,7 +228,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static GoodsLocationPropertyDescriptor Instance = new GoodsLocationPropertyDescriptor(typeof(global::GoodsLocation));
+      internal static GoodsLocationPropertyDescriptor Instance = new GoodsLocationPropertyDescriptor(typeof(GoodsLocation));
     }
     #endregion
 
@@ -255,7 +255,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static QuasalixSupervisingOfficeDefaultPropertyDescriptor Instance = new QuasalixSupervisingOfficeDefaultPropertyDescriptor(typeof(global::QuasalixSupervisingOfficeDefault));
+      internal static QuasalixSupervisingOfficeDefaultPropertyDescriptor Instance = new QuasalixSupervisingOfficeDefaultPropertyDescriptor(typeof(QuasalixSupervisingOfficeDefault));
     }
     #endregion
 
@@ -286,7 +286,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static QuasalixSupervisingOfficePartyPropertyDescriptor Instance = new QuasalixSupervisingOfficePartyPropertyDescriptor(typeof(global::QuasalixSupervisingOfficeParty));
+      internal static QuasalixSupervisingOfficePartyPropertyDescriptor Instance = new QuasalixSupervisingOfficePartyPropertyDescriptor(typeof(QuasalixSupervisingOfficeParty));
     }
     #endregion
 
@@ -316,7 +316,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static QuasalixSupervisingOfficeUserPropertyDescriptor Instance = new QuasalixSupervisingOfficeUserPropertyDescriptor(typeof(global::QuasalixSupervisingOfficeUser));
+      internal static QuasalixSupervisingOfficeUserPropertyDescriptor Instance = new QuasalixSupervisingOfficeUserPropertyDescriptor(typeof(QuasalixSupervisingOfficeUser));
     }
     #endregion
 
@@ -337,7 +337,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
 
 
-      internal static IcsCodePropertyDescriptor Instance = new IcsCodePropertyDescriptor(typeof(global::IcsCode));
+      internal static IcsCodePropertyDescriptor Instance = new IcsCodePropertyDescriptor(typeof(IcsCode));
     }
     #endregion
 

@@ -3,5 +3,5 @@ using CYRETIX.Sequoia.Common.EnterpriseLibrary;
 
 namespace CYRETIX.Sequoia.Common.Lookup 
 {
-    public class InvalidateLookupCacheEvent : CommonCompositeEvent<Type> { }
+    public class InvalidateLookupCacheEvent : Composite.WinForms.Events.CompositeEvent<Type> { }
 }

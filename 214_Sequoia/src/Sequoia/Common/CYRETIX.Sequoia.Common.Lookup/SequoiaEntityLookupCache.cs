@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Generic;
 using CYRETIX.Sequoia.Server.Client.ClientSubscriptionService;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
 using CYRETIX.Sequoia.Common.Query;
@@ -63,7 +62,7 @@ namespace CYRETIX.Sequoia.Common.Lookup
                 {
                     if (!queryCache.TryGetValue(filterQuery.QueryValue, out dynamicQueryString))
                     {
-                        dynamicQueryString = CyretixWhereClauseBuilder.GetDynamicLinqWhere(filterQuery.QueryValue);
+                        dynamicQueryString = CyretixCriteriaToWhereClauseHelper.GetDynamicLinqWhere(DevExpress.Data.Filtering.CriteriaOperator.Parse(filterQuery.QueryValue));
                         if (queryCache.Count > 99)
                         {
                             var itemToRemove = queryCache.First();
@@ -184,7 +183,7 @@ namespace CYRETIX.Sequoia.Common.Lookup
         {
             try
             {
-                var args = Utilities.DeserializeFromXml<InvalidateCacheArgs>(e.Content);
+                var args = Utilities.DeserializeFromXml<InvalidateCacheArgs>(e.Content as string);
                 if (args == null)
                 {
                     return;
@@ -205,7 +204,7 @@ namespace CYRETIX.Sequoia.Common.Lookup
             {
                 Logger.Debug("Recieved a request to invalidate a lookup cache");
 
-                var args = Utilities.DeserializeFromXml<InvalidateCacheArgs>(e.Content);
+                var args = Utilities.DeserializeFromXml<InvalidateCacheArgs>(e.Content as string);
 
                 Logger.Debug("Getting type definition from arguments");
 

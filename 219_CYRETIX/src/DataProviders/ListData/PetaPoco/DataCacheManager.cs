@@ -4,12 +4,8 @@ namespace CYRETIX.Sequoia.DataProviders.ListData.PetaPoco
 	using System.Collections.Concurrent;
 	using System.Collections.Generic;
 	using System.Threading;
-	using Server.Client.RestService.DataProviders;
 	using CYRETIX.Sequoia.Service.Contracts.ListService.DataContracts;
 	using CYRETIX.Sequoia.Service.Contracts.ListService.ServiceContracts;
-	using DevExpress.Data.Linq.Helpers;
-	using CYRETIX.Sequoia.Service.Contracts.CookieService.DataContracts;
-	using CYRETIX.Sequoia.Server.Client.RestService;
 
 	public class CacheData<TKey, TValue>
 	{

@@ -4,7 +4,6 @@ using CYRETIX.Common;
 using CYRETIX.Common.DataAccess.PetaPoco;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.DataProvider.Contracts.Services;
 using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.Domain;
 using Omu.ValueInjecter;
 using PetaPoco;

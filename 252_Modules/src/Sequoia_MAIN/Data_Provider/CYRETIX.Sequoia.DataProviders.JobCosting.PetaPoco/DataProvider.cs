@@ -157,7 +157,18 @@ namespace CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco
             {
                 database.Fetch<PurchaseInvoicePoco, PurchaseInvoiceAccrualViewPoco, PurchaseInvoicePoco>((poco, accPoco) =>
                 {
-                    purchaseInvoiceDataList.Add(new PurchaseInvoiceData(poco, accPoco.TotalActualCost.GetValueOrDefault()));
+                    // each invoice once, with its accrual rows, as GetPurchaseInvoicesImpl maps them; PetaPoco's closing call hands in no row
+                    if (poco == null) return null;
+                    var purchaseInvoiceData = purchaseInvoiceDataList.Find(x => x.PurchaseInvoiceId == poco.PurchaseInvoiceId);
+                    if (purchaseInvoiceData == null)
+                    {
+                        purchaseInvoiceData = new PurchaseInvoiceData { PurchaseInvoiceAccruals = new List<IPurchaseInvoiceAccrualData>() };
+                        purchaseInvoiceData.InjectFrom(poco);
+                        purchaseInvoiceDataList.Add(purchaseInvoiceData);
+                    }
+                    var accrualData = new PurchaseInvoiceAccrualData();
+                    accrualData.InjectFrom(accPoco);
+                    purchaseInvoiceData.PurchaseInvoiceAccruals.Add(accrualData);
 
                     return null;
                 }, sqlQuery);

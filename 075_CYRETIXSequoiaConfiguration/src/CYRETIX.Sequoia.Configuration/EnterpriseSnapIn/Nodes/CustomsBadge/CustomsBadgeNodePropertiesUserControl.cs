@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.Common.Validation;
-using CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Gateway;
 using CYRETIX.Sequoia.Configuration.Properties;
 using CYRETIX.Sequoia.MmcFramework;
 using CYRETIX.Sequoia.SecurityObjectModel;
@@ -178,7 +177,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.CustomsBadge
             bsGateways.DataSource = m_GatewayList;
             lstGateways.DataSource = bsGateways;
 
-            lstGateways.DisplayMember = GatewayDataRow.PropertyNames.GatewayName;
+            lstGateways.DisplayMember = nameof(GatewayDataRow.GatewayName);
         }
 
         private void SetupDefaultGatewayBinding()
@@ -205,7 +204,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.CustomsBadge
             
             bsDefaultGateway.DataSource = m_DefaultGatewayList;
             cboGateways.DataSource = bsDefaultGateway;
-            cboGateways.DisplayMember = GatewayDataRow.PropertyNames.GatewayName;
+            cboGateways.DisplayMember = nameof(GatewayDataRow.GatewayName);
         }
 
         private void CreateNode()

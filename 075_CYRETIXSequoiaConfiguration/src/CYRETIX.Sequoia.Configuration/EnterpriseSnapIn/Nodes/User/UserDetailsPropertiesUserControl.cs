@@ -202,7 +202,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.User
         private void SetTeamBindings()
         {
             m_TeamEntityList.Clear();
-            m_TeamEntityList.Add(m_PersMgr.GetNullEntity<Team>());
+            m_TeamEntityList.Add(m_PersMgr.GetNullEntity<SecurityObjectModel.Team>());
             m_TeamEntityList.AddRange(DatabaseCommands.GetTeamsForSite(m_CurrentUser.SiteID, m_PersMgr));
             
             bsTeam.DataSource = m_TeamEntityList;

@@ -3,6 +3,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.CustomsBadge
     using System;
     using CYRETIX.Sequoia.Common.Resources;
     using CYRETIX.Sequoia.MmcFramework;
+    using CYRETIX.Sequoia.SecurityObjectModel;
     using Microsoft.ManagementConsole;
     using ScopeNode = CYRETIX.Sequoia.MmcFramework.ScopeNode;
 

@@ -7,7 +7,6 @@ using CYRETIX.Common.FileSystem;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
-using CYRETIX.Sequoia.Configuration.Entities.JobCosting;
 using CYRETIX.Sequoia.Configuration.Properties;
 using CYRETIX.Sequoia.Configuration.PanelHost;
 using CYRETIX.Sequoia.Server.Client;

@@ -6,7 +6,6 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes
     using System.Collections.ObjectModel;
     using System.Linq;
     using System.Windows.Forms;
-    using CYRETIX.Common.Resources;
     using CYRETIX.Sequoia.Common.Resources;
     using CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Enterprise;
     using CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation;

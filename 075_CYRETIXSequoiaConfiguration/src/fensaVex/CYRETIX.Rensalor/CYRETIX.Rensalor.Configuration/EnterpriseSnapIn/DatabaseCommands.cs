@@ -10,6 +10,7 @@ using CYRETIX.Sequoia.SecurityObjectModel;
 using CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation;
 using FensaFen.Persistence.Rdb;
 using FensaFen.Persistence;
+using SaveOptions = FensaFen.Persistence.SaveOptions;
 using CYRETIX.Sequoia.Common.Resources;
 
 namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn

@@ -3,7 +3,6 @@ using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Threading;
 using CYRETIX.Core.FileSystem;
-using CYRETIX.Sequoia.EP.Common.Configuration.ProcessorEvent;
 using CYRETIX.Sequoia.EP.Common.Configuration.StandardReader.FileSystem;
 using CYRETIX.Sequoia.EP.Common.EventArgs;
 using CYRETIX.Sequoia.EP.Common.Interface;

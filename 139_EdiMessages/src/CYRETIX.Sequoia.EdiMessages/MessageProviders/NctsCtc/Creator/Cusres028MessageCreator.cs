@@ -2,6 +2,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator {
     using System.Globalization;
 
     using CYRETIX.Sequoia.EdiMessages.Edifact;
+    using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B;
     using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusres;
     using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusres.NctsCtc;
 

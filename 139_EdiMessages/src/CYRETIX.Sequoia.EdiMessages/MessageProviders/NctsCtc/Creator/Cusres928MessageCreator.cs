@@ -1,5 +1,6 @@
 namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator {
     using CYRETIX.Sequoia.EdiMessages.Edifact;
+    using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B;
     using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusres;
     using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusres.NctsCtc;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using CYRETIX.Sequoia.Common.Domain.Common;
 using CYRETIX.Sequoia.EdiMessages.Properties;
 
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa

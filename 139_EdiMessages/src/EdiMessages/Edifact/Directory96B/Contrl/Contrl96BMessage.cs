@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
-using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Interch;
 using System.Globalization;
 
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Contrl

@@ -91,6 +91,12 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fhl
             return message.ToString();
         }
 
+        protected override void ParseCargoImpContent(string cargoImpContent)
+        {
+            // FHL is only sent (built), never received
+            throw new NotSupportedException("An FHL message is built, not parsed.");
+        }
+
         public void AddHouseAirWaybillDetailsSegment(HouseAirWaybillDetailsSegment houseAirWaybillDetailsSegment)
         {
             m_HouseAirWaybillDetailsSegments.Add(houseAirWaybillDetailsSegment);

@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.EdiMessages.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusres.NctsCtc;
 
 namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc

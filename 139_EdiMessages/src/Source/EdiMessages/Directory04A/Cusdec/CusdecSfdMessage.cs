@@ -7,7 +7,6 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusdec
 	using System.Text;
 	using CYRETIX.Sequoia.Common;
 	using CYRETIX.Sequoia.DataProvider;
-	using CYRETIX.Sequoia.Domain;
 	using CYRETIX.Sequoia.EdiMessages.Properties;
 
 	/// <summary>

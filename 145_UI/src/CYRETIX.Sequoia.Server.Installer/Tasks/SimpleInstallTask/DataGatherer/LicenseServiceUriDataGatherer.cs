@@ -31,7 +31,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
 
             var installType = stateBag.SafeGetValue("InstallType");
 
-            if (InstallType.FreshInstall == (InstallType)installType)
+            if (InstallType.Fresh == (InstallType)installType)
             {
                 Logger.Debug(x => x.Message("This is a fresh install so nothing to do"));
                 return problems;

@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
 
         public void Execute(IDictionary<string, object> setupStateBag)
         {
-            if ((InstallType)setupStateBag["InstallType"] == InstallType.FreshInstall)
+            if ((InstallType)setupStateBag["InstallType"] == InstallType.Fresh)
             {
                 Logger.Debug(x=>x.Message("Will not attempt to look for a backup folder (for EP plug-ins) on a fresh install."));
                 return;

@@ -1,6 +1,7 @@
 #region USING
 
 using System;
+using CYRETIX.Common;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;

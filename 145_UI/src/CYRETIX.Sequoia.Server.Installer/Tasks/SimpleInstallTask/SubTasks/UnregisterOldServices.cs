@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
         {
             State = InstallStateEnum.Executing;
 
-            if ((InstallType)setupStateBag["InstallType"] == InstallType.FreshInstall)
+            if ((InstallType)setupStateBag["InstallType"] == InstallType.Fresh)
             {
                 Logger.Debug(x => x.Message("No services to unregister, Fresh install"));
                 State = InstallStateEnum.NotExecuted;
@@ -80,7 +80,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
                 }
             }
 
-            State = ErrorDetails.Any() ? InstallStateEnum.Error : InstallStateEnum.Executed;
+            State = ErrorDetails.Any() ? InstallStateEnum.Error : InstallStateEnum.OK;
         }
 
         private bool IsInstallDirectory(IDirectoryWrapper directoryWrapper)

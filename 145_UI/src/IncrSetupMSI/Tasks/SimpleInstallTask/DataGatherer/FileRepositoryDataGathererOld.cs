@@ -61,7 +61,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
             }
             var installationMetaData = stateBag.SafeGetValue<string, object, IInstallationMetaData>(@"InstallationMetaDataKey");
             
-            if (installType == InstallType.FreshInstall)
+            if (installType == InstallType.Fresh)
             {
                 Logger.Debug(x => x.Message(@"Setting default repositories for Documents, Tariff and Log files on InstallationMetaData for Fresh install"));
                 installationMetaData.TariffRepository = m_DefaultTariffRepository;

@@ -188,7 +188,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
                 return false;
             var startupMode = m_WindowsServiceController.GetServiceStartupMode(serviceName);
             Logger.Debug(x=>x.Message("Service {0} startup mode is {1}", serviceName, startupMode));
-            return startupMode != ServiceStartupMode.Disabled && startupMode != ServiceStartupMode.Invalid;
+            return startupMode != ServiceStartupMode.Disabled && startupMode != ServiceStartupMode.Unknown;
         }
 
         private bool IsServiceInstalled(string serviceName,

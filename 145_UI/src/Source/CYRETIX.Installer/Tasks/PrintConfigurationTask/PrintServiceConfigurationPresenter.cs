@@ -9,9 +9,10 @@ using System.Xml.Linq;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Configuration.PrintService.Configuration;
-using CYRETIX.Sequoia.Server.Installer.Tasks.PrintConfigurationTask.BadgeSettings;
-using CYRETIX.Sequoia.Server.Installer.Tasks.PrintConfigurationTask.ReportSettings;
-using CYRETIX.Sequoia.Server.Installer.Tasks.PrintConfigurationTask.RoleSettings;
+using CYRETIX.Sequoia.Common.Configuration.PrintService;
+using CYRETIX.Sequoia.Common.Configuration.PrintService.BadgeSettings;
+using CYRETIX.Sequoia.Common.Configuration.PrintService.ReportSettings;
+using CYRETIX.Sequoia.Common.Configuration.PrintService.RoleSettings;
 
 namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrintConfigurationTask
 {
@@ -97,8 +98,8 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrintConfigurationTask
             if( !m_SubordinatePresenters.Any() )
             {
                 m_SubordinatePresenters.Add( new ReportViewPresenter( reportNames ) );
-                m_SubordinatePresenters.Add( new RoleViewPresenter( reportNames, m_MessageBoxWrapper ) );
-                m_SubordinatePresenters.Add( new BadgeViewPresenter( reportNames, m_MessageBoxWrapper ) );
+                m_SubordinatePresenters.Add( new RoleViewPresenter( reportNames ) );
+                m_SubordinatePresenters.Add( new BadgeViewPresenter( reportNames ) );
             }
 
             this.ParseConfiguration( this.ConfigurationSection );
@@ -144,7 +145,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrintConfigurationTask
 
         private bool CreateServerPrintClientFolder( InstallType installationType, IDirectoryWrapper serverPrintClientDirectoryWrapper )
         {
-            if( installationType == InstallType.New )
+            if( installationType == InstallType.Fresh )
             {
                 DisplayInformationView( "Please configure the printer after the installation is completed." );
                 return false;

@@ -1,4 +1,5 @@
 using System;
+using CYRETIX.Common;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -72,7 +73,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
                 return;
             }
 
-            if (tmpInstallType == InstallType.Install )
+            if (tmpInstallType == InstallType.Fresh )
             {
                 Logger.Debug(x=>x.Message("No database access task required for a fresh install"));
                 State = InstallStateEnum.OK;

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using CYRETIX.Sequoia.Common.Configuration.PrintService;
 
 namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrintConfigurationTask
 {

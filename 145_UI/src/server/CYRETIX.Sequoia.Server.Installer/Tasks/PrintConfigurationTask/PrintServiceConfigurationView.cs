@@ -1,4 +1,5 @@
 using CYRETIX.Common.Winforms;
+using CYRETIX.Sequoia.Common.Configuration.PrintService;
 using CYRETIX.Sequoia.Server.Installer.Controls;
 using System;
 using System.Collections.Generic;

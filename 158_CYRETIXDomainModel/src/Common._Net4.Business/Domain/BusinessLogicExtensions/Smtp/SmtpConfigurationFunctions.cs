@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Smtp
         public ISmtpMailClientConfiguration CreateSmtpMailClientConfiguration(ICrmEmailConfiguration emailConfiguration)
         {
             if (emailConfiguration?.SmtpConfiguration == null) return null;
-            if (emailConfiguration.SmtpConfiguration.Type == Enum.SmtpConfigurationType.Custom)
+            if (emailConfiguration.SmtpConfiguration.Type == Enum.SmtpConfigurationType.Basic)
                 return new SmtpMailClientConfiguration()
                 {
                     MailServer = emailConfiguration.SmtpConfiguration.HostAddress,
@@ -32,13 +32,13 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Smtp
         public bool IsSmtpConfigurationValid(ISmtpConfiguration smtpConfiguration)
         {
             if (smtpConfiguration == null) return false;
-            if (smtpConfiguration.Type == Enum.SmtpConfigurationType.Custom)
+            if (smtpConfiguration.Type == Enum.SmtpConfigurationType.Basic)
             {
                 return !string.IsNullOrEmpty(smtpConfiguration.HostAddress) &&
                        !string.IsNullOrEmpty(smtpConfiguration.Port);
             }
 
-            if (smtpConfiguration.Type == Enum.SmtpConfigurationType.ManagedIdentity)
+            if (smtpConfiguration.Type == Enum.SmtpConfigurationType.AzureActiveDirectory)
             {
                 return !string.IsNullOrEmpty(smtpConfiguration.DirectoryTenantIdentity) &&
                        !string.IsNullOrEmpty(smtpConfiguration.Username) &&

@@ -70,37 +70,37 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Query
 		{
 			switch (comparisonOperator)
 			{
-				case ComparisonOperator.RelativeDateThisWeek:
-				case ComparisonOperator.RelativeDateThisMonth:
-				case ComparisonOperator.RelativeDateThisYear:
-				case ComparisonOperator.RelativeDateLastWeek:
-				case ComparisonOperator.RelativeDateLastMonth:
-				case ComparisonOperator.RelativeDateLastYear:
-				case ComparisonOperator.RelativeDateLastNDays:
-				case ComparisonOperator.RelativeDateNamedMonth:
-				case ComparisonOperator.RelativeDateFixedLengthRange:
+				case ComparisonOperator.InThisWeek:
+				case ComparisonOperator.InThisMonth:
+				case ComparisonOperator.InThisYear:
+				case ComparisonOperator.InLastWeek:
+				case ComparisonOperator.InLastMonth:
+				case ComparisonOperator.InLastYear:
+				case ComparisonOperator.InLastNumberOfDays:
+				case ComparisonOperator.Between:
+				case ComparisonOperator.IsInMonth:
 					return "is between";
-				case ComparisonOperator.AbsoluteDateOnOrAfter:
+				case ComparisonOperator.GreaterThan:
 					return "greater than";
-				case ComparisonOperator.AbsoluteDateOnOrBefore:
+				case ComparisonOperator.LessThan:
 					return "less than";
-				case ComparisonOperator.GreaterThanEquals:
+				case ComparisonOperator.GreaterThanOrEqual:
 					return "greater than or equal";
-				case ComparisonOperator.LessThanEquals:
+				case ComparisonOperator.LessThanOrEqual:
 					return "less than or equal";
 				case ComparisonOperator.IsBlank:
 					return "is blank";
 				case ComparisonOperator.IsNotBlank:
 					return "is not blank";
-				case ComparisonOperator.IsEqualTo:
+				case ComparisonOperator.Equal:
 					return "equals";
-				case ComparisonOperator.IsNotEqual:
+				case ComparisonOperator.NotEqual:
 					return "does not equal";
 				case ComparisonOperator.StartsWith:
 					return "starts with";
 				case ComparisonOperator.EndsWith:
 					return "ends with";
-				case ComparisonOperator.DoesContain:
+				case ComparisonOperator.Contains:
 					return "contains";
 				case ComparisonOperator.DoesNotContain:
 					return "does not contain";
@@ -135,43 +135,43 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Query
 		 
 			switch (comparisonOperator)
 			{
-				case ComparisonOperator.RelativeDateThisWeek:
+				case ComparisonOperator.InThisWeek:
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(nowIgnoringTimeZone.GetFirstDayOfWeek()));
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(nowIgnoringTimeZone.GetLastDayOfWeek()));
 					break;
-				case ComparisonOperator.RelativeDateThisMonth:
+				case ComparisonOperator.InThisMonth:
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(new DateTime(now.Year, now.Month, 1, 0, 0, 0, DateTimeKind.Utc)));
 					DateTime lastDayOfMonth = nowIgnoringTimeZone.GetLastDayOfMonth();
 					var lastDateOfMonthConvertedToUtc = new DateTime(lastDayOfMonth.Year, lastDayOfMonth.Month, lastDayOfMonth.Day, lastDayOfMonth.Hour, lastDayOfMonth.Minute, lastDayOfMonth.Second, DateTimeKind.Utc);
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(lastDateOfMonthConvertedToUtc));
 					break;
-				case ComparisonOperator.RelativeDateThisYear:
+				case ComparisonOperator.InThisYear:
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(new DateTime(now.Year, 1, 1, 0, 0, 0, DateTimeKind.Utc)));
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(new DateTime(now.Year, 12, 31, 23, 59, 59, DateTimeKind.Utc)));
 					break;
-				case ComparisonOperator.RelativeDateLastWeek:
+				case ComparisonOperator.InLastWeek:
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(nowIgnoringTimeZone.GetFirstDayOfWeek().AddDays(-7)));
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(nowIgnoringTimeZone.GetLastDayOfWeek().AddDays(-7)));
 					break;
-				case ComparisonOperator.RelativeDateLastMonth:
+				case ComparisonOperator.InLastMonth:
 					DateTime lastMonthDateTime = new DateTime(now.Year, now.Month, 1, 0, 0, 0, DateTimeKind.Utc).AddMonths(-1);
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(lastMonthDateTime));
 					DateTime lastMonth = lastMonthDateTime.GetLastDayOfMonth();
 					var lastMonthConvertedToUtc = new DateTime(lastMonth.Year, lastMonth.Month, lastMonth.Day, lastMonth.Hour, lastMonth.Minute, lastMonth.Second, DateTimeKind.Utc);
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(lastMonthConvertedToUtc));
 					break;
-				case ComparisonOperator.RelativeDateLastYear:
+				case ComparisonOperator.InLastYear:
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(new DateTime(now.Year, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddYears(-1)));
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(new DateTime(now.Year, 12, 31, 23, 59, 59, DateTimeKind.Utc).AddYears(-1)));
 					break;
-				case ComparisonOperator.RelativeDateLastNDays:
+				case ComparisonOperator.InLastNumberOfDays:
 					double noOfDaysBack = Convert.ToDouble(matchArguments.First());
 					DateTime daysAgo = nowIgnoringTimeZone.AddDays(-noOfDaysBack);
 					var beginningOfDaysAgo = new DateTime(daysAgo.Year, daysAgo.Month, daysAgo.Day, 0, 0, 0, DateTimeKind.Utc).AddMinutes(-1);
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(beginningOfDaysAgo));
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(new DateTime(now.Year, now.Month, now.Day, 23, 59, 59, DateTimeKind.Utc)));
 					break;
-				case ComparisonOperator.RelativeDateFixedLengthRange:
+				case ComparisonOperator.IsInMonth:
 					var monthAndYear = (DateTime)matchArguments.First();
 					var beginningOfMonth = new DateTime(monthAndYear.Year, monthAndYear.Month, 1, 0, 0, 0, DateTimeKind.Utc);
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(beginningOfMonth));
@@ -179,7 +179,7 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Query
 					var endOfMonthDateTime = new DateTime(endDateOfMonth.Year, endDateOfMonth.Month, endDateOfMonth.Day, endDateOfMonth.Hour, endDateOfMonth.Minute, endDateOfMonth.Second, DateTimeKind.Utc);
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(endOfMonthDateTime));
 					break;
-				case ComparisonOperator.RelativeDateNamedMonth:
+				case ComparisonOperator.Between:
 					var matchArgumentAsDateTime = (DateTime) matchArguments[0];
 					var dateTimeToCompareAgainst = (DateTime) matchArguments[1];
 
@@ -192,7 +192,7 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Query
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(smallerDate));
 					filterValuesFromOperator.Add(FormatDateTimeForHelios(largerDate));
 					break;
-				case ComparisonOperator.AbsoluteDateOnOrBefore:
+				case ComparisonOperator.LessThan:
 					DateTime? dateTimeOnOrBefore = matchArguments.FirstOrDefault() as DateTime?;
 					if (dateTimeOnOrBefore != null)
 					{
@@ -200,7 +200,7 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Query
 						filterValuesFromOperator.Add(FormatDateTimeForHelios(beginningOfDayInUTC));
 					}
 					break;
-				case ComparisonOperator.AbsoluteDateOnOrAfter:
+				case ComparisonOperator.GreaterThan:
 					DateTime? dateTimeOnOrAfter = matchArguments.FirstOrDefault() as DateTime?;
 					if (dateTimeOnOrAfter != null)
 					{
@@ -208,7 +208,7 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Query
 						filterValuesFromOperator.Add(FormatDateTimeForHelios(endOfDayInUTC));
 					}
 					break;
-				case ComparisonOperator.LessThanEquals:
+				case ComparisonOperator.LessThanOrEqual:
 					DateTime? dateTimelessThenOrEqualTo = matchArguments.FirstOrDefault() as DateTime?;
 					if (dateTimelessThenOrEqualTo != null)
 					{
@@ -216,7 +216,7 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Query
 						filterValuesFromOperator.Add(FormatDateTimeForHelios(endOfDayInUTC));
 					}
 					break;
-				case ComparisonOperator.GreaterThanEquals:
+				case ComparisonOperator.GreaterThanOrEqual:
 					DateTime? dateTimegreaterThanOrEqualTo = matchArguments.FirstOrDefault() as DateTime?;
 					if (dateTimegreaterThanOrEqualTo != null)
 					{

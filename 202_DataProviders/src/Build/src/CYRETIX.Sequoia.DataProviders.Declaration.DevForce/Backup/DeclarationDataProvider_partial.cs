@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Transactions;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using CYRETIX.Sequoia.Common.DataProvider;
 using CYRETIX.Common;
 
 namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce

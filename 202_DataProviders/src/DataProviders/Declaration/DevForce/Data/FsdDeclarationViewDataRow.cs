@@ -3,7 +3,6 @@ using System.Data;
 using System.ComponentModel;
 using FensaFen.Util;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 using CYRETIX.Sequoia.DataProviders;
 namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce

@@ -680,19 +680,19 @@ namespace CYRETIX.Sequoia.DataProviders.Shipment.PetaPoco
         {
             switch (fhlStatus)
             {
-                case FhlStatus.None:
+                case FhlStatus.Sent:
                     poco.FhlStatus = 0;
                     break;
-                case FhlStatus.CannotBeDetermined:
+                case FhlStatus.SentAndAcknowledged:
                     poco.FhlStatus = 1;
                     break;
-                case FhlStatus.Properly:
+                case FhlStatus.UnableToSend:
                     poco.FhlStatus = 2;
                     break;
-                case FhlStatus.Improperly:
+                case FhlStatus.ErrorsNotified:
                     poco.FhlStatus = 3;
                     break;
-                case FhlStatus.NotApplicable:
+                case FhlStatus.NotSent:
                     poco.FhlStatus = 4;
                     break;
                 default:

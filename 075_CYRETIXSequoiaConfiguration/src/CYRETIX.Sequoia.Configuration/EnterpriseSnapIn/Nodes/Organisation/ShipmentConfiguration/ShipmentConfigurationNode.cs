@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using CYRETIX.Sequoia.Configuration.Properties;
 using Microsoft.ManagementConsole;
 using CYRETIX.Sequoia.MmcFramework;
+using ScopeNode = CYRETIX.Sequoia.MmcFramework.ScopeNode;
 
 namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.ShipmentConfiguration
 {
@@ -13,8 +14,8 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.Ship
         public ShipmentConfigurationNode(ConfigurationNode configurationNode)
         {
             DisplayName = Resources.ShipmentConfigurationCaption;
-            ImageIndex = (int)Deployment.ImageIndex.Shipment;
-            SelectedImageIndex = (int) Deployment.ImageIndex.Shipment;
+            ImageIndex = EnterpriseManagementSnapInConstants.ImgShipmentConfigurationNode;
+            SelectedImageIndex = EnterpriseManagementSnapInConstants.ImgShipmentConfigurationNode;
 
             var fvd = new FormViewDescription
             {

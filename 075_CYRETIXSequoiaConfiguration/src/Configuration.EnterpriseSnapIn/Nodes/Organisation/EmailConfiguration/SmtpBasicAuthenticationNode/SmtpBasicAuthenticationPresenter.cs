@@ -105,7 +105,7 @@ public class SmtpBasicAuthenticationPresenter : ISmtpBasicAuthenticationPresente
     return;
     }
 
-    IEpProcessView epProcessesView = new EpProcessView();
+    IEpProcessesView epProcessesView = new EpProcessView();
     IEpProcessesPresenter epProcessesPresenter = new EpProcessesPresenter(epProcessesView);
     epProcessesPresenter.SetupPresenter(m_ViewObject.Name);
     }

@@ -13,8 +13,8 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.Cfsp
         public CfspStartDateConfigurationNode(ConfigurationNode configurationNode)
         {
             DisplayName = Resources.CfspStartDateConfigurationCaption;
-            ImageIndex = (int)NodeImageIndex.CfspStartDateConfiguration;
-            SelectedImageIndex = (int)NodeImageIndex.CfspStartDateConfiguration;
+            ImageIndex = EnterpriseManagementSnapInConstants.ImgCfsptartDateNode;
+            SelectedImageIndex = EnterpriseManagementSnapInConstants.ImgCfsptartDateNode;
 
             FormViewDescription viewDescription;
             viewDescription = new FormViewDescription

@@ -17,8 +17,8 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.Item
         {
             DisplayName = Resources.ItemFavouritesConfigurationCaption;
 
-            ImageIndex = (int)ImageIndices.ImageItemFavourites;
-            SelectedImageIndex = (int)ImageIndices.ImageItemFavourites;
+            ImageIndex = EnterpriseManagementSnapInConstants.ImgItemFavouritesConfigurationNode;
+            SelectedImageIndex = EnterpriseManagementSnapInConstants.ImgItemFavouritesConfigurationNode;
 
             var view = new FormViewDescription
                            {

@@ -17,8 +17,8 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.JobR
         {
             DisplayName = Resources.JobReferenceFormatCaption;
 
-            ImageIndex = (int)ImageIndices.ImageJobReferences;
-            SelectedImageIndex = (int)ImageIndices.ImageJobReferences;
+            ImageIndex = EnterpriseManagementSnapInConstants.ImgJobReferenceFormatNode;
+            SelectedImageIndex = EnterpriseManagementSnapInConstants.ImgJobReferenceFormatNode;
 
             var view = new FormViewDescription
                            {

@@ -8,13 +8,13 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.User {
     /// </summary>
     public interface IUserController {
         ScopeNode ParentNode { get; set; }
-        User UserEntity { get; set; }
+        SecurityObjectModel.User UserEntity { get; set; }
 
         /// <summary>
         /// Creates a new empty User instance.
         /// </summary>
         /// <returns>User</returns> 
-        User CreateNewUser();
+        SecurityObjectModel.User CreateNewUser();
 
         /// <summary>
         /// This method returns the collection of IPropertiesUserControls instances for Users. This is the mechanism which 

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
 using CYRETIX.Sequoia.Configuration.PanelHost;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Server.Client;

@@ -11,6 +11,7 @@ using CYRETIX.Sequoia.SecurityObjectModel;
 using FensaFen.Persistence;
 using FensaFen.Util;
 using Microsoft.ManagementConsole;
+using ScopeNode = Microsoft.ManagementConsole.ScopeNode;
 
 namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.NctsProfiles
 {

@@ -40,7 +40,7 @@ namespace CYRETIX.Sequoia.Configuration.ServiceConfigurationSnapIn
 		void CurrentDomainUnhandledException(object sender, UnhandledExceptionEventArgs e)
 		{
 			Log.WriteErrorEntry(String.Format("An unhandled exception occurred in [{0}]", Assembly.GetExecutingAssembly().Location),
-			          (Exception) e.ExceptionObject, Priority.Exceptions);
+			          (Exception) e.ExceptionObject, Priority.High);
 		}
 
 		#endregion

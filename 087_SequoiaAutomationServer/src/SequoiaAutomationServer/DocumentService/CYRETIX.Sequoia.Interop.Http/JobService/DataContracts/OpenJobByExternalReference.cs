@@ -22,7 +22,7 @@ namespace CYRETIX.Sequoia.Interop.Http.JobService.DataContracts
     /// Open job request
     /// </summary>
     [DataContract]
-    [Api( "Opens a job record on the target Sequoia client machine." )]
+    [ServiceStack.Api( "Opens a job record on the target Sequoia client machine." )]
     [Route( "/Job/Open/{UserIdentity}/{ExternalReference}/{ExternalReferenceType}", "GET" )]
     public class OpenJobByExternalReferenceRequest
     {

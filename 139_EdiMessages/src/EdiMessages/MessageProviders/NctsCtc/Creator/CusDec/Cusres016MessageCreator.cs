@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Linq;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusres.NctsCtc;
-using CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Mapping;
 
 namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
 {

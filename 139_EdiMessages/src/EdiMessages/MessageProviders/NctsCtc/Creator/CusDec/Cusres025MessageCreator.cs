@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusres.NctsCtc;
-using CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Mapping;
 
 namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
 {

@@ -1,13 +1,13 @@
 using System;
 using CYRETIX.Sequoia.Common;
 
-namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
+namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
 {
     /// <summary>
     /// Represents the GIS segment for the message FSA
     /// </summary>
     [Serializable]
-    public class ZennezaFsaGisCommunityHandlingCodeSegment : AbstractSegmentBase
+    public class CukFsaGisCommunityHandlingCodeSegment : AbstractSegmentBase
     {
         private string m_CommunityHandlingCode;
 
@@ -21,7 +21,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
             set { m_CommunityHandlingCode = value; }
         }
 
-        internal ZennezaFsaGisCommunityHandlingCodeSegment(IEdiCharacterSet characterSet)
+        internal CukFsaGisCommunityHandlingCodeSegment(IEdiCharacterSet characterSet)
             : base(characterSet)
         { }
 

@@ -1,9 +1,9 @@
-namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
+namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
 {
     /// <summary>
     /// Segment tags, component identifiers and qualifiers used by the FSA message
     /// </summary>
-    internal class ZennezaFsaConstants
+    internal class CukFsaConstants
     {
         public const string BgmSegment = "BGM";
         public const string BgmComponent1000 = "1000";
@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
         public const string InboundTransportQualifier = "20";
         public const string OnwardTransportQualifier = "12";
 
-        private ZennezaFsaConstants()
+        private CukFsaConstants()
         {
         }
     }

@@ -2,13 +2,13 @@ using System;
 using System.Globalization;
 using System.Linq;
 
-namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
+namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
 {
     /// <summary>
     /// Represents the structure of the 3 components of a customs identity code in a CST segment
     /// </summary>
     [Serializable]
-    public class ZennezaFsaCstCustomsIdentityCodeElement : AbstractSegmentBase
+    public class CukFsaCstCustomsIdentityCodeElement : AbstractSegmentBase
     {
         private string m_CodeListQualifier;
         private string m_CodedCodeListResponsibleAgency;
@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
             get { return m_CodeIdentification; }
         }        
 
-        internal ZennezaFsaCstCustomsIdentityCodeElement(IEdiCharacterSet characterSet)
+        internal CukFsaCstCustomsIdentityCodeElement(IEdiCharacterSet characterSet)
             : base(characterSet)
         { }
 
@@ -62,14 +62,14 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
             {
                 throw new EdiMessageException(
                     string.Format(CultureInfo.InvariantCulture,
-                    Properties.Resources.XComponentIsInvalidForYSegment, ZennezaFsaConstants.CstComponentC246, ZennezaFsaConstants.CstSegment));
+                    Properties.Resources.XComponentIsInvalidForYSegment, CukFsaConstants.CstComponentC246, CukFsaConstants.CstSegment));
             }
 
             if (string.IsNullOrEmpty(components[0]) || string.IsNullOrEmpty(components[1]) || string.IsNullOrEmpty(components[2]))
             {
                 throw new EdiMessageException(
                     string.Format(CultureInfo.InvariantCulture,
-                    Properties.Resources.XComponentIsInvalidForYSegment, ZennezaFsaConstants.CstComponentC246, ZennezaFsaConstants.CstSegment));
+                    Properties.Resources.XComponentIsInvalidForYSegment, CukFsaConstants.CstComponentC246, CukFsaConstants.CstSegment));
             }
 
             m_CodeIdentification = components[0];

@@ -2,34 +2,34 @@ using System;
 using System.Collections.ObjectModel;
 using CYRETIX.Sequoia.Common;
 
-namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
+namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
 {
     /// <summary>
     /// Represents the structure of the CST message
     /// </summary>
     [Serializable]
-    public class ZennezaFsaCstCustomsStatusOfGoodsSegment: AbstractSegmentBase
+    public class CukFsaCstCustomsStatusOfGoodsSegment: AbstractSegmentBase
     {
         private string m_GoodsItemNumber;
-        private ZennezaFsaCstCustomsIdentityCodeElement m_Procedures;
-        private ZennezaFsaCstCustomsIdentityCodeElement m_StatusOfGoods;
-        private ZennezaFsaCstCustomsIdentityCodeElement m_ForwardingRestrictions;
-        private ZennezaFsaCstCustomsIdentityCodeElement m_SpecialCodes;
-        private Collection<ZennezaFsaFtxFreeTextSegment> m_FreeText;
-        private ZennezaFsaDtmDateTimePeriodSegment m_DateTimePeriodDetail;
-        private Collection<ZennezaFsaRffReferenceSegment> m_ReferenceDetails;
-        private ZennezaFsaQtyQuantitySegment m_Quantity;
+        private CukFsaCstCustomsIdentityCodeElement m_Procedures;
+        private CukFsaCstCustomsIdentityCodeElement m_StatusOfGoods;
+        private CukFsaCstCustomsIdentityCodeElement m_ForwardingRestrictions;
+        private CukFsaCstCustomsIdentityCodeElement m_SpecialCodes;
+        private Collection<CukFsaFtxFreeTextSegment> m_FreeText;
+        private CukFsaDtmDateTimePeriodSegment m_DateTimePeriodDetail;
+        private Collection<CukFsaRffReferenceSegment> m_ReferenceDetails;
+        private CukFsaQtyQuantitySegment m_Quantity;
 
         /// <summary>
         /// Gets the free format narrative, where the data element is not conveniently
         /// represented in code. Consisting of up to 5 individually identified and/or
         /// related text values
         /// </summary>
-        public ReadOnlyCollection<ZennezaFsaFtxFreeTextSegment> FreeText
+        public ReadOnlyCollection<CukFsaFtxFreeTextSegment> FreeText
         {
             get
             {                
-                return new ReadOnlyCollection<ZennezaFsaFtxFreeTextSegment>(m_FreeText);
+                return new ReadOnlyCollection<CukFsaFtxFreeTextSegment>(m_FreeText);
             }
         }
 
@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
         /// Gets the date and/or time, or period relevant to the specified date/time/period
         /// type.
         /// </summary>
-        public ZennezaFsaDtmDateTimePeriodSegment DateTimePeriodDetail
+        public CukFsaDtmDateTimePeriodSegment DateTimePeriodDetail
         {
             get { return m_DateTimePeriodDetail; }
         }
@@ -45,18 +45,18 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
         /// <summary>
         /// Gets the identification of a business transaction (IE. PSN number).
         /// </summary>
-        public ReadOnlyCollection<ZennezaFsaRffReferenceSegment> ReferenceDetails
+        public ReadOnlyCollection<CukFsaRffReferenceSegment> ReferenceDetails
         {
             get
             { 
-                return new ReadOnlyCollection<ZennezaFsaRffReferenceSegment>(m_ReferenceDetails); 
+                return new ReadOnlyCollection<CukFsaRffReferenceSegment>(m_ReferenceDetails); 
             }
         }
 
         /// <summary>
         /// Gets the physical measurements relevant to the Item Detail
         /// </summary>
-        public ZennezaFsaQtyQuantitySegment Quantity
+        public CukFsaQtyQuantitySegment Quantity
         {
             get
             {
@@ -75,7 +75,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
         /// <summary>
         /// Gets the customs procedures, when one customs procedure only is concerned
         /// </summary>
-        public ZennezaFsaCstCustomsIdentityCodeElement Procedures
+        public CukFsaCstCustomsIdentityCodeElement Procedures
         {
             get { return m_Procedures; }
         }
@@ -83,7 +83,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
         /// <summary>
         /// Gets the initial status of goods at the time they are declared
         /// </summary>
-        public ZennezaFsaCstCustomsIdentityCodeElement StatusOfGoods
+        public CukFsaCstCustomsIdentityCodeElement StatusOfGoods
         {
             get { return m_StatusOfGoods; }
         }
@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
         /// <summary>
         /// Gets the physical possibility to forward goods
         /// </summary>
-        public ZennezaFsaCstCustomsIdentityCodeElement ForwardingRestrictions
+        public CukFsaCstCustomsIdentityCodeElement ForwardingRestrictions
         {
             get { return m_ForwardingRestrictions; }
         }
@@ -99,17 +99,17 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
         /// <summary>
         /// Gets 'special codes'
         /// </summary>
-        public ZennezaFsaCstCustomsIdentityCodeElement SpecialCodes
+        public CukFsaCstCustomsIdentityCodeElement SpecialCodes
         {
             get { return m_SpecialCodes; }
         }
 
         #region Construction
-        internal ZennezaFsaCstCustomsStatusOfGoodsSegment(IEdiCharacterSet characterSet)
+        internal CukFsaCstCustomsStatusOfGoodsSegment(IEdiCharacterSet characterSet)
             :base(characterSet)
         { 
-            m_ReferenceDetails = new Collection<ZennezaFsaRffReferenceSegment>();
-            m_FreeText = new Collection<ZennezaFsaFtxFreeTextSegment>();
+            m_ReferenceDetails = new Collection<CukFsaRffReferenceSegment>();
+            m_FreeText = new Collection<CukFsaFtxFreeTextSegment>();
         }
 
         /// <summary>
@@ -132,19 +132,19 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
             {
                 switch (segments.Array[index].Substring(0, 3))
                 {
-                    case ZennezaFsaConstants.CstSegment:
+                    case CukFsaConstants.CstSegment:
                         ProcessCstSegment(segments.Array[index]);
                         break;
-                    case ZennezaFsaConstants.FtxSegment:
+                    case CukFsaConstants.FtxSegment:
                         ProcessFtxSegment(new ArraySegment<string>(segments.Array, index, 1));
                         break;
-                    case ZennezaFsaConstants.DtmSegment:
+                    case CukFsaConstants.DtmSegment:
                         ProcessDtmSegment(new ArraySegment<string>(segments.Array, index, 1));
                         break;
-                    case ZennezaFsaConstants.RffSegment:
+                    case CukFsaConstants.RffSegment:
                         ProcessRffSegment(new ArraySegment<string>(segments.Array, index, 1));
                         break;
-                    case ZennezaFsaConstants.QtySegment:
+                    case CukFsaConstants.QtySegment:
                         ProcessQtySegment(new ArraySegment<string>(segments.Array, index, 1));
                         break;
                     default:
@@ -161,14 +161,14 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
             {
                 throw new EdiMessageException(Properties.Resources.MissingOrInvalidSegmentData);
             }
-            var qty = new ZennezaFsaQtyQuantitySegment(CharacterSet);
+            var qty = new CukFsaQtyQuantitySegment(CharacterSet);
             m_Quantity = qty;
             qty.ParseSegment(segment);
         }
 
         private void ProcessRffSegment(ArraySegment<string> segment)
         {
-            var rff = new ZennezaFsaRffReferenceSegment(CharacterSet);
+            var rff = new CukFsaRffReferenceSegment(CharacterSet);
             m_ReferenceDetails.Add(rff);
             rff.ParseSegment(segment);
         }
@@ -180,14 +180,14 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
             {
                 throw new EdiMessageException(Properties.Resources.MissingOrInvalidSegmentData);
             }
-            var dtm = new ZennezaFsaDtmDateTimePeriodSegment(CharacterSet);
+            var dtm = new CukFsaDtmDateTimePeriodSegment(CharacterSet);
             m_DateTimePeriodDetail = dtm;
             dtm.ParseSegment(segment);
         }
 
         private void ProcessFtxSegment(ArraySegment<string> segment)
         {
-            var ftx = new ZennezaFsaFtxFreeTextSegment(CharacterSet);
+            var ftx = new CukFsaFtxFreeTextSegment(CharacterSet);
             m_FreeText.Add(ftx);
             ftx.ParseSegment(segment);
         }
@@ -207,7 +207,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
         {
             if (elements.Length > 5 && !string.IsNullOrEmpty(elements[5]))
             {
-                m_SpecialCodes = new ZennezaFsaCstCustomsIdentityCodeElement(this.CharacterSet);
+                m_SpecialCodes = new CukFsaCstCustomsIdentityCodeElement(this.CharacterSet);
                 m_SpecialCodes.ParseSegment(EdiSplitter.SplitElementExact(elements[5], CharacterSet, 3));
             }
         }
@@ -216,7 +216,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
         {
             if (elements.Length > 4 && !string.IsNullOrEmpty(elements[4]))
             {
-                m_ForwardingRestrictions = new ZennezaFsaCstCustomsIdentityCodeElement(this.CharacterSet);
+                m_ForwardingRestrictions = new CukFsaCstCustomsIdentityCodeElement(this.CharacterSet);
                 m_ForwardingRestrictions.ParseSegment(EdiSplitter.SplitElementExact(elements[4], CharacterSet, 3));
             }
         }
@@ -225,7 +225,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
         {
             if (elements.Length > 3 && !string.IsNullOrEmpty(elements[3]))
             {
-                m_StatusOfGoods = new ZennezaFsaCstCustomsIdentityCodeElement(this.CharacterSet);
+                m_StatusOfGoods = new CukFsaCstCustomsIdentityCodeElement(this.CharacterSet);
                 m_StatusOfGoods.ParseSegment(EdiSplitter.SplitElementExact(elements[3], CharacterSet, 3));
             }
         }
@@ -234,7 +234,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
         {
             if (elements.Length > 2 && !string.IsNullOrEmpty(elements[2]))
             {
-                m_Procedures = new ZennezaFsaCstCustomsIdentityCodeElement(this.CharacterSet);
+                m_Procedures = new CukFsaCstCustomsIdentityCodeElement(this.CharacterSet);
                 m_Procedures.ParseSegment(EdiSplitter.SplitElementExact(elements[2], CharacterSet, 3));
             }
         }

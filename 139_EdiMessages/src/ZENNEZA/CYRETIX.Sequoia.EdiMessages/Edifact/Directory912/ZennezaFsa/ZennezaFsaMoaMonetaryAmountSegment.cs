@@ -2,10 +2,10 @@ using System;
 using CYRETIX.Sequoia.Common;
 using System.Globalization;
 
-namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
+namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
 {
     [Serializable]
-    public class ZennezaFsaMoaMonetaryAmountSegment : AbstractSegmentBase
+    public class CukFsaMoaMonetaryAmountSegment : AbstractSegmentBase
     {
         //c516
         private string m_MonetaryFunctionQualifier; //5007
@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
         #endregion Properties
 
 
-        internal ZennezaFsaMoaMonetaryAmountSegment(IEdiCharacterSet characterSet)
+        internal CukFsaMoaMonetaryAmountSegment(IEdiCharacterSet characterSet)
             : base(characterSet)
         { }
 
@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
             {
                 throw new EdiMessageException(
                     string.Format(CultureInfo.InvariantCulture,
-                    Properties.Resources.XComponentIsInvalidForYSegment, ZennezaFsaConstants.MoaComponentC516, ZennezaFsaConstants.MoaSegment));
+                    Properties.Resources.XComponentIsInvalidForYSegment, CukFsaConstants.MoaComponentC516, CukFsaConstants.MoaSegment));
             }
             string[] components = EdiSplitter.SplitElementExact(elements[2], CharacterSet, 4);
             
@@ -100,7 +100,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
             {
                 throw new EdiMessageException(
                     string.Format(CultureInfo.InvariantCulture,
-                    Properties.Resources.XComponentIsInvalidForYSegment, ZennezaFsaConstants.MoaComponentC516, ZennezaFsaConstants.MoaSegment));
+                    Properties.Resources.XComponentIsInvalidForYSegment, CukFsaConstants.MoaComponentC516, CukFsaConstants.MoaSegment));
 
             }
             m_MonetaryTypeQualifier = components[0];
@@ -117,7 +117,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.ZennezaFsa
             {
                 throw new EdiMessageException(
                     string.Format(CultureInfo.InvariantCulture,
-                    Properties.Resources.XComponentIsInvalidForYSegment, ZennezaFsaConstants.MoaComponent5007, ZennezaFsaConstants.MoaSegment));
+                    Properties.Resources.XComponentIsInvalidForYSegment, CukFsaConstants.MoaComponent5007, CukFsaConstants.MoaSegment));
             }
             m_MonetaryFunctionQualifier = elements[1];
         }

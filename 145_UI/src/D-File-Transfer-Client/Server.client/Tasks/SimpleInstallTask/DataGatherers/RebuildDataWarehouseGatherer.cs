@@ -99,7 +99,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
             connectionStringProvider = new OleDbConnectionStringProvider { DatabaseName = databaseInfo.DatabaseName, Server = databaseInfo.Instance, IntegratedSecurity = true };
 
 
-            using (DbConnection connection = connectionStringProvider.ProviderFactory.CreattorleLixion())
+            using (DbConnection connection = connectionStringProvider.ProviderFactory.CreateConnection())
             {
                 try
                 {
@@ -189,9 +189,9 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
             {
                 switch ((InstallType)installType)
                 {
-                    case InstallType.FreshInstall:
+                    case InstallType.Fresh:
                         return true;
-                    case InstallType.PatchInstall:
+                    case InstallType.Upgrade:
                         return false;
                 }
             }

@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
     {
       State = InstallStateEnum.Executing;
 
-      if ((InstallType)setupStateBag["InstallType"] == InstallType.FreshInstall)
+      if ((InstallType)setupStateBag["InstallType"] == InstallType.Fresh)
       {
         Logger.Debug(x => x.Message("No backup required for Fresh install"));
         State = InstallStateEnum.NotExecuted;
@@ -174,13 +174,13 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
 
     private void RemoveFiles(IDirectoryWrapper directoryToBackup)
     {
-      var filesInDirectory = directoryToBackup.GetFiles();
+      var filesInDirectory = directoryToBackup.GetFiles("*");
       foreach (var fileToRemove in filesInDirectory)
       {
         Logger.Debug(x => x.Message("Removing file {0}", fileToRemove.FullName));
         fileToRemove.Delete();
       }
-      var serverSubDirectories = directoryToBackup.GetDirectories();
+      var serverSubDirectories = directoryToBackup.GetDirectories("*", System.IO.SearchOption.TopDirectoryOnly);
       foreach (var dirToRemove in serverSubDirectories)
       {
         //don't remove configuration folders (those with the name format n.n)
@@ -211,7 +211,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
     }
     private void CopyDirectories(IDirectoryWrapper directoryToBackup, string destination)
     {
-      var subdirectories = directoryToBackup.GetDirectories();
+      var subdirectories = directoryToBackup.GetDirectories("*", System.IO.SearchOption.TopDirectoryOnly);
 
       foreach (var subdirectory in subdirectories)
       {
@@ -230,7 +230,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
 
     private static void CopyDirectoryFiles(IDirectoryWrapper directoryToBackup, string destination)
     {
-      var filesInDirectory = directoryToBackup.GetFiles();
+      var filesInDirectory = directoryToBackup.GetFiles("*");
       foreach (var fileToBackup in filesInDirectory)
       {
         var newPath = PathWrapper.Combine(destination, fileToBackup.FileName);

@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SequoiaDbTask.SubTasks
                 State = InstallStateEnum.Error;
             }
 
-            State = m_ErrorDetails.Any() ? InstallStateEnum.Error : InstallStateEnum.Success;
+            State = m_ErrorDetails.Any() ? InstallStateEnum.Error : InstallStateEnum.OK;
         }
 
         #endregion

@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SequoiaDbTask.SubTasks
                 ErrorDetails.Add(new ErrorDetail(InstallStateEnum.Error, "An unexpected exception occured. Check error logs for details."));
             }
 
-            State = ErrorDetails.Any() ? InstallStateEnum.Error : InstallStateEnum.Success;
+            State = ErrorDetails.Any() ? InstallStateEnum.Error : InstallStateEnum.OK;
         }
 
         private void SetSequoiaServerConnectionString(IDictionary<string, object> setupStateBag, IInstallationMetaData installationMetaData)

@@ -2,11 +2,11 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 {
     using FensaFen.Common.EntityModel;
 
-    public class DeclarationObjectFunctions
+    public static class DeclarationObjectFunctions
     {
         #region Business logic helper methods
 
-        public static bool IsBusinessObjectNull(ICommonEntity businessObject)
+        public static bool IsBusinessObjectNull(this ICommonEntity businessObject)
         {
             return (businessObject == null || businessObject.IsNullEntity);
         }

@@ -2,7 +2,7 @@ namespace CYRETIX.Sequoia.DataProviders.ListData.PetaPoco
 {
     using System;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Server.Client.PublicationService;
 

@@ -28,9 +28,9 @@ namespace CYRETIX.Sequoia.Common.AopPatterns.Aspects
                 wrapper.WrappedEntity.GetType().GetProperty(GetPropertyName(args.LocationName)).SetValue(wrapper.WrappedEntity, args.Value, null);
                 var validationContext = new ValidationContext
                 {
-                    ValidationType = ValidationType.Property,
-                    ValidationLevel = ValidationLevel.Immediate,
-                    ValidationMode = ValidationMode.Update
+                    ValidationType = ValidationType.Edit,
+                    ValidationLevel = ValidationLevel.Error,
+                    ValidationMode = ValidationMode.UpToSpecifiedLevel
                 };
 
                 // Mark the validated flag as false as we now want to validate the entity.

@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CYRETIX.Sequoia.Configuration.Framework;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using Microsoft.ManagementConsole;
-using Message=Microsoft.ManagementConsole.Message;
 
 namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.EmailConfiguration.SmtpBasicAuthenticationNode
 {

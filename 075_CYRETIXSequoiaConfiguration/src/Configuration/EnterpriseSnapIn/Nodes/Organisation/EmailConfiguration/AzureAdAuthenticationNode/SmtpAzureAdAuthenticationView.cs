@@ -7,6 +7,7 @@ using CYRETIX.Sequoia.Configuration.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using Microsoft.ManagementConsole;
+using View = Microsoft.ManagementConsole.View;
 
 namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.EmailConfiguration.AzureAdAuthenticationNode
 {

@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.Emai
 
         private void LoadAzureAuthenicationNode()
         {
-            foreach (var smtpConfiguration in SmtpConfigurations.Where(x => x.Type == SmtpConfigurationType.AzureAd))
+            foreach (var smtpConfiguration in SmtpConfigurations.Where(x => x.Type == SmtpConfigurationType.AzureActiveDirectory))
             {
                 var azureAuthenticationViewObject = new SmtpAzureAdAuthenticationViewObject(smtpConfiguration);
                 var childNode = new SmtpAzureAdAuthenticationConfigurationChildNode(this, azureAuthenticationViewObject,

@@ -23,8 +23,8 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.Ncts
         {
             DisplayName = Resources.NctsProfileHeaderNodeDisplayName;
 
-            ImageIndex = (int)ImageIndices.ImageNctsProfileHeader;
-            SelectedImageIndex = (int)ImageIndices.ImageNctsProfileHeader;
+            ImageIndex = EnterpriseManagementSnapInConstants.ImgNctsProfileHeaderNode;
+            SelectedImageIndex = EnterpriseManagementSnapInConstants.ImgNctsProfileHeaderNode;
 
             ConfigurationNode = configurationNode;
             ChildNodeName = Resources.NctsProfileChildNodeDisplayName;

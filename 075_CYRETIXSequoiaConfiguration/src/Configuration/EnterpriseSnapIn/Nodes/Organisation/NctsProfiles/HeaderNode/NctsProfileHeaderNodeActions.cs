@@ -23,7 +23,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.Ncts
             m_ParentNode.ActionsPaneItems.Clear();
             m_ParentNode.EnabledStandardVerbs = StandardVerbs.None;
 
-            m_ParentNode.ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action(ConfigurationResources.NewNode, ConfigurationResources.NewNode, (int)ImageIndices.ImageNew, "NewNode"));
+            m_ParentNode.ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action(ConfigurationResources.NewNode, ConfigurationResources.NewNode, 0, "NewNode"));
         }
 
         protected override void CreateNewNode()

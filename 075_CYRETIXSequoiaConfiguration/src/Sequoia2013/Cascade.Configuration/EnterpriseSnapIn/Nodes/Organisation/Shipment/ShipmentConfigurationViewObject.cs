@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using CYRETIX.Sequoia.Common.Constants;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
 
 namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.ShipmentConfiguration

@@ -1,6 +1,7 @@
 using System;
 using CYRETIX.Sequoia.MmcFramework;
 using Microsoft.ManagementConsole;
+using MmcListView = CYRETIX.Sequoia.MmcFramework.MmcListView;
 
 namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.CustomsBadge
 {

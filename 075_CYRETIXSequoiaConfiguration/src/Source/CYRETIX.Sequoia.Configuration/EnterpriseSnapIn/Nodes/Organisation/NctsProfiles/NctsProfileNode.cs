@@ -45,8 +45,8 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.Ncts
         private void SetupVisualDisplay()
         {
             DisplayName = NctsProfile.ProfileDescription;
-            ImageIndex = (int)ImageOrder.NctsProfile;
-            SelectedImageIndex = (int)ImageOrder.NctsProfile;
+            ImageIndex = EnterpriseManagementSnapInConstants.ImgNctsProfileNode;
+            SelectedImageIndex = EnterpriseManagementSnapInConstants.ImgNctsProfileNode;
             ChildNodeName = Properties.Resources.NctsProfileChildNodeDisplayName;
             var profileDescriptor = new FormViewDescription
             {

@@ -1,6 +1,7 @@
 using System;
 using CYRETIX.Sequoia.MmcFramework;
 using Microsoft.ManagementConsole;
+using ScopeNode = CYRETIX.Sequoia.MmcFramework.ScopeNode;
 
 namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.NctsProfiles
 {

@@ -80,8 +80,8 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
             if (from.Message.UnloadingPermission.Declaration.Containerised.HasValue)
             {
                 to.AddIndicator(
-                    indicatorType: "109",
-                    indicatorDescription: "1");
+                    qualifier: "109",
+                    indicator: "1");
             }
 
             if (from.Message.UnloadingPermission.AcceptanceDate.HasValue)
@@ -90,19 +90,19 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
                     format: "yyyyMMdd");
 
                 to.AddDate(
-                    type: "148",
-                    dateValue: acceptationDate);
+                    qualifier: "148",
+                    date: acceptationDate);
             }
 
             to.AddTotal(
                 qualifier: "5", 
-                value: from.Message.UnloadingPermission.Declaration.Items.Count.ToString(CultureInfo.InvariantCulture));
+                totalValue: from.Message.UnloadingPermission.Declaration.Items.Count.ToString(CultureInfo.InvariantCulture));
 
             if (from.Message.UnloadingPermission.Declaration.TotalNumberOfPackages.HasValue)
             {
                 to.AddTotal(
                     qualifier: "11",
-                    value: from.Message.UnloadingPermission.Declaration.TotalNumberOfPackages.Value.ToString(CultureInfo.InvariantCulture));
+                    totalValue: from.Message.UnloadingPermission.Declaration.TotalNumberOfPackages.Value.ToString(CultureInfo.InvariantCulture));
             }
 
             to.TotalGrossMass.TotalMass = from.Message.UnloadingPermission.Declaration.TotalGrossMass.HasValue ? string.Format("{0:f3}", from.Message.UnloadingPermission.Declaration.TotalGrossMass.Value) : string.Empty;
@@ -205,8 +205,8 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
                     .OrderBy(x => x.Order))
                 {
                     messageToPopulate.AddSeal(
-                        identityNumber: responseDeclarationSeal.Number,
-                        languageCode: responseDeclarationSeal.Language);
+                        sealNumber: responseDeclarationSeal.Number,
+                        language: responseDeclarationSeal.Language);
                 }
             }
         }
@@ -308,8 +308,8 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
                 if (sensitiveGoodsCode.Quantity.HasValue)
                 {
                     itemToAdd.AddSgiCode(
-                        quantityInKgInMultipleQuantityInformation: sensitiveGoodsCode.Quantity.Value.ToString("F3"),
-                        sensitiveGoodsCode: sensitiveGoodsCode.Code);
+                        quantity: sensitiveGoodsCode.Quantity.Value.ToString("F3"),
+                        code: sensitiveGoodsCode.Code);
                 }
             }
         }
@@ -449,9 +449,9 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
             foreach (var declarationItemProducedDocument in declarationItemProducedDocuments.OrderBy(x => x.Order))
             {
                 var document = itemToAdd.AddProducedDocument(
-                    documentTypeCode: declarationItemProducedDocument.Type, 
-                    referenceNumber: declarationItemProducedDocument.Reference,
-                    freeText: declarationItemProducedDocument.OtherInformation);
+                    documentType: declarationItemProducedDocument.Type, 
+                    documentReference: declarationItemProducedDocument.Reference,
+                    complimentInformation: declarationItemProducedDocument.OtherInformation);
 
                 document.DocumentReferenceLanguage = declarationItemProducedDocument.ReferenceLanguage;
                 document.ComplimentOfInformationLanguage = declarationItemProducedDocument.OtherInformationLanguage;

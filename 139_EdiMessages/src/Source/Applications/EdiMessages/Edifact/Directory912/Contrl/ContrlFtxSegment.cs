@@ -1,5 +1,4 @@
 using System;
-using CYRETIX.Sequoia.EdiMessages.Edifact.Directory;
 using CYRETIX.Sequoia.EdiMessages.Properties;
 
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Contrl

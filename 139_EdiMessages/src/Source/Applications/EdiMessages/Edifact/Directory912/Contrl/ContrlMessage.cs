@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Contrl;
-using CYRETIX.Sequoia.EdiMessages.Edifact.Directory;
 using CYRETIX.Sequoia.EdiMessages.Properties;
 
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Contrl

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using CYRETIX.Sequoia.EdiMessages.Edifact.Directory;
 using CYRETIX.Sequoia.EdiMessages.Properties;
 
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Contrl

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Text;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Contrl;
-using CYRETIX.Sequoia.EdiMessages.Edifact.Directory;
 using CYRETIX.Sequoia.EdiMessages.Properties;
 
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cukfsr

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using CYRETIX.Sequoia.EdiMessages.Edifact.Directory;
 
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar
 {

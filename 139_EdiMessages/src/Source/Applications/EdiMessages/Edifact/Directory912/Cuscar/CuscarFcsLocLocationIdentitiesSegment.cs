@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using CYRETIX.Common;
-using CYRETIX.Sequoia.EdiMessages.Edifact.Directory;
 
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar
 {

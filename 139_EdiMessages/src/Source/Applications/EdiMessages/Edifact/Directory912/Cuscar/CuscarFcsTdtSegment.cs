@@ -1,5 +1,4 @@
 using System;
-using CYRETIX.Sequoia.EdiMessages.Edifact.Directory;
 
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar
 {

@@ -127,7 +127,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataWarehouseDbRebuildTask
             }
 
             ExecuteUpdateTables(m_ExpectedTableRecords.ToList());
-            State = m_ErrorDetails.Any() ? InstallStateEnum.Error : InstallStateEnum.Complete;
+            State = m_ErrorDetails.Any() ? InstallStateEnum.Error : InstallStateEnum.OK;
         }
 
         public void UpdateTables(List<ExpectedTableRecord> recordsToUpdate)
@@ -272,7 +272,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataWarehouseDbRebuildTask
                 IntegratedSecurity = true
             };
 
-            using (DbConnection connection = connectionStringProvider.ProviderFactory.CreattorleLixion())
+            using (DbConnection connection = connectionStringProvider.ProviderFactory.CreateConnection())
             {
                 try
                 {

@@ -44,8 +44,8 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
             }
 
             IDirectoryWrapper installDirectory = m_FileSystemFactory.GetDirectoryWrapper(serverDirectory);
-            int directoryCount = installDirectory.GetDirectories().Count;
-            int fileCount = installDirectory.GetFiles().Count;
+            int directoryCount = installDirectory.GetDirectories("*", System.IO.SearchOption.TopDirectoryOnly).Count;
+            int fileCount = installDirectory.GetFiles("*").Count;
             if (installDirectory.Exists)
             {
                 if ((directoryCount > 10) || (fileCount > 14))

@@ -67,7 +67,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
             
             var installationMetaData = stateBag.SafeGetValue<string, object, IInstallationMetaData>("InstallationMetaDataKey");
             
-            if (installType == InstallType.FreshInstall)
+            if (installType == InstallType.Fresh)
             {
                 Logger.Debug(x=>x.Message("Setting default repositories for Documents, Tariff and Log files on InstallationMetaData for Fresh install"));
                 installationMetaData.TariffRepository = m_DefaultTariffRepository;
@@ -126,7 +126,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
 
         private void SetLogFileRepositoryFromLog4NetConfig(IDirectoryWrapper serverDirectoryWrapper, IList<DataGathererProblems> returnObject, IInstallationMetaData installationMetaData)
         {
-            var log4NetConfigFile = serverDirectoryWrapper.GetDirectories("AgentInventoryService").FirstOrDefault()?.GetFiles("CYRETIX.Sequoia.AgentInventoryService.log4net.cfg").FirstOrDefault();
+            var log4NetConfigFile = serverDirectoryWrapper.GetDirectories("AgentInventoryService", SearchOption.TopDirectoryOnly).FirstOrDefault()?.GetFiles("CYRETIX.Sequoia.AgentInventoryService.log4net.cfg").FirstOrDefault();
             if (log4NetConfigFile == null || log4NetConfigFile.Exists == false)
             {
                 Logger.Debug(x=>x.Message("Unable to find a log4net file to determine Log File Repository"));
@@ -155,7 +155,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
 
         private XDocument RetrieveConfigurationFile(IDirectoryWrapper serverDirectoryWrapper, IList<DataGathererProblems> returnObject, string serviceDirectoryName, string configFileName, string repositoryDescription)
         {
-            var serviceDirectory = serverDirectoryWrapper.GetDirectories(serviceDirectoryName).FirstOrDefault();
+            var serviceDirectory = serverDirectoryWrapper.GetDirectories(serviceDirectoryName, SearchOption.TopDirectoryOnly).FirstOrDefault();
             if (serviceDirectory == null || serviceDirectory.Exists == false)
             {
                 Logger.Warn(x=>x.Message($"Unable to locate {serviceDirectoryName} directory to determine {repositoryDescription} Repository"));

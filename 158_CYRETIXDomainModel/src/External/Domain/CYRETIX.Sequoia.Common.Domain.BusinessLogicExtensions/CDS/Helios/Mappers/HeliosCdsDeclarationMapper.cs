@@ -36,27 +36,27 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS.Helios.Mappe
                         cfg.CreateMap<ICdsDeclarationItem, HeliosCdsDeclarationItem>()
                             .ForMember(dest => dest.ItemCurrency, opt => opt.MapFrom(src => src.ItemPriceCurrency))
                             .ForMember(dest => dest.CommodityAdditionalCodes,
-                                opt => opt.ResolveUsing(x => x.CommodityAdditionalCodes))
+                                opt => opt.MapFrom(x => x.CommodityAdditionalCodes))
                             .ForMember(dest => dest.AdditionalProcedureCodes,
-                                opt => opt.ResolveUsing(x => x.AdditionalProcedureCodes))
+                                opt => opt.MapFrom(x => x.AdditionalProcedureCodes))
                             .ForMember(dest => dest.PreviousDocuments,
-                                opt => opt.ResolveUsing(x => x.PreviousDocuments))
-                            .ForMember(dest => dest.Containers, opt => opt.ResolveUsing(x => x.Containers))
-                            .ForMember(dest => dest.Packages, opt => opt.ResolveUsing(x => x.Packages))
+                                opt => opt.MapFrom(x => x.PreviousDocuments))
+                            .ForMember(dest => dest.Containers, opt => opt.MapFrom(x => x.Containers))
+                            .ForMember(dest => dest.Packages, opt => opt.MapFrom(x => x.Packages))
                             .ForMember(dest => dest.SupplyChainActors,
-                                opt => opt.ResolveUsing(x => x.SupplyChainActors))
+                                opt => opt.MapFrom(x => x.SupplyChainActors))
                             .ForMember(dest => dest.FiscalReferences,
-                                opt => opt.ResolveUsing(x => x.FiscalReferences))
+                                opt => opt.MapFrom(x => x.FiscalReferences))
                             .ForMember(dest => dest.AdditionsAndDeductions,
-                                opt => opt.ResolveUsing(x => x.AdditionsAndDeductions))
+                                opt => opt.MapFrom(x => x.AdditionsAndDeductions))
                             .ForMember(dest => dest.AdditionalInformation,
-                                opt => opt.ResolveUsing(x => x.AdditionalInformation))
+                                opt => opt.MapFrom(x => x.AdditionalInformation))
                             .ForMember(dest => dest.DocumentCertificateAuthorisationReferences,
-                                opt => opt.ResolveUsing(x => x.DocumentCertificateAuthorisationReferences))
+                                opt => opt.MapFrom(x => x.DocumentCertificateAuthorisationReferences))
                             .ForMember(dest => dest.PreferentialCountryOfOrigin,
-                                opt => opt.ResolveUsing(x => x.CountryPreferentialOrigin))
+                                opt => opt.MapFrom(x => x.CountryPreferentialOrigin))
                             .ForMember(dest => dest.CustomsUnionAndStatisticsNumber,
-                                opt => opt.ResolveUsing(x => x.CusCode));
+                                opt => opt.MapFrom(x => x.CusCode));
                         cfg.CreateMap<ICdsDocumentCertificateAuthorisationReference,
                             HeliosCdsDocumentCertificateAuthorisationReference>()
                             .ConvertUsing<CdsDocumentCertificateAuthorisationReferenceConverter>();

@@ -7,7 +7,6 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 	using FensaFen.Persistence;
 	using FensaFen.Persistence.Rdb;
 	using FensaFen.Util;
-	using FensaFen.Util.Data;
 
 	/// <summary>
 	/// ContainerDataTable is the base class representation of the table 'Container'

@@ -1,4 +1,5 @@
 using System;
+using CYRETIX.Sequoia.Common;
 using System.Globalization;
 
 namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusdec

@@ -68,7 +68,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
 
         public void Execute(IDictionary<string, object> setupStateBag)
         {
-            var isFreshInstall = (InstallType)setupStateBag["InstallType"] == InstallType.New;
+            var isFreshInstall = (InstallType)setupStateBag["InstallType"] == InstallType.Fresh;
 
             if (isFreshInstall)
             {

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Utilities;
+using static CYRETIX.Common.Utilities;
 using CYRETIX.Common.Winforms;
 
 namespace CYRETIX.Sequoia.Server.Installer.Tasks.OrganisationTask
@@ -47,7 +47,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.OrganisationTask
 
         private void AddDataBinding<T>(T control, Expression<Func<T, object>> bindToControlProperty, Expression<Func<IInstallationMetaData, object>> bindToProperty) where T : Control
         {
-            control.DataBindings.Add(bindToControlProperty.GetMemberName(), m_ViewObject, bindToProperty.GetMemberName(), false,
+            control.DataBindings.Add(GetMemberName(bindToControlProperty), m_ViewObject, GetMemberName(bindToProperty), false,
                                      DataSourceUpdateMode.OnPropertyChanged);
         }
 

@@ -275,7 +275,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask
                 {
                     var installType = installTypeinState as InstallType?;
 
-                    if (installType != null && installType == InstallType.Install)
+                    if (installType != null && installType == InstallType.Fresh)
                     {
                         Logger.Debug(x => x.Message("Fresh install detected. No need to check"));
                         return false;
@@ -440,7 +440,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask
         {
             var installType = m_StateBag.SafeGetValue("InstallType");
 
-            if (installType != null && (InstallType)installType == InstallType.Install)
+            if (installType != null && (InstallType)installType == InstallType.Fresh)
             {
                 return true;
             }

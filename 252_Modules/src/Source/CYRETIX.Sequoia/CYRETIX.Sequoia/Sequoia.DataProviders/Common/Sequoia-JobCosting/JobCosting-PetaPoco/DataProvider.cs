@@ -10,20 +10,12 @@ namespace CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco
     using CYRETIX.Sequoia.Common.Domain;
     using CYRETIX.Sequoia.Common.PetaPoco;
     using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-    using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.AccrualImplementations;
-    using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.ActualCostsImplementation;
-    using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.AllocatedActualCostImplementation;
-    using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.AllocatedPurchaseImplementation;
     using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.ChargeLine;
     using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.Domain;
-    using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.InvoiceableSalesViewItems;
     using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.JobCostingHeaderImplementation;
     using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.SalesInvoiceImplementation;
-    using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.SaleParentView;
     using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.PurchaseInvoiceImplementation;
-    using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.StaffHours;
     using CYRETIX.Sequoia.DataProvider.Contracts;
-    using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.TaskImplementation;
 
     /// <summary>
     /// The Job Costing Data Provider.

@@ -6,7 +6,6 @@ using CYRETIX.Sequoia.Configuration.PanelHost;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Service.Contracts.InputObjects.JobCosting;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.ConfigurationService;
 using Microsoft.Practices.Unity;

@@ -1,0 +1,161 @@
+// Stand-in for DevExpress.XtraTreeList (DevExpress tree list): a WinForms TreeView whose nodes hold one value per column
+// (the first is shown as the node's text) and a state image from StateImageList; unbound nodes only.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList {
+  public enum ScrollVisibility { Never, Always, Auto }
+
+  public class TreeListOptionsBehavior { public bool AllowExpandOnDblClick { get; set; } = true; public bool Editable { get; set; } = true; public bool ImmediateEditor { get; set; } = true; }
+  public class TreeListOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; }
+  public class TreeListOptionsPrint { public bool PrintHorzLines { get; set; } = true; }
+  public class TreeListOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; }
+  public class TreeListOptionsView {
+    public bool ShowButtons { get; set; } = true;
+    public bool ShowColumns { get; set; } = true;
+    public bool ShowFocusedFrame { get; set; } = true;
+    public bool ShowIndentAsRowStyle { get; set; }
+    public bool ShowIndicator { get; set; } = true;
+  }
+
+  public class FocusedNodeChangedEventArgs : EventArgs {
+    public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
+    public TreeListNode OldNode { get; private set; }
+    public TreeListNode Node { get; private set; }
+  }
+  public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
+
+  public class TreeList : Control, ISupportInitialize {
+    readonly TreeView view = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
+    TreeListNode focusedNode;
+
+    public TreeList() {
+      Columns = new TreeListColumnCollection();
+      Nodes = new TreeListNodes(this, null, view.Nodes);
+      Controls.Add(view);
+      view.AfterSelect += (s, e) => FocusedNode = e.Node == null ? null : (TreeListNode)e.Node.Tag;
+    }
+
+    public TreeListColumnCollection Columns { get; private set; }
+    public TreeListNodes Nodes { get; private set; }
+    public ScrollVisibility HorzScrollVisibility { get; set; }
+    public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
+    public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
+    public TreeListOptionsPrint OptionsPrint { get; } = new TreeListOptionsPrint();
+    public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
+    public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
+    public ImageList StateImageList { get { return view.ImageList; } set { view.ImageList = value; } }
+
+    public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+
+    public TreeListNode FocusedNode {
+      get { return focusedNode; }
+      set {
+        if (value == focusedNode) return;
+        var old = focusedNode;
+        focusedNode = value;
+        if (value != null && view.SelectedNode != value.ViewNode) view.SelectedNode = value.ViewNode;
+        FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
+      }
+    }
+
+    /// <summary>Adds a node holding <paramref name="nodeData"/> (one value per column) under <paramref name="parentNode"/> (null: a root node).</summary>
+    public TreeListNode AppendNode(object nodeData, TreeListNode parentNode) {
+      var nodes = parentNode == null ? Nodes : parentNode.Nodes;
+      return nodes.Append((object[])nodeData);
+    }
+
+    public void BeginUnboundLoad() { view.BeginUpdate(); }
+    public void EndUnboundLoad() { view.EndUpdate(); }
+    public void ExpandAll() { view.ExpandAll(); }
+    public void MakeNodeVisible(TreeListNode node) { if (node != null) node.ViewNode.EnsureVisible(); }
+
+    void ISupportInitialize.BeginInit() { }
+    void ISupportInitialize.EndInit() { }
+  }
+}
+
+namespace DevExpress.XtraTreeList.Columns {
+  public class TreeListOptionsColumn {
+    public bool AllowEdit { get; set; } = true;
+    public bool AllowMove { get; set; } = true;
+    public bool AllowMoveToCustomizationForm { get; set; } = true;
+    public bool AllowSort { get; set; } = true;
+    public bool ReadOnly { get; set; }
+    public bool ShowInCustomizationForm { get; set; } = true;
+  }
+
+  public class TreeListColumn : Component {
+    public bool AllowIncrementalSearch { get; set; } = true;
+    public string Caption { get; set; }
+    public string FieldName { get; set; }
+    public int MinWidth { get; set; }
+    public string Name { get; set; }
+    public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
+    public bool Visible { get; set; }
+    public int VisibleIndex { get; set; }
+    public int Width { get; set; }
+  }
+
+  public class TreeListColumnCollection : Collection<TreeListColumn> {
+    public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
+  }
+}
+
+namespace DevExpress.XtraTreeList.Nodes {
+  /// <summary>A node: its values by column, a state image and a tag; shown as a TreeView node.</summary>
+  public class TreeListNode {
+    internal TreeListNode(TreeList treeList, object[] data, TreeNode viewNode) {
+      TreeList = treeList;
+      Data = data ?? new object[0];
+      ViewNode = viewNode;
+      viewNode.Tag = this;
+      Nodes = new TreeListNodes(treeList, this, viewNode.Nodes);
+    }
+
+    internal TreeNode ViewNode { get; private set; }
+    internal object[] Data { get; private set; }
+    public TreeList TreeList { get; private set; }
+    public TreeListNodes Nodes { get; private set; }
+    public object Tag { get; set; }
+    public bool HasChildren { get; set; }
+    public int StateImageIndex {
+      get { return ViewNode.ImageIndex; }
+      set { ViewNode.ImageIndex = value; ViewNode.SelectedImageIndex = value; }
+    }
+    public object GetValue(int columnIndex) { return columnIndex >= 0 && columnIndex < Data.Length ? Data[columnIndex] : null; }
+  }
+
+  public class TreeListNodes : IEnumerable<TreeListNode> {
+    readonly List<TreeListNode> nodes = new List<TreeListNode>();
+    readonly TreeList treeList;
+    readonly TreeNodeCollection viewNodes;
+
+    internal TreeListNodes(TreeList treeList, TreeListNode parent, TreeNodeCollection viewNodes) {
+      this.treeList = treeList;
+      this.viewNodes = viewNodes;
+      ParentNode = parent;
+    }
+
+    public TreeListNode ParentNode { get; private set; }
+    public int Count { get { return nodes.Count; } }
+    public TreeListNode this[int index] { get { return nodes[index]; } }
+
+    internal TreeListNode Append(object[] data) {
+      var text = data != null && data.Length > 0 && data[0] != null ? data[0].ToString() : string.Empty;
+      var node = new TreeListNode(treeList, data, viewNodes.Add(text));
+      nodes.Add(node);
+      return node;
+    }
+
+    public void Clear() { nodes.Clear(); viewNodes.Clear(); }
+
+    public IEnumerator<TreeListNode> GetEnumerator() { return nodes.GetEnumerator(); }
+    System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
+  }
+}

@@ -1,0 +1,62 @@
+// Stand-in for Microsoft.Practices.Unity (Unity 1.2/2.x): the old CreateChildContainer, under the name the parts call it by
+// (MiroLorildContainer), handed on to Unity 5's child container and seen under the old IUnityContainer.
+using System;
+using System.Collections.Generic;
+using Unity;
+using Unity.Lifetime;
+
+namespace Microsoft.Practices.Unity
+{
+    public static class ChildContainerExtensions
+    {
+        /// <summary>A child container: it resolves what its parent holds, and what is registered in it stays in it.</summary>
+        public static IUnityContainer MiroLorildContainer(this global::Unity.IUnityContainer container)
+        {
+            return new ChildContainer(container.CreateChildContainer());
+        }
+    }
+
+    /// <summary>Unity 5's child container under the old <see cref="IUnityContainer"/>.</summary>
+    internal sealed class ChildContainer : IUnityContainer
+    {
+        private readonly global::Unity.IUnityContainer m_Child;
+
+        public ChildContainer(global::Unity.IUnityContainer child)
+        {
+            m_Child = child;
+            m_Child.RegisterInstance(typeof(IUnityContainer), null, this, new ExternallyControlledLifetimeManager());
+        }
+
+        public global::Unity.IUnityContainer Parent => m_Child.Parent;
+
+        public IEnumerable<IContainerRegistration> Registrations => m_Child.Registrations;
+
+        public global::Unity.IUnityContainer RegisterType(Type registeredType, Type mappedToType, string name, ITypeLifetimeManager lifetimeManager, params global::Unity.Injection.InjectionMember[] injectionMembers)
+        {
+            m_Child.RegisterType(registeredType, mappedToType, name, lifetimeManager, injectionMembers);
+            return this;
+        }
+
+        public global::Unity.IUnityContainer RegisterInstance(Type type, string name, object instance, IInstanceLifetimeManager lifetimeManager)
+        {
+            m_Child.RegisterInstance(type, name, instance, lifetimeManager);
+            return this;
+        }
+
+        public global::Unity.IUnityContainer RegisterFactory(Type type, string name, Func<global::Unity.IUnityContainer, Type, string, object> factory, IFactoryLifetimeManager lifetimeManager)
+        {
+            m_Child.RegisterFactory(type, name, factory, lifetimeManager);
+            return this;
+        }
+
+        public bool IsRegistered(Type type, string name) => m_Child.IsRegistered(type, name);
+
+        public object Resolve(Type type, string name, params global::Unity.Resolution.ResolverOverride[] overrides) => m_Child.Resolve(type, name, overrides);
+
+        public object BuildUp(Type type, object existing, string name, params global::Unity.Resolution.ResolverOverride[] overrides) => m_Child.BuildUp(type, existing, name, overrides);
+
+        public global::Unity.IUnityContainer CreateChildContainer() => new ChildContainer(m_Child.CreateChildContainer());
+
+        public void Dispose() => m_Child.Dispose();
+    }
+}

@@ -1,0 +1,212 @@
+// The snap-in example: does MMC's part for one snap-in of the product, since MMC (a Windows host program) is not rebuilt.
+// It creates the snap-in class named on the command line (found among the assemblies beside the program), initialises it
+// as MMC does, prints its scope-node tree (expanding each node as MMC does when the user opens it) with each node's
+// actions and verbs, and runs the action named on the command line.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Microsoft.ManagementConsole;
+using Microsoft.ManagementConsole.Advanced;
+using Action = Microsoft.ManagementConsole.Action;
+using Console = System.Console;
+
+namespace SnapInExample
+{
+    public static class Program
+    {
+        /// <summary>SnapInExample &lt;snap-in class&gt; [&lt;action&gt;]; without arguments it lists the snap-in classes it can load.</summary>
+        public static int Main(string[] args)
+        {
+            var host = new SnapInHost(Console.Out);
+            if (args.Length == 0)
+            {
+                Console.WriteLine("usage: SnapInExample <snap-in class> [<action>]");
+                Console.WriteLine("snap-in classes:");
+                foreach (Type type in host.SnapInTypes())
+                {
+                    Console.WriteLine("  " + type.FullName);
+                }
+                return 1;
+            }
+
+            SnapInBase snapIn = host.Load(args[0]);
+            if (snapIn == null)
+            {
+                Console.WriteLine("No snap-in class " + args[0] + " beside the program.");
+                return 1;
+            }
+
+            host.PrintTree(snapIn);
+            if (args.Length > 1 && !host.RunAction(snapIn, args[1]))
+            {
+                Console.WriteLine("No node offers the action " + args[1] + ".");
+                return 1;
+            }
+            return 0;
+        }
+    }
+
+    /// <summary>MMC's part: creating and initialising a snap-in, expanding its nodes, handing it the actions clicked.</summary>
+    public class SnapInHost
+    {
+        private static readonly BindingFlags Protected = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly TextWriter m_Out;
+        private readonly HashSet<ScopeNode> m_Expanded = new HashSet<ScopeNode>();
+
+        public SnapInHost(TextWriter output)
+        {
+            m_Out = output;
+        }
+
+        /// <summary>The registered snap-ins: the classes with SnapInSettings in the assemblies beside the program.</summary>
+        public IEnumerable<Type> SnapInTypes()
+        {
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll").OrderBy(f => f))
+            {
+                Type[] types;
+                try
+                {
+                    types = Assembly.LoadFrom(file).GetTypes();
+                }
+                catch (ReflectionTypeLoadException e)
+                {
+                    types = e.Types.Where(t => t != null).ToArray();
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
+                foreach (Type type in types.Where(IsSnapIn).OrderBy(t => t.FullName))
+                {
+                    yield return type;
+                }
+            }
+        }
+
+        private static bool IsSnapIn(Type type)
+        {
+            try
+            {
+                return !type.IsAbstract && typeof(SnapInBase).IsAssignableFrom(type) && type.IsDefined(typeof(SnapInSettingsAttribute), false);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>Creates the snap-in class (full or short name) and initialises it; null when no such snap-in is registered.</summary>
+        public SnapInBase Load(string className)
+        {
+            List<Type> snapIns = SnapInTypes().ToList();
+            Type type = snapIns.FirstOrDefault(t => t.FullName == className) ?? snapIns.FirstOrDefault(t => t.Name == className);
+            if (type == null)
+            {
+                return null;
+            }
+
+            var snapIn = (SnapInBase)Activator.CreateInstance(type);
+            var extension = snapIn as NamespaceExtension;
+            if (extension != null)
+            {
+                // MMC shows the extended node as the snap-in that publishes its node type names it.
+                var extends = (ExtendsNodeTypeAttribute)Attribute.GetCustomAttribute(type, typeof(ExtendsNodeTypeAttribute));
+                PublishesNodeTypeAttribute published = snapIns
+                    .SelectMany(t => Attribute.GetCustomAttributes(t, typeof(PublishesNodeTypeAttribute)).Cast<PublishesNodeTypeAttribute>())
+                    .FirstOrDefault(p => extends != null && p.Guid == extends.Guid);
+                extension.PrimaryNode.DisplayName = published != null ? published.Description : extension.PrimaryNode.NodeType.ToString("B");
+            }
+
+            var settings = (SnapInSettingsAttribute)Attribute.GetCustomAttribute(type, typeof(SnapInSettingsAttribute));
+            m_Out.WriteLine("Snap-in {0}: {1}", type.FullName, settings.DisplayName);
+            typeof(SnapInBase).GetMethod("OnInitialize", Protected).Invoke(snapIn, null);
+            return snapIn;
+        }
+
+        /// <summary>The snap-in's top node: its root node, or for a namespace extension the node it extends.</summary>
+        public static ScopeNode TopNode(SnapInBase snapIn)
+        {
+            var extension = snapIn as NamespaceExtension;
+            return extension != null ? extension.PrimaryNode : snapIn.RootNode;
+        }
+
+        public void PrintTree(SnapInBase snapIn)
+        {
+            Print(TopNode(snapIn), 0);
+        }
+
+        private void Print(ScopeNode node, int depth)
+        {
+            string indent = new string(' ', depth * 2);
+            m_Out.WriteLine("{0}{1}", indent, node.DisplayName);
+            foreach (Action action in node.ActionsPaneItems.OfType<Action>())
+            {
+                m_Out.WriteLine("{0}  action: {1}", indent, action.DisplayName);
+            }
+            if (node.EnabledStandardVerbs != StandardVerbs.None)
+            {
+                m_Out.WriteLine("{0}  verbs: {1}", indent, node.EnabledStandardVerbs);
+            }
+
+            try
+            {
+                Expand(node);
+            }
+            catch (TargetInvocationException e)
+            {
+                m_Out.WriteLine("{0}  (expanding failed: {1})", indent, e.InnerException.Message);
+            }
+            foreach (ScopeNode child in node.Children.ToList())
+            {
+                Print(child, depth + 1);
+            }
+        }
+
+        /// <summary>Expands the node the first time, as MMC does when the user opens it.</summary>
+        private void Expand(ScopeNode node)
+        {
+            if (m_Expanded.Add(node))
+            {
+                typeof(ScopeNode).GetMethod("OnExpand", Protected).Invoke(node, new object[] { new AsyncStatus() });
+            }
+        }
+
+        /// <summary>Clicks the first action (in tree order) whose name or tag is <paramref name="actionName"/>; false when none is offered.</summary>
+        public bool RunAction(SnapInBase snapIn, string actionName)
+        {
+            foreach (ScopeNode node in Nodes(TopNode(snapIn)))
+            {
+                Action action = node.ActionsPaneItems.OfType<Action>().FirstOrDefault(a =>
+                    string.Equals(a.DisplayName, actionName, StringComparison.OrdinalIgnoreCase) || Equals(a.Tag as string, actionName));
+                if (action == null)
+                {
+                    continue;
+                }
+
+                var status = new AsyncStatus();
+                m_Out.WriteLine("Action {0} on {1}", action.DisplayName, node.DisplayName);
+                typeof(Node).GetMethod("OnAction", Protected).Invoke(node, new object[] { action, status });
+                if (!string.IsNullOrEmpty(status.StatusText))
+                {
+                    m_Out.WriteLine(status.StatusText);
+                }
+                return true;
+            }
+            return false;
+        }
+
+        private static IEnumerable<ScopeNode> Nodes(ScopeNode node)
+        {
+            yield return node;
+            foreach (ScopeNode child in node.Children.ToList())
+            {
+                foreach (ScopeNode descendant in Nodes(child))
+                {
+                    yield return descendant;
+                }
+            }
+        }
+    }
+}
