@@ -34,6 +34,15 @@ namespace DevExpress.Utils {
     public bool UseFont { get; set; }
   }
 
+  /// <summary>An appearance as the designer writes it for editor buttons.</summary>
+  public class SerializableAppearanceObject : AppearanceObject { }
+
+  /// <summary>A keyboard shortcut (Keys.None: none).</summary>
+  public class KeyShortcut {
+    public KeyShortcut(System.Windows.Forms.Keys key) { Key = key; }
+    public System.Windows.Forms.Keys Key { get; private set; }
+  }
+
   public class AppearanceObject {
     public AppearanceOptions Options { get; } = new AppearanceOptions();
     public Color ForeColor { get; set; }

@@ -94,6 +94,11 @@ namespace DevExpress.XtraEditors {
   }
 
   public class MemoEdit : TextEdit {
+    /// <summary>The text as lines.</summary>
+    public string[] Lines {
+      get { return (Text ?? string.Empty).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None); }
+      set { EditValue = value == null ? null : string.Join(Environment.NewLine, value); }
+    }
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
     public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
   }
@@ -106,6 +111,12 @@ namespace DevExpress.XtraEditors {
     public void PerformClick(EditorButton button) { Properties.RaiseButtonPressed(this, button); }
 
     public event ButtonPressedEventHandler ButtonPressed {
+      add { Properties.ButtonPressed += value; }
+      remove { Properties.ButtonPressed -= value; }
+    }
+
+    /// <summary>Raised, like ButtonPressed, when one of the editor's buttons is pressed.</summary>
+    public event ButtonPressedEventHandler ButtonClick {
       add { Properties.ButtonPressed += value; }
       remove { Properties.ButtonPressed -= value; }
     }

@@ -9,11 +9,25 @@ namespace DevExpress.XtraEditors.Controls {
   public enum ShowDropDown { SingleClick, DoubleClick, Never }
   public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
   public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+  public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
   public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Minus, Plus, OK, Delete, Undo, Redo, Search, Clear, DropDown }
 
   public class EditorButton {
     public EditorButton() : this(ButtonPredefines.Ellipsis) { }
     public EditorButton(ButtonPredefines kind) { Kind = kind; }
+    public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, DevExpress.XtraEditors.ImageLocation imageLocation,
+        System.Drawing.Image image, DevExpress.Utils.KeyShortcut shortcut, DevExpress.Utils.AppearanceObject appearance, string toolTip, object tag, object superTip, bool enableImageTransparency)
+      : this(kind) {
+      Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image; Shortcut = shortcut; ToolTip = toolTip; Tag = tag;
+    }
+    public int Width { get; set; } = -1;
+    public bool Enabled { get; set; } = true;
+    public bool Visible { get; set; } = true;
+    public bool IsLeft { get; set; }
+    public System.Drawing.Image Image { get; set; }
+    public DevExpress.Utils.KeyShortcut Shortcut { get; set; }
+    public string ToolTip { get; set; }
+    public object Tag { get; set; }
     public ButtonPredefines Kind { get; set; }
     public string Caption { get; set; }
   }

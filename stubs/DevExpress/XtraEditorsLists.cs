@@ -22,6 +22,7 @@ namespace DevExpress.XtraEditors {
   }
 
   public class PanelControl : Panel {
+    public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
   }
 
   /// <summary>A checked list over the WinForms CheckedListBox; each item holds its value, text and check state.</summary>

@@ -28,6 +28,17 @@ namespace DevExpress.XtraEditors.Repository {
   }
 
   public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { }
+
+  /// <summary>The editors a grid keeps for its columns; Add makes one by its editor name ("PictureEdit", "TextEdit", …).</summary>
+  public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem> {
+    public RepositoryItem Add(string editorName) {
+      var type = typeof(RepositoryItem).Assembly.GetType("DevExpress.XtraEditors.Repository.RepositoryItem" + editorName);
+      if (type == null) throw new ArgumentException("No editor named " + editorName, nameof(editorName));
+      var item = (RepositoryItem)Activator.CreateInstance(type);
+      Add(item);
+      return item;
+    }
+  }
 }
 
 namespace DevExpress.XtraEditors {

@@ -200,6 +200,7 @@ namespace DevExpress.XtraEditors.Repository {
   }
   public class RepositoryItemPictureEdit : RepositoryItem {
     public System.Drawing.ContentAlignment PictureAlignment { get; set; }
+    public PictureSizeMode SizeMode { get; set; }
   }
 }
 

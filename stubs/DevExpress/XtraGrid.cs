@@ -26,6 +26,17 @@ namespace DevExpress.XtraGrid {
     }
 
     public GridLevelNode LevelTree { get; private set; }
+
+    protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e) {
+      base.OnCellMouseClick(e);
+      var view = mainView as GridView;
+      if (view == null || e.RowIndex < 0) return;
+      view.ClearSelection();
+      view.SelectRow(e.RowIndex);
+      view.RaiseRowClick(new RowClickEventArgs(e, e.RowIndex));
+    }
+    /// <summary>Editors kept by the grid for its columns (ColumnEdit).</summary>
+    public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
     public List<BaseView> ViewCollection { get; } = new List<BaseView>();
 
     public void BeginUpdate() { SuspendLayout(); }
@@ -128,6 +139,7 @@ namespace DevExpress.XtraGrid.Columns {
     public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
     public bool AllowSize { get; set; } = true;
     public bool FixedWidth { get; set; }
+    public bool ShowCaption { get; set; } = true;
   }
 
   public class GridColumn {
@@ -294,18 +306,39 @@ namespace DevExpress.XtraGrid.Views.Grid {
   }
   public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
-  public class GridOptionsBehavior { public bool AutoPopulateColumns { get; set; } = true; public bool Editable { get; set; } = true; }
+  public class GridOptionsBehavior {
+    public bool AutoPopulateColumns { get; set; } = true; public bool Editable { get; set; } = true;
+    public DefaultBoolean AllowAddRows { get; set; } public DefaultBoolean AllowDeleteRows { get; set; }
+    public bool AutoSelectAllInEditor { get; set; } = true; public bool AutoUpdateTotalSummary { get; set; } = true;
+    public bool CopyToClipboardWithColumnHeaders { get; set; } = true; public bool KeepFocusedRowOnUpdate { get; set; } = true;
+    public bool ReadOnly { get; set; }
+  }
+  public class GridOptionsCustomization {
+    public bool AllowSort { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; public bool AllowGroup { get; set; } = true;
+    public bool AllowFilter { get; set; } = true; public bool AllowColumnMoving { get; set; } = true;
+  }
+  public class GridOptionsFilter { public bool AllowMRUFilterList { get; set; } = true; public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; }
+  public class GridOptionsMenu { public bool EnableFooterMenu { get; set; } = true; public bool EnableColumnMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; }
+  public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
   public class GridOptionsView {
     public bool ShowColumnHeaders { get; set; } = true;
     public bool ColumnAutoWidth { get; set; } = true;
     public bool ShowIndicator { get; set; } = true;
     public bool ShowGroupPanel { get; set; } = true;
     public bool ShowAutoFilterRow { get; set; }
+    public bool ShowDetailButtons { get; set; } = true;
+    public bool ShowGroupExpandCollapseButtons { get; set; } = true;
+    public bool ShowHorzLines { get; set; } = true;
+    public bool ShowVertLines { get; set; } = true;
+    public bool ShowPreviewLines { get; set; } = true;
   }
-  public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; }
+  public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; public bool AllowZoomDetail { get; set; } = true; }
   public class OptionsColumnLayout { public bool StoreAppearance { get; set; } }
   public class GridOptionsLayout { public bool StoreAppearance { get; set; } public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout(); }
-  public class GridOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool UseIndicatorForSelection { get; set; } = true; }
+  public class GridOptionsSelection {
+    public bool EnableAppearanceFocusedCell { get; set; } = true; public bool UseIndicatorForSelection { get; set; } = true;
+    public bool EnableAppearanceFocusedRow { get; set; } = true; public bool EnableAppearanceHideSelection { get; set; } = true;
+  }
 
   public class GridView : ColumnView {
     public GridView() { }
@@ -316,6 +349,22 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
     public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();
     public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+    public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+    public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
+    public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+    public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
+
+    /// <summary>Raised when a row is clicked (the stand-in grid raises it for a click on one of its cells).</summary>
+    public event RowClickEventHandler RowClick;
+    internal void RaiseRowClick(RowClickEventArgs e) { RowClick?.Invoke(this, e); }
+
+    /// <summary>The value of the row's property named <paramref name="fieldName"/>.</summary>
+    public object GetRowCellValue(int rowHandle, string fieldName) {
+      var row = GetRow(rowHandle);
+      if (row == null) return null;
+      var property = TypeDescriptor.GetProperties(row)[fieldName];
+      return property == null ? null : property.GetValue(row);
+    }
     public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
 
     /// <summary>Group rows have negative handles (there is no grouping here, so none arise).</summary>

@@ -24,8 +24,12 @@ namespace DevExpress.XtraTab {
   public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
 
   /// <summary>The pages of an XtraTabControl; Add(text) makes and returns an XtraTabPage.</summary>
-  public class XtraTabPageCollection : TabControl.TabPageCollection {
+  public class XtraTabPageCollection : TabControl.TabPageCollection, System.Collections.Generic.IEnumerable<XtraTabPage> {
     public XtraTabPageCollection(XtraTabControl owner) : base(owner) { }
+    public XtraTabPage Add() { return Add(string.Empty); }
+    System.Collections.Generic.IEnumerator<XtraTabPage> System.Collections.Generic.IEnumerable<XtraTabPage>.GetEnumerator() {
+      foreach (var page in this) { var xtraPage = page as XtraTabPage; if (xtraPage != null) yield return xtraPage; }
+    }
     public new XtraTabPage Add(string text) {
       var page = new XtraTabPage { Text = text };
       Add(page);
@@ -33,8 +37,20 @@ namespace DevExpress.XtraTab {
     }
   }
 
-  public class XtraTabControl : TabControl {
+  public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize {
     private XtraTabPage m_Selected;
+
+    /// <summary>False hides the page headers (the pages are then chosen from code).</summary>
+    public DefaultBoolean ShowTabHeader {
+      get { return Appearance == TabAppearance.FlatButtons && ItemSize.Height <= 1 ? DefaultBoolean.False : DefaultBoolean.Default; }
+      set {
+        if (value != DefaultBoolean.False) return;
+        Appearance = TabAppearance.FlatButtons; ItemSize = new System.Drawing.Size(0, 1); SizeMode = TabSizeMode.Fixed;
+      }
+    }
+
+    void System.ComponentModel.ISupportInitialize.BeginInit() { }
+    void System.ComponentModel.ISupportInitialize.EndInit() { }
 
     /// <summary>Raised once each time another page (or none) becomes the selected one.</summary>
     public event TabPageChangedEventHandler SelectedPageChanged;

@@ -8,7 +8,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports
     using System.Text;
     using System.Xml.Linq;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
     using CYRETIX.Sequoia.Common.Domain.Events;

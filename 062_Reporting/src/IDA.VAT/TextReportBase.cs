@@ -4,7 +4,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports
     using System.Globalization;
     using System.Reflection;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;

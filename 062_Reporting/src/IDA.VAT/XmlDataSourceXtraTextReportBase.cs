@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports
     using System.Xml;
     using System.Xml.Linq;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Reporting.Common.Renderers;
     using CYRETIX.Sequoia.Reporting.Reports.Properties;

@@ -19,6 +19,14 @@ namespace CYRETIX.Common
         }
 
         /// <summary>
+        /// The value held under <paramref name="key"/> of a state bag as a <typeparamref name="TResult"/>, or its default when the key is missing or holds another type.
+        /// </summary>
+        public static TResult SafeGetValue<TResult>(this IDictionary<string, object> dictionary, string key)
+        {
+            return dictionary.SafeGetValue<string, object, TResult>(key);
+        }
+
+        /// <summary>
         /// The value held under <paramref name="key"/> as a <typeparamref name="TResult"/>, or its default when the key is missing or holds another type.
         /// </summary>
         public static TResult SafeGetValue<TKey, TValue, TResult>(this IDictionary<TKey, TValue> dictionary, TKey key)

@@ -1,5 +1,5 @@
 // Written for 202: the generated pieces of the Authorisation entity that the first commit lacks (Authorisation, AuthorisationDataTable, AuthorisationDataRow), in the form of the
-// generated entities beside them; the columns are those that the relations and callers in this part name.
+// generated entities beside them; the columns are those this part names, typed as 020's CustomsWarehouseAuthorisationDataRow (the same CustomsWarehouse.Authorisation table) types them.
 namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
   using System;
   using System.ComponentModel;
@@ -62,14 +62,14 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
       get { return (Guid)GetColumnValue(AuthorisationIDColumn, typeof(Guid), false); }
     }
 
-    public static readonly EntityColumn WarehouseAuthorisationEntityColumn = new EntityColumn(typeof(Authorisation), "WarehouseAuthorisation", typeof(string), true, false, false, DataSourceAccessType.ReadWrite);
+    public static readonly EntityColumn WarehouseAuthorisationEntityColumn = new EntityColumn(typeof(Authorisation), "WarehouseAuthorisation", typeof(string), false, false, false, DataSourceAccessType.ReadWrite);
 
     [BindingBrowsable(false), EditorBrowsable(EditorBrowsableState.Advanced)]
     public virtual DataColumn WarehouseAuthorisationColumn { get { return TypedTable.WarehouseAuthorisationColumn; } }
 
     [DBDataType(typeof(string))]
     public virtual string WarehouseAuthorisation {
-      get { return (string)GetColumnValue(WarehouseAuthorisationColumn, typeof(string), true); }
+      get { return (string)GetColumnValue(WarehouseAuthorisationColumn, typeof(string), false); }
       set { SetColumnValue(WarehouseAuthorisationColumn, value); }
     }
   }

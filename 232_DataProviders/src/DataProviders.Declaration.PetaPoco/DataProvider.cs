@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco
 
     using Omu.ValueInjecter;
 
-    using PetaPoco;
+    using global::PetaPoco;
 
     /// <summary>
     /// Data provider implementation for the declaration domain.

@@ -8,6 +8,7 @@ using CYRETIX.Common.DataAccess.PetaPoco;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Enums;
+using CYRETIX.Sequoia.DataProvider.Contracts.ExtensionMethods;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco.Domain;
 using Omu.ValueInjecter;
@@ -137,7 +138,7 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
             Logger.Debug(
                 x => x.Message("Fetching all Stock Removals which have states of [{0}]", String.Join(", ", statesToTest)));
 
-            var stateIds = statesToTest.Select(x => x.Id).ToArray();
+            var stateIds = statesToTest.Select(x => x.ToId()).ToArray();
 
             var sql = Sql.Builder.Select(
                                           "[removal].[StockRemovalID], [item].[StockHeaderID], [customer].[AccountID] as [RemovalCustomerID], [removal].[WarehouseValueCurrencyID]")

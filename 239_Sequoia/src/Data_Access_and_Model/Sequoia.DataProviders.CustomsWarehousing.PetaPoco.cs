@@ -7,7 +7,6 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
     using CYRETIX.Common.DataAccess.PetaPoco;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Domain;
-    using CYRETIX.Sequoia.Common.Extensions;
     using CYRETIX.Sequoia.Common.Query;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using CYRETIX.Sequoia.DataProvider.Contracts.Model;

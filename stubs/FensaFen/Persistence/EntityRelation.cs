@@ -20,6 +20,8 @@ namespace FensaFen.Persistence
     PreferChildResolution, ForwardReference, ToChildren, Inverse, ChildInFilter,
     /// <summary>… and to the parent (or the other end of a look-up).</summary>
     ToParent, Parent, Backward, Reverse, RelatedEntityFirst, ParentToChild, ParentEntityFirst, MasterInFilter, ChildToParent,
+    /// <summary>… and 118's names for the way to the parent.</summary>
+    ToParents, RelatedToCurrent,
     Target, Source, Default, Lookup
   }
 

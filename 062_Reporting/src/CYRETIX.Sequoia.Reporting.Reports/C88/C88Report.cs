@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Globalization;
 using CYRETIX.Sequoia.Reporting.Common;
-using CYRETIX.Sequoia.Reporting.Reports.CM14;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;

@@ -3,7 +3,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports
     using System;
     using System.Globalization;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.BusinessObjectModel;
 

@@ -3,7 +3,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.ConsolidationManifest
     using System;
     using System.Drawing;
     using System.Text;
-    using Common.Domain.Entities.Consolidation;
+    using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
     using Omu.ValueInjecter;
 
     /// <summary>

@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.ConsolidationManifest
     using CYRETIX.Sequoia.Server.Client.ConsolidationService;
     using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.Dto;
     using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.Mappers;
-    using Common.Domain.Entities.Consolidation;
+    using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
 
     /// <summary>
     /// Class ConsolidationManifestReportPrinter.

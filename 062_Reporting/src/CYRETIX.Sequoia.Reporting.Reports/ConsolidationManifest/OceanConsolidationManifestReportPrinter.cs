@@ -5,7 +5,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Reporting.Common.Printers;
 using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.Mappers;
 using CYRETIX.Sequoia.Server.Client;

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.EntryExceptionReport
     using System;
     using System.Collections.Generic;
 
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
 
     using CYRETIX.Sequoia.BusinessObjectModel;
 

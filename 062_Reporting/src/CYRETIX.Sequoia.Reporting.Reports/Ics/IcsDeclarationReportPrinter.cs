@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using CYRETIX.Common.Logging;
-using CYRETIX.Reporting.Common;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Server.Client;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Domain.Constants;
-using CYRETIX.Sequoia.Common.Utilities;
 using CYRETIX.Sequoia.Reporting.Reports.ReportDataConverters;
 
 namespace CYRETIX.Sequoia.Reporting.Reports.Tad
@@ -305,7 +304,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
             };
         }
 
-        public static TadReportItemObject PopulateItemObject(Common.Domain.Reports.CtcTad.CtcDeclarationReportItemReportData item)
+        public static TadReportItemObject PopulateItemObject(CYRETIX.Sequoia.Common.Domain.Reports.CtcTad.CtcDeclarationReportItemReportData item)
         {
             var reportItemObject = new TadReportItemObject(TadReportType.TadLoiReport, item.MovementReferenceNumber, 0)
                                        {
@@ -349,7 +348,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
             return stringBuilder.ToString().Trim();
         }
 
-        private static string FormatItemAdditionalDetails(Common.Domain.Reports.CtcTad.CtcDeclarationReportItemReportData item)
+        private static string FormatItemAdditionalDetails(CYRETIX.Sequoia.Common.Domain.Reports.CtcTad.CtcDeclarationReportItemReportData item)
         {
             var stringBuilder = new StringBuilder();
 
@@ -361,7 +360,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
             return stringBuilder.ToString().Trim();
         }
 
-        private static void FormatAdditionalReferences(List<Common.Domain.Reports.CtcTad.CtcDeclarationDocumentReportData> additionalReferences, StringBuilder stringBuilder)
+        private static void FormatAdditionalReferences(List<CYRETIX.Sequoia.Common.Domain.Reports.CtcTad.CtcDeclarationDocumentReportData> additionalReferences, StringBuilder stringBuilder)
         {
             if (additionalReferences == null) return;
 
@@ -373,7 +372,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
             }
         }
 
-        private static void FormatAdditionalInformation(List<Common.Domain.Reports.CtcTad.CtcDeclarationAdditionalInformationReportData> additionalInformationList, StringBuilder stringBuilder)
+        private static void FormatAdditionalInformation(List<CYRETIX.Sequoia.Common.Domain.Reports.CtcTad.CtcDeclarationAdditionalInformationReportData> additionalInformationList, StringBuilder stringBuilder)
         {
             if (additionalInformationList == null) return;
 
@@ -385,7 +384,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
             }
         }
 
-        private static void FormatTransportDocuments(List<Common.Domain.Reports.CtcTad.CtcDeclarationDocumentReportData> transportDocuments, StringBuilder stringBuilder)
+        private static void FormatTransportDocuments(List<CYRETIX.Sequoia.Common.Domain.Reports.CtcTad.CtcDeclarationDocumentReportData> transportDocuments, StringBuilder stringBuilder)
         {
             if (transportDocuments == null) return;
 
@@ -397,7 +396,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
             }
         }
 
-        private static void FormatSupporingDocuments(List<Common.Domain.Reports.CtcTad.CtcDeclarationSupportingDocumentReportData> supportingDocuments, StringBuilder stringBuilder)
+        private static void FormatSupporingDocuments(List<CYRETIX.Sequoia.Common.Domain.Reports.CtcTad.CtcDeclarationSupportingDocumentReportData> supportingDocuments, StringBuilder stringBuilder)
         {
             if (supportingDocuments == null) return;
 
@@ -411,7 +410,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
             }
         }
 
-        private static string FormatPreviousDocuments(List<Common.Domain.Reports.CtcTad.CtcDeclarationHouseItemPreviousDocumentReportData> previousDocuments)
+        private static string FormatPreviousDocuments(List<CYRETIX.Sequoia.Common.Domain.Reports.CtcTad.CtcDeclarationHouseItemPreviousDocumentReportData> previousDocuments)
         {
             if (previousDocuments == null) return null;
 
@@ -440,7 +439,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
             return stringBuilder.ToString().Trim('/');
         }
 
-        private static string FormatParty(Common.Domain.Reports.CtcTad.CtcDeclarationPartyReportData party)
+        private static string FormatParty(CYRETIX.Sequoia.Common.Domain.Reports.CtcTad.CtcDeclarationPartyReportData party)
         {
 
             if (party == null) return null;

@@ -3,7 +3,7 @@ using System.Configuration;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.IO;
 using CYRETIX.Common.IO.Zip;
 using CYRETIX.Common.Logging;
@@ -73,7 +73,7 @@ namespace CYRETIX.Sequoia.LongRunningProcessHostingService.StandingDataDownload
 
         private void ClearLookupCache()
         {
-            string xmlMessage = new InvalidateCacheArgs().SerializeObjectToXml();
+            string xmlMessage = Utilities.SerializeObjectToXml(new InvalidateCacheArgs());
             m_PublisherServiceProxy.PublishMessage("multicast", "InvalidateEntireLookupCache", xmlMessage);
         }
     }

@@ -22,10 +22,6 @@ using CYRETIX.Sequoia.DevForce.Filtering;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using Omu.ValueInjecter;
-using NullCarrier = CYRETIX.Sequoia.BusinessObjectModel.NullCarrier;
-using NullConsignmentState = CYRETIX.Sequoia.BusinessObjectModel.NullConsignmentState;
-using NullCustomsStatus = CYRETIX.Sequoia.BusinessObjectModel.NullCustomsStatus;
-using NullErtsInventoryStatus = CYRETIX.Sequoia.BusinessObjectModel.NullErtsInventoryStatus;
 
 
 #endregion

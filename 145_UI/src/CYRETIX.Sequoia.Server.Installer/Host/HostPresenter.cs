@@ -9,7 +9,6 @@ namespace CYRETIX.Sequoia.Server.Installer.Host
 
     using CYRETIX.Common;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Sequoia.Server.Installer.Configuration;
     using CYRETIX.Sequoia.Server.Installer.Events;
     using CYRETIX.Sequoia.Server.Installer.Tasks;
 

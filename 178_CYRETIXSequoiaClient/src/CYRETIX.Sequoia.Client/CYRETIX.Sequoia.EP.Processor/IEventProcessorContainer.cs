@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.EP.Common.Interface;
-using CYRETIX.Sequoia.EP.Common.Interface.Connection;
 using CYRETIX.Sequoia.EP.Common.Interface.Configuration;
 
 namespace CYRETIX.Sequoia.EP.Processor

@@ -122,14 +122,14 @@ namespace CYRETIX.Sequoia.DataProviders.Transportation.PetaPoco
         private void MaintainRegulatedAgents(IDatabase database, IConsignmentSecurityDeclarationData parentCsd)
         {
             if (parentCsd.RegulatedAgent != null)
-                InsertRegulatedAgent(parentCsd.RegulatedAgent, AgentType.RegulatedAgent, parentCsd, database);
+                InsertRegulatedAgent(parentCsd.RegulatedAgent, AgentType.IssuingAgent, parentCsd, database);
             if (parentCsd.ReceivedFromRegulatedAgent != null)
-                InsertRegulatedAgent(parentCsd.ReceivedFromRegulatedAgent, AgentType.ReceivedFromRegulatedAgent, parentCsd, database);
+                InsertRegulatedAgent(parentCsd.ReceivedFromRegulatedAgent, AgentType.ReceivedFromAgent, parentCsd, database);
             if (parentCsd.OtherRegulatedAgents != null)
             {
                 foreach (var otherRegulatedAgent in parentCsd.OtherRegulatedAgents)
                 {
-                    InsertRegulatedAgent(otherRegulatedAgent, AgentType.OtherRegulatedAgent, parentCsd, database);
+                    InsertRegulatedAgent(otherRegulatedAgent, AgentType.OtherAgent, parentCsd, database);
                 }
             }
         }
@@ -185,9 +185,9 @@ namespace CYRETIX.Sequoia.DataProviders.Transportation.PetaPoco
         private void MapRegulatedAgents(IDatabase database, IConsignmentSecurityDeclarationData csdData)
         {
             var regulatedAgents = database.Fetch<CsdRegulatedAgentPoco>("WHERE [ConsignmentSecurityDeclarationID] = @0", csdData.ConsignmentSecurityDeclarationId);
-            var regulatedAgentPoco = regulatedAgents.FirstOrDefault(x => x.AgentType.Equals((int)AgentType.RegulatedAgent));
-            var receivedFromRegulatedAgentPoco = regulatedAgents.FirstOrDefault(x => x.AgentType.Equals((int)AgentType.ReceivedFromRegulatedAgent));
-            var otherRegulatedAgentPocos = regulatedAgents.Where(x => x.AgentType.Equals((int)AgentType.OtherRegulatedAgent)).ToArray();
+            var regulatedAgentPoco = regulatedAgents.FirstOrDefault(x => x.AgentType.Equals((int)AgentType.IssuingAgent));
+            var receivedFromRegulatedAgentPoco = regulatedAgents.FirstOrDefault(x => x.AgentType.Equals((int)AgentType.ReceivedFromAgent));
+            var otherRegulatedAgentPocos = regulatedAgents.Where(x => x.AgentType.Equals((int)AgentType.OtherAgent)).ToArray();
             csdData.RegulatedAgent = MapRegulatedAgentData(regulatedAgentPoco);
             csdData.ReceivedFromRegulatedAgent = MapRegulatedAgentData(receivedFromRegulatedAgentPoco);
             foreach (var otherRegulatedAgentPoco in otherRegulatedAgentPocos)

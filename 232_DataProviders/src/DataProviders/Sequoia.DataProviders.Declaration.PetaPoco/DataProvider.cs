@@ -4,17 +4,13 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using CYRETIX.Common;
-using CYRETIX.Common.Core;
 using CYRETIX.Common.DataAccess.PetaPoco;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
-using CYRETIX.Sequoia.Common.Domain.Entities.Declaration.Enums;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.DataProvider.Contracts.ParameterModels;
 using CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco.Models;
-using CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco.ParameterModels;
 using Omu.ValueInjecter;
 using PetaPoco;
 

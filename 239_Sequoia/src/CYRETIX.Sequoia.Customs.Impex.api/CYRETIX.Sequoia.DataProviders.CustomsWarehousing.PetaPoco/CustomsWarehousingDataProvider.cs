@@ -175,7 +175,7 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
 
                     if (stockDeclarationToUpdate == null)
                     {
-                        throw new InvalidOperationException("StockDeclaration with ID [{0}] does not exist.".FormatStr(
+                        throw new InvalidOperationException(string.Format("StockDeclaration with ID [{0}] does not exist.",
                         stockDeclaration.StockDeclarationId));
                     }
 

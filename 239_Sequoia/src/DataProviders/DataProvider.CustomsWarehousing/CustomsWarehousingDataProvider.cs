@@ -6,7 +6,6 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
     using CYRETIX.Common.DataAccess.PetaPoco;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-    using CYRETIX.Sequoia.Common.Domain.Criteria;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using global::PetaPoco;
     using Domain;

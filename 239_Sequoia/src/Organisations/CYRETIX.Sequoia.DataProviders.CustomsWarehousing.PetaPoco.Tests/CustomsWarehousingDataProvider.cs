@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
 
                     var parameters = new
                     {
-                        removalState = StockRemovalState.OnStockRemoval.ToId(),
+                        removalState = StockRemovalState.NotProcessed.ToId(),
                         modifiedOn = DateTime.Now,
                         declarationId = declarationIdentifier.Id
                     };

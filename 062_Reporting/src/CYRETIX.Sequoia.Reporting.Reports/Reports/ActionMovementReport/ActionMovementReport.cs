@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Reporting.Reports.Properties;
 using System.Text;

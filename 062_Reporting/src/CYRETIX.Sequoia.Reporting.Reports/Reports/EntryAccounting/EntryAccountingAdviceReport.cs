@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Reporting.Reports.Properties;
-using CYRETIX.Sequoia.Service.Contracts.FaultHandling;
 using FensaFen.Util;
 
 namespace CYRETIX.Sequoia.Reporting.Reports.EntryAccountingAdviceTextReport

@@ -3,7 +3,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
@@ -139,7 +139,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
 
             PersistenceManager pm = new PersistenceManagerFactory().CreatePersistenceManager();
             var ncts = bos.GetBusinessObject(pm) as NctsDeclaration;
-            Check.ValidBusinessObject(ncts);
+            Check.ValidBusinessObject<NctsDeclaration>(ncts);
 
             TadReportType reportType = ncts.NctsDeclarationHeader.NctsDeclarationItems.Count > 1
                                            ? TadReportType.Consignment

@@ -2,7 +2,6 @@
 
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Domain;
-using CYRETIX.Sequoia.Common.Domain.Impl.Logging;
 
 #endregion
 

@@ -5,7 +5,6 @@ using System.Linq;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Domain;
-using CYRETIX.Sequoia.Common.Domain.Impl.Logging;
 using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.Reporting.Reports.ReleaseNoteReport

@@ -7,7 +7,6 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Factories;
-    using CYRETIX.Sequoia.Reporting.Reports.DeclarationReports.Base;
 
     #endregion
 

@@ -14,9 +14,6 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
     using CYRETIX.Sequoia.Common.Domain.Events;
     using CYRETIX.Sequoia.Common.Domain.Factories;
     using CYRETIX.Sequoia.Common.Domain.Impl.Entities.PrintService;
-    using CYRETIX.Sequoia.Reporting.Models;
-    using CYRETIX.Sequoia.Reporting.Printers.Base;
-    using CYRETIX.Sequoia.Reporting.Reports.DeclarationReports.Base;
     using CYRETIX.Sequoia.Server.Client;
     using CYRETIX.Sequoia.Server.Client.CdsService;
     using CYRETIX.Sequoia.Service.Contracts.Events.Dto;

@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.ConsolidatedSalesInvoice
         private void PopulateInvoiceImages(ConsolidatedSalesInvoiceDataSource dataSource)
         {
             var siteConfiguration = m_JobCostingServiceClient.GetSiteConfiguration(
-                m_DomainEntitiesProvider.MakeEntityIdentifier<Common.Domain.Entities.CustomsWarehouse.ISite>(
+                m_DomainEntitiesProvider.MakeEntityIdentifier<CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse.ISite>(
                     ReferenceData.SiteId));
 
             if (siteConfiguration == null)
@@ -113,7 +113,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.ConsolidatedSalesInvoice
 
         private void SetContinuationReport(ConsolidatedSalesInvoiceDataSource dataSource, string reportNo)
         {
-            var childReportReferenceData = m_DomainEntitiesProvider.CreateSequoiaEntity<Common.Domain.Entities.PrintService.IReportReferenceData>();
+            var childReportReferenceData = m_DomainEntitiesProvider.CreateSequoiaEntity<CYRETIX.Sequoia.Common.Domain.Entities.PrintService.IReportReferenceData>();
             childReportReferenceData.ReportName = $"{ReferenceData.ReportName}_{reportNo}";
             childReportReferenceData.ReportDataSource =
                 new List<ConsolidatedSalesInvoiceDataSource> { dataSource };

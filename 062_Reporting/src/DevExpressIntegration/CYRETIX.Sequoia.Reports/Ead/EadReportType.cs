@@ -3,6 +3,9 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Ead
     public enum EadReportType
     {
         EadReport,
-        EadLoiReport
+        EadLoiReport,
+        EadApReport,
+        FIRSTITEM,
+        ALLITEMS
     }
 }

@@ -6,8 +6,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.UnloadingPermissionReport
     using CYRETIX.Common.Xml;
     using CYRETIX.Sequoia.Common;
     using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
-    using Common.Domain.Impl.Entities.PrintService;
-    using CYRETIX.Sequoia.Common.Domain.Exchange;
+    using CYRETIX.Sequoia.Common.Domain.Impl.Entities.PrintService;
     using CYRETIX.Sequoia.Common.Domain.Reports;
 
     [Serializable]

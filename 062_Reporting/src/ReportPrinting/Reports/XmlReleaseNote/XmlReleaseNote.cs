@@ -5,9 +5,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.XmlReleaseNoteReport
     using System.Globalization;
     using System.Linq;
     using CYRETIX.Common;
-    using CYRETIX.Sequoia.Common.Domain.Exchange;
     using CYRETIX.Sequoia.Common.Domain.Reports;
-    using Common.Domain.Impl.Exchange;
 
     [Serializable]
     public class XmlReleaseNote : XtraReportPrintingBase

@@ -13,7 +13,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Ncts5Tad
     using CYRETIX.Sequoia.Server.Client;
     using CYRETIX.Sequoia.Server.Client.CacheService;
     using Newtonsoft.Json;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
 
     [Serializable]
     public class Tad5ReportPrinter : XtraReportPrintingBase

@@ -8,7 +8,6 @@ namespace CYRETIX.Sequoia.Reporting.Reports.AgentsTravellingCopyTextReport
 	using System.Text;
 	using System.Globalization;
 
-	using CYRETIX.Sequoia.BusinessObjectModel.Library.Enum;
     using CYRETIX.Sequoia.Reporting.Reports.Properties;
 
 	[Serializable]

@@ -1,8 +1,8 @@
-namespace CYRETIX.Velrano.Reporting.Reports.Ead
+namespace CYRETIX.Sequoia.Reporting.Reports.Ead
 {
     using System;
     using System.Globalization;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
 
     [Serializable]
     public class EadLoiReportPrinter : XtraReportPrintingBase
@@ -26,13 +26,13 @@ namespace CYRETIX.Velrano.Reporting.Reports.Ead
 
         protected override void GetReportDataSource()
         {
-            var businessObjectSummary = ReferenceData.ReportDataSource as CYRETIX.Velrano.BusinessObjectModel.BusinessObjectSummary;
+            var businessObjectSummary = ReferenceData.ReportDataSource as CYRETIX.Sequoia.BusinessObjectModel.BusinessObjectSummary;
             Check.ObjectNotNull(businessObjectSummary, "businessObjectSummary");
 
-            var pm = new CYRETIX.Velrano.BusinessObjectModel.Factory.PersistenceManagerFactory().CreatePersistenceManager();
+            var pm = new CYRETIX.Sequoia.BusinessObjectModel.Factory.PersistenceManagerFactory().CreatePersistenceManager();
 
-            var declaration = businessObjectSummary.GetBusinessObject(pm) as CYRETIX.Velrano.BusinessObjectModel.Declaration;
-            Check.ValidBusinessObject<CYRETIX.Velrano.BusinessObjectModel.Declaration>(declaration);
+            var declaration = businessObjectSummary.GetBusinessObject(pm) as CYRETIX.Sequoia.BusinessObjectModel.Declaration;
+            Check.ValidBusinessObject<CYRETIX.Sequoia.BusinessObjectModel.Declaration>(declaration);
 
             EadReportObject requestObject = EadReportObject.GetEadHeaderInformation(declaration, EadReportType.EadLoiReport);
 

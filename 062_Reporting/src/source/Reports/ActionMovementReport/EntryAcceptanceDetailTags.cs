@@ -1,6 +1,5 @@
 using System;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Reporting.Common.Xml;
 using Omu.ValueInjecter;
 
 namespace CYRETIX.Sequoia.Reporting.Reports.ActionMovementReport

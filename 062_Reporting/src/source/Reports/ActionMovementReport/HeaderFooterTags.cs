@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Reporting.Common.Xml;
 using Omu.ValueInjecter;
 
 namespace CYRETIX.Sequoia.Reporting.Reports.ActionMovementReport

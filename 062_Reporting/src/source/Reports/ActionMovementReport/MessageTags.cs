@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Reporting.Common.Xml;
 using Omu.ValueInjecter;
 
 namespace CYRETIX.Sequoia.Reporting.Reports.ActionMovementReport

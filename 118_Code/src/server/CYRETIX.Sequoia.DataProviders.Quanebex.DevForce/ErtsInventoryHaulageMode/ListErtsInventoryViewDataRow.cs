@@ -6,7 +6,6 @@ using System.Data;
 using System.Linq;
 using FensaFen.Util;
 using FensaFen.Persistence;
-using FensaFen.Persistence.Entity;
 using FensaFen.Persistence.Rdb;
 
 #endregion

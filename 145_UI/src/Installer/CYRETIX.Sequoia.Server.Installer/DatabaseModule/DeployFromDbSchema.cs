@@ -6,8 +6,6 @@ namespace CYRETIX.Sequoia.Server.Installer.DatabaseModule
 
     using CYRETIX.Common.DataConfiguration;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Sequoia.Reference.Data.Deploy.Domain;
-    using CYRETIX.Sequoia.Reference.Data.Deploy.Managers;
     using CYRETIX.Sequoia.Server.Installer.DatabaseImpl;
 
     public class DeployFromDbSchema : IDeployFromDbSchema

@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Host
             // 
             // imlSmall
             // 
-            this.imlSmall.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imlSmall.ImageStream")));
+            this.imlSmall.Images.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Range(0, 7), i => (System.Drawing.Image)new System.Drawing.Bitmap(16, 16)))); // the form's .resx (imlSmall.ImageStream) is not in the source: blank images stand in
             this.imlSmall.TransparentColor = System.Drawing.Color.Transparent;
             this.imlSmall.Images.SetKeyName(0, "Component.png");
             this.imlSmall.Images.SetKeyName(1, "MagicWand.png");

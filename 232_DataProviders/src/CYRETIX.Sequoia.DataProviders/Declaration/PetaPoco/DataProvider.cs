@@ -8,7 +8,7 @@ using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco.Models;
 using Omu.ValueInjecter;
 using PetaPoco;
-using Database = CYRETIX.Common.DataAccess.PetaPoco.Database;
+using Database = PetaPoco.Database;
 
 namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco
 {

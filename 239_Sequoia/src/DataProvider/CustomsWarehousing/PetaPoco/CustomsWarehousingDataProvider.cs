@@ -13,7 +13,6 @@ using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco.Domain;
 using Omu.ValueInjecter;
 using PetaPoco;
-using WhereBuilder = CYRETIX.Common.DataAccess.PetaPoco.WhereBuilder;
 
 namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
 {
@@ -119,8 +118,8 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
                     Logger.Debug(l => l.Message("Retrieving stock item(s) from database with StockItemID(s): [{0}]", string.Join(", ", stockRemovalPocos.Select(removal => removal.StockItemId))));
                     var itemIdentities = stockRemovalPocos.Select(removal => removal.StockItemId).ToArray();
                     var sql = global::PetaPoco.Sql.Builder.Select("*")
-                        .From(StockItemPoco.TableName)
-                        .Where($@"[{StockItemPoco.PrimaryKeyColumnName}] in (@{nameof(itemIdentities)})",
+                        .From(EditableStockItemPoco.TableName)
+                        .Where($@"[{EditableStockItemPoco.PrimaryKeyColumnName}] in (@{nameof(itemIdentities)})",
                         new { itemIdentities });
 
                     var stockItemPocos = database.Fetch<ReadOnlyStockItemPoco>(sql);

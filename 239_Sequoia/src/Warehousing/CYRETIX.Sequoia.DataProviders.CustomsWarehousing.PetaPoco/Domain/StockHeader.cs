@@ -9,6 +9,9 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco.Domain
     [PrimaryKey("StockHeaderID", autoIncrement = false)]
     public class StockHeaderPoco
     {
+        public const string TableName = "[CustomsWarehouse].[StockHeader]";
+        public const string PrimaryKeyColumnName = "StockHeaderID";
+
         [Column("StockHeaderID")]
         public Guid StockHeaderId { get; set; }
 

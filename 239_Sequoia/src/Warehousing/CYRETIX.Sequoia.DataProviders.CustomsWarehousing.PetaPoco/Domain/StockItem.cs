@@ -11,6 +11,9 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco.Domain
     [PrimaryKey("StockItemID", autoIncrement = false)]
     public class EditableStockItemPoco
     {
+        public const string TableName = "[CustomsWarehouse].[StockItem]";
+        public const string PrimaryKeyColumnName = "StockItemID";
+
         [Column("StockItemID")]
         public Guid StockItemId { get; set; }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.OceanDocuments
         {
             if (oceanDocumentIdentifier.DocumentType == OceanDocumentType.ShipmentHouseBillOfLading)
             {
-                return TransportationServiceClient.GetShipmentHouseOceanDocument(m_DomainEntitiesProvider.MakeEntityIdentifier<Common.Domain.Entities.Shipment.IShipment>(oceanDocumentIdentifier.Parent.Id));
+                return TransportationServiceClient.GetShipmentHouseOceanDocument(m_DomainEntitiesProvider.MakeEntityIdentifier<CYRETIX.Sequoia.Common.Domain.Entities.Shipment.IShipment>(oceanDocumentIdentifier.Parent.Id));
             }
 
             return null;

@@ -1,4 +1,4 @@
-using CYRETIX.Common.Guard;
+using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;

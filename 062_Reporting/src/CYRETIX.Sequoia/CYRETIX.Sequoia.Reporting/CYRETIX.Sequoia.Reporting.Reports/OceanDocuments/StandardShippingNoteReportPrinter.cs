@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
@@ -177,13 +177,13 @@ namespace CYRETIX.Sequoia.Reporting.Reports.OceanDocuments
             {
                 case OceanDocumentType.ShipmentHouseBillOfLading:
                     return TransportationServiceClient.GetShipmentHouseOceanDocument(
-                        m_DomainEntitiesProvider.MakeEntityIdentifier<Common.Domain.Entities.Shipment.IShipment>(oceanDocumentIdentifier.Parent.Id));
+                        m_DomainEntitiesProvider.MakeEntityIdentifier<CYRETIX.Sequoia.Common.Domain.Entities.Shipment.IShipment>(oceanDocumentIdentifier.Parent.Id));
                 case OceanDocumentType.MasterBillOfLading:
                     return TransportationServiceClient.GetShipmentMasterOceanDocument(
-                        m_DomainEntitiesProvider.MakeEntityIdentifier<Common.Domain.Entities.Shipment.IShipment>(oceanDocumentIdentifier.Parent.Id));
+                        m_DomainEntitiesProvider.MakeEntityIdentifier<CYRETIX.Sequoia.Common.Domain.Entities.Shipment.IShipment>(oceanDocumentIdentifier.Parent.Id));
                 case OceanDocumentType.ConsolidationBillOfLading:
                     return TransportationServiceClient.GetConsolidationOceanDocument(
-                        m_DomainEntitiesProvider.MakeEntityIdentifier<Common.Domain.Entities.Consolidation.IConsolidation>(oceanDocumentIdentifier.Parent.Id));
+                        m_DomainEntitiesProvider.MakeEntityIdentifier<CYRETIX.Sequoia.Common.Domain.Entities.Consolidation.IConsolidation>(oceanDocumentIdentifier.Parent.Id));
                 default:
                     throw new ArgumentException("oceanDocumentType");
             }

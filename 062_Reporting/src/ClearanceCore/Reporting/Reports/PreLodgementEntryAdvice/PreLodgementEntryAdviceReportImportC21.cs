@@ -1,8 +1,6 @@
 using System;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Reporting.Common;
-using CYRETIX.Sequoia.Reporting.Common.Application;
-using CYRETIX.Sequoia.Reporting.Common.SbtLogic;
 
 namespace CYRETIX.Sequoia.Reporting.Reports.PreLodgementEntryAdviceReport
 {

@@ -1,8 +1,5 @@
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Reporting.Common;
-using CYRETIX.Sequoia.Reporting.Common.Application;
-using CYRETIX.Sequoia.Reporting.Common.SbtLogic;
-using CYRETIX.Sequoia.Reporting.Common.SbtLogic.Acceptance;
 using System;
 using System.Globalization;
 

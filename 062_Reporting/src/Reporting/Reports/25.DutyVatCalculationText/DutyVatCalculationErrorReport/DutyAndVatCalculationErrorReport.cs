@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Reporting.Impl;
 
 namespace CYRETIX.Sequoia.Reporting.Reports.DutyAndVatCalculationErrorTextReport
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Reporting.Impl;
 
 namespace CYRETIX.Sequoia.Reporting.Reports.DutyAndVatCalculationTextReport
 {

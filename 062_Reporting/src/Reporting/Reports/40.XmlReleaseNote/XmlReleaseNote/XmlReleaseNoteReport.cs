@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CYRETIX.Sequoia.Reporting.Impl;
 
 namespace CYRETIX.Sequoia.Reporting.Reports.XmlReleaseNoteReport
 {

@@ -1,12 +1,9 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Linq;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-using CYRETIX.Sequoia.Common.Domain.Repositories;
-using CYRETIX.Sequoia.Server.Client.SequoiaService;
-using CYRETIX.Sequoia.Service.Contracts.DataTransferObjects;
 namespace CYRETIX.Sequoia.Reporting.Reports.C130
 {
     public class C130ReportDataSourceGenerator : XtraReportPrintingBase
@@ -43,7 +40,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.C130
             var pm = pmFactory.CreatePersistenceManager();
 
             m_Declaration = summary.GetBusinessObject(pm) as Declaration;
-            Check.ValidBusinessObject(m_Declaration);
+            Check.ValidBusinessObject<Declaration>(m_Declaration);
 
             var reportData = C130ReportObject.PopulateReportObject(m_Declaration);
             var reportDataSource = new[]

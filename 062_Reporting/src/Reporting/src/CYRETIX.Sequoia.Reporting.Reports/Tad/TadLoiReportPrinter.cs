@@ -1,4 +1,4 @@
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.Reporting.Common;
@@ -21,7 +21,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
             PersistenceManager persistenceManager = persistenceManagerFactory.CreatePersistenceManager();
 
             var nctsDeclaration = businessObjectSummary.GetBusinessObject(persistenceManager) as NctsDeclaration;
-            Check.ValidBusinessObject(nctsDeclaration);
+            Check.ValidBusinessObject<NctsDeclaration>(nctsDeclaration);
 
             var tadLoi = TadReportObject.GetTadHeaderInformation(nctsDeclaration, TadReportType.TadLoiReport, "A");
             ReferenceData.ReportDataSource = tadLoi;

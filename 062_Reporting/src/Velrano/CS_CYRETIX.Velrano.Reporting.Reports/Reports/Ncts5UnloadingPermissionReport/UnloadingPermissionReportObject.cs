@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using CYRETIX.Velrano.Common.Domain.Reports.CtcTad;
+using CYRETIX.Sequoia.Common.Domain.Reports.CtcTad;
 
-namespace CYRETIX.Velrano.Reporting.Reports.Ncts5UnloadingPermissionReport
+namespace CYRETIX.Sequoia.Reporting.Reports.Ncts5UnloadingPermissionReport
 {
     public class UnloadingPermissionReportObject
     {

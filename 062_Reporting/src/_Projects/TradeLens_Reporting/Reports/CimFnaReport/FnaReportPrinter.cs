@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using DevExpress.XtraPrinting;
 
 namespace CYRETIX.Sequoia.Reporting.Reports.CimFnaReport

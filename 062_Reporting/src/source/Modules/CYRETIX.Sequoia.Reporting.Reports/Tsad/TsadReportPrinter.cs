@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tsad
             var businessObjectSummary = ReferenceData.ReportDataSource as BusinessObjectSummary;
             Check.ObjectNotNull(businessObjectSummary, "businessObjectSummary");
             var nctsDeclaration = businessObjectSummary.GetBusinessObject(new PersistenceManagerFactory().CreatePersistenceManager()) as NctsDeclaration;
-            Check.ValidBusinessObject(nctsDeclaration);
+            Check.ValidBusinessObject<NctsDeclaration>(nctsDeclaration);
             
             var tsadReportObject = TsadReportObject.GetTsadHeaderInformation(nctsDeclaration, ReferenceData.ReferenceNumber);
             var fallback = false;

@@ -1,7 +1,6 @@
 using CYRETIX.Common;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Server.Installer.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

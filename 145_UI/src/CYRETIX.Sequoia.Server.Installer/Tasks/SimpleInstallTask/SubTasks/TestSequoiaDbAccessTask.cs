@@ -1,7 +1,6 @@
 #region USING
 
 using System;
-using CYRETIX.Common;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;

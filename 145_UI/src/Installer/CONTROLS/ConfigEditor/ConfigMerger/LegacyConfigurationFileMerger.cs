@@ -7,13 +7,11 @@ using System.Text.RegularExpressions;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks.MergeConfigImpl;
-using CYRETIX.Sequoia.Server.Installer.WinForms.InstallersGUI.CONTROLS.ConfigEditor;
 using System.Xml.Linq;
 
 
 namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks.MergeConfigImpl
 {
-    using CYRETIX.Sequoia.Server.Installer.WinForms.InstallersGUI.CONTROLS.ConfigEditor.ConfigMerger;
 
 
     internal class LegacyConfigurationFileMerger

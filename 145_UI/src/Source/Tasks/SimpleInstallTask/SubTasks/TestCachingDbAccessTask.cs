@@ -1,5 +1,4 @@
 using System;
-using CYRETIX.Common;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;

@@ -50,5 +50,20 @@ namespace CYRETIX.Sequoia.Server.Client.PublicationService
         /// Method to be called when host is shutting down
         /// </summary>
         void HostClosed();
+
+        /// <summary>
+        /// Raised for each message published to a subscribed event
+        /// </summary>
+        event Action<PublicationMessage> MessageReceived;
+
+        /// <summary>
+        /// Raised when the subscriber has connected (and logged on) to the publisher service
+        /// </summary>
+        event Action Connected;
+
+        /// <summary>
+        /// Raised when the connection to the publisher service has closed
+        /// </summary>
+        event Action Disconnected;
     }
 }

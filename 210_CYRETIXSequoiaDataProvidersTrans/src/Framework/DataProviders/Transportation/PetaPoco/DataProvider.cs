@@ -9,7 +9,6 @@ namespace CYRETIX.Sequoia.DataProviders.Transportation.PetaPoco
     using CYRETIX.Common;
     using CYRETIX.Sequoia.DataProviders.Transportation.PetaPoco.Domain;
     using CYRETIX.Sequoia.DataProvider.Contracts;
-    using CYRETIX.Sequoia.DataProviders.Transportation.PetaPoco.CommonExtensionMethods;
     using CYRETIX.Common.DataAccess.PetaPoco;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.DataProvider.Contracts.Model;

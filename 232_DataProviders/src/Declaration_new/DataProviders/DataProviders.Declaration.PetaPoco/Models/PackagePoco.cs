@@ -1,5 +1,6 @@
 using System;
 using CYRETIX.Sequoia.Common.PetaPoco;
+using PetaPoco;
 
 namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco.Models
 {

@@ -2,18 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common.DataAccess.PetaPoco;
-using CYRETIX.Common.Domain.Exceptions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.DataProvider.Contracts;
-using CYRETIX.Sequoia.DataProvider.Contracts.Declaration.Message;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 
 using CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco;
 
 using Omu.ValueInjecter;
 using PetaPoco;
-using IDatabase = CYRETIX.Common.DataAccess.PetaPoco.IDatabase;
+using IDatabase = PetaPoco.IDatabase;
 
 namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco
 {

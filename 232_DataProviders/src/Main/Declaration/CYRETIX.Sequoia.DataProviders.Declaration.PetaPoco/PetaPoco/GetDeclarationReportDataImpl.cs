@@ -126,7 +126,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco
             {
                 return new List<string>();
             }
-            return itemContainers.Split(Convert.ToChar(182), StringSplitOptions.RemoveEmptyEntries).ToList();
+            return itemContainers.Split(new[] { Convert.ToChar(182) }, StringSplitOptions.RemoveEmptyEntries).ToList();
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco
             }
 
             IList<IDeclarationReportTaxLine> taxlines = new List<IDeclarationReportTaxLine>();
-            var itemTaxlinesList = itemTaxlines.Split(Convert.ToChar(182), StringSplitOptions.RemoveEmptyEntries);
+            var itemTaxlinesList = itemTaxlines.Split(new[] { Convert.ToChar(182) }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string itemTaxline in itemTaxlinesList)
             {
                 var itemTaxlineArray = itemTaxline.Split('$');
@@ -176,7 +176,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco
             }
 
             IList<IDeclarationReportPreviousDocument> previousDocuments = new List<IDeclarationReportPreviousDocument>();
-            var itemPreviousDocumentList = itemPreviousDocuments.Split(Convert.ToChar(182), StringSplitOptions.RemoveEmptyEntries);
+            var itemPreviousDocumentList = itemPreviousDocuments.Split(new[] { Convert.ToChar(182) }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string itemPreviousDocument in itemPreviousDocumentList)
             {
                 var itemPreviousDocumentArray = itemPreviousDocument.Split('$');
@@ -204,7 +204,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco
             }
 
             IList<IDeclarationReportProducedDocument> producedDocuments = new List<IDeclarationReportProducedDocument>();
-            var documentList = documents.Split(Convert.ToChar(182), StringSplitOptions.RemoveEmptyEntries);
+            var documentList = documents.Split(new[] { Convert.ToChar(182) }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string document in documentList)
             {
                 var documentArray = document.Split('$');
@@ -234,7 +234,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco
                 return new List<IDeclarationReportAiStatement>();
             }
             IList<IDeclarationReportAiStatement> aiStatements = new List<IDeclarationReportAiStatement>();
-            var aiStatementArray = aiStatement.Split(Convert.ToChar(182), StringSplitOptions.RemoveEmptyEntries);
+            var aiStatementArray = aiStatement.Split(new[] { Convert.ToChar(182) }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string aiData in aiStatementArray)
             {
                 var aiStatementData = aiData.Split('$');

@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.DataProvider.Contracts.Enums;
 using CYRETIX.Sequoia.DataProvider.Contracts.ExtensionMethods;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Common.Query;
-using CYRETIX.Sequoia.DataProvider.Contracts.Query;
 using CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco.Domain;
 using Omu.ValueInjecter;
 using PetaPoco;

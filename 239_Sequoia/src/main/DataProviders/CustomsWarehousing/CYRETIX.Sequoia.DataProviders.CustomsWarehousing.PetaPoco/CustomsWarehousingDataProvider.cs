@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common.DataAccess.PetaPoco;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Common.Domain.Helpers;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco.Domain;

@@ -1,4 +1,4 @@
 namespace CYRETIX.Sequoia.Reporting.Reports.Tad
 {
-    public enum TadReportType { TadReport, TadLoiReport }
+    public enum TadReportType { TadReport, TadLoiReport, Consignment, Simplified }
 }

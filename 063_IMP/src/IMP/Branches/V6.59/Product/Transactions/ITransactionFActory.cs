@@ -2,7 +2,8 @@ namespace CYRETIX.Common.Transactions
 {
     public enum TransactionType
     {
-        Ambient
+        Ambient,
+        RequiresNew
     }
 
     public interface ITransactionFactory

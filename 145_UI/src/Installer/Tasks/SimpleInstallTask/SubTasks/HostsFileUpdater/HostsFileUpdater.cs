@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Server.Installer.Interfaces;
 
 namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks.HostsFileUpdaterImpl
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Server.Installer.Interfaces;
 
 namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks.LockFiles
 {

@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using System.ServiceProcess;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Common.Diagnostics;
 
 namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
 {

@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using CYRETIX.Common;
 using CYRETIX.Common.DataAccess.PetaPoco;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Query;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco.Domain;

@@ -5,21 +5,17 @@ using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Common.DataAccess.PetaPoco;
-using CYRETIX.Common.DataAccess.PetaPoco.Configuration;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco.Domain;
 using Omu.ValueInjecter;
 using PetaPoco;
-using Sql = CYRETIX.Sequoia.Common.Query.Sql;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using ImpromptuInterface;
 using CYRETIX.Sequoia.Common.Domain;
 using ImpromptuInterface.Dynamic;
-using Into = CYRETIX.Sequoia.Common.Query.Into;
-using Update = CYRETIX.Sequoia.Common.Query.Update;
 
 namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
 {

@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
-using CYRETIX.Common.Guard;
-using CYRETIX.Velrano.BusinessObjectModel;
-using CYRETIX.Velrano.BusinessObjectModel.Factory;
-using CYRETIX.Velrano.Reporting.Reports.Eodp;
+using static CYRETIX.Common.Guard;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using FensaFen.Persistence;
 
-namespace CYRETIX.Velrano.Reporting.Reports.Tsad
+namespace CYRETIX.Sequoia.Reporting.Reports.Tsad
 {
     /// <summary>
     ///     Report object representing a Letter of Instruction for consignments being moved to TSAD
@@ -68,7 +67,7 @@ namespace CYRETIX.Velrano.Reporting.Reports.Tsad
 
             var persistenceManager = new PersistenceManagerFactory().CreatePersistenceManager();
             var declaration = businessObjectSummary.GetBusinessObject(persistenceManager) as NctsDeclaration;
-            Check.ValidBusinessObject(declaration);
+            Check.ValidBusinessObject<NctsDeclaration>(declaration);
 
             var reportData = TsadReportObject.GetTsadHeaderInformation(declaration, "A");
 

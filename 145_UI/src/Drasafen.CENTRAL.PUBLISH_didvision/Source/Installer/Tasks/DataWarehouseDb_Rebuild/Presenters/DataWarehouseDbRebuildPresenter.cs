@@ -4,7 +4,6 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Common.Winforms.WindowsServiceControl;
 using CYRETIX.Sequoia.Common.ConnectionStringManager;
 using CYRETIX.Sequoia.Server.Client.DataWarehouseService;
-using CYRETIX.Sequoia.Service.Contracts.DataWarehouseService.DataContracts.CommandRequests;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

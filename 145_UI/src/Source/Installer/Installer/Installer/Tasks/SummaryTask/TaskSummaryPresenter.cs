@@ -14,8 +14,6 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SummaryTask
     using CYRETIX.Common.Licensing;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Server.Installer.Events;
-    using CYRETIX.Sequoia.Server.Installer.Tasks.UpdateSequoiaService;
-    using CYRETIX.Sequoia.Server.Installer.Tasks.UserInterface;
     using Microsoft.Practices.Composite.Events;
 
     /// <summary>

@@ -1,7 +1,5 @@
 #region
 
-using CYRETIX.Sequoia.BusinessObjectModel.BusinessObjects;
-using CYRETIX.Sequoia.Reporting.Reports.Droits_de_plomb;
 
 #endregion
 

@@ -1,5 +1,4 @@
 using CYRETIX.Common.FileSystem;
-using CYRETIX.Sequoia.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.IO;
