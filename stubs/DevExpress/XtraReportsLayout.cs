@@ -97,6 +97,16 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
+    public class XRBindingCollection : XRItemCollection<XRBinding>
+    {
+        public XRBinding Add(string propertyName, object dataSource, string dataMember)
+        {
+            var binding = new XRBinding(propertyName, dataSource, dataMember);
+            Add(binding);
+            return binding;
+        }
+    }
+
     public class StylePriority
     {
         public bool UseFont { get; set; }
@@ -124,7 +134,7 @@ namespace DevExpress.XtraReports.UI
         public XRControl()
         {
             Controls = new XRItemCollection<XRControl>();
-            DataBindings = new XRItemCollection<XRBinding>();
+            DataBindings = new XRBindingCollection();
             StylePriority = new StylePriority();
             Scripts = new XRControlScripts();
         }
@@ -175,7 +185,7 @@ namespace DevExpress.XtraReports.UI
 
         public XRItemCollection<XRControl> Controls { get; private set; }
 
-        public XRItemCollection<XRBinding> DataBindings { get; private set; }
+        public XRBindingCollection DataBindings { get; private set; }
     }
 
     public class Band : XRControl

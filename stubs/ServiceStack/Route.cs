@@ -18,4 +18,16 @@ namespace ServiceStack
 
         public string Verbs { get; set; }
     }
+
+    /// <summary>The catch-all route: the request DTO that answers any path that no other route matches.</summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = true)]
+    public class FallbackRouteAttribute : Attribute
+    {
+        public FallbackRouteAttribute(string path)
+        {
+            Path = path;
+        }
+
+        public string Path { get; set; }
+    }
 }

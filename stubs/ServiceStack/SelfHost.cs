@@ -57,6 +57,8 @@ namespace ServiceStack
     /// <summary>The base of a service: its public Any (or Get, Post, …) methods answer the request DTO they take.</summary>
     public abstract class Service
     {
+        /// <summary>The files the service can hand back: those beside the host program.</summary>
+        public ServiceStack.IO.IVirtualPathProvider VirtualFileSources { get; set; } = new FileSystemVirtualFiles(AppDomain.CurrentDomain.BaseDirectory);
     }
 
     public abstract class AppSelfHostBase : IDisposable

@@ -31,6 +31,19 @@ namespace SnapInExample
                 return 1;
             }
 
+            // as MMC does, a snap-in that names a configuration file runs in its own application domain reading that file
+            Type snapInType = host.SnapInTypes().FirstOrDefault(t => t.FullName == args[0]);
+            var settings = snapInType == null ? null : (SnapInSettingsAttribute)Attribute.GetCustomAttribute(snapInType, typeof(SnapInSettingsAttribute));
+            if (settings != null && !string.IsNullOrEmpty(settings.ConfigurationFile))
+            {
+                string configurationFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, settings.ConfigurationFile);
+                if (!string.Equals(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, configurationFile, StringComparison.OrdinalIgnoreCase))
+                {
+                    var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = configurationFile };
+                    return AppDomain.CreateDomain(args[0], null, setup).ExecuteAssembly(Assembly.GetExecutingAssembly().Location, args);
+                }
+            }
+
             SnapInBase snapIn = host.Load(args[0]);
             if (snapIn == null)
             {

@@ -82,10 +82,10 @@ namespace CYRETIX.Sequoia.Reporting.Reports.InventoryFailureTextReport
 
         private void SetDescriptionTags()
         {
-            var descriptionRows =
+            var descriptionRows = Utilities.SplitMessageText(
                 CheckMandatoryValue(ReportBusinessObjectType.ErrorMessage,
                                     EntityPropertyDescriptors.SadAcceptanceResponse.ErrorMessage.Name,
-                                    70).SplitMessageText(70);
+                                    70), 70);
 
             AddDescriptionRows(descriptionRows);
         }

@@ -8,7 +8,7 @@ namespace CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco
     using CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco.MapperFactory;
     using CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco.Poco;
     using CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco.WorksheetImplementation;
-    using PetaPoco;
+    using global::PetaPoco;
     using System;
     using System.Collections.Generic;
     using System.Linq;

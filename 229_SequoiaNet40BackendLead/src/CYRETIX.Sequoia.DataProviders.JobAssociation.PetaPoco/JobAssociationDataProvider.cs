@@ -1,3 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using CYRETIX.Common;
+using CYRETIX.Common.DataAccess.PetaPoco;
+using CYRETIX.Common.Logging;
+using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
+using CYRETIX.Sequoia.DataProvider.Contracts;
+using CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco.Models;
+using Omu.ValueInjecter;
+using PetaPoco;
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+
 namespace CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco
 {
     using System;
@@ -18,21 +32,9 @@ namespace CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco
     /// <summary>
     /// The JobAssociationDataProvider.
     /// </summary>
-    public class JobAssociationDataProvider : IJobAssociationDataProvider
+    public partial class JobAssociationDataProvider : IJobAssociationDataProvider
     {
-        #region Fields
-
-        /// <summary>
-        /// The Database provider
-        /// </summary>
-        private readonly IDatabaseProvider m_DatabaseProvider;
-
-        /// <summary>
-        /// The logger
-        /// </summary>
-        private readonly ILoggingService m_Logger;
-
-        #endregion
+        // Fields m_DatabaseProvider and m_Logger: see DataProviders/Services/Sequoia.DataProvider.PetaPoco/JobAssociation/JobAssociationDataProvider.cs (with the constructor that sets them).
 
         #region Public Methods and Operators
         /// <summary>
@@ -223,4 +225,223 @@ namespace CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco
 
         #endregion
     }
+}
+
+namespace CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco
+{
+    /// <summary>
+    /// Provides a data provider to get job association
+    /// </summary>
+    public partial class JobAssociationDataProvider : IJobAssociationDataProvider
+    {
+        #region Job Task Helper Methods
+
+
+
+
+        private void CreateOrUpdateJobTaskStatusCdsOfflineImportDeclarationRecord(IDatabase database, Guid jobHeaderId, Guid jobTypeId, Guid cdsOfflineImportDeclarationId, ICredential userCredential)
+        {
+
+            // get the job task
+            string jobTaskKey = GetJobTaskKey(jobTypeId);
+            JobTaskPoco jobTask = GetJobTask(database, jobTaskKey);
+            // job task status
+
+
+            // first determine if the job task is completed or it's the first time
+            var sqlGetJobTaskStatusesForJobTaskKeyAndJobHeaderId = Sql.Builder.Select(new object[] { "[JTS].*" }).
+                From(new object[] { "[Job].[JobTaskStatus] [JTS]" }).
+                InnerJoin("[Job].[JobTask] [TASK]").On("[TASK].[JobTaskID] = [JTS].[JobTaskID]").
+                Where("[JTS].[JobHeaderID] = @0 AND [JTS].[IsDeleted] = 0 AND [TASK].[TaskKey] = @1", jobHeaderId, jobTaskKey);
+
+            IEnumerable<JobTaskStatusPoco> availableJobTasksStatuses = database.Fetch<JobTaskStatusPoco>(sqlGetJobTaskStatusesForJobTaskKeyAndJobHeaderId);
+
+            if (availableJobTasksStatuses.Any())
+            {
+                // get the job task status if available to use for this job task
+                // get the job task status to update, if any
+                JobTaskStatusPoco jobTaskStatusToUpdate = GetJobTaskStatusToUseForAnyDeclarationType(database, availableJobTasksStatuses);
+
+                if (jobTaskStatusToUpdate != null)
+                {
+                    m_Logger.Trace(x => x.Message("Found an available JobTaskStatus record linked with a JobTask key [{0}]", jobTask.TaskKey));
+
+                    jobTaskStatusToUpdate.ModifiedBy = userCredential.UserId;
+                    jobTaskStatusToUpdate.ModifiedOn = DateTime.Now;
+                    jobTaskStatusToUpdate.RowVersion++;
+
+                    m_Logger.Trace(x => x.Message("Updating existing JobTaskStatus record with ID [{0}]", jobTaskStatusToUpdate.JobTaskStatusId));
+                    database.Update(jobTaskStatusToUpdate);
+                }
+                else
+                {
+                    // not available: we create a new JobTaskStatus
+                    m_Logger.Trace(x => x.Message("No available JobTaskStatus records linked with a JobTask key [{0}]", jobTask.TaskKey));
+
+                    jobTaskStatusToUpdate = CreateNewJobTaskStatus(jobHeaderId, jobTask, userCredential.UserId, availableJobTasksStatuses);
+
+                    m_Logger.Trace(x => x.Message("Creating new JobTaskStatus record with ID [{0}]", jobTaskStatusToUpdate.JobTaskStatusId));
+                    database.Insert(jobTaskStatusToUpdate);
+                }
+
+                // add realtion between JobTaskStatus and CdsOfflineDeclaration
+                var newJobTaskStatusCdsOfflineImportDeclarationPoco = new JobTaskStatusCdsOfflineImportPoco()
+                {
+                    JobTaskStatusCdsOfflineImportId = GuidComb.NewComb(),
+                    CdsOfflineImportDeclarationId = cdsOfflineImportDeclarationId,
+                    JobTaskStatusId = jobTaskStatusToUpdate.JobTaskStatusId
+                };
+
+                m_Logger.Trace(x => x.Message("Creating new JobTaskStatusCdsOfflineImport record with ID [{0}]", newJobTaskStatusCdsOfflineImportDeclarationPoco.JobTaskStatusCdsOfflineImportId));
+                database.Insert(newJobTaskStatusCdsOfflineImportDeclarationPoco);
+            }
+            else
+            {
+                // no history at all, first time
+                JobTaskStatusPoco newJobTaskStatus = CreateNewJobTaskStatus(jobHeaderId, jobTask, userCredential.UserId, new JobTaskStatusPoco[] { });
+                m_Logger.Trace(x => x.Message("Creating new JobTaskStatus record with ID [{0}]", newJobTaskStatus.JobTaskStatusId));
+                database.Insert(newJobTaskStatus);
+
+                // add realtion between JobTaskStatus and CdsOfflineDeclaration
+                var newJobTaskStatusCdsOfflineImportDeclarationPoco = new JobTaskStatusCdsOfflineImportPoco()
+                {
+                    JobTaskStatusCdsOfflineImportId = GuidComb.NewComb(),
+                    CdsOfflineImportDeclarationId = cdsOfflineImportDeclarationId,
+                    JobTaskStatusId = newJobTaskStatus.JobTaskStatusId
+                };
+
+                m_Logger.Trace(x => x.Message("Creating new JobTaskStatusCdsOfflineImport record with ID [{0}]", newJobTaskStatusCdsOfflineImportDeclarationPoco.JobTaskStatusCdsOfflineImportId));
+                database.Insert(newJobTaskStatusCdsOfflineImportDeclarationPoco);
+            }
+        }
+
+
+
+        #endregion
+    }
+}
+
+namespace CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco
+{
+	public partial class JobAssociationDataProvider : IJobAssociationDataProvider
+	{
+
+		#region Private Methods
+
+		private JobTaskStatusPoco CreateOrUpdateJobTaskStatusRecord(IDatabase database, Guid jobHeaderId, Guid userId, JobTaskPoco jobTask, bool isTaskCompleted)
+		{
+			var existingJobTaskStatus = database.SingleOrDefault<JobTaskStatusPoco>(Sql.Builder
+																	.Append("SELECT *")
+																	.From("[Job].[JobTaskStatus] [JTS]")
+																	.Where("JobHeaderID = @0 AND JobTaskID = @1 AND IsDeleted = @2", jobHeaderId, jobTask.JobTaskId, false));
+
+			if (existingJobTaskStatus != null)
+			{
+				// Existing job task status record
+				m_Logger.Trace(x => x.Message("Updating existing JobTaskStatus record with ID [{0}]", existingJobTaskStatus.JobTaskStatusId));
+
+				existingJobTaskStatus.IsCompleted = isTaskCompleted;
+				
+				if (isTaskCompleted)
+				{
+					existingJobTaskStatus.CompletedBy = userId;
+					existingJobTaskStatus.CompletedOn = DateTime.Now;
+				}
+
+				existingJobTaskStatus.ModifiedBy = userId;
+				existingJobTaskStatus.ModifiedOn = DateTime.Now;
+				existingJobTaskStatus.RowVersion = (existingJobTaskStatus.RowVersion + 1);
+
+				database.Update(existingJobTaskStatus);
+
+				return existingJobTaskStatus;
+			}
+
+			var newJobTaskStatus = CreateNewJobTaskStatus(jobHeaderId, jobTask, userId, new List<JobTaskStatusPoco>().ToArray(), isTaskCompleted);
+			
+			m_Logger.Trace(x => x.Message("Creating new JobTaskStatus record with ID [{0}]", newJobTaskStatus.JobTaskStatusId));
+			database.Insert(newJobTaskStatus);
+
+			return newJobTaskStatus;
+		}
+
+		private JobTaskStatusCollectionNotePoco CreateNewJobTaskStatusCollectionNote(Guid collectionNoteId, Guid jobTaskStatusId)
+		{
+			return new JobTaskStatusCollectionNotePoco()
+			{
+				JobTaskStatusCollectionNoteId = GuidComb.NewComb(),
+				JobTaskStatusId = jobTaskStatusId,
+				CollectionNoteId = collectionNoteId
+			};
+		}
+
+		private JobTaskStatusDeliveryNotePoco CreateNewJobTaskStatusDeliveryNote(Guid deliveryNoteId, Guid jobTaskStatusId)
+		{
+			return new JobTaskStatusDeliveryNotePoco()
+			{
+				JobTaskStatusDeliveryNoteId = GuidComb.NewComb(),
+				JobTaskStatusId = jobTaskStatusId,
+				DeliveryNoteId = deliveryNoteId
+			};
+		}
+
+		private JobTaskStatusStockHeaderPoco CreateNewJobTaskStatusStockHeader(Guid stockHeaderId, JobTaskStatusPoco jobTaskStatus)
+		{
+			return new JobTaskStatusStockHeaderPoco()
+			{
+				JobTaskStatusStockHeaderId = GuidComb.NewComb(),
+				JobTaskStatusId = jobTaskStatus.JobTaskStatusId,
+				StockHeaderId = stockHeaderId
+			};
+		}
+
+		private JobTaskStatusJobCostingPoco CreateNewJobTaskStatusJobCostingHeader(Guid jobCostingHeaderId, Guid jobTaskStatusId)
+		{
+			return new JobTaskStatusJobCostingPoco()
+			{
+				JobTaskStatusJobCostingId = GuidComb.NewComb(),
+				JobTaskStatusId = jobTaskStatusId,
+				JobCostingHeaderId = jobCostingHeaderId
+			};
+		}
+
+		private JobTaskPoco GetJobTask(IDatabase database, string taskKey)
+		{
+			m_Logger.Trace(x => x.Message("Looking for JobTask with TaskKey [{0}]", taskKey));
+			return database.SingleOrDefault<JobTaskPoco>("WHERE TaskKey = @0", taskKey);
+		}
+
+		#endregion
+
+		#region Nested Types
+
+		private class JobTaskStatusData : IJobTaskStatusData
+		{
+			public Guid JobTaskStatusId { get; set; }
+
+			public Guid JobHeaderId { get; set; }
+
+			public Guid JobTaskId { get; set; }
+
+			public int DisplayOrder { get; set; }
+
+			public bool IsCompleted { get; set; }
+
+			public DateTime? CompletedOn { get; set; }
+
+			public Guid? CompletedBy { get; set; }
+
+			public DateTime CreatedOn { get; set; }
+
+			public Guid CreatedBy { get; set; }
+
+			public DateTime ModifiedOn { get; set; }
+
+			public Guid ModifiedBy { get; set; }
+
+			public bool IsDeleted { get; set; }
+		}
+
+		#endregion
+	}
 }

@@ -23,7 +23,13 @@ namespace FensaFen.Persistence
   {
     Never,
     Required,
-    Default
+    Default,
+    /// <summary>118's names for a save that always enlists in a distributed transaction.</summary>
+    AlwaysUse, RequiredAlways,
+    /// <summary>206's name: a distributed transaction only where the save needs one.</summary>
+    Auto,
+    /// <summary>244's name: never a distributed transaction.</summary>
+    Disabled
   }
 
   /// <summary>The transaction a save runs in.</summary>

@@ -357,7 +357,17 @@ namespace FensaFen.Persistence
 
     QueryStrategy(string pName) { Name = pName; }
 
+    /// <summary>The strategy <paramref name="pStrategy"/> run in the transaction <paramref name="pTransactionSettings"/> (244).</summary>
+    public QueryStrategy(QueryStrategy pStrategy, TransactionSettings pTransactionSettings)
+    {
+      Name = pStrategy.Name;
+      TransactionSettings = pTransactionSettings;
+    }
+
     public string Name { get; private set; }
+
+    /// <summary>The transaction the query runs in (the manager's when null).</summary>
+    public TransactionSettings TransactionSettings { get; private set; }
 
     public override string ToString() { return Name; }
   }

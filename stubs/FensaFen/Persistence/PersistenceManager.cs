@@ -232,6 +232,9 @@ namespace FensaFen.Persistence
   {
     public SaveResult(IList<Entity> pSavedEntities) { SavedEntities = pSavedEntities; Ok = true; }
 
+    /// <summary>The result of a save that was not made (deferred): nothing saved, nothing failed.</summary>
+    public static SaveResult NoOperation { get { return new SaveResult(new List<Entity>()); } }
+
     /// <summary>False when the save was cancelled.</summary>
     public bool Ok { get; internal set; }
 

@@ -201,15 +201,16 @@ namespace FensaFen.Persistence
     public bool IsLoggedIn { get { return mPrincipal != null; } }
 
     /// <summary>Logs in through the application's IPersistenceLoginManager; without one any credential is accepted.</summary>
-    public void Login(ILoginCredential pCredential)
+    public SessionBundle Login(ILoginCredential pCredential)
     {
       IPersistenceLoginManager loginManager = FindLoginManager();
       if (loginManager == null) {
         mPrincipal = new GenericPrincipal(new GenericIdentity(pCredential == null ? string.Empty : pCredential.UserName), new string[0]);
-        return;
+        return new SessionBundle(mPrincipal);
       }
       try {
         mPrincipal = loginManager.Login(pCredential, this);
+        return new SessionBundle(mPrincipal);
       } catch (PersistenceServerException) {
         throw;
       } catch (Exception ex) {

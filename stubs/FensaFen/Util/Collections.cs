@@ -14,6 +14,18 @@ namespace FensaFen.Util
 
     public BindableList(IEnumerable<T> pItems) : base(new List<T>(pItems)) { }
 
+    /// <summary>Every item that matches, in list order.</summary>
+    public List<T> FindAll(Predicate<T> pMatch)
+    {
+      var found = new List<T>();
+      foreach (T item in this) {
+        if (pMatch(item)) {
+          found.Add(item);
+        }
+      }
+      return found;
+    }
+
     /// <summary>The first item that matches, or the type's default.</summary>
     public T Find(Predicate<T> pMatch)
     {

@@ -20,6 +20,7 @@ using Xunit;
 
 namespace Backend.Tests.DomainValidation
 {
+    [Collection("Validation registrations")] // ValidationInitialiser sets process-wide registrations
     public class OnDemandValidationTests
     {
         private class CpcLookupService : ISequoiaEntityLookupService

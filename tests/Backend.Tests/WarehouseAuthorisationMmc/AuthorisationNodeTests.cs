@@ -19,6 +19,7 @@ using Action = Microsoft.ManagementConsole.Action;
 
 namespace Backend.Tests.WarehouseAuthorisationMmc
 {
+    [Collection("Validation registrations")] // ValidationInitialiser sets process-wide registrations
     public class AuthorisationNodeTests
     {
         [Fact]

@@ -9,10 +9,8 @@ using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Query;
-using CYRETIX.Sequoia.Common.Query.Core;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProviders.Job.PetaPoco.Domain;
-using CYRETIX.Sequoia.DataProviders.Job.PetaPoco.Util;
 using Omu.ValueInjecter;
 using PetaPoco;
 

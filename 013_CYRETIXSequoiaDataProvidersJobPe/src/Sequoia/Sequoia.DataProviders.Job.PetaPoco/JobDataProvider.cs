@@ -112,7 +112,7 @@ namespace CYRETIX.Sequoia.DataProviders.Job.PetaPoco
 
                 var parameters = whereClause.Parameters;
 
-                var paginationQuery = this.BuildDynamicPaginationQueryForJobsForCtcMovement(sqlWhereClause, parameters);
+                var paginationQuery = BuildDynamicPaginationQueryForJobsForCtcMovement(sqlWhereClause, parameters);
 
                 ICollection<JobForCtcMovementPoco> results;
                 bool isLastPage;

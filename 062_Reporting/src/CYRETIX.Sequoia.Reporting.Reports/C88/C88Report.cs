@@ -770,7 +770,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.C88
                 box31Text.Append(" ");
             }
 
-            foreach (Container container in ((DeclarationItemDataRow) item).Containers)
+            foreach (CYRETIX.Sequoia.BusinessObjectModel.Container container in ((DeclarationItemDataRow) item).Containers)
             {
                 box31Text.Append("CTR=");
                 box31Text.Append(((ContainerDataRow) container).Number);

@@ -7,7 +7,6 @@ using System.Windows.Media;
 using CYRETIX.Sequoia.Controls.Wpf;
 using CYRETIX.Sequoia.Controls.Wpf.UserControls.Busy;
 using CYRETIX.Sequoia.Tariff.Client.ViewObjects;
-using DevExpress.Xpf.Core;
 
 namespace CYRETIX.Sequoia.Tariff.Client
 {

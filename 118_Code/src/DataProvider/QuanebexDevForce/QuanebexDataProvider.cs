@@ -8,12 +8,8 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
 
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.BusinessObjectModel;
-    using CYRETIX.Sequoia.Common.Configuration;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Acceptance;
     using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex.ExtendedEntities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Query;
-    using CYRETIX.Sequoia.Common.Extensions;
     using CYRETIX.Sequoia.Common.Validation;
     using CYRETIX.Sequoia.DataProviders.Quanebex.DevForce.Properties;
     using CYRETIX.Sequoia.DataProvider.Contracts;
@@ -85,7 +81,7 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
                 {
                     try
                     {
-                        existingSplit.DeleteSplit(DeleteSplits.DeleteSplit);
+                        existingSplit.DeleteSplit(DeleteSplits.Current);
                     }
                     catch (InvalidOperationException ex)
                     {

@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
 		{
 			var persistenceManager = new PersistenceManagerFactory().CreateTransactionAwarePersistenceManager();
 
-			var parentErtsInventory = persistenceManager.GetEntity(
+			var parentErtsInventory = persistenceManager.GetEntity<ErtsInventory>(
 				ErtsInventoryQueries.GetErtsInventory(quanebexInventory.ShedCode, quanebexInventory.ShedLocation, quanebexInventory.AirWaybillPrefix,
 				                         quanebexInventory.AirWaybillMaster, quanebexInventory.AirWaybillHouse, null), QueryStrategy.DataSourceOnly);
 
@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
 			}
 
 			// validate the parent record so that it includes any new subordinates which have been added.
-			var validationResults = parentErtsInventory.ValidateThis(FailedValidationType.SaveableValidation).ToArray();
+			var validationResults = parentErtsInventory.ValidateThis(FailedValidationType.Error).ToArray();
 
 			if (validationResults.Any())
 			{
@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
 			var inventoryToFind = orderedSplitRecords.First();
 
 			Logger.Debug(x => x.Message("Fetching ErtsInventory Shed [{0}] Airport [{1}] Prefix [{2}] Master [{3}] House [{4}]", inventoryToFind.ShedCode, inventoryToFind.ShedLocation, inventoryToFind.AirWaybillPrefix, inventoryToFind.AirWaybillMaster, inventoryToFind.AirWaybillHouse));
-			var parentErtsInventory = persistenceManager.GetEntity(ErtsInventoryQueries.GetErtsInventory(inventoryToFind.ShedCode, inventoryToFind.ShedLocation, inventoryToFind.AirWaybillPrefix, inventoryToFind.AirWaybillMaster, inventoryToFind.AirWaybillHouse, null), QueryStrategy.DataSourceOnly);
+			var parentErtsInventory = persistenceManager.GetEntity<ErtsInventory>(ErtsInventoryQueries.GetErtsInventory(inventoryToFind.ShedCode, inventoryToFind.ShedLocation, inventoryToFind.AirWaybillPrefix, inventoryToFind.AirWaybillMaster, inventoryToFind.AirWaybillHouse, null), QueryStrategy.DataSourceOnly);
 
 			if (parentErtsInventory == null || parentErtsInventory.IsNullEntity)
 			{
@@ -112,7 +112,7 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
 			}
 
 			// validate now so that it includes any add/updates/deletes of children.
-			var validationResults = parentErtsInventory.ValidateThis(FailedValidationType.SaveableValidation).ToArray();
+			var validationResults = parentErtsInventory.ValidateThis(FailedValidationType.Error).ToArray();
 
 			if (validationResults.Any())
 			{
@@ -128,9 +128,9 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
 
 		private static void DeleteAllSplits(ErtsInventory ertsInventory)
 		{
-			if (ertsInventory.DetermineSplitDeletionScope() == DeleteSplits.AllSplits)
+			if (ertsInventory.DetermineSplitDeletionScope() == DeleteSplits.All)
 			{
-				ertsInventory.DeleteSplit(DeleteSplits.AllSplits);
+				ertsInventory.DeleteSplit(DeleteSplits.All);
 			}
 			else
 			{

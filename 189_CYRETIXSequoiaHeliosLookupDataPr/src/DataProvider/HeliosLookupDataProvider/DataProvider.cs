@@ -1,4 +1,3 @@
-using CYRETIX.Common.Helpers.ExtensionMethods;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.HeliosLookupDataProvider.CacheProvider;

@@ -6,8 +6,8 @@ namespace CYRETIX.Sequoia.HeliosLookupDataProvider.JsonDeserialization
 {
     internal class JsonToDtoContainerMapper
     {
-        private static readonly Common.Logging.ILoggingService Logger =
-            new Common.Logging.LoggerFactory()
+        private static readonly CYRETIX.Common.Logging.ILoggingService Logger =
+            new CYRETIX.Common.Logging.LoggerFactory()
                 .GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);
 
         internal TDtoListContainer MapJsonResultToDto<TDtoListContainer, TDto>(string jsonSerialisedResult)

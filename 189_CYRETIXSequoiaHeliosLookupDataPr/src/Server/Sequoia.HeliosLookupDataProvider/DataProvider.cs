@@ -5,6 +5,7 @@ namespace CYRETIX.Sequoia.HeliosLookupDataProvider
     using System.Linq;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.DataProvider;
+    using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using CYRETIX.Sequoia.HeliosLookupDataProvider.CacheProvider;
     using CYRETIX.Sequoia.HeliosLookupDataProvider.JsonDeserialization;

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using CYRETIX.Sequoia.Api;
 using CYRETIX.Sequoia.Api.Common.Domain;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Common.Domain.DataTypes;
 using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
-using CYRETIX.Sequoia.Common.Domain.Entities.DocumentsCertificates;
-using CYRETIX.Sequoia.Common.Domain.Entities.Packages;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Service.Common.Properties;
 
@@ -116,7 +113,7 @@ namespace CYRETIX.Sequoia.Service.Common.Worksheet
 
       cdsImportRow.CusCode = cdsWorksheetImportRow.cusCode;
 
-      if (cdsWorksheetImportRow.origin.ItemElementName == CountryChoiceType.country)
+      if (cdsWorksheetImportRow.origin.ItemElementName == CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration.CountryChoiceType.worksheetCountryOfOrigin)
       {
         cdsImportRow.OriginCountry = cdsWorksheetImportRow.origin.Item;
       }

@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco
     using System.Linq;
 
     using CYRETIX.Common.DataAccess.PetaPoco;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
     using CYRETIX.Sequoia.Common.Domain.Entities.Query;
@@ -16,7 +16,7 @@ namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco
 
     using Omu.ValueInjecter;
 
-    using PetaPoco;
+    using global::PetaPoco;
 
     public partial class CrmDataProvider : ICrmDataProvider
     {

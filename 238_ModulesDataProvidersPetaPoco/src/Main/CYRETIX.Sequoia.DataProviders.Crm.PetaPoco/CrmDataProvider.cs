@@ -7,7 +7,6 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DataProviders.Crm.PetaPoco.Models;
-using CYRETIX.Sequoia.DataProviders.Crm.PetaPoco.Utilities;
 using Omu.ValueInjecter;
 using PetaPoco;
 
@@ -70,7 +69,7 @@ namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco
 			{
 				Logger.Debug(x => x.Message("Processing request to replace Email reports"));
 
-				var pocos = emailReports.Select(EmailReportDataToEmailReportPocoConverter).ToList();
+				var pocos = emailReports.Select(x => EmailReportDataToEmailReportPocoConverter(x, accountId)).ToList();
 
 
 				using (var database = m_DatabaseProvider.GetDatabase())
@@ -124,7 +123,7 @@ namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco
 
 					Func<EmailReportPoco, ReportTypePoco, EmailReportPoco> func = (report, type) =>
 					{
-						var reportData = emailReportDataList.FirstOrDefault(x => x.EmailReportId == report.EmailReportId);
+						var reportData = emailReportDataList.FirstOrDefault(x => x.CrmEmailReportId == report.EmailReportId);
 
 						if (reportData == null)
 						{
@@ -135,7 +134,7 @@ namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco
 
 						reportData.AssociatedReports.Add(new ReportTypeData
 							{
-								ReportTypeId = type.ReportTypeId.Value,
+								ReportTypeId = type.ReportTypeId,
 								Name = type.Name,
 								Code = type.Code,
 								DisplayName = type.DisplayName

@@ -10,9 +10,7 @@ using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DataProviders.Crm.PetaPoco.Models;
 using ExpectedPocos = CYRETIX.Sequoia.DataProviders.Crm.PetaPoco.Models;
-using Model = CYRETIX.Sequoia.Common.Domain.Crm.Model;
 using Omu.ValueInjecter;
-using CYRETIX.Sequoia.Common.Domain.Crm.Model;
 using PetaPoco;
 
 #endregion

@@ -9,6 +9,8 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 		Unknown = 3,
 		// named by the air waybill rules of 161_Common (a historical waybill skips the prefix/master checks; a negotiated one the origin airport check)
 		Historical = 4,
-		Negotiated = 5
+		Negotiated = 5,
+		// an original (master) waybill, printed with prefix and master number (062 AirWaybillDataSource)
+		Original = 6
 	}
 }

@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.ReleaseNoteReport
 
         private Declaration CheckForAssociatedDeclaration()
         {
-            var query = RdbLibrary.SadHeaderQueries.GetSadHeaderByMasterUcr(ErtsInventory.GenerateMasterUcr());
+            var query = BusinessObjectModel.RdbLibrary.SadHeaderQueries.GetSadHeaderByMasterUcr(ErtsInventory.GenerateMasterUcr());
             var sadHeader = ErtsInventory.PersistenceManager.GetEntity<SadHeader>(query);
             return sadHeader.Declaration;
         }

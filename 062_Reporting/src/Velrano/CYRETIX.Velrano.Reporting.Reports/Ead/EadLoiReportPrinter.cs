@@ -3,6 +3,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Ead
     using System;
     using System.Globalization;
     using static CYRETIX.Common.Guard;
+    using CYRETIX.Sequoia.BusinessObjectModel;
 
     [Serializable]
     public class EadLoiReportPrinter : XtraReportPrintingBase

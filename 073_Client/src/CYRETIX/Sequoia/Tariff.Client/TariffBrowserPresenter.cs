@@ -305,9 +305,7 @@ namespace CYRETIX.Sequoia.Tariff.Client
             catch (Exception ex)
             {
                 Logger.Error(x =>
-                {
-                    x.Message("Error invoking tariff service to GetChapterHeadings").Exception(ex);
-                });
+                    x.Message("Error invoking tariff service to GetChapterHeadings").Exception(ex));
                 RaiseErrorEvent(ex);
             }
 

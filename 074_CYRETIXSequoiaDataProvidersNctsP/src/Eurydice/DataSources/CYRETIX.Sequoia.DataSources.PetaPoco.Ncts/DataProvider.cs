@@ -3,15 +3,12 @@ using PetaPoco;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Common.DataAccess.PetaPoco;
-using CYRETIX.Sequoia.DataProvider.Contracts.Filter;
 using CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco.Domain;
 using Omu.ValueInjecter;
 using CYRETIX.Common.Logging;
 using System;
 using System.Linq;
 using CYRETIX.Common;
-using CYRETIX.Common.Common;
-using CYRETIX.Common.DataAccess.PetaPoco.Extensions;
 
 namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
 {

@@ -49,13 +49,13 @@ namespace CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco.WorksheetImplement
             {
                 Logger.Debug(x => x.Message("Adout to finalsie worksheet matching reference [{0}]", worksheetReference));
                 poco.Finalised = DateTime.Now;
-                poco.WorksheetStatus = (int)WorksheetStatusEnum.Finalised;
+                poco.WorksheetStatus = (int)WorksheetStatus.Finalised;
             }
             else
             {
                 Logger.Debug(x => x.Message("Adout to un-finalsie worksheet matching reference [{0}]", worksheetReference));
                 poco.Finalised = null;
-                poco.WorksheetStatus = (int)WorksheetStatusEnum.Created;
+                poco.WorksheetStatus = (int)WorksheetStatus.Created;
             }
             poco.ModifiedOn = DateTime.Now;
         }

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.ServiceModel;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Logging.Fluent;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
@@ -74,7 +73,7 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
                 CreateHouseErtsInventoryBusinessObject(newRecord, houseDomainObject);
             }
 
-            errors = newRecord.ValidateThis(FailedValidationType.All).Select(failedValidationResult => failedValidationResult.ErrorMessage).ToList();
+            errors = newRecord.ValidateThis().Select(failedValidationResult => failedValidationResult.ErrorMessage).ToList();
             if (errors.Any())
             {
                 return null;
@@ -91,7 +90,7 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
             if (domainObjectToCreateFrom.OriginLocationId.HasValue) businessObject.OriginUnLocation = pm.GetEntity<UnLocation>(new PrimaryKey(typeof(UnLocation), domainObjectToCreateFrom.OriginLocationId));
             if (domainObjectToCreateFrom.DestinationLocationId.HasValue) businessObject.DestinationUnLocation = pm.GetEntity<UnLocation>(new PrimaryKey(typeof(UnLocation), domainObjectToCreateFrom.DestinationLocationId));
             if (domainObjectToCreateFrom.SdcCodeId.HasValue) businessObject.SdcCode = pm.GetEntity<SdcCode>(new PrimaryKey(typeof(SdcCode), domainObjectToCreateFrom.SdcCodeId));
-            if (domainObjectToCreateFrom.PreviousShed != null) businessObject.PreviousShed = pm.GetEntity<Shed>(new PrimaryKey(typeof(Shed), domainObjectToCreateFrom.PreviousShed.Id));
+            if (domainObjectToCreateFrom.PreviousShed != null) businessObject.PreviousShed = pm.GetEntity<BusinessObjectModel.Shed>(new PrimaryKey(typeof(BusinessObjectModel.Shed), domainObjectToCreateFrom.PreviousShed.Id));
 
             businessObject.AirWaybillPrefix = domainObjectToCreateFrom.AirWaybillPrefix;
             businessObject.AirWaybillMaster = domainObjectToCreateFrom.AirWaybillMaster;

@@ -9,9 +9,6 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
     using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
     using CYRETIX.Sequoia.Common.Domain.Factories;
     using CYRETIX.Sequoia.DataProvider.Contracts;
-    using CYRETIX.Sequoia.DataProviders.Quanebex.DevForce.ExtensionMethods;
-    using CYRETIX.Sequoia.DevForce.Dataproviders;
-    using CYRETIX.Sequoia.DevForce.Filtering.ExtensionMethods;
     using CYRETIX.Sequoia.DevForce.Filtering.QueryTranslators;
     using CYRETIX.Sequoia.Service.Contracts;
     using FensaFen.Persistence;

@@ -3,7 +3,6 @@ using System.Linq;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.Biosecurity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Factories;
@@ -15,7 +14,6 @@ using FensaFen.Rdb;
 using Omu.ValueInjecter;
 using System.Transactions;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Common.Exceptions;
 
 namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
 {

@@ -6,6 +6,7 @@ using System.Security.Principal;
 using System.ServiceModel;
 using System.Threading;
 using CYRETIX.Common.Logging;
+using CYRETIX.Sequoia.BusinessObjectModel;
 using FensaFen.Common.EntityModel;
 using FensaFen.Persistence;
 
@@ -172,7 +173,7 @@ namespace CYRETIX.Sequoia.Service.Common.Session.FensaFen
             public StubUser(AppIdentity pIdentity)
             {
                 mFullName = pIdentity.Name;
-                mUserId = pIdentity.UserId;
+                mUserId = pIdentity.UserID;
             }
 
             public string FullName

@@ -11,6 +11,7 @@ using CYRETIX.Sequoia.Common.Domain.Factories;
 
 namespace CYRETIX.Sequoia.Service.Common.Worksheet
 {
+    using Api = global::CYRETIX.Sequoia.Api; // the schema classes, not this assembly's CYRETIX.Sequoia.Service.Common.Api
     public class CdsWorksheetMapperBase
     {
         private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);

@@ -4,6 +4,7 @@ using CYRETIX.Sequoia.Common.Domain.Factories;
 
 namespace CYRETIX.Sequoia.Service.Common.Worksheet
 {
+    using Api = global::CYRETIX.Sequoia.Api; // the schema classes, not this assembly's CYRETIX.Sequoia.Service.Common.Api
     public static class MapperExtension
     {
         public static ICdsCommodityAdditionalCode ToCommodityAdditionalDomain(this string additionalCommodityCode, IDomainEntitiesProvider domainEntitiesProvider, int order)

@@ -18,7 +18,7 @@ namespace CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco
         /// </summary>
         /// <param name="database">Database connection to use. Should have transaction already going</param>
         /// <param name="existingJobTaskStatuses">List of existing, non-deleted JobTaskStatuses that might be used</param>
-        private JobTaskStatusPoco GetJobTaskStatusToUseForAnyDeclarationType(IDatabase database, List<JobTaskStatusPoco> existingJobTaskStatuses)
+        private JobTaskStatusPoco GetJobTaskStatusToUseForAnyDeclarationType(IDatabase database, IEnumerable<JobTaskStatusPoco> existingJobTaskStatuses)
         {
             var existingJobTaskStatusIds = existingJobTaskStatuses.Select(x => x.JobTaskStatusId).ToArray();
 
@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco
             return jobTaskStatusToUse;
         }
 
-        private JobTaskStatusPoco CreateNewJobTaskStatus(Guid jobHeaderId, JobTaskPoco jobTask, Guid userId, IEnumerable<JobTaskStatusPoco> currentJobTaskStatuses, bool isCompleted)
+        private JobTaskStatusPoco CreateNewJobTaskStatus(Guid jobHeaderId, JobTaskPoco jobTask, Guid userId, IEnumerable<JobTaskStatusPoco> currentJobTaskStatuses, bool isCompleted = false)
         {
             var currentJobTaskStatusesArray = currentJobTaskStatuses.ToArray();
 

@@ -6,6 +6,7 @@ namespace CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco
   using CYRETIX.Common.Logging;
   using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
   using CYRETIX.Sequoia.DataProvider.Contracts;
+  using Model = CYRETIX.Sequoia.DataProvider.Contracts.Model;
   using CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco.Models;
   using global::PetaPoco;
   using Omu.ValueInjecter;

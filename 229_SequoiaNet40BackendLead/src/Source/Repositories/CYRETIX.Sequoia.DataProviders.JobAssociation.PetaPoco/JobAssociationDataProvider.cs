@@ -2,13 +2,9 @@ using System;
 using System.Data.Common;
 using System.Linq;
 
-using CYRETIX.Common.DataAccess.Exceptions;
 using CYRETIX.Common.DataAccess.PetaPoco;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Utilities;
 using CYRETIX.Sequoia.DataProvider.Contracts;
-using CYRETIX.Sequoia.DataProvider.Contracts.Infrastructure;
-using CYRETIX.Sequoia.DataProviders.Common.Infrastructure;
 using CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco.Models;
 
 using global::PetaPoco;

@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.DataProviders.AgentInventory.DevForce
     using System.Transactions;
     using CYRETIX.Common.Logging;
 
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using CYRETIX.Sequoia.DataProvider.Contracts.Model;
     using CYRETIX.Sequoia.Common.Domain.Entities;

@@ -7,6 +7,13 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
         OceanExport,
         OceanImport,
         RoadExport,
-        RoadImport
+        RoadImport,
+        // the job types of the job report (062 JobReportDataSource)
+        Air,
+        Ocean,
+        Road,
+        IAT,
+        IOT,
+        Roi
     }
 }

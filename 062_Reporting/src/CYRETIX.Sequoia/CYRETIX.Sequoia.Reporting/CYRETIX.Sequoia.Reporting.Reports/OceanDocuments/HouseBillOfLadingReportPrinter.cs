@@ -131,7 +131,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.OceanDocuments
 
         private IOceanDocument GetOceanDocument(IOceanDocumentIdentifier oceanDocumentIdentifier)
         {
-            if (oceanDocumentIdentifier.DocumentType == OceanDocumentType.ShipmentHouseBillOfLading)
+            if (oceanDocumentIdentifier.DocumentType == OceanDocumentType.ShipmentHouse)
             {
                 return TransportationServiceClient.GetShipmentHouseOceanDocument(m_DomainEntitiesProvider.MakeEntityIdentifier<CYRETIX.Sequoia.Common.Domain.Entities.Shipment.IShipment>(oceanDocumentIdentifier.Parent.Id));
             }

@@ -175,13 +175,13 @@ namespace CYRETIX.Sequoia.Reporting.Reports.OceanDocuments
         {
             switch (oceanDocumentIdentifier.DocumentType)
             {
-                case OceanDocumentType.ShipmentHouseBillOfLading:
+                case OceanDocumentType.ShipmentHouse:
                     return TransportationServiceClient.GetShipmentHouseOceanDocument(
                         m_DomainEntitiesProvider.MakeEntityIdentifier<CYRETIX.Sequoia.Common.Domain.Entities.Shipment.IShipment>(oceanDocumentIdentifier.Parent.Id));
-                case OceanDocumentType.MasterBillOfLading:
+                case OceanDocumentType.ShipmentMaster:
                     return TransportationServiceClient.GetShipmentMasterOceanDocument(
                         m_DomainEntitiesProvider.MakeEntityIdentifier<CYRETIX.Sequoia.Common.Domain.Entities.Shipment.IShipment>(oceanDocumentIdentifier.Parent.Id));
-                case OceanDocumentType.ConsolidationBillOfLading:
+                case OceanDocumentType.Consolidation:
                     return TransportationServiceClient.GetConsolidationOceanDocument(
                         m_DomainEntitiesProvider.MakeEntityIdentifier<CYRETIX.Sequoia.Common.Domain.Entities.Consolidation.IConsolidation>(oceanDocumentIdentifier.Parent.Id));
                 default:

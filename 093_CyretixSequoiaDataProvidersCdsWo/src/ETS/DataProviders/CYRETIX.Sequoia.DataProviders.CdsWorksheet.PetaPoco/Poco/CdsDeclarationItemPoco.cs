@@ -9,16 +9,16 @@ namespace CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco.Poco
     [PrimaryKey("DeclarationItemID", autoIncrement = false)]
     public class CdsDeclarationItemPoco
     {
-        [PetaPoco.Column("DeclarationItemID")]
+        [global::PetaPoco.Column("DeclarationItemID")]
         public Guid DeclarationItemId { get; set; }
 
-        [PetaPoco.Column("DeclarationID")]
+        [global::PetaPoco.Column("DeclarationID")]
         public Guid DeclarationId { get; set; }
 
-        [PetaPoco.Column("ItemData")]
+        [global::PetaPoco.Column("ItemData")]
         public string ItemData { get; set; }
 
-        [PetaPoco.Column("ItemNumber")]
+        [global::PetaPoco.Column("ItemNumber")]
         public int ItemNumber { get; set; }
     }
 
@@ -26,10 +26,10 @@ namespace CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco.Poco
     [PrimaryKey("DeclarationItemID", autoIncrement = false)]
     public class CdsDeclarationItemTransitionalDataPoco
     {
-        [PetaPoco.Column("ItemNumber")]
+        [global::PetaPoco.Column("ItemNumber")]
         public int ItemNumber { get; set; }
 
-        [PetaPoco.Column("DeclarationID")]
+        [global::PetaPoco.Column("DeclarationID")]
         public Guid DeclarationId { get; set; }
     }
 }

@@ -8,63 +8,63 @@ namespace CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco.Poco
 	[PrimaryKey("WorksheetHeaderID", autoIncrement = false)]
 	public class CdsWorksheetHeaderPoco
 	{
-		[PetaPoco.Column("WorksheetHeaderID")]
+		[global::PetaPoco.Column("WorksheetHeaderID")]
 		public Guid WorksheetHeaderId { get; set; }
-		[PetaPoco.Column("CustomerID")]
+		[global::PetaPoco.Column("CustomerID")]
 		public Guid CustomerId { get; set; }
-		[PetaPoco.Column("SupplierID")]
+		[global::PetaPoco.Column("SupplierID")]
         public Guid? SupplierId { get; set; }
-		[PetaPoco.Column("WorksheetType")]
+		[global::PetaPoco.Column("WorksheetType")]
 		public string WorksheetType { get; set; }
-		[PetaPoco.Column("WorksheetReference")]
+		[global::PetaPoco.Column("WorksheetReference")]
 		public string WorksheetReference { get; set; }
-		[PetaPoco.Column("InvoiceNumber")]
+		[global::PetaPoco.Column("InvoiceNumber")]
 		public string InvoiceNumber { get; set; }
-		[PetaPoco.Column("PurchaseOrderNumber")]
+		[global::PetaPoco.Column("PurchaseOrderNumber")]
 		public string PurchaseOrderNumber { get; set; }
-		[PetaPoco.Column("ShipmentDate")]
+		[global::PetaPoco.Column("ShipmentDate")]
 		public DateTime? ShipmentDate { get; set; }
-		[PetaPoco.Column("ShipmentMaster")]
+		[global::PetaPoco.Column("ShipmentMaster")]
 		public string ShipmentMaster { get; set; }
-		[PetaPoco.Column("ShipmentHouse")]
+		[global::PetaPoco.Column("ShipmentHouse")]
 		public string ShipmentHouse { get; set; }
-		[PetaPoco.Column("TransportIdentity")]
+		[global::PetaPoco.Column("TransportIdentity")]
 		public string TransportIdentity { get; set; }
-		[PetaPoco.Column("DeliveryTerms")]
+		[global::PetaPoco.Column("DeliveryTerms")]
 		public string DeliveryTerms { get; set; }
-		[PetaPoco.Column("DeliveryTermsLocode")]
+		[global::PetaPoco.Column("DeliveryTermsLocode")]
 		public string DeliveryTermsLocode { get; set; }
-		[PetaPoco.Column("DeliveryTermsLocation")]
+		[global::PetaPoco.Column("DeliveryTermsLocation")]
 		public string DeliveryTermsLocation { get; set; }
-		[PetaPoco.Column("Warehouse")]
+		[global::PetaPoco.Column("Warehouse")]
 		public string Warehouse { get; set; }
-		[PetaPoco.Column("WarehouseSiteShortCode")]
+		[global::PetaPoco.Column("WarehouseSiteShortCode")]
 		public string WarehouseSiteShortCode { get; set; }
-		[PetaPoco.Column("IgnoreProductCatalogue")]
+		[global::PetaPoco.Column("IgnoreProductCatalogue")]
 		public bool IgnoreProductCatalogue { get; set; }
-        [PetaPoco.Column("NetMass")]
+        [global::PetaPoco.Column("NetMass")]
         public decimal? NetMass { get; set; }
-        [PetaPoco.Column("IsDeleted")]
+        [global::PetaPoco.Column("IsDeleted")]
 		public bool IsDeleted { get; set; }
-		[PetaPoco.Column("Finalised")]
+		[global::PetaPoco.Column("Finalised")]
 		public DateTime? Finalised { get; set; }
-        [PetaPoco.Column("WorksheetStatus")]
+        [global::PetaPoco.Column("WorksheetStatus")]
 	    public int WorksheetStatus { get; set; }
-        [PetaPoco.Column("ApportionNetMassByValue")]
+        [global::PetaPoco.Column("ApportionNetMassByValue")]
 	    public bool ApportionNetMassByValue { get; set; }
-        [PetaPoco.Column("CreatedBy")]
+        [global::PetaPoco.Column("CreatedBy")]
         public Guid CreatedBy { get; set; }
-        [PetaPoco.Column("ModifiedBy")]
+        [global::PetaPoco.Column("ModifiedBy")]
         public Guid ModifiedBy { get; set; }
-        [PetaPoco.Column("CreatedOn")]
+        [global::PetaPoco.Column("CreatedOn")]
         public DateTime CreatedOn { get; set; }
-        [PetaPoco.Column("ModifiedOn")]
+        [global::PetaPoco.Column("ModifiedOn")]
         public DateTime ModifiedOn { get; set; }
-        [PetaPoco.Column("IsUsed")]
+        [global::PetaPoco.Column("IsUsed")]
 	    public bool IsUsed { get; set; }
-        [PetaPoco.Column("GrossMass")]
+        [global::PetaPoco.Column("GrossMass")]
         public decimal? GrossMass { get; set; }
-        [PetaPoco.Column("ApportionGrossMassByValue")]
+        [global::PetaPoco.Column("ApportionGrossMassByValue")]
         public bool ApportionGrossMassByValue { get; set; }
     }
 }

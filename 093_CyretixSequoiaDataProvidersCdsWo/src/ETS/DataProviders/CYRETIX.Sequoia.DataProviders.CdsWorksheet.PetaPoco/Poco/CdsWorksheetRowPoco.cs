@@ -8,16 +8,16 @@ namespace CYRETIX.Sequoia.DataProviders.CdsWorksheet.PetaPoco.Poco
     [PrimaryKey("WorksheetRowId", autoIncrement = false)]
     public class CdsWorksheetRowPoco
     {
-        [PetaPoco.Column("WorksheetRowId")]
+        [global::PetaPoco.Column("WorksheetRowId")]
         public Guid WorksheetRowId { get; set; }
 
-        [PetaPoco.Column("WorksheetHeaderId")]
+        [global::PetaPoco.Column("WorksheetHeaderId")]
         public Guid WorksheetHeaderId { get; set; }
 
-		[PetaPoco.Column("RowData")]
+		[global::PetaPoco.Column("RowData")]
 		public string RowData { get; set; }
 
-	    [PetaPoco.Column("IsUsed")]
+	    [global::PetaPoco.Column("IsUsed")]
 	    public bool IsUsed { get; set; }
     }
 }

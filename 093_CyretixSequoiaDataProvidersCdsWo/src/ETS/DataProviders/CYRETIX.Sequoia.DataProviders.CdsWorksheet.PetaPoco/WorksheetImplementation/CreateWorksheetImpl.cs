@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CYRETIX.Common;
 using CYRETIX.Common.DataAccess.PetaPoco;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;

@@ -7,16 +7,14 @@ using CYRETIX.Sequoia.HeliosLookupDataProvider.JsonDeserialization.DtoContainers
 using CYRETIX.Sequoia.HeliosLookupDataProvider.JsonDeserialization;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Service.Contracts;
-using CYRETIX.Sequoia.Service.Contracts.CacheLookupService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
-using CYRETIX.Sequoia.Shared.Cache;
 
 namespace CYRETIX.Sequoia.HeliosLookupDataProvider
 {
     public partial class DataProvider : IHeliosLookupsDataProvider
     {
-        private static readonly Common.Logging.ILoggingService Logger =
-            new Common.Logging.LoggerFactory()
+        private static readonly CYRETIX.Common.Logging.ILoggingService Logger =
+            new CYRETIX.Common.Logging.LoggerFactory()
                 .GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);
 
         private string FetchData(string requestKey)

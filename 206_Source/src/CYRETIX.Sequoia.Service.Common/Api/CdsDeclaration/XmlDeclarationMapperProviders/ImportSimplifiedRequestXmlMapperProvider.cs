@@ -6,7 +6,6 @@ using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-using CYRETIX.Sequoia.Common.Domain.Enums;
 
 namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapperProviders
 {
@@ -37,7 +36,7 @@ namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapper
                     declarationUcr = !string.IsNullOrEmpty(cdsDeclaration.DeclarationUcr) ? cdsDeclaration.DeclarationUcr : null,
                     traderReference = !string.IsNullOrEmpty(cdsDeclaration.TraderReference) ? cdsDeclaration.TraderReference : null,
                     totalPackages = cdsDeclaration.TotalPackages != null ? cdsDeclaration.TotalPackages.ToString() : null,
-                    representativeStatus = cdsDeclaration.Representation == RepresentationType.Unknown ? null : cdsDeclaration.Representation.ToString(),
+                    representativeStatus = cdsDeclaration.Representation == 0 ? null : cdsDeclaration.Representation.ToString(),
                     dispatchCountry = !string.IsNullOrEmpty(cdsDeclaration.DispatchCountry) ? cdsDeclaration.DispatchCountry : null,
                     destinationCountry = !string.IsNullOrEmpty(cdsDeclaration.DestinationCountry) ? cdsDeclaration.DestinationCountry : null,
                     deliveryTerms = !string.IsNullOrEmpty(cdsDeclaration.DeliveryTerms) ? cdsDeclaration.DeliveryTerms : null,
@@ -46,12 +45,12 @@ namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapper
             if (!string.IsNullOrEmpty(cdsDeclaration.DeliveryTermsLocation))
             {
                 cdsSimplifiedDeclaration.deliveryTermsLocation.Item = cdsDeclaration.DeliveryTermsLocation;
-                cdsSimplifiedDeclaration.deliveryTermsLocation.ItemElementName = DeliveryTermsChoiceType.qualifier;
+                cdsSimplifiedDeclaration.deliveryTermsLocation.ItemElementName = DeliveryTermsChoiceType.deliveryTermsLocation;
             }
             else
             {
                 cdsSimplifiedDeclaration.deliveryTermsLocation.Item = cdsDeclaration.DeliveryTermsUnLocation;
-                cdsSimplifiedDeclaration.deliveryTermsLocation.ItemElementName = DeliveryTermsChoiceType.identification;
+                cdsSimplifiedDeclaration.deliveryTermsLocation.ItemElementName = DeliveryTermsChoiceType.deliveryTermsUnLocode;
             }
             if (string.IsNullOrEmpty(cdsDeclaration.DeliveryTermsLocation) && string.IsNullOrEmpty(cdsDeclaration.DeliveryTermsUnLocation))
             {
@@ -144,14 +143,14 @@ namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapper
             if (!string.IsNullOrEmpty(itemToMap.CountryOfOrigin))
             {
                 cdsSimplifiedItem.origin.Item = itemToMap.CountryOfOrigin;
-                cdsSimplifiedItem.origin.ItemElementName = CountryChoiceType.declaration;
+                cdsSimplifiedItem.origin.ItemElementName = CountryChoiceType.countryOfOrigin;
             }
             else
             {
                 cdsSimplifiedItem.origin.Item = itemToMap.CountryPreferentialOrigin;
                 if (!string.IsNullOrEmpty(itemToMap.CountryPreferentialOrigin))
                 {
-                    cdsSimplifiedItem.origin.ItemElementName = CountryChoiceType.declarationPlace;
+                    cdsSimplifiedItem.origin.ItemElementName = CountryChoiceType.countryOfPreferentialOrigin;
                 }
                 else
                 {

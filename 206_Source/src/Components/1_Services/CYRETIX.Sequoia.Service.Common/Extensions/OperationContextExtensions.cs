@@ -3,7 +3,6 @@ using System.Linq;
 using System.Security;
 using System.ServiceModel;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Logging.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 

@@ -19,7 +19,7 @@ namespace CYRETIX.Sequoia.Service.Common.LicenceFeatureChecker
         {
             switch (licenceModule)
             {
-                case LicenceModule.Cfsp:
+                case LicenceModule.CFSP:
                     m_ModuleName = "CFSP";
                     break;
                 case LicenceModule.CustomsWarehousing:
@@ -28,7 +28,7 @@ namespace CYRETIX.Sequoia.Service.Common.LicenceFeatureChecker
                 case LicenceModule.Tariff:
                     m_ModuleName = "Tariff";
                     break;
-                case LicenceModule.TariffVol1And3:
+                case LicenceModule.TariffVolume1And3:
                     m_ModuleName = "Tariff Vol 1 & 3";
                     break;
                 case LicenceModule.WorksheetImport:

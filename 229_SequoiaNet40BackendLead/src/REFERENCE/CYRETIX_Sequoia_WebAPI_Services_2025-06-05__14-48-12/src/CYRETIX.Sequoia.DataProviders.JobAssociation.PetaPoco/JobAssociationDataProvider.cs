@@ -6,11 +6,8 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.DataProvider.Contracts;
-using CYRETIX.Sequoia.DataProvider.Contracts.AuditTrail;
 using CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco.Models;
-using CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco.Utilities;
 using PetaPoco;
-using TaskStatus = CYRETIX.Sequoia.Common.Domain.Entities.Job.TaskStatus;
 
 namespace CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco
 {

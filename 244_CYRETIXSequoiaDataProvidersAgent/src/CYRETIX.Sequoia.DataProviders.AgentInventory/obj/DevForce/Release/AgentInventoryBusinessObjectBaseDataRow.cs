@@ -4,19 +4,13 @@ namespace CYRETIX.Sequoia.DataProviders.AgentInventory.DevForce {
     using System.Data;
     using System.ComponentModel;
     using System.Data.SqlTypes;
-    using FensaFen.Linq;
-    using FensaFen.Linq.Rdb;
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
-    using FensaFen.Persistence.Rdb.Schema;
     using FensaFen.Util;
-    using FensaFen.Validation;
-    using FensaFen.Util.Eca;           
     
     #if !NoEntityPropertyChangedSupport
-    using FensaFen.Rdf;
     #endif
     
     /// <summary>

@@ -3,21 +3,14 @@ namespace CYRETIX.Sequoia.DataProviders.AgentInventory.DevForce {
     using System.Xml.Serialization;
     using System.Data;
     using System.Data.SqlTypes;
-    using FensaFen.Linq;
-    using FensaFen.Linq.Rdb;
     using System.Runtime.Serialization;
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
-    using FensaFen.Persistence.Rdb.Schema;
     using FensaFen.Util;
-    using FensaFen.Validation;
-    using FensaFen.Util.Eca;           
-    using FensaFen.Configuration;
     
     #if !NoEntityPropertyChangedSupport
-    using FensaFen.Rdf;
     #endif
     
     /// <summary>

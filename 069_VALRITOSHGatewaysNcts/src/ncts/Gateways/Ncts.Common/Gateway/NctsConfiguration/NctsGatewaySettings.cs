@@ -9,7 +9,7 @@ using System.Reflection;
 using System.Text;
 using System.Xml.Linq;
 using CYRETIX.Common;
-using CYRETIX.Common.ExtentionMethods;
+using static CYRETIX.Common.ExtentionMethods;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Configuration.GatewaysCommon;

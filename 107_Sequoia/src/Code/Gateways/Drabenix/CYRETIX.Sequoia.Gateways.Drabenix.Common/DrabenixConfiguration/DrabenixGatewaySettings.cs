@@ -127,7 +127,7 @@ namespace CYRETIX.Sequoia.Gateways.Drabenix.Common.DrabenixConfiguration
 
 		internal DrabenixApplicationSettings DrabenixApplicationWideSettings { get; private set; }
 
-		protected Configuration EditableConfiguration { get; private set; }
+		protected System.Configuration.Configuration EditableConfiguration { get; private set; }
 
 		#endregion
 

@@ -9,7 +9,6 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce {
 	using FensaFen.Persistence;
 	using FensaFen.Persistence.Rdb;
 	using FensaFen.Util;
-	using FensaFen.Validation;
 	
 	
 	/// <summary>

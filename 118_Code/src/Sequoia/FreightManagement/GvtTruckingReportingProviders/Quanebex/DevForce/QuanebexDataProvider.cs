@@ -12,7 +12,6 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
     using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.DataProvider.Contracts;
-    using CYRETIX.Sequoia.Service.Contracts.Extensions;
 
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
@@ -101,16 +100,16 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
         /// <param name="previousShed">Shed ID to get</param>
         /// <returns>Shed entity</returns>
         [SuppressMessage("Microsoft.Globalization", "CA1303:Do not pass literals as localized parameters", MessageId = "CYRETIX.Sequoia.Common.Domain.Entities.QuanebexInventory.#PreviousShed", Justification = "Reviewed. Suppression is OK here.")]
-        private Shed GetShedFromId(PersistenceManager persistenceManager, IShedLookup previousShed)
+        private BusinessObjectModel.Shed GetShedFromId(PersistenceManager persistenceManager, IShedLookup previousShed)
         {
             if (previousShed == null)
             {
-                return persistenceManager.GetNullEntity<Shed>();
+                return persistenceManager.GetNullEntity<BusinessObjectModel.Shed>();
             }
 
-            var queryForShedRecord = new RdbQuery(typeof(Shed), ShedDataRow.ShedIDEntityColumn, EntityQueryOp.EQ, previousShed.Id);
+            var queryForShedRecord = new RdbQuery(typeof(BusinessObjectModel.Shed), BusinessObjectModel.ShedDataRow.ShedIDEntityColumn, EntityQueryOp.EQ, previousShed.Id);
 
-            return this.GetBusinessObject<Shed>(persistenceManager, queryForShedRecord);
+            return this.GetBusinessObject<BusinessObjectModel.Shed>(persistenceManager, queryForShedRecord);
         }
 
         /// <summary>
@@ -227,16 +226,16 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
         /// <param name="manager">Persistence manager to use</param>
         /// <param name="id">Ertsinventory Status ID to get</param>
         /// <returns>Ertsinventory Status entity</returns>
-        private ErtsInventoryStatus GetErtsInventoryStatusFromId(PersistenceManager manager, Guid? id)
+        private BusinessObjectModel.ErtsInventoryStatus GetErtsInventoryStatusFromId(PersistenceManager manager, Guid? id)
         {
             if (id == null || id == Guid.Empty)
             {
-                return manager.GetNullEntity<ErtsInventoryStatus>();
+                return manager.GetNullEntity<BusinessObjectModel.ErtsInventoryStatus>();
             }
 
-            var queryForErtsInventoryStatusRecord = new RdbQuery(typeof(ErtsInventoryStatus), ErtsInventoryStatusDataRow.ErtsInventoryStatusIDEntityColumn, EntityQueryOp.EQ, id);
+            var queryForErtsInventoryStatusRecord = new RdbQuery(typeof(BusinessObjectModel.ErtsInventoryStatus), BusinessObjectModel.ErtsInventoryStatusDataRow.ErtsInventoryStatusIDEntityColumn, EntityQueryOp.EQ, id);
 
-            return this.GetBusinessObject<ErtsInventoryStatus>(manager, queryForErtsInventoryStatusRecord);
+            return this.GetBusinessObject<BusinessObjectModel.ErtsInventoryStatus>(manager, queryForErtsInventoryStatusRecord);
         }
 
         /// <summary>
@@ -245,16 +244,16 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
         /// <param name="manager">Persistence manager to use</param>
         /// <param name="id">Consignment Category ID to get</param>
         /// <returns>Consignment Category entity</returns>
-        private ConsignmentCategory GetConsignmentCategoryFromId(PersistenceManager manager, Guid? id)
+        private BusinessObjectModel.ConsignmentCategory GetConsignmentCategoryFromId(PersistenceManager manager, Guid? id)
         {
             if (id == null || id == Guid.Empty)
             {
-                return manager.GetNullEntity<ConsignmentCategory>();
+                return manager.GetNullEntity<BusinessObjectModel.ConsignmentCategory>();
             }
 
-            var queryForConsignmentCategoryRecord = new RdbQuery(typeof(ConsignmentCategory), ConsignmentCategoryDataRow.ConsignmentCategoryIDEntityColumn, EntityQueryOp.EQ, id);
+            var queryForConsignmentCategoryRecord = new RdbQuery(typeof(BusinessObjectModel.ConsignmentCategory), BusinessObjectModel.ConsignmentCategoryDataRow.ConsignmentCategoryIDEntityColumn, EntityQueryOp.EQ, id);
 
-            return this.GetBusinessObject<ConsignmentCategory>(manager, queryForConsignmentCategoryRecord);
+            return this.GetBusinessObject<BusinessObjectModel.ConsignmentCategory>(manager, queryForConsignmentCategoryRecord);
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 using System;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.EdiMessages;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Common.CodeLookup.CcsukGateway

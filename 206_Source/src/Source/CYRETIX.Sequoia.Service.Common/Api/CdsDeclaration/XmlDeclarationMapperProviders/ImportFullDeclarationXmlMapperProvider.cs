@@ -6,8 +6,6 @@ using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Declaration;
-using CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.DeclarationMapper;
 
 namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapperProviders
 {
@@ -44,7 +42,7 @@ namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapper
                 representative = MapParty(cdsDeclaration.Representative),
 
                 totalPackages = cdsDeclaration.TotalPackages == null ? null : cdsDeclaration.TotalPackages.Value.ToString(),
-                representativeStatus = cdsDeclaration.Representation == RepresentationStatus.None ? null : cdsDeclaration.Representation.ToString(),
+                representativeStatus = cdsDeclaration.Representation == 0 ? null : cdsDeclaration.Representation.ToString(),
 
                 dispatchCountry = cdsDeclaration.DispatchCountry,
                 destinationCountry = cdsDeclaration.DestinationCountry,
@@ -61,12 +59,12 @@ namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapper
             if (!string.IsNullOrEmpty(cdsDeclaration.DeliveryTermsLocation))
             {
                 declarationData.deliveryTermsLocation.Item = cdsDeclaration.DeliveryTermsLocation;
-                declarationData.deliveryTermsLocation.ItemElementName = DeliveryTermsChoiceType.deliveryTermsLocationOne;
+                declarationData.deliveryTermsLocation.ItemElementName = DeliveryTermsChoiceType.deliveryTermsLocation;
             }
             else
             {
                 declarationData.deliveryTermsLocation.Item = cdsDeclaration.DeliveryTermsUnLocation;
-                declarationData.deliveryTermsLocation.ItemElementName = DeliveryTermsChoiceType.deliveryTermsLocationTwo;
+                declarationData.deliveryTermsLocation.ItemElementName = DeliveryTermsChoiceType.deliveryTermsUnLocode;
             }
 
             if (string.IsNullOrEmpty(cdsDeclaration.DeliveryTermsLocation) && string.IsNullOrEmpty(cdsDeclaration.DeliveryTermsUnLocation))
@@ -195,12 +193,12 @@ namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapper
             if (!string.IsNullOrEmpty(domainItem.CountryOfOrigin))
             {
                 retVal.origin.Item = domainItem.CountryOfOrigin;
-                retVal.origin.ItemElementName = CountryChoiceType.country;
+                retVal.origin.ItemElementName = CountryChoiceType.countryOfOrigin;
             }
             else if (!string.IsNullOrEmpty(domainItem.CountryPreferentialOrigin))
             {
                 retVal.origin.Item = domainItem.CountryPreferentialOrigin;
-                retVal.origin.ItemElementName = CountryChoiceType.preferentialCountry;
+                retVal.origin.ItemElementName = CountryChoiceType.countryOfPreferentialOrigin;
             }
             else
             {

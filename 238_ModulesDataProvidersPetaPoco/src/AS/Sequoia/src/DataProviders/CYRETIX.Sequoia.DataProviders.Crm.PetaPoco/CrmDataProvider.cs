@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using CYRETIX.Common;
 using CYRETIX.Common.DataAccess.PetaPoco;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;

@@ -16,11 +16,11 @@ namespace CYRETIX.Archiving.ServiceInterface.JobDataArchiver
         private readonly ISequoiaDataProvider m_SequoiaDataProvider;
         private readonly IArchivesDataProvider m_ArchivesDataProvider;
         private readonly IDocumentsManager m_DocumentsManager;
-        private readonly IGenerateReports.IGenerateReports m_GenerateReports;
+        private readonly IGenerateReports m_GenerateReports;
         private readonly ClientNotification.IArchivingClientNotificationProcess m_ArchivingClientNotificationProcess;
         private readonly ISequoiaDataWarehouseDataProvider m_DataWarehouseDataProvider;
 
-        public JobArchiver(ISequoiaDataProvider sequoiaDataProvider, IArchivesDataProvider archivesDataProvider, IDocumentsManager documentsManager, IGenerateReports.IGenerateReports generateReports, ClientNotification.IArchivingClientNotificationProcess archivingClientNotificationProcess, ISequoiaDataWarehouseDataProvider dataWarehouseDataProvider)
+        public JobArchiver(ISequoiaDataProvider sequoiaDataProvider, IArchivesDataProvider archivesDataProvider, IDocumentsManager documentsManager, IGenerateReports generateReports, ClientNotification.IArchivingClientNotificationProcess archivingClientNotificationProcess, ISequoiaDataWarehouseDataProvider dataWarehouseDataProvider)
         {
             m_SequoiaDataProvider = sequoiaDataProvider;
             m_ArchivesDataProvider = archivesDataProvider;

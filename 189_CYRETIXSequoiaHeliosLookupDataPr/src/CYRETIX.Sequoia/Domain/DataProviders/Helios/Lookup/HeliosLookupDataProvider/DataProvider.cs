@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CYRETIX.Common.Service.Utility;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.HeliosLookupDataProvider.CacheProvider;
-using CYRETIX.Sequoia.HeliosLookupDataProvider.Constants;
 using CYRETIX.Sequoia.HeliosLookupDataProvider.JsonDeserialization;
 using CYRETIX.Sequoia.HeliosLookupDataProvider.JsonDeserialization.DtoContainers;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
-using CYRETIX.Sequoia.ServerClient;
 using CYRETIX.Common.Logging;
 
 namespace CYRETIX.Sequoia.HeliosLookupDataProvider

@@ -10,8 +10,6 @@ using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
-using CYRETIX.Sequoia.Common.Domain.Search;
 using deliveryTermsLocation = CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration.deliveryTermsLocation;
 
 namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapperProviders
@@ -58,7 +56,7 @@ namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapper
                     buyer = MapParty(cdsDeclaration.Buyer),
                     representative = MapParty(cdsDeclaration.Representative),
                     totalPackages = cdsDeclaration.TotalPackages != null ? cdsDeclaration.TotalPackages.GetValueOrDefault().ToString() : null,
-                    representativeStatus = cdsDeclaration.Representation != default(RepresentationStatus) ? cdsDeclaration.Representation.ToString() : null,
+                    representativeStatus = cdsDeclaration.Representation != 0 ? cdsDeclaration.Representation.ToString() : null,
                     dispatchCountry = cdsDeclaration.DispatchCountry, //Mandatoy
                     destinationCountry = cdsDeclaration.DestinationCountry, //Mandatoy
                     arrivalTransportType = cdsDeclaration.TransportTypeOnArrival != null ? cdsDeclaration.TransportTypeOnArrival.GetValueOrDefault().ToString() : null,
@@ -85,12 +83,12 @@ namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapper
             if (!String.IsNullOrEmpty(cdsDeclaration.DeliveryTermsLocation))
             {
                 declarationData.deliveryTermsLocation.Item = cdsDeclaration.DeliveryTermsLocation;
-                declarationData.deliveryTermsLocation.ItemElementName = DeliveryTermsChoiceType.Location;
+                declarationData.deliveryTermsLocation.ItemElementName = DeliveryTermsChoiceType.deliveryTermsLocation;
             }
             else
             {
                 declarationData.deliveryTermsLocation.Item = cdsDeclaration.DeliveryTermsUnLocation;
-                declarationData.deliveryTermsLocation.ItemElementName = DeliveryTermsChoiceType.DeliveryTermsCodedLocation;
+                declarationData.deliveryTermsLocation.ItemElementName = DeliveryTermsChoiceType.deliveryTermsUnLocode;
             }
 
             if (String.IsNullOrEmpty(cdsDeclaration.DeliveryTermsLocation) && string.IsNullOrEmpty(cdsDeclaration.DeliveryTermsUnLocation))
@@ -169,12 +167,12 @@ namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapper
             if(!string.IsNullOrEmpty(domainItem.CountryOfOrigin))
             {
                 declarationItem.origin.Item = domainItem.CountryOfOrigin;
-                declarationItem.origin.ItemElementName = CountryChoiceType.Code;
+                declarationItem.origin.ItemElementName = CountryChoiceType.countryOfOrigin;
             }
             else if (!string.IsNullOrEmpty(domainItem.CountryPreferentialOrigin))
             {
                 declarationItem.origin.Item = domainItem.CountryPreferentialOrigin;
-                declarationItem.origin.ItemElementName = CountryChoiceType.StandardCountryCode;
+                declarationItem.origin.ItemElementName = CountryChoiceType.countryOfPreferentialOrigin;
             }
             else
             {

@@ -6,9 +6,7 @@ using System.Linq;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
-using CYRETIX.Sequoia.Api.Common.Domain.Cds.Common;
 using CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration;
-using CYRETIX.Sequoia.Api.Common.Domain.Cds.Place;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 
@@ -69,7 +67,7 @@ namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapper
                               declarant = MapParty(declarationToMap.Declarant),
                               carrier = MapParty(declarationToMap.Carrier),
                               representative = MapParty(declarationToMap.Representative),
-                              representativeStatus = declarationToMap.Representation == Representation.None ? null : declarationToMap.Representation.ToString(),
+                              representativeStatus = declarationToMap.Representation == 0 ? null : declarationToMap.Representation.ToString(),
                               dispatchCountry = declarationToMap.DispatchCountry,
                               destinationCountry = declarationToMap.DestinationCountry,
                               departureTransportIdentity = declarationToMap.TransportIdentityOnDeparture,

@@ -5,7 +5,6 @@ using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration;
-using CYRETIX.Sequoia.Api.Common.Domain.Cds.Place;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 
@@ -58,7 +57,7 @@ namespace CYRETIX.Sequoia.Service.Common.Api.CdsDeclaration.XmlDeclarationMapper
             icrDecl.representative = MapParty(cdsDeclaration.Representative);
                          
             icrDecl.totalPackages = cdsDeclaration.TotalPackages.HasValue ? cdsDeclaration.TotalPackages.Value.ToString() : null;
-            icrDecl.representativeStatus = cdsDeclaration.Representation != Representation.None ? cdsDeclaration.Representation.ToString() : null;
+            icrDecl.representativeStatus = cdsDeclaration.Representation != 0 ? cdsDeclaration.Representation.ToString() : null;
             icrDecl.dispatchCountry = cdsDeclaration.DispatchCountry;
             icrDecl.borderTransportMode = cdsDeclaration.BorderTransportMode.HasValue ? cdsDeclaration.BorderTransportMode.Value.ToString() : null;
             icrDecl.arrivalTransportType = cdsDeclaration.TransportTypeOnArrival.HasValue ? cdsDeclaration.TransportTypeOnArrival.Value.ToString() : null;
