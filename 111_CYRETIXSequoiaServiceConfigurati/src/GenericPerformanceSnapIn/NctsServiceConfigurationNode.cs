@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.ServiceConfiguration.Mmc.Ncts
     using System.IO;
     using CYRETIX.Sequoia.Configuration.PanelHost;
     using CYRETIX.Sequoia.Configuration.WcfConfiguration;
-    using Configuration.LoggingConfiguration;
+    using CYRETIX.Sequoia.Configuration.LoggingConfiguration;
 
     /// <summary>
     /// Configuration for the Sequoia Ncts Service

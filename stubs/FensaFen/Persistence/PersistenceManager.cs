@@ -222,7 +222,7 @@ namespace FensaFen.Persistence
     public TransactionSettings TransactionSettings { get; set; }
 
     /// <summary>The order in which entity types are written (parents first); the cache needs none.</summary>
-    public Type[] PersistenceOrder { get; set; }
+    public IList<Type> PersistenceOrder { get; set; }
 
     public void SetPersistenceOrder(Type[] pOrder) { PersistenceOrder = pOrder; }
   }

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Xml.Linq;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using FensaFen.Persistence;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.EdiMessages.CargoImp;

@@ -20,7 +20,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
 
             var cusdecMessage = (Cusdec055Message)Message;
             var nctsDeclaration = objectsToPopulate[0] as NctsDeclaration;
-            Guard.Check.ValidBusinessObject(nctsDeclaration);
+            Guard.Check.ValidBusinessObject<NctsDeclaration>(nctsDeclaration);
 
             RffSegmentTranslator.TranslateReferences(nctsDeclaration, cusdecMessage.References);
             nctsDeclaration.PersistenceManager.SaveChanges();

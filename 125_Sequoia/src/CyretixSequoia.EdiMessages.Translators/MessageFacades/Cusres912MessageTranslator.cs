@@ -42,7 +42,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
             response.CustomsStatus = response.PersistenceManager.GetEntity<CustomsStatus>(RdbQueryLibrary.GetCustomsStatusByCode(m_Message.GisGeneralIndicator.CustomsActionCode));
 
             var date = m_Message.Unb.MessageDate + m_Message.Unb.MessageTime;
-            response.DateOfEntry = EdiMessageDateTimeConverter.GetDateTime(date, DateTimeFormat.DateAndTime);
+            response.DateOfEntry = EdiMessageDateTimeConverter.GetDateTime(date, DateTimeFormat.YearMonthDayHourMinute);
 
             if (m_Message.RffSegments.Count > 0)
                 response.EntryNumber = m_Message.RffSegments[0].ReferenceNumber;

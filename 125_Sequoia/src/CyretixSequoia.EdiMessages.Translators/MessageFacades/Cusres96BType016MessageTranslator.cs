@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
         private void PopulateNctsDeclaration(NctsDeclaration nctsDeclaration)
         {
             var errorResponse = nctsDeclaration.AddErrorResponse();
-            errorResponse.RejectionDate = EdiMessageDateTimeConverter.GetDateTime(m_CusresMessage.DateTimeDetails[0].DateTimePeriod, DateTimeFormat.DateOnly);
+            errorResponse.RejectionDate = EdiMessageDateTimeConverter.GetDateTime(m_CusresMessage.DateTimeDetails[0].DateTimePeriod, DateTimeFormat.CenturyYearMonthDay);
             PopulateRejectionReason(errorResponse);
             PopulateFunctionalErrors(errorResponse);
         }

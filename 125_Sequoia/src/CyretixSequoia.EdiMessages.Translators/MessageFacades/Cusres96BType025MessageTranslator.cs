@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
             var dateTimeDetail =
                 m_CusresMessage.DateTimeDetails.Where(dtmSegment => dtmSegment.DateTimeQualifier == "261").First();
             nctsArrival.NctsMovement.GoodsReleaseDate = EdiMessageDateTimeConverter.GetDateTime
-                (dateTimeDetail.DateTimePeriod, DateTimeFormat.DateOnly);
+                (dateTimeDetail.DateTimePeriod, DateTimeFormat.CenturyYearMonthDay);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
 
             var nctsDeclaration = objectsToPopulate[0] as NctsDeclaration;
 
-            Guard.Check.ValidBusinessObject(nctsDeclaration);
+            Guard.Check.ValidBusinessObject<NctsDeclaration>(nctsDeclaration);
 
             DtmSegmentTranslator.TranslateDateDetails(nctsDeclaration, cusresMessage.DateTimeDetails);
             nctsDeclaration.PersistenceManager.SaveChanges();

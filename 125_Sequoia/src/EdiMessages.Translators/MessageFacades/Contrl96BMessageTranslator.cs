@@ -12,6 +12,7 @@ using FensaFen.Persistence;
 
 #endregion
 
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
 {
     public class Contrl96BMessageTranslator : IMessageTranslator

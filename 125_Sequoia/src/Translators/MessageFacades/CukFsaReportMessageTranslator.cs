@@ -1,3 +1,4 @@
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
 {
     #region Usings
@@ -163,7 +164,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
 
             reportTypeElement.Add(new XElement("customsLocationWhereEntrySubmittedEpu", new XAttribute("value", entryPointReferenceSegment.ReferenceNumber)));
             reportTypeElement.Add(new XElement("entryNumber", new XAttribute("value", entryNumberSegment.ReferenceNumber)));
-            reportTypeElement.Add(new XElement("entryDate", new XAttribute("value", string.IsNullOrEmpty(entryNumberSegment.DateTimePeriod) ? string.Empty : EdiMessageDateTimeConverter.GetDateTime(entryNumberSegment.DateTimePeriod, DateTimeFormat.Numeric6).ToString("dd/MM/yyyy"))));
+            reportTypeElement.Add(new XElement("entryDate", new XAttribute("value", string.IsNullOrEmpty(entryNumberSegment.DateTimePeriod) ? string.Empty : EdiMessageDateTimeConverter.GetDateTime(entryNumberSegment.DateTimePeriod, DateTimeFormat.YearMonthDay).ToString("dd/MM/yyyy"))));
         }
 
         private void PopulateConsignmentReference(XContainer header)

@@ -10,6 +10,7 @@ using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusres;
 using CYRETIX.Sequoia.EdiMessages.Translators.Properties;
 using FensaFen.Persistence;
 
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
 {
     public class Cusres96BType058MessageTranslator : IMessageTranslator

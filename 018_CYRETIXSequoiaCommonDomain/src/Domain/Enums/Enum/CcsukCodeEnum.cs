@@ -15,7 +15,10 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
         Fallback = 10,
         Ncts = 11,
         NctsCustoms = 12,
-        Drabenix = 13
+        Drabenix = 13,
+        Bags = 14,
+        Carton = 15,
+        Truck = 16
 
     }
 }

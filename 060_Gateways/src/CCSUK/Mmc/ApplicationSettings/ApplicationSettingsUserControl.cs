@@ -47,7 +47,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Mmc.MmcGatewaySnapIn.ApplicationSett
 
             if (txtVerifyPassword.Text != txtLoginPassword.Text)
             {
-                errorList.Add(Common.Properties.Resources.CcsukGatewaySettingsApplicationPasswordsDoNotMatchMessage);
+                errorList.Add(Common.Properties.Resources.DormelioGatewaySettingsApplicationPasswordsDoNotMatchMessage);
             }
 
             return errorList;

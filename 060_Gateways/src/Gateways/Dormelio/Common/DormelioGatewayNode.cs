@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Reflection;
 using System.IO;
-using CYRETIX.Sequoia.Gateways.Dormelio.Common.DormelioConfiguration;
+using CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration;
 using CYRETIX.Sequoia.Gateways.Dormelio.Mmc.MmcGatewaySnapIn.ApplicationSettings;
 using CYRETIX.Sequoia.MmcFramework;
 using Microsoft.ManagementConsole;
@@ -26,7 +26,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Mmc.MmcGatewaySnapIn
         /// Gets or sets the gateway settings.
         /// </summary>
         /// <value>The gateway settings.</value>
-        protected DormelioGatewaySettings GatewaySettings { get; set; }
+        protected CcsukGatewaySettings GatewaySettings { get; set; }
 
         /// <summary>
         /// Gets or sets the hosted presenters.
@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Mmc.MmcGatewaySnapIn
         /// Initializes a new instance of the <see cref="DormelioGatewayNode"/> class.
         /// </summary>
         /// <param name="gatewaySettings">The gateway settings.</param>
-        public DormelioGatewayNode(DormelioGatewaySettings gatewaySettings)
+        public DormelioGatewayNode(CcsukGatewaySettings gatewaySettings)
         {
             GatewaySettings = gatewaySettings;
 

@@ -52,7 +52,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
             {
                 string dateTimeString = m_Message.Unb.MessageDate + m_Message.Unb.MessageTime;
 
-                fsuDetail.UpdateTime = EdiMessageDateTimeConverter.GetDateTime(dateTimeString, DateTimeFormat.YYMMDD_HHMM);
+                fsuDetail.UpdateTime = EdiMessageDateTimeConverter.GetDateTime(dateTimeString, DateTimeFormat.YearMonthDayHourMinute);
             }
 
             SetDomainValuesFromMessage(fsuDetail);

@@ -7,6 +7,7 @@ using CYRETIX.Sequoia.EdiMessages.Translators.Properties;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
 {
     public class CuscarFcsMessageTranslator : IMessageTranslator

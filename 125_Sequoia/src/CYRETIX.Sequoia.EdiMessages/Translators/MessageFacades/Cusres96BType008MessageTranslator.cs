@@ -10,6 +10,7 @@ using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusres;
 using FensaFen.Persistence;
 using CYRETIX.Sequoia.EdiMessages.Translators.Properties;
 
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
 {
     internal class Cusres96BType008MessageTranslator : IMessageTranslator
@@ -66,7 +67,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
             //Obtain an NctsErrorResponse record
             var newErrorResponse = nctsArrival.AddErrorResponse();
             newErrorResponse.RejectionDate = EdiMessageDateTimeConverter.GetDateTime(
-                m_CusresMessage.DateTimeDetails[0].DateTimePeriod, DateTimeFormat.YYYYMMDD);
+                m_CusresMessage.DateTimeDetails[0].DateTimePeriod, DateTimeFormat.CenturyYearMonthDay);
             PopulateRejectionReasonForArrival(newErrorResponse);
             PopulateFunctionalErrors(newErrorResponse);
         }

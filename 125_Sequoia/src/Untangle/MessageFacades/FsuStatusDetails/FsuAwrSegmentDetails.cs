@@ -1,6 +1,6 @@
 using System.Text;
 using CYRETIX.Sequoia.EdiMessages.CargoImp;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 
 namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.FsuStatusDetails
 {

@@ -1,5 +1,5 @@
 using CYRETIX.Sequoia.EdiMessages.CargoImp;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 
 namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.FsuStatusDetails
 {

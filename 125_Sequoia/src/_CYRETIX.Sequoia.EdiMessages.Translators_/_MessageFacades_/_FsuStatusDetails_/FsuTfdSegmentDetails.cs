@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.EdiMessages.CargoImp;
 
 namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.FsuStatusDetails

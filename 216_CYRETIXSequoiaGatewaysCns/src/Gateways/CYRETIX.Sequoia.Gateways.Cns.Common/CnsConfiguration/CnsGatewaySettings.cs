@@ -13,7 +13,6 @@ using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Configuration.GatewaysCommon;
-using CYRETIX.Sequoia.Configuration.GatewaysCommon.Wrappers;
 
 namespace CYRETIX.Sequoia.Gateways.Cns.Common.CnsConfiguration
 {

@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using CYRETIX.Common.Winforms.WindowsServiceControl;
 using CYRETIX.Sequoia.Common.Validation;
-using CYRETIX.Sequoia.Gateways.Dormelio.Common.DormelioConfiguration;
+using CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration;
 using CYRETIX.Sequoia.MmcFramework;
 using CYRETIX.Sequoia.Gateways.Dormelio.Common.Properties;
 using CYRETIX.Sequoia.Configuration.PanelHost;
@@ -33,7 +33,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Mmc.MmcGatewaySnapIn.ApplicationSett
         /// <summary>
         /// Get DORMELIO Gateway Settings
         /// </summary>
-        public DormelioGatewaySettings DormelioGatewaySettings { get; private set; }
+        public CcsukGatewaySettings CcsukGatewaySettings { get; private set; }
         
         /// <summary>
         /// Gets the binding source.
@@ -51,9 +51,9 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Mmc.MmcGatewaySnapIn.ApplicationSett
         /// Initializes a new instance of the <see cref="ApplicationSettingsPresenter"/> class.
         /// </summary>
         /// <param name="dormelioGatewaySettings">The DORMELIO gateway settings.</param>
-        public ApplicationSettingsPresenter(DormelioGatewaySettings dormelioGatewaySettings)
+        public ApplicationSettingsPresenter(CcsukGatewaySettings dormelioGatewaySettings)
         {
-            DormelioGatewaySettings = dormelioGatewaySettings;
+            CcsukGatewaySettings = dormelioGatewaySettings;
             
             ApplicationSettingsUserControl = new ApplicationSettingsUserControl(this);
 
@@ -79,8 +79,8 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Mmc.MmcGatewaySnapIn.ApplicationSett
         /// </summary>
         private void SetupBindingSource()
         {
-            BindingSource = new BindingSource { DataSource = DormelioGatewaySettings };
-            ApplicationSettingsUserControl.SetPasswordVerification(DormelioGatewaySettings.Password);
+            BindingSource = new BindingSource { DataSource = CcsukGatewaySettings };
+            ApplicationSettingsUserControl.SetPasswordVerification(CcsukGatewaySettings.Password);
         }
 
         /// <summary>
@@ -89,8 +89,8 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Mmc.MmcGatewaySnapIn.ApplicationSett
         public bool Save()
         {
             BindingSource.EndEdit();
-            DormelioGatewaySettings.SaveChanges();
-            DormelioGatewaySettings.ReadSettings();
+            CcsukGatewaySettings.SaveChanges();
+            CcsukGatewaySettings.ReadSettings();
             return true;
         }
 
@@ -103,7 +103,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Mmc.MmcGatewaySnapIn.ApplicationSett
             Collection<string> errors = new Collection<string>();
             BindingSource.EndEdit();
 
-            foreach (IFailedValidationResult result in DormelioGatewaySettings.ValidateThis())
+            foreach (IFailedValidationResult result in CcsukGatewaySettings.ValidateThis())
             {
                 errors.Add(result.ErrorMessage);
             }

@@ -5,7 +5,7 @@ using System.Security.Permissions;
 using System.Text;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Configuration.PanelHost;
-using CYRETIX.Sequoia.Gateways.Dormelio.Common.DormelioConfiguration;
+using CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration;
 using CYRETIX.Sequoia.Gateways.Dormelio.Common.Properties;
 using CYRETIX.Sequoia.Gateways.Dormelio.Mmc.MmcGatewaySnapIn.ApplicationSettings;
 using Microsoft.ManagementConsole;
@@ -41,7 +41,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Mmc.MmcGatewaySnapIn
             }
 
             this.SmallImages.Add(Resources.imgGateway);
-            var gatewaySettings = new DormelioGatewaySettings();
+            var gatewaySettings = new CcsukGatewaySettings();
 
             if (gatewaySettings.ReadSettings())
             {

@@ -12,17 +12,17 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory04A.Cu
         {
             if (message.DateOfEntry != null)
             {
-                sadAcceptanceResponse.EntryTime = EdiMessageDateTimeConverter.GetDateTime(message.DateOfEntry.DateTime, DateTimeFormat.Ccyymmddhhmm);
+                sadAcceptanceResponse.EntryTime = EdiMessageDateTimeConverter.GetDateTime(message.DateOfEntry.DateTime, DateTimeFormat.CenturyYearMonthDayHourMinute);
             }
 
             if (message.DateTraderPresentDocumentsToCustoms != null)
             {
-                sadAcceptanceResponse.LatestPresentationTime = EdiMessageDateTimeConverter.GetDateTime(message.DateTraderPresentDocumentsToCustoms.DateTime, DateTimeFormat.Ccyymmddhhmm);
+                sadAcceptanceResponse.LatestPresentationTime = EdiMessageDateTimeConverter.GetDateTime(message.DateTraderPresentDocumentsToCustoms.DateTime, DateTimeFormat.CenturyYearMonthDayHourMinute);
             }
 
             if (message.EntryAcceptance != null)
             {
-                sadAcceptanceResponse.AcceptanceTime = EdiMessageDateTimeConverter.GetDateTime(message.EntryAcceptance.DateTime, DateTimeFormat.Ccyymmddhhmm);
+                sadAcceptanceResponse.AcceptanceTime = EdiMessageDateTimeConverter.GetDateTime(message.EntryAcceptance.DateTime, DateTimeFormat.CenturyYearMonthDayHourMinute);
             }
         }
 
@@ -30,27 +30,27 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory04A.Cu
         {
             if (message.DateTraderPresentDocumentsToCustoms != null)
             {
-                sadAcceptanceResponse.LatestPresentationTime = EdiMessageDateTimeConverter.GetDateTime(message.DateTraderPresentDocumentsToCustoms.DateTime, DateTimeFormat.Ccyymmddhhmm);
+                sadAcceptanceResponse.LatestPresentationTime = EdiMessageDateTimeConverter.GetDateTime(message.DateTraderPresentDocumentsToCustoms.DateTime, DateTimeFormat.CenturyYearMonthDayHourMinute);
             }
 
             if (message.EntryAcceptance != null)
             {
-                sadAcceptanceResponse.AcceptanceTime = EdiMessageDateTimeConverter.GetDateTime(message.EntryAcceptance.DateTime, DateTimeFormat.Ccyymmddhhmm);
+                sadAcceptanceResponse.AcceptanceTime = EdiMessageDateTimeConverter.GetDateTime(message.EntryAcceptance.DateTime, DateTimeFormat.CenturyYearMonthDayHourMinute);
             }
 
             if (message.GoodsArrival != null)
             {
-                sadAcceptanceResponse.ArrivalTime = EdiMessageDateTimeConverter.GetDateTime(message.GoodsArrival.DateTime, DateTimeFormat.Ccyymmddhhmm);
+                sadAcceptanceResponse.ArrivalTime = EdiMessageDateTimeConverter.GetDateTime(message.GoodsArrival.DateTime, DateTimeFormat.CenturyYearMonthDayHourMinute);
             }
 
             if (message.GoodsDeparted != null)
             {
-                sadAcceptanceResponse.DepartureTime = EdiMessageDateTimeConverter.GetDateTime(message.GoodsDeparted.DateTime, DateTimeFormat.Ccyymmdd);
+                sadAcceptanceResponse.DepartureTime = EdiMessageDateTimeConverter.GetDateTime(message.GoodsDeparted.DateTime, DateTimeFormat.CenturyYearMonthDay);
             }
 
             if (message.PermissionToProgress != null)
             {
-                sadAcceptanceResponse.ProgressPermissionTime = EdiMessageDateTimeConverter.GetDateTime(message.PermissionToProgress.DateTime, DateTimeFormat.Ccyymmddhhmm);
+                sadAcceptanceResponse.ProgressPermissionTime = EdiMessageDateTimeConverter.GetDateTime(message.PermissionToProgress.DateTime, DateTimeFormat.CenturyYearMonthDayHourMinute);
             }
         }
 
@@ -86,7 +86,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory04A.Cu
         {
             if (message.DtmAcceptanceDateTime != null)
             {
-                sadAcceptanceResponse.AcceptanceTime = EdiMessageDateTimeConverter.GetDateTime(message.DtmAcceptanceDateTime.AcceptanceDateTime, DateTimeFormat.Ccyymmddhhmm);
+                sadAcceptanceResponse.AcceptanceTime = EdiMessageDateTimeConverter.GetDateTime(message.DtmAcceptanceDateTime.AcceptanceDateTime, DateTimeFormat.CenturyYearMonthDayHourMinute);
             }
         }
 

@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory912.Cu
 
             if (string.IsNullOrEmpty(segment.DateTimePeriod) == false)
             {
-                acceptanceResponse.EntryTime = EdiMessageDateTimeConverter.GetDateTime(segment.DateTimePeriod, DateTimeFormat.Ccyymmdd);
+                acceptanceResponse.EntryTime = EdiMessageDateTimeConverter.GetDateTime(segment.DateTimePeriod, DateTimeFormat.CenturyYearMonthDay);
             }
         }
 

@@ -136,7 +136,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory96B.Cu
                 return;
             }
 
-            transitCustomsOffice.TransitArrivalTime = EdiMessageDateTimeConverter.GetDateTime(locSegment.RelatedLocationOneIdentification.PlaceIdentification, DateTimeFormat.Normal);
+            transitCustomsOffice.TransitArrivalTime = EdiMessageDateTimeConverter.GetDateTime(locSegment.RelatedLocationOneIdentification.PlaceIdentification, DateTimeFormat.CenturyYearMonthDayHourMinute);
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory00A
             depResponse.EpuNUmber = m_Message.LocGoodsLocationIncludingEpu.EpuNumber;
             depResponse.GoodsArrivalDateTime = EdiMessageDateTimeConverter.GetDateTime(
                 m_Message.DtmGoodsArrivedDateAndTime.GoodsArrivedDateAndTime,
-                DateTimeFormat.Format_102);
+                DateTimeFormat.CenturyYearMonthDay);
             depResponse.IcsCode = GetIcsCode(FetchIscCodeFromMessage(m_Message), depResponse.PersistenceManager);
             depResponse.EntryRoute = GetEntryRoute(m_Message.ErsGroupOneSegmentCollection[0].GeiRoe.RouteOfEntry, depResponse.PersistenceManager);
             depResponse.StatusOfExportEntry = GetStatusOfEntryRoute(FetchSoeRouteFromMessage(m_Message), depResponse.PersistenceManager);

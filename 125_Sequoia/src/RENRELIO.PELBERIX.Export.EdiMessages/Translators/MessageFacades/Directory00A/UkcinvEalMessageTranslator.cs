@@ -30,7 +30,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory00A
             
             DepResponse newDepResponse = newDepHeader.AddResponse();
             newDepResponse.EpuNUmber = m_Message.LocGoodsLocationIncludingEpu.EpuNumber;
-            newDepResponse.GoodsArrivalDateTime = EdiMessageDateTimeConverter.GetDateTime(m_Message.DtmGoodsArrivedDateAndTime.GoodsArrivedDateAndTime, DateTimeFormat.DateTimeWithSeconds);
+            newDepResponse.GoodsArrivalDateTime = EdiMessageDateTimeConverter.GetDateTime(m_Message.DtmGoodsArrivedDateAndTime.GoodsArrivedDateAndTime, DateTimeFormat.CenturyYearMonthDayHourMinute);
             newDepResponse.IcsCode = GetIcsCode(FetchIscCodeFromMessage(m_Message), newDepResponse.PersistenceManager);
             newDepResponse.EntryRoute = GetEntryRoute(m_Message.GeiRoe.RouteOfEntry, newDepResponse.PersistenceManager);
             newDepResponse.StatusOfExportEntry = GetStatusOfEntryRoute(FetchSoeRouteFromMessage(m_Message), newDepResponse.PersistenceManager);

@@ -100,7 +100,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
             {
                 try
                 {
-                    shipment.FhlStatus = (int)SubmissionStatus.Rejected;
+                    shipment.FhlStatus = ErrorsNotified;
                     shipment.FhlStatusDateTime = DateTime.Now;
                     shipment.PersistenceManager.SaveChanges();
                     break;

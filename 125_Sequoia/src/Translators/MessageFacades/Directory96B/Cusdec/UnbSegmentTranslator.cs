@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory96B.Cu
         {
             nctsDeclaration.NctsMovement.IntoTransitDate = EdiMessageDateTimeConverter.GetDateTime(
                 cusdec029Message.Unb.MessageDate + cusdec029Message.Unb.MessageTime,
-                DateTimeFormat.YYMMDDHHMM);
+                DateTimeFormat.YearMonthDayHourMinute);
         }
     }
 }

@@ -14,11 +14,11 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory912.Cu
                 agentInventory.AirWaybillHouse = segment.HouseBillNumber;
             }
             agentInventory.CcsCreationTime = EdiMessageDateTimeConverter.GetDateTime(segment.CreationDateTime,
-                                                                                     DateTimeFormat.Ccs);
+                                                                                     DateTimeFormat.YearMonthDayHourMinute);
             if (!string.IsNullOrEmpty(segment.Status1DateTime))
             {
                 agentInventory.Status1Set = EdiMessageDateTimeConverter.GetDateTime(segment.Status1DateTime,
-                                                                                    DateTimeFormat.Ccs);
+                                                                                    DateTimeFormat.YearMonthDayHourMinute);
             }
             agentInventory.IsMaster = false;
         }
@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory912.Cu
             }
             else
             {
-                agentInventory.Status1Set = EdiMessageDateTimeConverter.GetDateTime(segment.Status1, DateTimeFormat.Ccs);
+                agentInventory.Status1Set = EdiMessageDateTimeConverter.GetDateTime(segment.Status1, DateTimeFormat.YearMonthDayHourMinute);
             }
 
             if (agentInventory.IsMaster == null)

@@ -17,22 +17,22 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory96B.Cu
                 switch (date.DateTimeQualifier)
                 {
                     case controlDateQualifier:
-                        declaration.NctsDeclarationHeader.ControlDate = EdiMessageDateTimeConverter.GetDateTime(date.DateTimePeriod, DateTimeFormat.Date);
+                        declaration.NctsDeclarationHeader.ControlDate = EdiMessageDateTimeConverter.GetDateTime(date.DateTimePeriod, DateTimeFormat.CenturyYearMonthDay);
                         break;
                     case declarationDateQualifier:
-                        declaration.NctsDeclarationHeader.DeclarationDate = EdiMessageDateTimeConverter.GetDateTime(date.DateTimePeriod, DateTimeFormat.Date);
+                        declaration.NctsDeclarationHeader.DeclarationDate = EdiMessageDateTimeConverter.GetDateTime(date.DateTimePeriod, DateTimeFormat.CenturyYearMonthDay);
                         break;
                     case controlDateLimitQualifier:
-                        declaration.NctsDeclarationHeader.ControlDateLimit = EdiMessageDateTimeConverter.GetDateTime(date.DateTimePeriod, DateTimeFormat.Date);
+                        declaration.NctsDeclarationHeader.ControlDateLimit = EdiMessageDateTimeConverter.GetDateTime(date.DateTimePeriod, DateTimeFormat.CenturyYearMonthDay);
                         break;
                     case acceptanceDateQualifier:
-                        declaration.NctsDeclarationHeader.AcceptanceDate = EdiMessageDateTimeConverter.GetDateTime(date.DateTimePeriod, DateTimeFormat.Date);
+                        declaration.NctsDeclarationHeader.AcceptanceDate = EdiMessageDateTimeConverter.GetDateTime(date.DateTimePeriod, DateTimeFormat.CenturyYearMonthDay);
                         break;
                     case issuingDateQualifier:
-                        declaration.NctsDeclarationHeader.IssuingDate = EdiMessageDateTimeConverter.GetDateTime(date.DateTimePeriod, DateTimeFormat.Date);
+                        declaration.NctsDeclarationHeader.IssuingDate = EdiMessageDateTimeConverter.GetDateTime(date.DateTimePeriod, DateTimeFormat.CenturyYearMonthDay);
                         break;
                     case controlDateSecondaryQualifier:
-                        declaration.NctsDeclarationHeader.ControlDate = EdiMessageDateTimeConverter.GetDateTime(date.DateTimePeriod, DateTimeFormat.Date);
+                        declaration.NctsDeclarationHeader.ControlDate = EdiMessageDateTimeConverter.GetDateTime(date.DateTimePeriod, DateTimeFormat.CenturyYearMonthDay);
                         break;
                     default:
                         throw new InvalidOperationException(string.Format("Unexpected {0} DTM segment found", date.DateTimeQualifier));

@@ -3,7 +3,7 @@ using System.Text;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.CargoImp;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using System.Reflection;
 
 namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.FsuStatusDetails

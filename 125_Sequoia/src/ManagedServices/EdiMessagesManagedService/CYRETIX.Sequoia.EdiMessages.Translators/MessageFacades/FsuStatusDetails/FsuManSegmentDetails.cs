@@ -1,5 +1,5 @@
 using System.Text;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.CargoImp;
 

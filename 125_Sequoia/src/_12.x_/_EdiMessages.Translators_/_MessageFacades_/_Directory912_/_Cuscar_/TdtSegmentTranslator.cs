@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory912.Cu
             }
             else
             {
-                agentInventory.FlightDate = EdiMessageDateTimeConverter.GetDateTime(segment.ArrivalDate, DateTimeFormat.Date);
+                agentInventory.FlightDate = EdiMessageDateTimeConverter.GetDateTime(segment.ArrivalDate, DateTimeFormat.YearMonthDay);
             }
 
             if (!string.IsNullOrEmpty(segment.CarrierCode))

@@ -15,6 +15,11 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand
         /// <summary>
         /// This should not be used.  This indicates a programming error
         /// </summary>
-        None
+        None,
+
+        /// <summary>
+        /// No rule providers are registered up front: the rules are found when they are asked for
+        /// </summary>
+        OnDemand
     }
 }

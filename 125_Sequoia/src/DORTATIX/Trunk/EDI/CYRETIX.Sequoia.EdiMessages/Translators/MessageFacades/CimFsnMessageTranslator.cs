@@ -2,7 +2,6 @@ using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.EdiMessages.CargoImp.Fsn;
-using CYRETIX.Sequoia.EdiMessages.EdiMessageBusinessObjectTranslators;
 using FensaFen.Persistence;
 using CYRETIX.Sequoia.Common.Resources;
 
@@ -58,7 +57,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
             agentInventory.AgentReference = string.IsNullOrEmpty(fsnMessage.AgentReference) ? string.Empty : fsnMessage.AgentReference;
             agentInventory.CustomsStatus = agentInventory.PersistenceManager.GetEntity<CustomsStatus>(RdbQueryLibrary.GetCustomsStatusByCode(fsnMessage.CustomsStatusCode));
             agentInventory.CustomsSummaryText = fsnMessage.CustomsStatusText;
-            agentInventory.CustomsSummaryTime = EdiMessageDateTimeConverter.GetDateTime(fsnMessage.DateTimeOfCustomsAction, DateTimeFormat.CCYYMMDDHHMM);
+            agentInventory.CustomsSummaryTime = EdiMessageDateTimeConverter.GetDateTime(fsnMessage.DateTimeOfCustomsAction, DateTimeFormat.CenturyYearMonthDayHourMinute);
             agentInventory.ModifiedOn = System.DateTime.Now;
         }
 
@@ -73,7 +72,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
             ertsInventory.AgentReference = string.IsNullOrEmpty(fsnMessage.AgentReference) ? string.Empty : fsnMessage.AgentReference;
             ertsInventory.CustomsStatus = ertsInventory.PersistenceManager.GetEntity<CustomsStatus>(RdbQueryLibrary.GetCustomsStatusByCode(fsnMessage.CustomsStatusCode));
             ertsInventory.CustomsSummaryText = fsnMessage.CustomsStatusText;
-            ertsInventory.CustomsSummaryTime = EdiMessageDateTimeConverter.GetDateTime(fsnMessage.DateTimeOfCustomsAction, DateTimeFormat.CCYYMMDDHHMM);
+            ertsInventory.CustomsSummaryTime = EdiMessageDateTimeConverter.GetDateTime(fsnMessage.DateTimeOfCustomsAction, DateTimeFormat.CenturyYearMonthDayHourMinute);
             ertsInventory.ModifiedOn = System.DateTime.Now;
         }
     }

@@ -5,10 +5,10 @@ using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Contrl;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Contrl.Edcs;
-using CYRETIX.Sequoia.EdiMessages.EdiMessageBusinessObjectTranslators;
 using FensaFen.Persistence;
 using CYRETIX.Sequoia.BusinessObjectModel;
 
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
 {
     public class Contrl2MessageTranslator : IMessageTranslator

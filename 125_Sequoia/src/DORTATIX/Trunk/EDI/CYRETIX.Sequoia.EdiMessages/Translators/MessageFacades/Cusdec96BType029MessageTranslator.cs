@@ -4,7 +4,6 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusdec;
-using CYRETIX.Sequoia.EdiMessages.EdiMessageBusinessObjectTranslators;
 using FensaFen.Common;
 using FensaFen.Persistence;
 using CYRETIX.Sequoia.Common.Resources;

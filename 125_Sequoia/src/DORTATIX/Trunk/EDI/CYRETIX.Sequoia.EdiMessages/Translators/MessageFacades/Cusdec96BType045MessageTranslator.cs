@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusdec;
-using CYRETIX.Sequoia.EdiMessages.EdiMessageBusinessObjectTranslators;
 using CYRETIX.Sequoia.Common.Resources;
 
 namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
@@ -70,7 +69,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
             }
 
             nctsMovement.WriteOffDate = EdiMessageDateTimeConverter.GetDateTime(dtmSegment.DateTimePeriod,
-                                                                                         DateTimeFormat.CCYYMMDD);
+                                                                                         DateTimeFormat.CenturyYearMonthDay);
         }
     }
 }

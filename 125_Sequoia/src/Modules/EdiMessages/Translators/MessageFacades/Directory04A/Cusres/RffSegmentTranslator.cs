@@ -136,7 +136,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory04A.Cu
                 {
                     sadAcceptanceResponse.EntryTime = EdiMessageDateTimeConverter.GetDateTime(
                         message.EntryReference.Number.Substring(12, 10),
-                        DateTimeFormat.Edifact_yyMMddHHmm);
+                        DateTimeFormat.YearMonthDayHourMinute);
                 }
                 sadAcceptanceResponse.EntryVersionNumber = message.EntryReference.VersionNumber;
             }

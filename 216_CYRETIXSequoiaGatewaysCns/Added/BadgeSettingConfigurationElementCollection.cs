@@ -1,0 +1,44 @@
+// Written for the build: the CNS gateway's <badges> collection of gatewayConfiguration, which CnsGatewaySettings, the CNS gateway (103) and its snap-in (104) use
+// and no file of the first commit holds; taken over from the MCP gateway's BadgeSettingConfigurationElementCollection (218), the same CHIEF badge settings.
+namespace CYRETIX.Sequoia.Gateways.Cns.Common.CnsConfiguration
+{
+    using System;
+    using System.Configuration;
+
+    [ConfigurationCollection(typeof(BadgeSettingConfigurationElement), AddItemName = "badge")]
+    public class BadgeSettingConfigurationElementCollection : ConfigurationElementCollection
+    {
+        public new BadgeSettingConfigurationElement this[int index] { get { return (BadgeSettingConfigurationElement)BaseGet(index); } }
+        public new BadgeSettingConfigurationElement this[string key] { get { return (BadgeSettingConfigurationElement)BaseGet(key); } }
+
+        protected override ConfigurationElement CreateNewElement()
+        {
+            return new BadgeSettingConfigurationElement();
+        }
+
+        protected override Object GetElementKey(ConfigurationElement element)
+        {
+            return ((BadgeSettingConfigurationElement)element).ChiefRole;
+        }
+
+        public void Add(BadgeSettingConfigurationElement elementToAdd)
+        {
+            BaseAdd(elementToAdd);
+        }
+
+        public override bool IsReadOnly()
+        {
+            return false;
+        }
+
+        public void Remove(BadgeSettingConfigurationElement elementToRemove)
+        {
+            if (elementToRemove == null)
+            {
+                return;
+            }
+
+            BaseRemove(elementToRemove.ChiefRole);
+        }
+    }
+}
