@@ -2,6 +2,10 @@
 using System;
 
 namespace DevExpress.Data {
+  /// <summary>The data controller of bound lists; the stand-in does no threading checks, so the switch is only kept.</summary>
+  public static class CurrencyDataController {
+    public static bool DisableThreadingProblemsDetection { get; set; }
+  }
   public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
   public enum ColumnSortOrder { None, Ascending, Descending }
 }

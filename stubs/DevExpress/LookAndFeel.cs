@@ -1,8 +1,13 @@
 // Stand-in for DevExpress.LookAndFeel, DevExpress.Skins and DevExpress.UserSkins (DevExpress skins): skins are not drawn
 // here, so registering skins and choosing a skin only record the choice.
 namespace DevExpress.LookAndFeel {
+  public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
   public class UserLookAndFeel {
     public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+    public UserLookAndFeel ActiveLookAndFeel { get { return this; } }
+    public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+    public bool UseDefaultLookAndFeel { get; set; } = true;
+    public bool UseWindowsXPTheme { get; set; }
     public string SkinName { get; private set; } = "DevExpress Style";
     public void SetSkinStyle(string skinName) { SkinName = skinName; }
   }

@@ -23,7 +23,9 @@ namespace DevExpress.Utils {
     }
   }
 
+  public enum WordWrap { Default, Wrap, NoWrap }
   public class TextOptions {
+    public WordWrap WordWrap { get; set; }
     public HorzAlignment HAlignment { get; set; }
     public VertAlignment VAlignment { get; set; }
   }
@@ -32,6 +34,7 @@ namespace DevExpress.Utils {
     public bool UseForeColor { get; set; }
     public bool UseBackColor { get; set; }
     public bool UseFont { get; set; }
+    public bool UseTextOptions { get; set; }
   }
 
   /// <summary>An appearance as the designer writes it for editor buttons.</summary>
@@ -47,6 +50,8 @@ namespace DevExpress.Utils {
     public AppearanceOptions Options { get; } = new AppearanceOptions();
     public Color ForeColor { get; set; }
     public Color BackColor { get; set; }
+    /// <summary>The end colour of a gradient background.</summary>
+    public Color BackColor2 { get; set; }
     public TextOptions TextOptions { get; } = new TextOptions();
     public Font Font { get; set; }
   }

@@ -13,6 +13,9 @@ namespace DevExpress.XtraBars {
   public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
   public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
   public enum BarItemLinkAlignment { Default, Left, Right }
+  public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+  public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
+  public enum BarStaticItemSize { None, Content, Spring }
   public enum BarLinkUserDefines { None = 0, Caption = 1, Glyph = 2, PaintStyle = 4, KeyTip = 8, Width = 16 }
 
   public class ItemClickEventArgs : EventArgs {
@@ -38,6 +41,12 @@ namespace DevExpress.XtraBars {
     public BarItemPaintStyle PaintStyle { get; set; }
     public BorderStyles Border { get; set; }
     public StringAlignment TextAlignment { get; set; }
+    public object Tag { get; set; }
+    public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    /// <summary>The caption's font.</summary>
+    public Font Font { get { return Appearance.Font ?? Control.DefaultFont; } }
+    BarItemVisibility visibility;
+    public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Update(); } }
 
     public event ItemClickEventHandler ItemClick;
     public event ItemClickEventHandler ItemDoubleClick;
@@ -47,6 +56,7 @@ namespace DevExpress.XtraBars {
     protected void PerformDoubleClick() { ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(this, null)); }
 
     /// <summary>The ToolStrip item showing this bar item (made once).</summary>
+    internal ToolStripItem ToolStripItemOrNull { get { return toolStripItem; } }
     internal ToolStripItem ToolStripItem {
       get {
         if (toolStripItem == null) {
@@ -78,6 +88,7 @@ namespace DevExpress.XtraBars {
       toolStripItem.ToolTipText = hint;
       toolStripItem.Image = glyph;
       toolStripItem.Enabled = enabled;
+      toolStripItem.Visible = visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
       toolStripItem.DisplayStyle = glyph == null || PaintStyle == BarItemPaintStyle.CaptionGlyph
         ? (glyph == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText) : ToolStripItemDisplayStyle.Image;
     }
@@ -87,9 +98,24 @@ namespace DevExpress.XtraBars {
     public BarButtonItem() { }
     /// <summary>A button item with the caption, added to the manager's items.</summary>
     public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
+    public BarButtonStyle ButtonStyle { get; set; }
+    bool down;
+    /// <summary>Whether a check-style button is pressed; a click toggles it.</summary>
+    public bool Down { get { return down; } set { down = value; Update(); } }
+    protected override ToolStripItem CreateToolStripItem() {
+      var button = new ToolStripButton();
+      button.Click += delegate { if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown) Down = !Down; PerformClick(); };
+      return button;
+    }
+    protected override void Update() {
+      base.Update();
+      var button = ToolStripItemOrNull as ToolStripButton;
+      if (button != null) button.Checked = down;
+    }
   }
 
   public class BarStaticItem : BarItem {
+    public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
     protected override ToolStripItem CreateToolStripItem() { return new ToolStripLabel(); }
   }
 
@@ -174,6 +200,34 @@ namespace DevExpress.XtraBars {
     public BarDockStyle DockStyle { get; set; }
     public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
     public OptionsBar OptionsBar { get; } = new OptionsBar();
+    /// <summary>The manager whose Bars hold this bar.</summary>
+    public BarManager Manager { get; internal set; }
+    public BarDockControl StandaloneBarDockControl { get; set; }
+    /// <summary>The links shown on the bar.</summary>
+    public Collection<BarItemLink> ItemLinks { get; } = new Collection<BarItemLink>();
+    public void AddItems(BarItem[] items) { foreach (var item in items) ItemLinks.Add(new BarItemLink(item)); }
+    /// <summary>The bar's painted layout: none here, bars are not painted by this stand-in.</summary>
+    internal DevExpress.XtraBars.ViewInfo.BarControlViewInfo ViewInfo { get { return null; } }
+  }
+
+  public class BarItemLink {
+    public BarItemLink(BarItem item) { Item = item; }
+    public BarItem Item { get; private set; }
+  }
+
+  public class BarCollection : ListOf<Bar> {
+    readonly BarManager manager;
+    public BarCollection(BarManager manager) { this.manager = manager; }
+    protected override void InsertItem(int index, Bar item) { base.InsertItem(index, item); item.Manager = manager; }
+  }
+
+  public static class BarItemsExtensions {
+    /// <summary>Makes a button with the caption and adds it to the items.</summary>
+    public static BarButtonItem CreateButton(this ListOf<BarItem> items, string caption) {
+      var button = new BarButtonItem { Caption = caption };
+      items.Add(button);
+      return button;
+    }
   }
 
   public class BarDockControl : Control { }
@@ -190,7 +244,8 @@ namespace DevExpress.XtraBars {
     public bool AllowQuickCustomization { get; set; }
     public Control Form { get; set; }
     public int MaxItemId { get; set; }
-    public ListOf<Bar> Bars { get; } = new ListOf<Bar>();
+    public ListOf<Bar> Bars { get { return bars ?? (bars = new BarCollection(this)); } }
+    BarCollection bars;
     public ListOf<BarDockControl> DockControls { get; } = new ListOf<BarDockControl>();
     public ListOf<BarItem> Items { get; } = new ListOf<BarItem>();
     public ListOf<RepositoryItem> RepositoryItems { get; } = new ListOf<RepositoryItem>();

@@ -38,6 +38,19 @@ namespace DevExpress.XtraEditors {
 
     public event EventHandler EditValueChanged;
 
+    /// <summary>The error shown beside the editor (none when empty).</summary>
+    public string ErrorText { get { return errorText; } set { errorText = value ?? string.Empty; ErrorTextChanged(); } }
+    public System.Drawing.Image ErrorIcon { get; set; }
+    string errorText = string.Empty;
+    ErrorProvider errorProvider;
+    void ErrorTextChanged() {
+      if (errorProvider == null && errorText.Length == 0) return;
+      if (errorProvider == null) errorProvider = new ErrorProvider();
+      errorProvider.SetError(this, errorText);
+    }
+    public BorderStyles BorderStyle { get { return Properties.BorderStyle; } set { Properties.BorderStyle = value; } }
+    public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+
     protected virtual void OnEditValueChanged(EventArgs e) {
       RefreshDisplay();
       EditValueChanged?.Invoke(this, e);
@@ -65,7 +78,7 @@ namespace DevExpress.XtraEditors {
 
   /// <summary>Text editor over a TextBox: typing parses into the edit value, the edit value is shown formatted.</summary>
   public class TextEdit : BaseEdit {
-    readonly TextBox box = new TextBox { Dock = DockStyle.Fill };
+    readonly TextBoxMaskBox box = new TextBoxMaskBox { Dock = DockStyle.Fill };
     bool updating;
 
     public TextEdit() {
@@ -81,12 +94,16 @@ namespace DevExpress.XtraEditors {
     public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
 
     public int SelectionLength { get { return box.SelectionLength; } set { box.SelectionLength = value; } }
+    public int SelectionStart { get { return box.SelectionStart; } set { box.SelectionStart = value; } }
+    /// <summary>The inner text box.</summary>
+    public TextBoxMaskBox MaskBox { get { return box; } }
 
     protected internal override void RefreshDisplay() {
       box.PasswordChar = Properties.PasswordChar;
       box.ReadOnly = Properties.ReadOnly;
       box.Enabled = Properties.Enabled;
       box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
+      box.CharacterCasing = Properties.CharacterCasing;
       if (updating) return;
       updating = true;
       try { box.Text = Text; } finally { updating = false; }
@@ -126,6 +143,10 @@ namespace DevExpress.XtraEditors {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
     public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
 
+    /// <summary>Raised when the drop-down has opened.</summary>
+    public event EventHandler Popup;
+    protected void RaisePopup() { Popup?.Invoke(this, EventArgs.Empty); }
+
     public event CloseUpEventHandler CloseUp;
 
     /// <summary>Closes the drop-down with <paramref name="value"/> chosen (null when nothing was chosen).</summary>
@@ -137,9 +158,24 @@ namespace DevExpress.XtraEditors {
     }
   }
 
-  public class DateEdit : PopupBaseEdit {
+  public class DateEdit : PopupBaseEdit, DevExpress.Utils.Win.IPopupControl {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
     public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
+
+    DevExpress.XtraEditors.Popup.PopupDateEditForm popupForm;
+    Form DevExpress.Utils.Win.IPopupControl.PopupWindow { get { return popupForm; } }
+    /// <summary>The edit value as a date (DateTime.MinValue when there is none).</summary>
+    public DateTime DateTime { get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; } set { EditValue = value; } }
+    public event EventHandler DateTimeChanged;
+    protected override void OnEditValueChanged(EventArgs e) { base.OnEditValueChanged(e); DateTimeChanged?.Invoke(this, e); }
+    /// <summary>Opens the calendar drop-down on the edit value; choosing a date closes it with that date.</summary>
+    public void ShowPopup() {
+      popupForm = new DevExpress.XtraEditors.Popup.PopupDateEditForm { StartPosition = FormStartPosition.Manual, Location = PointToScreen(new System.Drawing.Point(0, Height)) };
+      if (EditValue is DateTime) popupForm.Calendar.SetDate((DateTime)EditValue);
+      popupForm.Calendar.DateSelected += (sender, e) => { popupForm.Close(); ClosePopup(e.Start); };
+      popupForm.Show(FindForm());
+      RaisePopup();
+    }
   }
   public class CalcEdit : PopupBaseEdit {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCalcEdit(); }
@@ -219,10 +255,19 @@ namespace DevExpress.XtraEditors {
     }
     public bool Checked { get { return CheckState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
     public event EventHandler CheckStateChanged;
+    public event EventHandler CheckedChanged;
 
+    /// <summary>Raises the change events; a checked radio-style editor unchecks the others of its RadioGroupIndex in the same parent.</summary>
     protected override void OnEditValueChanged(EventArgs e) {
       base.OnEditValueChanged(e);
       CheckStateChanged?.Invoke(this, e);
+      CheckedChanged?.Invoke(this, e);
+      if (Checked && Properties.RadioGroupIndex >= 0 && Parent != null) {
+        foreach (Control sibling in Parent.Controls) {
+          var other = sibling as CheckEdit;
+          if (other != null && other != this && other.Properties.RadioGroupIndex == Properties.RadioGroupIndex) other.Checked = false;
+        }
+      }
     }
 
     protected internal override void RefreshDisplay() {
@@ -253,6 +298,7 @@ namespace DevExpress.XtraEditors {
 
   public class LabelControl : Label {
     public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    public bool AllowHtmlString { get; set; }
     LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
     public LabelAutoSizeMode AutoSizeMode {
       get { return autoSizeMode; }

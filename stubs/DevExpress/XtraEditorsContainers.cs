@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors {
   public class XtraUserControl : UserControl {
+    public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
   }
 
   /// <summary>A captioned group box.</summary>

@@ -13,6 +13,8 @@ namespace DevExpress.XtraEditors.Controls {
   public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Minus, Plus, OK, Delete, Undo, Redo, Search, Clear, DropDown }
 
   public class EditorButton {
+    /// <summary>The button's position among its editor's buttons (-1 when it has none).</summary>
+    public int Index { get; internal set; } = -1;
     public EditorButton() : this(ButtonPredefines.Ellipsis) { }
     public EditorButton(ButtonPredefines kind) { Kind = kind; }
     public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, DevExpress.XtraEditors.ImageLocation imageLocation,
@@ -34,6 +36,9 @@ namespace DevExpress.XtraEditors.Controls {
 
   public class EditorButtonCollection : Collection<EditorButton> {
     public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
+    protected override void InsertItem(int index, EditorButton item) { base.InsertItem(index, item); Renumber(); }
+    protected override void RemoveItem(int index) { this[index].Index = -1; base.RemoveItem(index); Renumber(); }
+    void Renumber() { for (int i = 0; i < Count; i++) this[i].Index = i; }
   }
 
   public class ButtonPressedEventArgs : EventArgs {
@@ -70,11 +75,22 @@ namespace DevExpress.XtraEditors.Controls {
   public class LookUpColumnInfo {
     public LookUpColumnInfo(string fieldName) { FieldName = fieldName; Caption = fieldName; Visible = true; }
     public LookUpColumnInfo(string fieldName, string caption) : this(fieldName) { Caption = caption; }
+    public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment)
+      : this(fieldName, caption) { Width = width; FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; }
+    public int Width { get; set; }
+    public DevExpress.Utils.FormatType FormatType { get; set; }
+    public string FormatString { get; set; }
+    public DevExpress.Utils.HorzAlignment Alignment { get; set; }
     public string FieldName { get; set; }
     public string Caption { get; set; }
     public bool Visible { get; set; }
   }
-  public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo> { }
+  public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo> {
+    public void AddRange(LookUpColumnInfo[] columns) { foreach (var c in columns) Add(c); }
+  }
+  public enum BestFitMode { None, BestFit, BestFitResizePopup }
+  public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter }
+  public enum CheckStyles { Standard, Radio, UserDefined }
 
   public class ImageComboBoxItem {
     public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }

@@ -21,8 +21,16 @@ namespace DevExpress.XtraEditors {
     }
   }
 
-  public class PanelControl : Panel {
+  public class PanelControl : Panel, System.ComponentModel.ISupportInitialize {
+    void System.ComponentModel.ISupportInitialize.BeginInit() { }
+    void System.ComponentModel.ISupportInitialize.EndInit() { }
     public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    /// <summary>The panel's border: a line for the simple and flat styles, none for NoBorder.</summary>
+    public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle {
+      get { return borderStyle; }
+      set { borderStyle = value; base.BorderStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+    }
+    DevExpress.XtraEditors.Controls.BorderStyles borderStyle;
   }
 
   /// <summary>A checked list over the WinForms CheckedListBox; each item holds its value, text and check state.</summary>

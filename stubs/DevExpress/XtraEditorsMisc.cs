@@ -6,6 +6,12 @@ namespace DevExpress.XtraEditors {
   public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
 
   public class SimpleButton : Button {
+    public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+    /// <summary>The button's border: flat for the flat and borderless styles.</summary>
+    public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get { return buttonStyle; } set { buttonStyle = value; FlatStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder || value == DevExpress.XtraEditors.Controls.BorderStyles.Flat || value == DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat ? FlatStyle.Flat : FlatStyle.Standard; } }
+    DevExpress.XtraEditors.Controls.BorderStyles buttonStyle;
+    public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get { return ButtonStyle; } set { ButtonStyle = value; } }
     ImageLocation imageLocation;
     /// <summary>Where the image stands on the button (Default: the button's own alignment).</summary>
     public ImageLocation ImageLocation {

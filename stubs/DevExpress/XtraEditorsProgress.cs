@@ -31,6 +31,7 @@ namespace DevExpress.XtraEditors.Repository {
 
   /// <summary>The editors a grid keeps for its columns; Add makes one by its editor name ("PictureEdit", "TextEdit", …).</summary>
   public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem> {
+    public void AddRange(RepositoryItem[] items) { foreach (var item in items) Add(item); }
     public RepositoryItem Add(string editorName) {
       var type = typeof(RepositoryItem).Assembly.GetType("DevExpress.XtraEditors.Repository.RepositoryItem" + editorName);
       if (type == null) throw new ArgumentException("No editor named " + editorName, nameof(editorName));
@@ -81,7 +82,23 @@ namespace DevExpress.XtraEditors {
   public class HyperLinkEdit : ButtonEdit {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemHyperLinkEdit(); }
     public new RepositoryItemHyperLinkEdit Properties { get { return (RepositoryItemHyperLinkEdit)base.Properties; } }
+
+    /// <summary>Raised when the link is clicked; the link is started unless a handler sets Handled.</summary>
+    public event OpenLinkEventHandler OpenLink;
+    protected override void OnClick(EventArgs e) {
+      base.OnClick(e);
+      var args = new OpenLinkEventArgs(EditValue);
+      OpenLink?.Invoke(this, args);
+      if (!args.Handled && args.EditValue != null) System.Diagnostics.Process.Start(args.EditValue.ToString());
+    }
   }
+
+  public class OpenLinkEventArgs : EventArgs {
+    public OpenLinkEventArgs(object editValue) { EditValue = editValue; }
+    public object EditValue { get; set; }
+    public bool Handled { get; set; }
+  }
+  public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
 }
 
 namespace DevExpress.XtraVerticalGrid {

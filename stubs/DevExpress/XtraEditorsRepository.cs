@@ -60,6 +60,10 @@ namespace DevExpress.XtraEditors.Repository {
     public int MaxLength { get { return maxLength; } set { maxLength = value; OnPropertiesChanged(); } }
     public MaskProperties Mask { get; } = new MaskProperties();
     public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
+    /// <summary>The prompt shown while the editor is empty.</summary>
+    public string NullValuePrompt { get; set; }
+    System.Windows.Forms.CharacterCasing characterCasing;
+    public System.Windows.Forms.CharacterCasing CharacterCasing { get { return characterCasing; } set { characterCasing = value; OnPropertiesChanged(); } }
     char passwordChar;
     public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
 
@@ -112,6 +116,8 @@ namespace DevExpress.XtraEditors.Repository {
   }
 
   public class RepositoryItemComboBox : RepositoryItemPopupBase {
+    public bool CycleOnDblClick { get; set; } = true;
+    public bool HotTrackItems { get; set; } = true;
     public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
   }
 
@@ -133,6 +139,7 @@ namespace DevExpress.XtraEditors.Repository {
 
   public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit { }
   public class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit {
+    public bool IsFloatValue { get; set; } = true;
     public decimal MaxValue { get; set; }
     public decimal MinValue { get; set; }
   }
@@ -161,11 +168,11 @@ namespace DevExpress.XtraEditors.Repository {
       return text == null ? string.Empty : DisplayFormat.GetDisplayText(text);
     }
 
-    IEnumerable Rows() {
+    protected IEnumerable Rows() {
       return DataSource == null ? new object[0] : (ListBindingHelper.GetList(DataSource) as IEnumerable ?? new object[0]);
     }
 
-    static object Member(object row, string member) {
+    protected static object Member(object row, string member) {
       if (string.IsNullOrEmpty(member)) return row;
       var property = TypeDescriptor.GetProperties(row).Find(member, true);
       return property == null ? null : property.GetValue(row);
@@ -175,6 +182,30 @@ namespace DevExpress.XtraEditors.Repository {
   public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase {
     public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
     public bool ShowHeader { get; set; } = true;
+    public bool ShowFooter { get; set; } = true;
+    public bool ShowLines { get; set; } = true;
+    public BestFitMode BestFitMode { get; set; }
+    public SearchMode SearchMode { get; set; }
+    public int DropDownRows { get; set; } = 7;
+    public int PopupWidth { get; set; }
+    public System.Drawing.Size PopupFormMinSize { get; set; }
+
+    /// <summary>Sizes the visible columns to their widest text and returns the width the drop-down needs.</summary>
+    public int BestFit() {
+      int total = 0;
+      var font = System.Windows.Forms.Control.DefaultFont;
+      foreach (var column in Columns) {
+        if (!column.Visible) continue;
+        int width = System.Windows.Forms.TextRenderer.MeasureText(column.Caption ?? string.Empty, font).Width;
+        foreach (var row in Rows()) {
+          var text = Convert.ToString(Member(row, column.FieldName));
+          width = Math.Max(width, System.Windows.Forms.TextRenderer.MeasureText(text ?? string.Empty, font).Width);
+        }
+        column.Width = width + 6;
+        total += column.Width;
+      }
+      return total;
+    }
 
     /// <summary>Makes one column per property of the data source's items.</summary>
     public void PopulateColumns() {
@@ -194,6 +225,9 @@ namespace DevExpress.XtraEditors.Repository {
 
   public class RepositoryItemCheckEdit : RepositoryItem {
     public bool AllowGrayed { get; set; }
+    public CheckStyles CheckStyle { get; set; }
+    /// <summary>Radio-style editors of one parent with the same index (not -1) check one at a time.</summary>
+    public int RadioGroupIndex { get; set; } = -1;
     string caption = string.Empty;
     public string Caption { get { return caption; } set { caption = value; OnPropertiesChanged(); } }
     public HorzAlignment GlyphAlignment { get; set; }
@@ -212,5 +246,8 @@ namespace DevExpress.XtraEditors.Mask {
     public string EditMask { get; set; } = string.Empty;
     public bool UseMaskAsDisplayFormat { get; set; }
     public bool ShowPlaceHolders { get; set; } = true;
+    public bool SaveLiteral { get; set; } = true;
+    public bool IgnoreMaskBlank { get; set; } = true;
+    public DevExpress.Data.Mask.MaskManager CreateDefaultMaskManager() { return new DevExpress.Data.Mask.MaskManager(MaskType, EditMask); }
   }
 }

@@ -140,6 +140,10 @@ namespace DevExpress.XtraGrid.Columns {
     public bool AllowSize { get; set; } = true;
     public bool FixedWidth { get; set; }
     public bool ShowCaption { get; set; } = true;
+    public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
+    public bool AllowMove { get; set; } = true;
+    public bool AllowShowHide { get; set; } = true;
+    public bool TabStop { get; set; } = true;
   }
 
   public class GridColumn {
@@ -153,6 +157,8 @@ namespace DevExpress.XtraGrid.Columns {
     /// <summary>The format of the cells' text (that of the column's editor).</summary>
     public FormatInfo DisplayFormat { get { return RealColumnEdit.DisplayFormat; } }
     public UnboundColumnType UnboundType { get; set; }
+    public int ImageIndex { get; set; } = -1;
+    public int MaxWidth { get; set; }
 
     public string FieldName { get { return fieldName; } set { fieldName = value ?? string.Empty; Changed(); } }
     public string Name { get { return name; } set { name = value ?? string.Empty; Changed(); } }
@@ -312,8 +318,10 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public bool AutoSelectAllInEditor { get; set; } = true; public bool AutoUpdateTotalSummary { get; set; } = true;
     public bool CopyToClipboardWithColumnHeaders { get; set; } = true; public bool KeepFocusedRowOnUpdate { get; set; } = true;
     public bool ReadOnly { get; set; }
+    public DefaultBoolean AllowFixedGroups { get; set; }
   }
   public class GridOptionsCustomization {
+    public bool AllowColumnResizing { get; set; } = true;
     public bool AllowSort { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; public bool AllowGroup { get; set; } = true;
     public bool AllowFilter { get; set; } = true; public bool AllowColumnMoving { get; set; } = true;
   }
@@ -331,6 +339,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public bool ShowHorzLines { get; set; } = true;
     public bool ShowVertLines { get; set; } = true;
     public bool ShowPreviewLines { get; set; } = true;
+    public bool RowAutoHeight { get; set; }
   }
   public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; public bool AllowZoomDetail { get; set; } = true; }
   public class OptionsColumnLayout { public bool StoreAppearance { get; set; } }

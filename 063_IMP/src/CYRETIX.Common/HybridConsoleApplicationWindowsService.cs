@@ -20,6 +20,10 @@ namespace CYRETIX.Common
         /// <summary>Whether the host is bound to the Sequoia licence; the hosts that need none (print service, service monitor, …) set it to false.</summary>
         protected static bool IsLicensable { get; set; } = true;
 
+        /// <summary>The category of the host's performance counters (the hosts name it after their service) and its description.</summary>
+        protected string PerformanceCounterName { get; set; }
+        protected string PerformanceCounterDescription { get; set; }
+
         /// <summary>Where the console run reads the user's input from (the console by default).</summary>
         public IHybridConsoleApplicationInputBehavior InputBehavior { get; set; } = new ConsoleInputBehavior();
 

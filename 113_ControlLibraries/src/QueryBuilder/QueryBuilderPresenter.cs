@@ -9,6 +9,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria.Enums;
 using CYRETIX.Sequoia.Common.Query;
+using IQueryRepository = CYRETIX.Sequoia.Client.Interface.Services.IQueryRepository;
 
 namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
 {

@@ -92,7 +92,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
         {
             if (newValue == null)
             {
-                GroupLineOperator = QueryOperator.None;
+                GroupLineOperator = QueryOperator.NotSet;
                 return;
             }
 

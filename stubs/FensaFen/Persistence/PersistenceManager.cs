@@ -95,6 +95,9 @@ namespace FensaFen.Persistence
       return GetEntities<Entity>(new EntityQuery(pEntityType), DefaultQueryStrategy);
     }
 
+    /// <summary>The cached (not deleted) entities that meet the query.</summary>
+    public Entity[] GetEntities(IEntityQuery pQuery) { return GetEntities<Entity>((EntityQuery)pQuery, DefaultQueryStrategy).ToArray(); }
+
     public T GetEntity<T>(PrimaryKey pKey) where T : Entity { return (T)GetEntity(pKey, DefaultQueryStrategy); }
 
     public T GetEntity<T>(PrimaryKey pKey, QueryStrategy pStrategy) where T : Entity { return (T)GetEntity(pKey, pStrategy); }

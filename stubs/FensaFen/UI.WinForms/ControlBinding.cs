@@ -107,6 +107,8 @@ namespace FensaFen.UI.WinForms {
       if (control == null || pDescriptor.Binding != null) return;
       var binder = ControlBinderMap.Instance.GetBinder(control.GetType()) as ControlDataBinder;
       var propertyName = binder != null ? binder.BindingPropertyName : (control is CheckBox ? "Checked" : "Text");
+      // a later descriptor of the same control property takes the place of the earlier one (as a designer binding redone in code)
+      foreach (ControlBindingDescriptor other in Descriptors) if (other != pDescriptor && other.Control == control && other.Binding != null && other.Binding.PropertyName == propertyName) Unbind(other);
       if (binder != null) binder.InitializeControl(control, pDescriptor.ViewDescriptor);
       else control.Enabled = pDescriptor.DataConverter.Editability != Editability.Disabled;
       var binding = new FensaFenBinding(propertyName, BindingSource, pDescriptor.PropertyPath, pDescriptor);

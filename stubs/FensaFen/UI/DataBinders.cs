@@ -65,6 +65,12 @@ namespace FensaFen.UI {
       }
     }
 
+    /// <summary>Adds an instance of the binder type (once).</summary>
+    public void UpdateMap(Type binderType) {
+      if (mBinders.Any(b => b.GetType() == binderType)) return;
+      mBinders.Add((IUIBinder)Activator.CreateInstance(binderType));
+    }
+
     /// <summary>The fittest binder for the converter (the first on a tie); null when none fits.</summary>
     public IUIBinder GetBinder(IDataConverter converter) {
       IUIBinder best = null;

@@ -10,6 +10,8 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
 
         Information = 3,
 
-        Shield = 4
+        Shield = 4,
+
+        Question = 5
     }
 }

@@ -5,7 +5,7 @@ using CYRETIX.Sequoia.MmcFramework;
 
 namespace CYRETIX.Sequoia.Reporting.PrintService.Configuration.MmcConfiguration.PrintConfiguration
 {
-    public partial class PrintConfigurationUserControl : UserControl, IPrintConfigurationUserControl
+    public partial class PrintConfigurationUserControl : UserControl, IPrintConfigurationUserControl, IMmcHostedView
     {
         protected IPrintConfigurationPresenter Presenter { get; private set;}
                 

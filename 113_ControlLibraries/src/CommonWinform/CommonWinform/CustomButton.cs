@@ -184,7 +184,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms
         {
             base.OnMouseLeave(e);
             m_IsMouseOver = false;
-            State = isMouseDown ? CustomButtonState.Pressed : CustomButtonState.Normal;
+            State = MouseButtons == MouseButtons.Left ? CustomButtonState.Pressed : CustomButtonState.Normal;
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

@@ -1,6 +1,5 @@
 using System;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraNavBar.ViewInfo;
 
 namespace CYRETIX.Sequoia.Client.ToastNotifications.ToastNotificationRack
 {

@@ -11,7 +11,6 @@ namespace CYRETIX.Sequoia.ValidationRulesEngine.ValidationControllers.Ctc
 	using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 	using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 	using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.UnloadingRemarks;
-	using CYRETIX.Sequoia.Common.Domain.Extensions;
 	using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Arrival;
 	using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration;
 	using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.UnloadingRemarks;
@@ -127,7 +126,7 @@ namespace CYRETIX.Sequoia.ValidationRulesEngine.ValidationControllers.Ctc
 		private void PopulateRuleControllerWithLatestValidationRules()
 		{
 			Logger.Debug(x => x.Message(@"Registering validations rules"));
-			var ctcValidationRules = this.m_SequoiaEntityLookupService.GetSingleLookup<ICtcValidationRulesLookup>();
+			var ctcValidationRules = this.m_SequoiaEntityLookupService.GetSingleLookup<ICtcValidationRulesLookup>(string.Empty);
 			this.m_RuleController.RuleRepository.RegisterRules(ctcValidationRules.ValidationRules);
 			m_ReFetchRules = false;
 		}

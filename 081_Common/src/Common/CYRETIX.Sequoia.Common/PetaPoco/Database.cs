@@ -55,4 +55,8 @@ namespace CYRETIX.Sequoia.Common.PetaPoco {
         public bool AutoIncrement { get; set; }
         public string SequenceName { get; set; }
     }
+
+    /// <summary>PetaPoco's Ignore under this namespace: the property is not a column.</summary>
+    public class IgnoreAttribute : global::PetaPoco.IgnoreAttribute {
+    }
 }

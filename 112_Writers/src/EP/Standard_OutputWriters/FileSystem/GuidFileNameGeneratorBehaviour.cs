@@ -5,8 +5,6 @@ using CYRETIX.Common;
 using CYRETIX.Common.Extensions;
 using CYRETIX.Common.Logging;
 
-using CYRETIX.Sequoia.Common.Extensions;
-
 using CYRETIX.Sequoia.EP.Common.Configuration.StandardWriter.FileSystem;
 using CYRETIX.Sequoia.EP.Common.Interface.Configuration.StandardWriter.FileSystem;
 

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Interface.Controls;
 using CYRETIX.Sequoia.Controls.WinForms.Properties;
 using DevExpress.Data;
 using DevExpress.XtraGrid;

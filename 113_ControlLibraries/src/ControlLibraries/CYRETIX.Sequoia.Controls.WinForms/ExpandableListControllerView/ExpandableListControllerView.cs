@@ -5,10 +5,8 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
-using CYRETIX.Common.UI.WinForms;
 using CYRETIX.Sequoia.Client.Interface.CdsLists;
 using CYRETIX.Sequoia.Controls.WinForms.Properties;
-using CYRETIX.Sequoia.WinformTypeExtension;
 
 namespace CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView
 {

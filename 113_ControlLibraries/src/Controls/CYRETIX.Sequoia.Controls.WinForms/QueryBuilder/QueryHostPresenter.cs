@@ -150,7 +150,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
                 return;
             }
 
-            if(m_MessageBoxService.PromptDelete("Saved Search") == DialogResult.No)
+            if(m_MessageBoxService.PromptDelete("Saved Search") == PromptDeleteResult.DontDelete)
             {
                 return;
             }

@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
         {
             if (newValue == null)
             {
-                LineOperator = QueryOperator.None;
+                LineOperator = QueryOperator.NotSet;
                 return;
             }
 
@@ -325,13 +325,13 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
 
             switch (comparisonOperator)
             {
-                case ComparisonOperator.Equals:
+                case ComparisonOperator.Equal:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\ctcMovementStatus\\equals");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.DoesNotEqual:
+                case ComparisonOperator.NotEqual:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\ctcMovementStatus\\doesNotEqual");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
@@ -351,43 +351,43 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
 
             switch (comparisonOperator)
             {
-                case ComparisonOperator.IsThisWeek:
+                case ComparisonOperator.InThisWeek:
                     {
                         queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\date\\isThisWeek");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsThisMonth:
+                case ComparisonOperator.InThisMonth:
                     {
                         queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\date\\isThisMonth");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsThisYear:
+                case ComparisonOperator.InThisYear:
                     {
                         queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\date\\isThisYear");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsLastWeek:
+                case ComparisonOperator.InLastWeek:
                     {
                         queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\date\\isLastWeek");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsLastMonth:
+                case ComparisonOperator.InLastMonth:
                     {
                         queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\date\\isLastMonth");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsLastYear:
+                case ComparisonOperator.InLastYear:
                     {
                         queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\date\\isLastYear");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsBetween:
+                case ComparisonOperator.Between:
                     {
                         if (DateTime.TryParse(matchArguments.First().ToString(), out dateValue) && DateTime.TryParse(matchArguments.Last().ToString(), out dateValue))
                         {
@@ -396,7 +396,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
                         }
                         break;
                     }
-                case ComparisonOperator.IsOnOrAfter:
+                case ComparisonOperator.GreaterThanOrEqual:
                     {
                         if (DateTime.TryParse(matchArguments.First().ToString(), out dateValue))
                         {
@@ -405,7 +405,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
                         }
                         break;
                     }
-                case ComparisonOperator.IsOnOrBefore:
+                case ComparisonOperator.LessThanOrEqual:
                     {
                         if (DateTime.TryParse(matchArguments.First().ToString(), out dateValue))
                         {
@@ -429,7 +429,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsInLastNumberOfDays:
+                case ComparisonOperator.InLastNumberOfDays:
                     {
                         queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\date\\isInLastNumberOfDays");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
@@ -458,13 +458,13 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.Equals:
+                case ComparisonOperator.Equal:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\string\\equals");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.DoesNotEqual:
+                case ComparisonOperator.NotEqual:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\string\\doesNotEqual");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
@@ -517,13 +517,13 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.Equals:
+                case ComparisonOperator.Equal:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\string\\doesNotEqual\\delimited");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.DoesNotEqual:
+                case ComparisonOperator.NotEqual:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\string\\doesNotEqual\\delimited");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
@@ -552,37 +552,37 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
 
             switch (comparisonOperator)
             {
-                case ComparisonOperator.Equals:
+                case ComparisonOperator.Equal:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\numeric\\double\\equals");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.DoesNotEqual:
+                case ComparisonOperator.NotEqual:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\numeric\\double\\doesNotEqual");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsGreaterThan:
+                case ComparisonOperator.GreaterThan:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\numeric\\double\\isGreaterThan");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsGreaterThanOrEqualTo:
+                case ComparisonOperator.GreaterThanOrEqual:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\numeric\\double\\isGreaterThanOrEqualTo");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsLessThan:
+                case ComparisonOperator.LessThan:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\numeric\\double\\isLessThan");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsLessThanOrEqualTo:
+                case ComparisonOperator.LessThanOrEqual:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\numeric\\double\\isLessThanOrEqualTo");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
@@ -599,37 +599,37 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
 
             switch (comparisonOperator)
             {
-                case ComparisonOperator.Equals:
+                case ComparisonOperator.Equal:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\numeric\\int\\equals");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.DoesNotEqual:
+                case ComparisonOperator.NotEqual:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\numeric\\int\\doesNotEqual");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsGreaterThan:
+                case ComparisonOperator.GreaterThan:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\numeric\\int\\isGreaterThan");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsGreaterThanOrEqualTo:
+                case ComparisonOperator.GreaterThanOrEqual:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\numeric\\int\\isGreaterThanOrEqualTo");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsLessThan:
+                case ComparisonOperator.LessThan:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\numeric\\int\\isLessThan");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
-                case ComparisonOperator.IsLessThanOrEqualTo:
+                case ComparisonOperator.LessThanOrEqual:
                     {
                         IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\numeric\\int\\isLessThanOrEqualTo");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
@@ -644,7 +644,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
         {
             IQueryListValue operatorQueryValue = null;
 
-            if (comparisonOperator == ComparisonOperator.Equals)
+            if (comparisonOperator == ComparisonOperator.Equal)
             {
                 IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\boolean\\equals");
                 operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
@@ -655,7 +655,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
 
         private void SetLineOperator(QueryOperator queryOperator)
         {
-            if (queryOperator == QueryOperator.None)
+            if (queryOperator == QueryOperator.NotSet)
                 return;
 
             IQueryListValue operatorValue = null;

@@ -118,6 +118,10 @@ namespace CYRETIX.Sequoia.Controls.WinForms.Properties
 
         public static string DuplicateUserSearchMessage { get { return GetText("DuplicateUserSearchMessage"); } }
 
+        public static string CtcMovementStatusDoesNotEqualOperatorDisplayValue { get { return GetText("CtcMovementStatusDoesNotEqualOperatorDisplayValue"); } }
+
+        public static string CtcMovementStatusEqualsOperatorDisplayValue { get { return GetText("CtcMovementStatusEqualsOperatorDisplayValue"); } }
+
         public static string EqualsOperatorDisplayValue { get { return GetText("EqualsOperatorDisplayValue"); } }
 
         public static global::System.Drawing.Bitmap error { get { return GetBitmap("error"); } }

@@ -8,7 +8,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class CtcMovementStatusDoesNotEqualOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator => ComparisonOperator.CtcMovementStatusDoesNotEqual;
+        public ComparisonOperator ComparisonOperator => ComparisonOperator.NotEqual;
         public Type[] InputType { get; private set; }
 
         public string FormatterName => string.Empty;

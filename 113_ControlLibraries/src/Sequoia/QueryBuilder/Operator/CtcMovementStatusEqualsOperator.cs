@@ -8,7 +8,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class CtcMovementStatusEqualsOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator => ComparisonOperator.CtcMovementStatusEquals;
+        public ComparisonOperator ComparisonOperator => ComparisonOperator.Equal;
         public Type[] InputType { get; private set; }
 
         public string FormatterName => string.Empty;

@@ -1,8 +1,4 @@
 using System;
-using System.Linq;
-using CYRETIX.Common;
-using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Genral;
 using CYRETIX.Sequoia.EdiMessages.CodeLookup;
@@ -34,36 +30,6 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
         #endregion Properties 
 
         #region Methods (2)
-
-        /// <summary>
-        /// Populates each TextMessage passed with the received GENRAL: its text, and the text message users
-        /// of the sender's and the recipient's badges (the user whose code and port make up the badge code,
-        /// as PopulateNewGenralFromTextMessageActivity joins them; a new user when the badge has none yet).
-        /// </summary>
-        public void Translate(string gateway, params object[] objectsToPopulate)
-        {
-            Guard.Check.CorrectMessageType<GenralMessage>(m_Message);
-
-            foreach (var textMessage in objectsToPopulate.OfType<TextMessage>())
-            {
-                textMessage.Message = m_Message.MessageText;
-                textMessage.Sender = GetTextMessageUser(textMessage, GetBadge(gateway, m_Message.SenderAddress));
-                textMessage.Recipient = GetTextMessageUser(textMessage, GetBadge(gateway, m_Message.RecipientAddress));
-            }
-        }
-
-        private static TextMessageUser GetTextMessageUser(TextMessage textMessage, string badge)
-        {
-            var manager = textMessage.PersistenceManager;
-            var user = manager.GetEntities<TextMessageUser>(TextMessageUserQueries.GetAllTextMessageUsers())
-                .FirstOrDefault(x => string.Concat(x.Code, x.Port) == badge || string.Concat(x.Port, x.Code) == badge);
-            if (user == null)
-            {
-                user = BusinessObjectFunctions.Create<TextMessageUser>(manager);
-                user.Code = badge;
-            }
-            return user;
-        }
 
         /// <summary>
         /// Get badgecode from address

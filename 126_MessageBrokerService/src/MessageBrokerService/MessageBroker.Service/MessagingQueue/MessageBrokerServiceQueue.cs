@@ -204,7 +204,7 @@ namespace CYRETIX.Sequoia.MessageBroker.MessagingQueue
         /// <param name="cargoMessageDetail">The message detail.</param>
         public void SetCargoMessageProcessed(ICargoMessageDetail cargoMessageDetail)
 		{
-            Logger.Debug(x=>x.Message("Setting Message [{0}] to processed", cargoMessageDetail.CargoMessage.Message.MessageId));
+            Logger.Debug(x=>x.Message("Setting Message [{0}] to processed", cargoMessageDetail.CargoMessage.MessageId));
 			
 			var data = new MessageBrokerServiceQueueDataProviderData
 			{

@@ -2,7 +2,7 @@ using System;
 
 using Microsoft.Practices.Unity;
 
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
 using CYRETIX.Sequoia.OrchestrationEngine;

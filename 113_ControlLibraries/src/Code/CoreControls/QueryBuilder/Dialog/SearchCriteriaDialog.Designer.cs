@@ -28,7 +28,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
         /// </summary>
         private void InitializeComponent()
         {
-            this.dlgTitle = new CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.DialogTitleBar();
+            this.dlgTitle = new CYRETIX.Sequoia.Controls.WinForms.DialogTitleBar();
             this.txtName = new CYRETIX.Sequoia.Controls.WinForms.CoreControls.TextboxCore();
             this.lblName = new CYRETIX.Sequoia.Controls.WinForms.CoreControls.LabelCore();
             this.btnCancel = new CYRETIX.Sequoia.Controls.WinForms.CoreControls.ButtonCore();

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class BooleanEqualsOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.BooleanEquals; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.Equal; } }
 
         public System.Type[] InputType { get; private set; }
 

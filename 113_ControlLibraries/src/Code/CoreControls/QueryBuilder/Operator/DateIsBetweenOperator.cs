@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DateIsBetweenOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.IsBetween; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.Between; } }
 
         public Type[] InputType { get; private set; }
 

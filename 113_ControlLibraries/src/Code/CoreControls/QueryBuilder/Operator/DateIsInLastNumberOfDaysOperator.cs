@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DateIsInLastNumberOfDaysOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.IsInLastNumberOfDays; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.InLastNumberOfDays; } }
 
         public System.Type[] InputType { get; private set; }
 

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DateIsLastMonthOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.IsLastMonth; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.InLastMonth; } }
 
         public System.Type[] InputType { get; private set; }
 

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DateIsLastWeekOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.IsLastWeek; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.InLastWeek; } }
 
         public System.Type[] InputType { get; private set; }
 

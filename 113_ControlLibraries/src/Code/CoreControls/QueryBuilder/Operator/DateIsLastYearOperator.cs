@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DateIsLastYearOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.IsLastYear; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.InLastYear; } }
 
         public System.Type[] InputType { get; private set; }
 

@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DateIsOnOrAfterOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.IsOnOrAfter; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.GreaterThanOrEqual; } }
 
         public Type[] InputType { get; private set; }
 

@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DateIsOnOrBeforeOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.IsOnOrBefore; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.LessThanOrEqual; } }
 
         public Type[] InputType { get; private set; }
 

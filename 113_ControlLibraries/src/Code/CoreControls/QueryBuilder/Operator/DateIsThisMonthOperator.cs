@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DateIsThisMonthOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.IsThisMonth; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.InThisMonth; } }
 
         public System.Type[] InputType { get; private set; }
 

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DateIsThisWeekOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.IsThisWeek; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.InThisWeek; } }
 
         public System.Type[] InputType { get; private set; }
 

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DateIsThisYearOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.IsThisYear; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.InThisYear; } }
 
         public System.Type[] InputType { get; private set; }
 

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DoubleDoesNotEqualOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.DoubleDoesNotEqual; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.NotEqual; } }
 
         public System.Type[] InputType { get; private set; }
 

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DoubleEqualsOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.DoubleEquals; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.Equal; } }
 
         public System.Type[] InputType { get; private set; }
 

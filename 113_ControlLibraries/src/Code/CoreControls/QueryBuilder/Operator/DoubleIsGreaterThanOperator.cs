@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DoubleIsGreaterThanOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.DoubleIsGreaterThan; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.GreaterThan; } }
 
         public System.Type[] InputType { get; private set; }
 

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DoubleIsGreaterThanOrEqualToOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.DoubleIsGreaterThanOrEqualTo; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.GreaterThanOrEqual; } }
 
         public System.Type[] InputType { get; private set; }
 

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DoubleIsLessThanOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.DoublelIsLessThan; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.LessThan; } }
 
         public System.Type[] InputType { get; private set; }
 

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
 {
     public class DoubleIsLessThanOrEqualToOperator : IQueryOperator
     {
-        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.DoubleIsLessThanOrEqualTo; } }
+        public ComparisonOperator ComparisonOperator { get { return ComparisonOperator.LessThanOrEqual; } }
 
         public System.Type[] InputType { get; private set; }
 

@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CYRETIX.Sequoia.Client.Interface.QueryBuilder.Presenters;
 using DevExpress.XtraEditors;
 using IDXControls = DevExpress.XtraEditors;
-using CYRETIX.Sequoia.Client.Interface.QueryBuilder.Views;
 
 namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
 {

@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Client.Interface.QueryBuilder.Views;
 
 namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
 {

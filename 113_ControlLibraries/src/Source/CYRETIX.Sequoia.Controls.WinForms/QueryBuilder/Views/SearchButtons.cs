@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using CYRETIX.Sequoia.Client.Interface.QueryBuilder.Presenters;
-using CYRETIX.Sequoia.Client.Interface.QueryBuilder.Views;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using DevExpress.XtraEditors;
 

@@ -6,7 +6,6 @@ using System.Reflection;
 using System.ServiceModel;
 using System.Transactions;
 using CYRETIX.Common;
-using CYRETIX.Common.Configuration.ServiceReference;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;

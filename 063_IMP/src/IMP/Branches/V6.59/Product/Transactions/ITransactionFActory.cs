@@ -3,7 +3,10 @@ namespace CYRETIX.Common.Transactions
     public enum TransactionType
     {
         Ambient,
-        RequiresNew
+        RequiresNew,
+        OneShot = RequiresNew, // a transaction of its own for one unit of work (126's queue dequeue)
+        None, // no transaction: the work runs outside any ambient transaction (149's, 151's configuration reads)
+        Disabled = None
     }
 
     public interface ITransactionFactory

@@ -3,13 +3,13 @@ using System.Transactions;
 namespace CYRETIX.Common.Transactions
 {
     /// <summary>
-    /// Gives transactions over System.Transactions: Ambient joins the ambient transaction (or starts one), RequiresNew always starts its own.
+    /// Gives transactions over System.Transactions: Ambient joins the ambient transaction (or starts one), RequiresNew always starts its own, None suppresses any.
     /// </summary>
     public class TransactionFactory : ITransactionFactory
     {
         public ITransaction GetTransaction(TransactionType transactionType)
         {
-            return new ScopedTransaction(transactionType == TransactionType.RequiresNew ? TransactionScopeOption.RequiresNew : TransactionScopeOption.Required);
+            return new ScopedTransaction(transactionType == TransactionType.RequiresNew ? TransactionScopeOption.RequiresNew : transactionType == TransactionType.None ? TransactionScopeOption.Suppress : TransactionScopeOption.Required);
         }
 
         private sealed class ScopedTransaction : ITransaction
@@ -28,7 +28,7 @@ namespace CYRETIX.Common.Transactions
 
             public void RollBack()
             {
-                Transaction.Current.Rollback();
+                Transaction.Current?.Rollback(); // none under None
             }
 
             public void Dispose()

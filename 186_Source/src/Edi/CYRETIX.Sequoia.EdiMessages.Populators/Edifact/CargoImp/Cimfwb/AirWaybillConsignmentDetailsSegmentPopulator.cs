@@ -1,4 +1,4 @@
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
 using CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb;
 using System.Globalization;

@@ -12,7 +12,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.CargoImp.Cimfhl
         public void PopulateMessage( IEdiMessage ediMessage, CYRETIXBusinessObject businessObject )
         {
             Guard.Check.CorrectMessageType< FhlMessage >( ediMessage );
-            Guard.Check.PropertyIsValidBusinessObject< Shipment >( businessObject, "businessObject" );
+            Guard.Check.PropertyIsValidBusinessObject< Shipment >( businessObject as Shipment, "businessObject" );
 
             var businessObjectShipment = businessObject as Shipment;
             var fhl = ediMessage as FhlMessage;

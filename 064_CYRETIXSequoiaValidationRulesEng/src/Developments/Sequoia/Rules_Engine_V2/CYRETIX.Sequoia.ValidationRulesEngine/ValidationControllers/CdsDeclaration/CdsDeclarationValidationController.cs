@@ -83,7 +83,7 @@ namespace CYRETIX.Sequoia.ValidationRulesEngine.ValidationControllers.CdsDeclara
         {
             Logger.Debug(x => x.Message("Registering validations rules"));
 
-            var rules = m_LookupService.GetSingleLookup<ICdsDeclarationValidationRulesLookup>();
+            var rules = m_LookupService.GetSingleLookup<ICdsDeclarationValidationRulesLookup>(string.Empty);
 
             m_RuleController.RuleRepository.RegisterRules(rules.ValidationRules);
 

@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Operator
     {
       get
       {
-        return ComparisonOperator.DoesNotEqual;
+        return ComparisonOperator.NotEqual;
       }
     }
 

@@ -1,7 +1,7 @@
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusdec;
 using CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory96B.Cusdec.Segments;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 
 namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory96B.Cusdec
 {

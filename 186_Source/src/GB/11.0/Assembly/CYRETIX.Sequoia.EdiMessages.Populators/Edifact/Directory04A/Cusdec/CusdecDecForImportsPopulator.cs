@@ -1,7 +1,7 @@
 namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory04A.Cusdec
 {
     using System;
-    using Common;
+    using CYRETIX.Common;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
     using CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusdec;

@@ -3,8 +3,7 @@ using CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusdec;
 namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory04A.Cusdec
 {
     using CYRETIX.Sequoia.BusinessObjectModel;
-    using CYRETIX.Sequoia.BusinessObjectModel.Extensions;
-    using Common;
+    using CYRETIX.Common;
 
     public class CusdecDecPopulator : IMessagePopulator
     {

@@ -1,10 +1,9 @@
 namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory04A.Cusdec
 {
     using CYRETIX.Sequoia.BusinessObjectModel;
-    using CYRETIX.Sequoia.BusinessObjectModel.Extensions;
     using CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusdec;
     using CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory04A.Cusdec.Segments;
-    using Common;
+    using CYRETIX.Common;
 
     public class CusdecEcrPopulator : IMessagePopulator
     {

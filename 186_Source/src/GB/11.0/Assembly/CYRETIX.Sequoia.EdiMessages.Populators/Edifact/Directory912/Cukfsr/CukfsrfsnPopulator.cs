@@ -2,11 +2,9 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory912.Cukfsr
 {
     using System;
     using CYRETIX.Sequoia.BusinessObjectModel;
-    using CYRETIX.Sequoia.BusinessObjectModel.Extensions;
     using CYRETIX.Sequoia.EdiMessages.CodeLookup;
     using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cukfsr;
-    using CYRETIX.Sequoia.EdiMessages.Populators.Extensions;
-    using Common;
+    using CYRETIX.Common;
 
     public class CukfsrfsnPopulator : IMessagePopulator
     {

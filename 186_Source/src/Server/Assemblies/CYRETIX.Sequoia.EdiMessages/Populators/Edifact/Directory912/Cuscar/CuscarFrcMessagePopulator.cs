@@ -2,7 +2,6 @@ using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar;
 using CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory912.Cuscar.Segments;
-using CYRETIX.Sequoia.EdiMessages.Utilities;
 
 namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory912.Cuscar
 {

@@ -1,0 +1,19 @@
+// Written for the build: the resources the snap-in reads (no Resources.resx or Resources.Designer.cs came with the first
+// commit). The images did not come either, so the nodes and buttons show no image.
+using System.Drawing;
+
+namespace CYRETIX.Sequoia.Api.IntermediaryService.Configuration.Properties
+{
+    internal static class Resources
+    {
+        internal static Bitmap link
+        {
+            get { return null; }
+        }
+
+        internal static Bitmap save
+        {
+            get { return null; }
+        }
+    }
+}

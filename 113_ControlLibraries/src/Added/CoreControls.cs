@@ -1,0 +1,59 @@
+// Written for the build: the core editors that the designers of 113 (party controls, air waybill combo, entity lookup,
+// search criteria dialog) create, named by their callers; no file of the first commit declares them.
+using System.ComponentModel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Mask;
+
+namespace CYRETIX.Sequoia.Controls.WinForms.CoreControls
+{
+    /// <summary>A text editor with the CYRETIX text behaviour (auto tab, select all on enter, cue banner).</summary>
+    public class TextboxCore : TextEdit
+    {
+        public TextboxCore()
+        {
+            TextBehavior = new TextEditBehavior(this);
+            TextBehavior.OnLoaded();
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public TextEditBehavior TextBehavior { get; private set; }
+
+        public bool SelectAllOnEnter { get { return TextBehavior.SelectAllOnEnter; } set { TextBehavior.SelectAllOnEnter = value; } }
+        public string EditMask { get { return Properties.Mask.EditMask; } set { Properties.Mask.EditMask = value; } }
+        public MaskType MaskType { get { return Properties.Mask.MaskType; } set { Properties.Mask.MaskType = value; } }
+        public bool ShowPlaceHolders { get { return Properties.Mask.ShowPlaceHolders; } set { Properties.Mask.ShowPlaceHolders = value; } }
+        public bool UseMaskAsDisplayFormat { get { return Properties.Mask.UseMaskAsDisplayFormat; } set { Properties.Mask.UseMaskAsDisplayFormat = value; } }
+    }
+
+    /// <summary>A button editor with the CYRETIX text behaviour.</summary>
+    public class ButtonEditCore : ButtonEdit
+    {
+        public ButtonEditCore()
+        {
+            TextBehavior = new TextEditBehavior(this);
+            TextBehavior.OnLoaded();
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public TextEditBehavior TextBehavior { get; private set; }
+
+        public bool SelectAllOnEnter { get { return TextBehavior.SelectAllOnEnter; } set { TextBehavior.SelectAllOnEnter = value; } }
+        public string EditMask { get { return Properties.Mask.EditMask; } set { Properties.Mask.EditMask = value; } }
+        public MaskType MaskType { get { return Properties.Mask.MaskType; } set { Properties.Mask.MaskType = value; } }
+        public bool ShowPlaceHolders { get { return Properties.Mask.ShowPlaceHolders; } set { Properties.Mask.ShowPlaceHolders = value; } }
+        public bool UseMaskAsDisplayFormat { get { return Properties.Mask.UseMaskAsDisplayFormat; } set { Properties.Mask.UseMaskAsDisplayFormat = value; } }
+    }
+
+    public class ButtonCore : SimpleButton { }
+
+    public class LabelCore : LabelControl { }
+
+    public static class TextEditCueBannerExtensions
+    {
+        /// <summary>Sets the prompt that the editor shows while it is empty.</summary>
+        public static void SetCueBannerText(this TextEdit textEdit, string cueBannerText)
+        {
+            textEdit.Properties.NullValuePrompt = cueBannerText;
+        }
+    }
+}
