@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.LicenceService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.LicenceService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.LicenceService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.FaultContracts;
 using CYRETIX.Sequoia.Service.Contracts.UserService.DataContracts;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using System.ServiceModel;

@@ -5,7 +5,7 @@ using ServiceStack;
 
 namespace CYRETIX.Sequoia.LicenceService.UserActivityMoniterServiceImpl
 {
-	public class UserActivityMoniterRestService : Service
+	public class UserActivityMoniterRestService : ServiceStack.Service
 	{
 		private readonly ILoginManager m_LoginManager;
 		private readonly IServiceClientFactory m_ServiceClientFactory;

@@ -428,9 +428,9 @@ namespace CYRETIX.Sequoia.ReferenceDataService
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Critical,
-                ValidationMode = ValidationMode.EntityOnly,
-                ValidationType = ValidationType.Selective
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationErrors = airCarrier.Validate(validationContext).ToArray();
