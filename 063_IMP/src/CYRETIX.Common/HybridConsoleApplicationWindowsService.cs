@@ -27,6 +27,12 @@ namespace CYRETIX.Common
         /// <summary>Where the console run reads the user's input from (the console by default).</summary>
         public IHybridConsoleApplicationInputBehavior InputBehavior { get; set; } = new ConsoleInputBehavior();
 
+        /// <summary>Writes a line of the host's progress to the trace listeners (the gateway hosts, 103 and 084's Helios, call it).</summary>
+        protected static void TraceWriteLine(string message)
+        {
+            System.Diagnostics.Trace.WriteLine(message);
+        }
+
         /// <summary>
         /// Runs the host <typeparamref name="THost"/>, named after the service that <typeparamref name="TInstaller"/> installs:
         /// as a console application when started by a user (or under Mono), else as a Windows service.

@@ -39,6 +39,8 @@ namespace CYRETIX.Sequoia.Gateways.Cns.Common.Properties
 
         public static string BadgeSettingsPresenterPasswordsDoNotMatchErrorsMessage { get { return ResourceManager.GetString("BadgeSettingsPresenterPasswordsDoNotMatchErrorsMessage", Culture); } }
 
+        public static System.Drawing.Bitmap imgGateway { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("imgGateway", Culture); } }
+
         public static string BadgeSettingsTabName { get { return ResourceManager.GetString("BadgeSettingsTabName", Culture); } }
 
         public static string CnsGatewayHostInstallerServiceInstallerDescription { get { return ResourceManager.GetString("CnsGatewayHostInstallerServiceInstallerDescription", Culture); } }

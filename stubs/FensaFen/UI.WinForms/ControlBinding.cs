@@ -144,6 +144,10 @@ namespace FensaFen.UI.WinForms.DotnetControls {
       : base(new ViewDescriptor(pCaption, pObjectType, pPropertyPath, null)) {
       mControlType = pColumnType;
     }
+    public DataGridViewBindingDescriptor(string pCaption, Type pObjectType, string pPropertyPath, IDataConverter pConverter, Type pColumnType)
+      : base(new ViewDescriptor(pCaption, pObjectType, pPropertyPath, pConverter)) {
+      mControlType = pColumnType;
+    }
 
     internal DataGridViewColumn Column { get; set; }
 

@@ -10,7 +10,8 @@ namespace FensaFen.UI {
   public enum Editability {
     Editable, Nullable, ReadOnly, NonEditable, Disabled, NotEditableAndNotScrollable,
     // the other names the designer files give the same settings
-    None = Editable, Normal = Editable, ReadWrite = Editable, Default = Editable, Optional = Nullable, Read = ReadOnly, No = NonEditable
+    None = Editable, Normal = Editable, ReadWrite = Editable, Default = Editable, Optional = Nullable, Read = ReadOnly, No = NonEditable,
+    Always = Editable
   }
 
   public interface IDataConverter {

@@ -10,7 +10,6 @@ using CYRETIX.Sequoia.AgentInventoryService.Properties;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
-using CYRETIX.Sequoia.Common.Interfaces;
 using CYRETIX.Sequoia.Service.Common;
 using CYRETIX.Sequoia.Service.Common.Unity;
 using CYRETIX.Sequoia.Service.Contracts.AgentInventoryService.ServiceContracts;
@@ -67,7 +66,7 @@ namespace CYRETIX.Sequoia.AgentInventoryService
 
                 InitialiseInjectionContainer();
 
-                var initialiser = new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.NonStatic);
+                var initialiser = new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Server);
 
                 Logger.Info("Starting services...");
 

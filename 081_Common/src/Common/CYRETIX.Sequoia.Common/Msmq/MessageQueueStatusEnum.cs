@@ -5,6 +5,7 @@ namespace CYRETIX.Sequoia.Common.Msmq {
         Disconnected,
         Listening,
         AwaitingPost,
-        Faulted
+        Faulted,
+        QueueFaulted = Faulted // the name the CNS gateway (103) gives it
     }
 }

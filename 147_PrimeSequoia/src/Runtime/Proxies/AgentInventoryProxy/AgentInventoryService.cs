@@ -7,6 +7,7 @@ using CYRETIX.Sequoia.AgentInventoryService.AgentInventoryServiceImpl;
 using CYRETIX.Sequoia.Client.Service.Contracts;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.AopPatterns;
+using TransactionScopeRequired = CYRETIX.Sequoia.Common.AopPatterns.Aspects.TransactionallyScopedAttribute;
 using CYRETIX.Sequoia.Common.Domain.Entities.AgentInventory;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;

@@ -10,7 +10,6 @@ namespace CYRETIX.Sequoia.UserService
     using CYRETIX.Common.PostSharp.Exceptions.Faults;
     using CYRETIX.Common.Xml;
     using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-    using CYRETIX.Sequoia.Common.Aop.Logging;
     using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
     using CYRETIX.Sequoia.Common.Domain.Entities.User;
     using CYRETIX.Sequoia.Common.Domain.Events;

@@ -1,9 +1,7 @@
 using System;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Service.Contracts.UserService.ServiceContracts;
-using CYRETIX.Sequoia.Common.Constants;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Service.Common.Security.Audit;
 using System.Threading;
 using System.ServiceModel;
 using CYRETIX.Sequoia.Service.Common.Unity;

@@ -19,6 +19,28 @@ namespace CYRETIX.Sequoia.Gateways.Cns.Common.Constants
         PreparingToSendResponse,
         ResponseMessageSent,
         AboutToSendBatchAcknowledgement,
-        BatchAcknowledgementSent
+        BatchAcknowledgementSent,
+        // the states that the CNS gateway (103) of the later version reports
+        Polling,
+        PollingRetrievingMessages,
+        PollingRetrievingMessagesCompleted,
+        PollingPostingMail,
+        PollingPostingMailCompleted,
+        PollingCompleting,
+        PollingCompleted,
+        PollingConfigurationError,
+        PollingSoapError,
+        PollingMsmqError,
+        PollingOtherError,
+        PreparingCredentialsToUse,
+        PreparingCredentialToSignInWithCns,
+        PreparingSendEdiMessageToChief,
+        EdiMessageToChiefSent,
+        ExceptionSendingEdiMessageToChief,
+        PreparingSendResponseFromCns,
+        ResponseMessageFromCnsPosted,
+        ResponseMessagePostingQueueFaulted,
+        IncommingMessagesQueueFaulted,
+        GeneralError
     }
 }

@@ -3,7 +3,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Service.Contracts.UserService.Dto;
-using CYRETIX.Sequoia.UserService.DataProvider.Record;
 
 namespace CYRETIX.Sequoia.UserService.Model
 {

@@ -2,7 +2,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.UserService.DataProvider.Record;
 using Omu.ValueInjecter;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 
