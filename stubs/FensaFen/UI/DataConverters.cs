@@ -11,7 +11,7 @@ namespace FensaFen.UI {
     Editable, Nullable, ReadOnly, NonEditable, Disabled, NotEditableAndNotScrollable,
     // the other names the designer files give the same settings
     None = Editable, Normal = Editable, ReadWrite = Editable, Default = Editable, Optional = Nullable, Read = ReadOnly, No = NonEditable,
-    Always = Editable
+    Always = Editable, Allow = Editable, NoEdit = ReadOnly
   }
 
   public interface IDataConverter {

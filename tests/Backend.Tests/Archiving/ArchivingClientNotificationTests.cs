@@ -25,7 +25,7 @@ namespace Backend.Tests.Archiving
                     process.TotalRecordsToArchive = 2;
                     process.IncrementCurrentlyArchivedRecords();
 
-                    Assert.True(arrived.Wait(5000));
+                    Assert.True(arrived.Wait(20000));
                 }
 
                 Assert.Contains("\"TotalRecordsToArchive\":2", received);

@@ -10,6 +10,7 @@ namespace CYRETIX.Sequoia.Gateways.Drabenix.Mmc.MmcGatewaySnapIn
     using Sequoia.Gateways.Drabenix.Mmc.MmcGatewaySnapIn.ApplicationSettings;
     using Sequoia.Gateways.Drabenix.Mmc.MmcGatewaySnapIn.BadgeSettings;
     using Sequoia.MmcFramework;
+    using FormViewDescription = Microsoft.ManagementConsole.FormViewDescription;
 
     [Microsoft.ManagementConsole.NodeType("{7A397455-D9B9-47C1-835F-500A6BA25E9E}")]
     [System.SerializableAttribute()]

@@ -5,6 +5,7 @@ using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Msmq;
 using CYRETIX.Sequoia.Gateways.Drabenix.Common;
 using CYRETIX.Sequoia.Gateways.Drabenix.Common.DrabenixConfiguration;
+using Constants = CYRETIX.Sequoia.Gateways.Drabenix.Common.Constants;
 
 namespace CYRETIX.Sequoia.Gateways.Drabenix
 {

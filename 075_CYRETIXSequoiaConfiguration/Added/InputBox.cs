@@ -1,5 +1,5 @@
-// Written for the build: the gateway snap-ins' input box (CNS 104, NCTS 032, MCP 182 call GetThreeCharacterInput) that no file of
-// the first commit holds; a modal dialog asking for a code of three characters, in the namespace its callers name.
+// Written for the build: the gateway snap-ins' input box (CNS 104, NCTS 032 and MCP 182 ask for three characters, Drabenix 014
+// for six) that no file of the first commit holds; a modal dialog asking for a code of that length, in the namespace its callers name.
 using System.Windows.Forms;
 
 namespace CYRETIX.Sequoia.Configuration.GatewaysCommon
@@ -10,6 +10,12 @@ namespace CYRETIX.Sequoia.Configuration.GatewaysCommon
         public static string GetThreeCharacterInput(string title, string message)
         {
             return GetInput(title, message, 3);
+        }
+
+        /// <summary>Asks for a six character code; returns it, or an empty string when cancelled.</summary>
+        public static string GetSixCharacterInput(string title, string message)
+        {
+            return GetInput(title, message, 6);
         }
 
         private static string GetInput(string title, string message, int length)
