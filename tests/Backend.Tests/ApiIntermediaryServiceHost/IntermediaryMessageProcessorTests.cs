@@ -12,6 +12,7 @@ using Xunit;
 
 namespace Backend.Tests.ApiIntermediaryServiceHost
 {
+    [Collection("WCF service hosts")] // Mono's WCF shares its HTTP listener table between hosts without locking
     public class IntermediaryMessageProcessorTests
     {
         // stands in for the Api Service connection: records the parsed request and answers with a response

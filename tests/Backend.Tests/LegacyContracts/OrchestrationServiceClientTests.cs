@@ -13,6 +13,7 @@ using Xunit;
 
 namespace Backend.Tests.LegacyContracts
 {
+    [Collection("WCF service hosts")] // Mono's WCF shares its HTTP listener table between hosts without locking
     public class OrchestrationServiceClientTests
     {
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]

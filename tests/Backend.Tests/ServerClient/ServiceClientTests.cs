@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Backend.Tests.ServerClient
 {
+    [Collection("WCF service hosts")] // Mono's WCF shares its HTTP listener table between hosts without locking
     public class ServiceClientTests
     {
         [ServiceContract]

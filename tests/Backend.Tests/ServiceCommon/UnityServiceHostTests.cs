@@ -15,6 +15,7 @@ using Xunit;
 
 namespace Backend.Tests.ServiceCommon
 {
+    [Collection("WCF service hosts")] // Mono's WCF shares its HTTP listener table between hosts without locking
     public class UnityServiceHostTests
     {
         [ServiceContract(SessionMode = SessionMode.Required)]
