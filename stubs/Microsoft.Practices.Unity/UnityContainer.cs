@@ -165,9 +165,9 @@ namespace Microsoft.Practices.Unity
 
         public static bool IsRegistered(this IUnityContainer container, Type type) => container.IsRegistered(type, null);
 
-        /// <summary>The named registration of T, or null when there is none (125's MessageFacadeFactory, 140, 157 and 186 test for null).</summary>
-        public static T GetInstance<T>(this IUnityContainer container, string name) where T : class
-            => container.IsRegistered(typeof(T), name) ? container.Resolve<T>(name) : null;
+        /// <summary>The named registration of T, or null when there is none (139's CodeLookupImpl, 125's MessageFacadeFactory, 140, 157 and 186 test for null).</summary>
+        public static T GetInstance<T>(this IUnityContainer container, string name)
+            => container.IsRegistered(typeof(T), name) ? container.Resolve<T>(name) : default(T);
 
         public static T BuildUp<T>(this IUnityContainer container, T existing, params global::Unity.Resolution.ResolverOverride[] overrides)
             => (T)container.BuildUp(typeof(T), existing, null, overrides);

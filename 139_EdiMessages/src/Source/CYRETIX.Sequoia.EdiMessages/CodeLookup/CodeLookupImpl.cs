@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CodeLookup
         {
             StringBuilder builder = new StringBuilder();
             builder.AppendFormat(StrategyNameFormat, gatewayName, codeType, retrieveCodeType);
-            return this.InjectionContainer.Resolve<T>(builder.ToString());
+            return this.InjectionContainer.GetInstance<T>(builder.ToString());
         }
 
         #region ICodeLookup Members
