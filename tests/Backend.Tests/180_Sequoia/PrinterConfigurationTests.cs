@@ -15,8 +15,8 @@ namespace Backend.Tests.Sequoia180
         [Fact]
         public void ManageConfigurationReadsPrintersConfigAndSavesEveryPrinterBack()
         {
-            // the presenter edits printers.config beside its own assembly, as the MMC snap-in ships it
-            var dir = Path.GetDirectoryName(typeof(PrinterSetting).Assembly.Location);
+            // the presenter edits the printers.config it is given (the print service's own copy is another test's)
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             var printersConfig = Path.Combine(dir, "printers.config");
             var reportsConfig = Path.Combine(dir, "reports.unity.config");
             File.WriteAllText(printersConfig,
@@ -58,8 +58,7 @@ namespace Backend.Tests.Sequoia180
             }
             finally
             {
-                File.Delete(printersConfig);
-                File.Delete(reportsConfig);
+                Directory.Delete(dir, true);
             }
         }
     }

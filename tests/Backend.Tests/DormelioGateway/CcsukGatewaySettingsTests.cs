@@ -20,7 +20,8 @@ namespace Backend.Tests.DormelioGateway
         public void SaveChanges_RefusesInvalidSettingsAndSavesValidOnes()
         {
             var folder = Path.GetDirectoryName(typeof(CcsukGatewaySettings).Assembly.Location);
-            File.WriteAllText(Path.Combine(folder, "CYRETIX.Sequoia.Gateways.Dormelio.exe"), string.Empty);
+            var gateway = Path.Combine(folder, "CYRETIX.Sequoia.Gateways.Dormelio.exe");
+            if (!File.Exists(gateway)) File.WriteAllText(gateway, string.Empty);
             File.WriteAllText(Path.Combine(folder, "CYRETIX.Sequoia.Gateways.Dormelio.exe.config"), Config);
 
             var settings = new CcsukGatewaySettings();

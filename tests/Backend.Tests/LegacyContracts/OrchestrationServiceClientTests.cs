@@ -29,6 +29,8 @@ namespace Backend.Tests.LegacyContracts
         {
             public void InvokeServerProcess(Guid entityId, Guid userId)
             {
+                // Mono finds a contract named in configuration by Type.GetType, else by scanning every loaded assembly (some need WPF)
+                AppDomain.CurrentDomain.TypeResolve += (sender, args) => args.Name == typeof(IOrchestrationEngineServiceEx).FullName ? typeof(IOrchestrationEngineServiceEx).Assembly : null;
                 var client = new OrchestrationServiceClient("SequoiaOrchestrationEngineEndpoint") { Credential = new SequoiaCredential { UserId = userId } };
                 client.InvokeServerProcess(new EntityIdentifier { Id = entityId, EntityType = "Job" }, "process://Job.Archive", "client-1");
             }
