@@ -13,6 +13,7 @@ using Xunit;
 
 namespace Backend.Tests.ClientSession
 {
+    [Collection("Windows Forms")]
     public class SessionTimeoutDialogTests
     {
         private class CommandFactory : IDelegateCommandFactory

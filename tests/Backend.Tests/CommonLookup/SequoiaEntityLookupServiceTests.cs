@@ -18,6 +18,7 @@ using Xunit;
 
 namespace Backend.Tests.CommonLookup
 {
+    [Collection("Dynamic LINQ")]
     public class SequoiaEntityLookupServiceTests
     {
         // the lookup service's one country lookup; it counts the calls that reach the server

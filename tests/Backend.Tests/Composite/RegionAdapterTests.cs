@@ -14,6 +14,7 @@ using Xunit;
 
 namespace Backend.Tests.Composite
 {
+    [Collection("Windows Forms")]
     public class RegionAdapterTests
     {
         private class NavigableView : UserControl, INavigable

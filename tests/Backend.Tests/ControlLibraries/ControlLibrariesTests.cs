@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Backend.Tests.ControlLibraries
 {
+    [Collection("Windows Forms")]
     public class ControlLibrariesTests
     {
         private class StockItem : IHostValuationIndicatorViewObject

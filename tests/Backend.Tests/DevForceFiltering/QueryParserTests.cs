@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Backend.Tests.DevForceFiltering
 {
+    [Collection("Dynamic LINQ")]
     public class QueryParserTests
     {
         public class Parcel : Entity

@@ -7,6 +7,7 @@ using ScopeNode = CYRETIX.Sequoia.MmcFramework.ScopeNode;
 
 namespace Backend.Tests.Mmc
 {
+    [Collection("Windows Forms")]
     public class MmcFrameworkTests
     {
         private class ListNode : ScopeNode

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Backend.Tests.PrintServiceMmc
 {
+    [Collection("Windows Forms")]
     public class PrintConfigurationPresenterTests
     {
         [Fact]

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Backend.Tests.SequoiaCommon
 {
+    [Collection("Dynamic LINQ")]
     public class CriteriaToDynamicLinqTests
     {
         [Fact]

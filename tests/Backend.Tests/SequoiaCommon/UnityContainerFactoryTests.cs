@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Backend.Tests.SequoiaCommon
 {
+    [Collection("Application domains")]
     public class UnityContainerFactoryTests
     {
         private const string Config = @"<?xml version=""1.0""?>

@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Backend.Tests.ServerInstaller
 {
+    [Collection("Windows Forms")]
     public class PrerequisiteCheckTests
     {
         /// <summary>Runs the handed actions at once (the installer runs them on its window's thread).</summary>

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Backend.Tests.SnapIns
 {
+    [Collection("Windows Forms")]
     public class SnapInExampleTests
     {
         [Fact]

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Backend.Tests.WinForms
 {
+  [Collection("Windows Forms")]
   public class PdfViewWinformHostTests
   {
     const string TwoPagePdf = "%PDF-1.4\n1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n2 0 obj << /Type /Pages /Kids [3 0 R 4 0 R] /Count 2 >> endobj\n"

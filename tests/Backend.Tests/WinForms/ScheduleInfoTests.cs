@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Backend.Tests.WinForms
 {
+  [Collection("Windows Forms")]
   public class ScheduleInfoTests
   {
     static ScheduleInfo Monthly(int dayNumber, string occursAt)

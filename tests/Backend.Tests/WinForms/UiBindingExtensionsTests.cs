@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Backend.Tests.WinForms
 {
+  [Collection("Windows Forms")]
   public class UiBindingExtensionsTests
   {
     public class Invoice

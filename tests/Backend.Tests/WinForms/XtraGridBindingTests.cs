@@ -11,6 +11,7 @@ using Xunit;
 
 namespace Backend.Tests.WinForms
 {
+  [Collection("Windows Forms")]
   public class XtraGridBindingTests
   {
     public class Shipment
