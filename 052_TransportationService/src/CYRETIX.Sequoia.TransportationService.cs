@@ -3,9 +3,7 @@ namespace CYRETIX.Sequoia.TransportationService
     using System;
     using System.Linq;
     using System.ServiceModel;
-    using CYRETIX.Common.Exceptions;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Sequoia.Common.AopPatterns.Security;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
@@ -23,8 +21,6 @@ namespace CYRETIX.Sequoia.TransportationService
     using CYRETIX.Sequoia.Server.Client.ConfigurationService;
     using CYRETIX.Sequoia.TransportationService.BarcodeLabelDefaulter;
     using CYRETIX.Sequoia.TransportationService.Model;
-    using Common.Domain.Entities.Transportation.Shipment;
-    using PublishSubscribeService.Events;
 
     /// <summary>
     /// Service to provide transportation functionality
@@ -36,7 +32,7 @@ namespace CYRETIX.Sequoia.TransportationService
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public DeleteIataOtherChargeCodeMaintenanceResponse DeleteIataOtherChargeCodeMaintenanceRecord(DeleteIataOtherChargeCodeMaintenanceRequest request)
+        public DeleteIataOtherChargeCodeMaintenanceResponse DeleteIataOtherChargeCodeMaintenance(DeleteIataOtherChargeCodeMaintenanceRequest request)
         {
             Logger.Debug(x => x.Message("Processing request to delete IATA Other Charge Code maintenance record with ID [{0}]", request.EntityIdentifier.EntityId));
 
@@ -52,7 +48,7 @@ namespace CYRETIX.Sequoia.TransportationService
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public GetIataOtherChargeCodeSummariesResponse GetIataOtherChargeCodeSummary(GetIataOtherChargeCodeSummariesRequest request)
+        public GetIataOtherChargeCodeSummariesResponse GetIataOtherChargeCodeSummaries(GetIataOtherChargeCodeSummariesRequest request)
         {
             Logger.Debug("Received a request to Get Iata Other Charge Code, calling DataProvider to get GetIataOtherChargeCodesSummary");
 
@@ -93,7 +89,7 @@ namespace CYRETIX.Sequoia.TransportationService
 
             var barcodeLabel = BarcodeLabelDtoMapper.ToDomain(request.BarcodeLabelToSave, m_DomainEntitiesProvider);
 
-            var barcodeLabelData = barcodeLabel.Id == Guid.Empty ? null : m_DataProvider.GetBarcodeLabel(barcodeLabel.Id, barcodeLabel.LabelType == BarcodeLabelType.ShipmentMaster);
+            var barcodeLabelData = barcodeLabel.Id == Guid.Empty ? null : m_DataProvider.GetBarcodeLabel(barcodeLabel.Id, barcodeLabel.LabelType == BarcodeLabelType.Master);
 
             // There was no data... create
             if (barcodeLabelData == null)

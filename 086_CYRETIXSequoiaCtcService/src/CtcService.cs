@@ -18,6 +18,7 @@ using CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.Dto.Declaration;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.Mappers.Declaration;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.ServiceContracts;
+using UpdateDeclarationTemplateRequest = CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts.UpdateDeclarationTemplateRequest;
 
 namespace CYRETIX.Sequoia.CtcService
 {

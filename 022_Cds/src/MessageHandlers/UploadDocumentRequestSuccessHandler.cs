@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers
       try
       {
         //Call the CDS Declaration service to update state on the local document                  
-        m_CdsDeclarationService.UpdateDocumentUploadStatus(localReferenceNumber, filename, CdsDocumentUploadStatusEnum.Uploaded, null, DateTime.Now, documentFilename);
+        m_CdsDeclarationService.UpdateDocumentUploadStatus(localReferenceNumber, filename, CdsDocumentUploadStatusEnum.UploadedPending, null, DateTime.Now, documentFilename);
       }
       catch (Exception e)
       {        

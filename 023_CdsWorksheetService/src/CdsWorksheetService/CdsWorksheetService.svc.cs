@@ -17,7 +17,6 @@ using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.Shared.CdsServiceDto;
 using CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.Mappers;
 
@@ -27,129 +26,9 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
     {
         #region IWorksheetDomainService Implementation
 
-        /// <summary>
-        /// Maps worksheet row and declaration items provided and return them to client app.
-        /// </summary>
-        /// <param name="request">The Worksheet Row to declaration item map request.</param>
-        /// <returns>Returns a IWorksheetRowToDeclarationItemMapResult. </returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public MapWorksheetRowToDeclarationItemResponse MapWorksheetRowToDeclarationItem(MapWorksheetRowToDeclarationItemRequest request)
-        {
-            if (request == null)
-                throw new ArgumentNullException("request", "Request message is empty.");
-            // validate worksheet header
-            EnsureWorksheetIsValid(request.WorksheetIdentifier);
+        // MapWorksheetRowToDeclarationItem, UpdateCdsWorksheetCustomer: another contract version (worksheet identifier on the request); the built copies are in CDS/WorksheetService/CdsWorksheetService.cs
 
-            //Get cds worksheet header using WorksheetHeaderId passed in request
-            var headerData = m_WorksheetDataProvider.GetCdsWorksheetHeader(request.WorksheetIdentifier.Id);
-
-            //Map entity for worksheet row and declaration items
-            var rowValidationResult = new OrganisedCdsWorksheetItemDtoMapper(m_DomainEntitiesProvider)
-                .MapWorksheetRowToDeclarationItem(request.RowToMap, request.DeclarationItems, headerData.DeclarationTypeCode);
-
-            var wrowValidation = rowValidationResult as OrganisedCdsWorksheetItemDtoValidationResult;
-
-
-            return new MapWorksheetRowToDeclarationItemResponse
-            {
-                IsSuccess = request.RowToMap.IsValid,
-                DeclarationItems = (request.RowToMap.IsValid) ? request.DeclarationItems : null,
-                WorksheetRowValidationResult = (!request.RowToMap.IsValid) ? wrowValidation : null
-            };
-        }
-
-        /// <summary>
-        /// Updates worksheet and all references to OriginalCdsCustomerId to the provided cds customer id.
-        /// </summary>
-        /// <param name="request">The update CDS Worksheet customer request.</param>
-        /// <returns>Returns the number of updated worksheet records.</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public UpdateCdsWorksheetCustomerResponse UpdateCdsWorksheetCustomer(UpdateCdsWorksheetCustomerRequest request)
-        {
-            if (request == null)
-                throw new ArgumentNullException("request", "Request message is empty.");
-
-            // validate worksheet
-            EnsureWorksheetIsValid(request.WorksheetIdentifier);
-
-            //Update worksheet..
-            m_WorksheetDataProvider.UpdateCdsWorksheetCustomerId(request.WorksheetIdentifier.Id, request.CdsCustomerId);
-
-            // if repeat ducr has been selected.. update worksheet items with the new cds customer id.
-            if (request.CdsCustomerRepeatDucrOptions ==
-                CdsCustomerRepeatDucrOptions.UpdateOriginalIdAndRepeatDeclarationsWithNewId)
-            {
-                m_WorksheetDataProvider.UpdateCdsWorksheetItemOriginalCustomerId(request.WorksheetIdentifier.Id, request.CdsCustomerId);
-            }
-
-            return new UpdateCdsWorksheetCustomerResponse();
-        }
-
-        /// <summary>
-        /// Auto finalise all completed worksheets. This will be 
-        ///     1. Partially completed and all errors resolved
-        ///     2. Completed and no errors present
-        /// </summary>
-        /// <param name="request">The auto finalise completed worksheet request.</param>
-        /// <returns>Returns the number of worksheets that were finalised</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public AutoFinaliseCompletedWorksheetsResponse AutoFinaliseCompletedWorksheets(AutoFinaliseCompletedWorksheetsRequest request)
-        {
-            if (request == null)
-                throw new ArgumentNullException("request", "Request message is empty.");
-
-            var numFinalized = m_WorksheetDataProvider.AutoFinaliseCompletedWorksheets(request.UserId);
-
-            return new AutoFinaliseCompletedWorksheetsResponse { NumWorksheetsFinalized = numFinalized };
-        }
-
-        /// <summary>
-        /// Gets worksheet info for the worksheetHeaderId supplied
-        /// </summary>
-        /// <param name="request">The worksheetHeaderId request.</param>
-        /// <returns>Returns the cds worksheet report for worksheet header.</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public CdsWorksheetReportForWorksheetHeaderResponse GetCdsWorksheetReportForWorksheetHeader(
-            CdsWorksheetReportForWorksheetHeaderRequest request)
-        {
-            if (request == null)
-                throw new ArgumentNullException("request", "Request message is empty.");
-
-            EnsureWorksheetIsValid(request.WorksheetIdentifier);
-
-           
-                return
-                    new CdsWorksheetReportForWorksheetHeaderResponse
-                        {
-                            ReportData =
-                                m_WorksheetDataProvider.GetWorksheetReportInfoForWorksheetHeader(
-                                    request.WorksheetIdentifier.Id)
-                        };
-
-        }
-
-
-        /// <summary>
-        /// Gets worksheet report for the cds declaration linked to the worksheet supplied
-        /// </summary>
-        /// <param name="request">The constructor request.</param>
-        /// <returns>Returns the worksheet report for the cds declaration.</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetWorksheetReportForCdsDeclarationResponse GetWorksheetReportForCdsDeclaration(GetWorksheetReportForCdsDeclarationRequest request)
-        {
-            if (request == null)
-                throw new ArgumentNullException("request", "Request message is empty.");
-            // validate worksheet
-            EnsureWorksheetIsValid(request.WorksheetIdentifier);
-
-            return
-                new GetWorksheetReportForCdsDeclarationResponse
-                {
-                    ReportData =
-                        m_WorksheetDataProvider.GetWorksheetReportInfoForCdsDeclaration(
-                                    request.WorksheetIdentifier.Id)
-                };
-        }
+        // AutoFinaliseCompletedWorksheets, GetCdsWorksheetReportForWorksheetHeader, GetWorksheetReportForCdsDeclaration: another contract version (report data from the data provider); the built copies are in Services/CdsWorksheetService/CdsWorksheetService/CdsWorksheetService.cs
 
         #endregion
 
@@ -170,7 +49,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
                     String.Format("Can not retrieve CDS Worksheet Header with ID:[{0}]", worksheetIdentifier.Id));
             }
 
-            if (headerData.WorksheetStatus == (int) CdsWorksheetStatus.Completed ||
+            if (headerData.WorksheetStatus == 1 /* finalised, as CdsWorksheetHeaderDataExtensions maps it */ ||
                 headerData.IsUsed)
             {
                 throw new FaultException<UnableToUpdateCdsWorksheetCustomerFault>(
@@ -184,58 +63,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
             return worksheetHeaderToCheckId;
         }
 
-        /// <summary>
-        /// Saves the declaration and transitional data.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns></returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public SaveDeclarationAndTransitionalDataResponse SaveDeclarationAndTransitionalData(
-            SaveDeclarationAndTransitionalDataRequest request)
-        {
-            if (request == null)
-                throw new ArgumentNullException("request", "Request message is empty.");
-
-            // validate worksheet
-            EnsureWorksheetIsValid(request.DeclarationToSave);
-
-            // map declaration entity
-            var mapper = new Service.Client.Mappers.CdsWorksheet.CdsDeclarationDtoMapper(m_DomainEntitiesProvider);
-            var cdsDeclaration = mapper.MapToDomain(request.Dto);
-
-            // Even though the Worksheet IDs populated in the dto are valid, the mapper method above nulls them out
-            // because they must be updated after the declaration is officially ACCEPTED by Customs.
-            // Because we need worksheet header info to save the declaration (to create test cases etc.)
-            // we manually add it back in after mapping has completed...
-            cdsDeclaration.WorksheetHeaderId = request.DeclarationToSave.WorksheetHeaderId;
-            cdsDeclaration.WorksheetId = request.DeclarationToSave.WorksheetId;
-
-            // Populate the cds declaration type now we have loaded the assessments
-            foreach (var assessment in cdsDeclaration.Assessments)
-            {
-                assessment.CdsDeclaration = cdsDeclaration;
-            }
-
-            // Save declaration
-            var declarationToSave = GetDeclarationInformation(cdsDeclaration);
-
-            // Organise and save Transitional Data
-            OrginiseAndSaveTransitionalData(request, cdsDeclaration, declarationToSave.CdsDeclaration);
-
-            Logger.Debug(x => x.Message("About to Update Declaration Ucr Part Info"));
-            m_WorksheetDataProvider.UpdateDeclarationUcrPart(declarationToSave.CdsDeclaration.Id);
-            Logger.Debug(x => x.Message("Finished updating declaration ucr Part info"));
-
-            return new SaveDeclarationAndTransitionalDataResponse
-                       {
-                           SavedDeclarationIdentifier = new CdsDeclarationIdentifierDto
-                                                            {
-                                                                DeclarationId = declarationToSave.CdsDeclaration.Id,
-                                                                LocalReferenceNumber = declarationToSave.CdsDeclaration.LocalReferenceNumber,
-                                                                RowVersion = declarationToSave.SavedRowVersion
-                                                            }
-                       };
-        }
+        // SaveDeclarationAndTransitionalData: another contract version (declaration identifier result); the built copy is in Services/CdsWorksheetService/CdsWorksheetService/CdsWorksheetService.cs
 
         private void OrginiseAndSaveTransitionalData(SaveDeclarationAndTransitionalDataRequest request,
                                                      ICdsDeclaration cdsDeclaration, ICdsDeclaration declarationToSave)

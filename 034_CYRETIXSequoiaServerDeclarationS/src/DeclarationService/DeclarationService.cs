@@ -9,23 +9,17 @@ using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
-using CYRETIX.Sequoia.Common.Domain.Entities.Reconciliation;
-using CYRETIX.Sequoia.Common.Domain.Security;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.PerformanceCounters;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
-using CYRETIX.Sequoia.Service.Contracts.Audit.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.FingerPrint.DataContracts;
-using CYRETIX.Sequoia.Service.ServerClient.ServiceCaller;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Common.AopPatterns;
 using CYRETIX.Sequoia.Service.Common;
-using CYRETIX.Sequoia.DataProvider.Contracts.Audit;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Common.PerformanceCounters;
 
@@ -35,79 +29,21 @@ namespace CYRETIX.Sequoia.DeclarationService
     {
         #region Public interfaces
 
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = true)]
-        [AuditHook(typeof (UpdateFingerprintsStep), typeof (UpdateLedgerEntryStep))]
-        public GetDeclarationsForFsdResponse GetDeclarationsForFsd(GetDeclarationsForFsdRequest request)
-        {
-            var service = new GetDeclarationsForFsdServiceImpl(m_LookupServerService);
-            return service.GetDeclarationsForFsd(request);
-        }
+        // GetDeclarationsForFsd: another version of the copy in projects/EADMS.Services/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
 
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = true)]
-        [AuditHook(typeof(UpdateFingerprintsStep), typeof(UpdateLedgerEntryStep))]
-        public GetFsdDeclarationResponse GetFsdDeclaration(GetFsdDeclarationRequest request)
-        {
-            GetFsdDeclarationResponse response = new GetFsdDeclarationResponse();
+        // GetFsdDeclaration: another version of the copy in projects/EADMS.Services/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
 
-            var getFsdDeclarationServiceImpl = new GetFsdDeclarationServiceImpl(m_LookupServerService);
-            response.FsdDeclaration = getFsdDeclarationServiceImpl.GetFsdDeclarationResponse(request.FsdDeclarationId);
+        // LinkFsdToReportedDeclarations: another version of the copy in projects/EADMS.Services/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
 
-            return response;
-        }
+        // GetCfspOrphanedSupplementarySummary: another version of the copy in projects/EADMS.Services/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
 
-        [AuditHook(typeof(UpdateFingerprintsStep), typeof(UpdateLedgerEntryStep))]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public LinkFsdToReportedDeclarationsResponse LinkFsdToReportedDeclarations(LinkFsdToReportedDeclarationsRequest request)
-        {
-            var response = new LinkFsdToReportedDeclarationsResponse();
-            var linkFsdToReportedDeclarationsServiceImpl = new LinkFsdToReportedDeclarationsServiceImpl(m_LookupServerService);
+        // UpdateCfspOrphanedSupplementarySummary: another version of the copy in projects/EADMS.Services/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
 
-            response.added = linkFsdToReportedDeclarationsServiceImpl.LinkFsdToReportedDeclarations(request.FsdDeclarationId, request.DeclarationsToLink);
-            return response;
-        }
+        // AfterDeclarationSaved: another version of the copy in projects/EADMS.Services/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [AuditHook(typeof(UpdateFingerprintsStep), typeof(UpdateLedgerEntryStep))]
-        public GetCfspOrphanedSupplementarySummaryResponse GetCfspOrphanedSupplementarySummary(
-            GetCfspOrphanedSupplementarySummaryRequest request)
-        {
-            var response = new GetCfspOrphanedSupplementarySummaryResponse();
-            response.OrphanedSuppModel = GetCfspOrphanedSupplementarySummaryServiceImpl.GetCfspOrphanedSupplementarySummary(request.DucrParts);
-            return response;
-        }
+        // DoAfterDeclarationSaved: another version of the copy in projects/EADMS.Services/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [AuditHook(typeof(UpdateFingerprintsStep), typeof(UpdateLedgerEntryStep))]
-        public UpdateCfspOrphanedSupplementarySummaryResponse UpdateCfspOrphanedSupplementarySummary(UpdateCfspOrphanedSupplementarySummaryRequest request)
-        {
-            var response = new UpdateCfspOrphanedSupplementarySummaryResponse();
-            UpdateOrphanedCfsp.UpdateCfspOrphanedSupplementarySummaryServiceImpl(request.OrphanedSuppModel);
-            return response;
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public AfterDeclarationSavedResponse AfterDeclarationSaved(AfterDeclarationSavedRequest request)
-        {
-            return DoAfterDeclarationSaved(request);
-        }
-
-        private AfterDeclarationSavedResponse DoAfterDeclarationSaved(AfterDeclarationSavedRequest request)
-        {
-            var response = new AfterDeclarationSavedResponse();
-
-            var notifyBillInterface = new AfterDeclarationSavedHandler(m_LookupServerService);
-            notifyBillInterface.CheckRecordForBillInterface(request.DeclarationId);
-
-            return response;
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [SequoiaPerformanceCounters]
-        public GetDeclarationDefaultDataResponse GetDeclarationDefaultData(GetDeclarationDefaultDataRequest request)
-        {
-            var impl = new GetDeclarationDefaultDataImpl(m_LookupServerService);
-            return impl.GetDeclarationDefaultData(request);
-        }
+        // GetDeclarationDefaultData: another version of the copy in projects/EADMS.Services/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
 
         #endregion
 
@@ -130,22 +66,7 @@ namespace CYRETIX.Sequoia.DeclarationService
             return response;
         }
 
-        [SequoiaPerformanceCounters]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [AuditHook(typeof(UpdateFingerprintsStep), typeof(UpdateLedgerEntryStep))]
-        [SupportWildCardCaller(WildCardCaller.AuditWildCardCaller)]
-        public CreateGbDeclarationResponse CreateGbDeclaration(CreateGbDeclarationRequest request)
-        {
-            var responseData = new CreateGbDeclarationResponse();
-            ValidateGbDeclaration(request.GbDeclaration);
-            var savedDeclaration = SaveGbDeclaration(request.GbDeclaration);
-            if (savedDeclaration != null)
-            {
-                responseData.Id = savedDeclaration.Id;
-            }
-
-            return responseData;
-        }
+        // CreateGbDeclaration: another version of the copy in projects/EADMS.Services/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
 
         /// <summary>
         /// Creates and Sends the Gb Declaration to Customs
@@ -153,22 +74,7 @@ namespace CYRETIX.Sequoia.DeclarationService
         /// <param name="request">The Create and Send Gb Declaration Request</param>
         /// <returns>The response data filled up with Id</returns>
 
-        [SequoiaPerformanceCounters]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [AuditHook(typeof(UpdateFingerprintsStep), typeof(UpdateLedgerEntryStep))]
-        [SupportWildCardCaller(WildCardCaller.AuditWildCardCaller)]
-        public CreateAndSendGbDeclarationResponse CreateAndSendGbDeclaration(CreateAndSendGbDeclarationRequest request)
-        {
-            var responseData = new CreateAndSendGbDeclarationResponse();
-            ValidateGbDeclaration(request.GbDeclaration);
-            var savedDeclaration = SaveGbDeclaration(request.GbDeclaration);
-            if (savedDeclaration != null)
-            {
-                responseData.Id = savedDeclaration.Id;
-            }
-
-            return responseData;
-        }
+        // CreateAndSendGbDeclaration: another version of the copy in Sequoia/ApplicationServer/ApplicationServer/DeclarationService/DeclarationService.svc.cs, which builds
         #endregion
 
         #region Private Helper methods
@@ -202,9 +108,9 @@ namespace CYRETIX.Sequoia.DeclarationService
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Create,
-                ValidationMode = ValidationMode.BranchSpecific,
-                ValidationType = ValidationType.Declaration
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationErrors = gbDeclaration.Validate(validationContext).ToArray();

@@ -5,7 +5,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
@@ -13,15 +12,11 @@ using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.JobCostingService.ApportionChargeImplementation;
-using CYRETIX.Sequoia.JobCostingService.CreateSummarySalesInvoiceImplementation;
-using CYRETIX.Sequoia.JobCostingService.DeleteApportionedChargeLinesImplementation;
 using CYRETIX.Sequoia.JobCostingService.JobCostingHeaderDefaulter.Interfaces;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
-using CYRETIX.Sequoia.Server.Client.ServiceDiscovery;
 using CYRETIX.Sequoia.Service.Common;
 using CYRETIX.Sequoia.Service.Common.Extensions;
-using CYRETIX.Sequoia.Service.Common.Logging;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts;
@@ -29,12 +24,10 @@ using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts;
 using CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation;
-using CYRETIX.Sequoia.JobCostingService.GetInvoicesImplementation;
+using CYRETIX.Sequoia.JobCostingService.Model;
 using System;
 using System.Linq;
 using System.ServiceModel;
-using CYRETIX.Sequoia.JobCostingService.GetProfitAndLossReportImplementation;
-using CYRETIX.Sequoia.JobCostingService.GetProfitAndLossRecordsImplementation;
 
 namespace CYRETIX.Sequoia.JobCostingService
 {
@@ -45,76 +38,7 @@ namespace CYRETIX.Sequoia.JobCostingService
     {
         #region IJobCostingService interface
 
-        /// <summary>
-        /// Implementation of IJobCostingService interface operation <see cref="CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts.IJobCostingService.GetSalesInvoicesByIdentifiers(CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.GetSalesInvoicesByIdentifiersRequest)"/>. This operation allows to get a list of Sales Invoices given their Ids.
-        /// </summary>
-        /// <param name="request">GetSalesInvoicesByIdentifiersRequest that contains the details of the request.</param>
-        /// <returns>GetSalesInvoicesByIdentifiersResponse that contains the list of Sales Invoices DTO objects result of the operation.</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetSalesInvoicesByIdentifiersResponse GetSalesInvoicesByIdentifiers(GetSalesInvoicesByIdentifiersRequest request)
-        {
-            Logger.Debug("About to Get Sales Invoices");
-            return new GetSalesInvoicesByIdentifiersResponse();
-        }
-
-        /// <summary>
-        /// Implementation of IJobCostingService interface operation <see cref="CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts.IJobCostingService.GetPurchaseInvoicesByIdentifiers(CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.GetPurchaseInvoicesByIdentifiersRequest)"/>. This operation allows to get a list of Purchase Invoices given their Ids.
-        /// </summary>
-        /// <param name="request">GetPurchaseInvoicesByIdentifiersRequest that contains the details of the request.</param>
-        /// <returns>GetPurchaseInvoicesByIdentifiersResponse that contains the list of Purchase Invoices DTO objects result of the operation.</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetPurchaseInvoicesByIdentifiersResponse GetPurchaseInvoicesByIdentifiers(GetPurchaseInvoicesByIdentifiersRequest request)
-        {
-            Logger.Debug("About to Get Sales Invoices");
-            return new GetPurchaseInvoicesByIdentifiersResponse();
-        }
-
-        /// <summary>
-        /// Implementation of IJobCostingService interface operation <see cref="CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts.IJobCostingService.GenerateTaxlineCharges(CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.GenerateTaxlineChargesRequest)"/>. This operation allows to generate taxline charges from the system's tax matrix pricing table for all item and logistic charges in a job costing header.
-        /// </summary>
-        /// <param name="request">GenerateTaxlineChargesRequest that contains the details of the request.</param>
-        /// <returns>GenerateTaxlineChargesResponse that indicates if the job costing header has tax information.</returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GenerateTaxlineChargesResponse GenerateTaxlineCharges(GenerateTaxlineChargesRequest request)
-        {
-            IEntityIdentifier identifier = EntityIdentifierDtoMapper.ToDomain(request.JobCostingHeader, this.m_DomainEntitiesProvider);
-
-            // need to get the credentials passed in with the request
-            var credential = GetCredentialFromOperationContext(OperationContext.Current);
-
-            // get the job costing header
-            var provider = new JobCostingHeaderProvider(this.m_ServiceClientFactory, this.m_DomainEntitiesProvider);
-            var jobCostingHeader = provider.GetJobCostingHeaderById(identifier, credential);
-            if (jobCostingHeader == null)
-            {
-                return new GenerateTaxlineChargesResponse { HasTaxInformation = false };
-            }
-
-            // generate the taxline charges
-            var taxlineImplementation = new GenerateTaxlineChargesImpl(jobCostingHeader, identifier, this.m_ServiceClientFactory, this.m_DomainEntitiesProvider, this.m_XmlSerialization);
-            var response = taxlineImplementation.GenerateTaxlineCharges();
-
-            response.ChargeLines.Select(x => x.ChargeLineId = this.m_DomainEntitiesProvider.DomainEntities.AddNewDomainEntity<IChargeLine>()).ToArray();
-
-            return response;
-        }
-
-        /// <summary>
-        /// Implementation of IJobCostingService interface operation <see cref="CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts.IJobCostingService.CreateSummarySalesInvoice(CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.CreateSummarySalesInvoiceRequest)"/>. This operation allows to create a summary invoice given the list of invoice identifiers to combine.
-        /// </summary>
-        /// <param name="request">CreateSummarySalesInvoiceRequest that contains the details of the request.</param>
-        /// <returns>CreateSummarySalesInvoiceResponse that contains a reference to the parent based on the list of invoice ids.</returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public CreateSummarySalesInvoiceResponse CreateSummarySalesInvoice(CreateSummarySalesInvoiceRequest request)
-        {
-            var invoiceIdentifiers = request.InvoiceIdentifiers.Select(invDto => EntityIdentifierDtoMapper.ToDomain(invDto, m_DomainEntitiesProvider)).ToList();
-
-            var credential = GetCredentialFromOperationContext(OperationContext.Current);
-
-            var createSummaryImpl = new CreateSummarySalesInvoiceImpl(this.m_ServiceClientFactory, this.m_XmlSerialization, this.m_DomainEntitiesProvider);
-
-            return createSummaryImpl.CreateSummarySalesInvoice(invoiceIdentifiers, request.OverridingOperatingCompanyIdentifier, request.OverridingJobDescription);
-        }
+        // CreateSummarySalesInvoice: copy of another version (its request members and CreateSummarySalesInvoiceImpl are in no file); the operation is in src/Added/JobCostingService.CreateSummarySalesInvoice.cs
 
         /// <summary>
         /// Implementation of IJobCostingService interface operation <see cref="CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts.IJobCostingService.ApportionCharge(CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.ApportionChargeRequest)"/>. This operation allows to apportion a charge amount across a consolidation of job costing headers.
@@ -139,88 +63,7 @@ namespace CYRETIX.Sequoia.JobCostingService
             return new ApportionChargeResponse();
         }
 
-        /// <summary>
-        /// Implementation of IJobCostingService interface operation <see cref="CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts.IJobCostingService.GetProfitAndLossRecords(CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.GetProfitAndLossRecordsRequest)"/>. This operation allows to get a list of profit and loss records for a job costing header.
-        /// </summary>
-        /// <param name="request">GetProfitAndLossRecordsRequest that contains the details of the request.</param>
-        /// <returns>GetProfitAndLossRecordsResponse that contains the list of records result of the operation.</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetProfitAndLossRecordsResponse GetProfitAndLossRecords(GetProfitAndLossRecordsRequest request)
-        {
-            var jobCostingHeaderIdentifier = EntityIdentifierDtoMapper.ToDomain(request.JobCostingHeaderIdentifier, m_DomainEntitiesProvider);
-
-            var getProfitAndLossRecordsImpl = new GetProfitAndLossRecordsImpl(m_ServiceClientFactory, m_LookupService, m_DomainEntitiesProvider, GetCredentialFromOperationContext(OperationContext.Current));
-
-            return getProfitAndLossRecordsImpl.GetProfitAndLossRecords(jobCostingHeaderIdentifier);
-        }
-
-        /// <summary>
-        /// Implementation of IJobCostingService interface operation <see cref="CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts.IJobCostingService.GetSalesInvoiceNumbersForJobCostingHeader(CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.GetSalesInvoiceNumbersForJobCostingHeaderRequest)"/>. This operation allows to get Sales Invoice Numbers for a job costing header id.
-        /// </summary>
-        /// <param name="request">GetSalesInvoiceNumbersForJobCostingHeaderRequest that contains the details of the request.</param>
-        /// <returns>GetSalesInvoiceNumbersForJobCostingHeaderResponse that contains list of invoice numbers whose job costing header has the passed identifier.</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetSalesInvoiceNumbersForJobCostingHeaderResponse GetSalesInvoiceNumbersForJobCostingHeader(GetSalesInvoiceNumbersForJobCostingHeaderRequest request)
-        {
-            Logger.Debug("About to Get Sales Invoice Numbers For Job Costing Header");
-
-            var jobCostingHeaderIdentifier = EntityIdentifierDtoMapper.ToDomain(request.JobCostingHeaderId, m_DomainEntitiesProvider);
-          
-            var dataModels = this.m_JobCostingDataProvider.GetSalesInvoiceNumbersForJobCostingHeader(jobCostingHeaderIdentifier.Uuid);
-
-            return new GetSalesInvoiceNumbersForJobCostingHeaderResponse
-            {
-                SalesInvoiceDtos = dataModels
-                .Where(d => d != null)
-                .Select(d => d.MapToSalesInvoiceDto())
-                .ToList()
-            };
-        }
-
-        /// <summary>
-        /// Implementation of IJobCostingService interface operation <see cref="CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts.IJobCostingService.GetJobCostingStatus(CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.GetJobCostingStatusRequest)"/>. This operation allows to get the status of a job costing header given a job reference id.
-        /// </summary>
-        /// <param name="request">GetJobCostingStatusRequest that contains the details of the request.</param>
-        /// <returns>GetJobCostingStatusResponse that indicates the status of the job costing header.</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetJobCostingStatusResponse GetJobCostingStatus(GetJobCostingStatusRequest request)
-        {
-            Logger.Debug("Job Costing status requested");
-
-            var jobCostingHeaderIdentifier = EntityIdentifierDtoMapper.ToDomain(request.JobCostingHeaderIdentifier, m_DomainEntitiesProvider);
-
-            var credential = GetCredentialFromOperationContext(OperationContext.Current);
-
-            var dataModels = this.m_JobCostingDataProvider.GetJobCostingHeaderDetailsForId(jobCostingHeaderIdentifier.Uuid);
-
-            if (dataModels == null)
-            {
-                return new GetJobCostingStatusResponse();
-            }
-
-            var commercialInvoices = this.m_JobCostingDataProvider.GetCommercialInvoicesForJobCostingHeaders(new[] { jobCostingHeaderIdentifier.Uuid });
-            var invoiceForJobCostingHeader = commercialInvoices.FirstOrDefault(x => x.JobCostingHeaderId == jobCostingHeaderIdentifier.Uuid);
-
-            return new GetJobCostingStatusResponse
-            {
-                JobCostingStatus = dataModels.MapToJobCostingStatus(invoiceForJobCostingHeader, m_ServiceClientFactory, credential)
-            };
-        }
-
-        /// <summary>
-        /// Implementation of IJobCostingService interface operation <see cref="CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts.IJobCostingService.DeleteApportionedChargeLines(CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.DeleteApportionedChargeLinesRequest)"/>. This operation allows to delete the apportioned charge lines tied to a job costing header.
-        /// </summary>
-        /// <param name="request">DeleteApportionedChargeLinesRequest that contains the details of the request.</param>
-        /// <returns>DeleteApportionedChargeLinesResponse with success (common response).</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public DeleteApportionedChargeLinesResponse DeleteApportionedChargeLines(DeleteApportionedChargeLinesRequest request)
-        {
-            var jobCostingHeaderIdentifier = EntityIdentifierDtoMapper.ToDomain(request.JobCostingHeaderIdentifier, m_DomainEntitiesProvider);
-
-            var apportTheChargeLine = ChargeLineDtoMapper.ToDomain(request.ApportionTheChargeLine, m_DomainEntitiesProvider);
-
-            return new DeleteApportionedChargeLinesImpl(this.m_JobCostingDataProvider, this.m_DomainEntitiesProvider, this.m_ServiceClientFactory).DeleteApportionedChargeLines(jobCostingHeaderIdentifier, apportTheChargeLine.LogisticsCode, apportTheChargeLine.ApportionmentQuoteId);
-        }
+        // GetProfitAndLossRecords, GetSalesInvoiceNumbersForJobCostingHeader, GetJobCostingStatus, DeleteApportionedChargeLines: copies of another version (other request and response members); the ones that build are in src/Sequoia/Servers/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs
 
         public GetInvoicesResponse GetInvoices(GetInvoicesRequest request)
         {
@@ -239,7 +82,7 @@ namespace CYRETIX.Sequoia.JobCostingService
             {
                 response.SalesInvoices = invoices.Where(x => x != null)
                     .ToList()
-                    .Select(invoice => ConvertToSalesInvoiceDto(invoice, lookupCaches))
+                    .Select(invoice => invoice.ToDto(m_DomainEntitiesProvider, m_LookupService, lookupCaches))
                     .ToList();
             }
 
@@ -261,9 +104,9 @@ namespace CYRETIX.Sequoia.JobCostingService
 
             IValidationContext context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Record,
-                ValidationMode = ValidationMode.Update,
-                ValidationType = ValidationType.ViewModel
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationErrors = objectToValidate.Validate(context).ToList();
@@ -338,28 +181,7 @@ namespace CYRETIX.Sequoia.JobCostingService
             PublisherService.PublishMessageSync("JobCostingService", "multicast", objectToString, "InvalidateLookupCache");
         }
 
-        /// <summary>
-        ///Implementation of IJobCostingService interface operation <see cref="CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts.IJobCostingService.BuildConsolidatedSalesInvoice(CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.BuildConsolidatedSalesInvoiceRequest)"/>   This operation allows to build a new consolidated sales invoice. 
-        /// </summary>
-        /// <param name="request">BuildConsolidatedSalesInvoiceRequest that contains the details of the request.</param>
-        /// <returns>BuildConsolidatedSalesInvoiceResponse that contains result of the build operation.</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public BuildConsolidatedSalesInvoiceResponse BuildConsolidatedSalesInvoice(BuildConsolidatedSalesInvoiceRequest request)
-        {
-            //Need to get the Credentials
-            ICredential credential = GetCredentialFromOperationContext(OperationContext.Current);
-
-            if (request == null)
-                throw new ArgumentNullException("request", "request cannot be null");
-
-            // Call the processes which creates the Sales Invoice
-            SalesInvoiceHeaderBuilder salesInvoiceBuilder =
-                new SalesInvoiceHeaderBuilder(this.m_JobCostingDataProvider, this.m_DomainEntitiesProvider, this.m_ServiceClientFactory, this.m_XmlSerialization);
-
-            BuildConsolidatedSalesInvoiceResponse response = salesInvoiceBuilder.BuildConsolidatedSalesInvoice(request);
-
-            return new BuildConsolidatedSalesInvoiceResponse();
-        }
+        // BuildConsolidatedSalesInvoice: copies of another version (other request and response members); the ones that build are in src/Sequoia/Servers/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs
         
         #endregion
     }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
-using CYRETIX.Sequoia.Common.AopPatterns.Extensions;
-using CYRETIX.Sequoia.Common.AopPatterns.WorkerThreadPool;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
@@ -23,187 +21,23 @@ using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Server.Client.Shipment;
 using System.ServiceModel;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
-using CYRETIX.Sequoia.Service.Contracts.AddressesService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.CommoditiesService.DataContracts;
 using CYRETIX.Sequoia.JobCostingService.Model;
 
 namespace CYRETIX.Sequoia.JobCostingService
 {
     public partial class JobCostingService : IJobCostingService
     {
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public AddTermsOfPaymentResponse AddTermsOfPayment(AddTermsOfPaymentRequest request)
-        {
-            var response = new AddTermsOfPaymentResponse();
-
-            // Encapsulate the request in a try and if an exception thrown log and throw a fault.
-            try
-            {
-                var addReponse = new AddTermsOfPaymentOperation(m_JobCostingDataProvider, m_DomainEntitiesProvider).Execute(request);
-
-                response.Id = addReponse.Id;
-                response.TermsOfPayment = addReponse.TermsOfPayment;
-            }
-#pragma warning disable 1696
-            catch (Exception ex)
-#pragma warning restore 1696
-            {
-                throw ; // NOTE: PostSharp aspects RE-throws a generic sequoia exception to the client so you no need to PP any exceptions in this method.
-            }
-
-            return response;
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetVatCodesResponse GetVatCodes(GetVatCodesRequest request)
-        {
-
-            return new GetVatCodesResponse()
-            {
-                VatCodes = m_JobCostingDataProvider.GetVatCodes(request.SearchCriteria)
-            };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetVatCodeResponse GetVatCode(GetVatCodeRequest request)
-        {
-
-            return new GetVatCodeResponse()
-            {
-                VatCode = m_JobCostingDataProvider.GetVatCode(request.Id)
-            };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UpdateVatCodeResponse UpdateVatCode(UpdateVatCodeRequest request)
-        {
-            return new UpdateVatCodeResponse()
-            {
-                VatCode = m_JobCostingDataProvider.UpdateVatCode(request.VatCode)
-            };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public AddVatCodeResponse AddVatCode(AddVatCodeRequest request)
-        {
-            return new AddVatCodeResponse()
-            {
-                VatCode = m_JobCostingDataProvider.AddVatCode(request.VatCode)
-            };
-        }
+        // AddTermsOfPayment, GetVatCodes, GetVatCode, UpdateVatCode, AddVatCode: copies of another version (domain objects in the requests and responses); the ones that build are in src/13-client-case-study/src/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs
 
         #region CrmJobCostingDefaults
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetCrmJobCostingDefaultResponse GetCrmJobCostingDefault(GetCrmJobCostingDefaultRequest request)
-        {
-
-            return new GetCrmJobCostingDefaultResponse()
-            {
-                CrmJobCostingDefault = m_JobCostingDataProvider.GetCrmJobCostingDefault(request.CrmIdentifier)
-            };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public SaveCrmJobCostingDefaultResponse SaveCrmJobCostingDefault(SaveCrmJobCostingDefaultRequest request)
-        {
-            return new SaveCrmJobCostingDefaultResponse()
-            {
-                CrmJobCostingDefault = m_JobCostingDataProvider.SaveCrmJobCostingDefault(request.CrmJobCostingDefault)
-            };
-        }
+        // GetCrmJobCostingDefault, SaveCrmJobCostingDefault: copies of another version (domain objects in the requests and responses); the ones that build are in src/13-client-case-study/src/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs
 
         #endregion CrmJobCostingDefaults
 
         #region JobCostingHeader
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetJobCostingHeaderResponse GetJobCostingHeader(CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.GetJobCostingHeaderRequest request)
-        {
-            var credential = GetCredentialFromOperationContext(OperationContext.Current);
-            return new GetJobCostingHeaderResponse
-            {
-                JobCostingHeader = m_JobCostingDataProvider.GetJobCostingHeader(request.JobCostingId) != null
-                    ? m_JobCostingDataProvider.GetJobCostingHeader(request.JobCostingId).ToDomain(m_DomainEntitiesProvider, m_LookupService).CloneWithCrmJobCostingSecurity(m_LookupService, credential)
-                    : null
-            };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public SaveJobCostingHeaderResponse SaveJobCostingHeader(SaveJobCostingHeaderRequest request)
-        {
-            IJobCostingHeader domainObjectToSave;
-            var response = new SaveJobCostingHeaderResponse();
-            var credential = GetCredentialFromOperationContext(OperationContext.Current);
-
-            request.JobCostingHeader = (IJobCostingHeader)request.JobCostingHeader.CloneWithCrmJobCostingSecurity(m_LookupService, credential);
-            request.FillDataWithMissingParentExternalReference(JobServiceClient);
-            var isNotCreatingANewJobCosting = request.JobCostingHeader.Id != Guid.Empty;
-            if (isNotCreatingANewJobCosting)
-            {
-                var storedVersionOfJobCosting = m_JobCostingDataProvider.GetJobCostingHeader(request.JobCostingHeader.Id).ToDomain(m_DomainEntitiesProvider, m_LookupService);
-                request.JobCostingHeader.CopyLinkedEntitiesToRequest(storedVersionOfJobCosting);
-                request.JobCostingHeader.ParentIdentifier = storedVersionOfJobCosting.ParentIdentifier;
-            }
-
-            domainObjectToSave = request.JobCostingHeader;
-
-            if (domainObjectToSave.IsDraft)
-            {
-                domainObjectToSave.IsFinalised = false;
-                domainObjectToSave.JobCostingStatus = m_LookupService.GetSingleLookup<IJobCostingStatusLookup>($"Id = '{Sequoia.Common.Domain.Entities.EntityIdentifiers.JobCostingStatusLookup.Draft}'");
-            }
-            else
-            {
-                var validationResult = ValidateJobCostingHeader(domainObjectToSave);
-                if (validationResult.Any())
-                {
-                    response.ValidationErrors = validationResult;
-                    return response;
-                }
-
-                domainObjectToSave.IsFinalised = true;
-
-                domainObjectToSave.JobCostingStatus = domainObjectToSave.IsFinalised
-                                                          ? m_LookupService.GetSingleLookup<IJobCostingStatusLookup>(
-                                                              $"Id = '{Sequoia.Common.Domain.Entities.EntityIdentifiers.JobCostingStatusLookup.Finalised}'")
-                                                          : m_LookupService.GetSingleLookup<IJobCostingStatusLookup>(
-                                                              $"Id = '{Sequoia.Common.Domain.Entities.EntityIdentifiers.JobCostingStatusLookup.Pending}'");
-            }
-
-            if (isNotCreatingANewJobCosting)
-            {
-                response.JobCostingHeader = UpdateExistingJobCostingHeader(domainObjectToSave);
-            }
-            else if (ParentEntityStillExists(domainObjectToSave.ParentIdentifier))
-            {
-                RemoveInvalidAccrualSaleAndDomainObjects(domainObjectToSave);
-
-                var dataToSave = domainObjectToSave.ToData();
-                SetCreatedAndModifiedValues(domainObjectToSave);
-
-                response.JobCostingHeader =
-                    m_JobCostingDataProvider.AddJobCostingHeader(dataToSave)
-                                            .ToDomain(m_DomainEntitiesProvider, m_LookupService);
-
-                if (response.JobCostingHeader.ChargeLines != null)
-                {
-                    response.JobCostingHeader.LeadShipmentNumber = JobServiceClient.UpdateExternalJobLeadShipmentNumber(response.JobCostingHeader);
-                }
-
-                JobServiceClient.UpdateJobJobCosting(response.JobCostingHeader, response.JobCostingHeader.ParentIdentifier);
-            }
-            else
-            {
-                const string msg = "Unable to save jobcosting as job, consolidation or eric may have been deleted.";
-                response.ValidationErrors = new List<string> { msg };
-                LogInformation($"{msg}  {response.DumpPropertyValues()}");
-
-                // Since this should never occur from the UI as it has validation in place we're not going to return error codes.
-            }
-
-            return response;
-        }
+        // SaveJobCostingHeader: copies of another version (domain objects in the requests and responses); the ones that build are in src/Sources/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs
 
         private bool ParentEntityStillExists(IEntityIdentifier parentIdentifier)
         {
@@ -387,9 +221,9 @@ namespace CYRETIX.Sequoia.JobCostingService
             IList<string> returnValue = new List<string>();
             var jobCostingValidationContext = new ValidationContext
                                                   {
-                                                      ValidationLevel = ValidationLevel.ThrowException,
-                                                      ValidationMode = ValidationMode.Immediate,
-                                                      ValidationType = ValidationType.Complete
+                                                      ValidationLevel = ValidationLevel.Error,
+                                                      ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                                      ValidationType = ValidationType.Commit
                                                   };
 
             var validationErrors = objectToValidate.Validate(jobCostingValidationContext).ToList();
@@ -404,16 +238,7 @@ namespace CYRETIX.Sequoia.JobCostingService
 
         #region JobCostingEnterpriseConfiguration
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetJobCostingEnterpriseConfigurationResponse GetEnterpriseConfiguration(GetJobCostingEnterpriseConfigurationRequest request)
-        {
-
-            var data = m_JobCostingDataProvider.GetEnterpriseConfiguration();
-            return new GetJobCostingEnterpriseConfigurationResponse
-            {
-                JobCostingEnterpriseConfiguration = data?.ToDomain(m_DomainEntitiesProvider, m_LookupService)
-            };
-        }
+        // GetEnterpriseConfiguration: copies of another version (domain objects in the requests and responses); the ones that build are in src/Sources/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs
 
         #endregion JobCostingEnterpriseConfiguration
     }

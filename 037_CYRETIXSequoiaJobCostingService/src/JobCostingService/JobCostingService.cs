@@ -134,7 +134,7 @@ namespace CYRETIX.Sequoia.JobCostingService
             if (salesInvoices != null && salesInvoices.Any())
             {
                 response.SalesInvoices = salesInvoices.Where(x => x != null).ToList().Select(
-                    x => GetSalesInvoiceDto(x, lookupCaches)).ToList();
+                    x => x.ToDto(m_DomainEntitiesProvider, m_LookupService, lookupCaches)).ToList();
             }
 
             return response;

@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.TransportationService.BarcodeLabelDefaulter
          if (barcodeLabel == null)
          {
             barcodeLabel = m_DomainEntitiesProvider.CreateSequoiaEntity<IBarcodeLabel>();
-            barcodeLabel.LabelType = isMaster ? BarcodeLabelType.MasterType : BarcodeLabelType.Unknown;
+            barcodeLabel.LabelType = isMaster ? BarcodeLabelType.Master : BarcodeLabelType.NotSet;
          }
 
          barcodeLabel.Parent = (ISequoiaEntity)parent;

@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.TransportationService.BarcodeLabelDefaulter
 
       public void DefaultData(IBarcodeLabel barcodeLabel)
       {
-         if (barcodeLabel.LabelType == BarcodeLabelType.MasterType)
+         if (barcodeLabel.LabelType == BarcodeLabelType.Master)
          {
             Logger.Debug(x => x.Message("Barcode label type is 'Master' - nothing to do..."));
             return;

@@ -51,7 +51,7 @@ namespace CYRETIX.Sequoia.TransportationService
                 InitialiseInjectionContainer();
 
                 // Initialise the constraints - on demand
-                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Class);
+                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Server);
 
                 m_UnityContainer.RegisterInstance<IVolumetricsServiceClient>(new VolumetricsServiceClient("endPointVolumetricsService"), new ContainerControlledLifetimeManager());
 

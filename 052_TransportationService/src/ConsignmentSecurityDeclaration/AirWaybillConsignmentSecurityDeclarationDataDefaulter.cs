@@ -81,7 +81,7 @@ namespace CYRETIX.Sequoia.TransportationService.ConsignmentSecurityDeclaration
                 var consolidation = m_ServiceClientFactory.GetServiceClient<IConsolidationServiceClient>()
                                                           .GetConsolidation(parentIdentifier);
                 if( consolidation.ConsolidationCategory.Id == Guid.Parse("ECE39476-4D89-4A98-A838-9E4B00E15030"))
-                    return AirWaybillType.HouseConsol;
+                    return AirWaybillType.MasterHouse;
             }
             else
             {
@@ -116,7 +116,7 @@ namespace CYRETIX.Sequoia.TransportationService.ConsignmentSecurityDeclaration
                     case AirWaybillType.Master:
                         airWaybillIdentifier = entityLinkingServiceClient.GetMasterAirWaybillAssociatedToConsolidation(parentIdentifier);
                         break;
-                    case AirWaybillType.HouseConsol:
+                    case AirWaybillType.MasterHouse:
                         airWaybillIdentifier = entityLinkingServiceClient.GetMasterHouseAirWaybillAssociatedToConsolidation(parentIdentifier);
                         break;
                     default:

@@ -3,7 +3,6 @@ using System.Reflection;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
-using CYRETIX.Sequoia.Common.Domain.Entities.ConsignmentSecurityDeclaration;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;

@@ -8,11 +8,10 @@ using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
-using CYRETIX.Sequoia.Common.Domain.Entities.XFFWBMessage;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.ValidationHelper;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Server.Client.UserService;
@@ -21,7 +20,6 @@ using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
-using CYRETIX.Sequoia.Service.Contracts.TransportationService.Faults;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.ServiceContracts;
 using CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter;
@@ -34,104 +32,13 @@ namespace CYRETIX.Sequoia.TransportationService
     {
         #region IATA OCC
 
-        /// <summary>
-        /// Creates the specified IATA Other Charge Code Maintenance.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns></returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [LogHandler]
-        [AspectScope(typeof(OperationBehaviorAttribute))]
-        public CreateIataOtherChargeCodeMaintenanceResponse CreateIataOtherChargeCodeMaintenance(CreateIataOtherChargeCodeMaintenanceRequest request)
-        {
-            var dataManipulationContext = GetCredentialFromOperationContext(OperationContext.Current);
-            var airlineCodeAndPrefix = request.AirlineCodeAndPrefix;
-            var iataOtherChargeCode = IataOtherChargeCodeMapper.ToDomain(request.IataOtherChargeCodeDto, m_DomainEntitiesProvider);
+        // CreateIataOtherChargeCodeMaintenance: another version; the copy that builds is in TransportationService/TransportService.cs.
 
-            ValidateMethods.Validate<IATAOtherChargeCode, InvalidInputFault>(iataOtherChargeCode,
-                                                                              ValidationType.Empty |
-                                                                              ValidationType.ValidatableObject,
-                                                                              AppliesTo.All,
-                                                                              "IataOtherChargeCode Validation");
+        // UpdateIataOtherChargeCodeMaintenance: another version; the copy that builds is in TransportationService/TransportService.cs.
 
-            var entityKey = m_DataProvider.AddIataOtherChargeCodeMaintenance(dataManipulationContext, airlineCodeAndPrefix, iataOtherChargeCode);
-            var newIataOtherChargeCode = m_DataProvider.GetIataOtherChargeCodeMaintenanceByIataOtherChargeCodeId(dataManipulationContext, entityKey);
+        // DeleteIataOtherChargeCodeMaintenance: another version; the copy that builds is in CYRETIX.Sequoia.TransportationService.cs.
 
-            return new CreateIataOtherChargeCodeMaintenanceResponse
-            {
-                IataOtherChargeCodeDto = IataOtherChargeCodeMapper.FromDomain(newIataOtherChargeCode)
-            };
-        }
-
-        /// <summary>
-        /// Updates the specified IATA Other Charge Code Maintenance.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns></returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [LogHandler]
-        [AspectScope(typeof(OperationBehaviorAttribute))]
-        public UpdateIataOtherChargeCodeMaintenanceResponse UpdateIataOtherChargeCodeMaintenance(UpdateIataOtherChargeCodeMaintenanceRequest request)
-        {
-            var dataManipulationContext = GetCredentialFromOperationContext(OperationContext.Current);
-            var iataOtherChargeCode = IataOtherChargeCodeMapper.ToDomain(request.IataOtherChargeCodeDto, m_DomainEntitiesProvider);
-
-            ValidateMethods.Validate<IATAOtherChargeCode, InvalidInputFault>(iataOtherChargeCode,
-                                                                              ValidationType.Empty |
-                                                                              ValidationType.ValidatableObject,
-                                                                              AppliesTo.All,
-                                                                              "IataOtherChargeCode Validation");
-
-            m_DataProvider.UpdateIataOtherChargeCodeMaintenance(dataManipulationContext, iataOtherChargeCode);
-            var updatedIataOtherChargeCode = m_DataProvider.GetIataOtherChargeCodeMaintenanceByIataOtherChargeCodeId(dataManipulationContext, iataOtherChargeCode.IataOtherChargeCodeId);
-
-            return new UpdateIataOtherChargeCodeMaintenanceResponse
-            {
-                IataOtherChargeCodeDto = IataOtherChargeCodeMapper.FromDomain(updatedIataOtherChargeCode)
-            };
-        }
-
-        /// <summary>
-        /// Deletes the specified IATA Other Charge Code Maintenance.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns></returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [LogHandler]
-        [AspectScope(typeof(OperationBehaviorAttribute))]
-        public DeleteIataOtherChargeCodeMaintenanceResponse DeleteIataOtherChargeCodeMaintenance(DeleteIataOtherChargeCodeMaintenanceRequest request)
-        {
-            var dataManipulationContext = GetCredentialFromOperationContext(OperationContext.Current);
-            var airlineCodeAndPrefix = request.AirlineCodeAndPrefix;
-            var iataOtherChargeCode = IataOtherChargeCodeMapper.ToDomain(request.IataOtherChargeCodeDto, m_DomainEntitiesProvider);
-
-            ValidateMethods.Validate<IATAOtherChargeCode, InvalidInputFault>(iataOtherChargeCode,
-                                                                              ValidationType.Empty |
-                                                                              ValidationType.ValidatableObject,
-                                                                              AppliesTo.All,
-                                                                              "IataOtherChargeCode Validation");
-
-            m_DataProvider.DeleteIataOtherChargeCodeMaintenance(dataManipulationContext, airlineCodeAndPrefix, iataOtherChargeCode);
-            return new DeleteIataOtherChargeCodeMaintenanceResponse();
-        }
-
-        /// <summary>
-        /// Gets the IATA Other Charge Code summaries.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns></returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [LogHandler]
-        [AspectScope(typeof(OperationBehaviorAttribute))]
-        public GetIataOtherChargeCodeSummariesResponse GetIataOtherChargeCodeSummaries(GetIataOtherChargeCodeSummariesRequest request)
-        {
-            var iataOtherChargeCodeSummaries = m_DataProvider.GetIataOtherChargeCodeSummaries();
-            
-            return new GetIataOtherChargeCodeSummariesResponse
-                       {
-                           IataOtherChargeCodeSummaries = IataOtherChargeCodeSummaryMapper.FromDomain(iataOtherChargeCodeSummaries)
-                       };
-        }
+        // GetIataOtherChargeCodeSummaries: another version; the copy that builds is in CYRETIX.Sequoia.TransportationService.cs.
 
         #endregion
 
@@ -182,7 +89,7 @@ namespace CYRETIX.Sequoia.TransportationService
 
             var airWaybillHeader = m_AirWaybillProvider.GetAirWaybill(((ISequoiaEntity)airWaybillIdentifier).Parent as IEntityIdentifier, context.UserId, airWaybillIdentifier.AirWaybillType);
             var validationTitle = suppressPrint ? "Generate AirWaybill Validation" : "Print AirWaybill Validation";
-            ValidateMethods.Validate<IAirWaybillHeader, AirWaybillValidationFault>(airWaybillHeader, ValidationType.ValidatableObject, validationTitle);
+            ValidateMethods.Validate<IAirWaybillHeader, AirWaybillValidationFault>(airWaybillHeader, ValidationType.Commit, validationTitle);
 
             Logger.Debug(x => x.Message("Retrieving the logged on user ID: [{0}]", context.UserId));
             var userInfo = UserService.GetUserInformationById(context.UserId);

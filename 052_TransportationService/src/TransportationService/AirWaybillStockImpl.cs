@@ -83,9 +83,9 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillStockImpl
             IList<string> errors = new List<string>();
             ValidationContext validationContext = new ValidationContext
                                                       {
-                                                          ValidationLevel = ValidationLevel.Deep,
-                                                          ValidationMode = ValidationMode.Default,
-                                                          ValidationType = ValidationType.AddAirWaybillBatch
+                                                          ValidationLevel = ValidationLevel.Error,
+                                                          ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                                          ValidationType = ValidationType.Commit
                                                       };
 
             IList<IValidationError> validationErrors = objectToValidate.Validate(validationContext).ToList();

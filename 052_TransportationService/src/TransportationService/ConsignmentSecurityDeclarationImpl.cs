@@ -62,9 +62,9 @@ namespace CYRETIX.Sequoia.TransportationService
 		{
 			IValidationContext validationContext = new ValidationContext
 				{
-					ValidationLevel = ValidationLevel.Server,
-					ValidationMode = ValidationMode.Full,
-					ValidationType = ValidationType.Local
+					ValidationLevel = ValidationLevel.Error,
+					ValidationMode = ValidationMode.UpToSpecifiedLevel,
+					ValidationType = ValidationType.Commit
 				};
 
 			var validationErrors =

@@ -67,9 +67,9 @@ namespace CYRETIX.Sequoia.TransportationService
 		{
 			var validationContext = new ValidationContext
 				{
-					ValidationLevel = ValidationLevel.Server,
-					ValidationMode = ValidationMode.Full,
-					ValidationType = ValidationType.Local
+					ValidationLevel = ValidationLevel.Error,
+					ValidationMode = ValidationMode.UpToSpecifiedLevel,
+					ValidationType = ValidationType.Commit
 				};
 
 			var validationErrors =

@@ -3,7 +3,7 @@ using System;
 namespace CYRETIX.Common
 {
     /// <summary>
-    /// Extension methods on <see cref="DateTime"/> giving the bounds of its week and month (weeks run Monday to Sunday).
+    /// Extension methods on <see cref="DateTime"/> giving the bounds of its week and month (weeks run Monday to Sunday), and its epoch stamp.
     /// </summary>
     public static class DateTimeExtensions
     {
@@ -30,6 +30,22 @@ namespace CYRETIX.Common
         public static DateTime GetLastDayOfMonth(this DateTime date)
         {
             return new DateTime(date.Year, date.Month, 1, 0, 0, 0, date.Kind).AddMonths(1).AddSeconds(-1);
+        }
+
+        /// <summary>
+        /// Gets the date as seconds since 1970-01-01 UTC, the stamp that 163's scheduled reports put before their file names.
+        /// </summary>
+        public static string ToEpochString(this DateTime date)
+        {
+            return new DateTimeOffset(date).ToUnixTimeSeconds().ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Reads a stamp written by <see cref="ToEpochString"/> (spaces around it allowed) back as a local date and time.
+        /// </summary>
+        public static DateTime GetDateFromEpochString(this string epochString)
+        {
+            return DateTimeOffset.FromUnixTimeSeconds(long.Parse(epochString.Trim(), System.Globalization.CultureInfo.InvariantCulture)).LocalDateTime;
         }
     }
 }

@@ -88,7 +88,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
             var configuredUri = m_HeliosConfigurationReader.GetConfigurationValue("DeleteCtcUnloadingRemarks");
             var formattedUri = String.Format(configuredUri, request.TraderReferenceNumber, request.MovementReferenceNumber);
 
-            var requestMessage = CreateHttpRequestMessage(HttpMethod.Delete, formattedUri, messageToSend: null);
+            var requestMessage = CreateHttpRequestMessage(HttpMethod.Delete, formattedUri, payload: null);
 
             Logger.Debug(x => x.Message($"Invoking HTTP Client to DeleteCtcUnloadingRemarks on URI: [{formattedUri}]"));
 

@@ -10,7 +10,6 @@ namespace CYRETIX.Sequoia.Gateways.Helios
 
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Http.Configuration;
-    using CYRETIX.Sequoia.Common.Http.Mappers;
     using CYRETIX.Sequoia.Service.Common.FaultHandling;
     using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.DataContracts;
     using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto;
@@ -95,7 +94,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
             throw new HttpException($"Response status when attempting to invoke {response.RequestMessage?.RequestUri} was: " + $"{(int)response.StatusCode}. Content of the response was as follows: {content}");
         }
 
-        private HttpRequestMessage CreateHttpRequestMessage(HttpMethod method, string uriSegment, string payload)
+        private HttpRequestMessage CreateHttpRequestMessage(HttpMethod method, string uriSegment, string payload = null)
         {
             var heliosGatewayService = m_HeliosConfigurationReader.GetConfigurationValue("HeliosApiUri");
             if (string.IsNullOrEmpty(heliosGatewayService))

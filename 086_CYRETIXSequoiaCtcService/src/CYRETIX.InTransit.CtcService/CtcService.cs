@@ -8,33 +8,24 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
 
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Core;
-using CYRETIX.Sequoia.Common.Data;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Domain.Constants;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
-using CYRETIX.Sequoia.Common.Domain.Entities.Loa;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
-using CYRETIX.Sequoia.Common.Domain.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.CtcService.Model;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.Server.Client.Exceptions;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts;
 using CYRETIX.Sequoia.Server.Client.MessageLogService;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
-using CYRETIX.Sequoia.Server.Client.Security;
 using CYRETIX.Sequoia.Server.Client.UserService;
-using CYRETIX.Sequoia.Service.Contracts.ClientService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.ClientService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.Mappers.Declaration;
@@ -43,6 +34,7 @@ using CYRETIX.Sequoia.Service.Contracts.MessageLogService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.MessageLogService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.UserService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.UserService.ServiceContracts;
+using SaveCtcDeclarationRequest = CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts.SaveCtcDeclarationRequest;
 
 namespace CYRETIX.Sequoia.CtcService
 {

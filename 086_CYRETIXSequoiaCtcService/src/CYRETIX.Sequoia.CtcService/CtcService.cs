@@ -1,5 +1,4 @@
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Service.Contracts.CtcService.Service;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
@@ -12,11 +11,8 @@ using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.NctsService;
-using CYRETIX.Sequoia.Server.Client.Service;
 using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
-using CYRETIX.Sequoia.Service.Common.Model;
-using CYRETIX.Sequoia.Service.Common.IdentityChecking;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts;
@@ -41,9 +37,9 @@ namespace CYRETIX.Sequoia.CtcService
 
             var validationContext = new ValidationContext
             {
-                ValidationMode = ValidationMode.ShowValidationErrors,
-                ValidationType = ValidationType.RuleValidation,
-                ValidationLevel = ValidationLevel.All
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit,
+                ValidationLevel = ValidationLevel.Error
             };
 
             var validationErrors = domain.Validate(validationContext).ToList();

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Utilities;
 using CYRETIX.Sequoia.CdsDeclarationService.Impl;
 using CYRETIX.Sequoia.CdsDeclarationService.Model;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
@@ -99,7 +98,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             var declarationIdentifier = EntityIdentifierDtoMapper.ToDomain(request.AssociatedDeclarationIdentifier, m_DomainEntitiesProvider);
             var documentIdentifier = EntityIdentifierDtoMapper.ToDomain(request.DocumentIdentifier, m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message("Processing request to get delete CDS document upload with Document ID: [{0}] for CDS Declaration ID: [{1}].", documentIdentifier.Id, declarationIdentifier.Id));
-            IDocumentMetaData documentMetadata = DocumentStoreServiceClient.GetDocumentMetaData(new List<IEntityIdentifier> { declarationIdentifier }).With(documents => documents.FirstOrDefault(metadata => metadata.DocumentIdentifier == documentIdentifier.Id));
+            IDocumentMetaData documentMetadata = DocumentStoreServiceClient.GetDocumentMetaData(new List<IEntityIdentifier> { declarationIdentifier }).With(documents => documents.FirstOrDefault(metadata => metadata.Id == documentIdentifier.Id));
             ICdsDocumentMetaDataData cdsDocumentMetaDataData = m_DataProvider.GetCdsUploadDocumentMetaDataToDelete(documentIdentifier.Id);
             HandleFaultStates(cdsDocumentMetaDataData, documentMetadata);
             if (cdsDocumentMetaDataData != null)

@@ -111,37 +111,9 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             };
         }
 
-        /// <summary>
-        /// Deletes the offline export CDS declaration that matches the UCR provided in the request.
-        /// </summary>
-        /// <param name="request">Request containing the Unique Consignment Reference (UCR) for the CDS offline export declaration to be deleted.</param>
-        /// <returns>Response object containing the results of the delete operation.</returns>
-        /// <exception cref="FaultException{CdsDeclarationDeleteFault}">Fault thrown if the CDS offline export declaration cannot be deleted.</exception>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public DeleteCdsOfflineExportDeclarationResponse DeleteCdsOfflineExportDeclaration(DeleteCdsOfflineExportDeclarationRequest request)
-        {
-            var cdsOfflineExportDeclaration = new DeleteCdsOfflineExportDeclarationImpl(m_DataProvider, m_DomainEntitiesProvider).DeleteOfflineExportDeclaration(request.UniqueConsignmentReference);
-            var jobLinkExists = cdsOfflineExportDeclaration.Parent as IEntityIdentifier;
-            if (jobLinkExists != null && jobLinkExists.EntityType == "IJobHeader")
-            {
-                // call JS to create pubsub message to let web know of the deletion of an ole that's linked with a job
-                JobServiceClient.CreatePubsubMessageForOleDeletion(jobLinkExists);
-            }
-            
-            return new DeleteCdsOfflineExportDeclarationResponse();
-        }
+        // DeleteCdsOfflineExportDeclaration: duplicate of the copy in BusinessComponents/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
-        /// <summary>
-        /// Retrieves basic information about the offline export declaration matching the provided UCR.
-        /// </summary>
-        /// <param name="request">Request containing the Unique Consignment Reference (UCR) of the offline export declaration to be retrieved.</param>
-        /// <returns>Response object containing basic information about the offline export declaration.</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetCdsOfflineDeclarationInformationResponse GetCdsOfflineExportDeclarationInformation(GetCdsOfflineDeclarationInformationRequest request)
-        {
-            var cdsOfflineExportDeclarationInformationDto = new GetCdsOfflineExportDeclarationInformationImpl(m_DataProvider, m_DomainEntitiesProvider, m_LookupService).GetCdsOfflineExportDeclarationInformation(request.UniqueConsignmentReference);
-            return new GetCdsOfflineDeclarationInformationResponse { CdsOfflineExportDeclarationInformationDto = cdsOfflineExportDeclarationInformationDto };
-        }
+        // GetCdsOfflineExportDeclarationInformation: duplicate of the copy in ServiceArchitecture/CDSDeclarationService/CdsDeclarationService/CdsDeclarationService.cs (this one is another version: its Impl class and request field are declared nowhere), which builds
 
         /// <summary>
         /// Gets the raw XML for a export offline declaration sent to QUASALIX.  This method should only be called at the Helios gateway

@@ -62,9 +62,9 @@ namespace CYRETIX.Sequoia.NctsService
 
             // Create NCTS Declaration.
             NctsDeclaration declaration = NctsDeclaration.CreateDeclaration(
-                ownerSide: nctsMovement, 
-                profile: m_PersistenceManager.GetNullEntity<NctsProfile>(), 
-                procedureType: procedureType);
+                nctsMovement: nctsMovement, 
+                nctsProfile: m_PersistenceManager.GetNullEntity<NctsProfile>(), 
+                nctsProcedureType: procedureType);
 
             var declarationMapper = new DeclarationMapper();
             declarationMapper.MapDeclaration(declaration, declarationDomain);
@@ -90,9 +90,9 @@ namespace CYRETIX.Sequoia.NctsService
         {
             var validationContext = new ValidationContext
             {
-                ValidationType = ValidationType.DatabaseRules,
-                ValidationLevel = ValidationLevel.Full,
-                ValidationMode = ValidationMode.Cumulative
+                ValidationType = ValidationType.Commit,
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel
             };
 
             var errors = declarationDomain.Validate(validationContext).ToList();

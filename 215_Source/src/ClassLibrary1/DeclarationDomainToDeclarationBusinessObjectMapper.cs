@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.Relations;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
@@ -11,6 +10,7 @@ using CYRETIX.Sequoia.Common.Domain.Factories;
 using FensaFen.Persistence;
 using Omu.ValueInjecter;
 using INctsParty = CYRETIX.Sequoia.Common.Domain.Entities.Ncts.INctsParty;
+using NctsPartyType = CYRETIX.Sequoia.Common.Domain.Enum.NctsPartyType;
 
 namespace CYRETIX.Sequoia.NctsService.Mappers
 {

@@ -29,7 +29,9 @@ namespace FensaFen.Persistence
     /// <summary>206's name: a distributed transaction only where the save needs one.</summary>
     Auto,
     /// <summary>244's name: never a distributed transaction.</summary>
-    Disabled
+    Disabled,
+    /// <summary>215's names: a save that always enlists (Enabled), one only where the save needs it (UseDTCWhenNeeded).</summary>
+    Enabled, UseDTCWhenNeeded
   }
 
   /// <summary>The transaction a save runs in.</summary>

@@ -34,18 +34,18 @@ namespace CYRETIX.Sequoia.Mpe.Cds.Mappers
 
                         cfg.CreateMap<ICdsDeclarationItem, CdsDeclarationItemDto>()
                             .ForMember(dest => dest.ItemCurrency, opt => opt.MapFrom(src => src.ItemPriceCurrency))
-                            .ForMember(dest => dest.CommodityAdditionalCodes, opt => opt.ResolveUsing(x => x.CommodityAdditionalCodes))
-                            .ForMember(dest => dest.AdditionalProcedureCodes, opt => opt.ResolveUsing(x => x.AdditionalProcedureCodes))
-                            .ForMember(dest => dest.PreviousDocuments, opt => opt.ResolveUsing(x => x.PreviousDocuments))
-                            .ForMember(dest => dest.Containers, opt => opt.ResolveUsing(x => x.Containers))
-                            .ForMember(dest => dest.Packages, opt => opt.ResolveUsing(x => x.Packages))
-                            .ForMember(dest => dest.SupplyChainActors, opt => opt.ResolveUsing(x => x.SupplyChainActors))
-                            .ForMember(dest => dest.FiscalReferences, opt => opt.ResolveUsing(x => x.FiscalReferences))
-                            .ForMember(dest => dest.AdditionsAndDeductions, opt => opt.ResolveUsing(x => x.AdditionsAndDeductions))
-                            .ForMember(dest => dest.AdditionalInformation, opt => opt.ResolveUsing(x => x.AdditionalInformation))
-                            .ForMember(dest => dest.DocumentCertificateAuthorisationReferences, opt => opt.ResolveUsing(x => x.DocumentCertificateAuthorisationReferences))
-                            .ForMember(dest => dest.PreferentialCountryOfOrigin, opt => opt.ResolveUsing(x => x.CountryPreferentialOrigin))
-                            .ForMember(dest => dest.CustomsUnionAndStatisticsNumber, opt => opt.ResolveUsing(x => x.CusCode));
+                            .ForMember(dest => dest.CommodityAdditionalCodes, opt => opt.MapFrom(x => x.CommodityAdditionalCodes))
+                            .ForMember(dest => dest.AdditionalProcedureCodes, opt => opt.MapFrom(x => x.AdditionalProcedureCodes))
+                            .ForMember(dest => dest.PreviousDocuments, opt => opt.MapFrom(x => x.PreviousDocuments))
+                            .ForMember(dest => dest.Containers, opt => opt.MapFrom(x => x.Containers))
+                            .ForMember(dest => dest.Packages, opt => opt.MapFrom(x => x.Packages))
+                            .ForMember(dest => dest.SupplyChainActors, opt => opt.MapFrom(x => x.SupplyChainActors))
+                            .ForMember(dest => dest.FiscalReferences, opt => opt.MapFrom(x => x.FiscalReferences))
+                            .ForMember(dest => dest.AdditionsAndDeductions, opt => opt.MapFrom(x => x.AdditionsAndDeductions))
+                            .ForMember(dest => dest.AdditionalInformation, opt => opt.MapFrom(x => x.AdditionalInformation))
+                            .ForMember(dest => dest.DocumentCertificateAuthorisationReferences, opt => opt.MapFrom(x => x.DocumentCertificateAuthorisationReferences))
+                            .ForMember(dest => dest.PreferentialCountryOfOrigin, opt => opt.MapFrom(x => x.CountryPreferentialOrigin))
+                            .ForMember(dest => dest.CustomsUnionAndStatisticsNumber, opt => opt.MapFrom(x => x.CusCode));
 
                         cfg.CreateMap<ICdsDocumentCertificateAuthorisationReference, CdsDocumentCertificateAuthorisationReferenceDto>()
                             .ConvertUsing<CdsDocumentCertificateAuthorisationReferenceConverter>();

@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers
             var submittedBy = messagePayload.GetMetaDataValue("SubmittedBy");
 
             m_CdsDeclarationService.SaveCdsMessageLog(localReferenceNumber, reasonForMessageNotSentPayload, messageId,
-                "Failure", "Communication Error", submittedOn, submittedBy);
+                "Failure", "Communication Error", submittedOn, submittedBy, null);
 
             Logger.Debug(x => x.Message("Processing Response Type [{0}]. Updating declaration status to Communication Failure for Declaration with LRN: [{1}]", messagePayload.CommunicationType, localReferenceNumber));
 

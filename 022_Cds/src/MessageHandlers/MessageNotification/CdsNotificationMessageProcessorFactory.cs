@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Mpe.Cds.Contracts.MessageNotification;
 using CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification.Processors;
 using Microsoft.Practices.Unity;
 

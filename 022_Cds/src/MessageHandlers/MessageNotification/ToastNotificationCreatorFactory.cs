@@ -7,7 +7,6 @@ namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification
 {
   using System.Diagnostics.CodeAnalysis;
   using CYRETIX.Common.Logging;
-  using global::CYRETIX.Sequoia.Mpe.Cds.Contracts.MessageNotification;
   using ToastCreators = global::CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification.ToastNotificationCreators;
 
 

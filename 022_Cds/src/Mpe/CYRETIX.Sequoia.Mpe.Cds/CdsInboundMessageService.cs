@@ -212,10 +212,10 @@ namespace CYRETIX.Sequoia.Mpe.Cds
                     Logger.Debug(x => x.Message("Invoking Helios Gateway to fetch unread notification message for SafetyAndSecurity Declaration with LRN: [{0}] with MessageID: [{1}]", deserialisedUnreadMessage.LocalReferenceNumber, messageId));
                     var payload = new HeliosMessagePayload
                     {
-                        CommunicationType = MessageCommunicationType.RequestResponse,
+                        CommunicationType = MessageCommunicationType.Notification,
                         MessageAction = "GetSafetyAndSecurityMessageByLrnAndId",
                         HeliosMessageId = messageId,
-                        MessageType = HeliosMessageType.SafetyAndSecurityDeclaration
+                        MessageType = HeliosMessageType.SafetyAndSecurity
                     };
                     payload.AddMetaDataValue("LocalReferenceNumber", deserialisedUnreadMessage.LocalReferenceNumber);
                     m_OutboundMessageQueue.Send(payload);
@@ -313,9 +313,9 @@ namespace CYRETIX.Sequoia.Mpe.Cds
 
             var payload = new HeliosMessagePayload
             {
-                CommunicationType = MessageCommunicationType.RequestResponse,
+                CommunicationType = MessageCommunicationType.Notification,
                 MessageAction = "GetFinalSupplementaryDeclarationReport",
-                MessageType = HeliosMessageType.CdsDeclaration
+                MessageType = HeliosMessageType.Cds
             };
             payload.AddMetaDataValue("LocalReferenceNumber", notification.LocalReferenceNumber);
             payload.AddMetaDataValue("RequestKey", "GetFsdReport");
@@ -743,10 +743,10 @@ namespace CYRETIX.Sequoia.Mpe.Cds
                     Logger.Debug(x => x.Message("Invoking Helios Gateway to fetch unread notification message for Declaration with LRN: [{0}] with MessageID: [{1}]", deserialisedUnreadMessage.LocalReferenceNumber, messageId));
                     var payload = new HeliosMessagePayload
                     {
-                        CommunicationType = MessageCommunicationType.RequestResponse,
+                        CommunicationType = MessageCommunicationType.Notification,
                         MessageAction = "GetMessageByLrnAndId",
                         HeliosMessageId = messageId,
-                        MessageType = HeliosMessageType.CdsDeclaration
+                        MessageType = HeliosMessageType.Cds
                     };
                     payload.AddMetaDataValue("LocalReferenceNumber", deserialisedUnreadMessage.LocalReferenceNumber);
                     m_OutboundMessageQueue.Send(payload);

@@ -2,18 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using CYRETIX.Common.Mapping;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-using CYRETIX.Sequoia.Common.Domain.Entities.Forms;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Logging.Extensions;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Server.Client.CdsService;
 using CYRETIX.Sequoia.Server.Client.CdsWorksheetService;
-using CYRETIX.Sequoia.Service.Contracts.Constants;
 using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.CdsWorksheetService.WorksheetReport

@@ -8,7 +8,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
     using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
     using Common.Domain.Entities.CdsWorksheet;
     using Common.Domain.Factories;
-    using CdsWorksheetService.Model;
+    using CYRETIX.Sequoia.CdsWorksheetService.Model;
 
     /// <summary>
     /// Internal class used to map DataProvider Contracts Models to CDS Worksheet Service Dtos

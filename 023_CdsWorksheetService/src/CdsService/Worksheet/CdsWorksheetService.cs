@@ -8,9 +8,7 @@ using System.Xml;
 using CYRETIX.Common.Extensions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
-using CYRETIX.Sequoia.Client.Service.Contracts.Events;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.CdsWorksheetService.Exceptions;
 using CYRETIX.Sequoia.CdsWorksheetService.Model;
 using CYRETIX.Sequoia.CdsWorksheetService.WorksheetTranslators.Interfaces;
 using CYRETIX.Sequoia.Common.Domain.Entities;
@@ -19,7 +17,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
@@ -77,88 +74,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
             }
         }
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public MapOrganisedWorksheetRowsToCdsDeclarationResponse MapOrganisedWorksheetRowsToCdsDeclaration(
-            MapOrganisedWorksheetRowsToCdsDeclarationRequest request)
-        {
-            try
-            {
-                Logger.Info(
-                    () =>
-                    string.Format("Worksheet id [{0}] mapped to declaration id [{1}]", request.WorksheetHeaderId,
-                                  request.DeclarationId));
-
-                // Fetch user credentials
-                ICredential credential = GetCredentialFromOperationContext();
-
-
-                // Get worksheet header data using first WorksheetHeaderId given
-                ICdsWorksheetHeaderData worksheetHeaderData =
-                    m_WorksheetDataProvider.GetCdsWorksheetHeader(request.WorksheetHeaderId);
-
-                // Convert rows data into IOrganisedCdsWorksheetItems
-                IList<IOrganisedCdsWorksheetItem> rowItems =
-                    worksheetHeaderData.WorksheetRows.ToList().ToIOrganisedCdsWorksheetItems();
-
-                // get the cds declaration 
-                ICdsDeclaration cdsDeclaration =
-                    m_DomainEntitiesProvider.CreateCdsDeclarationById(request.DeclarationId);
-
-                // Validate Mapping of worksheet rows to declaration items
-                ValidateMapping(cdsDeclaration, rowItems);
-
-                var dateTimeTransitionalRowCreated = DateTime.Now;
-
-                // Declare container for transitional rows data
-                // ReSharper disable once RedundantTypeArgumentsOfMethod
-                var rowDataList = new List<IWorksheetTransitionalRowData>();
-
-                // Loop over all worksheet rows and add them as transitional rows with MD based on
-                // CdsDeclarationItems information
-                foreach (IOrganisedCdsWorksheetItem worksheetItem in rowItems)
-                {
-                    Logger.Debug(string.Format("processing worksheet row item with ItemNumber [{0}]",
-                                               worksheetItem.ItemNumber));
-
-                    // fetch matching items by worksheet's item number
-                    IList<ICdsDeclarationItem> items =
-                        cdsDeclaration.CdsDeclarationItems.Where(x => x.ItemNumber == worksheetItem.ItemNumber).ToList();
-
-                    if (!items.Any())
-                    {
-                        throw
-                            new CdsDeclarationItemNotFoundException(
-                                string.Format(
-                                    "Unable to find associated item by worksheet.ItemNo [{0}] for declaration  with id [{1}]",
-                                    worksheetItem.ItemNumber, cdsDeclaration.Id));
-                    }
-
-                    //add row data items to 
-                    PopulateRowDataFromDeclarationItemsAndWorksheetItems(items, worksheetItem, credential.UserId,
-                                                                         rowDataList, dateTimeTransitionalRowCreated);
-                }
-
-                // Run Save
-                List<Guid> transitionalRowIds = m_WorksheetDataProvider.SaveRowsAsMd(rowDataList);
-                Logger.DebugFormat("Created Transitional rows ids [{0}] for declaration [{1}]", 
-                                    transitionalRowIds.FormatToString(),  request.DeclarationId);
-
-                // Get worksheet headers for each transitional worksheet, which are used for null loads.
-                IList<ICdsWorksheetHeaderData> transitionalHeaderData = GetAssociatedWorksheetHeaders(rowItems);
-
-                // Create resp and return
-                var resp = new MapOrganisedWorksheetRowsToCdsDeclarationResponse
-                    {
-                        TransitionalWorksheets = transitionalHeaderData.Select(ToTransitionalRowInformationDto)
-                    };
-                return resp;
-            }
-            catch (Exception ex)
-            {
-                Logger.ErrorFormat("Error: Could not map rows to declaration items", ex);
-                throw;
-            }
-        }
+        // MapOrganisedWorksheetRowsToCdsDeclaration: another contract version (saves rows as MD for a declaration id); the built copy is in Common/CYRETIX.Sequoia.CdsWorksheetService/CdsWorksheetService.2.cs
 
         private IList<ICdsWorksheetHeaderData>
             GetAssociatedWorksheetHeaders(IList<IOrganisedCdsWorksheetItem> rowItems)
@@ -182,22 +98,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
             return headerData;
         }
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetCdsWorksheetResponse GetCdsWorksheet(GetCdsWorksheetRequest request)
-        {
-            Logger.Info(() => string.Format("Invoking GetCdsWorksheet for Worksheet Header ID [{0}]", request.Id));
-            ICdsWorksheetHeaderData workSheetHeaderData = m_WorksheetDataProvider.GetCdsWorksheetHeader(request.Id);
-
-            Logger.Info(() => "Retrieved Worksheet Header Data from the data provider. Populating return object.");
-
-            var retDto = new GetCdsWorksheetResponse
-                {
-                    Result = workSheetHeaderData.ToDomain().ToDto(LookupCustomer(workSheetHeaderData.AccountId))
-                };
-
-            Logger.Info(() => string.Format("Exiting GetCdsWorksheet for Worksheet Header ID [{0}]", request.Id));
-            return retDto;
-        }
+        // GetCdsWorksheet: another contract version (header id on the request); the built copy is in Common/CYRETIX.Sequoia.CdsWorksheetService/CdsWorksheetService.2.cs
 
         private AccountLookupDto LookupCustomer(Guid customerId)
         {
@@ -333,9 +234,9 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
             var validationContext = new ValidationContext
                 {
                     ValidationLevel =
-                        CYRETIX.Sequoia.Common.Domain.Validation.ValidationLevel.Header,
-                    ValidationMode = CYRETIX.Sequoia.Common.Domain.Validation.ValidationMode.Both,
-                    ValidationType = CYRETIX.Sequoia.Common.Domain.Validation.ValidationType.Database
+                        CYRETIX.Sequoia.Common.Domain.Validation.ValidationLevel.Error,
+                    ValidationMode = CYRETIX.Sequoia.Common.Domain.Validation.ValidationMode.UpToSpecifiedLevel,
+                    ValidationType = CYRETIX.Sequoia.Common.Domain.Validation.ValidationType.Commit
                 };
 
             var ValidationErrors = workSheetHeader.Validate(validationContext).ToList();

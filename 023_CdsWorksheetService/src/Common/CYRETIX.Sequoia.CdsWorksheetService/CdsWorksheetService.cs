@@ -10,7 +10,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.ValidationEngine;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
@@ -18,19 +17,9 @@ using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.Mappers;
 using CYRETIX.Sequoia.CdsWorksheetService.WorksheetRowOrganise;
-using CYRETIX.Sequoia.CdsWorksheetService.WorksheetRowParse;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using Omu.ValueInjecter;
-using CYRETIX.Sequoia.CdsWorksheetService.WorksheetRowMapping;
-using CYRETIX.Sequoia.Common.Domain.ValidationEngine.ValidationRules.DefaultPropertySetting;
-using CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.Dto.Reports;
-using CYRETIX.Sequoia.Common.Domain.CdsWorksheet.Reporting.Report;
-using CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.Mappers.Reports;
-using CYRETIX.Sequoia.CdsWorksheetService.WorksheetRowValidation;
-using CYRETIX.Sequoia.CdsWorksheetService.WorksheetSave;
-using CYRETIX.Sequoia.CdsWorksheetService.SequoiaCdsWorksheetMapping;
-using CYRETIX.Sequoia.CdsWorksheetService.SequoiaCdsWorksheetMapping.WorksheetColumnMapping;
 
 namespace CYRETIX.Sequoia.CdsWorksheetService
 {

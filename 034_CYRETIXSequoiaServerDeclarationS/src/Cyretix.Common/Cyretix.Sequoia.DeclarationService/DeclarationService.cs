@@ -11,40 +11,22 @@ using CYRETIX.Sequoia.Common.AopPatterns.Aspects;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
-using CYRETIX.Sequoia.Common.Domain.Entities.Resources;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.DataProvider.Contracts;
-using CYRETIX.Sequoia.DataProvider.Contracts.Events;
-using CYRETIX.Sequoia.DataProvider.Contracts.Mappers;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.DataProvider.Contracts.Requests;
-using CYRETIX.Sequoia.DataProvider.Contracts.Specifications;
-using CYRETIX.Sequoia.DataProvider.Contracts.Specifications.Declaration;
-using CYRETIX.Sequoia.DataProvider.Contracts.Specifications.Resources;
 using CYRETIX.Sequoia.Legacy.Contracts;
-using CYRETIX.Sequoia.Legacy.Contracts.Client;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.PerformanceCounters;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts.DomainModel;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.ResourcesService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.ResourcesService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.TradeAccessService.DataContracts.DomainModel;
-using CYRETIX.Sequoia.Service.Contracts.TradeAccessService.Events;
-using CYRETIX.Sequoia.Service.Contracts.TradeAccessService.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.TradeAccessService.ServiceContracts;
 using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.DeclarationService
 {
-    [WorkerThreadPoolBehavior]
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-    [ServiceBoundaryErrorHandler]
     public partial class DeclarationService :
         IDeclarationService
     {

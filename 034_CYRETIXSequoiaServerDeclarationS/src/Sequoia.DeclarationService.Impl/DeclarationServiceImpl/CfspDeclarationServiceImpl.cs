@@ -115,7 +115,7 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
                 var fault = new NotLicencedFault
                 {
                     Message = "User is not licenced for CFSP",
-                    UnlicencedFeatures = { LicenceType.Lip }
+                    UnlicencedFeatures = { LicenceType.CFSP }
                 };
 
                 throw new FaultException<NotLicencedFault>(fault, fault.Message);

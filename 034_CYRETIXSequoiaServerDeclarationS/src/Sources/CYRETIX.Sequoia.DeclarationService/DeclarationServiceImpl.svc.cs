@@ -9,18 +9,12 @@ using CYRETIX.Sequoia.Common.AopPatterns;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Entities.Organization;
-using CYRETIX.Sequoia.Common.Domain.Entities.References;
-using CYRETIX.Sequoia.Common.Domain.Enumerations;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl;
 using CYRETIX.Sequoia.Legacy.Contracts;
-using CYRETIX.Sequoia.Legacy.Contracts.DataContracts;
 using CYRETIX.Sequoia.Legacy.Contracts.OrchestrationEngine;
-using CYRETIX.Sequoia.Organization.Contracts.DataContracts;
-using CYRETIX.Sequoia.Organization.Contracts.DataContracts.Lookup;
 using CYRETIX.Sequoia.Service.Common;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.PerformanceCounters;
@@ -30,9 +24,6 @@ using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.ServiceContracts;
-using CYRETIX.Sequoia.Common.Domain.FlowEngine;
-using security = CYRETIX.Sequoia.Service.Common.Security;
-using CYRETIX.Sequoia.Organization.Contracts;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Common.Domain.Entities;
@@ -54,87 +45,9 @@ namespace CYRETIX.Sequoia.DeclarationService
         [SequoiaPerformanceCounters]
         [OperationBehavior(TransactionScopeRequired = true)]
 
-        public DeleteDeclarationResponse DeleteDeclaration(DeleteDeclarationRequest request)
-        {
-            try
-            {
+        // DeleteDeclaration: another version of the copy in Sequoia/ApplicationServer/ApplicationServer/DeclarationService/DeclarationService.svc.cs, which builds
 
-                var response = new DeleteDeclarationResponse();
-                var declarationId = request.DeclarationIdentifier.Id;
-
-                // Get status of declaration
-                string declarationStatus = DataProvider.GetDeclarationStatus(declarationId);
-
-                // Don't allow deletion of enumerated declaration statuses
-                if (DeclarationStatus.Enumerated.CodeEquals(declarationStatus))
-                {
-                    const string enumeratedDeclarationMessage = "Enumerated Status Declarations cannot be deleted";
-                    throw new InvalidOperationException(enumeratedDeclarationMessage);
-                }
-                if (!DeclarationStatus.New.CodeEquals(declarationStatus))
-                {
-                    var serviceClient = m_ServiceClientFactory.GetServiceClient<IOrchestrationServiceClient>();
-                    serviceClient.Credential = GetCredentialFromOperationContext(OperationContext.Current);
-                    serviceClient.DeleteServerProcess(request.DeclarationIdentifier);
-                }
-
-                // Get access information for the declaration we are deleting.
-                var declarationVersion = DataProvider.GetDeclarationVersion(declarationId);
-                var declarationInfo = DataProvider.GetDeclarationAccessInfo(declarationId, declarationVersion);
-
-                // Re-validate access rights
-                var credential = GetCredentialFromOperationContext(OperationContext.Current);
-                var client = m_ServiceClientFactory.GetServiceClient<IOrganizationServiceClient>();
-                client.Credential = credential;
-                var authorizeRequest = new AuthorizeRequest(credential.ToDto())
-                {
-                    ApplicationType = ApplicationType.Declaration,
-                    BadgeId = declarationInfo.BadgeId,
-                    PermissionTypes = PermissionType.Cancel,
-                    OrganizationId = declarationInfo.OrganizationId,
-                    RegimeLookupName = declarationInfo.RegimeName,
-                };
-
-                using (var tx = new TransactionScope(TransactionScopeOption.Suppress))
-                {
-                    client.Authorize(authorizeRequest);
-
-                    tx.Complete();
-                }
-
-                DataProvider.DeleteDeclaration(declarationId);
-                response.DeleteDate = DateTime.Now;
-                response.OperationSuccess = true;
-                response.ErrorMessage = string.Empty;
-                return response;
-            }
-            catch(Exception exception)
-            {
-                var response = new DeleteDeclarationResponse();
-                response.OperationSuccess = false;
-                response.ErrorMessage = exception.Message;
-                return response;
-            }
-        }
-
-        /// <summary>
-        /// Sends the declaration.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns>Response to bound declaration send.</returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public SendDeclarationResponse SendDeclaration(SendDeclarationRequest request)
-        {
-            try
-            {
-                SendDeclarationByIdentifier(request.DeclarationIdentifier);
-                return new SendDeclarationResponse { Result = true };
-            }
-            catch (Exception e)
-            {
-                return new SendDeclarationResponse { Result = false, ErrorMessage = e.ToString() };
-            }
-        }
+        // SendDeclaration: another version of the copy in Sequoia/ApplicationServer/ApplicationServer/DeclarationService/DeclarationService.svc.cs, which builds
 
         /// <summary>
         /// Sends the declaration by identifier.
@@ -174,70 +87,15 @@ namespace CYRETIX.Sequoia.DeclarationService
             return processUri;
         }
 
-        /// <summary>
-        /// Gets the CPC details.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns>Response to GetCpcDetailsRequest.</returns>
-        [SequoiaPerformanceCounters]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetCpcDetailsResponse GetCpcDetails(GetCpcDetailsRequest request)
-        {
-            var logic = new GetCpcDetailsLogic(this);
-            return logic.Execute(request);
-        }
+        // GetCpcDetails: another version of the copy in Sequoia/ApplicationServer/ApplicationServer/DeclarationService/DeclarationService.svc.cs, which builds
 
-        /// <summary>
-        /// Gets DUCR ID for given CPC in OWD.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns>Response to GetDucrForOutOfWarehouseDeclarationRequest.</returns>
-        [SequoiaPerformanceCounters]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetDucrForOutOfWarehouseDeclarationResponse GetDucrForOutOfWarehouseDeclaration(GetDucrForOutOfWarehouseDeclarationRequest request)
-        {
-            var logic = new GetDucrForOutOfWarehouseDeclarationLogic(this);
-            return logic.Execute(request);
-        }
+        // GetDucrForOutOfWarehouseDeclaration: another version of the copy in Sequoia/ApplicationServer/ApplicationServer/DeclarationService/DeclarationService.svc.cs, which builds
 
-        /// <summary>
-        /// Gets the default data for a CPC declaration
-        /// </summary>
-        /// <param name="request">The request</param>
-        /// <returns>The response.</returns>
-        [SequoiaPerformanceCounters]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetCrmCpcDefaultsResponse GetCrmCpcDefaults(GetCrmCpcDefaultsRequest request)
-        {
-            var logic = new GetCrmCpcDefaultsLogic(UnityContainer);
-            return logic.Execute(request);
-        }
+        // GetCrmCpcDefaults: another version of the copy in Sequoia/ApplicationServer/ApplicationServer/DeclarationService/DeclarationService.svc.cs, which builds
 
-        /// <summary>
-        /// Save the CRM default data for a CPC declaration
-        /// </summary>
-        /// <param name="request">The request</param>
-        /// <returns>The response.</returns>
-        [SequoiaPerformanceCounters]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public SaveCrmCpcDefaultsResponse SaveCrmCpcDefaults(SaveCrmCpcDefaultsRequest request)
-        {
-            var logic = new SaveCrmCpcDefaultsLogic(m_UnityContainer);
-            return logic.Execute(request);
-        }
+        // SaveCrmCpcDefaults: another version of the copy in Sequoia/ApplicationServer/ApplicationServer/DeclarationService/DeclarationService.svc.cs, which builds
 
-        /// <summary>
-        /// Checks to see if a declaration can be deleted.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns>Response to check if a declaration can be deleted.</returns>
-        [SequoiaPerformanceCounters]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public CanDeleteDeclarationResponse CanDeleteDeclaration(CanDeleteDeclarationRequest request)
-        {
-            var logic = new CanDeleteDeclarationLogic(this);
-            return logic.Execute(request);
-        }
+        // CanDeleteDeclaration: another version of the copy in Sequoia/ApplicationServer/ApplicationServer/DeclarationService/DeclarationService.svc.cs, which builds
 
         /// <summary>
         /// Gets the commodity measure preference correlation pertaining to a duty.
@@ -305,13 +163,7 @@ namespace CYRETIX.Sequoia.DeclarationService
             return response;
         }
 
-        [SequoiaPerformanceCounters]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UpdateGbDeclarationResponse UpdateGbDeclaration(UpdateGbDeclarationRequest request)
-        {
-            var logic = new UpdateGbDeclarationLogic(UnityContainer);
-            return logic.Execute(request);
-        }
+        // UpdateGbDeclaration: another version of the copy in Sequoia/ApplicationServer/ApplicationServer/DeclarationService/DeclarationService.svc.cs, which builds
         #endregion
     }
 }

@@ -197,18 +197,8 @@ namespace CYRETIX.Sequoia.DeclarationService
             return null;
         }
 
-        [SequoiaPerformanceCounters]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public CreateOfflineImportDeclarationResponse CreateOfflineImportDeclaration(CreateOfflineImportDeclarationRequest request)
-        {
-            return new CreateOfflineImportDeclarationResponse();
-        }
+        // CreateOfflineImportDeclaration: an empty copy of the one in Sequoia/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
 
-        [SequoiaPerformanceCounters]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UpdateOfflineImportDeclarationResponse UpdateOfflineImportDeclaration(UpdateOfflineImportDeclarationRequest request)
-        {
-            return new UpdateOfflineImportDeclarationResponse();
-        }
+        // UpdateOfflineImportDeclaration: an empty copy of the one in Sequoia/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
     }
 }

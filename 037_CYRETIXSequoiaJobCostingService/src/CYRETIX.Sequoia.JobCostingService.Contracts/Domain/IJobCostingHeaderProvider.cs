@@ -1,7 +1,6 @@
 #region using directives
 
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
-using CYRETIX.Sequoia.Common.Domain.Queries;
 using CYRETIX.Sequoia.Common.Domain.Events;
 
 #endregion

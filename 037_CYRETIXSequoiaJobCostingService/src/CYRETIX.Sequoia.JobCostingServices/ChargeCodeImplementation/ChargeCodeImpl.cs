@@ -118,9 +118,9 @@ namespace CYRETIX.Sequoia.JobCostingService.ChargeCodeImplementation
             var validationErrors = new List<string>();
             var validationContext = new ValidationContext
                                         {
-                                            ValidationLevel = ValidationLevel.Strict,
-                                            ValidationMode = ValidationMode.Create,
-                                            ValidationType = ValidationType.UltimateDestination
+                                            ValidationLevel = ValidationLevel.Error,
+                                            ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                            ValidationType = ValidationType.Commit
                                         };
 
             foreach (IValidationError validationError in objectToValidate.Validate(validationContext).ToList())

@@ -8,8 +8,6 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Common;
-using CYRETIX.Sequoia.Common.Domain.Entities.Core;
-using CYRETIX.Sequoia.Common.Domain.Entities.DocumentManagement;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
@@ -18,27 +16,18 @@ using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.JobCostingService.ActualCostSalesByNominalCodeImplementation;
 using CYRETIX.Sequoia.JobCostingService.BatchTransfer;
 using CYRETIX.Sequoia.JobCostingService.JobCostingHeaderImplementation;
 using CYRETIX.Sequoia.JobCostingService.Model;
 using CYRETIX.Sequoia.JobCostingService.RollUpByNominalCodeImplementation;
-using CYRETIX.Sequoia.JobCostingService.Validation;
 using CYRETIX.Sequoia.Server.Client;
-using CYRETIX.Sequoia.Server.Client.DocumentManagementService;
 using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
-using CYRETIX.Sequoia.Service.Contracts.CommonService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.CommonService.Dto;
-using CYRETIX.Sequoia.Service.Contracts.CommonService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.CommonService.Model;
-using CYRETIX.Sequoia.Service.Contracts.DocumentManagementService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts;
-using CYRETIX.Sequoia.Common.Domain.ExtensionMethods;
 
 namespace CYRETIX.Sequoia.JobCostingService
 {
@@ -101,7 +90,7 @@ namespace CYRETIX.Sequoia.JobCostingService
                         .RollUpCostsAndSalesByNominalCodes(transferBatch, salesTransfer, costsTransfer);
 
                     var lookupCaches = new Dictionary<Type, Dictionary<Guid, ISequoiaEntity>>();
-                    var transferData = rolledUpNominalCodeData.Select(x => UpdateLookupCachesAndConvertToTransferData(x, lookupCaches))
+                    var transferData = rolledUpNominalCodeData.Select(x => x.ToBatchTransferData(m_LookupService, m_DomainEntitiesProvider, lookupCaches))
                                                               .ToList();
 
                     var batchCreator = UserServiceClient.GetUserInformationById(credential.UserId);
@@ -143,7 +132,7 @@ namespace CYRETIX.Sequoia.JobCostingService
             var purchaseInvoiceData = m_JobCostingDataProvider.GetPurchaseInvoicesWithActualCostsByTransferId(request.TransferBatchIdentifier.ToDomain(m_DomainEntitiesProvider));
 
             var lookupCaches = new Dictionary<Type, Dictionary<Guid, ISequoiaEntity>>();
-            var purchaseInvoices = (purchaseInvoiceData != null ? purchaseInvoiceData.Select(x => x.ToPurchaseInvoiceDto(m_DomainEntitiesProvider, m_LookupService, lookupCaches))
+            var purchaseInvoices = (purchaseInvoiceData != null ? purchaseInvoiceData.Select(x => x.ToDto(m_LookupService, lookupCaches))
                                                                 .ToList()
                                 : null) ?? new List<PurchaseInvoiceDto>();
 

@@ -28,7 +28,7 @@ namespace CYRETIX.Sequoia.JobCostingService
                 foreach (var item in transferredSales)
                 {
                     var dtoItem = item.ToDto();
-                    dtoItem.ItemTransferType = ItemTransferType.Sales;
+                    dtoItem.ItemTransferType = ItemTransferType.Sale;
                     dto.ItemsForTransfer.Add(dtoItem);
                 }
 
@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.JobCostingService
                 foreach (var item in transferredCosts)
                 {
                     var dtoItem = item.ToDto();
-                    dtoItem.ItemTransferType = ItemTransferType.Costs;
+                    dtoItem.ItemTransferType = ItemTransferType.Cost;
                     dto.ItemsForTransfer.Add(dtoItem);
                 }
 

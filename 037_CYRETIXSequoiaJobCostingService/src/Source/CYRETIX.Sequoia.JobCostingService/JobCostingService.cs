@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Common.AopPatterns.Logging._;
+using CYRETIX.Sequoia.Common.AopPatterns.Logging;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts;
-using Microsoft.Practices.Unity.InterceptionExtension;
 using System.ServiceModel;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using DataContracts = CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts;
@@ -17,46 +16,7 @@ namespace CYRETIX.Sequoia.JobCostingService
 {
     public partial class JobCostingService : IJobCostingService
     {
-        [OperationBehavior(TransactionScopeRequired = false)]
-        [WorkerThreadPoolOperationBehavior(WorkerThreadPoolNames.MEDIUM)]
-        [LoggingService]
-        public GetSalesAvailableToBeAddedToConsolidatedInvoiceResponse GetSalesAvailableToBeAddedToConsolidatedInvoice(GetSalesAvailableToBeAddedToConsolidatedInvoiceRequest request)
-        {
-            return null;
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        [WorkerThreadPoolOperationBehavior(WorkerThreadPoolNames.MEDIUM)]
-        [LoggingService]
-        public ServiceContracts.GenerateConsolidatedInvoiceResponse GenerateConsolidatedInvoice(ServiceContracts.GenerateConsolidatedInvoiceRequest request)
-        {
-            return null;
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        [WorkerThreadPoolOperationBehavior(WorkerThreadPoolNames.MEDIUM)]
-        [LoggingService]
-        public ServiceContracts.GetConsolidatedInvoiceDetailResponse GetConsolidatedInvoiceDetail(
-            ServiceContracts.GetConsolidatedInvoiceDetailRequest getConsolidatedInvoiceDetailRequest)
-        {
-            return null;
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        [WorkerThreadPoolOperationBehavior(WorkerThreadPoolNames.MEDIUM)]
-        [LoggingService]
-        public DataContracts.GetParentsAssociatedToSalesInvoiceResponse GetParentsAssociatedToSalesInvoice(DataContracts.GetParentsAssociatedToSalesInvoiceRequest request)
-        {
-           return null;
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        [WorkerThreadPoolOperationBehavior(WorkerThreadPoolNames.MEDIUM)]
-        [LoggingService]
-        public DataContracts.GetAvailableItemsForTransferResponse GetAvailableItemsForTransfer(DataContracts.GetAvailableItemsForTransferRequest request)
-        {
-            return null;
-        }
+        // GetSalesAvailableToBeAddedToConsolidatedInvoice, GenerateConsolidatedInvoice, GetConsolidatedInvoiceDetail, GetParentsAssociatedToSalesInvoice, GetAvailableItemsForTransfer: empty placeholders; the copies that build are in src/ProC/Server/JobCostingService/JobCostingService.cs
 
         private IList<ICostsItemForTransferData> GetCostsItemsForTransferData(
             DataContracts.GetAvailableItemsForTransferRequest request)
@@ -80,7 +40,7 @@ namespace CYRETIX.Sequoia.JobCostingService
         [LoggingService]
         public DataContracts.GetItemsTransferredResponse GetItemsTransferred(DataContracts.GetItemsTransferredRequest request)
         {
-           return null;
+           return LoadItems(request);
         }
 
     }

@@ -7,127 +7,45 @@ using System.ServiceModel;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.AopPatterns;
 using CYRETIX.Sequoia.Common.Domain;
-using CYRETIX.Sequoia.Common.Domain.DataTransferObjects.Common;
-using CYRETIX.Sequoia.Common.Domain.DataTransferObjects.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
-using CYRETIX.Sequoia.Common.Domain.DataTransferObjects.JobCosting.Filters;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Enums;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
-using CYRETIX.Sequoia.Common.Domain.Filters;
-using CYRETIX.Sequoia.Common.Domain.Filters.Servicing;
-using CYRETIX.Sequoia.Common.Domain.Responsaibilities;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
-using CYRETIX.Sequoia.Common.PostSharpExtensions;
 using CYRETIX.Sequoia.Server.Client.ConfigurationService;
 using CYRETIX.Sequoia.Service.Common.Extensions;
-using CYRETIX.Sequoia.Service.Common.SecureUser;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts.ServiceErrorHandler;
-using CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts.ServiceErrorHandler.TypeBehaviors;
 using Omu.ValueInjecter;
 using Omu.ValueInjecter.Injections;
 using PostSharp.Aspects;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Entities.Common.LazyProperty;
-using CYRETIX.Sequoia.Common.Domain.Localisation;
-using CYRETIX.Sequoia.Common.Domain.Selectors;
-using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Attributes;
-using CYRETIX.Sequoia.Common.Exceptions;
-using CYRETIX.Sequoia.Service.Common.Extensions.Security;
 
 namespace CYRETIX.Sequoia.JobCostingService
 {
 	public partial class JobCostingService : IJobCostingService
 	{
-		[OperationBehavior(TransactionScopeRequired = false)]
-		[TimeMethod("JobCostingService.GetDefaultExchangeRateForCurrency")]
-		public GetDefaultExchangeRateForCurrencyResponse GetDefaultExchangeRateForCurrency(
-			GetDefaultExchangeRateForCurrencyRequest request)
-		{
-			return null;
-		}
-
-		[OperationBehavior(TransactionScopeRequired = true)]
-		[TimeMethod]
-		public AllocateJobCostingCacheKeyResponse AllocateJobCostingCacheKey(AllocateJobCostingCacheKeyRequest request)
-		{
-			return null;
-		}
-
-		[OperationBehavior(TransactionScopeRequired = true)]
-		[TimeMethod]
-		public ExpireJobCostingCacheResponse ExpireJobCostingCache(ExpireJobCostingCacheRequest request)
-		{
-			return null;
-		}
+		// GetDefaultExchangeRateForCurrency, AllocateJobCostingCacheKey, ExpireJobCostingCache: empty placeholders of operations that build in other pieces of this class (src/CYRETIX.Sequoia.JobCostingService/JobCostingService/JobCostingService.cs, src/Sources/…/JobCostingService.cs, src/Source/Sequoia/Service/JobCostingService/JobCostingService.svc.cs)
 
 		#region Purchase Invoice		
 
-		[OperationBehavior(TransactionScopeRequired = false)]
-		[TimeMethod]
-		public GetChargeLinesResponse GetChargeLines(GetChargeLinesRequest request)
-		{
-			return null;
-		}
+		// GetChargeLines: empty placeholders of operations that build in other pieces of this class (src/CYRETIX.Sequoia.JobCostingService/JobCostingService/JobCostingService.cs, src/Sources/…/JobCostingService.cs, src/Source/Sequoia/Service/JobCostingService/JobCostingService.svc.cs)
 
 		#endregion
 
 		#region Sales Invoice
 
-		[OperationBehavior(TransactionScopeRequired = true)]
-		[TimeMethod]
-		public SaveSalesInvoiceResponse SaveSalesInvoice(SaveSalesInvoiceRequest request)
-		{
-			return null;
-		}
-
-
-		[OperationBehavior(TransactionScopeRequired = false)]
-		[TimeMethod]
-		public CreateSalesInvoiceResponse CreateSalesInvoice(CreateSalesInvoiceRequest request)
-		{
-			return null;
-		}
-
-		[OperationBehavior(TransactionScopeRequired = true)]
-		[TimeMethod]
-		public PrintSalesInvoiceResponse PrintSalesInvoice(PrintSalesInvoiceRequest request)
-		{
-			return null;
-		}
-
-		[OperationBehavior(TransactionScopeRequired = true)]
-		[ServiceFaultBehavior]
-		[TimeMethod]
-		public GenerateSalesInvoiceResponse GenerateSalesInvoice(GenerateSalesInvoiceRequest request)
-		{
-			return null;
-		}
+		// SaveSalesInvoice, CreateSalesInvoice, PrintSalesInvoice, GenerateSalesInvoice: empty placeholders of operations that build in other pieces of this class (src/CYRETIX.Sequoia.JobCostingService/JobCostingService/JobCostingService.cs, src/Sources/…/JobCostingService.cs, src/Source/Sequoia/Service/JobCostingService/JobCostingService.svc.cs)
 
 		#endregion
 
-		[OperationBehavior(TransactionScopeRequired = true)]
-		[ServiceFaultBehavior]
-		[TimeMethod]
-		public UpdateSalesStatusResponse UpdateSalesStatus(UpdateSalesStatusRequest request)
-		{
-			return null;
-		}
+		// UpdateSalesStatus: empty placeholders of operations that build in other pieces of this class (src/CYRETIX.Sequoia.JobCostingService/JobCostingService/JobCostingService.cs, src/Sources/…/JobCostingService.cs, src/Source/Sequoia/Service/JobCostingService/JobCostingService.svc.cs)
 
 		#region Purchase Invoice
 
-		[OperationBehavior(TransactionScopeRequired = true)]
-		[TimeMethod]
-		public CreatePurchaseInvoiceResponse CreatePurchaseInvoice(CreatePurchaseInvoiceRequest request)
-		{
-			return null;
-		}
+		// CreatePurchaseInvoice: empty placeholders of operations that build in other pieces of this class (src/CYRETIX.Sequoia.JobCostingService/JobCostingService/JobCostingService.cs, src/Sources/…/JobCostingService.cs, src/Source/Sequoia/Service/JobCostingService/JobCostingService.svc.cs)
 
 		private IList<string> ValidatePurchaseInvoice(IPurchaseInvoice objectToValidate)
 		{
@@ -135,9 +53,9 @@ namespace CYRETIX.Sequoia.JobCostingService
 
 			var validationContext = new ValidationContext
 			{
-				ValidationMode = ValidationMode.Enabled,
+				ValidationMode = ValidationMode.UpToSpecifiedLevel,
 				ValidationLevel = ValidationLevel.Error,
-				ValidationType = ValidationType.Update
+				ValidationType = ValidationType.Commit
 			};
 
 			var validationFailures = objectToValidate.Validate(validationContext);
@@ -165,23 +83,13 @@ namespace CYRETIX.Sequoia.JobCostingService
 
 		#region Site Configuration
 
-		[OperationBehavior(TransactionScopeRequired = true)]
-		[TimeMethod]
-		public GetJobCostingSiteConfigurationResponse GetSiteConfiguration(GetJobCostingSiteConfigurationRequest request)
-		{
-			return null;
-		}
+		// GetSiteConfiguration: empty placeholders of operations that build in other pieces of this class (src/CYRETIX.Sequoia.JobCostingService/JobCostingService/JobCostingService.cs, src/Sources/…/JobCostingService.cs, src/Source/Sequoia/Service/JobCostingService/JobCostingService.svc.cs)
 
 		#endregion
 
 		#region Puchase Invoice
 
-		[OperationBehavior(TransactionScopeRequired = false)]
-		[TimeMethod]
-		public GetPurchaseInvoiceResponse GetPurchaseInvoice(GetPurchaseInvoiceRequest request)
-		{
-			return null;
-		}
+		// GetPurchaseInvoice: empty placeholders of operations that build in other pieces of this class (src/CYRETIX.Sequoia.JobCostingService/JobCostingService/JobCostingService.cs, src/Sources/…/JobCostingService.cs, src/Source/Sequoia/Service/JobCostingService/JobCostingService.svc.cs)
 
 		private string GetSupplierShortCode(ISequoiaEntityLookupService lookupService, Guid supplierId)
 		{
@@ -195,12 +103,7 @@ namespace CYRETIX.Sequoia.JobCostingService
 			return supplier.ShortCode;
 		}
 
-		[OperationBehavior(TransactionScopeRequired = true)]
-		[TimeMethod]
-		public SavePurchaseInvoiceResponse SavePurchaseInvoice(SavePurchaseInvoiceRequest request)
-		{
-			return null;
-		}
+		// SavePurchaseInvoice: empty placeholders of operations that build in other pieces of this class (src/CYRETIX.Sequoia.JobCostingService/JobCostingService/JobCostingService.cs, src/Sources/…/JobCostingService.cs, src/Source/Sequoia/Service/JobCostingService/JobCostingService.svc.cs)
 		#endregion
 	}
 }

@@ -65,7 +65,7 @@ namespace CYRETIX.Sequoia.JobCostingService
                        };
         }
 
-        public GetJobCostingEnterpriseConfigurationResponse GetJobCostingEnterpriseConfiguration(GetJobCostingEnterpriseConfigurationRequest request)
+        public GetJobCostingEnterpriseConfigurationResponse GetEnterpriseConfiguration(GetJobCostingEnterpriseConfigurationRequest request)
         {
             var response = new GetJobCostingEnterpriseConfigurationResponse();
 
@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.JobCostingService
             return response;
         }
 
-        public GetDefaultExchangeRateForCurrencyResponse GetDefaultCurrencyExchangeRate(GetDefaultExchangeRateForCurrencyRequest request)
+        public GetDefaultExchangeRateForCurrencyResponse GetDefaultExchangeRateForCurrency(GetDefaultExchangeRateForCurrencyRequest request)
         {
             var currencyLookup = CurrencyLookupDtoMapper.ToDomain(request.Currency, m_DomainEntitiesProvider);
             

@@ -13,7 +13,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.ReferenceData;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Enum;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CrmService;
@@ -153,7 +152,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
         {
             var config = associatedEntities.OfType<IEnterpriseAirWaybillConfiguration>().FirstOrDefault();
 
-            if (config != null && config.DefaultSciType == SciDefaultType.Ct)
+            if (config != null && config.DefaultSciType == SciDefaultType.CT)
             {
                 var consolidationService = m_ServiceClientFactory.GetServiceClient<CYRETIX.Sequoia.Server.Client.ConsolidationService.IConsolidationServiceClient>();
                 if (consolidation != null)

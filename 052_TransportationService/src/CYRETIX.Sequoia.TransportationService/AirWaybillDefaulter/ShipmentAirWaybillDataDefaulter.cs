@@ -141,7 +141,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
                 header.Airport = shipment.Origin.IataPortCode;
             }
 
-            if (header.AirWaybillType != AirWaybillType.Normal)
+            if (header.AirWaybillType != AirWaybillType.Master)
             {
                 header.AirWaybillHouse = shipment.House;
     }
@@ -182,7 +182,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
         {
             var enterpriseAwbConfig = associatedEntities.OfType<IEnterpriseAirWaybillConfiguration>().FirstOrDefault();
 
-            if (enterpriseAwbConfig != null && enterpriseAwbConfig.DefaultSciType == SciDefaultType.ShipmentCtStatus)
+            if (enterpriseAwbConfig != null && enterpriseAwbConfig.DefaultSciType == SciDefaultType.CT)
             {
                 var worstCtStatus =
                     m_ServiceClientFactory.GetServiceClient<IShipmentServiceClient>()
@@ -221,7 +221,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
 
             address.FreeText = crmAddressImpl.GetAddress(account);
 
-            if (header.AirWaybillType == AirWaybillType.Normal)
+            if (header.AirWaybillType == AirWaybillType.Master)
             {
                 address.FwbData = crmAddressImpl.GetFwbAddress(account);
             }
@@ -282,7 +282,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
 
             header.AccountNumber = airCarrier.AccountNumber;
 
-            if (header.AirWaybillType != AirWaybillType.Normal)
+            if (header.AirWaybillType != AirWaybillType.Master)
             {
                 return;
             }
@@ -334,7 +334,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
                     header.AirWaybillMaster = shipment.Master.Substring(4, 8);
                 }
 
-                if (header.AirWaybillType != AirWaybillType.Normal)
+                if (header.AirWaybillType != AirWaybillType.Master)
                 {
                     header.AirWaybillHouse = shipment.House;
                 }
@@ -342,7 +342,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
                 header.Airport = shipment.Origin.IataPortCode;
                 header.AwbStatus =
                     m_LookupService.GetSingleLookup<IAirWaybillStatusLookup>("Id = '{0}'",
-                                                                                       header.AirWaybillType == AirWaybillType.Normal
+                                                                                       header.AirWaybillType == AirWaybillType.Master
                                                                                            ? "3cb003bc-7fc9-498a-9794-a57000bfe3e3"
                                                                                            : "830d9e4e-829c-47c6-bd1a-a57000c08ef8")
                                     .Description;
@@ -361,7 +361,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
             {
                 header.AwbStatus =
                     m_LookupService.GetSingleLookup<IAirWaybillStatusLookup>("Id = '{0}'",
-                                                                                       header.AirWaybillType == AirWaybillType.Normal
+                                                                                       header.AirWaybillType == AirWaybillType.Master
                                                                                            ? "3cb003bc-7fc9-498a-9794-a57000bfe3e3"
                                                                                            : "830d9e4e-829c-47c6-bd1a-a57000c08ef8")
                                     .Description;
@@ -392,7 +392,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
             var headerHouse = string.IsNullOrEmpty(header.AirWaybillHouse) ? string.Empty : header.AirWaybillHouse.Trim();
             var shipmentHouse = string.IsNullOrEmpty(shipment.House) ? string.Empty : shipment.House.Trim();
 
-            if (header.AirWaybillType != AirWaybillType.Normal && headerHouse != shipmentHouse)
+            if (header.AirWaybillType != AirWaybillType.Master && headerHouse != shipmentHouse)
             {
                 header.DataChanged = true;
                 return true;

@@ -13,10 +13,8 @@ using CYRETIX.Sequoia.TransportationService.CsdImplementation;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.ConfigurationService;
-using CYRETIX.Sequoia.Service.Contracts.TransportationService.Validation;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Server.Client;
-using CYRETIX.Sequoia.Server.Client.Factory;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 

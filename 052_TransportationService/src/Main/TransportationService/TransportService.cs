@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.TransportationService
 {
 	public partial class TransportService : ITransportationService
 	{
-		private CreateCollectionNoteResponse CreateCollectionNoteInternal(CreateCollectionNoteRequest request)
+		public CreateCollectionNoteResponse CreateCollectionNote(CreateCollectionNoteRequest request)
 		{
 			var logger = Logger;
 		    var logMessage = "Received a request to create collection note";
@@ -54,7 +54,7 @@ namespace CYRETIX.Sequoia.TransportationService
 			};
 		}
 
-		private CreateDeliveryNoteResponse CreateDeliveryNoteInternal(CreateDeliveryNoteRequest request)
+		public CreateDeliveryNoteResponse CreateDeliveryNote(CreateDeliveryNoteRequest request)
 		{
 			var logger = Logger;
 		    var logMessage = "Received a request to create delivery note";
@@ -93,7 +93,7 @@ namespace CYRETIX.Sequoia.TransportationService
 			};
 		}
 
-		private GetCollectionNoteResponse GetCollectionNoteInternal(GetCollectionNoteRequest request)
+		public GetCollectionNoteResponse GetCollectionNote(GetCollectionNoteRequest request)
 		{
 			var logger = Logger;
 		    var logMessage = "Received a request to get collection note by CollectionNoteID: [{0}]";
@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.TransportationService
 			};
 		}
 
-		private GetDeliveryNoteResponse GetDeliveryNoteInternal(GetDeliveryNoteRequest request)
+		public GetDeliveryNoteResponse GetDeliveryNote(GetDeliveryNoteRequest request)
 		{
 			var logger = Logger;
 		    var logMessage = "Received a request to get delivery note by DeliveryNoteID: [{0}]";
@@ -123,7 +123,7 @@ namespace CYRETIX.Sequoia.TransportationService
 			};
 		}
 
-		private UpdateCollectionNoteResponse UpdateCollectionNoteInternal(UpdateCollectionNoteRequest request)
+		public UpdateCollectionNoteResponse UpdateCollectionNote(UpdateCollectionNoteRequest request)
 		{
 			var logger = Logger;
 		    var logMessage = "Received a request to update collection note with CollectionNoteID: [{0}]";
@@ -150,7 +150,7 @@ namespace CYRETIX.Sequoia.TransportationService
 			return new UpdateCollectionNoteResponse();
 		}
 
-		private UpdateDeliveryNoteResponse UpdateDeliveryNoteInternal(UpdateDeliveryNoteRequest request)
+		public UpdateDeliveryNoteResponse UpdateDeliveryNote(UpdateDeliveryNoteRequest request)
 		{
 			var logger = Logger;
 		    var logMessage = "Received a request to update delivery note with DeliveryNoteID: [{0}]";
@@ -174,7 +174,7 @@ namespace CYRETIX.Sequoia.TransportationService
 			return new UpdateDeliveryNoteResponse();
 		}
 
-		private DeleteCollectionNoteResponse DeleteCollectionNoteInternal(DeleteCollectionNoteRequest request)
+		public DeleteCollectionNoteResponse DeleteCollectionNote(DeleteCollectionNoteRequest request)
 		{
 			var entityIdentifier = request.EntityIdentifier.ToDomain(m_DomainEntitiesProvider);
 			var parentEntityIdentifier = EntityLinkingService.GetParentAssociatedToCollectionNote(entityIdentifier);
@@ -187,7 +187,7 @@ namespace CYRETIX.Sequoia.TransportationService
 			return new DeleteCollectionNoteResponse();
 		}
 
-		private DeleteDeliveryNoteResponse DeleteDeliveryNoteInternal(DeleteDeliveryNoteRequest request)
+		public DeleteDeliveryNoteResponse DeleteDeliveryNote(DeleteDeliveryNoteRequest request)
 		{
 			var entityIdentifier = request.EntityIdentifier.ToDomain(m_DomainEntitiesProvider);
 			var parentEntityIdentifier = EntityLinkingService.GetParentAssociatedToDeliveryNote(entityIdentifier);

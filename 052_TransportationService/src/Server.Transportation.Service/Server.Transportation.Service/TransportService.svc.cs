@@ -7,7 +7,6 @@ using System.ServiceModel.Channels;
 
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.AopPatterns;
-using CYRETIX.Sequoia.Common.Domain.Entities.CustomData;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Events;
@@ -16,7 +15,6 @@ using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
-using CYRETIX.Sequoia.Service.Contracts.ApplicationCoreService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.ServiceContracts;
@@ -46,45 +44,14 @@ namespace CYRETIX.Sequoia.TransportationService
             var mapper = new OceanDocumentConsolidationMapper(m_ServiceClientFactory, m_DomainEntitiesProvider, m_DataProvider, credential);
             var parentIdentifier = EntityIdentifierDtoMapper.ToDomain(request.ParentIdentifier, m_DomainEntitiesProvider);
             var document = mapper.GetOceanDocumentMappedFromConsolidation(parentIdentifier);
-            document.DocumentType = OceanDocumentType.MasterBillOfLading;
+            document.DocumentType = OceanDocumentType.Consolidation;
             return new GetConsolidationOceanDocumentResponse
             {
                 OceanDocument = OceanDocumentDtoMapper.ToDto(document)
             };
         }
 
-        /// <summary>
-        /// Saves the ocean document.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [LogAspect]
-        public SaveOceanDocumentResponse SaveOceanDocument(SaveOceanDocumentRequest request)
-        {
-            var oceanDocument = OceanDocumentDtoMapper.ToDomain(request.OceanDocument, m_DomainEntitiesProvider);
-            IEntityIdentifier parentIdentifier = null;
-            if (request.OceanDocument.ParentIdentifier != null)
-            {
-                parentIdentifier = EntityIdentifierDtoMapper.ToDomain(request.OceanDocument.ParentIdentifier, m_DomainEntitiesProvider);
-                oceanDocument.LastLinkedParentId = parentIdentifier.Id;
-                oceanDocument.LastLinkedParentType = parentIdentifier.EntityType;
-            }
-
-            oceanDocument = m_DataProvider.GetRepository<IOceanDocument>().Save(oceanDocument);
-
-            m_DataProvider.CommitChanges();
-
-            if (parentIdentifier != null)
-            {
-                LinkOceanDocumentToParent(EntityIdentifierDtoMapper.ToGuid(request.OceanDocument.DocumentIdentifier), parentIdentifier);
-            }
-
-            return new SaveOceanDocumentResponse
-            {
-                CompletionCode = SaveOceanDocumentCompletionCode.Success,
-                OceanDocument = OceanDocumentDtoMapper.ToDto(oceanDocument)
-            };
-        }
+        // SaveOceanDocument: another version; the copy that builds is in CYRETIXWebApplications_Dev_v6.61/SequoiaTransportationService/TransportService.cs.
 
         private void LinkOceanDocumentToParent(Guid oceanDocumentGuid, IEntityIdentifier parentIdentifier)
         {
@@ -105,23 +72,7 @@ namespace CYRETIX.Sequoia.TransportationService
             }
         }
 
-        /// <summary>
-        /// Deletes the ocean document.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [LogAspect]
-        public DeleteOceanDocumentResponse DeleteOceanDocument(DeleteOceanDocumentRequest request)
-        {
-            var oceanDocumentIdentifier = EntityIdentifierDtoMapper.ToDomain(request.OceanDocumentIdentifier, m_DomainEntitiesProvider);
-            var oceanDocument = m_DataProvider.GetRepository<IOceanDocument>().FindById(oceanDocumentIdentifier.Id);
-            var parentIdentifier = m_DomainEntitiesProvider.MakeEntityIdentifier(oceanDocument.LastLinkedParentType, oceanDocument.LastLinkedParentId);
-            if (parentIdentifier != null)
-                UnlinkOceanDocumentFromParent(oceanDocumentIdentifier, parentIdentifier);
-
-            m_DataProvider.GetRepository<IOceanDocument>().Delete(oceanDocumentIdentifier.Id);
-            return new DeleteOceanDocumentResponse { CompletionCode = DeleteOceanDocumentCompletionCode.Success };
-        }
+        // DeleteOceanDocument: another version; the copy that builds is in CYRETIXWebApplications_Dev_v6.61/SequoiaTransportationService/TransportService.cs.
 
         private void UnlinkOceanDocumentFromParent(IEntityIdentifier oceanDocumentIdentifier, IEntityIdentifier parentIdentifier)
         {
@@ -140,68 +91,14 @@ namespace CYRETIX.Sequoia.TransportationService
             }
         }
 
-        /// <summary>
-        /// Creates the bill of lading instructions.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns>return PrintBillOfLadingInstructionsResponse object.</returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [LogAspect]
-        public PrintBillOfLadingInstructionsResponse PrintBillOfLadingInstructions(PrintBillOfLadingInstructionsRequest request)
-        {
-            return new PrintBillOfLadingInstructionsResponse { Instance = string.Empty };
-        }
+        // PrintBillOfLadingInstructions: another version; the copy that builds is in Sequoia/Service/CYRETIX.Sequoia.TransportationService/TransportService.cs.
 
-        /// <summary>
-        /// Generates the bill of lading instructions.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns>return GenerateBillOfLadingInstructionsResponse object.</returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [LogAspect]
-        public GenerateBillOfLadingInstructionsResponse GenerateBillOfLadingInstructions(GenerateBillOfLadingInstructionsRequest request)
-        {
-            return new GenerateBillOfLadingInstructionsResponse { PrintableReport = null };
-        }
+        // GenerateBillOfLadingInstructions: another version; the copy that builds is in Sequoia/Service/CYRETIX.Sequoia.TransportationService/TransportService.cs.
 
-        /// <summary>
-        /// Prints the house bill of lading.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns>return PrintHouseBillOfLadingResponse objext.</returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [LogAspect]
-        public PrintHouseBillOfLadingResponse PrintHouseBillOfLading(PrintHouseBillOfLadingRequest request)
-        {
-            return new PrintHouseBillOfLadingResponse { Instance = string.Empty };
-        }
+        // PrintHouseBillOfLading: another version; the copy that builds is in Sequoia/Service/CYRETIX.Sequoia.TransportationService/TransportService.cs.
 
-        /// <summary>
-        /// Generates the house bill of lading.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns>return GenerateHouseBillOfLadingResponse object.</returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [LogAspect]
-        public GenerateHouseBillOfLadingResponse GenerateHouseBillOfLading(GenerateHouseBillOfLadingRequest request)
-        {
-            return new GenerateHouseBillOfLadingResponse
-                       {
-                           Instance = string.Empty,
-                           PrintableReport = null
-                       };
-        }
+        // GenerateHouseBillOfLading: another version; the copy that builds is in Sequoia/Service/CYRETIX.Sequoia.TransportationService/TransportService.cs.
 
-        /// <summary>
-        /// Prints the standard shipping note.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns>return the PrintStandardShippingNoteResponse object.</returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [LogAspect]
-        public PrintStandardShippingNoteResponse PrintStandardShippingNote(PrintStandardShippingNoteRequest request)
-        {
-            return new PrintStandardShippingNoteResponse { Instance = string.Empty };
-        }
+        // PrintStandardShippingNote: another version; the copy that builds is in Sequoia/Service/CYRETIX.Sequoia.TransportationService/TransportService.cs.
     }
 }

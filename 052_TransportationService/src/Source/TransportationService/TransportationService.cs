@@ -4,19 +4,13 @@ using System.Linq;
 using System.ServiceModel;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Client.Service.Contracts.Lookup.DataTransferObjects;
 using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
-using CYRETIX.Sequoia.Common.Domain.Entities.BarcodeLabel;
 using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
-using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation.Criteria;
-using CYRETIX.Sequoia.Common.Domain.Entities.Customer;
-using CYRETIX.Sequoia.Common.Domain.Entities.Customer.Criteria;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Common.Domain.Validation.Resource;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
@@ -169,40 +163,9 @@ namespace CYRETIX.Sequoia.TransportationService
             m_DataProvider.UpdateAirWaybillFwbStatus(airWaybillHeader.Id, statusToApply.Id);
         }
         
-        /// <summary>
-        /// Gets the AirWaybill terms for a shipment.
-        /// </summary>
-        /// <param name="request">
-        /// A <see cref="GetAirWaybillTermsRequest"/> containing the identifier of the shipment.
-        /// </param>
-        /// <returns>
-        /// A <see cref="GetAirWaybillTermsResponse"/> containing the <see cref="IAirWaybillTermsSummary"/>s found
-        /// </returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetAirWaybillTermsResponse GetAirWaybillTerms(GetAirWaybillTermsRequest request)
-        {
-            var searchCriteria = new AirWaybillTermsCriteria(request.ShipmentIdentifier.EntityId);
-            var airwaybillTermsSummaries  = m_DataProvider.Search<IAirWaybillTermsSummary>(searchCriteria);
-            return new GetAirWaybillTermsResponse(airwaybillTermsSummaries);
-        }
+        // GetAirWaybillTerms: another version; the copy that builds is in CYRETIX.Sequoia.TransportationService.cs.
 
-        /// <summary>
-        /// Save a printed barcode label.
-        /// </summary>
-        /// <param name="request"> a <see cref="SaveBarcodeLabelRequest"/> </param>
-        /// <returns> A <see cref="SaveBarcodeLabelResponse"/> containing the identifier of the saved <see cref="IBarcodeLabel"/> </returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public SaveBarcodeLabelResponse SaveBarcodeLabel(SaveBarcodeLabelRequest request)
-        {
-            var barcodeLabelIdentifier = m_DataProvider.SaveBarcodeLabel(request.BarcodeLabel);
-
-            if (request.Parent != null)
-            {
-                LinkBarcodeLabelToParentEntity(barcodeLabelIdentifier, request.Parent);
-            }
-
-            return new SaveBarcodeLabelResponse(barcodeLabelIdentifier);
-        }
+        // SaveBarcodeLabel: another version; the copy that builds is in CYRETIX.Sequoia.TransportationService.cs.
 
         private void LinkBarcodeLabelToParentEntity(IEntityIdentifier barcodeLabelIdentifier,
             IEntityIdentifier parent)
@@ -220,151 +183,15 @@ namespace CYRETIX.Sequoia.TransportationService
             }
         }
 
-        /// <summary>
-        /// Gets a printed barcode label for a shipment
-        /// </summary>
-        /// <param name="request"> a <see cref="GetBarcodeLabelRequest"/> </param>
-        /// <returns> A <see cref="GetBarcodeLabelResponse"/> containing a list of <see cref="IShipmentBarcodeLabel"/>s
-        /// that meet filtering</returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetBarcodeLabelResponse GetBarcodeLabel(GetBarcodeLabelRequest request)
-        {
-            var criteria = new BarcodeLabelCriteria(request.ShipmentId);
-            ICollection<IShipmentBarcodeLabel> barcodeLabelList = m_DataProvider.Find<IShipmentBarcodeLabel>(criteria);
+        // GetBarcodeLabel: another version; the copy that builds is in CYRETIX.Sequoia.TransportationService.cs.
 
-            return new GetBarcodeLabelResponse(barcodeLabelList);
-        }
+        // DeleteBarcodeLabel: another version; the copy that builds is in CYRETIX.Sequoia.TransportationService.cs.
 
-        /// <summary>
-        /// Delete printed barcode label for a shipment
-        /// </summary>
-        /// <param name="request"> a <see cref="DeleteBarcodeLabelRequest"/> </param>
-        /// <returns> A <see cref="DeleteBarcodeLabelResponse"/> </returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public DeleteBarcodeLabelResponse DeleteBarcodeLabel(DeleteBarcodeLabelRequest request)
-        {
+        // UpdateFwbStatus: another version; the copy that builds is in CYRETIX.Sequoia.TransportationService.cs.
 
-            var criteria = new BarcodeLabelCriteria(request.ShipmentId);
-            ICollection<IShipmentBarcodeLabel> barcodeLabelList = m_DataProvider.Find<IShipmentBarcodeLabel>(criteria);
-
-            if(barcodeLabelList != null && barcodeLabelList.Count > 0)
-            {
-                foreach(IShipmentBarcodeLabel labelItem in barcodeLabelList)
-                {
-                    if(labelItem.LabelType == request.LabelTypeName)
-                    {
-                        try 
-                        {
-                            m_DataProvider.DeleteBarcodeLabel(labelItem);
-                        }
-                        catch(System.Exception)
-                        {
-                            return new DeleteBarcodeLabelResponse(false);
-                        }
-                    }
-                }
-            }
-
-            return new DeleteBarcodeLabelResponse(true);
-        }
-
-        /// <summary>
-        /// Searches for AirWaybillHeaders by given criteria for Updating the FWB Status AirWaybillHeader.
-        /// </summary>
-        /// <param name="request">contain the search criteria used to find the AirWaybillHeader which is to be updated</param>
-        /// <returns>
-        /// A <see cref="UpdateFwbStatusResponse"/> containing if the update finished successfully or not
-        /// </returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UpdateFwbStatusResponse UpdateFwbStatus(UpdateFwbStatusRequest request)
-        {
-            //search for airwaybill
-            AirWaybillHeaderCriteria criteria = new AirWaybillHeaderCriteria();
-            criteria.Set(request.SearchCriteria);
-            var airWaybillHeaders= m_DataProvider.Search<IAirWaybillHeader>(criteria);
-
-            //check to ensure one was returned
-            if (airWaybillHeaders == null || airWaybillHeaders.Count != 1)
-            {
-                return new UpdateFwbStatusResponse(false);
-            }
-
-            //check to ensure that the status is valid
-            var airWaybillHeader = airWaybillHeaders[0];
-            bool isFwbUpdateValid = AirWaybillHeaderFwbStatusValidator.Instance.IsValidForFwbStatusChange(airWaybillHeader, request.FwbStatusLookup, request.Comment);
-            if (!isFwbUpdateValid)
-            {
-                return new UpdateFwbStatusResponse(false);
-            }
-
-            //update the FwbStatus Value
-            airWaybillHeader.FwbStatus = request.FwbStatusLookup;
-            m_DataProvider.UpdateAirWaybillFwbStatus(airWaybillHeader.Id, airWaybillHeader.FwbStatus.Id);
-            m_DataProvider.InsertFwbMessage(airWaybillHeader, request.Comment);
-
-            UpdateShipmentFwbStatus(airWaybillHeader, request.FwbStatusLookup);
-
-            return new UpdateFwbStatusResponse(true);
-
-        }
-
-        /// <summary>
-        /// Saves a SaveFwbMessageRequest
-        /// </summary>
-        /// <param name="request">the request containing the AirWaybillHeaders to send the FWB messages for</param>
-        /// <returns>
-        /// A <see cref="SendFwbMessageResponse"/>
-        /// </returns>
-        /// <exception cref="FaultException{ValidationFault}">If the request failed Validation</exception>
-        /// <exception cref="FaultException"></exception>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public SendFwbMessageResponse SendFwbMessage(SendFwbMessageRequest request)
-        {
-            //check if this message has already been sent then no need to resend it.
-            if (request.AirWaybillHeader.FwbStatus.Name.ToLower(CultureInfo.InvariantCulture) == "sent")
-            {
-                return new SendFwbMessageResponse();
-            }
-
-            SendFwbMessage(request.AirWaybillHeader);
-
-            UpdateAirWaybillFwbStatus(request.AirWaybillHeader, request.AirWaybillClassLookup.MessageSentStatus);
-            UpdateShipmentFwbStatus(request.AirWaybillHeader, request.AirWaybillHeader.FwbStatus);
-
-            return new SendFwbMessageResponse();
-        }
+        // SendFwbMessage: another version; the copy that builds is in CYRETIX.Sequoia.TransportationService.cs.
 
 
-        /// <summary>
-        /// Saves a SaveFreightStatusUpdateRequest
-        /// </summary>
-        /// <param name="request">the request containing the AirWaybillHeaders to send the FSU messages for</param>
-        /// <returns>
-        /// A <see cref="SaveFreightStatusUpdateResponse"/>
-        /// </returns>
-        /// <exception cref="FaultException{ValidationFault}">If the request failed Validation</exception>
-        /// <exception cref="FaultException"></exception>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public SaveFreightStatusUpdateResponse SaveFreightStatusUpdate(SaveFreightStatusUpdateRequest request)
-        {
-            var response = new SaveFreightStatusUpdateResponse();
-
-            m_DataProvider.SaveFreightStatusUpdate(request.FreightStatusUpdate,request.EntityId);
-
-            //If all the FSUs have been sent there's no point keeping the error field of the Consignment visible.
-            if (request.EntityType == "Consignment" && request.FinalFSU == true)
-            {
-                var shipment = ShipmentService.GetShipment(request.EntityId);
-
-                foreach(var waybill in shipment.Consignment.AirWaybillHeaders)
-                {
-                    waybill.Remarks = null;
-                }
-
-                ShipmentService.SaveShipment(shipment);
-            }
-
-            return response;
-        }
+        // SaveFreightStatusUpdate: another version; the copy that builds is in CYRETIXWebApplications_Dev_v6.61/SequoiaTransportationService/TransportService.cs.
     }
 }

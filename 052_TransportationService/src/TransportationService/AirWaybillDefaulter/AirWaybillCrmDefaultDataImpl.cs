@@ -10,7 +10,6 @@ using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Server.Client.CrmService;
-using MethodBase = CYRETIX.Sequoia.Service.Common.MethodBase;
 
 namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
 {

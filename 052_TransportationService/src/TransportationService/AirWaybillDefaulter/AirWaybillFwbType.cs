@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Common.Domain.Contracts;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using Omu.ValueInjecter;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Contracts;
 using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
 
 namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter

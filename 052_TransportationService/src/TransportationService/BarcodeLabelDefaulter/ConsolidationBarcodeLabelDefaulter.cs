@@ -72,11 +72,11 @@ namespace CYRETIX.Sequoia.TransportationService.BarcodeLabelDefaulter
          barcodeLabel.NumberOfMasterPieces = consolidation.TotalShipmentPackages ?? 0;
          barcodeLabel.Destination = consolidation.DestinationUnLocation?.IataPortCode;
 
-         if (barcodeLabel.LabelType != BarcodeLabelType.MasterType)
+         if (barcodeLabel.LabelType != BarcodeLabelType.Master)
          {
-            if (barcodeLabel.LabelType == BarcodeLabelType.Unknown)
+            if (barcodeLabel.LabelType == BarcodeLabelType.NotSet)
             {
-               barcodeLabel.LabelType = BarcodeLabelType.HouseType;
+               barcodeLabel.LabelType = BarcodeLabelType.Consignee;
             }
 
             barcodeLabel.Origin = consolidation.OriginUnLocation?.IataPortCode;

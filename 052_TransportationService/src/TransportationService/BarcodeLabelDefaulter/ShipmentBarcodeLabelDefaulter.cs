@@ -106,7 +106,7 @@ namespace CYRETIX.Sequoia.TransportationService.BarcodeLabelDefaulter
             // Only some of the properties should be set if the LabelType == AirWaybill.
             if (barcodeLabel.LabelType != BarcodeLabelType.AirWaybill)
             {
-                if (barcodeLabel.LabelType == BarcodeLabelType.Unknown)
+                if (barcodeLabel.LabelType == BarcodeLabelType.NotSet)
                 {
                     barcodeLabel.LabelType = shipment.ShipmentCategory.Id == new Guid("7C6E2C11-3B8C-41AD-B6C9-9E3F00A6317E") ?
                         BarcodeLabelType.ULD : BarcodeLabelType.ShortLabel;
@@ -146,7 +146,7 @@ namespace CYRETIX.Sequoia.TransportationService.BarcodeLabelDefaulter
         private string GetConsigneeDetails(IBarcodeLabel barcodeLabel, IShipment shipment)
         {
             var awbAccount = m_AirWaybillProvider.GetAirWaybill(barcodeLabel.Parent as IEntityIdentifier, shipment.ModifiedBy,
-               AirWaybillType.Default).Consignee;
+               AirWaybillType.Master).Consignee;
             return awbAccount.FreeText;
         }
 

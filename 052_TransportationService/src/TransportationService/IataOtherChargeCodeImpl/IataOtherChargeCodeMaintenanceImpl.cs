@@ -99,7 +99,7 @@ namespace CYRETIX.Sequoia.TransportationService.IataOtherChargeCodeImpl
                 validationErrors.Add("A record with this description already exists");
             }
 
-            var validationContext = new ValidationContext { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.Normal, ValidationType = ValidationType.Validate };
+            var validationContext = new ValidationContext { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit };
 
             var otherValidationErrors = objectToValidate.Validate(validationContext);
 

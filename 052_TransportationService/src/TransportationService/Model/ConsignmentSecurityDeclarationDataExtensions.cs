@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Web;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Client.Service.Contracts.ServiceClient;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;

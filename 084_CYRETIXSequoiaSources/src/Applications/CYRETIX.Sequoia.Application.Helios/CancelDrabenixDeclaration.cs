@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Common.Domain.Model;
 using Newtonsoft.Json;
 
 namespace CYRETIX.Sequoia.Gateways.Helios

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using ResponseStatus = CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosResponse.ResponseStatus;
 
 namespace CYRETIX.Sequoia.Gateways.Helios
 {

@@ -1,4 +1,5 @@
 using System;
+using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts;
 
 namespace CYRETIX.Sequoia.Gateways.Helios
 {

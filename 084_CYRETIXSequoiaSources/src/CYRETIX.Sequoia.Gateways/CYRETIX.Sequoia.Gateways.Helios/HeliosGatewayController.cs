@@ -6,8 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
 using CYRETIX.Common;
-using CYRETIX.Common.Domain.Models.Configuration;
-using CYRETIX.Common.Helpers;
 using CYRETIX.Common.Licensing;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Threading;

@@ -6,10 +6,7 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Common.UriWrapper;
 using CYRETIX.Sequoia.Common.Http.Client;
 using CYRETIX.Sequoia.Common.Http.Configuration;
-using CYRETIX.Sequoia.Common.Http.ErrorHandling.CustomExceptions;
-using CYRETIX.Sequoia.Common.Http.Formatters;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
-using CYRETIX.Sequoia.Service.Common.FaultHandling.CustomExceptions;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.ServiceContracts;
 

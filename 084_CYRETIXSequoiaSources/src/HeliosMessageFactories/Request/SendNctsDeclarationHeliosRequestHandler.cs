@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                     }
                     Logger.Debug(messageText.ToString());
 
-                    messagePayload.CommunicationType = MessageCommunicationType.BusinessLayerResponse;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
                 }
 
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
@@ -90,7 +90,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
             catch (Exception e)
             {
                 Logger.Error(f => f.Message("error sending declaration").Exception(e));
-                messagePayload.CommunicationType = MessageCommunicationType.Failure;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
             }
         }
@@ -107,7 +107,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 {
                     var responseObjectString = await response.Content.ReadAsStringAsync();
                     Logger.Error(f => f.Message("Status Code: [{0}] Response Content: {1}", (int)response.StatusCode, responseObjectString));
-                    messagePayload.CommunicationType = MessageCommunicationType.Failure;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                     return false;
                 }
 
@@ -116,13 +116,13 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 messageText.AppendLine();
                 Logger.Debug(messageText.ToString());
 
-                messagePayload.CommunicationType = MessageCommunicationType.BusinessLayerResponse;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
                 return true;
             }
             catch (Exception e)
             {
                 Logger.Error(f => f.Message("error saving NCTS declaration").Exception(e));
-                messagePayload.CommunicationType = MessageCommunicationType.Failure;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                 return false;
             }
         }

@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
             }
             catch (Exception e)
             {
-                Logger.Error(detail: x => x.Message("An unexpected exception occurred when attempting to invoke GetIcsDeclarationFindPage").Exception(e));
+                Logger.Error(x => x.Message("An unexpected exception occurred when attempting to invoke GetIcsDeclarationFindPage").Exception(e));
                 throw;
             }
         }

@@ -19,6 +19,7 @@ using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
+using SaveCtcUnloadingRemarksRequest = CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts.SaveCtcUnloadingRemarksRequest;
 
 
 

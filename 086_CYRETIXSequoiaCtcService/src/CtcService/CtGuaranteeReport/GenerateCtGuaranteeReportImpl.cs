@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.CtcService.CtGuaranteeReport
 
             sequoiaCtGuarenteeResult = HandleCtGuaranteeReport(sequoiaCtGuarenteeResult, heliosQuery);
 
-            if (sequoiaCtGuarenteeResult.ReportStatus != ReportStatusCode.Completed)
+            if (sequoiaCtGuarenteeResult.ReportStatus != ReportStatusCode.Complete)
             {
                 ProcessToastNotification(sequoiaCtGuarenteeResult);
             }
@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.CtcService.CtGuaranteeReport
 
         private SequoiaCtGuaranteeReportResult HandleCtGuaranteeReport(SequoiaCtGuaranteeReportResult sequoiaCtGuarenteeResult, HeliosQuery heliosQuery)
         {
-            if (sequoiaCtGuarenteeResult.ReportStatus != ReportStatusCode.Completed)
+            if (sequoiaCtGuarenteeResult.ReportStatus != ReportStatusCode.Complete)
             {
                 Logger.Debug(x => x.Message("Invoking data provider to upsert CtcCtGuaranteeReport with ReportId[{0}] Status [Processing]", sequoiaCtGuarenteeResult.ReportId));
 

@@ -5,10 +5,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-    using CYRETIX.Sequoia.Common.Domain.Entities.CdsDeclarations;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Implementation;
     using CYRETIX.Sequoia.Common.Domain.Factories;
-    using CYRETIX.Sequoia.CdsDeclarationService.Exceptions;
     using CYRETIX.Sequoia.CdsDeclarationService.Impl;
     using CYRETIX.Sequoia.CdsDeclarationService.Model;
     using CYRETIX.Sequoia.DataProvider.Contracts;
@@ -27,7 +24,6 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
     using System.ServiceModel;
     using System.Collections.Generic;
 
-    using ICdsDeclarationReportRecord = CYRETIX.Sequoia.DataProvider.Contracts.Model.ICdsDeclarationReportRecord;
     using CYRETIX.Sequoia.Common.Domain.Events;
 
     public partial class CdsDeclarationService : ICdsDeclarationService
@@ -59,7 +55,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             return response;
         }
 
-        public GetCdsDeclarationReportDetailsResponse GetCdsDeclarationReportDetails(
+        public GetCdsDeclarationReportDetailsResponse GetCdsDeclarationReports(
             GetCdsDeclarationReportDetailsRequest request)
         {
             Logger.Debug(

@@ -11,7 +11,6 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 	using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 	using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 	using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-	using CYRETIX.Sequoia.Common.Domain.Entities.Party;
 	using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
 	using CYRETIX.Sequoia.Common.Domain.Entities.User;
 	using CYRETIX.Sequoia.CdsDeclarationService.Model;

@@ -36,9 +36,9 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
         {
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.DataConstraints,
-                ValidationMode = ValidationMode.Run,
-                ValidationType = ValidationType.Validation
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var errors = cdsCrmCfspWarehouseDefault.Validate(context).ToList();

@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 {
     public partial class CdsDeclarationService : CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts.ICdsDeclarationService
     {
-        private CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCdsRepresentationsResponse GetCdsRepresentationsCore(CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCdsRepresentationsRequest request) {
+        public CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCdsRepresentationsResponse GetRepresentations(CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCdsRepresentationsRequest request) {
             Logger.Debug(x => x.Message("Processing request to get CDS Representations"));
             var results = m_DataProvider.GetRepresentations();
             Logger.Debug(x => x.Message(string.Format("Data provider returned {0} results", results.Count)));
@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
                 };
         }
         
-        private CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetTransportModesResponse GetTransportModesCore(CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetTransportModesRequest request) {
+        public CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetTransportModesResponse GetTransportModes(CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetTransportModesRequest request) {
             Logger.Debug(x => x.Message("About to fetch CDS Transport Modes"));
             var results = m_DataProvider.GetTransportModes();
             if (results == null || !results.Any())
@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
                 };
         }
         
-        private CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetTransportTypesResponse GetTransportTypesCore(CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetTransportTypesRequest request) {
+        public CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetTransportTypesResponse GetTransportTypes(CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetTransportTypesRequest request) {
             Logger.Debug(x => x.Message("Processing request to get CDS Transport Types"));
             var results = m_DataProvider.GetTransportTypes();
             Logger.Debug(x => x.Message(string.Format("Data provider returned {0} results", results.Count)));
@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
                 };
         }
         
-        private CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCrmCfspWarehouseDefaultResponse GetCrmCfspWarehouseDefaultCore(CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCrmCfspWarehouseDefaultRequest request) {
+        public CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCrmCfspWarehouseDefaultResponse GetCrmCfspWarehouseDefault(CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCrmCfspWarehouseDefaultRequest request) {
             var accountIdentifier = EntityIdentifierDtoMapper.ToDomain(request.AccountIdentifier, m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message(string.Format("A request has been received to GetCrmCfspWarehouseDefault for AccountID: [{0}]", accountIdentifier.Id)));
             var cdsCrmCfspWarehouseDefaultData = m_DataProvider.GetCdsCrmCfspWarehouseDefault(accountIdentifier.Id);

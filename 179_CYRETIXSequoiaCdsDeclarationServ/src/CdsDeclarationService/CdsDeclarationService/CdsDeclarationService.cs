@@ -14,32 +14,14 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
     using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.AgentInventory;
-    using CYRETIX.Sequoia.Common.Domain.Entities.CompoundIdentifier;
-    using CYRETIX.Sequoia.Common.Domain.Entities.CustomsLocation;
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Cds.CoreEntities;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Cds.ProposedDec;
-    using CYRETIX.Sequoia.Common.Domain.Entities.ConfigurationParameter;
     using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
-    using CYRETIX.Sequoia.Common.Domain.Entities.JobRoute;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Entities.MessageLog;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Payment;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Stocks;
-    using CYRETIX.Sequoia.Common.Domain.Entities.UnSpsc;
-    using CYRETIX.Sequoia.Common.Domain.Exceptions;
-    using CYRETIX.Sequoia.Common.Domain.Executors;
-    using CYRETIX.Sequoia.Common.Domain.Extensions;
     using CYRETIX.Sequoia.Common.Domain.Factories;
-    using CYRETIX.Sequoia.Common.Domain.Filter;
-    using CYRETIX.Sequoia.Common.Domain.Utilities;
-    using CYRETIX.Sequoia.Common.Domain.Utilities.Logging;
-    using CYRETIX.Sequoia.Common.Domain.Utilities.Logging.Interfaces;
     using CYRETIX.Sequoia.CdsDeclarationService.HeliosMapper;
     using CYRETIX.Sequoia.CdsDeclarationService.Message;
     using CYRETIX.Sequoia.CdsDeclarationService.Model;
-    using CYRETIX.Sequoia.CdsDeclarationService.SchemaContracts.Helios.MessageProcessor;
-    using CYRETIX.Sequoia.CdsDeclarationService.Utilities;
     using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using CYRETIX.Sequoia.DataProvider.Contracts.Model;
@@ -65,7 +47,6 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
     using CYRETIX.Sequoia.Server.Client.ReferenceDataService;
     using CYRETIX.Sequoia.Server.Client.UserService;
 
-    using CertificateOfOriginCode = CYRETIX.Sequoia.Common.Domain.Entities.Cds.CertificateOfOriginCode;
     using IReferenceDataService = CYRETIX.Sequoia.Server.Client.ReferenceDataService.IReferenceDataServiceClient;
 
     /// <summary>
@@ -351,242 +332,11 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
         #endregion
 
         #region Export
-
-        /// <summary>
-        /// Get the details of a CDS declaration to be rendered in the user interface.
-        /// </summary>
-        /// <param name="request">
-        /// The request.
-        /// </param>
-        /// <returns>
-        /// Detail of an existing CDS declaration returned to the caller in non-editable UI form.
-        /// </returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        
-        public GetDeclarationResponse GetDeclaration(GetDeclarationRequest request)
-        {
-            try
-            {
-                var getCdsDeclarationResultData = request.IsSiraDeclaration
-                                                      ? this.m_DataProvider.GetSimplifiedCdsDeclarationById(
-                                                          request.ResourceIdentifier.Id)
-                                                      : this.m_DataProvider.GetCdsDeclarationById(
-                                                          request.ResourceIdentifier.Id);
-                if (getCdsDeclarationResultData.DataNotFound)
-                    throw new DataException(string.Format("No data found for Declaration Id {0}", request.ResourceIdentifier.Id));
-
-                var workflowProgress = new CdsDeclarationUtilities(DeclarationServiceClient, m_Container, m_DataProvider, m_DomainEntitiesProvider).GenerateWorkflowState(getCdsDeclarationResultData.CdsDeclaration);
-
-                var workflowStateResult = m_DataProvider.GetMessageProcessingWorkflowStateResult(Common.Domain.Entities.CompoundIdentifier.CompoundIdentifier.New(DirectionType.Export, request.ResourceIdentifier.Id));
-
-                var workflowConcern =
-                    this.m_DomainEntitiesProvider.GetEntityLookup<IMessageProcessingWorkflowConcern>(
-                        workflowStateResult.Data.WorkflowConcernId);
-
-                AddAgentInventoryMRN(getCdsDeclarationResultData.CdsDeclaration);
-                AddAssociatedAgentInventory(getCdsDeclarationResultData.CdsDeclaration);
-                SetCheckOnlyTypeFlags(getCdsDeclarationResultData.CdsDeclaration);
-
-                var getCdsDeclarationResultInformation = new GetCdsDeclarationResultInformationData
-                {
-                    CdsDeclaration = getCdsDeclarationResultData.CdsDeclaration,
-                    MessageProcessingWorkflowState = workflowProgress.WorkflowState,
-                    DepRegistrationId = workflowProgress.DepRegistrationEntityId,
-                    LrsBookingReferenceId = workflowProgress.LrsBookingEntityDetailsData.LrsBookingReferenceId,
-                    LrsBookingStatusId = workflowProgress.LrsBookingEntityDetailsData.LrsBookingStatusId,
-                    LrsBookingPdStatusId = workflowProgress.LrsBookingEntityDetailsData.LrsBookingPdStatusId,
-                    DefaultWorkflow = workflowConcern.IsProcessingWorkflow,
-                    WorkflowId = workflowStateResult.Data.WorkflowId
-                };
-
-                if (getCdsDeclarationResultInformation.CdsDeclaration == null)
-                {
-                    getCdsDeclarationResultInformation.ErrorCode = ServiceOperationErrorCode.NotFound;
-                    getCdsDeclarationResultInformation.ErrorDescription = "No CDS declaration was found for the input key";
-                }
-
-                // Mark the declaration as no longer temporary in the database.
-                getCdsDeclarationResultData.CdsDeclaration.Id = this.m_DataProvider.MarkCdsDeclarationAsMainDeclaration(getCdsDeclarationResultData.CdsDeclaration.Id);
-
-                // Once a cds declaration has been opened, it cannot be locked
-                if (getCdsDeclarationResultData.CdsDeclaration.CdsAgentInventory != null)
-                {
-                    var agentInventoryLink = GetAgentInventoryLink(
-                        this.m_DomainEntitiesProvider.MakeEntityIdentifier<ISequoiaEntity>(
-                            getCdsDeclarationResultData.CdsDeclaration.Id),
-                        getCdsDeclarationResultData.CdsDeclaration.CdsAgentInventory.Id);
-
-                    var associatedAgentInventoryToCds = agentInventoryLink != null
-                        ? this.LookupAgentInventory(agentInventoryLink)
-                        : null;
-
-                    if (associatedAgentInventoryToCds != null)
-                    {
-                        var bookingStatusId = associatedAgentInventoryToCds.BookingReferenceId != Guid.Empty
-                                                  ? this.LookupLrsBookingStatus(associatedAgentInventoryToCds.BookingReferenceId).Id
-                                                  : Guid.Empty;
-
-                        if (bookingStatusId == Guid.Empty
-                            || bookingStatusId == this.m_DataProvider.GetSpecificLrsBookingStatus("PENDING_DELETION"))
-                        {
-                            associatedAgentInventoryToCds.LockedByCdsDeclarationId
-                                = getCdsDeclarationResultData.CdsDeclaration.Id;
-
-                            this.DeclarationServiceClient.InsertOrUpdateMetaData(associatedAgentInventoryToCds);
-                        }
-                    }
-                }
-                return new GetDeclarationResponse
-                    { GetCdsDeclarationResultInformation = getCdsDeclarationResultInformation };
-            }
-            catch (DataException exception)
-            {
-                throw;
-            }
-            catch (TimeoutException exception)
-            {
-                throw;
-            }
-        }
+        // GetDeclaration: duplicate of the copy in Sequoia/Services/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
         #endregion
 
         #region Import
-
-        /// <summary>
-        /// The save declaration.
-        /// </summary>
-        /// <param name="request">
-        /// The request.
-        /// </param>
-        /// <returns>
-        /// The save declaration.
-        /// </returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        
-        public SaveDeclarationResultInformationResponse SaveDeclaration(SaveDeclarationRequest request)
-        {
-            ICdsDeclaration declarationToSave = request.CdsDeclaration;
-
-            try
-            {
-                // New declaration still to be saved, call helios first
-                if (declarationToSave.IsNew)
-                {
-                    CallHeliosGatewayToUpsertDeclaration(declarationToSave);
-                }
-                // Existing declaration
-                else
-                {
-                    var acceptanceDate = declarationToSave.AcceptanceDate;
-                    this.SaveModificationDateTime(declarationToSave.Id);
-
-                    var saveCdsDeclarationResult = this.m_DataProvider.SaveCdsDeclaration(declarationToSave, this.m_DomainEntitiesProvider);
-
-                    if (saveCdsDeclarationResult.IsNewPrimaryKeyDataNotFound)
-                    {
-                        throw new DataException("No data entry exist for Cds Declaration " + declarationToSave.Id);
-                    }
-
-                    // Handle the case where the saved declaration doesn't have a Local Identifier assigned (very unlikely)...
-                    if (!saveCdsDeclarationResult.IsNewPrimaryKeyDataSaved)
-                    {
-                        throw new DataException("No Id was returned for Cds Declaration " + declarationToSave.Id);
-                    }
-
-                    // make sure the intentory to use has loaded all required related data
-                    if (declarationToSave.CdsAgentInventory != null)
-                    {
-                        declarationToSave.CdsAgentInventory = this.DeclarationServiceClient
-                            .LookupEntityById<IAgentInventory>(
-                                declarationToSave.CdsAgentInventory.Id);
-                    }
-
-                    declarationToSave.Id = saveCdsDeclarationResult.PrimaryKey;
-
-                    // Here we need to ensure that the declaration is empty, else there is no point in
-                    // calling Helios because it will not be able to work out were the changes are
-                    if (declarationToSave.DeclarationItems.Any())
-                    {
-                        // We don't want to break current workflow until BPM is implemented making the generic step necessery
-                        CallHeliosGatewayToUpsertDeclaration(declarationToSave);
-
-                        // create the workflow state for the declaration
-                        CreateWorkflowRunWaypoints(declarationToSave);
-
-                        IList<VersionDetail> pendingVersions = RemovePrePublishedOnlyVersions(declarationToSave.CdsDeclarationId);
-
-                        var cdsDeclationIdentifier = new CompoundIdentifier(DirectionType.Export, declarationToSave.Id);
-
-                        if (pendingVersions.Count > 0)
-                        {
-                            var deleteEnvelopeCommand = new DeleteEnvelopeVersionsCommand(cdsDeclationIdentifier)
-                                                            {
-                                                                DeleteAllPending = false,
-                                                                Versions = pendingVersions
-                                                            };
-
-                            this.PublisherService.DeleteEnvelopeVersions(deleteEnvelopeCommand);
-                        }
-
-                        UpdateCdsPublicationHistoryToReflectNewAcceptanceDate(declarationToSave, acceptanceDate);
-                    
-                        var saveCdsFinalSupplementaryDeclarationResult = m_DataProvider.SaveCdsFinalSupplementaryDeclarationDetails(PopulateCfspFsdData(saveCdsDeclarationResult, declarationToSave), this.m_DomainEntitiesProvider);
-
-                        if (!saveCdsFinalSupplementaryDeclarationResult.IsNewPrimaryKeyDataSaved)
-                        {
-                            throw new DataException("No Id was returned for Cds Final Supplementary Declaration ");
-                        }
-                    }
-                    else
-                    {
-                        //Save Workflow stage as Report.
-
-                        ICdsExportWorkflow cdsMessageProcessingWorkflow = m_Container.Resolve<ICdsExportWorkflow>();
-                        if (cdsMessageProcessingWorkflow.Declaration.Exists())
-                        {
-                            cdsMessageProcessingWorkflow.Declaration.MarkAsReadyForReporting();
-                        }
-
-                        if (cdsMessageProcessingWorkflow.Declaration.IsReadyForReporting || cdsMessageProcessingWorkflow.Declaration.IsReported)
-                        {
-                            var reports = m_DataProvider.GetCdsDeclarationReports(false, request.CdsDeclaration.Id);
-                            if (reports.Reports.Count == 0)
-                            {
-                                ICdsDeclarationReport cdsDeclarationReport = m_DomainEntitiesProvider.CreateSequoiaEntity<ICdsDeclarationReport>(Guid.Empty);
-
-                                cdsDeclarationReport.CdsDeclaration = request.CdsDeclaration?.Id ?? Guid.Empty;
-
-                                m_DataProvider.SaveCdsDeclarationReport(cdsDeclarationReport);
-
-                                m_DataProvider.SaveCdsFinalSupplementaryDeclarationDetails(PopulateCfspFsdData(saveCdsDeclarationResult, declarationToSave), this.m_DomainEntitiesProvider);
-                            }
-                        }
-                    }
-                    
-                    this.SaveAgentInventoryLink(request.CdsDeclaration);
-
-                }
-
-                return new SaveDeclarationResultInformationResponse
-                {
-                    SaveCdsDeclarationResultInformation = new SaveCdsDeclarationResultInformationData(),
-                    CdsDeclarationId = declarationToSave.Id
-                };
-            }
-            catch (ObjectVersionConflictException)
-            {
-                // Object Version is out of date after helios re-saved, meaning a concurrency violation. This is actually okay
-                return new SaveDeclarationResultInformationResponse
-                {
-                    SaveCdsDeclarationResultInformation = new SaveCdsDeclarationResultInformationData(),
-                    CdsDeclarationId = declarationToSave.Id
-                };
-            }
-            catch (UniqueConstraintViolationException)
-            {
-                return null;
-            }
-        }
+        // SaveDeclaration: duplicate of the copy in Services/CdsDeclarationService/CdsDeclarationService.2.cs (this one is another version), which builds
 
         private void CallHeliosGatewayToUpsertDeclaration(ICdsDeclaration declarationToSave)
         {

@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-using CYRETIX.Sequoia.Common.Domain.Entities.Core;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;

@@ -1,6 +1,5 @@
 using System.Linq;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-using CYRETIX.Sequoia.Common.Domain.Entities.Core;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;

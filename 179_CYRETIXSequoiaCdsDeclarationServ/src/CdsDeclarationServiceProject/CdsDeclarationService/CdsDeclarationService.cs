@@ -11,17 +11,13 @@ using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.Common.Query.Criteria;
 using CYRETIX.Sequoia.Server.Client.CacheService;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts;
 using CYRETIX.Sequoia.CdsDeclarationService.Model;
 using Newtonsoft.Json;
 using CYRETIX.Sequoia.Server.Client.CdsService;
-using CYRETIX.Sequoia.Server.Client.HeliosGatewayServiceEvents;
-using CYRETIX.Sequoia.Service.Common.ContextInjection;
 using System.ServiceModel.Channels;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
 

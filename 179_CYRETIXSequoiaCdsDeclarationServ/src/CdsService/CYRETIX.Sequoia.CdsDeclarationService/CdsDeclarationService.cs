@@ -91,31 +91,8 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 
         private void PublishEnsStatusUpdateEvent(ISafetyAndSecurityDeclarationData declaration, string statusDescription)
         {
-            var credential = GetCredentialFromOperationContext(OperationContext.Current);
-
-            m_ThreadPoolWrapper.QueueUserWorkItem(_ =>
-            {
-                var payload =
-                    new EnsDeclarationUpdatedEventInternalPayload(
-                        EnsDeclarationUpdatedEventInternalPayload.DeclarationType.SafetyAndSecurity,
-                        EnsDeclarationUpdatedEventInternalPayload.ChangeType.Status,
-                        declaration.SafetyAndSecurityDeclarationId,
-                        declaration.StatusCode,
-                        statusDescription,
-                        declaration.LocalReferenceNumber,
-                        declaration.MovementReferenceNumber,
-                        string.Empty,
-                        declaration.StatusDateTime,
-                        null,
-                        null,
-                        null);
-
-                PopulatePayloadFromLinkedJob(declaration, payload, credential);
-
-                var evt = new EnsDeclarationUpdatedEvent(payload);
-
-                Logger.Debug(x => x.Message("Publishing event [{0}]", evt.GetType()));
-            });
+            // published as trunk/Service/.../CdsDeclarationService.cs publishes it (this piece named an event class and payload constructor that no file declares)
+            PublishEnsDeclarationUpdatedEvent(declaration, statusDescription, GetCredentialFromOperationContext(OperationContext.Current));
         }
 
         private void PopulatePayloadFromLinkedJob(ISafetyAndSecurityDeclarationData declaration, EnsDeclarationUpdatedEventInternalPayload payload, ICredential credential)
@@ -182,7 +159,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
                 Logger.Debug(
                     x => x.Message("Invoking job service to update links for job with ID: [{0}]", jobIdentifier.Id));
 
-                jobServiceClient.UpdateJobLinks(jobIdentifier);
+                PublishPubSubMessage(jobIdentifier, "jobLinksUpdate");
             });
         }
 

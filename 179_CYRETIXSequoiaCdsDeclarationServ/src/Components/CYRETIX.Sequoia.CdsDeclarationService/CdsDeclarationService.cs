@@ -11,184 +11,31 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
     using CYRETIX.Sequoia.Common.Domain.Entities.DocumentStore;
-    using CYRETIX.Sequoia.Common.Domain.Enumerations.CDS;
     using CYRETIX.Sequoia.Common.Domain.Events;
-    using CYRETIX.Sequoia.Common.Helpers;
-    using CYRETIX.Sequoia.CustomsSystems.DataContracts.Helios.Fsd;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using CYRETIX.Sequoia.DataProvider.Contracts.Model;
     using CYRETIX.Sequoia.Service.Common.FaultHandling;
-    using CYRETIX.Sequoia.Service.Common.Validation;
     using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
     using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
     using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
-    using CYRETIX.Sequoia.Service.Contracts.Common.DataContracts;
     using CYRETIX.Sequoia.Server;
     using CYRETIX.Sequoia.Server.Client.DocumentStoreService;
     using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts;
-    using CYRETIX.Sequoia.Service.Contracts.Common.DataContracts.CdsGVMS.ServiceContracts;
-    using CYRETIX.Sequoia.Common.Domain.Entities.CDS.Comcoding;
-    using CYRETIX.Sequoia.Client.Service.Contracts.Common.ServiceContracts;
-    using CYRETIX.Sequoia.Server.PubSubService;
-    using CYRETIX.Sequoia.Server.PubSubService.Contract.V1.MessageContracts.Cds;
-    using CYRETIX.Sequoia.Common.Hierarchy.Core;
     using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Components.packaging.dm.package;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Components.consignment.itemlevel.dm.item.infotopic;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Components.foundation.types;
-    using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.DeclarationORLinking;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-    using CYRETIX.Sequoia.Server.Client.SequoiaCore;
-    using CYRETIX.Sequoia.Client.Service.Contracts.BusinessLogic.ServiceContracts;
     using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-    using CYRETIX.Sequoia.Service.Contracts.Common.DataContracts.Parameters;
     using CYRETIX.Sequoia.Common.Domain;
-    using CYRETIX.Sequoia.Common.AopPatterns;
-    using CYRETIX.Sequoia.Common.AopPatterns.Configuration;
 
     public partial class CdsDeclarationService : ICdsDeclarationService
     {
-        /// <summary>
-        /// Deletes the CDS upload document.
-        /// </summary>
-        /// <param name="request">The declaration upload details.</param>
-        /// <returns>The status of the Document being deleted.</returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public DeleteCdsUploadDocumentResponse DeleteCdsUploadDocument(DeleteCdsUploadDocumentRequest request)
-        {
-            // If there is no current status, assume the document is deletable
-            var shouldDelete = true;
+        // DeleteCdsUploadDocument: duplicate of the copy in CdsDeclarationService/CdsDeclarationService.2.cs (this one is another version), which builds
 
-            foreach (var documentIdentifier in request.DocumentIdentifiers)
-            {
-                var documentMetaData = DocumentStoreServiceClient.GetDocumentMetaData(documentIdentifier);
-                var documentToDelete = m_DataProvider.LookupDocumentLinkedToDeclaration(request.DeclarationIdentifier.Id, documentIdentifier.Id);
+        // UpdateDocumentUploadStatus: duplicate of the copy in CdsDeclarationService/CdsDeclarationService.2.cs (this one is another version), which builds
 
-                HandleFaultStates(documentToDelete, documentMetaData);
+        // GetCfspDeclarations: duplicate of the copy in CdsDeclarationServiceProject/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
-                if (documentToDelete != null)
-                {
-                    if (documentToDelete.Status != null)
-                    {
-                        switch ((CdsFileUploadStatus)documentToDelete.Status)
-                        {
-                            case CdsFileUploadStatus.UploadedToSequoia:
-                            case CdsFileUploadStatus.IssuesWithDocument:
-                            case CdsFileUploadStatus.DeletedFromSequoia:
-                                break;
-                            case CdsFileUploadStatus.UploadedToFrontier:
-                                // Passed status check and is now safe to delete
-                                shouldDelete = true;
-                                break;
-                            default:
-                                throw new ArgumentOutOfRangeException($"Unknown Upload status when trying to delete document with Id: [{documentIdentifier.Id}]");
-                        }
-                    }
-
-                    if (shouldDelete)
-                    {
-                        UpdateCdsDocumentUploadToDeletedStatus(request.DeclarationIdentifier, documentToDelete);
-                        DeleteCdsDocumentUpload(request.DeclarationIdentifier, documentToDelete);
-                        DeleteDocumentFromDocumentStore(documentIdentifier, request.DeclarationIdentifier);
-                    }
-                }
-            }
-
-            return new DeleteCdsUploadDocumentResponse();
-        }
-
-        /// <summary>
-        /// Updates the document upload status.
-        /// </summary>
-        /// <param name="request">The CDS document upload identifier.</param>
-        /// <returns>The document which was just uploaded to Frontier.</returns>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UpdateDocumentUploadStatusResponse UpdateDocumentUploadStatus(UpdateDocumentUploadStatusRequest request)
-        {
-            bool publish = false;
-            var sendBusinessObjectHistoryMessageToLog = false;
-            Logger.Debug("Attempting to update CDS document upload status to {0} for [{1}] uploads with a CDS declaration ID of [{2}]", request.Status, request.CdsDocumentMetaDataDataList.Count, request.DeclarationIdentifier.Id);
-
-            ICdsDocumentMetaDataData cdsDocumentMetaDataData = m_DataProvider.GetCdsDocumentUploadById(request.UploadIdentifier.Id);
-            cdsDocumentMetaDataData.StatusDate = DateTime.Now;
-            cdsDocumentMetaDataData.Status = (int)request.Status;
-            cdsDocumentMetaDataData.CorrelationId = request.CorrelationId;
-
-            if (request.Status == CdsFileUploadStatus.UploadedToFrontier)
-            {
-                publish = true;
-            }
-
-            if (request.Status == CdsFileUploadStatus.Submitted)
-            {
-                foreach (var cdsDocumentMetaDataDatumn in request.CdsDocumentMetaDataDataList)
-                {
-                    m_DataProvider.SetCdsDocumentToSubmitted(cdsDocumentMetaDataDatumn.CdsDocumentUploadId);
-                }
-                sendBusinessObjectHistoryMessageToLog = true;
-            }
-
-            if (request.Status == CdsFileUploadStatus.SubmissionFailed)
-            {
-                foreach (var cdsDocumentMetaDataDatumn in request.CdsDocumentMetaDataDataList)
-                {
-                    m_DataProvider.SetCdsDocumentToSubmissionFailed(cdsDocumentMetaDataDatumn.CdsDocumentUploadId, request.ErrorMessage);
-                }
-                sendBusinessObjectHistoryMessageToLog = true;
-            }
-            var response = new UpdateDocumentUploadStatusResponse
-            {
-                DocumentUpdateTime = m_DataProvider.GetUtcDateTimeNow()
-            };
-
-            if (publish)
-            {
-                PublishPubSubMessage(request.DeclarationIdentifier, "cdsUploadDocumentsUploadedFileToFrontierEvent");
-            }
-            if(sendBusinessObjectHistoryMessageToLog)
-            {
-                PublishPubSubMessage(request.DeclarationIdentifier, "cdsUploadDocumentModifiedEvent");
-            }
-            return response;
-        }
-
-        /// <summary>
-        /// Get all CFSP Declarations related to a particular CDS Declaration
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns>The CFSP declarations.</returns>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetCfspDeclarationsResponse GetCfspDeclarations(GetCfspDeclarationsRequest request)
-        {
-            var response = new GetCfspDeclarationsResponse();
-            Logger.Debug("About to retrieve CFSP declaration data for CDS Declaration [{0}]", ((IUniqueIdentifier)request.CdsDeclarationEntityIdentifier).Id);
-
-            var cfspDeclarationInformation = DocumentStoreServiceClient.GetCfspAssociatedSupplementaryDeclarationDataByCdsDeclarationId(((IUniqueIdentifier)request.CdsDeclarationEntityIdentifier).Id);
-
-            // We need to remove frontier declarations from the result set which have an associated supplementry declaration as well.
-            // We need to do this filtering at the service layer as we want to push down as much logic to the backend server as possible.
-            // In this instance, the frontier declaration and the supplementry one are of equal importance so we need to remove one.
-            // The isFullyAssociated field from Helios is not reliable. It only tells us if the declaration is fully linked or not.
-            // This tells us nothing about if the frontier/supplimentary pair can co-exist in a client dataset. Instead we want to
-            // now always remove a frontier declaration IF it has an associated supplimentary declaration. In essence, we always
-            // want to show the supplimentary declaration.
-            // The related field does distinquish between frontier and supplementary declarations.
-            response.CfspDeclarations = RemoveFrontierDeclarationsWhichHaveACorrespondingSupplementaryDeclarations(cfspDeclarationInformation);
-
-            return response;
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetFinalSupplementaryDeclarationReportResponse GetFinalSupplementaryDeclarationReport(GetFinalSupplementaryDeclarationReportRequest request)
-        {
-            var response = new GetFinalSupplementaryDeclarationReportResponse();
-            Logger.Debug("About to retrieve CFSP final supplementary declaration report data for CDS Declaration [{0}]", ((IUniqueIdentifier)request.CdsDeclarationEntityIdentifier).Id);
-
-            response = DocumentStoreServiceClient.GetFinalSupplementaryDeclarationReportDataByCdsDeclarationId(((IUniqueIdentifier)request.CdsDeclarationEntityIdentifier).Id);
-
-            return response;
-        }
+        // GetFinalSupplementaryDeclarationReport: duplicate of the copy in CdsDeclarationServiceProject/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
         /// <summary>
         /// Removes the frontier declarations which have a supplementary reference from result.

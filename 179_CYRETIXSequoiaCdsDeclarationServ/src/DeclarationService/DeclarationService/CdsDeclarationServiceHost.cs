@@ -31,7 +31,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
                 Logger.Info("Initialising service...");
                 InitialiseInjectionContainer();
 
-                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.AllBaseTypes);
+                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Server);
 
                 Logger.Info("Starting service...");
                 StartService();

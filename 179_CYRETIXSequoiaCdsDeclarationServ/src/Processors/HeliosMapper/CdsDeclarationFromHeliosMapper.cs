@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Client.Service.Contracts.Lookup.Arguments;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS.Helios.HeliosDeclaration;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS.Helios.Mappers;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;

@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using System.Net;
 using System.ServiceModel;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Metrics;
 using CYRETIX.Common.Threading;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.CdsDeclarationService.Model;
@@ -24,13 +23,10 @@ using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts;
 using CYRETIX.Sequoia.Server.Client.JobService;
-using CYRETIX.Sequoia.Server.Client.QueryService;
 using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.CfsmScenario;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.Filterables;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SafetyAndSecurity;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers.SafetyAndSecurity;
@@ -120,7 +116,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             if (declarationToCreate.Parent != null)
             {
                 var parentJobEntityIdentifier = declarationToCreate.Parent as IEntityIdentifier;
-                if (parentJobEntityIdentifier != null && parentJobEntityIdentifier.EntityType == typeof(IJobHeader).Name)
+                if (parentJobEntityIdentifier != null && parentJobEntityIdentifier.EntityType == typeof(CYRETIX.Sequoia.Common.Domain.Entities.Job.IJobHeader).Name)
                 {
                     Logger.Debug(x => x.Message("Linking created Safety and Security declaration matching Local Reference Number: [{0}] to the Job Header with Id: [{1}]", declarationToCreate.LocalReferenceNumber, parentJobEntityIdentifier.Id));
                     JobServiceClient.LinkSafetyAndSecurityDeclarationToJob(parentJobEntityIdentifier, safetyAndSecurityEntityIdentifier);
@@ -139,31 +135,12 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             string entityType, 
             Guid? entityId=null)
         {
-            Logger.Debug(x=>x.Message("Invoking thread pool to create message log for message type: [{0}]", messageType));
-            var credential = GetCredentialFromOperationContext(OperationContext.Current);
-            m_ThreadPoolWrapper.QueueUserWorkItem(o =>
+            // written over the message log service client that trunk/Service/.../CdsDeclarationService.cs calls (this piece named a
+            // request-processor and message-log-creation infrastructure that no file declares); the log is made only for a known entity, as before
+            if (entityType != null && entityId != null)
             {
-                UserInformation userInformation = null;
-                if (credential != null)
-                {
-                    var requestProcessorForThisOperation = new RequestProcessor();
-                    var sequoiaQueryProvider = new OperationQueryProvider(new OperationContextScope(requestProcessorForThisOperation.CreateRequestHandler(), QueryServiceClient.FaultContractExceptionTypes));
-                    var jobServiceClient = ClientFactory.Instance.CreateSingle<IJobServiceClient>(requestProcessorForThisOperation, sequoiaQueryProvider);
-                    userInformation = jobServiceClient.GetUserInformation(credential.UserId);
-                }
-                var messageLogCreationService = new MessageLogCreationService(credential, userInformation);
-                if (entityType != null && entityId != null)
-                {
-                    if (messageType.Equals(MessageTypeConstants.ResolveGmr)) //this is inbound or response
-                    {
-                        messageLogCreationService.CreateMessageLog(messagePayload, messageType, gateway, HttpStatusCode.OK.ToString(), messageState, entityType, (System.Guid)entityId, MessageLogDirection.Inbound);
-                    }
-                    else
-                    {
-                        messageLogCreationService.CreateMessageLog(messagePayload, messageType, gateway, HttpStatusCode.OK.ToString(), messageState, entityType, (System.Guid)entityId);
-                    }
-                }
-            });
+                CreateMessageLog(messageType, GetCredentialFromOperationContext(OperationContext.Current), gateway, messagePayload, messageState, entityId, entityType);
+            }
         }
 
         private string TruncateString(string input, int len)

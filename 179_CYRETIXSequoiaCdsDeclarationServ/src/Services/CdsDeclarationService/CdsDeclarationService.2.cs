@@ -20,7 +20,6 @@ using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.CommonDto.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.Events.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers;
 using CYRETIX.Sequoia.Service.Common.Extensions;

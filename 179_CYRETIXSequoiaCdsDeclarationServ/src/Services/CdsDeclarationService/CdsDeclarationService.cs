@@ -6,57 +6,36 @@ using System.Linq.Expressions;
 using System.Security;
 using System.ServiceModel;
 using System.Transactions;
-using CYRETIX.Common.ExceptionHandling.Exceptions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.ServiceStack;
-using CYRETIX.Sequoia.Client.Service.Contracts.Declarations;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.CdsDeclarationService.ApplicationServices;
-using CYRETIX.Sequoia.CdsDeclarationService.ExceptionHandling.Exceptions;
 using CYRETIX.Sequoia.CdsDeclarationService.Model;
-using CYRETIX.Sequoia.CdsDeclarationService.Processors.Declaration;
-using CYRETIX.Sequoia.CdsDeclarationService.Processors.Declaration.Notifications;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.AopPatterns.CacheManagement;
-using CYRETIX.Sequoia.Common.AopPatterns.TransactionScopeManagement;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Commands;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Query;
-using CYRETIX.Sequoia.Common.Domain.DoubleEntry;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.ExceptionHandling.Exceptions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
-using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.Commands.Cds;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
-using CYRETIX.Sequoia.Service.Common.FaultHandling.Exceptions;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto.SafetyAndSecurity;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.CommonDto.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.Declarations.Dto;
-using CYRETIX.Sequoia.Service.Contracts.Job.Dto;
-using CYRETIX.Sequoia.Service.Contracts.Lookup.Dto;
 using Newtonsoft.Json;
 using CdsDataContracts = CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
-using DeclarationProcessor = CYRETIX.Sequoia.CdsDeclarationService.Processors.Declaration.DeclarationProcessor;
 using CdsMappers = CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers;
 using CYRETIX.Sequoia.CdsDeclarationService.Model.HeliosContracts;
-using CYRETIX.Sequoia.Service.Contracts.Job.Dto.Summary;
-using DeclarationDataModel = CYRETIX.Sequoia.CdsDeclarationService.Model.DeclarationData;
 
 namespace CYRETIX.Sequoia.CdsDeclarationService
 {
-    [WorkerThreadPoolBehavior]
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-    [ServiceBoundaryErrorHandler]
+    // the class attributes stand once, in CdsDeclarationService/CdsDeclarationService/CdsDeclarationService.cs
     public partial class CdsDeclarationService : ICdsDeclarationService
     {
         private IList<string> ValidateDomainObject<T>(T objectToValidate) where T : ISequoiaEntity
@@ -65,9 +44,9 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.UserInput,
-                ValidationMode = ValidationMode.HardValidation,
-                ValidationType = ValidationType.SequoiaEntity
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationErrors = objectToValidate.Validate(validationContext).ToList();
@@ -149,75 +128,43 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             return statusLookup?.Description;
         }
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        [RetryOnDeadlockAspect(MaxRetryAttempts = 2)]
-        public CdsDataContracts.SafetyAndSecurity.GetSafetyAndSecurityDeclarationsNotLinkedToJobResponse GetSafetyAndSecurityDeclarationsNotLinkedToJob(CdsDataContracts.SafetyAndSecurity.GetSafetyAndSecurityDeclarationsNotLinkedToJobRequest request)
-        {
-            var result = m_DataProvider.GetSafetyAndSecurityDeclarationNotLinkedToJob(request.RoleCodes, request.CustomsOfficeAutomatedExportSystemCodes, request.CurrentPageIndex, request.PageSize);
-
-            return new CdsDataContracts.SafetyAndSecurity.GetSafetyAndSecurityDeclarationsNotLinkedToJobResponse
-            {
-                SafetyAndSecurityDeclarationsNotLinkedToJob = result.SafetyAndSecurityDeclarationsNotLinkedToJob,
-                PaginationDetails = result.PaginationDetails.ToDto()
-            };
-        }
+        // GetSafetyAndSecurityDeclarationsNotLinkedToJob: duplicate of the copy in ServiceArchitecture/CDSDeclarationService/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
         [OperationBehavior(TransactionScopeRequired = false)]
         [RetryOnDeadlockAspect(MaxRetryAttempts = 2)]
         public CdsDataContracts.GetCdsOleDeclarationFindPageResponse GetFindCdsOleDeclaration(CdsDataContracts.GetCdsOleDeclarationFindPageRequest request)
         {
-            var result = m_DataProvider.GetFindCdsOleDeclaration(request.Query.ToDomain(), request.AmendIsReadyOnlyPageSize, request.AmendablePageSize, request.PageSize);
+            // the data provider pages by token, as FindDeclarations does: the next page starts after the last record of this one
+            var result = m_DataProvider.FindCdsOleDeclarations(request.Query.ToDomain(), request.NextPageToken);
+            var records = result?.RecordsMatchingFindRequest ?? new List<CYRETIX.Sequoia.DataProvider.Contracts.Model.IGetFindCdsOleDeclarationData>();
 
             return new CdsDataContracts.GetCdsOleDeclarationFindPageResponse
             {
-                DeclarationDetailFindResults = result.DeclarationDetails,
-                PaginationDetails = result.PaginationDetails.ToDto()
+                FindResults = records.Select(x => new CYRETIX.Sequoia.Service.Contracts.CdsService.Dto.CdsOleDeclarationFindResultDto
+                {
+                    DeclarationId = x.CdsOfflineExportDeclarationId,
+                    JobId = x.JobHeaderId,
+                    JobReferenceNumber = x.JobReference,
+                    Status = x.DeclarationStatus,
+                    MovementReferenceNumber = x.MovementReferenceNumber,
+                    UniqueConsignmentReference = x.UniqueConsignmentReference,
+                    ImportClearanceStatus = x.ImportClearanceStatus,
+                    CreatedOn = x.CreatedOn,
+                    ModifiedOn = x.ModifiedOn
+                }).ToList(),
+                TotalNumberOfRecords = records.Count,
+                IsLastPage = result == null || records.Count == 0 || result.IsLastPage,
+                NextPageToken = records.LastOrDefault()?.CdsOfflineExportDeclarationId
             };
         }
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        [RetryOnDeadlockAspect(MaxRetryAttempts = 2)]
-        public CdsDataContracts.FindDeclarationsResponse FindDeclarations(CdsDataContracts.FindDeclarationsRequest request)
-        {
-            var requestedPageSize = request.PageSize;
-            if (requestedPageSize <= 0)
-                requestedPageSize = Properties.Settings.Default.DefaultFindPageSize;
+        // FindDeclarations: duplicate of the copy in ServiceArchitecture/CDSDeclarationService/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
-            // Get job IDs for jobs that match the query
-            var query = request.Query.ToDomain();
-            var (jobIds, paginationDetails) = m_DataProvider.FindDeclarations(query, requestedPageSize);
+        // GenerateSafetyAndSecurityReport: duplicate of the copy in CYRETIX.Sequoia.Service/CdsService.Service/CdsDeclarationService.cs (this one is another version), which builds
 
-            // Get a summary of each job that has been found
-            var jobSummaryDtos = m_DataProvider.GetJobSummariesBulk(jobIds);
+        // QueryDeclarationSummaries: duplicate of the copy in CYRETIX.Sequoia.Service/CdsService.Service/CdsDeclarationService.cs (this one is another version), which builds
 
-            var response = new CdsDataContracts.FindDeclarationsResponse
-            {
-                Jobs = jobSummaryDtos,
-                PaginationDetails = paginationDetails.ToDto()
-            };
-
-            return response;
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [RetryOnDeadlockAspect(MaxRetryAttempts = 2)]
-        public CdsDataContracts.GenerateSafetyAndSecurityReportResponse GenerateSafetyAndSecurityReport(CdsDataContracts.GenerateSafetyAndSecurityReportRequest request)
-        {
-            return new CdsDataContracts.GenerateSafetyAndSecurityReportResponse();
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public QueryDeclarationSummariesResponse QueryDeclarationSummaries(QueryDeclarationSummariesRequest request)
-        {
-            return new QueryDeclarationSummariesResponse();
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [RetryOnDeadlockAspect(MaxRetryAttempts = 2)]
-        public CdsDataContracts.GetCdsOfflineExportAssociatedDeclarationResponse GetCdsOfflineExportAssociatedDeclaration(CdsDataContracts.GetCdsOfflineExportAssociatedDeclarationRequest request)
-        {
-            return new CdsDataContracts.GetCdsOfflineExportAssociatedDeclarationResponse();
-        }
+        // GetCdsOfflineExportAssociatedDeclaration: duplicate of the copy in CYRETIX.Sequoia.Service/CdsService.Service/CdsDeclarationService.cs (this one is another version), which builds
 
         public CdsDataContracts.SaveCdsOfflineExportAssociatedDeclarationResponse SaveCdsOfflineExportAssociatedDeclaration(CdsDataContracts.SaveCdsOfflineExportAssociatedDeclarationRequest request)
         {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using CYRETIX.Common.Globalization;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.CdsDeclarationService.Model;
 using CYRETIX.Sequoia.Common;
@@ -19,8 +18,6 @@ using CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using Omu.ValueInjecter;
-using MethodOfPayment = CYRETIX.Sequoia.Common.Domain.Entities.Cds.MethodOfPayment;
-using PreviousDocumentType = CYRETIX.Sequoia.Common.Domain.Entities.Cds.PreviousDocumentType;
 
 namespace CYRETIX.Sequoia.CdsDeclarationService
 {
@@ -47,7 +44,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             };
         }
 
-        public GetTransportChargesMethodOfPaymentResponse GetTransportChargesMethodOfPayment(GetTransportChargesMethodOfPaymentRequest request)
+        public GetTransportChargesMethodOfPaymentResponse GetTransportChargesMethodOfPayments(GetTransportChargesMethodOfPaymentRequest request)
         {
             Logger.Debug(x => x.Message("About to invoke Data Provider to Get Transport Charges Methods of Payment"));
             var transportChargesMethodsOfPayment = m_DataProvider.GetTransportChargesMethodsOfPayment();
@@ -104,7 +101,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public GetCdsMessagesResponse GetMessagesFor(GetCdsMessagesRequest request)
+        public GetCdsMessagesResponse GetCdsMessages(GetCdsMessagesRequest request)
         {
             var cdsDeclarationId = m_DataProvider.GetCdsDeclarationIdMatchingLrn(request.LocalReferenceNumber);
 

@@ -23,9 +23,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
     using CYRETIX.Sequoia.Service.Contracts.DataWarehouseService.DataContracts;
     using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts;
 
-    [WorkerThreadPoolBehavior]
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-    [ServiceBoundaryErrorHandler]
+    // the class attributes stand once, in CdsDeclarationService/CdsDeclarationService/CdsDeclarationService.cs
     public partial class CdsDeclarationService : ICdsDeclarationService
     {
         private void PerformEntityAssociations(ICdsDeclaration declarationToSave,

@@ -3,19 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Service.Contracts.NavigationSecurityService;
-using CYRETIX.Sequoia.Client.Service.Contracts.NavigationSecurityService.DataContracts;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Domain.Entities.Audit.LightWeight;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Repository;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Common.Exceptions;
-using CYRETIX.Sequoia.DataProvider.Contracts.DataService;
-using CYRETIX.Sequoia.DataProvider.Contracts.Exceptions;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Legacy.Contracts.OrchestrationEngine;
 using CYRETIX.Sequoia.Server.Client;
@@ -35,102 +28,9 @@ namespace CYRETIX.Sequoia.NctsService
     {
         #region Implementation of INctsService
 
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetMovementStatusHistoryResponse GetMovementStatusHistory(GetMovementStatusHistoryRequest request)
-        {
-            try
-            {
-                var results = new List<GetMovementStatusHistoryEntry>();
-                var chills = m_DataProvider.GetHistoryRecordsByMovementId(request.NctsMovementId);
-                chills.ForEach(entry => results.Add(new GetMovementStatusHistoryEntry(entry.ValueInjectInto(new ValueInjectorExtensions.MappingValueInjection()))));
+        // GetMovementStatusHistory: duplicate of the copy in Domain/Services/NCTS/CYRETIX.Sequoia.NctsService/NctsService.cs, which builds
 
-                var response = new GetMovementStatusHistoryResponse(results);
-                return response;
-            }
-            catch (DataStoreException ex)
-            {
-                HandleDataStoreException(ex);
-            }
-            catch (global::System.Reflection.ReflectionTypeLoadException ex)
-            {
-                var list = m_ClientIdentityService.GetMyRoleList();
-                HandleReflectionTypeLoadException(list, ex);
-            }
-
-            return null;
-        }
-
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = true)]
-        public UpdateNctsMovementStatusResponse UpdateNctsMovementStatus(UpdateNctsMovementStatusRequest request)
-        {
-            UpdateNctsMovementStatusResponse retVal = null;
-
-            IEntityIdentifier movementIdentifier = m_DomainEntitiesProvider.MakeEntityIdentifier<INctsMovement>(request.NctsMovementId);
-
-            INctsMovementData entityToUpdate;
-            try
-            {
-                entityToUpdate = m_DataProvider.GetNctsMovement(request.NctsMovementId);
-            }
-            catch (DataStoreException ex)
-            {
-                HandleDataStoreException(ex);
-                return null;
-            }
-
-            //Get the new status for the movement
-            var repositoryProvider = DomainServiceContext.RepositoryProvider;
-            var status = repositoryProvider.GetById<INctsStatusLookup>(request.NewStatusId, EntityFindOptions.WithTracking);
-            if (status == null)
-            {
-                var errorMessage = String.Format("Research of the new status [{0}] failed on the database. Operation will be aborted.", request.NewStatusId);
-                Logger.Error(x => x.Message(errorMessage));
-                throw new ArgumentException(errorMessage, "request");
-            }
-
-            PerformModificationsToMovementBasedOnNewStatus(status, entityToUpdate);
-
-            //Now that all fields have been set on the movement, we can set the status to the new value
-            entityToUpdate.NctsMovementStatusLookup = m_DomainEntitiesProvider.MakeEntityIdentifier<INctsStatusLookup>(request.NewStatusId);
-            
-            Exception updateException = null;
-            try
-            {             
-                m_DataProvider.UpdateNctsMovement(entityToUpdate);
-
-                repositoryProvider.Flush();
-            }
-            catch (DataStoreException datastoreException)
-            {
-                updateException = datastoreException;
-            }
-            catch (ReferentialIntegrityException referentialIntegrityException)
-            {
-                updateException = referentialIntegrityException;
-            }
-            catch (ConcurrencyCheckException concurrencyCheckException)
-            {
-                updateException = concurrencyCheckException;
-            }
-
-            if (updateException != null)
-            {
-                var domainError = updateException as IDomainError;
-                if (domainError != null)
-                {
-                    retVal = new UpdateNctsMovementStatusResponse((IDomainError)updateException);
-                }
-                else
-                {
-                    HandleDataStoreException(updateException);
-                }
-                return retVal;
-            }
-
-            PrintReport(status, movementIdentifier);
-
-            return retVal;
-        }
+        // UpdateNctsMovementStatus: duplicate of the copy in Projects/NctsService/NctsService.cs, which builds
 
         private static void PerformModificationsToMovementBasedOnNewStatus(INctsStatusLookup status, INctsMovementData nctsMovement)
         {
@@ -180,243 +80,23 @@ namespace CYRETIX.Sequoia.NctsService
             }
         }
 
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetNctsStatusesResponse GetNctsStatuses(GetNctsStatusesRequest request)
-        {
-            try
-            {
-                var chills = m_DataProvider.GetStatusLookupByStatusTypes(request.StatusTypeIds.ToArray());
-                var results = new List<GetNctsStatusesEntry>();
+        // GetNctsStatuses: duplicate of the copy in Projects/NctsService/NctsService.cs, which builds
 
-                chills.ForEach(l => results.Add(new GetNctsStatusesEntry(l.ValueInjectInto(new ValueInjectorExtensions.MappingValueInjection()))));
+        // GetDutyAndVatRatesForCommodity: duplicate of the copy in Projects/NctsService/NctsService.cs, which builds
 
-                return new GetNctsStatusesResponse(results);
-            }
-            catch (DataStoreException ex)
-            {
-                HandleDataStoreException(ex);
-            }
-            catch (global::System.Reflection.ReflectionTypeLoadException ex)
-            {
-                var list = m_ClientIdentityService.GetMyRoleList();
-                HandleReflectionTypeLoadException(list, ex);
-            }
+        // GetPotentialGuaranteeAmountForNctsMovement: duplicate of the copy in Projects/NctsService/NctsService.cs, which builds
 
-            return null;
-        }
+        // GetManuallySettableTransitStatuses: duplicate of the copy in Projects/NctsService/NctsService.cs, which builds
 
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetDutyAndVatRatesForCommodityResponse GetDutyAndVatRatesForCommodity(GetDutyAndVatRatesForCommodityRequest request)
-        {
-            try
-            {
-                var nodes = m_DataProvider.GetDutyAndVatRatesForCommodity(request.CommodityCode, request.Year, request.CustomsOfficeReference);
+        // GetCtGuaranteeRecords: duplicate of the copy in Projects/NctsService/NctsService.cs, which builds
 
-                var entries = new List<DutyAndVatRatesDetailsEntry>();
-                nodes.ForEach(node => entries.Add(new DutyAndVatRatesDetailsEntry(node.ValueInjectInto(new ValueInjectorExtensions.MappingValueInjection()))));
+        // GetUnassignedAgentInventories: duplicate of the copy in Projects/NctsService/NctsService.cs, which builds
 
-                var response = new GetDutyAndVatRatesForCommodityResponse(entries);
-                return response;
-            }
-            catch (DataStoreException ex)
-            {
-                HandleDataStoreException(ex);
-            }
-            catch (global::System.Reflection.ReflectionTypeLoadException ex)
-            {
-                var list = m_ClientIdentityService.GetMyRoleList();
-                HandleReflectionTypeLoadException(list, ex);
-            }
+        // FindMatchingRecords: duplicate of the copy in CYRETIX/Dev/Presentation/CYRETIX.Sequoia.NctsService/NctsService.cs, which builds
 
-            return null;
-        }
+        // GetNctsTransitStatus: duplicate of the copy in CYRETIX/Dev/Presentation/CYRETIX.Sequoia.NctsService/NctsService.cs, which builds
 
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetPotentialGuaranteeAmountForNctsMovementResponse GetPotentialGuaranteeAmountForNctsMovement(GetPotentialGuaranteeAmountForNctsMovementRequest request)
-        {
-            try
-            {
-                var guaranteeAmount = m_DataProvider.GetPotentialGuaranteeAmountForNctsMovement(request.CriteriaValueAsDecimal1, request.CriteriaValueAsDecimal2, request.CustomsOfficeReference);
-
-                var response = new GetPotentialGuaranteeAmountForNctsMovementResponse(guaranteeAmount);
-                return response;
-            }
-            catch (DataStoreException ex)
-            {
-                HandleDataStoreException(ex);
-            }
-            catch (global::System.Reflection.ReflectionTypeLoadException ex)
-            {
-                var list = m_ClientIdentityService.GetMyRoleList();
-                HandleReflectionTypeLoadException(list, ex);
-            }
-
-            return null;
-        }
-
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetManuallySettableTransitStatusesResponse GetManuallySettableTransitStatuses(GetManuallySettableTransitStatusesRequest request)
-        {
-            try
-            {
-                var movement = m_DataProvider.GetNctsMovement(request.NctsMovementId);
-                if (movement == null)
-                {
-                    throw new InvalidOperationException(String.Concat("Movement [", request.NctsMovementId, "] could not be found."));
-                }
-
-                var statusLookups = m_DataProvider.GetManullaySettableTransitStatuses(request.NctsMovementId);
-
-                var responseEntries = new List<GetManuallySettableTransitStatusesEntry>();
-                statusLookups.ForEach(s => responseEntries.Add(new GetManuallySettableTransitStatusesEntry(s.ValueInjectInto(new ValueInjectorExtensions.MappingValueInjection()))));
-
-                var response = new GetManuallySettableTransitStatusesResponse(responseEntries);
-                return response;
-            }
-            catch (DataStoreException ex)
-            {
-                HandleDataStoreException(ex);
-            }
-            catch (global::System.Reflection.ReflectionTypeLoadException ex)
-            {
-                var list = m_ClientIdentityService.GetMyRoleList();
-                HandleReflectionTypeLoadException(list, ex);
-            }
-
-            return null;
-        }
-
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetCtGuaranteeRecordsResponse GetCtGuaranteeRecords(GetCtGuaranteeRecordsRequest request)
-        {
-            try
-            {
-                var results = new List<GetCtGuaranteeRecordsEntry>();
-                var chill = m_DataProvider.GetCtGuaranteeRecord(request.NctsMovementId) ?? null;
-
-                if(chill != null)
-                {
-                    results.Add(new GetCtGuaranteeRecordsEntry(chill.ValueInjectInto(new ValueInjectorExtensions.MappingValueInjection())));
-                }
-
-                var response = new GetCtGuaranteeRecordsResponse(results);
-                return response;
-            }
-            catch (DataStoreException ex)
-            {
-                HandleDataStoreException(ex);
-            }
-            catch (global::System.Reflection.ReflectionTypeLoadException ex)
-            {
-                var list = m_ClientIdentityService.GetMyRoleList();
-                HandleReflectionTypeLoadException(list, ex);
-            }
-
-            return null;
-        }
-
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetUnassignedAgentInventoriesResponse GetUnassignedAgentInventories(GetUnassignedAgentInventoriesRequest request)
-        {
-            try
-            {
-                var results = new List<GetUnassignedAgentInventoriesEntry>();
-                var chills = m_DataProvider.GetUnassignedAgentInventories(request.NctsMovementId);
-                chills.ForEach(entry => results.Add(new GetUnassignedAgentInventoriesEntry(entry.ValueInjectInto(new ValueInjectorExtensions.MappingValueInjection()))));
-
-                var response = new GetUnassignedAgentInventoriesResponse(results);
-                return response;
-            }
-            catch (DataStoreException ex)
-            {
-                HandleDataStoreException(ex);
-            }
-            catch (global::System.Reflection.ReflectionTypeLoadException ex)
-            {
-                var list = m_ClientIdentityService.GetMyRoleList();
-                HandleReflectionTypeLoadException(list, ex);
-            }
-
-            return null;
-        }
-
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public FindMatchingRecordsResponse FindMatchingRecords(FindMatchingRecordsRequest request)
-        {
-            try
-            {
-                var results = new List<FindMatchingRecordsEntry>();
-                var chills = m_DataProvider.FindMatchingRecords(request.CustomsOfficeReference, request.MasterReferenceNumber, request.CarrierReference);
-                chills.ForEach(entry => results.Add(new FindMatchingRecordsEntry(entry.ValueInjectInto(new ValueInjectorExtensions.MappingValueInjection()))));
-
-                var response = new FindMatchingRecordsResponse(results);
-                return response;
-            }
-            catch (DataStoreException ex)
-            {
-                HandleDataStoreException(ex);
-            }
-            catch (global::System.Reflection.ReflectionTypeLoadException ex)
-            {
-                var list = m_ClientIdentityService.GetMyRoleList();
-                HandleReflectionTypeLoadException(list, ex);
-            }
-
-            return null;
-        }
-
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetNctsTransitStatusResponse GetNctsTransitStatus(GetNctsTransitStatusRequest request)
-        {
-            try
-            {
-                INctsMovementData movementWithStatus = m_DataProvider.GetNctsMovementForTransitStatus(request.NctsMovementId);
-
-                var response = new GetNctsTransitStatusResponse(movementWithStatus);
-                return response;
-            }
-            catch (DataStoreException ex)
-            {
-                HandleDataStoreException(ex);
-            }
-            catch (global::System.Reflection.ReflectionTypeLoadException ex)
-            {
-                var list = m_ClientIdentityService.GetMyRoleList();
-                HandleReflectionTypeLoadException(list, ex);
-            }
-
-            return null;
-        }
-
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetNctsFallbackForProfileResponse GetNctsFallbackForProfile(GetNctsFallbackForProfileRequest request)
-        {
-            Logger.Debug(x => x.Message("GetNctsFallbackForProfile()"));
-            try
-            {
-                var response = new GetNctsFallbackForProfileResponse();
-                var data = m_DataProvider.GetNctsFallbackForProfile(request.ProfileTypeId);
-
-                if (data != null)
-                {
-                    Logger.Debug(x => x.Message("GetNctsFallbackForProfile({0}) => {1}", request.ProfileTypeId, string.Join(",", data.Select(d => d.TransitMethodKey))));
-                    response.Entries = (from i in data 
-                        let vals = i.ValueInjectInto(new ValueInjectorExtensions.MappingValueInjection()) 
-                        select new GetNctsFallbackForProfileEntry(vals)).ToList();
-                }
-                return response;
-            }
-            catch (DataStoreException ex)
-            {
-                HandleDataStoreException(ex);
-            }
-            catch (global::System.Reflection.ReflectionTypeLoadException ex)
-            {
-                var list = m_ClientIdentityService.GetMyRoleList();
-                HandleReflectionTypeLoadException(list, ex);
-            } 
-            return null;
-        }
+        // GetNctsFallbackForProfile: duplicate of the copy in CYRETIX/Dev/Presentation/CYRETIX.Sequoia.NctsService/NctsService.cs, which builds
 
         #endregion
     }

@@ -11,30 +11,21 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Domain.Entities.Dtos.Pagination;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
-using CYRETIX.Sequoia.Common.Domain.Entities.Users;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Helpers;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Common.Helpers;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.NctsService.Domain.DataImplementationClasses;
 using CYRETIX.Sequoia.NctsService.Impl;
 using CYRETIX.Sequoia.NctsService.Mappers;
-using CYRETIX.Sequoia.Server.Client.Contracts;
-using CYRETIX.Sequoia.Service.Common.Aop.Validation;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.MovementRecordService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.SearchService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.Users.DataContracts;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Unity;
@@ -48,50 +39,15 @@ namespace CYRETIX.Sequoia.NctsService
     {
         private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [ValidateMessage]
-        [MeasurePerformance]
-        [RetryOnFault]
-        public AddDeclarationErrorResponse AddDeclarationError(AddDeclarationErrorRequest request)
-        {
-            return new AddDeclarationErrorImplementation(m_DomainEntitiesProvider, m_PersistenceManagerFactory).AddDeclarationError(request);
-        }
+        // AddDeclarationError: duplicate of the copy in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs, which builds
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [ValidateMessage]
-        [MeasurePerformance]
-        [RetryOnFault]
-        public AddArrivalErrorResponse AddArrivalError(AddArrivalErrorRequest request)
-        {
-            return new AddArrivalErrorImplementation(m_DomainEntitiesProvider, m_PersistenceManagerFactory).AddArrivalError(request);
-        }
+        // AddArrivalError: duplicate of the copy in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs, which builds
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [ValidateMessage]
-        [MeasurePerformance]
-        [RetryOnFault]
-        public AddUnloadingRemarksErrorResponse AddUnloadingRemarksError(AddUnloadingRemarksErrorRequest request)
-        {
-            return new AddUnloadingRemarksErrorImplementation(m_DomainEntitiesProvider, m_PersistenceManagerFactory).AddUnloadingRemarksError(request);
-        }
+        // AddUnloadingRemarksError: duplicate of the copy in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs, which builds
         
-        [OperationBehavior(TransactionScopeRequired = false)]
-        [ValidateMessage]
-        [MeasurePerformance]
-        [RetryOnFault]
-        public GetDefaultPrincipleResponse GetDefaultPrinciple(GetDefaultPrincipleRequest request)
-        {
-            return new GetDefaultPrincipleImplementation(m_DataProvider).GetDefaultPrinciple(request);   
-        }
+        // GetDefaultPrinciple: duplicate of the copy in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs, which builds
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        [ValidateMessage]
-        [MeasurePerformance]
-        [RetryOnFault]
-        public GetNctsFallbackProfilesAssociatedToUserResponse GetNctsFallbackProfilesAssociatedToUser(GetNctsFallbackProfilesAssociatedToUserRequest request)
-        {
-            return new GetNctsFallbackProfilesAssociatedToUserImpl(m_DomainEntitiesProvider, m_LookupService, m_PersistenceManagerFactory).GetNctsFallbackProfilesAssociatedToUser(request);
-        }
+        // GetNctsFallbackProfilesAssociatedToUser: duplicate of the copy in Source/PropellerHead/CYRETIX.Sequoia.NctsService/NctsService.cs, which builds
         
         private GetAvailableGuaranteeReferencesResponse MapAvailableProfileGuaranteeReferences(IList<IProfileGuaranteeData> allConfiguredGuaranteeNumbers,
                                                                                                IList<INctsTransitGuaranteeData> existingGuarantees)
@@ -163,7 +119,7 @@ namespace CYRETIX.Sequoia.NctsService
         }
 
         [MeasurePerformanceNcts]
-        private CreateDeclarationResponse CreateDeclaration(CreateDeclarationRequest request)
+        public CreateDeclarationResponse CreateDeclaration(CreateDeclarationRequest request)
         {
             Logger.Debug("Call made to CreateDeclaration: About to convert DTO to domain object.");
             var declaration = NctsDeclarationDtoMapper.ToDomain(request.Declaration, m_DomainEntitiesProvider);
@@ -187,13 +143,13 @@ namespace CYRETIX.Sequoia.NctsService
         }
 
         [MeasurePerformanceNcts]
-        private CreateMovementResponse CreateMovement(CreateMovementRequest request)
+        public CreateMovementResponse CreateMovement(CreateMovementRequest request)
         {
             var movementDto = request.Movement;
 
-            if (request.Movement?.MovementType == Common.Domain.Enum.NctsMovementType.NONE)
+            if (request.Movement?.MovementType == Common.Domain.Enum.NctsMovementType.None)
             {
-                movementDto.MovementType = Common.Domain.Enum.NctsMovementType.NCTS;
+                movementDto.MovementType = Common.Domain.Enum.NctsMovementType.None;
             }
            
             var entityManager = m_PersistenceManagerFactory.CreatePersistenceManager();
@@ -219,7 +175,7 @@ namespace CYRETIX.Sequoia.NctsService
 
             Logger.Debug("Object mapped to BusinessObject. About to validate");
             //Do some more validation here - once the object exists in a state which can be validated.
-            var errors = movementBusinessObject.ValidateThis(FailedValidationType.ObjectCreation ).ToList();
+            var errors = movementBusinessObject.ValidateThis(FailedValidationType.Error ).ToList();
             if (errors.Any())
             {
                 var translatedListOfErrors = errors.Select(x => x.ErrorMessage).ToList();
@@ -245,7 +201,7 @@ namespace CYRETIX.Sequoia.NctsService
         }
        
         [MeasurePerformanceNcts]
-        private void LinkDeclarationToMovement(LinkDeclarationToMovementRequest request)
+        public void LinkDeclarationToMovement(LinkDeclarationToMovementRequest request)
         {
             var entityManager = m_PersistenceManagerFactory.CreatePersistenceManager();
 
@@ -272,7 +228,7 @@ namespace CYRETIX.Sequoia.NctsService
         }
 
         [MeasurePerformanceNcts]
-        private GetDeclarationByIdResponse GetDeclarationById(GetDeclarationByIdRequest request)
+        public GetDeclarationByIdResponse GetDeclarationById(GetDeclarationByIdRequest request)
         {
             var movementIdentifier = EntityIdentifierDtoMapper.ToDomain(request.DeclarationIdentifier, m_DomainEntitiesProvider);
 
@@ -283,7 +239,7 @@ namespace CYRETIX.Sequoia.NctsService
         }
 
         [MeasurePerformanceNcts]
-        private GetDeclarationResponse GetDeclaration(GetDeclarationRequest request)
+        public GetDeclarationResponse GetDeclaration(GetDeclarationRequest request)
         {
             var lrn = request.LocalReferenceNumber;
 

@@ -116,7 +116,7 @@ namespace CYRETIX.Sequoia.NctsService.Mappers
             if (partyTypeId == Guid.Parse("902C5270-8955-46BF-BB4E-9FE200FA6BD3")) return NctsPartyType.DestinationCustomsOffice;
             if (partyTypeId == Guid.Parse("33407F09-E760-4A5A-8A08-9FE200FA7A47")) return NctsPartyType.DestinationTrader;
             if (partyTypeId == Guid.Parse("ABEB5274-494A-4E2B-8900-9FE300839D8D")) return NctsPartyType.CrossBorderDriver;
-            else return NctsPartyType.Unknow;
+            else return NctsPartyType.Unknown;
 		}
 	}
 }

@@ -7,32 +7,19 @@ namespace CYRETIX.Sequoia.NctsService
     using System.ServiceModel;
     using CYRETIX.Common;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Common.Server;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
     using CYRETIX.Sequoia.Common;
     using CYRETIX.Sequoia.Common.Domain;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Ncts.Lookups;
-    using CYRETIX.Sequoia.Common.Domain.Enumerations.Ncts;
     using CYRETIX.Sequoia.Common.Domain.Events;
     using CYRETIX.Sequoia.Common.Domain.Factories;
-    using CYRETIX.Sequoia.Common.Extensions;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using CYRETIX.Sequoia.DataProvider.Contracts.Model;
     using CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts;
-    using CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts.v10;
     using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts;
-    using CYRETIX.Sequoia.Service.Contracts.Security;
-    using CYRETIX.Sequoia.Service.Contracts.TransitManagementService.DataContracts;
-    using CYRETIX.Sequoia.Service.Contracts.TransitManagementService.ServiceContracts;
-    using CYRETIX.Sequoia.Service.Server;
-    using CYRETIX.Sequoia.Service.Server.DataProviders;
-    using CYRETIX.Sequoia.Service.Server.TransitManagementService.Mappers;
-    using v10 = CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts.v10;
     using CYRETIX.Sequoia.Server.Client.PublicationService;
-    using CYRETIX.Sequoia.Service.Common.DataContracts;
     using CYRETIX.Sequoia.Service.Common.FaultHandling;
     using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 
@@ -42,41 +29,11 @@ namespace CYRETIX.Sequoia.NctsService
     {     
         #region public members
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetNextNctsFallbackSerialNumberResponse GetNextNctsFallbackSerialNumber(GetNextNctsFallbackSerialNumberRequest request)
-        {
-            var response = m_DataProvider
-                .GetNextNctsFallbackSerialNumber();
+        // GetNextNctsFallbackSerialNumber: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in CYRETIX/Dev/Presentation/CYRETIX.Sequoia.NctsService/NctsService.cs
 
-            return new GetNextNctsFallbackSerialNumberResponse()
-            {
-                NextSerialNumber = response
-            };
-        }
+        // CreateEuCustomsOffice: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in CYRETIX/Dev/Presentation/CYRETIX.Sequoia.NctsService/NctsService.cs
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public CreateEuCustomsOfficeResponse CreateEuCustomsOffice(CreateEuCustomsOfficeRequest request)
-        {
-            var entity = new EuCustomsOffice(request);
-
-            new EuCustomsOfficeService(m_DataProvider, m_DomainEntitiesProvider, GetSession()).Save(entity);
-            PublishPubSubEventToInvalidateLookupCache<RenreLioCustomsOffice>();
-
-            return new CreateEuCustomsOfficeResponse { CreatedEuCustomsOfficeIdentifier = entity.Identifier };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public UpdateEuCustomsOfficeResponse UpdateEuCustomsOffice(UpdateEuCustomsOfficeRequest request)
-        {
-            var euCustomsOfficeService = new EuCustomsOfficeService(m_DataProvider, m_DomainEntitiesProvider, GetSession());
-            var persitedEuCustomsOffice = euCustomsOfficeService.GetById((Guid)request.Id);
-            persitedEuCustomsOffice.ApplyUpdate(request);
-
-            euCustomsOfficeService.Save(persitedEuCustomsOffice);
-            PublishPubSubEventToInvalidateLookupCache<RenreLioCustomsOffice>();
-
-            return new UpdateEuCustomsOfficeResponse { UpdatedEuCustomsOfficeIdentifier = persitedEuCustomsOffice.Identifier };
-        }
+        // UpdateEuCustomsOffice: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in CYRETIX/Dev/Presentation/CYRETIX.Sequoia.NctsService/NctsService.cs
         
         /// <summary>
         /// Publishes PubSub event to request invalidation of Lookupcache.
@@ -94,102 +51,19 @@ namespace CYRETIX.Sequoia.NctsService
                 "InvalidateLookupCache");
         }
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetEuCustomsOfficeResponse GetEuCustomsOffice(GetEuCustomsOfficeRequest request)
-        {
-            var euCustomsOfficeService = new EuCustomsOfficeService(m_DataProvider, m_DomainEntitiesProvider, GetSession());
-            var requestId = (System.Guid)request.Id;
-            return new GetEuCustomsOfficeResponse { EuCustomsOffice = euCustomsOfficeService.GetById(requestId) };
-        }
+        // GetEuCustomsOffice: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public DeleteEuCustomsOfficeResponse DeleteEuCustomsOffice(DeleteEuCustomsOfficeRequest request)
-        {
-            var euCustomsOfficeService = new EuCustomsOfficeService(m_DataProvider, m_DomainEntitiesProvider, GetSession());
-            var requestIdentifier = (System.Guid)request.Identifier;
-            var persitedEuCustomsOffice = euCustomsOfficeService.GetById(requestIdentifier);
-
-            euCustomsOfficeService.Delete(persitedEuCustomsOffice);
-
-            return new DeleteEuCustomsOfficeResponse();
-        }
+        // DeleteEuCustomsOffice: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs
         
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetProfileDescriptionForGuaranteeReferenceResponse GetProfileDescriptionForGuaranteeReference(
-            GetProfileDescriptionForGuaranteeReferenceRequest request)
-        {
-            var response = m_DataProvider.GetProfileDescriptionForGuaranteeReference(
-                request.AccessCode, 
-                request.ArrivalControlNumber, 
-                request.Year);
+        // GetProfileDescriptionForGuaranteeReference: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs
 
-            return new GetProfileDescriptionForGuaranteeReferenceResponse()
-            {
-                ProfileDescription = response
-            };
-        }
+        // UpdateNctsDeclarationStatus: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UpdateNctsDeclarationStatusResponse UpdateNctsDeclarationStatus(UpdateNctsDeclarationStatusRequest request)
-        {
-            var dtoCommandData = new CommandData()
-            {
-                Action = request.Action,
-                ActionMessage = request.ActionMessage,
-                ActionDateTime = request.ActionDateTime,
-                MessageReference = request.MessageReference,
-                RelatedMessageReference = request.RelatedMessageReference,
-                AuditUsername = request.AuditUsername,
-                AuditWorkstation = request.AuditWorkstation
-            };
+        // ToggleNctsDeclarationLockState: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs
 
-            m_DataProvider.CreateNctsDeclarationCommand(dtoCommandData);
+        // UpdateNctsArrivalStatus: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs
 
-            return new UpdateNctsDeclarationStatusResponse();
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public ToggleNctsDeclarationLockStateResponse ToggleNctsDeclarationLockState(ToggleNctsDeclarationLockStateRequest request)
-        {
-            var dtoCommandData = new LockCommandData()
-            {
-                Action = request.Action,
-                MessageReference = request.MessageReference,
-                AuditUsername = request.AuditUsername,
-                AuditWorkstation = request.AuditWorkstation
-            };
-
-            m_DataProvider.CreateNctsDeclarationLockCommand(dtoCommandData);
-
-            return new ToggleNctsDeclarationLockStateResponse();
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UpdateNctsDeclarationStatusResponse UpdateNctsArrivalStatus(UpdateNctsArrivalStatusRequest request)
-        {
-            var dtoCommandData = new CommandData()
-            {
-                Action = request.Action,
-                ActionMessage = request.ActionMessage,
-                ActionDateTime = request.ActionDateTime,
-                MessageReference = request.MessageReference,
-                RelatedMessageReference = request.RelatedMessageReference,
-                AuditUsername = request.AuditUsername,
-                AuditWorkstation = request.AuditWorkstation
-            };
-
-            m_DataProvider.CreateNctsArrivalCommand(dtoCommandData);
-
-            return new UpdateNctsDeclarationStatusResponse();
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetNctsArrivalResponse GetNctsArrival(GetNctsArrivalRequest request)
-        {
-            var response = GetArrival(request.ArrivalId);
-            
-            return new GetNctsArrivalResponse { Arrival = response };
-        }
+        // GetNctsArrival: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs
 
         private INctsArrival GetArrival(Guid arrivalId)
         {
@@ -201,13 +75,7 @@ namespace CYRETIX.Sequoia.NctsService
             return arrival;
         }
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetNctsUnloadingRemarksResponse GetNctsUnloadingRemarks(GetNctsUnloadingRemarksRequest request)
-        {
-            var response = GetUnloadingRemarks(request.UnloadingRemarksId);
-
-            return new GetNctsUnloadingRemarksResponse { UnloadingRemarks = response };
-        }
+        // GetNctsUnloadingRemarks: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs
 
         private INctsUnloadingRemarks GetUnloadingRemarks(Guid unloadingRemarksId)
         {
@@ -219,27 +87,9 @@ namespace CYRETIX.Sequoia.NctsService
             return unloadingRemarks;
         }
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetNctsArrivalByLocalReferenceNumberResponse GetNctsArrivalByLocalReferenceNumber(GetNctsArrivalByLocalReferenceNumberRequest request)
-        {
-            var response = m_DataProvider.GetArrivalByLocalReferenceNumber(request.LocalReferenceNumber);
-            var arrivalMapper = new Mappers.ArrivalMapper();
+        // GetNctsArrivalByLocalReferenceNumber: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs
 
-            var arrival = arrivalMapper.MapArrival(response, m_DomainEntitiesProvider, m_LookupService);
-
-            return new GetNctsArrivalByLocalReferenceNumberResponse { Arrival = arrival };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetNctsUnloadingRemarksByLocalReferenceNumberResponse GetNctsUnloadingRemarksByLocalReferenceNumber(GetNctsUnloadingRemarksByLocalReferenceNumberRequest request)
-        {
-            var response = m_DataProvider.GetUnloadingRemarksByLocalReferenceNumber(request.LocalReferenceNumber);
-            var unloadingRemarksMapper = new Mappers.UnloadingRemarksMapper();
-
-            var unloadingRemarks = unloadingRemarksMapper.MapUnloadingRemarks(response, m_DomainEntitiesProvider, m_LookupService);
-
-            return new GetNctsUnloadingRemarksByLocalReferenceNumberResponse { UnloadingRemarks = unloadingRemarks };
-        }
+        // GetNctsUnloadingRemarksByLocalReferenceNumber: another version of this operation (EuCustomsOfficeService, v10 contracts); the one that builds is in Sequoia/Source/LegacyServices/CYRETIX.Sequoia.NctsService/NctsService.cs
 
         #endregion
     }

@@ -11,7 +11,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
-using CYRETIX.Sequoia.Service.Common.DataAccess;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts;
@@ -27,9 +26,7 @@ using CYRETIX.Sequoia.Service.Contracts.NctsService.Mappers;
 
 namespace CYRETIX.Sequoia.NctsService
 {
-    [WorkerThreadPoolBehavior]
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-    [ServiceBoundaryErrorHandler]
+    // the class attributes ([WorkerThreadPoolBehavior], [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)], [ServiceBoundaryErrorHandler]) stand once, in Sequoia/SourceDev/Services/Sequoia.NctsService/NctsService.cs
     public partial class NctsService : INctsService
     {
         [SequoiaEventSourceLogger]

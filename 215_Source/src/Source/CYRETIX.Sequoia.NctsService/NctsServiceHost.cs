@@ -6,7 +6,6 @@ using CYRETIX.Common;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
-using CYRETIX.Sequoia.Legacy.Contracts.Caching;
 using CYRETIX.Sequoia.Service.Common.Unity;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts;
 using Microsoft.Practices.Unity;
@@ -47,7 +46,7 @@ namespace CYRETIX.Sequoia.NctsService
 
                 InitialiseInjectionContainer();
 
-                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Default);
+                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Server);
 
 
                 Logger.Info("Starting service...");

@@ -20,12 +20,11 @@ using CYRETIX.Sequoia.Service.Contracts.NctsService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
+using CYRETIX.Sequoia.Common.Domain.Enum;
 
 namespace CYRETIX.Sequoia.NctsService
 {
-    [WorkerThreadPoolBehavior]
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-    [ServiceBoundaryErrorHandler]
+    // the class attributes ([WorkerThreadPoolBehavior], [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)], [ServiceBoundaryErrorHandler]) stand once, in Sequoia/SourceDev/Services/Sequoia.NctsService/NctsService.cs
     public partial class NctsService : INctsService
     {
         public GetDeclarationStatusResponse GetDeclarationStatus(GetDeclarationStatusRequest request)
@@ -95,7 +94,7 @@ namespace CYRETIX.Sequoia.NctsService
                 return new AfterDeclarationSavedResponse();
             }
 
-            if(nctsMovement.MovementType == (int)NctsMovementType.NotSet)
+            if(nctsMovement.MovementType == (int)NctsMovementType.None)
             {
                 Logger.Debug(x => x.Message("Identified that the Ncts Movement type has not yet been set on NctsMovementID: [{0}]. Setting MovementType to 'Declaration'", nctsDeclarationIdentifier.Id));
                 
@@ -121,7 +120,7 @@ namespace CYRETIX.Sequoia.NctsService
                 return new AfterArrivalSavedResponse();
             }
 
-            if(nctsMovement.MovementType == (int)NctsMovementType.NotSet)
+            if(nctsMovement.MovementType == (int)NctsMovementType.None)
             {
                 Logger.Debug(x => x.Message("Identified that the Ncts Movement type has not yet been set on NctsMovementID: [{0}]. Setting MovementType to 'Arrival'", nctsArrivalIdentifier.Id));
                 nctsMovement.MovementType = (int)NctsMovementType.Arrival;

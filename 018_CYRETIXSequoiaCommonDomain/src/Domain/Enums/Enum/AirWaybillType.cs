@@ -11,6 +11,9 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 		Historical = 4,
 		Negotiated = 5,
 		// an original (master) waybill, printed with prefix and master number (062 AirWaybillDataSource)
-		Original = 6
+		Original = 6,
+		// an air waybill sent to the carrier as an FWB / XFWB message (052's air waybill defaulters)
+		Fwb = 7,
+		Xfwb = 8
 	}
 }

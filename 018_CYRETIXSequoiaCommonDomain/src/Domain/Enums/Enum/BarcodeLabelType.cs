@@ -14,5 +14,9 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 		Consignee = 1,
 		HawbBarcoded = 2,
 		MawbAndHawbCombinedBarcoded = 3,
+		// the labels 052's shipment label defaulter sets: a ULD or a short label (by shipment category), or an air waybill label
+		ULD = 4,
+		ShortLabel = 5,
+		AirWaybill = 6,
 	}
 }

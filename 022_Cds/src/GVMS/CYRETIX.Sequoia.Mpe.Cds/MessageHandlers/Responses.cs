@@ -5,14 +5,7 @@ using System.Xml.Serialization;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Constants;
-using CYRETIX.Sequoia.Common.Domain.DocumentUpload;
-using CYRETIX.Sequoia.Common.Domain.EventPayloads;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
-using CYRETIX.Sequoia.Common.Domain.QUASALIXInterface.InputDocuments;
-using CYRETIX.Sequoia.Common.Domain.QUASALIXInterface.internaltypes;
-using CYRETIX.Sequoia.Common.Domain.Lookup;
-using CYRETIX.Sequoia.Common.Identifier;
 using CYRETIX.Sequoia.Mpe.Cds.Contracts;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CdsService;
@@ -233,7 +226,7 @@ namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers
                 m_CdsDeclarationService.UpdateDocumentUploadStatus(
                     localReferenceNumber,
                     filename,
-                    CdsDocumentUploadStatusEnum.AcceptedFromHelios,
+                    CdsDocumentUploadStatusEnum.UploadedAccepted,
                     null,
                     DateTime.Now,
                     documentFilename

@@ -50,7 +50,6 @@ using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Mpe.Cds.DataContracts;
 using CYRETIX.Sequoia.Mpe.Cds.Properties;
-using CYRETIX.Sequoia.Service.Common.FaultHandling.MessageProcessing;
 using Newtonsoft.Json;
 
 namespace CYRETIX.Sequoia.Mpe.Cds
@@ -641,9 +640,9 @@ namespace CYRETIX.Sequoia.Mpe.Cds
 
                                                      var heliosMessagePayload = new HeliosMessagePayload
                                                      {
-                                                         CommunicationType = MessageCommunicationType.Command,
+                                                         CommunicationType = MessageCommunicationType.Request,
                                                          MessageAction = "UploadCdsDeclarationDocument",
-                                                         MessageType = HeliosMessageType.Transmitter
+                                                         MessageType = HeliosMessageType.Cds
                                                      };
                                                      
                                                      heliosMessagePayload.AddMetaDataValue("Gateway", "CDS");
@@ -840,8 +839,8 @@ namespace CYRETIX.Sequoia.Mpe.Cds
             var messageId = CreateMessageLog(serializeObject, "ens\\send");
             var payload = new HeliosMessagePayload()
             {
-                CommunicationType = MessageCommunicationType.Command,
-                MessageType = HeliosMessageType.SafetyAndSecurityTransmitter,
+                CommunicationType = MessageCommunicationType.Request,
+                MessageType = HeliosMessageType.SafetyAndSecurity,
                 MessageAction = "SendSafetyAndSecurityDeclaration",
                 MessageContent = serializeObject
             };
@@ -1051,8 +1050,8 @@ namespace CYRETIX.Sequoia.Mpe.Cds
             var validationContext = new ValidationContext
             {
                 ValidationLevel = ValidationLevel.Error,
-                ValidationMode = ValidationMode.All,
-                ValidationType = ValidationType.OnDemand
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Send
             };
 
             foreach (var error in objectToValidate.Validate(validationContext).ToList())
@@ -1081,8 +1080,8 @@ namespace CYRETIX.Sequoia.Mpe.Cds
             {
                 MessageAction = messageAction,
                 MessageContent = messageContent,
-                CommunicationType = MessageCommunicationType.Command,
-                MessageType = HeliosMessageType.Transmitter
+                CommunicationType = MessageCommunicationType.Request,
+                MessageType = HeliosMessageType.Cds
             };
 
             heliosMessagePayload.AddMetaDataValue("BadgeCode", badgeCode);

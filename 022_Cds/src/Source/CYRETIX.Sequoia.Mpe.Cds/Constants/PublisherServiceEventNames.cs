@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Service.Contracts.ClientMessagingService.DataContracts.Notifications;
 
 namespace CYRETIX.Sequoia.Mpe.Cds.Constants
 {

@@ -5,7 +5,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using Omu.ValueInjecter;
-using ICdsOrganisedCdsWorksheetItemData = CYRETIX.Sequoia.DataProvider.Contracts.Model.ICdsOrganisedCdsWorksheetItemData;
 
 namespace CYRETIX.Sequoia.CdsWorksheetService.Model {
     public class CdsOrganisedCdsWorksheetItemDataExtensions {

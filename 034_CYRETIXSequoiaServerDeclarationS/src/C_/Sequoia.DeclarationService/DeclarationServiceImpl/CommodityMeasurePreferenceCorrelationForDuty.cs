@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsTariff;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;

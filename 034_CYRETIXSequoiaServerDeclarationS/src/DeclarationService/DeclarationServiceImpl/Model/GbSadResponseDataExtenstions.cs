@@ -2,7 +2,6 @@ using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.DataProvider.Contracts.Services;
 using Omu.ValueInjecter;
 
 namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl.Model

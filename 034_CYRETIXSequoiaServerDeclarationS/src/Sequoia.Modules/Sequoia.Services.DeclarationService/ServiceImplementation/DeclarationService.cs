@@ -20,7 +20,6 @@ using CYRETIX.Sequoia.Service.Contracts.DeclarationService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.FaultContracts;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers;
 using Microsoft.Practices.Unity;
 using Omu.ValueInjecter;

@@ -10,7 +10,6 @@ using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.JobService;
-using CYRETIX.Sequoia.Server.Client.JobService.DataContracts.Queries;
 
 namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
 {

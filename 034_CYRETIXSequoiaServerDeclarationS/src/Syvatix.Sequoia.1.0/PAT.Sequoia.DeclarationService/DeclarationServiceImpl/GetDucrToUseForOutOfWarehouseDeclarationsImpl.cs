@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
 
             lock (SyncRoot)
             {
-                using (ITransaction scope = new AmbientTransaction())
+                using (ITransaction scope = new TransactionFactory().GetTransaction(TransactionType.Ambient))
                 {
                     Logger.Debug(loggingService => loggingService.Message("Invoking data provider to get out of warehouse DUCR for Declaration ID [{0}]", intoWarehouseDeclarationId));
                     var ducrDetails = m_DataProvider.GetDucrDetailsForOutOfWarehouseDeclaration(intoWarehouseDeclarationId);

@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Queries;
 
 namespace CYRETIX.Sequoia.JobCostingService.JobCostingHeaderDefaulter.Interfaces
 {

@@ -9,13 +9,12 @@ using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts;
-using CYRETIX.Sequoia.Service.DtoMappers;
 
 namespace CYRETIX.Sequoia.JobCostingService
 {
     public partial class JobCostingService : IJobCostingService
     {
-        private GetAvailableAccrualsResponse GetAvailableAccruals(GetAvailableAccrualsRequest request)
+        public GetAvailableAccrualsResponse GetAvailableAccruals(GetAvailableAccrualsRequest request)
         {
             var supplierIdentifier = request.SupplierIdentifier.ToDomain(m_DomainEntitiesProvider);
             var currencyIdentifier = request.CurrencyIdentifier.ToDomain(m_DomainEntitiesProvider);
@@ -54,7 +53,7 @@ namespace CYRETIX.Sequoia.JobCostingService
             return new GetAvailableAccrualsResponse { PurchaseInvoiceAccruals = purchaseInvoiceAccrualDtos ?? new List<PurchaseInvoiceAccrualDto>() };
         }
 
-        private GetSalesInvoicesByIdentifiersResponse GetSalesInvoicesByIdentifiers(GetSalesInvoicesByIdentifiersRequest request)
+        public GetSalesInvoicesByIdentifiersResponse GetSalesInvoicesByIdentifiers(GetSalesInvoicesByIdentifiersRequest request)
         {
             var salesInvoiceIdentifiers = request.SalesInvoiceIdentifiers.Select(x => x.ToDomain(m_DomainEntitiesProvider)).ToList();
             Logger.Debug(x => x.Message(string.Format("Received a request to Get Sales Invoices for ID's: {0}", String.Join(", ", salesInvoiceIdentifiers.Select(y => y.Id.ToString())))));
@@ -69,12 +68,12 @@ namespace CYRETIX.Sequoia.JobCostingService
             var lookupCaches = new Dictionary<Type, Dictionary<Guid, ISequoiaEntity>>();
             if (salesInvoiceDataProviderList != null && salesInvoiceDataProviderList.Any())
             {
-                response.SalesInvoices = salesInvoiceDataProviderList.Where(x => x != null).ToList().Select(x => x.ToDto(m_LookupService, lookupCaches)).ToList();
+                response.SalesInvoices = salesInvoiceDataProviderList.Where(x => x != null).ToList().Select(x => x.ToDto(m_DomainEntitiesProvider, m_LookupService, lookupCaches)).ToList();
             }
             return response;
         }
 
-        private GetPurchaseInvoicesByIdentifiersResponse GetPurchaseInvoicesByIdentifiers(GetPurchaseInvoicesByIdentifiersRequest request)
+        public GetPurchaseInvoicesByIdentifiersResponse GetPurchaseInvoicesByIdentifiers(GetPurchaseInvoicesByIdentifiersRequest request)
         {
             if (request.PurchaseInvoiceIdentifiers == null || !request.PurchaseInvoiceIdentifiers.Any())
             {

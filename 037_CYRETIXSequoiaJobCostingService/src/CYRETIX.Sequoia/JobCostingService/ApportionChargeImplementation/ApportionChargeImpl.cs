@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.JobCostingService.ApportionChargeImplementation
 
         public void ApportionCharge(IEntityIdentifier consolidationIdentifier, IChargeLine chargeLineToApportion, IEntityIdentifier jobCostingHeaderIdentifier, ApportionmentMode apportionmentMode)
         {
-            if (apportionmentMode == ApportionmentMode.DoNotApportion)
+            if (apportionmentMode == ApportionmentMode.NotSet)
             {
                 return;
             }
@@ -73,16 +73,16 @@ namespace CYRETIX.Sequoia.JobCostingService.ApportionChargeImplementation
 
             IList<IJobCostingHeader> jobCostingHeaders = GetJobCostingHeaders(consolidationIdentifier);
 
-            using (ITransaction transaction = new TransactionFactory().GetTransaction(TransactionType.Required))
+            using (ITransaction transaction = new TransactionFactory().GetTransaction(TransactionType.Ambient))
             {
                 switch (apportionmentMode)
                 {
-                    case ApportionmentMode.ApportionEqually:
+                    case ApportionmentMode.Equally:
                         ApportionChargesEqually(jobCostingHeaders, chargeLineToApportion);
                         break;
 
-                    case ApportionmentMode.ApportionByChargeableWeight:
-                    case ApportionmentMode.ApportionByGrossWeight:
+                    case ApportionmentMode.ChargeableWeight:
+                    case ApportionmentMode.GrossWeight:
                         ApportionChargesByGrossWeightOrChargeableWeight(jobCostingHeaders, chargeLineToApportion, apportionmentMode);
                         break;
 
@@ -121,7 +121,7 @@ namespace CYRETIX.Sequoia.JobCostingService.ApportionChargeImplementation
             foreach (IEntityIdentifier jobHeaderIdentifier in jobHeaderIdentifiers)
             {
                 Logger.Debug(x => x.Message("About to get job costing header associted to jobheaderID: [{0}]", jobHeaderIdentifier.Id));
-                using (ITransaction transaction = new TransactionFactory().GetTransaction(TransactionType.Required))
+                using (ITransaction transaction = new TransactionFactory().GetTransaction(TransactionType.Ambient))
                 {
                     jobCostingHeaders.Add(m_JobCostingHeaderProvider.GetJobCostingHeader(jobHeaderIdentifier));
                     transaction.Complete();
@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.JobCostingService.ApportionChargeImplementation
 
         private void ApportionChargesByGrossWeightOrChargeableWeight(IList<IJobCostingHeader> jobCostingHeaders, IChargeLine chargeLineToApportion, ApportionmentMode apportionmentMode)
         {
-            if (apportionmentMode != ApportionmentMode.ApportionByGrossWeight && apportionmentMode != ApportionmentMode.ApportionByChargeableWeight)
+            if (apportionmentMode != ApportionmentMode.GrossWeight && apportionmentMode != ApportionmentMode.ChargeableWeight)
             {
                 return;
             }
@@ -144,7 +144,7 @@ namespace CYRETIX.Sequoia.JobCostingService.ApportionChargeImplementation
 
             decimal apportionedJobBasedAccrualAmount = chargeLineToApportion.Accrual.Amount ?? 0;
 
-            decimal totalShipmentBasedWeight = apportionmentMode == ApportionmentMode.ApportionByGrossWeight
+            decimal totalShipmentBasedWeight = apportionmentMode == ApportionmentMode.GrossWeight
                                                 ? jobCostingHeaders.Where(x => x.JobHeader != null && x.JobHeader.GrossWeight.HasValue).Sum(x => x.JobHeader.GrossWeight.Value)
                                                 : jobCostingHeaders.Where(x => x.ChargeableWeight.HasValue).Sum(x => x.ChargeableWeight.Value);
 
@@ -184,7 +184,7 @@ namespace CYRETIX.Sequoia.JobCostingService.ApportionChargeImplementation
                     continue;
                 }
 
-                decimal uomRatio = apportionmentMode == ApportionmentMode.ApportionByChargeableWeight
+                decimal uomRatio = apportionmentMode == ApportionmentMode.ChargeableWeight
                                        ? (jobCostingHeaders[index].ChargeableWeight ?? 0) / totalShipmentBasedWeight
                                        : (jobCostingHeaders[index].JobHeader.GrossWeight ?? 0) / totalShipmentBasedWeight;
 

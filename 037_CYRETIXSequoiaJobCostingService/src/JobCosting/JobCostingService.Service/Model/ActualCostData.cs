@@ -3,7 +3,6 @@ using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.Service.Contracts.Dto;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
 using Omu.ValueInjecter;
 

@@ -8,7 +8,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.Service.Common.Logging;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts;
@@ -41,7 +40,7 @@ namespace CYRETIX.Sequoia.JobCostingService
 
             return new GetSalesAvailableToBeAddedToConsolidatedInvoiceResponse()
                    {
-                       ChargeLines = chargeLines != null ? chargeLines.Select(c => c.ToDomainItem(m_DomainEntitiesProvider).ToDto()).ToList() : null
+                       ChargeLines = chargeLines != null ? chargeLines.Select(c => c.ToDto(m_LookupService, m_DomainEntitiesProvider, lookupCaches)).ToList() : null
                    };
         }
 

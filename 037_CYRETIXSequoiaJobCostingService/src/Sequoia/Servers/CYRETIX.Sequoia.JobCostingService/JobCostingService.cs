@@ -4,24 +4,16 @@ using System.Globalization;
 using System.Linq;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Common.AopPatterns.WorkerThreadPool.WorkerThreadPool;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.DataEntities;
 using CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation;
-using CYRETIX.Sequoia.JobCostingService.HoldingAccount;
 using CYRETIX.Sequoia.JobCostingService.JobCostingHeaderDefaulter.Interfaces;
 using CYRETIX.Sequoia.JobCostingService.Model;
-using CYRETIX.Sequoia.JobCostingService.NextChargeIdGenerator;
 using CYRETIX.Sequoia.JobCostingService.ProfitAndLossImplementation;
-using CYRETIX.Sequoia.JobCostingService.ProfitLoss;
 using CYRETIX.Sequoia.JobCostingService.SalesInvoiceImplementation;
-using CYRETIX.Sequoia.JobCostingService.SetJobCostingHeaderRejected;
-using CYRETIX.Sequoia.JobCostingService.SetJobCostingHeaderStatus;
-using CYRETIX.Sequoia.JobCostingService.UpdateJobCostingHeader;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
@@ -38,8 +30,6 @@ namespace CYRETIX.Sequoia.JobCostingService
 
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common;
-    using CYRETIX.Sequoia.Common.Domain.Request;
-    using CYRETIX.Sequoia.Common.Domain.ServerClients.LookupServiceClient.Model;
     using CYRETIX.Sequoia.Service.Contracts.CommonDto.Mappers;
 
     /// <summary>
@@ -223,7 +213,7 @@ namespace CYRETIX.Sequoia.JobCostingService
         /// <returns>
         /// Returns an instance of type BuildConsolidatedSalesInvoiceResponse.
         /// </returns>
-        public BuildConsolidatedSalesInvoiceResponse BuildConsolidatedSalesInvoiceForAccount(
+        public BuildConsolidatedSalesInvoiceResponse BuildConsolidatedSalesInvoice(
             BuildConsolidatedSalesInvoiceRequest request)
         {
             var invoiceeAccount = request.Invoicee.ToDomain(m_DomainEntitiesProvider);

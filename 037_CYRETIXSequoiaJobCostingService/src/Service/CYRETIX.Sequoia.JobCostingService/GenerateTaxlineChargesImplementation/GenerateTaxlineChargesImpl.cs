@@ -593,7 +593,7 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
                 Sender = "JobCostingService",
                 EventOperation = "chargeLinesSavedEvent",
                 Recepient = "multicast",
-                Content = args.BinarySerializeObject()
+                Content = CYRETIX.Common.Utilities.BinarySerializeObject(args)
             };
             PublisherService.PublishMessageSync(message);
         }

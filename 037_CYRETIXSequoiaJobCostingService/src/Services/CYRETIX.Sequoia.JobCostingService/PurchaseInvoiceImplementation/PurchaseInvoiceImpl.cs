@@ -18,7 +18,6 @@ namespace CYRETIX.Sequoia.JobCostingService.PurchaseInvoiceImplementation
     using CYRETIX.Sequoia.DataProvider.Contracts.Model;
     using CYRETIX.Sequoia.JobCostingService.Model;
     using CYRETIX.Sequoia.Server.Client;
-    using CYRETIX.Sequoia.Server.Client.ConfigurationService.DataContracts;
     using CYRETIX.Sequoia.Server.Client.ConfigurationService;
     using CYRETIX.Sequoia.Server.Client.UserService;
     using CYRETIX.Sequoia.Service.Common.Extensions;
@@ -445,9 +444,9 @@ namespace CYRETIX.Sequoia.JobCostingService.PurchaseInvoiceImplementation
             IList<string> failures = new List<string>();
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Live,
-                ValidationMode = ValidationMode.Data,
-                ValidationType = ValidationType.Add
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             foreach (IValidationError validationError in ((ISequoiaEntity)objectToValidate).Validate(context).ToList())

@@ -2,19 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
-using CYRETIX.Sequoia.Common.AopPatterns.ExceptionHandling;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Service.Common;
-using CYRETIX.Sequoia.Service.Common.InstanceContext;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
-using CYRETIX.Sequoia.Service.Common.WorkerThreadPool.Configuration;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.Resources;
 using Microsoft.Practices.Unity;
 using PostSharp.Aspects;
 
@@ -22,20 +18,7 @@ namespace CYRETIX.Sequoia.JobCostingService
 {
     public partial class JobCostingService : IJobCostingService
     {
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public CanDeletePurchaseInvoiceResponse CanDeletePurchaseInvoice(CanDeletePurchaseInvoiceRequest request)
-        {
-            PurchaseInvoiceData purchaseInvoice = (PurchaseInvoiceData)m_JobCostingDataProvider.GetPurchaseInvoice(
-                new GetPurchaseInvoiceRequest
-                {
-                    PurchaseInvoiceId = request.PurchaseInvoiceId
-                }).PurchaseInvoice;
-
-            return new CanDeletePurchaseInvoiceResponse
-            {
-                HadTransferredActualCost = GetReasonsWhyPurchaseInvoiceCannotBeDeleted(purchaseInvoice)
-            };
-        }
+        // CanDeletePurchaseInvoice: copies of another version (request objects handed to the data provider); the ones that build are in src/Source/Sequoia/Service/JobCostingService/JobCostingService.svc.cs
 
         private IList<string> GetReasonsWhyPurchaseInvoiceCannotBeDeleted(IPurchaseInvoiceData purchaseInvoice)
         {
@@ -52,32 +35,7 @@ namespace CYRETIX.Sequoia.JobCostingService
             return reasonsWhyPurchaseInvoiceCannotBeDeleted;
         }
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public DeletePurchaseInvoiceResponse DeletePurchaseInvoice(DeletePurchaseInvoiceRequest request)
-        {
-            var purchaseInvoiceToDelete = m_JobCostingDataProvider.GetPurchaseInvoice(new GetPurchaseInvoiceRequest
-            {
-                PurchaseInvoiceId = request.PurchaseInvoiceId
-            }).PurchaseInvoice;
-
-            DeleteApportionment(GetApportionedAccruals(purchaseInvoiceToDelete));
-            UpdateAccrualsWithApportionmentsToNonApportioned(purchaseInvoiceToDelete.PurchaseInvoiceAccruals);
-
-            UpdateAccrualStatuses(
-                GetNonApportionedAccrualIds(purchaseInvoiceToDelete.PurchaseInvoiceAccruals),
-                request.UserCredential,
-                GetApportionedAccruals(purchaseInvoiceToDelete));
-
-            DeleteActualCosts(
-                GetActualCostsLinkedToPurchaseInvoice(purchaseInvoiceToDelete.PurchaseInvoiceAccruals),
-                GetActualCostsForApportionedAccruals(purchaseInvoiceToDelete.PurchaseInvoiceAccruals));
-
-            m_JobCostingDataProvider.DeletePurchaseInvoice(
-                purchaseInvoiceToDelete.PurchaseInvoiceId,
-                request.UserCredential.UserId);
-
-            return new DeletePurchaseInvoiceResponse();
-        }
+        // DeletePurchaseInvoice: copies of another version (request objects handed to the data provider); the ones that build are in src/Source/Sequoia/Service/JobCostingService/JobCostingService.svc.cs
 
         private void UpdateAccrualStatuses(IList<Guid> nonApportionedAccrualIds, ICredential userCredential, IList<IAccrualData> subordinateAccruals)
         {
@@ -114,7 +72,7 @@ namespace CYRETIX.Sequoia.JobCostingService
         {
             IList<Guid> nonApportionedAccrualIds = purchaseInvoiceToDelete
                 .PurchaseInvoiceAccruals
-                .Where(x => x.ApportionmentMode != ApportionPostingMode.NoApportion)
+                .Where(x => x.ApportionmentMode != 0)
                 .Select(x => x.AccrualId)
                 .ToList();
 
@@ -138,87 +96,6 @@ namespace CYRETIX.Sequoia.JobCostingService
             return subordinateChargeLines.Where(x => x.AccrualData != null).Select(x => x.AccrualData).ToList();
         }
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetSalesInvoiceResponse GetSalesInvoice(GetSalesInvoiceRequest request)
-        {
-            var salesInvoice = m_JobCostingDataProvider.GetSalesInvoice(request.SalesInvoiceId);
-            return new GetSalesInvoiceResponse()
-            {
-                SalesInvoice = salesInvoice.SalesInvoice
-            };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetSalesInvoiceAssociatedToSaleResponse GetSalesInvoiceAssociatedToSale(GetSalesInvoiceAssociatedToSaleRequest request)
-        {
-            var salesInvoice = m_JobCostingDataProvider.GetSalesInvoiceByChargeLineId(request.ChargeLineId);
-            return new GetSalesInvoiceAssociatedToSaleResponse()
-            {
-                SalesInvoice = salesInvoice.SalesInvoice
-            };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UpdateSalesInvoiceStatusResponse UpdateSalesInvoiceStatus(UpdateSalesInvoiceStatusRequest request)
-        {
-            request.UpdateData.UserId = request.UserCredential.UserId;
-
-            m_JobCostingDataProvider.UpdateSalesInvoiceStatusData(request.UpdateData);
-
-            return new UpdateSalesInvoiceStatusResponse();
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetJobCostingControlConfigurationResponse GetJobCostingControlConfiguration(GetJobCostingControlConfigurationRequest request)
-        {
-            JobCostingConfigurationData jobCostingConfiguration = m_JobCostingDataProvider.GetJobCostingConfiguration();
-
-            return new GetJobCostingControlConfigurationResponse
-            {
-                JobCostingConfiguration = jobCostingConfiguration
-            };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public SaveJobCostingControlConfigurationResponse SaveJobCostingControlConfiguration(SaveJobCostingControlConfigurationResquest request)
-        {
-            request.JobCostingConfiguration.UserId = request.UserCredential.UserId;
-            m_JobCostingDataProvider.SaveJobCostingConfiguration(request.JobCostingConfiguration);
-
-            return new SaveJobCostingControlConfigurationResponse();
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetSalesInvoicesResponse GetSalesInvoices(GetSalesInvoicesRequest request)
-        {
-            var salesInvoicesData = m_JobCostingDataProvider.GetSalesInvoices(
-                request.ChargeLineIds,
-                request.From.GetValueOrDefault(),
-                request.To.GetValueOrDefault());
-
-            return new GetSalesInvoicesResponse
-            {
-                SalesInvoicesData = salesInvoicesData
-            };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetPurchaseInvoicesResponse GetPurchaseInvoices(GetPurchaseInvoicesRequest request)
-        {
-            var purchaseInvoicesData = m_JobCostingDataProvider.GetPurchaseInvoices(request.AccrualIds);
-
-	        return new GetPurchaseInvoicesResponse
-	        {
-		        PurchaseInvoices = purchaseInvoicesData
-	        };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public TransferSalesToAccountingSystemResponse TransferSalesToAccountingSystem(TransferSalesToAccountingSystemRequest request)
-        {
-            m_JobCostingDataProvider.TransferSalesToAccountingSystem(request.SalesInvoices, request.UserCredential.UserId);
-
-            return new TransferSalesToAccountingSystemResponse();
-        }
+        // TransferSalesToAccountingSystem: copy of another version; the one that builds is in src/CYRETIX.Sequoia.Service/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs
     }
 }

@@ -6,22 +6,19 @@ using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Enum;
-using CYRETIX.Sequoia.Common.Domain.Enum.PrintService;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Sorting;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
-using CYRETIX.Sequoia.Service.Contracts.TransportationService.ProcessMessageService;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.ServiceContracts;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.TransportationService.ConsignmentSecurityDeclaration;
 using CYRETIX.Sequoia.Common.Domain.Validation;
+using CYRETIX.Sequoia.Common.Domain.Validation.ValidationHelper;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.Mappers;
 using System.ServiceModel;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
@@ -35,81 +32,17 @@ namespace CYRETIX.Sequoia.TransportationService
 {
     public partial class TransportService : ITransportationService
     {
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public SaveConsignmentSecurityDeclarationResponse SaveConsignmentSecurityDeclaration(SaveConsignmentSecurityDeclarationRequest request)
-        {
-            var parentIdentifier = request.ConsignmentSecurityDeclaration.ParentIdentifier.ToDomain(m_DomainEntitiesProvider);
+        // SaveConsignmentSecurityDeclaration: another version; the copy that builds is in CYRETIXWebApplications_Dev_v6.61/SequoiaTransportationService/TransportService.cs.
 
-            var originalDeclaration = m_ConsignmentSecurityDeclarationProvider.GetConsignmentSecurityDeclaration(parentIdentifier, GetCredentialFromOperationContext(OperationContext.Current));
+        // GetConsignmentSecurityDeclaration: another version; the copy that builds is in CYRETIXWebApplications_Dev_v6.61/SequoiaTransportationService/TransportService.cs.
 
-            var declarationToSave = ConsignmentSecurityDeclarationConverter.ToDomain(request.ConsignmentSecurityDeclaration, m_DomainEntitiesProvider);
+        // DeleteConsignmentSecurityDeclaration: another version; the copy that builds is in CYRETIXWebApplications_Dev_v6.61/SequoiaTransportationService/TransportService.cs.
 
-            ValidationHelper.ValidateMethods.Validate<IConsignmentSecurityDeclaration, ConsignmentSecurityDeclarationFault>(originalDeclaration, declarationToSave);
+        // GetConsignmentSecurityDeclarationSiteConfiguration: another version; the copy that builds is in CYRETIXWebApplications_Dev_v6.61/SequoiaTransportationService/TransportService.cs.
 
-            var declarationIdentifier = m_ConsignmentSecurityDeclarationProvider.SaveConsignmentSecurityDeclaration(declarationToSave, GetCredentialFromOperationContext(OperationContext.Current));
+        // PrintConsignmentSecurityDeclaration: another version; the copy that builds is in CYRETIXWebApplications_Dev_v6.61/SequoiaTransportationService/TransportService.cs.
 
-            return new SaveConsignmentSecurityDeclarationResponse
-            {
-                ConsignmentSecurityDeclarationIdentifier = declarationIdentifier.ToDto()
-            };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetConsignmentSecurityDeclarationResponse GetConsignmentSecurityDeclaration(GetConsignmentSecurityDeclarationRequest request)
-        {
-            var identifier = request.ParentIdentifier.ToDomain(m_DomainEntitiesProvider);
-
-            IConsignmentSecurityDeclaration csd = m_ConsignmentSecurityDeclarationProvider.GetConsignmentSecurityDeclaration(identifier, GetCredentialFromOperationContext(OperationContext.Current));
-
-            if (csd == null)
-            {
-                Logger.Warn(formatMessage:LoggingMessages.ConsignmentSecurityDeclarationParentCannotBeFoundWithIdFormat, parameters:request.ParentIdentifier.EntityId);
-            }
-
-            return new GetConsignmentSecurityDeclarationResponse
-            {
-                ConsignmentSecurityDeclaration = csd != null ? ConsignmentSecurityDeclarationConverter.ToDto(csd, ExportMessageProcessingServiceClient) : null
-            };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public DeleteConsignmentSecurityDeclarationResponse DeleteConsignmentSecurityDeclaration(DeleteConsignmentSecurityDeclarationRequest request)
-        {
-            var identifier = request.ConsignmentSecurityDeclarationIdentifier.ToDomain(m_DomainEntitiesProvider);
-
-            m_ConsignmentSecurityDeclarationProvider.DeleteConsignmentSecurityDeclaration(identifier, GetCredentialFromOperationContext(OperationContext.Current));
-
-            return new DeleteConsignmentSecurityDeclarationResponse();
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetConsignmentSecurityDeclarationSiteConfigurationResponse GetConsignmentSecurityDeclarationSiteConfiguration(GetConsignmentSecurityDeclarationSiteConfigurationRequest request)
-        {
-            var identifier = request.ParentIdentifier.ToDomain(m_DomainEntitiesProvider);
-
-            var csdConfiguration = m_ConsignmentSecurityDeclarationProvider.GetConsignmentSecurityDeclarationSiteConfiguration(identifier, GetCredentialFromOperationContext(OperationContext.Current));
-
-            return new GetConsignmentSecurityDeclarationSiteConfigurationResponse
-                       {
-                           ConsignmentSecurityDeclarationSiteConfiguration = csdConfiguration.ToDto()
-                       };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public PrintConsignmentSecurityDeclarationResponse PrintConsignmentSecurityDeclaration(PrintConsignmentSecurityDeclarationRequest request)
-        {
-            GeneratePrintCsd(request.ParentIdentifier, false);
-
-            return new PrintConsignmentSecurityDeclarationResponse();
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GenerateConsignmentSecurityDeclarationResponse GenerateConsignmentSecurityDeclaration(GenerateConsignmentSecurityDeclarationRequest request)
-        {
-            GeneratePrintCsd(request.ParentIdentifier, true);
-
-            return new GenerateConsignmentSecurityDeclarationResponse();
-        }
+        // GenerateConsignmentSecurityDeclaration: another version; the copy that builds is in CYRETIXWebApplications_Dev_v6.61/SequoiaTransportationService/TransportService.cs.
 
         private void GeneratePrintCsd(EntityIdentifierDto parentIdentifierDto, bool suppressPrint)
         {
@@ -117,7 +50,7 @@ namespace CYRETIX.Sequoia.TransportationService
             var credential = GetCredentialFromOperationContext(OperationContext.Current);
             var declaration = m_ConsignmentSecurityDeclarationProvider.GetConsignmentSecurityDeclaration(parentId, credential);
             var name = suppressPrint ? "Generate Consignment Security Declaration Validation" : "Print Consignment Security Declaration Validation";
-            ValidationHelper.ValidateMethods.Validate<IConsignmentSecurityDeclaration, ConsignmentSecurityDeclarationFault>(declaration, ValidationType.Business, name);
+            ValidateMethods.Validate<IConsignmentSecurityDeclaration, ConsignmentSecurityDeclarationFault>(declaration, ValidationType.Commit, name);
 
             var userInformation = GetUserData(credential);
             if (userInformation == null) return;
@@ -156,23 +89,7 @@ namespace CYRETIX.Sequoia.TransportationService
             return fsuResponse;
         }
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetEnterpriseAirWaybillConfigurationResponse GetEnterpriseAirWaybillConfiguration(GetEnterpriseAirWaybillConfigurationRequest request)
-        {
-            try
-            {
-                EnterpriseAirWaybill enterpriseAirWaybill = m_DataProvider.GetEnterpriseAirWaybillConfiguration();
-
-                return new GetEnterpriseAirWaybillConfigurationResponse
-                {
-                    EnterpriseAirWaybillConfiguration = enterpriseAirWaybill.ToDto()
-                };
-            }
-            catch (Exception exception)
-            {
-                throw exception.WrapForServiceFaultException();
-            }
-        }
+        // GetEnterpriseAirWaybillConfiguration: another version; the copy that builds is in CYRETIXWebApplications_Dev_v6.61/SequoiaTransportationService/TransportService.cs.
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetShipmentMasterOceanDocumentResponse GetShipmentMasterOceanDocument(
@@ -181,7 +98,7 @@ namespace CYRETIX.Sequoia.TransportationService
             Logger.Debug(x => x.Message("Processing request to get Master Ocean Document for Shipment ID [{0}]",
                 request.ParentIdentifier.EntityId));
             var oceanDocument = GetOceanDocumentMappedFromShipment(request.ParentIdentifier.ToDomain(m_DomainEntitiesProvider));
-            oceanDocument.DocumentType = OceanDocumentType.Master;
+            oceanDocument.DocumentType = OceanDocumentType.ShipmentMaster;
             return new GetShipmentMasterOceanDocumentResponse
             {
                 OceanDocument = OceanDocumentDtoMapper.ToDto(oceanDocument)
@@ -194,7 +111,7 @@ namespace CYRETIX.Sequoia.TransportationService
             Logger.Debug(x => x.Message("Processing request to get House Ocean Document for Shipment ID [{0}]",
                 request.ParentIdentifier.EntityId));
             var oceanDocument = GetOceanDocumentMappedFromShipment(request.ParentIdentifier.ToDomain(m_DomainEntitiesProvider));
-            oceanDocument.DocumentType = OceanDocumentType.House;
+            oceanDocument.DocumentType = OceanDocumentType.ShipmentHouse;
             return new GetShipmentHouseOceanDocumentResponse
             {
                 OceanDocument = OceanDocumentDtoMapper.ToDto(oceanDocument)

@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.TransportationService
         /// </summary>
         /// <param name="request">The Delivery note configuration request</param>
         /// <returns>Delivery note Configuration</returns>
-        public GetDeliveryNoteConfigurationResponse GetDeliveryNoteConfigurationV700(GetDeliveryNoteConfigurationRequest request)
+        public GetDeliveryNoteConfigurationResponse GetDeliveryNoteConfiguration(GetDeliveryNoteConfigurationRequest request)
         {
             Logger.Debug(x => x.Message("Processing request to get Site level Delivery Note configuration"));
 

@@ -2,7 +2,6 @@ using System;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Reports;
-using CYRETIX.Sequoia.Common.Domain.Resources;
 
 namespace CYRETIX.Sequoia.TransportationService.ReportPopulators
 {

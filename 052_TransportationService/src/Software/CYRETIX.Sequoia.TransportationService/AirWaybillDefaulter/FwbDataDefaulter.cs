@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
 
         public void DefaultData(IAirWaybillHeader header, Guid userId, System.Collections.Generic.IList<ISequoiaEntity> associatedEntities)
         {
-            if(header.Id != Guid.Empty || header.AirWaybillType != AirWaybillType.Standard)
+            if(header.Id != Guid.Empty || header.AirWaybillType != AirWaybillType.Master)
             {
                 return;
             }

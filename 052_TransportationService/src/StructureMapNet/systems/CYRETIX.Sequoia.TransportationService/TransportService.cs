@@ -4,25 +4,21 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Service.Contracts.Modules.Metadata;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Validation.Exceptions;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.ServiceErrorHandling;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.Events.PubSub.Messages;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.ServiceContracts;
 using CYRETIX.Sequoia.TransportationService.Model;
-using CYRETIX.Sequoia.TransportationService.PrintDocuments.CollectionNote;
 
 namespace CYRETIX.Sequoia.TransportationService
 {

@@ -5,21 +5,16 @@ using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Common.Contracts.Enum.DocumentStore;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.DocumentStore;
-using CYRETIX.Sequoia.Common.Domain.Entities.FileUpload;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Http.Client;
 using CYRETIX.Sequoia.Common.Msmq;
 using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts;
 using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts.RequestFactory;
-using HeliosMessageHeader = CYRETIX.Sequoia.Common.Domain.Events.HeliosMessageHeader;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.DocumentStoreService;
-using CYRETIX.Sequoia.Common.Contracts.Enum.FileUpload;
-using CYRETIX.Sequoia.Common.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using System.IO;
 using Newtonsoft.Json;
@@ -81,7 +76,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
             {
                 Logger.Debug(x => x.Message("Failed to fetch Document from Document Store"));
 
-                messagePayload.CommunicationType = MessageCommunicationType.Error;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
 
                 return;
@@ -99,7 +94,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 Logger.Error(x => x.Message("Attempt to upload file with filename: [{0}] failed as the file size is greater than 10MB", 
                     messagePayload.GetMetaDataValue("DocumentFilename")).Exception(e));
 
-                messagePayload.CommunicationType = MessageCommunicationType.Error;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
 
                 return;
@@ -142,7 +137,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 {
                     var responseObjectString = await response.Content.ReadAsStringAsync();
                     Logger.Error(x => x.Message("Status Code: [{0}] Response Content: {1}", (int) response.StatusCode, responseObjectString));
-                    messagePayload.CommunicationType = MessageCommunicationType.Error;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                     return messagePayload;
                 }
 
@@ -151,13 +146,13 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 sb.AppendLine(); // empty line before contents
             
                 Logger.Debug(sb.ToString());
-                messagePayload.CommunicationType = MessageCommunicationType.Response;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
                 return messagePayload;
             }
             catch (Exception e)
             {
                 Logger.Error(x => x.Message("error uploading CDS Declaration Document").Exception(e));
-                messagePayload.CommunicationType = MessageCommunicationType.Error;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                 return messagePayload;
             }
         }

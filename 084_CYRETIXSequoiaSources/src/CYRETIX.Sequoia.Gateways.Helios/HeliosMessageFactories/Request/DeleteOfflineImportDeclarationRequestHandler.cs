@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 return;
             }
             Logger.Debug(x => x.Message("Invoking Http Request Message Builder Factory to get Request message builder with Action Name: [{0}]",MessageActionEnum.DeleteOfflineImportDeclaration));
-            var requestMessageBuilder = m_HttpRequestMessageBuilderFactory.GetHttpRequestMessage(action: MessageActionEnum.DeleteOfflineImportDeclaration);
+            var requestMessageBuilder = m_HttpRequestMessageBuilderFactory.GetHttpRequestMessage(gateway: null, messageCommand: MessageActionEnum.DeleteOfflineImportDeclaration);
             Logger.Debug(x => x.Message("Invoking Http Request Message Builder to Get Http Request Message"));
             var request = requestMessageBuilder.GetHttpRequestMessage(messagePayload);
 
@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 var response = await m_Client.SendAsync(requestMessage);
                 if (!response.IsSuccessStatusCode)
                 {
-                    messagePayload.CommunicationType = MessageCommunicationType.ExceptionInCommunication;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                     var responseObjectString = await response.Content.ReadAsStringAsync();
                     Logger.Error(x => x.Message($"Status Code: [{(int) response.StatusCode}] Response Content: {responseObjectString}"));
                 }
@@ -88,13 +88,13 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                     result.AppendLine($"Response status: {(int) response.StatusCode}");
                     result.AppendLine();
                     Logger.Debug(result.ToString());
-                    messagePayload.CommunicationType = MessageCommunicationType.SetDataFlagTrue;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
                 }
             }
             catch (Exception e)
             {
                 Logger.Error(x => x.Message("error saving declaration").Exception(e));
-                messagePayload.CommunicationType = MessageCommunicationType.ExceptionInCommunication;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
             }
         }
 

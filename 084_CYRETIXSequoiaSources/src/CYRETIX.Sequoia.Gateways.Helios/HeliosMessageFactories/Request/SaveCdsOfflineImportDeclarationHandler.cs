@@ -11,7 +11,6 @@ using CYRETIX.Sequoia.Common.Http.Client;
 using CYRETIX.Sequoia.Common.Msmq;
 using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts;
 using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts.RequestFactory;
-using CYRETIX.Sequoia.Gateways.Helios.SynchronousMessageFactory;
 using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
@@ -38,8 +37,8 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
             if (messagePayload == null) return;
 
             var requestMessage = m_HttpRequestMessageBuilderFactory
-                .GetHttpRequestMessage(actionEnum: MessageActionEnum.SaveCdsOfflineImportDeclaration)
-                .GetHttpRequestMessage(heliosMessagePayload: messagePayload);
+                .GetHttpRequestMessage(gateway: null, messageCommand: MessageActionEnum.SaveCdsOfflineImportDeclaration)
+                .GetHttpRequestMessage(messagePayload: messagePayload);
 
             if (requestMessage == null) return;
 
@@ -59,7 +58,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
 
                 if (!response.IsSuccessStatusCode)
                 {
-                    messagePayload.CommunicationType = MessageCommunicationType.Response;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                     var responseObjectString = await response.Content.ReadAsStringAsync();
 
                     Logger.Error(x => x.Message($"Status Code: [{(int)response.StatusCode}] Response Content: {responseObjectString}"));
@@ -77,7 +76,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
             catch (Exception e)
             {
                 Logger.Error(x => x.Message("error saving declaration").Exception(e));
-                messagePayload.CommunicationType = MessageCommunicationType.Response;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
             }
         }
 

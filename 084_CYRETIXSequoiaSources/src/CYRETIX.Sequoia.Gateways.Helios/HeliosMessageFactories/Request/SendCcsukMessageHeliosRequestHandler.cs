@@ -61,7 +61,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
 				if (!response.IsSuccessStatusCode)
 				{
 					Logger.Error(x => x.Message($"Status Code: [{(int)response.StatusCode}] Response Content: {responseObjectString}"));
-					messagePayload.CommunicationType = MessageCommunicationType.Error;
+					messagePayload.CommunicationType = MessageCommunicationType.RequestError;
 				}
 				else
 				{
@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
 					}
 
 					Logger.Debug(messageBuilder.ToString());
-					messagePayload.CommunicationType = MessageCommunicationType.Acknowledgement;
+					messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
 				}
 
 				PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
 			catch (Exception e)
 			{
 				Logger.Error(x => x.Message("error sending Ccsuk message").Exception(e));
-				messagePayload.CommunicationType = MessageCommunicationType.Error;
+				messagePayload.CommunicationType = MessageCommunicationType.RequestError;
 				PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
 			}
 		}

@@ -93,7 +93,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                     }
 
                     Logger.Debug(messageResult.ToString());
-                    messagePayload.CommunicationType = Common.Domain.Enum.MessageCommunicationType.Communicated;
+                    messagePayload.CommunicationType = Common.Domain.Enum.MessageCommunicationType.RequestSuccess;
                 }
 
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
@@ -101,7 +101,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
             catch (Exception e)
             {
                 Logger.Error(x => x.Message("error sending declaration").Exception(e));
-                messagePayload.CommunicationType = Common.Domain.Enum.MessageCommunicationType.AcknowledgementFailed;
+                messagePayload.CommunicationType = Common.Domain.Enum.MessageCommunicationType.RequestError;
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
             }
         }
@@ -119,7 +119,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                     var responseObjectString = await response.Content.ReadAsStringAsync();
 
                     Logger.Error(x => x.Message("Status Code: [{0}] Response Content: {1}", (int)response.StatusCode, responseObjectString));
-                    messagePayload.CommunicationType = Common.Domain.Enum.MessageCommunicationType.AcknowledgementFailed;
+                    messagePayload.CommunicationType = Common.Domain.Enum.MessageCommunicationType.RequestError;
                     return false;
                 }
 
@@ -128,13 +128,13 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 messageResult.AppendLine();
 
                 Logger.Debug(messageResult.ToString());
-                messagePayload.CommunicationType = Common.Domain.Enum.MessageCommunicationType.Communicated;
+                messagePayload.CommunicationType = Common.Domain.Enum.MessageCommunicationType.RequestSuccess;
                 return true;
             }
             catch (Exception e)
             {
                 Logger.Error(x => x.Message("error saving NCTS declaration").Exception(e));
-                messagePayload.CommunicationType = Common.Domain.Enum.MessageCommunicationType.AcknowledgementFailed;
+                messagePayload.CommunicationType = Common.Domain.Enum.MessageCommunicationType.RequestError;
                 return false;
             }
         }

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Http.Client;
 using CYRETIX.Sequoia.Common.Http.Configuration;
-using CYRETIX.Sequoia.Common.ServiceReferences;
 using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Notification

@@ -3,9 +3,6 @@ using System.Threading.Tasks;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Msmq;
-using CYRETIX.Sequoia.Common.Msmq.Reception;
-using CYRETIX.Sequoia.Common.Msmq.Values;
-using CYRETIX.Sequoia.Og.Meta.EmailAddresses;
 
 namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Notification
 {

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.InternalCommunication;
 using CYRETIX.Sequoia.Common.Http.Client;
 using CYRETIX.Sequoia.Common.Http.Configuration;
 using CYRETIX.Sequoia.Common.Msmq;
@@ -49,7 +48,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Notification
                 return;
             }
 
-            messagePayload.CommunicationType = MessageCommunicationType.HeliosExport;
+            messagePayload.CommunicationType = MessageCommunicationType.NotificationResponse;
             messagePayload.MessageContent = exportMessageContent;
 
             //Send to Message processing Engine

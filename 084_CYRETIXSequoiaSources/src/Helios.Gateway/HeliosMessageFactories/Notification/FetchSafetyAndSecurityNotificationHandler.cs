@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Notification
                 return;
             }
 
-            messagePayload.CommunicationType = MessageCommunicationType.Xml;
+            messagePayload.CommunicationType = MessageCommunicationType.NotificationResponse;
             messagePayload.MessageContent = res;
 
             Logger.Info(

@@ -6,8 +6,6 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Http.Client;
 using CYRETIX.Sequoia.Common.Msmq;
-using CYRETIX.Sequoia.Gateways.Helios.Event.MessagePublisher;
-using CYRETIX.Sequoia.Gateways.Helios.HeliosConfiguration;
 using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts;
 using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts.RequestFactory;
 using Microsoft.Practices.Unity;
@@ -61,7 +59,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
 
                 if (!response.IsSuccessStatusCode)
                 {
-                    messagePayload.CommunicationType = CYRETIX.Sequoia.Common.Domain.Enum.MessageCommunicationType.Failure;
+                    messagePayload.CommunicationType = CYRETIX.Sequoia.Common.Domain.Enum.MessageCommunicationType.RequestError;
                     Logger.Error(x => x.Message("Status Code: [{0}] Response Content: {1}", (int)response.StatusCode, responseObjectString));
                     return;
                 }
@@ -74,12 +72,12 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 sb.AppendLine();
                 Logger.Debug(sb.ToString());
 
-                messagePayload.CommunicationType = CYRETIX.Sequoia.Common.Domain.Enum.MessageCommunicationType.Success;
+                messagePayload.CommunicationType = CYRETIX.Sequoia.Common.Domain.Enum.MessageCommunicationType.RequestSuccess;
             }
             catch (Exception e)
             {
                 Logger.Error(x => x.Message("error saving declaration").Exception(e));
-                messagePayload.CommunicationType = CYRETIX.Sequoia.Common.Domain.Enum.MessageCommunicationType.Failure;
+                messagePayload.CommunicationType = CYRETIX.Sequoia.Common.Domain.Enum.MessageCommunicationType.RequestError;
             }
         }
 

@@ -10,8 +10,6 @@ namespace CYRETIX.Sequoia.Gateways.Helios
     /// <summary>
     /// Handling of requests at service layer for Nctss
     /// </summary>
-    [ServiceBoundaryErrorHandler]
-    [System.ServiceModel.ServiceBehaviorAttribute(InstanceContextMode = System.ServiceModel.InstanceContextMode.PerCall)]
     public partial class HeliosGatewayService : IHeliosGatewayService
     {
         /// <summary>

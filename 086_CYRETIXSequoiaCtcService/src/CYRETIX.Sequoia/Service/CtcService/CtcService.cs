@@ -32,9 +32,9 @@ namespace CYRETIX.Sequoia.CtcService
                 .Validate(
                     new ValidationContext
                     {
-                        ValidationType = ValidationType.UpdateCtc,
-                        ValidationMode = ValidationMode.Both,
-                        ValidationLevel = ValidationLevel.Business | ValidationLevel.Xsd
+                        ValidationType = ValidationType.Commit,
+                        ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                        ValidationLevel = ValidationLevel.Error
                     })
                 .ToList();
 
@@ -54,9 +54,9 @@ namespace CYRETIX.Sequoia.CtcService
                 .Validate(
                     new ValidationContext
                     {
-                        ValidationType = ValidationType.UpdateCtc,
-                        ValidationMode = ValidationMode.Both,
-                        ValidationLevel = ValidationLevel.Business | ValidationLevel.Xsd
+                        ValidationType = ValidationType.Commit,
+                        ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                        ValidationLevel = ValidationLevel.Error
                     })
                 .ToList();
 

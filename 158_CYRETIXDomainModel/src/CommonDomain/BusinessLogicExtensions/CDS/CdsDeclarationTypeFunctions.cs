@@ -15,12 +15,12 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS
       get { return m_ImportDeclarationTypes; }
     }
 
-    public static bool IsDeclarationImportType(Guid declarationTypeId)
+    public static bool IsDeclarationImportType(this Guid declarationTypeId)
     {
       return m_ImportDeclarationTypes.Contains(declarationTypeId);
     }
 
-    public static bool IsDeclarationExportType(Guid declarationTypeId)
+    public static bool IsDeclarationExportType(this Guid declarationTypeId)
 		{
 			return m_ExportDeclarationTypes.Contains(declarationTypeId);
 		}

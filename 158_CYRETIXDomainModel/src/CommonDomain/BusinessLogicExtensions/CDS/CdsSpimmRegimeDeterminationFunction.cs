@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS
 
   public static class CdsSpimmRegimeDeterminationFunction
   {
-    public static bool IsSpimmDeclaration(ICdsDeclarationItem cdsDeclarationItem)
+    public static bool IsSpimmDeclaration(this ICdsDeclarationItem cdsDeclarationItem)
     {
       var specialFiscalCode = cdsDeclarationItem?.AdditionalProcedureCodes?.FirstOrDefault(x => SpimmDeclarationIdentieriers.Contains(x.Code))?.Code;
       var specialFiscalCodeIsOk = !string.IsNullOrEmpty(specialFiscalCode);

@@ -5,25 +5,16 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 	using System.ServiceModel;
 	using System.Linq;
 	using CYRETIX.Common.Logging;
-	using CYRETIX.Common.ServiceStack.ServiceStackContracts;
-	using CYRETIX.Sequoia.Common.AopPatterns.DatabaseTransactionManagement;
-	using CYRETIX.Sequoia.Common.AopPatterns.ServiceStackManagement;
 	using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-	using CYRETIX.Sequoia.Common.Domain.Entities.Message;
 	using CYRETIX.Sequoia.Common.Domain.Events;
 	using CYRETIX.Sequoia.Common.Domain.Factories;
-	using CYRETIX.Sequoia.Common.Domain.Pubsub.Messaging;
-	using CYRETIX.Sequoia.Common.Query.Contracts;
 	using CYRETIX.Sequoia.DataProvider.Contracts;
 	using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 	using CYRETIX.Sequoia.Server.Client.DepService;
 	using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 	using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
 	using CYRETIX.Sequoia.Server.Client.JobService;
-	using CYRETIX.Sequoia.Common.Domain.Events.Cds;
-	using CYRETIX.Sequoia.Service.Common.ErrorManagement;
 	using CYRETIX.Sequoia.Service.Common.FaultHandling;
-	using CYRETIX.Sequoia.Service.Common.PubSub;
 	using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
 	using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
 	using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
@@ -35,37 +26,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 	{
 		#region Methods
 
-		/// <summary>
-		///     Deletes Cds declarations specified in the request.
-		/// </summary>
-		/// <param name="request"> CDS declaration request. </param>
-		/// <returns>The response to request to delete the cds declaration.</returns>
-		[OperationBehavior(TransactionScopeRequired = true)]
-		public DeleteCdsDeclarationResponse DeleteCdsDeclaration(DeleteCdsDeclarationRequest request)
-		{
-			var offlineExportAssociatedDeclaration = m_DataProvider.GetCdsDeclarationData(request.DeclarationFriendlyId);
-			if (offlineExportAssociatedDeclaration.IsAssociatedWithOfflineExportDeclaration)
-			{
-				DeleteOfflineExportAssociatedDeclaration(request, offlineExportAssociatedDeclaration);
-			}
-
-			ProcessRemovalOfDepHeaderRecord(request.DeclarationIdentifier);
-
-			Logger.Debug(c => c.Message("Calling Job service to delete job linked with CDS declaration"));
-
-			var declarationIdentifier = request.DeclarationIdentifier;
-			var declarationId = m_DataProvider.FindCdsDeclaration(declarationIdentifier.Id);
-			var cdsDeclarationIdentifier = m_DomainEntitiesProvider.MakeEntityIdentifier<ICdsDeclaration>(declarationId);
-			var jobId = JobServiceClient.GetJobLinkedWithCdsDeclaration(cdsDeclarationIdentifier);
-			if (jobId != null)
-			{
-				JobServiceClient.SetCompletionStateOfJobTask(cdsDeclarationIdentifier, false);
-                PublishPubSubMessage(jobId, MessageType.jobLinksUpdate);
-			}
-
-
-			return new DeleteCdsDeclarationResponse();
-		}
+		// DeleteCdsDeclaration: duplicate of the copy in CYRETIXSequoiaProject/SERVICES/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
 		/// <summary>
 		/// deletes offline export cds declaration assoicated with supplied declaration 

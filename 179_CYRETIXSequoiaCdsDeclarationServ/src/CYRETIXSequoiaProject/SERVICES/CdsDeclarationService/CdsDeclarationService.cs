@@ -7,34 +7,25 @@ using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.ServiceStack;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Query.MethodSignatures;
-using CYRETIX.Sequoia.Common.TaggingUtilities;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Enums;
 using CYRETIX.Sequoia.Server.Client.MessageProcessingService;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.Events.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.Service.DataContracts;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
-using CYRETIX.Sequoia.Common.AsyncEventService;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.PublisherHub;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
-using CYRETIX.Sequoia.Service.Common.ExceptionHandling;
 using CYRETIX.Sequoia.CdsDeclarationService.CustomExceptions;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Service.Contracts.JobService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.Service.ServiceContracts;
 using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Sequoia.Server.Client.CustomsWarehousingService;
 using CYRETIX.Sequoia.Server.Client.DataWarehouseService;
-using CYRETIX.Sequoia.DataGateway.Contracts.DataProvider.Model;
 
 namespace CYRETIX.Sequoia.CdsDeclarationService
 {

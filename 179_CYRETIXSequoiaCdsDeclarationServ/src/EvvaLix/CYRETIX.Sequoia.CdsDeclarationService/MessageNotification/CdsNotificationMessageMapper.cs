@@ -5,7 +5,6 @@ using CYRETIX.Sequoia.CdsDeclarationService.Model;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using Omu.ValueInjecter;
 using System.Collections.Generic;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.MessageActions;
 
 namespace CYRETIX.Sequoia.CdsDeclarationService.MessageNotification
 {

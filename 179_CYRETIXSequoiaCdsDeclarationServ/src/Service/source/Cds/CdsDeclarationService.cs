@@ -1,35 +1,10 @@
 using System;
 using System.Linq;
-using CYRETIX.Sequoia.Common.Configuration.Cds.ConfigurationSections;
-using CYRETIX.Sequoia.Common.Configuration.Cds.ConfigurationSettings;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Arrival;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.ControlledSubstance.Arrival;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.ControlledSubstance.Departure;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.ControlledSubstance.ExitForHome;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.ControlledSubstance.Cancellation;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.ControlledSubstance.Transportation;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Departure;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.ValueType;
-using CYRETIX.Sequoia.Common.Domain.Messages.Cds.Declaration;
-using CYRETIX.Sequoia.Common.Domain.Value.Cds;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.DataProvider.Contracts.Repository;
-using CYRETIX.Sequoia.Client.Service.Contracts.CdsService;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.Arrival.ControlledSubtance;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.Arrival.Standard;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.Cancellation;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.CommonDataContracts.ControlledSubstance;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.CommonDataContracts.ControlledSubstance.Traders;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.Departure.ControlledSubtance;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.Departure.Standard;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.ExitForHome;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.ISafetyAndSecurity;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SafetyAndSecurity;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.Transportation;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DocumentRequest.Schemes;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.Error.Dto;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
@@ -39,9 +14,6 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using System.ServiceModel;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.Model.Arrivals.Standard;
-using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts.Declaration.Standard.Arrival;
-using Acknowledgement = CYRETIX.Sequoia.Common.Domain.Entities.Cds.Acknowledgement;
 
 namespace CYRETIX.Sequoia.CdsDeclarationService
 {

@@ -26,7 +26,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 {
     public partial class CdsDeclarationService : ICdsDeclarationService
     {
-        public GetCdsOfflineDeclarationInformationResponse GetCdsOfflineDeclarationInformation(
+        public GetCdsOfflineDeclarationInformationResponse GetCdsOfflineExportDeclarationInformation(
             GetCdsOfflineDeclarationInformationRequest request)
         {
             Logger.Debug(x => x.Message("Processing request to get CDS Offline Declaration Information"));
@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
                 {
                     foreach(IEntityIdentifier declarationToUpdate in declarationsToUpdate)
                     {
-                        this.UpdateCdsDeclarationDataWarehouseDb(declarationToUpdate);
+                        UpdateCdsDeclarationDataWarehouseDb(declarationToUpdate);
                     }
                 });
             return new UpdateDataWarehouseCdsDeclarationsResponse();

@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 
         }
 
-        public JobAssociationInformationResponse GetJobAssociationInformationForCds(JobAssociationInformationRequest request)
+        public JobAssociationInformationResponse GetJobAssociationInformation(JobAssociationInformationRequest request)
         {
             Logger.Debug(x=>x.Message("Received a request to GetJobAssociation for Cds Declaration with ID: [{0}]",request.DeclarationIdentifier.EntityId));
 
@@ -183,7 +183,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             };
         }
 
-        public GetCdsDeclarationStateResponse GetDeclarationState(GetCdsDeclarationStateRequest request)
+        public GetCdsDeclarationStateResponse GetCdsDeclarationState(GetCdsDeclarationStateRequest request)
         {
             if (string.IsNullOrEmpty(request.LocalReferenceNumber))
             {

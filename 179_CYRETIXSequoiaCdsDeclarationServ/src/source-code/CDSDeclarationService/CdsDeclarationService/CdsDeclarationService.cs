@@ -1,6 +1,5 @@
 using System;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Util.Extensions;
 using CYRETIX.Sequoia.CdsDeclarationService.Impl;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.CdsDeclarationService.Model;

@@ -4,60 +4,35 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.ServiceModel;
 using System.Threading;
-using CYRETIX.Common.Configuration;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Service.Contracts.AlertService.DomainContracts;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.AopPatterns.Attributes;
 using CYRETIX.Sequoia.Common.Domain;
-using CYRETIX.Sequoia.Common.Domain.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Messages.State.ServiceBus.Domain;
-using CYRETIX.Sequoia.Common.Domain.Events.DataTransferObjects;
-using CYRETIX.Sequoia.Common.Domain.Messages.State.ServiceBus.Domain.Cds.Jobs;
-using CYRETIX.Sequoia.Common.Domain.Serialization.Xml;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Server.Client;
-using CYRETIX.Sequoia.Server.Client.Alert;
-using CYRETIX.Sequoia.Server.Client.AliasService;
-using CYRETIX.Sequoia.Server.Client.CdsConfigurationService;
-using CYRETIX.Sequoia.Server.Client.CdsLinkedAssignmentService;
-using CYRETIX.Sequoia.Server.Client.CdsRetry;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
 using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Server.Client.MessageLogService;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
-using CYRETIX.Sequoia.Server.Client.Save;
-using CYRETIX.Sequoia.Server.Client.SystemParameterService;
-using CYRETIX.Sequoia.Server.Client.UserInformationService;
-using CYRETIX.Sequoia.Server.Client.VersionControlService;
-using CYRETIX.Sequoia.Server.Helpers.ExtensionMethods;
 using CYRETIX.Sequoia.Service.Common;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Contracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.Declaration;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SafetyAndSecurity;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.MessageLogService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.MessageLogService.Dto;
-using CYRETIX.Sequoia.Service.Contracts.NotificationService.DataContracts.Alert;
-using CYRETIX.Sequoia.Service.Contracts.Resources;
 using Microsoft.Practices.Unity;
-using TraderItemInformationRequest = CYRETIX.Sequoia.Common.Domain.Events.DataTransferObjects.TraderItemInformationRequest;
-using CYRETIX.Sequoia.Server.Client.NetworkFileCopier;
 
 namespace CYRETIX.Sequoia.CdsDeclarationService
 {
-    [WorkerThreadPool.WorkerThreadPoolBehavior]
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-    [ServiceBoundaryErrorHandler]
+    // the class attributes stand once, in CdsDeclarationService/CdsDeclarationService/CdsDeclarationService.cs
     public partial class CdsDeclarationService : ICdsDeclarationService
     {
         private void CreateMessageLog(string messageType, ICredential currentUserCredential, string gateway, string messagePayload, string messageState, Guid? entityId, string entityType)

@@ -1,7 +1,6 @@
 namespace CYRETIX.Sequoia.NctsService.Mappers
 {
     using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-    using CYRETIX.Sequoia.Client.Service.Contracts.Lookup.Requests;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
     using CYRETIX.Sequoia.Common.Domain.Factories;

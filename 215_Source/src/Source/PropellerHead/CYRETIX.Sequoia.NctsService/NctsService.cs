@@ -4,18 +4,12 @@ using System.Transactions;
 
 using System.Data;
 using System.ServiceModel;
-using CYRETIX.Common.Debugging.Assertions;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Queries;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Common.Helpers.TaggedData;
-using CYRETIX.Sequoia.Common.Metadata;
-using CYRETIX.Sequoia.Common.Validation.Builders;
 using CYRETIX.Sequoia.DataProvider.Contracts;
-using CYRETIX.Sequoia.DataProvider.Contracts.Args.Ncts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Enums;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.NctsService.Mappers;
@@ -26,16 +20,10 @@ using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.Dto;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.Enums;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts;
-using CYRETIX.SecureEvent.Service.Contracts.SecureEventService.DataContracts.ForeignUsers;
 using CYRETIX.Common.Logging;
-using CYRETIX.SecureEvent.Service.Contracts.SecureEventService.DataContracts.NctsDeclaration;
 using CYRETIX.Sequoia.Common.Domain.Validation.Attributes;
-using CYRETIX.Sequoia.Common.Prototyping;
-using CYRETIX.Sequoia.NctsService.Validation;
-using ValidationMessages = CYRETIX.Sequoia.Common.Domain.Validation.ValidationMessages;
 
 namespace CYRETIX.Sequoia.NctsService
 {

@@ -16,7 +16,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
-using CYRETIX.Sequoia.Legacy.Contracts.Enums;
 using CYRETIX.Sequoia.NctsService.Impl.CalculatPotentialDutyVatImpl;
 using CYRETIX.Sequoia.NctsService.Mappers;
 using CYRETIX.Sequoia.Server.Client;

@@ -8,6 +8,9 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
         Import,
         Export,
         CdsImport,
-        CdsExport
+        CdsExport,
+        // the worksheet kinds whose masses the CDS worksheet service's column populators (023) keep to 6 decimal places
+        Rms,
+        Valuation
     }
 }

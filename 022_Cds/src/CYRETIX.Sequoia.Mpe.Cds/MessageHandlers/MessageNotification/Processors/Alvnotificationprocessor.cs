@@ -2,13 +2,10 @@ namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification.Processors
 {
     using Microsoft.Practices.Unity;
 
-    using CYRETIX.Sequoia.Client.Service.Contracts.PubSub;
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Events;
-    using CYRETIX.Sequoia.Service.Contracts.Directory;
 
-    using Common.AopPatterns.Exceptions;
 
     public class AlvNotificationProcessor : NotificationProcessorBase
     {

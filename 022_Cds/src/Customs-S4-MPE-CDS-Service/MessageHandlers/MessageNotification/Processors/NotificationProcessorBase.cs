@@ -1275,7 +1275,7 @@ namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification.Processors
             return userInformation.Id;
         }
 
-        protected void GenerateImportDeclarationReport(IEntityIdentifier entityIdentifier, bool isPreLodged)
+        protected void GenerateImportDeclarationReport(IEntityIdentifier entityIdentifier, bool isPreLodged = false)
         {
             PerformActionUsingRetryMechanism(() => CdsDeclarationServiceClient.GenerateImportDeclarationReport(entityIdentifier,
                 new GenerateImportDeclarationReportSettings
@@ -1285,7 +1285,7 @@ namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification.Processors
                 }), "Generate Import Declaration Report");
         }
 
-        protected void GenerateExportDeclarationReport(IEntityIdentifier entityIdentifier, bool isPreLodged)
+        protected void GenerateExportDeclarationReport(IEntityIdentifier entityIdentifier, bool isPreLodged = false)
         {
             PerformActionUsingRetryMechanism(() => CdsDeclarationServiceClient.GenerateExportDeclarationReport(entityIdentifier,
                 new GenerateExportDeclarationReportSettings
@@ -1315,7 +1315,7 @@ namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification.Processors
             return true;
         }
 
-        public void NotifyUserOfImportantDeclarationStatus(ICdsMessageNotification messageNotification, ICdsDeclaration cdsDeclaration, IEntityIdentifier declarationIdentifier, ICdsDeclarationStatusLookup statusLookup, string messageType, IList<ICdsMessage> cdsMessages)
+        public void NotifyUserOfImportantDeclarationStatus(ICdsMessageNotification messageNotification, ICdsDeclaration cdsDeclaration, IEntityIdentifier declarationIdentifier, ICdsDeclarationStatusLookup statusLookup, string messageType, IList<ICdsMessage> cdsMessages = null)
         {
             var toastCreator = ToastNotificationCreatorFactory.GetProcessor(statusLookup.Id);
             if (toastCreator == null)

@@ -81,7 +81,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService.WorksheetTranslators
                 }
                 else if (fileExtension.Equals(".Xls", StringComparison.InvariantCultureIgnoreCase))
                 {
-                    spreadsheetType = SpreadsheetType.Xls;
+                    spreadsheetType = SpreadsheetType.Biff;
                 }
                 else
                 {
@@ -188,7 +188,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService.WorksheetTranslators
 
         private WorksheetType GetWorksheetType(WorksheetTypeEnum worksheetType)
         {
-            return worksheetType == WorksheetTypeEnum.Collections ? WorksheetType.Collection : WorksheetType.Distribution;
+            return worksheetType == WorksheetTypeEnum.Import ? WorksheetType.Import : WorksheetType.Export;
         }
 
         /// <summary>

@@ -3,8 +3,7 @@ using System.Linq;
 
 namespace CYRETIX.Sequoia.CdsWorksheetService.WorksheetTranslators.ColumnPopulators
 {
-    using CdsWorksheetService.WorksheetTranslators.Interfaces;
-    using Common.Domain.Contracts;
+    using CYRETIX.Sequoia.CdsWorksheetService.WorksheetTranslators.Interfaces;
     using Common.Domain.Entities.CdsWorksheet;
     using Common.Domain.Enum;
     using Common.Domain.Factories;
@@ -46,8 +45,8 @@ namespace CYRETIX.Sequoia.CdsWorksheetService.WorksheetTranslators.ColumnPopulat
 
         public void PopulateRowFromColumn(ICdsWorksheetRow rowToPopulate, IRow currentRow, WorksheetTypeEnum worksheetType, IList<string> validationErrors)
         {
-            var commodityCodeLength = worksheetType == WorksheetTypeEnum.PrimaryWorksheet ? 8 : 10;
-            var regexString = worksheetType == WorksheetTypeEnum.PrimaryWorksheet ? "^[A-Z0-9]{8}$" : "^[A-Z0-9]{10}$";
+            var commodityCodeLength = worksheetType == WorksheetTypeEnum.Export ? 8 : 10;
+            var regexString = worksheetType == WorksheetTypeEnum.Export ? "^[A-Z0-9]{8}$" : "^[A-Z0-9]{10}$";
 
             rowToPopulate.CommodityCode = GetCellValueByMaxLengthMatchingRegex(currentRow, m_CommodityColumnIndex, commodityCodeLength, regexString, validationErrors, "Commodity Code", true);
         }

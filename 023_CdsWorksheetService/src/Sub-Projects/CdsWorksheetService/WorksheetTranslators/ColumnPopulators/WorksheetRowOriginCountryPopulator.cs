@@ -3,8 +3,7 @@ using System.Linq;
 
 namespace CYRETIX.Sequoia.CdsWorksheetService.WorksheetTranslators.ColumnPopulators
 {
-    using CdsWorksheetService.WorksheetTranslators.Interfaces;
-    using Common.Domain.Contracts;
+    using CYRETIX.Sequoia.CdsWorksheetService.WorksheetTranslators.Interfaces;
     using Common.Domain.Entities.CdsWorksheet;
     using Common.Domain.Enum;
     using Common.Domain.Factories;

@@ -14,6 +14,7 @@ using CYRETIX.Sequoia.DataProvider.Contracts;
 using System.Xml.Linq;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using System.Xml.Serialization;
+using IDeclarationItem = CYRETIX.Sequoia.Api.Common.Domain.IDeclarationItem;
 
 namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
 {
@@ -104,11 +105,11 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
 
       if (importDeclaration.transportCountryFecIndicatorSpecified)
       {
-        mappedImportDeclaration.TransportCountryFecFailure = FecFailure.Failed;
+        mappedImportDeclaration.TransportCountryFecFailure = FecFailure.Clearance;
       }
       if (importDeclaration.dispatchCountryFecIndicatorSpecified)
       {
-        mappedImportDeclaration.DispatchCountryFecFailure = FecFailure.Failed;
+        mappedImportDeclaration.DispatchCountryFecFailure = FecFailure.Clearance;
       }
 
       mappedImportDeclaration.FirstDefermentPrefix = importDeclaration.firstDefermentPrefix;
@@ -141,11 +142,11 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
 
       if (exportDeclaration.transportCountryFecIndicatorSpecified)
       {
-        mappedExportDeclaration.TransportCountryFecFailure = FecFailure.Failed;
+        mappedExportDeclaration.TransportCountryFecFailure = FecFailure.Clearance;
       }
       if (exportDeclaration.destinationCountryFecIndicatorSpecified)
       {
-        mappedExportDeclaration.DestinationCountryFecFailure = FecFailure.Failed;
+        mappedExportDeclaration.DestinationCountryFecFailure = FecFailure.Clearance;
       }
 
       mappedExportDeclaration.DispatchCountry = GetCountry(exportDeclaration.dispatchCountry);
@@ -326,15 +327,15 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
     {
       if (importItem.originCountryFecIndicatorSpecified)
       {
-        item.OriginCountryFecFailure = FecFailure.Failed;
+        item.OriginCountryFecFailure = FecFailure.OverriddenByClient;
       }
       if (importItem.netMassFecIndicatorSpecified)
       {
-        item.NetMassFecFailure = FecFailure.Failed;
+        item.NetMassFecFailure = FecFailure.OverriddenByClient;
       }
       if (importItem.supplementaryUnitsFecIndicatorSpecified)
       {
-        item.SupplementaryUnitsFecFailure = FecFailure.Failed;
+        item.SupplementaryUnitsFecFailure = FecFailure.OverriddenByClient;
       }
     }
 
@@ -342,15 +343,15 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
     {
       if (exportItem.destinationCountryFecIndicatorSpecified)
       {
-        item.DestinationCountryFecFailure = FecFailure.Failed;
+        item.DestinationCountryFecFailure = FecFailure.OverriddenByClient;
       }
       if (exportItem.netMassFecIndicatorSpecified)
       {
-        item.NetMassFecFailure = FecFailure.Failed;
+        item.NetMassFecFailure = FecFailure.OverriddenByClient;
       }
       if (exportItem.supplementaryUnitsFecIndicatorSpecified)
       {
-        item.SupplementaryUnitsFecFailure = FecFailure.Failed;
+        item.SupplementaryUnitsFecFailure = FecFailure.OverriddenByClient;
       }
     }
 
@@ -486,12 +487,12 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
 
       gbDeclaration.ValueBuildUp.DiscountCurrency = GetCurrency(valueBuildUp.allowableDiscountCurrency);
 
-      if (valueBuildUp.allowableDiscountSpecified && valueBuildUp.allowableDiscountType == AllowableDiscountType.Deduction)
+      if (valueBuildUp.allowableDiscountSpecified && valueBuildUp.allowableDiscountType == AllowableDiscountType.Item)
       {
         gbDeclaration.ValueBuildUp.DiscountAmount = Convert.ToDecimal(valueBuildUp.allowableDiscount);
       }
 
-      if (valueBuildUp.allowableDiscountSpecified && valueBuildUp.allowableDiscountType == AllowableDiscountType.Rebate)
+      if (valueBuildUp.allowableDiscountSpecified && valueBuildUp.allowableDiscountType == AllowableDiscountType.Percent)
       {
         gbDeclaration.ValueBuildUp.DiscountPercent = Convert.ToDecimal(valueBuildUp.allowableDiscount);
       }
@@ -628,7 +629,7 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
     {
       if (location == null) return null;
 
-      string portQuery = (location.portType == PortType.Air) ? "IataPortCode = '{0}'" : "OceanPortCode = '{0}'";
+      string portQuery = (location.portType == PortType.IATA) ? "IataPortCode = '{0}'" : "OceanPortCode = '{0}'";
 
       return m_LookupService.GetSingleLookup<IUnLocationLookup>(portQuery, location.portCode);
     }

@@ -8,7 +8,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.Service.Contracts.Crm.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;

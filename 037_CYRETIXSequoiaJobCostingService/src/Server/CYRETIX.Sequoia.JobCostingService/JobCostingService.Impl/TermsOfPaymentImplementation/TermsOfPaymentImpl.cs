@@ -77,9 +77,9 @@ namespace CYRETIX.Sequoia.JobCostingService.TermsOfPaymentImplementation
 			IList<string> result = new List<String>();
 			var validationContext = new ValidationContext
 			{
-				ValidationLevel = ValidationLevel.Errors,
-				ValidationMode = ValidationMode.Full,
-				ValidationType = ValidationType.SavingData
+				ValidationLevel = ValidationLevel.Error,
+				ValidationMode = ValidationMode.UpToSpecifiedLevel,
+				ValidationType = ValidationType.Commit
 			};
 
 			var errors = objectToValidate.Validate(validationContext).ToList();

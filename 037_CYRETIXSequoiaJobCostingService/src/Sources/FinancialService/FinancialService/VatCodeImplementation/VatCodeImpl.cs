@@ -92,8 +92,8 @@ namespace CYRETIX.Sequoia.JobCostingService.VatCodeImplementation
             var validationContext = new Common.Domain.Validation.OnDemand.ValidationContext
             {
                 ValidationLevel = ValidationLevel.Error,
-                ValidationMode = ValidationMode.Typed,
-                ValidationType = ValidationType.Create
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationResult = objectToValidate.Validate(validationContext).ToList();

@@ -16,7 +16,6 @@ namespace CYRETIX.Sequoia.TransportationService.OceanDocumentImpl
     using CYRETIX.Sequoia.Server.Client.ConfigurationService;
     using CYRETIX.Sequoia.Server.Client.UserService;
     using CYRETIX.Sequoia.TransportationService.Model;
-    using Extensions;
 
     internal abstract class OceanDocumentMapperBase
     {

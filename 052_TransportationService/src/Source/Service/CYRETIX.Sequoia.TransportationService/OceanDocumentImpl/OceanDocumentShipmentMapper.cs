@@ -15,7 +15,6 @@ namespace CYRETIX.Sequoia.TransportationService.OceanDocumentImpl
     using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
     using CYRETIX.Sequoia.Server.Client.JobService;
     using CYRETIX.Sequoia.Server.Client.Shipment;
-    using Extensions;
 
     internal class OceanDocumentShipmentMapper : OceanDocumentMapperBase
     {
@@ -203,7 +202,7 @@ namespace CYRETIX.Sequoia.TransportationService.OceanDocumentImpl
         {
             IJobServiceClient serviceClient = ServiceClientFactory.GetServiceClient<IJobServiceClient>();
 
-            IJob job = serviceClient.GetJob(jobIdentifier.Id, DomainEntitiesProvider);
+            IJobHeader job = serviceClient.GetJob(jobIdentifier.Id, DomainEntitiesProvider);
 
             return job.JobReference;
         }

@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 if (!response.IsSuccessStatusCode)
                 {
                     Logger.Error(x => x.Message(string.Format("Status Code: [{0}] Response Content: {1}", (int) response.StatusCode, responseObjectString)));
-                    messagePayload.CommunicationType = MessageCommunicationType.Failed;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                     PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
                     return;
                 }
@@ -76,13 +76,13 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 }
 
                 Logger.Debug(responseStringBuilder.ToString());
-                messagePayload.CommunicationType = MessageCommunicationType.Response;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
             }
             catch (Exception e)
             {
                 Logger.Error(x => x.Message("error deleting declaration").Exception(e));
-                messagePayload.CommunicationType = MessageCommunicationType.Failed;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
             }
         }

@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 if (!response.IsSuccessStatusCode)
                 {
                     Logger.Error(x => x.Message(string.Format("Status Code: [{0}] Response Content: {1}", (int)response.StatusCode, responseObjectString)));
-                    messagePayload.CommunicationType = MessageCommunicationType.ZeroCommunication;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                     SetCommunicationFailureDetailsOnMessagePayload(messagePayload, responseObjectString);
                 }
                 else
@@ -75,14 +75,14 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                         stringBuilder.AppendLine($"Status Code: [{responseObject.StatusCode}]");
                     }
                     Logger.Debug(stringBuilder.ToString());
-                    messagePayload.CommunicationType = MessageCommunicationType.SuccessfulCommunication;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
                 }
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
             }
             catch (Exception e)
             {
                 Logger.Error(x => x.Message("error sending unloading remarks").Exception(e));
-                messagePayload.CommunicationType = MessageCommunicationType.ZeroCommunication;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
             }
         }
@@ -98,20 +98,20 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                     var responseObjectString = await response.Content.ReadAsStringAsync();
                     Logger.Error(x => x.Message(string.Format("Status Code: [{0}] Response Content: {1}", (int)response.StatusCode, responseObjectString)));
                     SetCommunicationFailureDetailsOnMessagePayload(messagePayload, responseObjectString);
-                    messagePayload.CommunicationType = MessageCommunicationType.ZeroCommunication;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                     return false;
                 }
                 var stringBuilder = new StringBuilder();
                 stringBuilder.AppendLine($"Response status: {(int)response.StatusCode}");
                 stringBuilder.AppendLine();
                 Logger.Debug(stringBuilder.ToString());
-                messagePayload.CommunicationType = MessageCommunicationType.SuccessfulCommunication;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
                 return true;
             }
             catch (Exception e)
             {
                 Logger.Error(x => x.Message("error saving NCTS unloading remarks").Exception(e));
-                messagePayload.CommunicationType = MessageCommunicationType.ZeroCommunication;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                 return false;
             }
         }

@@ -61,7 +61,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 {
                     Logger.Error(x => x.Message(string.Format("Status Code: [{0}] Response Content: {1}", (int)response.StatusCode, responseObjectString)));
 
-                    messagePayload.CommunicationType = MessageCommunicationType.CommunicationFailure;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestError;
 
                     messagePayload.AddMetaDataValue("ReasonForMessageNotSent", responseObjectString);
                 }
@@ -79,7 +79,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
 
                     Logger.Debug(sb.ToString());
 
-                    messagePayload.CommunicationType = MessageCommunicationType.Acknowledgment;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
                 }
 
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
@@ -88,7 +88,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
             {
                 Logger.Error(x => x.Message("error sending declaration amendment").Exception(e));
 
-                messagePayload.CommunicationType = MessageCommunicationType.CommunicationFailure;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
 
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
             }

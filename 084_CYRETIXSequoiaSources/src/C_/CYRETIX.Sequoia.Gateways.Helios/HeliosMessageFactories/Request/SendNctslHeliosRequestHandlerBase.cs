@@ -8,7 +8,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
     {
         internal void SetCommunicationFailureDetailsOnMessagePayload(HeliosMessagePayload messagePayload, string responseObjectString)
         {
-            messagePayload.CommunicationType = MessageCommunicationType.CommunicationFailure;
+            messagePayload.CommunicationType = MessageCommunicationType.RequestError;
 
             if (!string.IsNullOrEmpty(responseObjectString))
             {

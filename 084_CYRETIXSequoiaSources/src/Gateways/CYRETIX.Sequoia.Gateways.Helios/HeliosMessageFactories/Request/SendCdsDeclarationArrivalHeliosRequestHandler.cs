@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 if (!response.IsSuccessStatusCode)
                 {
                     Logger.Error(x => x.Message("Helios returned Status Code: [{0}] Response Content: [{1}] when attempting to arrive a CDS Declaration", (int)response.StatusCode, responseObjectString));
-                    messagePayload.CommunicationType = MessageCommunicationType.Unsuccessful;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                     messagePayload.AddMetaDataValue("ReasonForMessageNotSent", responseObjectString);
                 }
                 else
@@ -74,13 +74,13 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                     }
 
                     Logger.Debug(x => x.Message("{0}", resultBuilder.ToString()));
-                    messagePayload.CommunicationType = MessageCommunicationType.Succesful;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
                 }
             }
             catch (Exception e)
             {
                 Logger.Error(x => x.Message("An error occured attempting to arrive CDS declaration").Exception(e));
-                messagePayload.CommunicationType = MessageCommunicationType.Unsuccessful;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
             }
         }
 

@@ -46,7 +46,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Notification
                 return;
             }
 
-            messagePayload.CommunicationType = MessageCommunicationType.JsonPayload;
+            messagePayload.CommunicationType = MessageCommunicationType.NotificationResponse;
             messagePayload.MessageContent = operationData;
 
             Logger.Info(x => x.Message("About to send message content with the Helios MessageId:[{0}] to Message Processing Engine queue.", messageId));

@@ -7,27 +7,18 @@ using CYRETIX.Sequoia.Service.Common.Extensions;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CommonDto.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.CommonDto.ValidationFaults;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.ServiceContracts;
-using CYRETIX.Common.Configuration;
-using CYRETIX.Common.DateTime;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.CommonDomainResolver;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Query;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
-using CYRETIX.Sequoia.Common.Domain.Entities.DeclarationPackage;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
-using CYRETIX.Sequoia.Common.Domain.Entities.Guarantee.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
-using CYRETIX.Sequoia.Common.Domain.Entities.SequoiaQuery;
-using CYRETIX.Sequoia.Common.Domain.Enums;
-using CYRETIX.Sequoia.Common.Domain.Enums.DeclarationPackage;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
@@ -36,9 +27,7 @@ using CYRETIX.Sequoia.CtcService.Model.HeliosContracts;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
-using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.ExternalReference;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosQuery;
-using CYRETIX.Sequoia.Server.Client.SyncService;
 using CYRETIX.Sequoia.Server.Client.CacheService;
 using CYRETIX.Sequoia.Server.Client.MessageLogService;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
@@ -46,11 +35,7 @@ using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Sequoia.Server.Client.NctsService;
 using CYRETIX.Sequoia.CtcService.Mappers;
 using Newtonsoft.Json;
-using UpdateTransitDateTimeRequest = CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts.UpdateTransitDateTimeRequest;
-using CYRETIX.Sequoia.Service.Contracts.CtcService.OutputDataContracts;
-using CYRETIX.Sequoia.Common.Domain.FileOperationEventArgs;
 using CYRETIX.Sequoia.CtcService.CtGuaranteeReport;
-using CYRETIX.Common.PdfTools;
 
 namespace CYRETIX.Sequoia.CtcService
 {
@@ -271,9 +256,9 @@ namespace CYRETIX.Sequoia.CtcService
             var domain = request.CtcMovement.ToDomain(m_DomainEntitiesProvider);
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.SaveDecleration,
-                ValidationMode = ValidationMode.InternalOnly,
-                ValidationType = ValidationType.WarningsOnly
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationErrors = domain.Validate(validationContext).ToList();

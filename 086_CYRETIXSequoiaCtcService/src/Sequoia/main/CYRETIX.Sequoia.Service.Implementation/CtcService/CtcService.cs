@@ -1,24 +1,19 @@
 using System;
 using System.Linq;
 using System.ServiceModel;
-using CYRETIX.Common.Dates;
 using CYRETIX.Common.Encryption;
-using CYRETIX.Common.Enumerations;
 using CYRETIX.Common.Extensions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
 using CYRETIX.Sequoia.Common.Domain;
-using CYRETIX.Sequoia.Common.Domain.BusinessObjects;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
-using CYRETIX.Sequoia.Json;
 using CYRETIX.Sequoia.Service.Common.Authorization;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.SecurityTokenService.ServiceContracts;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.SequoiaContracts;
 
 namespace CYRETIX.Sequoia.CtcService

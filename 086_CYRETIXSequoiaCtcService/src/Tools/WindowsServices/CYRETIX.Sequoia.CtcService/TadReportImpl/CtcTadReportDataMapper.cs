@@ -4,6 +4,7 @@ using CYRETIX.Sequoia.Common.Domain.Reports.CtcTad;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration;
+using Ncts5GoodsLocationHeliosDto = CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Ncts5GoodsLocationHeliosDto;
 
 namespace CYRETIX.Sequoia.CtcService.TadReportImpl
 {

@@ -6,7 +6,6 @@ namespace CYRETIX.Sequoia.CtcService
     using System.Linq;
     using System.ServiceModel;
 
-    using CYRETIX.Common.Exceptions;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Domain;
     using CYRETIX.Sequoia.Common.Domain.Entities;
@@ -31,9 +30,9 @@ namespace CYRETIX.Sequoia.CtcService
     using CYRETIX.Sequoia.Service.Contracts.CtcService.Dto;
     using CYRETIX.Sequoia.Service.Contracts.CtcService.ServiceContracts;
 
-    using DataContracts;
 
     using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Query;
+    using CreateDeclarationTemplateRequest = CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts.CreateDeclarationTemplateRequest;
 
     #endregion
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration;
-using Ncts5GoodsLocationHeliosDto = CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration.Ncts5GoodsLocationHeliosDto;
+using Ncts5GoodsLocationHeliosDto = CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Ncts5GoodsLocationHeliosDto; // the fuller copy (name, contact person) that the TAD report reads
 
 namespace CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts
 {

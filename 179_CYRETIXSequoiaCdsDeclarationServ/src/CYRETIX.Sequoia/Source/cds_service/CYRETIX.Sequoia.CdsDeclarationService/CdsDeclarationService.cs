@@ -2,32 +2,17 @@ using System;
 using System.Linq;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.ServiceStack;
-using CYRETIX.Sequoia.Api.Contracts.CdsService.Enumeration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.GuardClauses;
-using CYRETIX.Sequoia.Run.Helios.Server;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
-using CYRETIX.Sequoia.Server.Client.Run.Helios.Messaging;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
-using Helios.Rest.Messaging.Client.Contracts.V1;
-using Helios.Rest.Messaging.Client.Contracts.V1.Model;
-using Helios.Rest.Messaging.Client.Contracts.V1.Submission.Create;
-using Helios.Rest.Messaging.Client.Contracts.V1.Submission.SubmitInvitation;
 using System.ServiceModel;
-using ICdsMessageLogger = NGCLib.CDS.Version2.ICdsMessageLogger;
-using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts.Message;
-using Helios.Rest.Messaging.Client.Contracts.V1.Message;
-using CYRETIX.Sequoia.Run.Helios.Repository;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
-using CaseMatcher.Client;
-using Helios.Rest.Messaging.Client.Contracts.V1.Submission.SubmitDeclaration;
-using MessageNotification = CYRETIX.Sequoia.Api.Contracts.CdsService.Message.MessageNotification;
 
 namespace CYRETIX.Sequoia.CdsDeclarationService
 {
@@ -89,7 +74,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
                 {
                     var jobServiceClient = m_ServiceClientFactory.GetServiceClient<IJobServiceClient>();
                     jobServiceClient.Credential = credential;
-                    jobServiceClient.UpdateCdsDeclarationJobTaskIsCompletedState(cdsDeclarationIdentifier, isCompleted: true);
+                    jobServiceClient.UpdateCdsDeclarationJobTaskIsCompletedState(cdsDeclarationIdentifier, isJobTaskComplete: true);
                 }
             }
             catch (Exception exception)
@@ -102,94 +87,16 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             }
         }
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetCdsOfflineImportDeclarationsToUploadToHeliosResponse GetCdsOfflineImportDeclarationsToUploadToHelios(
-            GetCdsOfflineImportDeclarationsToUploadToHeliosRequest request)
-        {
-            return SafeExecuteHelper.Execute(() =>
-            {
-                var declarations = ServiceFactory.DataWarehouseService.GetCdsOfflineImportDeclarationsToUploadToHelios(request.Credential).ExceptServiceFaults().ToArray();
-
-                var response = new GetCdsOfflineImportDeclarationsToUploadToHeliosResponse
-                {
-                    CdsDeclaration = declarations
-                };
-
-                return response;
-            });
-        }
+        // GetCdsOfflineImportDeclarationsToUploadToHelios: duplicate of the copy in BusinessComponents/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
         
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetCdsDeclarationReportDetailsResponse GetCdsDeclarationReports(GetCdsDeclarationReportDetailsRequest request)
-        {
-            return SafeExecuteHelper.Execute(() =>
-            {
-                var response = new GetCdsDeclarationReportDetailsResponse();
-                response.SearchResult = ServiceFactory.DataWarehouseService.GetCdsDeclarationReports(request.SearchCriteria, request.Credential).ExceptServiceFaults();
+        // GetCdsDeclarationReports: duplicate of GetCdsDeclarationReports in BusinessComponents/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
-                return response;
-            });
-        }
+        // GetLastTaxNotificationMessage: duplicate of the copy in BusinessComponents/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetLastTaxNotificationMessageResponse GetLastTaxNotificationMessage(GetLastTaxNotificationMessageRequest request)
-        {
-            return SafeExecuteHelper.Execute(() =>
-                                                 {
-                                                     var response = new GetLastTaxNotificationMessageResponse();
-                                                     response.MessageNotification = ServiceFactory.DataWarehouseService.GetLastTaxNotificationMessage(request.CdsMovementIdentifier,
-                                                                                                                                                       request.
-                                                                                                                                                           CdsDeclarationIdentifier,
-                                                                                                                                                       request.CdsDeclarationMessageType,
-                                                                                                                                                       request.Credential);
-                                                     return response;
-                                                 });
-        }
+        // UpdateCdsMessageLogActionByMessageId: duplicate of the copy in BusinessComponents/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public UpdateCdsMessageLogActionByMessageIdResponse UpdateCdsMessageLogActionByMessageId(UpdateCdsMessageLogActionByMessageIdRequest request)
-        {
-            return SafeExecuteHelper.Execute(() =>
-            {
-                var response = new UpdateCdsMessageLogActionByMessageIdResponse();
-                response.CdsMessageLogIdentifier = ServiceFactory.DataWarehouseService.UpdateCdsMessageLogActionByMessageId(request.HeliosMessageId,
-                                                                                                                            request.IsTransmitSuccess,
-                                                                                                                            request.TransmitFailReason,
-                                                                                                                            request.TransmitStatus,
-                                                                                                                            request.Credential);
-                return response;
-            });
-        }
+        // SetHeliosMessageIdOnCdsMessageLog: duplicate of the copy in BusinessComponents/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public SetHeliosMessageIdOnCdsMessageLogResponse SetHeliosMessageIdOnCdsMessageLog(SetHeliosMessageIdOnCdsMessageLogRequest request)
-        {
-            return SafeExecuteHelper.Execute(() =>
-            {
-                var response = new SetHeliosMessageIdOnCdsMessageLogResponse();
-                response.CdsMessageLogIdentifier = ServiceFactory.DataWarehouseService.SetHeliosMessageIdOnCdsMessageLog(request.CdsMessageLogIdentifier, request.Id,
-                                                                                                                         request.Credential);
-                return response;
-            });
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetAvailableCdsDeclarationsForCtcMovementResponse GetAvailableCdsDeclarationsForCtcMovement(
-            GetAvailableCdsDeclarationsForCtcMovementRequest request)
-        {
-            return SafeExecuteHelper.Execute(() =>
-            {
-                var declarations = ServiceFactory.DataWarehouseService
-                                           .GetAvailableCdsDeclarationsForCtcMovement(request.CdsMovementIdentifier, null, 1, 100,
-                                                                                      request.Credential)
-                                           .FilterServiceFaults()
-                                           .Select(cd => cd.ToApiDto())
-                                           .ToArray();
-                return new GetAvailableCdsDeclarationsForCtcMovementResponse
-                {
-                    AvailableCdsDeclarations = declarations
-                };
-            });
-        }
+        // GetAvailableCdsDeclarationsForCtcMovement: duplicate of the copy in BusinessComponents/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
     }
 }

@@ -51,7 +51,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             };
         }
 
-        public virtual CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCdsDeclarationTemplateInformationResponse GetCdsDeclarationTemplateInformation(CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCdsDeclarationTemplateInformationRequest request)
+        public virtual CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCdsDeclarationTemplateInformationResponse GetCdsDeclarationTemplates(CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.GetCdsDeclarationTemplateInformationRequest request)
         {
             if (request.AccountIdentifier != null)
             {
@@ -81,7 +81,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             return result;
         }
 
-        public virtual CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SaveDeclarationTemplateResultResponse SaveDeclarationTemplate(CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SaveDeclarationTemplateRequest request)
+        public virtual CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SaveDeclarationTemplateResultResponse SaveCdsDeclarationTemplate(CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SaveDeclarationTemplateRequest request)
         {
             CYRETIX.Sequoia.Common.Domain.Entities.Cds.ICdsDeclarationTemplate cdsDeclarationTemplate = CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers.CdsDeclarationTemplateDtoMapper.ToDomain(request.DeclarationTemplate, m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message("Received a request to SaveDeclarationTemplate with Name: [{0}]", new object[] {

@@ -9,37 +9,21 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.CdsDeclarationService.Model;
     using CYRETIX.Sequoia.Common;
-    using CYRETIX.Sequoia.Common.AopPatterns.Attributes;
-    using CYRETIX.Sequoia.Common.AopPatterns.AspectAttributes;
     using CYRETIX.Sequoia.Common.Domain;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
     using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Jobs;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Transactions;
     using CYRETIX.Sequoia.Common.Domain.Events;
     using CYRETIX.Sequoia.Common.Domain.Factories;
     using CYRETIX.Sequoia.Common.Domain.Validation;
     using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
     using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.RuleProviders.CdsTemplate;
-    using CYRETIX.Sequoia.CustomsWarehousingService.Model;
-    using CYRETIX.Sequoia.CustomsWarehousingService.Model.Lookups;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-    using CYRETIX.Sequoia.JobService.Model.Context;
-    using CYRETIX.Sequoia.Plugins.Language.Dictionary;
-    using CYRETIX.Sequoia.Plugins.Language.Dictionary.Configuration;
     using CYRETIX.Sequoia.Server.Client.CustomsWarehousingService;
-    using CYRETIX.Sequoia.Server.Client.DomainValidationService;
     using CYRETIX.Sequoia.Server.Client.JobService;
-    using CYRETIX.Sequoia.Server.Client.WarehouseManagementService;
     using CYRETIX.Sequoia.Service.Common;
-    using CYRETIX.Sequoia.Service.Common.Context;
-    using CYRETIX.Sequoia.Service.Common.ErrorHandling;
     using CYRETIX.Sequoia.Service.Common.FaultHandling;
-    using CYRETIX.Sequoia.Service.Common.FaultHandling.ExceptionMapping.Attributes;
-    using CYRETIX.Sequoia.Service.Common.Logging;
-    using CYRETIX.Sequoia.Service.Common.ValidationResult.Constants;
     using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
     using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
     using CYRETIX.Sequoia.Service.Contracts.CdsService.ServiceContracts;
@@ -93,7 +77,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
                 if (declarationParent.EntityType == "IJobHeader")
                 {
                     parentIdentifier = declarationParent;
-                    LinkCdsOfflineImportDeclarationToJob(cdsOfflineImportDeclarationIdentifier, declarationParent);
+                    JobServiceClient.LinkCdsOfflineImportDeclarationToJob(declarationParent, cdsOfflineImportDeclarationIdentifier);
                 }
             }
             else
@@ -113,78 +97,9 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 
         #region Service Methods
 
-        /// <summary>
-        /// Deletes values for the given offline import declaration.
-        /// </summary>
-        /// <param name="request">The <see cref="DeleteOfflineImportDeclarationRequest"/>
-        /// containing the cds declaration values to delete from the db.</param>
-        /// <returns><see cref="DeleteOfflineImportDeclarationResponse"/> containing the declaration id
-        /// and indication as to whether the delete succeeded.</returns>
-        /// <exception cref="FaultException{UnknownFaultException}">UnknownFaultException</exception>
-        [ServiceMethod]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public DeleteOfflineImportDeclarationResponse DeleteOfflineImportDeclaration(
-            DeleteOfflineImportDeclarationRequest request)
-        {
-            // No need to publish changes as the declaration has been deleted.
-            var response = new DeleteOfflineImportDeclarationResponse();
-            response.DeletedSuccessfully = true;
-            return response;
-        }
+        // DeleteOfflineImportDeclaration: duplicate of the copy in CYRETIX.Sequoia.Server.CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
-        /// <summary>
-        /// Retrieves values relating to the declaration.
-        /// </summary>
-        /// <param name="request">The <see cref="GetOfflineImportDeclarationRequest"/>
-        /// containing values for DeclarationId.</param>
-        /// <returns>
-        /// The <see cref="GetOfflineImportDeclarationResponse"/> containing all retrieved values.
-        /// </returns>
-        [ServiceMethod]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetOfflineImportDeclarationResponse GetOfflineImportDeclaration(
-            GetOfflineImportDeclarationRequest request)
-        {
-            Argument.AssertIsAssignableFrom<IUniqueIdentifier>(request.DeclarationToGet);
-            IUniqueIdentifier declarationToGet = (IUniqueIdentifier)request.DeclarationToGet;
-
-            var offlineImportDeclaration = m_DataProvider.GetCdsDeclaration(
-                declarationToGet.Id, (int)CYRETIX.Sequoia.CdsDeclarationService.Model.CdsDeclarationType.Import);
-
-            if (offlineImportDeclaration == null)
-            {
-                Logger.Info(
-                    string.Format(
-                        "Call to Get cds Offline declaration with id [{0}] returned null from the data provider.",
-                        declarationToGet.Id));
-
-                var exceptionToThrow = new FaultException<DeclarationNotFoundFault>(
-                    new DeclarationNotFoundFault(),
-                    new FaultReason(
-                        string.Format(
-                            "Cannot find a declaration with id [{0}]", declarationToGet.Id)));
-
-                throw exceptionToThrow;
-            }
-
-            var domainModelResult = m_DomainEntitiesProvider.CreateSequoiaEntity<ICdsOfflineImportDeclaration>();
-            offlineImportDeclaration.MapTo(domainModelResult);
-
-            // Can't return stock record if we're cloning a declaration
-            if (request.IsCloneRequest)
-            {
-                domainModelResult.StockRecord = null;
-                domainModelResult.BondedSubWarehouse.SubWarehouseItemRecordId = Guid.Empty;
-                domainModelResult.BondedSubWarehouse.SubWarehouseStarterRecordId = Guid.Empty;
-            }
-
-            var returnValue = new GetOfflineImportDeclarationResponse
-            {
-                OfflineImportDeclaration = domainModelResult
-            };
-
-            return returnValue;
-        }
+        // GetOfflineImportDeclaration: duplicate of the copy in CYRETIX.Sequoia.Server.CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
         #region Template Methods
         /// <summary>
@@ -244,9 +159,9 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             const ValidationMode ValidateDeclarationImport = 0;
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Template,
+                ValidationLevel = ValidationLevel.Error,
                 ValidationMode = ValidateDeclarationImport,
-                ValidationType = ValidationType.DomainValidation
+                ValidationType = ValidationType.Commit
             };
 
             IList<string> resultList = new List<string>();
@@ -260,50 +175,9 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             return resultList;
         }
 
-        /// <summary>
-        /// Deletes an existing CDS declaration template.
-        /// </summary>
-        /// <param name="request">The <see cref="DeleteCdsDeclarationTemplateRequest"/>
-        /// containing the declaration template id to delete.</param>
-        /// <returns><see cref="DeleteCdsDeclarationTemplateResponse"/> containing the success status of
-        /// the operation.</returns>
-        /// <exception cref="FaultException{UnknownFaultException}">UnknownFaultException</exception>
-        [ServiceMethod]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public DeleteCdsDeclarationTemplateResponse DeleteCdsDeclarationTemplate(
-            DeleteCdsDeclarationTemplateRequest request)
-        {
-            var response = new DeleteCdsDeclarationTemplateResponse();
-            response.DeletedSuccessfully = true;
-            return response;
-        }
+        // DeleteCdsDeclarationTemplate: duplicate of the copy in CYRETIX.Sequoia.Server.CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
-        /// <summary>
-        /// Retrieves a CDS Declaration template, given its id.
-        /// </summary>
-        /// <param name="request">The <see cref="GetCdsDeclarationTemplateRequest"/> Containing the id of
-        /// the template to be retrieved.</param>
-        /// <returns><see cref="GetCdsDeclarationTemplateResponse"/> containing the requested template.</returns>
-        /// <exception cref="FaultException{UnknownFaultException}">UnknownFaultException</exception>
-        [ServiceMethod]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetCdsDeclarationTemplateResponse GetCdsDeclarationTemplate(GetCdsDeclarationTemplateRequest request)
-        {
-            Argument.AssertIsAssignableFrom<IUniqueIdentifier>(request.TemplateToGet);
-            var uniqueIdentifier = (IUniqueIdentifier)request.TemplateToGet;
-            var id = uniqueIdentifier.Id;
-
-            var resultFromCall = m_DataProvider.GetDeclarationTemplate(id);
-            var domainModelResult = m_DomainEntitiesProvider.CreateSequoiaEntity<ICdsDeclarationTemplate>();
-            resultFromCall.MapTo(domainModelResult);
-
-            var returnValue = new GetCdsDeclarationTemplateResponse
-            {
-                CdsTemplate = domainModelResult
-            };
-
-            return returnValue;
-        }
+        // GetCdsDeclarationTemplate: duplicate of the copy in CdsDeclarationService/CdsDeclarationService.2.cs (this one is another version), which builds
         #endregion
         #endregion
     }

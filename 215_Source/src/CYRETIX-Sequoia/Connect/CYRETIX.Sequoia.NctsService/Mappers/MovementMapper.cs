@@ -7,7 +7,6 @@ namespace CYRETIX.Sequoia.NctsService.Mappers
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Setup;
 
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;

@@ -9,6 +9,7 @@ namespace CYRETIX.Sequoia.NctsService.Mappers
     using DomainNctsPartyType = CYRETIX.Sequoia.Common.Domain.Enum.NctsPartyType;
 
     using FensaFen.Persistence;
+    using INctsParty = CYRETIX.Sequoia.Common.Domain.Entities.Ncts.INctsParty;
 
     public class PartyMapper
     {

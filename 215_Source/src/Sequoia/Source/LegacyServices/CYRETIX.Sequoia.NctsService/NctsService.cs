@@ -100,14 +100,14 @@ namespace CYRETIX.Sequoia.NctsService
                 request.NctsDeclarationIdentifier,
                 m_DomainEntitiesProvider);
 
-            bool nctsDeclarationLockState = request.NctsDeclarationLockType == NctsDeclarationLockType.Locked;
+            bool nctsDeclarationLockState = request.NctsDeclarationLockType == NctsDeclarationLockType.Lock;
 
             m_DataProvider.ToggleNctsDeclarationLockState(declarationIdentifier.Id, nctsDeclarationLockState);
 
             return new ToggleNctsDeclarationLockStateResponse();
         }
 
-        public UpdateNctsDeclarationStatusResponse UpdateNctsDeclarationStatus(UpdateNctsArrivalStatusRequest request)
+        public UpdateNctsDeclarationStatusResponse UpdateNctsArrivalStatus(UpdateNctsArrivalStatusRequest request)
         {
             IEntityIdentifier arrivalIdentifier = EntityIdentifierDtoMapper.ToDomain(
                 request.NctsArrivalIdentifier,
@@ -201,7 +201,7 @@ namespace CYRETIX.Sequoia.NctsService
                     request.NctsDeclarationIdentifier,
                     m_DomainEntitiesProvider);
 
-                m_DataProvider.AddError(declarationIdentifier.Id, request.MessageErrors, NctsEntityType.Declaration);
+                m_DataProvider.AddError(declarationIdentifier.Id, request.MessageErrors, NctsEntityType.NctsDeclaration);
             }
             else
             {
@@ -247,7 +247,7 @@ namespace CYRETIX.Sequoia.NctsService
                     request.NctsUnloadingRemarksIdentifier,
                     m_DomainEntitiesProvider);
 
-                m_DataProvider.AddError(unloadingRemarksIdentifier.Id, request.MessageErrors, NctsEntityType.UnloadingRemarks);
+                m_DataProvider.AddError(unloadingRemarksIdentifier.Id, request.MessageErrors, NctsEntityType.NctsUnloadingRemarks);
             }
             else
             {

@@ -1,7 +1,6 @@
 using System.Reflection;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Client.Service.Contracts.Lookup.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
@@ -11,6 +10,7 @@ using CYRETIX.Sequoia.Service.Contracts.NctsService.Mappers;
 using Omu.ValueInjecter;
 using Dto = CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 
 namespace CYRETIX.Sequoia.NctsService.Mappers
 {

@@ -6,6 +6,8 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using FensaFen.Common.EntityModel;
 using FensaFen.Persistence;
 using Omu.ValueInjecter;
+using INctsParty = CYRETIX.Sequoia.Common.Domain.Entities.Ncts.INctsParty;
+using GuidComb = FensaFen.Common.EntityModel.GuidComb;
 
 namespace CYRETIX.Sequoia.NctsService.Mappers
 {

@@ -8,6 +8,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
         UploadedRejected,
         UploadedAccepted,
         UploadedDeleted,
-        Uploading
+        Uploading,
+        SubmissionRequested  // set by 179's DocumentUploadsImpl on a document newly asked for submission
     }
 }

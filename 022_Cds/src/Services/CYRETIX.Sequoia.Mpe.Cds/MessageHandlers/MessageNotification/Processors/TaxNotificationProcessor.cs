@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Enum;
-using CYRETIX.Sequoia.Mpe.Cds.Helpers;
 using Microsoft.Practices.Unity;
 namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification.Processors
 {
@@ -256,7 +255,7 @@ namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification.Processors
                 case ProvisionalTaxStatusCode:
                     return CdsTaxTypeStatusEnum.Provisional;
                 case CalculatedTaxStatusCode:
-                    return CdsTaxTypeStatusEnum.Calculated;
+                    return CdsTaxTypeStatusEnum.Final;
                 default:
                     throw new InvalidEnumArgumentException("taxStatusCodeToSet");
             }

@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.JobCostingService.CrmDataImplementation
 
         private void ValidateCrmJobCostingDefaultData(Common.Domain.Entities.JobCosting.ICrmJobCostingDefault dataToValidate)
         {
-            var validationContext = new ValidationContext { ValidationLevel = ValidationLevel.OverlyCritical, ValidationMode = ValidationMode.Basic, ValidationType = ValidationType.Saving };
+            var validationContext = new ValidationContext { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit };
 
             var resultErrors = dataToValidate.Validate(validationContext).ToArray();
 

@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.JobCostingService.ExchangeRateImplementation {
 
         private IList<string> Validate(CYRETIX.Sequoia.Common.Domain.Entities.JobCosting.IExchangeRate objectToValidate){
             var validationErrors = new List<String>();
-            var validationContext = new ValidationContext { ValidationLevel = ValidationLevel.OverlyCritical, ValidationMode = ValidationMode.Basic, ValidationType = ValidationType.Saving };
+            var validationContext = new ValidationContext { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit };
 
             //Test entire Exchange Rate object
             var customFieldValidationErrors = objectToValidate.Validate(validationContext).ToList();

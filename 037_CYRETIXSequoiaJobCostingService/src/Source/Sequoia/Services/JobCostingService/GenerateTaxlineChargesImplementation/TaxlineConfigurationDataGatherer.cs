@@ -2,11 +2,8 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
 {
     using System;
     using System.Reflection;
-    using CYRETIX.Common.Domain.Validation;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Common.Resource;
     using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-    using CYRETIX.Sequoia.Client.Service.Contracts.Validation;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
     using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;

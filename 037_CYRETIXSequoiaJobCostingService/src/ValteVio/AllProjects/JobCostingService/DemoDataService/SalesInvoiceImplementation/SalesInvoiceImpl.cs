@@ -9,8 +9,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.DocumentStore;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
-using CYRETIX.Sequoia.Client.Service.Contracts.User;
-using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
@@ -33,9 +31,6 @@ using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Sequoia.Service.Common.Extensions;
 using CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.PrintClientService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.PrintClientService.Mappers.Extensions;
-using CYRETIX.Sequoia.Service.Contracts.PrintClientService.Mappers.ExtensionsAndMappers;
-using CYRETIX.Sequoia.Common.Domain.Entities.Crm.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 
@@ -592,9 +587,9 @@ namespace CYRETIX.Sequoia.JobCostingService.SalesInvoiceImplementation
             IList<string> validationErrors = new List<string>();
             var validationContext = new ValidationContext
                                         {
-                                            ValidationLevel = ValidationLevel.Medium,
-                                            ValidationMode = ValidationMode.APIValidation,
-                                            ValidationType = ValidationType.Mandatory
+                                            ValidationLevel = ValidationLevel.Error,
+                                            ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                            ValidationType = ValidationType.Commit
                                         };
 
             var validationErrorList = objectToValidate.Validate(validationContext).ToList();

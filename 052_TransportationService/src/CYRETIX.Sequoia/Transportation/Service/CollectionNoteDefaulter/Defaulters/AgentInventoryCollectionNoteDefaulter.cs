@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Common.Access;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.AgentInventory;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
@@ -9,8 +8,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Common.EntityPropertyMerge;
-using CYRETIX.Sequoia.Common.Provider;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.TransportationService.CollectionNoteDefaulter.Interfaces;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;

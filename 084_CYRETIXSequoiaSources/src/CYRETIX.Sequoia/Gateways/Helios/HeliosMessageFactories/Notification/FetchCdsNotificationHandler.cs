@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Notification
                 return;
             }
 
-            messagePayload.CommunicationType = MessageCommunicationType.FetchCDSContent;
+            messagePayload.CommunicationType = MessageCommunicationType.NotificationResponse;
             messagePayload.MessageContent = cdsContent;
 
             Logger.Info(x => x.Message("About to send message content for Local Reference Number:[{0}] with the Helios MessageId:[{1}]" +

@@ -1,5 +1,6 @@
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Events;
+using HeliosMetaDataKeys = CYRETIX.Sequoia.Common.Domain.Constants.HeliosMessageMetaDataConstants;
 using CYRETIX.Sequoia.Common.Http.Configuration;
 using System.Net.Http;
 

@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Server.Client.Events;
 using System.Net.Http;
 
 namespace CYRETIX.Sequoia.Gateways.Helios.HeliosContracts.RequestFactory

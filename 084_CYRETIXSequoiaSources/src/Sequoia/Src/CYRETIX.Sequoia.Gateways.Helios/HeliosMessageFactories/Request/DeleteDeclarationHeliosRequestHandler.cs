@@ -2,12 +2,10 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Constants;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Requests;
 using CYRETIX.Sequoia.Common.Http.Client;
 using CYRETIX.Sequoia.Common.Msmq;
 using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts;
 using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts.RequestFactory;
-using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts.ResourceConverters;
 using Microsoft.Practices.Unity;
 using Newtonsoft.Json;
 using System;
@@ -64,7 +62,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 if (!response.IsSuccessStatusCode)
                 {
                     Logger.Error(x => x.Message(string.Format("Status Code: [{0}] Response Content: {1}", (int)response.StatusCode, responseObjectString)));
-                    messagePayload.CommunicationType = MessageCommunicationType.CommunicationRequestCannotBeCancelled;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                     messagePayload.AddMetaDataValue("ReasonForMessageNotSent", responseObjectString);
                 }
                 else
@@ -77,7 +75,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                     }
 
                     Logger.Debug(responseLog.ToString());
-                    messagePayload.CommunicationType =  MessageCommunicationType.ResendMessageAcknowledgement;
+                    messagePayload.CommunicationType =  MessageCommunicationType.RequestSuccess;
                 }
 
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
@@ -86,7 +84,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
             {
                 Logger.Error(x => x.Message("error deleting declaration").Exception(e));
 
-                messagePayload.CommunicationType = MessageCommunicationType.CommunicationRequestCannotBeCancelled;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
             }
         }

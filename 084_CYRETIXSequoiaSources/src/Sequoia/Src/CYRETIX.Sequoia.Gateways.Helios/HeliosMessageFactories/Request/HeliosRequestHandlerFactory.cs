@@ -3,12 +3,9 @@ using CYRETIX.Sequoia.Common.Msmq;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Constants;
-using CYRETIX.Sequoia.Common.Domain.Model;
 using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts.RequestFactory;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Http.Client;
-using CYRETIX.Sequoia.Common.Domain.Requests;
-using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts.ResourceConverters;
 
 namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
 {

@@ -5,7 +5,6 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceProcess;
 using CYRETIX.Common;
-using CYRETIX.Common.HostIO;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
 using CYRETIX.Sequoia.Gateways.Helios.Properties;
 using CYRETIX.Sequoia.Service.Common.Unity;

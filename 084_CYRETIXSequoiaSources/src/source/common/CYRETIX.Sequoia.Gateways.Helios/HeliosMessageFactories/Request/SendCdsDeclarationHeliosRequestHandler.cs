@@ -10,7 +10,6 @@ using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Http.Client;
 using CYRETIX.Sequoia.Common.Msmq;
 using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts;
-using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts.Model;
 using CYRETIX.Sequoia.Gateways.Helios.HeliosContracts.RequestFactory;
 using CYRETIX.Sequoia.Service.Common;
 using CYRETIX.Sequoia.Service.Contracts.DataContracts;
@@ -65,7 +64,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 if (!response.IsSuccessStatusCode)
                 {
                     Logger.Error(x => x.Message(string.Format("Status Code: [{0}] Response Content: {1}", (int)response.StatusCode, responseObjectString)));
-                    messagePayload.CommunicationType = MessageCommunicationType.Error;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                     messagePayload.AddMetaDataValue("ReasonForMessageNotSent", responseObjectString);
                 }
                 else
@@ -81,7 +80,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
 
                     Logger.Debug(sb.ToString());
 
-                    messagePayload.CommunicationType = MessageCommunicationType.Acknowledgement;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
                 }
 
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
@@ -90,7 +89,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
             {
                 Logger.Error(x=>x.Message("error sending declaration").Exception(e));
 
-                messagePayload.CommunicationType = MessageCommunicationType.Error;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                 PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
             }
         }

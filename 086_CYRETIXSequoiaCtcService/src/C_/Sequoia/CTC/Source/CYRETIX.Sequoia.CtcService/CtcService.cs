@@ -4,24 +4,17 @@ using System.Linq;
 using System.ServiceModel;
 using System.Xml;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Service.Contracts.UserService.DataContracts;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Constants;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Arrival;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
-using CYRETIX.Sequoia.Common.Domain.Entities.Refdata;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Msmq;
-using CYRETIX.Sequoia.DataProvider.Ctc;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.DataProvider.Contracts.Model.Ctc;
 using CYRETIX.Sequoia.Server.Client.UserService;
-using CYRETIX.Sequoia.Service.Common.ArrivalMapper;
-using CYRETIX.Sequoia.Service.Common.DeclarationMapper;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.ServiceContracts;
@@ -29,11 +22,7 @@ using CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.PrintClientService.Mappers;
 using Microsoft.Practices.Unity;
 using CYRETIX.Common;
-using CustomerContact = CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration.CustomerContact;
-using ExpenseableItem = CYRETIX.Sequoia.DataProvider.Contracts.Model.Ctc.ExpenseableItem;
-using HauliersTemplate = CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration.HauliersTemplate;
 using IReportReferenceData = CYRETIX.Sequoia.Common.Domain.Entities.PrintService.IReportReferenceData;
-using ReportSettingRecord = CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Arrival.ReportSettingRecord;
 using ValidationContext = CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.ValidationContext;
 using ValidationError = CYRETIX.Sequoia.Common.Domain.Validation.ValidationError;
 using ValidationLevel = CYRETIX.Sequoia.Common.Domain.Validation.ValidationLevel;
@@ -42,10 +31,6 @@ using ValidationType = CYRETIX.Sequoia.Common.Domain.Validation.ValidationType;
 
 namespace CYRETIX.Sequoia.CtcService
 {
-	using CYRETIX.Sequoia.DataProvider.Contracts.Model.PrintClientService;
-	using CYRETIX.Sequoia.DataProvider.Contracts.Mappers;
-	using CYRETIX.Sequoia.DataProvider.Contracts.Model.Security;
-	using CYRETIX.Sequoia.Common.Utilities;
 
     /// <summary>
     /// Implementation of the CTC service functionality
@@ -129,9 +114,8 @@ namespace CYRETIX.Sequoia.CtcService
         /// </param>
         private void SerialiseAndSendReferenceData(IReportReferenceData referenceData)
         {
-            var serializedData = referenceData
-                .ToDto()
-                .BinarySerializeObject();
+            var serializedData = Utilities.BinarySerializeObject(referenceData
+                .ToDto());
 
             try
             {
@@ -315,9 +299,9 @@ namespace CYRETIX.Sequoia.CtcService
                 ctcDeclarationTemplate.Validate(
                     new ValidationContext
                         {
-                            ValidationLevel = ValidationLevel.Performance,
-                            ValidationMode = ValidationMode.Full,
-                            ValidationType = ValidationType.Creation
+                            ValidationLevel = ValidationLevel.Error,
+                            ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                            ValidationType = ValidationType.Commit
                         }).ToList();
 
             if (validationErrors.Any())
@@ -355,9 +339,9 @@ namespace CYRETIX.Sequoia.CtcService
                 ctcArrivalTemplate.Validate(
                     new ValidationContext
                         {
-                            ValidationLevel = ValidationLevel.Performance,
-                            ValidationMode = ValidationMode.Full,
-                            ValidationType = ValidationType.Creation
+                            ValidationLevel = ValidationLevel.Error,
+                            ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                            ValidationType = ValidationType.Commit
                         }).ToList();
 
             if (validationErrors.Any())

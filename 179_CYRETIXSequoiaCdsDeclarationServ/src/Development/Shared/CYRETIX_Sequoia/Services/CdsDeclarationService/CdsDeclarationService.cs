@@ -10,13 +10,10 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
     using CYRETIX.Common;
     using CYRETIX.Common.Logging;
     using CYRETIX.Common.Threading;
-    using CYRETIX.Common.Utility;
-    using CYRETIX.Common.Utility.Validation;
     using CYRETIX.Common.Xml;
     using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Message.Notification;
     using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
@@ -26,7 +23,6 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
     using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
     using CYRETIX.Sequoia.Common.Msmq;
     using CYRETIX.Sequoia.CdsDeclarationService.CdsMessageImplementation;
-    using CYRETIX.Sequoia.CdsDeclarationService.Mappers;
     using CYRETIX.Sequoia.CdsDeclarationService.Message;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using CYRETIX.Sequoia.DataProvider.Contracts.Model;
@@ -313,9 +309,9 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.None,
-                ValidationMode = ValidationMode.LazyLoadErrorMessage,
-                ValidationType = ValidationType.OnDemand,
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit,
                 
             };
 
@@ -353,9 +349,9 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 
             var validationContext = new ValidationContext
                                         {
-                                            ValidationLevel = ValidationLevel.None,
-                                            ValidationMode = ValidationMode.LazyLoadErrorMessage,
-                                            ValidationType = ValidationType.OnDemand,
+                                            ValidationLevel = ValidationLevel.Error,
+                                            ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                            ValidationType = ValidationType.Commit,
                                         };
 
             IList<IValidationError> validationErrors = objectToValidate.Validate(validationContext).ToList();

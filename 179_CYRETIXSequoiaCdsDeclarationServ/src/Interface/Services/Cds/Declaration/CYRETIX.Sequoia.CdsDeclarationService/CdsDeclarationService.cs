@@ -15,7 +15,6 @@ using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts;
 using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
-using CYRETIX.Sequoia.Service.Common.MessageLog;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SafetyAndSecurity;
@@ -123,9 +122,9 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 			var result = safetyAndSecurityDeclaration
 				.Validate(new ValidationContext
 				{
-					ValidationLevel = ValidationLevel.BasicRuleBased,
-					ValidationMode = ValidationMode.NextError,
-					ValidationType = ValidationType.FieldsAndRules
+					ValidationLevel = ValidationLevel.Error,
+					ValidationMode = ValidationMode.UpToSpecifiedLevel,
+					ValidationType = ValidationType.Commit
 				})
 				.ToList();
 

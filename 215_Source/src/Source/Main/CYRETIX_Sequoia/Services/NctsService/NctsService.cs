@@ -6,15 +6,11 @@ using CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
-using CYRETIX.Sequoia.Common.Domain.Entities.Movement;
-using CYRETIX.Sequoia.Common.Domain.Directory;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.DataProvider.Extensions;
 using CYRETIX.Sequoia.Service.Common.Extensions;
 
 using CYRETIX.Sequoia.NctsService.Domain.DataImplementationClasses;
 
-using CYRETIX.Sequoia.Common.Logging.LogWriters;
 
 using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts;
 
@@ -40,9 +36,9 @@ namespace CYRETIX.Sequoia.NctsService
             // Validate the transit guarantee
             var validationContext = new Common.Domain.Validation.OnDemand.ValidationContext()
             {
-                ValidationLevel = Common.Domain.Validation.ValidationLevel.Server,
-                ValidationMode = Common.Domain.Validation.ValidationMode.AddOrUpdate,
-                ValidationType = Common.Domain.Validation.ValidationType.Field
+                ValidationLevel = Common.Domain.Validation.ValidationLevel.Error,
+                ValidationMode = Common.Domain.Validation.ValidationMode.UpToSpecifiedLevel,
+                ValidationType = Common.Domain.Validation.ValidationType.Commit
             };
 
             var items = transitGuarantee.Validate(validationContext).ToList();
@@ -56,368 +52,19 @@ namespace CYRETIX.Sequoia.NctsService
 
         #endregion
 
-        /// <summary>
-        /// Determines what guarnatee references can be used for a specified movement
-        /// </summary>
-        /// <param name="request">The relevant information needed to make the request</param>
-        /// <returns>The list of available guarnatee references</returns>
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetAvailableGuaranteeReferencesResponse GetAvailableGuaranteeReferences(GetAvailableGuaranteeReferencesRequest request)
-        {
-            var response = new GetAvailableGuaranteeReferencesResponse();
+        // GetAvailableGuaranteeReferences: another version of this operation (other request/response members); the one that builds is in Source/Ncts/CYRETIX.Sequoia.NctsService/NctsService.cs
 
-            // Request for guarantee data pertinent to this movement
-            response.AvailableTransitGuaranteeReferences = m_DataProvider.
-                GetAvailableGuaranteeReferences(request, request.DateCheck)
-                    .Select(item => new AvailableTransitGuaranteeReference { CreatedOn = item.CreatedOn, 
-                                                                             CurrencyAmount = item.GuaranteeAmount, 
-                                                                             GuaranteeReference = item.GuaranteeReference, 
-                                                                             GuaranteeReferenceCurrency = item.GuaranteeReferenceCurrency.ToString(), 
-                                                                             TransitGuaranteeId = item.TransitGuaranteeId,
-                                                                             GuaranteeReferenceCurrencyId = item.GuaranteeReferenceCurrencyId
-                    }).ToList();
+        // GetValidTransitGuarantees: another version of this operation (other request/response members); the one that builds is in Source/Ncts/CYRETIX.Sequoia.NctsService/NctsService.cs
 
+        // CreateMovementGuarantee: another version of this operation (other request/response members); the one that builds is in NctsService/Source/NctsService.cs
 
-            return response;
-        }
+        // GetAllocatedGuaranteeAmount: another version of this operation (other request/response members); the one that builds is in NctsService/Source/NctsService.cs
 
-        /// <summary>
-        /// Returns TransitGuarantee entries which are currently in a valid state
-        /// To maintain compatibility with Velocity, this service should be used with caution as it can return a very large
-        /// set of data
-        /// (Velocity errors when fetching > 1400 from the NCTS table)
-        /// </summary>
-        /// <param name="request">The request object for this operation</param>
-        /// <returns>Corresponding response object</returns>
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetValidTransitGuaranteesResponse GetValidTransitGuarantees(GetValidTransitGuaranteesRequest request)
-        {
-            var response = new GetValidTransitGuaranteesResponse();
+        // GetMovementGuarantee: another version of this operation (other request/response members); the one that builds is in NctsService/Source/NctsService.cs
 
-            if (!request.ExpiryDateStart.HasValue && request.ExpiryDateEnd.HasValue)
-            {
-                throw new ArgumentException("ExpiryDateEnd should not be supplied when ExpiryDateStart is not supplied.");
-            }
+        // GetMovementGuaranteeItems: another version of this operation (other request/response members); the one that builds is in NctsService/Source/NctsService.cs
 
-            if (request.ExpiryDateStart.HasValue && !request.ExpiryDateEnd.HasValue)
-            {
-                throw new ArgumentException("ExpiryDateEnd should be supplied when ExpiryDateStart is supplied");
-            }
-
-            if (request.ExpiryDateStart.HasValue && request.ExpiryDateEnd.HasValue)
-            {
-                if (request.ExpiryDateStart.Value != request.ExpiryDateStart.Value.Date)
-                {
-                    throw new ArgumentException("Time found on ExpiryDateStart. Ensure hours, seconds,milliseconds is set to zero");
-                }
-
-                if (request.ExpiryDateEnd.Value != request.ExpiryDateEnd.Value.Date)
-                {
-                    throw new ArgumentException("Time found on ExpiryDateEnd. Ensure hours, seconds,milliseconds is set to zero");
-                }
-
-                if (request.ExpiryDateEnd.Value < request.ExpiryDateStart.Value)
-                {
-                    throw new ArgumentException("ExpiryDateEnd should be greater than or equal to ExpiryDateStart.");
-                }
-            }
-
-            response.ValidTransitGuaranteeList.AddRange(
-                m_DataProvider
-                .GetValidTransitGuarantees(request.ExpiryDateStart, request.ExpiryDateEnd, request.GuaranteeReference)
-                .Select(nctsTg => new TransitGuaranteeDataContract
-                {
-                    GuaranteeReference = nctsTg.GuaranteeReference,
-                    GuaranteeAmount = nctsTg.GuaranteeAmount,
-                    GuaranteeReferenceCurrencyId = nctsTg.GuaranteeReferenceCurrencyId,
-                    DetailsOfTransitGuarantee = nctsTg.DetailsOfTransitGuarantee,
-                    ModifiedBy = nctsTg.ModifiedBy,
-                    ModifiedOn = nctsTg.ModifiedOn,
-                    IsInUse = nctsTg.IsInUse,
-                    TransitGuaranteeId = nctsTg.TransitGuaranteeId
-                }));
-
-            return response;
-        }
-
-        [CYRETIX.Sequoia.Service.Common.PerformanceCounters.SequoiaPerformanceCounters]
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = true)]
-        public CreateMovementGuaranteeResponse CreateMovementGuarantee(CreateMovementGuaranteeRequest request)
-        {
-            var credential = GetCredentialFromOperationContext(System.ServiceModel.OperationContext.Current);
-
-            // Retrieve the movement
-            INctsMovementData nctsMovement = m_DataProvider.GetNctsMovementFromMovementId(request.MovementId);
-
-            // Update the timestamps
-            nctsMovement.ModifiedOn = DateTime.Now;
-            nctsMovement.ModifiedBy = credential.UserId;
-            var response = new CreateMovementGuaranteeResponse()
-            {
-                RecordVersion = nctsMovement.RecordVersion
-            };
-
-            // Only allow this for NCTSImport Goods Movement Reference
-            if (!nctsMovement.IsImportMovement())
-            {
-                throw new MovementGuaranteeOperationException(Resources.Strings.MovementGuarantee_GuaranteeReferenceSelectionForNCTSImportsOnly);
-            }
-
-            // Retrieve the guarantee to duplicate
-            INctsMovementGuaranteeData nctsMovementGuarantee = m_DataProvider.GetNctsMovementGuarantee(request.MovementGuaranteeId);
-
-            // If this is null, then movement guarantee not found
-            if (nctsMovementGuarantee == null)
-            {
-                throw new MovementGuaranteeOperationException(Resources.Strings.MovementGuarantee_ActualMovementGuaranteeNotFound);
-            }
-
-            // Attempt to duplicate and return new ID
-            INctsMovementGuaranteeData newNctsMovementGuarantee = m_DataProvider.DuplicateMovementGuarantee(nctsMovementGuarantee);
-
-            response.ServerMovementGuarantee = new MovementGuaranteeDataContract();
-
-            // Set the new ID
-            response.ServerMovementGuarantee.ClientId = request.MovementGuaranteeId;
-            response.ServerMovementGuarantee.ServerId = newNctsMovementGuarantee.NctsMovementGuaranteeId;
-
-            // No information returned on errors
-
-            return response;
-        }
-
-        /// <summary>
-        /// Returns the amount which has already been allocated for the specified TransitGuarnatee
-        /// </summary>
-        /// <param name="request">The relevant identification of the TransitGuarantee</param>
-        /// <returns>The allocated movement guarantee amount</returns>
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetAllocatedGuaranteeAmountResponse GetAllocatedGuaranteeAmount(GetAllocatedGuaranteeAmountRequest request)
-        {
-            var response = new GetAllocatedGuaranteeAmountResponse();
-
-            // Get the total allocated guarantee amount
-            response.TotalAllocatedMovementGuaranteeAmount = m_DataProvider.GetTotalAllocatedMovementGuaranteeAmount(request.TransitGuaranteeId, request.MovementGuaranteeIdToExclude);
-
-            return response;
-        }
-
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetMovementGuaranteeResponse GetMovementGuarantee(GetMovementGuaranteeRequest request)
-        {
-            GetMovementGuaranteeResponse response = new GetMovementGuaranteeResponse();
-
-            // Ensure have movement guarantee id
-            if (!request.MovementGuaranteeId.HasValue)
-            {
-                throw new ArgumentException("Movement guarantee id is required.");
-            }
-
-            var movementGuarantee = m_DataProvider.GetMovementGuarantee(request.MovementGuaranteeId.Value);
-
-            if (movementGuarantee != null)
-            {
-
-                response.MovementGuaranteeDetail = new CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts.MovementGuaranteeDetail()
-                {
-                    ConsignmentReference = movementGuarantee.GoodsMovementReference,
-                    MovementGuaranteeId = movementGuarantee.MovementGuaranteeId,
-                    MovementId = movementGuarantee.MovementId,
-                    Vat1Percent = movementGuarantee.Vat1Percent,
-                    Vat2Percent = movementGuarantee.Vat2Percent,
-                    AmountInGbp = movementGuarantee.AmountInGbp,
-                    EanOfPayingGha = movementGuarantee.EanOfPayingGha,
-                    RecordVersion = movementGuarantee.RecordVersion,
-                    TransitGuaranteeId = movementGuarantee.TransitGuaranteeId,
-                    ModifiedBy = movementGuarantee.ModifiedBy
-                };
-
-                if (movementGuarantee.ModifiedOn.HasValue)
-                {
-                    response.MovementGuaranteeDetail.ModifiedOn = 
-                        DateTime.SpecifyKind(movementGuarantee.ModifiedOn.Value, DateTimeKind.Local);
-                }
-
-                if (movementGuarantee.IsLoaded)
-                {
-                    response.MovementGuaranteeDetail.Alerts = movementGuarantee.Alerts;
-
-                    response.MovementGuaranteeDetail.AlertElement = movementGuarantee.AlertElement;
-                    response.MovementGuaranteeDetail.AlertItemNumber = movementGuarantee.AlertItemNumber;
-                }
-
-                var transitGuarantee = m_DataProvider.GetNctsTransitGuarantee(movementGuarantee.TransitGuaranteeId);
-
-                if(transitGuarantee != null)
-                {
-                    response.TransitGuarantee = new Service.Contracts.NctsService.DataContracts.TransitGuaranteeDataContract()
-                    {
-                        GuaranteeReference = transitGuarantee.GuaranteeReference,
-                        GuaranteeAmount = transitGuarantee.GuaranteeAmount,
-                        GuaranteeReferenceCurrencyId = transitGuarantee.GuaranteeReferenceCurrencyId,
-                        DetailsOfTransitGuarantee = transitGuarantee.DetailsOfTransitGuarantee,
-                        ModifiedOn = transitGuarantee.ModifiedOn,
-                        ModifiedBy = transitGuarantee.ModifiedBy,
-                        ExpiryDate = transitGuarantee.ExpiryDate,
-                        IsInUse = transitGuarantee.IsInUse,
-                        TransitGuaranteeId = transitGuarantee.TransitGuaranteeId,
-                    };
-                }
-
-                if (request.IncludeMovementGuaranteeItems)
-                {
-                    IList<IMovementGuaranteeItemData> movementGuaranteeItems =
-                        m_DataProvider.GetMovementGuaranteeItemsAssociatedToMovementGuarantee(movementGuarantee.MovementGuaranteeId);
-
-                    foreach (var movementGuaranteeItem in movementGuaranteeItems)
-                    {
-                        response.MovementGuaranteeItems.Add(
-                            new Service.Contracts.NctsService.DataContracts.MovementGuaranteeItemDataContract()
-                            {
-                                ItemNumber = movementGuaranteeItem.ItemNumber,
-                                MovementGuaranteeId = movementGuaranteeItem.MovementGuaranteeId,
-                                PotentialAmount = movementGuaranteeItem.PotentialAmount,
-                                PotentialDuty = movementGuaranteeItem.PotentialDuty,
-                                PotentialOther = movementGuaranteeItem.PotentialOther,
-                                PotentialVat = movementGuaranteeItem.PotentialVat,
-                                MovementGuaranteeItemId = movementGuaranteeItem.MovementGuaranteeItemId,
-                                RecordVersion = movementGuaranteeItem.RecordVersion
-                            });
-                    }
-                }
-            }
-
-            return response;
-        }
-
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = false)]
-        public GetMovementGuaranteeItemsResponse GetMovementGuaranteeItems(GetMovementGuaranteeItemsRequest request)
-        {
-            // Create the response
-            GetMovementGuaranteeItemsResponse response = new GetMovementGuaranteeItemsResponse();
-
-            // Ensure have movement guarantee id
-            if (!request.MovementGuaranteeId.HasValue)
-            {
-                throw new ArgumentException("Movement guarantee id is required.");
-            }
-
-            var movementGuaranteeItems =
-                m_DataProvider.GetMovementGuaranteeItemsAssociatedToMovementGuarantee(request.MovementGuaranteeId.Value);
-
-            if(movementGuaranteeItems != null)
-            {
-                foreach(var movementGuaranteeItem in movementGuaranteeItems)
-                {
-                    response.MovementGuaranteeItems.Add(
-                        new Service.Contracts.NctsService.DataContracts.MovementGuaranteeItemDataContract()
-                        {
-                            ItemNumber = movementGuaranteeItem.ItemNumber,
-                            MovementGuaranteeId = movementGuaranteeItem.MovementGuaranteeId,
-                            PotentialAmount = movementGuaranteeItem.PotentialAmount,
-                            PotentialDuty = movementGuaranteeItem.PotentialDuty,
-                            PotentialOther = movementGuaranteeItem.PotentialOther,
-                            PotentialVat = movementGuaranteeItem.PotentialVat,
-                            MovementGuaranteeItemId = movementGuaranteeItem.MovementGuaranteeItemId,
-                            RecordVersion = movementGuaranteeItem.RecordVersion
-                        });
-                }
-            }
-
-            return response;
-        }
-
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = true)]
-        public SaveMovementGuaranteeResponse SaveMovementGuarantee(SaveMovementGuaranteeRequest request)
-        {
-            var credential = GetCredentialFromOperationContext(System.ServiceModel.OperationContext.Current);
-            var response = new SaveMovementGuaranteeResponse();
-
-            INctsMovementData nctsMovement;
-
-            // Prevent this method from being called if the movement is read-only
-            if (m_DataProvider.MovementIsReadOnly(request.TransitGuarantee.MovementId, out nctsMovement))
-            {
-                throw new MovementReadOnlyException(
-                    string.Format("The Movement '{0}' is read-only and cannot be modified", nctsMovement.MovementReference));
-            }
-
-            // And get declaration data
-            INctsDeclarationData declarationData = m_DataProvider.GetNctsDeclarationByNctsMovementId(nctsMovement.NctsMovementId);
-
-            // Retrieve the relevant transit guarantee data
-            INctsTransitGuaranteeData transitGuaranteeOfInterest = m_DataProvider
-                        .GetNctsTransitGuarantee(request.TransitGuarantee.TransitGuaranteeId);
-
-            // Retrieve the relevant movement guarantee data
-            INctsMovementGuaranteeData movementGuaranteeOfInterest = m_DataProvider
-                        .GetNctsMovementGuarantee(request.MovementGuarantee.MovementGuaranteeId);
-
-            // Check to see if the form 1 submission occurred (defined as the cancellation marker for the most recent message 
-            // set being deductive)
-            var messageStatusOfInterest = nctsMovement.NctsMessageSets
-                    .Last(x => x.StatusIsCurrent)
-                    .NctsMessageStatus;
-
-            Nullable<decimal> potentialAmount = null;
-
-            //check if Form 1 has been submitted
-            bool isForm1Submitted = messageStatusOfInterest.GFCancellationMarker == CYRETIX.Sequoia.DataProvider.Contracts.Enums.NctsGfCancelationMarker.Deductive;
-
-            if (request.MovementGuarantee.ManualGenerationAmount != 0 && !isForm1Submitted)
-            {
-                potentialAmount = request.MovementGuarantee.ManualGenerationAmount;
-            }
-            else if (request.MovementGuarantee.ManualGenerationAmount != movementGuaranteeOfInterest.ManualGenerationAmount)
-            {
-                potentialAmount = SetPotentialGuaranteeAmount(movementGuaranteeOfInterest.MapToMovementGuaranteeData());
-            }
-
-            var specialMentionOfInterest = GetSpecialMentionOfTypeCal(declarationData.Items.First().SpecialMentions
-                    .Where(x => x.SpecialMentionCode == "CAL").ToList());
-
-            if (specialMentionOfInterest == null)
-            {
-                CreateNewSpecialMention(declarationData.Items.First(), potentialAmount, transitGuaranteeOfInterest);
-            }
-            else
-            {
-                UpdateExistingSpecialMention(potentialAmount, specialMentionOfInterest, transitGuaranteeOfInterest);
-            }
-
-            // Overlay changes
-            request.TransitGuarantee.MapNonReferenceData(transitGuaranteeOfInterest);
-            request.MovementGuarantee.MapNonReferenceData(movementGuaranteeOfInterest);
-
-            // Determine User ID
-            Guid? userId = null;
-            if (credential != null && credential.User != null)
-            {
-                userId = credential.UserId;
-            }
-            // Save the data
-            m_DataProvider.SaveNctsTransitGuarantee(transitGuaranteeOfInterest, userId);
-            m_DataProvider.SaveNctsMovementGuarantee(movementGuaranteeOfInterest);
-
-            UpdateAssociatedMovementModifiedInformation(nctsMovement.MovementId, credential);
-
-            // Create data contract with updated information
-            response.UpdatedTransitGuaranteeData = new TransitGuaranteeDataContract()
-            {
-                GuaranteeReference = transitGuaranteeOfInterest.GuaranteeReference,
-                GuaranteeAmount = transitGuaranteeOfInterest.GuaranteeAmount,
-                GuaranteeReferenceCurrencyId = transitGuaranteeOfInterest.GuaranteeReferenceCurrencyId,
-                DetailsOfTransitGuarantee = transitGuaranteeOfInterest.DetailsOfTransitGuarantee,
-                ModifiedOn = transitGuaranteeOfInterest.ModifiedOn,
-                ModifiedBy = transitGuaranteeOfInterest.ModifiedBy,
-                ExpiryDate = transitGuaranteeOfInterest.ExpiryDate,
-                RecordVersion = transitGuaranteeOfInterest.RecordVersion,
-                IsInUse = transitGuaranteeOfInterest.IsInUse,
-                TransitGuaranteeId = transitGuaranteeOfInterest.TransitGuaranteeId,
-            };
-
-            return response;
-        }
+        // SaveMovementGuarantee: another version of this operation (other request/response members); the one that builds is in Domain/Services/NCTS/CYRETIX.Sequoia.NctsService/NctsService.cs
 
         #region Business Rule Helpers
 
@@ -520,63 +167,7 @@ namespace CYRETIX.Sequoia.NctsService
 
         #endregion
 
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = true)]
-        public DeleteMovementGuaranteeResponse DeleteMovementGuarantee(DeleteMovementGuaranteeRequest request)
-        {
-            // Retrieve the data
-            var movementGuarantee = m_DataProvider.GetNctsMovementGuarantee(request.MovementGuaranteeId);
-            var declaration = m_DataProvider.GetNctsDeclaration(movementGuarantee.NctsMovementId);
-            var movement = movementGuarantee.NctsMovement;
-
-            // If the movement is a manual movement, we need to duplicate the used transit guarantee and inject it back into 
-            // the movement
-            if (movement.NctsEntryType.NctsEntryCode == "MAN")
-            {
-                INctsTransitGuaranteeData duplicateTransitGuarantee = m_DataProvider.DuplicateTransitGuarantee(movementGuarantee.NctsTransitGuarantee);
-
-                m_DataProvider.AttachNewTransitGuaranteeToMovementGuarantee(movementGuarantee.MovementGuaranteeId, 
-                    duplicateTransitGuarantee.TransitGuaranteeId);
-            }
-            else
-            {
-                DeleteSpecialMentionOnDeclarationItemOne(declaration, movementGuarantee.MapToMovementGuaranteeData());
-            }
-
-            m_DataProvider.DeleteMovementGuaranteeItemsAssociatedToMovementGuarantee(movementGuarantee.MovementGuaranteeId);
-            m_DataProvider.DeleteMovementGuaranteeDueDatePayment(movementGuarantee.MovementGuaranteeId);
-            m_DataProvider.DeleteNormalMovementGuarantee(movementGuarantee.MovementGuaranteeId);
-
-            // Finally, remove set the movement status to default 
-            if (movement.GetLatestNctsMessageSetFormType() == Common.Domain.Enums.NctsMessageFormType.Form1)
-            {
-                m_DataProvider.DeleteNctsMovement(movement.NctsMovementId);
-			}
-            else // Otherwise, it should be form 2, 3 or 6 in a set
-            {
-                var nctsMovement = m_DataProvider.GetNctsMovementFromMovementId(movementGuarantee.MovementId);
-
-                m_DataProvider.SetMovementGuaranteeId(nctsMovement.NctsMovementId, null);
-
-                // and create a history table entry
-                m_DataProvider.InsertNctsMovementHistory(new NctsMovementHistoryData { 
-                    // ReSharper disable once PossibleInvalidOperationException
-                    MessageJobId = 
-                    // ReSharper disable once PossibleInvalidOperationException
-                    m_DataProvider.GetNctsMovementSet(
-                            // ReSharper disable once PossibleInvalidOperationException
-                            m_DataProvider.GetNctsMovement(nctsMovement.NctsMessageSetId.Value).NctsMessageSetId.Value)
-                                    .NctsMovements.Where(x => x.StatusIsCurrent == true) // ReSharper disable once PossibleInvalidOperationException
-                                    .First().NctsMessageStatus.MessageJobId.Value,
-                    NctsMovementId = movementGuarantee.NctsMovement.NctsMovementId,
-                    MovementReference = movementGuarantee.NctsMovement.MovementReference,
-                    Created = movementGuarantee.NctsMovement.CreatedOn,
-                    HasBeenProcessed = true
-                });
-
-            }
-
-            return new DeleteMovementGuaranteeResponse();
-        }
+        // DeleteMovementGuarantee: another version of this operation (other request/response members); the one that builds is in Domain/Services/NCTS/CYRETIX.Sequoia.NctsService/NctsService.cs
 
         /// <summary>
         /// Retrieved the potential delete location and remove the special mention of guarnatee type
@@ -661,27 +252,6 @@ namespace CYRETIX.Sequoia.NctsService
 
         #endregion
 
-        [System.ServiceModel.OperationBehavior(TransactionScopeRequired = true)]
-        public RecordMovementStatusHistoryResponse RecordMovementStatusHistory(RecordMovementStatusHistoryRequest request)
-        {
-            RecordMovementStatusHistoryResponse response = new RecordMovementStatusHistoryResponse();
-
-            // Use credentials to determine ModifiedBy
-            var credential = GetCredentialFromOperationContext(System.ServiceModel.OperationContext.Current);
-
-            var nctsMovementHistory = new NctsMovementHistoryData()
-            {
-                MessageJobId = request.MessageJobId,
-                NctsMovementId = request.NctsMovementId,
-                ModifiedBy = credential.UserId,
-                MovementReference = request.MovementReference,
-                Created = DateTime.Now,
-                OfflineCreationDate = request.OfflineCreationDate
-            };
-
-            m_DataProvider.InsertNctsMovementHistory(nctsMovementHistory);
-
-            return response;
-        }
+        // RecordMovementStatusHistory: another version of this operation (other request/response members); the one that builds is in Domain/Services/NCTS/CYRETIX.Sequoia.NctsService/NctsService.cs
     }
 }

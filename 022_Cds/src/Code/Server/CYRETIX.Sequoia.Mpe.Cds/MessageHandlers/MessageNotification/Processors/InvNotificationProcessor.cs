@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Logging.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Server.Client.CdsWorksheetService;
-using CYRETIX.Sequoia.Service.Contracts.Notification;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Server.Client.Extensions;
 
 namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification.Processors
 {

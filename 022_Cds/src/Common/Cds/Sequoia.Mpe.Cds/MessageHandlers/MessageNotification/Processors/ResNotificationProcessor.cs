@@ -1,12 +1,9 @@
 using CYRETIX.Common.Extensions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
-using CYRETIX.Sequoia.Common.AopPatterns.Attributes;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification.Processors.Base;
-using CYRETIX.Sequoia.Mpe.Contracts.MessageHandlers.MessageNotification.Processors;
 using Microsoft.Practices.Unity;
 using Newtonsoft.Json;
 

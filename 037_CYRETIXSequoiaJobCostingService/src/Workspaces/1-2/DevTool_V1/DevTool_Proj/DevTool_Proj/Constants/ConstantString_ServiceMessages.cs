@@ -164,7 +164,7 @@ namespace CYRETIX.Sequoia.JobCostingService.ChargeLineImplementation
             foreach (var parentChargeLine in m_ParentChargeLines)
             {
                 //If this has been apportioned, get all ChildChargeLines and mark its Accurals as Deleted
-                if (parentChargeLine.AccrualData != null && parentChargeLine.AccrualData.ApportionmentMode != Sequoia.Common.Domain.ApportionmentMode.NotApportioned)
+                if (parentChargeLine.AccrualData != null && parentChargeLine.AccrualData.ApportionmentMode != (int)Sequoia.Common.Domain.Enum.ApportionmentMode.NotSet)
                 {
                     Logger.Debug(x => x.Message("ChargeLine with ID: {0} had been apportioned. Gathering Child ChargeLines to delete them aswell", parentChargeLine.ChargeLineId));
                     

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Serialization;
 using CYRETIX.Sequoia.Common.Http.Client;
 using CYRETIX.Sequoia.Common.Http.Configuration;
 using CYRETIX.Sequoia.Common.Domain.Events;

@@ -124,7 +124,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
 
                     Logger.Error(x => x.Message(string.Format(@"Status Code: [{0}] Response Content: {1}", (int)response.StatusCode, responseObjectString)));
 
-                    messagePayload.CommunicationType = MessageCommunicationType.Fault;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                     return messagePayload;
                 }
 
@@ -134,13 +134,13 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                 Logger.Debug(stringBuilder.ToString());
 
                 
-                messagePayload.CommunicationType = MessageCommunicationType.Success;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
                 return messagePayload;
             }
             catch (Exception e)
             {
                 Logger.Error(x => x.Message("An error whilst sending ICS additional information").Exception(e));
-                messagePayload.CommunicationType = MessageCommunicationType.Fault;
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
                 return messagePayload;
             }
         }

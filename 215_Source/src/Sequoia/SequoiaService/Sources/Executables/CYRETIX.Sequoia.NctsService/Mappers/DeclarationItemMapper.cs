@@ -10,6 +10,7 @@ using Omu.ValueInjecter;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
+using INctsParty = CYRETIX.Sequoia.Common.Domain.Entities.Ncts.INctsParty;
 
 namespace CYRETIX.Sequoia.NctsService.Mappers
 {

@@ -51,7 +51,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Notification
                 return;
             }
 
-            messagePayload.CommunicationType = CYRETIX.Sequoia.Common.Domain.Enum.MessageCommunicationType.IE8;
+            messagePayload.CommunicationType = CYRETIX.Sequoia.Common.Domain.Enum.MessageCommunicationType.NotificationResponse;
             messagePayload.MessageContent = content;
 
             Logger.Info(x => x.Message("About to send message content for Local Reference Number:[{0}] with the Helios MessageId:[{1}] to Message Processing Engine queue.", lrn, messageId));

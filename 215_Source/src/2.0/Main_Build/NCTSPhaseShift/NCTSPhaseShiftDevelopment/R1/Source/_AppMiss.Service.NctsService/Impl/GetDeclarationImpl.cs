@@ -4,7 +4,6 @@ using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
-using CYRETIX.Sequoia.Common.Domain.Entities.RegimeSpan;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.NctsService.Mappers;

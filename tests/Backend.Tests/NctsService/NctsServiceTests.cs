@@ -1,0 +1,62 @@
+using System;
+using Castle.DynamicProxy;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Server.Client;
+using CYRETIX.Sequoia.Server.Client.CustomsTariffService;
+using CYRETIX.Sequoia.Service.Contracts.CustomsTariffService.DataContracts;
+using CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts;
+using Xunit;
+
+namespace Backend.Tests.NctsService
+{
+    public class NctsServiceTests
+    {
+        private static readonly ProxyGenerator Proxies = new ProxyGenerator();
+
+        /// <summary>Answers each call with the given value; a call it does not answer returns its type's default.</summary>
+        private sealed class Answers : IInterceptor
+        {
+            private readonly Func<IInvocation, object> m_Answer;
+
+            public Answers(Func<IInvocation, object> answer)
+            {
+                m_Answer = answer;
+            }
+
+            public void Intercept(IInvocation invocation)
+            {
+                invocation.ReturnValue = m_Answer(invocation)
+                    ?? (invocation.Method.ReturnType.IsValueType && invocation.Method.ReturnType != typeof(void) ? Activator.CreateInstance(invocation.Method.ReturnType) : null);
+            }
+        }
+
+        private static T Proxy<T>(Func<IInvocation, object> answer) where T : class
+        {
+            return Proxies.CreateInterfaceProxyWithoutTarget<T>(new Answers(answer));
+        }
+
+        [Fact]
+        public void DutyAndVatRatesForACommodityTheTariffDoesNotHoldComeBackEmptyWithAWarning()
+        {
+            string askedFor = null;
+            var tariff = Proxy<ICustomsTariffServiceClient>(call =>
+            {
+                if (call.Method.Name == "GetMatchingPartialCommodityCodeWithApplicableDuty")
+                {
+                    askedFor = ((GetMatchingPartialCommodityCodeWithApplicableDutyRequest)call.Arguments[0]).CommodityCode;
+                }
+                return null;
+            });
+            var clients = Proxy<IServiceClientFactory>(call => call.GenericArguments != null && call.GenericArguments[0] == typeof(ICustomsTariffServiceClient) ? tariff : null);
+            var service = new global::CYRETIX.Sequoia.NctsService.NctsService(
+                null, null, Proxy<IDomainEntitiesProvider>(_ => null), null, clients, null, null, null, null);
+
+            var response = service.GetDutyAndVatRatesForCommodity(new GetDutyAndVatRatesForCommodityRequest { CommodityCode = "8471300000" });
+
+            Assert.Equal("8471300000", askedFor);
+            Assert.Null(response.DutyRatePercentage);
+            Assert.Null(response.VatRatePercentage);
+            Assert.Equal(new[] { "Commodity details could not be found for commodity code [8471300000]" }, response.Warnings);
+        }
+    }
+}
