@@ -210,9 +210,9 @@ namespace CYRETIX.Sequoia.Reporting.ScheduledReportService
             //no longer valid and the scheduled report will fail execution
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Full,
-                ValidationMode = ValidationMode.RealTime,
-                ValidationType = ValidationType.ExecutionTime,
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit,
             };
 
             var validationErrors = reportsToSave
@@ -229,7 +229,7 @@ namespace CYRETIX.Sequoia.Reporting.ScheduledReportService
                                                                          }, new FaultReason("Scheduled Report is Invalid"));
             }
 
-            var hasReportsEnabled = reportsToSave.Any(x => x.Frequency != ReportFrequency.Unknown);
+            var hasReportsEnabled = reportsToSave.Any(x => x.Frequency != Sequoia.Common.Domain.Enum.ReportFrequencyEnum.NotSet);
 
             if (hasReportsEnabled)
             {

@@ -325,7 +325,7 @@ namespace CYRETIX.Common
             return (T)reconstitutedObject;
         }
 
-        public static byte[] BinarySerializeObject(Object objectToSerialize)
+        public static byte[] BinarySerializeObject(this Object objectToSerialize)
         {
             if (objectToSerialize == null)
             {

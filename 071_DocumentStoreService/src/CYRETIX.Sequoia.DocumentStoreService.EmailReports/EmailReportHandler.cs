@@ -7,10 +7,7 @@ using System.Text;
 using System.Threading;
 using CYRETIX.Common.Email.Smtp;
 using CYRETIX.Common.Encryption;
-using CYRETIX.Common.Exceptions;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Services;
-using CYRETIX.Common.Services.ServiceInterfaces;
 using CYRETIX.Common.Threading;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
@@ -19,7 +16,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Email;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Controls.Wpf.RtfToHtml;
 using CYRETIX.Sequoia.DataProvider.Contracts;
@@ -33,7 +29,6 @@ using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.JobService;
 using ImpromptuInterface;
 using Microsoft.Practices.Unity;
-using ConnectionConfiguration = CYRETIX.Common.Services.ConnectionConfiguration;
 
 namespace CYRETIX.Sequoia.DocumentStoreService.EmailReports
 {

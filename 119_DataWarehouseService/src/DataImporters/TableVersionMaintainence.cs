@@ -6,7 +6,6 @@ using CYRETIX.Common.DataConfiguration;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.ConnectionStringManager;
-using CYRETIX.Sequoia.Service.Common.AppSettings;
 using System;
 using System.Xml.Linq;
 
@@ -32,7 +31,7 @@ namespace CYRETIX.Sequoia.DataWarehouseService.DataImporters
             provider.DatabaseName = manager.OlapDatabaseInfo.DatabaseName;
             provider.Server = manager.OlapDatabaseInfo.Instance;
             provider.IntegratedSecurity = true;
-            using (DbConnection connection = provider.ProviderFactory.CreattorleLixion())
+            using (DbConnection connection = provider.ProviderFactory.CreateConnection())
             {
                 try
                 {

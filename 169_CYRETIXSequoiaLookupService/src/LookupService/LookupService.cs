@@ -14,41 +14,41 @@ namespace CYRETIX.Sequoia.LookupService
         public GetCdsNatureOfTransactionLookupsResponse GetCdsNatureOfTransactionLookups(
             GetCdsNatureOfTransactionLookupsRequest request)
         {
-            return HeliosLookupsDataProvider.GetCdsNatureOfTransactionLookups();
+            return GetCdsNatureOfTransactionLookupsQuery(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetCdsRepresentationLookupResponse GetCdsRepresentationLookups(
             GetCdsRepresentationLookupRequest request)
         {
-            return HeliosLookupsDataProvider.GetCdsRepresentationLookup();
+            return GetCdsRepresentationLookupQuery(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetDistributedClientSettingLookupResponse GetDistributedClientSettingLookups(
             GetDistributedClientSettingLookupRequest request)
         {
-            return HeliosLookupsDataProvider.GetDistributedClientSettingLookup();
+            return GetDistributedClientSettingLookupQuery(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetNctsArrivalStatusLookupResponse GetNctsArrivalStatusLookups(
             GetNctsArrivalStatusLookupRequest request)
         {
-            return HeliosLookupsDataProvider.GetNctsArrivalStatusLookups();
+            return GetNctsArrivalStatusLookupQuery(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetCdsDeclarationTemplateLookupResponse GetCdsDeclarationTemplateLookups(
            GetCdsDeclarationTemplateLookupRequest request)
         {
-            return HeliosLookupsDataProvider.GetCdsDeclarationTemplateLookup();
+            return GetCdsDeclarationTemplateLookupQuery(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetCdsDeclarationItemFavouriteLookupsResponse GetCdsDeclarationItemFavouriteLookups(GetCdsDeclarationItemFavouriteLookupsRequest request)
         {
-            return HeliosLookupsDataProvider.GetCdsDeclarationItemFavouriteLookups();
+            return GetCdsDeclarationItemFavouriteLookupsQuery(request);
         }
 
         #region Helios methods

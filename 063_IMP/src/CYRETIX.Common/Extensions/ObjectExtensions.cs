@@ -14,5 +14,13 @@ namespace CYRETIX.Common.Extensions
         {
             return value == null ? default(TResult) : func(value);
         }
+
+        /// <summary>
+        /// Tells whether the value is set (not null).
+        /// </summary>
+        public static bool IsNotNull(this object value)
+        {
+            return value != null;
+        }
     }
 }

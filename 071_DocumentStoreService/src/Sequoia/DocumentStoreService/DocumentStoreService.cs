@@ -171,7 +171,7 @@ namespace CYRETIX.Sequoia.DocumentStoreService
                                      DocumentType = "pdf",
                                      MimeType = "application/pdf"
                                  };
-            var busMessage = eventToPublish.SerializeObjectToXml();
+            var busMessage = Utilities.SerializeObjectToXml(eventToPublish);
             m_PublisherServiceProxy.PublishMessage("multicast", "DocumentStoreUpdated", busMessage);
         }
 

@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.LookupService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetAccrualStatusLookupsResponse GetAccrualStatusLookups(GetAccrualStatusLookupsRequest request)
         {
-            return new GetAccrualStatusLookupsResponse { AccrualStatusLookup = m_LookupsDataProvider.GetAccrualStatusLookups() };
+            return new GetAccrualStatusLookupsResponse { AccrualStatusList = m_LookupsDataProvider.GetAccrualStatusLookups() };
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.LookupService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetSaleStatusLookupsResponse GetSaleStatusLookups(GetSaleStatusLookupsRequest request)
         {
-            return new GetSaleStatusLookupsResponse { SaleStatusLookup = m_LookupsDataProvider.GetSaleStatusLookups() };
+            return new GetSaleStatusLookupsResponse { SaleStatusList = m_LookupsDataProvider.GetSaleStatusLookups() };
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace CYRETIX.Sequoia.LookupService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetJobCostingVatCodeLookupsResponse GetJobCostingVatCodeLookups(GetJobCostingVatCodeLookupsRequest request)
         {
-            return new GetJobCostingVatCodeLookupsResponse { vatCodeLookup = m_LookupsDataProvider.GetJobCostingVatCodeLookups() };
+            return new GetJobCostingVatCodeLookupsResponse { VatCodes = m_LookupsDataProvider.GetJobCostingVatCodeLookups() };
         }
         
         /// <summary>
@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.LookupService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetAirWaybillTextLookupsResponse GetAirWaybillTextLookups(GetAirWaybillTextLookupsRequest request)
         {
-            return new GetAirWaybillTextLookupsResponse { AirWaybillTextLookup = m_LookupsDataProvider.GetAirWaybillTextLookups() };
+            return new GetAirWaybillTextLookupsResponse { AirWaybillTextList = m_LookupsDataProvider.GetAirWaybillTextLookups() };
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace CYRETIX.Sequoia.LookupService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetJobCostingChargeCodeLookupsResponse GetJobCostingChargeCodeLookups(GetJobCostingChargeCodeLookupsRequest request)
         {
-            return new GetJobCostingChargeCodeLookupsResponse { ChargeCodeLookup = m_LookupsDataProvider.GetJobCostingChargeCodeLookups() };
+            return new GetJobCostingChargeCodeLookupsResponse { JobCostingChargeCodeList = m_LookupsDataProvider.GetJobCostingChargeCodeLookups() };
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace CYRETIX.Sequoia.LookupService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetPurchaseInvoiceStatusLookupsResponse GetPurchaseInvoiceStatusLookups(GetPurchaseInvoiceStatusLookupsRequest request)
         {
-            return new GetPurchaseInvoiceStatusLookupsResponse { PurchaseInvoiceStatusLookup = m_LookupsDataProvider.GetPurchaseInvoiceStatusLookups() };
+            return new GetPurchaseInvoiceStatusLookupsResponse { PurchaseInvoiceStatusList = m_LookupsDataProvider.GetPurchaseInvoiceStatusLookups() };
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace CYRETIX.Sequoia.LookupService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetActualCostStatusLookupsResponse GetActualCostStatusLookups(GetActualCostStatusLookupsRequest request)
         {
-            return new GetActualCostStatusLookupsResponse { ActualCostStatusLookup = m_LookupsDataProvider.GetActualCostStatusLookups() };
+            return new GetActualCostStatusLookupsResponse { ActualCostStatusList = m_LookupsDataProvider.GetActualCostStatusLookups() };
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace CYRETIX.Sequoia.LookupService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetTransferBatchStatusLookupsResponse GetTransferBatchStatusLookups(GetTransferBatchStatusLookupsRequest request)
         {
-            return new GetTransferBatchStatusLookupsResponse { TransferBatchStatusLookup = m_LookupsDataProvider.GetTransferBatchStatusLookups() };
+            return new GetTransferBatchStatusLookupsResponse { TransferBatchStatusList = m_LookupsDataProvider.GetTransferBatchStatusLookups() };
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace CYRETIX.Sequoia.LookupService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetAccountingSystemLookupsResponse GetAccountingSystemLookups(GetAccountingSystemLookupsRequest request)
         {
-            return new GetAccountingSystemLookupsResponse { AccountingSystemLookup = m_LookupsDataProvider.GetAccountingSystemLookups() };
+            return new GetAccountingSystemLookupsResponse { AccountingSystemList = m_LookupsDataProvider.GetAccountingSystemLookups() };
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace CYRETIX.Sequoia.LookupService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetMovementGuaranteeStatusLookupResponse GetMovementGuaranteeStatusLookups(GetMovementGuaranteeStatusLookupRequest request)
         {
-            return new GetMovementGuaranteeStatusLookupResponse { MovementGuaranteeStatusLookup = m_LookupsDataProvider.GetMovementGuaranteeStatusLookups() };
+            return new GetMovementGuaranteeStatusLookupResponse { MovementGuaranteeStatusList = m_LookupsDataProvider.GetMovementGuaranteeStatusLookups() };
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace CYRETIX.Sequoia.LookupService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetJobCostingExchangeRateLookupResponse GetJobCostingExchangeRateLookups(GetJobCostingExchangeRateLookupRequest request)
         {
-            return new GetJobCostingExchangeRateLookupResponse { ExchangeRateLookups = m_LookupsDataProvider.GetJobCostingExchangeRateLookups() };
+            return new GetJobCostingExchangeRateLookupResponse { ExchangeRates = m_LookupsDataProvider.GetJobCostingExchangeRateLookups() };
         }
 
         #endregion ILookupService

@@ -68,7 +68,7 @@ namespace CYRETIX.Sequoia.LookupService
                 return response;
             }
 
-            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query?.QueryValue));
+            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query.QueryValue));
             return new GetCdsValuationMethodLookupsResponse()
                 {
                     CdsValuationMethodLookups =
@@ -92,7 +92,7 @@ namespace CYRETIX.Sequoia.LookupService
                 return response;
             }
 
-            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query?.QueryValue));
+            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query.QueryValue));
             return new GetCdsNatureOfTransactionLookupsResponse()
             {
                 CdsNatureOfTransactionLookups =
@@ -122,7 +122,7 @@ namespace CYRETIX.Sequoia.LookupService
 
                 return response;
             }
-            Logger.Debug(x=>x.Message("Where clause for query is [{0}]", request.Query?.QueryValue));
+            Logger.Debug(x=>x.Message("Where clause for query is [{0}]", request.Query.QueryValue));
                 return new GetCdsRepresentationLookupResponse()
                 {
                     CdsDeclarationStatusLookups = m_LookupsDataProvider.GetCdsRepresentationLookups(request.Query.QueryValue)
@@ -146,7 +146,7 @@ namespace CYRETIX.Sequoia.LookupService
 
                 return response;
             }
-            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query?.QueryValue));
+            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query.QueryValue));
             return new GetDistributedClientSettingLookupResponse()
             {
                 DistributedClientSettings = m_LookupsDataProvider.GetDistributedClientSettingLookups(request.Query.QueryValue)
@@ -165,7 +165,7 @@ namespace CYRETIX.Sequoia.LookupService
 
                 return response;
             }
-            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query?.QueryValue));
+            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query.QueryValue));
             return new GetNctsArrivalStatusLookupResponse()
             {
                 NctsArrivalStatusList = m_LookupsDataProvider.GetNctsArrivalStatusLookups(request.Query.QueryValue)
@@ -185,7 +185,7 @@ namespace CYRETIX.Sequoia.LookupService
 
                 return response;
             }
-            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query?.QueryValue));
+            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query.QueryValue));
             return new GetCdsDeclarationTemplateLookupResponse()
             {
                 CdsDeclarationTemplateLookupList = m_LookupsDataProvider.GetCdsDeclarationTemplateLookups(request.Query.QueryValue)
@@ -204,7 +204,7 @@ namespace CYRETIX.Sequoia.LookupService
 
                 return response;
             }
-            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query?.QueryValue));
+            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query.QueryValue));
             return new GetCdsDeclarationItemFavouriteLookupsResponse()
             {
                 CdsDeclarationItemFavourites = m_LookupsDataProvider.GetCdsDeclarationItemFavouriteLookups(request.Query.QueryValue)
@@ -227,7 +227,7 @@ namespace CYRETIX.Sequoia.LookupService
 
                 return response;
             }
-            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query?.QueryValue));
+            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query.QueryValue));
             return new GetCtcStatusLookupsResponse()
             {
                 CtcStatusLookups = m_LookupsDataProvider.GetCtcStatusLookups(request.Query.QueryValue)
@@ -275,7 +275,7 @@ namespace CYRETIX.Sequoia.LookupService
                 return response;
             }
 
-            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query?.QueryValue));
+            Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query.QueryValue));
             return new GetCdsDeclarationDataElementNameLookupResponse()
             {
                 CdsDeclarationDataElementNameLookups =

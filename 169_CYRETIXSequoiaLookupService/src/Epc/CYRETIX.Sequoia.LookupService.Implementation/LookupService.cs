@@ -29,7 +29,7 @@ namespace CYRETIX.Sequoia.LookupService
             };
         }
 
-        private GetAiStatementCodeLookupsResponse GetAiStatementCodeLookups(GetAiStatementCodeLookupsRequest request)
+        private GetAiStatementCodeLookupsResponse GetAiStatementCodeLookups2(GetAiStatementCodeLookupsRequest request)
        {
            return new GetAiStatementCodeLookupsResponse
            {

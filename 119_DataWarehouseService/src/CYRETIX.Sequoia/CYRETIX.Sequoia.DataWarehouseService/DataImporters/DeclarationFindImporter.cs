@@ -164,7 +164,7 @@ namespace CYRETIX.Sequoia.DataWarehouseService.DataImporters
 
             var dtStart = DateTime.Now;
 
-            var declarationData = manager.GetEntities(DeclarationQueries.GetAllNonRemovalAndOleDeclarations());
+            var declarationData = manager.GetEntities<Declaration>(DeclarationQueries.GetAllNonRemovalAndOleDeclarations());
             var declarationIdList = declarationData.Select(x => x.DeclarationID).ToList();
             manager.Clear();
 
@@ -359,12 +359,12 @@ namespace CYRETIX.Sequoia.DataWarehouseService.DataImporters
 
         private static DeclarationSearch GetDeclarationSearch(PersistenceManager manager, Guid declarationId)
         {
-            return manager.GetEntity(DeclarationSearchQueries.GetDeclarationSearchByDeclarationID(declarationId));
+            return manager.GetEntity<DeclarationSearch>(DeclarationSearchQueries.GetDeclarationSearchByDeclarationID(declarationId));
         }
 
         private Declaration GetDeclaration(PersistenceManager manager, Guid declarationId)
         {
-            var declarationData = manager.GetEntities(DeclarationQueries.GetDeclarationById(declarationId));
+            var declarationData = manager.GetEntities<Declaration>(DeclarationQueries.GetDeclarationById(declarationId));
             if (declarationData.Count == 0)
             {
                 Logger.Error(Properties.Resources.ErrorMissingRecords);

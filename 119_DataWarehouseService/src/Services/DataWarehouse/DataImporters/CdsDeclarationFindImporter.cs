@@ -9,6 +9,7 @@ namespace CYRETIX.Sequoia.DataWarehouseService.DataImporters
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
     using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;

@@ -177,37 +177,37 @@ namespace CYRETIX.Sequoia.Reporting.ScheduledReportService.Implementations
         {
             IList<DayOfWeek> daysOfWeek = new List<DayOfWeek>();
 
-            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.EverySunday))
+            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.Sunday))
             {
                 daysOfWeek.Add(DayOfWeek.Sunday);
             }
 
-            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.EveryMonday))
+            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.Monday))
             {
                 daysOfWeek.Add(DayOfWeek.Monday);
             }
 
-            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.EveryTuesday))
+            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.Tuesday))
             {
                 daysOfWeek.Add(DayOfWeek.Tuesday);
             }
 
-            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.EveryWednesday))
+            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.Wednesday))
             {
                 daysOfWeek.Add(DayOfWeek.Wednesday);
             }
 
-            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.EveryThursday))
+            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.Thursday))
             {
                 daysOfWeek.Add(DayOfWeek.Thursday);
             }
 
-            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.EveryFriday))
+            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.Friday))
             {
                 daysOfWeek.Add(DayOfWeek.Friday);
             }
 
-            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.EverySaturday))
+            if (scheduledReportFrequency.HasFlag(ReportFrequencyEnum.Saturday))
             {
                 daysOfWeek.Add(DayOfWeek.Saturday);
             }

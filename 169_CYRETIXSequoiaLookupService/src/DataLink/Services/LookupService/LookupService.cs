@@ -8,91 +8,91 @@ namespace CYRETIX.Sequoia.LookupService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetBadgeLookupsResponse GetBadgeLookups(GetBadgeLookupsRequest request)
         {
-            return new BadgeLookupQueryOperation().Execute(request);
+            return QueryBadges(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetUnLocationLookupsResponse GetUnLocationLookups(GetUnLocationLookupsRequest request)
         {
-            return new UnLocationLookupQueryOperation().Execute(request);
+            return QueryUnLocations(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetSdcCodeLookupsResponse GetSdcCodeLookups(GetSdcCodeLookupsRequest request)
         {
-            return new SdcCodeLookupQueryOperation().Execute(request);
+            return QuerySdcCodeLookups(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetAirCarrierLookupsResponse GetAirCarrierLookups(GetAirCarrierLookupsRequest request)
         {
-            return new AirCarrierLookupQueryOperation().Execute(request);
+            return QueryAirCarrierLookups(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetAgentLookupsResponse GetAgentLookups(GetAgentLookupsRequest request)
         {
-            return new AgentLookupQueryOperation().Execute(request);
+            return QueryAgentLookups(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetShedLookupsResponse GetShedLookups(GetShedLookupsRequest request)
         {
-            return new ShedLookupQueryOperation().Execute(request);
+            return QueryShedLookups(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetCustomsStatusLookupsResponse GetCustomsStatusLookups(GetCustomsStatusLookupsRequest request)
         {
-            return new CustomsStatusLookupQueryOperation().Execute(request);
+            return QueryCustomsStatusLookups(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetDeclarationTypeLookupsResponse GetDeclarationTypeLookups(GetDeclarationTypeLookupsRequest request)
         {
-            return new DeclarationTypeLookupQueryOperation().Execute(request);
+            return QueryDeclarationTypeLookups(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetEntryRouteLookupsResponse GetEntryRouteLookups(GetEntryRouteLookupsRequest request)
         {
-            return new EntryRouteLookupQueryOperation().Execute(request);
+            return QueryEntryRouteLookups(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetTransportModeLookupsResponse GetTransportModeLookups(GetTransportModeLookupsRequest request)
         {
-            return new TransportModeLookupQueryOperation().Execute(request);
+            return QueryTransportModeLookups(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetRepresentationLookupsResponse GetRepresentationLookups(GetRepresentationLookupsRequest request)
         {
-            return new RepresentationLookupQueryOperation().Execute(request);
+            return QueryRepresentationLookups(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetEuCustomsOfficeLookupsResponse GetEuCustomsOfficeLookups(GetEuCustomsOfficeLookupsRequest request)
         {
-            return new EuCustomsOfficeLookupQueryOperation().Execute(request);
+            return QueryEuCustomsOfficeLookups(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetStatusOfExportEntryLookupsResponse GetStatusOfExportEntryLookups(GetStatusOfExportEntryLookupsRequest request)
         {
-            return new StatusOfExportEntryLookupQueryOperation().Execute(request);
+            return GetStatusOfExportEntryLookups2(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetAiStatementCodeLookupsResponse GetAiStatementCodesLookups(GetAiStatementCodeLookupsRequest request)
         {
-            return new AiStatementCodeLookupQueryOperation().Execute(request);
+            return GetAiStatementCodeLookups2(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetExternalJobReferenceTypeLookupsResponse GetExternalJobReferenceTypeLookups(GetExternalJobReferenceTypeLookupsRequest request)
         {
-            return new ExternalJobReferenceTypeLookupQueryOperation().Execute(request);
+            return GetExternalJobReferenceTypeLookups2(request);
         }
     }
 }

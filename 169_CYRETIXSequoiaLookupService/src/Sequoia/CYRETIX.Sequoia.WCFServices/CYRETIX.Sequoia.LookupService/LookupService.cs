@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.LookupService
 {
     [ServiceBoundaryErrorHandler]
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-    public class LookupService : ILookupService
+    public partial class LookupService : ILookupService
     {
         private readonly ILookupsDataProvider m_LookupsDataProvider;
         private readonly IHeliosLookupsDataProvider m_HeliosLookupsDataProvider;
@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetCountryLookups(request)
+                c => QueryCountryLookups(request)
                 , request
                 , "Begin LookupService.GetCountryLookups"
                 , "End LookupService.GetCountryLookups"
@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
             (
-            c => m_LookupsDataProvider.GetCountryGroupLookups(request)
+            c => QueryCountryGroupLookups(request)
             , request
             , "Begin LookupService.GetCountryGroupLookups"
             , "End LookupService.GetCountryGroupLookups"
@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetCpcCodeLookups(request)
+                c => QueryCpcCodeLookups(request)
                 , request
                 , "Begin LookupService.GetCpcCodeLookups"
                 , "End LookupService.GetCpcCodeLookups"
@@ -61,7 +61,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetCurrencyLookups(request)
+                c => QueryCurrencyLookups(request)
                 , request
                 , "Begin LookupService.GetCurrencyLookups"
                 , "End LookupService.GetCurrencyLookups"
@@ -73,7 +73,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetDocumentCodeLookups(request)
+                c => QueryDocumentCodeLookups(request)
                 , request
                 , "Begin LookupService.GetDocumentCodeLookups"
                 , "End LookupService.GetDocumentCodeLookups"
@@ -85,7 +85,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetDocumentStatusLookups(request)
+                c => QueryDocumentStatusLookups(request)
                 , request
                 , "Begin LookupService.GetDocumentStatusLookups"
                 , "End LookupService.GetDocumentStatusLookups"
@@ -97,7 +97,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetDutyRateLookups(request)
+                c => QueryDutyRates(request)
                 , request
                 , "Begin LookupService.GetDutyRateLookups"
                 , "End LookupService.GetDutyRateLookups"
@@ -109,7 +109,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetDutyTypeLookups(request)
+                c => QueryDutyTypes(request)
                 , request
                 , "Begin LookupService.GetDutyTypeLookups"
                 , "End LookupService.GetDutyTypeLookups"
@@ -121,7 +121,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetPackageKindLookups(request)
+                c => QueryPackageKinds(request)
                 , request
                 , "Begin LookupService.GetPackageKindLookups"
                 , "End LookupService.GetPackageKindLookups"
@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetPreferenceCodeLookups(request)
+                c => QueryPreferenceCodes(request)
                 , request
                 , "Begin LookupService.GetPreferenceCodeLookups"
                 , "End LookupService.GetPreferenceCodeLookups"
@@ -145,7 +145,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetValuationAdjustmentCodeLookups(request)
+                c => QueryValuationAdjustmentCodes(request)
                 , request
                 , "Begin LookupService.GetValuationAdjustmentCodeLookups"
                 , "End LookupService.GetValuationAdjustmentCodeLookups"
@@ -157,7 +157,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetValuationMethodLookups(request)
+                c => QueryValuationMethods(request)
                 , request
                 , "Begin LookupService.GetValuationMethodLookups"
                 , "End LookupService.GetValuationMethodLookups"
@@ -169,7 +169,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetVatRateLookups(request)
+                c => QueryVatRates(request)
                 , request
                 , "Begin LookupService.GetVatRateLookups"
                 , "End LookupService.GetVatRateLookups"
@@ -181,7 +181,7 @@ namespace CYRETIX.Sequoia.LookupService
         {
             return Logger.WriteCall
                 (
-                c => m_LookupsDataProvider.GetIncoTermLookups(request)
+                c => QueryIncoTerms(request)
                 , request
                 , "Begin LookupService.GetIncoTermLookups"
                 , "End LookupService.GetIncoTermLookups"

@@ -14,6 +14,19 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
         Road,
         IAT,
         IOT,
-        Roi
+        Roi,
+        // the declaration and movement types of the job service's job report (006 JobReportProvider, JobService)
+        FullExportDeclaration,
+        FullImportDeclaration,
+        WarehouseReceipt,
+        WarehouseRemovalDeclaration,
+        InterAirportRemoval,
+        InterShedRemoval,
+        OutwardsAduc,
+        OutwardsCds,
+        OutwardsSafetyAndSecurity,
+        InwardsAduc,
+        InwardsCds,
+        InwardsSafetyAndSecurity
     }
 }

@@ -1,4 +1,4 @@
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
 using System;

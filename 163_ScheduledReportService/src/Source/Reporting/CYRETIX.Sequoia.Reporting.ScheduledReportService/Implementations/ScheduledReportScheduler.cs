@@ -179,13 +179,13 @@ namespace CYRETIX.Sequoia.Reporting.ScheduledReportService.Implementations
         private void SetHistoryDataForReportsThatFailedToComplete()
         {
             Logger.Debug(x => x.Message("Retrieving the history for scheduled reports that have been started but not completed"));
-            var startedButNotCompletedReports = m_ScheduledReportDataProvider.GetScheduledReportHistoryByState(ReportStatusEnum.NotCompleted);
+            var startedButNotCompletedReports = m_ScheduledReportDataProvider.GetScheduledReportHistoryByState((int)ReportStatusEnum.Started);
 
             Logger.Debug(x => x.Message("Setting scheduled reports that have been started but not completed to failed"));
             foreach (var reportHistory in startedButNotCompletedReports)
             {
                 Logger.Error(x => x.Message("The scheduled report with history ID [{0}] failed because it was not completed before this service last restarted",reportHistory.ScheduledReportHistoryId));
-                reportHistory.ReportStatus = ReportStatusEnum.Error;
+                reportHistory.ReportStatus = ReportStatusEnum.Failed;
                 m_ScheduledReportDataProvider.UpsertScheduledReportHistory(reportHistory);
             }
         }

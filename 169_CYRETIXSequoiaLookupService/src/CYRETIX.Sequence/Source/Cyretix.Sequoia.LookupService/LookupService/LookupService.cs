@@ -5,7 +5,6 @@ using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Common.Logging;
 using System.Linq;
 using CYRETIX.Sequoia.Common.AopPatterns.PostSharp;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
@@ -84,14 +83,14 @@ namespace CYRETIX.Sequoia.LookupService
         {
         	Logger.Debug(x => x.Message(@"Invoking helios dataprovider GetCtcTransportChargesMethodOfPaymentLookups"));
 
-            return new GetCtcTransportChargesMethodOfPaymentLookupsResponse { TransportChargesMethodOfPayments = m_HeliosLookupsDataProvider.GetCtcTransportChargesMethodOfPaymentLookups().Where(x => x.ValidFrom < DateTime.Now).ToList()};
+            return new GetCtcTransportChargesMethodOfPaymentLookupsResponse { CtcTransportChargesMethodOfPaymentLookups = m_HeliosLookupsDataProvider.GetCtcTransportChargesMethodOfPaymentLookups().Where(x => x.ValidFrom < DateTime.Now).ToList()};
         }
 
         [OperationBehavior(TransactionScopeRequired=true)]
         [TransactionScope(Boundary = BoundaryType.WcfServiceMethod)]
         public GetCtcStatusLookupsResponse GetCtcStatusLookups(GetCtcStatusLookupsRequest request)
         {
-            return new GetCtcStatusLookupsResponse { CtcStatusLookups = m_HeliosLookupsDataProvider.GetCtcStatusLookups().Where(x => x.ValidFrom < DateTime.Now).ToList() };
+            return GetCtcStatusLookupsQuery(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]

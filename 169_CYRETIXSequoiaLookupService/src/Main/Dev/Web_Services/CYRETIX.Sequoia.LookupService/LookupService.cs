@@ -12,8 +12,6 @@ using CYRETIX.Sequoia.Service.Contracts.CommonDto;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.ServiceContracts;
 using Microsoft.Practices.Unity;
-using InvalidDataException = CYRETIX.Sequoia.Service.Contracts.Exceptions.InvalidDataException;
-using SequoiaDataException = CYRETIX.Sequoia.Service.Contracts.Exceptions.SequoiaDataException;
 
 #endregion
 
@@ -42,8 +40,7 @@ namespace CYRETIX.Sequoia.LookupService
         [ServiceBoundary]
         public GetPreviousDocumentClassLookupsResponse GetPreviousDocumentClassLookups(GetPreviousDocumentClassLookupsRequest request)
         {
-            var response = m_LookupsDataProvider.GetDocumentClassLookups(); 
-            return new GetPreviousDocumentClassLookupsResponse(){ResponseStatus = ResponseStatus.Success, DocumentClasses = response.ToList()};
+            return GetPreviousDocumentClassLookups2(request);
         }
 
         /// <summary>
@@ -53,8 +50,7 @@ namespace CYRETIX.Sequoia.LookupService
         [ServiceBoundary]
         public GetPreviousDocumentTypeLookupsResponse GetPreviousDocumentTypeLookups(GetPreviousDocumentTypeLookupsRequest request)
         {
-            var response = m_LookupsDataProvider.GetAccountingDocumentCodeLookups();
-            return new GetPreviousDocumentTypeLookupsResponse(){ResponseStatus = ResponseStatus.Success, DocumentTypes = response.ToList()};
+            return GetPreviousDocumentTypeLookups2(request);
         }
 
         /// <summary>
@@ -64,8 +60,7 @@ namespace CYRETIX.Sequoia.LookupService
         [ServiceBoundary]
         public GetProductCodeLookupsResponse GetProductCodeLookups(GetProductCodeLookupsRequest request)
         {
-            var response = m_LookupsDataProvider.GetProductCodeLookups();
-            return new GetProductCodeLookupsResponse() { ResponseStatus = ResponseStatus.Success, ProductCodes = response.ToList() };
+            return GetProductCodeLookups2(request);
         }
 
         /// <summary>
@@ -75,8 +70,7 @@ namespace CYRETIX.Sequoia.LookupService
         [ServiceBoundary]
         public GetAccountLookupsResponse GetAccountLookups(GetAccountLookupsRequest request)
         {
-            var response = m_LookupsDataProvider.GetAccountLookups(); 
-            return new GetAccountLookupsResponse(){ResponseStatus = ResponseStatus.Success, Accounts = response.ToList()};
+            return GetAccountLookups2(request);
         }
 
         /// <summary>
@@ -112,8 +106,7 @@ namespace CYRETIX.Sequoia.LookupService
         [ServiceBoundary]
         public GetWarehousePremisesLookupsResponse GetWarehousePremisesLookups(GetWarehousePremisesLookupsRequest request)
         {
-            var response = m_LookupsDataProvider.GetWarehousePremisesLookups();
-            return new GetWarehousePremisesLookupsResponse() { ResponseStatus = ResponseStatus.Success, WarehousePremises = response.ToList() };
+            return GetWarehousePremisesLookups2(request);
         }
 
 
@@ -124,8 +117,7 @@ namespace CYRETIX.Sequoia.LookupService
         [ServiceBoundary]
         public GetWarehouseAuthorisationsLookupsResponse GetWarehouseAuthorisationLookups(GetWarehouseAuthorisationLookupsRequest request)
         {
-            var response = m_LookupsDataProvider.GetWarehouseAuthorisationLookups(); 
-            return new GetWarehouseAuthorisationsLookupsResponse(){ResponseStatus = ResponseStatus.Success, WarehouseAuthorisations = response.ToList()};
+            return GetWarehouseAuthorisationLookups2(request);
         }
 
         /// <summary>
@@ -135,8 +127,7 @@ namespace CYRETIX.Sequoia.LookupService
         [ServiceBoundary]
         public GetWarehouseSitesLookupsResponse GetWarehouseSiteLookups(GetWarehouseSiteLookupsRequest request)
         {
-            var response = m_LookupsDataProvider.GetWarehouseSiteLookups();
-            return new GetWarehouseSitesLookupsResponse() { ResponseStatus = ResponseStatus.Success, WarehouseSites = response.ToList() };
+            return GetWarehouseSiteLookups2(request);
         }
 
         /// <summary>
@@ -146,8 +137,7 @@ namespace CYRETIX.Sequoia.LookupService
         [ServiceBoundary]
         public GetShipmentTypeLookupsResponse GetShipmentTypeLookups(GetShipmentTypeLookupsRequest request)
         {
-            var response = m_LookupsDataProvider.GetShipmentTypeLookups(); 
-            return new GetShipmentTypeLookupsResponse(){ResponseStatus = ResponseStatus.Success, ShipmentTypes = response.ToList()};
+            return QueryShipmentTypeLookups(request);
         }
 
         /// <summary>
@@ -157,8 +147,7 @@ namespace CYRETIX.Sequoia.LookupService
         [ServiceBoundary]
         public GetShipmentCategoryLookupsResponse GetShipmentCategoryLookups(GetShipmentCategoryLookupsRequest request)
         {
-            var response = m_LookupsDataProvider.GetShipmentCategoryLookups();
-            return new GetShipmentCategoryLookupsResponse() { ResponseStatus = ResponseStatus.Success, ShipmentCategories = response.ToList() };
+            return QueryShipmentCategoryLookups(request);
         }
 
         /// <summary>
@@ -168,8 +157,7 @@ namespace CYRETIX.Sequoia.LookupService
         [ServiceBoundary]
         public GetShipmentStateLookupsResponse GetShipmentStateLookups(GetShipmentStateLookupsRequest request)
         {
-            var response = m_LookupsDataProvider.GetShipmentStateLookups();
-            return new GetShipmentStateLookupsResponse() { ResponseStatus = ResponseStatus.Success, ShipmentStates = response.ToList() };
+            return QueryShipmentStateLookups(request);
         }
 
         /// <summary>
@@ -179,8 +167,7 @@ namespace CYRETIX.Sequoia.LookupService
         [ServiceBoundary]
         public GetCommunityTransitLookupsResponse GetCommunityTransitLookups(GetCommunityTransitLookupsRequest request)
         {
-            var response = m_LookupsDataProvider.GetCommunityTransitLookups(); 
-            return new GetCommunityTransitLookupsResponse(){ResponseStatus = ResponseStatus.Success, CommunityTransits = response.ToList()};
+            return QueryCommunityTransitLookups(request);
         }
 
         /// <summary>
@@ -190,8 +177,7 @@ namespace CYRETIX.Sequoia.LookupService
         [ServiceBoundary]
         public GetTaxRateLookupsResponse GetTaxRateLookups(GetTaxRateLookupsRequest request)
         {
-            var response = m_LookupsDataProvider.GetTaxRateLookups(); 
-            return new GetTaxRateLookupsResponse(){ResponseStatus = ResponseStatus.Success, TaxRates = response.ToList()};
+            return QueryTaxRateLookups(request);
         }
 
 

@@ -16,10 +16,10 @@ namespace CYRETIX.Sequoia.LookupService
             Logger.Debug("Querying for Measure Process Codes");
             if(null == request.Query || string.IsNullOrEmpty(request.Query.QueryValue))
             {
-                return new GetMeasureProcessCodeLookupsResponse {MeasureProcessCodes = m_LookupsDataProvider.GetMeasureProcessCodeLookups()};
+                return new GetMeasureProcessCodeLookupsResponse {MeasureProcessCode = m_LookupsDataProvider.GetMeasureProcessCodeLookups()};
             }
             Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query.QueryValue));
-            return new GetMeasureProcessCodeLookupsResponse {MeasureProcessCodes = m_LookupsDataProvider.GetMeasureProcessCodeLookups(request.Query.QueryValue)};
+            return new GetMeasureProcessCodeLookupsResponse {MeasureProcessCode = m_LookupsDataProvider.GetMeasureProcessCodeLookups(request.Query.QueryValue)};
         }
 
         /// <summary>
@@ -32,10 +32,10 @@ namespace CYRETIX.Sequoia.LookupService
             Logger.Debug("Querying for Cpc Measure Relief Allowed Lookups");
             if (null == request.Query|| string.IsNullOrEmpty(request.Query.QueryValue))
             {
-                return new GetCpcMeasureReliefAllowedLookupsResponse { CpcMeasureReliefAllowedLookups = m_LookupsDataProvider.GetCpcMeasureReliefAllowedLookups() };
+                return new GetCpcMeasureReliefAllowedLookupsResponse { CpcMeasureReliefAllowed = m_LookupsDataProvider.GetCpcMeasureReliefAllowedLookups() };
             }
             Logger.Debug(x => x.Message("Where clause for query is [{0}]", request.Query.QueryValue));
-            return new GetCpcMeasureReliefAllowedLookupsResponse { CpcMeasureReliefAllowedLookups = m_LookupsDataProvider.GetCpcMeasureReliefAllowedLookups(request.Query.QueryValue) };
+            return new GetCpcMeasureReliefAllowedLookupsResponse { CpcMeasureReliefAllowed = m_LookupsDataProvider.GetCpcMeasureReliefAllowedLookups(request.Query.QueryValue) };
         }
 
         /// <summary>

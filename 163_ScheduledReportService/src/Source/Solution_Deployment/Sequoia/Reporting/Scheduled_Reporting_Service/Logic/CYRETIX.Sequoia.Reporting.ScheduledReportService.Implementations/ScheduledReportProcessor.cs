@@ -116,7 +116,7 @@ namespace CYRETIX.Sequoia.Reporting.ScheduledReportService.Implementations
                 }
 
                 scheduledReportHistory.EndDateTime = DateTime.Now;
-                scheduledReportHistory.ReportStatus = ReportStatusEnum.Complete;
+                scheduledReportHistory.ReportStatus = ReportStatusEnum.Completed;
                 Logger.Debug(x => x.Message("Invoking data provider to upsert scheduled report history to completed for search criteria user ID: [{0}]", m_ScheduledReport.SearchCriteriaUserIdentifier.Id));
                 m_DataProvider.UpsertScheduledReportHistory(scheduledReportHistory);
             }
@@ -124,7 +124,7 @@ namespace CYRETIX.Sequoia.Reporting.ScheduledReportService.Implementations
             {
                 Logger.Error(x => x.Message("An unexpected exception occured when generating/sending Scheduled Report, timer will be restarted").Exception(ex));
                 scheduledReportHistory.EndDateTime = DateTime.Now;
-                scheduledReportHistory.ReportStatus = ReportStatusEnum.Fail;
+                scheduledReportHistory.ReportStatus = ReportStatusEnum.Failed;
                 Logger.Debug(x => x.Message("Invoking data provider to upsert scheduled report history to failed for search criteria user ID: [{0}]", m_ScheduledReport.SearchCriteriaUserIdentifier.Id));
                 m_DataProvider.UpsertScheduledReportHistory(scheduledReportHistory);
             }
