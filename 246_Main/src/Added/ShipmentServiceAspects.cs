@@ -1,16 +1,7 @@
-// Written for the build: the logging aspects that 193's shipment service marks its methods with and that no file
+// Written for the build: the aspects that 193's shipment service marks its methods with and that no file
 // held. PostSharp is not woven here (stubs/PostSharp): an aspect runs only when code hands it an args object.
 using System;
 using CYRETIX.Sequoia.Common.AopPatterns.Aspects;
-
-namespace CYRETIX.Sequoia.Common.AopPatterns.DebugLogging
-{
-    /// <summary>Logs the entry, exit and unexpected exceptions of the method it marks.</summary>
-    [Serializable]
-    public class DebugLogAttribute : MethodBoundaryLoggingAttribute
-    {
-    }
-}
 
 namespace CYRETIX.Sequoia.Common.AopPatterns
 {

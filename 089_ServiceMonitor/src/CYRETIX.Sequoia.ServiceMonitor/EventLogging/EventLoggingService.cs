@@ -1,6 +1,5 @@
 using CYRETIX.Common.Licensing;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Logging;
 using CYRETIX.Sequoia.Service.Common.EventLogging;
 using CYRETIX.Sequoia.Service.Contracts.EventLoggingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.EventLoggingService.Mappers;

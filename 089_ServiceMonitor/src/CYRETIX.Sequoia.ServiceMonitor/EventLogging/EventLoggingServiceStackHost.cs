@@ -1,6 +1,5 @@
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.ServiceStack;
-using CYRETIX.Sequoia.Common.Logging;
 using Funq;
 using Microsoft.Practices.Unity;
 using ServiceStack;

@@ -1,5 +1,4 @@
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Common.Logging;
 using CYRETIX.Sequoia.Server.Client.EventLoggingService;
 using CYRETIX.Sequoia.Service.Common.EventLogging;
 using CYRETIX.Sequoia.Service.Contracts.EventLoggingService.DataContracts;

@@ -6,6 +6,7 @@ namespace CYRETIX.Sequoia.Common.Msmq {
         Listening,
         AwaitingPost,
         Faulted,
-        QueueFaulted = Faulted // the name the CNS gateway (103) gives it
+        QueueFaulted = Faulted, // the name the CNS gateway (103) gives it
+        Started = Listening // the name the orchestration engine (140) gives it
     }
 }

@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine
                 try
                 {
                     Logger.Trace("Loading message provider");
-                    IEdiMessageProvider ediMessageProvider = new EdiMessageProvider();
+                    IMessageProvider ediMessageProvider = new EdiMessageProvider();
                     Logger.Trace("Got provider, now creating message");
                     message = ediMessageProvider.CreateMessageFromContent(messageToInflate);
 

@@ -85,7 +85,7 @@ namespace CYRETIX.Sequoia.ShipmentService
 
             var roleInfo = userInfo.RoleInformation == null
                                ? null
-                               : userInfo.RoleInformation.FirstOrDefault(x => x.Type.Trim().Equals(roleTypeKey, StringComparison.InvariantCultureIgnoreCase));
+                               : userInfo.RoleInformation.FirstOrDefault(x => x.RoleTypeKey.Trim().Equals(roleTypeKey, StringComparison.InvariantCultureIgnoreCase));
 
             if (roleInfo == null)
             {
@@ -101,9 +101,9 @@ namespace CYRETIX.Sequoia.ShipmentService
             // Create the validation context
             var context = new ValidationContext()
             {
-                ValidationLevel = ValidationLevel.ShouldStoreBySequoiaStandards,
-                ValidationMode = ValidationMode.OnlyInvalid,
-                ValidationType = ValidationType.ModelOnly
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.OnlyAtSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var result = shipment.Validate(context).ToArray();

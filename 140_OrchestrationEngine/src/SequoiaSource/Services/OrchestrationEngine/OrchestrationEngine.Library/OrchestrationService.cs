@@ -10,7 +10,7 @@ using System.Workflow.Activities;
 using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.Runtime;
 using System.Workflow.Runtime.Tracking;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common;

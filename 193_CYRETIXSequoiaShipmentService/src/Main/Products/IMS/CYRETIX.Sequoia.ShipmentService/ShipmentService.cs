@@ -5,11 +5,8 @@ using System.ServiceModel;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
-using CYRETIX.Sequoia.Common.AopPatterns;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.CdsDeclaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
-using CYRETIX.Sequoia.Common.Domain.Entities.ShipmentBooking;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
@@ -31,27 +28,15 @@ using CYRETIX.Sequoia.Service.Contracts.ShipmentService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.ShipmentService.ServiceContracts;
 
 using CYRETIX.Sequoia.Server.Client.CdsService;
-using CYRETIX.Sequoia.Common.Adapter;
 using Omu.ValueInjecter;
-using CYRETIX.Sequoia.Common.Enums.Configuration;
-using CYRETIX.Sequoia.Common.Query.Enums;
 using CYRETIX.Sequoia.Server.Client.ConfigurationService;
-using CYRETIX.Sequoia.Server.Client.CommunicationService;
 using CYRETIX.Sequoia.Server.Client.TransportationService;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
 using CYRETIX.Sequoia.ShipmentService.Model;
 using CYRETIX.Common.Xml;
-using CYRETIX.Sequoia.ShipmentService.SequoiaJobs;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using Newtonsoft.Json;
-using CYRETIX.Sequoia.Legacy.Contracts.ConsolidationService.DataContracts;
-using CYRETIX.Sequoia.DataProvider.Contracts.Logging;
 using CYRETIX.Sequoia.Server.Client.ConsolidationService;
-using CYRETIX.Sequoia.Common.Query.DataDependency;
-using CYRETIX.Sequoia.Common.Query.Core;
-using CYRETIX.Sequoia.Common.Query.Composite;
-using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.QueryModel;
-using CYRETIX.Sequoia.Legacy.Contracts.ShipmentService.DataContracts;
 using CYRETIX.Sequoia.Server.Client.IcsDeclarationService;
 
 namespace CYRETIX.Sequoia.ShipmentService
@@ -183,78 +168,29 @@ namespace CYRETIX.Sequoia.ShipmentService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetShipmentResponse GetShipment(GetShipmentRequest getShipmentRequest)
         {
-            return GetShipmentInternal(getShipmentRequest);
+            return ResolveShipmentByReference(getShipmentRequest);
         }
 
         [SequoiaPerformanceCounters]
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetShipmentResponse GetShipmentById(GetShipmentByIdRequest getShipmentRequest)
         {
-            return GetShipmentByIdInternal(getShipmentRequest);
+            return ResolveShipmentById(getShipmentRequest);
         }
 
         [SequoiaPerformanceCounters]
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetShipmentResponse GetShipmentBySequoiaQuery(GetShipmentByQueryRequest request)
         {
-            return GetShipmentBySequoiaQueryInternal(new GetShipmentBySequoiaQueryRequestProcessor(), request);
+            return ResolveShipmentsByQuery(request);
         }
 
         [SequoiaPerformanceCounters]
         [OperationBehavior(TransactionScopeRequired = true)]
         public UpdateShipmentResponse UpdateShipment(UpdateShipmentRequest updateShipmentRequest)
-	    {
-		    IShipmentData existingShipmentData = m_DataProvider.GetShipmentById(updateShipmentRequest.ShipmentToUpdateDetails.ShipmentId);
-            CanShipmentBeUpdated(existingShipmentData);
-
-		    IShipment shipmentToUpdate = m_DomainEntitiesProvider.GetNewSequoiaEntity<IShipment>();
-		    updateShipmentRequest.ShipmentToUpdateDetails.MapToSequoiaEntity(shipmentToUpdate);
-
-			ValidateShipmentUpdateFrom(shipmentToUpdate);
-	        var shipmentToUpdateData = MapToExistingShipment(shipmentToUpdate, existingShipmentData);
-
-            shipmentToUpdateData = m_DataProvider.SaveShipment(shipmentToUpdateData);
-
-			if (updateShipmentRequest.ShipmentReleaseOption==(int) ShipmentReleaseOption.ReleasedForDelivery
-                || updateShipmentRequest.ShipmentReleaseOption == (int)ShipmentReleaseOption.StorageConsignment
-                || updateShipmentRequest.ShipmentReleaseOption == (int)ShipmentReleaseOption.ReleaseExpressConsignment) // release with updating
-            {
-				var releaseShipmentRequest = new ReleaseShipmentRequest
-				{
-					ShipmentId = shipmentToUpdateData.ShipmentId,
-					LocationOrganisationalUnitId = updateShipmentRequest.LocationOrganisationalUnitId,
-                    ReleaseOption = updateShipmentRequest.ShipmentReleaseOption
-				};
-                string sMError = null;
-				var response = ReleaseShipmentInternal(releaseShipmentRequest);
-	            if (response is ReleaseToSupplyChainShipmentResponse)
-	            {
-		            var relSCRes = response as ReleaseToSupplyChainShipmentResponse;
-                    if (relSCRes != null && !string.IsNullOrEmpty(relSCRes.ErrorMessage))
-                    {
-                        sMError = relSCRes.ErrorMessage;
-                    }
-                }
-	            else
-	            {
-		            var relRes = response as ReleaseShipmentResponse;
-                    if (relRes != null && !string.IsNullOrEmpty(relRes.ErrorMessage))
-                    {
-                        sMError = relRes.ErrorMessage;
-                    }
-                }
-                if (sMError != null)
-                {
-                    return new UpdateShipmentResponse { ErrorMessage = sMError };
-                }
-            }
-
-			return new UpdateShipmentResponse
-		    {
-			    ShipmentId = shipmentToUpdateData.ShipmentId,
-			    ErrorMessage = null
-		    };
-	    }
+        {
+            return UpdateShipmentInternal(updateShipmentRequest);
+        }
 		
 		
 	    private IShipmentData MapToExistingShipment(IShipment shipmentToUpdateFromDomain, IShipmentData existingShipment)
@@ -297,9 +233,9 @@ namespace CYRETIX.Sequoia.ShipmentService
 	    {
 		    var validationContext = new ValidationContext
 		    {
-				ValidationLevel = ValidationLevel.Warning,
-				ValidationMode = ValidationMode.Online,
-				ValidationType = ValidationType.Update
+				ValidationLevel = ValidationLevel.Warn,
+				ValidationMode = ValidationMode.UpToSpecifiedLevel,
+				ValidationType = ValidationType.Edit
 		    };
 
 		    IEnumerable<IValidationError> validationErrors = shipmentToUpdate.Validate(validationContext).ToArray();
@@ -323,25 +259,25 @@ namespace CYRETIX.Sequoia.ShipmentService
 	    [OperationBehavior(TransactionScopeRequired = true)]
         public GetLatestShipmentByAirWaybillNumberResponse GetLatestShipmentByAirWaybillNumber(GetLatestShipmentByAirWaybillNumberRequest request)
         {
-            return GetLatestShipmentByAirWaybillNumberInternal(request);
+            return HandleGetLatestShipmentByAirWaybillNumber(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public UpdateFhlStatusrResponse UpdateFhlStatus(UpdateFhlStatusRequest request)
         {
-            return UpdateFhlStatusInternal(request);
+            return HandleUpdateFhlStatus(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public PrintManifestResponse PrintManifest(PrintManifestRequest request)
         {
-            return PrintManifestInternal(request);
+            return HandlePrintManifest(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GenerateManifestResponse GenerateManifest(GenerateManifestRequest request)
         {
-            return GenerateManifestInternal(request);
+            return HandleGenerateManifest(request);
         }
     }
 }

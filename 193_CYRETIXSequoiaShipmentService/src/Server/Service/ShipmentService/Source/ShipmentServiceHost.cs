@@ -4,7 +4,7 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
-using CYRETIX.Sequoia.DataProvider.Contracts.DomainRepositories.Service;
+using PerformanceCounterManager = CYRETIX.Common.PerformanceCounters.PerformanceCounterManager;
 using CYRETIX.Sequoia.Service.Common.PerformanceCounters;
 using CYRETIX.Sequoia.Service.Common.Unity;
 using CYRETIX.Sequoia.Service.Contracts.ShipmentService.ServiceContracts;
@@ -52,7 +52,7 @@ namespace CYRETIX.Sequoia.ShipmentService
                 Logger.InfoFormat("Max threads set to: {0}, Max completion port threads set to: {1}", workerThreads, ioCompletionThreads);
 
                 InitialiseInjectionContainer();
-                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Create);
+                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Server);
 
                 Logger.Info("Starting Shipment Mucr Close Processor");
                 m_ShipmentMucrCloseProcessor = m_UnityContainer.Resolve<IShipmentMucrCloseProcessor>();

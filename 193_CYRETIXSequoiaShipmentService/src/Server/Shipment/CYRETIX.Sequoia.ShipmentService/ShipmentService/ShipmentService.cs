@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using System.ServiceModel;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.DataContracts;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
@@ -12,34 +11,21 @@ using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
 using CYRETIX.Sequoia.Common.Domain.Entities.Task;
-using CYRETIX.Sequoia.Common.Domain.Entities.Type;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
-using CYRETIX.Sequoia.Common.Domain.Entities.Validation;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Filters;
 using CYRETIX.Sequoia.Common.Query;
+using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.IcsDeclarationService;
-using CYRETIX.Sequoia.Service.Common.Exceptions;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
-using CYRETIX.Sequoia.Service.Common.Validation;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts;
-using CYRETIX.Sequoia.Service.Contracts.LocationService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.PrintService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.ShipmentService.DataContracts.Constants;
 using CYRETIX.Sequoia.Service.Contracts.ShipmentService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.ShipmentService.ServiceContracts;
 using OrchestrationEngine = CYRETIX.Sequoia.Legacy.Contracts.OrchestrationEngine;
-using CYRETIX.Sequoia.Common.Domain.Validation.LookupEntityValidation;
-using CYRETIX.Sequoia.Common.Domain.Validation.ModelValidation;
-using CYRETIX.Sequoia.Service.Contracts.AirFreightService.DataContracts.EntityBaseLookupPair;
-using CYRETIX.Sequoia.Service.Contracts.AirFreightService.DataContracts.ServiceArguments;
-using CYRETIX.Sequoia.Service.Contracts.AirFreightService.DataContracts.ServiceResults;
-using CYRETIX.Sequoia.Service.Contracts.AirFreightService.ServiceContracts;
 
 
 namespace CYRETIX.Sequoia.ShipmentService
@@ -94,7 +80,7 @@ namespace CYRETIX.Sequoia.ShipmentService
             Logger.Debug("calling orchestration engine");
 
             // Create new service client instance to invoke orchestration engine service
-            var orchestrationEngineClient = m_ServiceClientFactory.GetServiceClient<OrchestrationEngine.IOrchestrationServiceClient>();
+            var orchestrationEngineClient = m_ServiceClientFactory.GetServiceClient<Legacy.Contracts.OrchestrationEngine.IOrchestrationServiceClient>();
             orchestrationEngineClient.InvokeServerProcess(consolidationIdentifier, "process://process.disassociateshipments.consolidation", m_ClientIdentityService.ClientName, userInformation.Id);
 
             Logger.Debug("orchestration engine called successfully");

@@ -21,7 +21,6 @@ using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Service.Contracts.JobService.Mappers;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Common.Logging.Records;
 
 namespace CYRETIX.Sequoia.ShipmentService.ShipmentManifestImpl
 {

@@ -7,35 +7,24 @@ using System.Security.Principal;
 using System.ServiceModel;
 
 using CYRETIX.Common;
-using CYRETIX.Common.Diagnostics.Message;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Utilities;
+using static CYRETIX.Common.Utilities;
 
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Client.Service.Contracts.UserInformationService;
-using CYRETIX.Sequoia.Client.Service.Utilities.UserInformationManager;
 
 using CYRETIX.Sequoia.Common;
 
-using CYRETIX.Sequoia.Common.Domain.Entities.Event;
-using CYRETIX.Sequoia.Common.Domain.Entities.Gateway;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Entities.NaturalKeys;
-using CYRETIX.Sequoia.Common.Domain.Entities.OrchestrationEngine;
-using CYRETIX.Sequoia.Common.Domain.Entities.Shipment.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Helpers;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.Legacy.Contracts.Base;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CacheService;
 using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Service.Common;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
-using CYRETIX.Sequoia.Service.Common.SessionTokenHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.ShipmentService.DataContracts;
@@ -43,12 +32,9 @@ using CYRETIX.Sequoia.Service.Contracts.ShipmentService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.ShipmentService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.ShipmentService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.WorkflowConstants;
-using CYRETIX.Sequoia.Service.Contracts.WorkflowConstants.Mappers;
 using CYRETIX.Sequoia.ShipmentService.FinaliseShipmentImpl;
 
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Legacy.Contracts.Six.WorkflowIoc;
 
 #endregion
 
@@ -193,7 +179,7 @@ namespace CYRETIX.Sequoia.ShipmentService
             var cacheKey = $"MucrClosure_{shipmentToUpdate.MasterUcr}";
             CacheServiceClient.Expire(cacheKey);
 
-            InvokeOrchesrationEngineServerProcess(shipmentIdentifier, processInterfaceUri: "process://print.shipmentadsreport.report", userIdentifier: shipmentToUpdate.ModifiedBy);
+            InvokeOrchesrationEngineServerProcess(shipmentIdentifier, processToInvoke: "process://print.shipmentadsreport.report", userId: shipmentToUpdate.ModifiedBy);
 
             return new AfterShipmentMucrClosedResponse();
         }
