@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Text;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Logging.Extensions;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.UserService;
 

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Reflection;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Logging.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
-using CYRETIX.Sequoia.Common.Domain.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 
 namespace CYRETIX.Sequoia.IcsDeclarationBuilderService

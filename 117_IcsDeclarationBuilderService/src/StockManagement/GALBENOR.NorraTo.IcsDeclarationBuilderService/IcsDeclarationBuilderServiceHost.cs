@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationBuilderService
         Logger.InfoFormat("Max threads set to: {0}, Max completion port threads set to: {1}", maxThreads, maxCompletionPortThreads);
 
         InitialiseInjectionContainer();
-        new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Fixed);
+        new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Server);
 
         Logger.Info("Starting service...");
         StartService();

@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.WorksheetService.WorksheetImpl
             worksheetHeader.WorksheetType = worksheet.WorksheetType == worksheetWorksheetType.Import ? "Import" : "Export";
             worksheetHeader.TransportIdentifier = worksheet.TransportIdentity;
 
-            if (worksheet.Customer != null && worksheet.Customer.ItemElementName == ItemChoiceType.Item && !string.IsNullOrEmpty(worksheet.Customer.Item))
+            if (worksheet.Customer != null && worksheet.Customer.ItemElementName == ItemChoiceType.ShortCode && !string.IsNullOrEmpty(worksheet.Customer.Item))
             {
                worksheetHeader.CustomerShortCode = worksheet.Customer.Item;
             }

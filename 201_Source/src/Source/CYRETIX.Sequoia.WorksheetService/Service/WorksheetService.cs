@@ -10,8 +10,6 @@ using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
-using CYRETIX.Sequoia.Common.Domain.Entities.Declaration.GbDeclaration;
-using CYRETIX.Sequoia.Common.Domain.Entities.GmrTranslations;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
@@ -39,7 +37,6 @@ using CYRETIX.Sequoia.WorksheetService.Mapping;
 using CYRETIX.Sequoia.WorksheetService.Properties;
 using CYRETIX.Sequoia.WorksheetService.Proxies;
 using CYRETIX.Sequoia.WorksheetService.WorksheetImpl;
-using CYRETIX.Sequoia.WorksheetService.WorksheetImpl.Worksheet;
 using Microsoft.Practices.ObjectBuilder2;
 using Microsoft.Practices.Unity;
 using Omu.ValueInjecter;
@@ -178,10 +175,10 @@ namespace CYRETIX.Sequoia.WorksheetService
             
             var validationErrors = GetValidationErrors(worksheetHeader);
 
-            if (!validationErrors.Any(x=>(x.ErrorType == ValidationLevel.Blocker)))
+            if (!validationErrors.Any(x=>(x.ErrorType == ValidationLevel.Error)))
             {
 
-                worksheetHeader.WorksheetStatus = validationErrors.Any(x => x.ErrorType == ValidationLevel.Warning) ? WorksheetStatus.Invalid : WorksheetStatus.Valid;
+                worksheetHeader.WorksheetStatus = validationErrors.Any(x => x.ErrorType == ValidationLevel.Warn) ? WorksheetStatus.Invalid : WorksheetStatus.Valid;
                 
                 Logger.Debug(x => x.Message("Invoking data provider to create worksheet"));
 
@@ -197,7 +194,7 @@ namespace CYRETIX.Sequoia.WorksheetService
                 }
             }
 
-            errors.AddRange(validationErrors.Where(x=>x.ErrorType == ValidationLevel.Blocker).Select(x=>x.ErrorMessage));
+            errors.AddRange(validationErrors.Where(x=>x.ErrorType == ValidationLevel.Error).Select(x=>x.ErrorMessage));
         }
 
         private static void ApportionNetMassByValue(IWorksheetHeader workSheetHeader)
@@ -226,9 +223,9 @@ namespace CYRETIX.Sequoia.WorksheetService
         {
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Blocker,
-                ValidationMode = ValidationMode.PerRecord,
-                ValidationType = ValidationType.Fast
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             return workSheetHeader.Validate(context).ToList();
@@ -303,9 +300,9 @@ namespace CYRETIX.Sequoia.WorksheetService
         {
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Blocker,
-                ValidationMode = ValidationMode.PerRecord,
-                ValidationType = ValidationType.Fast
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
             Logger.Debug(x => x.Message("Validating worksheet"));
 

@@ -331,7 +331,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationBuilderService.Impl
         private void CreateHousesForTemplateDeclaration(IIcsDeclaration icsDeclaration, IList<IEntityIdentifier> shipmentIdentifiers,
                                                         IcsHouseConsignmentCreationEnum icsHouseConsignmentCreationEnum)
         {
-            if (icsHouseConsignmentCreationEnum == IcsHouseConsignmentCreationEnum.FromShipment)
+            if (icsHouseConsignmentCreationEnum == IcsHouseConsignmentCreationEnum.Shipment)
             {
                 CreateHousesFromShipmentsForTemplateDeclaration(icsDeclaration, shipmentIdentifiers);
                 return;
@@ -799,7 +799,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationBuilderService.Impl
         private List<IIcsHouseConsignment> CreateHouses(IList<IEntityIdentifier> shipmentIdentifiers,
                                                         IcsHouseConsignmentCreationEnum icsHouseConsignmentCreationEnum)
         {
-            if (icsHouseConsignmentCreationEnum == IcsHouseConsignmentCreationEnum.FromShipment)
+            if (icsHouseConsignmentCreationEnum == IcsHouseConsignmentCreationEnum.Shipment)
             {
                 return CreateHousesFromShipments(shipmentIdentifiers);
             }
