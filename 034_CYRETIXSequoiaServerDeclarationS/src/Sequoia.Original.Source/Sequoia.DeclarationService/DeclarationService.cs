@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.DeclarationService
                     Sender = "DeclarationService",
                     EventOperation = "jobLinksUpdate",
                     Recepient = "multicast",
-                    Content = Utilities.BinarySerializeObject(jobIdentifier),                        
+                    Content = jobIdentifier.BinarySerializeObject(),                        
                 });
         }
 

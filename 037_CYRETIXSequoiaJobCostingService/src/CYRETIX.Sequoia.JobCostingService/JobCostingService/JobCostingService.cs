@@ -218,7 +218,7 @@ namespace CYRETIX.Sequoia.JobCostingService {
                 SalesInvoiceId = savedInvoice.Id,
                 SavedSales = savedInvoice.ChargeLines.Select(x => x.Sale.Id).ToList()
             };
-            PublishPubSubEvents(CYRETIX.Common.Utilities.BinarySerializeObject(pubsubEvent), "salesInvoiceSavedEvent");
+            PublishPubSubEvents(pubsubEvent.BinarySerializeObject(), "salesInvoiceSavedEvent");
 
             return new SaveSalesInvoiceResponse {
                 SavedSalesInvoice = savedInvoice.ToDto()

@@ -593,7 +593,7 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
                 Sender = "JobCostingService",
                 EventOperation = "chargeLinesSavedEvent",
                 Recepient = "multicast",
-                Content = CYRETIX.Common.Utilities.BinarySerializeObject(args)
+                Content = args.BinarySerializeObject()
             };
             PublisherService.PublishMessageSync(message);
         }

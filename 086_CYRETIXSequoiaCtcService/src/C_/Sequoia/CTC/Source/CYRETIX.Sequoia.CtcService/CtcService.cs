@@ -114,8 +114,9 @@ namespace CYRETIX.Sequoia.CtcService
         /// </param>
         private void SerialiseAndSendReferenceData(IReportReferenceData referenceData)
         {
-            var serializedData = Utilities.BinarySerializeObject(referenceData
-                .ToDto());
+            var serializedData = referenceData
+                .ToDto()
+                .BinarySerializeObject();
 
             try
             {
