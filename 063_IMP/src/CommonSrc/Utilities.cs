@@ -358,7 +358,7 @@ namespace CYRETIX.Common
         #region Xml Helper Methods
 
         [Obsolete("Use Cyretix.Common.XmlSerialization instead")]
-        public static string SerializeObjectToXml(object objectToSerialize)
+        public static string SerializeObjectToXml(this object objectToSerialize)
         {
             using (var ms = new MemoryStream())
             {

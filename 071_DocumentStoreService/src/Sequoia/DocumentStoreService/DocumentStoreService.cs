@@ -171,7 +171,7 @@ namespace CYRETIX.Sequoia.DocumentStoreService
                                      DocumentType = "pdf",
                                      MimeType = "application/pdf"
                                  };
-            var busMessage = Utilities.SerializeObjectToXml(eventToPublish);
+            var busMessage = eventToPublish.SerializeObjectToXml();
             m_PublisherServiceProxy.PublishMessage("multicast", "DocumentStoreUpdated", busMessage);
         }
 
