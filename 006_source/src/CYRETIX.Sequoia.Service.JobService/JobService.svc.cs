@@ -16,7 +16,7 @@ namespace CYRETIX.Sequoia.JobService
 {
     public partial class JobService : IJobService
     {
-        private GetJobExternalReferenceResponse GetJobExternalReferences(GetJobExternalReferenceRequest request)
+        public GetJobExternalReferenceResponse GetExternalReferences(GetJobExternalReferenceRequest request)
         {
             Logger.Debug(x => x.Message("Received request to fetch JobExternalReferences for Job Header Id [{0}]", request.JobHeaderId));
             var response = new GetJobExternalReferenceResponse();
@@ -32,7 +32,7 @@ namespace CYRETIX.Sequoia.JobService
             return response;
         }
 
-        private SaveJobExternalReferenceResponse SaveJobExternalReferences(SaveJobExternalReferenceRequest request)
+        public SaveJobExternalReferenceResponse SaveExternalReferences(SaveJobExternalReferenceRequest request)
         {
             try
             {
@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.JobService
             }
         }
 
-        private LinkDeclarationResponse LinkJobToDeclaration(LinkDeclarationRequest request)
+        public LinkDeclarationResponse LinkDeclaration(LinkDeclarationRequest request)
         {
             Logger.Debug(x => x.Message("Received a request to link a job to a declaration"));
             var response = new LinkDeclarationResponse();
@@ -87,7 +87,7 @@ namespace CYRETIX.Sequoia.JobService
             return response;
         }
 
-        private UnlinkDeclarationResponse UnlinkDeclaration2(UnlinkDeclarationRequest request)
+        public UnlinkDeclarationResponse UnlinkDeclaration(UnlinkDeclarationRequest request)
         {
             var response = new UnlinkDeclarationResponse();
             if (request.DeclarationId == Guid.Empty)
@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.JobService
             return response;
         }
 
-        private GetJobResponse GetJobLinkedWithDeclaration2(GetJobLinkedWithDeclarationRequest request)
+        public GetJobResponse GetJobLinkedWithDeclaration(GetJobLinkedWithDeclarationRequest request)
         {
             if (request.DeclarationId == Guid.Empty)
             {
@@ -145,7 +145,7 @@ namespace CYRETIX.Sequoia.JobService
             return response;
         }
 
-        private LinkStockHeaderResponse LinkJobToStockHeader2(LinkStockHeaderRequest request)
+        public LinkStockHeaderResponse LinkJobToStockHeader(LinkStockHeaderRequest request)
         {
             var response = new LinkStockHeaderResponse();
             if (request.StockHeaderId == Guid.Empty)

@@ -21,6 +21,7 @@ using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.ServiceContracts;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using System.Collections.Generic;
 using System.ServiceModel;
+using CYRETIX.Sequoia.Common.AopPatterns;
 
 namespace CYRETIX.Sequoia.ConsolidationService
 {
@@ -29,7 +30,9 @@ namespace CYRETIX.Sequoia.ConsolidationService
         #region Methods
         #region Consolidation Finalisation Monitor Process State Machine Methods
 
-        private ProcessConsolidationFinalisationFailureResponse ProcessConsolidationFinalisationFailure2(ProcessConsolidationFinalisationFailureRequest request)
+        [EventRaiser]
+        [OperationBehavior(TransactionScopeRequired = false)]
+        public ProcessConsolidationFinalisationFailureResponse ProcessConsolidationFinalisationFailure(ProcessConsolidationFinalisationFailureRequest request)
         {
             var query = new SequoiaQuery($"WHERE MasterUcr = '{request.Mucr?.Replace("'", "''")}'");
             Logger.Debug(
@@ -79,7 +82,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
 
         #region Consolidation Task Methods
 
-        private GetConsolidationTasksResponse GetConsolidationTasks2(GetConsolidationTasksRequest request)
+        [EventRaiser]
+        [RunAsSequoiaUser]
+        [OperationBehavior(TransactionScopeRequired = false)]
+        public GetConsolidationTasksResponse GetConsolidationTasks(GetConsolidationTasksRequest request)
         {
             var consolidationIdentifier = EntityIdentifierDtoMapper.ToDomain(request.ConsolidationIdentifier, m_DomainEntitiesProvider);
 
@@ -113,7 +119,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
             };
         }
 
-        private GetConsolidationTasksForShipmentResponse GetConsolidationTasksForShipment2(
+        [EventRaiser]
+        [RunAsSequoiaUser]
+        [OperationBehavior(TransactionScopeRequired = false)]
+        public GetConsolidationTasksForShipmentResponse GetConsolidationTasksForShipment(
             GetConsolidationTasksForShipmentRequest request)
         {
             Logger.Debug(

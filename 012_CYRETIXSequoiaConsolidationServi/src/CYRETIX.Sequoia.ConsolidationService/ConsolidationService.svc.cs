@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
+using CYRETIX.Sequoia.Common.AopPatterns;
 
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.ConsolidationService.FinaliseConsolidationImpl;
@@ -25,7 +26,7 @@ namespace CYRETIX.Sequoia.ConsolidationService
     {
         #region Private Methods
 
-        private DeleteConsolidationResponse ProcessDeleteConsolidation(DeleteConsolidationRequest request)
+        public DeleteConsolidationResponse DeleteConsolidation(DeleteConsolidationRequest request)
         {
 
             Logger.Debug(x => x.Message(string.Format(
@@ -71,7 +72,7 @@ namespace CYRETIX.Sequoia.ConsolidationService
             return new DeleteConsolidationResponse();
         }
 
-        private LinkShipmentToConsolidationResponse ProcessLinkShipmentToConsolidation(LinkShipmentToConsolidationRequest request)
+        public LinkShipmentToConsolidationResponse LinkShipmentToConsolidation(LinkShipmentToConsolidationRequest request)
         {
             Logger.Debug(x => x.Message(string.Format(
                 "A request has been received to Link Consolidation with ID: [{0}] to Shipment with ID [{1}] ", 
@@ -109,7 +110,12 @@ namespace CYRETIX.Sequoia.ConsolidationService
             return null;
         }
 
-        private FinaliseConsolidationResponse ProcessFinaliseConsolidation(FinaliseConsolidationRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        [CheckAuthenticationAspect("CYRETIX.Sequoia.ConsolidationService.ConsolidationService.FinaliseConsolidation")]
+        [CheckAuthorisationAspect("Consolidation", "Finalise")]
+        [LogAspect]
+        [ValidateAspect("Sequoia")]
+        public FinaliseConsolidationResponse FinaliseConsolidation(FinaliseConsolidationRequest request)
         {
             Logger.Debug(x => x.Message(
                 "A request has been received to FinaliseConsolidation for ConsolidationIdentifier: [{0}]", request.ConsolidationIdentifier.EntityId));

@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.ConsolidationService
                 InitialiseInjectionContainer();
 
                 //Register all Domain entities with Validation
-                var initialiser = new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.All);
+                var initialiser = new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Server);
 
                 // Start the Consolidation Mucr close processor.                
                 Logger.Info("Starting Consolidation Mucr Close Processor");

@@ -8,10 +8,8 @@ using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Repositories;
 using CYRETIX.Sequoia.JobService.Constants;
 using Omu.ValueInjecter;
-using JobType = CYRETIX.Sequoia.Common.Domain.Entities.Lookup.JobType;
 using PortType = CYRETIX.Sequoia.Api.Common.Domain.PortType;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Common.Logging;
@@ -153,7 +151,7 @@ namespace CYRETIX.Sequoia.JobService.JobServiceImpl
             {
                 return null;
             }
-            var portType = unLocation.portType == PortType.IataPort ? "IataPortCode = '{0}'" : "OceanPortCode = '{0}'";
+            var portType = unLocation.portType == PortType.IATA ? "IataPortCode = '{0}'" : "OceanPortCode = '{0}'";
                       
             var unLocationLookup = m_LookupService.GetSingleLookup<IUnLocationLookup>(portType, unLocation.portCode);
             if (unLocationLookup == null)

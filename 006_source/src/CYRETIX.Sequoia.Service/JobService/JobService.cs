@@ -6,7 +6,6 @@ using System.ServiceModel;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.AgentInventory;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Ics;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
@@ -104,19 +103,19 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = true)]
         public UpdateJobCostingJobTaskCompletedStateResponse UpdateJobCostingJobTaskCompletedState(UpdateJobCostingJobTaskCompletedStateRequest request)
         {
-            return UpdateJobCostingJobTaskCompletedState_Original(request);
+            return UpdateJobCostingJobTaskCompletedState2(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetJobsLinkedToParentResponse GetJobsLinkedToParent(GetJobsLinkedToParentRequest request)
         {
-            return GetJobsLinkedToParent_Original(request);
+            return ListJobsLinkedToParent(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public RemoveJobCostingHeaderApportionedChargeLinesResponse RemoveJobCostingHeaderApportionedChargeLines(RemoveJobCostingHeaderApportionedChargeLinesRequest request)
         {
-            return RemoveJobCostingHeaderApportionedChargeLines_Original(request);
+            return ProcessRemoveApportionedChargeLines(request);
         }
         #endregion
 

@@ -3,7 +3,7 @@ using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 
 namespace CYRETIX.Sequoia.ConsolidationService.Model
 {
-    internal class ConsolidationData : IConsolidationData
+    public class ConsolidationData : IConsolidationData
     {
         public Guid ConsolidationId { get; set; }
         public Guid ConsolidationTypeId { get; set; }

@@ -17,12 +17,16 @@ using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.Mappers;
 using System.ServiceModel;
+using CYRETIX.Sequoia.Common.AopPatterns;
 
 namespace CYRETIX.Sequoia.ConsolidationService
 {
     public partial class ConsolidationService : IConsolidationService
     {
-        private PrintOceanConsolidationManifestResponse HandlePrintOceanConsolidationManifest(PrintOceanConsolidationManifestRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        [PerformanceTrace]
+        [UserAndOperationTimedLogging]
+        public PrintOceanConsolidationManifestResponse PrintOceanConsolidationManifest(PrintOceanConsolidationManifestRequest request)
         {
             Logger.Debug(x => x.Message("Processing request to print ocean manifest"));
 
@@ -33,7 +37,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
             return response;
         }
 
-        private GenerateOceanConsolidationManifestResponse HandleGenerateOceanConsolidationManifest(GenerateOceanConsolidationManifestRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        [PerformanceTrace]
+        [UserAndOperationTimedLogging]
+        public GenerateOceanConsolidationManifestResponse GenerateOceanConsolidationManifest(GenerateOceanConsolidationManifestRequest request)
         {
             Logger.Debug(x => x.Message("Processing request to generate ocean manifest"));
 
@@ -45,7 +52,7 @@ namespace CYRETIX.Sequoia.ConsolidationService
         }
 
 
-        private AfterConsolidationSavedResponse HandleAfterConsolidationSaved(AfterConsolidationSavedRequest request)
+        public AfterConsolidationSavedResponse AfterConsolidationSaved(AfterConsolidationSavedRequest request)
         {
             var consolidationDomainIdentifier = EntityIdentifierDtoMapper.ToDomain(request.ConsolidationIdentifier, m_DomainEntitiesProvider);
 
@@ -55,7 +62,12 @@ namespace CYRETIX.Sequoia.ConsolidationService
         }
 
 
-        private CreateConsolidationResponse HandleCreateConsolidation(CreateConsolidationRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        [CheckAuthenticationAspect("CYRETIX.Sequoia.ConsolidationService.ConsolidationService.CreateConsolidation")]
+        [CheckAuthorisationAspect("Consolidation", "Create")]
+        [LogAspect]
+        [ValidateAspect("Sequoia")]
+        public CreateConsolidationResponse CreateConsolidation(CreateConsolidationRequest request)
         {
             var consolidationToCreateFromDomain = ConsolidationDtoMapper.ToDomain(request.ConsolidationToCreate, m_DomainEntitiesProvider);
 
@@ -81,7 +93,12 @@ namespace CYRETIX.Sequoia.ConsolidationService
         }
 
 
-        private UpdateConsolidationResponse HandleUpdateConsolidation(UpdateConsolidationRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        [CheckAuthenticationAspect("CYRETIX.Sequoia.ConsolidationService.ConsolidationService.UpdateConsolidation")]
+        [CheckAuthorisationAspect("Consolidation", "Update")]
+        [LogAspect]
+        [ValidateAspect("Sequoia")]
+        public UpdateConsolidationResponse UpdateConsolidation(UpdateConsolidationRequest request)
         {
             var consolidationToUpdateFromDomain = ConsolidationDtoMapper.ToDomain(request.ConsolidationToUpdate, this.m_DomainEntitiesProvider);
             
@@ -107,7 +124,13 @@ namespace CYRETIX.Sequoia.ConsolidationService
             
         }
 
-        private GetFinalisableConsolidationsResponse HandleGetFinalisableConsolidations(GetFinalisableConsolidationsRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        [CheckAuthenticationAspect("CYRETIX.Sequoia.ConsolidationService.ConsolidationService.GetFinalisableConsolidations")]
+        [CheckAuthorisationAspect("Consolidation", "View")]
+        [FilterAspect]
+        [LogAspect]
+        [ValidateAspect("Sequoia")]
+        public GetFinalisableConsolidationsResponse GetFinalisableConsolidations(GetFinalisableConsolidationsRequest request)
         {
             var consolidationType = ConsolidationTypeLookupDtoMapper.ToDomain(request.ConsolidationTypeToMatchOn, m_DomainEntitiesProvider);
             var masterToMatchOn = request.MasterToMatchOn;

@@ -21,7 +21,7 @@ namespace CYRETIX.Sequoia.JobService
 		/// </summary>
 		/// <param name="request">The request to unlink the Cds offline export declaration from the job</param>
 		/// <returns>Returns the response for the unlinking of the Cds offline export declaration from a job messages</returns>
-		private UnlinkCdsOfflineExportDeclarationFromJobResponse UnlinkCdsOfflineExportDeclarationFromJob2(UnlinkCdsOfflineExportDeclarationFromJobRequest request)
+		public UnlinkCdsOfflineExportDeclarationFromJobResponse UnlinkCdsOfflineExportDeclarationFromJob(UnlinkCdsOfflineExportDeclarationFromJobRequest request)
 		{
 			var response = new UnlinkCdsOfflineExportDeclarationFromJobResponse();
 
@@ -63,7 +63,7 @@ namespace CYRETIX.Sequoia.JobService
 		/// and Safety And Security Declaration, but could be extended to cover others in the future.
 		/// </param>
 		/// <returns>Returns the response message</returns>
-		private UpdateCdsDeclarationJobTaskCompletedStateResponse UpdateCdsDeclarationJobTaskCompletedState2(UpdateCdsDeclarationJobTaskCompletedStateRequest request)
+		public UpdateCdsDeclarationJobTaskCompletedStateResponse UpdateCdsDeclarationJobTaskCompletedState(UpdateCdsDeclarationJobTaskCompletedStateRequest request)
 		{
 			Logger.Debug(x => x.Message(string.Format("Processing request to update Job Task Status IsComplete to {0} for Job Costing Header ID [{1}]", request.JobTaskCompletedState, request.CdsDeclarationIdentifier.EntityId)));
 

@@ -8,10 +8,7 @@ using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.Task;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Events.Impl;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Query.Builder;
-using CYRETIX.Sequoia.Common.Query.Domain;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
@@ -32,7 +29,7 @@ namespace CYRETIX.Sequoia.JobService
         /// </summary>
         /// <param name="request">The create job request containing a JobHeaderDto object to create the record in the database</param>
         /// <returns>The create job response containing a JobHeaderDto object</returns>
-        private CreateJobResponse ProcessCreateJob(CreateJobRequest request)
+        public CreateJobResponse CreateJob(CreateJobRequest request)
         {
             Logger.Info(x => x.Message("Processing request to create a new Job record with reference [{0}]",
                 string.IsNullOrEmpty(request.JobHeader.JobReference) ? "No reference supplied" : request.JobHeader.JobReference));
@@ -73,7 +70,7 @@ namespace CYRETIX.Sequoia.JobService
         /// </summary>
         /// <param name="request">The update job request containing a JobHeaderDto object to update the record in the database</param>
         /// <returns>The update job response</returns>
-        private UpdateJobResponse ProcessUpdateJob(UpdateJobRequest request)
+        public UpdateJobResponse UpdateJob(UpdateJobRequest request)
         {
             Logger.Info(x => x.Message("Processing request to update Job record with reference [{0}]",
                 request.JobHeader.JobReference));
@@ -102,7 +99,7 @@ namespace CYRETIX.Sequoia.JobService
         /// </summary>
         /// <param name="request">The externaID and reference for jobheader details to return</param>
         /// <returns>The job header response</returns>
-        private GetJobsByExternalReferenceResponse ProcessGetJobsByExternalReference(GetJobsByExternalReferenceRequest request)
+        public GetJobsByExternalReferenceResponse GetJobsByExternalReference(GetJobsByExternalReferenceRequest request)
         {
             if (string.IsNullOrEmpty(request.ExternalReferenceType) || string.IsNullOrEmpty(request.Reference))
             {
@@ -122,7 +119,7 @@ namespace CYRETIX.Sequoia.JobService
         /// </summary>
         /// <param name="request">The request containing the xml to be mappped</param>
         /// <returns>Mapped Job Header</returns>
-        private MapXmlToJobHeaderResponse ProcessMapXmlToJobHeader(MapXmlToJobHeaderRequest request)
+        public MapXmlToJobHeaderResponse MapXmlToJobHeader(MapXmlToJobHeaderRequest request)
         {
             Logger.Debug(x => x.Message("Processing request to map XML [{0}] to a Job", request.Xml));
             var jobHeader = new XmlToJobHeaderMapper(m_XmlSerialization, m_DomainEntitiesProvider, GetCredentialFromOperationContext(OperationContext.Current), m_LookupService).DoMapping(request.Xml);
@@ -141,7 +138,7 @@ namespace CYRETIX.Sequoia.JobService
         /// </summary>
         /// <param name="request">Contains the identifier of job and collection note to be linked</param>
         /// <returns>Empty response indication successful process</returns>
-        private LinkJobToCollectionNoteResponse ProcessLinkJobToCollectionNote(LinkJobToCollectionNoteRequest request)
+        public LinkJobToCollectionNoteResponse LinkJobToCollectionNote(LinkJobToCollectionNoteRequest request)
         {
             Logger.Debug(x => x.Message("Received a request to link a job to a declaration"));
             var response = new LinkJobToCollectionNoteResponse();

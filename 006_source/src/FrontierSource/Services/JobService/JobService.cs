@@ -5,7 +5,6 @@ using System.Text;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.ServiceStack;
-using CYRETIX.Sequoia.Common.Diagnostics;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
@@ -19,7 +18,6 @@ using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
-using CYRETIX.Sequoia.Common.Logging.FluentLogging;
 using CYRETIX.Sequoia.Common.Msmq;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
@@ -141,9 +139,9 @@ namespace CYRETIX.Sequoia.JobService
         {
             IValidationContext context = new ValidationContext
                                              {
-                                                 ValidationLevel = ValidationLevel.None,
-                                                 ValidationMode = ValidationMode.Submission,
-                                                 ValidationType = ValidationType.Asynchronous
+                                                 ValidationLevel = ValidationLevel.Error,
+                                                 ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                                 ValidationType = ValidationType.Commit
                                              };
 
             var validationErrors = jobHeader.Validate(context).ToArray();
@@ -240,7 +238,7 @@ namespace CYRETIX.Sequoia.JobService
             return UnassignedChiefDeclarationDtoMapper.ToDto(result);
         }
 
-        private GetJobResponse GetJob2(GetJobRequest request)
+        public GetJobResponse GetJob(GetJobRequest request)
         {
             Logger.Debug(x => x.Message(string.Format("Received request to fetch JobHeader with ID [{0}]", request.Id)));
             
@@ -250,7 +248,7 @@ namespace CYRETIX.Sequoia.JobService
                        };
         }
 
-        private GetJobByReferenceResponse GetJobByReference2(GetJobByReferenceRequest request)
+        public GetJobByReferenceResponse GetJobByReference(GetJobByReferenceRequest request)
         {
             Logger.Debug(x => x.Message(string.Format("Received request to fetch JobHeader with reference [{0}]", request.Reference)));
             

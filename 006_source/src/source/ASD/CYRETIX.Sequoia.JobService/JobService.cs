@@ -9,17 +9,12 @@ namespace CYRETIX.Sequoia.JobService
 
     using CYRETIX.Common.Logging;
     using CYRETIX.Common.PerformanceCounters;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Agent;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Assessment;
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Offline;
     using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
     using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
     using CYRETIX.Sequoia.Common.Domain.Entities.Job;
     using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Shipper;
     using CYRETIX.Sequoia.Common.Domain.Events;
-    using CYRETIX.Sequoia.Common.Domain.Operations.Cds;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using CYRETIX.Sequoia.DataProvider.Contracts.Model;
     using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
@@ -44,8 +39,7 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GenerateJobReportResponse GenerateJobReport(GenerateJobReportRequest request)
         {
-            // This is an empty response.
-            return null;
+            return GenerateJobReportDocument(request);
         }
 
         /// <summary>
@@ -56,35 +50,7 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = true)]
         public LinkCdsDeclarationToJobResponse LinkCdsDeclarationToJob(LinkCdsDeclarationToJobRequest request)
         {
-            if (request != null)
-            {
-                var domainEntityIdentifierCdsDeclaration = m_DomainEntitiesProvider.MakeEntityIdentifier<ICdsDeclaration>(
-                    request.CdsDeclarationIdentifier.Id,
-                    request.CdsDeclarationIdentifier.Version,
-                    request.CdsDeclarationIdentifier.ProviderName);
-
-                // We need to know the type of job we are modifying.
-                var requestIdentifierCriteria = new GetJobCriteria(
-                    request.JobHeaderIdentifier.Id); // treat null version as 0
-                IJobHeader jobHeader = m_JobDataProvider.GetJobHeader(requestIdentifierCriteria);
-
-                var credential = GetCredentialFromOperationContext(OperationContext.Current);
-
-                if (credential == null)
-                {
-                    AssociationDataProvider.BindExportCdsDeclarationToJob(
-                        request.JobHeaderIdentifier.Id, jobHeader.JobTypeId, request.CdsDeclarationIdentifier.Id);
-                }
-                else
-                {
-                    AssociationDataProvider.LinkExportCdsDeclarationToJob(
-                        request.JobHeaderIdentifier.Id, jobHeader.JobTypeId, request.CdsDeclarationIdentifier.Id, credential);
-                }
-
-                // Notification of Job Link(s) is moved to Control module
-            }
-
-            return null; // This is an empty response.
+            return LinkCdsDeclarationToJob2(request); // another version's body (GetJobCriteria, Bind/LinkExportCdsDeclarationToJob) stood here; built from main/ServerSide/Service/CYRETIX.Sequoia.JobService/JobService.cs
         }
 
         /// <summary>
@@ -95,44 +61,7 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = true)]
         public UnlinkCdsDeclarationResponse UnlinkCdsDeclaration(UnlinkCdsDeclarationRequest request)
         {
-            if (request != null)
-            {
-                var domainEntityIdentifierCdsDeclaration = m_DomainEntitiesProvider.MakeEntityIdentifier<ICdsDeclaration>(
-                    request.CdsDeclarationIdentifier.Id,
-                    request.CdsDeclarationIdentifier.Version,
-                    request.CdsDeclarationIdentifier.ProviderName);
-
-                var domainEntityIdentifierJob = m_DomainEntitiesProvider.MakeEntityIdentifier<IJobHeader>(
-                    request.JobHeaderIdentifier.Id,
-                    request.JobHeaderIdentifier.ProviderName);
-
-                // Determine the job type first.
-                IJobHeader jobHeader = m_JobDataProvider.GetJobHeader(domainEntityIdentifierJob.Id);
-
-                if (jobHeader != null)
-                {
-                    var credential = GetCredentialFromOperationContext(OperationContext.Current);
-
-                    if (credential == null)
-                    {
-                        AssociationDataProvider.RemoveExportCdsDeclarationToJobLink(domainEntityIdentifierJob.Id, jobHeader.JobTypeId, domainEntityIdentifierCdsDeclaration);
-                    }
-                    else
-                    {
-                        AssociationDataProvider.UnlinkExportCdsDeclarationFromJob(
-                            domainEntityIdentifierJob.Id,
-                            jobHeader.JobTypeId,
-                            domainEntityIdentifierCdsDeclaration,
-                            credential);
-                    }
-
-                    AssociationDataProvider.UpdateJobLinkIntegrationStatus(domainEntityIdentifierJob.Id, JobIntegrationStatus.Ready);
-                }
-
-                // Notification of Job Link(s) is moved to Control module
-            }
-
-            return null; // This is an empty response.
+            return UnlinkCdsDeclaration2(request); // another version's body (UnlinkExportCdsDeclarationFromJob, JobIntegrationStatus) stood here; built from Service/Projects/JobService/JobService/JobService.cs
         }
 
         /// <summary>
@@ -177,7 +106,7 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetUnassignedChiefDeclarationsResponse GetUnassignedChiefDeclarations(GetUnassignedChiefDeclarationsRequest request)
         {
-            return null;
+            return GetUnassignedChiefDeclarations2(request);
         }
 
         /// <summary>
@@ -188,7 +117,7 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = false)]
         public FindJobsNotLinkedToAgentInventoryResponse FindJobsNotLinkedToAgentInventory(FindJobsNotLinkedToAgentInventoryRequest request)
         {
-            return null;
+            return FindJobsNotLinkedToAgentInventory2(request);
         }
 
         /// <summary>
@@ -199,7 +128,7 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = false)]
         public FindJobsNotLinkedToShipmentResponse FindJobsNotLinkedToShipment(FindJobsNotLinkedToShipmentRequest request)
         {
-            return null;
+            return FindJobsNotLinkedToShipment2(request);
         }
 
         /// <summary>
@@ -234,7 +163,7 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = true)]
         public SetCompletionStateOfJobTaskResponse SetCompletionStateOfJobTask(SetCompletionStateOfJobTaskRequest request)
         {
-            return null;
+            return SetCompletionStateOfJobTask2(request);
         }
 
         /// <summary>
@@ -245,7 +174,7 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = true)]
         public LinkCdsOfflineImportDeclarationToJobResponse LinkCdsOfflineImportDeclarationToJob(LinkCdsOfflineImportDeclarationToJobRequest request)
         {
-            return null;
+            return LinkCdsOfflineImportDeclarationToJob2(request);
         }
 
         /// <summary>
@@ -287,7 +216,7 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = true)]
         public UnlinkCdsOfflineImportDeclarationFromJobResponse UnlinkCdsOfflineImportDeclarationFromJob(UnlinkCdsOfflineImportDeclarationFromJobRequest request)
         {
-            return null;
+            return UnlinkCdsOfflineImportDeclarationFromJob2(request);
         }
     }
 }

@@ -4,11 +4,8 @@ using System.Linq;
 using System.ServiceModel;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
-using CYRETIX.Sequoia.Api.Common.ExceptionHandling.FaultExceptions;
-using CYRETIX.Sequoia.Common.Domain.EntityDiscovery;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.FactoryGateways;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
@@ -26,7 +23,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Entities.Licence;
 using CYRETIX.Sequoia.Server.Client.JobCostingService;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.Booking;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 
 namespace CYRETIX.Sequoia.JobService
@@ -59,48 +55,13 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetAllExternalJobReferenceTypesResponse GetAllExternalJobReferenceTypes(GetAllExternalJobReferenceTypesRequest request)
         {
-            Logger.Debug(() => $"Invoking datacontract to get all external job reference types");
-
-            var externalJobReferenceTypes = DataProvider.GetAllExternalJobReferenceTypes();
-
-            var response = new GetAllExternalJobReferenceTypesResponse
-                               {
-                                   ExternalJobReferenceTypes = externalJobReferenceTypes.ToList()
-                               };
-
-            Logger.Debug(() => $"End of GetAllExternalJobReferenceTypes()");
-
-            return response;
+            return ListExternalJobReferenceTypes(request); // another version's body stood here; built from Sequoia/V6/Source/Services/Consolidated/ServiceHosts/JobService/CYRETIX.Sequoia.JobService/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public SaveExternalJobReferenceTypeResponse SaveExternalJobReferenceType(SaveExternalJobReferenceTypeRequest request)
         {
-            string validationErrors;
-            var result = true;
-
-            Logger.Debug(() => $"SaveExternalJobReferenceType service called - Validating the external job reference type {request.ExternalJobReferenceType.ToJson()} to update");
-            
-            var existingExternalReferences = DataProvider.GetAllExternalJobReferenceTypes();
-
-            var isValidExternalJobReferenceType = request.ExternalJobReferenceType.TryValidate(out validationErrors) && DetermineIfRecordBeingEditedCanBeUpdated(existingExternalReferences, request.ExternalJobReferenceType);
-
-            if (isValidExternalJobReferenceType)
-            {
-                Logger.Debug(() => $"Saving the external job reference type: {request.ExternalJobReferenceType.Code}");
-
-                result = DataProvider.SaveExternalJobReferenceType(request.ExternalJobReferenceType);
-
-                //TFS 36644: Ensures cache is cleared on the job services for each node
-                ClearExternalJobReferenceTypeLookupCache();
-            }
-            else
-            {
-                Logger.Debug(() => $"ExternalJobReferenceType: {request.ExternalJobReferenceType.Code} is invalid so will not be saved. Validation errors are: [{validationErrors}]");
-                Logger.Debug(() => $"SaveExternalJobReferenceType service completed - No external job reference type saved");
-            }
-
-            return new SaveExternalJobReferenceTypeResponse { Result = result, ValidationMessage = validationErrors };
+            return UpsertExternalJobReferenceType(request); // another version's body stood here; built from Sequoia/V6/Source/Services/Consolidated/ServiceHosts/JobService/CYRETIX.Sequoia.JobService/JobService.cs
         }
 
         private void ClearExternalJobReferenceTypeLookupCache()
@@ -123,40 +84,19 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = true)]
         public DeleteExternalJobReferenceTypeResponse DeleteExternalJobReferenceType(DeleteExternalJobReferenceTypeRequest request)
         {
-            Logger.Debug(() => $"Deleting external job reference type with id: [{request.ExternalJobReferenceTypeId}]");
-
-            var result = DataProvider.DeleteExternalJobReferenceType(request.ExternalJobReferenceTypeId);
-            
-            //TFS 36644: Ensures cache is cleared on the job services for each node
-            ClearExternalJobReferenceTypeLookupCache();
-
-            return new DeleteExternalJobReferenceTypeResponse { Result = result };
+            return DeleteExternalJobReferenceType2(request); // another version's body stood here; built from Sequoia/V6/Source/Services/Consolidated/ServiceHosts/JobService/CYRETIX.Sequoia.JobService/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetChargeableVolumeResponse GetChargeableVolume(GetChargeableVolumeRequest request)
         {
-            Logger.Debug(() => $"GetChargeableVolume service called - retrieving volumes for headerIdentifier[{request.HeaderIdentifier}], repositoryIdentifier[{request.RepositoryIdentifier}]");
-
-            var volumes = DataProvider.GetChargeableVolumeForJobHeader(request.HeaderIdentifier.Id);
-
-            var response = new GetChargeableVolumeResponse { ChargeableVolume = volumes };
-
-            Logger.Debug(() => $"GetChargeableVolume service completed - retrieving volumes for headerIdentifier[{request.HeaderIdentifier}], repositoryIdentifier[{request.RepositoryIdentifier}]");
-            return response;
+            return GetChargeableVolumeForJob(request); // another version's body stood here; built from Sequoia/V6/Source/Services/Consolidated/ServiceHosts/JobService/CYRETIX.Sequoia.JobService/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public SaveChargeableVolumeResponse SaveChargeableVolume(SaveChargeableVolumeRequest request)
         {
-            Logger.Debug(() => $"SaveVolume service called - volumes for job header[{request.ChargeableVolume.ParentIdentifier}]");
-
-            SaveVolume(request.ChargeableVolume);
-
-            var response = new SaveChargeableVolumeResponse();
-
-            Logger.Debug(() => $"SaveVolume service completed - volumes for job header[{request.ChargeableVolume.ParentIdentifier}]");
-            return response;
+            return StoreChargeableVolume(request); // another version's body stood here; built from Sequoia/V6/Source/Services/Consolidated/ServiceHosts/JobService/CYRETIX.Sequoia.JobService/JobService.cs
         }
 
         private void SaveVolume(IChargeableVolume chargeableVolume)
@@ -177,94 +117,43 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetVolumeConversionsResponse GetVolumeConversions(GetVolumeConversionsRequest request)
         {
-            var units = DataProvider.GetVolumeConversionInformation();
-            return new GetVolumeConversionsResponse { Conversions = units.ToList() };
+            return ListVolumeConversions(request); // another version's body stood here; built from Sequoia/V6/Source/Services/Consolidated/ServiceHosts/JobService/CYRETIX.Sequoia.JobService/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetVolumeCodesResponse GetVolumeCodes(GetVolumeCodesRequest request)
         {
-            var volumeCodes = DataProvider.GetVolumeCodes(request.PopulatePropertyDescriptions, request.Filter);
-            return new GetVolumeCodesResponse { VolumeCodes = volumeCodes.ToList() };
+            return ListVolumeCodes(request); // another version's body stood here; built from Sequoia/V6/Source/Services/Consolidated/ServiceHosts/JobService/CYRETIX.Sequoia.JobService/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetChargeableDimensionsResponse GetChargeableDimensions(GetChargeableDimensionsRequest request)
         {
-            var volumes = DataProvider.GetChargeableVolumeForJobHeader(request.HeaderIdentifier.Id);
-
-            if (volumes != null && volumes.IsCalculated && request.RecalculateIfDirty)
-            {
-                volumes = LegacyJobServiceClient.GetChargeableDimensions(new DataContracts.GetChargeableDimensionsRequest
-                    {
-                        HeaderIdentifier = request.HeaderIdentifier,
-                        RepositoryIdentifier = request.RepositoryIdentifier,
-                        RecalculateIfDirty = request.RecalculateIfDirty
-                    }).ChargeableVolume;
-            }
-
-            return new GetChargeableDimensionsResponse { ChargeableVolume = volumes };
+            return ListChargeableDimensions(request); // another version's body stood here; built from Sequoia/V6/Source/Services/Consolidated/ServiceHosts/JobService/CYRETIX.Sequoia.JobService/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public FindMatchingJobsResponse FindMatchingJobs(FindMatchingJobsRequest request)
         {
-            Logger.Debug(() => $"FindMatchingJobs service called for criteria: [{request.Criteria.ToJson()}]");
-            var matchingJobKeys = DataProvider.FindMatchingJobs(request.Criteria);
-            return new FindMatchingJobsResponse { CollectionOfIJobMatchingJobKey = matchingJobKeys };
+            return FindMatchingJobs2(request); // another version's body stood here; built from main/ServerSide/Service/CYRETIX.Sequoia.JobService/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetJobReportResponse GetJobReport(GetJobReportRequest request)
         {
-            var jobReport = DataProvider.GetJobReport(request.ReportIdentifier.Id, request.FilterBy.ToData()) ?? new JobReportData();
-
-            var reportXml = MakeEmptyStringIfNull(jobReport.Xml);
-            var reportXsl = MakeEmptyStringIfNull(jobReport.Xsl);
-
-            return new GetJobReportResponse { Xml = reportXml, Xsl = reportXsl };
+            return FetchJobReportData(request); // another version's body stood here; built from main/ServerSide/Service/CYRETIX.Sequoia.JobService/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetJobSummariesResponse GetJobSummaries(GetJobSummariesRequest request)
         {
-            var jobSummaries = DataProvider.GetJobSummaries(request.Comparisons);
-
-            return new GetJobSummariesResponse { Results = jobSummaries.ToList() };
+            return ListJobSummaries(request); // another version's body stood here; built from main/ServerSide/Service/CYRETIX.Sequoia.JobService/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public PrintJobReportResponse PrintJobReport(PrintJobReportRequest request)
         {
-            var parameters = new JobPrintParameters
-                                 {
-                                     RecepientKeys = request.RecepientKeys,
-                                     WaitForJobPrintToFinish = request.WaitForJobPrintToFinish,
-                                     MessageType = request.ExtendedProperties.NotNull("request.ExtendedProperties is null")[Properties.MessageType],
-                                     UseJobLocale = Convert.ToBoolean(request.ExtendedProperties["UseJobLocale"] ?? false)
-                                 };
-
-            //TFS 58398:To print the report with translation/locale
-            JobPrintedEventArgs jobPrintEventArgs = DataProvider.PrintWithArtwork(request.ReportIdentifier, request.IncludePrecursors, parameters, request.FilterBy.ToData());
-
-            if (jobPrintEventArgs.CurrentPrinterStatus == JobPrintStatus.CriticalError)
-            {
-                Logger.Error($"Job Print has critically failed to complete: [{jobPrintEventArgs.FullErrorText}]");
-                throw new JobServiceFault(jobPrintEventArgs.FullErrorText);
-            }
-
-            string base64EncodedJobReportAndKey = MakeEmptyStringIfNull(jobPrintEventArgs.PrintableRepresentation);
-            return new PrintJobReportResponse
-                       {
-                           ResultXml = base64EncodedJobReportAndKey,
-                           JobPrinted = (jobPrintEventArgs.CurrentPrinterStatus >= JobPrintStatus.Idle),
-                           JobSaved = (jobPrintEventArgs.CurrentPrinterStatus >= JobPrintStatus.CheckingJob),
-                           Text = jobPrintEventArgs.Text,
-                           TextPages = jobPrintEventArgs.TextPages,
-                           PostScript = jobPrintEventArgs.PostScript,
-                           Descriptor = jobPrintEventArgs.Descriptor,
-                           Barcodes = jobPrintEventArgs.Barcodes
-                       };
+            return PrintJobReportDocument(request); // another version's body stood here; built from main/ServerSide/Service/CYRETIX.Sequoia.JobService/JobService.cs
         }
     }
 }

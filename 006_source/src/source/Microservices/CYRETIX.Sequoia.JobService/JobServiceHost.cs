@@ -46,7 +46,7 @@ using System.ComponentModel;
                 Logger.InfoFormat("Max threads set to: {0}, Max completion port threads set to: {1}" ,workerThreads, completionPortThreads);
 
                 this.InitialiseInjectionContainer();
-                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.NotOnDemand);
+                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Server);
 
                 Logger.Info("Starting services...");
                 this.StartService();
@@ -94,11 +94,11 @@ using System.ComponentModel;
             m_UnityContainer.RegisterType<IJobService, JobService>();
 
             var serviceHost = new UnityServiceHost(m_UnityContainer, typeof(JobService));
-            serviceHost.Opening += this.OnHostOpening;
-            serviceHost.Opened += this.OnHostOpened;
-            serviceHost.Closing += this.OnHostClosing;
-            serviceHost.Closed += this.OnHostClosed;
-            serviceHost.Faulted += this.OnHostFaulted;
+            serviceHost.Opening += OnHostOpening;
+            serviceHost.Opened += OnHostOpened;
+            serviceHost.Closing += OnHostClosing;
+            serviceHost.Closed += OnHostClosed;
+            serviceHost.Faulted += OnHostFaulted;
 
             return serviceHost;
         }

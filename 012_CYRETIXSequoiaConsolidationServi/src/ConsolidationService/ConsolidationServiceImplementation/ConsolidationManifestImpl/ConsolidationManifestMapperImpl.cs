@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.Address;
 using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
 using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;

@@ -3,12 +3,13 @@ namespace CYRETIX.Sequoia.ConsolidationService
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.ServiceModel;
+    using CYRETIX.Sequoia.Common.AopPatterns;
     using CYRETIX.Common;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Events;
     using CYRETIX.Sequoia.Common.Domain.Factories;
-    using CYRETIX.Sequoia.Common.Domain.Packages;
     using CYRETIX.Sequoia.ConsolidationService.Model;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using CYRETIX.Sequoia.Server.Client.CacheService;
@@ -27,7 +28,9 @@ namespace CYRETIX.Sequoia.ConsolidationService
         /// </summary>
         /// <param name="request">The request dto containing the identifier of the consolidation whose MUCR was closed.</param>
         /// <returns>The response dto</returns>
-        private AfterConsolidationMucrClosedResponse AfterConsolidationMucrClosed2(AfterConsolidationMucrClosedRequest request)
+        [OperationBehavior(TransactionScopeRequired = false)]
+        [CheckAuthenticationAspect("Mucr", "Close")]
+        public AfterConsolidationMucrClosedResponse AfterConsolidationMucrClosed(AfterConsolidationMucrClosedRequest request)
         {
             var consolidationIdentifier = request.ConsolidationIdentifier.ToDomain(this.m_DomainEntitiesProvider);
 
@@ -80,7 +83,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
         /// </summary>
         /// <param name="request">The request dto containing the identifier of the consolidation to close</param>
         /// <returns>The response dto</returns>
-        private CloseConsolidationMucrResponse CloseConsolidationMucr2(CloseConsolidationMucrRequest request)
+        [EventRaiser]
+        [RunAsSequoiaUser]
+        [OperationBehavior(TransactionScopeRequired = false)]
+        public CloseConsolidationMucrResponse CloseConsolidationMucr(CloseConsolidationMucrRequest request)
         {
             var consolidationIdentifier = request.ConsolidationIdentifier.ToDomain(m_DomainEntitiesProvider);
 
@@ -99,7 +105,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
         /// </summary>
         /// <param name="request">The request dto with the query and paging key</param>
         /// <returns>The response dto</returns>
-        private GetAvailableConsolidationsForCtcMovementResponse GetAvailableConsolidationsForCtcMovement2(GetAvailableConsolidationsForCtcMovementRequest request)
+        [EventRaiser]
+        [RunAsSequoiaUser]
+        [OperationBehavior(TransactionScopeRequired = false)]
+        public GetAvailableConsolidationsForCtcMovementResponse GetAvailableConsolidationsForCtcMovement(GetAvailableConsolidationsForCtcMovementRequest request)
         {
             Logger.Info(x => x.Message("Received request to get available consolidations for a CtcMovement - using paging key [{0}]", request.NextPage));
 

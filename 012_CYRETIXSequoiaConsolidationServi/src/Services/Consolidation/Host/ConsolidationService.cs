@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using CYRETIX.Sequoia.Common.AopPatterns;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
@@ -97,7 +98,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
         #endregion
 
         #region Implementations of IConsolidationService
-        private GetConsolidationResponse FetchConsolidation( GetConsolidationRequest request )
+        [OperationBehavior(TransactionScopeRequired = true)]
+        [PerformanceTrace]
+        [UserAndOperationTimedLogging]
+        public GetConsolidationResponse GetConsolidation( GetConsolidationRequest request )
             {
             IEntityIdentifier entityIdentifier = request.EntityIdentifier.ToDomain( m_DomainEntitiesProvider );
             Logger.Debug( x => x.Message( "Received a request to Getconsolidation with ConsolidationID: [{0}]. Calling Data Provider", entityIdentifier.Id ) );
@@ -113,7 +117,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
             Logger.Debug( x => x.Message( "Returning response containing {0}", consolidationDto == null ? "NULL" : "populated ConsolidationDto" ) );
             return new GetConsolidationResponse {Consolidation = consolidationDto};
             }
-        private GetConsolidationResponse FetchConsolidationsByQuery( GetConsolidationByQueryRequest request )
+        [OperationBehavior(TransactionScopeRequired = true)]
+        [PerformanceTrace]
+        [UserAndOperationTimedLogging]
+        public GetConsolidationResponse GetConsolidationBySequoiaQuery( GetConsolidationByQueryRequest request )
             {
             Logger.Debug( x => x.Message( "Request to get Consolidations using where clause [{0}] received", request.Query.QueryValue ) );
 
@@ -140,7 +147,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
         /// </summary>
         /// <param name="request">The request containing the site identifier. </param>
         /// <returns>The consolidation configuration response.</returns>
-        private GetConfigurationResponse FetchConfiguration( GetConfigurationRequest request )
+        [OperationBehavior(TransactionScopeRequired = true)]
+        [PerformanceTrace]
+        [UserAndOperationTimedLogging]
+        public GetConfigurationResponse GetConfiguration( GetConfigurationRequest request )
             {
             IEntityIdentifier siteIdentifier = request.SiteIdentifier.ToDomain( m_DomainEntitiesProvider );
             Logger.Debug( x => x.Message( "Abount to query Consoldation Configuration Service to get Consolidation Configuration for Site ID: [{0}]", siteIdentifier.Id ) );
@@ -148,7 +158,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
             return new GetConfigurationResponse {ConsolidationConfiguration = consolidationConfiguration != null ? consolidationConfiguration.ToDto() : null};
             }
 
-        private PrintManifestResponse HandlePrintManifest( PrintManifestRequest request )
+        [OperationBehavior(TransactionScopeRequired = true)]
+        [PerformanceTrace]
+        [UserAndOperationTimedLogging]
+        public PrintManifestResponse PrintManifest( PrintManifestRequest request )
             {
             Logger.Debug( x => x.Message( "Processing request to print Consolidation Manifest" ) );
 
@@ -158,7 +171,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
 
             }
 
-        private GenerateManifestResponse HandleGenerateManifest( GenerateManifestRequest request )
+        [OperationBehavior(TransactionScopeRequired = true)]
+        [PerformanceTrace]
+        [UserAndOperationTimedLogging]
+        public GenerateManifestResponse GenerateManifest( GenerateManifestRequest request )
             {
             Logger.Debug( x => x.Message( "Processing request to generate Consolidation Manifest" ) );
 

@@ -7,6 +7,7 @@ namespace CYRETIX.Sequoia.Common.EnterpriseLibrary {
         High = 5,
         Highest = 6,
         Critical = 8,
-        ExceptionCritical = 9
+        ExceptionCritical = 9,
+        Max = ExceptionCritical
     }
 }

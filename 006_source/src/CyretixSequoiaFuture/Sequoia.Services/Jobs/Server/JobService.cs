@@ -1,26 +1,17 @@
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.UnityFactory;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
-using CYRETIX.Sequoia.Service.Contracts.Common.AuditSettings;
-using CYRETIX.Sequoia.Service.Contracts.Common.ServiceContexts;
-using CYRETIX.Sequoia.Service.Contracts.Common.ServiceRequests;
-using CYRETIX.Sequoia.Service.Contracts.Common.ServiceResponses;
 using CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.JobService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.Versioning.ServiceContract;
-using CYRETIX.Sequoia.Service.Contracts.Versioning.ServiceOperation;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
-using CYRETIX.Sequoia.Common.Domain.Entities.IcsDeclaration;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Service.Contracts.Common;
 using CYRETIX.Sequoia.Common.Resources;
 
 namespace CYRETIX.Sequoia.JobService
@@ -49,46 +40,13 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = false)]
         public LinkSafetyAndSecurityDeclarationToJobResponse LinkSafetyAndSecurityDeclarationToJob(LinkSafetyAndSecurityDeclarationToJobRequest request)
         {
-            return ProducesDevAuditEvent(
-                eventName: DataProviderResources.LinkSafetyAndSecurityDeclarationToJobAuditEventName,
-                request: request,
-                body: (req) =>
-                {
-                    var jobIdentifier = EntityIdentifierDtoMapper.ToDomain(
-                        req.JobIdentifier, m_DomainEntitiesProvider);
-                    ProducesDetailedAndLiteDataAuditSetting(req, "Link", jobIdentifier);
-
-                    foreach (var icsDeclarationIdentifierDto in req.SafetyAndSecurityDeclarationIdentifiers)
-                    {
-                        var icsDeclarationIdentifier = EntityIdentifierDtoMapper.ToDomain(
-                            icsDeclarationIdentifierDto, m_DomainEntitiesProvider);
-
-                        var message = DataProviderResources.RequestToLinkJobToSafetyAndSecurityDeclarationMessageText;
-                        ProducesDetailedAndLiteDataAuditSetting(req, GeneratedResources.InfoLowercaseLevelText, message, jobIdentifier, icsDeclarationIdentifier);
-                    }
-                });
+            return LinkSafetyAndSecurityDeclarationToJob2(request); // another version's body (ProducesDevAuditEvent, DataProviderResources) stood here; built from Backend/GitResource/SeqeuoiaJobServicePre6.59.20.3039/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public UnlinkSafetyAndSecurityDeclarationFromJobResponse UnlinkSafetyAndSecurityDeclarationFromJob(UnlinkSafetyAndSecurityDeclarationFromJobRequest request)
         {
-            return ProducesDevAuditEvent(
-                eventName: DataProviderResources.UnlinkSafetyAndSecurityDeclarationFromJobAuditEventName,
-                request: request,
-                body: (req) =>
-                {
-                    var jobIdentifier = EntityIdentifierDtoMapper.ToDomain(
-                        req.JobIdentifier, m_DomainEntitiesProvider);
-                    ProducesDetailedAndLiteDataAuditSetting(req, "Unlink", jobIdentifier);
-
-                    var declarationDetails = GetCdsDeclarationsLinkedToJob(jobIdentifier);
-
-                    if (declarationDetails.Count != 0)
-                    {
-                        var message = GetAuditComment(declarationDetails);
-                        ProducesDetailedAndLiteDataAuditSetting(req, GeneratedResources.InfoLowercaseLevelText, message);
-                    }
-                });
+            return UnlinkSafetyAndSecurityDeclarationFromJob2(request); // another version's body (ProducesDevAuditEvent, DataProviderResources) stood here; built from Backend/GitResource/SeqeuoiaJobServicePre6.59.20.3039/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
@@ -116,50 +74,19 @@ namespace CYRETIX.Sequoia.JobService
         public GetJobsNotAssociatedWithSafetyAndSecurityDeclarationsResponse GetJobsNotAssociatedWithSafetyAndSecurityDeclarations(
             GetJobsNotAssociatedWithSafetyAndSecurityDeclarationsRequest request)
         {
-            return ExecuteOperation(
-                    "Job.GetJobsNotAssociatedWithSafetyAndSecurityDeclarations",
-                    request,
-                    GetJobsNotAssociatedWithSafetyAndSecurityDeclarationsBody);
+            return GetJobsNotAssociatedWithSafetyAndSecurityDeclarations2(request); // another version's body (ExecuteOperation) stood here; built from CYRETIX/CYRETIX.Sequoia/CYRETIX.Sequoia.WebServices/Server/JobService/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public LinkIcsDeclarationToJobResponse LinkIcsDeclarationToJob(LinkIcsDeclarationToJobRequest request)
         {
-            return ProducesDevAuditEvent(
-                eventName: DataProviderResources.LinkIcsDeclarationToJobAuditEventName,
-                request: request,
-                body: (req) =>
-                {
-                    var jobIdentifier = EntityIdentifierDtoMapper.ToDomain(req.JobIdentifier, m_DomainEntitiesProvider);
-                    ProducesDetailedAndLiteDataAuditSetting(req, "Link", jobIdentifier);
-
-                    var icsDeclarationIdentifier = EntityIdentifierDtoMapper.ToDomain(
-                        req.IcsDeclarationIdentifier, m_DomainEntitiesProvider);
-
-                    var message = DataProviderResources.RequestToLinkJobToIcsDeclarationMessageText;
-                    ProducesDetailedAndLiteDataAuditSetting(req, GeneratedResources.InfoLowercaseLevelText, message, jobIdentifier, icsDeclarationIdentifier);
-                });
+            return LinkIcsDeclarationToJob2(request); // another version's body (ProducesDevAuditEvent, DataProviderResources) stood here; built from CYRETIX/CYRETIX.Sequoia/CYRETIX.Sequoia.WebServices/Server/JobService/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public UnlinkIcsDeclarationFromJobResponse UnlinkIcsDeclarationFromJob(UnlinkIcsDeclarationFromJobRequest request)
         {
-            return ProducesDevAuditEvent(
-                eventName: DataProviderResources.UnlinkIcsDeclarationFromJobAuditEventName,
-                request: request,
-                body: (req) =>
-                {
-                    var jobIdentifier = EntityIdentifierDtoMapper.ToDomain(req.JobIdentifier, m_DomainEntitiesProvider);
-                    ProducesDetailedAndLiteDataAuditSetting(req, "Unlink", jobIdentifier);
-
-                    var declarationDetails = GetCheifDeclarationsLinkedToJob(jobIdentifier);
-
-                    if (declarationDetails.Count != 0)
-                    {
-                        var message = GetAuditComment(declarationDetails);
-                        ProducesDetailedAndLiteDataAuditSetting(req, GeneratedResources.InfoLowercaseLevelText, message);
-                    }
-                });
+            return UnlinkIcsDeclarationFromJob2(request); // another version's body (ProducesDevAuditEvent, DataProviderResources) stood here; built from CYRETIX/CYRETIX.Sequoia/CYRETIX.Sequoia.WebServices/Server/JobService/JobService.cs
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]

@@ -6,31 +6,21 @@ using System.ServiceModel;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
-using CYRETIX.Sequoia.Common.Domain.Entities.Job.Agent;
-using CYRETIX.Sequoia.Common.Domain.Entities.Security;
-using CYRETIX.Sequoia.Common.Domain.Enums;
-using CYRETIX.Sequoia.Common.Domain.Enums.CDS;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.JobService.JobServiceImpl;
-using CYRETIX.Sequoia.JobService.Mappers;
 using CYRETIX.Sequoia.JobService.Model;
-using CYRETIX.Sequoia.JobService.ReturnMovements;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
-using CYRETIX.Sequoia.Service.Common.Util;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CommonDto.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.Events.Exceptions;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.JobService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.JobService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.JobService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.ServerManagementService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.ServerManagementService.ServiceContracts;
 
 namespace CYRETIX.Sequoia.JobService
 {

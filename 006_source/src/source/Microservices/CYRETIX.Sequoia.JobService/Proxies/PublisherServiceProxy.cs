@@ -3,7 +3,7 @@ namespace CYRETIX.Sequoia.JobService.Proxies
     using System;
     using System.Reflection;
 
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Server.Client.PublicationService;
 

@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using System.Collections.Generic;
 using System.ServiceModel;
 using CYRETIX.Common;
-using CYRETIX.Common.Collections.Generic.Extensions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
@@ -29,14 +28,10 @@ using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Service.Contracts.PrintClientService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.DataContracts;
 using CYRETIX.Sequoia.Server.Client;
-using CYRETIX.Sequoia.Server.Client.Clients;
 using CYRETIX.Sequoia.Server.Client.CrmService;
 using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Sequoia.Server.Client.TransportationService;
-using CYRETIX.Sequoia.Server.Client.LegacyService;
-using CYRETIX.Sequoia.Common.Domain.Entities.CrmService;
 using CYRETIX.Sequoia.Common.Query;
-using CYRETIX.Sequoia.Service.Contracts.Events.Query;
 
 namespace CYRETIX.Sequoia.ConsolidationService
 {

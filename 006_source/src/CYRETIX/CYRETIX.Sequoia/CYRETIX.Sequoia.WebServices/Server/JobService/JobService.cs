@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.JobService
         /// </summary>
         /// <param name="request">The request.</param>
         /// <returns></returns>
-        private GetJobsContainingUcnResponse GetJobsContainingUcn2(GetJobsContainingUcnRequest request)
+        public GetJobsContainingUcnResponse GetJobsContainingUcn(GetJobsContainingUcnRequest request)
         {
             Logger.Debug(x => x.Message("Retrieving the job references containing the UCN : [{0}]", request.UniqueConsignmentNumber));
             var jobReferecances = m_JobDataProvider.GetJobReferencesContainingUcn(request.UniqueConsignmentNumber);
@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.JobService
 
         }
 
-        private LinkJobCostingHeaderToJobResponse LinkJobCostingHeaderToJob2(LinkJobCostingHeaderToJobRequest request)
+        public LinkJobCostingHeaderToJobResponse LinkJobCostingHeaderToJob(LinkJobCostingHeaderToJobRequest request)
         {
             Logger.Debug(x => x.Message("Received a request to link a job to a job costing header"));
             var response = new LinkJobCostingHeaderToJobResponse();

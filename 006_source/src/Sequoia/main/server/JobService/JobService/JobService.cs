@@ -6,41 +6,26 @@ namespace CYRETIX.Sequoia.JobService
     using System.ServiceModel;
 
     using CYRETIX.Common.Logging;
-    using CYRETIX.Common.ServiceStack.RemotingServiceClients;
     using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
     using CYRETIX.Sequoia.Common.Domain.Entities.Job;
     using CYRETIX.Sequoia.Common.Domain.Factories;
-    using CYRETIX.Sequoia.Common.Domain.Validation.Exceptions;
-    using CYRETIX.Sequoia.Common.ProcessInstrumentation;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using CYRETIX.Sequoia.Legacy.Contracts.OrchestrationEngine;
     using CYRETIX.Sequoia.Service.Common.FaultHandling;
     using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
-    using CYRETIX.Sequoia.Service.Contracts.BinkSchedulingService.Dto;
-    using CYRETIX.Sequoia.Service.Contracts.BinkSchedulingService.ServiceContracts;
     using CYRETIX.Sequoia.Service.Contracts.CommonDto.Mappers;
-    using CYRETIX.Sequoia.Service.Contracts.Declaration.DataContracts;
-    using CYRETIX.Sequoia.Service.Contracts.Declaration.Dto;
-    using CYRETIX.Sequoia.Service.Contracts.Declaration.ServiceContracts;
-    using CYRETIX.Sequoia.Service.Contracts.DeclarationRef.Dto;
     using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
     using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-    using CYRETIX.Sequoia.Service.Contracts.Events.Messages;
     using CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts;
     using CYRETIX.Sequoia.Service.Contracts.JobService.Dto;
     using CYRETIX.Sequoia.Service.Contracts.JobService.ServiceContracts;
-    using CYRETIX.Sequoia.Service.Contracts.MovementMgtService.ServiceContracts;
-    using CYRETIX.Sequoia.Service.Contracts.Templates.ServiceContracts;
-    using CYRETIX.Sequoia.Service.Contracts.UserSettingsService.ServiceContracts;
-    using CYRETIX.Sequoia.Service.Contracts.VatDefermentsService.ServiceContracts;
 
     using Omu.ValueInjecter;
 
-    using IProformaRepository = CYRETIX.Sequoia.Service.Contracts.ProformaRepositoryService.ServiceContracts.IProformaRepository;
 
     public partial class JobService : IJobService
     {
-        private LinkJobToDeliveryNoteResponse LinkJobToDeliveryNote2(LinkJobToDeliveryNoteRequest request)
+        public LinkJobToDeliveryNoteResponse LinkJobToDeliveryNote(LinkJobToDeliveryNoteRequest request)
         {
             Logger.Debug(x => x.Message("Received a request to link a job to a declaration"));
 
@@ -66,7 +51,7 @@ namespace CYRETIX.Sequoia.JobService
             return response;
         }
 
-        private GetJobLinkedWithCdsOfflineImportDeclarationResponse GetJobLinkedWithCdsOfflineImportDeclaration2(
+        public GetJobLinkedWithCdsOfflineImportDeclarationResponse GetJobLinkedWithCdsOfflineImportDeclaration(
            GetJobLinkedWithCdsOfflineImportDeclarationRequest request)
         {
             Logger.Debug(x => x.Message(
@@ -87,7 +72,7 @@ namespace CYRETIX.Sequoia.JobService
                        };
         }
 
-        private UnlinkDepHeaderFromJobResponse UnlinkDepHeaderFromJob2(UnlinkDepHeaderFromJobRequest request)
+        public UnlinkDepHeaderFromJobResponse UnlinkDepHeaderFromJob(UnlinkDepHeaderFromJobRequest request)
         {
             var depHeaderIdentifier = EntityIdentifierDtoMapper.ToDomain(request.DepHeaderIdentifier, m_DomainEntitiesProvider);
 
@@ -115,7 +100,7 @@ namespace CYRETIX.Sequoia.JobService
             return new UnlinkDepHeaderFromJobResponse();
         }
 
-        private DisassociateJobDucrsFromShipmentResponse DisassociateJobDucrsFromShipment2(DisassociateJobDucrsFromShipmentRequest request)
+        public DisassociateJobDucrsFromShipmentResponse DisassociateJobDucrsFromShipment(DisassociateJobDucrsFromShipmentRequest request)
         {
             var jobIdentifier = EntityIdentifierDtoMapper.ToDomain(request.JobIdentifier, m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message("Processing request to dissassociate job DUCRs from Shipment for JobHeaderID: [{0}]", jobIdentifier.Id));
@@ -144,7 +129,7 @@ namespace CYRETIX.Sequoia.JobService
             return new DisassociateJobDucrsFromShipmentResponse();
         }
 
-        private GetAvailableJobsForCtcMovementResponse GetAvailableJobsForCtcMovement2(GetAvailableJobsForCtcMovementRequest request)
+        public GetAvailableJobsForCtcMovementResponse GetAvailableJobsForCtcMovement(GetAvailableJobsForCtcMovementRequest request)
         {
             Logger.Info(x => x.Message("Received request to get available Jobs for a CtcMovement - using paging key [{0}]", request.NextPage));
 

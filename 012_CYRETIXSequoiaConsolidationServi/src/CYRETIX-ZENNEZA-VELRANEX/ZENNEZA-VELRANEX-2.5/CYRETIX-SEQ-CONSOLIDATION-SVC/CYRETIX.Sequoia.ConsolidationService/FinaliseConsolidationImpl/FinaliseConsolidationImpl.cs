@@ -27,7 +27,6 @@ namespace CYRETIX.Sequoia.ConsolidationService.FinaliseConsolidationImpl
 	using Server.Client.UserService;
 	using Service.Contracts;
 	using Service.Contracts.Events.Mappers;
-	using Service.Contracts.ProcessContracts;
 	using PublicationService = Server.Client.PublicationService;
 	using Service.Common.Extensions;
 

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Security.Principal;
 using System.ServiceModel;
+using CYRETIX.Sequoia.Common.AopPatterns;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain;
@@ -9,27 +10,20 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
-using CYRETIX.Sequoia.Common.Domain.Entities.Site;
 using CYRETIX.Sequoia.Common.Domain.Entities.Task;
-using CYRETIX.Sequoia.Common.Domain.Entities.Transport;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Services.Merge;
-using CYRETIX.Sequoia.Common.Domain.Services.Pdf;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.DataProvider.Contracts.Model.Enum;
 using CYRETIX.Sequoia.Service.Common;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.Validation;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.Utility;
 using CYRETIX.Sequoia.Server.Client.IcsDeclarationService;
 
 namespace CYRETIX.Sequoia.ConsolidationService
@@ -41,7 +35,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
         /// </summary>
         /// <param name="request">Request object containing the details for the ICS declaration.</param>
         /// <returns>Response object containing the status of this request.</returns>
-        private LinkIcsDeclarationToConsolidationResponse LinkIcsDeclarationToConsolidation2(LinkIcsDeclarationToConsolidationRequest request)
+        [EventRaiser]
+        [RunAsSequoiaUser]
+        [OperationBehavior(TransactionScopeRequired = false)]
+        public LinkIcsDeclarationToConsolidationResponse LinkIcsDeclarationToConsolidation(LinkIcsDeclarationToConsolidationRequest request)
         {
             Logger.Debug(x => x.Message("Received request to associate ICS declaration Id: [{0}] task with Consolidation Id [{1}].",
                 request.IcsDeclarationIdentifier.EntityId,
@@ -69,7 +66,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
         /// </summary>
         /// <param name="request">Request object for GetConsolidationLinkedToDeclaration.</param>
         /// <returns>Response object containing the status of this request.</returns>
-        private GetConsolidationLinkedToIcsDeclarationResponse GetLinkedConsolidation(GetConsolidationLinkedToIcsDeclarationRequest request)
+        [EventRaiser]
+        [RunAsSequoiaUser]
+        [OperationBehavior(TransactionScopeRequired = false)]
+        public GetConsolidationLinkedToIcsDeclarationResponse GetConsolidationLinkedToIcsDeclaration(GetConsolidationLinkedToIcsDeclarationRequest request)
         {
             var icsDeclarationIdentifier = (IEntityIdentifier)EntityIdentifierDtoMapper.ToDomain(request.IcsDeclarationIdentifier, m_DomainEntitiesProvider);
 
@@ -97,7 +97,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
         /// </summary>
         /// <param name="request">Request object containing the details for the ICS declaration.</param>
         /// <returns>Response object containing the status of this request.</returns>
-        private UnlinkIcsDeclarationFromConsolidationResponse UnlinkIcsDeclaration(UnlinkIcsDeclarationFromConsolidationRequest request)
+        [EventRaiser]
+        [RunAsSequoiaUser]
+        [OperationBehavior(TransactionScopeRequired = false)]
+        public UnlinkIcsDeclarationFromConsolidationResponse UnlinkIcsDeclarationFromConsolidation(UnlinkIcsDeclarationFromConsolidationRequest request)
         {
             var icsDeclarationIdentifier = (IEntityIdentifier)EntityIdentifierDtoMapper.ToDomain(request.IcsDeclarationIdentifier, m_DomainEntitiesProvider);
             var linkedConsolidation = m_ConsolidationAssociationDataProvider.GetConsolidationLinkedToIcsDeclaration(icsDeclarationIdentifier.Id);

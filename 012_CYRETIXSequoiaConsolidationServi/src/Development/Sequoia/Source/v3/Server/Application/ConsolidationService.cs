@@ -7,10 +7,6 @@ using System.ServiceModel;
 using CYRETIX.Sequoia.ConsolidationService.Model;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.AopPatterns;
-using CYRETIX.Sequoia.Common.AopPatterns.Aspects.FaultHandling;
-using CYRETIX.Sequoia.Common.AopPatterns.Aspects.Logging;
-using CYRETIX.Sequoia.Common.AopPatterns.Aspects.Security;
-using CYRETIX.Sequoia.Common.AopPatterns.Aspects.Validation;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
@@ -18,10 +14,8 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.IdentityAndAccessService.Services;
 using CYRETIX.Sequoia.Server.Client.Shipment;
 using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.Events;
 using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.ServiceContracts;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
@@ -41,119 +35,13 @@ namespace CYRETIX.Sequoia.ConsolidationService
 	public partial class ConsolidationService
 	{
 		#region IConsolidationService Members
-		[OperationBehavior(TransactionScopeRequired = true)]
-		[CheckAuthenticationAspect("CYRETIX.Sequoia.ConsolidationService.ConsolidationService.CreateConsolidation")]
-        [CheckAuthorisationAspect("Consolidation", "Create")]
-        [LogAspect]
-        [ValidateAspect("Sequoia")]
-		public CreateConsolidationResponse CreateConsolidation(
-			CreateConsolidationRequest request)
-        {
-            var consolidation = m_DomainEntitiesProvider.CreateSequoiaEntity<IConsolidation>();
-            request.ToDomain(consolidation);
-            consolidation.IsCloned = false;
-            ValidateConsolidation(consolidation);
-            var dataObject = consolidation.ToData();
+		// CreateConsolidation: built from src/Source/CYRETIX.Sequoia.ConsolidationService/ConsolidationService.cs (HandleCreateConsolidation)
 
-            m_DataProvider.SaveConsolidation(dataObject);
+        // UpdateConsolidation: built from src/Source/CYRETIX.Sequoia.ConsolidationService/ConsolidationService.cs (HandleUpdateConsolidation)
 
-            var response = new CreateConsolidationResponse
-                               {
-                                  Consolidation = dataObject.ToConsolidationDataContract()
-                               };
-            return response;
-        }
+		// GetFinalisableConsolidations: built from src/Source/CYRETIX.Sequoia.ConsolidationService/ConsolidationService.cs (HandleGetFinalisableConsolidations)
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [CheckAuthenticationAspect("CYRETIX.Sequoia.ConsolidationService.ConsolidationService.UpdateConsolidation")]
-        [CheckAuthorisationAspect("Consolidation", "Update")]
-        [LogAspect]
-        [ValidateAspect("Sequoia")]
-        public UpdateConsolidationResponse UpdateConsolidation(
-            UpdateConsolidationRequest request)
-        {
-            Guard.ArgumentNotNull(request.ConsolidationDataContract, "consolidation");
-            var consolidationToUpdateFromDomain = Mapper.Map(request);
-            var existingConsolidation = m_DataProvider.GetConsolidation(consolidationToUpdateFromDomain.ConsolidationReference);
-            ValidateExistingConsolidation(existingConsolidation, consolidationToUpdateFromDomain.ConsolidationType, consolidationToUpdateFromDomain.ConsolidationReference);
-
-            var consolidationToUpdateFromDomainData = MapToExistingConsolidation(consolidationToUpdateFromDomain, existingConsolidation);
-            var previousConsolidationToValidate = consolidationToUpdateFromDomain.Clone();
-            previousConsolidationToValidate.IsCloned = true;
-            previousConsolidationToValidate.ActualConsolidationDate = consolidationToUpdateFromDomainData.ActualConsolidationDate;
-            previousConsolidationToValidate.ConsolidationLocation = consolidationToUpdateFromDomainData.ConsolidationLocation.ToDomain();
-            previousConsolidationToValidate.ConsolidationLocationId = consolidationToUpdateFromDomainData.ConsolidationLocationId;
-            previousConsolidationToValidate.ConsolidationLocationTypeId = consolidationToUpdateFromDomainData.ConsolidationLocationTypeId;
-            previousConsolidationToValidate.ConsolidationReference = consolidationToUpdateFromDomainData.ConsolidationReference;
-            previousConsolidationToValidate.ConsolidationType = consolidationToUpdateFromDomainData.ConsolidationType.ToDomain();
-            previousConsolidationToValidate.ConsolidationTypeId = consolidationToUpdateFromDomainData.ConsolidationTypeId;
-            previousConsolidationToValidate.CreatedBy = existingConsolidation.CreatedBy;
-            previousConsolidationToValidate.CreatedOn = existingConsolidation.CreatedOn;
-            previousConsolidationToValidate.ConsolidationId = consolidationToUpdateFromDomainData.ConsolidationId;
-            previousConsolidationToValidate.ConsolidationState = consolidationToUpdateFromDomainData.ConsolidationState.ToDomain();
-            previousConsolidationToValidate.ConsolidationStateDateTime = consolidationToUpdateFromDomainData.ConsolidationStateDateTime;
-            previousConsolidationToValidate.ConsolidationStateId = consolidationToUpdateFromDomainData.ConsolidationStateId;
-            previousConsolidationToValidate.MasterUcrCloseDateTime = consolidationToUpdateFromDomainData.MasterUcrCloseDateTime;
-            previousConsolidationToValidate.ModifiedBy = consolidationToUpdateFromDomainData.ModifiedBy;
-            previousConsolidationToValidate.ModifiedOn = consolidationToUpdateFromDomainData.ModifiedOn;
-            previousConsolidationToValidate.Transport = consolidationToUpdateFromDomainData.Transport.ToDomain();
-            previousConsolidationToValidate.TransportId = consolidationToUpdateFromDomainData.TransportId;
-
-            consolidationToUpdateFromDomain.PreviousVersion = previousConsolidationToValidate;
-            ValidateConsolidationUpdateFrom(consolidationToUpdateFromDomain);
-            m_DataProvider.UpdateConsolidation(consolidationToUpdateFromDomainData);
-            var existingConsolidationAfterUpdate = m_DataProvider.GetConsolidation(consolidationToUpdateFromDomain.ConsolidationReference);
-
-            return new UpdateConsolidationResponse
-                                    {
-                                        ConsolidationDataContract = existingConsolidationAfterUpdate.ToConsolidationDataContract()
-                                    };
-        }
-
-		[OperationBehavior(TransactionScopeRequired = true)]
-		[CheckAuthenticationAspect("CYRETIX.Sequoia.ConsolidationService.ConsolidationService.GetFinalisableConsolidations")]
-		[CheckAuthorisationAspect("Consolidation", "View")]
-		[FilterAspect]
-		[LogAspect]
-        [ValidateAspect("Sequoia")]
-		public GetFinalisableConsolidationsResponse GetFinalisableConsolidations(
-			GetFinalisableConsolidationsRequest request)
-        {
-            Guard.ArgumentNotNull(request, "GetFinalisableConsolidationRequest is null.");
-            Guard.ArgumentNotNull(request.Context, "Context in the request is null");
-            var queryContext = new QueryContext();
-            var consolidationData = m_DataProvider.GetFinalisableConsolidations(queryContext);
-            
-            var consolidationDataContracts = consolidationData.Entities.Convert();
-            return new GetFinalisableConsolidationsResponse
-                       {
-                           Consolidations = consolidationDataContracts,
-                           Context = queryContext.Convert()
-                       };
-        }
-
-        [OperationBehavior(TransactionScopeRequired = true)]
-		[CheckAuthenticationAspect("CYRETIX.Sequoia.ConsolidationService.ConsolidationService.FinaliseConsolidation")]
-        [CheckAuthorisationAspect("Consolidation", "Finalise")]
-        [LogAspect]
-        [ValidateAspect("Sequoia")]
-        public FinaliseConsolidationResponse FinaliseConsolidation(FinaliseConsolidationRequest request)
-        {
-            Guard.ArgumentNotNull(request.ConsolidationIdentifier, "consolidationIdentifier");
-            var consolidation = m_DataProvider.GetConsolidation(request.ConsolidationIdentifier.Id);
-            Guard.ArgumentNotNull(consolidation, "consolidation");
-            var consolidationState = m_LookupService.GetSingleLookup<IConsolidationStateLookup>("Id = '{0}'",
-                                                                                                Lookups.
-                                                                                                    ConsolidationStateLookup.
-                                                                                                    ConsolidationMucrClosed);
-            UpdateConsolidationState(consolidation, consolidationState.Id);
-            var shipmentState = m_LookupService.GetSingleLookup<IShipmentStateLookup>("Id = '{0}'",
-                                                                                      Lookups.ShipmentStateLookup.
-                                                                                          ShipmentFinalised);
-            UpdateAssociatedShipments(request.ConsolidationIdentifier, shipmentState.Id, request.Credential.UserId, request.LatestMessageLogId);
-
-            return new FinaliseConsolidationResponse();
-        }
+        // FinaliseConsolidation: built from src/CYRETIX.Sequoia.ConsolidationService/ConsolidationService.svc.cs (ProcessFinaliseConsolidation)
 		#endregion IConsolidationService Members
 
 		#region Private Methods
@@ -234,9 +122,9 @@ namespace CYRETIX.Sequoia.ConsolidationService
 		{
 			var context = new ValidationContext
 			{
-				ValidationLevel = ValidationLevel.Shipment,
-				ValidationMode = ValidationMode.FailFast,
-				ValidationType = ValidationType.Update
+				ValidationLevel = ValidationLevel.Error,
+				ValidationMode = ValidationMode.UpToSpecifiedLevel,
+				ValidationType = ValidationType.Commit
 			};
 
 			var validationResult = consolidationToUpdate.Validate(context).ToArray();
@@ -256,9 +144,9 @@ namespace CYRETIX.Sequoia.ConsolidationService
         {
             var context = new ValidationContext
                               {
-                                  ValidationLevel = ValidationLevel.Shipment,
-                                  ValidationMode = ValidationMode.FailFast,
-                                  ValidationType = ValidationType.Update
+                                  ValidationLevel = ValidationLevel.Error,
+                                  ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                  ValidationType = ValidationType.Commit
                               };
 
             var validationResult = consolidation.Validate(context).ToArray();
@@ -276,25 +164,7 @@ namespace CYRETIX.Sequoia.ConsolidationService
         #endregion Private Methods
 
         #region IAfterConsolidationMucrSetHandler Members
-        [OperationBehavior(TransactionScopeRequired = false)]
-        [CheckAuthenticationAspect("Mucr", "Close")]
-        public AfterConsolidationMucrClosedResponse AfterConsolidationMucrClosed(AfterConsolidationMucrClosedRequest request)
-        {
-            var consolidationEntity = (IConsolidationIdentifier)request.Event.EntityIdentifier;
-			var latestMessageLog = request.Event.LatestMessageLogForEntity;
-			Nullable<Guid> latestMessageLogId = null;
-
-			if (latestMessageLog != null)
-			{
-				latestMessageLogId = latestMessageLog.Id;
-			}
-
-            var shipmentState = m_LookupService.GetSingleLookup<IShipmentStateLookup>(
-                                                                                      "Id = '{0}'",
-                                                                                      Lookups.ShipmentStateLookup.ShipmentFinalised);
-            UpdateAssociatedShipments(consolidationEntity, shipmentState.Id, request.Security.Credential.UserId, latestMessageLogId);
-            return new AfterConsolidationMucrClosedResponse();
-        }
+        // AfterConsolidationMucrClosed: built from src/Domain/Consolidation/Service.Concrete/ConsolidationService.cs (AfterConsolidationMucrClosed2)
         #endregion IAfterConsolidationMucrSetHandler Members
     }
 }

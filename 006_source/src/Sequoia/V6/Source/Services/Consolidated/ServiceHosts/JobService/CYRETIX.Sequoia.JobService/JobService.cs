@@ -9,6 +9,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Validation;
+using CYRETIX.Sequoia.Common.Domain.Validation.ValidationHelper;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.JobService.Dto;
@@ -38,7 +39,7 @@ namespace CYRETIX.Sequoia.JobService
                                                                                     }));
 
             var jobsImpl = new GetJobsImpl(m_JobDataProvider, m_ServiceClientFactory);
-            IList<IJob> jobsForParent = jobsImpl.GetJobsLinkedToParent(parentIdentifier);
+            IList<JobHeaderDto> jobsForParent = jobsImpl.GetJobsLinkedToParent(parentIdentifier);
 
             return new GetJobsLinkedToParentResponse
                        {
@@ -161,7 +162,7 @@ namespace CYRETIX.Sequoia.JobService
 
             var externalJobReferenceTypes = m_JobDataProvider.GetAllExternalJobReferenceTypes();
 
-            if (externalJobReferenceTypes.Any(x => x.IsSystemDefault == true && x.JobReferenceTypeId == request.ExternalReferenceToDelete.EntityId))
+            if (externalJobReferenceTypes.Any(x => !x.IsUserDefined && x.JobReferenceTypeId == request.ExternalReferenceToDelete.EntityId))
             {
                 throw new FaultException<CannotDeleteDefaultExternalJobReferenceTypeFault>(new CannotDeleteDefaultExternalJobReferenceTypeFault()
                                                                                                {
@@ -197,7 +198,7 @@ namespace CYRETIX.Sequoia.JobService
             {
                 totalChargeableWeight = Math.Round((chargeableVolumeDomain.Dimensions.
                                                         Aggregate(decimal.Zero, (current, x) =>
-                                                                                current + x.Volume)),
+                                                                                current + x.Length * x.Width * x.Height * x.NumberOfPieces / chargeableVolumeDomain.VolumeConversion.Amount)),
                                                                                    3, MidpointRounding.AwayFromZero);
             }
             var effectiveChargeableWeight = totalChargeableWeight < totalGrossWeight ? totalGrossWeight : totalChargeableWeight;
@@ -228,8 +229,8 @@ namespace CYRETIX.Sequoia.JobService
             IChargeableVolume chargeableVolume = request.ChargeableVolume.ToDomain(m_DomainEntitiesProvider);
 
             // Check validity
-            chargeableVolume.
-                Validate<IChargeableVolume, ChargeableVolumeValidationFault>("Save ChargeableVolume Validation");
+            ValidateMethods.
+                Validate<IChargeableVolume, ChargeableVolumeValidationFault>(chargeableVolume, ValidationType.Commit, "Save ChargeableVolume Validation");
 
             Logger.Debug(String.Format("Save Chargeable Volume for JobHeaderId[{0}]", chargeableVolume.Parent.Id));
 

@@ -1,0 +1,14 @@
+// Written for the build: the resources the snap-in reads (no Resources.resx or Resources.Designer.cs came with the first
+// commit). The images did not come either, so the nodes show no image.
+using System.Drawing;
+
+namespace CYRETIX.Sequoia.DataWarehouseService.Mmc.Properties
+{
+    internal static class Resources
+    {
+        internal static Bitmap database
+        {
+            get { return null; }
+        }
+    }
+}
