@@ -45,12 +45,12 @@ namespace CYRETIX.Sequoia.Mpe.Ccsuk {
                                                                                        MessageContent =
                                                                                            ccsukMessage.Message,
                                                                                        MessageType =
-                                                                                           CYRETIX.Sequoia.Common.Domain.Enum.HeliosMessageType.Request,
+                                                                                           CYRETIX.Sequoia.Common.Domain.Enum.HeliosMessageType.Ccsuk,
                                                                                        MessageAction =
                                                                                            "SendCcsukMessage",
                                                                                        CommunicationType =
                                                                                            CYRETIX.Sequoia.Common.Domain.Enum.MessageCommunicationType
-                                                                                                .MessageQueue
+                                                                                                .Request
                                                                                    };
 
             payload.AddMetaDataValue("MessageId", ccsukMessage.MessageId);

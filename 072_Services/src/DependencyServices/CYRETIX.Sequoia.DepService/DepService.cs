@@ -202,9 +202,9 @@ namespace CYRETIX.Sequoia.DepService
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Element,
-                ValidationMode = ValidationMode.Synchronous,
-                ValidationType = ValidationType.DataIntegrity
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationErrors = depHeader.Validate(validationContext).ToArray();

@@ -39,7 +39,7 @@ namespace CYRETIX.Sequoia.DepService
                 Logger.InfoFormat("Max threads set to: {0}, Max completion port threads set to: {1}", workerThreads, completionPortThreads);
                 
                 InitialiseInjectionContainer();
-                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.GenerateFromFieldRules);
+                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Server);
 
                 Logger.Info("Starting services...");
 

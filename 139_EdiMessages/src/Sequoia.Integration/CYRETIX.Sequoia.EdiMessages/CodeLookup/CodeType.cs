@@ -73,6 +73,11 @@ namespace CYRETIX.Sequoia.EdiMessages.CodeLookup
         /// <summary>
         /// Drabenix.
         /// </summary>
-        Drabenix
+        Drabenix,
+
+        /// <summary>
+        /// Warehouse right of access (the agent a CCS-UK FSN is addressed to; written for the build, the CCS-UK MPE (209) reads it).
+        /// </summary>
+        WarehouseRightAccess
     }
 }

@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.Mpe.Ccsuk
                         GetNotifications(notificationMessage.MessageIdentifier);
                         break;
 
-                    case MessageCommunicationType.RequestResponse:
+                    case MessageCommunicationType.NotificationResponse:
                         // handled the same way as notification responses
                         ProcessNotificationResponseMessage(messagePayload);
 
@@ -182,10 +182,10 @@ namespace CYRETIX.Sequoia.Mpe.Ccsuk
 
             var outboundHeliosMessagePayload = new HeliosMessagePayload
             {
-                CommunicationType = MessageCommunicationType.Request,
+                CommunicationType = MessageCommunicationType.Notification,
                 MessageAction = "GetCcsukMessageById",
                 HeliosMessageId = messageId,
-                MessageType = HeliosMessageType.LookupMessageById
+                MessageType = HeliosMessageType.Ccsuk
             };
             m_HeliosOutboundMessageQueue.Send(outboundHeliosMessagePayload);
         }

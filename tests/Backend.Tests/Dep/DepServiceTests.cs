@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using Backend.Tests.Archiving;
+using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Domain.Enum;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
+using CYRETIX.Sequoia.DataProviders.Dep.PetaPoco;
+using CYRETIX.Sequoia.Service.Contracts.DepService.DataContracts;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace Backend.Tests.Dep
+{
+    public class DepServiceTests
+    {
+        // the lookups the service asks for, by type and query; it finds none
+        private class LookupQueries : ISequoiaEntityLookupService
+        {
+            public readonly List<string> Asked = new List<string>();
+
+            public IEnumerable<ISequoiaEntity> Lookup(Type entityType, ISequoiaQuery filterQuery)
+            {
+                Asked.Add(entityType.Name + ": " + filterQuery.QueryValue);
+                return new ISequoiaEntity[0];
+            }
+        }
+
+        [Fact]
+        public void AStatusSetOnADepHeaderIsReadBackAsItsDepState()
+        {
+            var databases = new SqliteDatabaseProvider("Dep");
+            var headerId = Guid.NewGuid();
+            using (var db = databases.GetDatabase())
+            {
+                db.Execute("CREATE TABLE [Dep].[DepHeader] (DepHeaderID GUID, DeclarationID GUID, DepStateID GUID, BadgeID GUID, CustomsStatusCodeID GUID, ArrivalDateTime DATETIME, DeclarationUcr TEXT, DeclarationUcrPartNumber TEXT, CustomsStatusDateTime DATETIME, MovementReference TEXT, IsDeleted INT, CreatedOn DATETIME, CreatedBy GUID, ModifiedOn DATETIME, ModifiedBy GUID, RowVersion INT)");
+                db.Execute("INSERT INTO [Dep].[DepHeader] (DepHeaderID, DepStateID, BadgeID, DeclarationUcr, MovementReference, IsDeleted, CreatedOn, CreatedBy, ModifiedOn, ModifiedBy, RowVersion) VALUES (@0, @1, @1, '9GB123456789000-1', 'MOV1', 0, @2, @1, @2, @1, 0)", headerId, Guid.NewGuid(), DateTime.Now);
+            }
+
+            var container = new UnityContainer();
+            var entities = new DomainEntitiesProvider(container);
+            container.RegisterInstance<IDomainEntitiesProvider>(entities);
+            var lookups = new LookupQueries();
+            var service = new CYRETIX.Sequoia.DepService.DepService(entities, new DepDataProvider(databases), lookups, null);
+            var header = new EntityIdentifierDto { EntityId = headerId, EntityType = "IDepHeader" };
+
+            service.UpdateDepStatus(new UpdateDepStatusRequest { DepHeaderIdentifier = header, DepStatus = DepStatus.ResponseSent });
+            var read = service.GetDepHeader(new GetDepHeaderRequest { DepHeaderIdentifier = header }).DepHeaderRecord;
+
+            Assert.Equal(headerId, read.DepHeaderId);
+            Assert.Equal("9GB123456789000-1", read.DeclarationUcr);
+            Assert.Equal("MOV1", read.MovementReference);
+            // the "Response sent" row of the DEP state lookup
+            Assert.Contains(nameof(IDepStateLookup) + ": Id = '304334fa-e0bf-4316-983d-9e8400e9bf3e'", lookups.Asked);
+            Assert.Null(service.GetDepHeader(new GetDepHeaderRequest { DepHeaderIdentifier = new EntityIdentifierDto { EntityId = Guid.NewGuid() } }).DepHeaderRecord);
+        }
+    }
+}
