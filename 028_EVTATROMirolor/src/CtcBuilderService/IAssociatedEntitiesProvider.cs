@@ -1,10 +1,5 @@
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.ShipmentData;
-using CYRETIX.Sequoia.Common.ServiceClient;
-using CYRETIX.Sequoia.Service.Contracts.CommonTypes.FaultExceptions;
 using CYRETIX.Sequoia.Server.Client;
-using CYRETIX.Sequoia.Service.Contracts.ShipmentService.DataContracts.ShipmentMaintenance;
-using CYRETIX.Sequoia.Service.Contracts.ShipmentService.DataContracts.ShipmentMaintenance.ShipmentServiceData;
 
 namespace CYRETIX.Sequoia.CtcBuilderService
 {

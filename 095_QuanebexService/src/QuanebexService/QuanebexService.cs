@@ -21,9 +21,16 @@ using CYRETIX.Sequoia.QuanebexService.Proxies;
 using IPublisherServiceProxy = CYRETIX.Sequoia.QuanebexService.Proxies.IPublisherServiceProxy;
 using Microsoft.Practices.Unity;
 using System.ServiceModel;
+using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Quanebex;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Service.Contracts.QuanebexService.Dto;
+using CYRETIX.Sequoia.Common.Domain.Validation;
 
 namespace CYRETIX.Sequoia.QuanebexService
 {
+  /// <summary>
+  /// WCF service for all operations on QuanebexInventory
+  /// </summary>
   [WorkerThreadPoolBehavior]
   [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
   [ServiceBoundaryErrorHandler]
@@ -88,114 +95,8 @@ namespace CYRETIX.Sequoia.QuanebexService
       m_SequoiaEntityLookupService = sequoiaEntityLookupService;
     }
 
-    [SequoiaPerformanceCounters]
-    [OperationBehavior(TransactionScopeRequired = true)]
-    public UpdatePreArrivalToArrivedResponse UpdatePreArrivalArrivedStatus(UpdatePreArrivalToArrivedRequest request)
-    {
-      Logger.Debug(x => x.Message("received UpdatePreArrivalArrivedStatus request for QuanebexInventory ID [{0}]",request.InventoryId));
-      var response = new UpdatePreArrivalToArrivedResponse()
-      {
-        InventoryId = request.InventoryId,
-        Success = false
-      };
-
-      Logger.Debug("Invoking data provider");
-      IQuanebexInventory quanebexInvToUpdate = DataProvider.GetInventory(request.InventoryId);
-
-      if (quanebexInvToUpdate == null) 
-      {
-        Logger.Debug("Returning response, success = false and QuanebexInventory was null.");
-        return response;
-      }
-      
-      if (quanebexInvToUpdate.QuanebexWorkflowStatus.Id != (int) QuanebexDomainModelDefaults.QuanebexWorkflowStatus.PreArrival) 
-      {
-        Logger.Debug("Returning response, success = false and QuanebexInventory does not have status [{0}].", QuanebexDomainModelDefaults.QuanebexWorkflowStatus.PreArrival.ToString());
-        return response;
-      }
-
-      // get "arrived" status
-      IWorkflowStatus status =
-        DomainEntitiesProvider.ReferenceData.QuanebexDomainModelDefaultsProvider.GetWorkflowStatus(
-          QuanebexDomainModelDefaults.QuanebexWorkflowStatus.Arrived);
-
-      // update the QuanebexInventory with the new status
-      quanebexInvToUpdate.QuanebexWorkflowStatus = status;
-      quanebexInvToUpdate.UpdatedDate = DateTime.UtcNow;
-
-      // send updated status back to core publisher service
-      var createInventoryWithLotsRequest = new CreateInventoryWithLotsRequest()
-      {
-        InventoryMessageType = (int)QuanebexDomainModelDefaults.InventoryMessageType.UpdatePreArrival,
-        InventoryMessageSource = (int)QuanebexDomainModelDefaults.InventoryMessageSource.QUANEBEX,
-        InventoriesWithLots = new List<QuanebexInventoryWithLots>()
-        {
-          new QuanebexInventoryWithLots() {CommonQuanebexInventory = (QuanebexInventory) quanebexInvToUpdate}
-        }
-      };
-
-      try 
-      {
-        Logger.Debug("Invoking Agent Inventory publisher service proxy to publish updated inventory.");
-        var pubInvResponse = AgentInventoryServiceClient.CreateInventoryWithLots(createInventoryWithLotsRequest);
-        bool success = pubInvResponse.InventoryCreatedAndValidated.GetValueOrDefault();
-        response.Success = success;
-        return response;
-      }
-      catch (Exception ex) 
-      {
-        Logger.ErrorException("An exception occurred attempting to update Inventory ID [{0}] after status update to [{1}] - exception [{2}]", ex, request.InventoryId, QuanebexDomainModelDefaults.QuanebexWorkflowStatus.Arrived.ToString(), ex.Message);
-        response.Success = false;
-        return response;
-      }
-    }
-    
-    [SequoiaPerformanceCounters]
-    [OperationBehavior(TransactionScopeRequired = true)]
-    public GetInventoryResponse GetInventory(GetInventoryRequest request)
-    {
-      Logger.Debug(x => x.Message("Received request to GetInventory for Id [{0}]", request.Id));
-      
-      var response = new GetInventoryResponse();
-      response.Inventory = DataProvider.GetInventory(request.Id);
-    
-      if (response.Inventory != null) 
-      {
-        string logMessage = string.Format("Received QuanebexInventory back from data layer with primary key [{0}] and business ID [{1}]", response.Inventory.Id, response.Inventory.Id);
-        Logger.Debug(logMessage);
-      }
-      else 
-      {
-        Logger.Debug("Received [NULL] QuanebexInventory back from data layer");
-      }
-    
-      return response;
-    }
-    
-    [SequoiaPerformanceCounters]
-    [OperationBehavior(TransactionScopeRequired = true)]
-    public UnlockInventoryResponse UnlockInventory(UnlockInventoryRequest request)
-    {
-      Logger.Debug("Received UnlockInventory request for QuanebexInventory ID [{0}]", request.InventoryId);
-      return DataProvider.UnlockInventory(request.InventoryId, request.LockId)
-        ? new UnlockInventoryResponse {InventoryId = request.InventoryId}
-        : null;
-    }
-    
-    [SequoiaPerformanceCounters]
-    [OperationBehavior(TransactionScopeRequired = true)]
-    public UpdateInventoryResponse UpdateInventory(UpdateInventoryRequest request)
-    {
-      Logger.Debug("Received UpdateInventory request for QuanebexInventory [{0}]", request.Inventory.Id);
-
-      long inventoryId = DataProvider.PersistQuanebexInventory(request.Inventory);
-      Logger.Debug("UpdateInventory processed, QuanebexInventory ID is [{0}]", inventoryId);
-
-      return new UpdateInventoryResponse
-               {
-                 InventoryId = inventoryId,
-               };
-    }
+    // UpdatePreArrivalArrivedStatus, GetInventory: built from src/Source/Services/QuanebexService/QuanebexService/QuanebexService.cs
+    // UnlockInventory, UpdateInventory: built from src/CYRETIX_Sequoia/CYRETIX.Sequoia.QuanebexService/QuanebexService.cs
 
     [SequoiaPerformanceCounters]
     public DeleteInventoryResponse DeleteInventory(DeleteInventoryRequest request)
@@ -212,113 +113,251 @@ namespace CYRETIX.Sequoia.QuanebexService
       return response;
     }
 
-    [OperationBehavior(TransactionScopeRequired = true)]
-    public CreateReleaseNoteResponse CreateReleaseNote(CreateReleaseNoteRequest request)
-    {
-      Logger.Debug("Received request to create an QuanebexReleaseNote for [{0} QuanebexInventoryRelease", request.Releases.Count);
-      
-      #region QuanebexReleaseNote Identifier
-      var identifierRequest = new GetUniqueIdentifierRequest();
-      UniqueIdentifierResponse identifierResponse = m_SequoiaEntityLookupService.GetUniqueIdentifier(identifierRequest);
-
-      long releaseNoteIdentifier = identifierResponse.NewIdentifier;
-
-      Logger.Debug("Release Note identifier is [{0}]", releaseNoteIdentifier);
-      #endregion QuanebexReleaseNote Identifier
-
-      #region Attribution
-      Logger.Debug("Getting default user and DateTime.UtcNow to begin saving QuanebexReleaseNote");
-      long defaultUserId = UserServiceClient.GetDefaultUserId();
-      IUser defaultUser = new User {Id = defaultUserId};
-      var utcNow = DateTime.UtcNow;
-      Logger.Debug("Using default user ID [{0}] with date [{1}]", defaultUserId, utcNow);
-      #endregion Attribution
-
-      #region Boiler plate QuanebexReleaseNote
-      Logger.Debug("Processing QuanebexReleaseNote to save");
-      IQuanebexReleaseNote releaseNoteToSave = new QuanebexReleaseNote
-                                            {
-                                              Id = releaseNoteIdentifier,
-                                              ReleaseNoteNumber = request.ReleaseNoteNumber,
-                                              CreationDate = utcNow,
-                                              CreatedUserIdentity = defaultUser,
-                                              UpdatedDate = utcNow,
-                                              UpdatedUserIdentity = defaultUser
-                                            };
-      
-      Logger.Debug(x => x.Message("Setting QuanebexReleaseNote inventory releases based on [{0}] EtsInventoryRelease business objects passed in", request.Releases.Count));
-      foreach (QuanebexInventoryRelease release in request.Releases)
-      {
-        Logger.Debug("Processing QuanebexInventoryRelease with inventory ID [{0}] and QuanebexInventoryReleaseStopStatus [{1}] with UoM [{2}] {3}", 
-          release.InventoryId, release.StatusId, release.UnitOfMeasure, release.PiecesDelivered);
-        long customerId = release.CustomerId;
-        
-        if (release.StatusId != 0) release.StatusId = GetQuanebexInventoryReleaseStopStatusId(release.StatusId);
-        
-        Logger.Debug("Looking up customer in cache for ID [{0}]", customerId);
-        string cacheKey = string.Format(CacheKeysProvider.QuanebexServiceCacheKeys.Everything.Customers.CustomerById, customerId);
-        ICustomer customerToLookUp = m_Cache.WithCache(cacheKey, () => m_LookupService.GetCustomer(customerId));
-        
-        Logger.Debug("Setting Release to store culled customer reference");
-        QuanebexInventoryReleaseStopStatus status = ! release.StatusId.HasValue
-          ? null
-          : new QuanebexInventoryReleaseStopStatus {Id = release.StatusId.Value};
-        
-        releaseNoteToSave.AddQuanebexInventoryRelease(
-          new QuanebexInventoryRelease
-            {
-              InventoryId = release.InventoryId,
-              CustomerReference = new Customer {Id = customerToLookUp.Id, LegacyCustomerIdentifier = customerToLookUp.LegacyCustomerIdentifier},
-              StatusReference = status,
-              Notes = release.Notes,
-              UnitOfMeasureReference = release.UnitOfMeasureReference,
-              PiecesDelivered = release.PiecesDelivered,
-              CreationDate = utcNow,
-              CreatedUserIdentity = defaultUser,
-              UpdatedDate = utcNow,
-              UpdatedUserIdentity = defaultUser
-            });
-      }
-      #endregion Boiler plate QuanebexReleaseNote
-
-      var response = new CreateReleaseNoteResponse();
-      long? newNoteId = DataProvider.PersistQuanebexReleaseNote(releaseNoteToSave);
-
-      if (! newNoteId.HasValue) return response;
-      response.ReleaseNoteId = newNoteId.Value;
-      Logger.Debug("Created new QuanebexReleaseNote with id [{0}]", newNoteId.Value);
-
-      return response;
-    }
+    // CreateReleaseNote: built from src/CYRETIX_Sequoia/CYRETIX.Sequoia.QuanebexService/QuanebexService.cs
 
     private bool DeterminePiecesAvailableToRelease(IQuanebexInventory quanebexInventory)
     {
-      Logger.Debug("Invoking data provider to get all existing QuanebexReleaseNotes for Inventory ID [{0}]", quanebexInventory.Id);
+      Logger.DebugFormat("Invoking data provider to get all existing QuanebexReleaseNotes for Inventory ID [{0}]", quanebexInventory.Id);
       IEnumerable<IQuanebexReleaseNote> releaseNotes = DataProvider.GetReleaseNotes(quanebexInventory);
 
       int totalPiecesReleased =
         releaseNotes.Where(releaseNote => releaseNote.HasBeenPrinted).Select(
           releaseNote => releaseNote.QuanebexInventoryReleases.Sum(x => x.PiecesDelivered)).Sum();
 
-      Logger.Debug("Total pieces already released = [{0}]", totalPiecesReleased);
-      Logger.Debug("Total pieces expected on Inventory [{0}]", quanebexInventory.PiecesExpected);
+      Logger.DebugFormat("Total pieces already released = [{0}]", totalPiecesReleased);
+      Logger.DebugFormat("Total pieces expected on Inventory [{0}]", quanebexInventory.PiecesExpected);
 
       return quanebexInventory.PiecesExpected > totalPiecesReleased;
     }
 
-    [OperationBehavior(TransactionScopeRequired = true)]
-    public GetReleaseNoteReportDataResponse GetReleaseNoteReportData(GetReleaseNoteReportDataRequest request)
-    {
-      IQuanebexReleaseNote releaseNote = DataProvider.GetQuanebexReleaseNote(request.ReleaseNoteId);
-      
-      return new GetReleaseNoteReportDataResponse
-               {
-                 ReportData =
-                   m_PublisherServiceProxy.GetQuanebexReleaseNoteReportData(releaseNote,
-                                                                        SystemDefaults.
-                                                                          SiteIdentityFunctionalTaxonomy.Store.
-                                                                          ToString())
-               };
-    }
+    // GetReleaseNoteReportData: built from src/CYRETIX_Sequoia/CYRETIX.Sequoia.QuanebexService/QuanebexService.cs
+
+        // UpdateReleaseNotePrinted: built from src/CYRETIX_Sequoia/CYRETIX.Sequoia.QuanebexService/QuanebexService.cs
+
+        /// <summary>
+        /// Sets the warehouse location details.
+        /// </summary>
+        /// <param name="reportData">The report data.</param>
+        /// <param name="releaseNote">The release note.</param>
+        private void SetWarehouseLocationDetails(QuanebexReleaseNoteReportDataDto reportData, IQuanebexReleaseNote releaseNote)
+        {
+            var warehouseLocationCollection = GetAllWarehouseLocationData(reportData, releaseNote);
+            var cleanedUp = new List<WarehouseLocationDetailDto>();
+            // This grouping ensures a warehouse location is only listed once, even if it is shared between multiple inventory receipts
+            foreach(var item in warehouseLocationCollection.GroupBy(x => x.Location).OrderBy(x => x.Key))
+            {
+                if (item.Select(x => x.WarehouseLocationReference).Distinct().Count() > 1)
+                {
+                    cleanedUp.AddRange(item);
+                    continue;
+                }
+
+                var m = new WarehouseLocationDetailDto
+                            {
+                                Location = item.Key,
+                                WarehouseLocationReference = item.First().WarehouseLocationReference,
+                                Pieces = item.Sum(x => x.Pieces)
+                            };
+
+                cleanedUp.Add(m);
+                
+            }
+
+            reportData.WarehouseLocations.AddRange(cleanedUp);
+        }
+
+        /// <summary>
+        /// Gets all warehouse location data.
+        /// </summary>
+        /// <param name="reportData">The report data.</param>
+        /// <param name="releaseNote">The release note.</param>
+        /// <returns>The warehouse location collection</returns>
+        private IEnumerable<WarehouseLocationDetailDto> GetAllWarehouseLocationData(QuanebexReleaseNoteReportDataDto reportData, IQuanebexReleaseNote releaseNote)
+        {
+            IList<WarehouseLocationDetailDto> warehouseLocationCollection = new List<WarehouseLocationDetailDto>();
+            foreach(var inventoryRelease in releaseNote.QuanebexInventoryReleases)
+            {
+                WarehouseLocationDetailDto detail = new WarehouseLocationDetailDto { Pieces = inventoryRelease.PiecesDelivered };
+                var inventoryReceiptId = inventoryRelease.QuanebexInventoryReceiptId;
+                Logger.Debug(x => x.Message("Invoking data provider to get QuanebexInventoryReceipt with ID [{0}]", inventoryReceiptId));
+                var inventoryReceipt = DataProvider.GetInventoryReceipt(inventoryReceiptId);
+                detail.WarehouseLocationReference = inventoryReceipt.WarehouseLocationReference;
+                Logger.Debug(x => x.Message("Invoking data provider to get QuanebexWarehouseLocation with ID [{0}]", inventoryReceipt.QuanebexWarehouseLocationId));
+                var warehouseLocation = DataProvider.GetWarehouseLocation(inventoryReceipt.QuanebexWarehouseLocationId);
+                detail.Location = warehouseLocation.Location;
+                warehouseLocationCollection.Add(detail);
+                reportData.InventoryReleases.Add(inventoryRelease.PiecesDelivered);
+            }
+
+            return warehouseLocationCollection;
+        }
+
+        /// <summary>
+        /// Sets the intershed removal details.
+        /// </summary>
+        /// <param name="reportData">The report data.</param>
+        /// <param name="quanebexInventory">The quanebex inventory.</param>
+        /// <param name="lookupService">The lookup service.</param>
+        private void SetInterShedRemovalDetails(QuanebexReleaseNoteReportDataDto reportData, IQuanebexInventory quanebexInventory, ISequoiaEntityLookupServerService lookupService)
+        {
+            if (!quanebexInventory.InterShedRemovalId.HasValue || quanebexInventory.InterShedRemovalId.Value == Guid.Empty)
+            {
+                return;
+            }
+
+            var interShedRemoval = DataProvider.GetInterShedRemoval(quanebexInventory.InterShedRemovalId.Value);
+
+            if (interShedRemoval == null)
+            {
+                return;
+            }
+
+            var shedLookup = lookupService.GetShedLookupById(interShedRemoval.ShedId);
+
+            if (shedLookup == null)
+            {
+                return;
+            }
+
+            var unLocator = lookupService.GetUnLocationById(shedLookup.UnLocationId);
+
+            if (unLocator == null)
+            {
+                return;
+            }
+
+            reportData.IntershedRemovalShedCode = shedLookup.Code;
+            reportData.IntershedRemovalShedLocation = unLocator.IataPortCode;
+        }
+
+        /// <summary>
+        /// Sets the customs status code.
+        /// </summary>
+        /// <param name="reportData">The report data.</param>
+        /// <param name="quanebexInventory">The quanebex inventory.</param>
+        /// <param name="lookupService">The lookup service.</param>
+        private void SetCustomsStatusCode(QuanebexReleaseNoteReportDataDto reportData, IQuanebexInventory quanebexInventory, ISequoiaEntityLookupServerService lookupService)
+        {
+            if (quanebexInventory.CustomsStatusId.HasValue)
+            {
+                if (quanebexInventory.CustomsStatusId.Value != Guid.Empty)
+                {
+                    var customsStatusLookup = lookupService.GetCustomsStatusLookupById(quanebexInventory.CustomsStatusId.Value);
+
+                    if (customsStatusLookup != null)
+                    {
+                        reportData.InventoryStatusCode = customsStatusLookup.Code;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gets the import reference from the related declaration.
+        /// </summary>
+        /// <param name="quanebexInventory">The quanebex inventory.</param>
+        /// <returns>The trader reference</returns>
+        private string GetImportReferenceFromRelatedDeclaration(IQuanebexInventory quanebexInventory)
+        {
+            Logger.Debug(x => x.Message("Attempting to get import reference from a related declaration"));
+            var proxy = m_UnityContainer.Resolve<IDeclarationServiceProxy>();
+            var relatedDeclaration = proxy.GetQuanebexRelatedDeclaration(quanebexInventory);
+            if (relatedDeclaration == null)
+            {
+                return string.Empty;
+            }
+
+            return relatedDeclaration.TraderReference;
+        }
+
+        /// <summary>
+        /// Populates the release note report data from quanebex inventory.
+        /// </summary>
+        /// <param name="quanebexInventory">The quanebex inventory.</param>
+        /// <param name="reportData">The report data.</param>
+        /// <param name="lookupService">The lookup service.</param>
+        private void PopulateReleaseNoteReportDataFromQuanebexInventory(IQuanebexInventory quanebexInventory, QuanebexReleaseNoteReportDataDto reportData, ISequoiaEntityLookupServerService lookupService)
+        {
+            Logger.Debug(x => x.Message("Populating release note data from an QUANEBEX inventory"));
+            reportData.Prefix = quanebexInventory.AirWaybillPrefix;
+            reportData.Master = quanebexInventory.AirWaybillMaster;
+            reportData.House = quanebexInventory.AirWaybillHouse;
+            reportData.Split = quanebexInventory.AirWaybillSplitReference;
+            // If it is a split then we need to get the goods description for the actual inventory
+            if (string.IsNullOrEmpty(quanebexInventory.AirWaybillSplitReference))
+            {
+                reportData.GoodsDescription = quanebexInventory.GoodsDescription;
+            }
+            else
+            {
+                if (quanebexInventory.ParentQuanebexInventoryId.HasValue)
+                {
+                    var parentQuanebexInventory = DataProvider.GetQuanebexInventory(quanebexInventory.ParentQuanebexInventoryId.Value);
+                    reportData.GoodsDescription = parentQuanebexInventory.GoodsDescription;
+                }
+            }
+
+            if (quanebexInventory.PiecesExpected.HasValue)
+            {
+                reportData.PiecesExpected = quanebexInventory.PiecesExpected.Value;
+            }
+
+            reportData.PiecesReceived = quanebexInventory.PiecesReceived;
+            reportData.GrossWeight = quanebexInventory.GrossWeight;
+            reportData.CustomsAction = quanebexInventory.CustomsSummaryText;
+            reportData.StatusDateTime = quanebexInventory.CustomsSummaryTime;
+            reportData.ErtsInventoryId = quanebexInventory.Id.ToString();
+
+            if (quanebexInventory.NominatedAgentId.HasValue)
+            {
+                var agentLookup = lookupService.GetAgentLookupById(quanebexInventory.NominatedAgentId.Value);
+                reportData.AgentCode = agentLookup.Code;
+                reportData.AgentName = agentLookup.AgentName;
+            }
+
+            IUnLocationLookup unlocator = null;
+            if (quanebexInventory.DestinationLocationId.HasValue)
+            {
+                unlocator = lookupService.GetUnLocationById(quanebexInventory.DestinationLocationId.Value);
+                reportData.Destination = unlocator.IataPortCode;
+            }
+
+            if (quanebexInventory.BadgeId.HasValue && unlocator != null)
+            {
+                var badgeLookup = lookupService.GetBadgeById(quanebexInventory.BadgeId.Value);
+                reportData.ShedId = badgeLookup.Role;
+                reportData.ShedLocation = unlocator.IataPortCode;
+            }
+
+            if (quanebexInventory.OriginLocationId.HasValue)
+            {
+                var originLocationLookup = lookupService.GetUnLocationById(quanebexInventory.OriginLocationId.Value);
+                reportData.Origin = originLocationLookup.IataPortCode;
+            }
+
+            reportData.PackageAndMarks = quanebexInventory.PackagesAndMarks;
+            reportData.Status1DateTime = quanebexInventory.Status1Set;
+        }
+
+        /// <summary>
+        /// Determines whether this instance can create release note.
+        /// </summary>
+        /// <param name="quanebexInventory">The quanebex inventory.</param>
+        private void CanCreateReleaseNote(IQuanebexInventory quanebexInventory)
+        { 
+            IValidationError[] validationErrors = quanebexInventory.CanReleaseGoods().ToArray();
+
+            if (!validationErrors.Any())
+            {
+                return;
+            }
+
+            var errors = new List<string>();
+            errors.AddRange(validationErrors.Select(validationError => validationError.ErrorMessage));
+            Logger.Debug(x => x.Message("Error while creating release note {0}", string.Join("; ", errors)));
+            throw new InvalidOperationException(string.Format("Error while creating release note {0}", string.Join("; ", errors)));
+        }
+
+        // CreateQuanebexInventoryConsignment, GetQuanebexInventoryByNaturalKey, MaintainSplits, ConvertToConsolidation: built from src/QUANEBEX/QuanebexService/QuanebexService.cs
   }
 }

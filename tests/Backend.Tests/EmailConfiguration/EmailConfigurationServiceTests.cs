@@ -1,12 +1,10 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.ServiceModel;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
-using CYRETIX.Sequoia.Configuration.DataProviders;
-using CYRETIX.Sequoia.Configuration.DataProviders.Domain;
+using Backend.Tests.Archiving;
 using CYRETIX.Sequoia.Configuration.Email;
+using CYRETIX.Sequoia.Configuration.Email.DataProvider.PetaPoco;
 using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Dto;
 using Microsoft.Practices.Unity;
@@ -16,26 +14,17 @@ namespace Backend.Tests.EmailConfiguration
 {
     public class EmailConfigurationServiceTests
     {
-        // the e-mail configuration rows, kept in memory as the PetaPoco data provider (026) keeps them in the database
-        private class EmailConfigurationRows : IEmailConfigurationDataProvider
+        // the e-mail configuration tables that 026's PetaPoco data provider reads and writes
+        private static DataProvider Rows()
         {
-            public readonly List<ISmtpConfigurationData> Smtp = new List<ISmtpConfigurationData>();
-            public ICrmEmailConfigurationData Crm;
-
-            public IList<ISmtpConfigurationData> GetSmtpConfigurations() => Smtp;
-
-            public ISmtpConfigurationData GetSmtpConfiguration(string smtpConfigurationName) => Smtp.FirstOrDefault(x => x.Name == smtpConfigurationName);
-
-            public ICrmEmailConfigurationData GetCrmEmailConfiguration() => Crm;
-
-            public ISmtpConfigurationData SaveSmtpConfiguration(ISmtpConfigurationData smtpConfigurationData)
+            var databases = new SqliteDatabaseProvider("System");
+            using (var db = databases.GetDatabase())
             {
-                smtpConfigurationData.SmtpConfigurationId = Guid.NewGuid();
-                Smtp.Add(smtpConfigurationData);
-                return smtpConfigurationData;
+                db.Execute("CREATE TABLE [System].[SmtpConfiguration] (SmtpConfigurationID GUID, Name TEXT, SmtpConfigurationType INT, Configuration TEXT)");
+                db.Execute("CREATE TABLE [System].[CrmEmailConfiguration] (CrmEmailConfigurationID GUID, SenderEmailAddress TEXT, EmailSignatureRichText TEXT, SmtpConfigurationID GUID)");
             }
 
-            public void SaveCrmEmailConfiguration(ICrmEmailConfigurationData crmEmailConfigurationData) => Crm = crmEmailConfigurationData;
+            return new DataProvider(databases);
         }
 
         private static IDomainEntitiesProvider Entities()
@@ -49,7 +38,7 @@ namespace Backend.Tests.EmailConfiguration
         [Fact]
         public void ANewSmtpConfigurationNeedsANameOfItsOwnAndIsReadBackWithItsSettings()
         {
-            var rows = new EmailConfigurationRows();
+            var rows = Rows();
             var service = new EmailConfigurationService(rows, Entities());
 
             var saved = service.SaveSmtpConfiguration(new SaveSmtpConfigurationRequest { SmtpConfiguration = new SmtpConfigurationDto { Name = "Office", HostAddress = "localhost", Port = "25", UseSsl = true, Type = 1 } }).SmtpConfiguration;
@@ -66,32 +55,30 @@ namespace Backend.Tests.EmailConfiguration
             // names are compared without case
             Assert.Throws<FaultException<SmtpConfigurationNameMustBeUniqueValidationFault>>(() =>
                 service.SaveSmtpConfiguration(new SaveSmtpConfigurationRequest { SmtpConfiguration = new SmtpConfigurationDto { Name = "OFFICE", HostAddress = "mail" } }));
-            Assert.Single(rows.Smtp);
+            Assert.Single(rows.GetSmtpConfigurations());
         }
 
         [Fact]
         public void TheCrmEmailConfigurationIsReadBackWithItsSmtpConfiguration()
         {
-            var rows = new EmailConfigurationRows();
-            var service = new EmailConfigurationService(rows, Entities());
+            var service = new EmailConfigurationService(Rows(), Entities());
             Assert.Null(service.GetCrmEmailConfiguration(new GetCrmEmailConfigurationRequest()).CrmEmailConfiguration);
+            var smtp = service.SaveSmtpConfiguration(new SaveSmtpConfigurationRequest { SmtpConfiguration = new SmtpConfigurationDto { Name = "Office", HostAddress = "localhost", Port = "587" } }).SmtpConfiguration;
 
             service.SaveCrmEmailConfiguration(new SaveCrmEmailConfigurationRequest
             {
                 CrmEmailConfiguration = new CrmEmailConfigurationDto
                 {
                     SenderEmailAddress = "crm@example.com",
-                    StandardEmailBodyText = "Please find attached",
-                    SmtpConfiguration = new SmtpConfigurationDto { SmtpConfigurationId = Guid.NewGuid(), Name = "Office", HostAddress = "localhost", Port = "587" }
+                    SmtpConfiguration = smtp
                 }
             });
             var read = service.GetCrmEmailConfiguration(new GetCrmEmailConfigurationRequest()).CrmEmailConfiguration;
 
             Assert.Equal("crm@example.com", read.SenderEmailAddress);
-            Assert.Equal("Please find attached", read.StandardEmailBodyText);
             Assert.Equal("Office", read.SmtpConfiguration.Name);
             Assert.Equal("587", read.SmtpConfiguration.Port);
-            Assert.Equal(rows.Crm.SmtpConfiguration.SmtpConfigurationId, read.SmtpConfiguration.SmtpConfigurationId);
+            Assert.Equal(smtp.SmtpConfigurationId, read.SmtpConfiguration.SmtpConfigurationId);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.ServiceModel;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
@@ -20,7 +21,8 @@ namespace CYRETIX.Sequoia.QuanebexService
 {
     public partial class QuanebexService : IQuanebexService
     {
-        private UnlockInventoryResponse UnlockInventory2(UnlockInventoryRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public UnlockInventoryResponse UnlockInventory(UnlockInventoryRequest request)
         {
             Logger.Debug(x => x.Message("Received request to unlock QuanebexInventory ID [{0}] from cache", request.LockToken.LockValue));
             ICacheLockToken lockToken = new CacheLockToken(request.LockToken.Key, request.LockToken.LockValue);
@@ -29,14 +31,16 @@ namespace CYRETIX.Sequoia.QuanebexService
             return response;
         }
 
-        private UpdateInventoryResponse UpdateInventory2(UpdateInventoryRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public UpdateInventoryResponse UpdateInventory(UpdateInventoryRequest request)
         {
             Logger.Debug(x => x.Message("Received request to update QuanebexInventory ID [{0}]", request.QuanebexInventory.QuanebexInventoryId));
             bool saved = new InventoryUpdateProcessor().UpdateInventory(request.QuanebexInventory, request.LockToken, m_Cache, m_DomainEntitiesProvider, DataProvider);
             return new UpdateInventoryResponse { Saved = saved };
         }
 
-        private CreateReleaseNoteResponse CreateReleaseNote2(CreateReleaseNoteRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public CreateReleaseNoteResponse CreateReleaseNote(CreateReleaseNoteRequest request)
         {
             Logger.Debug(x => x.Message("Received request to create release note for QuanebexInventory with ID [{0}]", request.QuanebexInventory.QuanebexInventoryId));
             var quanebexInventory = QuanebexInventoryDtoMapper.ToDomain(request.QuanebexInventory, DomainEntitiesProvider);
@@ -80,7 +84,8 @@ namespace CYRETIX.Sequoia.QuanebexService
             return new CreateReleaseNoteResponse { QuanebexReleaseNote = QuanebexReleaseNoteDtoMapper.ToDto(releaseNote) };
         }
 
-        private GetReleaseNoteReportDataResponse GetReleaseNoteReportData2(GetReleaseNoteReportDataRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public GetReleaseNoteReportDataResponse GetReleaseNoteReportData(GetReleaseNoteReportDataRequest request)
         {
             var reportData = new QuanebexReleaseNoteReportDataDto { ReportDateTime = DateTime.Now };
 
@@ -115,7 +120,8 @@ namespace CYRETIX.Sequoia.QuanebexService
             return new GetReleaseNoteReportDataResponse { ReleaseNoteReportData = reportData };
         }
 
-        private void UpdateReleaseNotePrinted2(UpdateReleaseNoteRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public void UpdateReleaseNotePrinted(UpdateReleaseNoteRequest request)
         {
             DataProvider.UpdateReleaseNotePrinted(request.QuanebexReleaseNote.QuanebexReleaseNoteId);
         }

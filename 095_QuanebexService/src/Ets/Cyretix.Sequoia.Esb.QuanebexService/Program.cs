@@ -9,15 +9,9 @@ using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.PerformanceCounters;
 using CYRETIX.Sequoia.Common.CommonCaching;
-using CYRETIX.Sequoia.Common.Config;
-using CYRETIX.Sequoia.Common.Config.Tcp;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
-using CYRETIX.Sequoia.Common.MessageResponseHelper;
-using CYRETIX.Sequoia.Common.Settings;
-using CYRETIX.Sequoia.DataProvider.Contracts.ServiceInterfaces;
-using CYRETIX.Sequoia.Server.Client.Interfaces;
 using CYRETIX.Sequoia.Service.Common.PerformanceCounters;
 using CYRETIX.Sequoia.Service.Common.Unity;
 using CYRETIX.Sequoia.Service.Contracts.QuanebexService;
@@ -58,7 +52,7 @@ namespace CYRETIX.Sequoia.QuanebexService
 
                 InitialiseInjectionContainer();
 
-                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Esb);
+                new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Server);
 
                 Logger.Info("Starting services...");
                 StartService();

@@ -21,7 +21,8 @@ namespace CYRETIX.Sequoia.QuanebexService
     {
         #region IQuanebexService
 
-        private CreateQuanebexInventoryConsignmentResponse CreateQuanebexInventoryConsignment2(CreateQuanebexInventoryConsignmentRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public CreateQuanebexInventoryConsignmentResponse CreateQuanebexInventoryConsignment(CreateQuanebexInventoryConsignmentRequest request)
         {
             Logger.Debug(x => x.Message("Received request to create a new QUANEBEX Inventory record"));
 
@@ -33,7 +34,8 @@ namespace CYRETIX.Sequoia.QuanebexService
             return new CreateQuanebexInventoryConsignmentResponse { QuanebexInventory = createdInventory.ToDto() };
         }
 
-        private GetInventoryByNaturalKeyResponse GetInventoryByNaturalKey(GetInventoryByNaturalKeyRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public GetInventoryByNaturalKeyResponse GetQuanebexInventoryByNaturalKey(GetInventoryByNaturalKeyRequest request)
         {
             Logger.Debug(x => x.Message("Received request to get an existing QUANEBEX Inventory record"));
 
@@ -68,7 +70,8 @@ namespace CYRETIX.Sequoia.QuanebexService
             return response;
         }
 
-        private MaintainSplitsResponse MaintainSplits3(MaintainSplitsRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public MaintainSplitsResponse MaintainSplits(MaintainSplitsRequest request)
         {                                             
             Logger.Debug(x => x.Message("Maintaining splits for parent QuanebexInventory ID [{0}]"
                                         , request.QuanebexInventoryToMaintain.QuanebexInventoryId));
@@ -96,7 +99,8 @@ namespace CYRETIX.Sequoia.QuanebexService
             return quanebexSplitConsignmentsMapper.MaintainSplits(request.QuanebexInventoryToMaintain, DataProvider);
         }
 
-        private ConvertToConsolidationResponse ConvertToConsolidation3(ConvertToConsolidationRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public ConvertToConsolidationResponse ConvertToConsolidation(ConvertToConsolidationRequest request)
         {
             Logger.Trace(x => x.Message("Converting QuanebexInventory ID [{0}] to a consolidation", request.Id));
 

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.CtcBuilderService {
     using System.Reflection;
     using System.ServiceModel;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Sequoia.Common.AopPatterns;
+    using CYRETIX.Sequoia.Common.AopPatterns.Aspects;
     using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CTC.PotentialDutyAndVat;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
@@ -35,9 +35,7 @@ namespace CYRETIX.Sequoia.CtcBuilderService {
     using Microsoft.Practices.Unity;
     using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
     using CYRETIX.Sequoia.CtcBuilderService.Impl;
-    using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CTC.Declaration;
     using CYRETIX.Sequoia.Service.Contracts.CtcService.Dto;
-    using CYRETIX.Sequoia.Client.Service.Contracts.Lookup.LookupEqualityComparers;
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
         [ServiceBoundaryErrorHandler]
@@ -96,7 +94,7 @@ namespace CYRETIX.Sequoia.CtcBuilderService {
             }
             
             [OperationBehavior(TransactionScopeRequired = false)]
-            [Transactional]
+            [TransactionallyScoped]
             public BuildNewCtcDeclarationResponse BuildNewCtcDeclaration(BuildNewCtcDeclarationRequest request) {
                 Logger.Debug(x => x.Message("Processing request to build a new CTC Declaration associated to movement with LRN: [{0}]", request.AssociatedMovement.LocalReferenceNumber));
 

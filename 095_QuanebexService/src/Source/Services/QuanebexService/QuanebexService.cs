@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using CYRETIX.Common.Conventions.Aspects.Security;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.AopPatterns.Security;
@@ -22,15 +21,11 @@ using CYRETIX.Sequoia.Server.Client.UserService;
 using System;
 
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Quanebex;
-using CYRETIX.Sequoia.Service.Common.Dates;
-using CYRETIX.Sequoia.Service.Common.Validation;
-using CYRETIX.Sequoia.Service.Common.Transformers;
-using CYRETIX.Sequoia.Service.Common.Transformers.Quanebex;
 using PostSharp.Extensibility;
 using System.ServiceModel;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
-using CYRETIX.Sequoia.Client.Service.Contracts.Identity;
+using CYRETIX.Sequoia.QuanebexService.Model;
 
 namespace CYRETIX.Sequoia.QuanebexService
 {
@@ -62,10 +57,10 @@ namespace CYRETIX.Sequoia.QuanebexService
             try
             {
 
-                var domainQuanebexInventory = request.QuanebexInventory.UnpackDataContractToDomainQuanebexInventory(DomainEntitiesProvider);
+                var domainQuanebexInventory = DataProvider.GetQuanebexInventoryByNaturalKey(request.ShedCode, request.ShedLocation, request.AirwaybillPrefix, request.AirwaybillMaster, request.AirwaybillHouse, request.AirwaybillSplitReference);
 
                 //use SetFinalisationDetails
-                SetFinalisationDetails(domainQuanebexInventory, request.FinalisationDate, request.UserNotes, true);
+                SetFinalisationDetails(domainQuanebexInventory, DateTime.Now, request.Notes, true);
                 QuanebexInventoryStatus1SetEvent quanebexInventoryStatus1SetEvent = GetQuanebexInventoryStatus1SetEvent(domainQuanebexInventory);
 
                 return new FinaliseQuanebexRecordResponse
@@ -76,7 +71,7 @@ namespace CYRETIX.Sequoia.QuanebexService
             }
             catch (Exception ex)
             {
-                Logger.Error(f => f.Exception(ex.Message, ex));
+                Logger.Error(f => f.Message(ex.Message).Exception(ex));
                 throw;
             }
 
@@ -140,8 +135,8 @@ namespace CYRETIX.Sequoia.QuanebexService
         {
             try
             {
-                var domainQuanebexInventory = request.QuanebexInventory.UnpackDataContractToDomainQuanebexInventory(DomainEntitiesProvider);
-                SetFinalisationDetails(domainQuanebexInventory, request.FinalisationDate, request.UserNotes, false);
+                var domainQuanebexInventory = DataProvider.GetQuanebexInventoryByNaturalKey(request.ShedCode, request.ShedLocation, request.AirwaybillPrefix, request.AirwaybillMaster, request.AirwaybillHouse, request.AirwaybillSplitReference);
+                SetFinalisationDetails(domainQuanebexInventory, null, request.Notes, false);
                 QuanebexInventoryStatus1SetEvent quanebexInventoryStatus1SetEvent = GetQuanebexInventoryStatus1SetEvent(domainQuanebexInventory);
                 return new UnfinaliseQuanebexRecordResponse()
                 {
@@ -151,7 +146,7 @@ namespace CYRETIX.Sequoia.QuanebexService
             }
             catch (Exception ex)
             {
-                Logger.Error(f => f.Exception(ex.Message, ex));
+                Logger.Error(f => f.Message(ex.Message).Exception(ex));
                 throw;
             }
 
@@ -215,22 +210,14 @@ namespace CYRETIX.Sequoia.QuanebexService
         [FaultMappingAvoidScalingHandler]
         public GetQuanebexShedsResponse GetQuanebexSheds(GetQuanebexShedsRequest request)
         {
-            var credential = GetCredentialFromOperationContext(OperationContext.Current);
+            var result = DataProvider.GetQuanebexSheds();
 
-            IDictionary<string, IList<IWarehouseLocation>> result =
-                DataProvider.ListQuanebexWarehouseLocations(credential.AgentBranchId);
-
-            var response = new GetQuanebexShedsResponse { QuanebexSheds = new List<IEntityCollection<IWarehouseLocation>>() };
+            var response = new GetQuanebexShedsResponse();
             if (result != null)
             {
-                foreach (var kvp in result)
+                foreach (var shed in result)
                 {
-                    var shedId = Guid.NewGuid();
-                    var entityCollection = DomainEntitiesProvider.GetEmptyWarehouseLocationCollection();
-                    entityCollection.AddRange(kvp.Value);
-                    entityCollection.DiscardChanges();
-                    entityCollection.Id = shedId;
-                    response.QuanebexSheds.Add(entityCollection);
+                    response.QuanebexSheds.Add(shed.ToDto(m_SequoiaEntityLookupService));
                 }
             }
             return response;

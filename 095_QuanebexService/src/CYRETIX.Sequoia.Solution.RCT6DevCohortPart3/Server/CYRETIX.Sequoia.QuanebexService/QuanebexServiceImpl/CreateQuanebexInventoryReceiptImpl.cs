@@ -17,7 +17,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Text;
-using CYRETIX.Sequoia.Common.Helpers;
 
 namespace CYRETIX.Sequoia.QuanebexService.QuanebexServiceImpl
 {

@@ -11,7 +11,8 @@ namespace CYRETIX.Sequoia.QuanebexService
 {
     public partial class QuanebexService : IQuanebexService
     {
-        private UpdatePrefixOfLegacyQuanebexConsignmentsResponse UpdatePrefixOfLegacyQuanebexConsignments3(UpdatePrefixOfLegacyQuanebexConsignmentsRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public UpdatePrefixOfLegacyQuanebexConsignmentsResponse UpdatePrefixOfLegacyQuanebexConsignments(UpdatePrefixOfLegacyQuanebexConsignmentsRequest request)
         {
             Logger.Debug(x => x.Message("Request parameters ShedCode:{0}, ShedLocation:{1}, CurrentAirwaybillMaster:{2}, CurrentAirwaybillPrefix:{3}, NewAirwaybillPrefix{4} ", request.ShedCode, request.ShedLocation, request.CurrentAirwaybillMaster, request.CurrentAirwaybillPrefix, request.NewAirwaybillPrefix));
             ICredential credential = GetCredentialFromOperationContext(OperationContext.Current);

@@ -10,8 +10,6 @@ using CYRETIX.Sequoia.DataProvider.Contracts;
 
 using CYRETIX.Sequoia.QuanebexService.Properties;
 using CYRETIX.Sequoia.Server.Client;
-using CYRETIX.Sequoia.Server.Client.Core;
-using CYRETIX.Sequoia.Server.Client.Providers;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.QuanebexService.DataContracts;
@@ -19,10 +17,10 @@ using CYRETIX.Sequoia.Service.Contracts.QuanebexService.ServiceContracts;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Exception = CYRETIX.Sequoia.Common.Domain.Entities.Quanebex.Exception;
 using System.ServiceModel;
 using System.Reflection;
 using CYRETIX.Sequoia.Service.Contracts.QuanebexService.Mappers;
+using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 
 #endregion
 
@@ -72,28 +70,28 @@ namespace CYRETIX.Sequoia.QuanebexService
         [OperationBehavior(TransactionScopeRequired = true)]
         public CreateQuanebexInventoryReceiptResponse CreateQuanebexInventoryReceipt(CreateQuanebexInventoryReceiptRequest request)
         {
-            return new QuanebexServiceImpl.InventoryReceiptCreator().CreateWithdrawn(request.InventoryUpdateInformation);
+            new QuanebexServiceImpl.CreateQuanebexInventoryReceiptImpl(DataProvider, m_DomainEntitiesProvider, m_ServiceClientFactory).ProcessQuanebexInventoryReceipt(
+                request.EtsIdentifier.ToDomain(m_DomainEntitiesProvider), request.NumberOfPiecesReceived, request.WarehouseLocationReference,
+                request.QuanebexWareousQuanebexWarehouseLocation.ToDomain(m_DomainEntitiesProvider), GetCredentialFromOperationContext(OperationContext.Current));
+            return new CreateQuanebexInventoryReceiptResponse();
         }
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UpdatePrefixOfLegacyQuanebexConsignmentsResponse UpdatePrefixOfLegacyQuanebexConsignments(UpdatePrefixOfLegacyQuanebexConsignmentsRequest request)
-        {
-            var update = new QuanebexServiceImpl.PreArrivalProcessor().UpdateInventoryPreArrivalWith(request.TransportDocumentInformation);
-            return new UpdatePrefixOfLegacyQuanebexConsignmentsResponse {Updated = update};
-        }
+        // UpdatePrefixOfLegacyQuanebexConsignments: built from src/Sequoia_2_4_x/Sequoia/Agents/Quanebex.Services.IIS/QuanebexService.cs
 
         private IEntityIdentifier GetEntityIdentifier(Guid x)
         {
             return m_DomainEntitiesProvider.MakeEntityIdentifier<CYRETIX.Sequoia.Common.Domain.Entities.Quanebex.IQuanebexInventory>(x);
         }
 
-        private UpdatePreArrivalToArrivedResponse UpdatePreArrivalToArrived(UpdatePreArrivalToArrivedRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public UpdatePreArrivalToArrivedResponse UpdatePreArrivalArrivedStatus(UpdatePreArrivalToArrivedRequest request)
         {
             var update = new QuanebexServiceImpl.PreArrivalProcessor().UpdatePreArrivalArrivedStatus(request.Id, DataProvider, m_Cache, m_DomainEntitiesProvider);
             return new UpdatePreArrivalToArrivedResponse { Saved = update };
         }
 
-        private GetInventoryResponse GetInventoryForRequest(GetInventoryRequest request)
+        [OperationBehavior(TransactionScopeRequired = true)]
+        public GetInventoryResponse GetInventory(GetInventoryRequest request)
         {
             Logger.Debug(x => x.Message("Received request to fetch QuanebexInventory with ID [{0}]", request.Id));
             Logger.Debug(x => x.Message("Request specifies locking [{0}]", request.ShouldLock));
