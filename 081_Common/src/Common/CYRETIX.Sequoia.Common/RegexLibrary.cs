@@ -26,5 +26,11 @@ namespace CYRETIX.Sequoia.Common {
         public static string RemoveCaratAndDollars(string regularExpression) {
             return regularExpression.Replace("^", string.Empty).Replace("$", string.Empty);
         }
+
+        /// <summary>The text with each match of the expression made a space (and runs of spaces made one, if asked); written for
+        /// the build: 186's CimfhlPopulator calls it by this name, 063's StringExtensions.SanitiseWithRegularExpression holds it.</summary>
+        public static string RemoveCharactersWithRegEx(string textToClean, string regularExpression, bool removeDoubleSpaces) {
+            return textToClean.SanitiseWithRegularExpression(regularExpression, removeDoubleSpaces);
+        }
     }
 }

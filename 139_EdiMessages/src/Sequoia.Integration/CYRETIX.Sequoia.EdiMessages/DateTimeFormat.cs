@@ -33,6 +33,15 @@ namespace CYRETIX.Sequoia.EdiMessages
         /// <summary>
         /// Day-Month-Year.
         /// </summary>
-        DayMonthYear
+        DayMonthYear,
+
+        // The names that 186's populators of other versions use (written for the build), by the lengths their segments take.
+        LongWithTimeZone = YearMonthDayHourMinute,
+        YearMonthDayHoursMinutes = YearMonthDayHourMinute,
+        DateOnly = YearMonthDay,
+        Cc = CenturyYearMonthDay,
+        CCYYMMDD = CenturyYearMonthDay,
+        DateWithoutHours = CenturyYearMonthDay,
+        Date = CenturyYearMonthDay
     }
 }

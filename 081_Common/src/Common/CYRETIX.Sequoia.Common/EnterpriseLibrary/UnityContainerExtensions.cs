@@ -11,5 +11,18 @@ namespace CYRETIX.Sequoia.Common.EnterpriseLibrary
         {
             return container.IsRegistered(typeof(T), name);
         }
+
+        // Written for the build: 186's MessagePopulatorFactory calls it on a child container: the registrations of the unity
+        // container of that name in the program's configuration are loaded into this container, as UnityContainerFactory reads them.
+        public static IUnityContainer LoadConfigurationFiles(this IUnityContainer container, string containerName)
+        {
+            var section = System.Configuration.ConfigurationManager.GetSection(Microsoft.Practices.Unity.Configuration.UnityConfigurationSection.SectionName)
+                as Microsoft.Practices.Unity.Configuration.UnityConfigurationSection;
+            if (section == null || section.Containers[containerName] == null)
+            {
+                throw new System.Configuration.ConfigurationErrorsException(string.Format("The configuration has no unity container named [{0}]", containerName));
+            }
+            return Microsoft.Practices.Unity.Configuration.UnityContainerExtensions.LoadConfiguration(container, section, containerName);
+        }
     }
 }

@@ -13,6 +13,12 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb
         /// <summary>
         /// Collect Indicator.
         /// </summary>
-        Collect
+        Collect,
+
+        /// <summary>
+        /// The names 186's FwbCvdPopulator uses (written for the build): prepaid charges are not paid at destination, collect ones are.
+        /// </summary>
+        NotPaidInDestination = Prepaid,
+        PaidInDestination = Collect
     }
 }

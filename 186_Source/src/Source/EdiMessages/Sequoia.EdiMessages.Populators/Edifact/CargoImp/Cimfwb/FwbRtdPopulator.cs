@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.CargoImp.Cimfwb
 
       var ratingDetail = airWaybillHeader.RatingDetail;
       var natureAndQuantityOfGoods = string.IsNullOrEmpty(airWaybillHeader.NatureAndQuantityOfGoods) ? string.Empty : airWaybillHeader.NatureAndQuantityOfGoods.Length <= 240 ? RemoveInvalidCharacters(airWaybillHeader.NatureAndQuantityOfGoods) : RemoveInvalidCharacters(airWaybillHeader.NatureAndQuantityOfGoods).Substring(0, 240);
-      var isConsolidation = airWaybillHeader.Parent.EntityType.Equals(typeof(IConsolidation).Name);
+      var isConsolidation = ((IEntityIdentifier)airWaybillHeader.Parent).EntityType.Equals(typeof(IConsolidation).Name);
 
       SetRatingLines(segment, ratingDetail, natureAndQuantityOfGoods, isConsolidation);
     }

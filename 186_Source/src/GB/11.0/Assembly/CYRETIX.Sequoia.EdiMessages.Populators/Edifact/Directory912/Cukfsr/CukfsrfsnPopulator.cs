@@ -53,7 +53,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory912.Cukfsr
         {
             var codeLookup = new CodeLookupImpl();
             var airportShedCode = ertsInventory.DestinationIataPort + ertsInventory.ShedCode;
-            message.ComCommunicationContacts.RecipientId = codeLookup.LookupPima("Ccsuk", airportShedCode, CodeType.GovernmentAgency, message.MessageType);
+            message.ComCommunicationContacts.RecipientId = codeLookup.LookupPima("Ccsuk", airportShedCode, CodeType.Shed, message.MessageType);
         }
 
         private static void ValidateManadatoryFields(ErtsInventory ertsInventory)
