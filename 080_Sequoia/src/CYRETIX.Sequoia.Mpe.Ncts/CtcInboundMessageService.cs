@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
-using CYRETIX.Sequoia.Client.Service.Contracts.RequestResponse;
 using CYRETIX.Sequoia.Common.Msmq;
 using CYRETIX.Sequoia.Mpe.Contracts;
 using CYRETIX.Sequoia.Mpe.Ncts.HeliosContracts;
@@ -13,8 +12,6 @@ using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CtcService;
 using CYRETIX.Sequoia.Server.Client.MessageLogService;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
-using CYRETIX.Sequoia.Server.Client.RequestResponseService;
-using CYRETIX.Sequoia.Service.Contracts.RequestResponseService.DataContracts;
 using CYRETIX.Sequoia.Common.Domain.Entities.MessageLog;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.MessageLogService.DataContracts;
@@ -73,8 +70,8 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
                     Logger.Debug(x => x.Message("A message has arrived"));
                     switch (messagePayload.CommunicationType)
                     {
-                        case MessageCommunicationType.CallbackResult:
-                        case MessageCommunicationType.TimeoutResult:
+                        case MessageCommunicationType.RequestSuccess:
+                        case MessageCommunicationType.RequestError:
                             ProcessResponseToRequestMessage(messagePayload, messagePayload.MessageAction);
                             break;
                         case MessageCommunicationType.Notification:
@@ -205,7 +202,7 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
             //asynchronously acknoledge notification received.
             var response = new CYRETIX.Sequoia.Common.Domain.Events.HeliosMessagePayload
             {
-                CommunicationType = MessageCommunicationType.RequestAsync,
+                CommunicationType = MessageCommunicationType.Request,
                 MessageType = HeliosMessageType.Ctc,
                 MessageAction = "SendCtcAcknowledgement",
                 MessageContent = string.Empty

@@ -48,10 +48,10 @@ namespace CYRETIX.Sequoia.Mpe.Ncts.Factories
 		{
 			switch (messagePayload.CommunicationType)
 			{
-				case Common.Domain.Enum.MessageCommunicationType.Response:
+				case Common.Domain.Enum.MessageCommunicationType.RequestSuccess:
 					HandleRequestSuccess(messagePayload);
 					break;
-				case Common.Domain.Enum.MessageCommunicationType.Error:
+				case Common.Domain.Enum.MessageCommunicationType.RequestError:
 					HandleRequestError(messagePayload);
 					break;
 				default:

@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
 
                 // Needs to be called after initialising the UIC
                 new ValidationInitialiser(
-                    this.m_UnityContainer, ValidationRegistrationType.OnStartup);
+                    this.m_UnityContainer, ValidationRegistrationType.Server);
 
                 Logger.Info("Starting service...");
 

@@ -182,7 +182,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
         /// </summary>
         /// <param name="request">The Request.</param>
         /// <returns>The Response.</returns>
-        private GetIcsDeclarationsResponse GetIcsDeclarations2(GetIcsDeclarationsRequest request)
+        public GetIcsDeclarationsResponse GetIcsDeclarations(GetIcsDeclarationsRequest request)
         {
             Logger.Debug(x => x.Message("Received request to Get Import Control System Declarations "));
 
@@ -215,7 +215,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
         /// <param name="request">The Request.</param>
         /// <returns>The Response.</returns>
         /// <remarks>At present the status detail is not stored or save since we have not use case to do it at present</remarks>
-        private UpdateLocalIcsDeclarationResponse UpdateLocalIcsDeclaration2(UpdateLocalIcsDeclarationRequest request)
+        public UpdateLocalIcsDeclarationResponse UpdateLocalIcsDeclaration(UpdateLocalIcsDeclarationRequest request)
         {
             if (string.IsNullOrEmpty(request.LocalReferenceNumber))
             {

@@ -48,11 +48,11 @@ namespace CYRETIX.Sequoia.Mpe.Ncts.Factories
         {
             switch (messagePayload.CommunicationType)
             {
-                case MessageCommunicationType.Success:
+                case MessageCommunicationType.RequestSuccess:
                     HandleRequestSuccess(messagePayload);
                     break;
 
-                case MessageCommunicationType.Error:
+                case MessageCommunicationType.RequestError:
                     HandleRequestError(messagePayload);
                     break;
 

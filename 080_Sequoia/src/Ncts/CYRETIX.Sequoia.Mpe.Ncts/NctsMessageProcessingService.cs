@@ -25,8 +25,6 @@ using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Legacy.Contracts.OrchestrationEngine;
 using CYRETIX.Sequoia.Mpe.Contracts;
 using CYRETIX.Sequoia.Mpe.Ncts;
-using CYRETIX.Sequoia.Mpe.Ncts.CtcDeclarationMapping;
-using CYRETIX.Sequoia.Mpe.Ncts.CtcUnloadingRemarksMapping;
 using CYRETIX.Sequoia.Mpe.Ncts.HeliosContracts;
 using CYRETIX.Sequoia.Mpe.Ncts.NctsArrivalMapping;
 using CYRETIX.Sequoia.Mpe.Ncts.NctsDeclarationMapping;
@@ -40,7 +38,6 @@ using CYRETIX.Sequoia.Server.Client.PublicationService;
 using CYRETIX.Sequoia.Service.Common.Extensions;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.Events.CommonDataContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.MessageLogService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.MessageLogService.Dto;
@@ -189,9 +186,9 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
 
             var heliosPayload = new HeliosMessagePayload
             {
-                MessageType = HeliosMessageType.NctsOutboundMessage,
+                MessageType = HeliosMessageType.Ncts,
                 MessageAction = "SendNctsDeclarationCancellation",
-                CommunicationType = MessageCommunicationType.ResponsrRequest,
+                CommunicationType = MessageCommunicationType.Request,
                 MessageContent = JsonConvert.SerializeObject(declarationCancellationPayload)
             };
 
@@ -206,7 +203,7 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
 
             if (messageId > -1)
             {
-                NctsServiceClient.ToggleNctsDeclarationLockState(declarationIdentifier, NctsDeclarationLockType.Locked);
+                NctsServiceClient.ToggleNctsDeclarationLockState(declarationIdentifier, NctsDeclarationLockType.Lock);
                 var nctsStatus = m_LookupService.GetSingleLookup<INctsStatusLookup>("Id = '{0}'", Guid.Parse("40002A08-51E3-4C1D-865E-9FC000848E14"));
                 NctsServiceClient.UpdateNctsMovementStatus(m_DomainEntitiesProvider.GetEntityIdentifierFromSequoiaEntity(declarationToCancel.NctsMovement), nctsStatus);
 
@@ -259,9 +256,9 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
 
             var heliosPayload = new HeliosMessagePayload
             {
-                MessageType = HeliosMessageType.NctsOutboundMessage,
+                MessageType = HeliosMessageType.Ncts,
                 MessageAction = "SendNctsArrival",
-                CommunicationType = MessageCommunicationType.ResponsrRequest,
+                CommunicationType = MessageCommunicationType.Request,
                 MessageContent = JsonConvert.SerializeObject(heliosArrivalPayload)
             };
 
@@ -348,8 +345,8 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
 
             var outboundMessagePayload = new HeliosMessagePayload
             {
-                CommunicationType = MessageCommunicationType.ResponsrRequest,
-                MessageType = HeliosMessageType.CtcOutboundMessage,
+                CommunicationType = MessageCommunicationType.Request,
+                MessageType = HeliosMessageType.Ctc,
                 MessageAction = "SendCtcDeclaration",
                 MessageContent = messagePayload
             };
@@ -408,9 +405,9 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
 
             var outboundMessagePayload = new HeliosMessagePayload
             {
-                MessageType = HeliosMessageType.CtcOutboundMessage,
+                MessageType = HeliosMessageType.Ctc,
                 MessageAction = "CancelCtcDeclaration",
-                CommunicationType = MessageCommunicationType.ResponsrRequest,
+                CommunicationType = MessageCommunicationType.Request,
                 MessageContent = JsonConvert.SerializeObject(cancelDeclarationMessage)
             };
 
@@ -488,8 +485,8 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
 
             var outboundMessagePayload = new HeliosMessagePayload
             {
-                CommunicationType = MessageCommunicationType.ResponsrRequest,
-                MessageType = HeliosMessageType.CtcOutboundMessage,
+                CommunicationType = MessageCommunicationType.Request,
+                MessageType = HeliosMessageType.Ctc,
                 MessageAction = "SendCtcArrival",
                 MessageContent = messagePayload
             };
@@ -527,8 +524,8 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
             var context = new ValidationContext
             {
                 ValidationLevel = ValidationLevel.Error,
-                ValidationMode = ValidationMode.Regular,
-                ValidationType = ValidationType.Business,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit,
             };
 
             return objectToValidate.Validate(context).ToList().Select(validationResult => validationResult.ErrorMessage).ToList();
@@ -583,8 +580,8 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
 
             var outboundMessagePayload = new HeliosMessagePayload
             {
-                CommunicationType = MessageCommunicationType.ResponsrRequest,
-                MessageType = HeliosMessageType.CtcOutboundMessage,
+                CommunicationType = MessageCommunicationType.Request,
+                MessageType = HeliosMessageType.Ctc,
                 MessageAction = "SendCtcUnloadingRemarks",
                 MessageContent = messagePayload
             };
@@ -621,8 +618,8 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
             var context = new ValidationContext
             {
                 ValidationLevel = ValidationLevel.Error,
-                ValidationMode = ValidationMode.Regular,
-                ValidationType = ValidationType.Business,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit,
             };
 
             return objectToValidate.Validate(context).ToList().Select(validationResult => validationResult.ErrorMessage).ToList();
@@ -756,8 +753,8 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
 
             var messagePayload = new HeliosMessagePayload
                 {
-                    CommunicationType = MessageCommunicationType.ResponsrRequest,
-                    MessageType = HeliosMessageType.NctsOutboundMessage,
+                    CommunicationType = MessageCommunicationType.Request,
+                    MessageType = HeliosMessageType.Ncts,
                     MessageAction = "SendNctsUnloadingRemarks",
                     MessageContent =  JsonConvert.SerializeObject(heliosPayload)
                 };
@@ -840,9 +837,9 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
 
             var messagePayload = new HeliosMessagePayload
             {
-                MessageType = HeliosMessageType.NctsOutboundMessage,
+                MessageType = HeliosMessageType.Ncts,
                 MessageAction = "SendNctsDeclaration",
-                CommunicationType = MessageCommunicationType.ResponsrRequest,
+                CommunicationType = MessageCommunicationType.Request,
                 MessageContent = JsonConvert.SerializeObject(heliosDeclarationPayload),
             };
 
@@ -856,7 +853,7 @@ namespace CYRETIX.Sequoia.Mpe.Ncts
 
             if (messageId > -1)
             {
-                NctsServiceClient.ToggleNctsDeclarationLockState(declarationIdentifier, NctsDeclarationLockType.Locked);
+                NctsServiceClient.ToggleNctsDeclarationLockState(declarationIdentifier, NctsDeclarationLockType.Lock);
                 NctsServiceClient.UpdateNctsDeclarationStatus(declarationIdentifier, Guid.Parse("28DED4C8-AB94-4E8A-A0A6-9F8E00A7FC8B"));
 
                 Logger.Debug(x => x.Message("Message Log created successfully with ID [{0}]. Sending NCTS declaration to Helios Gateway", messageId));

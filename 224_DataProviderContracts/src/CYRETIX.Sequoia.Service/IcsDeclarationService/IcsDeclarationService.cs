@@ -6,7 +6,6 @@ using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.ServiceContracts.RequestContracts;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -29,7 +28,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
             }
             catch (BusinessLogicFaultException)
             {
-                Logger.Warning(x => x.Message("A business exception occurred when attempting to link [{0}]",
+                Logger.Warn(x => x.Message("A business exception occurred when attempting to link [{0}]",
                                    string.Concat(string.Format("ICS Declaration: [{0}] ", icsDeclarationIdentifier.Id), string.Format("to CDS Declarations: [{0}]", string.Join(",", associatedCdsDeclarationIdentifiers.Select(id => id.Id))))));
                 throw;
             }
@@ -55,7 +54,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
             }
             catch (BusinessLogicFaultException)
             {
-                Logger.Warning(x => x.Message("A business exception occurred when attempting to link [{0}]",
+                Logger.Warn(x => x.Message("A business exception occurred when attempting to link [{0}]",
                                    string.Concat(string.Format("ICS Declaration: [{0}] ", icsDeclarationIdentifier.Id), string.Format("to Job: [{0}]", jobIdentifier.Id))));
                 throw;
             }
@@ -82,7 +81,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
             }
             catch (BusinessLogicFaultException)
             {
-                Logger.Warning(x => x.Message("A business exception occurred when attempting to link [{0}]",
+                Logger.Warn(x => x.Message("A business exception occurred when attempting to link [{0}]",
                                   string.Concat(string.Format("ICS Declaration: [{0}] ", icsDeclarationIdentifier.Id), string.Format("to Consolidation: [{0}]", consolidationIdentifier.Id))));
                 throw;
             }

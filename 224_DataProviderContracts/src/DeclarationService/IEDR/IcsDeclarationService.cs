@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Service.Contracts.AppConfiguration.ServiceContracts;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.EF.Query;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Query;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
 using CYRETIX.Sequoia.DataProvider.Contracts;
@@ -14,7 +12,6 @@ using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosQuery;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.SequoiaContracts;
-using CYRETIX.Sequoia.Service.Contracts.CommonDto.EF;
 using CYRETIX.Sequoia.Service.Contracts.CommonDto.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.Error.Dto;
 using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.DataContracts;
@@ -113,33 +110,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
         }
 
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public UpdateLocalIcsDeclarationResponse UpdateLocalIcsDeclaration(UpdateLocalIcsDeclarationRequest request)
-        {
-            var icsDeclaration = request.IcsDeclaration;
-            var localIcsDeclarationData = m_DataProvider.GetIcsDeclaration(icsDeclaration.LocalReferenceNumber);
-
-            if (localIcsDeclarationData != null)
-            {
-                //Update local storage with data provided and save it back
-                localIcsDeclarationData.UpdateFromIcsDeclaration(icsDeclaration);
-
-                m_DataProvider.SaveIcsDeclaration(localIcsDeclarationData);
-            }
-            else
-            {
-                //Build a local data item and save it
-                localIcsDeclarationData = m_DataProvider.CreateIcsDeclaration();
-                localIcsDeclarationData.IcsDeclarationId = icsDeclaration.Id;
-
-                localIcsDeclarationData.UpdateFromIcsDeclaration(icsDeclaration);
-
-                m_DataProvider.SaveIcsDeclaration(localIcsDeclarationData);
-            }
-
-            return new UpdateLocalIcsDeclarationResponse();
-
-        }
+        // UpdateLocalIcsDeclaration: built from src/IcsDeclarationService/IcsDeclarationService.cs
 
 
         public GetIcsFindPageResponse GetIcsFindPage(GetIcsFindPageRequest request)

@@ -93,8 +93,8 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
       var validationErrors = (icsDeclarationTemplate.Validate(new CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.ValidationContext
                                                               {
                                                                 ValidationLevel = Common.Domain.Validation.ValidationLevel.Error,
-                                                                ValidationMode = Common.Domain.Validation.ValidationMode.MemberOptional,
-                                                                ValidationType = Common.Domain.Validation.ValidationType.BusinessRules
+                                                                ValidationMode = Common.Domain.Validation.ValidationMode.UpToSpecifiedLevel,
+                                                                ValidationType = Common.Domain.Validation.ValidationType.Commit
                                                               })).ToList();
 
       if (validationErrors.Any())

@@ -178,8 +178,8 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
                 .Validate(new ValidationContext
                 {
                     ValidationLevel = ValidationLevel.Error,
-                    ValidationMode = ValidationMode.Shallow,
-                    ValidationType = ValidationType.Domain
+                    ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                    ValidationType = ValidationType.Commit
                 })
                 .ToList();
 

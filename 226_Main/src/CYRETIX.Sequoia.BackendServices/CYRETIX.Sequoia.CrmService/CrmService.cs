@@ -37,91 +37,91 @@ namespace CYRETIX.Sequoia.CrmService
         [OperationBehavior(TransactionScopeRequired = true)]
         public MapXmlToAccountResponse MapXmlToAccount(MapXmlToAccountRequest request)
         {
-            return null;
+            return MapXmlToAccount2(request);
         }
 
         [SequoiaPerformanceCounters]
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetAccountMatchingAccountNumberResponse GetAccountMatchingAccountNumber(GetAccountMatchingAccountNumberRequest request)
         {
-            return null;
+            return GetAccountMatchingAccountNumber2(request);
         }
 
         [SequoiaPerformanceCounters]
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetAccountsResponse GetAccounts(GetAccountsRequest request)
         {
-            return null;
+            return FetchAccounts(request);
         }
 
         [SequoiaPerformanceCounters]
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetAccountAddressesResponse GetAccountAddresses(GetAccountAddressesRequest request)
         {
-            return null;
+            return FetchAccountAddresses(request);
         }
 
         [SequoiaPerformanceCounters]
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetDefaultCfspDeclarantAccountResponse GetDefaultCfspDeclarantAccount(GetDefaultCfspDeclarantAccountRequest request)
         {
-            return null;
+            return FetchDefaultCfspDeclarantAccount(request);
         }
 
         [SequoiaPerformanceCounters]
         [OperationBehavior(TransactionScopeRequired = true)]
         public SaveCdsAccountRelationshipsResponse SaveCdsAccountRelationships(SaveCdsAccountRelationshipsRequest request)
         {
-            return null;
+            return SaveAccountRelationships(request);
         }
 
         [SequoiaPerformanceCounters]
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetPrimaryCdsDeclarantResponse GetPrimaryCdsDeclarant(GetPrimaryCdsDeclarantRequest request)
         {
-            return null;
+            return FetchPrimaryCdsDeclarant(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetActiveAccountNotesResponse GetActiveAccountNotes(GetActiveAccountNotesRequest request)
         {
-            return null;
+            return BuildActiveAccountNotesResponse(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetCdsAdditionalInformationResponse GetCdsAdditionalInformation(GetCdsAdditionalInformationRequest request)
         {
-            return null;
+            return BuildCdsAdditionalInformationResponse(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public SaveCdsAdditionalInformationResponse SaveCdsAdditionalInformation(SaveCdsAdditionalInformationRequest request)
         {
-            return null;
+            return SaveCdsAdditionalInformationInternal(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetCdsDocumentCertificateAuthorisationAdditionalReferenceResponse GetCdsDocumentCertificateAuthorisationAdditionalReference(GetCdsDocumentCertificateAuthorisationAdditionalReferenceRequest request)
         {
-            return null;
+            return GetCdsDocumentCertificateAuthorisationReferences(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public SaveCdsDocumentCertificateAuthorisationAdditionalReferenceResponse SaveCdsDocumentCertificateAuthorisationAdditionalReference(SaveCdsDocumentCertificateAuthorisationAdditionalReferenceRequest request)
         {
-            return null;
+            return SaveDocumentCertificateAuthorisationAdditionalReferences(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public UpdateCrmAccountResponse UpdateCrmAccount(UpdateCrmAccountRequest request)
         {
-            return null;
+            return UpdateCrmAccount2(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public SaveEmailReportsResponse SaveEmailReports(SaveEmailReportsRequest request)
         {
-            return null;
+            return SaveEmailReports2(request);
         }
 
         #endregion

@@ -12,11 +12,8 @@ using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
-using CYRETIX.Sequoia.Service.Contracts.CrmService.Constants;
 using System.ServiceModel;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
-using CYRETIX.Sequoia.Service.Contracts.Crm.Dto;
-using CYRETIX.Sequoia.Service.Contracts.Crm.DataContracts;
 using Omu.ValueInjecter;
 using CYRETIX.Sequoia.Service.Contracts.CrmService.ServiceContracts;
 

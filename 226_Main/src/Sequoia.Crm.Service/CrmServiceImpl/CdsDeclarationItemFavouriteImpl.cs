@@ -111,7 +111,7 @@ namespace CYRETIX.Sequoia.CrmService.CrmServiceImpl
                 }
             }
 
-            this.ProcessUpserts(items.Where(x => x.SaveContext == SaveContextEnum.Modify).Select(x => x.ItemFavourite), SaveContextEnum.Modify);
+            this.ProcessUpserts(items.Where(x => x.SaveContext == SaveContextEnum.Update).Select(x => x.ItemFavourite), SaveContextEnum.Update);
             this.ProcessUpserts(items.Where(x => x.SaveContext == SaveContextEnum.Add).Select(x => x.ItemFavourite), SaveContextEnum.Add);
         }
         #endregion
@@ -151,7 +151,7 @@ namespace CYRETIX.Sequoia.CrmService.CrmServiceImpl
                     case SaveContextEnum.Add:
                         this.DoAdd(item, itemHash);
                         break;
-                    case SaveContextEnum.Modify:
+                    case SaveContextEnum.Update:
                         this.DoUpdate(item, itemHash);
                         break;
                 }
@@ -259,9 +259,9 @@ namespace CYRETIX.Sequoia.CrmService.CrmServiceImpl
         {
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Edit,
-                ValidationMode = ValidationMode.Raw,
-                ValidationType = ValidationType.HardValidation
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             // Perform domain validation

@@ -3,7 +3,7 @@ namespace CYRETIX.Sequoia.CrmService
     using System.Collections.Generic;
     using System.Linq;
 
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
@@ -260,11 +260,10 @@ namespace CYRETIX.Sequoia.CrmService
             {
                 list.ToList().ForEach(l => response.Results.Add(new CrmProductSummaryDto
                 {
-                    IdentifierDetails = Mappers.EntityIdentifierDtoMapper.ToDto(l.Id),
+                    ProductId = l.Id, // written for the build: the contract and the domain summary carry the id as ProductId/Id; neither has ChedCodes
                     CommodityCode = l.CommodityCode,
                     Description = l.Description,
                     ProductCode = l.ProductCode,
-                    ChedCodes = l.ChedCodes
                 }));
             }
           

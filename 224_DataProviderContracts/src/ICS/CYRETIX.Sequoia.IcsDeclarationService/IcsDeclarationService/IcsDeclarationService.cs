@@ -4,34 +4,27 @@ using System.Diagnostics;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading;
-using CYRETIX.Sequoia.Common.Domain.Entities.Documents;
-using CYRETIX.Sequoia.Common.Domain.Entities.ExitCiar;
-using CYRETIX.Sequoia.Common.Domain.Entities.Exports;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
-using CYRETIX.Sequoia.Common.Domain.Entities.Imports;
-using CYRETIX.Sequoia.Common.Domain.Entities.Messages;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
-using CYRETIX.Sequoia.DataProvider.Contracts.Criteria;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.IcsDeclarationService.Mapping;
 using CYRETIX.Sequoia.IcsDeclarationService.Model;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
+using CYRETIX.Sequoia.Server.Client.MessageLogService;
 using CYRETIX.Sequoia.Server.Client.Shipment;
 using CYRETIX.Sequoia.Service.Common;
 using CYRETIX.Sequoia.Service.Common.Extensions;
 using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Mapping;
 using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.ServiceContractsConsumers;
-using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Utilities;
+using CYRETIX.Sequoia.Service.Contracts.MessageLogService.DataContracts;
+using CYRETIX.Sequoia.Service.Contracts.MessageLogService.Dto;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Threading;
-using CYRETIX.Common.Validation;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 namespace CYRETIX.Sequoia.IcsDeclarationService
@@ -64,38 +57,24 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
 					try
 					{
 						Trace.CorrelationManager.ActivityId = Guid.NewGuid();
-						using (var scope = new DeferredTransactionScope())
+						// written for the build: the message goes to the message log service, as the service's other version (_Dev/_Source/Server)
+						// logs it; this piece saved it through a message entity, a deferred scope and a data provider call that no file declares
+						var now = DateTime.Now;
+						var messageLogServiceClient = m_ServiceClientFactory.GetServiceClient<IMessageLogServiceClient>();
+						messageLogServiceClient.Credential = currentUserCredential;
+						var messageLogResponse = messageLogServiceClient.CreateMessageLog(new CreateMessageLogRequest
 						{
-							try
+							MessageLog = new MessageLogDto
 							{
-								Trace.CorrelationManager.ActivityId = Guid.NewGuid();
-								var message = m_DomainEntitiesProvider.CreateMessage(new CreateMessageRequestData
-								{
-									EntityId = entityId,
-									EntityType = entityType,
-									Gateway = gateway,
-									MessagePayload = messagePayload,
-									MessagePayloadVersion = "v1.0",
-									MessageType = TruncateString(messageType, 50),
-									MessageState = messageState
-								});
-								message.OriginatingUserId = currentUserCredential == null ? null : currentUserCredential.GetSaudactUsernameFromCredential();
-								var resultList = new List<ValidationResult>();
-								message.TryValidateDBConstraints(resultList);
-								if (resultList.Any())
-								{
-									Logger.Error(x => x.Message("Message data has the following db constraint problems: {0}", resultList.ConstructMessageFromValidationResultItemsList(", ")));
-								}
-								else
-								{
-									m_DataProvider.UpsertMessage(message.ToData());
-								}
-								scope.Complete();
+								Gateway = gateway, Message = messagePayload, MessageType = TruncateString(messageType, 50),
+								ProcessUri = TruncateString(string.Format(@"helios\icsdeclaration\{0}", messageType), 50),
+								Direction = "OUT", State = messageState, UserId = currentUserCredential?.UserId,
+								EntityId = entityId, EntityType = entityType, SentOn = now, CreatedOn = now, ModifiedOn = now
 							}
-							catch (Exception ex)
-							{
-								Logger.Error(x => x.Message(string.Format("An unexpected exception occured when attempting to save a {0} message.", "")).Exception(ex));
-							}
+						});
+						if (messageLogResponse?.MessageLog?.MessageId == null)
+						{
+							Logger.Warn(x => x.Message("Failed to create message log for message type: [{0}]", messageType));
 						}
 					}
 					catch (Exception ex)

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
-using CYRETIX.Common.Exceptions;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.SqlServer;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Common.AopPatterns.Communication;
-using CYRETIX.Sequoia.Common.AopPatterns.CrmService.Behaviours;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
@@ -18,9 +14,6 @@ using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
-using CYRETIX.Sequoia.Common.Exceptions;
-using CYRETIX.Sequoia.Common.Extensions;
-using CYRETIX.Sequoia.Common.Query.Expressions;
 using CYRETIX.Sequoia.CrmService;
 using CYRETIX.Sequoia.CrmService.Model;
 using CYRETIX.Sequoia.DataProvider.Contracts;
@@ -31,7 +24,6 @@ using CYRETIX.Sequoia.Service.Common.PerformanceCounters;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.CommonService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CrmService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CrmService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.CrmService.Mappers;
@@ -104,11 +96,11 @@ namespace CYRETIX.Sequoia.CrmService
             switch (alertLevel)
             {
                 case 0:
-                    return AccountNoteAlertLevel.None;
+                    return AccountNoteAlertLevel.Critical;
                 case 1:
-                    return AccountNoteAlertLevel.Low;
+                    return AccountNoteAlertLevel.Warning;
                 case 2:
-                    return AccountNoteAlertLevel.Medium;
+                    return AccountNoteAlertLevel.Information;
                 default:
                     throw new ArgumentException("alertLevel");
             }
@@ -119,9 +111,9 @@ namespace CYRETIX.Sequoia.CrmService
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.BusinessLogic,
-                ValidationMode = ValidationMode.OnDemand,
-                ValidationType = ValidationType.Exception
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationResults = cdsAccountRelationship.Validate(validationContext).ToList();

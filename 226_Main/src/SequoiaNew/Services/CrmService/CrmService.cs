@@ -14,7 +14,6 @@ using CYRETIX.Sequoia.Service.Contracts.CrmService.ServiceContracts;
 using ICrmService =
     CYRETIX.Sequoia.Service.Contracts.CrmService.ServiceContracts.ICrmService;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.CustomerApplication.Mappers;
 using Omu.ValueInjecter;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
@@ -37,9 +36,9 @@ namespace CYRETIX.Sequoia.CrmService
 				Logger.Debug(x => x.Message("About to perform validation on Crm CDS Addition Information"));
 				validationErrors.AddRange(criteria.Validate(new ValidationContext
 				{
-					ValidationLevel = ValidationLevel.Saving,
-					ValidationMode = ValidationMode.Lenient,
-					ValidationType = ValidationType.AssertAll
+					ValidationLevel = ValidationLevel.Error,
+					ValidationMode = ValidationMode.UpToSpecifiedLevel,
+					ValidationType = ValidationType.Commit
 				}));
 			}
 

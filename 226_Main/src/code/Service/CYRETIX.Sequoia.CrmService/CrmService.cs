@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.CrmService
             foreach (var crmCdsDocumentAdditionalReference in documentCertificateAuthorisationAdditionalReferences)
             {
                 Logger.Debug(x => x.Message("About to perform validation on Crm CDS"));
-                validationErrors.AddRange(crmCdsDocumentAdditionalReference.Validate(new ValidationContext { ValidationLevel = ValidationLevel.Change, ValidationMode = ValidationMode.All, ValidationType = ValidationType.Full }));
+                validationErrors.AddRange(crmCdsDocumentAdditionalReference.Validate(new ValidationContext { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit }));
             }
 
             if (validationErrors.Any())

@@ -48,13 +48,13 @@ namespace CYRETIX.Sequoia.Mpe.Ncts.Factories
 
             switch (messagePayload.CommunicationType)
             {
-                case MessageCommunicationType.RequestSucceeded:
+                case MessageCommunicationType.RequestSuccess:
                     HandleRequestSuccess(messagePayload, messageLogId, localReferenceNumber);
                     break;
                 case MessageCommunicationType.Notification:
                     HandleNotificationMessage(messagePayload, localReferenceNumber, messageLogId);
                     break;
-                case MessageCommunicationType.RequestFailed:
+                case MessageCommunicationType.RequestError:
                     ProcessRequestError(localReferenceNumber, messageLogId, messagePayload);
                     break;
                 default:

@@ -50,10 +50,10 @@ namespace CYRETIX.Sequoia.Mpe.Ncts.Factories
                 case MessageCommunicationType.RequestSuccess:
                     HandleRequestSuccess(messagePayload, messageId, localReferenceNumber);
                     break;
-                case MessageCommunicationType.NotificationMessage:
+                case MessageCommunicationType.Notification:
                     HandleNotificationMessage(messagePayload, localReferenceNumber, messageId);
                     break;
-                case MessageCommunicationType.CommunicationError:
+                case MessageCommunicationType.RequestError:
                     ProcessRequestError(messagePayload, localReferenceNumber, messageId);
                     break;
                 default:

@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.Mpe.Ncts.Factories
                 case MessageCommunicationType.RequestError:
                     HandleRequestError(messagePayload);
                     break;
-                case MessageCommunicationType.Response:
+                case MessageCommunicationType.NotificationResponse:
                 default:
                     throw new ArgumentOutOfRangeException();
             }

@@ -6,7 +6,6 @@ using CYRETIX.Sequoia.Common.Domain.Constants;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Enums;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
@@ -20,18 +19,15 @@ using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Constants;
 using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.Mapping;
 using CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.Model;
 using CYRETIX.Sequoia.IcsDeclarationService.Model;
 using Microsoft.Practices.Unity;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
-using CYRETIX.Sequoia.Common.Domain.Entities.Parties;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 
 namespace CYRETIX.Sequoia.IcsDeclarationService

@@ -19,7 +19,6 @@ using CYRETIX.Sequoia.Server.Client.PublicationService;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
-using CYRETIX.Sequoia.Common.Domain.Entities.Declarations;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
@@ -71,6 +70,8 @@ namespace CYRETIX.Sequoia.CrmService
             this.m_PublisherServiceClient = publisherServiceClient;
         }
 
+        // written for the build: the operations below hand on to the bodies of the pieces beside this one (Handle*, *2), which match
+        // 185's contracts and 045's data provider; the bodies of this version called members that IDomainEntitiesProvider and the contracts lack
         #region NCTS - CrmAccountsService
 
         #region NCTST - Accounts
@@ -84,7 +85,7 @@ namespace CYRETIX.Sequoia.CrmService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetAccountResponse GetAccount(GetAccountRequest request)
         {
-            return this.m_DomainEntitiesProvider.GetAccount(request);
+            return HandleGetAccount(request);
         }
 
         #endregion //#region NCTSTP-6100 - Implement method GetAccount
@@ -102,7 +103,7 @@ namespace CYRETIX.Sequoia.CrmService
         public GetAccountMatchingShortCodeResponse GetAccountMatchingShortCode(
             GetAccountMatchingShortcodeRequest request)
         {
-            return this.m_DomainEntitiesProvider.GetAccountMatchingShortCode(request);
+            return HandleGetAccountMatchingShortCode(request);
         }
         #endregion  //#region NCTSCP-3846 - Changes done for scrapping EHFNC database call
 
@@ -111,14 +112,7 @@ namespace CYRETIX.Sequoia.CrmService
         [OperationBehavior(TransactionScopeRequired = true)]
         public CreateProductResponse CreateProduct(CreateProductRequest request)
         {
-            CreateProductResponse productResponse = new CreateProductResponse();
-            productResponse.Product = this.m_DomainEntitiesProvider.CreateDefaultProductEntity(CusCommonConstant.ProductDefaultType);
-            // clear lookup cache
-           if(productResponse.Product != null && productResponse.Product.ProductId != null)
-            {
-                InvalidateLookupCache(typeof(Product));
-            }
-            return productResponse;
+            return HandleCreateProduct(request);
         }
        #endregion //#region NCTSCP-6144 - Implement method CreateProduct
 
@@ -152,12 +146,7 @@ namespace CYRETIX.Sequoia.CrmService
         [OperationBehavior(TransactionScopeRequired = true)]
         public UpdateProductResponse UpdateProduct(UpdateProductRequest request)
         {
-            UpdateProductResponse crmUpdateProductResponse = new UpdateProductResponse();
-            crmUpdateProductResponse.Product = this.m_DomainEntitiesProvider.UpdateProductEntity(request.Product);
-
-            // clear lookup cache
-            InvalidateLookupCache(typeof(Product));
-            return crmUpdateProductResponse;
+            return HandleUpdateProduct(request);
         }
         #endregion
 
@@ -172,13 +161,7 @@ namespace CYRETIX.Sequoia.CrmService
         [OperationBehavior(TransactionScopeRequired = true)]
         public DeleteProductResponse DeleteProduct(DeleteProductRequest request)
         {
-            DeleteProductResponse crmDeleteProductResponse = new DeleteProductResponse();
-            crmDeleteProductResponse.ProductId = this.m_DomainEntitiesProvider.DeleteProduct(request.Product);
-
-            // clear lookup cache
-            InvalidateLookupCache(typeof(Product));
-
-            return crmDeleteProductResponse;
+            return HandleDeleteProduct(request);
         }
         #endregion //#region NCTSCP-5281 New DeleteProduct method in CRMService
 
@@ -195,9 +178,7 @@ namespace CYRETIX.Sequoia.CrmService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetProductListResponse GetProductList(GetProductListRequest request)
         {
-            GetProductListResponse crmGetProductdefaultResponse = new GetProductListResponse();
-            crmGetProductdefaultResponse.GetProductList = this.m_DomainEntitiesProvider.GetProductList(request.Mode);
-            return crmGetProductdefaultResponse;
+            return HandleGetProductList(request);
         }
         #endregion //#region NCTSCP-5279 Implement GetProductList - CrmService
 
@@ -214,7 +195,7 @@ namespace CYRETIX.Sequoia.CrmService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetProductResponse GetProduct(GetProductRequest request)
         {
-            return this.m_DomainEntitiesProvider.GetProduct(request);
+            return GetProduct2(request);
         }
 
         #endregion //#region NCTSCP-27196 Implement GetProduct - CrmService
@@ -237,51 +218,7 @@ namespace CYRETIX.Sequoia.CrmService
         [OperationBehavior(TransactionScopeRequired = true)]
         public CreateAccountResponse CreateAccount(CreateAccountRequest request)
         {
-            if (request == null)
-                throw new ArgumentNullException("request");
-            if (request.Account == null)
-                throw new ArgumentNullException("request.Account");
-            if (request.CrmAccountInterconnects == null)
-                throw new ArgumentNullException("request.TrdAccountInterconnects");
-            if (request.AdditionalServices == null)
-                throw new ArgumentNullException("request.AdditionalServices");
-
-          var response = new CreateAccountResponse();
-          response.Account = m_DomainEntitiesProvider.CreateDefaultAccount(CusCommonConstant.AccountDefaultType);
-          response.Account.InjectFrom<SequoiaInjection>(request.Account);
-
-          if (response.Account.ShortCode == SystemCodes.Crm_Account_ShortCode.AutoGenerate)
-            {
-              GetNextShortCodeRequest getNextShortCodeRequest;
-                getNextShortCodeRequest = new GetNextShortCodeRequest
-                {
-                      AccountId = request.Account.AccountId
-                      , AccountShortCodeSubTypeKey = request.Account.AccountShortCodeSubTypeKey
-                      , TradeRegimeTypeKey = request.TradeRegimeTypeKey
-                      , AccountShortCodeTypeKey = request.Account.AccountShortCodeTypeKey
-                      , CustomsOffice = request.CustomsOffice
-                      , ResetShortCode = request.ResetShortCode
-                      , CountryCode = request.CountryCode
-                      , OriginalShortCode = request.OriginalShortCode
-                };
-
-              response.Account.ShortCode = this.m_LookupService.GetNextShortCode(getNextShortCodeRequest).First();
-            
-            }
-
-            SetAccountCountryCodeIdFromPrimaryAddressCountryId(response.Account);
-
-            ValidateAccount(response.Account);
-           
-            //Create the Account
-            this.DataProvider.CreateAccount(response.Account);
-              
-            CreateAccountForBusinessRule(request, response.Account);
-            // clear lookup cache
-            InvalidateLookupCache(typeof(Account));
-
-
-            return response;
+            return CreateAccount2(request);
         }
 
         private void SetAccountCountryCodeIdFromPrimaryAddressCountryId(IAccountData accountData)
@@ -298,7 +235,7 @@ namespace CYRETIX.Sequoia.CrmService
         private void ValidateAccount(IAccount account)
         {
             var context = new ValidationContext
-            { ValidationLevel = ValidationLevel.BusinessRuleValidation, ValidationMode = ValidationMode.Sync, ValidationType = ValidationType.Business };
+            { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit };
             var errors = account.Validate(context).ToArray();
             if (errors.Any())
             {
@@ -327,7 +264,7 @@ namespace CYRETIX.Sequoia.CrmService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetCrmDocumentsResponse GetCrmDocuments(GetCrmDocumentsRequest request)
         {
-            return this.m_DomainEntitiesProvider.GetCrmDocuments(request);
+            return GetCrmDocuments2(request);
         }
 
 
@@ -337,7 +274,7 @@ namespace CYRETIX.Sequoia.CrmService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetCrmAiStatementsResponse GetCrmAiStatements(GetCrmAiStatementsRequest request)
         {
-            return this.m_DomainEntitiesProvider.GetCrmAiStatements(request);
+            return GetCrmAiStatements2(request);
         }
 
         #endregion
@@ -351,7 +288,7 @@ namespace CYRETIX.Sequoia.CrmService
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetDefaultDeclarantAccountResponse GetDefaultDeclarantAccount(GetDefaultDeclarantAccountRequest request)
         {
-            return this.m_DomainEntitiesProvider.GetDefaultDeclarantAccount(request);
+            return GetDefaultDeclarantAccount2(request);
         }
         #endregion //#region NCTSST-14835 - Getting default declarant account
 

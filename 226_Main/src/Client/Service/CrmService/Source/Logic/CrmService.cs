@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Service.Contracts.CrmService.DataContracts;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
 using CYRETIX.Sequoia.Common.Domain.Factories;
@@ -58,7 +57,7 @@ namespace CYRETIX.Sequoia.CrmService
         /// </summary>
         /// <param name="request">The request.</param>
         /// <returns>The email reports associated to an account.</returns>
-        private GetEmailReportsResponse GetEmailReports2(GetEmailReportsRequest request)
+        public GetEmailReportsResponse GetEmailReports(GetEmailReportsRequest request)
         {
             var accountIdentifier = EntityIdentifierDtoMapper.ToDomain(request.AssociatedAccountIdentifier, m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message("Processing request to get Email reports for AccountID: [{0}]. Invoking data provider to get Email reports", accountIdentifier.Id));
@@ -75,7 +74,7 @@ namespace CYRETIX.Sequoia.CrmService
         /// </summary>
         /// <param name="request">The request.</param>
         /// <returns>The emailable report types.</returns>
-        private GetEmailableReportTypesResponse GetEmailableReportTypes2(GetEmailableReportTypesRequest request)
+        public GetEmailableReportTypesResponse GetEmailableReportTypes(GetEmailableReportTypesRequest request)
         {
             Logger.Debug(x => x.Message("A request has been received to Get E-Mailable report types. Invoking Data Provider."));
             var reportTypeData = m_CrmDataProvider.GetEmailableReportTypes();
@@ -101,7 +100,7 @@ namespace CYRETIX.Sequoia.CrmService
         /// </summary>
         /// <param name="request">The request.</param>
         /// <returns>Cds items Favouirites associcated to an account.</returns>
-        private GetCdsDeclarationItemFavouritesResponse GetCdsDeclarationItemFavourites2(GetCdsDeclarationItemFavouritesRequest request)
+        public GetCdsDeclarationItemFavouritesResponse GetCdsDeclarationItemFavourites(GetCdsDeclarationItemFavouritesRequest request)
         {
             Logger.Debug(x => x.Message("A request has been received to Get CDS Declaration Item Favourites for AccountId: [{0}].", request.AccountIdentifier.EntityId));
             var domain = EntityIdentifierDtoMapper.ToDomain(request.AccountIdentifier, m_DomainEntitiesProvider);
