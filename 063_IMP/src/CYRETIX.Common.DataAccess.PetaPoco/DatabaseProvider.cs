@@ -30,6 +30,12 @@ namespace CYRETIX.Common.DataAccess.PetaPoco
 
     public static class DatabaseExtensions
     {
+        /// <summary>Opens the database of another named connection string of the program's config file (e.g. the data warehouse's).</summary>
+        public static IDatabase GetDatabase(this IDatabaseProvider databaseProvider, string connectionStringName)
+        {
+            return new Database(connectionStringName);
+        }
+
         /// <summary>
         /// Opens the database's connection (so that it enlists in the ambient transaction scope, if any) and keeps it for
         /// every command until the returned object is disposed.

@@ -102,43 +102,13 @@ namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco
 
                     db.Fetch<CdsDeclarationInformationPoco, CdsFinalSupplementaryDeclarationDetailsPoco, CdsDeclarationInformationPoco>((declaration, declarationSupplement) =>
                                            {
-                                               if (declarationSupplement == null)
+                                               var data = new CdsDeclarationInformationData();
+                                               data.InjectFrom(declaration);
+                                               if (declarationSupplement != null && declarationSupplement.CdsFinalSupplementaryDeclarationDetailsId != Guid.Empty)
                                                {
-                                                   declarationSupplement = new CdsFinalSupplementaryDeclarationDetailsPoco();
+                                                   data.FinalSupplementaryDeclarationDetails = (ICdsFinalSupplementaryDeclarationDetailsData)new CdsFinalSupplementaryDeclarationDetailsData().InjectFrom(declarationSupplement);
                                                }
-                                               dataList.Add(new CdsDeclarationInformationData
-                                                                {
-                                                                    CdsDeclarationId = declaration.DeclarationId.GetValueOrDefault(),
-                                                                    CdsLrn = declaration.DeclarationReference,
-                                                                    CdsMrn1 = declaration.Mrn1,
-                                                                    CdsMrn2 = declaration.Mrn2,
-                                                                    CdsMrn3 = declaration.Mrn3,
-                                                                    AssociatedExportMrn = declaration.AssociatedExportsMrn,
-                                                                    AssociatedExportLrn = declaration.AssociatedExportsLrn,
-                                                                    ExportCdsDeclarationId = declaration.AssociatedExportDeclarationId,
-                                                                    CdsEorIdentity = declaration.ConsigneeTraderIdentity,
-                                                                    CdsEoriDescription = declaration.ConsigneeTraderDescription,
-                                                                    TotalExportWeight = declaration.TotalGrossWeight,
-                                                                    TotalItemValue = declaration.TotalItemValue,
-                                                                    AuthorisedEoriIdentity = declaration.AuthorisedEoriIdentity,
-                                                                    AuthorisedEoriDescription = declaration.AuthorisedEoriDescription,
-                                                                    CdsStatusTypeDescription = declaration.DeclarationStatusTypeCode,
-                                                                    CdsUploadStatus = declaration.UploadStatus,
-                                                                    CdsSubmissionStatusId = declaration.CdsSubmissionStatusId.GetValueOrDefault(),
-                                                                    CdsSubmissionStatusDescription = declaration.CdsSubmissionStatusDescription,
-                                                                    CdsSubmissionStatusCode = declaration.CdsSubmissionStatusCode,
-                                                                    ClearanceRequestDateTime = declaration.ClearanceRequestDateTime,
-                                                                    DischargeDateTime = declaration.DischargeTimestamp,
-                                                                    CustomsApproval = declaration.CustomsApproval,
-                                                                    TraderReference = declaration.TraderReferenceNumber,
-                                                                    ProcedureCode = declaration.ProcedureCode,
-                                                                    DeclarationTypeId = declaration.DeclarationTypeId.GetValueOrDefault(),
-                                                                    CdsFinalSupplementaryDeclarationDetailsId = declarationSupplement.CdsFinalSupplementaryDeclarationDetailsId,
-                                                                    QuantityRemaining = declarationSupplement.QuantityRemaining,
-                                                                    GrossWeightRemaining = declarationSupplement.GrossMassRemaining,
-                                                                    ControlResult = declaration.ControlResult,
-                                                                    Pieces = declaration.TotalItems
-                                                                });
+                                               dataList.Add(data);
                                                return declaration;
                                            },
                         sqlQuery);

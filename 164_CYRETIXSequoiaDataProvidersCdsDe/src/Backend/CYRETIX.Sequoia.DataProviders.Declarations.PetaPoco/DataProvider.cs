@@ -1,7 +1,6 @@
 using CYRETIX.Common.DataAccess.PetaPoco;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
-using CYRETIX.Sequoia.Common.Query.Parser;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.Pocos;
@@ -188,9 +187,9 @@ namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco
 
                     return returnVal.Select(poco => (ICdsDocumentMetaDataData)new CdsDocumentMetaDataData
                     {
-                        DocumentName = poco.DocumentName,
-                        DocumentType = poco.DocumentType,
-                        ModifiedOn = poco.ModifiedOn
+                        CdsDocumentUploadId = poco.CdsDocumentUploadId, DeclarationId = poco.DeclarationId, DocumentId = poco.DocumentId,
+                        Filename = poco.FileName, FileType = poco.FileType, Status = poco.Status, StatusDate = poco.StatusDate,
+                        UploadReference = poco.UploadReference, UploadFilename = poco.UploadFileName
                     }).ToList();
                 }
             }

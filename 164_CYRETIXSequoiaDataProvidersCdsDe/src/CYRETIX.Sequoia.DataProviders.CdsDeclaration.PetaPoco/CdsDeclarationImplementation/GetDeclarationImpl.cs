@@ -5,7 +5,6 @@ using System.Reflection;
 using CYRETIX.Common.DataAccess.PetaPoco;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.Common.Query.Extensions;
 using CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.Pocos;
 using Newtonsoft.Json;
 

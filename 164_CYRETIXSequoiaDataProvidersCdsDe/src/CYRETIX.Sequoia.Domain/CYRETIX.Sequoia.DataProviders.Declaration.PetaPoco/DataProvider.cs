@@ -6,7 +6,6 @@ using CYRETIX.Sequoia.CdsDeclarationService.Model;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.Pocos;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.Maps;
 using PetaPoco;
 using Omu.ValueInjecter;
 using AutoMapper;

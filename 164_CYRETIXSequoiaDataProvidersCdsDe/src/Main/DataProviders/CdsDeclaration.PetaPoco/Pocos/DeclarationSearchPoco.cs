@@ -2,7 +2,7 @@ namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.Pocos
 {
     using System;
     using System.Collections.Generic;
-    using PetaPoco;
+    using global::PetaPoco;
     using System.Reflection;
 
     [TableName("[Declaration].[DeclarationSearch]")]

@@ -1,7 +1,7 @@
 namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.Pocos
 {
     using System;
-    using PetaPoco;
+    using global::PetaPoco;
 
     [TableName("[Cds].[CdsDeclarationDataElement]")]
     [PrimaryKey("DeclarationDataElementID", autoIncrement = false)]

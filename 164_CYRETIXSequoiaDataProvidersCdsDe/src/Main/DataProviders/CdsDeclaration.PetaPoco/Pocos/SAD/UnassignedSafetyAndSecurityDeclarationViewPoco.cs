@@ -1,7 +1,7 @@
 namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.Pocos
 {
     using System;
-    using PetaPoco;
+    using global::PetaPoco;
 
     [TableName("[Job].[UnassignedSafetyAndSecurityDeclarationView]")]
     [PrimaryKey("PrimaryKey", autoIncrement = false)]

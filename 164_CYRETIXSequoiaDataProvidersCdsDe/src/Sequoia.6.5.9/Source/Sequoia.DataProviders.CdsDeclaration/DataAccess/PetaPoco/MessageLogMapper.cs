@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Contracts.Model;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.CdsMessage;

@@ -6,7 +6,6 @@ using PetaPoco;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Query;
-using CYRETIX.Sequoia.Common.Query.WhereCondition;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.CdsDeclarationImplementation;
