@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Domain.Entities;
@@ -20,7 +20,10 @@ namespace CYRETIX.Sequoia.Mpe.Common.Communication
         public enum SendAction
         {
             Send,
-            CacheForSendingLater
+            CacheForSendingLater,
+            // The names that the QUANEBEX MPE (200) queues its notifications under; its updaters send them all at the end.
+            Publish = CacheForSendingLater,
+            Created = CacheForSendingLater
         }
 
         public void PublishToRecipient(string eventName, string recipient, object contentToSend, SendAction sendAction)
@@ -117,7 +120,7 @@ namespace CYRETIX.Sequoia.Mpe.Common.Communication
             public string Recipient { get; set; }
         }
 
-        public void PublishToMulticast(string eventName, object contentToSend, SendAction sendAction)
+        public void PublishToMulticast(string eventName, object contentToSend, SendAction sendAction = SendAction.CacheForSendingLater)
         {
             PublishToRecipient(eventName, "multicast", contentToSend, sendAction);
         }

@@ -2,7 +2,7 @@ using System;
 using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 using CYRETIX.Sequoia.Common.Domain.Entities.Common;
 using CYRETIX.Sequoia.Common.Domain.Reports;
-using SequoiaEntityDetail = CYRETIX.Sequoia.Service.Contracts.Entities.SequoiaEntityDetail;
+using SequoiaEntityDetail = CYRETIX.Sequoia.Mpe.Common.SequoiaEntityDetail;
 
 namespace CYRETIX.Sequoia.Mpe.Common.Proxies
 {

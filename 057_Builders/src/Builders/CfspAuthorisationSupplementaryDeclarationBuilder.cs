@@ -7,7 +7,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.CdsDeclarationBuilder;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Messaging.CdsDeclaration.Response;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CdsService;
 

@@ -304,7 +304,7 @@ namespace CYRETIX.Common
             return innerList;
         }
 
-        public static T BinaryDeserializeObject<T>(byte[] serializedType)
+        public static T BinaryDeserializeObject<T>(this byte[] serializedType)
         {
             if (serializedType == null)
             {
@@ -422,7 +422,7 @@ namespace CYRETIX.Common
             }
         }
 
-        public static object DeserializeObjectFrom64BitString(string str)
+        public static object DeserializeObjectFrom64BitString(this string str)
         {
             using (var stream = new MemoryStream(Convert.FromBase64String(str)))
             {

@@ -163,9 +163,9 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.FailOnErrorOrWarning,
-                ValidationMode = ValidationMode.Create,
-                ValidationType = ValidationType.AllValidations
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationErrors = stockRecord.Validate(validationContext).ToArray();
@@ -208,9 +208,9 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.FailOnErrorOrWarning,
-                ValidationMode = ValidationMode.Update,
-                ValidationType = ValidationType.AllValidations
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationErrors = stockRemoval.Validate(validationContext).ToArray();

@@ -11,7 +11,6 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
     using CYRETIX.Sequoia.Common.Domain;
     using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
     using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Misc;
     using CYRETIX.Sequoia.Common.Domain.Events;
     using CYRETIX.Sequoia.Common.Domain.Factories;
     using CYRETIX.Sequoia.DataProvider.Contracts;
@@ -33,7 +32,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
 
     public partial class CustomsWarehousingService : ICustomsWarehousingService
     {
-        public GetSiteResponse GetSite(GetSiteRequest request)
+        public GetSiteResponse GetWarehouseSite(GetSiteRequest request)
         {
             var sites = WarehouseConfigurationServiceClient.GetAllSitesForAuthorisation(request.WarehouseAuthorisationCode);
             var response = new GetSiteResponse();
@@ -105,7 +104,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
             };
         }
 
-        public DeleteStockHeaderResponse DeleteStockHeader(DeleteStockHeaderRequest request)
+        public DeleteStockHeaderResponse DeleteStockRecord(DeleteStockHeaderRequest request)
         {
             Logger.Info(x => x.Message("Processing request to delete StockHeader with ID [{0}]", request.StockRecordId));
 

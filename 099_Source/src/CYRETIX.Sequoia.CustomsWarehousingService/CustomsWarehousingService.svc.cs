@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Security;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.CustomsWarehousingService.BusinessLogic;
-using CYRETIX.Sequoia.CustomsWarehousingService.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.ServiceContracts;
@@ -60,73 +58,46 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
 
         #region Implementation of ICustomsWarehousingService
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetRemovalsAssociatedToDeclarationResponse GetRemovalsAssociatedToDeclaration(GetRemovalsAssociatedToDeclarationRequest request)
-        {
-            return BusinessLogicFactory.CreateGetRemovalsAssociatedToDeclarationLogic().Execute(request);
-        }
+        // GetRemovalsAssociatedToDeclaration: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public FinaliseRemovalsAssociatedToDeclarationResponse FinaliseRemovalsAssociatedToDeclaration(FinaliseRemovalsAssociatedToDeclarationRequest request)
-        {
-            return BusinessLogicFactory.CreateFinaliseRemovalsAssociatedToDeclarationsLogic().Execute(request);
-        }
+        // FinaliseRemovalsAssociatedToDeclaration: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UnlinkRemovalsFromDeclarationResponse UnlinkRemovalsFromDeclaration(UnlinkRemovalsFromDeclarationRequest request)
-        {
-            return BusinessLogicFactory.CreateUnlinkRemovalsFromDeclarationLogic().Execute(request);
-        }
+        // UnlinkRemovalsFromDeclaration: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetDutyVatLiabilityReportResponse GetDutyVatLiabilityReport(GetDutyVatLiabilityReportRequest request)
-        {
-            return BusinessLogicFactory.CreateGetDutyVatLiabilityReportLogic().Execute(request);
-        }
+        // GetDutyVatLiabilityReport: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetAuditReportResponse GetAuditReport(GetAuditReportRequest request)
-        {
-            return BusinessLogicFactory.CreateGetAuditReportLogic(BusinessLogicFactory.CreateGetDutyVatLiabilityReportLogic()).Execute(request);
-        }
+        // GetAuditReport: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public CreateDutyPaidStockRecordResponse CreateDutyPaidStockRecord(CreateDutyPaidStockRecordRequest request)
-        {
-            return BusinessLogicFactory.CreateCreateDutyPaidStockRecordLogic().Execute(request);
-        }
+        // CreateDutyPaidStockRecord: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public MiroLorangeOwnerEventResponse MiroLorangeOwnerEvent(MiroLorangeOwnerEventRequest request)
         {
-            var logic = BusinessLogicFactory.CreateMiroLorangeOwnerEventLogic();
-            return logic.Execute(request);
+            return HandleMiroLorangeOwnerEvent(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public LinkFsdToReportedStockRemovalsResponse LinkFsdToReportedStockRemovals(LinkFsdToReportedStockRemovalsRequest request)
         {
-            return BusinessLogicFactory.CreateLinkFsdToReportedStockRemovalsLogic().Execute(request);
+            return HandleLinkFsdToReportedStockRemovals(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetStockRemovalReportItemsResponse GetStockRemovalReportItems(GetStockRemovalReportItemsRequest request)
         {
-            return BusinessLogicFactory.CreateGetStockRemovalReportItemsLogic().Execute(request);
+            return HandleGetStockRemovalReportItems(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public ImportExternalRemovalDataResponse ImportExternalRemovalData(System.IO.Stream fileStream)
         {
-            return
-                BusinessLogicFactory.CreateStockRecordImportLogic()
-                    .Execute(new ImportExternalRemovalDataRequest(fileStream));
+            return HandleImportExternalRemovalData(fileStream);
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetCreationDateOfExternalRemovalDataResponse GetCreationDateOfExternalRemovalData(GetCreationDateOfExternalRemovalDataRequest request)
         {
-            return BusinessLogicFactory.CreateGetCreationDateOfExternalRemovalLogic().Execute(request);
+            return HandleGetCreationDateOfExternalRemovalData(request);
         }
 
         #endregion

@@ -28,12 +28,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
     /// </summary>
     public partial class CustomsWarehousingService : ICustomsWarehousingService
     {
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetStockRecordItemResponse GetStockRecordItem(GetStockRecordItemRequest request)
-        {
-            this.EnsureReadCredential();
-            return new GetStockRecordItemImpl(m_CustomsWarehousingDataProvider, m_DomainEntitiesProvider).GetStockRecordItem(request);
-        }
+        // GetStockRecordItem: built from CustomsWarehousingService/CustomsWarehousingService.cs
 
         public GenerateRemovalDeclarationsResponse GenerateRemovalDeclarations(GenerateRemovalDeclarationsRequest request)
         {
@@ -50,19 +45,9 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
                        };
         }
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public CreateStockAdjustmentResponse CreateStockAdjustment(CreateStockAdjustmentRequest request)
-        {
-            this.EnsureReadCredential();
-            return new CreateStockAdjustmentImpl(m_CustomsWarehousingDataProvider, m_DomainEntitiesProvider).CreateStockAdjustment(request);
-        }
+        // CreateStockAdjustment: built from CustomsWarehousingService/CustomsWarehousingService.cs
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetStockEventResponse GetStockEvent(GetStockEventRequest request)
-        {
-            this.EnsureReadCredential();
-            return new GetStockEventImpl(m_CustomsWarehousingDataProvider, m_DomainEntitiesProvider).GetStockEvent(request);
-        }
+        // GetStockEvent: built from CustomsWarehousingService/CustomsWarehousingService.cs
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public FindStockRemovalsResponse FindStockRemovals(FindStockRemovalsRequest request)
@@ -102,25 +87,10 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
             return response;
         }
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public DeleteRemovalResponse DeleteRemoval(DeleteRemovalRequest request)
-        {
-            this.EnsureReadCredential();
-            return new DeleteRemovalImpl(m_CustomsWarehousingDataProvider, m_DomainEntitiesProvider).DeleteRemoval(request);
-        }
+        // DeleteRemoval: built from CustomsWarehousingService/CustomsWarehousingService.cs
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetStockRemovalResponse GetStockRemoval(GetStockRemovalRequest request)
-        {
-            this.EnsureReadCredential();
-            return new GetStockRemovalImpl(m_CustomsWarehousingDataProvider).GetStockRemoval(request);
-        }
+        // GetStockRemoval: built from CustomsWarehousingService/CustomsWarehousingService.cs
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UpdateStockRemovalResponse UpdateStockRemoval(UpdateStockRemovalRequest request)
-        {
-            this.EnsureReadCredential();
-            return new UpdateStockRemovalImpl(m_CustomsWarehousingDataProvider, m_DomainEntitiesProvider).UpdateStockRemoval(request);
-        }
+        // UpdateStockRemoval: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
     }
 }

@@ -6,21 +6,16 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl;
 using CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods;
 using CYRETIX.Sequoia.CustomsWarehousingService.Proxies;
-using CYRETIX.Sequoia.CustomsWarehousingService.Validation;
-using CYRETIX.Sequoia.CustomsWarehousingService.Validation.Validators;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.Server.Client.Lookup;
 using CYRETIX.Sequoia.Server.Client;
-using CYRETIX.Sequoia.Server.Client.Workflow.StockTransfer;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService;
@@ -32,7 +27,7 @@ using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using Microsoft.Practices.Unity;
 using Omu.ValueInjecter;
-using OperationResult = CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts.OperationResult;
+using ICredential = CYRETIX.Sequoia.Common.Domain.Entities.Identity.ICredential;
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService
 {
@@ -67,9 +62,9 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
             // Now validate it
             IValidationContext validationContext = new ValidationContext
             {
-                ValidationType = ValidationType.OnDemand,
-                ValidationLevel = ValidationLevel.Entity,
-                ValidationMode = ValidationMode.AllErrors
+                ValidationType = ValidationType.Commit,
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel
             };
 
             Logger.Debug(x => x.Message("Validating record: [{0}] for everything prior to updating", stockRecordItem.Id));
@@ -226,5 +221,35 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
 
         #endregion
 
+        private GetExternalRemovalTranslatorNamesResponse GetExternalRemovalTranslatorNamesCore(GetExternalRemovalTranslatorNamesRequest request)
+        {
+            Logger.Debug(x => x.Message("Processing request to get External Removal Translator Names"));
+		
+                var translators = m_ExternalRemovalTranslatorProvider.GetRegisteredTranslators();
+                Logger.Debug(
+                                    x => x.Message("Process complete. Returning list of translators names."));
+                return new GetExternalRemovalTranslatorNamesResponse
+                       {
+                           TranslatorNames = translators?.ToList() ?? new List<string>()
+                       };
+        }
+
+
+        private class NextPartNumberMetaData
+        {
+            public bool HasPartNumberBeenReset { get; }
+            public string NextAssignableOutOfWarehousePartNumber { get; }
+
+            public NextPartNumberMetaData(bool hasPartNumberBeenReset, string nextAssignableOutOfWarehousePartNumber)
+            {
+                HasPartNumberBeenReset = hasPartNumberBeenReset;
+                NextAssignableOutOfWarehousePartNumber = nextAssignableOutOfWarehousePartNumber;
+            }
+        }
+        internal class UserCredential
+        {
+            public ICredential Credential { get; set; }
+            public string UserName { get; set; }
+        }
     }
 }

@@ -8,7 +8,6 @@ using CYRETIX.Common.ServiceStack;
 using CYRETIX.Common.Transactions;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.CustomsWarehousingService.Properties;
-using CYRETIX.Sequoia.CustomsWarehousingService.SendSecConnector;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Common.Domain.Entities.DeclarationBuilder;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
@@ -129,7 +128,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
                 {
                     stockRemovalDeclarationBuilderData.DeclarationType = outOfWarehouseDeclarationType;
 
-                    using (ITransaction scope = m_TransactionFactory.GetTransaction(TransactionType.Required))
+                    using (ITransaction scope = m_TransactionFactory.GetTransaction(TransactionType.Ambient))
                     {
                         ForwardBuilderDataToDeclarationBuilderService(stockRemovalDeclarationBuilderData, defaultBadgeId);
                         scope.Complete();
@@ -169,7 +168,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
                 Logger.Debug(x => x.Message("MMC Authorisation is configured to declare reovals to CDS. About to process removals and build / create CDS declarations from stock records"));
 
                 RemovalGroupToDeclarationCdsImpl removalGroupToDeclaration = new RemovalGroupToDeclarationCdsImpl(m_LookupService, m_CustomsWarehousingDataProvider, m_DomainEntitiesProvider, m_ServiceClientFactory);
-                using (ITransaction scope = m_TransactionFactory.GetTransaction(TransactionType.Required))
+                using (ITransaction scope = m_TransactionFactory.GetTransaction(TransactionType.Ambient))
                 {
                     removalGroupToDeclaration.ProcessOutOfWarehouseCdsDeclarations(stockRemovalDeclarationBuilderData, defaultBadgeId, authorisation);
                     scope.Complete();
@@ -323,7 +322,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
             }
             else
             {
-                m_CustomsWarehousingDataProvider.SetRemovalState(buildDeclarationResponse.AssociatedEntities.Select(x => x.Id).ToList(), StockRemovalState.DeclarationBuildSuccessfull);
+                m_CustomsWarehousingDataProvider.SetRemovalState(buildDeclarationResponse.AssociatedEntities.Select(x => x.Id).ToList(), StockRemovalState.Processed);
                 if (Settings.Default.AutomaticallySendOutOfWarehouseDeclaration)
                 {
                     IEntityIdentifier declarationEntityId = m_DomainEntitiesProvider.GetEntityIdentifierFromSequoiaEntity(createdDeclaration);

@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
 
             InitialiseInjectionContainer();
 
-            new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Generated);
+            new ValidationInitialiser(m_UnityContainer, ValidationRegistrationType.Server);
 
             Logger.Info("Starting Customs Warehousing Service...");
             StartService();

@@ -1,5 +1,5 @@
 using System;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Common.Domain.Entities.MessageLog;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.CodeLookup;

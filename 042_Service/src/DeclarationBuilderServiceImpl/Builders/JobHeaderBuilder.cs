@@ -20,10 +20,10 @@ using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.Shipment;
 using CYRETIX.Sequoia.Service.Common.Extensions;
 using CYRETIX.Sequoia.Service.Contracts.CrmService.Mappers;
-using Constants = CYRETIX.Sequoia.DeclarationBuilderService.Constants;
 
 namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImpl.Builders
 {
+    using Constants = CYRETIX.Sequoia.DeclarationBuilderService.Constants; // inside: DeclarationBuilderServiceImpl.Constants would hide it
     public class JobHeaderBuilder : IDeclarationBuilder, IDeclarationBuildup
     {
         private readonly IServiceClientFactory m_ServiceClientFactory;

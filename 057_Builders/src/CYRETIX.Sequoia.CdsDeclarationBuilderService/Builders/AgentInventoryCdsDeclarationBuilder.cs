@@ -21,6 +21,7 @@ using CYRETIX.Sequoia.Server.Client.AgentInventoryService;
 using CYRETIX.Sequoia.Server.Client.QuanebexService;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.JobService;
+using ChiefAirportCodeHelper = CYRETIX.Sequoia.BusinessObjectModel.ChiefAirportCodeHelper;
 
 namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.Builders
 {

@@ -65,12 +65,12 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
 			//we can not know which removal to assign to declaration id
 
 			if ( cpcCode.IsImport )
-				if (stockRemovalData.RemovalState == StockRemovalState.ClearedCustoms.ToId() ||
-					stockRemovalData.RemovalState == StockRemovalState.Removed.ToId())
+				if (stockRemovalData.RemovalState == StockRemovalState.Finalised.ToId() ||
+					stockRemovalData.RemovalState == StockRemovalState.Finalised.ToId())
 				{
 					//if there is no declaration assigned we know that the declaration is not assigned
 					if ( !stockRemovalData.DeclarationId.HasValue )
-						stockRemovalData.RemovalState = StockRemovalState.Submitted.ToId();
+						stockRemovalData.RemovalState = StockRemovalState.AwaitingExportDetails.ToId();
 				}
 
 			m_CustomsWarehousingDataProvider.UpdateStockRemoval( stockRemovalData );

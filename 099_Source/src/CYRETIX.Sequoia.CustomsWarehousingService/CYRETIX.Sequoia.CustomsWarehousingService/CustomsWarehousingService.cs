@@ -5,36 +5,27 @@ using System.Linq.Expressions;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Transactions;
-using CYRETIX.Common.AopPatterns.EntityIdentifierTranslationMethods;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.Authority;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
-using CYRETIX.Sequoia.Common.Domain.Entities.Documents;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
-using CYRETIX.Sequoia.Common.Domain.Entities.Search;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.CustomsWarehousingService.Proxies;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.DataProvider.Contracts.Query;
-using CYRETIX.Sequoia.DataProvider.Contracts.Query.ListDataBuilder;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts.Migration;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events;
-using CYRETIX.Sequoia.Service.Contracts.Events.MessageFormats;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.ListService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.ListService.ServiceContracts;
 using CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods;
-using CYRETIX.Sequoia.Common.Domain.Entities.Declarations;
-using CYRETIX.Common.Domain.Communication.QueryModel;
+using CYRETIX.Sequoia.Common.AopPatterns;
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService
 {

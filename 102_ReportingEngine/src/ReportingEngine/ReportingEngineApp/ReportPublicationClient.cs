@@ -1,5 +1,5 @@
 using System;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Reporting.Common;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
 using CYRETIX.Common.Logging;

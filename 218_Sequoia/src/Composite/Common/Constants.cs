@@ -30,7 +30,30 @@ namespace CYRETIX.Sequoia.Gateways.Mcp.Common.Constants
         PreparingToSendResponse,
         ResponseMessageSent,
         AboutToSendBatchAcknowledgement,
-        BatchAcknowledgementSent
+        BatchAcknowledgementSent,
+        // the states the MCP gateway (040) reports
+        SettingsValidation,
+        RetrieveMessages,
+        RetrieveMessagesCompleted,
+        RetrieveMessagesFailedSoapException,
+        RetrieveMessagesFailedWebException,
+        CheckingMailboxForMessagesFailed,
+        AcknowledgeBatch,
+        AcknowledgeBatchCompleted,
+        SendingResponseViaMsmq,
+        SendingResponseViaMsmqCompleted,
+        SendingResponseViaMsmqFailed,
+        SendingResponseGetListeningQueueErrorFaulted,
+        PreparingResponse,
+        PreparingToSendResponseToMcp,
+        SendingResponseToMcp,
+        SentResponseToMcpWithoutError,
+        SendingResponseToOrchestrationEngine,
+        SendingResponseToOrchestrationEngineErrorFaulted,
+        SentResponseToOrchestrationEngineWithoutError,
+        InvalidGatewayConfigurationSettings,
+        InvalidMcpResponseError,
+        CommsCycleError
     }
 
     internal static class MetricConstants

@@ -1,5 +1,6 @@
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Constants;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
 using CYRETIX.Sequoia.Common.Domain.Events;
@@ -12,7 +13,6 @@ using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Server.Client.IcsDeclarationService;
-using CYRETIX.Sequoia.Common.Domain.Notifications;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
 using System.Reflection;
 

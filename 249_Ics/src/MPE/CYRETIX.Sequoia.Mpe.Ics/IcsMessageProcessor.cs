@@ -5,12 +5,9 @@ using System.Reflection;
 using System.ServiceModel;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
-using CYRETIX.Sequoia.Client.Service.Contracts.IcsDeclarationService.DataContracts.Response;
-using CYRETIX.Sequoia.Client.Service.Contracts.IcsDeclarationService.ServiceContracts;
 using CYRETIX.Sequoia.Common.Domain.Constants;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
-using CYRETIX.Sequoia.Common.Domain.Entities.MessageLog.Dto;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
@@ -448,9 +445,9 @@ namespace CYRETIX.Sequoia.Mpe.Ics
         {
             ValidationContext validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.All,
-                ValidationMode  = ValidationMode.Send,
-                ValidationType  = ValidationType.Complete
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode  = ValidationMode.UpToSpecifiedLevel,
+                ValidationType  = ValidationType.Commit
             };
 
             IList<IValidationError> validationResult = additionalInformation.Validate(validationContext).ToList();

@@ -39,5 +39,8 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 		/// Manually initiated test message to check connectivity
 		/// </summary>
 		ConnectionStatus = 6,
+
+		// the names the MPE (243, 249) sets and routes on
+		Outbound = Request, SuccessfulRequest = RequestSuccess, ConnectionStatusNotification = ConnectionStatus, FireAndForgetRequest = NotificationRequest,
 	}
 }

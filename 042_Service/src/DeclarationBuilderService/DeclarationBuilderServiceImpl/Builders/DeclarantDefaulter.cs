@@ -5,7 +5,6 @@ using System.Reflection;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogic.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
 using CYRETIX.Sequoia.Common.Domain.Entities.DeclarationBuilder;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Logging.Extensions;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
@@ -145,7 +144,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
         /// </summary>
         /// <param name="request">The request.</param>
         /// <returns></returns>
-        private GetProductCodesResponse HandleGetProductCodes(GetProductCodesRequest request)
+        public GetProductCodesResponse GetProductCodes(GetProductCodesRequest request)
         {
             Logger.Debug(x => x.Message("Processing request to get stock item product codes for depositor Id [{0}] and site id [{1}]", request.Depositor.EntityId, request.Site.EntityId));
             var productCodes = m_CustomsWarehousingDataProvider.GetProductCodes(request.Depositor.EntityId, request.Site.EntityId);

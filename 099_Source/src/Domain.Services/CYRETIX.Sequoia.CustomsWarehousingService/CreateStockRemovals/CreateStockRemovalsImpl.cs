@@ -150,9 +150,9 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CreateStockRemovals
             //Create Validation Context to perform validation
             IValidationContext validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Internal,
-                ValidationMode = ValidationMode.FineGrainedEntityTypes,
-                ValidationType = ValidationType.Reactive
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationErrors = removalToCreate.Validate(validationContext).ToArray();

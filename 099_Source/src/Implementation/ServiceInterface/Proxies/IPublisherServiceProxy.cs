@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Service.Contracts.Publisher.DataContract;
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService.Proxies
 {

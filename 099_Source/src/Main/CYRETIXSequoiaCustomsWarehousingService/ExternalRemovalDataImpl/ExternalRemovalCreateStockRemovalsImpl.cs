@@ -119,9 +119,9 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.ExternalRemovalDataImpl
             Logger.Debug(x => x.Message("Performing Validation on the created removal prior to inserting to database"));
             var validationContext = new ValidationContext()
                                         {
-                                            ValidationLevel = ValidationLevel.Warning,
-                                            ValidationMode = ValidationMode.OnlyFailures,
-                                            ValidationType = ValidationType.Standard,
+                                            ValidationLevel = ValidationLevel.Error,
+                                            ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                            ValidationType = ValidationType.Commit,
                                         };
             var validationErrors = removalToCreate.Validate(validationContext).ToArray();
             var retrievedValidationErrorsForRemovalAssociatedToThisStockItem = new List<string>();

@@ -7,7 +7,6 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Validation.Whitelists;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Enums;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Mappers;
@@ -68,7 +67,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
             Logger.Debug(x => x.Message("clearing removal state for removal [{0}]", recordToDelete.Id));
             var stockRemoval = GetStockRemovalForDeletion(recordToDelete.Id);
             // Clear stock removal state to allow alteration
-            m_CustomsWarehousingDataProvider.SetRemovalState(new List<Guid> { stockRemoval.StockRemovalId }, StockRemovalState.StateClear);
+            m_CustomsWarehousingDataProvider.SetRemovalState(new List<Guid> { stockRemoval.StockRemovalId }, StockRemovalState.NotProcessed);
             Logger.Debug(x => x.Message("Getting stock item [{0}]", stockRemoval.StockItemId));
             var stockItemData = m_CustomsWarehousingDataProvider.GetStockItemById(stockRemoval.StockItemId);
             Logger.Debug(x => x.Message("Adjusting stock item [{0}] to incorporate stock from removal", stockRemoval.StockItemId));
@@ -131,7 +130,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
             var stockRemoval = m_CustomsWarehousingDataProvider.GetStockRemoval(stockRemovalId);
 
             // Throw a fault unless the stock removal state allows deletion.
-            var validStatesToDelete = new[] { StockRemovalState.StateSubmitted.ToId(), StockRemovalState.StateFinal.ToId(), StockRemovalState.StateAccepted.ToId(), StockRemovalState.StateAmendSubmit.ToId(), StockRemovalState.StateWaitDecision.ToId() };
+            var validStatesToDelete = new[] { StockRemovalState.AwaitingExportDetails.ToId(), StockRemovalState.Finalised.ToId(), StockRemovalState.Processed.ToId(), StockRemovalState.NotProcessed.ToId(), StockRemovalState.Processing.ToId() };
             if (!validStatesToDelete.Contains(stockRemoval.RemovalState))
             {
                 throw new FaultException<StockRemovalStatePreventingDeletingFault>(new StockRemovalStatePreventingDeletingFault { RemovalStateId = stockRemoval.RemovalState, StockRemovalId = stockRemovalId }, string.Format("Cannot delete Stock Removal [{0}] which is in Removal State [{1}]", stockRemovalId, stockRemoval.RemovalState.ToStockRemovalState()));

@@ -19,7 +19,7 @@ using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Mappers;
 using Omu.ValueInjecter;
-using StockEventData = CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl.Model.StockEventData;
+using StockEventData = CYRETIX.Sequoia.CustomsWarehousingService.StockEventData;
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl
 {
@@ -133,9 +133,9 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
         {
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.RecordLevel,
-                ValidationMode = ValidationMode.AddRecord,
-                ValidationType = ValidationType.Internal
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             Logger.Debug(x => x.Message("Validating record: [{0}] for everything prior to updating stock item for item number {0}", stockRecordItem.ItemNumber));

@@ -2,15 +2,10 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
-using CYRETIX.Sequoia.Common.Domain.Entities.Declarations;
-using CYRETIX.Sequoia.Common.Domain.Entities.EntityLinking;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Entities.Workflow;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Logging;
-using CYRETIX.Sequoia.Common.Domain.Operations;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.CustomsWarehousingService.Proxies;
@@ -26,7 +21,6 @@ using CYRETIX.Sequoia.Server.Client.WorksheetService;
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using Condition = CYRETIX.Sequoia.Common.Domain.Entities.Worksheet.Condition;
 
 using IUniqueIdentifier = CYRETIX.Sequoia.Common.Domain.Entities.IUniqueIdentifier;
 
@@ -167,12 +161,12 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
             if(stockHeader == null)
             {
                 Logger.Debug(x=> x.Message("Stock header record not found..."));
-                CreateOliStockDeclaration(importDeclaration, intoWarehouseSummary);
+                CreateStockHeaderForOfflineImportDeclaration(importDeclaration, intoWarehouseSummary);
             }
             else
             {
                 Logger.Debug(x=> x.Message("Stock header record found..."));
-                UpdateOliStockDeclaration(importDeclaration, intoWarehouseSummary, stockHeader);
+                UpdateStockHeaderForOfflineImportDeclaration(importDeclaration, intoWarehouseSummary, stockHeader);
             }
         }
     }

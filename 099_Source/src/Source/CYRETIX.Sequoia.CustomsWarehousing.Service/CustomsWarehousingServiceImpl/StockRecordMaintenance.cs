@@ -2,38 +2,27 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common;
-using CYRETIX.Common.Domain.Services;
 using CYRETIX.Common.Extensions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl.Model;
 using CYRETIX.Sequoia.CustomsWarehousingService.Proxies;
-using CYRETIX.Sequoia.CustomsWarehousingService.Utilities;
 using CYRETIX.Sequoia.Client.Service.Contracts;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
-using CYRETIX.Sequoia.Common.Domain.Entities.Jobs;
-using CYRETIX.Sequoia.Common.Domain.Enums.CustomsWarehousing;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Models;
-using CYRETIX.Sequoia.Common.Expressions;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Server.Client.DeclarationService;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Server.Client.CrmService;
-using CYRETIX.Sequoia.Server.Client.IdentityService;
-using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousing.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousing.Dto;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.IdentityService.DataContracts;
 using CYRETIX.Sequoia.Server.Client.CdsService;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.Dto;
@@ -113,8 +102,8 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
             IEntityIdentifier currentDeclarationJobEntityIdentifier;
             try
             {
-                currentDeclarationJobEntityIdentifier = m_EntityLinkingServiceClient.GetJobLinkedToDeclaration(
-                    m_DomainEntitiesProvider.MakeEntityIdentifier<IDeclaration>(declaration.Id));
+                currentDeclarationJobEntityIdentifier = m_EntityLinkingServiceClient.GetJobHeaderIdentifierLinkedToDeclaration(
+                    m_DomainEntitiesProvider.MakeEntityIdentifier<IDeclarationHeader>(declaration.Id));
             }
             catch (Exception ex)
             {

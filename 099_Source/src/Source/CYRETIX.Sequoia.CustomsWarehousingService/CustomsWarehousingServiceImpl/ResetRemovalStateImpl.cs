@@ -4,7 +4,6 @@ using System.ServiceModel;
 
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Common;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Enums;
@@ -52,16 +51,16 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
                         new FaultReason("A removal cannot be reset when it is already linked to a declaration"));
                 }
             }
-            else if (!new Guid[]{StockRemovalStateExtensions.ToId(StockRemovalState.Cancelled), StockRemovalStateExtensions.ToId(StockRemovalState.Reconciled)}.Contains(removal.RemovalState))
+            else if (!new Guid[]{StockRemovalStateExtensions.ToId(StockRemovalState.Deleted), StockRemovalStateExtensions.ToId(StockRemovalState.Finalised)}.Contains(removal.RemovalState))
             {
                 Logger.Warn(x => x.Message("Current removal state prevents resetting of removal state to 'Not Processed' for removal ID {0}", removalIdentifier.Id));
                 throw new FaultException<RemovalStateDoesNotAllowResetFault>(new RemovalStateDoesNotAllowResetFault(), new FaultReason("Current removal state prevents resetting of removal state to 'Not Processed'"));
             }
             Logger.Debug("Updating removal state to 'Not Processed'");
-            m_DataProvider.SetRemovalState(new[]{removalIdentifier.Id}.ToList(), StockRemovalState.None);
+            m_DataProvider.SetRemovalState(new[]{removalIdentifier.Id}.ToList(), StockRemovalState.NotProcessed);
             
             Logger.Debug("Converting removal data to a DTO");
-            removal.RemovalState = StockRemovalState.None.ToId();
+            removal.RemovalState = StockRemovalState.NotProcessed.ToId();
             return removal.ToDto(m_DomainEntitiesProvider, m_LookupService);
         }
 

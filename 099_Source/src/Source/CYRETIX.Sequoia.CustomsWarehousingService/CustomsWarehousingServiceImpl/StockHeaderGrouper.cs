@@ -11,9 +11,6 @@ using CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.Validation;
-using CYRETIX.Sequoia.Service.Shared.Validation;
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl
 {

@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods
             var lookupEntity = m_LookupService.GetSingleLookup<T>("[Id] = '{0}'", entityIdentifier);
             if (lookupEntity != null)
             {
-                return (TReturnType)(object)lookupEntity.GetDtoFromDomain();
+                return (TReturnType)DomainToDtoConverter.GetDtoFromDomain(lookupEntity);
             }
             return default(TReturnType);
         }

@@ -2,7 +2,6 @@ using System;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Entities.Party;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl.Model;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;

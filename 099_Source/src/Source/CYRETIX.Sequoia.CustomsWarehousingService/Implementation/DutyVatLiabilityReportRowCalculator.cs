@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.ClientServer.Common.ContractHelpers;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsTariff;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;

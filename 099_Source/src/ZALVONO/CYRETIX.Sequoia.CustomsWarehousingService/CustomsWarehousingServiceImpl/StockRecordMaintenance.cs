@@ -251,7 +251,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
     private Guid LookupTaxRate(string code)
     {
       Logger.Debug(x => x.Message("Looking for VAT Rate [{0}]", code));
-      ITaxRateLookup taxRateLookup = m_LookupServerService.GetVatRateByCode(code);
+      IVatRateLookup taxRateLookup = m_LookupServerService.GetVatRateByCode(code);
       return taxRateLookup.Id;
     }
 

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
 using CYRETIX.Sequoia.Common.Domain.Factories;

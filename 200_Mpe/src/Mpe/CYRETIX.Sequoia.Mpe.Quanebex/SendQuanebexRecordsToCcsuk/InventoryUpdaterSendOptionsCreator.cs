@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.Mpe.Quanebex.SendQuanebexRecordsToCcsuk {
 
             var sendInformation = new EdiMessageSendInformation(
                 new EdiMessagePartyInformation(EdiMessages.CodeLookup.CodeType.Carrier, context.SenderCode),
-                new EdiMessagePartyInformation(EdiMessages.CodeLookup.CodeType.CommunitySystemProvider, "COMMDB"),
+                new EdiMessagePartyInformation(EdiMessages.CodeLookup.CodeType.Ccsuk, "COMMDB"),
                 MessageSender.SendAction.Auto);
 
             return new EdiMessageSendOptions(descriptionCcsukHgv, sendInformation);

@@ -46,7 +46,7 @@ namespace CYRETIX.Sequoia.Mpe.Ics.MessageHandlers
 
             String localReferenceNumber = messagePayload.GetMetaDataValue("LocalReferenceNumber");
             String httpStatusCode = messagePayload.GetMetaDataValue("HttpStatusCode");
-            IcsDeclarationStatus status = IcsDeclarationStatus.CommunicationErrorSubmittingCancellation;
+            int status = IcsDeclarationStatus.CommunicationErrorSubmittingCancellation;
 
             if (!String.IsNullOrEmpty(httpStatusCode))
             {

@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Reports;
 
-using CYRETIX.Sequoia.EdiMessages.Infrastructure;
 
 using CYRETIX.Sequoia.Mpe.Common.Constants;
 

@@ -15,7 +15,7 @@ using CYRETIX.Sequoia.Server.Client.CrmService;
 
 namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImpl.Builders
 {
-    [ModifierOperation(ModifierOperationType.Decorate, typeof(DeclarationBuilderServiceServiceImpl), "HandleRequest")]
+    [ModifierOperation(ModifierOperationType.Decorate, typeof(DeclarationBuilderService), "HandleRequest")]
     public class DeclarantSubDivisionDefaulter : IDeclarationBuilder, IDeclarationBuildup
     {
         private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);

@@ -7,7 +7,7 @@ using CYRETIX.Sequoia.Common.AopPatterns.Modifier;
 
 namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImpl.Builders
 {
-    [ModifierOperation(ModifierOperationType.Decorate, typeof(DeclarationBuilderServiceServiceImpl), "HandleRequest")]
+    [ModifierOperation(ModifierOperationType.Decorate, typeof(DeclarationBuilderService), "HandleRequest")]
     public class DeclarationBadgeBuilder: IDeclarationBuilder , IDeclarationBuildup
     {
         private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);

@@ -20,7 +20,6 @@ using CYRETIX.Sequoia.DataProvider.Contracts.Enums;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Interface;
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl
 {
@@ -67,7 +66,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
 
         private void EnqueueStockRemovals()
         {
-            var stockRemovals = m_CustomsWarehousingDataProvider.GetAllRemovalsInState(StockRemovalState.Queued).ToList();
+            var stockRemovals = m_CustomsWarehousingDataProvider.GetAllRemovalsInState(StockRemovalState.NotProcessed).ToList();
 
             if (!stockRemovals.Any()) { return; }
 
@@ -129,7 +128,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
             if (!outOfWarehouseBadgeId.HasValue)
             {
                 Logger.Error(x => x.Message("No default out of warehouse badge has been set."));
-                UpdateAssociatedRemovalsState(request, StockRemovalState.Skipped,
+                UpdateAssociatedRemovalsState(request, StockRemovalState.ConfigurationError,
                     new List<string> { "Default Badge for OutOfWarehouse Declarations not set" });
                 return;
 
@@ -148,12 +147,12 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
             catch (StockRemovalGroupingException ex)
             {
                 Logger.Error(x => x.Message("A StockRemovalGroupingException occurred.").Exception(ex));
-                UpdateAssociatedRemovalsState(request, StockRemovalState.Error, new List<string> { Resources.StockRemovalProcessorStockRemovalGroupingErrorMessage });
+                UpdateAssociatedRemovalsState(request, StockRemovalState.GroupingError, new List<string> { Resources.StockRemovalProcessorStockRemovalGroupingErrorMessage });
             }
             catch (Exception ex)
             {
                 Logger.Error(x => x.Message("An error occured whilst trying to process AddToQueueRequest for StockHeaderID [{0}]", request.StockHeaderId).Exception(ex));
-                UpdateAssociatedRemovalsState(request, StockRemovalState.Failed,
+                UpdateAssociatedRemovalsState(request, StockRemovalState.DeclarationBuildError,
                     new List<string> { "See error log for further details" });
             }
 

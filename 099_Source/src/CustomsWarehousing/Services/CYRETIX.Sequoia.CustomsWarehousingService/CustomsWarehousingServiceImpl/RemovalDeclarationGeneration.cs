@@ -131,7 +131,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
                 {
                     Logger.Debug(x => x.Message("Fetching list of removals to process"));
 
-                    List<IStockRemovalToProcessData> removalsInState = m_CustomsWarehousingDataProvider.GetAllRemovalsInState(new[] { StockRemovalState.Pending, StockRemovalState.Error }).ToList();
+                    List<IStockRemovalToProcessData> removalsInState = m_CustomsWarehousingDataProvider.GetAllRemovalsInState(new[] { StockRemovalState.NotProcessed, StockRemovalState.GroupingError }).ToList();
 
 
                     Logger.Debug(x => x.Message(string.Format("Filtering list of removals to process from the {0} removals in the metadata", metaDataList.Count)));
@@ -176,7 +176,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
                 {
                     Logger.Debug(x => x.Message("Fetching list of removals to process"));
 
-                    removalsToProcess = m_CustomsWarehousingDataProvider.GetAllRemovalsInState(new[] { StockRemovalState.Pending, StockRemovalState.Error }).ToList();
+                    removalsToProcess = m_CustomsWarehousingDataProvider.GetAllRemovalsInState(new[] { StockRemovalState.NotProcessed, StockRemovalState.GroupingError }).ToList();
                     UpdateRemovalsToProcessingState(removalsToProcess);
 
                     transactionScope.Complete();

@@ -6,7 +6,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
-using CYRETIX.Sequoia.Service.Contracts.Enum;
 using Omu.ValueInjecter;
 using DT = CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Common;

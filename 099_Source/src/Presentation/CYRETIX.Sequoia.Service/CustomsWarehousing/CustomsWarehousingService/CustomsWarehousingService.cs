@@ -21,7 +21,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
 {
     public partial class CustomsWarehousingService : ICustomsWarehousingService
     {
-        private GetExternalRemovalDataResponse GetExternalRemovalData(GetExternalRemovalDataRequest request)
+        public GetExternalRemovalDataResponse GetExternalRemovalData(GetExternalRemovalDataRequest request)
         {
             Logger.Debug(x => x.Message(string.Format("Processing request to get previously imported removal data assigned to External Removal Header ID [{0}]", request.ExternalRemovalDataHeaderIdentifier.EntityId)));
 
@@ -33,10 +33,10 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
             };
         }
 
-        private SaveExternalRemovalDataResponse SaveExternalRemovalData(SaveExternalRemovalDataRequest request)
+        public SaveExternalRemovalDataResponse SaveExternalRemovalData(SaveExternalRemovalDataRequest request)
         {
             Logger.Debug(x => x.Message(string.Format("Processing reques to save External Removal Data for Header ID [{0}]", request.ExternalRemovalHeader.ExternalRemovalHeaderId)));
-            var externalRemovalHeader = new ExternalRemovalDataImpl(m_CustomsWarehousingDataProvider, m_Credential, m_LookupService).SaveExternalRemovalData(ExternalRemovalHeaderDtoMapper.ToDomain(request.ExternalRemovalHeader, m_DomainEntitiesProvider));
+            var externalRemovalHeader = new CustomsWarehousingServiceImpl.ExternalRemovalDataImpl(m_CustomsWarehousingDataProvider, m_Credential, m_LookupService).SaveExternalRemovalData(ExternalRemovalHeaderDtoMapper.ToDomain(request.ExternalRemovalHeader, m_DomainEntitiesProvider));
 
             return new SaveExternalRemovalDataResponse()
                        {
@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
                        };
         }
 
-        private GetNextDeclarationUcrPartForNonChiefStockDeclarationResponse GetNextDeclarationUcrPartForNonChiefStockDeclaration(GetNextDeclarationUcrPartForNonChiefStockDeclarationRequest request)
+        public GetNextDeclarationUcrPartForNonChiefStockDeclarationResponse GetNextDeclarationUcrPartForNonChiefStockDeclaration(GetNextDeclarationUcrPartForNonChiefStockDeclarationRequest request)
         {
             string declarationUcrOfInterest = request.DeclarationUcr;
             Logger.Debug(x => x.Message("Processing request to GetNextDeclarationUcrPartForNonChiefStockDeclaration for DUCR: [{0}]", declarationUcrOfInterest));
@@ -110,7 +110,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
 
         }
 
-        private GetWarehouseAuthorisationConfigurationResponse GetWarehouseAuthorisationConfiguration(GetWarehouseAuthorisationConfigurationRequest request)
+        public GetWarehouseAuthorisationConfigurationResponse GetWarehouseAuthorisationConfiguration(GetWarehouseAuthorisationConfigurationRequest request)
         {
             Logger.Debug(x => x.Message("Processing request to get warehouse authorisation for authorisation code: [{0}]. Invoking warehouse configuration service", request.AuthorisationCode));
             var authorisation = WarehouseConfigurationServiceClient.GetAuthorisation(request.AuthorisationCode);

@@ -5,30 +5,17 @@ using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
 using System.Transactions;
+using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Query;
-using CYRETIX.Common.Utilities;
 using CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods;
 using CYRETIX.Sequoia.CustomsWarehousingService.Proxies;
 using CYRETIX.Sequoia.Common.AopPatterns;
-using CYRETIX.Sequoia.Common.AopPatterns.WorkerThreadPool;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogic;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogic.Opera;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogic.Security;
 using CYRETIX.Sequoia.Common.Domain.Constants;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse.StockMovement;
-using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse.StockRecord;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
-using CYRETIX.Sequoia.Common.Domain.Entities.WarehouseReporting;
-using CYRETIX.Sequoia.Common.Domain.Validation.Rules.CustomsWarehousing;
-using CYRETIX.Sequoia.Common.Domain.Validation.Validators.CustomsWarehouse;
-using CYRETIX.Sequoia.Common.Domain.Validation.Validators.CustomsWarehousing;
-using CYRETIX.Sequoia.Common.Query.Criterion;
-using CYRETIX.Sequoia.Common.Query.QueryOptions;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
@@ -44,19 +31,12 @@ using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.ConfigurationService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto;
-using CYRETIX.Sequoia.Service.Contracts.ExternalRemovalService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.ExternalRemovalService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.ExternalRemovalService.Model.Data;
 using CYRETIX.Sequoia.Service.Contracts.Events;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.ListService.Dto;
-using CYRETIX.Sequoia.Service.Contracts.SecurityService.Dto;
-using CYRETIX.Sequoia.Service.Contracts.SecurityService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.WarehouseReportingService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Mappers;
-using CYRETIX.Sequoia.CustomsWarehousingService.Mappers;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.ConfigurationService;
 
@@ -83,13 +63,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
             }
         }
 
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetRemovalsAssociatedToCdsDeclarationResponse GetRemovalsAssociatedToCdsDeclaration(
-            GetRemovalsAssociatedToCdsDeclarationRequest request)
-        {
-            return GetRemovalsAssociatedToCdsDeclarationAspects.All(request);
-        }
+        // GetRemovalsAssociatedToCdsDeclaration: built from CYRETIX.Sequoia.CustomsWarehousingService/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
 
         private NextPartNumberMetaData GetNextPartNumber(string currentPartNumber)
         {
@@ -112,7 +86,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetExternalRemovalTranslatorNamesResponse GetExternalRemovalTranslatorNames(GetExternalRemovalTranslatorNamesRequest request)
         {
-            return GetExternalRemovalTranslatorNamesAspects.All(request);
+            return GetExternalRemovalTranslatorNamesCore(request);
         }
 
         private void ClearRedundantItemLevelValuesInAuditReportRows(IList<IAuditReportData> auditReportDataList)
@@ -226,7 +200,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
         #endregion
 
         [OperationBehavior(TransactionScopeRequired = true)]
-        private MaintainStockRecordResponse MaintainStockRecord(MaintainStockRecordRequest request)
+        public MaintainStockRecordResponse MaintainStockRecord(MaintainStockRecordRequest request)
         {
             Logger.Debug(x => x.Message("Recieved request to maintain stock record"));
 
@@ -240,7 +214,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
-        private GetStockHeaderResponse GetStockHeader(GetStockHeaderRequest request)
+        public GetStockHeaderResponse GetStockHeader(GetStockHeaderRequest request)
         {
             var response = new GetStockHeaderResponse();
             var stockHeaderData = m_CustomsWarehousingDataProvider.GetStockHeader(request.StockHeaderId);
@@ -252,7 +226,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
         }
 
         [OperationBehavior(TransactionScopeRequired = false)]
-        private GetAllSitesForWarehouseAuthorisationResponse GetAllSitesForWarehouseAuthorisation(GetAllSitesForWarehouseAuthorisationRequest request)
+        public GetAllSitesForWarehouseAuthorisationResponse GetAllSitesForWarehouseAuthorisation(GetAllSitesForWarehouseAuthorisationRequest request)
         {
             var authorisation = WarehouseConfigurationServiceClient.GetAllSitesForAuthorisation(request.WarehouseAuthorisationCode);
             return new GetAllSitesForWarehouseAuthorisationResponse { Sites = (authorisation == null) ? new List<Service.Contracts.ConfigurationService.Dto.CustomsWarehouseSiteDto> () : authorisation.Select (site => CustomsWarehouseSiteDtoMapper.ToDto(site)).ToList () };

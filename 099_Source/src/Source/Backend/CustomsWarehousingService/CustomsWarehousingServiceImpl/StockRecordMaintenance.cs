@@ -1,23 +1,14 @@
 using System;
 using System.Diagnostics;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Common.AopPatterns.CustomExceptions;
-using CYRETIX.Sequoia.Common.AopPatterns.DebugExecutionTime;
-using CYRETIX.Sequoia.Common.AopPatterns.ExceptionHandling;
-using CYRETIX.Sequoia.Common.AopPatterns.MethodTransactions;
-using CYRETIX.Sequoia.Common.AopPatterns.RetryPolicy;
-using CYRETIX.Sequoia.Common.AopPatterns.TransientExceptionLogging;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Services;
 using CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl.Model;
-using CYRETIX.Sequoia.CustomsWarehousingService.ExceptionHandling;
 using CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods;
-using CYRETIX.Sequoia.ExternalRemovalData.Translators.Builder;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Server.Client.ConfigurationService;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
@@ -25,6 +16,7 @@ using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Server.Client.CrmService;
 using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
+using CYRETIX.Sequoia.CustomsWarehousingService.ImplementationAspects;
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl
 {
@@ -110,21 +102,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
             m_CustomsWarehousingDataProvider.StoreNextDeclarationUcrPartToUseForOutOfWarehouseDeclaration(intoWarehouseDucr, newDeclarationUcrPart);
         }
 
-        [MaintainStockRecordPostTransactionDebugExecutionTime, MaintainStockRecordExceptionHandling, MaintainStockRecordTransientOperationLogging, MaintainStockRecordCustomExceptionHandling, MaintainStockRecordRetryLogicTransientExceptionHandling, MaintainStockRecordTransaction]
-        private void CreateOliStockDeclaration(IOfflineImportDeclaration offlineImportDeclaration, IIntoWarehouseSummary intoWarehouseSummary)
-        {
-            #region Passing Context
-            PassAlongDeclarationDataFromOliDeclarationToIntoWarehouseSummary();
-            #endregion
-            
-            IStockHeaderData existingStockHeaderData = FetchStockHeader(offlineImportDeclaration, intoWarehouseSummary);
-            if (existingStockHeaderData == null)
-            {
-                return;
-            }
-            Logger.Debug(x => x.Message("Found existing stock header [{0}]", existingStockHeaderData.Id));
-            UpdateOliStockDeclaration(offlineImportDeclaration, intoWarehouseSummary, existingStockHeaderData);
-        }
+        // CreateOliStockDeclaration: built from CustomsWarehousingService/CustomsWarehousingServiceImpl/StockRecordMaintenance.cs (CreateStockHeaderForOfflineImportDeclaration)
 
         private void UpdateAuthorisationFromSummary(IStockHeaderData stockHeaderToUpdate, IIntoWarehouseSummary intoWarehouseSummary)
         {
@@ -132,15 +110,6 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
             stockHeaderToUpdate.WarehouseAuthorisationId = matchingAuthorisation.Id;
         }
 
-        [MaintainOfflineImportDeclarationPostTransactionDebugExecutionTime, MaintainStockRecordExceptionHandling, MaintainStockRecordTransientOperationLogging, MaintainStockRecordCustomExceptionHandling, MaintainStockRecordRetryLogicTransientExceptionHandling, MaintainStockRecordTransaction]
-        private void UpdateOliStockDeclaration(IOfflineImportDeclaration offlineImportDeclaration, IIntoWarehouseSummary intoWarehouseSummary, IStockHeaderData stockHeader)
-        {
-            #region Passing Context
-            DefaultOliDeclarationFromIntoWarehouseSummaryDataIfNotSet(offlineImportDeclaration, intoWarehouseSummary);
-            StockHeaderIdToEarlierIntoWarehouseSummaryExternalIdPassingContext contextPassing = new StockHeaderIdToEarlierIntoWarehouseSummaryExternalIdPassingContext(offlineImportDeclaration, stockHeader.StockHeaderId);
-            #endregion
-
-            UpdateOfflineImportDeclaration(offlineImportDeclaration, intoWarehouseSummary);
-        }
+        // UpdateOliStockDeclaration: built from CustomsWarehousingService/CustomsWarehousingServiceImpl/StockRecordMaintenance.cs (UpdateStockHeaderForOfflineImportDeclaration)
     }
 }

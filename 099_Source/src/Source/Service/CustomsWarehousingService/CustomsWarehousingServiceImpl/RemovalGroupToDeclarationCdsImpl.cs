@@ -196,7 +196,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
 
         private IEnumerable<IValidationError> ValidateDomainObject(ICdsDeclaration builtCdsDeclaration)
         {
-            var validationContext = new ValidationContext {ValidationLevel = ValidationLevel.Soft, ValidationMode = ValidationMode.Strict, ValidationType = ValidationType.Structural};
+            var validationContext = new ValidationContext {ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit};
             return builtCdsDeclaration.Validate(validationContext).ToArray();
         }
 
@@ -265,7 +265,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
                  Logger.Debug(fluentLoggingMessage=>fluentLoggingMessage.Message("Invoking Dataprovider to Link CDS declaration item to stock removals for declaration matching LRN: [{0}] and for CDS declaration item matching ItemID:[{1}]",savedCdsDeclaration.LocalReferenceNumber,declarationItem.Id));
 
                 m_CustomsWarehousingDataProvider.LinkCdsDeclarationItemToStockRemovals(savedCdsDeclaration.Id, declarationItem.Id, stockRemovalDeclarationContext.AssociatedRemovalIds
-                   , responseContextBuildErrors.Any() ? StockRemovalState.DeclarationBuildError : StockRemovalState.Complete,
+                   , responseContextBuildErrors.Any() ? StockRemovalState.DeclarationBuildError : StockRemovalState.Processed,
                    responseContextBuildErrors.Any() ? string.Join(", ", responseContextBuildErrors) : null, m_UserId);
             }
         }

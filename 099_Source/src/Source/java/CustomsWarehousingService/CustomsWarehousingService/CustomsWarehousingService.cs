@@ -20,7 +20,6 @@ using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.UserService;
-using CYRETIX.Sequoia.Service.Common.Validation;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto;
@@ -30,7 +29,6 @@ using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
 using System.Transactions;
 using CYRETIX.Sequoia.Common.AopPatterns;
-using CYRETIX.Sequoia.Common.AopPatterns.Domain;
 #endregion
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService
@@ -49,7 +47,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
             var stockItems = m_CustomsWarehousingDataProvider.GetAvailableStockItems(request.ProductCode, request.Depositor.EntityId,
                                                                                      request.Site.EntityId);
             var mapper = new StockRecordItemDataMapper(m_LookupServerService, m_LookupService, m_CustomsWarehousingDataProvider, m_ServiceClientFactory, m_DomainEntitiesProvider);
-            return new GetAvailableStockItemsResponse() { StockItems = stockItems?.Select((stockRecordItemData) => stockRecordItemData.ToDto(mapper)).ToList() ?? new List<StockRecordItemDto>() }; 
+            return new GetAvailableStockItemsResponse() { StockItems = stockItems?.Select((stockRecordItemData) => mapper.MapToStockRecordItemDto(stockRecordItemData)).ToList() ?? new List<StockRecordItemDto>() }; 
         }
 
         [ValidateMethodArgumentsAttribute(HttpRequestRequired = true, RequestResponseLogging = true)]

@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods
 					stockRemovalData.RemovalState = StockRemovalState.Finalised.ToId();
 				}
 				else
-					stockRemovalData.RemovalState = StockRemovalState.SubmittedToCustoms.ToId();
+					stockRemovalData.RemovalState = StockRemovalState.AwaitingExportDetails.ToId();
 			}
 			else
 			{

@@ -4,7 +4,6 @@ namespace CYRETIX.Sequoia.Mpe.Quanebex.SendQuanebexRecordsToCcsuk
     using System.Reflection;
 
     using CYRETIX.Common.Logging;
-    using CYRETIX.Sequoia.Client.Service.Contracts.Tasks;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
     using CYRETIX.Sequoia.Common.Domain.Entities.Identity;

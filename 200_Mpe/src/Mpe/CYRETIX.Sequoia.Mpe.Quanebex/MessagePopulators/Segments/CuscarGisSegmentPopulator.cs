@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Common.Domain.BusinessRules;
 using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar;

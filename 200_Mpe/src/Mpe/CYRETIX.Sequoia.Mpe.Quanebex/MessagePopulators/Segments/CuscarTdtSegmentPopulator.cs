@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.Mpe.Quanebex.MessagePopulators.Segments
             if (ConsignmentIsPreArrival(quanebexInventory))
                 return;
 
-            segment.ArrivalDate = EdiMessageDateTimeConverter.DateTimeToEdi(quanebexInventory.FlightDate, DateTimeFormat.DateAndTimeToMinutes);
+            segment.ArrivalDate = EdiMessageDateTimeConverter.DateTimeToEdi(quanebexInventory.FlightDate, DateTimeFormat.YearMonthDayHourMinute);
         }
 
         private static bool ConsignmentIsPreArrival(IQuanebexInventory quanebexInventory)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.MessageLog;
@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.Mpe.Common.Messages
             Check.ArgumentNotNull(ediMessageToSend, "ediMessageToSend");
             Check.ArgumentNotNullString(gatewayName, "gatewayName");
             Check.ArgumentNotNull(messageLogContext, "messageLogContext");
-            if (codeType == CodeType.Undefined) throw new ArgumentException("codeType");
+            if (codeType == CodeType.None) throw new ArgumentException("codeType");
 
             Logger.Debug("building message content from IEdiMessage object");
             string messageToSend = ediMessageToSend.MessageBuild();
@@ -319,7 +319,9 @@ namespace CYRETIX.Sequoia.Mpe.Common.Messages
 
         public enum SendAction{
             Send,
-            CacheForSendingLater
+            CacheForSendingLater,
+            // The name that the QUANEBEX MPE (200) queues its messages under; its updater sends them all at the end.
+            Auto = CacheForSendingLater
         }
 
         #endregion

@@ -13,11 +13,7 @@ using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Server.Client.CustomsTariffService;
 using CYRETIX.Sequoia.Service.Contracts.CustomsTariffService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CustomsTariffService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.CustomsWarehouseService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts.BusinessObject;
-using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts.BusinessObject.DeclarationData;
-using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts.BusinessObject.SummaryDeclaration;
 using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImpl.BuildFromCustomsWarehouseStock.DeclarationBuilders

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
     using System.Linq;
 
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.CustomsTariff;
@@ -86,7 +86,7 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
 
         internal static IList<string> GetBuildErrors(this IDictionary<string, object> context, IGbDeclarationItem declarationItem)
         {
-            return GetBuildErrors(context, declarationItem.Parent);
+            return GetBuildErrors(context, (IGbDeclaration)declarationItem.Parent);
         }
 
         internal static DeclarationItemsSummary GetDeclarationItemsSummary(this IDictionary<string, object> context, IGbDeclaration declaration)
@@ -107,7 +107,7 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
 
         internal static DeclarationItemsSummary GetDeclarationItemsSummary(this IDictionary<string, object> context, IGbDeclarationItem declarationItem)
         {
-            return GetDeclarationItemsSummary(context, declarationItem.Parent);
+            return GetDeclarationItemsSummary(context, (IGbDeclaration)declarationItem.Parent);
         }
 
         internal static void SetCommodityMeasures(
@@ -302,20 +302,20 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
             IGbDeclarationItem declarationItem,
             Guid taxlineId)
         {
-            var contextKey = string.Format("DUTYFREETAXLINE_{0}_{1}_ITEM:_{2}", declarationItem.Parent.DeclarationUcr, declarationItem.Parent.DeclarationUcrPartNumber, declarationItem.ItemNumber);
+            var contextKey = string.Format("DUTYFREETAXLINE_{0}_{1}_ITEM:_{2}", ((IGbDeclaration)declarationItem.Parent).DeclarationUcr, ((IGbDeclaration)declarationItem.Parent).DeclarationUcrPartNumber, declarationItem.ItemNumber);
             context.Add(contextKey, taxlineId);
         }
 
         internal static Guid GetTaxlineThatDoesNotRequireMop(this IDictionary<string, object> context, IGbDeclarationItem declarationItem)
         {
-            var contextKey = string.Format("DUTYFREETAXLINE_{0}_{1}_ITEM:_{2}", declarationItem.Parent.DeclarationUcr, declarationItem.Parent.DeclarationUcrPartNumber, declarationItem.ItemNumber);
+            var contextKey = string.Format("DUTYFREETAXLINE_{0}_{1}_ITEM:_{2}", ((IGbDeclaration)declarationItem.Parent).DeclarationUcr, ((IGbDeclaration)declarationItem.Parent).DeclarationUcrPartNumber, declarationItem.ItemNumber);
             var taxlineId = context.SafeGetValue(contextKey) as Guid?;
             return taxlineId == null ? Guid.Empty : taxlineId.Value;
         }
 
         internal static IList<IGbDeclarationAiStatement> GetHeaderAiStatements(this IDictionary<string, object> context, IGbDeclarationItem declarationItem)
         {
-            return GetHeaderAiStatements(context, declarationItem.Parent);
+            return GetHeaderAiStatements(context, (IGbDeclaration)declarationItem.Parent);
         }
 
         internal static IList<IGbDeclarationAiStatement> GetHeaderAiStatements(this IDictionary<string, object> context, IGbDeclaration declaration)
@@ -334,7 +334,7 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
 
         internal static IList<IGbDeclarationDocument> GetHeaderDocuments(this IDictionary<string, object> context, IGbDeclarationItem declarationItem)
         {
-            return GetHeaderDocuments(context, declarationItem.Parent);
+            return GetHeaderDocuments(context, (IGbDeclaration)declarationItem.Parent);
         }
 
         internal static IList<IGbDeclarationDocument> GetHeaderDocuments(this IDictionary<string, object> context, IGbDeclaration declaration)

@@ -171,7 +171,7 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
                 return item;
             }
 
-            item = m_ServiceClientFactory.GetServiceClient<DeclarationService.IDeclarationServiceClient>().GetCpcDetails(declarationItem.CustomsProcedureCode, m_DomainEntitiesProvider);
+            item = m_ServiceClientFactory.GetServiceClient<Server.Client.DeclarationService.IDeclarationServiceClient>().GetCpcDetails(declarationItem.CustomsProcedureCode, m_DomainEntitiesProvider);
             context.SetCpcDetail(item);
             return item;
         }

@@ -6,9 +6,8 @@ using CYRETIX.Sequoia.Common.Domain.Entities.DeclarationBuilder;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Validation.Rules.AgentInventory;
-using CYRETIX.Sequoia.DeclarationBuilderService.AopAspects.DeclarationBuilder;
 using CYRETIX.Sequoia.DeclarationBuilderService.Constants;
+using JobType = CYRETIX.Sequoia.DeclarationBuilderService.Constants.JobType; // 020 (BusinessObjectModel) has a JobType too
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.DeclarationService;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;

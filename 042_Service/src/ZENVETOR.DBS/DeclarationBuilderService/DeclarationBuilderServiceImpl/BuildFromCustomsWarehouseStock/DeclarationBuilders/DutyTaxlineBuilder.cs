@@ -159,7 +159,7 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
             if (measureToUse.MeasurePreferenceCorrelation.CpcMeasureGroup.Code == "DS"
                 && measureToUse.MeasurePreferenceCorrelation.CpcMeasureType.Code == "001")
             {
-                ICpcDetails cpcDetailsTodeterminebdpkd = DeclarationServiceClient.GetCpcDetails(declarationItem.CustomsProcedureCode, m_DomainEntitiesProvider);
+                ICpcDetail cpcDetailsTodeterminebdpkd = DeclarationServiceClient.GetCpcDetails(declarationItem.CustomsProcedureCode, m_DomainEntitiesProvider);
                 if (cpcDetailsTodeterminebdpkd.CpcMeasures.Where(cpcMeasure => cpcMeasure.CpcMeasureGroup.Code == measureToUse.CommodityMeasure.MeasureGroupCode).Any(cpcMeasure => cpcMeasure.PotentialDutyRequired))
                 {
                     Guid taxlineId = BuildPdyDutyTaxline(declarationItem, taxType);

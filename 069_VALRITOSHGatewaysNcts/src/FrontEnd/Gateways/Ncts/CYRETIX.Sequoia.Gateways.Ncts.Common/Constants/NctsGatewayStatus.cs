@@ -27,5 +27,16 @@ namespace CYRETIX.Sequoia.Gateways.Ncts.Common.Constants
         ResponseMessageSent,
         AboutToSendBatchAcknowledgement,
         BatchAcknowledgementSent,
+        // the states the NCTS gateway's TransmitProcess (036) reports
+        PreparedToSendMessageToNCTS,
+        SetupCredentialsForNCTS,
+        SendingMessageToNcts,
+        MessageSentToNcts,
+        SoapException,
+        Error,
+        ConfigurationInvalid,
+        MSMQError,
+        PreparedToSentErrorMessageResponseViaMSMQ,
+        ErrorResponseMessageSentViaMSMQ,
     }
 }

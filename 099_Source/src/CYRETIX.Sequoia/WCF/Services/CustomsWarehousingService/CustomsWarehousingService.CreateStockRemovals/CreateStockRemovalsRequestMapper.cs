@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.CustomsWarehousingService.CreateStockRemovals.Contracts;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;

@@ -8,6 +8,16 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand
         Server,
 
         /// <summary>
+        /// The name the CDS declaration builder service host (057) uses for <see cref="Server"/>
+        /// </summary>
+        Network = Server,
+
+        /// <summary>
+        /// The name the declaration builder service host (042) uses for <see cref="Server"/>
+        /// </summary>
+        Use = Server,
+
+        /// <summary>
         /// Validation rules of this type will only run on the client
         /// </summary>
         Client,

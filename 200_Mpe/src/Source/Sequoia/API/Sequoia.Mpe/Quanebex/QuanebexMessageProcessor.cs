@@ -9,11 +9,9 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.EdiMessages.Converters;
 using CYRETIX.Sequoia.EdiMessages.Populators;
 using CYRETIX.Sequoia.Mpe.Common;
 using CYRETIX.Sequoia.Mpe.Common.Proxies;
-using CYRETIX.Sequoia.Mpe.Quanebex.SendArrivalNotification;
 using CYRETIX.Sequoia.Mpe.Quanebex.SendQuanebexRecordsToCcsuk;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Contracts.QuanebexService.DataContracts;
@@ -88,7 +86,7 @@ namespace CYRETIX.Sequoia.Mpe.Quanebex
 		private void TransactionallyUpdateCentralInventory(ICredential credential, IQuanebexServiceProxy client, Guid inventoryId)
 		{
             Logger.Debug(x => x.Message("Invoking Transaction Factory to get a new transaction"));
-            using (ITransaction transaction = new TransactionFactory().GetTransaction(TransactionType.SplitTransaction))
+            using (ITransaction transaction = new TransactionFactory().GetTransaction(TransactionType.RequiresNew))
             {
 
                 Logger.Debug(x => x.Message("Started new transaction"));

@@ -11,8 +11,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Query;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Client.Service.Contracts.DataServices;
-using CYRETIX.Sequoia.Common.Domain.Services;
 
 namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.Builders.SubBuilders
 {

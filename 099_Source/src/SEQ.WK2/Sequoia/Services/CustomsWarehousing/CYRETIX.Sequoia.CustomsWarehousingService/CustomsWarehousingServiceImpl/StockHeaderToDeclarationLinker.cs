@@ -15,6 +15,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
     using Common.Domain.Entities.Lookup;
     using ExtensionMethods;
     using Omu.ValueInjecter;
+    using Guard = CYRETIX.Common.Guard;
     using Server.Client.CrmService;
     using Service.Contracts.CrmService.DataContracts;
     using Service.Contracts.CrmService.Mappers;

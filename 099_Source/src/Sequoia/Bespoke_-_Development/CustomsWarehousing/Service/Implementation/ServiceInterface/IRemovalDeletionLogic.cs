@@ -3,7 +3,6 @@ using System;
 namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl
 {
     using CYRETIX.Sequoia.Common.Domain.Events;
-    using CYRETIX.Sequoia.Common.Domains.Request;
     using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
 
     public interface IRemovalDeletionLogic

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
-using CYRETIX.Sequoia.Common.Domains.Request;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Common.Domain.Queries.CustomsWarehouse;
 
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Common.Domain.Queries.CustomsWarehouse;
 
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImpl

@@ -2,7 +2,6 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
 {
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
-    using CYRETIX.Sequoia.Common.Domains.Request;
     using System;
 
     /// <summary>

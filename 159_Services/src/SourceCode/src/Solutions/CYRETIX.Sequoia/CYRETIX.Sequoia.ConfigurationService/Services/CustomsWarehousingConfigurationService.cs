@@ -298,9 +298,9 @@ namespace CYRETIX.Sequoia.ConfigurationService.Services
         {
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.SelfAndNestedEntities,
-                ValidationMode = ValidationMode.EntireGraph,
-                ValidationType = ValidationType.Save
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             Logger.Debug(x => x.Message("Validating Warehouse Authorisation record [{0}]",
@@ -320,9 +320,9 @@ namespace CYRETIX.Sequoia.ConfigurationService.Services
         {
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.SelfAndNestedEntities,
-                ValidationMode = ValidationMode.EntireGraph,
-                ValidationType = ValidationType.Save
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             Logger.Debug(x => x.Message("Validating Warehouse Site record [{0}]",

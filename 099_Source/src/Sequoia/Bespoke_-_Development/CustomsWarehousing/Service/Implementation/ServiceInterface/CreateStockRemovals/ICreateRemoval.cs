@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Common.Domain.Attributes;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService.CreateStockRemovals

@@ -1,18 +1,13 @@
-using CYRETIX.Sequoia.Common.Domain.Attributes;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Query;
-using CYRETIX.Sequoia.Common.ServiceStack;
 using CYRETIX.Sequoia.DataProvider.Contracts.Enums;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
 using System;
 using System.Collections.Generic;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Common.Domain.Queries.CustomsWarehouse;
-using CYRETIX.Sequoia.Common.Domains.Request;
-using AddRemovalRequest = CYRETIX.Sequoia.Common.Domain.Queries.CustomsWarehouse.AddRemovalRequest;
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService.CreateStockRemovals
 {

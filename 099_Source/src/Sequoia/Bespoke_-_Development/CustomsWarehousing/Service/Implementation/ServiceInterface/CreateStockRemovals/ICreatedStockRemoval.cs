@@ -1,11 +1,8 @@
-using CYRETIX.Sequoia.Common.Domain.Attributes;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Common.Domain.Queries.CustomsWarehouse;
-using CYRETIX.Sequoia.Common.Domains.Request;
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService.CreateStockRemovals
 {

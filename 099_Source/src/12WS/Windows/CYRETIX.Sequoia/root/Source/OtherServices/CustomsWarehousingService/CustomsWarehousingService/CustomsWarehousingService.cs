@@ -34,14 +34,12 @@ using CYRETIX.Sequoia.Common.Enums;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Mappers.Extensions;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.ExternalRemovalData.Translators.ExternalRemovalTranslatorFactory.Interfaces;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.CustomsWarehousingService.ExternalRemovalDataImpl;
 using CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods;
-using ExternalRemovalData = CYRETIX.Sequoia.Common.Domain.Entities.ExternalRemovalData;
 
 namespace CYRETIX.Sequoia.CustomsWarehousingService
 {
@@ -141,217 +139,12 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
             m_Credential = GetCredentialFromOperationContext( OperationContext.Current );
         }
 
-        [LicenceFeatureCheckerAttribute( LicenceModule.CustomsCloud )]
-        [FaultContract( typeof( LicenceFeatureUnavailableFault ) )]
-        [OperationBehavior( TransactionScopeRequired = true )]
-        public MaintainStockRecordResponse MaintainStockRecord( MaintainStockRecordRequest request )
-        {
-            var stockRecordDto = request.StockRecordDto;
-            var replayBadStock = request.ReplayBadStock;
-            var inputAllowed = request.InputAllowed;
-            var session = m_CustomsWarehousingDataProvider.GetSession();
-
-            using ( var scope = new CustomsWarehousingDataScope( session ) )
-            {
-                scope.AllowWritesAndDeletes();
-                var exception = AuditManager.GetManager().GetException();
-                CheckSitesForRemoval( stockRecordDto );
-
-                var resultStockRecordDto = m_StockRemovalProcessor.MaintainStockRecord( stockRecordDto, replayBadStock, inputAllowed );
-                var response = new MaintainStockRecordResponse();
-                response.StockRecord = resultStockRecordDto;
-                scope.SetCommitOnSuccess();
-                AuditManager.GetManager().RemoveRegisteredException( exception );
-                return response;
-            }
-        }
-
-        [LicenceFeatureCheckerAttribute( LicenceModule.CustomsCloud )]
-        [FaultContract( typeof( LicenceFeatureUnavailableFault ) )]
-        [OperationBehavior( TransactionScopeRequired = true )]
-        public GetStockHeaderResponse GetStockHeader( GetStockHeaderRequest request )
-        {
-            var stockNumber = request.StockNumber;
-            var fromShortCode = request.FromShortCode;
-            var session = m_CustomsWarehousingDataProvider.GetSession();
-
-            using ( var scope = new CustomsWarehousingDataScope( session ) )
-            {
-                scope.AllowReadsOnly();
-
-                var recordDto = GetStockRecordFromRepository( stockNumber, fromShortCode );
-
-                var response = new GetStockHeaderResponse();
-                response.StockRecordDto = recordDto;
-                return response;
-            }
-        }
-
-
-        [LicenceFeatureCheckerAttribute( LicenceModule.CustomsCloud )]
-        [FaultContract( typeof( LicenceFeatureUnavailableFault ) )]
-        [OperationBehavior( TransactionScopeRequired = true )]
-        public GetAllSitesForWarehouseAuthorisationResponse GetAllSitesForWarehouseAuthorisation( GetAllSitesForWarehouseAuthorisationRequest request )
-        {
-            var session = m_CustomsWarehousingDataProvider.GetSession();
-            using ( var scope = new CustomsWarehousingDataScope( session ) )
-            {
-                scope.AllowReadsOnly();
-                var sites = m_CustomsWarehousingDataProvider.GetAllSitesForAuthorisation();
-                var sitesDtos = sites.Select( SiteDtoMapper.ToDto );
-                var response = new GetAllSitesForWarehouseAuthorisationResponse();
-                foreach ( var dto in sitesDtos )
-                {
-                    response.SitesData.Add( dto );
-                }
-                return response;
-            }
-        }
-
-        [LicenceFeatureCheckerAttribute( LicenceModule.CustomsCloud )]
-        [FaultContract( typeof( LicenceFeatureUnavailableFault ) )]
-        [OperationBehavior( TransactionScopeRequired = true )]
-        public GetSiteResponse GetWarehouseSite( GetSiteRequest request )
-        {
-            var session = m_CustomsWarehousingDataProvider.GetSession();
-            using ( var scope = new CustomsWarehousingDataScope( session ) )
-            {
-                scope.AllowReadsOnly();
-                var site = m_CustomsWarehousingDataProvider.GetWarehouseSite( request.ServerAccountIdentifier , request.WarehouseReference);
-                var siteDto = SiteDtoMapper.ToDto( site );
-                var response = new GetSiteResponse();
-                response.SiteData = siteDto;
-                return response;
-            }
-        }
-
-        [LicenceFeatureCheckerAttribute( LicenceModule.CustomsCloud )]
-        [FaultContract( typeof( LicenceFeatureUnavailableFault ) )]
-        [OperationBehavior( TransactionScopeRequired = true )]
-        public GetStockRecordsResponse GetStockRecords( GetStockRecordsRequest request )
-        {
-            var session = m_CustomsWarehousingDataProvider.GetSession();
-            using ( var scope = new CustomsWarehousingDataScope( session ) )
-            {
-                scope.AllowReadsOnly();
-            
-                var stockRecords = m_CustomsWarehousingDataProvider.GetStockRecordsFromTo(request.DateFrom ,request.DateTo );
-                var response = new GetStockRecordsResponse();
-                if ( stockRecords == null || !stockRecords.Any() )
-                {
-                    return response;
-                }
-                StockHeaderDtoMapper.CopyStockHeadersToDtos( stockRecords, response.StockRecords );
-                return response;
-            }
-        }
-
-        [LicenceFeatureCheckerAttribute( LicenceModule.CustomsCloud )]
-        [FaultContract( typeof( LicenceFeatureUnavailableFault ) )]
-        [OperationBehavior( TransactionScopeRequired = true )]
-        public GetStockRecordResponse GetStockRecord( GetStockRecordRequest request)
-        {
-            var session = m_CustomsWarehousingDataProvider.GetSession();
-            using (var scope = new CustomsWarehousingDataScope(session))
-            {
-                scope.AllowReadsOnly();
-
-                var stockHeaderData = m_CustomsWarehousingDataProvider.GetStockHeader(1, null, request.StockNumber);
-                
-                if (stockHeaderData == null) return null;
-
-                var recordStockItems = m_CustomsWarehousingDataProvider.GetStockItems(stockHeaderData.SessionsResponsibilityNumber, stockHeaderData.StockNumber);
-
-                var stockRecord = StockHeaderDtoMapper.CopyStockHeaderToDto(stockHeaderData);
-                stockRecord.StockItems = StockItemDtoMapper.CopyStockItemsToDtos( recordStockItems );
-                var response = new GetStockRecordResponse()
-                {
-                    StockRecord = stockRecord
-                };
-                HandleAssociatedStockItems(recordStockItems, response);
-
-                HandleAssociatedStockDeclaration(stockHeaderData, response);
-
-                //Populating Event Histories
-                if (stockRecord.StockEventHistories == null)
-                {
-                    stockRecord.StockEventHistories = StockEventHistoryDtoMapper.FromSequoiaEntities(
-                        stockHeaderData.StockEventHistoriesData);
-                }
-                else
-                {
-                    if (stockRecord.StockEventHistories.Any() == false)
-                    {
-                        stockRecord.StockEventHistories = StockEventHistoryDtoMapper.FromSequoiaEntities(
-                                    stockHeaderData.StockEventHistoriesData);
-                    }
-                }
-
-
-                //Populating StockGoodem
-                if (stockRecord.StockGoods == null)
-                {
-                    stockRecord.StockGoods = StockGoodsDtoMapper.FromSequoiaEntities(
-                        stockHeaderData.StockGoodsData);
-                }
-                else
-                {
-                    if (stockRecord.StockGoods.Any() == false)
-                    {
-                        stockRecord.StockGoods = StockGoodsDtoMapper.FromSequoiaEntities(
-                                    stockHeaderData.StockGoodsData);
-                    }
-                }
-
-
-                //Fetch Associated Balance stock if any
-                if (stockHeaderData.AssociatedBalancingData != null)
-                {
-                    Logger.Debug( x => x.Message( "Populating Associated Balancing Stock record" ) );
-
-                    stockRecord.StockRecordAssociatedBalancing = StockRecordAssociatedBalancingDtoMapper.ToDto(stockHeaderData.AssociatedBalancingData.ToDomain(m_DomainEntitiesProvider, m_LookupService));
-                }
-                else
-                {
-                    Logger.Debug( x => x.Message( "The stock record matching stock number [{0}] contains no Associated Balancing Stock information", stockHeaderData.StockNumber ) );
-                }
-
-                //Fetch external removal translators
-                stockRecord.ExternalRemovalTranslatorDtos =
-                    m_ExternalRemovalTranslatorProvider.GetExternalRemovalTranslators( )
-                                                       .Select(
-                                                           ExternalRemovalTranslatorDtoMapper.MapExternalRemovalTranslatorToDto )
-                                                       .ToList( );
-
-                //Fetch associated external removal SDF data
-
-                var getSdfBlobQuery =
-                    new PropertiesQuery<Guid?>( ) { PropertyExpression = data => data.StockRecordRemovalsSdfBlobIdentifier };
-                stockRecord.StockRecordRemovalsSdfBlobIdentifier =
-                    m_CustomsWarehousingDataProvider.GetStockHeaderProperties( stockHeaderData.Identifier, getSdfBlobQuery ).First( );
-                stockRecord.ExternalRemovalBlobDatas = new List<ExternalRemovalBlobDataDto>( );
-
-                //Fetch warehouse account code based on server account identifier
-                var getServerAccountDecQuery = new PropertiesQuery<string>(  ) { PropertyExpression = data => data.ServerAccountDec };
-                var serverAccountDec = m_CustomsWarehousingDataProvider.GetServerAccountProperties( stockHeaderData.ServerAccountIdentifier, getServerAccountDecQuery ).FirstOrDefault(  );
-                if ( serverAccountDec != null )
-                    stockRecord.WarehouseAccountCode = serverAccountDec;
-
-                if ( stockRecord.StockRecordRemovalsSdfBlobIdentifier != null )
-                {
-                    var getExternalRemovalBlobDataQuery = new CollectionQuery<IExternalRemovalBlobData, Guid?>(  ) { CollectionTarget = data => data.ExternalRemovalBlobDatas, Selector = data => data.ExternalRemovalBlobIdentifier };
-                    IExternalRemovalBlobData externalRemovalBlobData;
-                    var blobsReadStatus = m_CustomsWarehousingDataProvider.GetExternalRemovalBlobData( stockRecord.StockRecordRemovalsSdfBlobIdentifier, getExternalRemovalBlobDataQuery, out externalRemovalBlobData );
-                    if ( blobsReadStatus == DataProvider.Contracts.ExternalRemovalBlobStatus.Found && externalRemovalBlobData != null )
-                        stockRecord.ExternalRemovalBlobDatas.Add( ExternalRemovalBlobDataDtoMapper.ToDto( externalRemovalBlobData ) );
-                }
-                
-
-                UserActionsMappers.ConvertEntityToDto(scope, stockHeaderData, stockRecord);
-
-                return response;
-            }
-        }
+        // MaintainStockRecord: built from Sequoia/Source/Service/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
+        // GetStockHeader: built from Sequoia/Source/Service/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
+        // GetAllSitesForWarehouseAuthorisation: built from Sequoia/Source/Service/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
+        // GetWarehouseSite: built from CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
+        // GetStockRecords: built from CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
+        // GetStockRecord: built from CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
 
         private void HandleAssociatedStockItems(IList<IStockItemData> recordStockItems, GetStockRecordResponse response)
         {

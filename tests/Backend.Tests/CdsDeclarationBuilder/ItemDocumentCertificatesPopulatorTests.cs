@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.CdsDeclarationBuilderService.BuildFromWarehouseStock;
+using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
+using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
+using CYRETIX.Sequoia.Common.Domain.Enum;
+using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace Backend.Tests.CdsDeclarationBuilder
+{
+    public class ItemDocumentCertificatesPopulatorTests
+    {
+        private class RemovalItem : IRemovalCdsDeclarationItem
+        {
+            public ICdsDeclarationItem CdsDeclarationItem { get; set; }
+            public IList<IStockRemoval> AssociatedRemovals { get; set; }
+        }
+
+        [Fact]
+        public void PopulateItem_adds_the_document_of_the_warehouse_kind_with_the_cds_authorisation_number()
+        {
+            var domainEntities = new DomainEntitiesProvider(new UnityContainer());
+            var removalItem = new RemovalItem
+            {
+                CdsDeclarationItem = domainEntities.CreateSequoiaEntity<ICdsDeclarationItem>(),
+                AssociatedRemovals = new List<IStockRemoval>()
+            };
+            var authorisation = domainEntities.CreateSequoiaEntity<IAuthorisation>();
+            authorisation.WarehouseType = WarehouseType.FreePort;
+            authorisation.CdsAuthorisationNumber = "GBCWF123";
+
+            new ItemDocumentCertificatesPopulator(domainEntities).PopulateItem(removalItem, null, authorisation);
+
+            var document = Assert.Single(removalItem.CdsDeclarationItem.DocumentCertificateAuthorisationReferences);
+            Assert.Equal("C519", document.Type);
+            Assert.Equal("GBCWF123", document.Identifier);
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using Castle.DynamicProxy;
+using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
+using CYRETIX.Sequoia.DataProvider.Contracts;
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
+using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
+using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace Backend.Tests.CustomsWarehousingServiceHost
+{
+    // The external removal data jobs of the customs warehousing service (099): saving an imported removal file's header
+    // and deleting one go through ExternalRemovalDataImpl (written for the build) to the data provider.
+    public class CustomsWarehousingServiceTests
+    {
+        private sealed class HeaderData : IExternalRemovalHeaderData
+        {
+            public Guid ExternalRemovalHeaderId { get; set; }
+            public Guid DepositorId { get; set; }
+            public Guid WarehouseAuthorisationId { get; set; }
+            public Guid SiteId { get; set; }
+            public string DataFileNumber { get; set; }
+            public string DataFileName { get; set; }
+            public bool IsDeleted { get; set; }
+            public Guid CreatedBy { get; set; }
+            public DateTime CreatedOn { get; set; }
+            public IList<IExternalRemovalRowData> ExternalRemovalRows { get; set; }
+        }
+
+        private sealed class WarehousingData : IInterceptor
+        {
+            public readonly Dictionary<Guid, IExternalRemovalHeaderData> Headers = new Dictionary<Guid, IExternalRemovalHeaderData>();
+            public readonly List<IExternalRemovalHeaderData> Updated = new List<IExternalRemovalHeaderData>();
+            public readonly List<IExternalRemovalHeaderData> Created = new List<IExternalRemovalHeaderData>();
+
+            public void Intercept(IInvocation invocation)
+            {
+                switch (invocation.Method.Name)
+                {
+                    case "GetExternalRemovalHeaderData":
+                        Headers.TryGetValue((Guid)invocation.Arguments[0], out var header);
+                        invocation.ReturnValue = header;
+                        return;
+                    case "UpdateExternalRemovalHeaderData":
+                        Updated.Add((IExternalRemovalHeaderData)invocation.Arguments[0]);
+                        return;
+                    case "CreateExternalRemovalData":
+                        Created.Add((IExternalRemovalHeaderData)invocation.Arguments[0]);
+                        invocation.ReturnValue = invocation.Arguments[0];
+                        return;
+                    default:
+                        throw new InvalidOperationException("unexpected call " + invocation.Method.Name);
+                }
+            }
+        }
+
+        private static CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingService Service(WarehousingData data)
+        {
+            var dataProvider = new ProxyGenerator().CreateInterfaceProxyWithoutTarget<ICustomsWarehousingDataProvider>(data);
+            return new CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingService(new DomainEntitiesProvider(new UnityContainer()),
+                dataProvider, null, null, null, null, null, null, null, null, null);
+        }
+
+        [Fact]
+        public void DeleteExternalRemovalDataMarksTheStoredHeaderDeleted()
+        {
+            var data = new WarehousingData();
+            var headerId = Guid.NewGuid();
+            data.Headers[headerId] = new HeaderData { ExternalRemovalHeaderId = headerId, DataFileName = "removals.sdf" };
+
+            Service(data).DeleteExternalRemovalData(new DeleteExternalRemovalDataRequest
+            {
+                ExternalRemovalDataHeaderIdentifier = new EntityIdentifierDto { EntityId = headerId }
+            });
+
+            var updated = Assert.Single(data.Updated);
+            Assert.Equal(headerId, updated.ExternalRemovalHeaderId);
+            Assert.True(updated.IsDeleted);
+
+            // a header that is not stored is left alone
+            Service(data).DeleteExternalRemovalData(new DeleteExternalRemovalDataRequest
+            {
+                ExternalRemovalDataHeaderIdentifier = new EntityIdentifierDto { EntityId = Guid.NewGuid() }
+            });
+            Assert.Single(data.Updated);
+        }
+
+        [Fact]
+        public void SaveExternalRemovalDataUpdatesAStoredHeader()
+        {
+            var data = new WarehousingData();
+            var headerId = Guid.NewGuid();
+            data.Headers[headerId] = new HeaderData { ExternalRemovalHeaderId = headerId, DataFileName = "removals.sdf" };
+
+            var response = Service(data).SaveExternalRemovalData(new SaveExternalRemovalDataRequest
+            {
+                ExternalRemovalHeader = new ExternalRemovalHeaderDto { ExternalRemovalHeaderId = headerId, DataFileName = "renamed.sdf" }
+            });
+
+            Assert.Empty(data.Created);
+            var updated = Assert.Single(data.Updated);
+            Assert.Equal(headerId, updated.ExternalRemovalHeaderId);
+            Assert.Equal("renamed.sdf", updated.DataFileName);
+            Assert.Equal(headerId, response.ExternalRemovalHeader.ExternalRemovalHeaderId);
+        }
+    }
+}
