@@ -8,7 +8,8 @@ namespace DevExpress.LookAndFeel {
     public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
     public bool UseDefaultLookAndFeel { get; set; } = true;
     public bool UseWindowsXPTheme { get; set; }
-    public string SkinName { get; private set; } = "DevExpress Style";
+    /// <summary>The chosen skin (setting it is SetSkinStyle).</summary>
+    public string SkinName { get; set; } = "DevExpress Style";
     public void SetSkinStyle(string skinName) { SkinName = skinName; }
   }
 }

@@ -24,7 +24,10 @@ namespace DevExpress.Utils {
   }
 
   public enum WordWrap { Default, Wrap, NoWrap }
+  public enum HKeyPrefix { Default, None, Show, Hide }
   public class TextOptions {
+    /// <summary>How an ampersand in the text is shown (None: as itself).</summary>
+    public HKeyPrefix HotkeyPrefix { get; set; }
     public WordWrap WordWrap { get; set; }
     public HorzAlignment HAlignment { get; set; }
     public VertAlignment VAlignment { get; set; }
@@ -54,5 +57,33 @@ namespace DevExpress.Utils {
     public Color BackColor2 { get; set; }
     public TextOptions TextOptions { get; } = new TextOptions();
     public Font Font { get; set; }
+    /// <summary>The end colour of a gradient foreground (a progress bar's).</summary>
+    public Color ForeColor2 { get; set; }
+  }
+
+  public class ToolTipItem { public string Text { get; set; } public int LeftIndent { get; set; } public Image Image { get; set; } }
+  public class ToolTipTitleItem : ToolTipItem { }
+  public class ToolTipSeparatorItem : ToolTipItem { }
+
+  public class SuperToolTipSetupArgs {
+    public ToolTipTitleItem Title { get; } = new ToolTipTitleItem();
+    public ToolTipItem Contents { get; } = new ToolTipItem();
+    public ToolTipTitleItem Footer { get; } = new ToolTipTitleItem();
+    public bool ShowFooterSeparator { get; set; }
+  }
+
+  /// <summary>A tool tip of several items (title, contents, footer).</summary>
+  public class SuperToolTip {
+    public System.Collections.Generic.List<ToolTipItem> Items { get; } = new System.Collections.Generic.List<ToolTipItem>();
+    /// <summary>Replaces the items with the title, contents and footer of the arguments.</summary>
+    public void Setup(SuperToolTipSetupArgs args) {
+      Items.Clear();
+      if (!string.IsNullOrEmpty(args.Title.Text)) Items.Add(args.Title);
+      if (!string.IsNullOrEmpty(args.Contents.Text)) Items.Add(args.Contents);
+      if (args.ShowFooterSeparator && !string.IsNullOrEmpty(args.Footer.Text)) Items.Add(new ToolTipSeparatorItem());
+      if (!string.IsNullOrEmpty(args.Footer.Text)) Items.Add(args.Footer);
+    }
+    /// <summary>The items' texts, one a line.</summary>
+    public override string ToString() { return string.Join(Environment.NewLine, Items.ConvertAll(i => i.Text ?? string.Empty)); }
   }
 }

@@ -11,6 +11,13 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars {
   public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+  [Flags] public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
+
+  /// <summary>The look shared by a manager's bars (not drawn here).</summary>
+  public class BarAndDockingController : Component {
+    public DevExpress.Utils.AppearanceObject AppearancesBar { get; } = new DevExpress.Utils.AppearanceObject();
+    public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+  }
   public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
   public enum BarItemLinkAlignment { Default, Left, Right }
   public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
@@ -37,6 +44,13 @@ namespace DevExpress.XtraBars {
     public bool Enabled { get { return enabled; } set { enabled = value; Update(); } }
     public int Id { get; set; }
     public string Name { get; set; }
+    public BarManagerCategory Category { get; set; }
+    public string AccessibleName { get; set; }
+    /// <summary>The tool tip of several items; its text shows as the item's tool tip.</summary>
+    public DevExpress.Utils.SuperToolTip SuperTip { get { return superTip; } set { superTip = value; Hint = value == null ? null : value.ToString(); } }
+    DevExpress.Utils.SuperToolTip superTip;
+    /// <summary>The index of the glyph in the manager's Images (-1: none).</summary>
+    public int ImageIndex { get; set; } = -1;
     public BarItemLinkAlignment Alignment { get; set; }
     public BarItemPaintStyle PaintStyle { get; set; }
     public BorderStyles Border { get; set; }
@@ -53,6 +67,8 @@ namespace DevExpress.XtraBars {
 
     /// <summary>Raises ItemClick, as a click on the item does.</summary>
     public void PerformClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this, null)); }
+    /// <summary>Raises ItemClick for a click on the link (null: the item itself).</summary>
+    public void PerformClick(BarItemLink link) { ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
     protected void PerformDoubleClick() { ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(this, null)); }
 
     /// <summary>The ToolStrip item showing this bar item (made once).</summary>
@@ -115,6 +131,7 @@ namespace DevExpress.XtraBars {
   }
 
   public class BarStaticItem : BarItem {
+    public int Width { get; set; }
     public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
     protected override ToolStripItem CreateToolStripItem() { return new ToolStripLabel(); }
   }
@@ -163,6 +180,9 @@ namespace DevExpress.XtraBars {
 
   public class LinkPersistInfo {
     public LinkPersistInfo(BarItem item) { Item = item; }
+    public LinkPersistInfo(BarItem item, bool beginGroup) : this(item) { BeginGroup = beginGroup; }
+    public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) : this(item) { if ((userDefine & BarLinkUserDefines.PaintStyle) != 0) item.PaintStyle = paintStyle; }
+    public bool BeginGroup { get; set; }
     public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed,
       int width, object keyTip, BarItemPaintStyle paintStyle, string userCaption, string userGlyph) : this(item) {
       if ((userDefine & BarLinkUserDefines.PaintStyle) != 0) item.PaintStyle = paintStyle;
@@ -175,16 +195,26 @@ namespace DevExpress.XtraBars {
   }
 
   /// <summary>A drop-down of other items.</summary>
-  public class BarSubItem : BarItem {
+  public class BarSubItem : BarItem, BarLinksHolder {
+    public BarSubItem() { }
+    /// <summary>A sub-menu with the caption, added to the manager's items.</summary>
+    public BarSubItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
     public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
+    public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+    public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
+    public BarItemLink InsertItem(BarItemLink beforeLink, BarItem item) { return ItemLinks.Insert(beforeLink, item); }
     protected override ToolStripItem CreateToolStripItem() {
       var dropDown = new ToolStripDropDownButton();
       foreach (var link in LinksPersistInfo) dropDown.DropDownItems.Add(link.Item.CreateMenuItem());
+      foreach (var link in ItemLinks) dropDown.DropDownItems.Add(link.Item.CreateMenuItem());
       return dropDown;
     }
   }
 
   public class OptionsBar {
+    public bool DrawSizeGrip { get; set; }
+    public bool MultiLine { get; set; }
+    public bool RotateWhenVertical { get; set; } = true;
     public bool AllowQuickCustomization { get; set; }
     public bool DisableClose { get; set; }
     public bool DisableCustomization { get; set; }
@@ -192,7 +222,21 @@ namespace DevExpress.XtraBars {
     public bool UseWholeRow { get; set; }
   }
 
-  public class Bar {
+  /// <summary>What holds bar item links: a bar, a sub-menu or a popup menu.</summary>
+  public interface BarLinksHolder {
+    BarItemLinkCollection ItemLinks { get; }
+    BarItemLink AddItem(BarItem item);
+    BarItemLink InsertItem(BarItemLink beforeLink, BarItem item);
+  }
+
+  public class Bar : BarLinksHolder, IDisposable {
+    public Bar() { }
+    public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
+    public Size Size { get; set; }
+    /// <summary>Takes the bar off its manager.</summary>
+    public void Dispose() { Manager?.Bars.Remove(this); }
+    /// <summary>A bar named <paramref name="barName"/>, added to the manager's bars.</summary>
+    public Bar(BarManager manager, string barName) { BarName = barName; manager?.Bars.Add(this); }
     public string BarName { get; set; }
     public string Text { get; set; }
     public int DockCol { get; set; }
@@ -204,8 +248,10 @@ namespace DevExpress.XtraBars {
     public BarManager Manager { get; internal set; }
     public BarDockControl StandaloneBarDockControl { get; set; }
     /// <summary>The links shown on the bar.</summary>
-    public Collection<BarItemLink> ItemLinks { get; } = new Collection<BarItemLink>();
-    public void AddItems(BarItem[] items) { foreach (var item in items) ItemLinks.Add(new BarItemLink(item)); }
+    public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+    public void AddItems(BarItem[] items) { foreach (var item in items) ItemLinks.Add(item); }
+    public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
+    public BarItemLink InsertItem(BarItemLink beforeLink, BarItem item) { return ItemLinks.Insert(beforeLink, item); }
     /// <summary>The bar's painted layout: none here, bars are not painted by this stand-in.</summary>
     internal DevExpress.XtraBars.ViewInfo.BarControlViewInfo ViewInfo { get { return null; } }
   }
@@ -213,6 +259,47 @@ namespace DevExpress.XtraBars {
   public class BarItemLink {
     public BarItemLink(BarItem item) { Item = item; }
     public BarItem Item { get; private set; }
+    /// <summary>Whether a separator stands before the link.</summary>
+    public bool BeginGroup { get; set; }
+    public bool Enabled { get { return Item.Enabled; } }
+    public int Width { get; set; }
+  }
+
+  public class BarButtonItemLink : BarItemLink {
+    public BarButtonItemLink(BarButtonItem item) : base(item) { }
+  }
+
+  public class BarItemLinkCollection : Collection<BarItemLink> {
+    /// <summary>Adds a link to the item (a BarButtonItemLink for a button).</summary>
+    public BarItemLink Add(BarItem item) { var link = CreateLink(item); Add(link); return link; }
+    /// <summary>Inserts a link to the item before the link given (at the end when it is not here).</summary>
+    public BarItemLink Insert(BarItemLink beforeLink, BarItem item) {
+      var link = CreateLink(item);
+      var index = IndexOf(beforeLink);
+      if (index < 0) Add(link); else Insert(index, link);
+      return link;
+    }
+    static BarItemLink CreateLink(BarItem item) { var button = item as BarButtonItem; return button != null ? new BarButtonItemLink(button) : new BarItemLink(item); }
+  }
+
+  public class BarManagerCategory {
+    public BarManagerCategory(string name) { Name = name; }
+    public string Name { get; private set; }
+  }
+
+  public class BarManagerCategoryCollection : Collection<BarManagerCategory> {
+    public BarManagerCategory this[string name] { get { foreach (var c in this) if (c.Name == name) return c; return null; } }
+    public int IndexOf(string name) { for (var i = 0; i < Count; i++) if (this[i].Name == name) return i; return -1; }
+    public BarManagerCategory Add(string name) { var category = new BarManagerCategory(name); Add(category); return category; }
+  }
+
+  public class Bars : BarCollection { public Bars(BarManager manager) : base(manager) { } }
+
+  public class BarItems : ListOf<BarItem> {
+    /// <summary>The item of that name, or null.</summary>
+    public BarItem this[string name] { get { foreach (var item in this) if (item.Name == name) return item; return null; } }
+    /// <summary>A popup menu holding links to the items.</summary>
+    public PopupMenu CreatePopupMenu(BarItem[] items) { var menu = new PopupMenu(); foreach (var item in items) menu.AddItem(item); return menu; }
   }
 
   public class BarCollection : ListOf<Bar> {
@@ -230,7 +317,11 @@ namespace DevExpress.XtraBars {
     }
   }
 
-  public class BarDockControl : Control { }
+  public class BarDockControl : Control {
+    /// <summary>The manager whose bars dock here.</summary>
+    public BarManager Manager { get; set; }
+  }
+  public class StandaloneBarDockControl : BarDockControl { public bool AutoSizeInLayoutControl { get; set; } }
 
   public class ListOf<T> : Collection<T> {
     public void AddRange(T[] items) { foreach (var i in items) Add(i); }
@@ -242,15 +333,55 @@ namespace DevExpress.XtraBars {
 
     public bool AllowCustomization { get; set; }
     public bool AllowQuickCustomization { get; set; }
+    public bool AllowMoveBarOnToolbar { get; set; } = true;
+    public bool AllowShowToolbarsPopup { get; set; } = true;
+    public BarAndDockingController Controller { get; set; }
+    /// <summary>The bar shown as the form's status bar.</summary>
+    public Bar StatusBar { get; set; }
+    public void BeginUpdate() { }
+    public void EndUpdate() { }
+    readonly Dictionary<Control, PopupMenu> popupMenus = new Dictionary<Control, PopupMenu>();
+    /// <summary>Shows the popup menu when the control is right-clicked (null: none).</summary>
+    public void SetPopupContextMenu(Control control, PopupMenu menu) {
+      if (!popupMenus.ContainsKey(control)) control.MouseUp += (sender, e) => { PopupMenu m; if (e.Button == MouseButtons.Right && popupMenus.TryGetValue(control, out m) && m != null) m.ShowPopup(control.PointToScreen(e.Location)); };
+      popupMenus[control] = menu;
+    }
     public Control Form { get; set; }
     public int MaxItemId { get; set; }
-    public ListOf<Bar> Bars { get { return bars ?? (bars = new BarCollection(this)); } }
-    BarCollection bars;
+    public Bars Bars { get { return bars ?? (bars = new Bars(this)); } }
+    Bars bars;
+    public BarManagerCategoryCollection Categories { get; } = new BarManagerCategoryCollection();
+    /// <summary>The images (an ImageList) that items' ImageIndex points into.</summary>
+    public object Images { get; set; }
     public ListOf<BarDockControl> DockControls { get; } = new ListOf<BarDockControl>();
-    public ListOf<BarItem> Items { get; } = new ListOf<BarItem>();
+    public BarItems Items { get; } = new BarItems();
     public ListOf<RepositoryItem> RepositoryItems { get; } = new ListOf<RepositoryItem>();
 
     public void BeginInit() { }
+
+    /// <summary>Makes the bars' links (they are made as they are added here).</summary>
+    public void ForceLinkCreate() { }
+
+    /// <summary>Writes each bar's name, dock style, row and column as XML.</summary>
+    public void SaveLayoutToStream(System.IO.Stream stream) {
+      var layout = new System.Xml.Linq.XElement("BarLayout");
+      foreach (var bar in Bars) layout.Add(new System.Xml.Linq.XElement("Bar", new System.Xml.Linq.XAttribute("Name", bar.BarName ?? string.Empty),
+        new System.Xml.Linq.XAttribute("DockStyle", bar.DockStyle), new System.Xml.Linq.XAttribute("DockRow", bar.DockRow), new System.Xml.Linq.XAttribute("DockCol", bar.DockCol)));
+      layout.Save(stream);
+    }
+
+    /// <summary>Puts the bars named in a layout written by SaveLayoutToStream back where it says.</summary>
+    public void RestoreLayoutFromStream(System.IO.Stream stream) {
+      if (stream == null) throw new ArgumentNullException(nameof(stream));
+      foreach (var element in System.Xml.Linq.XElement.Load(stream).Elements("Bar")) {
+        foreach (var bar in Bars) {
+          if (bar.BarName != (string)element.Attribute("Name")) continue;
+          bar.DockStyle = (BarDockStyle)Enum.Parse(typeof(BarDockStyle), (string)element.Attribute("DockStyle"));
+          bar.DockRow = (int)element.Attribute("DockRow");
+          bar.DockCol = (int)element.Attribute("DockCol");
+        }
+      }
+    }
 
     /// <summary>Shows each docked bar as a ToolStrip in the dock control on its side.</summary>
     public void EndInit() {
@@ -259,6 +390,7 @@ namespace DevExpress.XtraBars {
         if (dock == null) continue;
         var strip = new ToolStrip { Text = bar.Text, Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
         foreach (var link in bar.LinksPersistInfo) strip.Items.Add(link.Item.ToolStripItem);
+        foreach (var link in bar.ItemLinks) strip.Items.Add(link.Item.ToolStripItem);
         dock.Controls.Add(strip);
       }
     }
@@ -272,5 +404,23 @@ namespace DevExpress.XtraBars {
   }
 
   /// <summary>A context menu of bar items (005's shell and toolbar service name it; no member is called yet).</summary>
-  public class PopupMenu : Component { }
+  public class PopupMenu : Component, BarLinksHolder {
+    public PopupMenu() { }
+    public PopupMenu(IContainer container) { container?.Add(this); }
+    public string Name { get; set; }
+    public BarManager Manager { get; set; }
+    public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
+    public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+    public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
+    public BarItemLink InsertItem(BarItemLink beforeLink, BarItem item) { return ItemLinks.Insert(beforeLink, item); }
+    /// <summary>Shows the linked items as a context menu at the point (screen coordinates).</summary>
+    public void ShowPopup(Point point) {
+      var strip = new ContextMenuStrip();
+      foreach (var link in ItemLinks) {
+        if (link.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
+        strip.Items.Add(link.Item.CreateMenuItem());
+      }
+      strip.Show(point);
+    }
+  }
 }

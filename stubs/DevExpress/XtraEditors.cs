@@ -14,6 +14,8 @@ namespace DevExpress.XtraEditors {
     object editValue;
 
     protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
+    /// <summary>The name of the editor kind (as its settings name it).</summary>
+    public virtual string EditorTypeName { get { return Properties.EditorTypeName; } }
 
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
     public RepositoryItem Properties {
@@ -69,6 +71,16 @@ namespace DevExpress.XtraEditors {
 
     /// <summary>The editor's accessibility object.</summary>
     protected virtual DevExpress.Accessibility.BaseAccessible CreateAccessibleInstance() { return new DevExpress.Accessibility.BaseAccessible(); }
+
+    protected override void OnEnter(EventArgs e) { base.OnEnter(e); Properties.RaiseEnter(this); }
+    protected override void OnLeave(EventArgs e) { base.OnLeave(e); Properties.RaiseLeave(this); }
+    protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); Properties.RaiseKeyDown(this, e); }
+
+    /// <summary>Handles the key as if it were pressed in the editor (Tab moves the focus on, Shift+Tab back).</summary>
+    public void SendKey(KeyEventArgs e) {
+      OnKeyDown(e);
+      if (!e.Handled && e.KeyCode == Keys.Tab && Parent != null) Parent.SelectNextControl(this, !e.Shift, true, true, true);
+    }
 
     protected override void OnValidating(CancelEventArgs e) {
       base.OnValidating(e);
@@ -140,17 +152,22 @@ namespace DevExpress.XtraEditors {
   }
 
   public class PopupBaseEdit : ButtonEdit {
+    /// <summary>The form the drop-down shows in; an editor that opens its own dialog instead gives null.</summary>
+    protected virtual DevExpress.XtraEditors.Popup.PopupBaseForm CreatePopupForm() { return new DevExpress.XtraEditors.Popup.PopupBaseForm(); }
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
     public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
 
     /// <summary>Raised when the drop-down has opened.</summary>
     public event EventHandler Popup;
-    protected void RaisePopup() { Popup?.Invoke(this, EventArgs.Empty); }
+    protected void RaisePopup() { IsPopupOpen = true; Popup?.Invoke(this, EventArgs.Empty); }
+    /// <summary>Whether the drop-down is open.</summary>
+    public bool IsPopupOpen { get; private set; }
 
     public event CloseUpEventHandler CloseUp;
 
     /// <summary>Closes the drop-down with <paramref name="value"/> chosen (null when nothing was chosen).</summary>
     public void ClosePopup(object value) {
+      IsPopupOpen = false;
       var e = new CloseUpEventArgs(value);
       Properties.RaiseCloseUp(this, e);
       CloseUp?.Invoke(this, e);
@@ -197,6 +214,13 @@ namespace DevExpress.XtraEditors {
   }
   public class ComboBoxEdit : PopupBaseEdit {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
+    /// <summary>Opens the list of Properties.Items below the editor; choosing one closes it with that item.</summary>
+    public void ShowPopup() {
+      var strip = new ContextMenuStrip();
+      foreach (var item in Properties.Items) { var chosen = item; strip.Items.Add(Convert.ToString(item), null, delegate { ClosePopup(chosen); }); }
+      strip.Show(this, new System.Drawing.Point(0, Height));
+      RaisePopup();
+    }
     public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
 
     /// <summary>Index of the edit value among the items; -1 when it is none of them.</summary>
@@ -318,5 +342,5 @@ namespace DevExpress.XtraEditors {
 
 namespace DevExpress.XtraEditors.Filtering {
   /// <summary>Columns offered by a filter editor.</summary>
-  public class FilterColumnCollection : System.Collections.ObjectModel.Collection<string> { }
+  public class FilterColumnCollection : System.Collections.ObjectModel.Collection<DevExpress.Data.Filtering.Helpers.FilterColumn> { }
 }

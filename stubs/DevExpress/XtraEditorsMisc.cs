@@ -6,6 +6,10 @@ namespace DevExpress.XtraEditors {
   public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
 
   public class SimpleButton : Button {
+    readonly ToolTip toolTip = new ToolTip();
+    string toolTipText;
+    /// <summary>The text shown when the pointer rests on the button.</summary>
+    public string ToolTip { get { return toolTipText; } set { toolTipText = value; toolTip.SetToolTip(this, value); } }
     public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     /// <summary>The button's border: flat for the flat and borderless styles.</summary>

@@ -25,6 +25,13 @@ namespace DevExpress.XtraEditors.Repository {
     public bool PercentView { get; set; } = true;
     public bool ShowTitle { get; set; }
     public ProgressViewStyle ProgressViewStyle { get; set; }
+    public System.Drawing.Color StartColor { get; set; }
+    public System.Drawing.Color EndColor { get; set; }
+  }
+
+  /// <summary>A progress bar that runs without a position until stopped.</summary>
+  public class RepositoryItemMarqueeProgressBar : RepositoryItemProgressBar {
+    public bool Stopped { get; set; }
   }
 
   public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { }

@@ -14,6 +14,17 @@ namespace DevExpress.XtraEditors.Repository {
     bool readOnly, enabled = true;
 
     public string Name { get; set; }
+    /// <summary>Raised by the editor using these settings when it gets or loses the focus, or a key goes down.</summary>
+    public event EventHandler Enter;
+    public event EventHandler Leave;
+    public event KeyEventHandler KeyDown;
+    internal void RaiseEnter(object sender) { Enter?.Invoke(sender, EventArgs.Empty); }
+    internal void RaiseLeave(object sender) { Leave?.Invoke(sender, EventArgs.Empty); }
+    internal void RaiseKeyDown(object sender, KeyEventArgs e) { KeyDown?.Invoke(sender, e); }
+    /// <summary>The name of the editor kind (EditorRegistrationInfo) these settings are for.</summary>
+    public virtual string EditorTypeName { get { return GetType().Name.Replace("RepositoryItem", string.Empty); } }
+    /// <summary>Values kept by derived settings under their own keys.</summary>
+    protected internal Hashtable PropertyStore { get; } = new Hashtable();
     public bool AutoHeight { get; set; } = true;
     public void BeginInit() { }
     public void EndInit() { }
@@ -53,6 +64,16 @@ namespace DevExpress.XtraEditors.Repository {
     internal void RaiseValidating(object sender, CancelEventArgs e) { Validating?.Invoke(sender, e); }
 
     protected virtual void OnPropertiesChanged() { OwnerEdit?.RefreshDisplay(); }
+    int updateCount;
+    /// <summary>Holds back the editor's refresh until the matching EndUpdate.</summary>
+    public void BeginUpdate() { updateCount++; }
+    public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) OnPropertiesChanged(); }
+    /// <summary>Copies the settings of <paramref name="item"/> (its common ones and its stored values).</summary>
+    public virtual void Assign(RepositoryItem item) {
+      if (item == null) return;
+      Name = item.Name; ReadOnly = item.ReadOnly; Enabled = item.Enabled; NullText = item.NullText; AutoHeight = item.AutoHeight; BorderStyle = item.BorderStyle;
+      foreach (DictionaryEntry entry in item.PropertyStore) PropertyStore[entry.Key] = entry.Value;
+    }
   }
 
   public class RepositoryItemTextEdit : RepositoryItem {
@@ -84,7 +105,10 @@ namespace DevExpress.XtraEditors.Repository {
     public BorderStyles ButtonsStyle { get; set; }
     public TextEditStyles TextEditStyle { get; set; }
     public int ActionButtonIndex { get; set; }
+    public bool ValidateOnEnterKey { get; set; }
     public event ButtonPressedEventHandler ButtonPressed;
+    /// <summary>Raised, like ButtonPressed, when one of the editor's buttons is pressed.</summary>
+    public event ButtonPressedEventHandler ButtonClick { add { ButtonPressed += value; } remove { ButtonPressed -= value; } }
 
     /// <summary>Adds the default (ellipsis) button when there is none.</summary>
     public virtual void CreateDefaultButton() {
@@ -118,11 +142,15 @@ namespace DevExpress.XtraEditors.Repository {
   public class RepositoryItemComboBox : RepositoryItemPopupBase {
     public bool CycleOnDblClick { get; set; } = true;
     public bool HotTrackItems { get; set; } = true;
+    public bool AutoComplete { get; set; } = true;
+    public bool ImmediatePopup { get; set; }
+    public bool PopupSizeable { get; set; }
     public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
   }
 
   public class ComboBoxItemCollection : System.Collections.ObjectModel.Collection<object> {
     public void AddRange(object[] items) { foreach (var item in items) Add(item); }
+    public void AddRange(ICollection items) { foreach (var item in items) Add(item); }
   }
 
   public class RepositoryItemImageComboBox : RepositoryItemComboBox {
@@ -142,6 +170,7 @@ namespace DevExpress.XtraEditors.Repository {
     public bool IsFloatValue { get; set; } = true;
     public decimal MaxValue { get; set; }
     public decimal MinValue { get; set; }
+    public decimal Increment { get; set; } = 1;
   }
   public class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit { }
 

@@ -27,6 +27,46 @@ namespace DevExpress.XtraGrid {
 
     public GridLevelNode LevelTree { get; private set; }
 
+    /// <summary>The bar manager whose menus the grid's editors use.</summary>
+    public object MenuManager { get; set; }
+    /// <summary>The record navigator below the grid (not shown here).</summary>
+    public Control EmbeddedNavigator { get; } = new Control();
+    /// <summary>The view that has the focus: the main view here (detail views are not shown).</summary>
+    public BaseView FocusedView { get { return MainView; } }
+    public event ViewFocusEventHandler FocusedViewChanged;
+    /// <summary>Raised for a key press in a cell editor.</summary>
+    public event KeyPressEventHandler EditorKeyPress;
+    /// <summary>Raised for a key going down in the grid, before it moves the focus.</summary>
+    public event KeyEventHandler ProcessGridKey;
+    protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e) {
+      base.OnEditingControlShowing(e);
+      e.Control.KeyPress -= OnEditorKeyPress;
+      e.Control.KeyPress += OnEditorKeyPress;
+    }
+    void OnEditorKeyPress(object sender, KeyPressEventArgs e) { EditorKeyPress?.Invoke(this, e); }
+    protected override void OnKeyDown(KeyEventArgs e) {
+      ProcessGridKey?.Invoke(this, e);
+      if (!e.Handled) (mainView as ColumnView)?.RaiseKeyDown(e);
+      if (!e.Handled) base.OnKeyDown(e);
+    }
+    protected override void OnMouseDown(MouseEventArgs e) {
+      base.OnMouseDown(e);
+      (mainView as ColumnView)?.RaiseMouseDown(e);
+      var view = mainView as GridView;
+      if (view != null && e.Button == MouseButtons.Right) view.ShowMenuAt(e.Location);
+    }
+    internal void RaiseFocusedViewChanged(BaseView previous, BaseView view) { FocusedViewChanged?.Invoke(this, new ViewFocusEventArgs(previous, view)); }
+
+    public void ExportToText(string filePath) { GridExport.Text(this, filePath); }
+    public void ExportToHtml(string filePath) { GridExport.Html(this, filePath); }
+    public void ExportToRtf(string filePath) { GridExport.Rtf(this, filePath); }
+    /// <summary>Writes the rows as an HTML table, which Excel opens as a worksheet.</summary>
+    public void ExportToXls(string filePath) { GridExport.Html(this, filePath); }
+    public void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options) { GridExport.Html(this, filePath); }
+    public void ExportToXlsx(string filePath) { throw new NotSupportedException("XLSX export has no writer in this stand-in."); }
+    public void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) { ExportToXlsx(filePath); }
+    public void ExportToPdf(string filePath) { throw new NotSupportedException("PDF export has no writer in this stand-in."); }
+
     protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e) {
       base.OnCellMouseClick(e);
       var view = mainView as GridView;
@@ -146,8 +186,26 @@ namespace DevExpress.XtraGrid.Columns {
     public bool TabStop { get; set; } = true;
   }
 
+  public enum FixedStyle { None, Left, Right }
+  public class OptionsColumnFilter { public bool AllowFilter { get; set; } = true; public bool AllowAutoFilter { get; set; } = true; }
+  /// <summary>The total shown below a column.</summary>
+  public class GridColumnSummaryItem {
+    public DevExpress.Data.SummaryItemType SummaryType { get; set; } = DevExpress.Data.SummaryItemType.None;
+    public string DisplayFormat { get; set; }
+    public string FieldName { get; set; }
+  }
+
   public class GridColumn {
     string fieldName = string.Empty, caption, name = string.Empty;
+    public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+    public FixedStyle Fixed { get; set; }
+    public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+    public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
+    /// <summary>Whether the cells cannot be changed (OptionsColumn.ReadOnly, or editing not allowed).</summary>
+    public bool ReadOnly { get { return OptionsColumn.ReadOnly || !OptionsColumn.AllowEdit; } }
+    /// <summary>The column's place among the sorted columns (-1: not sorted).</summary>
+    public int SortIndex { get; set; } = -1;
+    public ColumnSortOrder SortOrder { get; set; }
     int visibleIndex = -1, width = 75;
     RepositoryItem columnEdit, defaultEdit;
 
@@ -236,6 +294,11 @@ namespace DevExpress.XtraGrid.Views.Base {
 
   public class BaseView : Component, ISupportInitialize {
     public GridControl GridControl { get; set; }
+    public BorderStyles BorderStyle { get; set; }
+    /// <summary>The master view of a detail view (null for the main view).</summary>
+    public BaseView ParentView { get; internal set; }
+    /// <summary>The master row of a detail view.</summary>
+    public int SourceRowHandle { get; internal set; } = GridControl.InvalidRowHandle;
     public string Name { get; set; }
     public void BeginInit() { }
     public void EndInit() { }
@@ -258,6 +321,41 @@ namespace DevExpress.XtraGrid.Views.Base {
 
     public event InvalidValueExceptionEventHandler InvalidValueException;
     public event FocusedRowChangedEventHandler FocusedRowChanged;
+    public event KeyEventHandler KeyDown;
+    public event MouseEventHandler MouseDown;
+    /// <summary>Raised to get the value of an unbound column's cell.</summary>
+    public event CustomColumnDataEventHandler CustomUnboundColumnData;
+    public event CancelEventHandler ShowingEditor;
+    public event EventHandler ShownEditor;
+    internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
+    internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
+    /// <summary>The value of an unbound column's cell, from the CustomUnboundColumnData handlers.</summary>
+    internal object GetUnboundValue(GridColumn column, int rowHandle) {
+      var e = new CustomColumnDataEventArgs(column, rowHandle, GetRow(rowHandle), null, true);
+      CustomUnboundColumnData?.Invoke(this, e);
+      return e.Value;
+    }
+
+    /// <summary>The editor of the focused cell while it is edited.</summary>
+    public DevExpress.XtraEditors.BaseEdit ActiveEditor { get; private set; }
+    public bool IsEditing { get { return IsMainView && GridControl.IsCurrentCellInEditMode; } }
+    /// <summary>Starts editing the focused cell (unless a ShowingEditor handler cancels).</summary>
+    public void ShowEditor() {
+      var e = new CancelEventArgs();
+      ShowingEditor?.Invoke(this, e);
+      if (e.Cancel || !IsMainView || !GridControl.BeginEdit(true)) return;
+      ActiveEditor = new DevExpress.XtraEditors.TextEdit { EditValue = GridControl.CurrentCell == null ? null : GridControl.CurrentCell.Value };
+      ShownEditor?.Invoke(this, EventArgs.Empty);
+    }
+    public void CloseEditor() { if (IsMainView) GridControl.EndEdit(); }
+    public bool PostEditor() { return !IsMainView || GridControl.EndEdit(); }
+    public void MoveFirst() { FocusedRowHandle = 0; }
+    public void BeginDataUpdate() { if (IsMainView) GridControl.BeginUpdate(); }
+    public void EndDataUpdate() { if (IsMainView) { GridControl.EndUpdate(); GridControl.RefreshDataSource(); } }
+    /// <summary>The row handle of the bound list's row (the same index here: rows are not sorted or grouped by the view).</summary>
+    public int GetRowHandle(int dataSourceIndex) { return dataSourceIndex; }
+    public bool IsFirstRow { get { return FocusedRowHandle == 0; } }
+    public bool IsLastRow { get { return FocusedRowHandle == RowCount - 1; } }
 
     internal IList DataRows { get { return IsMainView ? GridControl.BoundRows : null; } }
     public int RowCount { get { var rows = DataRows; return rows == null ? 0 : rows.Count; } }
@@ -340,13 +438,18 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public bool ShowVertLines { get; set; } = true;
     public bool ShowPreviewLines { get; set; } = true;
     public bool RowAutoHeight { get; set; }
+    public bool ShowFooter { get; set; }
+    public bool ShowGroupedColumns { get; set; }
   }
+  public class GridOptionsNavigation { public bool AutoFocusNewRow { get; set; } public bool UseTabKey { get; set; } = true; public bool EnterMoveNextColumn { get; set; } }
+  public class GridOptionsPrint { public bool AutoWidth { get; set; } = true; }
   public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; public bool AllowZoomDetail { get; set; } = true; }
   public class OptionsColumnLayout { public bool StoreAppearance { get; set; } }
   public class GridOptionsLayout { public bool StoreAppearance { get; set; } public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout(); }
   public class GridOptionsSelection {
     public bool EnableAppearanceFocusedCell { get; set; } = true; public bool UseIndicatorForSelection { get; set; } = true;
     public bool EnableAppearanceFocusedRow { get; set; } = true; public bool EnableAppearanceHideSelection { get; set; } = true;
+    public bool MultiSelect { get; set; }
   }
 
   public class GridView : ColumnView {
@@ -362,6 +465,53 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
     public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
     public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
+    public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
+    public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+
+    /// <summary>Raised before the view's context menu shows; handlers fill or replace args.Menu.</summary>
+    public event GridMenuEventHandler ShowGridMenu;
+    public event InvalidRowExceptionEventHandler InvalidRowException;
+
+    /// <summary>Raises ShowGridMenu for the point and shows the menu the handlers made.</summary>
+    internal void ShowMenuAt(System.Drawing.Point point) {
+      var hitInfo = CalcHitInfo(point);
+      var e = new GridMenuEventArgs(hitInfo.InRow ? GridMenuType.Row : GridMenuType.Column, null, hitInfo) { Point = point };
+      ShowGridMenu?.Invoke(this, e);
+      if (e.Allow && e.Menu != null && e.Menu.Items.Count > 0) e.Menu.Show(GridControl, point);
+    }
+
+    /// <summary>Raises InvalidRowException; true when the handlers took the error.</summary>
+    internal bool RaiseInvalidRow(int rowHandle, Exception exception) {
+      if (InvalidRowException == null) return false;
+      var e = new InvalidRowExceptionEventArgs(rowHandle, GetRow(rowHandle), exception);
+      InvalidRowException(this, e);
+      return e.ExceptionMode != ExceptionMode.ThrowException;
+    }
+
+    /// <summary>What is at the point of the grid: the row and column of the cell, or the row header.</summary>
+    public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(System.Drawing.Point point) {
+      var info = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo();
+      if (!IsMainView) return info;
+      var hit = GridControl.HitTest(point.X, point.Y);
+      if (hit.RowIndex >= 0) info.RowHandle = hit.RowIndex;
+      if (hit.Type == DataGridViewHitTestType.Cell) { info.HitTest = DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell; info.Column = GridControl.Columns[hit.ColumnIndex].Tag as GridColumn; }
+      else if (hit.Type == DataGridViewHitTestType.RowHeader) info.HitTest = DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowIndicator;
+      else if (hit.Type == DataGridViewHitTestType.ColumnHeader) info.HitTest = DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.Column;
+      return info;
+    }
+
+    /// <summary>Scrolls the column into view.</summary>
+    public void MakeColumnVisible(GridColumn column) {
+      if (!IsMainView || column == null) return;
+      foreach (DataGridViewColumn c in GridControl.Columns) if (c.Tag == column && c.Visible) GridControl.FirstDisplayedScrollingColumnIndex = c.Index;
+    }
+
+    // Master-detail: detail views are not shown by this stand-in, so no row is expanded and there is no detail view.
+    readonly HashSet<int> expandedRows = new HashSet<int>();
+    public bool GetMasterRowExpanded(int rowHandle) { return expandedRows.Contains(rowHandle); }
+    public void SetMasterRowExpanded(int rowHandle, bool expanded) { if (expanded) expandedRows.Add(rowHandle); else expandedRows.Remove(rowHandle); }
+    public int GetVisibleDetailRelationIndex(int rowHandle) { return 0; }
+    public BaseView GetDetailView(int rowHandle, int relationIndex) { return null; }
 
     /// <summary>Raised when a row is clicked (the stand-in grid raises it for a click on one of its cells).</summary>
     public event RowClickEventHandler RowClick;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace CYRETIX.Sequoia.Client.Interface.Views
 {
-    public class ViewInfo : IViewInfo
+    public class ViewInfo : IViewInfo, System.Collections.IEnumerable // enumerable, for the collection initialisers the views write
     {
         private readonly Dictionary<object, object> m_Items = new Dictionary<object, object>();
 
@@ -24,6 +24,11 @@ namespace CYRETIX.Sequoia.Client.Interface.Views
         {
             object value;
             return m_Items.TryGetValue(index, out value) && value is T ? (T)value : defaultValue;
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return m_Items.GetEnumerator();
         }
 
         public void Add(object index, object value)

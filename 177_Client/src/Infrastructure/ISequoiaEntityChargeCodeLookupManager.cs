@@ -2,11 +2,8 @@ using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookupDialog;
 using System.ComponentModel;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Entities.Account.ViewEntities;
-using CYRETIX.Sequoia.Client.Interface.PresentationEvents;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.StatusbarControls;
-using CYRETIX.Sequoia.Client.Infrastructure.DialogContentViews;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookup
 {

@@ -1,10 +1,7 @@
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookupDialog;
-using CYRETIX.Sequoia.Common.Domain.Entities.Entity.ViewEntities;
-using CYRETIX.Sequoia.Client.Interface.PresentationEvents;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.StatusbarControls;
-using CYRETIX.Sequoia.Client.Infrastructure.DialogContentViews;
 using System.ComponentModel;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 

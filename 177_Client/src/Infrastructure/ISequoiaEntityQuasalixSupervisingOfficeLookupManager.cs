@@ -2,8 +2,6 @@ using CYRETIX.Sequoia.Client.Interface.Services;
 using System.ComponentModel;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookupDialog;
-using CYRETIX.Sequoia.Common.Domain.Entities.Entity.ViewEntities;
-using CYRETIX.Sequoia.Client.Interface.PresentationEvents;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookup
 {

@@ -19,6 +19,7 @@ using System.Windows.Forms;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
+using Priority = Microsoft.Practices.Composite.Logging.Priority;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure
 {

@@ -96,6 +96,12 @@ namespace FensaFen.UI.WinForms {
       return null;
     }
 
+    /// <summary>The index of the descriptor with the binding name, or -1.</summary>
+    public int IndexOfBindingName(string pBindingName) {
+      for (var i = 0; i < List.Count; i++) if (((BindingDescriptor)List[i]).BindingName == pBindingName) return i;
+      return -1;
+    }
+
     public BindingDescriptor GetByBindingName(string pBindingName) {
       foreach (BindingDescriptor d in List) if (d.BindingName == pBindingName) return d;
       return null;

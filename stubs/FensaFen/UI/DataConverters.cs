@@ -11,7 +11,7 @@ namespace FensaFen.UI {
     Editable, Nullable, ReadOnly, NonEditable, Disabled, NotEditableAndNotScrollable,
     // the other names the designer files give the same settings
     None = Editable, Normal = Editable, ReadWrite = Editable, Default = Editable, Optional = Nullable, Read = ReadOnly, No = NonEditable,
-    Always = Editable, Allow = Editable, NoEdit = ReadOnly
+    Always = Editable, Allow = Editable, NoEdit = ReadOnly, Never = ReadOnly
   }
 
   public interface IDataConverter {
@@ -30,7 +30,7 @@ namespace FensaFen.UI {
     /// <summary>A converter for any type, the bound property's type deciding how values parse.</summary>
     public DefaultConverter(Editability editability) : this(typeof(object)) { Editability = editability; }
 
-    public Type DataType { get; set; }
+    public virtual Type DataType { get; set; }
     public Editability Editability { get; set; }
     public virtual bool IsEditable { get { return Editability == Editability.Editable || Editability == Editability.Nullable; } }
     public virtual bool CanFormat { get { return true; } }
@@ -68,6 +68,13 @@ namespace FensaFen.UI {
   /// <summary>A converter for values of one type.</summary>
   public class DataConverter : DefaultConverter {
     public DataConverter(Type dataType) : base(dataType) { }
+    /// <summary>For a converter that gives its DataType by override.</summary>
+    protected DataConverter() : base(typeof(object)) { }
+    public override object Format(Type targetType, object value) { return FormatCore(targetType, value); }
+    public override object Parse(Type targetType, object value) { return ParseCore(targetType, value); }
+    /// <summary>The formatting a derived converter replaces; by default the type's own conversion.</summary>
+    protected virtual object FormatCore(Type targetType, object value) { return base.Format(targetType, value); }
+    protected virtual object ParseCore(Type targetType, object value) { return base.Parse(targetType, value); }
   }
 
   public class TextConverter : DefaultConverter {

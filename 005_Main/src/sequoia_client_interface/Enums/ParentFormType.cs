@@ -8,6 +8,8 @@ namespace CYRETIX.Sequoia.Client.Interface.Enums
 
         CtcUnloadingRemarks,
 
-        NotSet
+        NotSet,
+
+        ErrorForm // the reusable error dialog of the client core (written for the build)
     }
 }

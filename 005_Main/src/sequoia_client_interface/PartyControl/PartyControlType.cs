@@ -4,6 +4,11 @@ namespace CYRETIX.Sequoia.Client.Interface.PartyControl
     {
         ContactPersonOnly,
 
-        AddressAndContactDetails
+        AddressAndContactDetails,
+
+        // the names the client core's party presenters use (written for the build)
+        ContactOnly = ContactPersonOnly,
+
+        AddressAndContact = AddressAndContactDetails
     }
 }

@@ -12,6 +12,8 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
 
         Shield = 4,
 
-        Question = 5
+        Question = 5,
+
+        Lock = 6 // written for the build: the icon TaskDialogMessageBoxService maps to its footer icon
     }
 }

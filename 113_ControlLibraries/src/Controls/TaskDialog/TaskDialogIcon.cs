@@ -4,6 +4,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.TaskDialog {
         Warning = unchecked((ushort)-1),
         Error = unchecked((ushort)-2),
         Information = unchecked((ushort)-3),
-        Shield = unchecked((ushort)-4)
+        Shield = unchecked((ushort)-4),
+        External = unchecked((ushort)-5) // the icon the client shows for a footer that warns of a deletion
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using CYRETIX.Sequoia.Client.Infrastructure.Properties;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.JobService;
-using CYRETIX.Sequoia.Client.Interface.Services.Jobs;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;

@@ -4,9 +4,7 @@ using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Reflection;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Interface.Presenters;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Domain.Criteria;
 
 using CYRETIX.Common.Winforms;
 

@@ -136,6 +136,19 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
             }
         }
 
+        /// <summary>Removes the cue command registered under the uri and publishes the unregistration.</summary>
+        public void UnregisterCommand(string cueUri)
+        {
+            var cueCommand = GetCueByUri(cueUri);
+            if (cueCommand == null)
+            {
+                return;
+            }
+
+            m_CueCommands.Remove(cueCommand);
+            OnCommandUnregistered(cueCommand);
+        }
+
         public IEnumerable<ICueCommand> GetCuesByContext(string cueContextUri)
         {
             return GetAllCues().Where(a => a.UIContextUris.IndexOf(cueContextUri) >= 0).OrderBy(a => a.DisplayOrder);

@@ -3,6 +3,13 @@ namespace CYRETIX.Sequoia.Client.Interface.ConditionalControl
     public enum ControlConditionEnum
     {
         Optional,
-        ReadOnly
+        ReadOnly,
+
+        // the conditions the client core's expandable list presenters set (written for the build)
+        Mandatory,
+
+        hide,
+
+        disable
     }
 }

@@ -12,6 +12,12 @@ namespace CYRETIX.Sequoia.Common.EnterpriseLibrary
             return container.IsRegistered(typeof(T), name);
         }
 
+        // Written for the build: the unnamed form, which 177's grid presenter calls.
+        public static bool CanResolve<T>(this IUnityContainer container)
+        {
+            return container.IsRegistered(typeof(T), null);
+        }
+
         // Written for the build: 186's MessagePopulatorFactory calls it on a child container: the registrations of the unity
         // container of that name in the program's configuration are loaded into this container, as UnityContainerFactory reads them.
         public static IUnityContainer LoadConfigurationFiles(this IUnityContainer container, string containerName)

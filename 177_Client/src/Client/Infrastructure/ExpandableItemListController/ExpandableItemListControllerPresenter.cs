@@ -337,7 +337,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Lists.ExpandableItemListControll
 
 		private bool ConfirmRemoveItem()
 		{
-			return m_MessageBoxService.PromptDelete(String.Format("this {0}", m_EntityFriendlyName)) == MessageBoxResult.Yes;
+			return m_MessageBoxService.PromptDelete(String.Format("this {0}", m_EntityFriendlyName)) == PromptDeleteResult.Delete;
 		}
 
 		private void CollapseViewCommandHandler(object obj)

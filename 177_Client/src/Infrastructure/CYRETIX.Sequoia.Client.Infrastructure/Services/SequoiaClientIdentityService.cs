@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
 {
     public class SequoiaClientIdentityService : IClientIdentityService
     {
-        private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(typeof(Common.ClientIdentityService));
+        private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(typeof(SequoiaClientIdentityService));
 
         private readonly IUserInfoService m_UserInformationService;
         private string m_ClientName;

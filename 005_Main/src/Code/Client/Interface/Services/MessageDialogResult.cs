@@ -45,7 +45,12 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
         /// <summary>
         /// The dialog box return value is Don't save 
         /// </summary>
-        DontSave = Button2
+        DontSave = Button2,
+
+        // the names the client core's modal dialog service and commodity code lookup read (written for the build)
+        Ok = Button1,
+
+        Cancel = Cancelled
 // ReSharper restore InconsistentNaming
     }
 }

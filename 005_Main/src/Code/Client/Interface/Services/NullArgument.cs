@@ -13,6 +13,8 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
         /// <summary>
         /// A null argument is not accepted.
         /// </summary>
-        Disallowed = 1
+        Disallowed = 1,
+
+        DisallowNull = Disallowed // the name the client core's event publication service passes (written for the build)
     }
 }

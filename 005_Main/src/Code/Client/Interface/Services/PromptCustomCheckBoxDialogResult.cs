@@ -18,6 +18,11 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
         /// <summary>
         /// The user said yes
         /// </summary>
-        Accpeted = 0
+        Accpeted = 0,
+
+        // the names the client core's configurable check box message box service returns (written for the build)
+        UserAcceptance = Accpeted,
+
+        UserDecline = Declined
     }
 }

@@ -3,6 +3,7 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
     public enum PromptDeleteResult
     {
         Delete = 905,
-        DontDelete = 906
+        DontDelete = 906,
+        Yes = Delete // the name the client core's additional list dialog reads (written for the build)
     }
 }

@@ -4,6 +4,9 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
     {
         Save = 900,
         DontSave = 901,
-        Cancel = 902
+        Cancel = 902,
+        // the names the client core's additional list dialog reads (written for the build)
+        Yes = Save,
+        No = DontSave
     }
 }

@@ -5,9 +5,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.UserGridSettings
     using System;
     using System.Collections.Generic;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Sequoia.Client.Interface.Exceptions;
     using CYRETIX.Sequoia.Client.Interface.Services;
-    using CYRETIX.Sequoia.Client.Service.Contracts.Exceptions;
     using CYRETIX.Sequoia.Client.Infrastructure.Properties;
 
     using DevExpress.XtraGrid.Columns;

@@ -5,8 +5,6 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.UserSettingsSerialisers
     using System;
     using System.ComponentModel;
 
-    using CYRETIX.Sequoia.Client.Interface.Exceptions;
-    using CYRETIX.Sequoia.Client.Service.Contracts.Exceptions;
 
     #endregion
 

@@ -8,8 +8,6 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.UserSettingsSerialisers
     using System.Xml;
     using System.Xml.Serialization;
 
-    using CYRETIX.Sequoia.Client.Interface.Exceptions;
-    using CYRETIX.Sequoia.Client.Service.Contracts.Exceptions;
 
     #endregion
 

@@ -9,9 +9,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
     using System.Linq;
     using System.Windows.Forms;
 
-    using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.Export;
     using CYRETIX.Sequoia.Controls.WinForms;
-    using CYRETIX.Sequoia.Controls.WinForms.Interfaces;
 
     using DevExpress.Utils.Menu;
     using DevExpress.XtraEditors;
@@ -28,7 +26,6 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
     using FensaFen.UI.WinForms;
     using FensaFen.UI.WinForms.DevExpressControls;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
-    using RibbonControls.GridControl;
 
     #endregion
 

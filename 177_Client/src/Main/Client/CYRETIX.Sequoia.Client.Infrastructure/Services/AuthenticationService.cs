@@ -381,7 +381,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
             public StubUser(AppIdentity pIdentity)
             {
                 m_FullName = pIdentity.Name;
-                m_UserId = pIdentity.UserId;
+                m_UserId = pIdentity.UserID;
             }
 
             public string FullName

@@ -12,7 +12,6 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Lists.ExpandableListController
     using CYRETIX.Sequoia.Client.Interface.ConditionalControl;
     using CYRETIX.Sequoia.Client.Interface.Services;
     using CYRETIX.Sequoia.Client.Interface.TagableControl;
-    using CYRETIX.Sequoia.Client.Interface.Validation;
     using CYRETIX.Sequoia.Common.AopPatterns.Common;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Factories;
@@ -485,7 +484,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Lists.ExpandableListController
         private bool ConfirmRemoveItem()
         {
             return this.m_MessageBoxService.PromptDelete(
-                            string.Format("this {0}", this.m_EntityFriendlyName)) == PromptResult.Yes;
+                            string.Format("this {0}", this.m_EntityFriendlyName)) == PromptDeleteResult.Delete;
         }
 
         /// <summary>

@@ -11,7 +11,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.DocumentStore;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Triads;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.DocumentStoreService;
@@ -473,7 +472,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement
 
 		private bool ConfirmDelete()
 		{
-			return ((int)m_MessageBoxService.PromptDelete("file(s)") == (int)DialogResult.Delete);
+			return ((int)m_MessageBoxService.PromptDelete("file(s)") == (int)PromptDeleteResult.Delete);
 		}
 
 		private List<string> DisplayNonUserDocumentFileNames(IList<IDocumentMetaData> selectedDocuments)

@@ -1,0 +1,12 @@
+// Written for the build: the one-argument AddStaticToolbarItem that the additional list dialog (and 010's consolidation
+// presenters) call on a toolbar grid presenter: a caption with no icon, placed first.
+namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
+{
+    public static class ToolbarGridPresenterExtensions
+    {
+        public static void AddStaticToolbarItem<T>(this IToolbarGridPresenter<T> presenter, string caption) where T : class
+        {
+            presenter.AddStaticToolbarItem(caption, null, 0);
+        }
+    }
+}
