@@ -41,5 +41,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 		StopWindowBegun = 33,
 		StopWindowClosedFailedToComplete = 34,
 		SiteCutOffWindowClosedFailedToComplete = 35,
+		// the name the export MPE (122) sets once the arrival (UKCINV EAL) is sent
+		ArrivalReported = ArrivalHasBeenNotified,
 	}
 }

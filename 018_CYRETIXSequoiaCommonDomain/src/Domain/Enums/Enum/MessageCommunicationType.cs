@@ -42,5 +42,9 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 
 		// the names the MPE (243, 249) sets and routes on
 		Outbound = Request, SuccessfulRequest = RequestSuccess, ConnectionStatusNotification = ConnectionStatus, FireAndForgetRequest = NotificationRequest,
+		// the names the export MPE (122) sets and routes on (an event is Helios's own asynchronous call); Error: below
+		Send = Request, Response = RequestSuccess, Event = NotificationRequest,
+		InboundCorrelatedMessage = NotificationResponse, HttpRequest = Request, Success = RequestSuccess, SyncResponse = RequestSuccess, Error = RequestError, SyncTransientFaultError = RequestError,
+		Unknown = -1, // 243 sends the offline import declarations with it; the Helios gateway (084) sets the type of the reply
 	}
 }

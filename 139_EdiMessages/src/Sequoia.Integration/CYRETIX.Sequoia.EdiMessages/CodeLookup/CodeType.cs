@@ -78,6 +78,10 @@ namespace CYRETIX.Sequoia.EdiMessages.CodeLookup
         /// <summary>
         /// Warehouse right of access (the agent a CCS-UK FSN is addressed to; written for the build, the CCS-UK MPE (209) reads it).
         /// </summary>
-        WarehouseRightAccess
+        WarehouseRightAccess,
+
+        // Address book recipient types (looked up by name) that the import and export MPEs (043, 122) address their
+        // CHIEF (CUSDEC, UKCINV) and CIM (FWB, FHL) messages with; written for the build.
+        X121, X400, CimSenderAddress, CimRecipientAddress, C272, C058, C306
     }
 }

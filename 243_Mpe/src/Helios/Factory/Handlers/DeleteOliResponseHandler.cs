@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.Mpe.Helios.Factory.Handlers
 
                 Logger.Debug(x=>x.Message("Invoking CDS Declaration for hard delete CDS offline import declaration with ID: [{0}]",oliPrimaryKey));
                 var cdsOfflineImportDeclarationIdentifier = m_DomainEntitiesProvider.MakeEntityIdentifier<ICdsOfflineImportDeclaration>(oliPrimaryKey);
-                CdsDeclarationServiceClient.DeleteOfflineImportDeclaration(cdsOfflineImportDeclarationIdentifier, isHardDelete: true);
+                CdsDeclarationServiceClient.DeleteOfflineImportDeclaration(cdsOfflineImportDeclarationIdentifier, hardDelete: true);
             }
             catch (Exception ex)
             {

@@ -1,4 +1,5 @@
 using CYRETIX.Common;
+using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.CargoImp.Fsu;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Factories;

@@ -115,8 +115,8 @@ namespace CYRETIX.Sequoia.Mpe.Helios
             catch (Exception ex)
             {
                 Logger.Error(
-                    x => x.Message("An unexpected exception occured when attempting to process an inbound helios message with content: [{0}]", m_XmlSerialization.SerializeObjectToXml(e.ArrivedContent)),
-                    x => x.Exception(ex)
+                    x => x.Message("An unexpected exception occured when attempting to process an inbound helios message with content: [{0}]", m_XmlSerialization.SerializeObjectToXml(e.ArrivedContent))
+                    .Exception(ex)
                 );
             }
             finally

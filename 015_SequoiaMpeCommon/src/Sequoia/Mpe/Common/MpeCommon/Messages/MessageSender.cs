@@ -321,7 +321,11 @@ namespace CYRETIX.Sequoia.Mpe.Common.Messages
             Send,
             CacheForSendingLater,
             // The name that the QUANEBEX MPE (200) queues its messages under; its updater sends them all at the end.
-            Auto = CacheForSendingLater
+            Auto = CacheForSendingLater,
+            // The names that the import and export MPEs (043, 122) send under: they send each message at once (nothing of theirs
+            // sends a cache later).
+            QueueIn = Send,
+            Transmit = Send
         }
 
         #endregion
