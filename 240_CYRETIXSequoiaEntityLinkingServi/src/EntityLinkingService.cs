@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.ServiceModel;
+using System.Transactions;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Common.AopPatterns.Metadata.Attributes.Parameters.Security;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Events;
@@ -48,129 +48,17 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             }
         }
 
-        [TransactionScopeAspect(IsolationLevel.Serializable)]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public LinkOceanDocumentToShipmentResponse LinkOceanDocumentToShipment(LinkOceanDocumentToShipmentRequest request)
-        {
-            Logger.Debug(x => x.Message("Linking [{0}] Ocean Document to Shipment Declaration [{1}]", request.DocumentIdentifier.EntityId, request.ShipmentDeclarationIdentifier.EntityId));
-            return ExecuteServiceRequest(ApiOperation.Update, request, x =>
-                                                                       {
-                                                                           var links = x.EntityLinkManager.LinkOceanDocumentToShipment(
-                                                                                                                                       EntityIdentifierDtoMapper.ToDomain(
-                                                                                                                                                                          request.DocumentIdentifier,
-                                                                                                                                                                          x.DomainEntitiesProvider),
-                                                                                                                                       EntityIdentifierDtoMapper.ToDomain(
-                                                                                                                                                                          request.ShipmentDeclarationIdentifier,
-                                                                                                                                                                          x.DomainEntitiesProvider));
-                                                                           return new LinkOceanDocumentToShipmentResponse
-                                                                                  {
-                                                                                      LinkIdentifier = EntityIdentifierDtoMapper.ToDto(links.LinkIdentifier)
-                                                                                  };
-                                                                       });
-        }
+        // LinkOceanDocumentToShipment: built from Source/EntityLinkingService/EntityLinkingService.cs
 
-        [TransactionScopeAspect(IsolationLevel.Serializable)]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public LinkOceanDocumentToConsolidationResponse LinkOceanDocumentToConsolidation(LinkOceanDocumentToConsolidationRequest request)
-        {
-            Logger.Debug(x => x.Message("Linking [{0}] Ocean Document to Consolidation Declaration [{1}] at line identifier [{2}]", request.DocumentIdentifier.EntityId, request.ConsolidationDeclarationIdentifier.EntityId, request.ConsolidationLineIdentifier.EntityId));
-            return ExecuteServiceRequest(ApiOperation.Update, request, x =>
-                                                                       {
-                                                                           var links = x.EntityLinkManager.LinkOceanDocumentToConsolidation(
-                                                                                                                                            EntityIdentifierDtoMapper.ToDomain(
-                                                                                                                                                                               request.DocumentIdentifier,
-                                                                                                                                                                               x.DomainEntitiesProvider),
-                                                                                                                                            EntityIdentifierDtoMapper.ToDomain(
-                                                                                                                                                                               request.ConsolidationDeclarationIdentifier,
-                                                                                                                                                                               x.DomainEntitiesProvider),
-                                                                                                                                            EntityIdentifierDtoMapper.ToDomain(
-                                                                                                                                                                               request.ConsolidationLineIdentifier,
-                                                                                                                                                                               x.DomainEntitiesProvider));
-                                                                           return new LinkOceanDocumentToConsolidationResponse
-                                                                                  {
-                                                                                      LinkIdentifier = EntityIdentifierDtoMapper.ToDto(links.LinkIdentifier)
-                                                                                  };
-                                                                       });
-        }
+        // LinkOceanDocumentToConsolidation: built from Source/EntityLinkingService/EntityLinkingService.cs
 
-        [TransactionScopeAspect(IsolationLevel.Serializable)]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UnlinkOceanDocumentFromShipmentResponse UnlinkOceanDocumentFromShipment(UnlinkOceanDocumentFromShipmentRequest request)
-        {
-            Logger.Debug(x => x.Message("Unlinking [{0}] Ocean Document from Shipment Declaration [{1}]", request.DocumentIdentifier.EntityId, request.ShipmentDeclarationIdentifier.EntityId));
-            return ExecuteServiceRequest(ApiOperation.Update, request, x =>
-                                                                       {
-                                                                           x.EntityLinkManager.UnlinkOceanDocumentFromShipment(
-                                                                                                                               EntityIdentifierDtoMapper.ToDomain(
-                                                                                                                                                                  request.DocumentIdentifier,
-                                                                                                                                                                  x.DomainEntitiesProvider),
-                                                                                                                               EntityIdentifierDtoMapper.ToDomain(
-                                                                                                                                                                  request.ShipmentDeclarationIdentifier,
-                                                                                                                                                                  x.DomainEntitiesProvider));
-                                                                           return new UnlinkOceanDocumentFromShipmentResponse();
-                                                                       });
-        }
+        // UnlinkOceanDocumentFromShipment: built from Source/EntityLinkingService/EntityLinkingService.cs
 
-        [TransactionScopeAspect(IsolationLevel.Serializable)]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UnlinkOceanDocumentFromConsolidationResponse UnlinkOceanDocumentFromConsolidation(UnlinkOceanDocumentFromConsolidationRequest request)
-        {
-            Logger.Debug(x => x.Message("Unlinking [{0}] Ocean Document from Consolidation Declaration [{1}] at line identifier [{2}]", request.DocumentIdentifier.EntityId, request.ConsolidationDeclarationIdentifier.EntityId, request.ConsolidationLineIdentifier.EntityId));
-            return ExecuteServiceRequest(ApiOperation.Update, request, x =>
-                                                                       {
-                                                                           x.EntityLinkManager.UnlinkOceanDocumentFromConsolidation(
-                                                                                                                              EntityIdentifierDtoMapper.ToDomain(
-                                                                                                                                                                 request.DocumentIdentifier,
-                                                                                                                                                                 x.DomainEntitiesProvider),
-                                                                                                                              EntityIdentifierDtoMapper.ToDomain(
-                                                                                                                                                                 request.ConsolidationDeclarationIdentifier,
-                                                                                                                                                                 x.DomainEntitiesProvider),
-                                                                                                                              EntityIdentifierDtoMapper.ToDomain(
-                                                                                                                                                                 request.ConsolidationLineIdentifier,
-                                                                                                                                                                 x.DomainEntitiesProvider));
-                                                                           return new UnlinkOceanDocumentFromConsolidationResponse();
-                                                                       });
-        }
+        // UnlinkOceanDocumentFromConsolidation: built from Source/EntityLinkingService/EntityLinkingService.cs
 
-        [TransactionScopeAspect(IsolationLevel.ReadCommitted)]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetOceanDocumentLinkedToShipmentResponse GetOceanDocumentLinkedToShipment(GetOceanDocumentLinkedToShipmentRequest request)
-        {
-            Logger.Debug(x => x.Message("Retrieving Ocean Document linked to Shipment Declaration [{0}]", request.DocumentIdentifier.EntityId));
-            return ExecuteServiceRequest(ApiOperation.Read, request, x =>
-                                                                      {
-                                                                          var document = x.EntityLinkManager.GetOceanDocumentLinkedToShipment(
-                                                                                                                                              EntityIdentifierDtoMapper.ToDomain(
-                                                                                                                                                                                 request.DocumentIdentifier,
-                                                                                                                                                                                 x.DomainEntitiesProvider));
-                                                                          var documentDto = document == null ? null : EntityIdentifierDtoMapper.ToDto(document.DocumentIdentifier);
-                                                                          return new GetOceanDocumentLinkedToShipmentResponse
-                                                                                 {
-                                                                                     Document = documentDto
-                                                                                 };
-                                                                      });
-        }
+        // GetOceanDocumentLinkedToShipment: built from Source/EntityLinkingService/EntityLinkingService.cs
 
-        [TransactionScopeAspect(IsolationLevel.ReadCommitted)]
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetOceanDocumentLinkedToConsolidationResponse GetOceanDocumentLinkedToConsolidation(GetOceanDocumentLinkedToConsolidationRequest request)
-        {
-            Logger.Debug(x => x.Message("Retrieving Ocean Document linked to Consolidation Declaration [{0}]", request.DocumentIdentifier.EntityId));
-            return ExecuteServiceRequest(ApiOperation.Read, request, x =>
-                                                                      {
-                                                                          var documentIdentifier = x.EntityLinkManager.GetOceanDocumentLinkedToConsolidation(
-                                                                                                                              EntityIdentifierDtoMapper.ToDomain(
-                                                                                                                                                                 request.DocumentIdentifier,
-                                                                                                                                                                 x.DomainEntitiesProvider));
-                                                                          var document = documentIdentifier == null ? null : EntityIdentifierDtoMapper.ToDto(documentIdentifier.DocumentIdentifier);
-                                                                          var line = documentIdentifier == null ? null : EntityIdentifierDtoMapper.ToDto(documentIdentifier.LineIdentifier);
-                                                                          return new GetOceanDocumentLinkedToConsolidationResponse
-                                                                                 {
-                                                                                     DocumentIdentifier = document,
-                                                                                     LineIdentifier = line,
-                                                                                 };
-                                                                      });
-        }
+        // GetOceanDocumentLinkedToConsolidation: built from Source/EntityLinkingService/EntityLinkingService.cs
 
         [OperationBehavior(TransactionScopeRequired = false)]
         public GetDeclarationsLinkedToJobResponse GetDeclarationsLinkedToJob(GetDeclarationsLinkedToJobRequest request)

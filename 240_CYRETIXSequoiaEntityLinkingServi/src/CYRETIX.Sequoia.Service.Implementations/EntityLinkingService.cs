@@ -1,5 +1,5 @@
 using System;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
@@ -19,7 +19,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
 {
     public partial class EntityLinkingService : IEntityLinkingService
     {
-        private UnlinkAgentInventoryFromDeclarationResponse UnlinkAgentInventoryFromDeclaration2(UnlinkAgentInventoryFromDeclarationRequest request)
+        public UnlinkAgentInventoryFromDeclarationResponse UnlinkAgentInventoryFromDeclaration(UnlinkAgentInventoryFromDeclarationRequest request)
         {
             Logger.Info(_ => _.Message("Processing request to unlink AgentInventory ID [{0}] from Declaration ID [{1}]", request.AgentInventoryId.HasValue ? request.AgentInventoryId.Value.ToString() : "No AgentInventoryID", request.DeclarationHeaderId.HasValue ? request.DeclarationHeaderId.Value.ToString() : "No DeclarationID"));
             //Validation, only one can be null, never both
@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new UnlinkAgentInventoryFromDeclarationResponse();
         }
 
-        private LinkJobToShipmentResponse LinkJobToShipment2(LinkJobToShipmentRequest request)
+        public LinkJobToShipmentResponse LinkJobToShipment(LinkJobToShipmentRequest request)
         {
             LinkJobToShipmentResponse response = new LinkJobToShipmentResponse();
 
@@ -81,7 +81,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return response;
         }
 
-        private GetJobLinkedToAgentInventoryResponse GetJobLinkedToAgentInventory2(GetJobLinkedToAgentInventoryRequest request)
+        public GetJobLinkedToAgentInventoryResponse GetJobLinkedToAgentInventory(GetJobLinkedToAgentInventoryRequest request)
         {
             Check.PropertyNotNull(request.NominatedAgentCode, "NominatedAgentCode");
             Check.PropertyNotNull(request.ShedCode, "ShedCode");
@@ -90,13 +90,13 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             Check.PropertyNotNull(request.MasterAirWaybillNumber, "MasterAirWaybillNumber");
 
             Logger.Debug(_ => _.Message("Getting Job reference which is associated with AgentInventory [{0}{1} {2}-{3} {4} {5} Nominated to: {6}]", request.ShedCode, request.AirportCode, request.AirWaybillPrefix, request.MasterAirWaybillNumber, request.HouseAirWaybillNumber ?? string.Empty, request.SplitReferenceNumber ?? string.Empty, request.NominatedAgentCode));
-            Guid? jobReference = m_DataProvider.GetJobReferenceLinkedToAgentInventory(request.NominatedAgentCode, request.ShedCode, request.AirportCode, request.AirWaybillPrefix, request.MasterAirWaybillNumber, request.HouseAirWaybillNumber, request.SplitReferenceNumber);
+            string jobReference = m_DataProvider.GetJobReferenceLinkedToAgentInventory(request.NominatedAgentCode, request.ShedCode, request.AirportCode, request.AirWaybillPrefix, request.MasterAirWaybillNumber, request.HouseAirWaybillNumber, request.SplitReferenceNumber);
             Logger.Debug(_ => _.Message("Returning response with Job Reference [{0}]", (object)jobReference ?? "no job reference associated"));
 
             return new GetJobLinkedToAgentInventoryResponse { JobReference = jobReference };
         }
 
-        private GetJobLinkedToStockHeaderResponse GetJobLinkedToStockHeader2(GetJobLinkedToStockHeaderRequest request)
+        public GetJobLinkedToStockHeaderResponse GetJobLinkedToStockHeader(GetJobLinkedToStockHeaderRequest request)
         {
             Logger.Debug(_ => _.Message("Processing request to get Job linked with Stock Header ID [{0}]", request.StockHeaderIdentifier.EntityId));
 
@@ -122,7 +122,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return response;
         }
 
-        private GetJobLinkedToDeclarationResponse GetJobLinkedToDeclaration2(GetJobLinkedToDeclarationRequest request)
+        public GetJobLinkedToDeclarationResponse GetJobLinkedToDeclaration(GetJobLinkedToDeclarationRequest request)
         {
             //extract declaration header id
 

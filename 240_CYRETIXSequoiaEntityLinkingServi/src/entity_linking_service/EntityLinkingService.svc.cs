@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
 {
     public partial class EntityLinkingService : IEntityLinkingService
     {
-        private GetCollectionNoteForAgentInventoryResponse LookUpCollectionNoteForAgentInventory(GetCollectionNoteForAgentInventoryRequest request)
+        public GetCollectionNoteForAgentInventoryResponse GetCollectionNoteForAgentInventory(GetCollectionNoteForAgentInventoryRequest request)
         {
             Logger.Debug(x => x.Message("Received a request to GetCollectionNoteForAgentInventory with AgentInventoryID: [{0}]", request.EntityIdentifier.EntityId));
 
@@ -29,7 +29,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new GetCollectionNoteForAgentInventoryResponse { CollectionNote = collectionNote != null? CollectionNoteDtoMapper.ToDto(collectionNote) : null };
         }
 
-        private GetDeliveryNoteForShipmentResponse LookUpDeliveryNoteForShipment(GetDeliveryNoteForShipmentRequest request)
+        public GetDeliveryNoteForShipmentResponse GetDeliveryNoteForShipment(GetDeliveryNoteForShipmentRequest request)
         {
             Logger.Debug(x => x.Message("Received a request to GetDeliveryNoteForShipment with ShipmentID: [{0}]", request.EntityIdentifier.EntityId));
 
@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new GetDeliveryNoteForShipmentResponse { DeliveryNote = deliveryNote != null ? DeliveryNoteDtoMapper.ToDto(deliveryNote) : null };
         }
 
-        private GetDeliveryNoteForConsolidationResponse LookUpDeliveryNoteForConsolidation(GetDeliveryNoteForConsolidationRequest request)
+        public GetDeliveryNoteForConsolidationResponse GetDeliveryNoteForConsolidation(GetDeliveryNoteForConsolidationRequest request)
         {
             Logger.Debug(x => x.Message("Received a request to GetDeliveryNoteForConsolidation with ConsolidationID: [{0}]", request.EntityIdentifier.EntityId));
 
@@ -69,7 +69,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new GetDeliveryNoteForConsolidationResponse { DeliveryNote = deliveryNote != null ? DeliveryNoteDtoMapper.ToDto(deliveryNote) : null };
         }
 
-        private GetCollectionNoteForJobResponse LookUpCollectionNoteForJob(GetCollectionNoteForJobRequest request)
+        public GetCollectionNoteForJobResponse GetCollectionNoteForJob(GetCollectionNoteForJobRequest request)
         {
             Logger.Debug(x => x.Message("Received a request to GetCollectionNoteForJob with JobID: [{0}]", request.EntityIdentifier.EntityId));
 

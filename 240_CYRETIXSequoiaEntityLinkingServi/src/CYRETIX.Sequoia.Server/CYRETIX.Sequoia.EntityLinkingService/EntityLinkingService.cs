@@ -3,12 +3,10 @@ namespace CYRETIX.Sequoia.EntityLinkingService
     using System;
     using System.ServiceModel;
 
-    using CYRETIX.Common.Exceptions;
     using CYRETIX.Sequoia.DataProvider.Contracts;
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
     using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
     using CYRETIX.Sequoia.Common.Domain.Factories;
-    using CYRETIX.Sequoia.Service.Contracts.DepsService.Events;
     using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts;
     using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.ServiceContracts;
     using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
@@ -17,7 +15,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
     {
         #region Implementation of IEntityLinkingService
 
-        private LinkDepHeaderToJobResponse LinkDepHeaderToJob2(LinkDepHeaderToJobRequest request)
+        public LinkDepHeaderToJobResponse LinkDepHeaderToJob(LinkDepHeaderToJobRequest request)
         {
             var depHeaderIdentifier = EntityIdentifierDtoMapper.ToDomain(request.DepHeaderIdentifier, this.m_DomainEntitiesProvider);
             var declarationIdentifier = EntityIdentifierDtoMapper.ToDomain(request.AssociatedDeclarationIdentifier, this.m_DomainEntitiesProvider);
@@ -38,7 +36,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new LinkDepHeaderToJobResponse();
         }
 
-        private GetCdsDeclarationAssociatedToAgentInventoryResponse GetCdsDeclarationForAgentInventory(GetCdsDeclarationAssociatedToAgentInventoryRequest request)
+        public GetCdsDeclarationAssociatedToAgentInventoryResponse GetCdsDeclarationAssociatedToAgentInventory(GetCdsDeclarationAssociatedToAgentInventoryRequest request)
         {
             var agentInventoryId = EntityIdentifierDtoMapper.ToDomain(request.AgentInventoryIdentifier, this.m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message("Received a request to GetCdsDeclarationAssociatedToAgentInventory for AgentInventoryID: [{0}]", agentInventoryId.Id));

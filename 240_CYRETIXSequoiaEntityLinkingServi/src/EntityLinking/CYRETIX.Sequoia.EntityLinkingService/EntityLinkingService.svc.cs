@@ -8,7 +8,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Exceptions;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.ServiceContracts;
@@ -64,25 +63,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return response;
         }
 
-        /// <summary>
-        ///  Return the Shipment linked with the Jocostong Header
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        /// <exception cref="EntityNotFoundException"></exception>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetShipmentAssociatedToJobResponse GetShipmentAssociatedToJob(GetShipmentAssociatedToJobRequest request)
-        {
-            Logger.Debug(x => x.Message("Retrieving parent associated to {0} [{1}]", request.JobCostingHeaderIdentifier.EntityType, request.JobCostingHeaderIdentifier.EntityId));
-            var jobCostingHeaderIdentifier = EntityIdentifierDtoMapper.ToDomain(request.JobCostingHeaderIdentifier, m_DomainEntitiesProvider);
-            Guid? shipment = m_DataProvider.GetShipmentAssociatedToJobCostingHeader(jobCostingHeaderIdentifier.Id);
-
-            if (!shipment.HasValue)
-            {
-                throw new EntityNotFoundException("No Shipment was found for the Job Costing Header.");
-            }
-            return new GetShipmentAssociatedToJobResponse { ShipmentIdentifier = EntityIdentifierDtoMapper.ToDto(m_DomainEntitiesProvider.MakeEntityIdentifier<IShipment>(shipment.Value)) };
-        }
+        // GetShipmentAssociatedToJob: built from CYRETIX.Common/Sequoia/EntityLinkingService/EntityLinkingService.cs
         /// <summary>
         /// Gets the Link to the job costing Header .
         /// </summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.ServiceModel;
-using CYRETIX.Common.Guards;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
 using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
@@ -9,7 +8,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Common.Logging;
@@ -151,23 +149,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new LinkJobCostingHeaderToQuanebexInventoryResponse();
         }
 
-        /// <summary>
-        /// Delinks the JobCostingHeader from the parent.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UnlinkJobCostingHeaderFromParentResponse UnlinkJobCostingHeaderFromParent(
-            UnlinkJobCostingHeaderFromParentRequest request)
-        {
-            Arg.RequiredParameter(request.JobCostingHeaderIdentifier, nameof(request.JobCostingHeaderIdentifier));
-
-            var parentIdentifier = EntityIdentifierDtoMapper.ToDomain(request.ParentIdentifier, m_DomainEntitiesProvider);
-            var jobCostingHeaderIdentifier = EntityIdentifierDtoMapper.ToDomain(request.JobCostingHeaderIdentifier, m_DomainEntitiesProvider);
-
-            UnlinkJobCostingHeaderFromParent(parentIdentifier, jobCostingHeaderIdentifier);
-
-            return new UnlinkJobCostingHeaderFromParentResponse();
-        }
+        // UnlinkJobCostingHeaderFromParent: built from CYRETIX.Common/Sequoia/EntityLinkingService/EntityLinkingService.cs
 
         private void UnlinkJobCostingHeaderFromParent(IEntityIdentifier parentIdentifier, IEntityIdentifier jobCostingHeaderIdentifier)
         {
@@ -193,20 +175,6 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             }
         }
 
-        /// <summary>
-        /// Gets the job header identifier for a specific declaration identifier
-        /// </summary>
-        /// <param name="request">The request.</param>
-        [OperationBehavior(TransactionScopeRequired = false)]
-        public GetJobHeaderIdentifierLinkedToDeclarationResponse GetJobHeaderIdentifierLinkedToDeclaration(GetJobHeaderIdentifierLinkedToDeclarationRequest request)
-        {
-            var declarationIdentifier = EntityIdentifierDtoMapper.ToDomain(request.DeclarationIdentifier, m_DomainEntitiesProvider);
-            var getJobHeaderAssociatedToDeclaration = m_DataProvider.GetJobHeaderAssociatedToDeclaration(declarationIdentifier.Id);
-
-            return new GetJobHeaderIdentifierLinkedToDeclarationResponse
-            {
-                JobHeaderIdentifier = !getJobHeaderAssociatedToDeclaration.HasValue ? null : EntityIdentifierDtoMapper.ToDto(m_DomainEntitiesProvider.MakeEntityIdentifier<IJobHeader>(getJobHeaderAssociatedToDeclaration.Value))
-            };                        
-        }
+        // GetJobHeaderIdentifierLinkedToDeclaration: built from CYRETIX.Common/Sequoia/EntityLinkingService/EntityLinkingService.cs
     }
 }

@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
     /// <exception cref="CYRETIX.Sequoia.Service.Contracts.Events.Faults.ObjectNotFoundFault">Thrown if the AGENT inventory can not be found.</exception> 
     /// <exception cref="CYRETIX.Sequoia.Service.Contracts.Events.Faults.DataValidationFault">Thrown if one or more errors occurred with request validation.</exception>
     /// <returns>A response containing the entity identifier of the QUANEBEX inventory linked to the supplied or <c>null</c> if no linked entity is found.</returns>   
-    private Service.Contracts.EntityLinkingService.DataContracts.GetQuanebexInventoryAssociatedToAgentInventoryResponse GetQuanebexInventoryAssociatedToAgentInventory2(Service.Contracts.EntityLinkingService.DataContracts.GetQuanebexInventoryAssociatedToAgentInventoryRequest request)
+    public Service.Contracts.EntityLinkingService.DataContracts.GetQuanebexInventoryAssociatedToAgentInventoryResponse GetQuanebexInventoryAssociatedToAgentInventory(Service.Contracts.EntityLinkingService.DataContracts.GetQuanebexInventoryAssociatedToAgentInventoryRequest request)
     {
       var agentInventoryIdentifier = request.AgentInventoryIdentifier
         .ToDomain(m_DomainEntitiesProvider);
@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
     /// <exception cref="CYRETIX.Sequoia.Service.Contracts.Events.Faults.ObjectNotFoundFault">Thrown if the CDS declaration can not be found.</exception> 
     /// <exception cref="CYRETIX.Sequoia.Service.Contracts.Events.Faults.DataValidationFault">Thrown if one or more errors occurred with request validation.</exception>  
     /// <returns>A response containing the entity identifier of the stock record linked to the supplied or <c>null</c> if no linked entity is found.</returns>   
-    private Service.Contracts.EntityLinkingService.DataContracts.GetStockRecordAssociatedWithCdsOfflineImportDeclarationResponse GetStockRecordAssociatedWithCdsOfflineImportDeclaration2(Service.Contracts.EntityLinkingService.DataContracts.GetStockRecordAssociatedWithCdsOfflineImportDeclarationRequest request)
+    public Service.Contracts.EntityLinkingService.DataContracts.GetStockRecordAssociatedWithCdsOfflineImportDeclarationResponse GetStockRecordAssociatedWithCdsOfflineImportDeclaration(Service.Contracts.EntityLinkingService.DataContracts.GetStockRecordAssociatedWithCdsOfflineImportDeclarationRequest request)
     {
       var cdsOliIdentifier = request.CdsOfflineImportDeclarationIdentifier
         .ToDomain(m_DomainEntitiesProvider);
@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
     /// Unlinks a CDS declaration from the DEP record.
     /// </summary>
     /// <param name="request">The request.</param>
-    private Service.Contracts.EntityLinkingService.DataContracts.UnlinkCdsDeclarationFromDepResponse UnlinkCdsDeclarationFromDep2(Service.Contracts.EntityLinkingService.DataContracts.UnlinkCdsDeclarationFromDepRequest request)
+    public Service.Contracts.EntityLinkingService.DataContracts.UnlinkCdsDeclarationFromDepResponse UnlinkCdsDeclarationFromDep(Service.Contracts.EntityLinkingService.DataContracts.UnlinkCdsDeclarationFromDepRequest request)
     {
       Logger.Debug(x => x.Message(
         "Processing request to UnlinkCdsDeclarationFromDep for CDS Identifier matching ID: [{0}]",
@@ -111,7 +111,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
     /// Get the unique identifiers of the DEP header records that are directly associated with a specific CDS declaration record.
     /// </summary>
     /// <param name="request">The request.</param>
-    private Service.Contracts.EntityLinkingService.DataContracts.GetDepHeaderIdentifiersLinkedToCdsDeclarationResponse GetDepHeaderIdentifiersLinkedToCdsDeclaration2(Service.Contracts.EntityLinkingService.DataContracts.GetDepHeaderIdentifiersLinkedToCdsDeclarationRequest request)
+    public Service.Contracts.EntityLinkingService.DataContracts.GetDepHeaderIdentifiersLinkedToCdsDeclarationResponse GetDepHeaderIdentifiersLinkedToCdsDeclaration(Service.Contracts.EntityLinkingService.DataContracts.GetDepHeaderIdentifiersLinkedToCdsDeclarationRequest request)
     {
       Logger.Debug(x => x.Message(
         "Processing request to GetDepHeaderIdentifiersLinkedToCdsDeclaration for CDS Identifier matching ID: [{0}]",

@@ -16,7 +16,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
     {
         #region Methods
 
-        private GetConsignmentSecurityDeclarationLinkedToConsolidationResponse GetConsignmentSecurityDeclarationLinkedToConsolidation(GetConsignmentSecurityDeclarationLinkedToConsolidationRequest request)
+        public GetConsignmentSecurityDeclarationLinkedToConsolidationResponse GetConsignmentSecurityDeclarationLinkedToConsolidation(GetConsignmentSecurityDeclarationLinkedToConsolidationRequest request)
         {
             var consolidationEntityIdentifier = EntityIdentifierDtoMapper.ToDomain(request.ConsolidationIdentifier,
                                                                                    m_DomainEntitiesProvider);
@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return response;
         }
 
-        private GetJobsLinkedToShipmentResponse GetJobsLinkedToShipment(GetJobsLinkedToShipmentRequest request)
+        public GetJobsLinkedToShipmentResponse GetJobsLinkedToShipment(GetJobsLinkedToShipmentRequest request)
         {
             var shipmentIdentifier = EntityIdentifierDtoMapper.ToDomain(request.ShipmentIdentifier,
                                                                                    m_DomainEntitiesProvider);
@@ -61,7 +61,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return response;
         }
 
-        private LinkOceanDocumentToShipmentResponse LinkOceanDocumentToShipment2(LinkOceanDocumentToShipmentRequest request)
+        public LinkOceanDocumentToShipmentResponse LinkOceanDocumentToShipment(LinkOceanDocumentToShipmentRequest request)
         {
             var oceanDocumentIdentifier = EntityIdentifierDtoMapper.ToDomain(request.OceanDocumentIdentifier,
                                                                                    m_DomainEntitiesProvider);
@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new LinkOceanDocumentToShipmentResponse();
         }
 
-        private LinkOceanDocumentToConsolidationResponse LinkOceanDocumentToConsolidation2(LinkOceanDocumentToConsolidationRequest request)
+        public LinkOceanDocumentToConsolidationResponse LinkOceanDocumentToConsolidation(LinkOceanDocumentToConsolidationRequest request)
         {
             var oceanDocumentIdentifier = EntityIdentifierDtoMapper.ToDomain(request.OceanDocumentIdentifier,
                                                                                    m_DomainEntitiesProvider);
@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new LinkOceanDocumentToConsolidationResponse();
         }
 
-        private UnlinkOceanDocumentFromShipmentResponse UnlinkOceanDocumentFromShipment2(UnlinkOceanDocumentFromShipmentRequest request)
+        public UnlinkOceanDocumentFromShipmentResponse UnlinkOceanDocumentFromShipment(UnlinkOceanDocumentFromShipmentRequest request)
         {
             var oceanDocumentIdentifier = EntityIdentifierDtoMapper.ToDomain(request.OceanDocumentIdentifier,
                                                                                    m_DomainEntitiesProvider);
@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new UnlinkOceanDocumentFromShipmentResponse();
         }
 
-        private UnlinkOceanDocumentFromConsolidationResponse UnlinkOceanDocumentFromConsolidation2(UnlinkOceanDocumentFromConsolidationRequest request)
+        public UnlinkOceanDocumentFromConsolidationResponse UnlinkOceanDocumentFromConsolidation(UnlinkOceanDocumentFromConsolidationRequest request)
         {
             var oceanDocumentIdentifier = EntityIdentifierDtoMapper.ToDomain(request.OceanDocumentIdentifier,
                                                                                    m_DomainEntitiesProvider);
@@ -117,7 +117,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new UnlinkOceanDocumentFromConsolidationResponse();
         }
 
-        private GetOceanDocumentLinkedToShipmentResponse GetOceanDocumentLinkedToShipment2(GetOceanDocumentLinkedToShipmentRequest request)
+        public GetOceanDocumentLinkedToShipmentResponse GetOceanDocumentLinkedToShipment(GetOceanDocumentLinkedToShipmentRequest request)
         {
             var shipmentIdentifier = EntityIdentifierDtoMapper.ToDomain(request.ShipmentIdentifier,
                                                                                    m_DomainEntitiesProvider);
@@ -137,7 +137,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return response;
         }
 
-        private GetOceanDocumentLinkedToConsolidationResponse GetOceanDocumentLinkedToConsolidation2(GetOceanDocumentLinkedToConsolidationRequest request)
+        public GetOceanDocumentLinkedToConsolidationResponse GetOceanDocumentLinkedToConsolidation(GetOceanDocumentLinkedToConsolidationRequest request)
         {
             var consolidationIdentifier = EntityIdentifierDtoMapper.ToDomain(request.ConsolidationIdentifier,
                                                                                    m_DomainEntitiesProvider);

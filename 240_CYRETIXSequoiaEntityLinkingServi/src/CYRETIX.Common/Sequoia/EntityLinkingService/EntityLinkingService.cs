@@ -22,7 +22,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
         /// Get an associated shipment to the job
         /// </summary>
         /// <param name="request">The request</param>
-        private GetShipmentAssociatedToJobResponse ResolveShipmentAssociatedToJob(GetShipmentAssociatedToJobRequest request)
+        public GetShipmentAssociatedToJobResponse GetShipmentAssociatedToJob(GetShipmentAssociatedToJobRequest request)
         {
             var jobIdentifier = EntityIdentifierDtoMapper.ToDomain(request.JobIdentifier, m_DomainEntitiesProvider);
 
@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
         /// Unlinks the JobCostingHeader from it's parent JobHeader
         /// </summary>
         /// <param name="request">The request.</param>
-        private UnlinkJobCostingHeaderFromParentResponse HandleUnlinkJobCostingHeader(UnlinkJobCostingHeaderFromParentRequest request)
+        public UnlinkJobCostingHeaderFromParentResponse UnlinkJobCostingHeaderFromParent(UnlinkJobCostingHeaderFromParentRequest request)
         {
             var jobCostingHeaderIdentifier = EntityIdentifierDtoMapper.ToDomain(request.JobCostingHeaderIdentifier, m_DomainEntitiesProvider);
 
@@ -58,7 +58,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
         /// Gets the job header identifier linked to declaration.
         /// </summary>
         /// <param name="request">The request.</param>
-        private GetJobHeaderIdentifierLinkedToDeclarationResponse ResolveJobHeaderForDeclaration(GetJobHeaderIdentifierLinkedToDeclarationRequest request)
+        public GetJobHeaderIdentifierLinkedToDeclarationResponse GetJobHeaderIdentifierLinkedToDeclaration(GetJobHeaderIdentifierLinkedToDeclarationRequest request)
         {
             var declarationIdentifier = EntityIdentifierDtoMapper.ToDomain(request.DeclarationIdentifier, m_DomainEntitiesProvider);
 
@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
         /// Links a consolidation to a shipment
         /// </summary>
         /// <param name="request">The request.</param>
-        private LinkShipmentToConsolidationResponse HandleLinkShipmentToConsolidation(LinkShipmentToConsolidationRequest request)
+        public LinkShipmentToConsolidationResponse LinkShipmentToConsolidation(LinkShipmentToConsolidationRequest request)
         {
             var shipmentIdentifier = EntityIdentifierDtoMapper.ToDomain(request.ShipmentIdentifier, m_DomainEntitiesProvider);
             var consolidationIdentifier = EntityIdentifierDtoMapper.ToDomain(request.ConsolidationIdentifier, m_DomainEntitiesProvider);
@@ -96,7 +96,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new LinkShipmentToConsolidationResponse();
         }
 
-        private GetRemovalDeclarationAssociatedToAgentInventoryResponse ResolveRemovalDeclarationForAgentInventory(GetRemovalDeclarationAssociatedToAgentInventoryRequest request)
+        public GetRemovalDeclarationAssociatedToAgentInventoryResponse GetRemovalDeclarationAssociatedToAgentInventory(GetRemovalDeclarationAssociatedToAgentInventoryRequest request)
         {
             var agentInventoryId = request.AgentInventoryIdentifier.EntityId;
 
@@ -105,7 +105,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new GetRemovalDeclarationAssociatedToAgentInventoryResponse { RemovalDeclarationIdentifier = removalDeclarationId.HasValue ? EntityIdentifierDtoMapper.ToDto(m_DomainEntitiesProvider.MakeEntityIdentifier<Common.Domain.Entities.Declaration.IRemovalDeclaration>(removalDeclarationId.Value)) : null };
         }
 
-        private GetJobLinkedToCdsDeclarationResponse ResolveJobLinkedToCdsDeclaration(GetJobLinkedToCdsDeclarationRequest request)
+        public GetJobLinkedToCdsDeclarationResponse GetJobLinkedToCdsDeclaration(GetJobLinkedToCdsDeclarationRequest request)
         {
             Logger.Debug(x => x.Message(string.Format("Processing request to get the ID of JobHeader linked with CDS Declaration with ID [{0}]", request.DeclarationIdentifier.EntityId)));
 
@@ -116,7 +116,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             };
         }
 
-        private GetJobLinkedToIcsDeclarationResponse ResolveJobLinkedToIcsDeclaration(GetJobLinkedToIcsDeclarationRequest request)
+        public GetJobLinkedToIcsDeclarationResponse GetJobLinkedToIcsDeclaration(GetJobLinkedToIcsDeclarationRequest request)
         {
             Logger.Debug(x => x.Message(string.Format("Processing request to get the ID of JobHeader linked with Ics Declaration with ID [{0}]", request.DeclarationIdentifier.EntityId)));
 

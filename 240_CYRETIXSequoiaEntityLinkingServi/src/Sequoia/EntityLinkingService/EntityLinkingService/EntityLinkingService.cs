@@ -32,37 +32,9 @@ namespace CYRETIX.Sequoia.EntityLinkingService
         }
 
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [AuthorisationInterception(InterceptedClient.EntityLinkingService, InterceptedClientApplicationType.CrosschexClient)]
-        [DeclarationAggregatorClientMethod]
-        public UnlinkShipmentFromConsolidationResponse UnlinkShipmentFromConsolidation(UnlinkShipmentFromConsolidationRequest unlinkShipmentFromConsolidationRequest)
-        {
-            Logger.Debug(x => x.Message(string.Format("Received request to unlink shipment Id [{0}] from a consolidation", unlinkShipmentFromConsolidationRequest.ShipmentIdentifier.EntityId)));
+        // UnlinkShipmentFromConsolidation: built from CYRETIX.Sequoia/Stealth/Services/CYRETIX.Sequoia.Stealth.EntityLinkingService/EntityLinkingService.cs
 
-            m_DataProvider.UnlinkShipmentFromConsolidation(unlinkShipmentFromConsolidationRequest.ShipmentIdentifier.EntityId);
-
-            Logger.Debug(x => x.Message(string.Format("Shipment Id [{0}] unlinked from a consolidation", unlinkShipmentFromConsolidationRequest.ShipmentIdentifier.EntityId)));
-
-            return new UnlinkShipmentFromConsolidationResponse();
-        }
-
-        [OperationBehavior(TransactionScopeRequired = false)]
-        [AuthorisationInterception(InterceptedClient.EntityLinkingService, InterceptedClientApplicationType.CrosschexClient)]
-        [DeclarationAggregatorClientMethod]
-        public GetQuanebexInventoryAssociatedToAgentInventoryResponse GetQuanebexInventoryAssociatedToAgentInventory(GetQuanebexInventoryAssociatedToAgentInventoryRequest request)
-        
-        {
-            Logger.Debug(x => x.Message(string.Format("Received request to get QUANEBEX inventory number(s) associated to agent inventory Id [{0}]", request.AgentInventoryIdentifier.EntityId)));
-
-            var quanebexInventoryIds = m_DataProvider.GetQuanebexInventoryAssociatedToAgentInventory(request.AgentInventoryIdentifier.EntityId);
-
-            if (quanebexInventoryIds != null && quanebexInventoryIds.Any())
-            {
-                return new GetQuanebexInventoryAssociatedToAgentInventoryResponse { QuanebexInventoryIds = quanebexInventoryIds};
-            }
-            Logger.Debug(x => x.Message(string.Format("No existing QUANEBEX inventory number(s) associated to agent inventory Id [{0}]", request.AgentInventoryIdentifier.EntityId)));
-            return new GetQuanebexInventoryAssociatedToAgentInventoryResponse();
-        }
+        // GetQuanebexInventoryAssociatedToAgentInventory: built from Services/EntityLinkingService/EntityLinkingService.cs
 
 
         [OperationBehavior(TransactionScopeRequired = false)]
@@ -84,55 +56,12 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new GetOfflineCdsDeclarationsLinkedToJobResponse();
         }
 
-        [OperationBehavior(TransactionScopeRequired = false)]
-        [AuthorisationInterception(InterceptedClient.EntityLinkingService, InterceptedClientApplicationType.Crosschex, InterceptedClientApplicationType.BorderOperations )]
-        [DeclarationAggregatorClientMethod]
-        public GetStockRecordAssociatedWithCdsOfflineImportDeclarationResponse GetStockRecordAssociatedWithCdsOfflineImportDeclaration(GetStockRecordAssociatedWithCdsOfflineImportDeclarationRequest request)
-        {
-            Logger.Debug(x => x.Message(string.Format("Received request to get stock record Ids associated with CDS off-line import declaration ID [{0}]", request.CdsOfflineImportDeclarationIdentifier.EntityId)));
-
-            var stockRecordIds = m_DataProvider.GetStockRecordAssociatedWithCdsOfflineImportDeclaration(request.CdsOfflineImportDeclarationIdentifier.EntityId);
-
-            if (stockRecordIds != null && stockRecordIds.Any())
-            {
-                return new GetStockRecordAssociatedWithCdsOfflineImportDeclarationResponse { StockRecordIds = stockRecordIds };
-            }
-            Logger.Debug(x => x.Message(string.Format("No stock record Ids associated with CDS off-line import declaration ID [{0}]", request.CdsOfflineImportDeclarationIdentifier.EntityId)));
-            return new GetStockRecordAssociatedWithCdsOfflineImportDeclarationResponse();
-        }
+        // GetStockRecordAssociatedWithCdsOfflineImportDeclaration: built from Services/EntityLinkingService/EntityLinkingService.cs
 
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [AuthorisationInterception(InterceptedClient.EntityLinkingService, InterceptedClientApplicationType.CrosschexClient)]
-        [DeclarationAggregatorClientMethod]
-        public UnlinkCdsDeclarationFromDepResponse UnlinkCdsDeclarationFromDep(UnlinkCdsDeclarationFromDepRequest request)
-        {
-            Logger.Debug(x => x.Message(string.Format("Received request to unlink DEP with ID [{0}] from CDS offline declaration with ID [{1}]", 
-                request.DepHeaderIdentifier.EntityId, request.CdsDeclarationIdentifier.EntityId)));
-
-            var numberOfUnlinkedDeps = m_DataProvider.UnlinkDepHeaderFromCdsOfflineImportDeclaration(request.DepHeaderIdentifier.EntityId, request.CdsDeclarationIdentifier.EntityId);
-
-            Logger.Debug(x => x.Message(string.Format("Unlinked [{0}] DEP(s) from CDS offline declaration with ID [{1}]", numberOfUnlinkedDeps ?? 0, request.CdsDeclarationIdentifier.EntityId)));
-
-            return new UnlinkCdsDeclarationFromDepResponse { NumberOfUnlinkedDepHeaders =  numberOfUnlinkedDeps ?? 0};
-        }
+        // UnlinkCdsDeclarationFromDep: built from Services/EntityLinkingService/EntityLinkingService.cs
 
         
-        [OperationBehavior(TransactionScopeRequired = true)]
-        [AuthorisationInterception(InterceptedClient.EntityLinkingService, InterceptedClientApplicationType.CrosschexClient)]
-        [DeclarationAggregatorClientMethod]
-        public GetDepHeaderIdentifiersLinkedToCdsDeclarationResponse GetDepHeaderIdentifiersLinkedToCdsDeclaration(GetDepHeaderIdentifiersLinkedToCdsDeclarationRequest request)
-        {
-            Logger.Debug(x => x.Message(string.Format("Received request to get DEP header IDs linked to a CDS offline import declaration with ID [{0}]", request.CdsOfflineImportDeclarationIdentifier.EntityId)));
-
-            var depHeaders = m_DataProvider.GetDepHeaderIdentifiersLinkedToCdsDeclaration(request.CdsOfflineImportDeclarationIdentifier.EntityId);
-
-            if (depHeaders != null && depHeaders.Any())
-            {
-                return new GetDepHeaderIdentifiersLinkedToCdsDeclarationResponse { DepHeaderIdentifiers = depHeaders };
-            }
-            Logger.Debug(x => x.Message(string.Format("No matching DEP header IDs linked to a CDS offline import declaration with ID [{0}]", request.CdsOfflineImportDeclarationIdentifier.EntityId)));
-            return new GetDepHeaderIdentifiersLinkedToCdsDeclarationResponse();
-        }
+        // GetDepHeaderIdentifiersLinkedToCdsDeclaration: built from Services/EntityLinkingService/EntityLinkingService.cs
     }
 }

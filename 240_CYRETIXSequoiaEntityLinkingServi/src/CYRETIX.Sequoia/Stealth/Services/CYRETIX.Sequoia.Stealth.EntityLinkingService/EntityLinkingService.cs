@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
 {
     public partial class EntityLinkingService
     {
-        private LinkCdsDeclarationToAgentInventoryResponse ProcessLinkCdsDeclaration(LinkCdsDeclarationToAgentInventoryRequest request)
+        public LinkCdsDeclarationToAgentInventoryResponse LinkCdsDeclarationToAgentInventory(LinkCdsDeclarationToAgentInventoryRequest request)
         {
             var agentInventoryIdentifier = request.AgentInventoryId.ToDomain(m_DomainEntitiesProvider);
             var cdsDeclarationIdentifier = request.CdsDeclarationId.ToDomain(m_DomainEntitiesProvider);
@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             m_DataProvider.LinkCdsDeclarationToAgentInventory(cdsDeclarationIdentifier.Id, agentInventoryIdentifier.Id);
             return result;
         }
-        private UnlinkCdsDeclarationFromAgentInventoryResponse ProcessUnlinkCdsDeclaration(UnlinkCdsDeclarationFromAgentInventoryRequest request)
+        public UnlinkCdsDeclarationFromAgentInventoryResponse UnlinkCdsDeclarationFromAgentInventory(UnlinkCdsDeclarationFromAgentInventoryRequest request)
         {
             var cdsDeclarationIdentifier = request.CdsDeclarationIdentifier.ToDomain(m_DomainEntitiesProvider);
             Logger.Info(x => x.Message("Processing request to unlink Cds Declaration [{0}] from AgentInventory", cdsDeclarationIdentifier.Id));
@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             Logger.Debug(x => x.Message(string.Format("Cds declaration with ID [{0}] successfully unlink from agent inventory record",cdsDeclarationIdentifier.Id)));
             return new UnlinkCdsDeclarationFromAgentInventoryResponse();
         }
-        private UnlinkShipmentFromConsolidationResponse ProcessUnlinkShipmentFromConsolidation(UnlinkShipmentFromConsolidationRequest unlinkShipmentFromConsolidationRequest)
+        public UnlinkShipmentFromConsolidationResponse UnlinkShipmentFromConsolidation(UnlinkShipmentFromConsolidationRequest unlinkShipmentFromConsolidationRequest)
         {
             var shipmentIdentifier = unlinkShipmentFromConsolidationRequest.ShipmentIdentifier.ToDomain(m_DomainEntitiesProvider);
             var consolidationIdentifier = unlinkShipmentFromConsolidationRequest.ConsolidationIdentifier.ToDomain(m_DomainEntitiesProvider);

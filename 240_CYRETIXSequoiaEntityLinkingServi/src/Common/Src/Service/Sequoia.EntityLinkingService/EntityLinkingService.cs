@@ -12,7 +12,6 @@ using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Server.Client.JobService;
-using CYRETIX.Sequoia.Service.Common.CyretixValidation.Decorators;
 using CYRETIX.Sequoia.Service.Common.Extensions;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
@@ -190,7 +189,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
         /// </summary>
         /// <param name="request">The request data, passed in a message for the operation.</param>
         /// <returns>The response data, returned in the message for the operation.</returns>
-        private LinkAgentInventoryToJobResponse LinkAgentInventoryToJobInternal(LinkAgentInventoryToJobRequest request)
+        public LinkAgentInventoryToJobResponse LinkAgentInventoryToJob(LinkAgentInventoryToJobRequest request)
         {
             Logger.Info(fmt => fmt.Message("Processing request to link AgentInventory with ID [{0}] to Job with ID [{1}]", request.AgentInventoryId, request.JobHeaderId));
 

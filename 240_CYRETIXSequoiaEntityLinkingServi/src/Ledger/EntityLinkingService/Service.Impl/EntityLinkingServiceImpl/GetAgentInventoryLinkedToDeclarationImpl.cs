@@ -3,7 +3,7 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Server.Client.AgentInventoryService;
 using CYRETIX.Sequoia.Common.Domain.Entities.AgentInventory;
 using CYRETIX.Sequoia.DataProvider.Contracts;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using PostSharp.Patterns.Diagnostics;
 
 namespace CYRETIX.Sequoia.EntityLinkingService.EntityLinkingServiceImpl

@@ -1,26 +1,22 @@
 using System.Linq;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.LoggingAspect;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Logic.EntityLinking;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.Exceptions;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.Exceptions;
 using System.ServiceModel;
 
 namespace CYRETIX.Sequoia.EntityLinkingService
 {
     public partial class EntityLinkingService : IEntityLinkingService
     {
-        private LinkAirWaybillToShipmentResponse LinkAirWaybillToShipment2(LinkAirWaybillToShipmentRequest request)
+        public LinkAirWaybillToShipmentResponse LinkAirWaybillToShipment(LinkAirWaybillToShipmentRequest request)
         {
             var airWaybillIdentifier = EntityIdentifierDtoMapper
                 .ToDomain(request.AirWaybillIdentifier, m_DomainEntitiesProvider);
@@ -35,7 +31,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new LinkAirWaybillToShipmentResponse();
         }
 
-        private UnLinkAirWaybillFromConsolidationResponse UnLinkAirWaybillFromConsolidation2(
+        public UnLinkAirWaybillFromConsolidationResponse UnLinkAirWaybillFromConsolidation(
             UnLinkAirWaybillFromConsolidationRequest request)
         {
             var airWaybillIdentifier = EntityIdentifierDtoMapper
@@ -47,7 +43,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new UnLinkAirWaybillFromConsolidationResponse();
         }
         
-        private UnLinkAirWaybillFromShipmentResponse UnLinkAirWaybillFromShipment2(
+        public UnLinkAirWaybillFromShipmentResponse UnLinkAirWaybillFromShipment(
             UnLinkAirWaybillFromShipmentRequest request)
         {
             var airWaybillIdentifier = EntityIdentifierDtoMapper
@@ -59,7 +55,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new UnLinkAirWaybillFromShipmentResponse();
         }
         
-        private GetShipmentLinkedToAirWaybillResponse GetShipmentLinkedToAirWaybill2(GetShipmentLinkedToAirWaybillRequest request)
+        public GetShipmentLinkedToAirWaybillResponse GetShipmentLinkedToAirWaybill(GetShipmentLinkedToAirWaybillRequest request)
         {
             Logger.Debug(x => x.Message("Processing request to get Shipment related to Air Waybill ID [{0}]", request.AirWaybillIdentifier.EntityId));
             
@@ -76,7 +72,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             };
         }
         
-        private GetConsolidationLinkedToAirWaybillResponse GetConsolidationLinkedToAirWaybill2(GetConsolidationLinkedToAirWaybillRequest request)
+        public GetConsolidationLinkedToAirWaybillResponse GetConsolidationLinkedToAirWaybill(GetConsolidationLinkedToAirWaybillRequest request)
         {
             Logger.Debug(x => x.Message("Processing request to get Consolidation related to Air Waybill ID [{0}]", request.AirWaybillIdentifier.EntityId));
 
@@ -93,7 +89,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             };
         }
         
-        private LinkBarcodeLabelToShipmentResponse LinkBarcodeLabelToShipment2(LinkBarcodeLabelToShipmentRequest request)
+        public LinkBarcodeLabelToShipmentResponse LinkBarcodeLabelToShipment(LinkBarcodeLabelToShipmentRequest request)
         {
             var barcodeIdentifier = EntityIdentifierDtoMapper
                 .ToDomain(request.BarcodeLabelIdentier, m_DomainEntitiesProvider);
@@ -119,7 +115,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new LinkBarcodeLabelToShipmentResponse();
         }
         
-        private UnlinkBarcodeLabelFromShipmentResponse UnlinkBarcodeLabelFromShipment2(UnlinkBarcodeLabelFromShipmentRequest request)
+        public UnlinkBarcodeLabelFromShipmentResponse UnlinkBarcodeLabelFromShipment(UnlinkBarcodeLabelFromShipmentRequest request)
         {
             var barcodeIdentifier = EntityIdentifierDtoMapper
                 .ToDomain(request.BarcodeLabelIdentier, m_DomainEntitiesProvider);

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using CYRETIX.Common.Core.Utils.ExtensionMethods;
-using CYRETIX.Common.Generic.Utils.Extensions;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Common.Core.Exceptions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Service.Common.FaultHandling;
@@ -21,7 +18,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
         /// Returns linked ICS and CDS declaration
         /// </summary>
         /// <returns>a response without a CDS declaration identifier if ICS Declaration is not linked to any CDS Declaration</returns>
-        private GetCdsDeclarationLinkedToIcsDeclarationResponse GetCdsDeclarationLinkedToIcsDeclaration2(GetCdsDeclarationLinkedToIcsDeclarationRequest request)
+        public GetCdsDeclarationLinkedToIcsDeclarationResponse GetCdsDeclarationLinkedToIcsDeclaration(GetCdsDeclarationLinkedToIcsDeclarationRequest request)
         {
             Logger.Debug(x => x.Message(string.Format("Processing request to get the ID of Cds Declaration linked with Ics Declaration with ID [{0}]", request.IcsDeclarationIdentifier.EntityId)));
             var matches = m_DataProvider.GetCdsDeclarationLinkedToIcsDeclaration(request.IcsDeclarationIdentifier.EntityId);
@@ -40,7 +37,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
         /// </summary>
         /// <param name="request">Request contain Job Header ID</param>
         /// <returns>Ics Declaration ids</returns>
-        private GetIcsDeclarationsLinkedToJobHeaderResponse GetIcsDeclarationsLinkedToJobHeader2(GetIcsDeclarationsLinkedToJobHeaderRequest request)
+        public GetIcsDeclarationsLinkedToJobHeaderResponse GetIcsDeclarationsLinkedToJobHeader(GetIcsDeclarationsLinkedToJobHeaderRequest request)
         {
             var jobIdentifier = request.JobIdentifier.ToDomain(m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message("Processing request get ICS declarations linked to Job Header ID [{0}]", jobIdentifier.Id));
@@ -56,7 +53,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
         /// </summary>
         /// <param name="request">Request contain Shipment ID</param>
         /// <returns>Ics Declaration ids</returns>
-        private GetIcsDeclarationsLinkedToShipmentResponse GetIcsDeclarationsLinkedToShipment2(GetIcsDeclarationsLinkedToShipmentRequest request)
+        public GetIcsDeclarationsLinkedToShipmentResponse GetIcsDeclarationsLinkedToShipment(GetIcsDeclarationsLinkedToShipmentRequest request)
         {
             var shipmentIdentifier = request.ShipmentIdentifier.ToDomain(m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message("Processing request get ICS declarations linked to shipment ID [{0}]", shipmentIdentifier.Id));
@@ -72,7 +69,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
         /// </summary>
         /// <param name="request">Request contain Consolidation ID</param>
         /// <returns>Ics Declaration ids</returns>
-        private GetIcsDeclarationsLinkedToConsolidationResponse GetIcsDeclarationsLinkedToConsolidation2(GetIcsDeclarationsLinkedToConsolidationRequest request)
+        public GetIcsDeclarationsLinkedToConsolidationResponse GetIcsDeclarationsLinkedToConsolidation(GetIcsDeclarationsLinkedToConsolidationRequest request)
         {
             var consolidationIdentifier = request.ConsolidationIdentifier.ToDomain(m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message("Processing request get ICS declarations linked to Consolidation ID [{0}]", consolidationIdentifier.Id));
@@ -87,7 +84,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
         /// Gets the GB declaration linked to agent inventory.
         /// </summary>
         /// <param name="request">The request.</param>
-        private GetDeclarationLinkedToAgentInventoryResponse GetDeclarationLinkedToAgentInventory2(GetDeclarationLinkedToAgentInventoryRequest request)
+        public GetDeclarationLinkedToAgentInventoryResponse GetDeclarationLinkedToAgentInventory(GetDeclarationLinkedToAgentInventoryRequest request)
         {
             var agentInventoryId = request.AgentInventoryIdentifier.ToDomain(m_DomainEntitiesProvider);
 			Logger.Debug(x => x.Message(string.Format("Received a request to GetDeclarationLinkedToAgentInventory for AgentInventoryID: [{0}]", agentInventoryId.Id)));
@@ -105,7 +102,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
         /// Link Dep Header To Declaration
         /// </summary>
         /// <param name="request">The request.</param>
-        private LinkDepHeaderToDeclarationResponse LinkDepHeaderToDeclaration2(LinkDepHeaderToDeclarationRequest request)
+        public LinkDepHeaderToDeclarationResponse LinkDepHeaderToDeclaration(LinkDepHeaderToDeclarationRequest request)
         {
             var depHeaderId = request.DepHeaderIdentifier.ToDomain(m_DomainEntitiesProvider);
             var declarationId = request.DeclarationIdentifier.ToDomain(m_DomainEntitiesProvider);

@@ -11,25 +11,18 @@ using CYRETIX.Sequoia.Service.Common.FaultHandling;
 using CYRETIX.Sequoia.Service.Common.WorkerThreadPool;
 using CYRETIX.Sequoia.Service.Contracts.AgentInventoryService.Mappers;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.Exceptions;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.ServiceContracts;
 using CYRETIX.Sequoia.DataProvider.Contracts;
-using CYRETIX.Sequoia.EntityLinkingService.ContractValidation;
 using CYRETIX.Sequoia.EntityLinkingService.EntityLinkingServiceImpl;
 using CYRETIX.Sequoia.EntityLinkingService.Proxies;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.AgentInventoryService;
 using CYRETIX.Sequoia.Server.Client.DeclarationService;
-using CYRETIX.Sequoia.Server.Client.DeclarationService.Requests.DeclarationService;
 using CYRETIX.Sequoia.Server.Client.Shipment;
 using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Server.Client.TransportationService;
 using System.ServiceModel;
-using CYRETIX.Sequoia.Service.Common.Logging;
-using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.Logging;
-using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.Messages;
-using CYRETIX.Sequoia.Service.Contracts.Messages;
 
 namespace CYRETIX.Sequoia.EntityLinkingService
 {
@@ -111,49 +104,35 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             m_LookupServerService = lookupServerService;
         }
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public LinkAgentInventoryToJobResponse LinkAgentInventoryToJob(LinkAgentInventoryToJobRequest request)
-        {
-            Logger.Debug(x => x.Message("Processing request to link Agent Inventory with Device Assigned ID [{0}] to Job Reference [{1}]", request.DeviceAssignedId, request.JobReference));
-
-            return new EntityLinkingServiceImpl.LinkAgentInventoryToJobImpl(m_DataProvider).LinkAgentInventoryToJob(request);
-        }
+        // LinkAgentInventoryToJob: built from Common/Src/Service/Sequoia.EntityLinkingService/EntityLinkingService.cs
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public LinkJobToDeclarationResponse LinkJobToDeclaration(LinkJobToDeclarationRequest request)
         {
-            return new EntityLinkingServiceImpl.LinkJobToDeclarationImpl(m_DataProvider).LinkJobToDeclaration(request);
+            return new EntityLinkingServiceImpl.LinkJobToDeclarationImpl(m_DataProvider, GetCredentialFromOperationContext(OperationContext.Current)).LinkJobToDeclaration(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public LinkAgentInventoryToDeclarationResponse LinkAgentInventoryToDeclaration(LinkAgentInventoryToDeclarationRequest request)
         {
-            return new EntityLinkingServiceImpl.LinkAgentInventoryToDeclarationImpl(m_DataProvider).LinkAgentInventoryToDeclaration(request);
+            return new EntityLinkingServiceImpl.LinkAgentInventoryToDeclarationImpl(m_DataProvider, GetCredentialFromOperationContext(OperationContext.Current)).LinkAgentInventoryToDeclaration(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public UnlinkAgentInventoryFromJobResponse UnlinkAgentInventoryFromJob(UnlinkAgentInventoryFromJobRequest request)
         {
-            return new EntityLinkingServiceImpl.UnlinkAgentInventoryFromJobImpl(m_DataProvider, m_PublisherServiceProxy).UnlinkAgentInventoryFromJob(request);
+            return new EntityLinkingServiceImpl.UnlinkAgentInventoryFromJobImpl(m_DataProvider, m_PublisherServiceProxy, GetCredentialFromOperationContext(OperationContext.Current)).UnlinkAgentInventoryFromJob(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public UnlinkJobFromDeclarationResponse UnlinkJobFromDeclaration(UnlinkJobFromDeclarationRequest request)
         {
-            return new EntityLinkingServiceImpl.UnlinkJobFromDeclarationImpl(m_DataProvider).UnlinkJobFromDeclaration(request);
+            return new EntityLinkingServiceImpl.UnlinkJobFromDeclarationImpl(m_DataProvider, GetCredentialFromOperationContext(OperationContext.Current)).UnlinkJobFromDeclaration(request);
         }
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public UnlinkAgentInventoryFromDeclarationResponse UnlinkAgentInventoryFromDeclaration(UnlinkAgentInventoryFromDeclarationRequest request)
-        {
-            return new EntityLinkingServiceImpl.UnlinkAgentInventoryFromDeclarationImpl(m_DataProvider, m_PublisherServiceProxy).UnlinkAgentInventoryFromDeclaration(request);
-        }
+        // UnlinkAgentInventoryFromDeclaration: built from CYRETIX.Sequoia.Service.Implementations/EntityLinkingService.cs
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public LinkJobToShipmentResponse LinkJobToShipment(LinkJobToShipmentRequest request)
-        {
-            return new EntityLinkingServiceImpl.LinkJobToShipmentImpl(m_DataProvider,m_DomainEntitiesProvider).LinkJobToShipment(request);
-        }
+        // LinkJobToShipment: built from CYRETIX.Sequoia.Service.Implementations/EntityLinkingService.cs
 
         private void ValidateShipment(IShipment shipment, IJobHeader job)
         {
@@ -256,11 +235,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return response;
         }
 
-        [OperationBehavior(TransactionScopeRequired = true)]
-        public GetJobLinkedToAgentInventoryResponse GetJobLinkedToAgentInventory(GetJobLinkedToAgentInventoryRequest request)
-        {
-            return new GetJobLinkedToAgentInventoryImpl(m_DataProvider).GetJobLinkedToAgentInventory(request);
-        }
+        // GetJobLinkedToAgentInventory: built from CYRETIX.Sequoia.Service.Implementations/EntityLinkingService.cs
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetAgentInventoryLinkedToJobResponse GetAgentInventoryLinkedToJob(GetAgentInventoryLinkedToJobRequest request)

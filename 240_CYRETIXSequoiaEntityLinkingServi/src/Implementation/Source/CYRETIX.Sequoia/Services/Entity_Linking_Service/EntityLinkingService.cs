@@ -10,10 +10,8 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
-using CYRETIX.Sequoia.Client.Service.Exceptions.EntityLinking;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
@@ -134,40 +132,9 @@ namespace CYRETIX.Sequoia.EntityLinkingService
                 return null;
         }
 
-        [OperationBehavior( TransactionScopeRequired = true )]
-        public LinkShipmentToConsolidationResponse LinkShipmentToConsolidation( LinkShipmentToConsolidationRequest request)
-        {
-            try
-            {
-                m_DataProvider.LinkConsolidationToShipment(request.ConsolidationEntityIdentifier.EntityId, request.ShipmentEntityIdentifier.EntityId);
-            }
-            catch (Exception exception)
-            {
-                var exceptionParser = new LinkShipmentToConsolidationExceptionParser();
-                var mappedException = exceptionParser.Parse(exception);
+        // LinkShipmentToConsolidation: built from CYRETIX.Common/Sequoia/EntityLinkingService/EntityLinkingService.cs
 
-                if (mappedException != null)
-                {
-                    throw mappedException;
-                }
-
-                throw;
-            }
-
-            return new LinkShipmentToConsolidationResponse();
-        }
-
-        [OperationBehavior( TransactionScopeRequired = false )]
-        public GetRemovalDeclarationAssociatedToAgentInventoryResponse
-            GetRemovalDeclarationAssociatedToAgentInventory(
-            GetRemovalDeclarationAssociatedToAgentInventoryRequest request)
-        {
-            var cdsDeclarationId = m_DataProvider.GetRemovalDeclarationAssociatedToAgentInventory(request.AgentInventoryIdentifier.EntityId);
-            return new GetRemovalDeclarationAssociatedToAgentInventoryResponse
-                {
-                    CdsDeclarationIdentifier = (cdsDeclarationId == null)? null: EntityIdentifierDtoMapper.ToDto(m_DomainEntitiesProvider.MakeEntityIdentifier<ICdsDeclaration>(cdsDeclarationId.Value))
-                };
-        }
+        // GetRemovalDeclarationAssociatedToAgentInventory: built from CYRETIX.Common/Sequoia/EntityLinkingService/EntityLinkingService.cs
 
         [OperationBehavior( TransactionScopeRequired = false )]
         public GetStockHeaderLinkedToJobResponse GetStockHeaderLinkedToJob(GetStockHeaderLinkedToJobRequest request)
@@ -179,44 +146,12 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             };
         }
 
-        [OperationBehavior( TransactionScopeRequired = false )]
-        public GetJobLinkedToCdsDeclarationResponse GetJobLinkedToCdsDeclaration(GetJobLinkedToCdsDeclarationRequest request)
-        {
-            var jobID = m_DataProvider.GetJobLinkedToCdsDeclaration(request.CdsDeclarationIdentifier.EntityId);
-            return new GetJobLinkedToCdsDeclarationResponse
-                {
-                    JobHeaderIdentifier = jobID == null ? null: EntityIdentifierDtoMapper.ToDto(m_DomainEntitiesProvider.MakeEntityIdentifier<IJobHeader>(jobID.Value))
-                };
-        }
+        // GetJobLinkedToCdsDeclaration: built from CYRETIX.Common/Sequoia/EntityLinkingService/EntityLinkingService.cs
 
-        [OperationBehavior( TransactionScopeRequired = false )]
-        public GetJobLinkedToIcsDeclarationResponse GetJobLinkedToIcsDeclaration(GetJobLinkedToIcsDeclarationRequest request)
-        {
-            var jobID = m_DataProvider.GetJobLinkedToICSDeclaration(request.IcsDeclarationIdentifier.EntityId);
-            return new GetJobLinkedToIcsDeclarationResponse
-                {
-                    JobHeaderIdentifier = jobID == null ? null: EntityIdentifierDtoMapper.ToDto(m_DomainEntitiesProvider.MakeEntityIdentifier<IJobHeader>(jobID.Value))
-                };
-        }
+        // GetJobLinkedToIcsDeclaration: built from CYRETIX.Common/Sequoia/EntityLinkingService/EntityLinkingService.cs
 
-        [OperationBehavior( TransactionScopeRequired = false )]
-        public GetCdsDeclarationLinkedToIcsDeclarationResponse GetCdsDeclarationLinkedToIcsDeclaration(GetCdsDeclarationLinkedToIcsDeclarationRequest request)
-        {
-            var resultCdsDeclarationId = m_DataProvider.GetCdsDeclarationLinkedToIcsDeclaration(request.IcsDeclarationIdentifier.EntityId);
-            return new GetCdsDeclarationLinkedToIcsDeclarationResponse
-                {
-                    CdsDeclarationIdentifier = resultCdsDeclarationId.HasValue ? EntityIdentifierDtoMapper.ToDto(m_DomainEntitiesProvider.MakeEntityIdentifier<ICdsDeclaration>(resultCdsDeclarationId.Value)) : null
-                };
-        }
+        // GetCdsDeclarationLinkedToIcsDeclaration: built from Sequoia/Client/EntityLinkingService/EntityLinkingService/EntityLinkingService.cs
 
-        [OperationBehavior( TransactionScopeRequired = false )]
-        public GetIcsDeclarationsLinkedToJobHeaderResponse GetIcsDeclarationsLinkedToJobHeader(GetIcsDeclarationsLinkedToJobHeaderRequest request)
-        {
-            var resultIcsDeclarationIds = m_DataProvider.GetIcsDeclarationsLinkedToJobHeader(request.JobHeaderIdentifier.EntityId).Select( m_DomainEntitiesProvider.MakeEntityIdentifier<IIcsDeclaration> ).Select( EntityIdentifierDtoMapper.ToDto );
-            return new GetIcsDeclarationsLinkedToJobHeaderResponse
-                {
-                    IcsDeclarationIdentifiers = resultIcsDeclarationIds.ToArray()
-                };
-        }
+        // GetIcsDeclarationsLinkedToJobHeader: built from Sequoia/Client/EntityLinkingService/EntityLinkingService/EntityLinkingService.cs
     }
 }

@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
 {
     public partial class EntityLinkingService : IEntityLinkingService
     {
-        private GetConsolidationIdentifierRelatedToDeliveryNoteResponse GetConsolidationIdentifierRelatedToDeliveryNote2(GetConsolidationIdentifierRelatedToDeliveryNoteRequest request)
+        public GetConsolidationIdentifierRelatedToDeliveryNoteResponse GetConsolidationIdentifierRelatedToDeliveryNote(GetConsolidationIdentifierRelatedToDeliveryNoteRequest request)
         {
             Logger.Debug(x => x.Message("Received a request to retrieve associated ConsolidationIdentifier for DeliveryNote ID: [{0}]", request.DeliveryNoteIdentifier.EntityId));
             var consolidationId = m_DataProvider.GetConsolidationIdentifierRelatedToDeliveryNote(request.DeliveryNoteIdentifier.EntityId);
@@ -35,7 +35,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
                 };
         }
 
-        private GetShipmentIdentifersRelatedToConsolidationResponse GetShipmentIdentifersRelatedToConsolidation2(GetShipmentIdentifersRelatedToConsolidationRequest request)
+        public GetShipmentIdentifersRelatedToConsolidationResponse GetShipmentIdentifersRelatedToConsolidation(GetShipmentIdentifersRelatedToConsolidationRequest request)
         {
             Logger.Debug(x => x.Message("Processing request to get all Shipment IDs associated with Consolidation ID [{0}]", request.ConsolidationIdentifier.EntityId));
 
@@ -62,7 +62,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return response;
         }
 
-        private GetMasterAirWaybillAssociatedToConsolidationResponse GetMasterAirWaybillAssociatedToConsolidation2(GetMasterAirWaybillAssociatedToConsolidationRequest request)
+        public GetMasterAirWaybillAssociatedToConsolidationResponse GetMasterAirWaybillAssociatedToConsolidation(GetMasterAirWaybillAssociatedToConsolidationRequest request)
         {
             var consolidationIdentifier = request.ConsolidationIdentifier.ToDomain(m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message("Processing request to get Master AirWaybill Associated to Consolidation ID [{0}]", consolidationIdentifier.Id));
@@ -75,7 +75,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
                 };
         }
 
-        private GetMasterHouseAirWaybillAssociatedToConsolidationResponse GetMasterHouseAirWaybillAssociatedToConsolidation2(GetMasterHouseAirWaybillAssociatedToConsolidationRequest request)
+        public GetMasterHouseAirWaybillAssociatedToConsolidationResponse GetMasterHouseAirWaybillAssociatedToConsolidation(GetMasterHouseAirWaybillAssociatedToConsolidationRequest request)
         {
             var consolidationIdentifier = request.ConsolidationIdentifier.ToDomain(m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message("Processing request to get Master House AirWaybill Associated to Consolidation ID [{0}]", consolidationIdentifier.Id));
@@ -88,7 +88,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             };
         }
 
-        private GetMasterAirWaybillAssociatedToShipmentResponse GetMasterAirWaybillAssociatedToShipment2(GetMasterAirWaybillAssociatedToShipmentRequest request)
+        public GetMasterAirWaybillAssociatedToShipmentResponse GetMasterAirWaybillAssociatedToShipment(GetMasterAirWaybillAssociatedToShipmentRequest request)
         {
             var shipmentIdentifier = request.ShipmentIdentifier.ToDomain(m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message("Processing request to get Master AirWaybill Associated to Shipment ID [{0}]", shipmentIdentifier.Id));
@@ -101,7 +101,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             };
         }
 
-        private GetHouseAirWaybillAssociatedToShipmentResponse GetHouseAirWaybillAssociatedToShipment2(GetHouseAirWaybillAssociatedToShipmentRequest request)
+        public GetHouseAirWaybillAssociatedToShipmentResponse GetHouseAirWaybillAssociatedToShipment(GetHouseAirWaybillAssociatedToShipmentRequest request)
         {
             var shipmentIdentifier = request.ShipmentIdentifier.ToDomain(m_DomainEntitiesProvider);
             Logger.Debug(x => x.Message("Processing request to get House AirWaybill Associated to Shipment ID [{0}]", shipmentIdentifier.Id));
@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             };
         }
 
-        private LinkAirWaybillToConsolidationResponse LinkAirWaybillToConsolidation2(LinkAirWaybillToConsolidationRequest request)
+        public LinkAirWaybillToConsolidationResponse LinkAirWaybillToConsolidation(LinkAirWaybillToConsolidationRequest request)
         {
             var airWaybillIdentifier = request.AirWaybillIdentifier.ToDomain(m_DomainEntitiesProvider);
             var consolidationIdentifier = request.ConsolidationIdentifier.ToDomain(m_DomainEntitiesProvider);
