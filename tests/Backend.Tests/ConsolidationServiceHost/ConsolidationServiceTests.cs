@@ -93,9 +93,13 @@ namespace Backend.Tests.ConsolidationServiceHost
             Assert.True(updated.Wait(TimeSpan.FromSeconds(20)));
             processor.Stop();
 
-            Assert.Equal(new[] { "SendMucrClosure(GB123456789000-MUCR1)" }, exportMpe.Calls.ToArray());
-            Assert.Contains("DeleteConsolidationMucrClose(" + withoutMucr.ConsolidationId + ")", dataProvider.Calls);
-            Assert.DoesNotContain("DeleteConsolidationMucrClose(" + withMucr.ConsolidationId + ")", dataProvider.Calls);
+            // the timer may still be asking for records: read the calls under the lock they are recorded under
+            string[] sent, asked;
+            lock (exportMpe.Calls) sent = exportMpe.Calls.ToArray();
+            lock (dataProvider.Calls) asked = dataProvider.Calls.ToArray();
+            Assert.Equal(new[] { "SendMucrClosure(GB123456789000-MUCR1)" }, sent);
+            Assert.Contains("DeleteConsolidationMucrClose(" + withoutMucr.ConsolidationId + ")", asked);
+            Assert.DoesNotContain("DeleteConsolidationMucrClose(" + withMucr.ConsolidationId + ")", asked);
             Assert.NotNull(withMucr.LastAttempt);
             Assert.Null(withoutMucr.LastAttempt);
         }

@@ -73,7 +73,7 @@ namespace Backend.Tests.ServerClient
             Assert.True(updated.Wait(TimeSpan.FromSeconds(20)));
             processor.Stop();
 
-            Assert.Equal(new[] { "SendMucrClosure(GB123456789000-MUCR1)" }, exportMpe.Calls.ToArray());
+            lock (exportMpe.Calls) Assert.Equal(new[] { "SendMucrClosure(GB123456789000-MUCR1)" }, exportMpe.Calls.ToArray());
         }
 
         [Fact]

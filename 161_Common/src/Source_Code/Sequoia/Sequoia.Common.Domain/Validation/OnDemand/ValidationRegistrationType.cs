@@ -18,6 +18,11 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand
         Use = Server,
 
         /// <summary>
+        /// The name the message processing engine host (085) uses for <see cref="Server"/>
+        /// </summary>
+        ServiceSide = Server,
+
+        /// <summary>
         /// Validation rules of this type will only run on the client
         /// </summary>
         Client,
