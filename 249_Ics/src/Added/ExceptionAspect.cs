@@ -1,26 +1,13 @@
 // Written for the build: the aspect that the ICS message processor's operations (IcsMessageProcessor) are marked with and
-// that no file held. PostSharp is not woven here (stubs/PostSharp): an aspect runs only when code hands it an args object.
+// that no file held, under the name they use: 246's ErrorHandlerAspect, which logs an unexpected exception of the operation
+// it marks. PostSharp is not woven here (stubs/PostSharp): an aspect runs only when code hands it an args object.
 using System;
-using System.ServiceModel;
-using CYRETIX.Common.Logging;
-using PostSharp.Aspects;
+using CYRETIX.Sequoia.Common.AopPatterns.ErrorHandling;
 
 namespace CYRETIX.Sequoia.Service.Common.FaultHandling
 {
-    /// <summary>Logs an unexpected exception of the service operation it marks (a fault is the operation's own
-    /// answer and is not logged); the exception then goes on to the caller.</summary>
     [Serializable]
-    public class ExceptionAspect : OnExceptionAspect
+    public class ExceptionAspect : ErrorHandlerAspectAttribute
     {
-        public override void OnException(MethodExecutionArgs args)
-        {
-            if (args.Exception is FaultException)
-            {
-                return;
-            }
-
-            new LoggerFactory().GetLoggingService(args.Method == null ? typeof(ExceptionAspect) : args.Method.DeclaringType)
-                .Error(x => x.Message("Unexpected exception in [{0}]", args.Method == null ? null : args.Method.Name).Exception(args.Exception));
-        }
     }
 }
