@@ -6,6 +6,7 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 
 using FensaFen.Persistence.Rdb;
 using FensaFen.UI;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.DataConverters {
 

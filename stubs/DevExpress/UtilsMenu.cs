@@ -6,6 +6,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils.Menu {
+  /// <summary>What shows an editor's or grid's context menus (a bar manager).</summary>
+  public interface IDXMenuManager { }
   public class DXMenuItem {
     public DXMenuItem() { }
     public DXMenuItem(string caption) { Caption = caption; }

@@ -165,6 +165,10 @@ namespace DevExpress.XtraEditors {
 
     public event CloseUpEventHandler CloseUp;
 
+    /// <summary>Opens the drop-down (an editor with its own list shows it).</summary>
+    public virtual void ShowPopup() { RaisePopup(); }
+    /// <summary>Closes the drop-down with nothing chosen.</summary>
+    public void ClosePopup() { ClosePopup(null); }
     /// <summary>Closes the drop-down with <paramref name="value"/> chosen (null when nothing was chosen).</summary>
     public void ClosePopup(object value) {
       IsPopupOpen = false;
@@ -186,7 +190,7 @@ namespace DevExpress.XtraEditors {
     public event EventHandler DateTimeChanged;
     protected override void OnEditValueChanged(EventArgs e) { base.OnEditValueChanged(e); DateTimeChanged?.Invoke(this, e); }
     /// <summary>Opens the calendar drop-down on the edit value; choosing a date closes it with that date.</summary>
-    public void ShowPopup() {
+    public override void ShowPopup() {
       popupForm = new DevExpress.XtraEditors.Popup.PopupDateEditForm { StartPosition = FormStartPosition.Manual, Location = PointToScreen(new System.Drawing.Point(0, Height)) };
       if (EditValue is DateTime) popupForm.Calendar.SetDate((DateTime)EditValue);
       popupForm.Calendar.DateSelected += (sender, e) => { popupForm.Close(); ClosePopup(e.Start); };
@@ -203,6 +207,7 @@ namespace DevExpress.XtraEditors {
   }
   public class PopupContainerEdit : PopupBaseEdit {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(); }
+    public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
   }
   public class ImageEdit : PopupBaseEdit {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageEdit(); }
@@ -215,7 +220,7 @@ namespace DevExpress.XtraEditors {
   public class ComboBoxEdit : PopupBaseEdit {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
     /// <summary>Opens the list of Properties.Items below the editor; choosing one closes it with that item.</summary>
-    public void ShowPopup() {
+    public override void ShowPopup() {
       var strip = new ContextMenuStrip();
       foreach (var item in Properties.Items) { var chosen = item; strip.Items.Add(Convert.ToString(item), null, delegate { ClosePopup(chosen); }); }
       strip.Show(this, new System.Drawing.Point(0, Height));
@@ -342,5 +347,5 @@ namespace DevExpress.XtraEditors {
 
 namespace DevExpress.XtraEditors.Filtering {
   /// <summary>Columns offered by a filter editor.</summary>
-  public class FilterColumnCollection : System.Collections.ObjectModel.Collection<DevExpress.Data.Filtering.Helpers.FilterColumn> { }
+  public class FilterColumnCollection : System.Collections.ObjectModel.Collection<FilterColumn> { }
 }

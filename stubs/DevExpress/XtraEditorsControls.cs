@@ -75,6 +75,11 @@ namespace DevExpress.XtraEditors.Controls {
   public class LookUpColumnInfo {
     public LookUpColumnInfo(string fieldName) { FieldName = fieldName; Caption = fieldName; Visible = true; }
     public LookUpColumnInfo(string fieldName, string caption) : this(fieldName) { Caption = caption; }
+    public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
+    public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
+      : this(fieldName, caption, width, formatType, formatString, visible, alignment) { SortOrder = sortOrder; }
+    /// <summary>The order the drop-down's rows are sorted in by this column.</summary>
+    public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
     public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment)
       : this(fieldName, caption) { Width = width; FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; }
     public int Width { get; set; }

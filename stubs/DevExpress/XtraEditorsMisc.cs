@@ -10,6 +10,8 @@ namespace DevExpress.XtraEditors {
     string toolTipText;
     /// <summary>The text shown when the pointer rests on the button.</summary>
     public string ToolTip { get { return toolTipText; } set { toolTipText = value; toolTip.SetToolTip(this, value); } }
+    /// <summary>The controller that shows the button's tool tip (the button's own tip is shown either way here).</summary>
+    public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
     public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     /// <summary>The button's border: flat for the flat and borderless styles.</summary>
@@ -30,6 +32,22 @@ namespace DevExpress.XtraEditors {
 
   /// <summary>A combo box editor (DevExpress keeps its most recently used values; not kept here).</summary>
   public class MRUEdit : ComboBoxEdit {
+    protected override DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() { return new DevExpress.XtraEditors.Repository.RepositoryItemMRUEdit(); }
+    public new DevExpress.XtraEditors.Repository.RepositoryItemMRUEdit Properties { get { return (DevExpress.XtraEditors.Repository.RepositoryItemMRUEdit)base.Properties; } }
+    /// <summary>Passes the edit value's change and released keys on to the settings' handlers.</summary>
+    protected override void OnEditValueChanged(System.EventArgs e) { base.OnEditValueChanged(e); Properties.RaiseEditValueChanged(this); }
+    protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); Properties.RaiseKeyUp(this, e); }
+    /// <summary>Raised before the edit value changes; a handler may cancel the change or replace the new value.</summary>
+    public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+    public override object EditValue {
+      get { return base.EditValue; }
+      set {
+        var e = new DevExpress.XtraEditors.Controls.ChangingEventArgs(base.EditValue, value);
+        EditValueChanging?.Invoke(this, e);
+        Properties.RaiseEditValueChanging(this, e);
+        if (!e.Cancel) base.EditValue = e.NewValue;
+      }
+    }
   }
 
   public class BaseListBoxControl : ListBox {

@@ -15,7 +15,9 @@ namespace DevExpress.XtraEditors.Popup {
 
 namespace DevExpress.XtraEditors {
   /// <summary>The panel a PopupContainerEdit drops down.</summary>
-  public class PopupContainerControl : Panel {
+  public class PopupContainerControl : Panel, ISupportInitialize {
+    public void BeginInit() { }
+    public void EndInit() { }
   }
 }
 
@@ -32,11 +34,15 @@ namespace DevExpress.XtraEditors.Controls {
 namespace DevExpress.XtraEditors.Repository {
   /// <summary>Settings of a rich-text editor.</summary>
   public class RepositoryItemRichTextEdit : RepositoryItem {
+    public bool ShowCaretInReadOnly { get; set; } = true;
+    public int VerticalIndent { get; set; }
   }
 
   /// <summary>Settings of a most-recently-used combo box: its list, sorted or not, and the editor events that the settings pass on.</summary>
   public class RepositoryItemMRUEdit : RepositoryItemComboBox {
     public bool Sorted { get; set; }
+    public bool IsDisposed { get; private set; }
+    protected override void Dispose(bool disposing) { IsDisposed = true; base.Dispose(disposing); }
     public event EventHandler EditValueChanged;
     public event ChangingEventHandler EditValueChanging;
     public event KeyEventHandler KeyUp;
@@ -57,6 +63,11 @@ namespace DevExpress.Utils {
 namespace DevExpress.Data.Filtering.Helpers {
   public enum FilterColumnClauseClass { Generic, String, Lookup, DateTime, Blob }
 
+}
+
+namespace DevExpress.XtraEditors.Filtering {
+  using DevExpress.Data.Filtering.Helpers;
+
   /// <summary>A column offered by the filter editor: its caption, field, type, editor and the clauses it allows.</summary>
   public abstract class FilterColumn {
     public string ColumnCaption { get; private set; }
@@ -66,10 +77,6 @@ namespace DevExpress.Data.Filtering.Helpers {
     public abstract FilterColumnClauseClass ClauseClass { get; }
     public void SetColumnCaption(string caption) { ColumnCaption = caption; }
   }
-}
-
-namespace DevExpress.XtraEditors.Filtering {
-  using DevExpress.Data.Filtering.Helpers;
 
   /// <summary>A filter column not bound to a grid column.</summary>
   public class UnboundFilterColumn : FilterColumn {

@@ -14,6 +14,8 @@ namespace DevExpress.XtraEditors.Registrator {
   }
 
   public class EditorClassInfo {
+    public EditorClassInfo(string name, Type editorType, Type propertiesType, Type viewInfoType, object painter, bool designTimeVisible)
+      : this(name, editorType, propertiesType, viewInfoType, painter, designTimeVisible, null, null) { }
     public EditorClassInfo(string name, Type editorType, Type propertiesType, Type viewInfoType, object painter, bool designTimeVisible, Image image, Type accessibleType) {
       Name = name; EditorType = editorType; PropertiesType = propertiesType; ViewInfoType = viewInfoType; Painter = painter;
       DesignTimeVisible = designTimeVisible; Image = image; AccessibleType = accessibleType;
@@ -51,6 +53,7 @@ namespace DevExpress.XtraEditors.ViewInfo {
 namespace DevExpress.XtraEditors.Drawing {
   public class BaseEditPainter { }
   public class TextEditPainter : BaseEditPainter { }
+  public class ButtonEditPainter : TextEditPainter { }
 }
 
 namespace DevExpress.Accessibility {

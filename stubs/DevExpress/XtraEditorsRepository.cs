@@ -132,7 +132,10 @@ namespace DevExpress.XtraEditors.Repository {
   }
   public class RepositoryItemCalcEdit : RepositoryItemPopupBase { }
   public class RepositoryItemColorEdit : RepositoryItemPopupBase { }
-  public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase { }
+  public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase {
+    /// <summary>The panel the editor drops down.</summary>
+    public PopupContainerControl PopupControl { get; set; }
+  }
   public class RepositoryItemBlobBaseEdit : RepositoryItemPopupBase { }
   public class RepositoryItemImageEdit : RepositoryItemBlobBaseEdit { }
   public class RepositoryItemMemoExEdit : RepositoryItemBlobBaseEdit {
@@ -177,6 +180,9 @@ namespace DevExpress.XtraEditors.Repository {
   /// <summary>Lookup settings: the edit value is the ValueMember of an item of DataSource, shown by its DisplayMember.</summary>
   public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase {
     public RepositoryItemLookUpEditBase() { NullText = "[EditValue is null]"; }
+    /// <summary>Raised before the drop-down opens; Cancel keeps it closed.</summary>
+    public event CancelEventHandler QueryPopUp;
+    internal void RaiseQueryPopUp(object sender, CancelEventArgs e) { QueryPopUp?.Invoke(sender, e); }
     public object DataSource { get; set; }
     public string DisplayMember { get; set; } = string.Empty;
     public string ValueMember { get; set; } = string.Empty;
@@ -209,6 +215,7 @@ namespace DevExpress.XtraEditors.Repository {
   }
 
   public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase {
+    public bool ImmediatePopup { get; set; }
     public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
     public bool ShowHeader { get; set; } = true;
     public bool ShowFooter { get; set; } = true;

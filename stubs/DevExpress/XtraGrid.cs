@@ -184,10 +184,12 @@ namespace DevExpress.XtraGrid.Columns {
     public bool AllowMove { get; set; } = true;
     public bool AllowShowHide { get; set; } = true;
     public bool TabStop { get; set; } = true;
+    public bool AllowIncrementalSearch { get; set; } = true;
+    public bool ShowInCustomizationForm { get; set; } = true;
   }
 
   public enum FixedStyle { None, Left, Right }
-  public class OptionsColumnFilter { public bool AllowFilter { get; set; } = true; public bool AllowAutoFilter { get; set; } = true; }
+  public class OptionsColumnFilter { public bool AllowFilter { get; set; } = true; public bool AllowAutoFilter { get; set; } = true; public bool ImmediateUpdateAutoFilter { get; set; } = true; }
   /// <summary>The total shown below a column.</summary>
   public class GridColumnSummaryItem {
     public DevExpress.Data.SummaryItemType SummaryType { get; set; } = DevExpress.Data.SummaryItemType.None;
@@ -284,6 +286,7 @@ namespace DevExpress.XtraGrid.Columns {
 
 namespace DevExpress.XtraGrid.Views.Base {
   public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedCell, ShowForFocusedRow, ShowOnlyInEditor }
+  public enum ScrollVisibility { Auto, Always, Never }
 
   public class FocusedRowChangedEventArgs : EventArgs {
     public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
@@ -359,6 +362,13 @@ namespace DevExpress.XtraGrid.Views.Base {
 
     internal IList DataRows { get { return IsMainView ? GridControl.BoundRows : null; } }
     public int RowCount { get { var rows = DataRows; return rows == null ? 0 : rows.Count; } }
+    /// <summary>The value of the row's property named <paramref name="fieldName"/>.</summary>
+    public object GetRowCellValue(int rowHandle, string fieldName) {
+      var row = GetRow(rowHandle);
+      if (row == null) return null;
+      var property = TypeDescriptor.GetProperties(row)[fieldName];
+      return property == null ? null : property.GetValue(row);
+    }
     public object GetRow(int rowHandle) {
       var rows = DataRows;
       return rows != null && rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
@@ -424,7 +434,10 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public bool AllowFilter { get; set; } = true; public bool AllowColumnMoving { get; set; } = true;
   }
   public class GridOptionsFilter { public bool AllowMRUFilterList { get; set; } = true; public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; }
-  public class GridOptionsMenu { public bool EnableFooterMenu { get; set; } = true; public bool EnableColumnMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; }
+  public class GridOptionsMenu { public bool EnableFooterMenu { get; set; } = true; public bool EnableColumnMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; public bool ShowDateTimeGroupIntervalItems { get; set; } = true; public bool ShowGroupSortSummaryItems { get; set; } = true; }
+  [Flags] public enum ScrollStyleFlags { None = 0, LiveVertScroll = 1, LiveHorzScroll = 2 }
+  /// <summary>The looks of a grid view's parts.</summary>
+  public class GridViewAppearances { public DevExpress.Utils.AppearanceObject Row { get; } = new DevExpress.Utils.AppearanceObject(); public DevExpress.Utils.AppearanceObject RowSeparator { get; } = new DevExpress.Utils.AppearanceObject(); public DevExpress.Utils.AppearanceObject FocusedRow { get; } = new DevExpress.Utils.AppearanceObject(); }
   public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
   public class GridOptionsView {
     public bool ShowColumnHeaders { get; set; } = true;
@@ -467,6 +480,10 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
     public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
     public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+    public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+    public ScrollStyleFlags ScrollStyle { get; set; } = ScrollStyleFlags.LiveVertScroll | ScrollStyleFlags.LiveHorzScroll;
+    public DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
+    public DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
 
     /// <summary>Raised before the view's context menu shows; handlers fill or replace args.Menu.</summary>
     public event GridMenuEventHandler ShowGridMenu;
@@ -517,13 +534,6 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public event RowClickEventHandler RowClick;
     internal void RaiseRowClick(RowClickEventArgs e) { RowClick?.Invoke(this, e); }
 
-    /// <summary>The value of the row's property named <paramref name="fieldName"/>.</summary>
-    public object GetRowCellValue(int rowHandle, string fieldName) {
-      var row = GetRow(rowHandle);
-      if (row == null) return null;
-      var property = TypeDescriptor.GetProperties(row)[fieldName];
-      return property == null ? null : property.GetValue(row);
-    }
     public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
 
     /// <summary>Group rows have negative handles (there is no grouping here, so none arise).</summary>

@@ -44,6 +44,25 @@ namespace CYRETIX.Sequoia.Controls.WinForms.CoreControls
         public bool UseMaskAsDisplayFormat { get { return Properties.Mask.UseMaskAsDisplayFormat; } set { Properties.Mask.UseMaskAsDisplayFormat = value; } }
     }
 
+    /// <summary>A popup container editor with the CYRETIX text behaviour; the down arrow opens the drop-down unless turned off.</summary>
+    public class PopupContainerEditCore : PopupContainerEdit
+    {
+        public PopupContainerEditCore()
+        {
+            TextBehavior = new TextEditBehavior(this);
+            TextBehavior.OnLoaded();
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public TextEditBehavior TextBehavior { get; private set; }
+
+        public bool EnableDropdownOnDownArrowKey { get; set; } = true;
+        public string EditMask { get { return Properties.Mask.EditMask; } set { Properties.Mask.EditMask = value; } }
+        public MaskType MaskType { get { return Properties.Mask.MaskType; } set { Properties.Mask.MaskType = value; } }
+        public bool ShowPlaceHolders { get { return Properties.Mask.ShowPlaceHolders; } set { Properties.Mask.ShowPlaceHolders = value; } }
+        public bool UseMaskAsDisplayFormat { get { return Properties.Mask.UseMaskAsDisplayFormat; } set { Properties.Mask.UseMaskAsDisplayFormat = value; } }
+    }
+
     public class ButtonCore : SimpleButton { }
 
     public class LabelCore : LabelControl { }

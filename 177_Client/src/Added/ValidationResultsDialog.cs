@@ -29,6 +29,11 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
             m_Link.LinkClicked += (sender, e) => Process.Start(m_Link.Text);
         }
 
+        public void SetValidationResults(IEnumerable<IFailedValidationResult> validationResults)
+        {
+            SetValidationResults(validationResults, Text, null, null);
+        }
+
         public void SetValidationResults(IEnumerable<IFailedValidationResult> validationResults, string caption)
         {
             SetValidationResults(validationResults, caption, null, null);

@@ -1,5 +1,3 @@
-using CYRETIX.Sequoia.Composite.WinForms.Ribbon;
-using Microsoft.Practices.Composite.Presentation.Commands;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using Microsoft.Practices.Unity;
 using DevExpress.XtraGrid.Columns;

@@ -1,7 +1,5 @@
 using System;
-using CYRETIX.Sequoia.Composite.WinForms.Ribbon;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
-using Microsoft.Practices.Composite.Presentation.Commands;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using Microsoft.Practices.Unity;
 using DevExpress.XtraGrid.Columns;

@@ -28,7 +28,7 @@ namespace FensaFen.Persistence
     /// <summary>Adds to the cache the stored entities of a type that it does not hold yet.</summary>
     internal void FetchFromDataSource(Type pEntityType, QueryStrategy pStrategy)
     {
-      if (mDataSource == null || pStrategy == QueryStrategy.CacheOnly) {
+      if (mDataSource == null || (pStrategy != null && pStrategy.Name == QueryStrategy.CacheOnly.Name)) {
         return;
       }
       EntityTable table = GetTable(pEntityType);

@@ -27,8 +27,8 @@ namespace FensaFen.Persistence
           msModule = assembly.DefineDynamicModule("FensaFen.DynamicEntities");
         }
         TypeBuilder builder = msModule.DefineType("FensaFen.DynamicEntities." + pTypeName,
-          TypeAttributes.Public | TypeAttributes.Sealed | TypeAttributes.Class, typeof(Entity));
-        ConstructorInfo baseConstructor = typeof(Entity).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic,
+          TypeAttributes.Public | TypeAttributes.Sealed | TypeAttributes.Class, typeof(DynamicEntity));
+        ConstructorInfo baseConstructor = typeof(DynamicEntity).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic,
           null, new[] { typeof(DataRowBuilder) }, null);
         ConstructorBuilder constructor = builder.DefineConstructor(MethodAttributes.Public, CallingConventions.Standard,
           new[] { typeof(DataRowBuilder) });

@@ -83,6 +83,17 @@ namespace FensaFen.Persistence
     public bool IsNullable { get; private set; }
     public bool IsPrimaryKeyColumn { get; private set; }
     public bool IsAutoIncrement { get; private set; }
+    public bool IsAutoIncrementing { get { return IsAutoIncrement; } }
+
+    /// <summary>The data columns of this column in <paramref name="pDataSet"/>: on the tables of its entity type and of its subtypes.</summary>
+    public List<System.Data.DataColumn> ToDataColumns(System.Data.DataSet pDataSet) {
+      var columns = new List<System.Data.DataColumn>();
+      foreach (System.Data.DataTable table in pDataSet.Tables) {
+        var entityTable = table as EntityTable;
+        if (entityTable != null && EntityType.IsAssignableFrom(entityTable.RowType) && table.Columns.Contains(ColumnName)) columns.Add(table.Columns[ColumnName]);
+      }
+      return columns;
+    }
     public DataSourceAccessType DataSourceAccessType { get; private set; }
 
     /// <summary>The named column of an entity type (null when it has none).</summary>

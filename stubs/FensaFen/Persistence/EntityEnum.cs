@@ -9,5 +9,7 @@ namespace FensaFen.Persistence
   /// <summary>A query for entities, whatever data source answers it.</summary>
   public interface IEntityQuery
   {
+    /// <summary>The type of the entities the query fetches.</summary>
+    System.Type EntityType { get; }
   }
 }

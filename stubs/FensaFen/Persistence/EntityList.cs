@@ -9,13 +9,21 @@ namespace FensaFen.Persistence
 {
   /// <summary>A bindable list of entities; bound to a relation, the entities added to it are linked to the parent.</summary>
   [Serializable]
-  public class EntityList<T> : FensaFen.Util.BindableList<T> where T : Entity
+  public class EntityList<T> : FensaFen.Util.BindableList<T>, IHasListManager, FensaFen.Util.IAdaptiveList, ITypedList where T : Entity
   {
+    IListManager mListManager;
+    /// <summary>The manager that keeps this list up to date with the cache; setting one hands the list to it.</summary>
+    public IListManager ListManager {
+      get { return mListManager; }
+      set { mListManager = value; if (value != null && !value.ContainsList(this)) value.ManageList(this); }
+    }
     Entity mParent;
     EntityRelation mRelation;
     bool mShouldRemoveDeletedEntities;
     [NonSerialized]
     readonly HashSet<DataTable> mWatchedTables = new HashSet<DataTable>();
+
+    readonly List<PropertyDescriptor> mAddedDescriptors = new List<PropertyDescriptor>();
 
     public EntityList() { }
 
@@ -60,6 +68,22 @@ namespace FensaFen.Persistence
         }
       }
     }
+
+    /// <summary>Adds a property that binding sees on the list's items beside the entity type's own.</summary>
+    public void AddPropertyDescriptor(PropertyDescriptor pDescriptor)
+    {
+      mAddedDescriptors.Add(pDescriptor);
+    }
+
+    public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] pListAccessors)
+    {
+      var properties = new List<PropertyDescriptor>();
+      foreach (PropertyDescriptor descriptor in TypeDescriptor.GetProperties(typeof(T))) properties.Add(descriptor);
+      properties.AddRange(mAddedDescriptors);
+      return new PropertyDescriptorCollection(properties.ToArray());
+    }
+
+    public string GetListName(PropertyDescriptor[] pListAccessors) { return typeof(T).Name; }
 
     protected override void InsertItem(int pIndex, T pItem)
     {

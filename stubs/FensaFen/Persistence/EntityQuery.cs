@@ -54,6 +54,7 @@ namespace FensaFen.Persistence
     public Type EntityType { get; private set; }
     public IList<EntityQueryClause> Clauses { get { return mClauses; } }
     public IList<EntitySpan> Spans { get { return mSpans; } }
+    public IList<EntitySpan> GetSpans() { return mSpans; }
 
     /// <summary>The predicate in postfix order: clauses, subqueries and boolean operators.</summary>
     public IList<IEntityQueryExpression> QueryExpressions { get { return mItems.AsReadOnly(); } }
@@ -348,6 +349,9 @@ namespace FensaFen.Persistence
 
   /// <summary>Where a query is answered from.</summary>
   [Serializable]
+  /// <summary>Where a query looks for its entities: named as the QueryStrategy instances below.</summary>
+  public enum FetchStrategy { Normal, CacheOnly, DataSourceOnly, DataSourceThenCache }
+
   public sealed class QueryStrategy
   {
     public static readonly QueryStrategy Normal = new QueryStrategy("Normal");
@@ -364,7 +368,16 @@ namespace FensaFen.Persistence
       TransactionSettings = pTransactionSettings;
     }
 
+    /// <summary>Fetches from where <paramref name="pFetch"/> says, merging into the cache as <paramref name="pMerge"/> says.</summary>
+    public QueryStrategy(FetchStrategy pFetch, MergeStrategy pMerge)
+    {
+      Name = pFetch.ToString();
+      MergeStrategy = pMerge;
+    }
+
     public string Name { get; private set; }
+
+    public MergeStrategy MergeStrategy { get; private set; }
 
     /// <summary>The transaction the query runs in (the manager's when null).</summary>
     public TransactionSettings TransactionSettings { get; private set; }

@@ -11,6 +11,9 @@ namespace FensaFen.Persistence
   [Serializable]
   public class EntityTable : DataTable
   {
+    /// <summary>Whether instances of <paramref name="pType"/> can stand in a table: a concrete Entity type.</summary>
+    public static bool IsConcreteSubtype(Type pType) { return pType != null && !pType.IsAbstract && typeof(Entity).IsAssignableFrom(pType); }
+
     readonly Type mRowType;
     TableMappingInfo mTableMappingInfo;
     Entity mPrototypeEntity;

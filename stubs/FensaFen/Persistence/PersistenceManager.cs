@@ -131,6 +131,12 @@ namespace FensaFen.Persistence
       return GetEntities<T>(new EntityQuery(typeof(T)), DefaultQueryStrategy);
     }
 
+    /// <summary>All entities of a type, fetched as the strategy says.</summary>
+    public EntityList<T> GetEntities<T>(QueryStrategy pStrategy) where T : Entity
+    {
+      return GetEntities<T>(new EntityQuery(typeof(T)), pStrategy);
+    }
+
     public EntityList<T> GetEntities<T>(EntityQuery pQuery) where T : Entity
     {
       return GetEntities<T>(pQuery, DefaultQueryStrategy);

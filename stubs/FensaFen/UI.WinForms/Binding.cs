@@ -62,8 +62,8 @@ namespace FensaFen.UI.WinForms {
     public BindingDescriptor BindingDescriptor { get; private set; }
   }
 
-  /// <summary>A property bound to a control (or grid column) of a given control type.</summary>
-  public abstract class BindingDescriptor {
+  /// <summary>A property bound to a control (or grid column) of a given control type (a component, as the designer holds it).</summary>
+  public abstract class BindingDescriptor : Component {
     protected Type mControlType;
 
     protected BindingDescriptor(ViewDescriptor pViewDescriptor) { ViewDescriptor = pViewDescriptor; }

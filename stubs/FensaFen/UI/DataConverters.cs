@@ -11,7 +11,7 @@ namespace FensaFen.UI {
     Editable, Nullable, ReadOnly, NonEditable, Disabled, NotEditableAndNotScrollable,
     // the other names the designer files give the same settings
     None = Editable, Normal = Editable, ReadWrite = Editable, Default = Editable, Optional = Nullable, Read = ReadOnly, No = NonEditable,
-    Always = Editable, Allow = Editable, NoEdit = ReadOnly, Never = ReadOnly
+    Always = Editable, Allow = Editable, NoEdit = ReadOnly, Never = ReadOnly, NotEditable = NonEditable
   }
 
   public interface IDataConverter {
@@ -70,6 +70,9 @@ namespace FensaFen.UI {
     public DataConverter(Type dataType) : base(dataType) { }
     /// <summary>For a converter that gives its DataType by override.</summary>
     protected DataConverter() : base(typeof(object)) { }
+    public DataConverter(Type dataType, Editability editability) : base(dataType) { Editability = editability; }
+    /// <summary>Whether a value stands for no value (null or DBNull).</summary>
+    protected static bool IsNull(object value) { return value == null || value == DBNull.Value; }
     public override object Format(Type targetType, object value) { return FormatCore(targetType, value); }
     public override object Parse(Type targetType, object value) { return ParseCore(targetType, value); }
     /// <summary>The formatting a derived converter replaces; by default the type's own conversion.</summary>
@@ -161,6 +164,18 @@ namespace FensaFen.UI {
       List = list; DisplayMember = displayMember; ValueMember = valueMember;
     }
     public ListConverter(Type dataType, Editability editability) : this(dataType, null, null, null) { Editability = editability; }
+    public ListConverter(Type dataType) : this(dataType, null, null, null) { }
+    /// <summary>Orders the list (or the list its source gives) by <paramref name="property"/>.</summary>
+    public void Sort(PropertyDescriptor property, ListSortDirection direction) {
+      var bindingList = (ListSource as IBindingList) ?? (List as IBindingList);
+      if (bindingList != null && bindingList.SupportsSorting) { bindingList.ApplySort(property, direction); return; }
+      if (List == null || List.IsReadOnly) return;
+      var items = new System.Collections.Generic.List<object>();
+      foreach (var item in List) items.Add(item);
+      items.Sort((a, b) => System.Collections.Comparer.Default.Compare(property.GetValue(a), property.GetValue(b)) * (direction == ListSortDirection.Descending ? -1 : 1));
+      List.Clear();
+      foreach (var item in items) List.Add(item);
+    }
     public IList List { get; set; }
     /// <summary>The list as a data source: a list, or a list source (such as a BindingSource) giving one.</summary>
     public object ListSource {

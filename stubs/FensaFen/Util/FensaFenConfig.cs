@@ -22,6 +22,9 @@ namespace FensaFen.Util
 
     public FensaFenConfig() { RdbKeys = new List<RdbKeyElement>(); Remoting = new RemotingElement(); }
 
+    /// <summary>The assemblies searched for entity types (none named: every loaded assembly).</summary>
+    public List<string> ProbeAssemblyNames { get; } = new List<string>();
+
     /// <summary>How clients reach the business object server (<remoting><communicationsTechnology>…</communicationsTechnology></remoting>).</summary>
     public RemotingElement Remoting { get; private set; }
 

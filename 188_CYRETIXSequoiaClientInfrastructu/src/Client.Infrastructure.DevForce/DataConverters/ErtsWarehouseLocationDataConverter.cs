@@ -4,6 +4,7 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using FensaFen.UI;
 using System;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.DataConverters
 {

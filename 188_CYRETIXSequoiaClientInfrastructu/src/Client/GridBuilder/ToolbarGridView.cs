@@ -4,6 +4,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
+    using CYRETIX.Sequoia.Client.Infrastructure.Constants;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Properties;
     using CYRETIX.Sequoia.Composite.WinForms.Events;
     using DevExpress.XtraBars;

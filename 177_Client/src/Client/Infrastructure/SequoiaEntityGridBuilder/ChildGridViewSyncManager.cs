@@ -3,7 +3,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
 {
-    internal class ChildGridViewSyncManager
+    public class ChildGridViewSyncManager
     {
         public static void DetailGridFocusedViewChanged(object sender, ViewFocusEventArgs e)
         {

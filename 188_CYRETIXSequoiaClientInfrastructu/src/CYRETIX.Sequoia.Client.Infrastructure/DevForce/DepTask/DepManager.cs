@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.Client.Infrastructure.Business_Objects.MessageReceiving;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
@@ -110,7 +109,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.DepTask
                                             string.Format(Properties.Resources.ArriveGoodsInDepQuestion, depHeader.Badge.Role),
                                             Properties.Resources.ArriveGoodsInDepWarning);
 
-            if (userSelection == MessageDialogResult.Cancel)
+            if (userSelection == PromptQuestionResult.Cancel)
             {
                 var cancelDepArrivalEvent = UnityContainer.Resolve<IEventAggregator>().GetEvent<CancelledDepArrivalEvent>();
                 cancelDepArrivalEvent.Publish(jobTaskStatus);

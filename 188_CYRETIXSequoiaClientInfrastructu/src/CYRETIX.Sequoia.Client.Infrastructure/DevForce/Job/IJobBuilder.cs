@@ -2,7 +2,6 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job
 {
     using System.Collections.Generic;
     using System.Drawing;
-    using Composite.WinForms.Presenters;
     using BusinessObjectModel;
     using Services;
     using System.Windows.Forms;

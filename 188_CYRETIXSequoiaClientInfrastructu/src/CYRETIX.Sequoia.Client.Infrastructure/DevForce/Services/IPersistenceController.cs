@@ -5,7 +5,6 @@ using System.Data;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using FensaFen.Persistence.Validation;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
 {

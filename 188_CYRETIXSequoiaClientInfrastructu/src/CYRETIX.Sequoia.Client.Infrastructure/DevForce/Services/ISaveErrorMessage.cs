@@ -2,7 +2,7 @@ using System;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
 {
-    using PersistenceController;
+    using global::CYRETIX.Sequoia.Client.Infrastructure.DevForce.PersistenceController;
 
     public interface ISaveErrorMessage
     {

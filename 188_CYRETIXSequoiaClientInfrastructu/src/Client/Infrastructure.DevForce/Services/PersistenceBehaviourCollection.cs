@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Validation;
 using FensaFen.Persistence;

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Properties;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 

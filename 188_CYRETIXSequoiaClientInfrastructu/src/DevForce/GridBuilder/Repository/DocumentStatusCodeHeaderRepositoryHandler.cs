@@ -2,7 +2,7 @@ using System.ComponentModel;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Properties;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
 {

@@ -23,7 +23,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.PersistenceController
         {
             if (CanValidate(businessObject.GetType()))
             {
-                return ((T)businessObject).ValidateThis(FailedValidationType.Server);
+                return ((T)businessObject).ValidateThis(FailedValidationType.Error);
             }
             return new IFailedValidationResult[0];
         }

@@ -18,6 +18,11 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
         void Alert(string windowCaption, string mainIntruction, string messageText);
 
         /// <summary>
+        /// Displays a simple message box, with no text beneath its main instruction.
+        /// </summary>
+        void Alert(string windowCaption, string mainIntruction);
+
+        /// <summary>
         /// Displays a simple message box with a single button to close it.
         /// </summary>
         /// <param name="windowCaption">The window caption.</param>

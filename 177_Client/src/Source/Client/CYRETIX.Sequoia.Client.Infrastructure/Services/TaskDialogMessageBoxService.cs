@@ -21,6 +21,11 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
             Alert(windowCaption, mainIntruction, messageText, DialogIcon.None, false);
         }
 
+        public void Alert(string windowCaption, string mainIntruction)
+        {
+            Alert(windowCaption, mainIntruction, null);
+        }
+
         public void Alert(string windowCaption, string mainIntruction, string messageText, bool enableHyperlinks)
         {
             Alert(windowCaption, mainIntruction, messageText, DialogIcon.None, enableHyperlinks);

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using CYRETIX.Common.Extentions;
 using DevExpress.XtraEditors;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;

@@ -13,6 +13,11 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
     internal class PersistenceControllerEntityListManager<T> : IListManager
         where T : Entity
     {
+        public PersistenceControllerEntityListManager(PersistenceManager pPersistenceManager, Predicate<T> pFilter)
+            : this(pPersistenceManager, pFilter, null)
+        {
+        }
+
         public PersistenceControllerEntityListManager(PersistenceManager pPersistenceManager, Predicate<T> pFilter, EntityColumn[] pFilterColumns)
             : this(pPersistenceManager, pFilter, pFilterColumns, null, false)
         {

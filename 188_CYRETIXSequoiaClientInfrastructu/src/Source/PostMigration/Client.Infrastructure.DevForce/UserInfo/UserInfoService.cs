@@ -17,6 +17,7 @@ using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.JobCostingService;
 using CYRETIX.Sequoia.Server.Client.LicenceService;
 using Microsoft.Practices.Unity;
+using IRole = CYRETIX.Sequoia.Composite.WinForms.Services.IRole;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.UserInfo
 {

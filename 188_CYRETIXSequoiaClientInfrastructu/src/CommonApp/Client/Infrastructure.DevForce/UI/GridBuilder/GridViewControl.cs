@@ -119,8 +119,8 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder
             m_GridView.CustomUnboundColumnData += SetUnboundColumnData;
             m_GridView.KeyDown += GridViewKeyDown;
             m_GridView.ShowingEditor += GridViewShowCell;
-            GridControl.KeyPress += GridControlProcessKeyPress;
-            GridControl.ProcessGridKey += GridControlProcessGridKey;
+            m_GridView.GridControl.KeyPress += GridControlProcessKeyPress;
+            m_GridView.GridControl.ProcessGridKey += GridControlProcessGridKey;
             m_GridView.ShowingEditor += OnGridViewShowingEditor;
             m_GridView.InvalidRowException += OnGridViewInvalidRowException;
         }

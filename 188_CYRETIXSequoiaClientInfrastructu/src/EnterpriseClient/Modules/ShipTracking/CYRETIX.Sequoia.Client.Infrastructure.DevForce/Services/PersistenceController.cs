@@ -9,7 +9,6 @@ using System.Reflection;
 using Microsoft.Practices.Composite.Events;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Client.Interface.Helpers;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using FensaFen.Persistence;
 
@@ -476,7 +475,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
                 // Success            
                 if (syncMarker.SuccessDelegate != null)
                 {
-                    syncMarker.SuccessDelegate((IEnumerable<Entity>)e.Entities, (Guid)e.UserState);
+                    syncMarker.SuccessDelegate(e.Entities, (Guid)e.UserState);
                 }
             }
         }

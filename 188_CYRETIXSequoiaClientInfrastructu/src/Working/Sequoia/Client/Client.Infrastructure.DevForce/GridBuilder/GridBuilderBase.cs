@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Properties;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using DevExpress.XtraGrid.Views.Grid;
 using FensaFen.UI.WinForms.DevExpressControls;
 using Microsoft.Practices.Composite.Logging;

@@ -15,6 +15,7 @@ using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using Microsoft.Practices.Unity;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.AccountEditControl
 {
