@@ -6,7 +6,7 @@ namespace DevExpress.Data {
   public static class CurrencyDataController {
     public static bool DisableThreadingProblemsDetection { get; set; }
   }
-  public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+  public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object, Bitmap }
   public enum ColumnSortOrder { None, Ascending, Descending }
 }
 

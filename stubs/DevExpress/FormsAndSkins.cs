@@ -24,6 +24,7 @@ namespace DevExpress.XtraEditors {
   public class TextBoxMaskBox : TextBox {
     public int MaskBoxSelectionStart { get { return SelectionStart; } set { SelectionStart = value; } }
     public int MaskBoxSelectionLength { get { return SelectionLength; } set { SelectionLength = value; } }
+    public string MaskBoxText { get { return Text; } set { Text = value; } }
   }
 
   public enum DateEditCalendarViewType { MonthInfo, YearInfo, YearsInfo, YearsGroupInfo }

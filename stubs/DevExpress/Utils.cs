@@ -38,6 +38,7 @@ namespace DevExpress.Utils {
     public bool UseBackColor { get; set; }
     public bool UseFont { get; set; }
     public bool UseTextOptions { get; set; }
+    public bool UseBorderColor { get; set; }
   }
 
   /// <summary>An appearance as the designer writes it for editor buttons.</summary>
@@ -55,6 +56,8 @@ namespace DevExpress.Utils {
     public Color BackColor { get; set; }
     /// <summary>The end colour of a gradient background.</summary>
     public Color BackColor2 { get; set; }
+    public Color BorderColor { get; set; }
+    public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
     public TextOptions TextOptions { get; } = new TextOptions();
     public Font Font { get; set; }
     /// <summary>The end colour of a gradient foreground (a progress bar's).</summary>

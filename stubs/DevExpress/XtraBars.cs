@@ -15,8 +15,15 @@ namespace DevExpress.XtraBars {
 
   /// <summary>The look shared by a manager's bars (not drawn here).</summary>
   public class BarAndDockingController : Component {
+    public BarAndDockingController() { }
+    public BarAndDockingController(IContainer container) { container?.Add(this); }
+    /// <summary>Bar options (held only, for 141).</summary>
+    public BarAndDockingControllerBarProperties PropertiesBar { get; } = new BarAndDockingControllerBarProperties();
     public DevExpress.Utils.AppearanceObject AppearancesBar { get; } = new DevExpress.Utils.AppearanceObject();
     public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+  }
+  public class BarAndDockingControllerBarProperties {
+    public bool AllowLinkLighting { get; set; } = true;
   }
   public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
   public enum BarItemLinkAlignment { Default, Left, Right }
@@ -40,6 +47,8 @@ namespace DevExpress.XtraBars {
 
     public string Caption { get { return caption; } set { caption = value ?? string.Empty; Update(); } }
     public string Hint { get { return hint; } set { hint = value; Update(); } }
+    /// <summary>The links to this item in bars and menus (a link is added when it is made, removed by RemoveLink).</summary>
+    public System.Collections.Generic.List<BarItemLink> Links { get; } = new System.Collections.Generic.List<BarItemLink>();
     public Image Glyph { get { return glyph; } set { glyph = value; Update(); } }
     public bool Enabled { get { return enabled; } set { enabled = value; Update(); } }
     public int Id { get; set; }
@@ -115,12 +124,18 @@ namespace DevExpress.XtraBars {
     /// <summary>A button item with the caption, added to the manager's items.</summary>
     public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
     public BarButtonStyle ButtonStyle { get; set; }
+    /// <summary>The menu the button drops down; with ActAsDropDown a click shows it instead of clicking the item.</summary>
+    public PopupMenu DropDownControl { get; set; }
+    public bool ActAsDropDown { get; set; }
     bool down;
     /// <summary>Whether a check-style button is pressed; a click toggles it.</summary>
     public bool Down { get { return down; } set { down = value; Update(); } }
     protected override ToolStripItem CreateToolStripItem() {
       var button = new ToolStripButton();
-      button.Click += delegate { if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown) Down = !Down; PerformClick(); };
+      button.Click += delegate {
+        if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown) Down = !Down;
+        if (ActAsDropDown && DropDownControl != null) DropDownControl.ShowPopup(Cursor.Position); else PerformClick();
+      };
       return button;
     }
     protected override void Update() {
@@ -212,6 +227,7 @@ namespace DevExpress.XtraBars {
   }
 
   public class OptionsBar {
+    public bool AllowRename { get; set; }
     public bool DrawSizeGrip { get; set; }
     public bool MultiLine { get; set; }
     public bool RotateWhenVertical { get; set; } = true;
@@ -220,6 +236,7 @@ namespace DevExpress.XtraBars {
     public bool DisableCustomization { get; set; }
     public bool DrawDragBorder { get; set; }
     public bool UseWholeRow { get; set; }
+    public bool AllowDelete { get; set; } = true;
   }
 
   /// <summary>What holds bar item links: a bar, a sub-menu or a popup menu.</summary>
@@ -231,10 +248,16 @@ namespace DevExpress.XtraBars {
 
   public class Bar : BarLinksHolder, IDisposable {
     public Bar() { }
+    /// <summary>The size of the bar when it floats (held only, for 094).</summary>
+    public Size FloatSize { get; set; }
     public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
     public Size Size { get; set; }
     /// <summary>Takes the bar off its manager.</summary>
     public void Dispose() { Manager?.Bars.Remove(this); }
+    /// <summary>Called when the user removes the bar: takes it off its manager.</summary>
+    protected virtual void OnRemove() { Dispose(); }
+    /// <summary>Whether the user may drag the bar elsewhere.</summary>
+    public virtual bool CanMove { get { return true; } }
     /// <summary>A bar named <paramref name="barName"/>, added to the manager's bars.</summary>
     public Bar(BarManager manager, string barName) { BarName = barName; manager?.Bars.Add(this); }
     public string BarName { get; set; }
@@ -247,6 +270,9 @@ namespace DevExpress.XtraBars {
     /// <summary>The manager whose Bars hold this bar.</summary>
     public BarManager Manager { get; internal set; }
     public BarDockControl StandaloneBarDockControl { get; set; }
+    public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    /// <summary>Where the bar stands when it floats.</summary>
+    public Point FloatLocation { get; set; }
     /// <summary>The links shown on the bar.</summary>
     public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     public void AddItems(BarItem[] items) { foreach (var item in items) ItemLinks.Add(item); }
@@ -257,7 +283,7 @@ namespace DevExpress.XtraBars {
   }
 
   public class BarItemLink {
-    public BarItemLink(BarItem item) { Item = item; }
+    public BarItemLink(BarItem item) { Item = item; item?.Links.Add(this); }
     public BarItem Item { get; private set; }
     /// <summary>Whether a separator stands before the link.</summary>
     public bool BeginGroup { get; set; }
@@ -338,6 +364,8 @@ namespace DevExpress.XtraBars {
     public BarAndDockingController Controller { get; set; }
     /// <summary>The bar shown as the form's status bar.</summary>
     public Bar StatusBar { get; set; }
+    /// <summary>The bar shown as the form's main menu.</summary>
+    public Bar MainMenu { get; set; }
     public void BeginUpdate() { }
     public void EndUpdate() { }
     readonly Dictionary<Control, PopupMenu> popupMenus = new Dictionary<Control, PopupMenu>();
@@ -413,6 +441,8 @@ namespace DevExpress.XtraBars {
     public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
     public BarItemLink InsertItem(BarItemLink beforeLink, BarItem item) { return ItemLinks.Insert(beforeLink, item); }
+    /// <summary>Takes the link out of the menu (and out of its item's links).</summary>
+    public void RemoveLink(BarItemLink link) { if (link == null) return; ItemLinks.Remove(link); link.Item?.Links.Remove(link); }
     /// <summary>Shows the linked items as a context menu at the point (screen coordinates).</summary>
     public void ShowPopup(Point point) {
       var strip = new ContextMenuStrip();

@@ -75,6 +75,13 @@ namespace DevExpress.XtraEditors {
     protected override void OnEnter(EventArgs e) { base.OnEnter(e); Properties.RaiseEnter(this); }
     protected override void OnLeave(EventArgs e) { base.OnLeave(e); Properties.RaiseLeave(this); }
     protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); Properties.RaiseKeyDown(this, e); }
+    protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); Properties.RaiseKeyPress(this, e); }
+    /// <summary>The bar manager whose menus the editor uses.</summary>
+    public object MenuManager { get; set; }
+    /// <summary>Whether a layout control sizes the editor to its content.</summary>
+    public bool AutoSizeInLayoutControl { get; set; }
+    /// <summary>The editor's layout (its bounds and text areas).</summary>
+    public virtual DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo GetViewInfo() { return new DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo(); }
 
     /// <summary>Handles the key as if it were pressed in the editor (Tab moves the focus on, Shift+Tab back).</summary>
     public void SendKey(KeyEventArgs e) {
@@ -109,6 +116,8 @@ namespace DevExpress.XtraEditors {
     public int SelectionStart { get { return box.SelectionStart; } set { box.SelectionStart = value; } }
     /// <summary>The inner text box.</summary>
     public TextBoxMaskBox MaskBox { get { return box; } }
+    /// <summary>Selects the whole text of the editor.</summary>
+    public new void SelectAll() { box.SelectAll(); }
 
     protected internal override void RefreshDisplay() {
       box.PasswordChar = Properties.PasswordChar;
@@ -130,6 +139,20 @@ namespace DevExpress.XtraEditors {
     }
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
     public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
+    /// <summary>Raised before the edit value changes (for 204); a handler may cancel the change or replace the new value.</summary>
+    public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+    public override object EditValue {
+      get { return base.EditValue; }
+      set {
+        var e = new DevExpress.XtraEditors.Controls.ChangingEventArgs(base.EditValue, value);
+        EditValueChanging?.Invoke(this, e);
+        if (!e.Cancel) base.EditValue = e.NewValue;
+      }
+    }
+    /// <summary>Selects the whole text / copies the selection to the clipboard (for 141).</summary>
+    public void SelectAll() { MaskBox.SelectAll(); }
+    public void Copy() { MaskBox.Copy(); }
+    public override DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo GetViewInfo() { return new DevExpress.XtraEditors.ViewInfo.MemoEditViewInfo(this); }
   }
 
   public class ButtonEdit : TextEdit {
@@ -227,6 +250,11 @@ namespace DevExpress.XtraEditors {
       RaisePopup();
     }
     public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
+    /// <summary>The item of Properties.Items that is the edit value (null when the value is none of them); setting one makes it the edit value.</summary>
+    public object SelectedItem {
+      get { return Properties.Items.Contains(EditValue) ? EditValue : null; }
+      set { EditValue = value; }
+    }
 
     /// <summary>Index of the edit value among the items; -1 when it is none of them.</summary>
     public int SelectedIndex {
@@ -234,7 +262,9 @@ namespace DevExpress.XtraEditors {
       set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
     }
     public event EventHandler SelectedIndexChanged;
-    protected override void OnEditValueChanged(EventArgs e) { base.OnEditValueChanged(e); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
+    /// <summary>Raised with SelectedIndexChanged, when the edit value changes (for 141).</summary>
+    public event EventHandler SelectedValueChanged;
+    protected override void OnEditValueChanged(EventArgs e) { base.OnEditValueChanged(e); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); SelectedValueChanged?.Invoke(this, EventArgs.Empty); }
   }
   public class ImageComboBoxEdit : ComboBoxEdit {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
@@ -291,6 +321,7 @@ namespace DevExpress.XtraEditors {
       base.OnEditValueChanged(e);
       CheckStateChanged?.Invoke(this, e);
       CheckedChanged?.Invoke(this, e);
+      Properties.RaiseEditValueChanged(this);
       if (Checked && Properties.RadioGroupIndex >= 0 && Parent != null) {
         foreach (Control sibling in Parent.Controls) {
           var other = sibling as CheckEdit;
@@ -324,9 +355,16 @@ namespace DevExpress.XtraEditors {
   }
 
   public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+  public enum LineLocation { Default, Center, Top, Bottom, Left, Right }
+  public enum LabelLineOrientation { Default, Horizontal, Vertical }
 
   public class LabelControl : Label {
     public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    /// <summary>The label's line (for 094's designer files; held only, the label paints no line).</summary>
+    public bool LineVisible { get; set; }
+    public System.Drawing.Color LineColor { get; set; }
+    public LineLocation LineLocation { get; set; }
+    public LabelLineOrientation LineOrientation { get; set; }
     public bool AllowHtmlString { get; set; }
     LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
     public LabelAutoSizeMode AutoSizeMode {
@@ -338,6 +376,9 @@ namespace DevExpress.XtraEditors {
   /// <summary>Filter editor: holds a filter string and the criterion parsed from it.</summary>
   public class FilterControl : Control {
     public string FilterString { get; set; }
+    /// <summary>The columns the user may filter on.</summary>
+    public DevExpress.XtraEditors.Filtering.FilterColumnCollection FilterColumns { get; private set; } = new DevExpress.XtraEditors.Filtering.FilterColumnCollection();
+    public void SetFilterColumnsCollection(DevExpress.XtraEditors.Filtering.FilterColumnCollection columns) { FilterColumns = columns; }
     public CriteriaOperator FilterCriteria {
       get { return CriteriaOperator.Parse(FilterString); }
       set { FilterString = CriteriaOperator.ToString(value); }

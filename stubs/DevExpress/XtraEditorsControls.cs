@@ -7,10 +7,11 @@ using System.ComponentModel;
 namespace DevExpress.XtraEditors.Controls {
   public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
   public enum ShowDropDown { SingleClick, DoubleClick, Never }
+  public enum StyleIndeterminate { Unchecked, Grayed, Inactive }
   public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
   public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
   public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
-  public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Minus, Plus, OK, Delete, Undo, Redo, Search, Clear, DropDown }
+  public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Minus, Plus, OK, Delete, Undo, Redo, Search, Clear, DropDown, Seek }
 
   public class EditorButton {
     /// <summary>The button's position among its editor's buttons (-1 when it has none).</summary>
@@ -22,6 +23,9 @@ namespace DevExpress.XtraEditors.Controls {
       : this(kind) {
       Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image; Shortcut = shortcut; ToolTip = toolTip; Tag = tag;
     }
+    public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, DevExpress.XtraEditors.ImageLocation imageLocation,
+        System.Drawing.Image image, DevExpress.Utils.KeyShortcut shortcut, DevExpress.Utils.AppearanceObject appearance, string toolTip, object tag, object superTip)
+      : this(kind, caption, width, enabled, visible, isLeft, imageLocation, image, shortcut, appearance, toolTip, tag, superTip, true) { }
     public int Width { get; set; } = -1;
     public bool Enabled { get; set; } = true;
     public bool Visible { get; set; } = true;
@@ -75,6 +79,7 @@ namespace DevExpress.XtraEditors.Controls {
   public class LookUpColumnInfo {
     public LookUpColumnInfo(string fieldName) { FieldName = fieldName; Caption = fieldName; Visible = true; }
     public LookUpColumnInfo(string fieldName, string caption) : this(fieldName) { Caption = caption; }
+    public LookUpColumnInfo(string fieldName, int width) : this(fieldName) { Width = width; }
     public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
     public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
       : this(fieldName, caption, width, formatType, formatString, visible, alignment) { SortOrder = sortOrder; }

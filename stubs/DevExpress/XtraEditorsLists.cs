@@ -19,11 +19,22 @@ namespace DevExpress.XtraEditors {
       }
       set { EditValue = value < 0 ? null : Properties.Items[value].Value; }
     }
+
+    /// <summary>Raised when the edit value, and so the chosen item, changes.</summary>
+    public event System.EventHandler SelectedIndexChanged;
+    protected override void OnEditValueChanged(System.EventArgs e) {
+      base.OnEditValueChanged(e);
+      SelectedIndexChanged?.Invoke(this, e);
+    }
   }
 
   public class PanelControl : Panel, System.ComponentModel.ISupportInitialize {
     void System.ComponentModel.ISupportInitialize.BeginInit() { }
     void System.ComponentModel.ISupportInitialize.EndInit() { }
+    /// <summary>The designer's initialisation calls (for 094; nothing is deferred).</summary>
+    public void BeginInit() { }
+    public void EndInit() { }
+    public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     /// <summary>The panel's border: a line for the simple and flat styles, none for NoBorder.</summary>
     public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle {

@@ -30,6 +30,37 @@ namespace DevExpress.XtraEditors {
   public class SplitGroupPanel : Panel {
   }
 
+  /// <summary>Two panels side by side (or one above the other when not Horizontal), the first SplitterPosition wide.</summary>
+  public class SplitContainerControl : Control, System.ComponentModel.ISupportInitialize {
+    const int SplitterWidth = 6;
+    int splitterPosition = 100;
+    public SplitContainerControl() {
+      Controls.Add(Panel1);
+      Controls.Add(Panel2);
+    }
+    public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    public SplitGroupPanel Panel1 { get; } = new SplitGroupPanel();
+    public SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
+    public bool Horizontal { get; set; } = true;
+    /// <summary>Raised when SplitterPosition changes.</summary>
+    public event System.EventHandler SplitterMoved;
+    public int SplitterPosition {
+      get { return splitterPosition; }
+      set { if (value == splitterPosition) return; splitterPosition = value; PerformLayout(); SplitterMoved?.Invoke(this, System.EventArgs.Empty); }
+    }
+    protected override void OnLayout(LayoutEventArgs e) {
+      base.OnLayout(e);
+      var size = ClientSize;
+      var length = Horizontal ? size.Width : size.Height;
+      var first = System.Math.Max(0, System.Math.Min(splitterPosition, length));
+      var second = System.Math.Max(0, length - first - SplitterWidth);
+      if (Horizontal) { Panel1.SetBounds(0, 0, first, size.Height); Panel2.SetBounds(length - second, 0, second, size.Height); }
+      else { Panel1.SetBounds(0, 0, size.Width, first); Panel2.SetBounds(0, length - second, size.Width, second); }
+    }
+    void System.ComponentModel.ISupportInitialize.BeginInit() { }
+    void System.ComponentModel.ISupportInitialize.EndInit() { }
+  }
+
   /// <summary>A combo box editor (DevExpress keeps its most recently used values; not kept here).</summary>
   public class MRUEdit : ComboBoxEdit {
     protected override DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() { return new DevExpress.XtraEditors.Repository.RepositoryItemMRUEdit(); }

@@ -57,6 +57,13 @@ namespace DevExpress.Utils {
   public class ToolTipController : Component {
     public ToolTipController() { }
     public ToolTipController(IContainer container) { container?.Add(this); }
+    public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+    /// <summary>The tooltip the GetActiveObjectInfo handlers give for the point of the control (null: none).</summary>
+    public ToolTipControlInfo GetToolTipInfo(System.Windows.Forms.Control control, System.Drawing.Point point) {
+      var e = new ToolTipControllerGetActiveObjectInfoEventArgs(control, point, null);
+      GetActiveObjectInfo?.Invoke(this, e);
+      return e.Info;
+    }
   }
 }
 

@@ -21,6 +21,8 @@ namespace DevExpress.XtraEditors.Repository {
     internal void RaiseEnter(object sender) { Enter?.Invoke(sender, EventArgs.Empty); }
     internal void RaiseLeave(object sender) { Leave?.Invoke(sender, EventArgs.Empty); }
     internal void RaiseKeyDown(object sender, KeyEventArgs e) { KeyDown?.Invoke(sender, e); }
+    public event KeyPressEventHandler KeyPress;
+    internal void RaiseKeyPress(object sender, KeyPressEventArgs e) { KeyPress?.Invoke(sender, e); }
     /// <summary>The name of the editor kind (EditorRegistrationInfo) these settings are for.</summary>
     public virtual string EditorTypeName { get { return GetType().Name.Replace("RepositoryItem", string.Empty); } }
     /// <summary>Values kept by derived settings under their own keys.</summary>
@@ -78,11 +80,21 @@ namespace DevExpress.XtraEditors.Repository {
 
   public class RepositoryItemTextEdit : RepositoryItem {
     int maxLength;
+    /// <summary>Held only (for 094).</summary>
+    public DevExpress.Utils.AppearanceObject AppearanceFocused { get; } = new DevExpress.Utils.AppearanceObject();
+    public DevExpress.Utils.AppearanceObject AppearanceReadOnly { get; } = new DevExpress.Utils.AppearanceObject();
+    /// <summary>The editor's look (held only, for 141).</summary>
+    public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     public int MaxLength { get { return maxLength; } set { maxLength = value; OnPropertiesChanged(); } }
     public MaskProperties Mask { get; } = new MaskProperties();
     public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
     /// <summary>The prompt shown while the editor is empty.</summary>
     public string NullValuePrompt { get; set; }
+    ContextMenu contextMenu;
+    /// <summary>The context menu of the editor (set on the editor that uses these settings).</summary>
+    public ContextMenu ContextMenu { get { return contextMenu; } set { contextMenu = value; if (OwnerEdit != null) OwnerEdit.ContextMenu = value; } }
+    /// <summary>Raised before the editor's context menu is shown (for 204's views; the stand-in editors show the text box's own menu, so it is not raised).</summary>
+    public event BeforeShowMenuEventHandler BeforeShowMenu;
     System.Windows.Forms.CharacterCasing characterCasing;
     public System.Windows.Forms.CharacterCasing CharacterCasing { get { return characterCasing; } set { characterCasing = value; OnPropertiesChanged(); } }
     char passwordChar;
@@ -98,7 +110,13 @@ namespace DevExpress.XtraEditors.Repository {
     }
   }
 
-  public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
+  public class RepositoryItemMemoEdit : RepositoryItemTextEdit {
+    /// <summary>Held only (for 141).</summary>
+    public DevExpress.Utils.AppearanceObject AppearanceReadOnly { get; } = new DevExpress.Utils.AppearanceObject();
+    public bool AllowFocused { get; set; } = true;
+    ScrollBars scrollBars = ScrollBars.Vertical;
+    public ScrollBars ScrollBars { get { return scrollBars; } set { scrollBars = value; OnPropertiesChanged(); } }
+  }
 
   public class RepositoryItemButtonEdit : RepositoryItemTextEdit {
     public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
@@ -149,6 +167,10 @@ namespace DevExpress.XtraEditors.Repository {
     public bool ImmediatePopup { get; set; }
     public bool PopupSizeable { get; set; }
     public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+    /// <summary>Held only (for 141).</summary>
+    public int DropDownRows { get; set; } = 7;
+    public System.Drawing.Size PopupFormSize { get; set; }
+    public System.Drawing.Size PopupFormMinSize { get; set; }
   }
 
   public class ComboBoxItemCollection : System.Collections.ObjectModel.Collection<object> {
@@ -225,6 +247,7 @@ namespace DevExpress.XtraEditors.Repository {
     public int DropDownRows { get; set; } = 7;
     public int PopupWidth { get; set; }
     public System.Drawing.Size PopupFormMinSize { get; set; }
+    public bool PopupSizeable { get; set; } = true;
 
     /// <summary>Sizes the visible columns to their widest text and returns the width the drop-down needs.</summary>
     public int BestFit() {
@@ -260,6 +283,9 @@ namespace DevExpress.XtraEditors.Repository {
   }
 
   public class RepositoryItemCheckEdit : RepositoryItem {
+    /// <summary>Raised when the check editor using these settings changes its value.</summary>
+    public event EventHandler EditValueChanged;
+    internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
     public bool AllowGrayed { get; set; }
     public CheckStyles CheckStyle { get; set; }
     /// <summary>Radio-style editors of one parent with the same index (not -1) check one at a time.</summary>
@@ -267,6 +293,8 @@ namespace DevExpress.XtraEditors.Repository {
     string caption = string.Empty;
     public string Caption { get { return caption; } set { caption = value; OnPropertiesChanged(); } }
     public HorzAlignment GlyphAlignment { get; set; }
+    /// <summary>How a null value is shown (held only, for 094).</summary>
+    public StyleIndeterminate NullStyle { get; set; }
   }
   public class RepositoryItemPictureEdit : RepositoryItem {
     public System.Drawing.ContentAlignment PictureAlignment { get; set; }
@@ -279,6 +307,8 @@ namespace DevExpress.XtraEditors.Mask {
 
   public class MaskProperties {
     public MaskType MaskType { get; set; }
+    /// <summary>Whether a rejected key beeps (held only, for 094).</summary>
+    public bool BeepOnError { get; set; }
     public string EditMask { get; set; } = string.Empty;
     public bool UseMaskAsDisplayFormat { get; set; }
     public bool ShowPlaceHolders { get; set; } = true;

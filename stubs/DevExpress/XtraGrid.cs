@@ -18,6 +18,8 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace DevExpress.XtraGrid {
   public class GridControl : DataGridView {
     public const int InvalidRowHandle = int.MinValue;
+    /// <summary>The handle of the auto filter row above the data rows.</summary>
+    public const int AutoFilterRowHandle = -2147483646;
     BaseView mainView;
 
     public GridControl() {
@@ -54,6 +56,19 @@ namespace DevExpress.XtraGrid {
       (mainView as ColumnView)?.RaiseMouseDown(e);
       var view = mainView as GridView;
       if (view != null && e.Button == MouseButtons.Right) view.ShowMenuAt(e.Location);
+    }
+    /// <summary>The controller asked for the tooltip of what is under the mouse.</summary>
+    public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+    protected override void OnCellToolTipTextNeeded(DataGridViewCellToolTipTextNeededEventArgs e) {
+      base.OnCellToolTipTextNeeded(e);
+      var info = ToolTipController == null ? null : ToolTipController.GetToolTipInfo(this, PointToClient(Cursor.Position));
+      if (info != null) e.ToolTipText = info.Text;
+    }
+    /// <summary>Lets the main view's CustomDrawCell handlers draw a cell (a handled cell is not drawn by the grid).</summary>
+    protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e) {
+      base.OnCellPainting(e);
+      var view = mainView as GridView;
+      if (view != null && !e.Handled && e.RowIndex >= 0 && e.ColumnIndex >= 0) e.Handled = view.RaiseCustomDrawCell(e.Graphics, e.CellBounds, e.RowIndex, GridColumnAt(e.ColumnIndex), e.Value, e.FormattedValue as string);
     }
     internal void RaiseFocusedViewChanged(BaseView previous, BaseView view) { FocusedViewChanged?.Invoke(this, new ViewFocusEventArgs(previous, view)); }
 
@@ -189,7 +204,7 @@ namespace DevExpress.XtraGrid.Columns {
   }
 
   public enum FixedStyle { None, Left, Right }
-  public class OptionsColumnFilter { public bool AllowFilter { get; set; } = true; public bool AllowAutoFilter { get; set; } = true; public bool ImmediateUpdateAutoFilter { get; set; } = true; }
+  public class OptionsColumnFilter { public bool AllowFilter { get; set; } = true; public bool AllowAutoFilter { get; set; } = true; public bool ImmediateUpdateAutoFilter { get; set; } = true; public DefaultBoolean FilterBySortField { get; set; } public DefaultBoolean AllowFilterModeChanging { get; set; } }
   /// <summary>The total shown below a column.</summary>
   public class GridColumnSummaryItem {
     public DevExpress.Data.SummaryItemType SummaryType { get; set; } = DevExpress.Data.SummaryItemType.None;
@@ -319,7 +334,12 @@ namespace DevExpress.XtraGrid.Views.Base {
 
     public GridColumnCollection Columns { get; private set; }
     public IList<GridColumn> VisibleColumns { get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList().AsReadOnly(); } }
-    public GridColumn FocusedColumn { get; set; }
+    GridColumn focusedColumn;
+    public GridColumn FocusedColumn {
+      get { return focusedColumn; }
+      set { var previous = focusedColumn; focusedColumn = value; if (previous != value) FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(previous, value)); }
+    }
+    public event FocusedColumnChangedEventHandler FocusedColumnChanged;
     public ShowButtonModeEnum ShowButtonMode { get; set; }
 
     public event InvalidValueExceptionEventHandler InvalidValueException;
@@ -359,6 +379,7 @@ namespace DevExpress.XtraGrid.Views.Base {
     public int GetRowHandle(int dataSourceIndex) { return dataSourceIndex; }
     public bool IsFirstRow { get { return FocusedRowHandle == 0; } }
     public bool IsLastRow { get { return FocusedRowHandle == RowCount - 1; } }
+    public bool IsLastVisibleRow { get { return IsLastRow; } }
 
     internal IList DataRows { get { return IsMainView ? GridControl.BoundRows : null; } }
     public int RowCount { get { var rows = DataRows; return rows == null ? 0 : rows.Count; } }
@@ -433,7 +454,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public bool AllowSort { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; public bool AllowGroup { get; set; } = true;
     public bool AllowFilter { get; set; } = true; public bool AllowColumnMoving { get; set; } = true;
   }
-  public class GridOptionsFilter { public bool AllowMRUFilterList { get; set; } = true; public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; }
+  public class GridOptionsFilter { public bool AllowMRUFilterList { get; set; } = true; public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; public bool AllowFilterIncrementalSearch { get; set; } = true; }
   public class GridOptionsMenu { public bool EnableFooterMenu { get; set; } = true; public bool EnableColumnMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; public bool ShowDateTimeGroupIntervalItems { get; set; } = true; public bool ShowGroupSortSummaryItems { get; set; } = true; }
   [Flags] public enum ScrollStyleFlags { None = 0, LiveVertScroll = 1, LiveHorzScroll = 2 }
   /// <summary>The looks of a grid view's parts.</summary>
@@ -487,13 +508,23 @@ namespace DevExpress.XtraGrid.Views.Grid {
 
     /// <summary>Raised before the view's context menu shows; handlers fill or replace args.Menu.</summary>
     public event GridMenuEventHandler ShowGridMenu;
+    public event PopupMenuShowingEventHandler PopupMenuShowing;
+    public event DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler CustomDrawCell;
+    /// <summary>Raises CustomDrawCell; true when a handler drew the cell.</summary>
+    internal bool RaiseCustomDrawCell(System.Drawing.Graphics graphics, System.Drawing.Rectangle bounds, int rowHandle, GridColumn column, object value, string displayText) {
+      if (CustomDrawCell == null) return false;
+      var e = new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs(graphics, bounds, rowHandle, column, value, displayText);
+      CustomDrawCell(this, e);
+      return e.Handled;
+    }
     public event InvalidRowExceptionEventHandler InvalidRowException;
 
     /// <summary>Raises ShowGridMenu for the point and shows the menu the handlers made.</summary>
     internal void ShowMenuAt(System.Drawing.Point point) {
       var hitInfo = CalcHitInfo(point);
-      var e = new GridMenuEventArgs(hitInfo.InRow ? GridMenuType.Row : GridMenuType.Column, null, hitInfo) { Point = point };
+      var e = new PopupMenuShowingEventArgs(hitInfo.InRow ? GridMenuType.Row : GridMenuType.Column, null, hitInfo) { Point = point };
       ShowGridMenu?.Invoke(this, e);
+      PopupMenuShowing?.Invoke(this, e);
       if (e.Allow && e.Menu != null && e.Menu.Items.Count > 0) e.Menu.Show(GridControl, point);
     }
 

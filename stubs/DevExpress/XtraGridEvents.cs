@@ -79,5 +79,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo {
     public GridHitTest HitTest { get; set; }
     public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row; } }
     public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
+    public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnButton; } }
   }
 }

@@ -15,12 +15,18 @@ namespace DevExpress.XtraNavBar {
     public string Caption { get; set; }
     public int SmallImageIndex { get; set; } = -1;
     public object Tag { get; set; }
+    /// <summary>The item's large image (held only, for 094).</summary>
+    public System.Drawing.Image LargeImage { get; set; }
+    /// <summary>The links to this item in the groups (a link is added when it is made).</summary>
+    public Collection<NavBarItemLink> Links { get; } = new Collection<NavBarItemLink>();
   }
 
   /// <summary>An item's link shown in a group.</summary>
   public class NavBarItemLink {
-    public NavBarItemLink(NavBarItem item) { Item = item; }
+    public NavBarItemLink(NavBarItem item) { Item = item; item?.Links.Add(this); }
     public NavBarItem Item { get; private set; }
+    /// <summary>The caption of the link's item.</summary>
+    public string Caption { get { return Item == null ? null : Item.Caption; } }
   }
 
   public class NavLinkCollection : Collection<NavBarItemLink> {
@@ -28,6 +34,7 @@ namespace DevExpress.XtraNavBar {
   }
 
   public enum NavBarDragDrop { Default, None, AllowDrag, AllowDrop }
+  public enum NavBarViewKind { Default, ExplorerBar, SideBar, NavigationPane }
   public enum NavBarImage { Default, Large, Small }
 
   public class NavBarLinkEventArgs : EventArgs {
@@ -42,7 +49,21 @@ namespace DevExpress.XtraNavBar {
     public bool ShowOverflowButton { get; set; } = true;
     public bool ShowOverflowPanel { get; set; } = true;
     public bool ShowSplitter { get; set; } = true;
+    /// <summary>The navigation bar these options belong to.</summary>
+    public NavBarControl NavBar { get; internal set; }
+    public DevExpress.Utils.Controls.ExpandButtonMode ExpandButtonMode { get; set; }
+    private NavPaneState m_NavPaneState;
+    /// <summary>Whether the pane is expanded or collapsed; a change raises the bar's NavPaneStateChanged.</summary>
+    public NavPaneState NavPaneState {
+      get { return m_NavPaneState; }
+      set { if (value == m_NavPaneState) return; m_NavPaneState = value; NavBar?.OnNavPaneStateChanged(); }
+    }
   }
+
+  public enum NavPaneState { Expanded, Collapsed }
+
+  /// <summary>The skinned navigation pane look (only recorded here).</summary>
+  public class SkinNavigationPaneViewInfoRegistrator : ViewInfo.BaseViewInfoRegistrator { }
 
   public class NavBarGroupControlContainer : Panel {
   }
@@ -57,13 +78,21 @@ namespace DevExpress.XtraNavBar {
     public NavLinkCollection ItemLinks { get; } = new NavLinkCollection();
     public NavBarDragDrop DragDropFlags { get; set; }
     public NavBarImage GroupCaptionUseImage { get; set; }
+    public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    /// <summary>Whether the group shows in the navigation pane (held only, for 094).</summary>
+    public bool NavigationPaneVisible { get; set; } = true;
+    /// <summary>Makes a new item, adds it to the bar the group belongs to (if any) and links it in this group.</summary>
+    public NavBarItemLink AddItem() { var item = new NavBarItem(); NavBar?.Items.Add(item); return ItemLinks.Add(item); }
+    /// <summary>The bar the group was added to.</summary>
+    public NavBarControl NavBar { get; internal set; }
   }
 
   /// <summary>The groups of a NavBarControl; a group is held once however often it is added.</summary>
   public class NavBarGroupCollection : Collection<NavBarGroup> {
     public void AddRange(NavBarGroup[] groups) { foreach (var g in groups) Add(g); }
+    internal NavBarControl Owner { get; set; }
     protected override void InsertItem(int index, NavBarGroup item) {
-      if (!Contains(item)) base.InsertItem(index, item);
+      if (!Contains(item)) { base.InsertItem(index, item); item.NavBar = Owner; }
     }
   }
 
@@ -79,9 +108,26 @@ namespace DevExpress.XtraNavBar {
     public bool ExplorerBarShowGroupButtons { get; set; } = true;
     public bool HideGroupCaptions { get; set; }
     public OptionsNavPane OptionsNavPane { get; } = new OptionsNavPane();
+    public NavBarControl() { OptionsNavPane.NavBar = this; Groups.Owner = this; }
+    /// <summary>The look of the bar and its settings (held only, for 094).</summary>
+    public NavBarViewKind PaintStyleKind { get; set; }
+    public string ContentButtonHint { get; set; }
+    public bool StoreDefaultPaintStyleName { get; set; }
+    public int NavigationPaneMaxVisibleGroups { get; set; } = -1;
+    /// <summary>The look of the bar (only recorded here).</summary>
+    public ViewInfo.BaseViewInfoRegistrator View { get; set; }
+    public event EventHandler NavPaneStateChanged;
+    internal void OnNavPaneStateChanged() { NavPaneStateChanged?.Invoke(this, EventArgs.Empty); }
     public object SmallImages { get; set; }
 
     public event NavBarLinkEventHandler LinkClicked;
+    /// <summary>Raised when another link is selected (see SelectedLink).</summary>
+    public event ViewInfo.NavBarSelectedLinkChangedEventHandler SelectedLinkChanged;
+    private NavBarItemLink m_SelectedLink;
+    public NavBarItemLink SelectedLink {
+      get { return m_SelectedLink; }
+      set { if (value == m_SelectedLink) return; m_SelectedLink = value; SelectedLinkChanged?.Invoke(this, new ViewInfo.NavBarSelectedLinkChangedEventArgs(null, value)); }
+    }
 
     /// <summary>Clicks a link, raising LinkClicked.</summary>
     public void PerformLinkClick(NavBarItemLink link) { LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); }
@@ -93,6 +139,8 @@ namespace DevExpress.XtraNavBar {
     public Collection<NavBarItem> Items { get; } = new Collection<NavBarItem>();
 
     public event NavBarGroupEventHandler ActiveGroupChanged;
+
+    public string ActiveGroupName { get { return m_ActiveGroup == null ? null : m_ActiveGroup.Name; } }
 
     /// <summary>The group whose control container is shown; setting another raises ActiveGroupChanged.</summary>
     public NavBarGroup ActiveGroup {
@@ -107,4 +155,18 @@ namespace DevExpress.XtraNavBar {
       }
     }
   }
+}
+
+namespace DevExpress.XtraNavBar.ViewInfo {
+  public class BaseViewInfoRegistrator { }
+  public class NavBarSelectedLinkChangedEventArgs : System.EventArgs {
+    public NavBarSelectedLinkChangedEventArgs(NavBarGroup group, NavBarItemLink link) { Group = group; Link = link; }
+    public NavBarGroup Group { get; private set; }
+    public NavBarItemLink Link { get; private set; }
+  }
+  public delegate void NavBarSelectedLinkChangedEventHandler(object sender, NavBarSelectedLinkChangedEventArgs e);
+}
+
+namespace DevExpress.Utils.Controls {
+  public enum ExpandButtonMode { Normal, Inverted }
 }

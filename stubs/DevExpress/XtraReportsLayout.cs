@@ -195,6 +195,7 @@ namespace DevExpress.XtraReports.UI
 
     public class DetailBand : Band
     {
+        public MultiColumn MultiColumn { get; } = new MultiColumn();
     }
 
     public class TopMarginBand : Band

@@ -7,6 +7,20 @@ using DevExpress.Utils;
 namespace DevExpress.XtraTab {
   public class XtraTabPage : TabPage {
     public DefaultBoolean ShowCloseButton { get; set; } = DefaultBoolean.Default;
+    bool pageVisible = true;
+    TabControl hiddenFrom;
+    int hiddenIndex;
+    /// <summary>False takes the page (and its header) out of its tab control; true puts it back where it stood (for 141).</summary>
+    public bool PageVisible {
+      get { return pageVisible; }
+      set {
+        if (pageVisible == value) return;
+        pageVisible = value;
+        var owner = Parent as TabControl;
+        if (!value && owner != null) { hiddenFrom = owner; hiddenIndex = owner.TabPages.IndexOf(this); owner.TabPages.Remove(this); }
+        else if (value && hiddenFrom != null) { hiddenFrom.TabPages.Insert(Math.Min(hiddenIndex, hiddenFrom.TabPages.Count), this); hiddenFrom = null; }
+      }
+    }
   }
 
   public class TabPageChangedEventArgs : EventArgs {
@@ -37,17 +51,36 @@ namespace DevExpress.XtraTab {
     }
   }
 
+  public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageAndTabControlHeader, InAllTabPagesAndTabControlHeader, InTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
+
   public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize {
     private XtraTabPage m_Selected;
 
+    public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+    public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+    public DevExpress.XtraEditors.Controls.BorderStyles BorderStylePage { get; set; }
+    public DevExpress.Utils.DefaultBoolean ShowHeaderFocus { get; set; }
+
+    /// <summary>What lies at the point (client coordinates): a page header, or nothing.</summary>
+    public ViewInfo.XtraTabHitInfo CalcHitInfo(System.Drawing.Point point) {
+      var info = new ViewInfo.XtraTabHitInfo();
+      for (int i = 0; i < TabPages.Count; i++) {
+        if (GetTabRect(i).Contains(point)) { info.HitTest = ViewInfo.XtraTabHitTest.PageHeader; info.Page = TabPages[i] as XtraTabPage; }
+      }
+      return info;
+    }
+
     /// <summary>False hides the page headers (the pages are then chosen from code).</summary>
     public DefaultBoolean ShowTabHeader {
-      get { return Appearance == TabAppearance.FlatButtons && ItemSize.Height <= 1 ? DefaultBoolean.False : DefaultBoolean.Default; }
+      get { return base.Appearance == TabAppearance.FlatButtons && ItemSize.Height <= 1 ? DefaultBoolean.False : DefaultBoolean.Default; }
       set {
         if (value != DefaultBoolean.False) return;
-        Appearance = TabAppearance.FlatButtons; ItemSize = new System.Drawing.Size(0, 1); SizeMode = TabSizeMode.Fixed;
+        base.Appearance = TabAppearance.FlatButtons; ItemSize = new System.Drawing.Size(0, 1); SizeMode = TabSizeMode.Fixed;
       }
     }
+
+    /// <summary>The control's DevExpress appearance (held only, for 141); the WinForms tab appearance is base.Appearance.</summary>
+    public new AppearanceObject Appearance { get; } = new AppearanceObject();
 
     void System.ComponentModel.ISupportInitialize.BeginInit() { }
     void System.ComponentModel.ISupportInitialize.EndInit() { }
@@ -104,5 +137,13 @@ namespace DevExpress.XtraTab {
       m_Selected = page;
       SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, page));
     }
+  }
+}
+
+namespace DevExpress.XtraTab.ViewInfo {
+  public enum XtraTabHitTest { None, PageHeader, PageHeaderButtons, PageClient }
+  public class XtraTabHitInfo {
+    public XtraTabHitTest HitTest { get; set; }
+    public XtraTabPage Page { get; set; }
   }
 }

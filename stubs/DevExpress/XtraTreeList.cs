@@ -11,7 +11,7 @@ using DevExpress.XtraTreeList.Nodes;
 namespace DevExpress.XtraTreeList {
   public enum ScrollVisibility { Never, Always, Auto }
 
-  public class TreeListOptionsBehavior { public bool AllowExpandOnDblClick { get; set; } = true; public bool Editable { get; set; } = true; public bool ImmediateEditor { get; set; } = true; }
+  public class TreeListOptionsBehavior { public bool AllowExpandOnDblClick { get; set; } = true; public bool Editable { get; set; } = true; public bool ImmediateEditor { get; set; } = true; public bool AllowIncrementalSearch { get; set; } public bool MoveOnEdit { get; set; } = true; }
   public class TreeListOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; }
   public class TreeListOptionsPrint { public bool PrintHorzLines { get; set; } = true; }
   public class TreeListOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; }
@@ -21,6 +21,25 @@ namespace DevExpress.XtraTreeList {
     public bool ShowFocusedFrame { get; set; } = true;
     public bool ShowIndentAsRowStyle { get; set; }
     public bool ShowIndicator { get; set; } = true;
+    public bool ShowHorzLines { get; set; } = true;
+    public bool ShowVertLines { get; set; } = true;
+  }
+
+  public class TreeListAppearanceCollection {
+    public DevExpress.Utils.AppearanceObject FocusedCell { get; } = new DevExpress.Utils.AppearanceObject();
+    public DevExpress.Utils.AppearanceObject FocusedRow { get; } = new DevExpress.Utils.AppearanceObject();
+  }
+
+  /// <summary>Regular, or the tree is being edited (nodes are not edited in place here).</summary>
+  public enum TreeListState { Regular, Editing }
+
+  public enum HitInfoType { None, Cell, Button, Empty }
+
+  /// <summary>What lies under a point of the tree: a node's cell, or nothing.</summary>
+  public class TreeListHitInfo {
+    internal TreeListHitInfo(TreeListNode node) { Node = node; HitInfoType = node == null ? HitInfoType.Empty : HitInfoType.Cell; }
+    public TreeListNode Node { get; private set; }
+    public HitInfoType HitInfoType { get; private set; }
   }
 
   public class FocusedNodeChangedEventArgs : EventArgs {
@@ -50,6 +69,14 @@ namespace DevExpress.XtraTreeList {
     public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
     public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
     public ImageList StateImageList { get { return view.ImageList; } set { view.ImageList = value; } }
+    /// <summary>The images of the nodes' ImageIndex (the same list of the tree view as StateImageList).</summary>
+    public ImageList SelectImageList { get { return view.ImageList; } set { view.ImageList = value; } }
+    public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
+    public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle {
+      get { return view.BorderStyle == System.Windows.Forms.BorderStyle.None ? DevExpress.XtraEditors.Controls.BorderStyles.NoBorder : DevExpress.XtraEditors.Controls.BorderStyles.Default; }
+      set { view.BorderStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D; }
+    }
+    public TreeListState State { get { return TreeListState.Regular; } }
 
     public event FocusedNodeChangedEventHandler FocusedNodeChanged;
 
@@ -68,6 +95,35 @@ namespace DevExpress.XtraTreeList {
     public TreeListNode AppendNode(object nodeData, TreeListNode parentNode) {
       var nodes = parentNode == null ? Nodes : parentNode.Nodes;
       return nodes.Append((object[])nodeData);
+    }
+
+    public void SetFocusedNode(TreeListNode node) { FocusedNode = node; }
+
+    /// <summary>The first node (depth first) whose value in the column of <paramref name="fieldName"/> equals <paramref name="value"/>, or null.</summary>
+    public TreeListNode FindNodeByFieldValue(string fieldName, object value) {
+      int index = -1;
+      for (int i = 0; i < Columns.Count; i++) if (Columns[i].FieldName == fieldName) index = i;
+      return index < 0 ? null : FindNode(Nodes, index, value);
+    }
+
+    static TreeListNode FindNode(TreeListNodes nodes, int columnIndex, object value) {
+      foreach (var node in nodes) {
+        if (Equals(node.GetValue(columnIndex), value)) return node;
+        var found = FindNode(node.Nodes, columnIndex, value);
+        if (found != null) return found;
+      }
+      return null;
+    }
+
+    /// <summary>Removes the node (with its children) from the tree.</summary>
+    public void DeleteNode(TreeListNode node) {
+      if (node == FocusedNode) FocusedNode = null;
+      node.Owner.Remove(node);
+    }
+
+    public TreeListHitInfo CalcHitInfo(System.Drawing.Point point) {
+      var viewNode = view.GetNodeAt(point);
+      return new TreeListHitInfo(viewNode == null ? null : (TreeListNode)viewNode.Tag);
     }
 
     public void BeginUnboundLoad() { view.BeginUpdate(); }
@@ -95,6 +151,7 @@ namespace DevExpress.XtraTreeList.Columns {
     public string Caption { get; set; }
     public string FieldName { get; set; }
     public int MinWidth { get; set; }
+    public DevExpress.XtraTreeList.Data.UnboundColumnType UnboundType { get; set; }
     public string Name { get; set; }
     public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
     public bool Visible { get; set; }
@@ -107,11 +164,16 @@ namespace DevExpress.XtraTreeList.Columns {
   }
 }
 
+namespace DevExpress.XtraTreeList.Data {
+  public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+}
+
 namespace DevExpress.XtraTreeList.Nodes {
   /// <summary>A node: its values by column, a state image and a tag; shown as a TreeView node.</summary>
   public class TreeListNode {
-    internal TreeListNode(TreeList treeList, object[] data, TreeNode viewNode) {
+    internal TreeListNode(TreeList treeList, TreeListNodes owner, object[] data, TreeNode viewNode) {
       TreeList = treeList;
+      Owner = owner;
       Data = data ?? new object[0];
       ViewNode = viewNode;
       viewNode.Tag = this;
@@ -120,6 +182,7 @@ namespace DevExpress.XtraTreeList.Nodes {
 
     internal TreeNode ViewNode { get; private set; }
     internal object[] Data { get; private set; }
+    internal TreeListNodes Owner { get; private set; }
     public TreeList TreeList { get; private set; }
     public TreeListNodes Nodes { get; private set; }
     public object Tag { get; set; }
@@ -129,6 +192,20 @@ namespace DevExpress.XtraTreeList.Nodes {
       set { ViewNode.ImageIndex = value; ViewNode.SelectedImageIndex = value; }
     }
     public object GetValue(int columnIndex) { return columnIndex >= 0 && columnIndex < Data.Length ? Data[columnIndex] : null; }
+    public int ImageIndex {
+      get { return ViewNode.ImageIndex; }
+      set { ViewNode.ImageIndex = value; ViewNode.SelectedImageIndex = value; }
+    }
+
+    /// <summary>Sets the node's value in the column of <paramref name="columnFieldName"/> (the first column's is the node's text).</summary>
+    public void SetValue(string columnFieldName, object value) {
+      int index = -1;
+      for (int i = 0; i < TreeList.Columns.Count; i++) if (TreeList.Columns[i].FieldName == columnFieldName) index = i;
+      if (index < 0) return;
+      if (index >= Data.Length) { var data = Data; Array.Resize(ref data, index + 1); Data = data; }
+      Data[index] = value;
+      if (index == 0) ViewNode.Text = value == null ? string.Empty : value.ToString();
+    }
   }
 
   public class TreeListNodes : IEnumerable<TreeListNode> {
@@ -148,12 +225,14 @@ namespace DevExpress.XtraTreeList.Nodes {
 
     internal TreeListNode Append(object[] data) {
       var text = data != null && data.Length > 0 && data[0] != null ? data[0].ToString() : string.Empty;
-      var node = new TreeListNode(treeList, data, viewNodes.Add(text));
+      var node = new TreeListNode(treeList, this, data, viewNodes.Add(text));
       nodes.Add(node);
       return node;
     }
 
     public void Clear() { nodes.Clear(); viewNodes.Clear(); }
+
+    internal void Remove(TreeListNode node) { nodes.Remove(node); viewNodes.Remove(node.ViewNode); }
 
     public IEnumerator<TreeListNode> GetEnumerator() { return nodes.GetEnumerator(); }
     System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }

@@ -20,5 +20,13 @@ namespace CYRETIX.Common
 
             return Utilities.GetMemberName(Expression.Lambda<Action<T>>(expression.Body, expression.Parameters));
         }
+
+        /// <summary>
+        /// Gets the name of the member the expression reads, e.g. <c>((Expression&lt;Func&lt;T, object&gt;&gt;)(x => x.Login)).GetMemberName()</c>.
+        /// </summary>
+        public static string GetMemberName<T>(this Expression<Func<T, object>> expression)
+        {
+            return Utilities.GetMemberName(expression);
+        }
     }
 }

@@ -5,6 +5,7 @@ namespace CYRETIX.Sequoia.ValidationRulesEngine.Repository
         Info,
         Warning,
         Error,
-        Fatal
+        Fatal,
+        Mandatory, Fail = Error // the names the CTC client module reads (written for the build)
     }
 }

@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.Client.Ics.IcsControls.MessageLogViewerEditor
 
       private void AddStatusActionOverrideValues(ISequoiaEntityLookupService lookupService)
       {
-         var icsStatusLookupQuery = new SequoiaQuery();
+         var icsStatusLookupQuery = new SequoiaQuery(string.Empty);
          var icsStatusLookups = lookupService.Lookup(typeof(IIcsDeclarationStatusLookup), icsStatusLookupQuery).Cast<IIcsDeclarationStatusLookup>().ToList();
          PopulateStatusActionOverrideDictionary(icsStatusLookups);
       }

@@ -26,7 +26,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Views
     }
 
     /// <summary>The view shown over a busy view: its caption says what is being done.</summary>
-    public class BusyView : UserControl
+    public class BusyView : UserControl, CYRETIX.Sequoia.Client.Interface.Views.IBusyView
     {
         private readonly Label m_CaptionLabel = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
 
@@ -39,6 +39,23 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Views
         {
             get { return m_CaptionLabel.Text; }
             set { m_CaptionLabel.Text = value; }
+        }
+
+        private Label m_MessageLabel;
+
+        /// <summary>The message shown under the caption.</summary>
+        public string Message
+        {
+            get { return m_MessageLabel?.Text; }
+            set
+            {
+                if (m_MessageLabel == null)
+                {
+                    m_MessageLabel = new Label { Dock = DockStyle.Bottom, TextAlign = System.Drawing.ContentAlignment.TopCenter };
+                    Controls.Add(m_MessageLabel);
+                }
+                m_MessageLabel.Text = value;
+            }
         }
     }
 }

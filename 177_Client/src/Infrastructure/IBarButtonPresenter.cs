@@ -66,6 +66,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.StatusbarControls
         /// all bottommost objects owned by the Bar Manager display their captions and images.
         /// </summary>
         CaptionAndImage,
+        Glyph = Standard, CaptionAndGlyph = CaptionAndImage // the names the CTC client module sets (written for the build)
     }
 
     /// <summary>

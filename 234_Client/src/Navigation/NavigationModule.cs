@@ -2,6 +2,7 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.QueryEditor;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Interface.Navigation;
 using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Client.Navigation.Presenters;
 using CYRETIX.Sequoia.Client.Navigation.Services;
 using CYRETIX.Sequoia.Client.Navigation.Views;
 using Microsoft.Practices.Composite.Modularity;

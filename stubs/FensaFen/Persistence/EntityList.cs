@@ -113,10 +113,29 @@ namespace FensaFen.Persistence
     }
   }
 
-  /// <summary>A read-only view of an EntityList.</summary>
+  /// <summary>A read-only view of an EntityList; bound to a grid it shows the list's changes (no rows are added or removed through it).</summary>
   [Serializable]
-  public class ReadOnlyEntityList<T> : ReadOnlyCollection<T> where T : Entity
+  public class ReadOnlyEntityList<T> : ReadOnlyCollection<T>, System.ComponentModel.IBindingList where T : Entity
   {
-    public ReadOnlyEntityList(EntityList<T> pList) : base(pList) { }
+    readonly System.ComponentModel.IBindingList mList;
+
+    public ReadOnlyEntityList(EntityList<T> pList) : base(pList) { mList = pList; }
+
+    bool System.ComponentModel.IBindingList.AllowNew { get { return false; } }
+    bool System.ComponentModel.IBindingList.AllowEdit { get { return mList.AllowEdit; } }
+    bool System.ComponentModel.IBindingList.AllowRemove { get { return false; } }
+    bool System.ComponentModel.IBindingList.SupportsChangeNotification { get { return mList.SupportsChangeNotification; } }
+    bool System.ComponentModel.IBindingList.SupportsSearching { get { return mList.SupportsSearching; } }
+    bool System.ComponentModel.IBindingList.SupportsSorting { get { return mList.SupportsSorting; } }
+    bool System.ComponentModel.IBindingList.IsSorted { get { return mList.IsSorted; } }
+    System.ComponentModel.PropertyDescriptor System.ComponentModel.IBindingList.SortProperty { get { return mList.SortProperty; } }
+    System.ComponentModel.ListSortDirection System.ComponentModel.IBindingList.SortDirection { get { return mList.SortDirection; } }
+    event System.ComponentModel.ListChangedEventHandler System.ComponentModel.IBindingList.ListChanged { add { mList.ListChanged += value; } remove { mList.ListChanged -= value; } }
+    object System.ComponentModel.IBindingList.AddNew() { throw new NotSupportedException("The list is read-only."); }
+    void System.ComponentModel.IBindingList.AddIndex(System.ComponentModel.PropertyDescriptor property) { mList.AddIndex(property); }
+    void System.ComponentModel.IBindingList.ApplySort(System.ComponentModel.PropertyDescriptor property, System.ComponentModel.ListSortDirection direction) { mList.ApplySort(property, direction); }
+    int System.ComponentModel.IBindingList.Find(System.ComponentModel.PropertyDescriptor property, object key) { return mList.Find(property, key); }
+    void System.ComponentModel.IBindingList.RemoveIndex(System.ComponentModel.PropertyDescriptor property) { mList.RemoveIndex(property); }
+    void System.ComponentModel.IBindingList.RemoveSort() { mList.RemoveSort(); }
   }
 }

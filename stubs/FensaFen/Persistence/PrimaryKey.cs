@@ -20,6 +20,8 @@ namespace FensaFen.Persistence
       Keys = new List<PrimaryKey>(pKeys);
     }
 
+    public PrimaryKeyList(params PrimaryKey[] pKeys) : this((IEnumerable<PrimaryKey>)pKeys) { }
+
     static Type FirstType(IEnumerable<PrimaryKey> pKeys)
     {
       foreach (PrimaryKey key in pKeys) {

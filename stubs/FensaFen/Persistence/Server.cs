@@ -111,7 +111,9 @@ namespace FensaFen.Persistence
     OverwriteChanges,
     /// <summary>Entities already in the cache are left as they are.</summary>
     DontMerge,
-    NotApplicable
+    NotApplicable,
+    /// <summary>Local changes are kept as with PreserveChanges (the name another version of the callers gives it).</summary>
+    PreserveChangesUpdateOriginal = PreserveChanges
   }
 
   /// <summary>Why a login failed.</summary>

@@ -18,6 +18,17 @@ namespace FensaFen.UI.WinForms {
       mControlType = pControl == null ? null : pControl.GetType();
     }
 
+    /// <summary>A descriptor whose control writes its value back at the given point (on validation or on each change).</summary>
+    public ControlBindingDescriptor(Control pControl, Type pObjectType, string pPropertyPath, DataSourceUpdateMode pUpdateMode)
+      : this(pControl, pObjectType, pPropertyPath, null, pUpdateMode) { }
+
+    public ControlBindingDescriptor(Control pControl, Type pObjectType, string pPropertyPath, IDataConverter pConverter, DataSourceUpdateMode pUpdateMode)
+      : this(pControl, pObjectType, pPropertyPath, pConverter) {
+      DataSourceUpdateMode = pUpdateMode;
+    }
+
+    public DataSourceUpdateMode DataSourceUpdateMode { get; set; } = DataSourceUpdateMode.OnValidation;
+
     public Control Control { get; private set; }
     internal FensaFenBinding Binding { get; set; }
 
@@ -39,9 +50,10 @@ namespace FensaFen.UI.WinForms {
 
     public ControlBindingDescriptor this[int pIndex] { get { return (ControlBindingDescriptor)List[pIndex]; } }
 
-    public int Add(ControlBindingDescriptor pDescriptor) { return List.Add(pDescriptor); }
+    /// <summary>Adds (and binds) the descriptor; returns it, so that its converter can be set on.</summary>
+    public ControlBindingDescriptor Add(ControlBindingDescriptor pDescriptor) { List.Add(pDescriptor); return pDescriptor; }
     /// <summary>Binds the control to a property path of the manager's bound type.</summary>
-    public int Add(Control pControl, string pPropertyPath) { return Add(new ControlBindingDescriptor(pControl, Owner.BoundType, pPropertyPath)); }
+    public int Add(Control pControl, string pPropertyPath) { return List.Add(new ControlBindingDescriptor(pControl, Owner.BoundType, pPropertyPath)); }
     public void AddRange(ControlBindingDescriptor[] pDescriptors) { foreach (var d in pDescriptors) Add(d); }
 
     /// <summary>The descriptor with the property path (case insensitive), or null.</summary>
@@ -116,6 +128,7 @@ namespace FensaFen.UI.WinForms {
       var targetType = control.GetType().GetProperty(propertyName) == null ? typeof(object) : control.GetType().GetProperty(propertyName).PropertyType;
       binding.Format += (s, e) => { if (converter.CanFormat) e.Value = converter.Format(targetType, e.Value); };
       binding.Parse += (s, e) => { e.Value = converter.Parse(pDescriptor.ViewDescriptor.PropertyDescriptor.PropertyType, e.Value); };
+      binding.DataSourceUpdateMode = pDescriptor.DataSourceUpdateMode;
       if (!converter.IsEditable) binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
       control.DataBindings.Add(binding);
       pDescriptor.Binding = binding;

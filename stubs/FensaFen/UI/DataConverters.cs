@@ -11,7 +11,9 @@ namespace FensaFen.UI {
     Editable, Nullable, ReadOnly, NonEditable, Disabled, NotEditableAndNotScrollable,
     // the other names the designer files give the same settings
     None = Editable, Normal = Editable, ReadWrite = Editable, Default = Editable, Optional = Nullable, Read = ReadOnly, No = NonEditable,
-    Always = Editable, Allow = Editable, NoEdit = ReadOnly, Never = ReadOnly, NotEditable = NonEditable
+    Always = Editable, Allow = Editable, NoEdit = ReadOnly, Never = ReadOnly, NotEditable = NonEditable,
+    ViewOnly = ReadOnly,
+    Inherit = Editable // 204's collection note view (the control's own setting)
   }
 
   public interface IDataConverter {
@@ -83,6 +85,7 @@ namespace FensaFen.UI {
   public class TextConverter : DefaultConverter {
     public TextConverter() : base(typeof(string)) { }
     public TextConverter(int maxLength) : this() { MaxLength = maxLength; }
+    public TextConverter(Editability editability) : this() { Editability = editability; }
     public int MaxLength { get; set; }
 
     public override object Parse(Type targetType, object value) {
@@ -113,6 +116,7 @@ namespace FensaFen.UI {
   public class NumericConverter : DefaultConverter {
     public NumericConverter(Type dataType) : base(dataType) { }
     public NumericConverter(Type dataType, string formatString) : base(dataType) { FormatString = formatString; }
+    public NumericConverter(Type dataType, Editability editability) : base(dataType) { Editability = editability; }
     public string FormatString { get; set; }
 
     protected override string FormatText(object value) {
@@ -146,6 +150,7 @@ namespace FensaFen.UI {
   public class DateConverter : DefaultConverter {
     public DateConverter() : base(typeof(DateTime)) { }
     public DateConverter(string formatString) : this() { FormatString = formatString; }
+    public DateConverter(Editability editability) : this() { Editability = editability; }
     public string FormatString { get; set; }
 
     protected override string FormatText(object value) {

@@ -14,6 +14,8 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
 
         Question = 5,
 
-        Lock = 6 // written for the build: the icon TaskDialogMessageBoxService maps to its footer icon
+        Lock = 6, // written for the build: the icon TaskDialogMessageBoxService maps to its footer icon
+
+        Asterisk = Information, Exclamation = Warning // the names the CTC client module reads (written for the build)
     }
 }

@@ -4,7 +4,7 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
 {
     public interface IEventPublicationService
     {
-        void RegisterEvent<TEventType, TArgumentType>(string eventUri, NullArgument allowNullArgument)
+        void RegisterEvent<TEventType, TArgumentType>(string eventUri, NullArgument allowNullArgument = NullArgument.Allowed)
             where TEventType : CompositeEvent<TArgumentType>;
 
         void PublishEvent(string eventUri, object argument);

@@ -15,6 +15,15 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			}
 		}
 
+		// Written for the build: the form the orchestration engine's activities (142) call, the type taken from the argument.
+		public static void ValidBusinessObject<TBusinessObject>(this Guard guard, TBusinessObject businessObject) where TBusinessObject : CYRETIXBusinessObject
+		{
+			if (BusinessObjectFunctions.IsBusinessObjectNull(businessObject))
+			{
+				throw new InvalidOperationException(string.Format(BusinessObjectStringResources.PassedInBusinessObjectMustBeOfTypeX, typeof(TBusinessObject)));
+			}
+		}
+
 		public static void PropertyIsValidBusinessObject<TBusinessObject>(this Guard guard, TBusinessObject businessObject, string argumentName)
 			where TBusinessObject : CYRETIXBusinessObject
 		{

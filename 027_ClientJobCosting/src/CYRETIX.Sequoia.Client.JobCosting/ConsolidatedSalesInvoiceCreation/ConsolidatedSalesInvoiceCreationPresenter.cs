@@ -170,6 +170,12 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ConsolidatedSalesInvoiceCreation {
         Utilities.GetMemberName<NewConsolidatedSalesInvoiceViewObject>(x => x.InvoiceeId));
     }
 
+    private void CreateCommands(IDelegateCommandFactory delegateCommandFactory) {
+      ShowInvoiceeCommand = delegateCommandFactory.CreateDelegateCommand<object>(ShowInvoiceeCommandHandler);
+      LookupInvoiceeCommand = delegateCommandFactory.CreateDelegateCommand<object>(m_AccountLookupManager.LookupAccountCommandHandler);
+      AcceptChangesCommand = delegateCommandFactory.CreateDelegateCommand<object>(AcceptChangesCommandHandler);
+    }
+
     /// <summary>
     /// Handler for the ShowInvoiceObjectCommand.
     /// </summary>
@@ -211,14 +217,14 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ConsolidatedSalesInvoiceCreation {
       if (m_ViewObject.InvoiceeLookup == null) {
         validationProblems.Add(new FailedValidationResult {
                                                             ErrorMessage = "Invoicee is mandatory."
-                                                            , ErrorType = FailedValidationType.Critical
+                                                            , ErrorType = FailedValidationType.Error
                                                           });
       }
 
       if (m_ViewObject.SaleDateFrom > m_ViewObject.SaleDateTo) {
         validationProblems.Add(new FailedValidationResult {
                                                             ErrorMessage = "Sale date range is invalid."
-                                                            , ErrorType = FailedValidationType.Critical
+                                                            , ErrorType = FailedValidationType.Error
                                                           });
       }
 

@@ -69,7 +69,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                 return;
             }
 
-            if (chargeLineViewObject.ModeOfApportionment != Common.Domain.Enum.ApportionmentMode.NotApportioned)
+            if (chargeLineViewObject.ModeOfApportionment != Common.Domain.Enum.ApportionmentMode.NotSet)
             {
                 var dialogConfig = new CustomDialogConfig
                                        {
@@ -136,7 +136,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                 return;
             }
 
-            var mode = Common.Domain.Enum.ApportionmentMode.NotApportioned; 
+            var mode = Common.Domain.Enum.ApportionmentMode.NotSet; 
             try
             {
                 mode = (Common.Domain.Enum.ApportionmentMode)result;
@@ -146,7 +146,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                 Logger.Warn(x => x.Message("Cost Apportionment dialog returned unexpected object type").Exception(ex));
             }
 
-            if (mode == Common.Domain.Enum.ApportionmentMode.NotApportioned)
+            if (mode == Common.Domain.Enum.ApportionmentMode.NotSet)
             {
                 return;
             }

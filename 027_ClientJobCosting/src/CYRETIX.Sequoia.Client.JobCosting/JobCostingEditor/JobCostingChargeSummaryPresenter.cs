@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Client.Service.Contracts.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 
 namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor

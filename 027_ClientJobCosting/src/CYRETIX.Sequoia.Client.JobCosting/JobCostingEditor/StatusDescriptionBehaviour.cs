@@ -128,7 +128,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                 return string.Empty;
             }
 
-            if (chargeLineViewObject.ModeOfApportionment == ApportionmentMode.None)
+            if (chargeLineViewObject.ModeOfApportionment == ApportionmentMode.NotSet)
             {
                 return chargeLineViewObject.AccrualStatus.Description;
             }

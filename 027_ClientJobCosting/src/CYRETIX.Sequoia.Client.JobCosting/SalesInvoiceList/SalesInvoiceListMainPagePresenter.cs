@@ -352,7 +352,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceList
             {
                 return;
             }
-            m_PdfDocumentFileManager.OpenDocumentFromMetaData(documentToShow, PrintAction.View);
+            m_PdfDocumentFileManager.OpenDocumentFromMetaData(documentToShow, PrintAction.Preview);
         }
 
         private IDocumentMetaData GetDocumentToShow(SalesInvoiceListViewObject viewObject)

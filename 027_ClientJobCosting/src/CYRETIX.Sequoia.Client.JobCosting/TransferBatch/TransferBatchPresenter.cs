@@ -26,19 +26,19 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
     using CYRETIX.Sequoia.Client.Interface.Views;
     using CYRETIX.Sequoia.Client.JobCosting.Constants;
     using CYRETIX.Sequoia.Client.JobCosting.Events;
-    using CYRETIX.Sequoia.Client.JobCosting.JobCostingCacheAllocation;
+    using CYRETIX.Sequoia.Composite.WinForms.Events;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
     using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
-    using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting.Tools;
+    using CYRETIX.Sequoia.Composite.WinForms.Services;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Enum;
     using CYRETIX.Sequoia.Common.Domain.Events;
     using CYRETIX.Sequoia.Common.Domain.Factories;
     using CYRETIX.Sequoia.Server.Client;
     using CYRETIX.Sequoia.Server.Client.JobCostingService;
-    using CYRETIX.Sequoia.Server.Client.JobCostingService.Commands.Query;
-    using CYRETIX.Sequoia.Service.Contracts.JobCostingService.Commands.Vo;
+    using CYRETIX.Sequoia.Server.Client.JobCostingService.TransferInvoice;
+    using CYRETIX.Sequoia.Common.Validation;
     using Microsoft.Practices.Composite.Events;
 
     #endregion
@@ -488,8 +488,8 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
         {
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.ValidateObject,
-                ValidationMode = ValidationMode.Manual
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel
             };
 
             var errors =

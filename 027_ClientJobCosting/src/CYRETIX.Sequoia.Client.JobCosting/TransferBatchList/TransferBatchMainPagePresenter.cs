@@ -254,7 +254,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatchList
             }
             catch (FaultException<CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.TransferBatchValidationFault> fe)
             {
-                m_ValidationDialogService.CheckAndNotify(fe.Detail.ValidationErrors.Select(x => new FailedValidationResult{ErrorMessage = x, ErrorType = FailedValidationType.List}).ToList());
+                m_ValidationDialogService.CheckAndNotify(fe.Detail.ValidationErrors.Select(x => new FailedValidationResult{ErrorMessage = x, ErrorType = FailedValidationType.Error}).ToList());
             }
             catch (Exception ex)
             {
@@ -311,7 +311,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatchList
             }
             catch (FaultException<CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.TransferBatchValidationFault> fe)
             {
-                m_ValidationDialogService.CheckAndNotify(fe.Detail.ValidationErrors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.List }).ToList());
+                m_ValidationDialogService.CheckAndNotify(fe.Detail.ValidationErrors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Error }).ToList());
             }
             catch (Exception ex)
             {

@@ -211,9 +211,9 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceEditor
           return;
         }
 
-        DialogResult result = m_MessageBoxService.PromptDelete("purchase invoice");
+        PromptDeleteResult result = m_MessageBoxService.PromptDelete("purchase invoice");
 
-        if (result == DialogResult.No)
+        if (result == PromptDeleteResult.No)
         {
           return;
         }
@@ -261,7 +261,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceEditor
       {
         if (!ViewObject.IsReconciliationComplete && ViewObject.DifferenceTotalAmount == 0.00m)
         {
-          if (m_MessageBoxService.PromptQuestion(Resources.MarkInvoiceCompleteCaption, Resources.MarkInvoiceCompleteTitle, Resources.MarkInvoiceCompleteMessage) == DialogResult.Yes)
+          if (m_MessageBoxService.PromptQuestion(Resources.MarkInvoiceCompleteCaption, Resources.MarkInvoiceCompleteTitle, Resources.MarkInvoiceCompleteMessage) == PromptQuestionResult.Yes)
           {
             ViewObject.IsReconciliationComplete = true;
           }
@@ -309,9 +309,9 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceEditor
     {
       var context = new ValidationContext
       {
-        ValidationLevel = ValidationLevel.ViewObject,
-        ValidationMode = ValidationMode.Immediate,
-        ValidationType = ValidationType.Editing
+        ValidationLevel = ValidationLevel.Error,
+        ValidationMode = ValidationMode.UpToSpecifiedLevel,
+        ValidationType = ValidationType.Commit
       };
 
       List<FailedValidationResult> errors = ViewObject.Validate(context, View)
@@ -454,7 +454,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceEditor
 
       var invoice = (IPurchaseInvoice)m_ViewObject.WrappedEntity;
 
-      if(!m_AuthorisationService.IsAuthorised("action://jobCosting/allowReconciliation"))
+      if(!m_AuthorisationService.IsAuthorised("action://jobCosting/allowReconciliation", null))
       {
         if (invoice?.PurchaseInvoiceStatus != null)
         {
@@ -723,7 +723,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceEditor
     private void HandleReconciliationCompleteChanged()
     {
       View.ToggleReconciliationAbility(false);
-      var hasAuthorisationToChangeToReconciled = m_AuthorisationService.IsAuthorised("action://jobCosting/allowReconciliation");
+      var hasAuthorisationToChangeToReconciled = m_AuthorisationService.IsAuthorised("action://jobCosting/allowReconciliation", null);
 
       if (m_ViewObject.IsReconciliationComplete & hasAuthorisationToChangeToReconciled)
       {

@@ -1,5 +1,6 @@
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
+using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Validation;

@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Navigation;
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Common.Domain.Entities.Customer;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 
 namespace CYRETIX.Sequoia.Client.JobCosting.CrmJobCostingEditor

@@ -32,7 +32,6 @@ using CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor;
 using CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceList;
 using CYRETIX.Sequoia.Client.JobCosting.TransferBatch;
 using CYRETIX.Sequoia.Client.JobCosting.TransferBatchList;
-using CYRETIX.Sequoia.Client.Service.Contracts.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;
@@ -608,18 +607,18 @@ namespace CYRETIX.Sequoia.Client.JobCosting
 
             if (configuration == null)
             {
-                failedValidationResults.Add(new FailedValidationResult { ErrorMessage = "JobCosting enterprise configuration does not exist", ErrorType = Common.Validation.FailedValidationType.Invalid });
+                failedValidationResults.Add(new FailedValidationResult { ErrorMessage = "JobCosting enterprise configuration does not exist", ErrorType = Common.Validation.FailedValidationType.Error });
                 return failedValidationResults;
             }
 
             if (configuration.JobCostingAccountingSystem == null)
             {
-                failedValidationResults.Add(new FailedValidationResult { ErrorMessage = "You cannot transfer data. Accounting system not specified in configuration", ErrorType = Common.Validation.FailedValidationType.Invalid });
+                failedValidationResults.Add(new FailedValidationResult { ErrorMessage = "You cannot transfer data. Accounting system not specified in configuration", ErrorType = Common.Validation.FailedValidationType.Error });
             }
 
             if (String.IsNullOrEmpty(configuration.DefaultPathForBatchTransferFiles))
             {
-                failedValidationResults.Add(new FailedValidationResult { ErrorMessage = "Batch transfer files path not specified in configuration", ErrorType = Common.Validation.FailedValidationType.Invalid });
+                failedValidationResults.Add(new FailedValidationResult { ErrorMessage = "Batch transfer files path not specified in configuration", ErrorType = Common.Validation.FailedValidationType.Error });
             }
 
             return failedValidationResults;
@@ -856,7 +855,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting
 
                 var result = m_MessageBoxService.PromptCustom(new CustomDialogConfig
                 {
-                    MainIcon = DialogIcon.Confirmation,
+                    MainIcon = DialogIcon.Question,
                     WindowTitle = Resources.DeactivateVatCodeCaption,
                     MainInstruction = string.Format(Resources.DeactiveVatCodeQuestion, vatCode.Code),
                     MessageText = Resources.DeactiveVatCodeMessage,
@@ -905,7 +904,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting
 
                 var result = m_MessageBoxService.PromptCustom(new CustomDialogConfig
                 {
-                    MainIcon = DialogIcon.Confirmation,
+                    MainIcon = DialogIcon.Question,
                     WindowTitle = Resources.DeactivatePaymentTermsCaption,
                     MainInstruction = string.Format(Resources.DeactivePaymentTermsQuestion, paymentTerms.PaymentTerm),
                     MessageText = Resources.DeactivePaymentTermMessage,
@@ -955,7 +954,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting
 
                 var result = m_MessageBoxService.PromptCustom(new CustomDialogConfig
                 {
-                    MainIcon = DialogIcon.Confirmation,
+                    MainIcon = DialogIcon.Question,
                     WindowTitle = Resources.DeactivateExchangeRateCaption,
                     MainInstruction = string.Format(Resources.DeactiveExchangeRateQuestion, exchangeRate.RateCode),
                     MessageText = Resources.DeactiveExchangeRateMessage,
@@ -1005,7 +1004,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting
 
                 var result = m_MessageBoxService.PromptCustom(new CustomDialogConfig
                                                                 {
-                                                                    MainIcon = DialogIcon.Confirmation,
+                                                                    MainIcon = DialogIcon.Question,
                                                                     WindowTitle = Resources.DeactiveChargeCodeCaption,
                                                                     MainInstruction = string.Format(Resources.DeactiveChargeCodeQuestion, chargeCode.Code),
                                                                     MessageText = Resources.DeactiveChargeCodeMessage,

@@ -167,6 +167,14 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceCreation
                 Utilities.GetMemberName<NewPurchaseInvoiceViewObject>(x => x.SupplierId));
         }
 
+        private void CreateCommands(IDelegateCommandFactory delegateCommandFactory)
+        {
+            ShowSupplierCommand = delegateCommandFactory.CreateDelegateCommand<object>(ShowSupplierCommandHandler);
+            LookupSupplierCommand = delegateCommandFactory.CreateDelegateCommand<object>(m_AccountLookupManager.LookupAccountCommandHandler);
+            LookupCurrencyCommand = delegateCommandFactory.CreateDelegateCommand<object>(m_CurrencyLookupManager.LookupCurrencyCommandHandler);
+            AcceptChangesCommand = delegateCommandFactory.CreateDelegateCommand<object>(AcceptChangesCommandHandler);
+        }
+
         private void ShowSupplierCommandHandler(object args)
         {
             if (ViewObject.SupplierLookup == null)
@@ -255,7 +263,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceCreation
 
         private bool IsDataValid()
         {
-            var validationContext = new ValidationContext { ValidationLevel = ValidationLevel.Organism, ValidationMode = ValidationMode.MandatoryChecks, ValidationType = ValidationType.ClientSave };
+            var validationContext = new ValidationContext { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit };
 
             var validationErrors = ViewObject.Validate(validationContext, m_View)
                 .Select(x => new FailedValidationResult { ErrorMessage = x.ErrorMessage, RuleName = x.RuleName, ErrorType = FailedValidationType.Error})

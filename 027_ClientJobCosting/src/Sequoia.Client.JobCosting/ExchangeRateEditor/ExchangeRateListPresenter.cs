@@ -150,7 +150,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ExchangeRateEditor
             this.m_ListPresenter.AddContextMenuItem(Resources.OpenButtonCaption, null, 20, this.OpenItemCommand);
             this.m_ListPresenter.AddContextMenuItem(Resources.DeactiveButtonCaption, null, 30, this.DeactivateItemCommand);
 
-            this.View.SetListView(this.m_ListPresenter.View);
+            this.View.SetListView((Control)this.m_ListPresenter.View);
 
             this.RefreshData();
         }
@@ -216,7 +216,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ExchangeRateEditor
 
                             if (this.m_ErrorShown)
                             {
-                                this.View.SetListView(this.m_ListPresenter.View);
+                                this.View.SetListView((Control)this.m_ListPresenter.View);
                                 this.m_ErrorShown = false;
                             }
 
@@ -229,7 +229,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ExchangeRateEditor
                             this.m_ErrorView.ErrorCode = "800001";
                             this.m_ErrorView.RetryCommand = this.RetryCommand;
                             this.m_ErrorView.ErrorMessage = ex.Message;
-                            this.View.SetListView(this.m_ErrorView);
+                            this.View.SetListView((Control)this.m_ErrorView);
                         }
                     }).RunWorkerAsync();
         }

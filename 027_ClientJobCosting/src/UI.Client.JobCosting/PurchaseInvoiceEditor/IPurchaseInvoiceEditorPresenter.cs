@@ -1,6 +1,5 @@
 namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceEditor
 {
-    using CYRETIX.Sequoia.Client.Interface.SharedCommands;
     using CYRETIX.Sequoia.Client.Interface.Views;
     using CYRETIX.Sequoia.Client.JobCosting.Enums;
     using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;

@@ -2,7 +2,6 @@ namespace CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor
 {
     using System;
 
-    using CYRETIX.Sequoia.Client.Interface.SharedCommands;
     using CYRETIX.Sequoia.Client.Interface.Views;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Events;

@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace CYRETIX.Common
 {
-    public class WrappedBackgroundWorkerProvider
+    public class WrappedBackgroundWorkerProvider : IBackgroundWorkerProvider
     {
         public IBackgroundWorker GetBackgroundWorker(DoWorkEventHandler asyncDoWork, RunWorkerCompletedEventHandler onBackgroundWorkerCompleted)
         {

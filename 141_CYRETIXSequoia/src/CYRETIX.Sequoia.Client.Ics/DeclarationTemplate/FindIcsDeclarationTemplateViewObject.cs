@@ -1,16 +1,10 @@
 using System;
 using System.ComponentModel;
 using CYRETIX.Sequoia.Client.Ics.Properties;
-using CYRETIX.Sequoia.Client.Interface.ViewObjects;
-using CYRETIX.Sequoia.Client.Interface.ViewObjects.Exceptions;
 using CYRETIX.Sequoia.Client.Service.Contracts;
-using CYRETIX.Sequoia.Client.Service.Contracts.Pagination;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.IcsDeclarationService;
-using CYRETIX.Sequoia.Common.Query.Criteria;
-using CYRETIX.Sequoia.Common.Query.Property;
-using CYRETIX.Sequoia.Common.Query.QueryStatements;
 
 namespace CYRETIX.Sequoia.Client.Ics.FindIcsDeclarationTemplate
 {

@@ -287,13 +287,13 @@ namespace CYRETIX.Sequoia.Client.Ics.FindIcsDeclaration
             StatusBarProgress = m_ListPresenter.AddMarqueeProgressBarToStatusBar();
             StatusBarProgress.Stopped = true;
             StatusBarProgress.Width = 200;
-            StatusBarProgress.ControlAlignment = ControlAlignment.Far;
+            StatusBarProgress.ControlAlignment = ControlAlignment.Right;
 
             StatusBarStopButton = m_ListPresenter.AddButtonToStatusBar();
             StatusBarStopButton.Caption = "Stop";
             StatusBarStopButton.Image = Properties.Resources.Stop;
-            StatusBarStopButton.PaintStyle = ButtonPaintStyle.CaptionAndGlyph;
-            StatusBarStopButton.ControlAlignment = ControlAlignment.Far;
+            StatusBarStopButton.PaintStyle = ButtonPaintStyle.CaptionAndImage;
+            StatusBarStopButton.ControlAlignment = ControlAlignment.Right;
             StatusBarStopButton.BindCommand(StopCommand);
         }
 

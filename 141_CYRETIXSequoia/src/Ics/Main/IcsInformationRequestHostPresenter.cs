@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.WinForms.Services;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects.InformationRequest;
 using CYRETIX.Sequoia.Client.Ics.Events;
@@ -12,7 +11,6 @@ using CYRETIX.Sequoia.Client.Ics.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Client.Interface.ViewObjects.Common;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
@@ -27,7 +25,6 @@ using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.IcsDeclarationService;
 using CYRETIX.Sequoia.Server.Client.MessageProcessingService;
-using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts.EnumsAndConstants;
 using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.DataContracts.FaultContracts;
 using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.ServiceContracts;
 using Microsoft.Practices.Composite.Events;
@@ -142,7 +139,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.InformationRequest
 
         private void DisplayValidationErrors(FaultException<IcsAdditionalInformationValidationFault> ex)
         {
-            var validationErrors = ex.Detail.ValidationErrors.Select(validationResult => new FailedValidationResult {ErrorMessage = validationResult, ErrorType = FailedValidationType.WarningError}).Cast<IFailedValidationResult>().ToList();
+            var validationErrors = ex.Detail.ValidationErrors.Select(validationResult => new FailedValidationResult {ErrorMessage = validationResult, ErrorType = FailedValidationType.Alert}).Cast<IFailedValidationResult>().ToList();
 
             m_ValidationDialogService.CheckAndNotify(validationErrors, "Cannot send ICS Additional Information");
         }
@@ -213,7 +210,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.InformationRequest
 
         private bool ValidateInput()
         {
-            var validationResults = m_ResponseViewObject.WrappedEntity.Validate(SetDeclarationValidationContext()).Select(validationError => new FailedValidationResult { ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.WarningError }).Cast<IFailedValidationResult>().ToList();
+            var validationResults = m_ResponseViewObject.WrappedEntity.Validate(SetDeclarationValidationContext()).Select(validationError => new FailedValidationResult { ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.Alert }).Cast<IFailedValidationResult>().ToList();
             return !validationResults.Any() || m_ValidationDialogService.CheckAndNotify(validationResults);
         }
 
@@ -221,9 +218,9 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.InformationRequest
         {
             return new Common.Domain.Validation.OnDemand.ValidationContext
             {
-                ValidationLevel = ValidationLevel.Full,
-                ValidationMode = ValidationMode.Synchronous,
-                ValidationType = ValidationType.Business
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
         }
         #endregion

@@ -7,6 +7,7 @@ using CYRETIX.Common;
 using CYRETIX.Common.Winforms;
 using CYRETIX.Sequoia.Client.Ics.Properties;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects;
+using CYRETIX.Sequoia.Client.Interface.PartyControl;
 using CYRETIX.Sequoia.Client.Interface.TabStop;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;

@@ -10,6 +10,8 @@ namespace CYRETIX.Sequoia.Client.Interface.ConditionalControl
 
         hide,
 
-        disable
+        disable,
+
+        IsRequired = Mandatory, MustBePrefilled = Mandatory // the names the CTC client module sets (written for the build)
     }
 }

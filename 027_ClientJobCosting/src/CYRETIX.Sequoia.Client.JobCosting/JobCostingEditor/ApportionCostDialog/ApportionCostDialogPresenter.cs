@@ -83,7 +83,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor.ApportionCostDialog
         {
             m_View = view;
             m_View.Presenter = this;
-            m_SelectedMode = ApportionmentMode.Invalid;            
+            m_SelectedMode = ApportionmentMode.NotSet;            
         }
 
 

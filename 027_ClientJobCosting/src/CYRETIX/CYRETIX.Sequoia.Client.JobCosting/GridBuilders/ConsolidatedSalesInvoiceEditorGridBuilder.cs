@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.GridBuilders
                     300)
                 .DefaultPosition(400)
                 .DefaultVisible(true)
-                .Mask(CYRETIXMaskType.RegExMask, @"^.{0,50}$")
+                .Mask(CYRETIXMaskType.RegEx, @"^.{0,50}$")
                 .CreateColumn();
 
             this.GridViewAdapter

@@ -15,7 +15,6 @@ using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookup;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Client.Interface.Messages;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.JobCosting.Enums;
 using CYRETIX.Sequoia.Client.JobCosting.Events;
@@ -228,6 +227,22 @@ namespace CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor
         #endregion
 
         #region Command Handlers
+        private void CreateCommands(IDelegateCommandFactory commandFactory)
+        {
+            LookupInvoiceeCountryCommand = commandFactory.CreateDelegateCommand<object>(m_CountryLookupManager.LookupCountryCommandHandler);
+            LookupCurrencyCommand = commandFactory.CreateDelegateCommand<object>(m_CurrencyLookupManager.LookupCurrencyCommandHandler);
+            LookupInvoiceeNameAndAddressCommand = commandFactory.CreateDelegateCommand<string>(LookupInvoiceeNameAndAddressCommandHandler);
+            IncludeAllChargesCommand = commandFactory.CreateDelegateCommand<object>(IncludeAllChargesCommandHandler);
+            ResetChargesCommand = commandFactory.CreateDelegateCommand<object>(ResetChargesCommandHandler);
+            RetryCommand = commandFactory.CreateDelegateCommand<object>(RetryCommandHandler);
+            SaveCommand = commandFactory.CreateDelegateCommand<object>(SaveCommandHandler);
+            PrintInvoiceCommand = commandFactory.CreateDelegateCommand<object>(PrintInvoiceCommandHandler);
+            GenerateInvoiceCommand = commandFactory.CreateDelegateCommand<object>(GenerateInvoiceCommandHandler);
+            ClearInvoiceeNameAndAddressCommand = commandFactory.CreateDelegateCommand<object>(ClearInvoiceeNameAndAddressCommandHandler);
+            ShowInvoiceeCommand = commandFactory.CreateDelegateCommand<object>(ShowInvoiceeCommandHandler);
+            DeleteInvoiceCommand = commandFactory.CreateDelegateCommand<object>(DeleteInvoiceCommandHandler);
+        }
+
         private void RetryCommandHandler(object obj)
         {
             View.IsBusy = true;
@@ -542,7 +557,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor
                 return ValidateEmptyChargeLinesState.StopSave;
             }
 
-            if (!m_AuthorisationService.IsAuthorised("action://jobCosting/authorisedToDeleteSalesInvoices"))
+            if (!m_AuthorisationService.IsAuthorised("action://jobCosting/authorisedToDeleteSalesInvoices", null))
             {
                 return ValidateEmptyChargeLinesState.StopSave;
             }
@@ -570,7 +585,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor
         {
 #pragma warning disable 612,618 // Some obsolete members (i.e. this one is linq extension method on cast list to enumerable)
             var validationResults = validationErrors.Select(x =>
-            new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.BrokenBusinessRule }).ToList();
+            new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Error }).ToList();
 #pragma warning restore 612,618
 
             m_ValidationDialogService.CheckAndNotify(validationResults);
@@ -580,9 +595,9 @@ namespace CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.AllProperties,
-                ValidationMode = ValidationMode.FailFast,
-                ValidationType = ValidationType.BrokenBusinessRule
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationErrors = ViewObject.Validate(validationContext, View)
@@ -590,7 +605,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor
                                  {
                                      ErrorMessage = x.ErrorMessage,
                                      RuleName = x.RuleName,
-                                     ErrorType = FailedValidationType.BrokenBusinessRule
+                                     ErrorType = FailedValidationType.Error
                                  }).ToList()
                                  ;
 
@@ -782,7 +797,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor
 
         private void ShowValidationErrors(IList<string> validationErrors)
         {
-            m_ValidationDialogService.CheckAndNotify(validationErrors.Select(errorMessage => new FailedValidationResult() { ErrorMessage = errorMessage, ErrorType = FailedValidationType.BrokenBusinessRule }));
+            m_ValidationDialogService.CheckAndNotify(validationErrors.Select(errorMessage => new FailedValidationResult() { ErrorMessage = errorMessage, ErrorType = FailedValidationType.Error }));
         }
 
         private bool ShouldInvoiceBeCreated(string printType)
@@ -1253,12 +1268,12 @@ namespace CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor
 
         public bool IsAuthorisedToChangeSalesInvoiceCurrency()
         {
-            return m_AuthorisationService.IsAuthorised("action://jobCosting/authorisedToChangeSalesInvoiceCurrency"); 
+            return m_AuthorisationService.IsAuthorised("action://jobCosting/authorisedToChangeSalesInvoiceCurrency", null); 
         }
 
         public bool IsAuthorisedToManageExchangeRates()
         {
-            return m_AuthorisationService.IsAuthorised("action://jobCosting/maintainExchangeRates");
+            return m_AuthorisationService.IsAuthorised("action://jobCosting/maintainExchangeRates", null);
         }
     }
 }

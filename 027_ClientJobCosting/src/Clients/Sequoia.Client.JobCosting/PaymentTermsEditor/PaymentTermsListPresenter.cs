@@ -19,7 +19,6 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PaymentTermsEditor
     using CYRETIX.Sequoia.Composite.WinForms.Events;
     using CYRETIX.Sequoia.Controls.WinForms;
     using CYRETIX.Sequoia.Server.Client.JobCostingService;
-    using CYRETIX.Sequoia.Client.Interface.Services.PreferencesService;
 
     public class PaymentTermsListPresenter : IStaticDataListPresenter<ITermsOfPayment>
     {
@@ -215,7 +214,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PaymentTermsEditor
 
                         if (m_ErrorShowing)
                         {
-                            View.SetListView(m_ListPresenter.View);
+                            View.SetListView((Control)m_ListPresenter.View);
                             m_ErrorShowing = false;
                         }
 
@@ -228,7 +227,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PaymentTermsEditor
                         m_ErrorView.ErrorCode = "800002";
                         m_ErrorView.RetryCommand = RetryCommand;
                         m_ErrorView.ErrorMessage = ex.Message;
-                        View.SetListView(m_ErrorView);
+                        View.SetListView((Control)m_ErrorView);
                     }
                 }).RunWorkerAsync();
         }
@@ -247,7 +246,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PaymentTermsEditor
             m_ListPresenter.AddContextMenuItem(Properties.Resources.OpenButtonCaption, null, 20f, OpenItemCommand);
             m_ListPresenter.AddContextMenuItem(Properties.Resources.DeactiveButtonCaption, null, 30f, DeactivateItemCommand);
 
-            View.SetListView(m_ListPresenter.View);
+            View.SetListView((Control)m_ListPresenter.View);
 
             RefreshData();
         }

@@ -101,7 +101,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.VatCodesEditor {
 
             m_ListPresenter.AddContextMenuItem(Resources.DeactiveButtonCaption, null, 30, DeactivateItemCommand);
 
-            View.SetListView(m_ListPresenter.View);
+            View.SetListView((Control)m_ListPresenter.View);
             RefreshData();
         }
 
@@ -164,7 +164,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.VatCodesEditor {
                         }
 
                         if (m_ErrorShowing) {
-                            View.SetListView(m_ListPresenter.View);
+                            View.SetListView((Control)m_ListPresenter.View);
                             m_ErrorShowing = false;
                         }
 
@@ -176,7 +176,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.VatCodesEditor {
                         m_ErrorView.ErrorCode = "800003";
                         m_ErrorView.RetryCommand = RetryCommand;
                         m_ErrorView.ErrorMessage = ex.Message;
-                        View.SetListView(m_ErrorView);
+                        View.SetListView((Control)m_ErrorView);
                     }
                 }).RunWorkerAsync();
         }

@@ -10,13 +10,10 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingTask
     using System.Windows.Forms;
 
     using CYRETIX.Common;
-    using CYRETIX.Common.Exceptions;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Common.Utility;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.Client.Infrastructure.Devforce.Job;
     using CYRETIX.Sequoia.Client.Infrastructure.Events;
-    using CYRETIX.Sequoia.Client.Infrastructure.Presentation;
     using CYRETIX.Sequoia.Client.Interface.Services;
     using CYRETIX.Sequoia.Client.JobCosting.Events;
     using CYRETIX.Sequoia.Client.JobCosting.Properties;
@@ -203,7 +200,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingTask
 
             try
             {
-                if (m_MessageBoxService.PromptDelete(Resources.JobCostingTaskName) == DialogInvokeResultType.No)
+                if (m_MessageBoxService.PromptDelete(Resources.JobCostingTaskName) == PromptDeleteResult.No)
                 {
                     return;
                 }
@@ -213,7 +210,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingTask
             }
             catch (FaultException<JobCostingHeaderValidationFault>)
             {
-                m_MessageBoxService.Alert(Resources.UnableToDeleteJobCostingTaskCaption, Resources.JobCostingHeaderFailedToDeleteMessage, Resources.JobCostingTaskPresenterUnableToDeleteCantDeleteWhenPopulatedChargeLinesExist, DialogIcon.Alert);
+                m_MessageBoxService.Alert(Resources.UnableToDeleteJobCostingTaskCaption, Resources.JobCostingHeaderFailedToDeleteMessage, Resources.JobCostingTaskPresenterUnableToDeleteCantDeleteWhenPopulatedChargeLinesExist, DialogIcon.Warning);
                 m_RemovedJobCostingHeaderId = null;
             }
             catch (Exception ex)

@@ -120,12 +120,12 @@ namespace CYRETIX.Sequoia.Client.JobCosting.FindProfitAndLossReportEditor
             StatusBarProgress = m_ListPresenter.AddMarqueeProgressBarToStatusBar();
             StatusBarProgress.Stopped = true;
             StatusBarProgress.Width = 200;
-            StatusBarProgress.ControlAlignment = ControlAlignment.Centre;
+            StatusBarProgress.ControlAlignment = ControlAlignment.Default;
             StatusBarStopButton = m_ListPresenter.AddButtonToStatusBar();
             StatusBarStopButton.Caption = "Stop";
             StatusBarStopButton.Image = Resources.stop;
-            StatusBarStopButton.PaintStyle = ButtonPaintStyle.WithTextAndImage;
-            StatusBarStopButton.ControlAlignment = ControlAlignment.Centre;
+            StatusBarStopButton.PaintStyle = ButtonPaintStyle.CaptionAndImage;
+            StatusBarStopButton.ControlAlignment = ControlAlignment.Default;
             StatusBarStopButton.BindCommand(StopCommand);
         }
 

@@ -8,6 +8,7 @@ using CYRETIX.Common.Winforms;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
+using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
@@ -279,10 +280,10 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
             {
                 switch (itemForTransfer.ItemTransferType )
                 {
-                    case ItemForTransfer.TransferType.Cost:
+                    case ItemTransferType.Cost:
                         if (!configuredToTransferCosts) continue;
                         break;
-                    case ItemForTransfer.TransferType.Sales:
+                    case ItemTransferType.Sale:
                         if (!configuredToTransferSales) continue;
                         break;
                 }

@@ -1,8 +1,6 @@
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Data.Contracts.EntityContracts;
 using CYRETIX.Sequoia.Client.Infrastructure;
 using CYRETIX.Sequoia.Client.Interface;
-using CYRETIX.Sequoia.Client.Interface.EntityLockCommands;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Domain.Entities;
@@ -13,7 +11,6 @@ using CYRETIX.Sequoia.Controls.WinForms;
 using Microsoft.Practices.Composite.Events;
 using CYRETIX.Sequoia.Client.Interface.Constants;
 using CYRETIX.Sequoia.Client.Data.Contracts;
-using CYRETIX.Common.Core.Helpers;
 
 namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceList
 {

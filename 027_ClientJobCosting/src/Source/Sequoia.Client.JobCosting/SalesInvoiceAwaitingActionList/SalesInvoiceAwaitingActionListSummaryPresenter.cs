@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Client.Data.Contracts.EntityContracts;
 using CYRETIX.Sequoia.Client.Infrastructure;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Constants;

@@ -338,9 +338,9 @@ namespace CYRETIX.Sequoia.Toolbox.DataImportingAddin.AccountDataImporter
 
             var validationContext = new ValidationContext
                 {
-                    ValidationLevel = ValidationLevel.ApplicationFieldLength,
-                    ValidationMode = ValidationMode.All,
-                    ValidationType = ValidationType.Default
+                    ValidationLevel = ValidationLevel.Error,
+                    ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                    ValidationType = ValidationType.Commit
                 };
 
             var validationErrors = new List<Common.Domain.Validation.IValidationError>();

@@ -6,7 +6,8 @@ namespace CYRETIX.Sequoia.Controls.WinForms.ExpandingHostControl
     public enum ExpandControlDirection
     {
         Up,
-        Down
+        Down,
+        Top = Up, Buttom = Down // the names the CTC client module's designer files set (written for the build)
     }
 
     public interface ICollapsibleControl

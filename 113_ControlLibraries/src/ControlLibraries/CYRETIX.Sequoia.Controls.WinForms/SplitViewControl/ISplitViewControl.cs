@@ -3,7 +3,7 @@ using CYRETIX.Sequoia.Composite.WinForms.Views;
 
 namespace CYRETIX.Sequoia.Controls.WinForms
 {
-    public interface ISplitViewControl<TPresenter> : INotifyWindowClosed, INavigable
+    public interface ISplitViewControl<TPresenter> : INotifyWindowClosed, INavigable, System.ComponentModel.ISynchronizeInvoke
     {
         string Title { get; set; }
         TPresenter Presenter { get; set; }

@@ -82,6 +82,12 @@ namespace CYRETIX.Sequoia.EdiMessages.CodeLookup
 
         // Address book recipient types (looked up by name) that the import and export MPEs (043, 122) address their
         // CHIEF (CUSDEC, UKCINV) and CIM (FWB, FHL) messages with; written for the build.
-        X121, X400, CimSenderAddress, CimRecipientAddress, C272, C058, C306
+        X121, X400, CimSenderAddress, CimRecipientAddress, C272, C058, C306,
+
+        // Code tables (looked up by name) that the orchestration engine's activities (142) read badges, gateways, CHIEF,
+        // PIMA, port, SITA and FHL codes from; written for the build.
+        Badge, Chief, Egateway, FcsCcsuk, FcsGovUk, FullSaticaCode, Gateway, IataSsr, Id, InformationClearingHouse,
+        MessageToAcc1Code, NotSet, OracleOfficeIdentifier, Pima, PortCode, ReceiverSenderCode, RegisteredQualifier, Sita,
+        TncCode, TpsCode, TypeDtmMessageQualifier, UKCC, Unknown, Vpn, XmlFunction
     }
 }

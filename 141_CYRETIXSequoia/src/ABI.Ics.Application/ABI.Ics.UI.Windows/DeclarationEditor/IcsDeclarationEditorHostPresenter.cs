@@ -25,6 +25,7 @@ using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
+using ValidationContext = CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.ValidationContext;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
@@ -391,7 +392,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor
 		{
 			if (m_ViewObject.WrappedEntity.Id == Guid.Empty)
 			{
-				if (m_MessageBoxService.PromptDelete("this declaration") == DialogResult.Yes)
+				if (m_MessageBoxService.PromptDelete("this declaration") == PromptDeleteResult.Delete)
 				{
 					Logger.Debug(x => x.Message("About to publish CloseViewEvent as Id not set Local Reference Number: [{0}]", m_ViewObject.LocalReferenceNumber));
 					m_Deleting = true;
@@ -417,7 +418,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor
 				return;
 			}
 
-			if (m_MessageBoxService.PromptDelete("this declaration") == DialogResult.Yes)
+			if (m_MessageBoxService.PromptDelete("this declaration") == PromptDeleteResult.Delete)
 			{
 				Logger.Debug(x => x.Message("About to publish DeleteIcsDeclarationEvent for Ics Declaration with Local Reference Number: [{0}]", m_ViewObject.LocalReferenceNumber));
 				if (m_IcsDeclarationStatusUpdatedSubscriptionToken != null)
@@ -439,7 +440,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor
 			}
 
 			Logger.Debug(x => x.Message("Declaration Status permits cancellation for Local Reference Number: [{0}]", m_ViewObject.LocalReferenceNumber));
-			if (m_MessageBoxService.PromptDelete("this declaration") == DialogResult.Yes)
+			if (m_MessageBoxService.PromptDelete("this declaration") == PromptDeleteResult.Delete)
 			{
 				m_EventAggregator.GetEvent<CancelIcsDeclarationEvent>().Publish(m_ViewObject.LocalReferenceNumber);
 			}
@@ -447,7 +448,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor
 
 		private void SendCommandHandler(object obj)
 		{ 
-			if (!string.IsNullOrEmpty(m_ViewObject.MovementReferenceNumber) && !m_AuthorisationService.IsAuthorised("action://safetyandsecurity/ics2/declaration/amend"))
+			if (!string.IsNullOrEmpty(m_ViewObject.MovementReferenceNumber) && !m_AuthorisationService.IsAuthorised("action://safetyandsecurity/ics2/declaration/amend", null))
 			{
 				return;
 			}
@@ -713,7 +714,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor
 		private bool ValidateInput()
 		{
             var errors = m_ViewObject.WrappedEntity.Validate(SetDeclarationValidationContext())
-                                    .Select(validationError => new FailedValidationResult{ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.Message}).Cast<IFailedValidationResult>().ToList();
+                                    .Select(validationError => new FailedValidationResult{ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.Error}).Cast<IFailedValidationResult>().ToList();
 			if (errors.Any() && !m_ValidationDialogService.CheckAndNotify(errors))
 			{
 				return false;
@@ -726,8 +727,8 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor
             return new ValidationContext
                 {
                     ValidationLevel = ValidationLevel.System,
-                    ValidationMode = ValidationMode.Full,
-                    ValidationType = ValidationType.Batch
+                    ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                    ValidationType = ValidationType.Commit
                 };
         }
 
@@ -883,7 +884,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor
 		private void DisplayValidationErrors(FaultException<IcsDeclarationValidationFault> ex, string actionCausedError)
 		{
 		    var failedValidationResults = ex.Detail.ValidationErrors
-		                                     .Select(validationResult => new FailedValidationResult(){ ErrorMessage = validationResult, ErrorType = FailedValidationType.Message }).Cast<IFailedValidationResult>().ToList();
+		                                     .Select(validationResult => new FailedValidationResult(){ ErrorMessage = validationResult, ErrorType = FailedValidationType.Error }).Cast<IFailedValidationResult>().ToList();
 			m_ValidationDialogService.CheckAndNotify(failedValidationResults, "Amend Declaration Validation Failed", string.Format("Cannot {0} (Import Control System) declaration", actionCausedError));
 		}
 

@@ -219,7 +219,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Item
                 return;
             }
 
-            if (m_MessageBoxService.PromptDelete("this item") == MessageDialogResult.No)
+            if (m_MessageBoxService.PromptDelete("this item") == PromptDeleteResult.DontDelete)
             {
                 return;
             }
@@ -347,7 +347,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Item
                 return;
             }
 
-            if (m_MessageBoxService.PromptDelete("this house") == MessageDialogResult.No)
+            if (m_MessageBoxService.PromptDelete("this house") == PromptDeleteResult.DontDelete)
             {
                 return;
             }

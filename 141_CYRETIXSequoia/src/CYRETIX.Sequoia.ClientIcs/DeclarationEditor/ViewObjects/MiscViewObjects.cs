@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Presenter;
 using CYRETIX.Sequoia.Client.Infrastructure.Lists;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
 using CYRETIX.Sequoia.Common.Domain.Entities;

@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Interface.Navigation;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Navigation.Properties;
 using CYRETIX.Sequoia.Client.Navigation.Services;
+using CYRETIX.Sequoia.Client.Navigation.Views;
 using Microsoft.Practices.Composite;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Logging;
@@ -227,7 +228,7 @@ namespace CYRETIX.Sequoia.Client.Navigation.Presenters
             if (m_SelectedNode == null)
                 return;
 
-            if (MessageBoxService.PromptDelete(Resources.NavigationFolderDeletePrompt) == FoundationUIResourceCodes.No)
+            if (MessageBoxService.PromptDelete(Resources.NavigationFolderDeletePrompt) == PromptDeleteResult.No)
                 return;
 
             Guid node = m_SelectedNode.Id;

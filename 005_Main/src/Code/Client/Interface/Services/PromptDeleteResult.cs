@@ -4,6 +4,7 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
     {
         Delete = 905,
         DontDelete = 906,
-        Yes = Delete // the name the client core's additional list dialog reads (written for the build)
+        Yes = Delete, // the name the client core's additional list dialog reads (written for the build)
+        Confirmed = Delete, Cancelled = DontDelete, No = DontDelete // the names the CTC client module reads (written for the build)
     }
 }

@@ -7,6 +7,7 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
         Cancel = 902,
         // the names the client core's additional list dialog reads (written for the build)
         Yes = Save,
-        No = DontSave
+        No = DontSave,
+        Discard = DontSave // the name the CTC client module reads (written for the build)
     }
 }

@@ -3,7 +3,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities;
 
 namespace CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration
 {
-    public interface ICtcMessageSummary : ISequoiaEntity, IUniqueIdentifier
+    public interface ICtcMessageSummary : ISequoiaEntity, IUniqueIdentifier, Ctc.ICtcMessageSummary // the fuller summary the client's message log takes (written for the build)
     {
         Guid MessageLogId { get; set; }
         string MessageStatus { get; set; }

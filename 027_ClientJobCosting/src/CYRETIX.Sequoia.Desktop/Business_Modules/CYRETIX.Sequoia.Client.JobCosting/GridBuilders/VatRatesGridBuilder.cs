@@ -19,7 +19,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.GridBuilders
                 .AddColumn(Resources.VatRateColumnCaption, Utilities.GetMemberName<VatRateViewObject>(x => x.Rate), 100)
                 .DefaultPosition(100)
                 .DefaultVisible(true)
-                .Mask(CYRETIXMaskType.Decimal, @"^[0-9]{1,2}(\.[0-9]{1,2})?$")
+                .Mask(CYRETIXMaskType.RegEx, @"^[0-9]{1,2}(\.[0-9]{1,2})?$")
                 .CreateColumn();
 
             GridViewAdapter

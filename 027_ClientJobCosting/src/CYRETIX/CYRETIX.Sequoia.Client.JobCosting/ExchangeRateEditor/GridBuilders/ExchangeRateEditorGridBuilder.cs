@@ -18,7 +18,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.GridBuilders
                     100)
                 .DefaultPosition(100)
                 .DefaultVisible(true)
-                .Mask(CYRETIXMaskType.RegExMask, @"^[0-9]{1,14}(\.[0-9]{1,4})?$")
+                .Mask(CYRETIXMaskType.RegEx, @"^[0-9]{1,14}(\.[0-9]{1,4})?$")
                 .CreateColumn();
 
             this.GridViewAdapter.AddColumn(
@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.GridBuilders
                     100)
                 .DefaultPosition(200)
                 .DefaultVisible(true)
-                .Mask(CYRETIXMaskType.RegExMask, @"^[0-9]{1,14}(\.[0-9]{1,4})?$")
+                .Mask(CYRETIXMaskType.RegEx, @"^[0-9]{1,14}(\.[0-9]{1,4})?$")
                 .CreateColumn();
 
             this.GridViewAdapter.AddColumn(
@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.GridBuilders
                     70)
                 .DefaultPosition(300)
                 .DefaultVisible(true)
-                .Mask(CYRETIXMaskType.DateMask, "d")
+                .Mask(CYRETIXMaskType.DateTime, "d")
                 .CreateColumn();
 
             this.GridViewAdapter.AddColumn(
@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.GridBuilders
                     70)
                 .DefaultPosition(400)
                 .DefaultVisible(true)
-                .Mask(CYRETIXMaskType.DateMask, "d")
+                .Mask(CYRETIXMaskType.DateTime, "d")
                 .CreateColumn();
         }
 

@@ -34,7 +34,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.GridBuilders
                     100)
             .DefaultPosition(300)
             .DefaultVisible(true)
-            .Mask(CYRETIXMaskType.DateMask, "d")
+            .Mask(CYRETIXMaskType.DateTime, "d")
                 .CreateColumn();
 
             this.GridViewAdapter.AddColumn(
@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.GridBuilders
                     100)
             .DefaultPosition(400)
             .DefaultVisible(true)
-            .Mask(CYRETIXMaskType.DateMask, "d")
+            .Mask(CYRETIXMaskType.DateTime, "d")
                 .CreateColumn();
         }
 

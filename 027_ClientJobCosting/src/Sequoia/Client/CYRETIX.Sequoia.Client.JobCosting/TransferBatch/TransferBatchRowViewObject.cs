@@ -138,7 +138,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
             {
                 yield return new ValidationError(ValidationLevel.Error
                                                  , string.Format("{0} has no accounts code set"
-                                                                 , Type == ItemTransferType.Invoice ? "Invoicee" : "Supplier")
+                                                                 , Type == ItemTransferType.Sale ? "Invoicee" : "Supplier")
                                                  , "AccountsCodeMandatoryRule");
             }
             if (string.IsNullOrEmpty(Nominal))
@@ -159,9 +159,9 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
         {
             var context = new ValidationContext
                               {
-                                  ValidationType = ValidationType.ValidateOnly,
-                                  ValidationLevel = ValidationLevel.Hard,
-                                  ValidationMode = ValidationMode.OnDemand
+                                  ValidationType = ValidationType.Commit,
+                                  ValidationLevel = ValidationLevel.Error,
+                                  ValidationMode = ValidationMode.UpToSpecifiedLevel
                               };
 
             IsValidated = false;

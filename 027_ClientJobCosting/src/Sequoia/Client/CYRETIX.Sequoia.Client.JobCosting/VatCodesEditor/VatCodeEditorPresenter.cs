@@ -220,7 +220,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.VatCodesEditor
             Logger.Debug(x=>x.Message("View is valid"));
 
             // viewObject validation
-            var validationErrors = m_ViewObject.Validate(new ValidationContext { ValidationLevel = ValidationLevel.Full, ValidationMode = ValidationMode.ReturnOnFailure, ValidationType = ValidationType.Local }, m_View);
+            var validationErrors = m_ViewObject.Validate(new ValidationContext { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit }, m_View);
 
             var errors = validationErrors.Select(x => x.ErrorMessage).ToList();
             if (errors.Any())

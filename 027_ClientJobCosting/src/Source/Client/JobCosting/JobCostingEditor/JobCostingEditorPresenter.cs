@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Winforms;
-using CYRETIX.Sequoia.Client.Infrastructure.JobCosting;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookup;
 using CYRETIX.Sequoia.Client.Interface.Enums;
@@ -488,7 +487,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                     SetSaleColumnsEditability(false);
                 }
             }
-            else if (m_ParentIdentifier.EntityType.Equals(typeof(IConsolidation).Name) || (columnChangedEventArgs.JobCostingChargeLineViewObject.ModeOfApportionment == ApportionmentMode.None) )
+            else if (m_ParentIdentifier.EntityType.Equals(typeof(IConsolidation).Name) || (columnChangedEventArgs.JobCostingChargeLineViewObject.ModeOfApportionment == ApportionmentMode.NotSet) )
             {
                 SetAccrualColumnsEditability(true);
                 SetSaleColumnsEditability(true);
@@ -542,7 +541,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                     return false;
                 }
             }
-            return chargeLineViewObject.ModeOfApportionment == ApportionmentMode.None || m_ParentIdentifier.EntityType.Equals(typeof (IConsolidation).Name);
+            return chargeLineViewObject.ModeOfApportionment == ApportionmentMode.NotSet || m_ParentIdentifier.EntityType.Equals(typeof (IConsolidation).Name);
         }
 
         private void SetAccrualColumnsEditability(bool isEditable)
@@ -752,7 +751,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
 
             if (m_ParentIdentifier.EntityType.Equals(typeof(IConsolidation).Name))
             {
-                validCharges.AddRange(m_ViewObject.ChargeList.Where(chargeLine => !chargeLine.IsEmptyObject && chargeLine.ModeOfApportionment == ApportionmentMode.None));
+                validCharges.AddRange(m_ViewObject.ChargeList.Where(chargeLine => !chargeLine.IsEmptyObject && chargeLine.ModeOfApportionment == ApportionmentMode.NotSet));
             }
             else
             {
@@ -901,13 +900,13 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                         Guid.Parse("D19194FC-FBDC-45BE-BA06-DC4BD3DC538A"), Guid.Parse("C7F411D0-CC2A-4B15-AF3F-CE3CEED357E1")
                     }.Contains(viewObject.AccrualStatus.Id))
             {
-                viewObject.AccrualStatusIcon = viewObject.ModeOfApportionment == ApportionmentMode.None ? Resources.AllocatedToPurchaseInvoice : Resources.AccrualApportionedAndAwaitingAuthorisation;
+                viewObject.AccrualStatusIcon = viewObject.ModeOfApportionment == ApportionmentMode.NotSet ? Resources.AllocatedToPurchaseInvoice : Resources.AccrualApportionedAndAwaitingAuthorisation;
                 return;
             }
 
             if (viewObject.AccrualStatus.Id.Equals(Guid.Parse("6A2ED2E7-93C3-4DEA-8473-D843733009BC")))
             {
-                viewObject.AccrualStatusIcon = viewObject.ModeOfApportionment == ApportionmentMode.None ? Resources.PurchaseInvoiceReconciled : Resources.AccrualApportionedAndReconciled;
+                viewObject.AccrualStatusIcon = viewObject.ModeOfApportionment == ApportionmentMode.NotSet ? Resources.PurchaseInvoiceReconciled : Resources.AccrualApportionedAndReconciled;
                 return;
             }
 
@@ -968,7 +967,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
             LookupSupplier = commandFactory.CreateDelegateCommand<object>(LookupSupplierCommandHandler);
             LookupChargeCode = commandFactory.CreateDelegateCommand<object>(LookupChargeCodeCommandHandler);
             CreateNewSalesInvoice = commandFactory.CreateDelegateCommand<object>(CreateNewSalesInvoiceCommandHandler,
-                privilegeProvider.GetPrivilegeActionKey<IJobCostingHeader>(StaticDataCommandActionNames.Complete));
+                privilegeProvider.GetPrivilegeActionKey<IJobCostingHeader>(StaticDataCommandActionNames.New));
             OpenSalesInvoiceCommand = commandFactory.CreateDelegateCommand<JobCostingChargeLineViewObject>(OpenSalesInvoiceCommandHandler);
             PromptReadOnlyCommand = commandFactory.CreateDelegateCommand<object>(PromptReadOnlyCommandHandler);
 
@@ -1142,7 +1141,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                 return;
             }
 
-            if ((chargeLineViewObject.ModeOfApportionment != ApportionmentMode.None) && m_ParentIdentifier.EntityType.Equals(typeof(IConsolidation).Name))
+            if ((chargeLineViewObject.ModeOfApportionment != ApportionmentMode.NotSet) && m_ParentIdentifier.EntityType.Equals(typeof(IConsolidation).Name))
             {
                 var promptResult = SafePromptQuestion(Resources.ClearApportionedAccrualCaption, Resources.DeleteApportionedAccrualQuestion,
                     Resources.DeleteApportionedAccrualDetailedQuestion);
@@ -1165,7 +1164,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                 return false;
             }
 
-            if ((chargeLineViewObject.ModeOfApportionment != ApportionmentMode.None) && !m_ParentIdentifier.EntityType.Equals(typeof(IConsolidation).Name))
+            if ((chargeLineViewObject.ModeOfApportionment != ApportionmentMode.NotSet) && !m_ParentIdentifier.EntityType.Equals(typeof(IConsolidation).Name))
             {
                 m_MessageBoxService.Alert(Resources.JobCostingEditorClearAccrualCaption, Resources.JobCostingEditorClearAccrualInstruction,
                     Resources.UnableToRemoveApportionedAccrualErrorMessage);
@@ -1345,7 +1344,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                 errorMessages.Add(Resources.SaleAssociatedToSalesInvoiceErrorMessage);
             }
 
-            if ((chargeLineViewObject.ModeOfApportionment != ApportionmentMode.None) && !m_ParentIdentifier.EntityType.Equals(typeof(IConsolidation).Name))
+            if ((chargeLineViewObject.ModeOfApportionment != ApportionmentMode.NotSet) && !m_ParentIdentifier.EntityType.Equals(typeof(IConsolidation).Name))
             {
                 errorMessages.Add(Resources.UnableToRemoveApportionedAccrualErrorMessage);
             }
@@ -1368,7 +1367,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
 
         private bool ConfirmChargeDeletion(JobCostingChargeLineViewObject chargeLineViewObject)
         {
-            if (chargeLineViewObject.ModeOfApportionment == ApportionmentMode.None)
+            if (chargeLineViewObject.ModeOfApportionment == ApportionmentMode.NotSet)
             {
                 return SafePromptDelete("charge line") == PromptDeleteResult.Yes;
             }
@@ -1937,7 +1936,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
             var validationContext = new ValidationContext
             {
                 ValidationLevel = ValidationLevel.Error,
-                ValidationMode = ValidationMode.OnDemand
+                ValidationMode = ValidationMode.UpToSpecifiedLevel
             };
 
             var failedValidationResults = m_ViewObject.Validate(validationContext, View).Select(x => new FailedValidationResult

@@ -214,7 +214,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.CrmJobCostingEditor
 
       private void SetupView()
       {
-         if (!m_AuthorisationService.IsAuthorised("action://jobCosting/maintainCrmData"))
+         if (!m_AuthorisationService.IsAuthorised("action://jobCosting/maintainCrmData", null))
             m_View.SetReadOnlyView();
       }
 
@@ -287,7 +287,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.CrmJobCostingEditor
 
          //This will do a pre-casting "OnDemand" validation on validate rules only (not property rules)
          //  We need this to warn people about what's about to happen when it saves to backend
-         var context = new ValidationContext { ValidationLevel = ValidationLevel.Standard, ValidationMode = ValidationMode.PreSubmit, ValidationType = ValidationType.Validate };
+         var context = new ValidationContext { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit };
          var errors = ViewObject.Validate(context, View);
          if (!errors.Any()) yield break;
 

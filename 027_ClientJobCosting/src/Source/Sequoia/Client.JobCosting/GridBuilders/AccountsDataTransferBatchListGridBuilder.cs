@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.GridBuilders
 
             this.GridViewAdapter.AddColumn(Resources.AccountsDataTransferBatchListGridBuilderCreatedOnColumnName, Utilities.GetMemberName<AccountsDataTransferBatchListViewObject>(x => x.CreatedOn), 140)
                 .DefaultPosition(500)
-                .Mask(CYRETIXMaskType.DateTimeAdvanced, "g")
+                .Mask(CYRETIXMaskType.DateTime, "g")
                 .DefaultVisible(true)
                 .CreateColumn();
 

@@ -6,7 +6,6 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Client.Interface.Views.ViewObjects;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.JobCosting.Events;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
@@ -203,7 +202,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ChargeCode
 
       Logger.Debug(x => x.Message("View is valid"));
 
-      var validationErrors = m_ViewObject.Validate(new ValidationContext { ValidationLevel = ValidationLevel.Save, ValidationMode = ValidationMode.Server, ValidationType = ValidationType.Session }, m_View).Select(x => x.ErrorMessage).ToList();
+      var validationErrors = m_ViewObject.Validate(new ValidationContext { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit }, m_View).Select(x => x.ErrorMessage).ToList();
       if (validationErrors.Any())
       {
         ShowErrors(validationErrors);
@@ -214,12 +213,12 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ChargeCode
       {
         if (m_ViewObject.WrappedEntity.Id == Guid.Empty)
         {
-          var newChargeCode = m_JobCostingServiceClient.AddChargeCode(m_ViewObject.WrappedEntity);
+          var newChargeCode = m_JobCostingServiceClient.AddChargeCode((IChargeCode)m_ViewObject.WrappedEntity);
           m_ViewObject.WrappedEntity.Id = newChargeCode.Id;
         }
         else
         {
-          m_JobCostingServiceClient.UpdateChargeCode(m_ViewObject.WrappedEntity);
+          m_JobCostingServiceClient.UpdateChargeCode((IChargeCode)m_ViewObject.WrappedEntity);
         }
       }
       catch (System.ServiceModel.FaultException<JobCostingChargeCodeValidationFault> exception)
@@ -235,7 +234,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ChargeCode
 
     private void ShowErrors(IEnumerable<string> errors)
     {
-      m_ValidationDialogService.CheckAndNotify(errors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.General }));
+      m_ValidationDialogService.CheckAndNotify(errors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Error }));
     }
 
     private bool CheckForChanges()

@@ -1892,6 +1892,15 @@ namespace CYRETIX.Sequoia.Client.JobCosting.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to job costing task.
+        /// </summary>
+        public static string JobCostingTaskName {
+            get {
+                return ResourceManager.GetString("JobCostingTaskName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Job Costing.
         /// </summary>
         public static string JobCostingToolbarCaption {

@@ -246,7 +246,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.DeclarationReports
             {
                 if (metadata != null)
                 {
-                    m_PdfDocumentFileManager.OpenDocumentFromMetaData(metadata, PrintAction.View);
+                    m_PdfDocumentFileManager.OpenDocumentFromMetaData(metadata, PrintAction.Preview);
                 }
             }
         }

@@ -7,9 +7,9 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Infrastructure.Lists;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.IcsControls;
+using IcsPartyControl = CYRETIX.Sequoia.Client.Ics.DeclarationEditor.IcsControls.IcsPartyControl;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.ReferenceData.Custom;
 using Domain = CYRETIX.Sequoia.Common.Domain;
 namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects
 {

@@ -1,11 +1,9 @@
 using System.Linq;
 using System.Windows.Forms;
-using CYRETIX.Common.Errors;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Controls.WinForms.CoreControls;
 using CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView;
-using CYRETIX.Sequoia.Controls.WinForms.Extensions;
 using DevExpress.XtraEditors;
 
 namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Header

@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.Composite.Services.ModelSearch;
 
 namespace CYRETIX.Sequoia.Client.Ics.GridBuilders
 {

@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.Client.Interface.ConsignmentTask;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 
 

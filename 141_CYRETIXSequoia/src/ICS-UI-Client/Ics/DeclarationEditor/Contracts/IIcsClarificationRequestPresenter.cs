@@ -1,12 +1,8 @@
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects.InformationRequest;
-using CYRETIX.Common.ServiceStack.DevExpressXtraGridBinding;
-using CYRETIX.Common.ServiceStack.DevExpressXtraGridBinding.Events;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using System.Collections.Generic;
-using CYRETIX.Sequoia.Client.Editor.Views.Contracts.InformationRequests;
-using CYRETIX.Sequoia.Composite.WinForms.ExceptionManagement;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 
 namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Contracts

@@ -1,14 +1,9 @@
 using System;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
-using CYRETIX.Sequoia.Composite.WinForms.ExceptionManagement;
 using System.Collections.Generic;
-using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Client.Interface.Controls;
 using CYRETIX.Sequoia.Client.Interface.Declaration;
-using CYRETIX.Sequoia.Client.Interface.GuarantorDetails.Contracts;
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Common.Domain.Entities.Organisation;
 
 namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Contracts
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 
-using CYRETIX.Sequoia.Client.Ics.ViewObjects;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ics;

@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.Client.Ics.TemplateManagers
             }
             catch (System.ServiceModel.FaultException<IcsDeclarationTemplateValidationFault> ex)
             {
-                m_ValidationDialogService.CheckAndNotify(ex.Detail.ValidationErrors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.BusinessRuleValidationFail }).ToList(), "Cannot save declaration template");
+                m_ValidationDialogService.CheckAndNotify(ex.Detail.ValidationErrors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Error }).ToList(), "Cannot save declaration template");
                 return false;
             }
             catch (Exception ex)
@@ -69,8 +69,8 @@ namespace CYRETIX.Sequoia.Client.Ics.TemplateManagers
 
         private bool IsValidTemplate(IIcsDeclarationTemplate objectToValidate)
         {
-            var context = new ValidationContext() { ValidationLevel = ValidationLevel.Thorough, ValidationMode = ValidationMode.OnDemand, ValidationType = CYRETIX.Sequoia.Common.Domain.Validation.ValidationType.BusinessRuleValidation };
-            var validationResults = objectToValidate.Validate(context).Select(x => new FailedValidationResult { ErrorMessage = x.ErrorMessage, RuleName = x.RuleName, ErrorType = FailedValidationType.BusinessRuleValidationFail }).ToList();
+            var context = new ValidationContext() { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = CYRETIX.Sequoia.Common.Domain.Validation.ValidationType.Commit };
+            var validationResults = objectToValidate.Validate(context).Select(x => new FailedValidationResult { ErrorMessage = x.ErrorMessage, RuleName = x.RuleName, ErrorType = FailedValidationType.Error }).ToList();
 
             if (validationResults.Any())
             {

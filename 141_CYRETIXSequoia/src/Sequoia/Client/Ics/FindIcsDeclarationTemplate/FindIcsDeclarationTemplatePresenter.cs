@@ -117,7 +117,7 @@ namespace CYRETIX.Sequoia.Client.Ics.FindIcsDeclarationTemplate
 
             var dialogResult = m_MessageBoxService.PromptDelete(entityName);
 
-            if (dialogResult != MessageBoxResult.Yes)
+            if (dialogResult != PromptDeleteResult.Delete)
             {
                 return;
             }
@@ -224,7 +224,7 @@ namespace CYRETIX.Sequoia.Client.Ics.FindIcsDeclarationTemplate
                     
                 }
                 m_BindingList.RaiseListChangedEvents = true;
-                m_ListPresenter.View.BeginInvoke(new MethodInvoker(() => BindingSource.ResetBindings(false)));
+                ((Control)m_ListPresenter.View).BeginInvoke(new MethodInvoker(() => BindingSource.ResetBindings(false)));
 
                 if (page.IsLastPage) break;
                 nextPageToken = page.NextPageToken;
@@ -263,7 +263,7 @@ namespace CYRETIX.Sequoia.Client.Ics.FindIcsDeclarationTemplate
             StatusBarStopButton = m_ListPresenter.AddButtonToStatusBar();
             StatusBarStopButton.Caption = "Stop";
             StatusBarStopButton.Image = Resources.Stop;
-            StatusBarStopButton.PaintStyle = ButtonPaintStyle.ImageAndText;
+            StatusBarStopButton.PaintStyle = ButtonPaintStyle.CaptionAndImage;
             StatusBarStopButton.ControlAlignment = ControlAlignment.Left;
             StatusBarStopButton.BindCommand(StopCommand);
         }

@@ -42,7 +42,6 @@ using CYRETIX.Sequoia.Composite.WinForms.Services;
 using CYRETIX.Sequoia.Controls.WinForms;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.ClientSubscriptionService;
-using CYRETIX.Sequoia.Server.Client.ExportControlSystemDeclarationService;
 using CYRETIX.Sequoia.Server.Client.IcsDeclarationService;
 using CYRETIX.Sequoia.Server.Client.MessageProcessingService;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
@@ -462,7 +461,7 @@ namespace CYRETIX.Sequoia.Client.Ics
                 m_ValidationDialogService.CheckAndNotify(exception.Detail.ValidationErrors.Select(x => new FailedValidationResult
                 {
                     ErrorMessage = x,
-                    ErrorType = FailedValidationType.Business
+                    ErrorType = FailedValidationType.Error
                 }));
             }
             catch (Exception ex)
@@ -548,7 +547,7 @@ namespace CYRETIX.Sequoia.Client.Ics
                 m_ValidationDialogService.CheckAndNotify(exception.Detail.ValidationErrors.Select(x => new FailedValidationResult
                 {
                     ErrorMessage = x,
-                    ErrorType = FailedValidationType.Business
+                    ErrorType = FailedValidationType.Error
                 }));
             }
             catch (Exception ex)
@@ -779,18 +778,18 @@ namespace CYRETIX.Sequoia.Client.Ics
 
                 if (!userSelection.HasValue)
                 {
-                    return IcsHouseConsignmentCreationEnum.None;
+                    return IcsHouseConsignmentCreationEnum.Shipment;
                 }
 
                 if (userSelection == 0)
                 {
-                    return IcsHouseConsignmentCreationEnum.None;
+                    return IcsHouseConsignmentCreationEnum.Shipment;
                 }
 
-                return IcsHouseConsignmentCreationEnum.PerExportDeclaration;
+                return IcsHouseConsignmentCreationEnum.CdsDeclaration;
             }
 
-            return IcsHouseConsignmentCreationEnum.None;
+            return IcsHouseConsignmentCreationEnum.Shipment;
         }
 
         private int? ShowCustomDialog()

@@ -56,6 +56,7 @@ namespace CYRETIX.Sequoia.Client.Ics
     using CYRETIX.Sequoia.Client.Infrastructure.AdditionalListControl;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job;
     using CYRETIX.Sequoia.Client.Infrastructure.Lists;
+    using ExpandableItemListController = CYRETIX.Sequoia.Client.Infrastructure.Lists.ExpandableItemListController;
     using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
     using CYRETIX.Sequoia.Client.Infrastructure.Services;
     using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;

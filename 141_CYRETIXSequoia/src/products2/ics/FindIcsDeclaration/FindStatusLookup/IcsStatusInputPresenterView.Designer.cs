@@ -3,7 +3,7 @@ namespace CYRETIX.Sequoia.Client.Ics.FindIcsDeclaration.FindStatusLookup
 	partial class IcsStatusInputPresenterView
 	{
 		private System.ComponentModel.IContainer components;
-		private CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Input.QueryBuilderLookupEditControl singleLookUpEdit;
+		private CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Input.CtcMovementInput.QueryBuilderLookupEditControl singleLookUpEdit;
 		private System.Windows.Forms.BindingSource icsMovementStatusInputViewObjectBindingSource;
 
 		protected override void Dispose(bool disposing)
@@ -18,7 +18,7 @@ namespace CYRETIX.Sequoia.Client.Ics.FindIcsDeclaration.FindStatusLookup
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.singleLookUpEdit = new CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Input.QueryBuilderLookupEditControl();
+			this.singleLookUpEdit = new CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Input.CtcMovementInput.QueryBuilderLookupEditControl();
 			this.icsMovementStatusInputViewObjectBindingSource = new System.Windows.Forms.BindingSource(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.singleLookUpEdit.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.icsMovementStatusInputViewObjectBindingSource)).BeginInit();

@@ -4,6 +4,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
     {
         Numeric,
         RegEx,
-        DateTime
+        DateTime,
+        Regex = RegEx, RegularExpression = RegEx, DateIsoSortableDecimal = DateTime // the names the CTC client module's grid builders use (written for the build)
     }
 }

@@ -48,5 +48,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
         GridColumnCollection Columns { get; }
 
         void PerformExport(string fileExtension, string fileName);
+
+        IAsyncResult BeginInvoke(Delegate method); // the control's own, that the CTC client module calls (written for the build)
     }
 }

@@ -173,10 +173,11 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
 
         protected virtual void Login(PersistenceManager manager)
         {
-            ILoginCredential credential = GetWindowsCredential();
+            ILoginCredential credential;
             SessionBundle sb;
             try
             {
+                credential = GetWindowsCredential();
                 sb = TryWindowsLogin(manager, credential);
             }
             catch(Exception) // invalid Windows credential

@@ -4,6 +4,8 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
     {
         Allowed,
         Optional,
-        Forbidden
+        Forbidden,
+        // the names the CTC client module reads (written for the build)
+        Prohibited = Forbidden, OnlyRequiredIfValueIsPresent = Optional, NotUsed, NA = NotUsed, MustNotBeChanged
     }
 }

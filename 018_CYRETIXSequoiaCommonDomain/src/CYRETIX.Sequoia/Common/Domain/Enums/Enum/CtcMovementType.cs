@@ -9,5 +9,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 		Outgoing = 4,
 		Return = 5,
 		Roll = 6,
+		// named by the CTC client module (written for the build)
+		Summary = DeclaredAndArrived, Movement = 7, LocalReferenceNumberLinkedMovement = 8, Fallback = 9,
 	}
 }

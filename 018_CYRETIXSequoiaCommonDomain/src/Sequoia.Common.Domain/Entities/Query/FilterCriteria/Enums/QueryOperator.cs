@@ -7,6 +7,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria.Enums
     {
         NotSet,
         And,
-        Or
+        Or,
+        NotProvided = NotSet, OrBefore = Or // the names the CTC client module reads (written for the build)
     }
 }

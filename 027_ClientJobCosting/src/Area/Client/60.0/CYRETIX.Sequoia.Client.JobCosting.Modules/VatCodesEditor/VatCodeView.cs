@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.VatCodesEditor
 
         public void SetEditMode(EditMode editMode)
         {
-            if (editMode == EditMode.New)
+            if (editMode == EditMode.Edit)
             {
                 return;
             }

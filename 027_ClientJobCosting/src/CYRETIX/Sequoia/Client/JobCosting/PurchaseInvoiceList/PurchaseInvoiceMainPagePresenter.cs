@@ -185,7 +185,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceList
                 return;
             }
 
-            if (m_MessageBoxService.PromptDelete("this Purchase Invoice") == MessageBoxResult.Cancel)
+            if (m_MessageBoxService.PromptDelete("this Purchase Invoice") == PromptDeleteResult.Cancelled)
             {
                 return;
             }

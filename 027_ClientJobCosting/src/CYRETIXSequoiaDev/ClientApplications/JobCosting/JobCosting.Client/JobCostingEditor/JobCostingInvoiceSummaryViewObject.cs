@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using CYRETIX.Sequoia.Client.JobCosting.Annotations;
+using JetBrains.Annotations;
 
 namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
 {

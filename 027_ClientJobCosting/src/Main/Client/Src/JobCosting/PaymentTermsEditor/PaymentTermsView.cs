@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PaymentTermsEditor
 
         public void SetEditMode(EditMode editMode)
         {
-            if (editMode == EditMode.Locked)
+            if (editMode == EditMode.Edit)
                 return;
 
             txtPaymentTerm.Properties.ReadOnly = true;

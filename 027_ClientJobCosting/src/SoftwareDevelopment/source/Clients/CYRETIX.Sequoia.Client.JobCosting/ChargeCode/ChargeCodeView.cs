@@ -105,7 +105,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ChargeCode
 
       public void SetEditMode( EditMode editMode )
       {
-         if ( editMode == EditMode.AddNewMode )
+         if ( editMode == EditMode.Edit )
          {
             return;
          }

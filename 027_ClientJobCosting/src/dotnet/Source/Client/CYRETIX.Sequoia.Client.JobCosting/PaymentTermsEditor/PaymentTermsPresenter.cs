@@ -156,8 +156,8 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PaymentTermsEditor
             var validationErrors = m_ViewObject.Validate(new ValidationContext
             {
                 ValidationLevel = ValidationLevel.Error,
-                ValidationMode = ValidationMode.Synchronous,
-                ValidationType = ValidationType.Value
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             }, m_View);
 
             List<string> errors = validationErrors.Select(x => x.ErrorMessage).ToList();
@@ -171,12 +171,12 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PaymentTermsEditor
             {
                 if (m_ViewObject.WrappedEntity.Id == Guid.Empty)
                 {
-                    var retValue = m_JobCostingServiceClient.AddTermsOfPayment(m_ViewObject.WrappedEntity);
+                    var retValue = m_JobCostingServiceClient.AddTermsOfPayment((ITermsOfPayment)m_ViewObject.WrappedEntity);
                     m_ViewObject.WrappedEntity.Id = retValue.Id;
                 }
                 else
                 {
-                    m_JobCostingServiceClient.UpdateTermsOfPayment(m_ViewObject.WrappedEntity);
+                    m_JobCostingServiceClient.UpdateTermsOfPayment((ITermsOfPayment)m_ViewObject.WrappedEntity);
                 }
             }
             catch (System.ServiceModel.FaultException<JobCostingTermsOfPaymentValidationFault> fe)
@@ -211,7 +211,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PaymentTermsEditor
                         return true;
                     case PromptSaveResult.Save:
                         return !DoSave();
-                    case PromptSaveResult.NoSave:
+                    case PromptSaveResult.DontSave:
                         return false;
                 }
             }
@@ -257,7 +257,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PaymentTermsEditor
 
                     m_View.SetBindingSource(m_ViewObject);
 
-                    if (m_AuthorisationService.IsAuthorised("action://jobCosting/maintainPaymentTerms") == false)
+                    if (m_AuthorisationService.IsAuthorised("action://jobCosting/maintainPaymentTerms", null) == false)
                     {
                         m_View.SetEditMode(EditMode.ReadOnly);
                     }

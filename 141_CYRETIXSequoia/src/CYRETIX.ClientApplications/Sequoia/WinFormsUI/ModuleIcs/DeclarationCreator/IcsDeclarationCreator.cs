@@ -3,10 +3,8 @@ using CYRETIX.Sequoia.Client.Interface.Constants;
 using CYRETIX.Sequoia.Client.Interface.Declaration;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
-using CYRETIX.Sequoia.Common.Domain.Entities.Reference;
 using CYRETIX.Sequoia.Common.Domain.Entities.Task;
 using CYRETIX.Sequoia.Common.Domain.Enum;
-using CYRETIX.Sequoia.Common.Domain.Services;
 using Microsoft.Practices.Composite.Events;
 
 namespace CYRETIX.Sequoia.Client.Ics.DeclarationCreation
@@ -70,7 +68,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationCreation
 
         public TransportTypeEnum ApplicableTransportTypes
         {
-            get { return TransportTypeEnum.AIR; }
+            get { return TransportTypeEnum.Air; }
         }
 
         public IcsDeclarationCreator(IEventAggregator eventAggregator)

@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Common.DataBinding;
 
 namespace CYRETIX.Sequoia.Client.Ics.Constants
 {

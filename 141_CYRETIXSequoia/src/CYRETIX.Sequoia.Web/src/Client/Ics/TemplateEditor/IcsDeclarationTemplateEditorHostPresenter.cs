@@ -21,7 +21,6 @@ using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Client.Service.Contracts.Lookup.Criteria;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
@@ -157,7 +156,7 @@ namespace CYRETIX.Sequoia.Client.Ics.TemplateEditor
                 return;
             }
             string templateName = string.IsNullOrEmpty(m_ViewObject.TemplateName) ? "this ICS2 ENS declaration template" : string.Format("ICS2 ENS declaration template name {0}", m_ViewObject.TemplateName);
-            if (m_MessageBoxService.PromptDelete(templateName) != MessageDialogResult.Yes)
+            if (m_MessageBoxService.PromptDelete(templateName) != PromptDeleteResult.Delete)
                 return;
 
             m_ViewObject.IsDirty =

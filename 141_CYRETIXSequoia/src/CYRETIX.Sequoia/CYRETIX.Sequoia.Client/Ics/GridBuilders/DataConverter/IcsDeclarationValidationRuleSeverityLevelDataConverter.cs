@@ -46,9 +46,9 @@ namespace CYRETIX.Sequoia.Client.Ics.GridBuilders.DataConverter
             {
                 case ValidationSeverity.Warning:
                     return CYRETIX.Sequoia.Client.Ics.Properties.Resources.warning;
-                case ValidationSeverity.Err:
+                case ValidationSeverity.Error:
                     return CYRETIX.Sequoia.Client.Ics.Properties.Resources.Error;
-                case ValidationSeverity.Information:
+                case ValidationSeverity.Info:
                     return CYRETIX.Sequoia.Client.Ics.Properties.Resources.Info;
                 case ValidationSeverity.Fatal:
                     return CYRETIX.Sequoia.Client.Ics.Properties.Resources.Error;

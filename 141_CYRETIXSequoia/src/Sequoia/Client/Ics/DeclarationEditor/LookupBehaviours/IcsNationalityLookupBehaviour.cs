@@ -1,8 +1,6 @@
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects;
-using CYRETIX.Sequoia.Client.Infrastructure.Extensions;
 using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.Ui.Factories.Lookup;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 

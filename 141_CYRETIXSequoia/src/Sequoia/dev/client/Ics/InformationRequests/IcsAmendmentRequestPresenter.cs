@@ -47,7 +47,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.InformationRequest
             BindEvents();
             var filteredResponseCodes = FilterResponseCodes(icsResponseCodes);
             var builder = m_UnityContainer.Resolve<ISequoiaEntityGridBuilder>(GridBuilderNames.AmendmentRequestLookupGridBuilderName);
-            builder.AddLookupEditColumnSetting(GridConstants.AmendmentRequestsResponseCodes,
+            ((IComboBoxColumnSettingsProvider)builder).AddLookupEditColumnSetting(GridConstants.AmendmentRequestsResponseCodes,
                 new ComboBoxColumnSettings
                 {
                     ComboBoxItems = filteredResponseCodes,

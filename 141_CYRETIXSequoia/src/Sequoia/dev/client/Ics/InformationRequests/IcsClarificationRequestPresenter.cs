@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Logging.Extensions;
 using CYRETIX.Sequoia.Client.Ics.Constants;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.IcsControls.AdditionalTextControl;
@@ -56,7 +55,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.InformationRequest
             var filteredResponseCodes = Filter(icsResponseCodes);
             var builder = m_UnityContainer.Resolve<ISequoiaEntityGridBuilder>(
                 GridBuilderNames.ClarificationRequestLookupGridBuilderName);
-            builder.AddLookupEditColumnSetting(GridConstants.ClarificationRequestsResponseCodes,
+            ((IComboBoxColumnSettingsProvider)builder).AddLookupEditColumnSetting(GridConstants.ClarificationRequestsResponseCodes,
                 new ComboBoxColumnSettings
                 {
                     ComboBoxItems = filteredResponseCodes,

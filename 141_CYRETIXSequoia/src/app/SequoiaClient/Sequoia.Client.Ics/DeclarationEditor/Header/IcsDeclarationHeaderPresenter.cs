@@ -1,8 +1,4 @@
-using CYRETIX.Sequoia.Client.Ics.CodeLists.Countries;
-using CYRETIX.Sequoia.Client.Ics.CodeLists.TypesOfMeansOfTransport;
-using CYRETIX.Sequoia.Client.Ics.CodeLists.Unlocodes;
 using CYRETIX.Sequoia.Client.Ics.Constants;
-using CYRETIX.Sequoia.Client.Ics.CustomsOffice;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.IcsControls.IcsPartyControl;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects;
@@ -11,10 +7,8 @@ using CYRETIX.Sequoia.Client.Infrastructure.Lists.ExpandableListController;
 using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
 using CYRETIX.Sequoia.Client.Ics.LookupManagement;
 using CYRETIX.Sequoia.Client.Ics.Properties;
-using CYRETIX.Sequoia.Client.Interface.ModuleSearch;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
-using CYRETIX.Sequoia.Common.Extensions;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using Microsoft.Practices.Unity;
 

@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.Client.Ics.FindIcsDeclaration.FindStatusLookup.Operato
 	{
 		public ComparisonOperator ComparisonOperator
 		{
-			get { return ComparisonOperator.NotEquals; }
+			get { return ComparisonOperator.NotEqual; }
 		}
 
 		public Type[] InputType { get; private set; }

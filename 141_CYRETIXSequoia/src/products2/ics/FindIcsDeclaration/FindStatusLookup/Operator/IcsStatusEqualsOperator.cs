@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.Client.Ics.FindIcsDeclaration.FindStatusLookup.Operato
 	{
 		public ComparisonOperator ComparisonOperator
 		{
-			get { return ComparisonOperator.Equals; }
+			get { return ComparisonOperator.Equal; }
 		}
 
 		public Type[] InputType { get; private set; }

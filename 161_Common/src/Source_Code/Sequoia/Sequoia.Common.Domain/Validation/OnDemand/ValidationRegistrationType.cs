@@ -28,6 +28,11 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand
         Client,
 
         /// <summary>
+        /// The name the toolbox's data importing add-in (044), which validates on the desktop, uses for <see cref="Client"/>
+        /// </summary>
+        Always = Client,
+
+        /// <summary>
         /// This should not be used.  This indicates a programming error
         /// </summary>
         None,

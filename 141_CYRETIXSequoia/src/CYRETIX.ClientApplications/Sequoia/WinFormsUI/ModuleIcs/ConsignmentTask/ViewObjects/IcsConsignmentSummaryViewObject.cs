@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System;
-using CYRETIX.Sequoia.Client.Interface.ViewObjects;
 using CYRETIX.Sequoia.Common.Domain.Entities.Task;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 

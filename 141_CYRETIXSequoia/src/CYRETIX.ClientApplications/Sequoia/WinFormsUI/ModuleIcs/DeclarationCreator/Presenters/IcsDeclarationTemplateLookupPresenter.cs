@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookupDialog;
-using CYRETIX.Sequoia.Client.Infrastructure.Utils;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Ics.Constants;
 using CYRETIX.Sequoia.Client.Ics.Properties;

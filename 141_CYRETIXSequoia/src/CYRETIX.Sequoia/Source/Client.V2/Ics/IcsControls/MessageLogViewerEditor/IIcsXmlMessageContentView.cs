@@ -7,5 +7,7 @@ namespace CYRETIX.Sequoia.Client.Ics.IcsControls.MessageLogViewerEditor
         void SetPresenter(IIcsXmlMessageContentPresenter presenter);
 
         void SetXmlMessageContent(string xmlMessage);
+
+        bool Visible { get; set; }
     }
 }

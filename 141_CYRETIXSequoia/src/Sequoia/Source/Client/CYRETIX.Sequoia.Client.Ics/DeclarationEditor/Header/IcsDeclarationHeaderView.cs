@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CYRETIX.Common.Utilities.Linq;
+using CYRETIX.Common;
 using CYRETIX.Sequoia.Client.Infrastructure;
 using CYRETIX.Sequoia.Client.Interface;
 using CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions;
 using CYRETIX.Sequoia.Controls.WinForms;
-using CYRETIX.Common.Utilities;
+using static CYRETIX.Common.Utilities;
 using DevExpress.XtraEditors.Controls;
 using CYRETIX.Sequoia.Common.Domain;
 

@@ -97,6 +97,15 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ExchangeRateEditor
             m_EventAggregator.GetEvent<CloseViewEvent>().Publish(m_View);
         }
 
+        private void CreateCommands(IDelegateCommandFactory delegateCommandFactory)
+        {
+            NewCommand = delegateCommandFactory.CreateDelegateCommand<object>(NewCommandHandler);
+            SaveCommand = delegateCommandFactory.CreateDelegateCommand<object>(SaveCommandHandler);
+            AddBuyingSellingRate = delegateCommandFactory.CreateDelegateCommand<object>(AddBuyingSellingRateCommandHandler);
+            LookupCurrencyCode = delegateCommandFactory.CreateDelegateCommand<object>(m_CurrencyLookupManager.LookupCurrencyCommandHandler);
+            RetryCommand = delegateCommandFactory.CreateDelegateCommand<object>(RetryCommandHandler);
+        }
+
         private void RetryCommandHandler(object obj)
         {
             FetchDataAsync();
@@ -139,7 +148,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ExchangeRateEditor
 
             if (!m_SetupCalled)
             {
-                m_ListPresenter.AddStaticToolbarItem(Properties.Resources.ExchangeRateToolbarCaption, null);
+                m_ListPresenter.AddStaticToolbarItem(Properties.Resources.ExchangeRateToolbarCaption, null, 0);
                 m_ListPresenter.AddContextMenuItem(Properties.Resources.ExchangeRatesContextMenuCaption, Properties.Resources.add, 0, AddBuyingSellingRate);
                 m_ListPresenter.DownArrowCommand = AddBuyingSellingRate;
                 m_View.HostBuyingSellingRates(m_ListPresenter.View as Control);
@@ -192,7 +201,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ExchangeRateEditor
                     m_ViewObject.IsDirty = false;
                     m_View.SetBindingSource(m_ViewObject);
 
-                    if (!m_AuthorisationService.IsAuthorised("action://jobCosting/maintainExchangeRates"))
+                    if (!m_AuthorisationService.IsAuthorised("action://jobCosting/maintainExchangeRates", null))
                     {
                         m_ListPresenter.ReadOnly = true;
                         m_View.SetEditMode(EditMode.ReadOnly);
@@ -230,9 +239,9 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ExchangeRateEditor
             var issues = m_ViewObject.Validate(
                 new ValidationContext
                 {
-                    ValidationLevel = ValidationLevel.Object,
-                    ValidationMode = ValidationMode.SaveNoNotify,
-                    ValidationType = ValidationType.ServerValidationOnly
+                    ValidationLevel = ValidationLevel.Error,
+                    ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                    ValidationType = ValidationType.Commit
                 }, m_View).Select(x => x.ErrorMessage).ToList();
 
             if (issues.Any())
@@ -245,12 +254,12 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ExchangeRateEditor
             {
                 if (m_ViewObject.WrappedEntity.Id == Guid.Empty)
                 {
-                    var newExchangeRate = m_JobCostingServiceClient.AddExchangeRate(m_ViewObject.WrappedEntity);
+                    var newExchangeRate = m_JobCostingServiceClient.AddExchangeRate((IExchangeRate)m_ViewObject.WrappedEntity);
                     m_ViewObject.WrappedEntity.Id = newExchangeRate.Id;
                 }
                 else
                 {
-                    m_JobCostingServiceClient.UpdateExchangeRate(m_ViewObject.WrappedEntity);
+                    m_JobCostingServiceClient.UpdateExchangeRate((IExchangeRate)m_ViewObject.WrappedEntity);
                 }
             }
             catch (FaultException<JobCostingExchangeRateValidationFault> ex)
@@ -267,7 +276,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ExchangeRateEditor
         private void ShowErrors(IEnumerable<string> errors)
         {
             m_ValidationDialogService.CheckAndNotify(errors.Select(x => new FailedValidationResult
-            { ErrorMessage = x, ErrorType = FailedValidationType.BusinessRuleValidation }));
+            { ErrorMessage = x, ErrorType = FailedValidationType.Error }));
         }
 
         public void HostClosing(ref bool cancel)
@@ -289,7 +298,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ExchangeRateEditor
                         return true;
                     case PromptSaveResult.Save: 
                         return !DoSave();
-                    case PromptSaveResult.NoSave: 
+                    case PromptSaveResult.DontSave: 
                         return false;
                 }
             }

@@ -3,6 +3,7 @@ using CYRETIX.Sequoia.Client.Ics.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
+using CYRETIX.Sequoia.Client.Interface.PartyControl;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
@@ -103,7 +104,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.IcsControls.IcsPartyContr
             }
 
             m_ViewObject.ContactDetails.Remove(viewObject);
-            m_ViewObject.WrappedEntity.Communication.RemoveAt(viewObject.Order);
+            m_ViewObject.WrappedEntity.Communication.Remove(viewObject.WrappedEntity);
             m_ViewObject.IsDirty = true;
         }
 
@@ -288,9 +289,9 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.IcsControls.IcsPartyContr
             ListPresenter.BuildGrid(gridBuilder);
             ListPresenter.AddStaticToolbarItem("Contact Details");
             ListPresenter.AddToolbarItemOnly(null, Resources.Add, 10, AddContactCommand, BarItemLinkAlignment.Right);
-            ListPresenter.AddContextMenuOnly("Add", Resources.Add, 10, AddContactCommand);
+            ListPresenter.AddContextMenuOnly("Add", Resources.Add, 10, AddContactCommand, true);
             ListPresenter.AddToolbarItemOnly(null, Resources.clear, 20, DeleteContactCommand, BarItemLinkAlignment.Right);
-            ListPresenter.AddContextMenuOnly("Delete", Resources.clear, 20, DeleteContactCommand);
+            ListPresenter.AddContextMenuOnly("Delete", Resources.clear, 20, DeleteContactCommand, true);
             ListPresenter.DownArrowCommand = AddContactCommand;
             ListPresenter.DataSource = new BindingSource { DataSource = m_ViewObject.ContactDetails };
             ListPresenter.RemoveExpandControl();

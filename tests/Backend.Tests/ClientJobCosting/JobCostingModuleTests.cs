@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Threading;
+using CYRETIX.Sequoia.Client.Infrastructure.Services;
+using CYRETIX.Sequoia.Client.Interface.Navigation;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Client.JobCosting;
+using CYRETIX.Sequoia.Client.JobCosting.JobCostingControl;
+using CYRETIX.Sequoia.Client.JobCosting.SearchProviders;
+using CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor;
+using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
+using CYRETIX.Sequoia.Composite.WinForms.Services;
+using CYRETIX.Sequoia.Server.Client;
+using CYRETIX.Sequoia.Server.Client.JobCostingService;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace Backend.Tests.ClientJobCosting
+{
+    [Collection("Windows Forms")]
+    public class JobCostingModuleTests
+    {
+        // The client loads the job costing module from its catalog and initialises it: the module registers its start entry (named
+        // from its resources), its menu commands and its views and presenters, among them the job costing control editor that the
+        // "Job Costing Control" command opens
+        [Fact]
+        public void ModuleRegistersItsStartEntryCommandsAndEditors()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var serviceClient = Fake<IJobCostingServiceClient>(calls);
+            var container = new UnityContainer();
+            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+            container.RegisterType<IDelegateCommandFactory, DelegateCommandFactory>();
+            container.RegisterInstance(Fake<IServiceClientFactory>(calls, call => serviceClient));
+            foreach (var type in new[] { typeof(JobCostingModule), typeof(JobCostingModuleController), typeof(JobCostingInvoiceNumberSearchProvider), typeof(JobCostingControlPresenter) })
+            {
+                foreach (var parameter in type.GetConstructors().Single().GetParameters().Where(x => x.ParameterType.IsInterface && !container.IsRegistered(x.ParameterType)))
+                {
+                    container.RegisterInstance(parameter.ParameterType, Fake(parameter.ParameterType, calls, null));
+                }
+            }
+
+            foreach (var type in new[] { typeof(IStartableModuleService), typeof(ICredentialService), typeof(ITreeNavigationPanelPresenter) })
+            {
+                container.RegisterInstance(type, Fake(type, calls, null));
+            }
+
+            container.Resolve<JobCostingModule>().Initialize();
+
+            var start = (IStartableModuleInfo)calls.Single(x => x.MethodName == "Register").Args[0];
+            Assert.Equal("Job_Costing", start.NavBarName);
+            Assert.False(string.IsNullOrEmpty(start.DisplayText));
+            Assert.Contains(calls, x => x.MethodName == "RegisterCommand" && (string)x.Args[0] == "command://showJobCostingControl");
+            Assert.True(container.IsRegistered<ISalesInvoiceEditorView>());
+
+            Assert.IsType<JobCostingControlView>(container.Resolve<IJobCostingControlPresenter>().View);
+        }
+
+        private static T Fake<T>(List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer = null)
+        {
+            return (T)Fake(typeof(T), calls, answer);
+        }
+
+        private static object Fake(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer)
+        {
+            return new Recorder(type, calls, answer).GetTransparentProxy();
+        }
+
+        // An interface whose calls are recorded; it answers what the test gives, else a recorder for an interface, the default
+        // for a value type and null otherwise
+        private class Recorder : RealProxy
+        {
+            private readonly List<IMethodCallMessage> m_Calls;
+            private readonly Func<IMethodCallMessage, object> m_Answer;
+
+            public Recorder(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer) : base(type)
+            {
+                m_Calls = calls;
+                m_Answer = answer;
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                lock (m_Calls)
+                {
+                    m_Calls.Add(call);
+                }
+
+                var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                var result = m_Answer?.Invoke(call);
+                if (result == null && returnType != typeof(void))
+                {
+                    result = returnType.IsInterface && !returnType.IsGenericParameter ? Fake(returnType, m_Calls, null)
+                        : returnType.IsValueType && !returnType.ContainsGenericParameters ? Activator.CreateInstance(returnType) : null;
+                }
+
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+    }
+}
