@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Infrastructure.UXLogger;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Transportation.Properties;

@@ -406,3 +406,10 @@ namespace DevExpress.Xpo.DB.Helpers {
     }
   }
 }
+
+namespace DevExpress.Data.Filtering.Exceptions {
+  /// <summary>Thrown when a property path of a criteria or binding names no property.</summary>
+  public class InvalidPropertyPathException : Exception {
+    public InvalidPropertyPathException(string message) : base(message) { }
+  }
+}

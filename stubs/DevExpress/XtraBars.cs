@@ -353,7 +353,17 @@ namespace DevExpress.XtraBars {
     public void AddRange(T[] items) { foreach (var i in items) Add(i); }
   }
 
+  public delegate void QueryShowPopupMenuEventHandler(object sender, QueryShowPopupMenuEventArgs e);
+  /// <summary>Asked before a control's popup menu is shown; Cancel stops it.</summary>
+  public class QueryShowPopupMenuEventArgs : CancelEventArgs {
+    public QueryShowPopupMenuEventArgs(Control control, PopupMenu menu) { Control = control; Menu = menu; }
+    public Control Control { get; private set; }
+    public PopupMenu Menu { get; private set; }
+  }
+
   public class BarManager : Component, ISupportInitialize {
+    /// <summary>Raised before a popup menu set by SetPopupContextMenu is shown.</summary>
+    public event QueryShowPopupMenuEventHandler QueryShowPopupMenu;
     public BarManager() { }
     public BarManager(IContainer container) { container.Add(this); }
 
@@ -371,7 +381,7 @@ namespace DevExpress.XtraBars {
     readonly Dictionary<Control, PopupMenu> popupMenus = new Dictionary<Control, PopupMenu>();
     /// <summary>Shows the popup menu when the control is right-clicked (null: none).</summary>
     public void SetPopupContextMenu(Control control, PopupMenu menu) {
-      if (!popupMenus.ContainsKey(control)) control.MouseUp += (sender, e) => { PopupMenu m; if (e.Button == MouseButtons.Right && popupMenus.TryGetValue(control, out m) && m != null) m.ShowPopup(control.PointToScreen(e.Location)); };
+      if (!popupMenus.ContainsKey(control)) control.MouseUp += (sender, e) => { PopupMenu m; if (e.Button == MouseButtons.Right && popupMenus.TryGetValue(control, out m) && m != null) { var query = new QueryShowPopupMenuEventArgs(control, m); QueryShowPopupMenu?.Invoke(this, query); if (!query.Cancel) m.ShowPopup(control.PointToScreen(e.Location)); } };
       popupMenus[control] = menu;
     }
     public Control Form { get; set; }

@@ -50,6 +50,12 @@ namespace DevExpress.XtraEditors.Repository {
 }
 
 namespace DevExpress.XtraEditors {
+  /// <summary>A progress bar that shows activity without a position (Properties.Stopped ends it).</summary>
+  public class MarqueeProgressBarControl : ProgressBarControl {
+    protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMarqueeProgressBar(); }
+    public new RepositoryItemMarqueeProgressBar Properties { get { return (RepositoryItemMarqueeProgressBar)base.Properties; } }
+  }
+
   public class ProgressBarControl : BaseEdit {
     readonly ProgressBar bar = new ProgressBar { Dock = DockStyle.Fill };
 

@@ -9,6 +9,18 @@ namespace DevExpress.Data {
 
 namespace DevExpress.XtraEditors.DXErrorProvider {
   public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
+
+  /// <summary>The error of an object or one of its properties, filled by IDXDataErrorInfo.</summary>
+  public class ErrorInfo {
+    public ErrorType ErrorType { get; set; }
+    public string ErrorText { get; set; }
+  }
+
+  /// <summary>An object that tells the editors bound to it its errors.</summary>
+  public interface IDXDataErrorInfo {
+    void GetPropertyError(string propertyName, ErrorInfo info);
+    void GetError(ErrorInfo info);
+  }
 }
 
 

@@ -1,18 +1,13 @@
 #region References
 
 using System.Reflection;
-using CYRETIX.Common.Diagnostics;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Ctc.Constants;
 using CYRETIX.Sequoia.Client.Ctc.GlobalSearchProviders;
 using CYRETIX.Sequoia.Client.Infrastructure;
-using CYRETIX.Sequoia.Client.Infrastructure.Events.BaseClasses;
-using CYRETIX.Sequoia.Client.Infrastructure.Events.PayLoadClasses;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
-using CYRETIX.Sequoia.Client.Interface.Events.PayLoadClasses;
 using CYRETIX.Sequoia.Client.Interface.Navigation;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Controls.WinForms.Misc;
 using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;

@@ -23,7 +23,6 @@ using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Events.Constants;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Composite.WinForms.Commands;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
@@ -50,11 +49,9 @@ using CYRETIX.Sequoia.Client.Erts.Properties;
 using CYRETIX.Sequoia.Client.Erts.DuplicateAwb;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Common.Validation;
-using CYRETIX.Sequoia.Client.Interface.Factories;
 using CYRETIX.Sequoia.Client.Interface.Views;
-using FensaFen.Common.ExtensionMethods;
-using CYRETIX.Sequoia.Composite.WinForms.Constants;
 using EntityPropertyDescriptors = CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using ErtsValidation = CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation;
 
 
 
@@ -353,7 +350,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
             if (IsAnyChildRecordAssociatedWithJobCostingHeaderAndIsInDeletionState())
             {
                 MessageBoxService.Alert(Properties.Resources.ErtsConsignmentCaption, Properties.Resources.QuanebexConsignmentInventoriesAssociatedWithJobCostingInstruction,
-                                        Properties.Resources.QuanebexConsignmentInventoriesAssociatedWithJobCostingMessage, DialogIcon.Exclamation);
+                                        Properties.Resources.QuanebexConsignmentInventoriesAssociatedWithJobCostingMessage, DialogIcon.Warning);
                 return false;
             }
 
@@ -460,7 +457,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
 
         private bool IsRecordValid()
         {
-            var validationResults = m_RecordBeingEdited.ValidateThis(FailedValidationType.All) as List<IFailedValidationResult>;
+            var validationResults = m_RecordBeingEdited.ValidateThis() as List<IFailedValidationResult>;
             if (validationResults == null || validationResults.Count == 0)
                 return true;
 
@@ -480,7 +477,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
 
             if (!m_RecordBeingEdited.ValidateNpxMasterConsignment())
                 return MessageBoxService.PromptQuestion(Resources.ErtsConsignmentCaption, Resources.HouseNpxMismatchMessage,
-                                      Resources.HouseNpxMismatchText) == DialogResult.Yes;
+                                      Resources.HouseNpxMismatchText) == PromptQuestionResult.Yes;
 
             if (!CheckValidationWarnings())
                 return false;
@@ -490,14 +487,14 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
 
         private bool CheckValidationWarnings()
         {
-            var validationResults = m_RecordBeingEdited.ValidateThis(FailedValidationType.Warning) as List<IFailedValidationResult>;
+            var validationResults = m_RecordBeingEdited.ValidateThis(FailedValidationType.Alert) as List<IFailedValidationResult>;
 
             if (validationResults == null || validationResults.Count == 0)
                 return true;
 
             if (validationResults.Any(x => x.RuleName == "OriginPortShouldNotBeGbRule") &&
                 MessageBoxService.PromptQuestion(Resources.OriginAirportWarningTitle, Resources.ContinuePrompt,
-                                  Resources.OriginAirportInGbWarningMessage) != DialogResult.Yes)
+                                  Resources.OriginAirportInGbWarningMessage) != PromptQuestionResult.Yes)
             {
                 return false;
             }
@@ -508,7 +505,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
         private bool ConfirmSaveIntershedTransferWithoutFlightDate()
         {
             return MessageBoxService.PromptQuestion(Resources.IntershedTransferWithoutFlightDateTitle,
-                                  Resources.IntershedTransferWithoutFlightDateQuestion, Resources.IntershedTransferWithoutFlightDateDetailQuestion) == DialogResult.Yes;
+                                  Resources.IntershedTransferWithoutFlightDateQuestion, Resources.IntershedTransferWithoutFlightDateDetailQuestion) == PromptQuestionResult.Yes;
 
         }
 
@@ -548,7 +545,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
                 promptFooterMessage = Resources.ErtsConsignmentChangedSdcCodeFooter;
             }
 
-            return MessageBoxService.PromptConfirm(CYRETIX.Sequoia.Client.Erts.Properties.Resources.ErtsConsignmentCaption, promptMessage, promptFooterMessage) == DialogResult.Yes;
+            return MessageBoxService.PromptConfirm(CYRETIX.Sequoia.Client.Erts.Properties.Resources.ErtsConsignmentCaption, promptMessage, promptFooterMessage) == PromptConfirmResult.OK;
         }
 
         private void SendCommandHandler(object args)
@@ -574,7 +571,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
                 var customDialogService = MessageBoxService;
                 var customDialogConfig = new CustomDialogConfig
                 {
-                    MainIcon = DialogIcon.Exclamation,
+                    MainIcon = DialogIcon.Warning,
                     WindowTitle = Resources.ErtsSendFailedCaption,
                     MainInstruction = Resources.ErtsSendFailedMessage,
                     MessageText = Resources.ErtsSendFailedText,
@@ -1078,7 +1075,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
             if (ErtsValidation.WaybillCheckSumRule.ValidateMasterNumber(master.Substring(4)))
                 return true;
 
-            return MessageBoxService.PromptQuestion(Resources.ConsignmentEditorPresenterCheckDigitValidationMessageCaption, Resources.ConsignmentEditorPresenterNotifyCheckDigitValidationFailedMessage,Resources.ConsignmentEditorPresenterNotifyCheckDigitValidationFailedText) == DialogResult.Yes;
+            return MessageBoxService.PromptQuestion(Resources.ConsignmentEditorPresenterCheckDigitValidationMessageCaption, Resources.ConsignmentEditorPresenterNotifyCheckDigitValidationFailedMessage,Resources.ConsignmentEditorPresenterNotifyCheckDigitValidationFailedText) == PromptQuestionResult.Yes;
         }
 
         public bool SaveChanges()

@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Client.Interface.Presenters;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 
 namespace CYRETIX.Sequoia.Client.Erts.InterShedRemoval

@@ -24,7 +24,6 @@ namespace CYRETIX.Sequoia.Client.Erts
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
     using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
     using CYRETIX.Sequoia.Client.Interface.Services;
-    using CYRETIX.Sequoia.Client.Interface.Services.Events;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Events;
     using CYRETIX.Sequoia.Common.Validation;

@@ -53,7 +53,7 @@ namespace CYRETIX.Sequoia.Api
             container.RegisterType<IApiMessageFactory, ApiMessageFactory>();
 
             // Register the client identity
-            container.RegisterType<IClientIdentityService, ClientIdentityService>();
+            container.RegisterType<IClientIdentityService, ApiClientIdentityService>();
 
             // Register the SendMessageService
             container.RegisterType<FennoVioMessageService, SendMessageService>();

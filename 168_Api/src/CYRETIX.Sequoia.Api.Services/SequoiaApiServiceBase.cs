@@ -3,21 +3,16 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using CYRETIX.Sequoia.Api.BusinessLogic;
 using CYRETIX.Sequoia.Api.Common;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
-using CYRETIX.Sequoia.Api.Security;
 using CYRETIX.Sequoia.Api.Services.Requests;
 using CYRETIX.Sequoia.Api.Services.Requests.Consolidation;
-using CYRETIX.Sequoia.Api.Services.Requests.ENS;
 using CYRETIX.Sequoia.Api.XmlMapping;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions;
-using CYRETIX.Sequoia.Common.Domain.Security;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Interop.Http.NSS.Serialisation;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CdsWorksheetService;
 using CYRETIX.Sequoia.Service.Common;
@@ -29,13 +24,6 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Unity;
 using PostSharp.Extensibility;
-using NSSDocumentType = CYRETIX.Sequoia.Api.Contracts.DataContracts.Request.NSSDocumentType;
-using BeginNewManifestRequest = CYRETIX.Sequoia.Api.Services.Requests.Consolidation.BeginNewManifestRequest;
-using PropertyCorrectionRequest = CYRETIX.Sequoia.Api.Services.Requests.Consolidation.PropertyCorrectionRequest;
-using PropertyDiscrepancyRequest = CYRETIX.Sequoia.Api.Services.Requests.Consolidation.PropertyDiscrepancyRequest;
-using SardRequest = CYRETIX.Sequoia.Api.Services.Requests.Consolidation.SardRequest;
-using ENSSardRequest = CYRETIX.Sequoia.Api.Services.Requests.ENS.SardRequest;
-using CYRETIX.Sequoia.Api.Services.Requests.NSS;
 
 #endregion
 
@@ -52,19 +40,19 @@ namespace CYRETIX.Sequoia.Api.Services
         [Double(AspectExtension.InterceptMethod)]
         public SequoiaApiResponse UpdateCdsExportDeclaration(UpdateRequest updateRequest)
         {
-            return new Requests.CDS.UpdateCDSExportDeclarationRequest(InjectionContainer).SaveRecord(updateRequest);
+            return UpdateCdsDeclarationXBorderFromXml(updateRequest); // UpdateCdsExportDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         [Double(AspectExtension.InterceptMethod)]
         public SequoiaApiResponse CancelCdsDeclaration(SendRequest sendRequest)
         {
-            return new Requests.CDS.CancelCDSDeclarationRequest(InjectionContainer).SaveRecord(sendRequest);
+            return CancelCdsDeclarationFromXml(sendRequest); // CancelCdsDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         [Double(AspectExtension.InterceptMethod)]
         public SequoiaApiResponse GetDeclarationState(GetSpecificRecordRequest getRequest)
         {
-            return new Requests.CDS.GetDeclarationStateRequest(InjectionContainer).GetSpecificRecord(getRequest);
+            return GetDeclarationStateFromXml(getRequest); // GetDeclarationState: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         private Guid GetCallingUserId(string impersonationContextId)
@@ -95,13 +83,13 @@ namespace CYRETIX.Sequoia.Api.Services
         [Double(AspectExtension.InterceptMethod)]
         public SequoiaRecordListResponse GetCdsDeclarationsModifiedSince(GetRecordsRequest getRequest)
         {
-            return new Requests.CDS.GetDeclarationsRequest(InjectionContainer).GetRecordsModifiedSince(getRequest);
+            return GetCdsDeclarationModifiedSinceFromXml(getRequest); // GetCdsDeclarationsModifiedSince: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         [Double(AspectExtension.InterceptMethod)]
         public SequoiaApiResponse AddOleDeclarationData(CreateRequest createRequest)
         {
-            return new Requests.CDS.AddOleDeclarationDataRequest(InjectionContainer).SaveRecord(createRequest);
+            return CreateOleDeclarationDataFromXml(createRequest); // AddOleDeclarationData: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         #endregion
@@ -110,31 +98,31 @@ namespace CYRETIX.Sequoia.Api.Services
         [Double(AspectExtension.InterceptMethod)]
         public SequoiaApiResponse CreateEnsDeclaration(CreateRequest createRequest)
         {
-            return new Requests.ENS.CreateEnsDeclarationRequest(InjectionContainer).SaveRecord(createRequest);
+            return CreateEnsDeclarationFromXml(createRequest); // CreateEnsDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         [Double(AspectExtension.InterceptMethod)]
         public SequoiaApiResponse SendEnsDeclaration(SendRequest sendRequest)
         {
-            return new Requests.ENS.SendEnsDeclarationRequest(InjectionContainer).SaveRecord(sendRequest);
+            return SendEnsDeclarationFromXml(sendRequest); // SendEnsDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         [Double(AspectExtension.InterceptMethod)]
         public SequoiaApiResponse UpdateEnsDeclaration(UpdateRequest updateRequest)
         {
-            return new Requests.ENS.UpdateEnsDeclarationRequest(InjectionContainer).SaveRecord(updateRequest);
+            return UpdateEnsDeclarationFromXml(updateRequest); // UpdateEnsDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         [Double(AspectExtension.InterceptMethod)]
         public SequoiaApiResponse LinkJobToEnsDeclaration(LinkRequest linkRequest)
         {
-            return new Requests.ENS.LinkJobToEnsDeclarationRequest(InjectionContainer).SaveRecord(linkRequest);
+            return LinkJobToEnsDeclarationFromXml(linkRequest); // LinkJobToEnsDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         [Double(AspectExtension.InterceptMethod)]
         public SequoiaApiResponse GetEnsDeclaration(GetSpecificRecordRequest getRequest)
         {
-            return new Requests.ENS.GetEnsDeclarationRequest(InjectionContainer).GetSpecificRecord(getRequest);
+            return GetEnsDeclarationFromXml(getRequest); // GetEnsDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
         #endregion
 
@@ -142,7 +130,7 @@ namespace CYRETIX.Sequoia.Api.Services
         [Double(AspectExtension.InterceptMethod)]
         public SequoiaApiResponse CreateCdsWorksheet(CreateRequest createRequest)
         {
-            return new Requests.CDS.CreateCdsWorksheetRequest(InjectionContainer).SaveRecord(createRequest);
+            return CreateCdsWorksheetFromXml(createRequest); // CreateCdsWorksheet: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         public SequoiaApiResponse GetCdsWorksheetReport(GetSpecificRecordRequest specificRecordRequest)

@@ -737,6 +737,24 @@ namespace CYRETIX.Sequoia.Api.Properties {
             }
         }
         
+        internal static string SaveCdsOleResponse_Error_Title {
+            get {
+                return ResourceManager.GetString("SaveCdsOleResponse_Error_Title", resourceCulture);
+            }
+        }
+        
+        internal static string SaveCdsOleResponse_JobReferenceEmpty {
+            get {
+                return ResourceManager.GetString("SaveCdsOleResponse_JobReferenceEmpty", resourceCulture);
+            }
+        }
+        
+        internal static string SaveCdsOleResponse_UniqueConsignmentReferenceEmpty {
+            get {
+                return ResourceManager.GetString("SaveCdsOleResponse_UniqueConsignmentReferenceEmpty", resourceCulture);
+            }
+        }
+        
         internal static string SaveJobRequestErrorTitle {
             get {
                 return ResourceManager.GetString("SaveJobRequestErrorTitle", resourceCulture);

@@ -44,9 +44,9 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder
 
     public interface IGridColumnOptions
     {
-        IGridColumnOptions DefaultVisible(bool defaultVisible);
+        IGridColumnOptions DefaultVisible(bool defaultVisible = true);
         IGridColumnOptions DefaultPosition(int defaultPostitionIndex);
-        IGridColumnOptions ReadOnly(bool readOnly);
+        IGridColumnOptions ReadOnly(bool readOnly = true);
         IGridColumnOptions Repository(IGetRepository repositoryHandler);
         IGridColumnOptions UnboundConverter(IGridDataConverter converter);
         IGridColumnOptions UnboundConverter(IGridDataConverter converter, UnboundColumnType columnType);

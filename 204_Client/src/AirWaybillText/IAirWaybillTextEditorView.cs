@@ -4,7 +4,7 @@ using CYRETIX.Sequoia.Composite.WinForms.Views;
 
 namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillText
 {
-    public interface IAirWaybillTextEditorView : ISequoiaView, INotifyWindowClosing, INotifyWindowClosed, IViewInfoProvider
+    public interface IAirWaybillTextEditorView : ISequoiaView, INotifyWindowClosing, INotifyWindowClosed, IViewInfoProvider, System.ComponentModel.ISynchronizeInvoke
     {
         void SetPresenter(IAirWaybillTextEditorPresenter presenter);
 

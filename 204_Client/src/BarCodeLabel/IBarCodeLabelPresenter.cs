@@ -1,11 +1,8 @@
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Events.ReferenceData;
-using CYRETIX.Sequoia.Common.Domain.ValueObjects;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
-using CYRETIX.Sequoia.Utils.Guard;
 
 namespace CYRETIX.Sequoia.Client.Transportation.BarCodeLabel
 {

@@ -5,7 +5,7 @@ using CYRETIX.Sequoia.Composite.WinForms.Views;
 namespace CYRETIX.Sequoia.Client.Transportation.BarCodeLabel
 {
     public interface IBarCodeLabelView : INotifyWindowClosing, INotifyWindowClosed, IViewInfoProvider,
-                                         IBaseAsynchronousDataView
+                                         IBaseAsynchronousDataView, CYRETIX.Sequoia.Client.Interface.Views.ISequoiaView, System.ComponentModel.ISynchronizeInvoke
     {
         void SetPresenter(IBarCodeLabelPresenter presenter);
 

@@ -8,14 +8,11 @@ using CYRETIX.Common.Winforms;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
-using CYRETIX.Sequoia.Client.Infrastructure.SmartClientFramework;
-using CYRETIX.Sequoia.Client.Infrastructure.StaticData;
 using CYRETIX.Sequoia.Client.Infrastructure.Views;
 using CYRETIX.Sequoia.Client.Interface.Enums;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Service.Contracts;
-using CYRETIX.Sequoia.Client.Service.Contracts.TransportationService;
 using CYRETIX.Sequoia.Client.Transportation.AirWaybillStock;
 using CYRETIX.Sequoia.Client.Transportation.BarCodeLabel;
 using CYRETIX.Sequoia.Client.Transportation.BillOfLadingLabel;
@@ -290,7 +287,7 @@ namespace CYRETIX.Sequoia.Client.Transportation
             var note = payload.ReportPayload as ICollectionNote;
             if(note == null) return;
             var reportManager = m_UnityContainer.Resolve<ICollectionDeliveryNoteReportManager>();
-            if(payload.ReportAction == ReportEventWrapper.ReportActionType.Display)
+            if(payload.ReportAction == ReportAction.Open)
             {
                 reportManager.DisplayCollectionNote(note);
             }
@@ -306,7 +303,7 @@ namespace CYRETIX.Sequoia.Client.Transportation
             var note = payload.ReportPayload as IDeliveryNote;
             if (note == null) return;
             var reportManager = m_UnityContainer.Resolve<ICollectionDeliveryNoteReportManager>();
-            if (payload.ReportAction == ReportEventWrapper.ReportActionType.Display)
+            if (payload.ReportAction == ReportAction.Open)
             {
                 reportManager.DisplayDeliveryNote(note);
             }
@@ -357,7 +354,7 @@ namespace CYRETIX.Sequoia.Client.Transportation
                 if (driver == null)
                     return;
 
-                if (m_MessageBoxService.PromptDelete(driver.Name) == MessageBoxPromptResult.No)
+                if (m_MessageBoxService.PromptDelete(driver.Name) == PromptDeleteResult.No)
                     return;
 
                 client.DeactivateDriver(driver);
@@ -381,7 +378,7 @@ namespace CYRETIX.Sequoia.Client.Transportation
                 if (vehicleRegistration == null)
                     return;
 
-                if (m_MessageBoxService.PromptDelete(vehicleRegistration.Registration) == MessageBoxPromptResult.No)
+                if (m_MessageBoxService.PromptDelete(vehicleRegistration.Registration) == PromptDeleteResult.No)
                     return;
 
                 client.DeleteVehicleRegistration(vehicleRegistrationIdentifier);
@@ -410,7 +407,7 @@ namespace CYRETIX.Sequoia.Client.Transportation
                 if (iataOtherCharges == null || !iataOtherCharges.Any())
                     return;
 
-                if (m_MessageBoxService.PromptDelete(iataOtherCharges[0].Description) == MessageBoxPromptResult.No)
+                if (m_MessageBoxService.PromptDelete(iataOtherCharges[0].Description) == PromptDeleteResult.No)
                     return;
 
                 client.DeleteIataOtherChargeCodeMaintenance(iataOtherChargesIdentifier);
@@ -438,7 +435,7 @@ namespace CYRETIX.Sequoia.Client.Transportation
                 if (airWaybillText == null)
                     return;
 
-                if (m_MessageBoxService.PromptDelete(airWaybillText.Name) == MessageBoxPromptResult.No)
+                if (m_MessageBoxService.PromptDelete(airWaybillText.Name) == PromptDeleteResult.No)
                     return;
 
                 client.DeleteAirWaybillText(airWaybillTextIdentifier);
@@ -455,15 +452,15 @@ namespace CYRETIX.Sequoia.Client.Transportation
         private void CreateCommands(IStaticDataPrivilegeProvider privilegeProvider, IDelegateCommandFactory commandFactory)
         {
             ShowDriversListCommand = commandFactory.CreateDelegateCommand<object>(ShowDriversListCommandHandler,
-                privilegeProvider.GetPrivilegeActionKey<IDriverDetailSummary>(StaticDataCommandActionNames.View));
+                privilegeProvider.GetPrivilegeActionKey<IDriverDetailSummary>(StaticDataCommandActionNames.Open));
             ShowAwbOtherChargeCodeListCommand = commandFactory.CreateDelegateCommand<object>(ShowAwbOtherChargeCodeListCommandHandler,
-                privilegeProvider.GetPrivilegeActionKey<IIataOtherChargeCodeSummary>(StaticDataCommandActionNames.View));
+                privilegeProvider.GetPrivilegeActionKey<IIataOtherChargeCodeSummary>(StaticDataCommandActionNames.Open));
             ShowAirWaybillStockListCommand = commandFactory.CreateDelegateCommand<object>(ShowAirWaybillStockListCommandHandler,
-                privilegeProvider.GetPrivilegeActionKey<IAirWaybillStockListItem>(StaticDataCommandActionNames.View));
+                privilegeProvider.GetPrivilegeActionKey<IAirWaybillStockListItem>(StaticDataCommandActionNames.Open));
             ShowAirWaybillTextListCommand = commandFactory.CreateDelegateCommand<object>(ShowAirWaybillTextListCommandHandler,
-                privilegeProvider.GetPrivilegeActionKey<IAirWaybillText>(StaticDataCommandActionNames.View));
+                privilegeProvider.GetPrivilegeActionKey<IAirWaybillText>(StaticDataCommandActionNames.Open));
             ShowVehicleRegistrationListCommand = commandFactory.CreateDelegateCommand<object>(ShowVehicleRegistrationListCommandHandler,
-                privilegeProvider.GetPrivilegeActionKey<IVehicleRegistration>(StaticDataCommandActionNames.View));
+                privilegeProvider.GetPrivilegeActionKey<IVehicleRegistration>(StaticDataCommandActionNames.Open));
         }
 
         private void ShowVehicleRegistrationListCommandHandler(object obj)
@@ -506,7 +503,7 @@ namespace CYRETIX.Sequoia.Client.Transportation
 
         private void OpenBarcodeLabelTypeEventHandler(OpenBarCodeLabelRequest request)
         {
-            if (request.BarcodeLabelType == BarcodeLabelType.OceanAwbLabel)
+            if (request.BarcodeLabelType == BarcodeLabelType.Master)
             {
                 OpenBarCodeLabelEventHandler(request.EntityIdentifier);
             }
@@ -577,7 +574,7 @@ namespace CYRETIX.Sequoia.Client.Transportation
                 var client = m_UnityContainer.Resolve<ITransportationServiceClient>();
 
                 // Prompt the user for confirmation
-                if (m_MessageBoxService.PromptDelete(Resources.DeleteAirWaybillStockCaption, Resources.DeleteAirWaybillStockMessage) == MessageBoxPromptResult.No)
+                if (m_MessageBoxService.PromptDelete(Resources.DeleteAirWaybillStockCaption, Resources.DeleteAirWaybillStockMessage) == PromptDeleteResult.No)
                     return;
 
                 client.DeleteAirWaybillStock(airWaybillStockIdentifiers);
@@ -586,7 +583,7 @@ namespace CYRETIX.Sequoia.Client.Transportation
             catch (FaultException<CannotDeleteUsedBatchItemFault> fe)
             {
                 // The AWB batch was used - publish validation errors and allow user to see
-                m_ValidationDialogService.CheckAndNotify(fe.Detail.ValidationErrors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.BusinessFunctionality }));
+                m_ValidationDialogService.CheckAndNotify(fe.Detail.ValidationErrors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Error }));
             }
             catch (Exception ex)
             {

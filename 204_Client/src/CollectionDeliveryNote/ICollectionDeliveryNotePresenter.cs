@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
-using CYRETIX.Sequoia.Common.Domain.Reporting.Request;
 using CYRETIX.Sequoia.Composite.WinForms;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Views;

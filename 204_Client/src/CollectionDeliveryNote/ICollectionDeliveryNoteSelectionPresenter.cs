@@ -1,9 +1,7 @@
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Events.Shipment;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
-using CYRETIX.Sequoia.Utils.Guard;
 
 namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 {

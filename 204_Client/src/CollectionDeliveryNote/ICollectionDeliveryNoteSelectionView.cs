@@ -1,10 +1,9 @@
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Common.Domain.Events.Shipment;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
 
 namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 {
-    public interface ICollectionDeliveryNoteSelectionView : IBaseAsynchronousDataView, INotifyWindowClosing, INotifyWindowClosed, IViewInfoProvider
+    public interface ICollectionDeliveryNoteSelectionView : IBaseAsynchronousDataView, INotifyWindowClosing, INotifyWindowClosed, IViewInfoProvider, System.ComponentModel.ISynchronizeInvoke
     {
         void SetPresenter(ICollectionDeliveryNoteSelectionPresenter presenter);
 

@@ -3,7 +3,7 @@ using CYRETIX.Sequoia.Composite.WinForms.Views;
 
 namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 {
-    public interface ICollectionNoteView : IBaseAsynchronousDataView, INotifyWindowClosing, INotifyWindowClosed
+    public interface ICollectionNoteView : IBaseAsynchronousDataView, INotifyWindowClosing, INotifyWindowClosed, CYRETIX.Sequoia.Client.Interface.Views.ISequoiaView, System.ComponentModel.ISynchronizeInvoke
     {
         void SetPresenter(ICollectionDeliveryNotePresenter collectionDeliveryNotePresenter);
 

@@ -29,6 +29,8 @@ namespace FensaFen.UI {
   /// <summary>Converts between a property's values and what a control shows, through the type's TypeConverter.</summary>
   public class DefaultConverter : IDataConverter {
     public DefaultConverter(Type dataType) { DataType = dataType; }
+    /// <summary>A converter for any type, as the designer files make it (Editability is set after).</summary>
+    public DefaultConverter() : this(typeof(object)) { }
     /// <summary>A converter for any type, the bound property's type deciding how values parse.</summary>
     public DefaultConverter(Editability editability) : this(typeof(object)) { Editability = editability; }
 

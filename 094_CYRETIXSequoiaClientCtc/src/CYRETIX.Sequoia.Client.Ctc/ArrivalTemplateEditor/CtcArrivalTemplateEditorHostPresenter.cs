@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Winforms.Extensions;
 using CYRETIX.Sequoia.Client.Ctc.ArrivalEditor.Contracts;
 using CYRETIX.Sequoia.Client.Ctc.ArrivalEditor.Sanitisers;
 using CYRETIX.Sequoia.Client.Ctc.ArrivalEditor.ViewObjectPopulators;
@@ -213,7 +212,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.ArrivalTemplateEditor
                                   ? $"this arrival template"
                                   : $"arrival template name {m_ViewObject.Name}";
 
-            if (m_MessageBoxService.PromptDelete(viewName) != MessageDialogResult.Yes) return;
+            if (m_MessageBoxService.PromptDelete(viewName) != PromptDeleteResult.Yes) return;
 
             m_ViewObject.IsDirty = false; // otherwise save prompt will be prompted on screen closure
 
@@ -250,7 +249,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.ArrivalTemplateEditor
 
             if (!String.IsNullOrEmpty(m_ViewObject.WrappedEntity.Name) && !isSaveAs)
             {
-                if (!m_SaveCtcArrivalTemplateManager.ValidateAndSaveTemplate(m_ViewObject.WrappedEntity))
+                if (!m_SaveCtcArrivalTemplateManager.ValidateAndSaveTemplate(m_ViewObject.WrappedEntity, isSaveAs))
                 {
                     return false;
                 }
@@ -404,7 +403,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.ArrivalTemplateEditor
 
         private bool CheckIfAuthorisedAndAlertUser()
         {
-            if (m_AuthorisationService.IsAuthorised("action://ncts/template/manage"))
+            if (m_AuthorisationService.IsAuthorised("action://ncts/template/manage", null))
             {
                 return true;
             }

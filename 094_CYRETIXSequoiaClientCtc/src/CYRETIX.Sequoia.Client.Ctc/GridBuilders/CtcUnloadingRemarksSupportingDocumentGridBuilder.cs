@@ -4,7 +4,6 @@ namespace CYRETIX.Sequoia.Client.Ctc.GridBuilders
     using System.Linq.Expressions;
     using CYRETIX.Common;
     using CYRETIX.Sequoia.Client.Ctc.Properties;
-    using CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.UnloadingRemarksControls;
     using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 
     public class CtcUnloadingRemarksSupportingDocumentGridBuilder : SequoiaEntityGridBuilderBase

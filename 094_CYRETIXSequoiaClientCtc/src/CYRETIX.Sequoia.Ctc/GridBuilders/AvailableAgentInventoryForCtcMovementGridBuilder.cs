@@ -18,42 +18,42 @@ namespace CYRETIX.Sequoia.Client.Ctc.GridBuilders
                 .AddColumn(Resources.AvailableAgentInventoryForCtcMovementGridBuilderShedColumnCaption, "ShedAndAirportDisplayValue", 100)
                 .DefaultPosition(200)
                 .DefaultVisible(true)
-                .ReadOnly()
+                .ReadOnly(true)
                 .CreateColumn();
 
             GridViewAdapter
                 .AddColumn(Resources.AvailableAgentInventoryForCtcMovementGridBuilderMasterAirWaybillColumnCaption, "AirWaybillPrefixAndMasterDisplayValue", 100)
                 .DefaultPosition(300)
                 .DefaultVisible(true)
-                .ReadOnly()
+                .ReadOnly(true)
                 .CreateColumn();
 
             GridViewAdapter
                 .AddColumn(Resources.AvailableAgentInventoryForCtcMovementGridBuilderHouseAirWaybillColumnCaption, "AirWaybillHouse", 100)
                 .DefaultPosition(400)
                 .DefaultVisible(true)
-                .ReadOnly()
+                .ReadOnly(true)
                 .CreateColumn();
 
             GridViewAdapter
                 .AddColumn(Resources.AvailableAgentInventoryForCtcMovementGridBuilderSplitColumnCaption, "AirWaybillSplitReference", 100)
                 .DefaultPosition(500)
                 .DefaultVisible(true)
-                .ReadOnly()
+                .ReadOnly(true)
                 .CreateColumn();
 
             GridViewAdapter
                 .AddColumn(Resources.AvailableAgentInventoryForCtcMovementGridBuilderOriginColumnCaption, "Origin", 100)
                 .DefaultPosition(600)
                 .DefaultVisible(true)
-                .ReadOnly()
+                .ReadOnly(true)
                 .CreateColumn();
 
             GridViewAdapter
                 .AddColumn(Resources.AvailableAgentInventoryForCtcMovementGridBuilderDestinationColumnCaption, "Destination", 100)
                 .DefaultPosition(700)
                 .DefaultVisible(true)
-                .ReadOnly()
+                .ReadOnly(true)
                 .CreateColumn();
         }
 

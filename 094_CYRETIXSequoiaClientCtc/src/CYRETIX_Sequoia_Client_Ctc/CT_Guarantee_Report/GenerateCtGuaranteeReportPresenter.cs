@@ -117,7 +117,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.CtGuaranteeReport
                 m_ValidationDialogService.CheckAndNotify(ex.Detail.ValidationErrors.Select(x => new FailedValidationResult
                 {
                     ErrorMessage = x,
-                    ErrorType = FailedValidationType.BusinessRule
+                    ErrorType = FailedValidationType.Error
                 }).ToList());
                 
                 return;

@@ -137,7 +137,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.Validation
 
         private void PopulateRuleControllerWithLatestValidationRules(object obj)
         {
-            var ctcValidationRuleResult = m_LookupService.GetSingleLookup<ICtcValidationRulesLookup>();
+            var ctcValidationRuleResult = m_LookupService.GetSingleLookup<ICtcValidationRulesLookup>(string.Empty);
             // only check for minimal length -> this will allow to perform tests against the actual rule-lookup as well -> which can not be stored in the source code..(because of javascript code)
             if (string.IsNullOrEmpty(ctcValidationRuleResult?.ValidationRules) || ctcValidationRuleResult.ValidationRules.Length < 50)
             {

@@ -18,5 +18,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.CtcControls.MessageLogViewerEditor
         /// </summary>
         /// <param name="xmlMessage">The XML message.</param>
         void SetXmlMessageContent(string xmlMessage);
+
+        bool Visible { get; set; } // the control's own, that the message log viewer sets (written for the build)
     }
 }

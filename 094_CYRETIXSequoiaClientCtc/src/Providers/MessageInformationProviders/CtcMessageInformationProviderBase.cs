@@ -8,6 +8,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.UnloadingRemarks;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
 using Microsoft.Practices.Unity;
+using ICtcMessageSummary = CYRETIX.Sequoia.Common.Domain.Entities.Ctc.ICtcMessageSummary;
 
 namespace CYRETIX.Sequoia.Client.Ctc.CtcControls.MessageLogViewerEditor.MessageInfoProviders
 {

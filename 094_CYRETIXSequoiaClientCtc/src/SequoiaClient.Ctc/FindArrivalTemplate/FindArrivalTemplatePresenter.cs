@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Ctc.CtcArrivalTemplateManage;
 using CYRETIX.Sequoia.Client.Ctc.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
@@ -117,7 +116,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.FindArrivalTemplate
 
             var messageBoxResponse = m_MessageBoxService.PromptDelete("this arrival template");
 
-            if (messageBoxResponse != MessageBoxResponse.Yes)
+            if (messageBoxResponse != PromptDeleteResult.Yes)
             {
                 return;
             }

@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.GlobalSearchProviders
             var query = new SequoiaQuery((string)null, new List<IQueryGroup>
                 {
                     new QueryGroup(QueryOperator.And, new List<IQueryLine> {
-                                                                           new QueryLine("MovementReferenceNumber", ComparisonOperator.Equals, QueryOperator.And, new object[] { searchString }) })
+                                                                           new QueryLine("MovementReferenceNumber", ComparisonOperator.Equal, QueryOperator.And, new object[] { searchString }) })
                 });
 
             Server.Client.CtcService.CtcMovementFindPage result = CtcServiceClient.GetCtcMovementFindPage(query, null);

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Ctc.Events;
 using CYRETIX.Sequoia.Client.Ctc.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
-using CYRETIX.Sequoia.Client.Infrastructure.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.StatusbarControls;
 using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
@@ -259,8 +258,8 @@ namespace CYRETIX.Sequoia.Client.Ctc.FindTransitMovement
 		{
 			Logger.Debug(x => x.Message("Received request to create new CTC Movement."));
 
-			var createMovementCommandAllowed = m_AuthorisationService.IsAuthorised("action://ncts/createTransitMovement") ||
-											 m_AuthorisationService.IsAuthorised("action://ncts/amendTransitMovement");
+			var createMovementCommandAllowed = m_AuthorisationService.IsAuthorised("action://ncts/createTransitMovement", null) ||
+											 m_AuthorisationService.IsAuthorised("action://ncts/amendTransitMovement", null);
 
 			if (!createMovementCommandAllowed)
 			{

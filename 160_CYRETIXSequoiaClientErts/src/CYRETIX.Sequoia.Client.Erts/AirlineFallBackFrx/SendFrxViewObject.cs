@@ -13,27 +13,27 @@ namespace CYRETIX.Sequoia.Client.Erts.AirlineFallBackFrx
 		{
 			if (string.IsNullOrEmpty(Shed))
 			{
-				yield return new FailedValidationResult { ErrorMessage="Shed/Airport must be populated", ErrorType= FailedValidationType.RequiredValue, RuleName="MissingShed" };
+				yield return new FailedValidationResult { ErrorMessage="Shed/Airport must be populated", ErrorType= FailedValidationType.Error, RuleName="MissingShed" };
 			}
 
 			if (!string.IsNullOrEmpty(Shed) && Shed.Length != 6)
 			{
-				yield return new FailedValidationResult { ErrorMessage = "Shed/Airport not completely populated", ErrorType = FailedValidationType.RequiredValue, RuleName = "IncompleteShed" };
+				yield return new FailedValidationResult { ErrorMessage = "Shed/Airport not completely populated", ErrorType = FailedValidationType.Error, RuleName = "IncompleteShed" };
 			}
 
 			if (string.IsNullOrEmpty(AirWaybillMaster))
 			{
-				yield return new FailedValidationResult { ErrorMessage = "Master Air Waybill must be populated", ErrorType = FailedValidationType.RequiredValue, RuleName = "MissingMasterAirWaybill" };
+				yield return new FailedValidationResult { ErrorMessage = "Master Air Waybill must be populated", ErrorType = FailedValidationType.Error, RuleName = "MissingMasterAirWaybill" };
 			}
 
 			if (!string.IsNullOrEmpty(AirWaybillMaster) && AirWaybillMaster.Length != 12)
 			{
-				yield return new FailedValidationResult { ErrorMessage = "Master Air Waybill not completely populated", ErrorType = FailedValidationType.RequiredValue, RuleName = "IncompleteMasterAirWaybill" };
+				yield return new FailedValidationResult { ErrorMessage = "Master Air Waybill not completely populated", ErrorType = FailedValidationType.Error, RuleName = "IncompleteMasterAirWaybill" };
 			}
 
 			if (!string.IsNullOrEmpty(House) && House.Length != 8)
 			{
-				yield return new FailedValidationResult { ErrorMessage = "House Air Waybill not completely populated", ErrorType = FailedValidationType.RequiredValue, RuleName = "IncompleteHouse" };
+				yield return new FailedValidationResult { ErrorMessage = "House Air Waybill not completely populated", ErrorType = FailedValidationType.Error, RuleName = "IncompleteHouse" };
 			}
 		}
 

@@ -106,10 +106,10 @@ namespace CYRETIX.Sequoia.Client.Erts.AmendGoodsReceipt
                 return;
             }
 
-            AddNewReceiptCommand = commandFactory.CreateDelegateCommand(AddNewReceiptCommandHandler, "action://erts/goodsIn/receiveGoods");
-            DeleteReceiptCommand = commandFactory.CreateDelegateCommand(DeleteReceiptCommandHandler, "action://erts/goodsIn/amendReceivedGoods");
-            SendCommand = commandFactory.CreateDelegateCommand(SendCommandHandler, "action://erts/goodsIn/receiveGoods");
-            CancelReceiptAmendmentCommand = commandFactory.CreateDelegateCommand(CancelReceiptAmendmentCommandHandler);
+            AddNewReceiptCommand = commandFactory.CreateDelegateCommand<object>(AddNewReceiptCommandHandler, "action://erts/goodsIn/receiveGoods");
+            DeleteReceiptCommand = commandFactory.CreateDelegateCommand<object>(DeleteReceiptCommandHandler, "action://erts/goodsIn/amendReceivedGoods");
+            SendCommand = commandFactory.CreateDelegateCommand<object>(SendCommandHandler, "action://erts/goodsIn/receiveGoods");
+            CancelReceiptAmendmentCommand = commandFactory.CreateDelegateCommand<object>(CancelReceiptAmendmentCommandHandler);
         }
 
         #endregion
@@ -178,7 +178,7 @@ namespace CYRETIX.Sequoia.Client.Erts.AmendGoodsReceipt
             m_ListPresenter.AddContextMenuItem(Resources.Delete, Resources.DeleteImage, 20, DeleteReceiptCommand);
 
             var commandFactory = Container.SafeResolve<IDelegateCommandFactory>();
-            m_ListPresenter.DownArrowCommand = commandFactory.CreateDelegateCommand(AddNewReceiptCommandHandler, "action://erts/goodsIn/receiveGoods");
+            m_ListPresenter.DownArrowCommand = commandFactory.CreateDelegateCommand<object>(AddNewReceiptCommandHandler, "action://erts/goodsIn/receiveGoods");
             m_AmendReceiptBindingSource = new BindingSource { DataSource = m_GoodsReceiptRows };
 
             m_ListPresenter.DataSource = m_AmendReceiptBindingSource;
@@ -219,7 +219,7 @@ namespace CYRETIX.Sequoia.Client.Erts.AmendGoodsReceipt
 
             var selectedResult = MessageBoxService.PromptDelete(string.Format(Resources.AmendGoodsDeletePiecesFromLocationPrompt,
                                                                                rowToRemove.Pieces, rowToRemove.Location));
-            if (selectedResult == PromptDeleteResult.No)
+            if (selectedResult == PromptDeleteResult.DontDelete)
             {
                 return;
             }

@@ -47,7 +47,7 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
 
         public void ArriveConsignment(ErtsInventory ertsInventory)
         {
-            var keyList = new PrimaryKeyList { new PrimaryKey(typeof(ErtsInventory), ertsInventory.ErtsInventoryID) };
+            var keyList = new PrimaryKeyList(new PrimaryKey(typeof(ErtsInventory), ertsInventory.ErtsInventoryID));
             var selectedInventory = FetchTheEntities(keyList)[0];
 
             if (!CheckConsignmentForArrival(selectedInventory))
@@ -68,7 +68,7 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
                     MainInstruction = Resources.ErtsSendFailedMessage,
                     MessageText = Resources.ErtsSendFailedText,
                     FooterText = ex.Message,
-                    Buttons = new[] { new CustomDialogButton(DialogResult.OK, Resources.OkCaption) }
+                    Buttons = new[] { new CustomDialogButton((int)PromptConfirmResult.OK, Resources.OkCaption) }
                 });
             }
         }
@@ -97,11 +97,11 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
             if (inventory.FlightDate != null && inventory.FlightDate > DateTime.Now.Date)
             {
                 return MessageBoxService.PromptQuestion(Resources.ArrivePrearrivalCaption, Resources.ArriveTodayConfirmationMessage,
-                                                        Resources.ArriveTodayConfirmationText) == DialogResult.Ok;
+                                                        Resources.ArriveTodayConfirmationText) == PromptQuestionResult.Yes;
             }
 
             return MessageBoxService.PromptQuestion(Resources.ArrivePrearrivalCaption, Resources.ArrivePrearrivalControllerConfirmArrivalMessage,
-                                                    null) == DialogResult.Ok;
+                                                    null) == PromptQuestionResult.Yes;
         }
     }
 }

@@ -16,7 +16,7 @@ using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Erts.Constants;
 using CYRETIX.Sequoia.Client.Erts.Properties;
-using CYRETIX.Sequoia.Client.Interface.ViewInterfaces;
+using CYRETIX.Sequoia.Client.Infrastructure.Views;
 using CYRETIX.Sequoia.Common.Domain.Entities.DocumentStore;
 using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 using CYRETIX.Sequoia.Common.Domain.Events;
@@ -184,7 +184,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
 
         private void FetchDocumentsSuccess(RunWorkerCompletedEventArgs runWorkerCompletedEventArgs)
         {
-            m_HostView.SetView(m_DocumentViewerPresenter.View);
+            m_HostView.SetView((Control)m_DocumentViewerPresenter.View);
 
             m_DocumentViewerPresenter.DisplayDocuments((IList<IDocumentMetaData>)runWorkerCompletedEventArgs.Result, "ErtsInventory", m_ErtsInventory.ErtsInventoryID);
 

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using ErtsInventoryPropertyDescriptor = CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors.ErtsInventoryPropertyDescriptor;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Erts.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
@@ -487,7 +487,7 @@ namespace CYRETIX.Sequoia.Client.Erts.DeliverGoods
                                         string.Format(
                                             Resources.DeliverAllPiecesFromConsolidationText,
                                             master.AirWaybillPrefix + "-" +
-                                            master.AirWaybillMaster)) == PromptResult.No)
+                                            master.AirWaybillMaster)) == PromptQuestionResult.No)
             {
                 return;
             }
@@ -539,7 +539,7 @@ namespace CYRETIX.Sequoia.Client.Erts.DeliverGoods
             }
 
             if (MessageBoxService.PromptQuestion(Resources.RemoveCaption,
-                                                       Resources.RemoveReleaseNotePrompt, null) == PromptResult.No)
+                                                       Resources.RemoveReleaseNotePrompt, null) == PromptQuestionResult.No)
             {
                 return;
             }

@@ -7,6 +7,7 @@ using FensaFen.Persistence.Rdb;
 
 namespace CYRETIX.Sequoia.Client.Erts.GridBuilders
 {
+    using Common = CYRETIX.Common;
     public class AmendGoodsReceiptGridBuilder : GridBuilderBase, IAmendGoodsReceiptGridBuilder
     {
         public RdbQuery WarehouseLocationQuery { get; set; }

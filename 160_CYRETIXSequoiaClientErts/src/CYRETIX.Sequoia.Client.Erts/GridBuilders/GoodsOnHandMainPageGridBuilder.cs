@@ -7,6 +7,7 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 
 namespace CYRETIX.Sequoia.Client.Erts.GridBuilders
 {
+    using Common = CYRETIX.Common;
     public class GoodsOnHandMainPageGridBuilder : GridBuilderBase
     {
         protected override void ConfigureColumns()

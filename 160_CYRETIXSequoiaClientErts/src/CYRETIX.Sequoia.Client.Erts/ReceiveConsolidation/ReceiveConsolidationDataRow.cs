@@ -1,5 +1,6 @@
 namespace CYRETIX.Sequoia.Client.Erts.ReceiveConsolidation
 {
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
     using System.Collections.Generic;
     using System.Linq;
     using BusinessObjectModel;
@@ -200,7 +201,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveConsolidation
                 piecesMismatchResults.Add(new FailedValidationResult
                 {
                     ErrorMessage = GetErrorMessage(),
-                    ErrorType = FailedValidationType.Warning,
+                    ErrorType = FailedValidationType.Alert,
                     RuleName = "PiecesReceivedMismatch"
                 });
             }

@@ -1,5 +1,6 @@
 namespace CYRETIX.Sequoia.Client.Erts.GridBuilders
 {
+    using Common = CYRETIX.Common;
   #region Using Directives
 
   using CYRETIX.Sequoia.Client.Erts.Properties;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Erts.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
@@ -10,7 +10,6 @@ using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
-using CYRETIX.Sequoia.Client.Interface.Presenters;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Common.Validation;
@@ -180,10 +179,9 @@ namespace CYRETIX.Sequoia.Client.Erts.InterShedRemoval
 
         private ErtsInventory ImportRecord(ErtsInventory inventory)
         {
-            var list = new PrimaryKeyList
-            {
+            var list = new PrimaryKeyList(
                 new PrimaryKey(typeof(ErtsInventory), inventory.ErtsInventoryID)
-            };
+            );
 
             return PersistenceController.FetchEntities<ErtsInventory>(list, QueryStrategy.DataSourceOnly)[0];
         }
@@ -219,12 +217,12 @@ namespace CYRETIX.Sequoia.Client.Erts.InterShedRemoval
 
             switch (MessageBoxService.PromptSend())
             {
-                case PromptSendResult.Yes:
+                case PromptSendResult.Send:
                     var authorisationService = Container.SafeResolve<IAuthorisationService>();
-                    if (authorisationService != null && !authorisationService.IsAuthorised(SendCommand.ActionUri))
+                    if (authorisationService != null && !authorisationService.IsAuthorised(SendCommand.ActionUri, null))
                         return true;
                     return !ValidateSaveAndSend();
-                case PromptSendResult.No:
+                case PromptSendResult.DontSend:
                     return false;
                 case PromptSendResult.Cancel:
                     return true;

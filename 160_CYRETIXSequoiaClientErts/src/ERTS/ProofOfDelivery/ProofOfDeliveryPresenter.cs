@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Client.Interface.Presenters;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;

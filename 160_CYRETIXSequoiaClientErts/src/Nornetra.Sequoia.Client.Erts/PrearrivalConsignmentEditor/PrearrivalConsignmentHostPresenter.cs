@@ -32,6 +32,8 @@ using Resources = CYRETIX.Sequoia.Client.Erts.Properties.Resources;
 
 namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
     {
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
+    using ErtsValidation = CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation;
     public class PrearrivalConsignmentHostPresenter : BaseAsynchronousDataViewPresenter, IErtsPrearrivalConsignmentEditorHostPresenter
         {
         #region Fields
@@ -99,7 +101,7 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
                 {
                 MessageBoxService.Alert(Resources.CannotOpenJobCostingCaption,
                     Resources.CannotOpenJobCostingMessage,
-                    Resources.CannotOpenJobCostingExplanation, DialogIcon.Exclamation);
+                    Resources.CannotOpenJobCostingExplanation, DialogIcon.Warning);
                 return;
                 }
             EventAggregator.GetEvent<OpenJobCostingEditorEvent>().Publish(m_DomainEntitiesProvider.MakeEntityIdentifier<IQuanebexInventory>(m_RecordBeingEdited.ErtsInventoryID));
@@ -111,7 +113,7 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
                 {
                 MessageBoxService.Alert(Resources.CannotOpenCollectionNoteCaption,
                     Resources.CannotOpenCollectionNoteMessage,
-                    Resources.CannotOpenCollectionNoteExplanation, DialogIcon.Exclamation);
+                    Resources.CannotOpenCollectionNoteExplanation, DialogIcon.Warning);
                 return;
                 }
             EventAggregator.GetEvent<OpenCollectionNoteSelectorEvent>().Publish(m_DomainEntitiesProvider.MakeEntityIdentifier<IQuanebexInventory>(m_RecordBeingEdited.ErtsInventoryID));
@@ -225,17 +227,17 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
 
         void SetViewModeForBasic()
             {
-            SetViewMode(IsRecordTransmitted() ? ErtsConsignmentViewMode.PrearrivalBasicConsignmentEditing : ErtsConsignmentViewMode.PrearrivalBasicConsignmentCreating);
+            SetViewMode(IsRecordTransmitted() ? ErtsConsignmentViewMode.PrearrivalBasicConsignmentCreated : ErtsConsignmentViewMode.PrearrivalBasicConsignmentCreating);
             }
 
         void SetViewModeForHouse()
             {
-            SetViewMode(m_RecordBeingEdited.ParentErtsInventory.IsBusinessObjectNull() ? ErtsConsignmentViewMode.PrearrivalHouseConsignmentEditingNotLockedView : ErtsConsignmentViewMode.PrearrivalHouseConsignmentCreating);
+            SetViewMode(m_RecordBeingEdited.ParentErtsInventory.IsBusinessObjectNull() ? ErtsConsignmentViewMode.OrphanedPrearrivalHouseConsignmentCreated : ErtsConsignmentViewMode.PrearrivalHouseConsignmentCreated);
             }
 
         void SetViewModeForMaster()
             {
-            SetViewMode(IsRecordTransmitted() ? ErtsConsignmentViewMode.PrearrivalMasterConsolidationEditing : ErtsConsignmentViewMode.PrearrivalMasterConsolidationCreating);
+            SetViewMode(IsRecordTransmitted() ? ErtsConsignmentViewMode.PrearrivalMasterConsignmentCreated : ErtsConsignmentViewMode.PrearrivalMasterConsolidationCreating);
             }
 
         public void SetViewMode(ErtsConsignmentViewMode viewModeToSet)
@@ -386,7 +388,7 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
                     if ((saveAndSendResult == PromptSendResult.Send)
                         && (!authorisationService.IsAuthorised(SendCommand.ActionUri, null)))
                         {
-                        saveResult = PromptSaveResult.Discard;
+                        saveResult = PromptSaveResult.DontSave;
                         }
                     else
                         {
@@ -395,7 +397,7 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
                     }
                 switch (saveResult)
                     {
-	                    case PromptSaveResult.Discard:
+	                    case PromptSaveResult.DontSave:
                             return true;
                         case PromptSaveResult.Save:
                             return !SendAndSave();
@@ -487,7 +489,7 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
 
         bool ValidatePrearrival()
             {
-            bool validationResult = ValidateBusinessObjectDialogService.CheckAndNotify(m_RecordBeingEdited.ValidateThis(FailedValidationType.UserInputValidation | FailedValidationType.UserWarningValidation));
+            bool validationResult = ValidateBusinessObjectDialogService.CheckAndNotify(m_RecordBeingEdited.ValidateThis());
             if(validationResult && !m_RecordBeingEdited.ValidateNpxMasterConsignment())
                 {
                 return MessageBoxService.PromptQuestion(Resources.ErtsConsignmentCaption, Resources.HouseNpxMismatchMessage, Resources.HouseNpxMismatchText) ==

@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
         {
             switch (m_TypeOfDeclarationToCreate)
             {
-                case DeclarationCategory.Gb:
+                case DeclarationCategory.Import:
                     return "DeclarationGbImport.xsd";
                 case DeclarationCategory.Fsd:
                     return "FsdDeclarationGbImport.xsd";
@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
         {
             switch (m_TypeOfDeclarationToCreate)
             {
-                case DeclarationCategory.Gb:
+                case DeclarationCategory.Import:
                 case DeclarationCategory.Fsd:
                     return "mapping:\\Declaration\\Gb\\Import";
                 default:

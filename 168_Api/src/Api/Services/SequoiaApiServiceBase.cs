@@ -7,11 +7,9 @@ namespace CYRETIX.Sequoia.Api.Services
 
     using CYRETIX.Common.Logging;
     using CYRETIX.Common.Xml;
-    using CYRETIX.Common.Xml.Validation;
     using CYRETIX.Sequoia.Api.Common.Domain;
     using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
     using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
-    using CYRETIX.Sequoia.BusinessObjectModel.BusinessLogicExtensions;
     using CYRETIX.Sequoia.Common.AopPatterns;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
@@ -19,20 +17,14 @@ namespace CYRETIX.Sequoia.Api.Services
     using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Phases;
-    using CYRETIX.Sequoia.Common.Domain.Entities.RequestEntities;
     using CYRETIX.Sequoia.Common.Domain.Entities.User;
     using CYRETIX.Sequoia.Common.Domain.Events;
     using CYRETIX.Sequoia.Common.Domain.Factories;
     using CYRETIX.Sequoia.Server.Client;
     using CYRETIX.Sequoia.Server.Client.DepService;
-    using CYRETIX.Sequoia.Server.Client.DocumentService;
     using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
     using CYRETIX.Sequoia.Server.Client.MessageProcessingService;
-    using CYRETIX.Sequoia.Server.Client.NCTSStatus;
-    using CYRETIX.Sequoia.Server.Client.NctsDeclarationStatus;
     using CYRETIX.Sequoia.Server.Client.NctsService;
-    using CYRETIX.Sequoia.Server.Client.SequoiaOperationService;
     using CYRETIX.Sequoia.Server.Client.UserService;
     using CYRETIX.Sequoia.Service.Common;
     using CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts;
@@ -286,9 +278,7 @@ namespace CYRETIX.Sequoia.Api.Services
             INctsServiceClient nctsServiceClient,
             SequoiaApiResponse response)
         {
-            (response as IDetailedErrorResponse).ErrorDetails.Clear();
-
-            var id = nctsServiceClient.CreateDeclaration(serviceDomainNctsDeclaration);
+            var id = nctsServiceClient.CreateDeclaration(serviceDomainNctsDeclaration, serviceDomainNctsDeclaration.NctsMovement.LocalReferenceNumber)?.Id ?? Guid.Empty;
 
             if (id == Guid.Empty)
             {

@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using FensaFen.Persistence;
+using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.Api.XmlMapping
@@ -46,7 +47,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
 				return null;
 			}
 
-			var failedValidationResults = shipment.ValidateThis(FailedValidationType.Any).ToList();
+			var failedValidationResults = shipment.ValidateThis().ToList();
 			if (failedValidationResults.Count() == 0)
 			{
 				return shipment;

@@ -315,7 +315,7 @@ namespace CYRETIX.Sequoia.Api.Mapping.FwbMessageAirWaybillMappers
             if (rateLineToPopulate.FwbRateDetailLineRateDescriptionDetail == null)
             {
                 rateLineToPopulate.FwbRateDetailLineRateDescriptionDetail = m_DomainEntitiesProvider.CreateSequoiaEntity<IFwbRateDetailLineDescriptionDetail>();
-                rateLineToPopulate.FwbRateDetailLineRateDescriptionDetail.FwbRateLineDescriptionType = FwbRateLineDescription.NO_LINE;
+                rateLineToPopulate.FwbRateDetailLineRateDescriptionDetail.FwbRateLineDescriptionType = FwbRateLineDescription.None;
             }
             
             if (string.IsNullOrEmpty(rateLineToPopulate.RateLineNumber))
@@ -528,7 +528,7 @@ namespace CYRETIX.Sequoia.Api.Mapping.FwbMessageAirWaybillMappers
                 rateLineToPopulate.RateDetailLineDimension = m_DomainEntitiesProvider.CreateSequoiaEntity<IFwbRateDetailLineDimension>();
             }
 
-            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.GOODS;
+            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.GoodsDescription;
             rateLineToPopulate.GoodsDescription = natureAndQuantityOfGoods.natureAndQuantityOfGoods1;
         }
 
@@ -544,7 +544,7 @@ namespace CYRETIX.Sequoia.Api.Mapping.FwbMessageAirWaybillMappers
                 rateLineToPopulate.RateDetailLineDimension = m_DomainEntitiesProvider.CreateSequoiaEntity<IFwbRateDetailLineDimension>();
             }
 
-            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.CONSOLIDATION;
+            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.Consolidation;
             rateLineToPopulate.Consolidation = natureAndQuantityOfGoods.natureAndQuantityOfGoods1;
         }
 
@@ -560,7 +560,7 @@ namespace CYRETIX.Sequoia.Api.Mapping.FwbMessageAirWaybillMappers
                 rateLineToPopulate.RateDetailLineDimension = m_DomainEntitiesProvider.CreateSequoiaEntity<IFwbRateDetailLineDimension>();
             }
 
-            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.DIMENSIONS;
+            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.Dimensions;
 
             if (dimensions.weightInKilogramsSpecified)
             {
@@ -593,7 +593,7 @@ namespace CYRETIX.Sequoia.Api.Mapping.FwbMessageAirWaybillMappers
                 rateLineToPopulate.RateDetailLineVolume = m_DomainEntitiesProvider.CreateSequoiaEntity<IFwbRateDetailLineVolume>();
             }
 
-            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.VOLUME;
+            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.Volume;
             rateLineToPopulate.RateDetailLineVolume.VolumeCode = volume.volumeCode;
             rateLineToPopulate.RateDetailLineVolume.VolumeAmount = Convert.ToDecimal(volume.volumeAmount);
         }
@@ -610,7 +610,7 @@ namespace CYRETIX.Sequoia.Api.Mapping.FwbMessageAirWaybillMappers
                 rateLineToPopulate.RateDetailLineUldNumber = m_DomainEntitiesProvider.CreateSequoiaEntity<IFwbRateDetailLineUldNumber>();
             }
 
-            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.ULD_NUMBER;
+            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.UldNumber;
             rateLineToPopulate.RateDetailLineUldNumber.UldType = uldNumber.uldType;
             rateLineToPopulate.RateDetailLineUldNumber.UldSerialNumber = uldNumber.uldSerialNumber;
             rateLineToPopulate.RateDetailLineUldNumber.UldOwnerCode = uldNumber.uldOwnerCode;
@@ -623,8 +623,8 @@ namespace CYRETIX.Sequoia.Api.Mapping.FwbMessageAirWaybillMappers
                 return;
             }
 
-            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.SLAC;
-            rateLineToPopulate.ShippersLoadAndCount = shippersLoadAndCount.slac;
+            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.ShippersLoadAndCount;
+            rateLineToPopulate.ShippersLoadAndCount = string.IsNullOrEmpty(shippersLoadAndCount.slac) ? (int?)null : int.Parse(shippersLoadAndCount.slac);
         }
 
         private void MapHarmonisedCommodityCode(IFwbRateDetailLineDescriptionDetail rateLineToPopulate, harmonisedCommodityCode harmonisedCommodityCode)
@@ -634,7 +634,7 @@ namespace CYRETIX.Sequoia.Api.Mapping.FwbMessageAirWaybillMappers
                 return;
             }
 
-            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.CC;
+            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.HarmonisedCommodityCode;
             rateLineToPopulate.HarmonisedCommodityCode = harmonisedCommodityCode.commodityCode;
         }
 
@@ -645,8 +645,8 @@ namespace CYRETIX.Sequoia.Api.Mapping.FwbMessageAirWaybillMappers
                 return;
             }
 
-            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.COG;
-            rateLineToPopulate.CountryOfOriginOfGoods = m_LookupService.GetSingleLookup<Common.Domain.Entities.Lookup.ICountryLookup>(string.Format("IsoCode = '{0}'", EscapeFilterLiteral(countryOfOriginOfGoods.isoCountryCode)));
+            rateLineToPopulate.FwbRateLineDescriptionType = FwbRateLineDescription.CountryOfOriginOfGoods;
+            rateLineToPopulate.CountryOfOriginOfGoods = m_LookupService.GetSingleLookup<CYRETIX.Sequoia.Common.Domain.Entities.Lookup.ICountryLookup>(string.Format("IsoCode = '{0}'", EscapeFilterLiteral(countryOfOriginOfGoods.isoCountryCode)));
         }
 
         private static string EscapeFilterLiteral(string value)

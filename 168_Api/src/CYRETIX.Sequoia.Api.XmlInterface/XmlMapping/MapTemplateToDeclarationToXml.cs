@@ -62,7 +62,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
             Declaration declaration = Declaration.Create(declarationType);
             declaration.SadHeader.DeleteItem(declaration.SadHeader.DeclarationItems[0]);
 
-            template.Xml.Deserialize(template.PersistenceManager, declaration.SadHeader);
+            BusinessObjectSerializationFunctions.Deserialize(template.Xml, template.PersistenceManager, declaration.SadHeader);
 
             IDeclaration importExportDeclaration;
             if (declaration.DeclarationType.IsImport)

@@ -5,7 +5,6 @@ using System.Reflection.Emit;
 using System.ServiceModel;
 using System.Threading;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Util;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
 using CYRETIX.Sequoia.Api.Contracts.ServiceContracts;
 using CYRETIX.Sequoia.Service.Common.QueryToken;

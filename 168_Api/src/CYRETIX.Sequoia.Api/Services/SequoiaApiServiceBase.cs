@@ -1,19 +1,15 @@
 using System;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Api.Components;
-using CYRETIX.Sequoia.Api.Contracts.DataContracts.Domain;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
 using CYRETIX.Sequoia.Api.Properties;
-using CYRETIX.Sequoia.Api.Services.Logging;
 using CYRETIX.Sequoia.Api.Services.Requests;
-using CYRETIX.Sequoia.Api.Services.Requests.Base;
 using CYRETIX.Sequoia.Common.AopPatterns;
 using CYRETIX.Sequoia.Legacy.Contracts;
 using CYRETIX.Sequoia.Service.Common.Session.FensaFen;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Service.Common.Services;
-using ICommonDomain = CYRETIX.Sequoia.BusinessObjectModel.Interfaces.ICommonDomain;
+using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.Api.Services
 {

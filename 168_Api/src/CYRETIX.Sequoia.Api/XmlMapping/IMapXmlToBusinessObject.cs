@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.Metadata;
 
 using FensaFen.Persistence;
 

@@ -12,7 +12,6 @@ using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Exceptions;
 using CYRETIX.Sequoia.Common.Validation;
 using FensaFen.Persistence;
 using Microsoft.Practices.Unity;
@@ -206,7 +205,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
 
 
             // Validate the Account & its components (Address and Account Types)
-            var validationErrors = account.ValidateThis(FailedValidationType.Save).ToList();
+            var validationErrors = account.ValidateThis(FailedValidationType.Error).ToList();
 
             foreach (var error in validationErrors)
             {

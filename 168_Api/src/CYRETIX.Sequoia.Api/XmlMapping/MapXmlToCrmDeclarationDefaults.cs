@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using System.Linq;
 using CYRETIX.Sequoia.BusinessObjectModel;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using FensaFen.Persistence;

@@ -9,89 +9,33 @@ using System.Text;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Api.Common;
 using CYRETIX.Sequoia.Api.Common.Domain;
-using CYRETIX.Sequoia.Api.Common.Factories;
-using CYRETIX.Sequoia.Api.Common.Policy;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
-using CYRETIX.Sequoia.Api.DataContractMappers.Ccg;
-using CYRETIX.Sequoia.Api.DataContractMappers.Ebc;
 using CYRETIX.Sequoia.Api.Mapping;
-using CYRETIX.Sequoia.Api.Mapping.Export;
 using CYRETIX.Sequoia.Api.Properties;
 using CYRETIX.Sequoia.Api.Services.Requests;
-using CYRETIX.Sequoia.Api.Services.Requests.Containers;
 using CYRETIX.Sequoia.Api.Services.Requests.Quanebex;
 using CYRETIX.Sequoia.Api.Services.Requests.Export;
-using CYRETIX.Sequoia.Api.Services.Requests.NctsMovements;
-using CYRETIX.Sequoia.Api.Services.Requests.NctsMovements.Arrival;
-using CYRETIX.Sequoia.Api.Services.Requests.NctsMovements.BusinessTasks;
-using CYRETIX.Sequoia.Api.Services.Requests.NctsMovements.BusinessTasks.DestinationOfficeService;
-using CYRETIX.Sequoia.Api.Services.Requests.NctsMovements.ConsignmentRecord;
-using CYRETIX.Sequoia.Api.Services.Requests.NctsMovements.Holding;
-using CYRETIX.Sequoia.Api.Services.Requests.NctsMovements.Invalidation;
-using CYRETIX.Sequoia.Api.Services.Requests.NctsMovements.ManageIrregularities;
-using CYRETIX.Sequoia.Api.Services.Requests.NctsMovements.RegisteredConsignor;
-using CYRETIX.Sequoia.Api.Services.Requests.NctsMovements.Release;
-using CYRETIX.Sequoia.Api.Services.Requests.NctsMovements.Transit;
-using CYRETIX.Sequoia.Api.Services.Requests.Resolution;
-using CYRETIX.Sequoia.Api.Utilities.GetStandingRules;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Exceptions;
 using CYRETIX.Sequoia.Service.Common.Session.FensaFen;
-using CYRETIX.Sequoia.Service.Contracts.CcgService.ServiceContracts;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Messages.Invalidation;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Messages.ManageIrregularities;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Messages.RegisteredConsignor;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Messages.Release;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Messages.Transit;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Messages.Validations;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Service.Holding;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Service.Holding.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Service.IncomingOfficeService.OperationContracts;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Service.IncomingOfficeService.OperationContracts.Release;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Service.ManageIrregularities.DataContracts;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Service.RegisteredConsignor;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.Ccg.Store;
-using CYRETIX.Sequoia.Common.Domain.Entities.Ebc;
-using CYRETIX.Sequoia.Common.Domain.Entities.Ebc.Store;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Query;
-using CYRETIX.Sequoia.Server.Client.CcgService;
-using CYRETIX.Sequoia.Server.Client.EbcService;
-using CYRETIX.Sequoia.Server.Client.EchService;
-using CYRETIX.Sequoia.Server.Client.EsadService;
 using CYRETIX.Sequoia.Server.Client.NctsService;
 using CYRETIX.Sequoia.Service.Common.Extensions;
-using CYRETIX.Sequoia.Legacy.Contracts.EchService.EchServiceSettings;
 
-using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response.Messages;
-using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response.Ccg;
-using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response.Ncts;
 using Microsoft.Practices.Unity;
-using IoC = CYRETIX.Sequoia.Api.Common.IoC.Container;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 
 using CYRETIX.Common.Logging;
-using MessageType = CYRETIX.Sequoia.Common.Domain.Enum.MessageType;
-using CYRETIX.Sequoia.Api.Services.Requests.Resolution.Ccg;
-using CYRETIX.Sequoia.Api.Services.Requests.Resolution.Import;
-using CYRETIX.Sequoia.Client.Service.Contracts.Messaging;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Service.Contracts.EbcService.ServiceContracts;
 
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions;
-using CYRETIX.Sequoia.Common.Domain.Extensions;
-using CYRETIX.Sequoia.Service.Contracts.NctsService.ServiceContracts.Messages.BusinessTasks;
 using System.Threading;
-using EmptyContainerSettingLookup = CYRETIX.Sequoia.Common.Domain.Entities.Lookup.IEmptyContainerSettingLookup;
-using PersistenceController = CYRETIX.Sequoia.Common.Domain.Persistence.PersistenceController;
-using CYRETIX.Common.ExceptionManagement;
 
-using CYRETIX.Sequoia.Api.Services.Requests.Tir;
 
 #endregion Directives
 
@@ -107,7 +51,7 @@ namespace CYRETIX.Sequoia.Api.Services
 		{
 			try
 			{
-				if (deserializedTransitStatusFromXml.ItemElementName == CYRETIX.Sequoia.Api.Common.Domain.NctsTransitStatusItemChoiceType.LocalReferenceNumber)
+				if (deserializedTransitStatusFromXml.ItemElementName == CYRETIX.Sequoia.Api.Common.Domain.NctsTransitStatusItemChoiceType.localReferenceNumber)
 				{
 					// If a local reference number is sent in the XML
 					// pass it to the nctsServiceClient to get the status for that LRN
@@ -251,7 +195,7 @@ namespace CYRETIX.Sequoia.Api.Services
 
 			if (createdMovement != null)
 			{
-				createdMovement.MovementType = NctsMovementType.Import;
+				createdMovement.MovementType = NctsMovementType.Declaration;
 			}
 
 			return createdMovement;

@@ -156,7 +156,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.BarCodeLabel
         {
             var promptResult = m_MessageBoxService.PromptDelete("barcode label");
 
-            if (promptResult == PromptSaveResult.No)
+            if (promptResult == PromptDeleteResult.No)
             {
                 return;
             }
@@ -251,15 +251,15 @@ namespace CYRETIX.Sequoia.Client.Transportation.BarCodeLabel
             var context = new ValidationContext
             {
                 ValidationLevel = ValidationLevel.Error,
-                ValidationMode = ValidationMode.Default,
-                ValidationType = ValidationType.New
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var results = m_ViewObject.Validate(context, View).Select(x => new FailedValidationResult
             {
                 ErrorMessage = x.ErrorMessage,
                 RuleName = x.RuleName,
-                ErrorType = FailedValidationType.BarcodeLabelValidation
+                ErrorType = FailedValidationType.Error
             }).ToList();
 
             return m_ValidationDialogService.CheckAndNotify(results);

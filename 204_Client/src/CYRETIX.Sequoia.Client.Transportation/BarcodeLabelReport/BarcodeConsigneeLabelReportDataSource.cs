@@ -1,6 +1,5 @@
 using System.Drawing;
 using CYRETIX.Sequoia.Client.Infrastructure;
-using CYRETIX.Sequoia.BusinessObjectModel.Aspects.Projections;
 
 namespace CYRETIX.Sequoia.Client.Transportation.BarcodeLabelReport
 {

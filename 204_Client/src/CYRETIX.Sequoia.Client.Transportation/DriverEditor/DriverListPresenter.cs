@@ -87,7 +87,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
             m_ListPresenter.AddContextMenuItem("Open", null, 20, OpenItemCommand);
             m_ListPresenter.AddContextMenuItem("Delete", null, 30, DeleteItemCommand);
 
-            View.SetListView(m_ListPresenter.View);
+            View.SetListView((System.Windows.Forms.Control)m_ListPresenter.View);
 
             RefreshData();
         }
@@ -115,11 +115,11 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
         private void CreateCommands(IStaticDataPrivilegeProvider privilegeProvider, IDelegateCommandFactory commandFactory)
         {
             NewItemCommand = commandFactory.CreateDelegateCommand<object>(NewItemCommandHandler,
-                         privilegeProvider.GetPrivilegeActionKey<IDriverDetailSummary>(StaticDataCommandActionNames.NewItem));
+                         privilegeProvider.GetPrivilegeActionKey<IDriverDetailSummary>(StaticDataCommandActionNames.New));
             OpenItemCommand = commandFactory.CreateDelegateCommand<object>(OpenItemCommandHandler,
-                           privilegeProvider.GetPrivilegeActionKey<IDriverDetailSummary>(StaticDataCommandActionNames.OpenItem));
+                           privilegeProvider.GetPrivilegeActionKey<IDriverDetailSummary>(StaticDataCommandActionNames.Open));
             DeleteItemCommand = commandFactory.CreateDelegateCommand<object>(DeleteItemCommandHandler,
-                         privilegeProvider.GetPrivilegeActionKey<IDriverDetailSummary>(StaticDataCommandActionNames.DeleteItem));
+                         privilegeProvider.GetPrivilegeActionKey<IDriverDetailSummary>(StaticDataCommandActionNames.Delete));
             RetryCommand = commandFactory.CreateDelegateCommand<object>(RetryCommandHandler);
             DoubleClickCommand = commandFactory.CreateDelegateCommand<System.Collections.Generic.List<IDriverDetailSummary>>(DoubleClickCommandHandler);
         }
@@ -217,7 +217,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
                             m_ErrorView.ErrorCode = "790000";
                             m_ErrorView.RetryCommand = RetryCommand;
                             m_ErrorView.ErrorMessage = ex.Message;
-                            View.SetListView(m_ErrorView);
+                            View.SetListView((System.Windows.Forms.Control)m_ErrorView);
                         }
                     });
 

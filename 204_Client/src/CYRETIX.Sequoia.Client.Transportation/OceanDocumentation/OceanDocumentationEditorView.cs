@@ -200,7 +200,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.OceanDocumentation
         {
             if (!this.chkCovered.Checked && !this.chkNotCovered.Checked)
             {
-                this.m_ViewObject.CargoInsurance = CargoInsuranceType.UnSelected;
+                this.m_ViewObject.CargoInsurance = CargoInsuranceType.NotSet;
                 return;
             }
 

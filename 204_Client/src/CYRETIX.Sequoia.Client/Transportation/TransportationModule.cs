@@ -14,7 +14,6 @@ using CYRETIX.Sequoia.Client.Transportation.Csd;
 using CYRETIX.Sequoia.Client.Transportation.CollectionNoteTask;
 using CYRETIX.Sequoia.Client.Transportation.DeliveryNoteTask;
 using CYRETIX.Sequoia.Client.Transportation.GridBuilders;
-using CYRETIX.Sequoia.Common.Domain.Entities.Transportation.Csd;
 using CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.Devforce.Job;

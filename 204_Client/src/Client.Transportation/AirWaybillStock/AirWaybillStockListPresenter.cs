@@ -101,10 +101,10 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillStock
 
 		private void CreateCommands(IStaticDataPrivilegeProvider privilegeProvider, IDelegateCommandFactory commandFactory)
 		{
-			NewItemCommand = commandFactory.CreateDelegateCommand(NewItemCommandHandler, privilegeProvider.GetPrivilegeActionKey<IAirWaybillStockListItem>(StaticDataCommandActionNames.New));
-			DeleteItemCommand = commandFactory.CreateDelegateCommand(DeleteItemCommandHandler, privilegeProvider.GetPrivilegeActionKey<IAirWaybillStockListItem>(StaticDataCommandActionNames.Delete));
-			RetryCommand = commandFactory.CreateDelegateCommand(RetryCommandHandler);
-			StopCommand = commandFactory.CreateDelegateCommand(StopCommandHandler);
+			NewItemCommand = commandFactory.CreateDelegateCommand<object>(NewItemCommandHandler, privilegeProvider.GetPrivilegeActionKey<IAirWaybillStockListItem>(StaticDataCommandActionNames.New));
+			DeleteItemCommand = commandFactory.CreateDelegateCommand<object>(DeleteItemCommandHandler, privilegeProvider.GetPrivilegeActionKey<IAirWaybillStockListItem>(StaticDataCommandActionNames.Delete));
+			RetryCommand = commandFactory.CreateDelegateCommand<object>(RetryCommandHandler);
+			StopCommand = commandFactory.CreateDelegateCommand<object>(StopCommandHandler);
 		}
 
 		private void StopCommandHandler(object obj)

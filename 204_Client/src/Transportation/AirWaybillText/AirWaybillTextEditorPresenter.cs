@@ -175,9 +175,9 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillText
 
 			var coreErrors = m_ViewObject.Validate(new ValidationContext
 			{
-				ValidationLevel = ValidationLevel.Save,
-				ValidationMode = ValidationMode.None,
-				ValidationType = ValidationType.Field
+				ValidationLevel = ValidationLevel.Error,
+				ValidationMode = ValidationMode.UpToSpecifiedLevel,
+				ValidationType = ValidationType.Commit
 			}, m_View);
 
 			foreach (var coreError in coreErrors.Select(x => x.ErrorMessage).ToList())
@@ -193,7 +193,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillText
 			IAirWaybillText result;
 			try
 			{
-				result = m_TransportationServiceClient.SaveAirWaybillText(m_ViewObject.WrappedEntity);
+				result = m_TransportationServiceClient.SaveAirWaybillText((CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill.IAirWaybillText)m_ViewObject.WrappedEntity);
 			}
 			catch (FaultException<InvalidAirWaybillTextNameFault> ex)
 			{
@@ -234,7 +234,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillText
 
 		private void ShowErrors(IEnumerable<string> errors)
 		{
-			m_ValidationDialogService.CheckAndNotify(errors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.RuleBroken }));
+			m_ValidationDialogService.CheckAndNotify(errors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Error }));
 		}
 
 		public void HostClosing(ref bool cancel)

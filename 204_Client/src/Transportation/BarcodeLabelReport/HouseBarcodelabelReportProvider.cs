@@ -14,10 +14,10 @@ namespace CYRETIX.Sequoia.Client.Transportation.BarcodeLabelReport
                     case BarcodeLabelType.Consignee:
                         return new ZebraBarcodeConsigneeLabelReport();
 
-                    case BarcodeLabelType.HouseOnly:
+                    case BarcodeLabelType.HawbBarcoded:
                         return new ZebraBarcodeHouseLabelReport();
 
-                    case BarcodeLabelType.MasterAndHouse:
+                    case BarcodeLabelType.MawbAndHawbCombinedBarcoded:
                         return new ZebraBarcodeMasterAndHouseLabelReport();
 
                     default:
@@ -31,10 +31,10 @@ namespace CYRETIX.Sequoia.Client.Transportation.BarcodeLabelReport
                     case BarcodeLabelType.Consignee:
                         return new BarcodeConsigneeLabelReport();
 
-                    case BarcodeLabelType.HouseOnly:
+                    case BarcodeLabelType.HawbBarcoded:
                         return new BarcodeHouseLabelReport();
 
-                    case BarcodeLabelType.MasterAndHouse:
+                    case BarcodeLabelType.MawbAndHawbCombinedBarcoded:
                         return new BarcodeMasterAndHouseLabelReport();
 
                     default:

@@ -92,7 +92,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.DeliveryNoteTask
         {
             var option = m_MessageBoxService.PromptDelete(m_ViewObject.Reference);
 
-            if (option == MessageDialogResult.No)
+            if (option == PromptDeleteResult.No)
             {
                 return;
             }
@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.DeliveryNoteTask
             catch (Exception ex)
             {
                 Logger.Error(x => x.Message("An unexpected error occurred while trying to delete the Delivery note.").Exception(ex));
-                m_MessageBoxService.Alert(Properties.Resources.DeleteDeliveryNoteFailedCaption, Properties.Resources.DeleteDeliveryNoteFailedMessage, Properties.Resources.DeleteDeliveryNoteFailedInstruction, DialogIcon.Stop);
+                m_MessageBoxService.Alert(Properties.Resources.DeleteDeliveryNoteFailedCaption, Properties.Resources.DeleteDeliveryNoteFailedMessage, Properties.Resources.DeleteDeliveryNoteFailedInstruction, DialogIcon.Error);
             }
         }
         void PrintDeliveryNoteCommandHandler(object obj)
@@ -148,7 +148,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.DeliveryNoteTask
             try
             {
                 var option = m_MessageBoxService.PromptDelete("delivery note task");
-                if(option == MessageDialogResult.No)
+                if(option == PromptDeleteResult.No)
                 {
                     return;
                 }

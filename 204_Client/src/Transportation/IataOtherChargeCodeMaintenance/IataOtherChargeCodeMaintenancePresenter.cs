@@ -8,7 +8,6 @@ using CYRETIX.Sequoia.Client.Interface.Enums;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Client.Interface.Views.IataOtherChargeCodeMaintenance;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Client.Transportation.Events;
 using CYRETIX.Sequoia.Client.Transportation.Properties;
@@ -190,8 +189,8 @@ namespace CYRETIX.Sequoia.Client.Transportation.IataOtherChargeCodeMaintenance
         {
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.ValidateForSave,
-                ValidationMode = ValidationMode.ShortCircuit
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel
             };
 
             var failureResults = m_ViewObject.IataOtherChargeCodeMaintenance.Validate(context).Select(x => new FailedValidationResult { ErrorMessage = x.ErrorMessage, RuleName = x.RuleName, ErrorType=FailedValidationType.Error }).ToList();

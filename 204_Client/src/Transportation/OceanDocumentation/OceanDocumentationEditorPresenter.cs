@@ -155,7 +155,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.OceanDocumentation
 
 		private string GetFormattedDimensionsText()
 		{
-			return m_DimensionsFormatter.GetFormattedDimensionText(m_ViewObject.WrappedEntity.Parent);
+			return m_DimensionsFormatter.GetFormattedDimensionText((CYRETIX.Sequoia.Common.Domain.Events.IEntityIdentifier)m_ViewObject.WrappedEntity.Parent);
 		}
 
 		#region View Management
@@ -201,10 +201,10 @@ namespace CYRETIX.Sequoia.Client.Transportation.OceanDocumentation
 
 			switch (m_OceanDocumentType)
 			{
-				case OceanDocumentType.HouseShipment:
+				case OceanDocumentType.ShipmentHouse:
 					reportOptions = OceanDocumentReportOptions.HouseShipment;
 					break;
-				case OceanDocumentType.MasterShipment:
+				case OceanDocumentType.ShipmentMaster:
 					reportOptions = OceanDocumentReportOptions.MasterShipment;
 					break;
 				default:
@@ -288,10 +288,10 @@ namespace CYRETIX.Sequoia.Client.Transportation.OceanDocumentation
 		{
 			switch (m_OceanDocumentType)
 			{
-				case OceanDocumentType.HouseShipment:
+				case OceanDocumentType.ShipmentHouse:
 					args.Result = TransportationServiceClient.GetShipmentHouseOceanDocument(m_ParentEntityIdentifier);
 					break;
-				case OceanDocumentType.MasterShipment:
+				case OceanDocumentType.ShipmentMaster:
 					args.Result = TransportationServiceClient.GetShipmentMasterOceanDocument(m_ParentEntityIdentifier);
 					break;
 				case OceanDocumentType.Consolidation:
@@ -458,9 +458,9 @@ namespace CYRETIX.Sequoia.Client.Transportation.OceanDocumentation
 		{
 			var context = new ValidationContext
 			{
-				ValidationLevel = ValidationLevel.Entity,
-				ValidationMode = ValidationMode.OnSubmit,
-				ValidationType = ValidationType.SanityCheck
+				ValidationLevel = ValidationLevel.Error,
+				ValidationMode = ValidationMode.UpToSpecifiedLevel,
+				ValidationType = ValidationType.Commit
 			};
 
 			List<FailedValidationResult> theErrors = m_ViewObject.Validate(context, View)
@@ -468,7 +468,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.OceanDocumentation
 																 {
 																	 ErrorMessage = x.ErrorMessage,
 																	 RuleName = x.RuleName,
-																	 ErrorType = FailedValidationType.OtherContact
+																	 ErrorType = FailedValidationType.Error
 																 }).ToList();
 
 			return m_ValidationDialogService.CheckAndNotify(theErrors);

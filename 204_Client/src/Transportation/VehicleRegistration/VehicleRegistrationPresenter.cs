@@ -173,9 +173,9 @@ namespace CYRETIX.Sequoia.Client.Transportation.VehicleRegistration
         {
             var validationContext = new ValidationContext()
                 {
-                    ValidationLevel = ValidationLevel.Save,
-                    ValidationMode = ValidationMode.Never,
-                    ValidationType = ValidationType.Save
+                    ValidationLevel = ValidationLevel.Error,
+                    ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                    ValidationType = ValidationType.Commit
                 };
 
            var validationErrors = m_ViewObject.Validate(validationContext, m_View);
@@ -200,7 +200,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.VehicleRegistration
 
             var promptDeleteResult = m_MessageBoxService.PromptDelete(m_ViewObject.Registration);
 
-            if (promptDeleteResult == PromptDeleteResult.Cancel) return;
+            if (promptDeleteResult == PromptDeleteResult.DontDelete) return;
 
             var vehicleRegistrationIdentifer = m_DomainEntitiesProvider.GetEntityIdentifierFromSequoiaEntity(m_ViewObject.WrappedEntity);
 
@@ -223,7 +223,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.VehicleRegistration
 
                 switch (result)
                 {
-                    case PromptSaveResult.Ignore:
+                    case PromptSaveResult.DontSave:
                         return true;
                     case PromptSaveResult.Save:
                         return !DoSave();

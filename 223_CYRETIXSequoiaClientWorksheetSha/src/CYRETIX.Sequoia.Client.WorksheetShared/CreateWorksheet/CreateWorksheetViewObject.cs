@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.CreateWorksheet
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Resources.ImportWorksheetViewObjectValidateReferenceMissingReference,
-                    ErrorType = FailedValidationType.Server,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "ValidateReferenceMissingReference"
                 };
             }
@@ -85,7 +85,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.CreateWorksheet
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Resources.ImportWorksheetViewObjectValidateReferenceLength,
-                    ErrorType = FailedValidationType.Server,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "ValidateReferenceInvalidReference"
                 };
             }
@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.CreateWorksheet
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Resources.ImportWorksheetViewObjectValidateCustomerInvalidCustomer,
-                    ErrorType = FailedValidationType.Server,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "ValidateCustomerInvalidCustomer"
                 };
             }

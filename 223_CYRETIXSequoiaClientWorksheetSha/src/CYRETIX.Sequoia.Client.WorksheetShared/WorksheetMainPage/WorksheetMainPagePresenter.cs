@@ -221,7 +221,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.WorksheetMainPage
 
     private void DoDeleteWorksheets(IList<WorksheetListViewObject> worksheetsToDelete)
     {
-      if (MessageBoxService.PromptDelete(@"these worksheets") != DialogResult.Yes)
+      if (MessageBoxService.PromptDelete(@"these worksheets") != PromptDeleteResult.Yes)
       {
         return;
       }
@@ -262,7 +262,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.WorksheetMainPage
           {
             new FailedValidationResult
               {
-                ErrorType = CYRETIX.Sequoia.Common.Validation.FailedValidationType.DeletionFailed,
+                ErrorType = CYRETIX.Sequoia.Common.Validation.FailedValidationType.Error,
                 ErrorMessage = "Worksheet cannot be deleted as it is linked to one or more Declarations."
               }
           };

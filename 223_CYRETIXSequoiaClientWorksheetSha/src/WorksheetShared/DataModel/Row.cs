@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.UnboundLookup;
+using CYRETIX.Sequoia.Common.AopPatterns.Aspects;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;

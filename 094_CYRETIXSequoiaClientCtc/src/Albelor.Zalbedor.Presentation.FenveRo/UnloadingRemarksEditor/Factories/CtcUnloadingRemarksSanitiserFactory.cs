@@ -9,8 +9,5 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.Factories
         void Sanitise(ViewObjects.CtcUnloadingRemarksViewObject viewObjectToSanitise);
     }
 
-    public interface ICtcUnloadingRemarksSanitiserFactory
-    {
-        IList<ICtcUnloadingRemarksSanitiser> GetUnloadingRemarksSanitisers();
-    }
+    // ICtcUnloadingRemarksSanitiserFactory: built from src/client/CYRETIX.Sequoia.Client.Ctc/CtcSanitisation/CtcUnloadingRemarksSanitiserFactory.cs
 }

@@ -18,6 +18,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using Microsoft.Practices.Unity;
+using ICtcMessageSummary = CYRETIX.Sequoia.Common.Domain.Entities.Ctc.ICtcMessageSummary;
 
 namespace CYRETIX.Sequoia.Client.Ctc.CtcControls.MessageLogViewerEditor
 {
@@ -66,7 +67,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.CtcControls.MessageLogViewerEditor
 
         private void AddStatusActionOverrideValues(ISequoiaEntityLookupService lookupService)
         {
-            var ctcStatusLookups = lookupService.Lookup(typeof(ICtcStatusLookup), new SequoiaQuery())
+            var ctcStatusLookups = lookupService.Lookup(typeof(ICtcStatusLookup), new SequoiaQuery(string.Empty))
                                         .Cast<ICtcStatusLookup>()
                                         .ToList();
             PopulateStatusActionOverrideDictionary(ctcStatusLookups);

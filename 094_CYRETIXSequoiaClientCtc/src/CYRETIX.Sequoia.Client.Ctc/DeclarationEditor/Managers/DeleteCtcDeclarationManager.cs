@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Contracts;
-using CYRETIX.Sequoia.Client.Ctc.Items.Contracts;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Ctc.Validation;
 using CYRETIX.Sequoia.Server.Client;
@@ -215,7 +214,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Managers
                         new FailedValidationResult
                         {
                             ErrorMessage = validationError,
-                            ErrorType = FailedValidationType.TransitDeclaration
+                            ErrorType = FailedValidationType.Error
                         }).Cast<IFailedValidationResult>().ToList();
 
 
@@ -243,7 +242,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Managers
                         new FailedValidationResult
                         {
                             ErrorMessage = validationResult,
-                            ErrorType = FailedValidationType.TransitDeclaration
+                            ErrorType = FailedValidationType.Error
                         }).Cast<IFailedValidationResult>().ToList();
 
             m_ValidationDialogService.CheckAndNotify(failedValidationResults, string.Format("Cannot {0} NCTS declaration", actionCausedError));

@@ -8,18 +8,14 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.Contracts;
 using CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.ViewObjects;
-using CYRETIX.Sequoia.Composite.WinForms.Commands.BindingCommandAdapters;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
-using CYRETIX.Sequoia.Controls.WinForms.Common;
 using CYRETIX.Sequoia.Controls.WinForms.CoreControls;
 using CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView;
-using CYRETIX.Sequoia.Controls.WinForms.Helpers;
 using CYRETIX.Sequoia.Controls.WinForms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors;
-using FormDisplayManager = CYRETIX.Sequoia.Controls.WinForms.FormDisplayManager;
 
 #endregion
 
@@ -70,7 +66,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.Items
 
         #region Controls
 
-        private IContainer components;
+        // components: built from src/Sequoia/Ctc/UnloadingRemarksEditor/Items/CtcConsignmentItemView.Designer.cs
         private Bar barMain;
         private DataNavigator navHouseConsignmentNavigator;
         private TextboxCore txtHouseNumber;

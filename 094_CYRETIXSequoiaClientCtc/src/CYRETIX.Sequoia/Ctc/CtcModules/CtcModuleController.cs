@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Security;
-using CYRETIX.Common.Configuration;
-using CYRETIX.Common.Diagnostics;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Winforms;
 using CYRETIX.Common.Xml;
@@ -47,16 +45,12 @@ using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Validation;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Composite.Presentation.Regions;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
 using Newtonsoft.Json;
 using System.ServiceModel;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CTC.DeclarationReplicator;
 using CYRETIX.Sequoia.Client.Interface.Events;
-using CYRETIX.Sequoia.Client.Interface.ViewObjects;
-using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.ArrivalTemplate;
-using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.DeclarationTemplate;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using CYRETIX.Sequoia.Controls.WinForms; 
@@ -271,7 +265,7 @@ namespace CYRETIX.Sequoia.Client.Ctc
                                                                           Resources.CancelCtGuaranteeReportMessageBoxDetailedQuestion,
                                                                           false);
 
-                if (messageBoxResult == DialogResult.Yes)
+                if (messageBoxResult == PromptQuestionResult.Yes)
                 {
                     var serviceClientFactory = m_UnityContainer.Resolve<IServiceClientFactory>();
                     var ctcServiceClient = serviceClientFactory.GetServiceClient<ICtcServiceClient>();
@@ -285,7 +279,7 @@ namespace CYRETIX.Sequoia.Client.Ctc
                                                 .Select(validationResult => new FailedValidationResult
                                                 {
                                                     ErrorMessage = validationResult,
-                                                    ErrorType = FailedValidationType.Violation
+                                                    ErrorType = FailedValidationType.Error
                                                 })
                                                 .Cast<IFailedValidationResult>()
                                                 .ToList();
@@ -345,7 +339,7 @@ namespace CYRETIX.Sequoia.Client.Ctc
             var popupMessage = string.Format("Low number of Transit Fallback serial numbers available for Business Continuity Authorisation Number: {0}",
                                              arguments.Content);
 
-            m_ToastNotificationService.PopupToast("Alert", popupMessage, Resources.Warning);
+            m_ToastNotificationService.PopupToast("Alert", popupMessage, Resources.Warning, null, null, null);
         }
         private void CtcUnloadingRemarksStatusUpdatedEventHandler(object sender, MessageReceivedEventArgs e)
         {
@@ -864,7 +858,7 @@ namespace CYRETIX.Sequoia.Client.Ctc
         }
         private void CtGuaranteeReportCommandHandler(object obj)
         {
-            if (!m_AuthorisationService.IsAuthorised("action://ncts/produceCtGuaranteeReport")) { return; }
+            if (!m_AuthorisationService.IsAuthorised("action://ncts/produceCtGuaranteeReport", null)) { return; }
 
             var regionManager = m_UnityContainer.Resolve<IRegionManager>();
             var region = regionManager.Regions["region://childForms"];

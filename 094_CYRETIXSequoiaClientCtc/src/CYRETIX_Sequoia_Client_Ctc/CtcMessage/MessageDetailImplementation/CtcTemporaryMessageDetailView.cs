@@ -5,6 +5,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Arrival;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
+using ICtcMessageSummary = CYRETIX.Sequoia.Common.Domain.Entities.Ctc.ICtcMessageSummary;
 
 namespace CYRETIX.Sequoia.Client.Ctc.CtcMessage.MessageDetailImplementation
 {

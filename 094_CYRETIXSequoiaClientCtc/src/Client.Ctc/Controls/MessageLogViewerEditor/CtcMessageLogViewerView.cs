@@ -1,7 +1,6 @@
 using System.Linq;
 using CYRETIX.Sequoia.Client.Ctc.CtcMessage;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
-using CYRETIX.Sequoia.Client.Interface.Interfaces.Presenters;
 using DevExpress.XtraTab;
 using Microsoft.Practices.Unity;
 using System;

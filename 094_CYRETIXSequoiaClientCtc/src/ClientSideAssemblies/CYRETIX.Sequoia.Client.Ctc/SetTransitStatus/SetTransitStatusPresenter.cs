@@ -127,7 +127,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.SetTransitStatus
                 failedValidationResults.Add(new FailedValidationResult
                                                 {
                                                     ErrorMessage = "Status is mandatory.",
-                                                    ErrorType = FailedValidationType.FormatError
+                                                    ErrorType = FailedValidationType.Error
                                                 });
             }
 
@@ -136,7 +136,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.SetTransitStatus
                 failedValidationResults.Add(new FailedValidationResult
                                                 {
                                                     ErrorMessage = "Details are mandatory.",
-                                                    ErrorType = FailedValidationType.FormatError
+                                                    ErrorType = FailedValidationType.Error
                                                 });
             }
             // ReSharper restore CoVariantArrayConversion

@@ -65,7 +65,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TemplateManagers
                 // ReSharper disable CoVariantArrayConversion
                 m_ValidationDialogService.CheckAndNotify(faultEx.Detail.ValidationErrors.
                     Select(x => new FailedValidationResult { ErrorMessage = x,
-                        ErrorType = FailedValidationType.FormatError }).ToList(),
+                        ErrorType = FailedValidationType.Error }).ToList(),
                     "Cannot save declaration template");
                 // ReSharper restore CoVariantArrayConversion
 
@@ -88,16 +88,16 @@ namespace CYRETIX.Sequoia.Client.Ctc.TemplateManagers
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Complete,
-                ValidationMode = ValidationMode.Validate,
-                ValidationType = ValidationType.ClientSide
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             List<FailedValidationResult> validationErrors = objectToValidate.Validate(validationContext)
                 .Select(x => new FailedValidationResult
                 {
                     ErrorMessage = x.ErrorMessage, RuleName = x.RuleName,
-                    ErrorType = FailedValidationType.FormatError
+                    ErrorType = FailedValidationType.Error
                 }).ToList();
 
             return !validationErrors.Any() || m_ValidationDialogService.CheckAndNotify(validationErrors, 

@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Arrival;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.UnloadingRemarks;
 using CYRETIX.Sequoia.Client.Ctc.ArrivalEditor.ViewObjects;
-using CYRETIX.Sequoia.Client.Ctc.ArrivalEditor.ViewObjects.Implementations;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Factories.ViewObjectPopulators;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Factories.ViewObjectPopulators.Implementations;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.ViewObjects;
@@ -19,12 +18,9 @@ using CYRETIX.Sequoia.Client.Infrastructure.Lists.ExpandableItemListController;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Ctc.ArrivalEditor.ViewObjectPopulators;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Client.Ctc.ArrivalEditor.ViewObjectPopulators.Implementations;
-using CYRETIX.Sequoia.Client.Service.Services;
 using CYRETIX.Sequoia.Composite.WinForms;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using CYRETIX.Sequoia.Client.Ctc.Properties;
-using CYRETIX.Sequoia.Client.Ctc.Search;
 
 
 namespace CYRETIX.Sequoia.Client.Ctc

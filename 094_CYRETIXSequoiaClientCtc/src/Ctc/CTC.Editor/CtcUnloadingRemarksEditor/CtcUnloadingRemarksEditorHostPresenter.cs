@@ -354,7 +354,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor
                     new FailedValidationResult
                     {
                         ErrorMessage = validationError,
-                        ErrorType = FailedValidationType.CtcUnloadingRemarksError
+                        ErrorType = FailedValidationType.Error
                     }).Cast<IFailedValidationResult>().ToList();
 
                 m_ValidationDialogService.CheckAndNotify(failedValidationResults, "Cannot send NCTS unloading remarks");
@@ -443,7 +443,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor
             {
                 if (!m_ViewObject.Conform.Value)
                 {
-                    if (m_AuthorisationService.IsAuthorised("action://ncts/unloadingRemarks/send/unsatisfactory"))
+                    if (m_AuthorisationService.IsAuthorised("action://ncts/unloadingRemarks/send/unsatisfactory", null))
                     {
                         return true;
                     }
@@ -535,16 +535,16 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor
         {
             return new ValidationContext
             {
-                ValidationLevel = ValidationLevel.UnloadingRemarksDeclarationRules,
-                ValidationMode = ValidationMode.Default,
-                ValidationType = ValidationType.Full
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
         }
 
         private bool ValidateInput()
         {
             var failedValidationResults = m_ViewObject.WrappedEntity.Validate(SetUnloadingRemarksValidationContext())
-                .Select(validationError => new FailedValidationResult { ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.CtcUnloadingRemarksError })
+                .Select(validationError => new FailedValidationResult { ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.Error })
                 .Cast<IFailedValidationResult>().ToList();
 
             if (failedValidationResults.Any())
@@ -563,7 +563,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor
                 new FailedValidationResult
                 {
                     ErrorMessage = validationResult,
-                    ErrorType = FailedValidationType.CtcUnloadingRemarksError
+                    ErrorType = FailedValidationType.Error
                 })
                 .Cast<IFailedValidationResult>().ToList();
 

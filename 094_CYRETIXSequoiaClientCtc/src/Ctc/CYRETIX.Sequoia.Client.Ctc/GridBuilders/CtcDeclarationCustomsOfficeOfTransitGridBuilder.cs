@@ -1,7 +1,6 @@
 using CYRETIX.Sequoia.Client.Ctc.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Common.Domain.CtcDomain;
-using CommonResources = CYRETIX.Sequoia.Common.Domain.Properties.Resources;
 
 
 namespace CYRETIX.Sequoia.Client.Ctc.GridBuilders

@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.GridBuilders
         {
             GridViewAdapter.AddColumn(
                 Resources.PreviousDocumentTypeColumnCaption, "Type", 40)
-                .DefaultPosition()
+                .DefaultPosition(0)
                 .DefaultVisible(true)
                 .Mask(CYRETIXMaskType.Regex, @"^[A-Z0-9]{4}$")
                 .CreateColumn();

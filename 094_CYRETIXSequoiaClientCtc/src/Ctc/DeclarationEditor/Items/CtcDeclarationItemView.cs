@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogic;
 using DevExpress.XtraEditors.Mask;
 
 namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Items

@@ -134,7 +134,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.Items
             }
 
             newUnloadingRemarksItem.DeclarationGoodsItemNumber = currentHouse.Items.Count + 1;
-            m_ViewObject.AddNewHouseItem(newUnloadingRemarksItem);
+            m_ViewObject.AddNewHouseItem(newUnloadingRemarksItem, null);
         }
 
         private void RemoveHouseItemCommandHandler(CtcUnloadingRemarksHouseConsignmentItemViewObject houseConsignmentItem)
@@ -152,7 +152,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.Items
             }
 
             var answer = m_MessageBoxService.PromptDelete("this house consignment item");
-            if (answer == DialogResponse.No)
+            if (answer == PromptDeleteResult.No)
             {
                 return;
             }

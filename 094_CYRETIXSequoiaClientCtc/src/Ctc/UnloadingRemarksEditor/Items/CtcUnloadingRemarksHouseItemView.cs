@@ -43,14 +43,6 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.Items
             m_HouseConsignmentsItemGridShown = false;
         }
 
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
+        // Dispose: built from src/Sequoia/Ctc/UnloadingRemarksEditor/Items/CtcConsignmentItemView.Designer.cs
     }
 }

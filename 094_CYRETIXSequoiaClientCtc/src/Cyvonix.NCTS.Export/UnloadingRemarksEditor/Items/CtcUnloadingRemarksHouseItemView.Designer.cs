@@ -5,23 +5,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.Items
 {
     public partial class CtcUnloadingRemarksHouseItemView : UserControl, ICtcUnloadingRemarksHouseItemView
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
+        // components, Dispose: built from src/Sequoia/Ctc/UnloadingRemarksEditor/Items/CtcConsignmentItemView.Designer.cs
 
         /// <summary>
         ///     Validates the controls of the view.

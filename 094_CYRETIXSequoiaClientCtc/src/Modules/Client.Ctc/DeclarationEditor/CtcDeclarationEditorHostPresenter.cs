@@ -30,7 +30,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
-using CYRETIX.Sequoia.Common.Domain.Entities.Security;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
@@ -47,7 +46,6 @@ using CYRETIX.Sequoia.Service.Contracts.CtcBuilderService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Declaration;
-using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Enums;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Mapping.Ncts5;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Mapping.Ncts5.Declaration;
 using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.ServiceContracts;
@@ -55,6 +53,7 @@ using CYRETIX.Sequoia.ValidationRulesEngine.Repository;
 using CYRETIX.Sequoia.ValidationRulesEngine.Validate;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
+using ValidationContext = CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.ValidationContext;
 using IFluentLoggingExceptionDetail = CYRETIX.Common.Logging.IFluentLoggingExceptionDetail;
 
 namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor
@@ -335,7 +334,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor
             var validationResults = ex.Detail.ValidationErrors.Select(validationError => new FailedValidationResult
                                                                                          {
                                                                                              ErrorMessage = validationError,
-                                                                                             ErrorType = FailedValidationType.CtcValidationFailure
+                                                                                             ErrorType = FailedValidationType.Error
                                                                                          }).Cast<IFailedValidationResult>().ToList();
             m_ValidationDialogService.CheckAndNotify(validationResults, Resources.CtcBuildDeclarationValidationFaultCaption, Resources.CtcBuildDeclarationValidationFaultMessage);
 
@@ -538,7 +537,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor
         private void ViewMessagesCommandHandler(object obj)
         {
             m_CtcMessageLogViewerPresenter = m_UnityContainer.Resolve<ICtcMessageLogViewerPresenter>();
-            m_CtcMessageLogViewerPresenter.ShowMessages(messages: m_ViewObject.WrappedEntity.MessagesSummary, wrappedEntity: m_ViewObject.WrappedEntity);
+            m_CtcMessageLogViewerPresenter.ShowMessages(m_ViewObject.WrappedEntity.MessagesSummary?.Cast<CYRETIX.Sequoia.Common.Domain.Entities.Ctc.ICtcMessageSummary>().ToList(), m_ViewObject.WrappedEntity);
             View.SetMessageView(m_CtcMessageLogViewerPresenter.View);
         }
 
@@ -577,7 +576,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor
         private void ShowErrorsCommandHandler(object handlerArgs)
         {
             Logger.Debug(x => x.Message("About to invoke the Show Error Dialog Manager for CTC declaration matching Trader Reference: [{0}]", m_ViewObject.TraderReference));
-            m_ShowErrorDialogManager.ShowMostRecentErrors(m_ViewObject.WrappedEntity.MessagesSummary, m_ViewObject.TraderReference, CtcEntityTypeEnum.Departure);
+            m_ShowErrorDialogManager.ShowMostRecentErrors(m_ViewObject.WrappedEntity.MessagesSummary?.Cast<CYRETIX.Sequoia.Common.Domain.Entities.Ctc.ICtcMessageSummary>().ToList(), m_ViewObject.TraderReference, CtcEntityTypeEnum.Departure);
         }
 
         private void CopyDeclarationCommandHandler(object obj)
@@ -670,7 +669,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor
                 var validationResults = ex.Detail.ValidationErrors.Select(validationError => new FailedValidationResult
                 {
                     ErrorMessage = validationError,
-                    ErrorType = FailedValidationType.CtcValidationFailure
+                    ErrorType = FailedValidationType.Error
                 }).Cast<IFailedValidationResult>().ToList();
                 m_ValidationDialogService.CheckAndNotify(validationResults);
             }
@@ -679,7 +678,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor
                 var validationResults = ex.Detail.ValidationErrors.Select(validationError => new FailedValidationResult
                 {
                     ErrorMessage = validationError,
-                    ErrorType = FailedValidationType.CtcValidationFailure
+                    ErrorType = FailedValidationType.Error
                 }).Cast<IFailedValidationResult>().ToList();
                 m_ValidationDialogService.CheckAndNotify(validationResults);
             }
@@ -839,22 +838,22 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor
         private static ValidationContext SetDeclarationValidationContext()
         {
             var context = new ValidationContext();
-            context.ValidationLevel = ValidationLevel.Rule;
-            context.ValidationMode = ValidationMode.DeepDataLoad;
-            context.ValidationType = ValidationType.CtcDeclaration;
+            context.ValidationLevel = ValidationLevel.Error;
+            context.ValidationMode = ValidationMode.UpToSpecifiedLevel;
+            context.ValidationType = ValidationType.Commit;
             return context;
         }
 
         private bool ValidateInput()
         {
-            var result = m_ViewObject.WrappedEntity.Validate(SetDeclarationValidationContext()).Select(validationError => new FailedValidationResult { ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.CtcValidationFailure }).Cast<IFailedValidationResult>().ToList();
+            var result = m_ViewObject.WrappedEntity.Validate(SetDeclarationValidationContext()).Select(validationError => new FailedValidationResult { ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.Error }).Cast<IFailedValidationResult>().ToList();
             return result.Any() == false || m_ValidationDialogService.CheckAndNotify(result);
         }
 
         private void DisplayValidationErrors(FaultException<CtcDeclarationValidationFault> ex, string actionCausedError)
         {
             var validationResults =
-                ex.Detail.ValidationErrors.Select(validationResult => new FailedValidationResult { ErrorMessage = validationResult, ErrorType = FailedValidationType.CtcValidationFailure }).Cast<IFailedValidationResult>().ToList();
+                ex.Detail.ValidationErrors.Select(validationResult => new FailedValidationResult { ErrorMessage = validationResult, ErrorType = FailedValidationType.Error }).Cast<IFailedValidationResult>().ToList();
 
             m_ValidationDialogService.CheckAndNotify(validationResults, $"Cannot {actionCausedError} NCTS declaration");
         }

@@ -10,19 +10,19 @@ namespace CYRETIX.Sequoia.Client.Ctc.GridBuilders
             GridViewAdapter
                 .AddColumn(Resources.CtcArrivalTemplateFindGridBuilderTypeColumnCaption, "Type", 70)
                 .DefaultPosition(100)
-                .DefaultVisible()
+                .DefaultVisible(true)
                 .CreateColumn();
 
             GridViewAdapter
                 .AddColumn(Resources.CtcArrivalTemplateFindGridBuilderNameColumnCaption, "Name", 150)
                 .DefaultPosition(200)
-                .DefaultVisible()
+                .DefaultVisible(true)
                 .CreateColumn();
 
             GridViewAdapter
                 .AddColumn(Resources.CtcArrivalTemplateFindGridBuilderDescriptionColumnCaption, "Description", 250)
                 .DefaultPosition(300)
-                .DefaultVisible()
+                .DefaultVisible(true)
                 .CreateColumn();
         }
 

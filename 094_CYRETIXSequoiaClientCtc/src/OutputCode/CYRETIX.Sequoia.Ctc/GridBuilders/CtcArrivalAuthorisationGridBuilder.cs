@@ -7,8 +7,8 @@ namespace CYRETIX.Sequoia.Client.Ctc.GridBuilders
     {
         protected override void ConfigureColumns()
         {
-            GridViewAdapter.AddColumn(Resources.CtcArrivalAuthorisationTypeColumnNameCaption, "Type", 80).DefaultPosition(0).DefaultVisible().Mask(CYRETIXMaskType.RegEx, @"^[A-Z0-9]{1,4}$").CreateColumn();
-            GridViewAdapter.AddColumn(Resources.CtcArrivalAuthorisationReferenceNumberColumnNameCaption, "ReferenceNumber", 200).DefaultPosition(100).DefaultVisible().Mask(CYRETIXMaskType.RegEx, @"^[A-Za-z0-9 \.,\-\(\)/'\+:=\?\{\}\[\]!£\$@|~^_#&%\*;<>\\]{1,35}$").CreateColumn();
+            GridViewAdapter.AddColumn(Resources.CtcArrivalAuthorisationTypeColumnNameCaption, "Type", 80).DefaultPosition(0).DefaultVisible(true).Mask(CYRETIXMaskType.RegEx, @"^[A-Z0-9]{1,4}$").CreateColumn();
+            GridViewAdapter.AddColumn(Resources.CtcArrivalAuthorisationReferenceNumberColumnNameCaption, "ReferenceNumber", 200).DefaultPosition(100).DefaultVisible(true).Mask(CYRETIXMaskType.RegEx, @"^[A-Za-z0-9 \.,\-\(\)/'\+:=\?\{\}\[\]!£\$@|~^_#&%\*;<>\\]{1,35}$").CreateColumn();
         }
 
         protected override void ConfigureGridSettings()

@@ -10,10 +10,8 @@ namespace CYRETIX.Sequoia.Client.Erts.QuanebexInventoryFindPage
     using CYRETIX.Sequoia.Client.Erts.ConsignmentsPage;
     using CYRETIX.Sequoia.Client.Erts.Properties;
     using CYRETIX.Sequoia.Client.Erts.ServiceFacades;
-    using CYRETIX.Sequoia.Client.Erts.WorkflowSteps;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
     using CYRETIX.Sequoia.Client.Infrastructure.Events;
-    using CYRETIX.Sequoia.Client.Infrastructure.SearchFilter;
     using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
     using CYRETIX.Sequoia.Client.Infrastructure.StatusbarControls;
     using CYRETIX.Sequoia.Client.Interface.Services;

@@ -6,7 +6,6 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Client.Interface.Views.Shipment;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using FensaFen.Persistence;
 using Microsoft.Practices.Composite.Events;

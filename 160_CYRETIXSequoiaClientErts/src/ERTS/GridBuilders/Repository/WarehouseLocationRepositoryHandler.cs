@@ -1,5 +1,6 @@
 namespace CYRETIX.Sequoia.Client.Erts.GridBuilders.Repository
 {
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
   #region Using Directives
 
   using System;

@@ -5,7 +5,6 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services.ProfileManager;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Query;

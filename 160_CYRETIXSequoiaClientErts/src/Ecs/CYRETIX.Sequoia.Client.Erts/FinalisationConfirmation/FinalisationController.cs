@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.Client.Erts.FinalisationConfirmation
                         validationError => new FailedValidationResult
                             {
                                 ErrorMessage = validationError,
-                                ErrorType = FailedValidationType.ErtsExecutionError,
+                                ErrorType = FailedValidationType.Error,
                             })
                     .Cast<IFailedValidationResult>()
                     .ToList();
@@ -100,7 +100,7 @@ namespace CYRETIX.Sequoia.Client.Erts.FinalisationConfirmation
                     {
                         errors.Add(new FailedValidationResult
                         {
-                            ErrorType = FailedValidationType.ErtsExecutionError,
+                            ErrorType = FailedValidationType.Error,
                             ErrorMessage = string.Format(unfinaliseWithParentFinalisedError, GetInventoryIdentifier(ertsInventory)),
                             RuleName = "CannotUnfinaliseWhenParentIsFinalisedRuleName",
                         });
@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.Client.Erts.FinalisationConfirmation
                 {
                     errors.Add(new FailedValidationResult
                     {
-                        ErrorType = FailedValidationType.ErtsExecutionError,
+                        ErrorType = FailedValidationType.Error,
                         ErrorMessage = string.Format(finaliseWithUnfinalisedSubordinateError, GetInventoryIdentifier(ertsInventory)),
                         RuleName = "CannotFinaliseWithUnfinalisedSubordinatesRuleName"
                     });

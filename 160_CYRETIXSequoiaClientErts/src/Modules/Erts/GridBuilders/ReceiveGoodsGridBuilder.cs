@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.Client.Erts.GridBuilders
                 .DefaultPosition(0)
                 .DefaultVisible(true)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[0-9]{1,4}$")
+                .Mask(CYRETIXMaskType.RegEx, "^[0-9]{1,4}$")
                 .Summary(DevExpress.Data.SummaryItemType.Sum)
                 .CreateColumn();
 
@@ -53,7 +53,7 @@ namespace CYRETIX.Sequoia.Client.Erts.GridBuilders
                 .DefaultPosition(20)
                 .DefaultVisible(true)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[A-Z0-9 \\.,\\-\\(\\)\"/'\\+:=\\?!&%\\*;<>\\{\\}\\[\\]_\\^#~@£\\\\$]{1,50}$")
+                .Mask(CYRETIXMaskType.RegEx, "^[A-Z0-9 \\.,\\-\\(\\)\"/'\\+:=\\?!&%\\*;<>\\{\\}\\[\\]_\\^#~@£\\\\$]{1,50}$")
                 .CreateColumn();
         }
 

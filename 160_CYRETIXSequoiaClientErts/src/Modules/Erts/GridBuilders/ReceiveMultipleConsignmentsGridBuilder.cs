@@ -21,19 +21,19 @@ namespace CYRETIX.Sequoia.Client.Erts.GridBuilders
             GridViewAdapter.AddColumn(Resources.ConsignmentMasterAirWaybillCaption, errReceiptPropDesc.ErtsInventory.AirWaybillMasterFull.Name, 100)
                 .DefaultPosition(0)
                 .DefaultVisible(true)
-                .Mask(CYRETIXMaskType.RegularExpression, "^([A-Za-z]{3}|[0-9]{3})-[0-9]{8}$")
+                .Mask(CYRETIXMaskType.RegEx, "^([A-Za-z]{3}|[0-9]{3})-[0-9]{8}$")
                 .CreateColumn();
 
             GridViewAdapter.AddColumn(Resources.ConsignmentHouseAirWaybillCaption, errReceiptPropDesc.ErtsInventory.AirWaybillHouse.Name, 80)
                 .DefaultPosition(10)
                 .DefaultVisible(true)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[A-Za-z0-9]{8}$")
+                .Mask(CYRETIXMaskType.RegEx, "^[A-Za-z0-9]{8}$")
                 .CreateColumn();
 
             GridViewAdapter.AddColumn(Resources.ConsignmentSplitCaption, errReceiptPropDesc.ErtsInventory.AirWaybillSplitReference.Name, 50)
                 .DefaultPosition(20)
                 .DefaultVisible(true)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[0-9]{2}$")
+                .Mask(CYRETIXMaskType.RegEx, "^[0-9]{2}$")
                 .CreateColumn();
 
             GridViewAdapter.AddColumn(Resources.CustomsStatusCaption, errReceiptPropDesc.ErtsInventory.CustomsSummaryText.Name, 120)
@@ -69,7 +69,7 @@ namespace CYRETIX.Sequoia.Client.Erts.GridBuilders
             GridViewAdapter.AddColumn(Resources.WarehouseLocationReferenceCaption, errReceiptPropDesc.WarehouseLocationReference.Name, 180)
                 .DefaultPosition(85)
                 .DefaultVisible(true)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[A-Z0-9 \\.,\\-\\(\\)\"/'\\+:=\\?!&%\\*;<>\\{\\}\\[\\]_\\^#~@£\\\\$]{1,50}$")
+                .Mask(CYRETIXMaskType.RegEx, "^[A-Z0-9 \\.,\\-\\(\\)\"/'\\+:=\\?!&%\\*;<>\\{\\}\\[\\]_\\^#~@£\\\\$]{1,50}$")
                 .CreateColumn();
 
             GridViewAdapter.AddColumn(Resources.GoodsDescriptionCaption, errReceiptPropDesc.ErtsInventory.GoodsDescription.Name, 180)

@@ -286,7 +286,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
             }
 
             PersistenceController.ImportEntities(new List<Entity> { inventory });
-            return PersistenceController.FetchEntities<ErtsInventory>(new PrimaryKeyList { inventory.PrimaryKey }, QueryStrategy.DataSourceOnly)[0];
+            return PersistenceController.FetchEntities<ErtsInventory>(new PrimaryKeyList(inventory.PrimaryKey), QueryStrategy.DataSourceOnly)[0];
         }
 
         private ErtsInventory DeleteErtsInventoryRecord(ErtsInventory ertsInventory)
@@ -448,10 +448,10 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
 
             switch (deleteScope)
             {
-                case DeleteSplits.SplitOnly:
+                case DeleteSplits.Current:
                     DeleteCurrentSplit(inventory, false);
                     break;
-                case DeleteSplits.AllSplits:
+                case DeleteSplits.All:
                     DeleteAllSplits(inventory);
                     break;
                 default:
@@ -478,7 +478,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
             }
             else if (result == DeleteAllButton && CheckSplitsNotAssociatedToJobCosting(businessObject))
             {
-                businessObject.DeleteSplit(DeleteSplits.AllSplits);
+                businessObject.DeleteSplit(DeleteSplits.All);
             }
         }
 
@@ -546,7 +546,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
 
         private void DeleteCurrentSplit(ErtsInventory businessObject, bool bypassPrompt)
         {
-            var deletePrompt = PromptDeleteResult.No;
+            var deletePrompt = PromptDeleteResult.DontDelete;
 
             if (!bypassPrompt)
             {
@@ -555,7 +555,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
 
             if (bypassPrompt || deletePrompt == PromptDeleteResult.Yes)
             {
-                businessObject.DeleteSplit(DeleteSplits.SplitOnly);
+                businessObject.DeleteSplit(DeleteSplits.Current);
             }
         }
     }

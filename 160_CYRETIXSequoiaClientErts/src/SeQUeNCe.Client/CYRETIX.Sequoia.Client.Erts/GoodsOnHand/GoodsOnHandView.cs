@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.Client.Erts.Properties;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
-using CYRETIX.Sequoia.Controls.WinForms.Presenters;
 using System.Windows.Forms;
 
 namespace CYRETIX.Sequoia.Client.Erts.GoodsOnHand
@@ -39,10 +38,10 @@ namespace CYRETIX.Sequoia.Client.Erts.GoodsOnHand
 
         private void OnPresenterSet()
         {
-            Presenter.PrintGoodsReceivedListCommand.Bind(btnPrint
+            BarItemClickedCommandBinder.Bind(Presenter.PrintGoodsReceivedListCommand, btnPrint
                             , b => Presenter.DisplayRecords);
 
-            Presenter.PreviewGoodsReceivedListCommand.Bind(btnPreview
+            BarItemClickedCommandBinder.Bind(Presenter.PreviewGoodsReceivedListCommand, btnPreview
             , b => Presenter.DisplayRecords);
         }
     }

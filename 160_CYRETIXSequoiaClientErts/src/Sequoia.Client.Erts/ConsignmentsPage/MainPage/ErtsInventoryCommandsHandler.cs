@@ -5,7 +5,6 @@ using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using FensaFen.Common.EntityModel;
 using FensaFen.Persistence;
-using FensaFen.UI.WinForms.Forms;
 using Microsoft.Practices.Composite.Events;
 using System.Collections.Generic;
 using System.Linq;

@@ -447,7 +447,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveGoods
                 return;
             }
 
-            if (MessageBoxService.PromptDelete(Resources.DeleteGoodsInRecord) == MessageBoxResult.No)
+            if (MessageBoxService.PromptDelete(Resources.DeleteGoodsInRecord) == PromptDeleteResult.DontDelete)
             {
                 return;
             }
@@ -518,9 +518,9 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveGoods
                     cancel = true;
                     break;
 
-                case PromptSaveResult.SaveChanges:
+                case PromptSaveResult.Save:
                     var authorisation = Container.SafeResolve<IAuthorisationService>();
-                    if (authorisation != null && authorisation.IsAuthorised(ReceiveCommand.ActionUri))
+                    if (authorisation != null && authorisation.IsAuthorised(ReceiveCommand.ActionUri, null))
                     {
                         cancel = !ValidateAndSave();
                     }
@@ -530,7 +530,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveGoods
                     }
                     break;
 
-                case PromptSaveResult.DiscardChanges:
+                case PromptSaveResult.DontSave:
                     cancel = false;
                     break;
             }

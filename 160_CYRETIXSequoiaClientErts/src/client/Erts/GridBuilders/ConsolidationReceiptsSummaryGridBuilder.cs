@@ -61,7 +61,7 @@ namespace CYRETIX.Sequoia.Client.Erts.GridBuilders
                     Utilities.GetMemberName((IReceiptSummaryDataRow x) => x.ReceivedOn),
                     120)
                 .DefaultPosition(60)
-                .Mask(CYRETIXMaskType.Standard, "g")
+                .Mask(CYRETIXMaskType.Numeric, "g")
                 .ReadOnly(true)
                 .CreateColumn();
             GridViewAdapter.AddColumn(

@@ -10,7 +10,6 @@ using CYRETIX.Common;
 
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.BusinessObjectModel.Security;
 using CYRETIX.Sequoia.Client.Erts.Constants;
 using CYRETIX.Sequoia.Client.Erts.GridBuilders;
 using CYRETIX.Sequoia.Client.Erts.Properties;
@@ -339,7 +338,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveTo
                     }
 
                     break;
-                case PromptSaveResult.Discard:
+                case PromptSaveResult.DontSave:
                     cancel = false;
                     break;
             }

@@ -23,6 +23,7 @@ using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.Client.Erts.ReleaseNoteSummary
 {
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
     /// <summary>
     /// Summary of release notes
     /// </summary>
@@ -194,7 +195,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReleaseNoteSummary
 
             foreach (ReleaseNoteSummaryDataRow dataRow in DisplayRecords)
             {
-                var queryPK = new PrimaryKeyList {dataRow.ErtsReleaseNote.PrimaryKey};
+                var queryPK = new PrimaryKeyList(dataRow.ErtsReleaseNote.PrimaryKey);
                 PersistenceController.FetchEntities<ErtsReleaseNote>(queryPK, QueryStrategy.DataSourceOnly);
             }
         }

@@ -5,7 +5,6 @@ using System.Linq;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
-using CYRETIX.Sequoia.Api.Contracts.DataContracts.Value;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Validation;
 using S = CYRETIX.Sequoia.Api.Properties;
@@ -13,7 +12,6 @@ using CYRETIX.Sequoia.Service.Common.Services;
 using CYRETIX.Sequoia.Service.Common.Session.FensaFen;
 using Microsoft.Practices.Unity;
 using ErrorResponse = CYRETIX.Sequoia.Api.Contracts.DataContracts.Response.ErrorResponse;
-using WarningResponse = CYRETIX.Sequoia.Api.Contracts.DataContracts.Response.WarningResponse;
 
 namespace CYRETIX.Sequoia.Api.Services.Requests
 {
@@ -115,7 +113,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
                 return;
             }
 
-            IFailedValidationResult[] failedValidationResults = businessObject.ValidateThis(FailedValidationType.Validation | FailedValidationType.SyntaxCheck).ToArray();
+            IFailedValidationResult[] failedValidationResults = businessObject.ValidateThis(FailedValidationType.Error | FailedValidationType.Exception).ToArray();
             if (failedValidationResults.Length > 0)
             {
                 foreach (IFailedValidationResult failedValidationResult in failedValidationResults)

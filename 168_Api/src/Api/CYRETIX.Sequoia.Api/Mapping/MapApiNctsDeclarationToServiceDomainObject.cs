@@ -6,7 +6,6 @@ using CYRETIX.Sequoia.Api.Common.Domain;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
-using CYRETIX.Sequoia.Common.Domain.Entities.Package;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using System.Reflection;
@@ -30,8 +29,8 @@ namespace CYRETIX.Sequoia.Api.Mapping
 
             #region Map Properties
 
-            serviceDomainNctsDeclaration.Consignor = GetNctsParty(apiNctsDeclaration.consignor, NctsPartyType.ConsignorDeclaration);
-            serviceDomainNctsDeclaration.Consignee = GetNctsParty(apiNctsDeclaration.consignee, NctsPartyType.ConsigneeDeclaration);
+            serviceDomainNctsDeclaration.Consignor = GetNctsParty(apiNctsDeclaration.consignor, NctsPartyType.Consignor);
+            serviceDomainNctsDeclaration.Consignee = GetNctsParty(apiNctsDeclaration.consignee, NctsPartyType.Consignee);
             serviceDomainNctsDeclaration.Principal = GetNctsParty(apiNctsDeclaration.principal, NctsPartyType.Principal);
 
             if (apiNctsDeclaration.controlDateLimitSpecified)
@@ -102,9 +101,9 @@ namespace CYRETIX.Sequoia.Api.Mapping
             serviceDomainNctsDeclaration.PlaceOfUnloading = apiNctsDeclaration.placeOfUnloading;
             serviceDomainNctsDeclaration.AuthorisedConsignee = apiNctsDeclaration.authorisedConsigneeEori;
 
-            serviceDomainNctsDeclaration.SecurityConsignor = GetNctsParty(apiNctsDeclaration.securityConsignor, NctsPartyType.ConsignorSecurity);
-            serviceDomainNctsDeclaration.SecurityConsignee = GetNctsParty(apiNctsDeclaration.securityConsignee, NctsPartyType.ConsigneeSecurity);
-            serviceDomainNctsDeclaration.SecurityCarrier = GetNctsParty(apiNctsDeclaration.securityCarrier, NctsPartyType.CarrierSecurity);
+            serviceDomainNctsDeclaration.SecurityConsignor = GetNctsParty(apiNctsDeclaration.securityConsignor, NctsPartyType.SecurityConsignor);
+            serviceDomainNctsDeclaration.SecurityConsignee = GetNctsParty(apiNctsDeclaration.securityConsignee, NctsPartyType.SecurityConsignee);
+            serviceDomainNctsDeclaration.SecurityCarrier = GetNctsParty(apiNctsDeclaration.securityCarrier, NctsPartyType.SecurityCarrier);
             serviceDomainNctsDeclaration.RoutingCountries = GetNctsRoutingRoutingCountries(apiNctsDeclaration.routingCountries);
             serviceDomainNctsDeclaration.ExternalReferences = (IList<string>)apiNctsDeclaration.externalReferences;
 

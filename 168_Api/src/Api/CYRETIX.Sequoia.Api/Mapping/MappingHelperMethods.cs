@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using CYRETIX.Common;
+using CYRETIX.Sequoia.BusinessObjectModel;
 
 namespace CYRETIX.Sequoia.Api.Mapping
 {

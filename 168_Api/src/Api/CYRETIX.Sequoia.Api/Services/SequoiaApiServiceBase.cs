@@ -19,6 +19,7 @@ using CYRETIX.Sequoia.Service.Contracts.WorksheetService.DataContracts;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
 using Microsoft.Practices.Unity;
 using Response=CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
+using LookUpRequest = CYRETIX.Sequoia.Api.Contracts.DataContracts.Request.LookUpRequest;
 namespace CYRETIX.Sequoia.Api.Services
 {
     /// A WCF service consisting of methods to manage Xml SequoiaXmlReports

@@ -5,9 +5,10 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
     using System.Linq;
     using System.Xml.Linq;
     using BusinessObjectModel;
-    using Common.Domain.Factories;
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
+    using Common = CYRETIX.Sequoia.Common;
+    using CYRETIX.Sequoia.Common.Domain.Factories;
     using Properties;
-    using Common.Validation;
     using FensaFen.Persistence;
     using Microsoft.Practices.Unity;
     using Server.Client.JobCostingService;

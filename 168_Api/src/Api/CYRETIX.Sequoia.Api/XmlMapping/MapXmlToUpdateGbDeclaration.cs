@@ -4,6 +4,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
     using System.Linq;
     using System.Xml.Linq;
     using BusinessObjectModel;
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
     using Properties;
     using FensaFen.Persistence;
     using Microsoft.Practices.Unity;

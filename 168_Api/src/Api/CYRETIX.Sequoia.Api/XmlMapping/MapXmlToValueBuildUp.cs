@@ -3,6 +3,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
     using System.Collections.Generic;
     using System.Xml.Linq;
     using BusinessObjectModel;
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
     /// <summary>
     /// Maps an xml '&lt;Vbu&gt;' section of a declaration message onto a ValueBuildup within the long hand valuation

@@ -5,6 +5,7 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Api.Common.Domain.Ens;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Api.Services;
+using IXmlDocumentValidator = CYRETIX.Sequoia.Api.Services.IXmlDocumentValidator;
 using CYRETIX.Sequoia.Common.Domain.Events;
 
 namespace CYRETIX.Sequoia.Api.Publication

@@ -4,6 +4,7 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Api.Common.Domain.Ens;
 using CYRETIX.Sequoia.Api.Services;
+using IXmlDocumentValidator = CYRETIX.Sequoia.Api.Services.IXmlDocumentValidator;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;

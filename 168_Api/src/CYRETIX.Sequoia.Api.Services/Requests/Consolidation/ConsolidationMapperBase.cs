@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CYRETIX.Sequoia.Api.Autofac;
 using CYRETIX.Sequoia.Api.Common;
 using CYRETIX.Sequoia.Api.Common.Domain;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
@@ -8,6 +7,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Server.Client;
+using Microsoft.Practices.Unity;
 using Constants = CYRETIX.Sequoia.Api.Common.Constants;
 using IUnityContainer = Microsoft.Practices.Unity.IUnityContainer;
 
@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Consolidation
             {
                 return null;
             }
-            var location = unLocation.portType == PortType.iata ?
+            var location = unLocation.portType == PortType.IATA ?
                 m_LookupService.GetSingleLookup<IUnLocationLookup>(String.Format("IataPortCode = '{0}'", EscapeQueryValue(unLocation.portCode))) :
                 m_LookupService.GetSingleLookup<IUnLocationLookup>(String.Format("Code = '{0}'", EscapeQueryValue(unLocation.portCode)));
 

@@ -9,7 +9,6 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
 
     using CYRETIX.Common;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Common.Validation;
     using CYRETIX.Sequoia.Api.Common.Domain;
     using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
     using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
@@ -28,7 +27,6 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
     using ILoggingService = CYRETIX.Common.Logging.ILoggingService;
 
     using CYRETIX.Sequoia.Server.Client.WorksheetService;
-    using CYRETIX.Sequoia.Service.Contracts.WorksheetService.DataContracts.Faults;
     using CYRETIX.Sequoia.Common;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;

@@ -3,7 +3,6 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
     using System.Reflection;
 
     using CYRETIX.Common.Logging;
-    using CYRETIX.Sequoia.Common.AopPatterns.ExceptionHandling;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
     using FensaFen.Persistence.Rdb;

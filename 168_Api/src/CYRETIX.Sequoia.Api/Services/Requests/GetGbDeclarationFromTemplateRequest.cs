@@ -4,7 +4,6 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
     using System.Xml.Linq;
 
     using CYRETIX.Common.Logging;
-    using CYRETIX.Sequoia.Common.AopPatterns.ExceptionHandling;
     using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
     using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
     using CYRETIX.Sequoia.BusinessObjectModel;

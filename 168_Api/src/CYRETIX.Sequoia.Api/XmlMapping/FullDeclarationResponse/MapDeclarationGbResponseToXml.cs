@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
 using CYRETIX.Sequoia.Api.Common.Domain;
-using CYRETIX.Sequoia.Api.Common.Domain.Interfaces;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using declarationGbIdentityType = CYRETIX.Sequoia.Api.Common.Domain.declarationGbIdentityType;
 

@@ -1,9 +1,9 @@
 using CYRETIX.Sequoia.Api.Properties;
 using CYRETIX.Sequoia.BusinessObjectModel;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using FensaFen.Persistence;
 using CYRETIXCon = CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Validation;
-using CYRETIX.Sequoia.Common.Domain.DataProviderContracts;
 using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Unity;
 using System;

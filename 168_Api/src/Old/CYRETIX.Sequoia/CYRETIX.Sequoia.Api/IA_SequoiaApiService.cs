@@ -6,46 +6,17 @@ using System.ServiceModel;
 using System.Xml.Schema;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.ExceptionManagement;
-using CYRETIX.Common.ReflectionUtilities;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Service.Common;
-using CYRETIX.Sequoia.Service.Common.ServiceContracts;
-using CYRETIX.Sequoia.Server.Lookup.ObjectPool;
-using CYRETIX.Sequoia.Service.Common.Security;
 using CYRETIX.Sequoia.Service.Contracts;
-using CYRETIX.Sequoia.Common.Errors;
 using CYRETIX.Sequoia.Common.Lookup;
-using CYRETIX.Sequoia.Common.UserRoles;
-using CYRETIX.Sequoia.Service.Entities;
-using CYRETIX.Sequoia.Common.InterchangeEdi;
-using CYRETIX.Sequoia.Common.Domain.Enterprise;
-using EDIServices;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Api.Services.Requests;
-using CYRETIX.Sequoia.Api.Services.Requests.CDS;
 using CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration;
-using CYRETIX.Sequoia.Api.Services.Requests.CustomsConsolidation;
-using CYRETIX.Sequoia.Api.Services.Requests.ControlConsignment;
-using CYRETIX.Sequoia.Api.Services.Requests.Controls;
-using CYRETIX.Sequoia.Api.Services.Requests.CT;
 using CYRETIX.Sequoia.Api.Services.Requests.Ctc;
-using CYRETIX.Sequoia.Api.Services.Requests.ICS2;
-using CYRETIX.Sequoia.Api.Services.Requests.InterchangeControl;
-using CYRETIX.Sequoia.Api.Services.Requests.ImportControl;
-using CYRETIX.Sequoia.Api.Services.Requests.NCTS;
-using CYRETIX.Sequoia.Api.Services.Requests.SummaryDeclaration;
-using CYRETIX.Sequoia.Api.Services.Requests.SystemMaintenance;
-using CYRETIX.Sequoia.Api.Services.Requests.UK;
-using CYRETIX.Sequoia.Api.Services.Presenters;
-using CYRETIX.Sequoia.Api.Services.SoapHeaders;
 using CYRETIX.Sequoia.Api.Contracts;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
-using CYRETIX.Sequoia.Api.Contracts.Routing;
-using CYRETIX.Sequoia.Common.ApiEvents;
-using CYRETIX.Sequoia.Common.Ics2.Validation;
-using CYRETIX.Sequoia.Api.Services.Requests.Replies;
 
 namespace CYRETIX.Sequoia.Api.Services
 {
@@ -71,17 +42,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// </summary>
         public SequoiaApiResponse CreateIcs2EnsDeclaration(CreateRequest createRequest)
         {
-            try
-            {
-                var strategy = new CreateIcs2EnsDeclarationFromXmlRequest(InjectionContainer);
-
-                return strategy.SaveRecord(createRequest, GetCallingUserId(createRequest.ImpersonationContextId));
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Create ICS2 ENS Declaration", MessageType = "CreateICS2EnsDeclaration", SubMessageType = SequoiaDocumentTypes.EnsDeclaration_Ics2 };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, createRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return CreateIcs2EnsDeclarationFromXml(createRequest); // CreateIcs2EnsDeclaration: built from src/Api/Services/SequoiaApiServiceBase.2.cs
         }
 
         /// <summary>
@@ -89,17 +50,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// </summary>
         public SequoiaApiResponse GetIcs2EnsDeclaration(GetSpecificRecordRequest getRequest)
         {
-            try
-            {
-                var strategy = new GetIcs2EnsDeclarationFromXmlRequest(InjectionContainer);
-
-                return strategy.GetRecord(getRequest, GetCallingUserId(getRequest.ImpersonationContextId));
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Get ICS2 ENS Declaration", MessageType = "GetICS2EnsDeclaration", SubMessageType = SequoiaDocumentTypes.EnsDeclaration_Ics2 };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, string.Empty, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return GetIcs2EnsDeclarationFromXml(getRequest); // GetIcs2EnsDeclaration: built from src/Api/Services/SequoiaApiServiceBase.2.cs
         }
 
         /// <summary>
@@ -107,17 +58,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// </summary>
         public SequoiaApiResponse SendIcs2EnsDeclaration(SendRequest sendRequest)
         {
-            try
-            {
-                var strategy = new SendIcs2EnsDeclarationFromXmlRequest(InjectionContainer);
-
-                return strategy.SendDeclaration(sendRequest, GetCallingUserId(sendRequest.ImpersonationContextId));
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Send ICS2 ENS Declaration", MessageType = "SendICS2EnsDeclaration", SubMessageType = SequoiaDocumentTypes.EnsDeclaration_Ics2 };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, sendRequest.TransactionId.ToString(), ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return SendIcs2EnsDeclarationFromXml(sendRequest); // SendIcs2EnsDeclaration: built from src/Api/Services/SequoiaApiServiceBase.2.cs
         }
 
         /// <summary>
@@ -125,17 +66,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// </summary>
         public SequoiaApiResponse UpdateIcs2EnsDeclaration(UpdateRequest updateRequest)
         {
-            try
-            {
-                var strategy = new UpdateIcs2EnsDeclarationFromXmlRequest(InjectionContainer);
-
-                return strategy.UpdateRecord(updateRequest, GetCallingUserId( updateRequest.ImpersonationContextId));
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Update ICS2 ENS Declaration", MessageType = "UpdateICS2EnsDeclaration", SubMessageType = SequoiaDocumentTypes.EnsDeclaration_Ics2 };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, updateRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return UpdateIcs2EnsDeclarationFromXml(updateRequest); // UpdateIcs2EnsDeclaration: built from src/Api/Services/SequoiaApiServiceBase.2.cs
         }
 
         #endregion
@@ -171,17 +102,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="createRequest">The create request.</param>
         public SequoiaApiResponse CreateCdsImportFullDeclaration(CreateRequest createRequest)
         {
-            try
-            {
-                var createStrategy = new CreateCdsDeclarationFromXmlRequest(InjectionContainer);
-
-                return createStrategy.CreateCdsDeclaration(createRequest, GetCallingUserId(createRequest.ImpersonationContextId), new ImportFullDeclarationMapper());
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Create Cds Declaration", MessageType = "CreateCdsDeclaration", SubMessageType = SequoiaDocumentTypes.Cds_Declaration };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, createRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return CreateImportFullCdsDeclarationFromXml(createRequest); // CreateCdsImportFullDeclaration: built from src/Api/Services/SequoiaApiServiceBase.2.cs
         }
 
         /// <summary>
@@ -190,17 +111,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="createRequest">The create request.</param>
         public SequoiaApiResponse CreateCdsImportSupplementaryDeclaration(CreateRequest createRequest)
         {
-            try
-            {
-                var createStrategy = new CreateCdsDeclarationFromXmlRequest(InjectionContainer);
-
-                return createStrategy.CreateCdsDeclaration(createRequest, GetCallingUserId(createRequest.ImpersonationContextId), new ImportSupplementaryDeclarationMapper());
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Create Cds Declaration", MessageType = "CreateCdsDeclaration", SubMessageType = SequoiaDocumentTypes.Cds_Declaration };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, createRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return CreateCdsDeclarationFromXml(createRequest); // CreateCdsImportSupplementaryDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         /// <summary>
@@ -209,17 +120,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="createRequest">The create request.</param>
         public SequoiaApiResponse CreateCdsImportSimplifiedDeclaration(CreateRequest createRequest)
         {
-            try
-            {
-                var createStrategy = new CreateCdsDeclarationFromXmlRequest(InjectionContainer);
-
-                return createStrategy.CreateCdsDeclaration(createRequest, GetCallingUserId(createRequest.ImpersonationContextId), new ImportSimplifiedDeclarationMapper());
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Create Cds Declaration", MessageType = "CreateCdsDeclaration", SubMessageType = SequoiaDocumentTypes.Cds_Declaration };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, createRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return CreateCdsFrontierDeclarationFromXml(createRequest); // CreateCdsImportSimplifiedDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         /// <summary>
@@ -228,19 +129,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="createRequest">The create request.</param>
         public SequoiaApiResponse CreateCdsImportClearanceRequestDeclaration(CreateRequest createRequest)
         {
-            try
-            {
-                var createStrategy = new CreateCdsDeclarationFromXmlRequest(InjectionContainer);
-
-                return
-                    createStrategy.CreateCdsDeclaration(createRequest, GetCallingUserId(createRequest.ImpersonationContextId),
-                                                        new ImportClearanceRequestDeclarationMapper());
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Create CDS Declaration", MessageType = "CreateCdsDeclaration", SubMessageType = SequoiaDocumentTypes.Cds_Declaration };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, createRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return CreateCdsClearanceRequestFromXml(createRequest); // CreateCdsImportClearanceRequestDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
        /// <summary>
@@ -271,17 +160,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="createRequest">The create request.</param>
         public SequoiaApiResponse CreateCdsExportDeclaration(CreateRequest createRequest)
         {
-            try
-            {
-                var createStrategy = new CreateCdsDeclarationFromXmlRequest(InjectionContainer);
-
-                return createStrategy.CreateCdsDeclaration(createRequest, GetCallingUserId(createRequest.ImpersonationContextId), new ExportDeclarationMapper());
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Create CDS Declaration", MessageType = "CreateCdsDeclaration", SubMessageType = SequoiaDocumentTypes.Cds_Declaration };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, createRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return CreateCdsDeclarationXBorderFromXml(createRequest); // CreateCdsExportDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         /// <summary>
@@ -290,19 +169,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="createRequest">The create request.</param>
         public SequoiaApiResponse CreateCdsImportC21EidrDeclaration(CreateRequest createRequest)
         {
-            try
-            {
-                var createStrategy = new CreateCdsDeclarationFromXmlRequest(InjectionContainer);
-
-                return
-                    createStrategy.CreateCdsDeclaration(createRequest, GetCallingUserId(createRequest.ImpersonationContextId),
-                                                        new ImportC21EidrDeclarationMapper());
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Create CDS Declaration", MessageType = "CreateCdsDeclaration", SubMessageType = SequoiaDocumentTypes.Cds_Declaration };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, createRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return CreateEidrDeclarationFromXml(createRequest); // CreateCdsImportC21EidrDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
         #endregion
 
@@ -341,17 +208,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="updateRequest">The update request.</param>
         public SequoiaApiResponse UpdateCdsImportFullDeclaration(UpdateRequest updateRequest)
         {
-            try
-            {
-                var createStrategy = new UpdateCdsDeclarationFromXmlRequest(InjectionContainer);
-
-                return createStrategy.UpdateCdsDeclaration(updateRequest, GetCallingUserId( updateRequest.ImpersonationContextId), new ImportFullDeclarationMapper());
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Update Cds Declaration", MessageType = "UpdateCdsDeclaration", SubMessageType = SequoiaDocumentTypes.Cds_Declaration };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, updateRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return UpdateCdsDeclarationFromXml(updateRequest); // UpdateCdsImportFullDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         /// <summary>
@@ -360,17 +217,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="updateRequest">The update request.</param>
         public SequoiaApiResponse UpdateCdsImportSupplementaryDeclaration(UpdateRequest updateRequest)
         {
-            try
-            {
-                var createStrategy = new UpdateCdsDeclarationFromXmlRequest(InjectionContainer);
-
-                return createStrategy.UpdateCdsDeclaration(updateRequest, GetCallingUserId( updateRequest.ImpersonationContextId), new ImportSupplementaryDeclarationMapper());
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Update Cds Declaration", MessageType = "UpdateCdsDeclaration", SubMessageType = SequoiaDocumentTypes.Cds_Declaration };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, updateRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return UpdateCdsSupplementaryDeclarationFromXml(updateRequest); // UpdateCdsImportSupplementaryDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         /// <summary>
@@ -379,17 +226,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="updateRequest">The update request.</param>
         public SequoiaApiResponse UpdateCdsImportSimplifiedDeclaration(UpdateRequest updateRequest)
         {
-            try
-            {
-                var createStrategy = new UpdateCdsDeclarationFromXmlRequest(InjectionContainer);
-
-                return createStrategy.UpdateCdsDeclaration(updateRequest, GetCallingUserId( updateRequest.ImpersonationContextId), new ImportSimplifiedDeclarationMapper());
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Update Cds Declaration", MessageType = "UpdateCdsDeclaration", SubMessageType = SequoiaDocumentTypes.Cds_Declaration };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, updateRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return UpdateCdsFrontierDeclarationFromXml(updateRequest); // UpdateCdsImportSimplifiedDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         /// <summary>
@@ -398,19 +235,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="updateRequest">The update request.</param>
         public SequoiaApiResponse UpdateCdsImportClearanceDeclaration(UpdateRequest updateRequest)
         {
-            try
-            {
-                var createStrategy = new UpdateCdsDeclarationFromXmlRequest(InjectionContainer);
-
-                return
-                    createStrategy.UpdateCdsDeclaration(updateRequest, GetCallingUserId(updateRequest.ImpersonationContextId),
-                                                        new ImportClearanceRequestDeclarationMapper());
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Update Cds Declaration", MessageType = "UpdateCdsDeclaration", SubMessageType = SequoiaDocumentTypes.Cds_Declaration };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, updateRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return UpdateCdsClearanceRequestFromXml(updateRequest); // UpdateCdsImportClearanceDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
 
         /// <summary>
@@ -419,19 +244,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="updateRequest">The update request.</param>
         public SequoiaApiResponse UpdateCdsImportC21EidrDeclaration(UpdateRequest updateRequest)
         {
-            try
-            {
-                var createStrategy = new UpdateCdsDeclarationFromXmlRequest(InjectionContainer);
-
-
-                return createStrategy.UpdateCdsDeclaration(updateRequest, GetCallingUserId(updateRequest.ImpersonationContextId),
-                                                        new ImportC21EidrDeclarationMapper());
-            }
-            catch (Exception ex)
-            {
-                var routeInfo = new RouteInformation { LastRoute = Routes.AnyDeclaration, Name = "Update Cds Declaration", MessageType = "UpdateCdsDeclaration", SubMessageType = SequoiaDocumentTypes.Cds_Declaration };
-                return SequoiaApiServiceExceptionHandling.HandleException(Logger, InjectionContainer, routeInfo, updateRequest.DocumentObjectModel, ex, MethodInfo.GetCurrentMethod().ToString());
-            }
+            return UpdateEidrDeclarationFromXml(updateRequest); // UpdateCdsImportC21EidrDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
         }
         #endregion
     }

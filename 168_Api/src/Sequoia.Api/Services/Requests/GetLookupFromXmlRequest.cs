@@ -8,6 +8,7 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Unity;
+using LookUpRequest = CYRETIX.Sequoia.Api.Common.Domain.LookUpRequest;
 
 namespace CYRETIX.Sequoia.Api.Services.Requests
 {

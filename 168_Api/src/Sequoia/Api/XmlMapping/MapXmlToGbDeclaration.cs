@@ -86,7 +86,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
             }
 
 
-            var validationResults = existingDeclaration.ValidateThis(FailedValidationType.Save).ToArray();
+            var validationResults = existingDeclaration.ValidateThis(FailedValidationType.Error).ToArray();
             if (validationResults.Length > 0)
             {
                 errors.AddRange(validationResults.Select(x => x.ErrorMessage));

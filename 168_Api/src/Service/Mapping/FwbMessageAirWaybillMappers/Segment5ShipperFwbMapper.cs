@@ -1,6 +1,5 @@
 using System.Linq;
 using CYRETIX.Common.Constants;
-using CYRETIX.Common.Constants.CommunicationConstants.AttributeValues;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Api.Common.Domain.Fwb;
 using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;

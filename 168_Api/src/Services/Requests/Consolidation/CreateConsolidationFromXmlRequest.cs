@@ -163,9 +163,9 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Consolidation
             IList<string> validationErrorMessages = new List<string>();
             var validationContext = new ValidationContext
                                         {
-                                            ValidationLevel = ValidationLevel.AllAttributes,
-                                            ValidationMode = ValidationMode.Service,
-                                            ValidationType = ValidationType.IntegrityAndBusinessRule
+                                            ValidationLevel = ValidationLevel.Error,
+                                            ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                            ValidationType = ValidationType.Commit
                                         };
 
             var validationErrors = ((ISequoiaEntity) objectToValidate).Validate(validationContext).ToList();

@@ -16,6 +16,10 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job
         /// <summary>
         /// Specifically for import jobs
         /// </summary>
-        Import
+        Import,
+        // the names the job module's main page passes (written for the build)
+        All = None,
+        Imports = Import,
+        Exports = Export
     }
 }

@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.Client.Transportation.Properties;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
-using CYRETIX.Sequoia.Controls.WinForms.Converters;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using Microsoft.Practices.Unity;

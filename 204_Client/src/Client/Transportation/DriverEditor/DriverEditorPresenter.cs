@@ -14,7 +14,6 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
     using CYRETIX.Sequoia.Client.Infrastructure.Services;
     using CYRETIX.Sequoia.Client.Interface.Enums;
     using CYRETIX.Sequoia.Client.Interface.Events;
-    using CYRETIX.Sequoia.Client.Interface.Extensions;
     using CYRETIX.Sequoia.Client.Interface.Services;
     using CYRETIX.Sequoia.Client.Interface.Views;
     using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
@@ -139,11 +138,11 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
             NewCommand =
                 commandFactory.CreateDelegateCommand<object>(
                     NewCommandHandler,
-                    staticDataPrivilegeProvider.GetPrivilegeActionKey<IDriverDetailSummary>(StaticDataCommandActionNames.Create));
+                    staticDataPrivilegeProvider.GetPrivilegeActionKey<IDriverDetailSummary>(StaticDataCommandActionNames.New));
             SaveCommand =
                 commandFactory.CreateDelegateCommand<object>(
                     SaveCommandHandler,
-                    staticDataPrivilegeProvider.GetPrivilegeActionKey<IDriverDetailSummary>(StaticDataCommandActionNames.Update));
+                    staticDataPrivilegeProvider.GetPrivilegeActionKey<IDriverDetailSummary>(StaticDataCommandActionNames.Save));
             DeleteCommand =
                 commandFactory.CreateDelegateCommand<object>(
                     DeleteCommandHandler,
@@ -403,9 +402,9 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
                 m_ViewObject.Validate(
                     new ValidationContext
                     {
-                        ValidationLevel = ValidationLevel.Mandatory,
-                        ValidationMode = ValidationMode.AllProperties,
-                        ValidationType=ValidationType.Generic
+                        ValidationLevel = ValidationLevel.Error,
+                        ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                        ValidationType=ValidationType.Commit
                     },
                     m_DriverView);
 
@@ -419,8 +418,8 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
 
             IDriverDetail returnedDriver;
             returnedDriver = m_ViewObject.WrappedEntity.Id == Guid.Empty ? 
-                m_TransportationServiceClient.AddDriver(m_ViewObject.WrappedEntity) :
-                m_TransportationServiceClient.UpdateDriver(m_ViewObject.WrappedEntity);
+                m_TransportationServiceClient.AddDriver((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IDriverDetail)m_ViewObject.WrappedEntity) :
+                m_TransportationServiceClient.UpdateDriver((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IDriverDetail)m_ViewObject.WrappedEntity);
             m_ViewObject.WrappedEntity.Id = returnedDriver.Id;
             m_EventAggregator.GetEvent<DriverAddedEvent>().Publish(m_ViewObject.WrappedEntity);
             m_ViewObject.IsDirty = false;
@@ -466,7 +465,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
             // Display any validation errors
             m_ValidationDialogService.CheckAndNotify(
                 errors.Select(
-                    x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Mandatory }));
+                    x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Error }));
         }
 
         private bool CheckForChanges()
@@ -479,7 +478,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
                         return true;
                     case PromptSaveResult.Save:
                         return !m_AuthorisationService.IsAuthorised(SaveCommand.ActionUri, m_ViewObject.WrappedEntity) ? true : !DoSave();
-                    case PromptSaveResult.DoNotSave:
+                    case PromptSaveResult.DontSave:
                         return false;
                 }
             }

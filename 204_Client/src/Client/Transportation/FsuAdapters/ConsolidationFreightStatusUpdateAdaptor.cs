@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Presenters;
-using CYRETIX.Sequoia.Client.Infrastructure.Presenter.Consolidation;
 using CYRETIX.Sequoia.Client.Transportation.FreightStatusUpdate;
 using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
 using CYRETIX.Sequoia.Common.Domain.Factories;

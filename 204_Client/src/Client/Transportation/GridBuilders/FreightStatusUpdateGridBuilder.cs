@@ -3,7 +3,6 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Presenters;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Transportation.FreightStatusUpdate;
 using CYRETIX.Sequoia.Client.Transportation.Properties;
-using CYRETIX.Sequoia.Common.Domain.Entities.Tariff;
 
 namespace CYRETIX.Sequoia.Client.Transportation.GridBuilders
 {

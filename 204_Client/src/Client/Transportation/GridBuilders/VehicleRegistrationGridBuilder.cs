@@ -1,6 +1,5 @@
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
-using CYRETIX.Sequoia.Common.Domain.Entities.Movement;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 
 namespace CYRETIX.Sequoia.Client.Transportation.GridBuilders

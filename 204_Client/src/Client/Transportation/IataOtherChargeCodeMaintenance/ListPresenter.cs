@@ -95,7 +95,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.IataOtherChargeCodeMaintenance
             m_ListPresenter.AddContextMenuItem("New", null, 10f, NewItemCommand);
             m_ListPresenter.AddContextMenuItem("Open", null, 20f, OpenItemCommand);
             m_ListPresenter.AddContextMenuItem("Delete", null, 30f, DeleteItemCommand);
-            View.SetListView(m_ListPresenter.View);
+            View.SetListView((System.Windows.Forms.Control)m_ListPresenter.View);
             RefreshData();
         } 
         #endregion
@@ -192,7 +192,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.IataOtherChargeCodeMaintenance
 
             var backgroundWorkerProvider = new WrappedBackgroundWorkerProvider();
 
-            backgroundWorkerProvider.GetBackgroundWorker(((sender, e) =>
+            var backgroundWorker = backgroundWorkerProvider.GetBackgroundWorker(((sender, e) =>
             {
                 e.Result = m_TransportationServiceClient.GetIataOtherChargeCodeSummaries();
             }), ((sender, e) =>
@@ -219,11 +219,11 @@ namespace CYRETIX.Sequoia.Client.Transportation.IataOtherChargeCodeMaintenance
                     m_ErrorView.RetryCommand = RetryCommand;
                     m_ErrorView.ErrorMessage = exc.Message;
 
-                    View.SetListView(m_ErrorView);
+                    View.SetListView((System.Windows.Forms.Control)m_ErrorView);
                 }
             }));
 
-            backgroundWorkerProvider.RunWorkerAsync();
+            backgroundWorker.RunWorkerAsync();
         }
 
         public void HostClosed()

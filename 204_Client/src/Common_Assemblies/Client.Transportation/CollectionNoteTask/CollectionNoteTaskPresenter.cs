@@ -83,7 +83,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionNoteTask
 
         private void DeleteCollectionNoteCommandHandler(object obj)
         {
-            if (m_MessageBoxService.PromptDelete(m_ViewObject.Reference) == DialogResult.No) return;
+            if (m_MessageBoxService.PromptDelete(m_ViewObject.Reference) == PromptDeleteResult.No) return;
 
             try
             {
@@ -132,7 +132,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionNoteTask
 
             try
             {
-                if (m_MessageBoxService.PromptDelete("collection note task") == DialogResult.No) return;
+                if (m_MessageBoxService.PromptDelete("collection note task") == PromptDeleteResult.No) return;
                 var entityId = m_DomainEntitiesProvider.MakeEntityIdentifier<ICollectionNote>(CollectionNote.CollectionNoteID);
                 m_TransportationService.DeleteCollectionNote(entityId);
             }

@@ -102,7 +102,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillStock
             }
             catch (System.ServiceModel.FaultException<CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts.AirWaybillBatchValidationFault> ex)
             {
-                m_ValidationDialogService.CheckAndNotify(ex.Detail.ValidationErrors.Select(x => new Common.Validation.FailedValidationResult { ErrorMessage = x, ErrorType = Common.Validation.FailedValidationType.ServiceException }).ToList());
+                m_ValidationDialogService.CheckAndNotify(ex.Detail.ValidationErrors.Select(x => new Common.Validation.FailedValidationResult { ErrorMessage = x, ErrorType = Common.Validation.FailedValidationType.Exception }).ToList());
                 return false;
             }
             catch (Exception ex)
@@ -119,16 +119,16 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillStock
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Critical,
-                ValidationMode = ValidationMode.Stateless,
-                ValidationType = ValidationType.DataEntry
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validationResults = airWaybillBatch.Validate(validationContext).ToList();
 
             if (!validationResults.Any()) return true;
 
-            m_ValidationDialogService.CheckAndNotify(validationResults.Select(x => new Common.Validation.FailedValidationResult { ErrorMessage = x.ErrorMessage, ErrorType = Common.Validation.FailedValidationType.ServiceException }));
+            m_ValidationDialogService.CheckAndNotify(validationResults.Select(x => new Common.Validation.FailedValidationResult { ErrorMessage = x.ErrorMessage, ErrorType = Common.Validation.FailedValidationType.Exception }));
             return false;
         }
 
@@ -137,12 +137,12 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillStock
             int firstNumber;
             if (!int.TryParse(airWaybillBatch.FirstAirWaybillNumber, out firstNumber))
             {
-                m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "FirstAirWaybillNumber must be a valid integer", ErrorType = Common.Validation.FailedValidationType.ServiceException } });
+                m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "FirstAirWaybillNumber must be a valid integer", ErrorType = Common.Validation.FailedValidationType.Exception } });
                 return false;
             }
             else if (firstNumber <= 0)
             {
-                m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "FirstAirWaybillNumber must be greater than zero", ErrorType = Common.Validation.FailedValidationType.ServiceException } });
+                m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "FirstAirWaybillNumber must be greater than zero", ErrorType = Common.Validation.FailedValidationType.Exception } });
                 return false;
             }
 
@@ -152,7 +152,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillStock
             {
                 if (airWaybillBatch.NumberOfAirWaybills.Value <= 0)
                 {
-                    m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "NumberOfAirWaybills must be greater than zero", ErrorType = Common.Validation.FailedValidationType.ServiceException } });
+                    m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "NumberOfAirWaybills must be greater than zero", ErrorType = Common.Validation.FailedValidationType.Exception } });
                     return false;
                 }
                 lastNumber = firstNumber + airWaybillBatch.NumberOfAirWaybills.Value - 1;
@@ -163,20 +163,20 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillStock
 
                 if (lastNumber <= 0)
                 {
-                    m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "LastAirWaybillNumber must be greater than zero", ErrorType = Common.Validation.FailedValidationType.ServiceException } });
+                    m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "LastAirWaybillNumber must be greater than zero", ErrorType = Common.Validation.FailedValidationType.Exception } });
                     return false;
                 }
 
                 if (lastNumber < firstNumber)
                 {
-                    m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "LastAirWaybillNumber must be greater than FirstAirWaybillNumber", ErrorType = Common.Validation.FailedValidationType.ServiceException } });
+                    m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "LastAirWaybillNumber must be greater than FirstAirWaybillNumber", ErrorType = Common.Validation.FailedValidationType.Exception } });
                     return false;
                 }
             }
 
             if (lastNumber - firstNumber + 1 > 1000)
             {
-                m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "The number of generated stock cannot exceed 1000", ErrorType = Common.Validation.FailedValidationType.ServiceException } });
+                m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "The number of generated stock cannot exceed 1000", ErrorType = Common.Validation.FailedValidationType.Exception } });
                 return false;
             }
             return true;

@@ -349,7 +349,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
             {
                 cancel = true;
             }
-            else if (dialogResult == PromptSaveResult.DoNotSave)
+            else if (dialogResult == PromptSaveResult.DontSave)
             {
                 cancel = false;
             }
@@ -495,16 +495,16 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
         private void CreateLookupManagers()
         {
             m_OriginUnlocationLookupManager = new SequoiaEntityUnLocationLookupManager(
-                m_LookupDialogService, m_LookupService, UnLocationLookupTransportMode.Unspecified);
+                m_LookupDialogService, m_LookupService, UnLocationLookupTransportMode.Air);
 
             m_DestinationUnlocationLookupManager = new SequoiaEntityUnLocationLookupManager(
-                m_LookupDialogService, m_LookupService, UnLocationLookupTransportMode.Unspecified);
+                m_LookupDialogService, m_LookupService, UnLocationLookupTransportMode.Air);
 
             m_FirstTransferPointUnlocationLookupManager = new SequoiaEntityUnLocationLookupManager(
-                m_LookupDialogService, m_LookupService, UnLocationLookupTransportMode.Unspecified);
+                m_LookupDialogService, m_LookupService, UnLocationLookupTransportMode.Air);
 
             m_SecondTransferPointUnlocationLookupManager = new SequoiaEntityUnLocationLookupManager(
-                m_LookupDialogService, m_LookupService, UnLocationLookupTransportMode.Unspecified);
+                m_LookupDialogService, m_LookupService, UnLocationLookupTransportMode.Air);
         }
 
         /// <summary>
@@ -524,7 +524,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
 
             var userResult = m_MessageBoxService.PromptDelete("Regulated Entity");
 
-            if (userResult != MessageBoxResult.Yes)
+            if (userResult != PromptDeleteResult.Yes)
             {
                 return;
             }
@@ -560,7 +560,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
 
             var userResult = m_MessageBoxService.PromptDelete("Screening Method");
 
-            if (userResult != MessageBoxResult.Yes)
+            if (userResult != PromptDeleteResult.Yes)
             {
                 return;
             }
@@ -763,9 +763,9 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
         {
             var context = new ValidationContext
                               {
-                                  ValidationLevel = ValidationLevel.Everything, 
-                                  ValidationMode = ValidationMode.Immediate, 
-                                  ValidationType = ValidationType.Presenter
+                                  ValidationLevel = ValidationLevel.Error, 
+                                  ValidationMode = ValidationMode.UpToSpecifiedLevel, 
+                                  ValidationType = ValidationType.Commit
                               };
             var failedValidationResults = m_ViewObject.Validate(context, View)
                                                       .Select(
@@ -775,7 +775,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
                                                                   ErrorMessage = x.ErrorMessage, 
                                                                   RuleName = x.RuleName, 
                                                                   ErrorType =
-                                                                      FailedValidationType.DataValidation
+                                                                      FailedValidationType.Error
                                                               })
                                                       .ToList();
 
@@ -814,7 +814,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
                 m_ValidationDialogService.CheckAndNotify(
                     faultException.Detail.ValidationErrors.Select(
                         x =>
-                        new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.DataValidation })
+                        new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Error })
                                   .ToList());
             }
             finally
@@ -851,7 +851,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
                 m_ValidationDialogService.CheckAndNotify(
                     faultException.Detail.ValidationErrors.Select(
                         x =>
-                        new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.DataValidation })
+                        new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Error })
                                   .ToList());
             }
             finally
@@ -869,7 +869,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
         private void DeleteCommandHandler(object obj)
         {
             var msgResult = m_MessageBoxService.PromptDelete("this Consignment Security Declaration");
-            if (msgResult == MessageBoxResult.No)
+            if (msgResult == PromptDeleteResult.No)
             {
                 return;
             }

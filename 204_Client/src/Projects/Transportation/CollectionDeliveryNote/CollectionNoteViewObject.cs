@@ -1,13 +1,6 @@
-using CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote.Aspects;
-using CYRETIX.Sequoia.Common.Domain.Entities.Core;
 using System.ComponentModel;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Entities.Operations;
-using CYRETIX.Sequoia.Common.Domain.Entities.Operations.Bookings;
-using CYRETIX.Sequoia.Common.Domain.Entities.Operations.Bookings.Warehousing;
-using CYRETIX.Sequoia.Common.Domain.Entities.Operations.Orders;
-using CYRETIX.Sequoia.Common.Domain.Entities.Operations.Orders.Warehousing;
 using CYRETIX.Sequoia.BusinessObjectModel.Common;
 
 namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote

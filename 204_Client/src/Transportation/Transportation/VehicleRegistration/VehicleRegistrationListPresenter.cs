@@ -94,10 +94,10 @@ namespace CYRETIX.Sequoia.Client.Transportation.VehicleRegistration
 									IStaticDataPrivilegeProvider privilegeProvider)
 		{
 			NewItemCommand = commandFactory.CreateDelegateCommand<object>(NewItemCommandHandler, privilegeProvider.GetPrivilegeActionKey<IVehicleRegistration>(StaticDataCommandActionNames.New));
-			OpenItemCommand = commandFactory.CreateDelegateCommand<object>(OpenItemCommandHandler, privilegeProvider.GetPrivilegeActionKey<IVehicleRegistration>(StaticDataCommandActionNames.RetrieveWithDetail));
+			OpenItemCommand = commandFactory.CreateDelegateCommand<object>(OpenItemCommandHandler, privilegeProvider.GetPrivilegeActionKey<IVehicleRegistration>(StaticDataCommandActionNames.Open));
 			DeleteItemCommand = commandFactory.CreateDelegateCommand<object>(DeleteItemCommandHandler, privilegeProvider.GetPrivilegeActionKey<IVehicleRegistration>(StaticDataCommandActionNames.Delete));
 
-			DoubleClickCommand = commandFactory.CreateDelegateCommand<List<IVehicleRegistration>>(DoubleClickCommandHandler, privilegeProvider.GetPrivilegeActionKey<IVehicleRegistration>(StaticDataCommandActionNames.RetrieveWithDetail));
+			DoubleClickCommand = commandFactory.CreateDelegateCommand<List<IVehicleRegistration>>(DoubleClickCommandHandler, privilegeProvider.GetPrivilegeActionKey<IVehicleRegistration>(StaticDataCommandActionNames.Open));
 
 			RetryCommand = commandFactory.CreateDelegateCommand<object>(RetryCommandHandler);
 		}
@@ -183,7 +183,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.VehicleRegistration
 			m_ListPresenter.AddContextMenuItem("New", null, 10.0f, NewItemCommand);
 			m_ListPresenter.AddContextMenuItem("Open", null, 20.0f, OpenItemCommand);
 			m_ListPresenter.AddContextMenuItem("Delete", null, 30.0f, DeleteItemCommand);
-			View.SetListView(m_ListPresenter.View);
+			View.SetListView((System.Windows.Forms.Control)m_ListPresenter.View);
 
 			RefreshData();
 		}
@@ -223,7 +223,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.VehicleRegistration
 						m_ErrorView.RetryCommand = RetryCommand;
 						m_ErrorView.ErrorMessage = ex.Message;
 
-						View.SetListView(m_ErrorView);
+						View.SetListView((System.Windows.Forms.Control)m_ErrorView);
 					}
 				}).RunWorkerAsync();
 		}

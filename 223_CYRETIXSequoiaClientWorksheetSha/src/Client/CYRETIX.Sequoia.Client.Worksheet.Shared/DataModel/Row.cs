@@ -1,25 +1,12 @@
 using System.ComponentModel;
-using CYRETIX.Sequoia.Common.Domain.SharedServices;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Query;
-using CYRETIX.Sequoia.Common.Query.Expressions;
 using System.Linq.Expressions;
-using CYRETIX.Sequoia.Composite.WinForms.Common;
-using FensaFen.EntityModel;
 using PostSharp.Extensibility;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Client.Data.Contracts;
-using CYRETIX.Sequoia.Client.Infrastructure.Service;
-using CYRETIX.Sequoia.Common.DevForce.ChangeTracking;
-using CYRETIX.Sequoia.Common.Util.Serialization;
-using FensaFen.EntityModel.BizServer;
-using FensaFen.EntityModel.Core;
-using CYRETIX.Sequoia.Client.Infrastructure.Service.Profiling;
-using CYRETIX.Sequoia.Common.AopPatterns.Autocomplete;
 using CYRETIX.Sequoia.Client.Service.Contracts;
-using CYRETIX.Sequoia.Common.DevForce;
-using CYRETIX.Sequoia.Common.Extensions;using CYRETIX.Sequoia.Client.Infrastructure.DataModel;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.UnboundLookup;
 
 namespace CYRETIX.Sequoia.Client.WorksheetShared.DataModel

@@ -22,13 +22,9 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.ChangeWorksheetCustomer
         {
             this.beNewCustomer.DataBindings.Add("EditValue", this.m_ViewObject, "NewCustomerDisplayValue", true, DataSourceUpdateMode.OnValidation);
             CYRETIX.Sequoia.Controls.WinForms.CommandBinders.ButtonEditButtonClickedCommandBinder.Bind(this.m_Presenter.LookupAccountCommand, this.beNewCustomer, x =>
-                {
-                    return new CustomerLookupArgs(this.beNewCustomer.Text, true);
-                });
+                    new CustomerLookupArgs(this.beNewCustomer.Text, true));
             CYRETIX.Sequoia.Composite.WinForms.CommandBinders.ButtonEditLookupKeyPressCommandBinder.Bind(this.m_Presenter.LookupAccountCommand, this.beNewCustomer, x =>
-                {
-                    return new CustomerLookupArgs(this.beNewCustomer.Text, true);
-                });
+                    new CustomerLookupArgs(this.beNewCustomer.Text, true));
             CYRETIX.Sequoia.Composite.WinForms.CommandBinders.BarItemClickedCommandBinder.Bind(this.m_Presenter.SaveCommand, this.btnSaveClose);
         }
 

@@ -1,28 +1,15 @@
 namespace CYRETIX.Sequoia.Client.WorksheetShared.DataModel
 {
     using CYRETIX.Common;
-    using CYRETIX.Common.Domain.Contracts;
-    using CYRETIX.Common.Domain.Validation;
     using CYRETIX.Sequoia.Common.AopPatterns.Common;
-    using CYRETIX.Sequoia.Common.Domain.Contracts;
     using CYRETIX.Sequoia.Common.Domain.Validation;
-    using CYRETIX.Sequoia.Common.Util;
     using CYRETIX.Sequoia.Client.Infrastructure;
     using CYRETIX.Sequoia.Common.Query;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce;
-    using CYRETIX.Sequoia.Client.Infrastructure.Exceptions;
-    using CYRETIX.Sequoia.Client.Infrastructure.Exceptions.ExceptionHandling.UserMessaging;
-    using FensaFen.EntityModel;
     using CYRETIX.Sequoia.Client.Infrastructure.Services;
-    using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.UnboundLookup.LookupRepository;
     using CYRETIX.Sequoia.Client.Service.Contracts;
-    using CYRETIX.Sequoia.Client.Service.Contracts.Enums;
     using CYRETIX.Sequoia.BusinessObjectModel;
-    using CYRETIX.Sequoia.BusinessObjectModel.Enums;
-    using CYRETIX.Sequoia.BusinessObjectModel.Metadata;
-    using CYRETIX.Sequoia.BusinessObjectModel.MetaData.BasicProperties;
     using CYRETIX.Sequoia.Client.Data.Contracts;
-    using CYRETIX.Sequoia.Common.AopPatterns.NotifyPropertyChanged;
     using CYRETIX.Sequoia.Common.AopPatterns.TrackingLogic;
     using Omu.ValueInjecter;
     using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.UnboundLookup;

@@ -15,6 +15,7 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
         /// </summary>
         Disallowed = 1,
 
-        DisallowNull = Disallowed // the name the client core's event publication service passes (written for the build)
+        DisallowNull = Disallowed, // the name the client core's event publication service passes (written for the build)
+        NotAllowed = Disallowed // the name the job module's event registrations pass (written for the build)
     }
 }

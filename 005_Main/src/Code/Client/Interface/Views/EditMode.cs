@@ -12,6 +12,10 @@ namespace CYRETIX.Sequoia.Client.Interface.Views
         /// <summary>
         /// Update are allowed and should be reflected.
         /// </summary>
-        Edit
+        Edit,
+        // written for the build: the names the customs warehousing client module reads (a record being created, and read-only)
+        New,
+        Add = New, Created = New,
+        Read = ReadOnly, ViewOnly = ReadOnly, None = ReadOnly
     }
 }

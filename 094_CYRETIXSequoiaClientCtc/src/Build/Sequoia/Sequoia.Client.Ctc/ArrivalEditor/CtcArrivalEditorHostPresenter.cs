@@ -48,6 +48,7 @@ using CYRETIX.Sequoia.ValidationRulesEngine.Validate;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Service.Contracts.MessageProcessingService.ServiceContracts;
+using ValidationContext = CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.ValidationContext;
 
 namespace CYRETIX.Sequoia.Client.Ctc.ArrivalEditor
 {
@@ -480,7 +481,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.ArrivalEditor
             catch (FaultException<CtcArrivalValidationFault> ex)
             {
                 var validationResults = ex.Detail.ValidationErrors
-                    .Select(x => new FailedValidationResult{ErrorMessage=x, ErrorType = FailedValidationType.ArrivalValidationError})
+                    .Select(x => new FailedValidationResult{ErrorMessage=x, ErrorType = FailedValidationType.Error})
                     .Cast<IFailedValidationResult>()
                     .ToList();
 
@@ -489,7 +490,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.ArrivalEditor
             catch (FaultException<CtcArrivalSendValidationFault> ex)
             {
                 var validationResults = ex.Detail.ValidationErrors
-                    .Select(x => new FailedValidationResult {ErrorMessage = x, ErrorType = FailedValidationType.ArrivalValidationError})
+                    .Select(x => new FailedValidationResult {ErrorMessage = x, ErrorType = FailedValidationType.Error})
                     .Cast<IFailedValidationResult>()
                     .ToList();
 
@@ -686,7 +687,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.ArrivalEditor
                                                 .Select(validationResult => new FailedValidationResult
                                                 {
                                                     ErrorMessage = validationResult,
-                                                    ErrorType = FailedValidationType.ArrivalValidationError
+                                                    ErrorType = FailedValidationType.Error
                                                 })
                                                 .Cast<IFailedValidationResult>()
                                                 .ToList();
@@ -710,9 +711,9 @@ namespace CYRETIX.Sequoia.Client.Ctc.ArrivalEditor
         {
             return new ValidationContext
             {
-                ValidationLevel = ValidationLevel.CheckingData,
-                ValidationMode = ValidationMode.SaveOnly,
-                ValidationType = ValidationType.CTCArrival
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
         }
 
@@ -722,7 +723,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.ArrivalEditor
                 .Select(validationError => new FailedValidationResult
                 {
                     ErrorMessage = validationError.ErrorMessage,
-                    ErrorType = FailedValidationType.ArrivalValidationError
+                    ErrorType = FailedValidationType.Error
                 })
                 .Cast<IFailedValidationResult>()
                 .ToList();

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Text;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.ViewObjects;
-using CYRETIX.Sequoia.Client.Interface.Utilities;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.AgentInventory;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
@@ -423,7 +422,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.LinkEntitiesToMovemen
                 var jobHeadersQuery = new SequoiaQuery($@"JobHeaderID IN ('{string.Join("', '", jobHeaderIdentifiers.Select(x => x.Id))}')");
 
                 Logger.Debug(x => x.Message("Invoking JobServiceClient to find jobs with query: [{0}]", jobHeadersQuery.QueryValue));
-                var jobHeaders = JobServiceClient.FindMatchingJobs(jobHeadersQuery);
+                var jobHeaders = JobServiceClient.FindMatchingJobs(jobHeadersQuery, null);
 
                 movementGoodsViewObjects.AddRange(
                     GetDeclarationsLinkedToJobHeaders(

@@ -3,7 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Ctc.CtcControls.PlaceOfAction;

@@ -137,7 +137,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementCreation
                                      select new FailedValidationResult
                                          {
                                              ErrorMessage = validationResult,
-                                             ErrorType = FailedValidationType.ServiceError
+                                             ErrorType = FailedValidationType.Error
                                          }).Cast<IFailedValidationResult>().ToList();
 
                 m_ValidationDialogService.CheckAndNotify(failedResults,
@@ -164,7 +164,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementCreation
             {
                 results.Add(new FailedValidationResult
                     {
-                        ErrorType = FailedValidationType.ServiceError,
+                        ErrorType = FailedValidationType.Error,
                         ErrorMessage = "Trader Ref/UCR is mandatory"
                     });
             }
@@ -172,7 +172,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementCreation
             {
                 results.Add(new FailedValidationResult
                 {
-                    ErrorType = FailedValidationType.ServiceError,
+                    ErrorType = FailedValidationType.Error,
                     ErrorMessage = "You must select a movement type (Departure or Arrival)"
                 });
             }
@@ -182,7 +182,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementCreation
                 {
                     results.Add(new FailedValidationResult
                     {
-                        ErrorType = FailedValidationType.ServiceError,
+                        ErrorType = FailedValidationType.Error,
                         ErrorMessage = "Movement Reference Number is mandatory for Arrival type movement"
                     });
                 }

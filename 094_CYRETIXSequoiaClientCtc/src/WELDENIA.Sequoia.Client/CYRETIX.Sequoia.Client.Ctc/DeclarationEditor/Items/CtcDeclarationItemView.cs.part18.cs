@@ -3,21 +3,12 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Contracts;
-using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.ExpandableLists;
-using CYRETIX.Sequoia.Client.Ctc.Events.EventArguments;
 using CYRETIX.Sequoia.Client.Ctc.Properties;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
-using CYRETIX.Sequoia.Composite.WinForms.Controls;
 using CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView;
-using CYRETIX.Sequoia.Controls.WinForms.FormControllerView;
-using CYRETIX.Sequoia.Requests;
 using Microsoft.Practices.Composite.Events;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
-using CYRETIX.Sequoia.Composite.ApplicationContext;
-using CYRETIX.Sequoia.Composite.WinForms.FormControllerView;
-using DevExpress.XtraGrid.Views.Layout;
-using WindowsFormExtensions;
 
 namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Items
 {

@@ -19,8 +19,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Report;
-using CYRETIX.Sequoia.Common.Domain.Validation.Rules;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using Microsoft.Practices.Unity;
 
@@ -181,7 +179,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Items
             if (houseConsignmentItem == null)
                 return;
 
-            if (m_MessageBoxService.PromptDelete("this item") == DialogResult.No)
+            if (m_MessageBoxService.PromptDelete("this item") == PromptDeleteResult.No)
                 return;
 
             m_ViewObject.RemoveHouseItem(houseConsignmentItem);
@@ -249,7 +247,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Items
             if (houseConsignmentToRemove == null)
                 return;
 
-            if (m_MessageBoxService.PromptDelete("this house") == DialogResult.No)
+            if (m_MessageBoxService.PromptDelete("this house") == PromptDeleteResult.No)
                 return;
 
             m_ViewObject.RemoveHouse(houseConsignmentToRemove);

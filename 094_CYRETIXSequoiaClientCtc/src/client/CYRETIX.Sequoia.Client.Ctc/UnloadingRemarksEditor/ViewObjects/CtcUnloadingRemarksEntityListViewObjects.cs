@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Linq.Dynamic;
-using CYRETIX.Common.Generic.Utilities;
-using CYRETIX.Common.Utilities;
+using System.Linq.Dynamic.Core;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Infrastructure.Lists;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
@@ -12,7 +10,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.UnloadingRemarks;
-using CYRETIX.Sequoia.Common.Extensions;
 
 namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.ViewObjects
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Controls.WinForms.QueryBuilder;
 using CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Input;
+using CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Input.CtcMovementInput;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Common.Logging;

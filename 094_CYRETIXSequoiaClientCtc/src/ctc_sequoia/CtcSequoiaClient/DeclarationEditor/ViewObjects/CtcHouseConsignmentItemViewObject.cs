@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 using CYRETIX.Common.Domain;
-using CYRETIX.Common.Domain.Entities;
 
 using CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Infrastructure.Lists;

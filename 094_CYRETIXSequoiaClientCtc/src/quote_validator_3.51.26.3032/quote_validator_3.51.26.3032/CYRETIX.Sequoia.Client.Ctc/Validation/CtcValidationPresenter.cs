@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Ctc.Constants;
-using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Constants;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Factories.DeclarationSanitiserFactory;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.ViewObjects;

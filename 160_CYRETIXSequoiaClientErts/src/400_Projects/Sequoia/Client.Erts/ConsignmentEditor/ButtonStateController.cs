@@ -1,8 +1,7 @@
 using System;
 using System.Linq;
-using CYRETIX.Common.Utilities;
+using static CYRETIX.Common.Utilities;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Client.Common;
 using CYRETIX.Sequoia.Client.Data.Contracts;
 using FensaFen.Persistence;
 using System.Data;

@@ -16,12 +16,14 @@ using CYRETIX.Sequoia.Controls.WinForms;
 using FensaFen.Util;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Client.Interface;
+using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Erts.Properties;
 
 namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
 {
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
     internal class ConsignmentEditorPresenter : 
-        IConsignmentEditorPresenter
+        IConsignmentEditorPresenter, IConsignmentEditorPagePresenter
          
     {
         #region IConsignmentEditorPagePresenter Implementation
@@ -394,8 +396,8 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
                 {
                     var responseToConversionPrompt = MessageBoxService.PromptQuestion(Resources.ErtsConsignmentEditorConvertConsignmentToFreightOnlyCaption,
                         Resources.ErtsConsignmentEditorConvertConsignmentToFreightOnlyMessage,
-                        Resources.ErtsConsignmentEditorConvertConsignmentToFreightOnlyText, Resources.ErtsConsignmentEditorConvertConsignmentToFreightOnlyFooter);
-                    return responseToConversionPrompt == DialogResponse.Yes;
+                        Resources.ErtsConsignmentEditorConvertConsignmentToFreightOnlyText, Resources.ErtsConsignmentEditorConvertConsignmentToFreightOnlyFooter, DialogIcon.None);
+                    return responseToConversionPrompt == PromptQuestionResult.Yes;
 
                 }
             }

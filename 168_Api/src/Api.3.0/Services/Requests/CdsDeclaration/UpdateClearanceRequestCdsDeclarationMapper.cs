@@ -1,11 +1,7 @@
 using System;
 using CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration;
-using CYRETIX.Sequoia.Api.Services.Cds.Workflow;
-using CYRETIX.Sequoia.Api.Services.Extensions;
-using CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration.Mappers;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Enums;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 
 namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
@@ -41,7 +37,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
 
             declarationToUpdate.DeclarationType = payload.declarationType;
             declarationToUpdate.TraderReference = payload.traderReference;
-            declarationToUpdate.Exporter = MapParty(payload.exporter, exporterRequiresAddressLine1: false, exporterAddressLine2Length: 70, exporterAddressLine3Length: 70);
+            declarationToUpdate.Exporter = MapParty(payload.exporter, false, 70, 70);
             declarationToUpdate.Importer = MapParty(payload.importer);
             declarationToUpdate.Declarant = MapParty(payload.declarant);
             declarationToUpdate.Representative = MapParty(payload.representative);
@@ -179,7 +175,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             if (item.grossMassSpecified)
                 declarationItem.GrossMass = Convert.ToDecimal(item.grossMass);
 
-            declarationItem.Exporter = MapParty(item.exporter, exporterRequiresAddressLine1: false, exporterAddressLine2Length: 70, exporterAddressLine3Length: 70);
+            declarationItem.Exporter = MapParty(item.exporter, false, 70, 70);
             declarationItem.Buyer = MapParty(item.buyer);
 
             declarationItem.Taxlines.Clear();

@@ -3,7 +3,6 @@ using CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Api.Services.Extensions;
 
 namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
 {
@@ -25,9 +24,9 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             existingCdsDeclaration.LocalReferenceNumber = payload.localReferenceNumber;
             existingCdsDeclaration.TraderReference = payload.traderReference;
 
-            existingCdsDeclaration.Exporter = MapParty(payload.exporter, exporterRequiresAddressLine1: true, exporterAddressLine2Length: 35, exporterAddressLine3Length: 35);
-            existingCdsDeclaration.Consignee = MapParty(payload.consignee, exporterRequiresAddressLine1: false, exporterAddressLine2Length: 35, exporterAddressLine3Length: 35);
-            existingCdsDeclaration.Consignor = MapParty(payload.consignor, exporterRequiresAddressLine1: true, exporterAddressLine2Length: 70, exporterAddressLine3Length: 35);
+            existingCdsDeclaration.Exporter = MapParty(payload.exporter, true, 35, 35);
+            existingCdsDeclaration.Consignee = MapParty(payload.consignee, false, 35, 35);
+            existingCdsDeclaration.Consignor = MapParty(payload.consignor, true, 70, 35);
             existingCdsDeclaration.Declarant = MapParty(payload.declarant);
             existingCdsDeclaration.Carrier = MapParty(payload.carrier);
             existingCdsDeclaration.Representative = MapParty(payload.representative);
@@ -187,9 +186,9 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             declarationItem.UndgCode = item.undgCode;
             declarationItem.TransportChargesMethodOfPayment = item.transportChargesMethodOfPayment;
 
-            declarationItem.Consignee = MapParty(item.consignee, exporterRequiresAddressLine1: false, exporterAddressLine2Length: 35, exporterAddressLine3Length: 35);
-            declarationItem.Exporter = MapParty(item.consignee, exporterRequiresAddressLine1: true, exporterAddressLine2Length: 35, exporterAddressLine3Length: 35);
-            declarationItem.Consignor = MapParty(item.consignor, exporterRequiresAddressLine1: true, exporterAddressLine2Length: 70, exporterAddressLine3Length: 35);
+            declarationItem.Consignee = MapParty(item.consignee, false, 35, 35);
+            declarationItem.Exporter = MapParty(item.consignee, true, 35, 35);
+            declarationItem.Consignor = MapParty(item.consignor, true, 70, 35);
 
             declarationItem.Packages?.Clear();
             MapItemPackages(item.packages, declarationItem);

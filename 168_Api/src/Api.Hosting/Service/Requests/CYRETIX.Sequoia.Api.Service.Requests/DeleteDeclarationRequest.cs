@@ -2,7 +2,6 @@ using System.Globalization;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
-using CYRETIX.Sequoia.Api.Contracts.DataContracts.Value;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Validation;
 using S = CYRETIX.Sequoia.Api.Properties;

@@ -3,7 +3,6 @@ using System.Globalization;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
-using CYRETIX.Sequoia.Api.Contracts.DataContracts.Value;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Validation;
 using Microsoft.Practices.Unity;

@@ -5,7 +5,6 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 using System;
 using Microsoft.Practices.Unity;
 using System.Globalization;
-using Value = CYRETIX.Sequoia.Api.Contracts.DataContracts.Value;
 using S = CYRETIX.Sequoia.Api.Properties;
 using CYRETIX.Sequoia.Service.Common.Services;
 using CYRETIX.Sequoia.Service.Common.Session.FensaFen;

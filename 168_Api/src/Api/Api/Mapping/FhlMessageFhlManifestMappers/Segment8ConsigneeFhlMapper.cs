@@ -4,7 +4,6 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Api.Common.Domain.Fhl;
 using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
-using CYRETIX.Sequoia.Common.Domain.Entities.Shipment.DGShipment;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 
 namespace CYRETIX.Sequoia.Api.Mapping.FhlMessageFhlManifestMappers

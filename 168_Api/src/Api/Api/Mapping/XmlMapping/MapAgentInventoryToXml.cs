@@ -136,7 +136,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
 
             if (inventoryToMapFrom.Finalised.HasValue)
             {
-                inventoryToMapTo.finalised = (bool)inventoryToMapFrom.Finalised;
+                inventoryToMapTo.finalised = inventoryToMapFrom.Finalised.Value;
                 inventoryToMapTo.finalisedSpecified = true;
             }
 
@@ -214,7 +214,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
 
             if (inventoryToMapFrom.Status1Set.HasValue)
             {
-                inventoryToMapTo.status1Set = (bool)inventoryToMapFrom.Status1Set;
+                inventoryToMapTo.status1Set = inventoryToMapFrom.Status1Set.Value;
                 inventoryToMapTo.status1SetSpecified = true;
             }
 
@@ -237,7 +237,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
                 inventoryToMapTo.arrivalPort = new unLocation
                 {
                     portCode = inventoryToMapFrom.ReceiptUnLocation.IataPortCode,
-                    portType = PortType.Airport
+                    portType = PortType.IATA
                 };
             }
 
@@ -246,7 +246,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
                 inventoryToMapTo.originPort = new unLocation
                 {
                     portCode = inventoryToMapFrom.OriginUnLocation.IataPortCode,
-                    portType = PortType.Airport
+                    portType = PortType.IATA
                 };
             }
 
@@ -255,7 +255,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
                 inventoryToMapTo.destinationPort = new unLocation
                 {
                     portCode = inventoryToMapFrom.DestinationUnLocation.IataPortCode,
-                    portType = PortType.Airport
+                    portType = PortType.IATA
                 };
             }
 

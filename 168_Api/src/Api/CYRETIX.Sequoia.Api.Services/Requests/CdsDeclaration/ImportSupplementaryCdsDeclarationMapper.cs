@@ -92,7 +92,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             }
 
             declarationDomain.DeliveryTerms = declaration.deliveryTerms;
-            if(declaration.deliveryTermsLocation.ItemElementName == DeliveryTermsChoiceType.TransactionLocationId)
+            if(declaration.deliveryTermsLocation.ItemElementName == DeliveryTermsChoiceType.deliveryTermsLocation)
             {
                 declarationDomain.DeliveryTermsLocation = declaration.deliveryTermsLocation.Item;
             }

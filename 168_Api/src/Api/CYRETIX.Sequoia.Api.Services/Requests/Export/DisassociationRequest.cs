@@ -7,7 +7,6 @@ using CYRETIX.Sequoia.Api.Proxies;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Service.Contracts.Common;
 using CYRETIX.Sequoia.Service.Contracts.ExportService.DataContracts;
 using Microsoft.Practices.Unity;
 using System;

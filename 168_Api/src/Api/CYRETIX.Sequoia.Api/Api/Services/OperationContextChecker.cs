@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Service.Common.Session.FensaFen;
 using FensaFen.Common.EntityModel;
 
@@ -15,7 +16,7 @@ namespace CYRETIX.Sequoia.Api.Services
             var identity = extension.Principal != null
                                 ? extension.Principal.Identity as AppIdentity
                                 : persistenceControllerProvider.PersistenceManagerSessionExtension.Principal.Identity as AppIdentity;
-            return identity.UserId;
+            return identity.UserID;
         }
     }
 }

@@ -10,7 +10,6 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.CallBacks;
 using CYRETIX.Sequoia.Api.Publication;
 using CYRETIX.Sequoia.Api.Services;
-using CYRETIX.Sequoia.Client.Service.Contracts.MessageContracts;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
 
 using Microsoft.Practices.Composite.Events;

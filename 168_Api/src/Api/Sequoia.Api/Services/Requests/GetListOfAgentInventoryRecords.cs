@@ -54,7 +54,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
                 // filter via query tokenizer
                 var queryTokenManagerProvider = InjectionContainer.Resolve<IQueryTokenManagerProvider>();
                 var queryTokenManager = queryTokenManagerProvider.GetQueryTokenManager();
-                agentInventoryList = queryTokenManager.ApplyFilter(MethodBase.GetCurrentMethod().Name, request, response, agentInventoryList);
+                agentInventoryList = ((IQueryTokenFilter)queryTokenManager).ApplyFilter(MethodBase.GetCurrentMethod().Name, request, response, agentInventoryList);
 
                 var modifiedRecordCount = agentInventoryList.Count;
                 sw.Stop();

@@ -7,9 +7,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Query;
-using CYRETIX.Sequoia.Common.Domain.Extensions;
 using DataTypeitem = CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration.cdsExportFullDeclarationItem;
-using Guarantee = CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration.cdsExportFullDeclarationGuarantee;
 using Item = CYRETIX.Sequoia.Common.Domain.Entities.Cds.ICdsDeclarationItem;
 
 namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration

@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
 			m_DomainEntitiesProvider = domainEntitiesProvider;
 		}
 
-		protected ICdsDeclarationParty MapParty(partyType party, bool shouldMapEori, int nameLength = 70, int streetLength = 70)
+		protected ICdsDeclarationParty MapParty(partyType party, bool shouldMapEori = true, int nameLength = 70, int streetLength = 70)
 		{
 			if (party == null)
 			{

@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
                 var localReferenceNumber = cdsDeclarationIdentifier.cdsDeclarationId.Item;
                 ICdsDeclarationState cdsDeclarationState;
 
-                if (cdsDeclarationIdentifier.cdsDeclarationId.ItemElementName == CdsReferenceNumnerItemChoiceType.localReferenceNumner)
+                if (cdsDeclarationIdentifier.cdsDeclarationId.ItemElementName == CdsReferenceNumnerItemChoiceType.LocalReferenceNumber)
                 {
                     cdsDeclarationState = CdsDeclarationServiceClient.GetCdsDeclarationState(localReferenceNumber);
                 }

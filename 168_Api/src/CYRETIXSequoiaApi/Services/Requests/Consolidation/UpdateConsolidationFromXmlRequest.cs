@@ -8,7 +8,6 @@ using CYRETIX.Sequoia.Api.Common.Domain;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
 using CYRETIX.Sequoia.Api.Properties;
-using CYRETIX.Sequoia.Api.Services.Validators;
 using CYRETIX.Sequoia.Common.Domain.Entities.Consolidation;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Factories;
@@ -255,9 +254,9 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Consolidation
             IList<string> validationErrors = new List<string>();
             var neValidationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Standard,
-                ValidationMode = ValidationMode.On,
-                ValidationType = ValidationType.Business
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             foreach (IValidationError validateStatusError in objectToValidate.Validate(neValidationContext).ToList())

@@ -2,18 +2,13 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
 {
     using System;
     using Microsoft.Practices.Unity;
-    using Sequoia.DataProvider.Contracts;
-    using Sequoia.DataProvider.Contracts.Modularity;
-    using Sequoia.DataProvider.Contracts.Queries;
     using Sequoia.Server.Client;
-    using Sequoia.Server.Client.AcpService;
     using Sequoia.Server.Client.CdsService;
     using Sequoia.Server.Client.MessageProcessingService;
     using CYRETIX.Common.Logging;
     using Sequoia.Api.Common.Domain.Cds.Declaration;
     using Sequoia.Api.Contracts.DataContracts.Request;
     using Sequoia.Api.Contracts.DataContracts.Response;
-    using Sequoia.Client.Service.Contracts.DataContracts;
     using Sequoia.Common.Domain.Entities;
     using Sequoia.Common.Domain.Entities.Cds;
     using Sequoia.Common.Domain.Entities.Identity;
@@ -22,8 +17,6 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
     using Sequoia.Common.Domain.BusinessLogicExtensions;
     using Sequoia.Common.Query;
     using Sequoia.Service.Contracts.CdsService.DataContracts;
-    using Sequoia.Service.Contracts.CommonTypes;
-    using Sequoia.Service.Contracts.ProvisionRule.DataContracts;
     using System.Linq;
     using System.ServiceModel;
     using Api.Properties;

@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.Api.Services
             return createOleDeclarationDataFromXmlRequest.CreateOleDeclarationData(createRequest, GetCallingUserId(createRequest.ImpersonationContextId));
         }
 
-        SequoiaApiResponse LinkJobToCdsDeclaration(LinkRequest linkRequest)
+        SequoiaApiResponse LinkJobToCdsDeclarationFromXml(LinkRequest linkRequest)
         {
             var linkJobToCdsDeclarationRequest = new LinkJobToCdsDeclarationRequest(Logger, InjectionContainer);
             return linkJobToCdsDeclarationRequest.SaveRecord(linkRequest.Content, GetCallingUserId(linkRequest.ImpersonationContextId));
@@ -169,7 +169,7 @@ namespace CYRETIX.Sequoia.Api.Services
                                                                            GetCallingUserId(updateRequest.ImpersonationContextId));
         }
 
-        SequoiaApiResponse LinkJobToEnsDeclaration(LinkRequest linkRequest)
+        SequoiaApiResponse LinkJobToEnsDeclarationFromXml(LinkRequest linkRequest)
         {
             var linkJobToEnsDeclarationRequest = new LinkJobToEnsDeclarationRequest(InjectionContainer);
             return linkJobToEnsDeclarationRequest.SaveRecord(linkRequest.Content, GetCallingUserId(linkRequest.ImpersonationContextId));

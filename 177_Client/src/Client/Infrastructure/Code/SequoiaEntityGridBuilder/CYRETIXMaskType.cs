@@ -5,6 +5,8 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
         Numeric,
         RegEx,
         DateTime,
-        Regex = RegEx, RegularExpression = RegEx, DateIsoSortableDecimal = DateTime // the names the CTC client module's grid builders use (written for the build)
+        Regex = RegEx, RegularExpression = RegEx, DateIsoSortableDecimal = DateTime, // the names the CTC client module's grid builders use (written for the build)
+        Integer = RegEx, // the job module's chargeable dimension grid: its masks are regular expressions of digits (written for the build)
+        DateTimeMask = DateTime, DateTimeClipMask = DateTime // the names the customs warehousing module's grid builders use (written for the build)
     }
 }

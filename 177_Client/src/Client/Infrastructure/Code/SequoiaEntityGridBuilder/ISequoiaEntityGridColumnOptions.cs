@@ -9,11 +9,11 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
 
     public interface ISequoiaEntityGridColumnOptions
     {
-        ISequoiaEntityGridColumnOptions DefaultVisible(bool defaultVisible);
+        ISequoiaEntityGridColumnOptions DefaultVisible(bool defaultVisible = true);
 
         ISequoiaEntityGridColumnOptions DefaultPosition(int defaultPostitionIndex);
 
-        ISequoiaEntityGridColumnOptions ReadOnly(bool readOnly);
+        ISequoiaEntityGridColumnOptions ReadOnly(bool readOnly = true);
 
         ISequoiaEntityGridColumnOptions Repository(ISequoiaEntityGetRepository repositoryHandler);
 

@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
 
         IList<string> DynamicUpdateableColumns { get; set; }
 
-        ISequoiaEntityGridColumnOptions AddColumn(string columnTitle, string propertyName, int defaultWidth);
+        ISequoiaEntityGridColumnOptions AddColumn(string columnTitle, string propertyName, int width);
 
         void CreateColumn(SequoiaEntityGridColumnOptions columnSettings);
 

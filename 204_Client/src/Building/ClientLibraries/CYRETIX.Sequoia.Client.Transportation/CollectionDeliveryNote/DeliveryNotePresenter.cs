@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.ServiceModel;
 using CYRETIX.Common;
-using CYRETIX.Common.Framework;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Infrastructure;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
@@ -29,6 +28,7 @@ using CYRETIX.Sequoia.Composite.WinForms.Services;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.TransportationService;
 using CYRETIX.Sequoia.Service.Contracts.TransportationService.Dto;
+using Microsoft.Practices.Composite.Events;
 
 #endregion
 
@@ -251,7 +251,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 
       private string GetFormattedDimensionsText()
       {
-         return m_DimensionsFormatter.GetFormattedDimensionText(m_ViewObject.WrappedEntity.Parent);
+         return m_DimensionsFormatter.GetFormattedDimensionText((CYRETIX.Sequoia.Common.Domain.Events.IEntityIdentifier)m_ViewObject.WrappedEntity.Parent);
       }
 
       #region Clear Delivery To and From details
@@ -331,7 +331,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 
          try
          {
-            m_TransportationServiceClient.PrintDeliveryNote(m_ViewObject.WrappedEntity, m_RoleType);
+            m_TransportationServiceClient.PrintDeliveryNote((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IDeliveryNote)m_ViewObject.WrappedEntity, m_RoleType);
          }
          catch (FaultException<DeliveryNoteValidationFault> ex)
          {
@@ -356,7 +356,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 
          try
          {
-            m_TransportationServiceClient.GenerateDeliveryNote(m_ViewObject.WrappedEntity, m_RoleType);
+            m_TransportationServiceClient.GenerateDeliveryNote((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IDeliveryNote)m_ViewObject.WrappedEntity, m_RoleType);
          }
          catch (FaultException<DeliveryNoteValidationFault> ex)
          {
@@ -381,7 +381,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 
       private void DeleteCommandHandler(object obj)
       {
-         if (m_MessageBoxService.PromptDelete(m_DeliveryNote.Reference) == DeleteResult.No)
+         if (m_MessageBoxService.PromptDelete(m_DeliveryNote.Reference) == PromptDeleteResult.No)
             return;
          try
          {
@@ -479,13 +479,13 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
          {
             if (m_ViewObject.WrappedEntity.Id == Guid.Empty)
             {
-               m_DeliveryNote = m_TransportationServiceClient.CreateDeliveryNote(m_ViewObject.WrappedEntity);
+               m_DeliveryNote = m_TransportationServiceClient.CreateDeliveryNote((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IDeliveryNote)m_ViewObject.WrappedEntity);
                // Set the viewobject to be the returned deliverynote
                m_ViewObject.WrappedEntity = m_DeliveryNote;
             }
             else
             {
-               m_TransportationServiceClient.UpdateDeliveryNote(m_ViewObject.WrappedEntity);
+               m_TransportationServiceClient.UpdateDeliveryNote((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IDeliveryNote)m_ViewObject.WrappedEntity);
             }
             m_ViewObject.WrappedEntity.Id = m_DeliveryNote.Id;
             m_ViewObject.IsDirty = false;
@@ -503,7 +503,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 
       private bool ValidateDeliveryNote()
       {
-         var validationContext = new ValidationContext {ValidationLevel = ValidationLevel.AllProperties, ValidationMode = ValidationMode.OnDemand};
+         var validationContext = new ValidationContext {ValidationLevel = CYRETIX.Sequoia.Common.Domain.Validation.ValidationLevel.Error, ValidationMode = CYRETIX.Sequoia.Common.Domain.Validation.ValidationMode.UpToSpecifiedLevel};
          var failedValidationResults = m_ViewObject.Validate(validationContext, View).Select(x => new FailedValidationResult {ErrorMessage = x.ErrorMessage, RuleName = x.RuleName, ErrorType = FailedValidationType.Error}).ToList();
          return m_ValidationDialogService.CheckAndNotify(failedValidationResults);
       }

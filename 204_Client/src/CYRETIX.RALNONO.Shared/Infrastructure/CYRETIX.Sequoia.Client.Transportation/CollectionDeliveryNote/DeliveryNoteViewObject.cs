@@ -2,9 +2,6 @@ using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Service.Contracts.Client;
-using CYRETIX.Sequoia.Service.Contracts.Entities;
-using CYRETIX.Sequoia.Service.Contracts.Entities.UpdateContracts;
 using PostSharp.Aspects;
 
 namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote

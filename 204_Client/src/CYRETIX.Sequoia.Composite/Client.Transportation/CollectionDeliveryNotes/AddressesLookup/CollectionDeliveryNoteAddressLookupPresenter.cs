@@ -9,7 +9,6 @@ namespace CYRETIX.Sequoia.Client.Transportation.AddressesLookup
     using CYRETIX.Common.Winforms;
     using CYRETIX.Sequoia.Client.Interface.Services;
     using CYRETIX.Sequoia.Client.Interface.Views;
-    using CYRETIX.Sequoia.Client.Infrastructure.EntityConverter;
     using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
     using CYRETIX.Sequoia.Client.Transportation.Properties;
     using CYRETIX.Sequoia.Common.Domain.Entities;
@@ -20,7 +19,6 @@ namespace CYRETIX.Sequoia.Client.Transportation.AddressesLookup
     using CYRETIX.Sequoia.Common.Query;
     using CYRETIX.Sequoia.Controls.WinForms;
     using CYRETIX.Sequoia.Server.Client.TransportationService;
-    using CYRETIX.Sequoia.Service.Contracts.Transportation;
 
     public class CollectionDeliveryNoteAddressLookupPresenter : ILookupMultipleAddressesPresenter
     {

@@ -6,7 +6,6 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillText
     using System.Windows.Forms;
 
     using CYRETIX.Common;
-    using CYRETIX.Sequoia.Client.Infrastructure.Enums;
     using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
     using CYRETIX.Sequoia.Client.Infrastructure.Views;
     using CYRETIX.Sequoia.Client.Interface.Enums;
@@ -15,9 +14,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillText
     using CYRETIX.Sequoia.Client.Transportation.Events;
     using CYRETIX.Sequoia.Client.Transportation.Properties;
     using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
-    using CYRETIX.Sequoia.Common.Domain.Enums;
     using CYRETIX.Sequoia.Common.Domain.Factories;
-    using CYRETIX.Sequoia.Common.Domain.Queries;
     using CYRETIX.Sequoia.Composite.WinForms.Events;
     using CYRETIX.Sequoia.Controls.WinForms;
     using CYRETIX.Sequoia.Server.Client.TransportationService;

@@ -72,7 +72,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
 
         private void SetPdfGlyph()
         {
-            var pdfIcon = IconReader.GetFileIcon(".pdf", IconReader.IconSize.Medium, false).ToBitmap();
+            var pdfIcon = IconReader.GetFileIcon(".pdf", IconReader.IconSize.Large, false).ToBitmap();
             btnCreatePdf.Glyph = pdfIcon;
             btnCreatePdf.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
         }

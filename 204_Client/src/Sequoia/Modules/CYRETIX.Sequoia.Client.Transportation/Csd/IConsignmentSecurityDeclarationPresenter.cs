@@ -1,10 +1,7 @@
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Client.Transportation.SelectConsignment;
-using CYRETIX.Sequoia.Client.Transportation.ViewObject;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Client.Transportation.Events;
-using CYRETIX.Sequoia.Common.Domain.Consignment;
 using CYRETIX.Sequoia.BusinessObjectModel;
 
 namespace CYRETIX.Sequoia.Client.Transportation.Csd

@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
     /// <summary>
     /// Interface which defines the <see cref="ConsignmentSecurityDeclarationView"/>
     /// </summary>
-    public interface IConsignmentSecurityDeclarationView : INotifyWindowClosing, INotifyWindowClosed, IViewInfoProvider, IBaseAsynchronousDataView, ISequoiaView
+    public interface IConsignmentSecurityDeclarationView : INotifyWindowClosing, INotifyWindowClosed, IViewInfoProvider, IBaseAsynchronousDataView, ISequoiaView, System.ComponentModel.ISynchronizeInvoke
     {
         /// <summary>
         /// Sets the presenter.

@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
         INotifyWindowClosing,
         INotifyWindowClosed,
         IViewInfoProvider,
-        IBaseAsynchronousDataView
+        IBaseAsynchronousDataView, System.ComponentModel.ISynchronizeInvoke
     {
         void SetPresenter(IDriverEditorPresenter presenter);
         void SetBindingSource(object dataSource);

@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Client.Transportation.Entity;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 
 namespace CYRETIX.Sequoia.Client.Transportation.IataOtherChargeCodeMaintenance

@@ -2,7 +2,6 @@ using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Models.Collections.Aggregates;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 
 namespace CYRETIX.Sequoia.Client.Transportation.OceanDocumentation

@@ -9,11 +9,9 @@ using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Transportation.BarcodeLabelReport;
 using CYRETIX.Sequoia.Client.Transportation.Properties;
-using CYRETIX.Sequoia.Common.Domain.Entities.Sales;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Services;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.Common.Validation;
@@ -151,7 +149,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.BarCodeLabel
         {
             var promptDeleteResult = m_MessageBoxService.PromptDelete("barcode label");
 
-            if (promptDeleteResult == PromptDeleteResult.Cancel)
+            if (promptDeleteResult == PromptDeleteResult.DontDelete)
             {
                 return;
             }
@@ -174,7 +172,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.BarCodeLabel
                  return;
              }
 
-             m_Report = GetBarcodeLabelReport(m_ViewObject.WrappedEntity, m_ViewObject.PrintToThermalPrinter);
+             m_Report = GetBarcodeLabelReport((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IBarcodeLabel)m_ViewObject.WrappedEntity, m_ViewObject.PrintToThermalPrinter);
              m_Report.PrintingSystem.EndPrint += OnPrintConfirm;
              m_Report.ShowPreview();
         }
@@ -182,7 +180,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.BarCodeLabel
         private void OnPrintConfirm(object sender, EventArgs e)
         {
 
-            SetPrintedStatus(m_ViewObject.WrappedEntity);
+            SetPrintedStatus((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IBarcodeLabel)m_ViewObject.WrappedEntity);
             DoSave();
 
             m_Report?.ClosePreview();
@@ -229,14 +227,14 @@ namespace CYRETIX.Sequoia.Client.Transportation.BarCodeLabel
             try
             {
                 m_BarcodeLabelEntity =
-                    TransportationServiceClient.SaveBarcodeLabel(m_ViewObject.WrappedEntity);
+                    TransportationServiceClient.SaveBarcodeLabel((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IBarcodeLabel)m_ViewObject.WrappedEntity);
                 m_ViewObject.WrappedEntity = m_BarcodeLabelEntity;
                 m_ViewObject.IsDirty = false;
             }
             catch (Exception ex)
             {
                 Logger.Error(x=>x.Message("An unexpected exception occured when attempting to save a barcode label.").Exception(ex));
-                m_MessageBoxService.Alert(Resources.BarcodeLabelPresenterSaveCaption, Resources.CollectionNotePresenterSaveInstruction, Resources.CollectionNotePresenterSaveDescription, DialogIcon.Stop);
+                m_MessageBoxService.Alert(Resources.BarcodeLabelPresenterSaveCaption, Resources.CollectionNotePresenterSaveInstruction, Resources.CollectionNotePresenterSaveDescription, DialogIcon.Error);
                 return false;
             }
 
@@ -247,9 +245,9 @@ namespace CYRETIX.Sequoia.Client.Transportation.BarCodeLabel
         {
             var validationContext = new ValidationContext
                 {
-                    ValidationLevel = ValidationLevel.UserRequested,
-                    ValidationMode = ValidationMode.UserRequested,
-                    ValidationType = ValidationType.Client
+                    ValidationLevel = ValidationLevel.Error,
+                    ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                    ValidationType = ValidationType.Commit
                 };
 
             var validationErrors = m_ViewObject.Validate(validationContext, View)
@@ -259,7 +257,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.BarCodeLabel
                                                        x.ErrorMessage,
                                                    RuleName = x.RuleName,
                                                    ErrorType =
-                                                       FailedValidationType.PresentationRule
+                                                       FailedValidationType.Error
                                                })
                                                .ToList();
 

@@ -207,7 +207,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.DataModel
         public void GetPropertyError(string propertyName, ErrorInfo info)
         {
 
-            var valcontext = new ValidationContext { ValidationType = ValidationType.Both, ValidationLevel = ValidationLevel.Warning, ValidationMode = ValidationMode.ClientRealTime };
+            var valcontext = new ValidationContext { ValidationType = ValidationType.Commit, ValidationLevel = ValidationLevel.Warn, ValidationMode = ValidationMode.UpToSpecifiedLevel };
             var errors = Validate(valcontext, null)
                 .Where(x => x.ApplicablePropertyNames.Contains(propertyName))
                 .OrderBy(x => x.ErrorType).ToList();
@@ -215,7 +215,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.DataModel
             if (errors.Any())
             {
                 var firstError = errors.First();
-                info.ErrorType = firstError.ErrorType == ValidationLevel.Warning ? ErrorType.Critical : ErrorType.Warning;
+                info.ErrorType = firstError.ErrorType == ValidationLevel.Warn ? ErrorType.Critical : ErrorType.Warning;
                 info.ErrorText = firstError.ErrorMessage;
             }
 

@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.DataConverters
         {
             switch (status)
             {
-                case (int)WorksheetStatuses.Invalid:
+                case (int)CYRETIX.Sequoia.Client.Worksheet.DataModel.WorksheetStatus.CreatedWithErrors:
                     return Resources.validationWarning;
                 default:
                     return m_NoImage;

@@ -1,30 +1,14 @@
 using System;
-using CYRETIX.Sequoia.BusinessObjectModel.DataModel;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.UnboundLookup;
 using CYRETIX.Sequoia.Common.AopPatterns.Aspects;
-using CYRETIX.Sequoia.Common.AopPatterns.Aspects.NotifyPropertyChanged;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Hierarchies;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using PostSharp.Aspects;
 
 namespace CYRETIX.Sequoia.Client.WorksheetShared.DataModel
 {
-    public partial class Row : ILookupUnboundEntity
-    {
-        public string TaxRateOverrideCode { get; set; }
-
-        public decimal? TaxAmount { get; set; }
-
-        public string VatRateOverrideCode { get; set; }
-
-        public decimal? VatAmount { get; set; }
-
-        public string VatMethodOfPayment { get; set; }
-
-        public string DutyMethodOfPayment { get; set; }
-    }
+    // Row.TaxRateOverrideCode..VatMethodOfPayment: built from Infrastructure/DataModel/Row.cs; Row.DutyMethodOfPayment: built from Client/WorksheetShared/DataModel/Row.cs
 
     public class Supplier
     {

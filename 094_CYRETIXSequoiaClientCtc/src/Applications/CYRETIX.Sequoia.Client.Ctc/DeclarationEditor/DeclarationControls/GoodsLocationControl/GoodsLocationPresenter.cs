@@ -3,6 +3,7 @@ using CYRETIX.Sequoia.Client.Ctc.LookupManagement;
 using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
 using CYRETIX.Sequoia.Client.Interface.PartyControl;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 
 namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.DeclarationControls.GoodsLocationControl
 {

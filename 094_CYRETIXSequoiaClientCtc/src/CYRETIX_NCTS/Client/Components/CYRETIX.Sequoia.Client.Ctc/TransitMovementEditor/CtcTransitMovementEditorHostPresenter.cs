@@ -481,23 +481,23 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor
         case MovementSaveTypeEnum.CreateDeclaration:
           return new ValidationContext
                    {
-                     ValidationType = ValidationType.ProcessSpecific,
-                     ValidationMode = ValidationMode.Strict,
-                     ValidationLevel = ValidationLevel.NotificationTargets
+                     ValidationType = ValidationType.Commit,
+                     ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                     ValidationLevel = ValidationLevel.Error
                    };
         case MovementSaveTypeEnum.CreateArrival:
           return new ValidationContext
                    {
-                     ValidationType = ValidationType.ProcessSpecific,
-                     ValidationMode = ValidationMode.Strict,
-                     ValidationLevel = ValidationLevel.NotificationTargets
+                     ValidationType = ValidationType.Commit,
+                     ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                     ValidationLevel = ValidationLevel.Error
                    };
         case MovementSaveTypeEnum.CreateUnloadingRemarks:
           return new ValidationContext
                    {
-                     ValidationType = ValidationType.ProcessSpecific,
-                     ValidationMode = ValidationMode.Strict,
-                     ValidationLevel = ValidationLevel.NotificationTargets
+                     ValidationType = ValidationType.Commit,
+                     ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                     ValidationLevel = ValidationLevel.Error
                    };
         default:
           throw new InvalidOperationException("Unable to determine movement type to create");
@@ -649,9 +649,9 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor
 
       return new ValidationContext
       {
-        ValidationLevel = ValidationLevel.NotificationTargets,
-        ValidationMode = ValidationMode.Strict,
-        ValidationType = ValidationType.AllRules
+        ValidationLevel = ValidationLevel.Error,
+        ValidationMode = ValidationMode.UpToSpecifiedLevel,
+        ValidationType = ValidationType.Commit
       };
     }
 
@@ -711,7 +711,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor
       var failedValidations =
         ex.Detail.ValidationErrors.Select(
           validationResult =>
-          new FailedValidationResult { ErrorMessage = validationResult, ErrorType = FailedValidationType.Failure }).
+          new FailedValidationResult { ErrorMessage = validationResult, ErrorType = FailedValidationType.Error }).
           Cast<IFailedValidationResult>().ToList();
       m_ValidationDialogService.CheckAndNotify(failedValidations, "Cannot save NCTS movement");
     }
@@ -724,7 +724,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor
       }
       var validationErrors = m_ViewObject.WrappedEntity.Validate(context).Select(
         validationError =>
-        new FailedValidationResult { ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.Failure }).
+        new FailedValidationResult { ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.Error }).
         Cast<IFailedValidationResult>().ToList();
       return !validationErrors.Any() ||
              m_ValidationDialogService.CheckAndNotify(validationErrors, "Cannot Create Declaration");
@@ -737,7 +737,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor
                                  new FailedValidationResult
                                    {
                                      ErrorMessage = Resources.BusinessContinutityAuthorisationNumberReuqiredInFallbackErrorMessage,
-                                     ErrorType = FailedValidationType.Failure
+                                     ErrorType = FailedValidationType.Error
                                    }
                                };
 

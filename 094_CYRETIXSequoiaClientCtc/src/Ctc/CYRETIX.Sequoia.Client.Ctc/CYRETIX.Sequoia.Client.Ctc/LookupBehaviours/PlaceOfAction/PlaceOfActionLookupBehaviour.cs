@@ -1,5 +1,4 @@
 using CYRETIX.Sequoia.Client.Ctc.CtcControls.PlaceOfAction;
-using CYRETIX.Sequoia.Client.Ctc.Helpers;
 using CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
@@ -69,7 +68,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.LookupBehaviours.PlaceOfAction
 
         private void LookupCommandHandler(string filter)
         {
-            var title = m_ViewObject.PlaceOfActionType == PlaceOfActionType.Loading
+            var title = m_ViewObject.PlaceOfActionType == PlaceOfActionTypeEnum.PlaceOfLoading
                         ? "Place Of Loading"
                         : "Place Of Unloading";
 

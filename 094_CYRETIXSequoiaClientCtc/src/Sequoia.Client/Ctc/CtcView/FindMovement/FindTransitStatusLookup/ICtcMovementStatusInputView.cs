@@ -2,6 +2,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.FindTransitMovement.FindTransitStatusLookup
 {
     using System.Collections.Generic;
     using CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Input;
+    using CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Input.CtcMovementInput;
 
     internal interface ICtcMovementStatusInputView : IQueryInputView
     {

@@ -24,7 +24,6 @@ using CYRETIX.Sequoia.Server.Client.DocumentStoreService;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Regions;
 using IPdfDocumentFileManager = CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement.IPdfDocumentFileManager;
-using PdfDocumentFileManager = CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement.PdfDocumentFileManager;
 using CYRETIX.Sequoia.Client.Ctc.Properties;
 
 namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.DeclarationControls.DeclarationReportsDialog

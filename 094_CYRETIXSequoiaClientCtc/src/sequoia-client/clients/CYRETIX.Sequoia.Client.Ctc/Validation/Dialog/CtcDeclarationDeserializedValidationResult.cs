@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.ValidationRulesEngine.Results.DefaultResults;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
 using CYRETIX.Common;
-using CYRETIX.Common.CodeContracts;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Ctc.Constants;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Contracts;
@@ -34,6 +33,7 @@ using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CtcService;
+using JetBrains.Annotations;
 using CYRETIX.Sequoia.Service.Contracts.CtcBuilderService.DataContracts;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
@@ -136,7 +136,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationTemplateEditor
         {
             var viewMessageDescriptor = string.IsNullOrEmpty(m_ViewObject.Name) ? "this declaration template" : $"declaration template name {m_ViewObject.Name}";
             var result = m_MessageBoxService.PromptDelete(viewMessageDescriptor);
-            if (result != MessageDialogResult.Yes)
+            if (result != PromptDeleteResult.Yes)
             {
                 return;
             }
@@ -264,7 +264,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationTemplateEditor
 
         private void DisplayHeliosValidationResults(FaultException<CtcBuildDeclarationValidationFault> ex)
         {
-            var validationResults = ex.Detail.ValidationErrors.Select(validationError => new FailedValidationResult { ErrorMessage = validationError, ErrorType = FailedValidationType.ServerSchemaRule });
+            var validationResults = ex.Detail.ValidationErrors.Select(validationError => new FailedValidationResult { ErrorMessage = validationError, ErrorType = FailedValidationType.Error });
             m_ValidationDialogService.CheckAndNotify(validationResults.Cast<IFailedValidationResult>().ToList(), Resources.CtcBuildDeclarationValidationFaultCaption, Resources.CtcBuildDeclarationValidationFaultMessage);
             View.IsBusy = false;
             m_EventAggregator.GetEvent<CloseViewEvent>().Publish(View);

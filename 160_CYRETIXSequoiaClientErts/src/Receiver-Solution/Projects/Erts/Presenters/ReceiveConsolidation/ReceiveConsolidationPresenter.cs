@@ -23,12 +23,12 @@ using CYRETIX.Sequoia.Server.Client.PublicationService;
 using FensaFen.Common.EntityModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using Microsoft.Practices.Composite.Presentation.Commands;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.Client.Erts.ReceiveConsolidation
 {
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
     public class ReceiveConsolidationPresenter : IReceiveConsolidationPresenter
     {
@@ -167,7 +167,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveConsolidation
                 consignment.Append(currentRow.RelatedConsignment.AirWaybillSplitReference);
             }
 
-            return MessageBoxService.PromptQuestion(consignment.ToString(), Resources.ReceiveConsolidationPresenterOverReceivePiecesQuestion, Resources.ReceiveConsolidationPresenterOverReceivePiecesDetailedQuestion) == MessageBoxResult.Yes;
+            return MessageBoxService.PromptQuestion(consignment.ToString(), Resources.ReceiveConsolidationPresenterOverReceivePiecesQuestion, Resources.ReceiveConsolidationPresenterOverReceivePiecesDetailedQuestion) == PromptQuestionResult.Yes;
         }
 
         private void SetLocationsCommandHandler(object obj)
@@ -402,7 +402,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveConsolidation
                                                         {
                                                             new FailedValidationResult
                                                                 {
-                                                                    ErrorMessage= Resources.NoHousesSelectedToReceiveErrorMessage, ErrorType= FailedValidationType.NeedsOperatorConfirmation
+                                                                    ErrorMessage= Resources.NoHousesSelectedToReceiveErrorMessage, ErrorType= FailedValidationType.Alert
                                                                 }
                                                         };
 
@@ -424,7 +424,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveConsolidation
             errorMessage.AppendLine();
             errorMessage.AppendLine();
             errorMessage.Append(Resources.ContinuePrompt);
-            return MessageBoxService.PromptQuestion(Resources.PiecesReceivedMismatchCaption, Resources.ConsignmentPiecesMismatchErrorMessageMessage, errorMessage.ToString(), Resources.DestroyReleaseNoteMessage, DialogIcon.Warning) == MessageBoxResult.Yes;
+            return MessageBoxService.PromptQuestion(Resources.PiecesReceivedMismatchCaption, Resources.ConsignmentPiecesMismatchErrorMessageMessage, errorMessage.ToString(), Resources.DestroyReleaseNoteMessage, DialogIcon.Warning) == PromptQuestionResult.Yes;
         }
 
         private void ValidateReceiptRecords(List<IFailedValidationResult> validationResults)

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration;
-using CYRETIX.Sequoia.Api.Services.Messaging.Cds;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;

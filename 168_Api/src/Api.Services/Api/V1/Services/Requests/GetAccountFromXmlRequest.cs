@@ -7,7 +7,6 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Unity;
-using QueryOperator = FensaFen.Persistence.Rdb.QueryOperator;
 
 namespace CYRETIX.Sequoia.Api.Services.Requests
 {

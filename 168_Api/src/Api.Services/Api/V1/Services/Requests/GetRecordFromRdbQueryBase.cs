@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
 using CYRETIX.Sequoia.Api.XmlMapping;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Interop.Http.Web;
 using CYRETIX.Sequoia.Service.Common.Session.FensaFen;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;

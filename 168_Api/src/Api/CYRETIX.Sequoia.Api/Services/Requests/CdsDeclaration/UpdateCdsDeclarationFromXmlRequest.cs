@@ -361,7 +361,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
 		{
 			// Using the mapped declaration entity, re-perform & ensure none of the mandatory rules are failing
 			Logger.Debug(x => x.Message("Performing domain validation for CDS Declaration: [{0}]", declarationToUpdate.LocalReferenceNumber));
-			var validationResults = declarationToUpdate.Validate(new ValidationContext { ValidationLevel = ValidationLevel.Mandatory, ValidationMode = ValidationMode.Normal, ValidationType = ValidationType.All });
+			var validationResults = declarationToUpdate.Validate(new ValidationContext { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit });
 			var domainValidationErrors = validationResults.Select(x => x.ErrorMessage).ToList();
 			if (domainValidationErrors.Any())
 			{

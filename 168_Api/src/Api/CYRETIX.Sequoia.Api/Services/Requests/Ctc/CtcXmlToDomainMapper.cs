@@ -7,6 +7,8 @@ using CYRETIX.Sequoia.Api.Common.Domain.Ctc;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
+using ICtcSeal = CYRETIX.Sequoia.Common.Domain.Entities.Ctc.ICtcSeal;
+using ICtcGoodsReference = CYRETIX.Sequoia.Common.Domain.Entities.Ctc.ICtcGoodsReference;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Factories;
@@ -31,7 +33,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Ctc
         public ICtcMovement MapCtcMovement(nctsDeclaration payload)
         {
             var movement = m_DomainEntitiesProvider.CreateSequoiaEntity<ICtcMovement>();
-            movement.MovementType = CtcMovementType.CtcMovement;
+            movement.MovementType = CtcMovementType.Declaration;
             movement.TraderReference = payload.traderReference;
 
             movement.LocalReferenceNumber =

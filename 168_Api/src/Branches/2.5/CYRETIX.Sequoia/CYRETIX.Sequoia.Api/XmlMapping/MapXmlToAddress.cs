@@ -8,7 +8,6 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
 	using CYRETIX.Sequoia.BusinessObjectModel;
 	using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 	using CYRETIX.Sequoia.Common.AopPatterns;
-	using CYRETIX.Sequoia.ServiceClient;
 	using CYRETIX.Sequoia.ValidationRulesEngine;
 	using Microsoft.Practices.Composite.Events;
 	using Microsoft.Practices.Unity;

@@ -6,7 +6,6 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
 	using FensaFen.Persistence;
 	using Microsoft.Practices.Unity;
 	using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-	using CYRETIX.Sequoia.ServiceClient;
 
 	public class MapXmlToExistingJobHeader : IMapXmlToBusinessObject
 	{

@@ -3,10 +3,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
 	using System.Collections.Generic;
 	using CYRETIX.Sequoia.BusinessObjectModel;
 	using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-	using CYRETIX.Sequoia.ServiceClient;
-	using FensaFen.EntityModel;
 	using FensaFen.Persistence;
-	using FensaFen.Persistence.Rdb.Extensions.EntityModel;
 	using Microsoft.Practices.Unity;
 	using System.Transactions;
 

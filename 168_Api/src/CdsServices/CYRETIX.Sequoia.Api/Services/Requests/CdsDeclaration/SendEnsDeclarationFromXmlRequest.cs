@@ -6,7 +6,6 @@ using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Api.Common.Domain.Ens;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
-using CYRETIX.Sequoia.Api.Contracts.DataContracts.Xml;
 using CYRETIX.Sequoia.Api.Properties;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
@@ -15,6 +14,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
+using ValidationContext = CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.ValidationContext;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CdsService;
 using CYRETIX.Sequoia.Server.Client.MessageProcessingService;
@@ -299,8 +299,8 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
         {
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Full,
-                ValidationMode = ValidationMode.Error,
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
                 ValidationType = ValidationType.Send
             };
             var validationErrors = existingDeclaration.Validate(context).ToList().Select(validationResult => validationResult.ErrorMessage).ToList();

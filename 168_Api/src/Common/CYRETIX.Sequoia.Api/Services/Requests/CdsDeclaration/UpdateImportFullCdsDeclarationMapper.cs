@@ -143,7 +143,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             }
             declarationToUpdate.DeliveryTerms = payload.deliveryTerms;
 
-            if (payload.deliveryTermsLocation.ItemElementName == DeliveryTermsChoiceType.delTermsLocNameAndUnLocCode)
+            if (payload.deliveryTermsLocation.ItemElementName == DeliveryTermsChoiceType.deliveryTermsLocation)
             {
                 declarationToUpdate.DeliveryTermsLocation = payload.deliveryTermsLocation.Item;
             }
@@ -224,7 +224,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             MapSupplyChainActors(payload.additionalSupplyChainActors, declarationToUpdate);
 
             declarationToUpdate.PreviousDocuments.Clear();
-            MapPreviousDocuments(payload.previousDocuments, declarationToUpdate);
+            MapPreviousDocuments(payload.previousDocuments, declarationToUpdate, null, null);
 
             declarationToUpdate.Guarantees.Clear();
             MapGuarantees(payload.guarantees, declarationToUpdate);

@@ -142,7 +142,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
         {
             if (!string.IsNullOrEmpty(transactionId))
             {
-                return new TransactionFactory().GetTransaction(TransactionType.Persist);
+                return new TransactionFactory().GetTransaction(TransactionType.Ambient);
             }
             ITransaction transaction = new StubTransaction();
             return transaction;

@@ -7,7 +7,8 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
 
 	using CYRETIX.Sequoia.BusinessObjectModel;
 	using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-	using CYRETIX.Sequoia.Common.Domain.Analytics;
+	using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
+	using Common = CYRETIX.Sequoia.Common;
 	using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 	using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 	using CYRETIX.Sequoia.Common.Domain.Events;

@@ -7,15 +7,12 @@ using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Api.Common.Domain.Ens;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
-using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response.ErrorDetail;
+using static CYRETIX.Sequoia.Api.Contracts.DataContracts.Response.ErrorDetail;
 using CYRETIX.Sequoia.Api.Properties;
-using CYRETIX.Sequoia.Api.Services.Requests.ClaimExport;
-using CYRETIX.Sequoia.Api.Services.Requests.ClaimImport;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Query.Cds.SafetyAndSecurity;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CdsDeclarationBuilderService;
 using CYRETIX.Sequoia.ValidationRulesEngine.Repository;
@@ -168,7 +165,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             try
             {
                 Logger.Debug(x => x.Message("Invoking CDS Declaration Service to Create safety and security declaration with LRN: [{0}]", domain.LocalReferenceNumber));
-                CdsDeclarationServiceClient.CreateSafetyAndSecurityDeclaration(domain);
+                CdsDeclarationServiceClient.CreateSafetyAndSecurityDeclaration(domain, null);
             }
             catch (System.ServiceModel.FaultException<CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SafetyAndSecurity.SafetyAndSecurityDeclarationTraderReferenceNotUniqueFault> traderReferenceFault)
             {

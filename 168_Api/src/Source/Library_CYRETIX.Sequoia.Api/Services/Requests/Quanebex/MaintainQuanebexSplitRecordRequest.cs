@@ -1,4 +1,4 @@
-using CYRETIX.Common.Utilities;
+using static CYRETIX.Common.Utilities;
 using CYRETIX.Sequoia.Api.Common.Domain;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
 using CYRETIX.Sequoia.Api.Properties;

@@ -8,10 +8,8 @@ using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Server.Client.TransportationService;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
-using CYRETIX.Sequoia.Common.AopPatterns.INPCHelpers;
 using System.Linq;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
-using CYRETIX.Sequoia.Common.Domain.Extensions.Transportation;
 
 namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 {
@@ -145,7 +143,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
         [FireEvents("SetTransportCompanyValue")]
         public string DriverName
         {
-            get; set;
+            get { return m_DriverName; } set { m_DriverName = value; OnDriverNameSet(); }
         }
 
 		[HasCanceledChanges]

@@ -4,16 +4,13 @@ using System.ComponentModel;
 using System.Linq;
 using CYRETIX.Common;
 using CYRETIX.Common.Winforms;
-using CYRETIX.Sequoia.BackgroundQuery;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
-using CYRETIX.Sequoia.Common.RepositoryQuerying.Prefetch;
 using CYRETIX.Sequoia.Server.Client.TransportationService;
-using PostSharp.Patterns.Model;
 
 namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 {

@@ -5,21 +5,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
-using CYRETIX.Sequoia.Common.DiContainer;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.Aop;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Common.ExceptionHandling;
-using CYRETIX.Sequoia.Common.ExceptionHandling.ExtensionMethods;
-using CYRETIX.Sequoia.Common.Service.Client.DataResult;
-using CYRETIX.Sequoia.Common.Service.Client.DataResult.MessagingService;
-using CYRETIX.Sequoia.Server.Client.MessagingService;
 using CYRETIX.Sequoia.Server.Client.TransportationService;
-using CYRETIX.Sequoia.Server.Contract.Service.MessagingService;
-using CYRETIX.Sequoia.Server.Contract.Service.TransportationService;
 
 #endregion
 
@@ -121,7 +112,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
         [ViewBindable(DefaultBindingProperty = "ValidationErrors")]
         [SequoiaProperty]
         [TransportationComponentLoader]
-        public string DriverName { get; set; }
+        public string DriverName { get { return m_DriverName; } set { m_DriverName = value; OnDriverNameSet(); } }
 
         [SequoiaProperty]
         [TransportationComponentLoader]

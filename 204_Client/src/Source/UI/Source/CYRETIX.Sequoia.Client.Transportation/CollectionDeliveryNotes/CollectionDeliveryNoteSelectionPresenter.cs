@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.BusinessObjectModel.Entities.Transportation;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Interface.Services;
@@ -23,7 +22,6 @@ using CYRETIX.Sequoia.Server.Client.TransportationService;
 using CYRETIX.Common.Winforms;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Mappers;
-using CYRETIX.Sequoia.Service.Contracts.Transportation;
 using Microsoft.Practices.Composite.Events;
 
 
@@ -168,7 +166,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
                 return;
             }
 
-            if (m_MessageBoxService.PromptDelete(selected.Reference) == MessageBoxResult.No)
+            if (m_MessageBoxService.PromptDelete(selected.Reference) == PromptDeleteResult.No)
             {
                 return;
             }

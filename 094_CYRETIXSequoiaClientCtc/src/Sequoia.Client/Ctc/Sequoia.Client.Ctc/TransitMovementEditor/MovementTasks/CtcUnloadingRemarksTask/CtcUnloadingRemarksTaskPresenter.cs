@@ -8,14 +8,9 @@ using CYRETIX.Sequoia.Client.Ctc.Events;
 using CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.Contracts;
 using CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Common.Exceptions;
-using CYRETIX.Sequoia.Common.Exceptions.Server;
-using CYRETIX.Sequoia.Common.ExceptionWrappers;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
-using ServerException = CYRETIX.Sequoia.Common.Exceptions.Server.ServerException;
-using SystemException = CYRETIX.Sequoia.Common.Exceptions.Server.SystemException;
 
 namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.MovementTasks.CtcUnloadingRemarksTask
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.Contracts;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Common.Exceptions.Server;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 
 namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.MovementTasks.CtcUnloadingRemarksTask

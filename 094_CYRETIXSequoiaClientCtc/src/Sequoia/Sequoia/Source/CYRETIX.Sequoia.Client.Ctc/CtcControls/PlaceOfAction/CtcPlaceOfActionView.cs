@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using CYRETIX.Sequoia.Client.Interface.Presenters;
 using CYRETIX.Sequoia.Client.Interface.TabStop;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;

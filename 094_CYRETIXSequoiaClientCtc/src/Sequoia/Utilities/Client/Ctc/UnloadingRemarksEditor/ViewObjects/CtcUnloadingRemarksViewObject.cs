@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Infrastructure.Lists;

@@ -8,12 +8,10 @@ using CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.Contracts;
 using CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Infrastructure.AdditionalListControl;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
-using CYRETIX.Sequoia.Client.Infrastructure.Events.SearchResultSelection;
 using CYRETIX.Sequoia.Client.Infrastructure.Lists.ExpandableListController;
 using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Ctc.Constants;
-using CYRETIX.Sequoia.Client.Infrastructure.Widgets.Search;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
@@ -21,13 +19,10 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Client.Ctc.Properties;
-using CYRETIX.Sequoia.Common.Domain.Entities.Basic;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.UnloadingRemarks;
-using CYRETIX.Sequoia.Client.Interface.UnloadingRemarks.Contracts;
-using CYRETIX.Sequoia.Client.Interface.UnloadingRemarks.Constants;
-using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.DeclarationOrRemovalMessage;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 
 namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.UnloadingInformationView
 {

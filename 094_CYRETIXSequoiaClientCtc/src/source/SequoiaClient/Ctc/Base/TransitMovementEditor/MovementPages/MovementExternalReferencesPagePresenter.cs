@@ -9,13 +9,12 @@ using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Controls.WinForms.MessageDialog;
 using DevExpress.XtraBars;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 
 namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.MovementPages
 {
-    public class MovementExternalReferencesPagePresenter : IMovementExternalReferencesPagePresenter
+    public class MovementExternalReferencesPagePresenter : IMovementExternalReferencesPagePresenter, Contracts.ICtcMovementEditorPagePresenter
     {
         #region Fields
 
@@ -75,7 +74,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.MovementPages
 
             var result = m_MessageBoxService.PromptDelete(row.Code);
 
-            if (result != DialogResultEx.Yes)
+            if (result != PromptDeleteResult.Yes)
             {
                 return;
             }
@@ -142,13 +141,13 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.MovementPages
         {
             m_ListPresenter.BuildGrid("grid://ctcMovementExternalReferencesGridBuilder");
 
-            m_ListPresenter.AddStaticToolbarItem(Resources.CtcMovementExternalReferencesPagePreseneterToolbarCaption, order: 0);
+            m_ListPresenter.AddStaticToolbarItem(Resources.CtcMovementExternalReferencesPagePreseneterToolbarCaption, null, 0);
 
             m_ListPresenter.AddToolbarItemOnly(Resources.CtcMovementExternalReferencesPagePreseneterToolbarAddButtonCaption, Resources.Add, 10, AddExternalReferenceCommand);
             m_ListPresenter.AddToolbarItemOnly(Resources.CtcMovementExternalReferencesPagePreseneterToolbarRemoveButtonCaption, Resources.Delete, 20, RemoveExternalReferenceCommand);
 
-            m_ListPresenter.AddContextMenuOnly(Resources.CtcMovementExternalReferencesPagePreseneterToolbarAddButtonCaption, Resources.Add, 10, AddExternalReferenceCommand);
-            m_ListPresenter.AddContextMenuOnly(Resources.CtcMovementExternalReferencesPagePreseneterToolbarRemoveButtonCaption, Resources.Delete, 20, RemoveExternalReferenceCommand);
+            m_ListPresenter.AddContextMenuOnly(Resources.CtcMovementExternalReferencesPagePreseneterToolbarAddButtonCaption, Resources.Add, 10, AddExternalReferenceCommand, true);
+            m_ListPresenter.AddContextMenuOnly(Resources.CtcMovementExternalReferencesPagePreseneterToolbarRemoveButtonCaption, Resources.Delete, 20, RemoveExternalReferenceCommand, true);
 
             m_ListPresenter.DownArrowCommand = AddExternalReferenceCommand;
 

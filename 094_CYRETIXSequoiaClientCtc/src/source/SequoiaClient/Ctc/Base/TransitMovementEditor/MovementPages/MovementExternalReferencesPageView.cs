@@ -5,7 +5,6 @@ using CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.Contracts;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
-using CYRETIX.Sequoia.Controls.WinForms.MessageDialog;
 
 namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.MovementPages
 {

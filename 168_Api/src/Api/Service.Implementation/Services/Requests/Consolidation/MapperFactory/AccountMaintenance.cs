@@ -8,7 +8,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
-using CYRETIX.Sequoia.Common.Domain.Enums;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
@@ -16,7 +15,6 @@ using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CrmService;
 using CYRETIX.Sequoia.Server.Client.DeclarationService;
 using CYRETIX.Sequoia.Server.Client.UserService;
-using FensaFen.EntityModel;
 using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.Api.Services.Requests.Consolidation.MapperFactory

@@ -3,7 +3,6 @@ using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
 using CYRETIX.Sequoia.Api.Properties;
-using CYRETIX.Sequoia.Client.Service.Contracts.CtcService.DataContracts.CtcDeclaration;
 using CYRETIX.Sequoia.Common.Domain.Constants;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
@@ -232,9 +231,9 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Ctc
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Highest,
-                ValidationMode = ValidationMode.Online,
-                ValidationType = ValidationType.Entity
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             return objectToValidate.Validate(validationContext).ToList().Select(validationResult => validationResult.ErrorMessage).ToList();

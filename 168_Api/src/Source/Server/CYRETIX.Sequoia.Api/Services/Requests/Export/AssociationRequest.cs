@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Linq.Expressions;
 using System.Reflection;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Utilities;
+using static CYRETIX.Common.Utilities;
 using CYRETIX.Sequoia.Api.Common.Domain;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
 using CYRETIX.Sequoia.Api.Proxies;
@@ -46,7 +46,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Export
                 credentials.UserId = UserId;
                 response.ReturnValue =
                     exportProxy.SendAssociation(mappedObject.declarationUcr, mappedObject.declarationUcrPart,
-                                                mappedObject.masterUcr, credentials).AsBoolean().ToString(
+                                                mappedObject.masterUcr, credentials).ToString(
                                                     CultureInfo.InvariantCulture);
             }
             catch (AssociationBadgeNotAvailableException exception)

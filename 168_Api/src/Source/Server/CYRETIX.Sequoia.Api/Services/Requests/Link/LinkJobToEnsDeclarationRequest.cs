@@ -107,7 +107,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Link
         private SafetyAndSecurityDeclarationLocalDetail GetDeclaration(ensDeclarationIdentityType entityType)
         {
             var identityType = entityType;
-            return (identityType.ItemElementName == EnsReferenceItemChoiceType.reference)
+            return (identityType.ItemElementName == EnsReferenceItemChoiceType.LRN)
                 ? CdsDeclarationService.GetLocallyStoredSafetyAndSecurityDeclaration(identityType.Item)
                 : CdsDeclarationService.GetLocallyStoredSafetyAndSecurityDeclarationByMovementReferenceNumber(identityType.Item);
         }

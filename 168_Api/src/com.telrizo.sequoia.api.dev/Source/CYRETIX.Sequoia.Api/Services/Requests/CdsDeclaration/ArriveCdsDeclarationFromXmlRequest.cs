@@ -6,6 +6,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
     using System.ServiceModel;
     using CYRETIX.Common.Logging;
     using CYRETIX.Common.Xml;
+    using IXmlDocumentValidator = CYRETIX.Sequoia.Api.Services.IXmlDocumentValidator;
     using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
     using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
     using CYRETIX.Sequoia.Api.Properties;

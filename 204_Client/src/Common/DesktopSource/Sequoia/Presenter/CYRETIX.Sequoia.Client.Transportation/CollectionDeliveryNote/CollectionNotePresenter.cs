@@ -8,7 +8,6 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.BusinessObjectModel.CommonSciFacts.NoteType;
 using CYRETIX.Sequoia.Client.Infrastructure;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.Formatters;
@@ -20,7 +19,6 @@ using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Client.Transportation.Properties;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.Core;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
@@ -341,7 +339,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 
 			try
 			{
-				m_TransportationServiceClient.PrintCollectionNote(m_ViewObject.WrappedEntity, m_RoleType);
+				m_TransportationServiceClient.PrintCollectionNote((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.ICollectionNote)m_ViewObject.WrappedEntity, m_RoleType);
 			}
 			catch (FaultException<CollectionNoteValidationFault> ex)
 			{
@@ -369,7 +367,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 
 			try
 			{
-				m_TransportationServiceClient.GenerateCollectionNote(m_ViewObject.WrappedEntity, m_RoleType);
+				m_TransportationServiceClient.GenerateCollectionNote((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.ICollectionNote)m_ViewObject.WrappedEntity, m_RoleType);
 			}
 			catch (FaultException<CollectionNoteValidationFault> ex)
 			{
@@ -395,7 +393,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 			List<FailedValidationResult> results = validationErrors.Select(x => new FailedValidationResult
 			                                                                    {
 				                                                                    ErrorMessage = x,
-                                                                                    ErrorType = FailedValidationType.ValidationError
+                                                                                    ErrorType = FailedValidationType.Error
 			                                                                    }).ToList();
 
 
@@ -528,12 +526,12 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 			{
 				if (m_ViewObject.WrappedEntity.Id == Guid.Empty)
 				{
-					m_CollectionNote = m_TransportationServiceClient.CreateCollectionNote(m_ViewObject.WrappedEntity);
+					m_CollectionNote = m_TransportationServiceClient.CreateCollectionNote((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.ICollectionNote)m_ViewObject.WrappedEntity);
 					m_ViewObject.WrappedEntity = m_CollectionNote;
 				}
 				else
 				{
-					m_TransportationServiceClient.UpdateCollectionNote(m_ViewObject.WrappedEntity);
+					m_TransportationServiceClient.UpdateCollectionNote((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.ICollectionNote)m_ViewObject.WrappedEntity);
 				}
 				m_ViewObject.WrappedEntity.Id = m_CollectionNote.Id;
 				m_ViewObject.IsDirty = false;
@@ -558,14 +556,14 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 			ValidationContext context = new ValidationContext
 			                            {
 				                            ValidationLevel = ValidationLevel.Error,
-				                            ValidationMode = ValidationMode.Usage
+				                            ValidationMode = ValidationMode.UpToSpecifiedLevel
 			                            };
 
 			List<FailedValidationResult> results = m_ViewObject.Validate(context, View).Select(x => new FailedValidationResult
 			                                                                                        {
 				                                                                                        ErrorMessage = x.ErrorMessage,
 				                                                                                        RuleName = x.RuleName,
-                                                                                                        ErrorType = FailedValidationType.ValidationError
+                                                                                                        ErrorType = FailedValidationType.Error
 			                                                                                        }).ToList();
 
 			return m_ValidationDialogService.CheckAndNotify(results);

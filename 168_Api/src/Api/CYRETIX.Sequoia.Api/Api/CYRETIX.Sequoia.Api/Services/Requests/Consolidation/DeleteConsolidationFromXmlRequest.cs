@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Xml;
-using CYRETIX.Sequoia.Api.Autofac;
 using CYRETIX.Sequoia.Api.Common;
 using CYRETIX.Sequoia.Api.Common.Domain;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
@@ -76,7 +75,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Consolidation
 
             var consolidationIdentifierItem = consolidationIdentifier.consolidationIdentity.Item;
             IConsolidation matchingConsolidation;
-            if (consolidationIdentifier.consolidationIdentity.IdentifierType == ConsolidationIdentifierType.consolidationReference)
+            if (consolidationIdentifier.consolidationIdentity.IdentifierType == ConsolidationIdentifierType.ConsolidationReference)
             {
                 var consolidationReference = consolidationIdentifierItem as string;
                 var query = new SequoiaQuery(String.Format("[ConsolidationReference]='{0}'", EscapeQueryValue(consolidationReference)));

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Patterns.Exceptions;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Api.Common.Domain;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Response;
-using CYRETIX.Sequoia.Api.Contracts.Exceptions;
 using CYRETIX.Sequoia.Api.Properties;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
@@ -123,7 +121,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             {
                 declarationIdentity = new cdsDeclarationIdentityType
                 {
-                    ItemElementName = CdsReferenceNumnerItemChoiceType.cdsReferenceNumber,
+                    ItemElementName = CdsReferenceNumnerItemChoiceType.LocalReferenceNumber,
                     Item = cdsDeclaration.LocalReferenceNumber
                 },
                 lastModified = cdsDeclaration.ModifiedOn ?? cdsDeclaration.CreatedOn
@@ -145,9 +143,9 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
 
             //Add ModifiedOn filter
             Logger.Debug(x => x.Message("Adding ModifiedOn to query with value:{0}", (object)recordsRequest.modifiedSince));
-            queryGroups.Add(new QueryGroup(QueryOperator.None, new List<QueryLine>
+            queryGroups.Add(new QueryGroup(QueryOperator.NotSet, new List<QueryLine>
              {
-                 new QueryLine("ModifiedOn", ComparisonOperator.IsDateWithinRange, QueryOperator.None, new object[]{ recordsRequest.modifiedSince, DateTime.Now})
+                 new QueryLine("ModifiedOn", ComparisonOperator.Between, QueryOperator.NotSet, new object[]{ recordsRequest.modifiedSince, DateTime.Now})
              }));
 
             //Check for import/export declarations the calling system would like
@@ -177,12 +175,12 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             bool firstItemCreated = false;
             return new QueryGroup(QueryOperator.And, declarationTypes.Select(type =>
             {
-                var queryOperator = QueryOperator.None;
+                var queryOperator = QueryOperator.NotSet;
                 if (firstItemCreated)
                 {
                     queryOperator = QueryOperator.Or;
                 }
-                var queryLine = new QueryLine("InternalDeclarationTypeID", ComparisonOperator.InEnumerable, queryOperator,
+                var queryLine = new QueryLine("InternalDeclarationTypeID", ComparisonOperator.Equal, queryOperator,
                     new List<object> { type.ToString() });
                 firstItemCreated = true;
                 return queryLine;

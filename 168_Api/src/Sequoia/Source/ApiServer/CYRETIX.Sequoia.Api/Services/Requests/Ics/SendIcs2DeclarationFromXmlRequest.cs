@@ -13,8 +13,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
-using CYRETIX.Sequoia.DataProvider.Contracts.Ics2Declaration.DeclarationService;
-using CYRETIX.Sequoia.DataProvider.Contracts.Ics2Declaration.MessageService;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.IcsDeclarationService;
 using CYRETIX.Sequoia.Server.Client.MessageProcessingService;
@@ -225,8 +223,8 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Ics
             var validationContext = new ValidationContext
                                                       {
                                                           ValidationLevel = ValidationLevel.Error,
-                                                          ValidationMode = ValidationMode.AllErrors,
-                                                          ValidationType = ValidationType.Strict
+                                                          ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                                          ValidationType = ValidationType.Commit
                                                       };
 
             return existingDeclaration.Validate(validationContext).ToList().Select(validationResult => validationResult.ErrorMessage).ToList();

@@ -202,9 +202,9 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
 
 			var validationContext = new ValidationContext
 				                        {
-					                        ValidationLevel = CYRETIX.Sequoia.Common.Domain.Validation.ValidationLevel.Detail,
-					                        ValidationMode = CYRETIX.Sequoia.Common.Domain.Validation.ValidationMode.Production,
-					                        ValidationType = CYRETIX.Sequoia.Common.Domain.Validation.ValidationType.UpSteam
+					                        ValidationLevel = CYRETIX.Sequoia.Common.Domain.Validation.ValidationLevel.Error,
+					                        ValidationMode = CYRETIX.Sequoia.Common.Domain.Validation.ValidationMode.UpToSpecifiedLevel,
+					                        ValidationType = CYRETIX.Sequoia.Common.Domain.Validation.ValidationType.Commit
 				                        };
 
 			foreach (var error in CYRETIX.Sequoia.Common.Domain.Validation.SequoiaEntityExtensionMethods.Validate(objectToValidate, validationContext).ToList())

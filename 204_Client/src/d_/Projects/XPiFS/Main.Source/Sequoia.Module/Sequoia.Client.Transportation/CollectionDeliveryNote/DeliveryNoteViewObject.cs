@@ -10,16 +10,11 @@ using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
-using CYRETIX.Sequoia.Common.Domain.Entities.Transportation.Collection;
-using CYRETIX.Sequoia.Common.Domain.Entities.Transportation.Delivery;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
-using CYRETIX.Sequoia.Common.Domain.Validation.Context;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.Server.Client.TransportationService;
 using System.Linq;
-using CYRETIX.Sequoia.Common.Printing;
-using CYRETIX.Printing;
 using CYRETIX.Sequoia.Common.AopPatterns;
 using BarcodeLib;
 using CYRETIX.Sequoia.Common;
@@ -85,8 +80,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
         public event PropertyChangedEventHandler PropertyChanged;
 
         
-        public IAccountLookup Consignor { get; set; }
-        public IAccountLookup Consignee { get; set; }
+        // Consignor, Consignee: built from Client/CsApplications/Transportation/Classes/ViewObjects/DeliveryNoteViewObject.cs
         public Guid? m_Id { get; set; }
         public string m_DeliveryNoteNumber { get; set; }
         public DateTime? m_RunDate { get; set; }
@@ -130,11 +124,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
         public string m_HzypList { get; set; }
 
 
-        public string DriverName
-        {
-            get { return m_DriverName; }
-            set { m_DriverName = value; OnDriverNameSet(); }
-        }
+        // DriverName: built from Client/CsApplications/Transportation/Classes/ViewObjects/DeliveryNoteViewObject.cs (with this getter and setter)
 
         public string VehicleIdentity { get; set; }
         public string VehicleDescription { get; set; }

@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TemplateManagers
             }
             catch (FaultException<CtcArrivalTemplateValidationFault> e)
             {
-                var validationErrors = e.Detail.ValidationErrors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.WarnAndResume}).ToList();
+                var validationErrors = e.Detail.ValidationErrors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Alert}).ToList();
                 m_ValidationDialogService.CheckAndNotify(validationErrors, "Cannot save arrival template");
                 return false;
             }
@@ -65,9 +65,9 @@ namespace CYRETIX.Sequoia.Client.Ctc.TemplateManagers
         {
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Entity,
-                ValidationMode = ValidationMode.MasterSave,
-                ValidationType = ValidationType.Server,
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit,
 
             };
 
@@ -75,7 +75,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TemplateManagers
             {
                 ErrorMessage = x.ErrorMessage,
                 RuleName = x.RuleName,
-                ErrorType = FailedValidationType.WarnAndResume
+                ErrorType = FailedValidationType.Alert
             }).ToList();
            
             return (!validationResults.Any()) || m_ValidationDialogService.CheckAndNotify(validationResults, "Cannot save arrival template");

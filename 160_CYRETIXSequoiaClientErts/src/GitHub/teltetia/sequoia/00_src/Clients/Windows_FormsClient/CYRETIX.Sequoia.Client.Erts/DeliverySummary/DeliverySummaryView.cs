@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Composite.WinForms;
+using CommandBinders = CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using DevExpress.XtraBars;
 using CYRETIX.Sequoia.Client.Erts.Properties;
 

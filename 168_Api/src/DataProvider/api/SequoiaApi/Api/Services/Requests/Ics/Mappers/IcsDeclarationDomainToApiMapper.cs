@@ -418,7 +418,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Ics.Mappers
             if (domainObject.RepresentationStatus.HasValue)
             {
                 icsHeaderData.representationStatusSpecified = true;
-                icsHeaderData.representationStatus = domainObject.RepresentationStatus.GetValueOrDefault() == 2 ? headerDataRepresentationStatus.Item : headerDataRepresentationStatus.Item1;
+                icsHeaderData.representationStatus = domainObject.RepresentationStatus.GetValueOrDefault() == 2 ? headerDataRepresentationStatus.Item2 : headerDataRepresentationStatus.Item3;
             }
         }
     }

@@ -39,7 +39,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration.CrmDeclarationPop
             if (declarationToPopulate.InternalDeclarationType.Id.IsDeclarationExportType())
             {
                 Logger.Debug(x => x.Message("About to populate CRM Additional information default data for export declaration matching LRN: {0}.", declarationToPopulate.LocalReferenceNumber));
-                PopulateDeclarationAiStatmentsFromCrmParties(declarationToPopulate, DirectionOfShipmentEnum.ExportSelect, response);
+                PopulateDeclarationAiStatmentsFromCrmParties(declarationToPopulate, DirectionOfShipmentEnum.Export, response);
             }
             else
             {
@@ -67,7 +67,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration.CrmDeclarationPop
                 case DirectionOfShipmentEnum.Import:
                     PopulateAiStatementsForImportDeclaration(declarationToPopulate, accountIdentifiers, response);
                     break;
-                case DirectionOfShipmentEnum.ExportSelect:
+                case DirectionOfShipmentEnum.Export:
                     PopulateAiStatementsForExportDeclaration(declarationToPopulate, accountIdentifiers, response);
                     break;
                 
@@ -111,7 +111,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration.CrmDeclarationPop
             }
 
 
-            var headerRelatedCrmAiStatements = GetCrmAdditionalInformationForParties(accountIdentifiers, DirectionOfShipmentEnum.ExportSelect, DeclarationLevelEnum.Header, response);
+            var headerRelatedCrmAiStatements = GetCrmAdditionalInformationForParties(accountIdentifiers, DirectionOfShipmentEnum.Export, DeclarationLevelEnum.Header, response);
             if (response.Errors.Any())
             {
                 Logger.Warn(x => x.Message("Looks like something bad happended while invoking GetCrmAdditionalInformationForParties. No point continuting"));
@@ -121,7 +121,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration.CrmDeclarationPop
             {
                 PopulateAiStatementsForHeader(declarationToPopulate, headerRelatedCrmAiStatements, response);
             }
-            var exportItemRelatedCrmAiStatements = GetCrmAdditionalInformationForParties(accountIdentifiers, DirectionOfShipmentEnum.ExportSelect, DeclarationLevelEnum.Item, response);
+            var exportItemRelatedCrmAiStatements = GetCrmAdditionalInformationForParties(accountIdentifiers, DirectionOfShipmentEnum.Export, DeclarationLevelEnum.Item, response);
             if (exportItemRelatedCrmAiStatements != null)
             {
                 PopulateHeaderAiStatementsForItems(declarationToPopulate.DeclarationItems, exportItemRelatedCrmAiStatements, response);

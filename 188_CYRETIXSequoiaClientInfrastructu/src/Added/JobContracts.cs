@@ -1,0 +1,26 @@
+// Written for the build: the job page's task menu entry and the CDS declaration key that the job modules name here.
+namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job
+{
+    /// <summary>
+    /// An entry of a job's "add task" menu: the key under which the job task presenter is registered ("jobTask://...").
+    /// </summary>
+    public class JobTaskContextMenuDescriptor
+    {
+        public JobTaskContextMenuDescriptor(string taskName)
+        {
+            TaskName = taskName;
+        }
+
+        public string TaskName { get; private set; }
+    }
+
+    /// <summary>
+    /// The references that name a CDS declaration of a job (handed to the declaration commands of the customs action tasks).
+    /// </summary>
+    public class JobHeaderCdsDeclarationNaturalKey
+    {
+        public string LocalReferenceNumber { get; set; }
+
+        public string MovenentReferenceNumber { get; set; }
+    }
+}

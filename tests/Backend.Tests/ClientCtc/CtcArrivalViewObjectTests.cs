@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using CYRETIX.Sequoia.Client.Ctc.ArrivalEditor.ViewObjects;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Arrival;
+using Xunit;
+
+namespace Backend.Tests.ClientCtc
+{
+    public class CtcArrivalViewObjectTests
+    {
+        // The arrival header's "Simplified procedure" combo writes "Yes"/"No" (or nothing) into IsSimplifiedDisplayValue; the arrival
+        // that is saved and sent is the wrapped entity, so the choice must reach ICtcArrival.IsSimplified, and the edit marks the
+        // arrival dirty so that closing the editor asks to save it
+        [Fact]
+        public void SimplifiedProcedureChoiceReachesTheArrivalAndMarksItDirty()
+        {
+            var arrival = Entity<ICtcArrival>();
+            var viewObject = new CtcArrivalViewObject(arrival) { IsDirty = false };
+
+            viewObject.IsSimplifiedDisplayValue = "Yes";
+            Assert.True(arrival.IsSimplified);
+            Assert.True(viewObject.IsDirty);
+
+            viewObject.IsSimplifiedDisplayValue = "No";
+            Assert.False(arrival.IsSimplified);
+
+            viewObject.IsSimplifiedDisplayValue = null;
+            Assert.Null(arrival.IsSimplified);
+        }
+
+        private static T Entity<T>()
+        {
+            return (T)new PropertyBag(typeof(T)).GetTransparentProxy();
+        }
+
+        // An entity interface whose properties hold what is set on them; an unset interface-typed property is another such entity
+        private class PropertyBag : RealProxy
+        {
+            private readonly Dictionary<string, object> m_Values = new Dictionary<string, object>();
+
+            public PropertyBag(Type type) : base(type)
+            {
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                var name = call.MethodName;
+                object result = null;
+                if (name.StartsWith("set_"))
+                {
+                    m_Values[name.Substring(4)] = call.Args[0];
+                }
+                else if (name.StartsWith("get_") && !m_Values.TryGetValue(name.Substring(4), out result))
+                {
+                    var type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                    result = type.IsInterface && !type.IsGenericType ? new PropertyBag(type).GetTransparentProxy()
+                           : type.IsValueType ? Activator.CreateInstance(type) : null;
+                    m_Values[name.Substring(4)] = result;
+                }
+
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+    }
+}

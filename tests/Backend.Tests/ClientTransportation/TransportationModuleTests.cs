@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using CYRETIX.Sequoia.Client.Infrastructure.Services;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Client.Interface.Views;
+using CYRETIX.Sequoia.Client.Transportation;
+using CYRETIX.Sequoia.Client.Transportation.AuthorisationProviders;
+using CYRETIX.Sequoia.Client.Transportation.BarcodeLabelReport;
+using CYRETIX.Sequoia.Client.Transportation.VehicleRegistration;
+using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
+using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Common.EnterpriseLibrary;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace Backend.Tests.ClientTransportation
+{
+    [Collection("Windows Forms")]
+    public class TransportationModuleTests
+    {
+        // The client loads the transportation module from its catalog and initialises it: the module registers the air waybill
+        // and CSD authorisation providers, its data menu commands (captions from its resources) and its editors, so that the
+        // vehicle editor the module registers binds a new vehicle registration and a typed registration reaches the entity
+        [Fact]
+        public void ModuleRegistersItsEditorsAndTheVehicleEditorWritesTheRegistration()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var registration = new Dictionary<string, object>();
+            var entities = Fake<IDomainEntitiesProvider>(calls, call => call.MethodName == "CreateSequoiaEntity"
+                ? Fake<IVehicleRegistration>(calls, c => Property(registration, c)) : null);
+            var container = new UnityContainer();
+            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+            container.RegisterType<IDelegateCommandFactory, DelegateCommandFactory>();
+            container.RegisterInstance(entities);
+            foreach (var type in new[] { typeof(TransportationModule), typeof(TransportationModuleController), typeof(VehicleRegistrationPresenter) })
+            {
+                foreach (var parameter in type.GetConstructors().Single().GetParameters().Where(x => x.ParameterType.IsInterface && !container.IsRegistered(x.ParameterType)))
+                {
+                    container.RegisterInstance(parameter.ParameterType, Fake(parameter.ParameterType, calls, null));
+                }
+            }
+
+            container.RegisterInstance(Fake<ICredentialService>(calls));
+
+            container.Resolve<TransportationModule>().Initialize();
+
+            var providers = calls.Where(x => x.MethodName == "RegisterCustomAuthorisationProvider").Select(x => x.Args[0].GetType()).ToList();
+            Assert.Equal(new[] { typeof(AirWaybillAuthorisationProvider), typeof(CsdAuthorisationProvider) }, providers);
+            var command = calls.Single(x => x.MethodName == "RegisterCommand" && (string)x.Args[0] == "command://showOtherChargeCodeListList");
+            Assert.Equal("Iata Other Charge Code", command.Args[1]);
+            Assert.True(container.IsRegistered<CYRETIX.Sequoia.Server.Client.TransportationService.ITransportationServiceClient>());
+
+            Assert.IsType<VehicleRegistrationView>(container.Resolve<IVehicleRegistrationView>());
+            using (var shell = new Form())
+            using (var view = new VehicleRegistrationView(container))
+            {
+                shell.Controls.Add(view);
+                container.RegisterInstance<IVehicleRegistrationView>(view);
+                var presenter = (VehicleRegistrationPresenter)container.Resolve<IStaticDataEditorPresenter>("editor://vehicleRegistrationEditor");
+
+                presenter.NewEntity();
+                shell.Show();
+                var textBox = (TextBox)view.Controls.Find("txtRegistration", true).Single();
+                textBox.Text = "AB12 CDE";
+                Application.DoEvents();
+
+                Assert.Equal("AB12 CDE", registration["Registration"]);
+            }
+        }
+
+        // The module registers its service clients with the endpoint name and the user's credential; every other constructor
+        // parameter comes from the container
+        [Fact]
+        public void ServiceClientGetsTheNamedValuesAndResolvesTheRest()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var credential = Fake<ICredential>(calls);
+            var entities = Fake<IDomainEntitiesProvider>(calls);
+            var container = new UnityContainer();
+            container.RegisterInstance(entities);
+            container.RegisterType<IClient, Client>(new AutoResolvingConstructorInjectionFactory(
+                new Dictionary<string, object> { { "configurationEndPointName", "endPointTransportationServiceNetTcp" }, { "credential", credential } }));
+
+            var client = (Client)container.Resolve<IClient>();
+
+            Assert.Equal("endPointTransportationServiceNetTcp", client.EndPointName);
+            Assert.Same(credential, client.Credential);
+            Assert.Same(entities, client.Entities);
+        }
+
+        // A house label sheet starts at the position chosen (blank labels before it) and holds every copy of every label
+        [Fact]
+        public void HouseLabelReportStartsAtThePositionChosenAndPrintsEveryCopy()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var label = new Dictionary<string, object> { { "StartPosition", 2 }, { "NumberOfLabels", 2 }, { "NumberOfCopies", 3 }, { "WayBillHouse", "123" }, { "NumberOfHousePieces", (int?)4 } };
+            using (var report = new BarcodeHouseLabelReport())
+            {
+                report.SetupReport(Fake<IBarcodeLabel>(calls, c => Property(label, c)), null);
+
+                var rows = ((IEnumerable<BarcodeMasterAndHouseLabelReportDataSource>)report.DataSource).ToList();
+                Assert.Equal(8, rows.Count);
+                Assert.True(rows.Take(2).All(x => x.BlankLabel));
+                Assert.True(rows.Skip(2).All(x => !x.BlankLabel && x.HouseBarcode == "H123" && x.TotalHousePieces == "4" && x.TotalHouseWeight == "0.0"));
+            }
+        }
+
+        public interface IClient
+        {
+        }
+
+        public class Client : IClient
+        {
+            public Client(string configurationEndPointName)
+            {
+                EndPointName = configurationEndPointName;
+            }
+
+            public Client(string configurationEndPointName, ICredential credential, IDomainEntitiesProvider entities)
+            {
+                EndPointName = configurationEndPointName;
+                Credential = credential;
+                Entities = entities;
+            }
+
+            public string EndPointName { get; private set; }
+
+            public ICredential Credential { get; private set; }
+
+            public IDomainEntitiesProvider Entities { get; private set; }
+        }
+
+        // A property bag behind an interface's getters and setters
+        private static object Property(Dictionary<string, object> values, IMethodCallMessage call)
+        {
+            if (call.MethodName.StartsWith("set_"))
+            {
+                values[call.MethodName.Substring(4)] = call.Args[0];
+                return null;
+            }
+
+            object value;
+            return call.MethodName.StartsWith("get_") && values.TryGetValue(call.MethodName.Substring(4), out value) ? value : null;
+        }
+
+        private static T Fake<T>(List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer = null)
+        {
+            return (T)Fake(typeof(T), calls, answer);
+        }
+
+        private static object Fake(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer)
+        {
+            return new Recorder(type, calls, answer).GetTransparentProxy();
+        }
+
+        // An interface whose calls are recorded; it answers what the test gives, else a recorder for an interface, the default
+        // for a value type and null otherwise
+        private class Recorder : RealProxy
+        {
+            private readonly List<IMethodCallMessage> m_Calls;
+            private readonly Func<IMethodCallMessage, object> m_Answer;
+
+            public Recorder(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer) : base(type)
+            {
+                m_Calls = calls;
+                m_Answer = answer;
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                lock (m_Calls)
+                {
+                    m_Calls.Add(call);
+                }
+
+                var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                var result = m_Answer?.Invoke(call);
+                if (result == null && returnType != typeof(void))
+                {
+                    result = returnType.IsInterface && !returnType.IsGenericParameter ? Fake(returnType, m_Calls, null)
+                        : returnType.IsValueType && !returnType.ContainsGenericParameters ? Activator.CreateInstance(returnType) : null;
+                }
+
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+    }
+}
