@@ -4,7 +4,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
 	using System.Workflow.Activities;
 	using System.Workflow.ComponentModel;
 	using System.Workflow.ComponentModel.Compiler;
-	using CYRETIX.Common.Guard;
+	using static CYRETIX.Common.Guard;
 	using CYRETIX.Sequoia.Common.Resources;
 	using CYRETIX.Sequoia.EdiMessages;
 	using CYRETIX.Sequoia.Server.Client;

@@ -14,6 +14,8 @@ namespace DevExpress.XtraEditors {
     object editValue;
 
     protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
+    /// <summary>The hint text the form's tooltip shows for the editor (236's scheduled report view sets it).</summary>
+    public string ToolTip { get; set; }
     /// <summary>The name of the editor kind (as its settings name it).</summary>
     public virtual string EditorTypeName { get { return Properties.EditorTypeName; } }
 
@@ -188,10 +190,14 @@ namespace DevExpress.XtraEditors {
 
     public event CloseUpEventHandler CloseUp;
 
-    /// <summary>Opens the drop-down (an editor with its own list shows it).</summary>
-    public virtual void ShowPopup() { RaisePopup(); }
+    /// <summary>Raised before the drop-down opens; Cancel keeps it closed.</summary>
+    public event System.ComponentModel.CancelEventHandler QueryPopUp;
+    /// <summary>Opens the drop-down (an editor with its own list shows it), unless a QueryPopUp handler cancels it.</summary>
+    public virtual void ShowPopup() { var e = new System.ComponentModel.CancelEventArgs(); QueryPopUp?.Invoke(this, e); if (!e.Cancel) RaisePopup(); }
     /// <summary>Closes the drop-down with nothing chosen.</summary>
     public void ClosePopup() { ClosePopup(null); }
+    /// <summary>Closes the drop-down, dropping what was chosen in it (the edit value stays).</summary>
+    public void CancelPopup() { ClosePopup(null); }
     /// <summary>Closes the drop-down with <paramref name="value"/> chosen (null when nothing was chosen).</summary>
     public void ClosePopup(object value) {
       IsPopupOpen = false;

@@ -63,6 +63,17 @@ namespace DevExpress.XtraEditors {
       ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(ice.Index, ice.NewValue));
     }
 
+    /// <summary>The data item shown at the index, or null past the end (236's account information editor walks them so).</summary>
+    public object GetItem(int index) { return index >= 0 && index < base.Items.Count ? base.Items[index] : null; }
+    /// <summary>The ValueMember value of the item at the index.</summary>
+    public object GetItemValue(int index) { var item = GetItem(index); return item == null ? null : FilterItemOnProperty(item, ValueMember); }
+    /// <summary>Writes the ValueMember value of the item at the index.</summary>
+    public void SetItemValue(object value, int index) {
+      var item = GetItem(index);
+      var property = item == null || string.IsNullOrEmpty(ValueMember) ? null : System.ComponentModel.TypeDescriptor.GetProperties(item)[ValueMember];
+      if (property != null) property.SetValue(item, value);
+    }
+
     internal void AddBaseItem(int index, CheckedListBoxItem item) { base.Items.Insert(index, item); SetItemCheckState(index, item.CheckState); }
     internal void RemoveBaseItem(int index) { base.Items.RemoveAt(index); }
     internal void ClearBaseItems() { base.Items.Clear(); }

@@ -57,6 +57,8 @@ namespace DevExpress.Utils {
   public class ToolTipController : Component {
     public ToolTipController() { }
     public ToolTipController(IContainer container) { container?.Add(this); }
+    /// <summary>How long (ms) a shown tooltip stays up (236's address editor sets it).</summary>
+    public int AutoPopDelay { get; set; } = 5000;
     public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
     /// <summary>The tooltip the GetActiveObjectInfo handlers give for the point of the control (null: none).</summary>
     public ToolTipControlInfo GetToolTipInfo(System.Windows.Forms.Control control, System.Drawing.Point point) {

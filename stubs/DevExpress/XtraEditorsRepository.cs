@@ -153,6 +153,9 @@ namespace DevExpress.XtraEditors.Repository {
   public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase {
     /// <summary>The panel the editor drops down.</summary>
     public PopupContainerControl PopupControl { get; set; }
+    /// <summary>Whether the user may resize the drop-down, and whether it shows a close button.</summary>
+    public bool PopupSizeable { get; set; } = true;
+    public bool ShowPopupCloseButton { get; set; } = true;
   }
   public class RepositoryItemBlobBaseEdit : RepositoryItemPopupBase { }
   public class RepositoryItemImageEdit : RepositoryItemBlobBaseEdit { }
@@ -171,6 +174,8 @@ namespace DevExpress.XtraEditors.Repository {
     public int DropDownRows { get; set; } = 7;
     public System.Drawing.Size PopupFormSize { get; set; }
     public System.Drawing.Size PopupFormMinSize { get; set; }
+    /// <summary>The width of PopupFormSize (the worksheet editor fits its incoterm list to the box).</summary>
+    public int PopupFormWidth { get { return PopupFormSize.Width; } set { PopupFormSize = new System.Drawing.Size(value, PopupFormSize.Height); } }
   }
 
   public class ComboBoxItemCollection : System.Collections.ObjectModel.Collection<object> {

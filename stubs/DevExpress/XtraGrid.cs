@@ -383,6 +383,8 @@ namespace DevExpress.XtraGrid.Views.Base {
 
     internal IList DataRows { get { return IsMainView ? GridControl.BoundRows : null; } }
     public int RowCount { get { var rows = DataRows; return rows == null ? 0 : rows.Count; } }
+    /// <summary>The value of the row's cell in <paramref name="column"/> (its FieldName).</summary>
+    public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
     /// <summary>The value of the row's property named <paramref name="fieldName"/>.</summary>
     public object GetRowCellValue(int rowHandle, string fieldName) {
       var row = GetRow(rowHandle);
@@ -461,6 +463,8 @@ namespace DevExpress.XtraGrid.Views.Grid {
   public class GridViewAppearances { public DevExpress.Utils.AppearanceObject Row { get; } = new DevExpress.Utils.AppearanceObject(); public DevExpress.Utils.AppearanceObject RowSeparator { get; } = new DevExpress.Utils.AppearanceObject(); public DevExpress.Utils.AppearanceObject FocusedRow { get; } = new DevExpress.Utils.AppearanceObject(); }
   public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
   public class GridOptionsView {
+    /// <summary>When the filter panel shows (the stand-in grid has none).</summary>
+    public DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     public bool ShowColumnHeaders { get; set; } = true;
     public bool ColumnAutoWidth { get; set; } = true;
     public bool ShowIndicator { get; set; } = true;

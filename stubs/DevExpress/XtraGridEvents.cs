@@ -21,6 +21,10 @@ namespace DevExpress.XtraEditors.DXErrorProvider {
     void GetPropertyError(string propertyName, ErrorInfo info);
     void GetError(ErrorInfo info);
   }
+
+  /// <summary>Shows the errors of the objects of its DataSource beside the bound editors of its ContainerControl (the WinForms ErrorProvider).</summary>
+  public class DXErrorProvider : System.Windows.Forms.ErrorProvider {
+  }
 }
 
 

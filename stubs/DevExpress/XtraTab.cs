@@ -57,6 +57,8 @@ namespace DevExpress.XtraTab {
     private XtraTabPage m_Selected;
 
     public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+    /// <summary>The name of the paint style of the headers ("Flat", ...); the WinForms tabs draw their own way.</summary>
+    public string PaintStyleName { get; set; }
     public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     public DevExpress.XtraEditors.Controls.BorderStyles BorderStylePage { get; set; }
     public DevExpress.Utils.DefaultBoolean ShowHeaderFocus { get; set; }

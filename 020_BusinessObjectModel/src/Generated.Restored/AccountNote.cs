@@ -22,5 +22,22 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       note.Account = ownerAccount;
       return note;
     }
+
+    /// <summary>Links the alert type to the note, once (236's client notes editor calls it when an alert type is ticked).</summary>
+    public void AssociateAlertType(AccountNoteAlertType alertType) {
+      foreach (AccountNoteAccountAlertType link in AccountNoteAccountAlertTypes) {
+        if (link.AccountNoteAlertType == alertType) return;
+      }
+      var newLink = Create<AccountNoteAccountAlertType>(PersistenceManager);
+      newLink.AccountNote = this;
+      newLink.AccountNoteAlertType = alertType;
+    }
+
+    /// <summary>Deletes the note's links to the alert type (when it is unticked).</summary>
+    public void RemoveAlertType(AccountNoteAlertType alertType) {
+      foreach (AccountNoteAccountAlertType link in new System.Collections.Generic.List<AccountNoteAccountAlertType>(AccountNoteAccountAlertTypes)) {
+        if (link.AccountNoteAlertType == alertType) link.Delete();
+      }
+    }
   }
 }

@@ -28,5 +28,13 @@ namespace CYRETIX.Common
         {
             return Utilities.GetMemberName(expression);
         }
+
+        /// <summary>
+        /// Gets the name of the member of <typeparamref name="T"/> the expression reads, called on any instance, e.g. <c>this.GetMemberName&lt;RowViewObject&gt;(x => x.LineNumber)</c>.
+        /// </summary>
+        public static string GetMemberName<T>(this object instance, Expression<Func<T, object>> expression)
+        {
+            return Utilities.GetMemberName(expression);
+        }
     }
 }

@@ -4,7 +4,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Agent
     using System.Workflow.ComponentModel;
     using System.Workflow.ComponentModel.Design;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;

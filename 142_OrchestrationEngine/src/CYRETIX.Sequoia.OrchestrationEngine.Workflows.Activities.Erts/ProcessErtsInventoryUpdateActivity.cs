@@ -1,5 +1,6 @@
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
 {
+    using CYRETIX.Sequoia.Common.EnterpriseLibrary;
     using System;
     using System.Collections.ObjectModel;
     using System.Linq;
@@ -14,9 +15,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
     using BusinessObjectModel;
     using BusinessObjectModel.Factory;
     using Common;
-    using Common.EnterpriseLibrary;
-    using Constructs.CustomClasses;
     using DirectDataAccess;
+    using ProcessUri = CYRETIX.Sequoia.Common.ProcessUri;
     using EdiMessages.CodeLookup;
     using Messages;
     using UtilityActivities;
@@ -163,12 +163,12 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             System.Workflow.ComponentModel.ActivityBind activitybind13 = new System.Workflow.ComponentModel.ActivityBind();
             this.LogRecordNotSent = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.EnterpriseLibraryLogTextActivity();
             this.NotifyCuscarFrcMessageFailed = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.PublishGlobalNotificationActivity();
-            this.UpdateStatusAfterFrcFailed = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateStatusForErtsInventoryActivity();
-            this.AfterCentralInventoryUpdated = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.AfterCentralInventoryUpdatedActivity();
+            this.UpdateStatusAfterFrcFailed = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity();
+            this.AfterCentralInventoryUpdated = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.AfterCentralInventoryUpdatedActivity();
             this.NotifyFrcMessageSent = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.PublishGlobalNotificationActivity();
-            this.UpdateFrcTransmissionRequiredIndicator = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateFrcTransmissionRequiredIndicatorActivity();
-            this.UpdateStatusAfterAfterFrcSuceeded = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateErtsInventoryStatusAfterAmendmentActivity();
-            this.DeleteReleaseNotes = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeleteRedundantReleaseNoteActivity();
+            this.UpdateFrcTransmissionRequiredIndicator = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateFrcTransmissionRequiredIndicatorActivity();
+            this.UpdateStatusAfterAfterFrcSuceeded = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateErtsInventoryStatusAfterAmendmentActivity();
+            this.DeleteReleaseNotes = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.DeleteRedundantReleaseNoteActivity();
             this.RecordTransmissionFailed = new System.Workflow.Activities.IfElseBranchActivity();
             this.RecordTransmittedOk = new System.Workflow.Activities.IfElseBranchActivity();
             this.RecordsToDeleteExist = new System.Workflow.Activities.IfElseBranchActivity();
@@ -209,7 +209,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             // 
             this.UpdateStatusAfterFrcFailed.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.TransmissionFailed;
             this.UpdateStatusAfterFrcFailed.Name = "UpdateStatusAfterFrcFailed";
-            this.UpdateStatusAfterFrcFailed.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind3)));
+            this.UpdateStatusAfterFrcFailed.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind3)));
             // 
             // activitybind4
             // 
@@ -219,7 +219,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             // AfterCentralInventoryUpdated
             // 
             this.AfterCentralInventoryUpdated.Name = "AfterCentralInventoryUpdated";
-            this.AfterCentralInventoryUpdated.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.AfterCentralInventoryUpdatedActivity.ErtsInventoryIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind4)));
+            this.AfterCentralInventoryUpdated.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.AfterCentralInventoryUpdatedActivity.ErtsInventoryIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind4)));
             // 
             // activitybind5
             // 
@@ -240,7 +240,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             // UpdateFrcTransmissionRequiredIndicator
             // 
             this.UpdateFrcTransmissionRequiredIndicator.Name = "UpdateFrcTransmissionRequiredIndicator";
-            this.UpdateFrcTransmissionRequiredIndicator.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateFrcTransmissionRequiredIndicatorActivity.ErtsInventoryIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind6)));
+            this.UpdateFrcTransmissionRequiredIndicator.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateFrcTransmissionRequiredIndicatorActivity.ErtsInventoryIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind6)));
             // 
             // activitybind7
             // 
@@ -250,7 +250,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             // UpdateStatusAfterAfterFrcSuceeded
             // 
             this.UpdateStatusAfterAfterFrcSuceeded.Name = "UpdateStatusAfterAfterFrcSuceeded";
-            this.UpdateStatusAfterAfterFrcSuceeded.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateErtsInventoryStatusAfterAmendmentActivity.BusinessObjectSummaryProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind7)));
+            this.UpdateStatusAfterAfterFrcSuceeded.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateErtsInventoryStatusAfterAmendmentActivity.BusinessObjectSummaryProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind7)));
             // 
             // DeleteReleaseNotes
             // 
@@ -260,7 +260,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             // 
             activitybind8.Name = "ProcessErtsInventoryUpdateActivity";
             activitybind8.Path = "ReleaseNotesToDelete";
-            this.DeleteReleaseNotes.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeleteRedundantReleaseNoteActivity.RedundantReleaseNoteIdsProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind8)));
+            this.DeleteReleaseNotes.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.DeleteRedundantReleaseNoteActivity.RedundantReleaseNoteIdsProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind8)));
             // 
             // RecordTransmissionFailed
             // 

@@ -11,7 +11,7 @@ using System.Workflow.Activities.Rules;
 using System.CodeDom;
 using System.Globalization;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Resources;
 

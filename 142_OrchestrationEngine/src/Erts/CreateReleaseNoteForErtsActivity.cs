@@ -1,12 +1,12 @@
 using System;
 using System.Workflow.ComponentModel;
 using CYRETIX.Common;
-using CYRETIX.Common.ExceptionManagement;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
+using CYRETIX.Sequoia.Common.AopPatterns;
 
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts

@@ -2,13 +2,13 @@ using System;
 using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel;
 using CYRETIX.Common;
-using CYRETIX.Common.ExceptionManagement;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.DirectDataAccess;
 using FensaFen.Common.EntityModel;
+using CYRETIX.Sequoia.Common.AopPatterns;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
 {
@@ -74,14 +74,14 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             if (!ertsInventory.AgentInventory.IsBusinessObjectNull())
             {
                 var agentInventoryID = ertsInventory.AgentInventory.AgentInventoryID;
-                dataContext.AgentInventory(agentInventoryID).ErtsInventoryID(null).Update();
+                dataContext.AgentInventory(agentInventoryID).ErtsInventoryID((Guid?)null).Update();
             }
 
             dataContext.ErtsInventory(BusinessObjectSummary.Id)
                 .AirWaybillMaster(MangleReference(8))
                 .AirWaybillHouse(MangleReference(8))
                 .AirWaybillPrefix(MangleReference(3))
-                .ParentErtsInventoryID(null)
+                .ParentErtsInventoryID((Guid?)null)
                 .IsRecordDeleted(true)
                 .Update();
 

@@ -7,9 +7,7 @@ using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using System.Xml.Linq;
 using CYRETIX.Common;
-using CYRETIX.Common.ExceptionHandling;
-using CYRETIX.Common.ExceptionHandling.Domain;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.EdiMessages;
@@ -128,7 +126,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
         SetAttributeValue(headerElement, "declarationUcrPartNumber", "value", ((IUkctrlReferencesMessage)OriginalOutboundMessage).DeclarationUcrPartNumber);
       }
 
-      SetAttributeValue(headerElement, "originalMessageType", "value", OriginalOutboundMessage.MessageDescription);
+      SetAttributeValue(headerElement, "originalMessageType", "value", OriginalOutboundMessage.MessageType);
     }
 
     private static void SetAttributeValue(XElement parentElement, string elementName, string attributeName, string valueToSet)

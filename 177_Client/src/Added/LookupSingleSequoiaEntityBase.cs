@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookup
     public abstract class LookupSingleSequoiaEntityBase<TLookup> where TLookup : class
     {
         private const string LookupDialogUri = "lookupDialog://sequoiaEntityLookupDefault";
-        private readonly ILookupDialogService m_LookupDialogService;
+        private ILookupDialogService m_LookupDialogService;
 
         protected LookupSingleSequoiaEntityBase(ISequoiaEntityLookupService lookupService, ILookupDialogService lookupDialogService)
         {
@@ -19,7 +19,9 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookup
             m_LookupDialogService = lookupDialogService;
         }
 
-        protected ISequoiaEntityLookupService LookupService { get; private set; }
+        protected ISequoiaEntityLookupService LookupService { get; set; }
+
+        protected ILookupDialogService LookupDialogService { get { return m_LookupDialogService; } set { m_LookupDialogService = value; } }
 
         protected abstract string LookupTitle { get; }
 

@@ -2,15 +2,11 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Entities.Presenter;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
 using CYRETIX.Sequoia.Controls.WinForms;
-using CYRETIX.Sequoia.Controls.WinForms.Enums;
-using CYRETIX.Sequoia.Controls.WinForms.FilterableListView;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Controls.WinForms.Commons;
 using Microsoft.Practices.Unity;
 using System.Drawing;
 using System.Windows.Forms;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Entities.Presenter;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
 using DevExpress.Utils;
 using Omu.ValueInjecter;

@@ -120,6 +120,8 @@ namespace FensaFen.Persistence
     readonly System.ComponentModel.IBindingList mList;
 
     public ReadOnlyEntityList(EntityList<T> pList) : base(pList) { mList = pList; }
+    /// <summary>Whether the underlying list raises ListChanged (turned off while many items are added).</summary>
+    public bool RaiseListChangedEvents { get { return ((EntityList<T>)mList).RaiseListChangedEvents; } set { ((EntityList<T>)mList).RaiseListChangedEvents = value; } }
 
     bool System.ComponentModel.IBindingList.AllowNew { get { return false; } }
     bool System.ComponentModel.IBindingList.AllowEdit { get { return mList.AllowEdit; } }

@@ -13,6 +13,7 @@ namespace FensaFen.UI {
     None = Editable, Normal = Editable, ReadWrite = Editable, Default = Editable, Optional = Nullable, Read = ReadOnly, No = NonEditable,
     Always = Editable, Allow = Editable, NoEdit = ReadOnly, Never = ReadOnly, NotEditable = NonEditable,
     ViewOnly = ReadOnly,
+    CurrentRowOnly = Editable, // 055's stock record editor host view (the owner box it enables)
     Inherit = Editable // 204's collection note view (the control's own setting)
   }
 
@@ -172,6 +173,10 @@ namespace FensaFen.UI {
     }
     public ListConverter(Type dataType, Editability editability) : this(dataType, null, null, null) { Editability = editability; }
     public ListConverter(Type dataType) : this(dataType, null, null, null) { }
+    /// <summary>A choice from <paramref name="list"/>; <paramref name="allowNull"/> lets an editable value be cleared (055's stock record editor host view).</summary>
+    public ListConverter(IList list, Editability editability, bool allowNull, string displayMember = null, string valueMember = null) : this(typeof(object), list, displayMember, valueMember) {
+      Editability = allowNull && editability == Editability.Editable ? Editability.Nullable : editability;
+    }
     /// <summary>Orders the list (or the list its source gives) by <paramref name="property"/>.</summary>
     public void Sort(PropertyDescriptor property, ListSortDirection direction) {
       var bindingList = (ListSource as IBindingList) ?? (List as IBindingList);

@@ -4,13 +4,11 @@ using System.Workflow.ComponentModel.Compiler;
 
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Common.BusinessObjects;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.OrchestrationEngine.Common;
 using CYRETIX.Sequoia.DirectDataAccess;
 using System.Reflection;
 using System.Linq.Expressions;
-using PostSharp.Diagnostics.Package;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Consolidations
 {

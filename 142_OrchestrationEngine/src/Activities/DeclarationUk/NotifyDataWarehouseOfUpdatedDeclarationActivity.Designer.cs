@@ -18,14 +18,14 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
         private void InitializeComponent()
         {
             this.CanModifyActivities = true;
-            this.NotifyDataWarehouseServiceOfUpdate = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.ServiceHost.NotifyDataWarehouseServiceObjectUpdatedActivity();
+            this.NotifyDataWarehouseServiceOfUpdate = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.NotifyDataWarehouseServiceObjectUpdatedActivity();
             this.SetModifiedOn = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk.SetDeclarationModifiedActivity();
 
             this.NotifyDataWarehouseServiceOfUpdate.Name = "NotifyDataWarehouseServiceOfUpdate";
             System.Workflow.ComponentModel.ActivityBind activitybind1 = new System.Workflow.ComponentModel.ActivityBind();
             activitybind1.Name = "NotifyDataWarehouseOfUpdatedDeclarationActivity";
             activitybind1.Path = "DeclarationSummary";
-            this.NotifyDataWarehouseServiceOfUpdate.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.ServiceHost.NotifyDataWarehouseServiceObjectUpdatedActivity.UpdatedBusinessObjectProperty, activitybind1);
+            this.NotifyDataWarehouseServiceOfUpdate.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.NotifyDataWarehouseServiceObjectUpdatedActivity.UpdatedBusinessObjectProperty, activitybind1);
             System.Workflow.ComponentModel.ActivityBind activitybind2 = new System.Workflow.ComponentModel.ActivityBind();
             activitybind2.Name = "NotifyDataWarehouseOfUpdatedDeclarationActivity";
             activitybind2.Path = "DeclarationSummary";

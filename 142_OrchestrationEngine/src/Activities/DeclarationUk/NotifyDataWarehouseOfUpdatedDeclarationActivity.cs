@@ -5,7 +5,6 @@ using System.Workflow.Activities;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.ServiceHost;
 using System.Linq.Expressions;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk

@@ -12,7 +12,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Ncts
     using System.Workflow.Runtime;
 
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 

@@ -5,10 +5,9 @@ using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel.Serialization;
 using System.Linq.Expressions;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.DirectDataAccess;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Enums;
 using DataContext = CYRETIX.Sequoia.DirectDataAccess.DataContext;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts

@@ -20,7 +20,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep {
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities;
     using FensaFen.Util;
     using FensaFen.Common.EntityModel;
-    using FensaFen.Common.AOP;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
     using FensaFen.Persistence;
     

@@ -4,7 +4,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities
     using System.Workflow.ComponentModel;
     using System.Workflow.ComponentModel.Compiler;
     using CYRETIX.Common;
-    using CYRETIX.Common.AopPatterns;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.Common.Resources;

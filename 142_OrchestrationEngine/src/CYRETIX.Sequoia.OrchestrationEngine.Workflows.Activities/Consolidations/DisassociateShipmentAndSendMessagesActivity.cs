@@ -17,7 +17,6 @@ using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.OrchestrationEngine.Common;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Shipments;
-using CYRETIX.Sequoia.Service.Contracts.Messages;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Consolidations
 {

@@ -7,14 +7,11 @@ using FensaFen.Persistence;
 using FensaFen.Util;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Common;
-using CYRETIX.Sequoia.BusinessObjectModel.Aspects;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Common.Extensions.System.Workflow.ComponentModel;
 using System.Linq.Expressions;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.AopPatterns;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
 {

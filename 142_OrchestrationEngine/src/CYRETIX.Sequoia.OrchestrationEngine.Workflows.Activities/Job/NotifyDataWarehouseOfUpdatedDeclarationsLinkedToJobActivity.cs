@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job
     using System.Workflow.ComponentModel.Compiler;
     using System.Workflow.Runtime;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk;
 

@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job
     using System.Linq.Expressions;
     using System.Workflow.ComponentModel;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Domain.Entities.Job;
     using CYRETIX.Sequoia.Common.Domain.Factories;

@@ -5,17 +5,14 @@ using System.Diagnostics;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using CYRETIX.Common;
-using CYRETIX.Common.Helpers;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-using CYRETIX.Sequoia.Common.Diagnostics;
 using CYRETIX.Sequoia.Common.Domain.Reports;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Mapping;
 using FensaFen.Persistence;
 using PostSharp.Aspects;
-using BusinessObject = CYRETIX.Sequoia.BusinessObjectModel.BusinessObject;
 
 #endregion
 

@@ -4,9 +4,8 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Reflection;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Extentions;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using CYRETIX.Sequoia.Common.Resources;
@@ -17,10 +16,11 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Unity;
 using System.Linq.Expressions;
-using CYRETIX.Common.ExtentionMethods;
+using static CYRETIX.Common.ExtentionMethods;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Shipments
 {
+    using Utilities = CYRETIX.Common.Utilities;
     /// <summary>
     /// Check shipment for Master UCR
     /// Assume: Business object summary is the correct type for use here.

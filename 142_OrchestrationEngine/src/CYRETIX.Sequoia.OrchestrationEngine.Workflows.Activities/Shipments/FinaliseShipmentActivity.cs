@@ -3,9 +3,8 @@ using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Extentions;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.Runtime;
@@ -18,12 +17,13 @@ using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Unity;
 using System.Linq.Expressions;
-using CYRETIX.Common.ExtentionMethods;
+using static CYRETIX.Common.ExtentionMethods;
 
 
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Shipments
 {
+    using Utilities = CYRETIX.Common.Utilities;
     [ActivityValidator(typeof(FinaliseShipmentActivityValidator))]
     public class FinaliseShipmentActivity : System.Workflow.ComponentModel.Activity
     {

@@ -12,14 +12,7 @@ using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.Runtime;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.DataModel;
-using CYRETIX.Sequoia.BusinessObjectModel.DataModel.BusinessObjects;
-using CYRETIX.Sequoia.Common.ServiceLocation;
 using CYRETIX.Sequoia.EdiMessages;
-using CYRETIX.Sequoia.EdiMessages.MessageTranslators;
-using CYRETIX.Sequoia.EdiMessages.UnEdiFact030484EU;
-using CYRETIX.Sequoia.OrchestrationEngine.Data;
-using CYRETIX.Sequoia.OrchestrationEngine.Orchestrators;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities;
 using System.Workflow.ComponentModel.Compiler;
 using PostSharp.Extensibility;
@@ -71,12 +64,12 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             this.PrintEadReports.ReportName = "EadReport";
             activitybind6.Name = "ProduceEadAndLoiReportActivity";
             activitybind6.Path = "UserRole";
-            this.PrintEadReports.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.PrintEadReportsActivity.AuthorProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind1)));
-            this.PrintEadReports.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.PrintEadReportsActivity.BadgeCodeProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind2)));
-            this.PrintEadReports.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.PrintEadReportsActivity.ObjectToPrintProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind3)));
-            this.PrintEadReports.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.PrintEadReportsActivity.PrintClientNameProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind4)));
-            this.PrintEadReports.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.PrintEadReportsActivity.ReferenceNumberProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind5)));
-            this.PrintEadReports.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.PrintEadReportsActivity.UserRoleProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind6)));
+            this.PrintEadReports.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk.PrintEadReportsActivity.AuthorProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind1)));
+            this.PrintEadReports.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk.PrintEadReportsActivity.BadgeCodeProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind2)));
+            this.PrintEadReports.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk.PrintEadReportsActivity.ObjectToPrintProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind3)));
+            this.PrintEadReports.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk.PrintEadReportsActivity.PrintClientNameProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind4)));
+            this.PrintEadReports.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk.PrintEadReportsActivity.ReferenceNumberProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind5)));
+            this.PrintEadReports.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk.PrintEadReportsActivity.UserRoleProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind6)));
             // 
             // eadReportRequired
             // 
@@ -95,7 +88,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             activitybind7.Name = "ProduceEadAndLoiReportActivity";
             activitybind7.Path = "DeclarationBusinessObjectSummary";
             this.CheckEadReportRequired.Name = "CheckEadReportRequired";
-            this.CheckEadReportRequired.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DetermineEadReportToBePrintedActivity.DeclarationSummaryProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind7)));
+            this.CheckEadReportRequired.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk.DetermineEadReportToBePrintedActivity.DeclarationSummaryProperty, ((global::System.Workflow.ComponentModel.ActivityBind)(activitybind7)));
             // 
             // ProduceEadAndLoiReportActivity
             // 

@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities
     using System.Workflow.ComponentModel;
     using System.Workflow.ComponentModel.Compiler;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.EnterpriseLibrary;
     using CYRETIX.Sequoia.Common.Resources;
@@ -95,13 +95,13 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities
 
             switch (this.LogPriority)
             {
-                case Priority.Debug:
+                case Priority.Low:
                     Logger.Debug(this.TextToLog);
                     break;
-                case Priority.Information:
+                case Priority.Medium:
                     Logger.Info(this.TextToLog);
                     break;
-                case Priority.Warning:
+                case Priority.High:
                     Logger.Warn(this.TextToLog);
                     break;
             }

@@ -9,6 +9,7 @@ using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Printing
 {
+    using Shipment = CYRETIX.Sequoia.BusinessObjectModel.Shipment;
     public class ShipmentPrintConfiguration : PrintConfigurationBase
     {
         [NonSerialized]

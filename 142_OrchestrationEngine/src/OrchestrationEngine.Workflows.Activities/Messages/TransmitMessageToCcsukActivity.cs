@@ -12,7 +12,6 @@ using CYRETIX.Common.FileSystem;
 using CYRETIX.Sequoia.OrchestrationEngine.Common.Services;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Properties;
 using PostSharp.Extensibility;
-using PostSharp.Plugins;
 using System.Workflow.ComponentModel.Design;
 using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel;

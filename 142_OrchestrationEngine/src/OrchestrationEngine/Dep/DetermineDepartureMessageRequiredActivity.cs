@@ -99,7 +99,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             Logger.DebugFormat("Accessing DataCache [{0}]","DepDepartureManager");
             var cache = DataCacheFactory.Instance.GetDataCache("DepDepartureManager");
             this.DepartureMessageRequired = cache.Add(
-                jobHeader.JobReference.Trim(), string.Empty, new CacheAddOptions() { UpdateType = CacheInsertType.AddOrUpdate });
+                jobHeader.JobReference.Trim(), string.Empty, new CacheAddOptions() { UpdateType = CacheInsertType.None });
             Logger.DebugFormat("DepartureMessageRequired set to [{0}]",this.DepartureMessageRequired);
             return ActivityExecutionStatus.Closed;
         }

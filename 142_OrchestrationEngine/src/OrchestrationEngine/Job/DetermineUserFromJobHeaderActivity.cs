@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
@@ -71,7 +71,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job
 				{
 					var memberName = activity.GetMemberName( x => x.JobHeaderSummary );
 					var error = new ValidationError( string.Format( WorkflowStringResources.PropertyMustBeBoundOrNotNull, memberName ),
-					                                 (int) ValidationError.StandardErrorNumbers.UnboundProperty, false, memberName );
+					                                 (int) JobEngineErrors.UnboundActivityProperty, false, memberName );
 					errors.Add( error );
 				}
 			}

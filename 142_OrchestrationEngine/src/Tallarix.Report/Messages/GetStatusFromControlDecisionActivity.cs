@@ -51,21 +51,21 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             var movementRefenced = GetIndicatorSegment(message, "117");
             if (movementRefenced.ProcessingIndicator == "1")
             {
-                MovementStatus = NctsStatusEnum.Registered;
-                DeclarationStatus = NctsDeclarationStatusEnum.MovementCancelledBySubmitterS3;
+                MovementStatus = NctsStatusEnum.DeclarationCancelled;
+                DeclarationStatus = NctsDeclarationStatusEnum.DeclarationCancelled;
                 return ActivityExecutionStatus.Closed;
             }
             var cancelMovement = GetIndicatorSegment(message, "70");
             if (cancelMovement.ProcessingIndicator == "1")
             {
-                MovementStatus = NctsStatusEnum.Registered;
-                DeclarationStatus = NctsDeclarationStatusEnum.MovementCancelledBySubmitterS3;
+                MovementStatus = NctsStatusEnum.DeclarationCancelled;
+                DeclarationStatus = NctsDeclarationStatusEnum.DeclarationCancelled;
 
             }
             else
             {
-                MovementStatus = NctsStatusEnum.CancelledByAdmin;
-                DeclarationStatus = NctsDeclarationStatusEnum.MovementCancelledByControllingAuthorityS1;
+                MovementStatus = NctsStatusEnum.DeclarationCancelled;
+                DeclarationStatus = NctsDeclarationStatusEnum.DeclarationCancelled;
             }
             return ActivityExecutionStatus.Closed;
         }

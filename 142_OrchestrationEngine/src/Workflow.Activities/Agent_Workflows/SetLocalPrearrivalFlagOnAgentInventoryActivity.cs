@@ -3,12 +3,11 @@ using System.Linq.Expressions;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.DirectDataAccess;
-using CYRETIX.Sequoia.DirectDataAccess.Profiling;
 using CYRETIX.Sequoia.OrchestrationEngine.Common;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Agent

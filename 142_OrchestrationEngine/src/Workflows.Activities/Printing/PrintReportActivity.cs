@@ -1,5 +1,6 @@
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing
 {
+    using System.Xml.Linq;
 	using System;
 	using System.ComponentModel.Design;
 	using System.Diagnostics;
@@ -12,7 +13,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing
 	using System.Workflow.Runtime;
 	using CYRETIX.Common;
 	using CYRETIX.Common.FileSystem;
-	using CYRETIX.Common.Guard;
+	using static CYRETIX.Common.Guard;
 	using CYRETIX.Common.Logging;
 	using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
 	using CYRETIX.Sequoia.Common.Domain.Factories;

@@ -1,11 +1,8 @@
 using System;
 using CYRETIX.Common;
-using CYRETIX.Common.PostSharp;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Exceptions;
-using CYRETIX.Sequoia.OrchestrationEngine.Activities;
 using FensaFen.Persistence;
 using System.Workflow.ComponentModel;
 using System.Workflow.Activities;

@@ -1,21 +1,14 @@
 using System;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.PostSharp;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-using CYRETIX.Sequoia.Common.Factories;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Sequoia.Common.Utilities;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Exceptions;
-using CYRETIX.Sequoia.OrchestrationEngine.Events.Notifications;
-using CYRETIX.Sequoia.OrchestrationEngine.Activities;
 using FensaFen.Persistence;
 using System.Workflow.ComponentModel;
 using System.Workflow.Activities;
 using System.Workflow.ComponentModel.Compiler;
 using System.Reflection;
-using CYRETIX.Sequoia.OrchestrationEngine.CommonEntityDataAccess;
 using CYRETIX.Sequoia.DirectDataAccess;
 using CYRETIX.Sequoia.Common.Domain;
 

@@ -13,6 +13,7 @@ using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Communicatio
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Associations
 {
+    using Shipment = CYRETIX.Sequoia.BusinessObjectModel.Shipment;
     public class ProcessUkCtrlMessageForAssociations
     {
         private readonly IUnityContainer m_UnityContainer;

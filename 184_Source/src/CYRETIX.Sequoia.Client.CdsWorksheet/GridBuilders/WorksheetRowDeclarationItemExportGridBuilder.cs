@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Client.Common;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using Microsoft.Practices.Composite.Events;
 

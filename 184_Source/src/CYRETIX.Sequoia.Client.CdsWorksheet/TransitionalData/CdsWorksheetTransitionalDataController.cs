@@ -12,7 +12,6 @@ using CYRETIX.Sequoia.Client.Interface.CdsDeclaration;
 using CYRETIX.Sequoia.Client.Interface.CdsWorksheets;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Client.Service.Contracts.Lookup.Queries;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
@@ -287,7 +286,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.TransitionalData
             }
             catch (FaultException<CdsDeclarationValidationFault> fex)
             {
-                ValidationDialogService.CheckAndNotify(fex.Detail.ValidationErrors.Select(validationError => new FailedValidationResult { ErrorMessage = validationError, ErrorType = FailedValidationType.Warning }).Cast<IFailedValidationResult>().ToList());
+                ValidationDialogService.CheckAndNotify(fex.Detail.ValidationErrors.Select(validationError => new FailedValidationResult { ErrorMessage = validationError, ErrorType = FailedValidationType.Alert }).Cast<IFailedValidationResult>().ToList());
             }
             catch (FaultException<DeclarationUcrAndPartCombinationAlreadyUsedFault> ex)
             {

@@ -289,7 +289,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetRowSelection
             }
             if (m_OrganisedItems.Max(x => x.ItemNumber > maxDeclarationItemsAllowed))
             {
-                if (MessageBoxService.PromptCustom(new CustomDialogConfig { WindowTitle = Resources.CdsWorksheetRowSelectionPresenterMaxItemsExceededWarningCaption, MainIcon = DialogIcon.Warning, MainInstruction = Resources.CdsWorksheetRowSelectionPresenterMaxItemsExceededWarningInstruction, MessageText = string.Format(Resources.CdsWorksheetRowSelectionPresenterMaxItemsExceededWarningText, maxDeclarationItemsAllowed), Buttons = new[] { new CustomDialogButton(DialogResult.OK, "Yes"), new CustomDialogButton(DialogResult.None, "No") } }) == DialogResult.None)
+                if (MessageBoxService.PromptCustom(new CustomDialogConfig { WindowTitle = Resources.CdsWorksheetRowSelectionPresenterMaxItemsExceededWarningCaption, MainIcon = DialogIcon.Warning, MainInstruction = Resources.CdsWorksheetRowSelectionPresenterMaxItemsExceededWarningInstruction, MessageText = string.Format(Resources.CdsWorksheetRowSelectionPresenterMaxItemsExceededWarningText, maxDeclarationItemsAllowed), Buttons = new[] { new CustomDialogButton((int)DialogResult.OK, "Yes"), new CustomDialogButton((int)DialogResult.None, "No") } }) == (int)DialogResult.None)
                 {
                     return true;
                 }
@@ -314,12 +314,12 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetRowSelection
                 MainInstruction = Properties.Resources.HeaderImportDataPresenterResetInstruction,
                 MessageText = Properties.Resources.HeaderImportDataPresenterResetMessage,
                 Buttons = new CustomDialogButton[]{
-                    new CustomDialogButton(DialogResult.None, resetBtnText),
-                    new CustomDialogButton(DialogResult.OK, cancelBtnText),
+                    new CustomDialogButton((int)DialogResult.None, resetBtnText),
+                    new CustomDialogButton((int)DialogResult.OK, cancelBtnText),
                 }
             };
             var result = MessageBoxService.PromptCustom(cfg);
-            if (result == DialogResult.OK)
+            if (result == (int)DialogResult.OK)
             {
                 return;
             }

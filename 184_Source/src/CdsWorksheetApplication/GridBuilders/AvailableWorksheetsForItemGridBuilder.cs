@@ -1,12 +1,9 @@
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Client.CdsWorksheet.DataConverters;
-using CYRETIX.Sequoia.Client.CdsWorksheet.DataGenerators;
 using CYRETIX.Sequoia.Client.CdsWorksheet.Properties;
 using CYRETIX.Sequoia.Client.CdsWorksheet.WorksheetsSelectionDialog;
-using CYRETIX.Sequoia.Client.Infrastructure.DataConverters;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
-using CYRETIX.Sequoia.Common.Domain.EntityMarkers;
 using Microsoft.Practices.Composite.Events;
 
 namespace CYRETIX.Sequoia.Client.CdsWorksheet.GridBuilders

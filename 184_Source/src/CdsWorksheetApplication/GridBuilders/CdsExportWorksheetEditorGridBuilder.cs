@@ -1,11 +1,7 @@
 using CYRETIX.Common;
-using CYRETIX.Common.Utilities;
 using CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.CdsWorksheet.Properties;
-using CYRETIX.Sequoia.Client.Infrastructure.DataConverters;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
-using CYRETIX.Sequoia.Client.WorksheetShared.DataGenerators;
-using CYRETIX.Sequoia.Common.Domain.Model.ValueObjects;
 
 namespace CYRETIX.Sequoia.Client.CdsWorksheet.GridBuilders
 {
@@ -17,7 +13,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.GridBuilders
                                       Utilities.GetMemberName<CdsWorksheetRowViewObject>(x => x.LineNumber), 60)
                 .DefaultPosition(100)
                 .ReadOnly(true)
-                .LockColumn()
+                .LockColumn(FixedPosition.Left)
                 .CreateColumn();
 
             GridViewAdapter.AddColumn(Resources.OrderNumberCaption,

@@ -8,7 +8,7 @@ using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.CdsWorksheet;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Client.Infrastructure.Lists;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.ViewObjects
 {

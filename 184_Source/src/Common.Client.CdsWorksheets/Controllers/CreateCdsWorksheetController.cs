@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.Controllers
         errors.Select(x => new FailedValidationResult
         {
           ErrorMessage = x,
-          ErrorType = FailedValidationType.LogicalError
+          ErrorType = FailedValidationType.Error
         }),
         Resources.ImportIntoWorksheetPresenterDisplayCreationErrorsCaption);
     }

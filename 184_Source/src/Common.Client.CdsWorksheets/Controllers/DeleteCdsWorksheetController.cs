@@ -46,7 +46,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.Controllers
 
       var result = m_MessageBoxService.PromptDelete("CDS Worksheet");
 
-      if(result == ConfirmResult.No)
+      if(result == PromptDeleteResult.No)
         return false;
 
       try
@@ -61,7 +61,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.Controllers
         m_ValidationDialogService.CheckAndNotify(errors.Select(validationError => new FailedValidationResult
         {
           ErrorMessage = validationError,
-          ErrorType = FailedValidationType.LogicalError
+          ErrorType = FailedValidationType.Error
         }).Cast<IFailedValidationResult>().ToList(), "Delete Failed");
       }
       catch (Exception ex)
@@ -70,6 +70,11 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.Controllers
       }
 
       return false;
+    }
+
+    public bool DeleteWorksheet(WorksheetShared.DataModel.Header header)
+    {
+      return DeleteWorksheet(new DeleteWorksheetArgs(m_DomainEntitiesProvider.MakeEntityIdentifier<ICdsWorksheetHeader>(header.WorksheetHeaderId)));
     }
 
     public void DeleteWorksheets(IList<WorksheetListViewObject> worksheetsToDelete)

@@ -2,7 +2,7 @@ using System;
 using System.CodeDom;
 using System.Workflow.ComponentModel;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.EdiMessages;

@@ -17,7 +17,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
    using System.Workflow.ComponentModel;
 
    using CYRETIX.Common;
-   using CYRETIX.Common.Guard;
+   using static CYRETIX.Common.Guard;
    using CYRETIX.Sequoia.EdiMessages;
 
    /// <summary>

@@ -100,7 +100,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             // 
             // UnexpectedSoeReceived
             // 
-            this.UnexpectedSoeReceived.LogPriority = CYRETIX.Sequoia.Common.EnterpriseLibrary.Priority.Information;
+            this.UnexpectedSoeReceived.LogPriority = CYRETIX.Sequoia.Common.EnterpriseLibrary.Priority.Medium;
             this.UnexpectedSoeReceived.Name = "UnexpectedSoeReceived";
             this.UnexpectedSoeReceived.TextToLog = "Unexpected SOE received for Ukinv message";
             // 
@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             // 
             // SetStatusToXcOnSeoOf8
             // 
-            this.SetStatusToXcOnSeoOf8.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.XC;
+            this.SetStatusToXcOnSeoOf8.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xc;
             activitybind7.Name = "UpdateDepStateActivity";
             activitybind7.Path = "DepHeaderSummary";
             this.SetStatusToXcOnSeoOf8.Name = "SetStatusToXcOnSeoOf8";
@@ -143,13 +143,13 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             // 
             activitybind8.Name = "UpdateDepStateActivity";
             activitybind8.Path = "DepHeaderSummary";
-            this.SetStateToPermittedToProceed.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.PermittedToProceed;
+            this.SetStateToPermittedToProceed.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.PermittedToProgress;
             this.SetStateToPermittedToProceed.Name = "SetStateToPermittedToProceed";
             this.SetStateToPermittedToProceed.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep.SetDepStateActivity.DepHeaderBusinessObjectSummaryProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind8)));
             // 
             // SetStatusToXc
             // 
-            this.SetStatusToXc.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.XC;
+            this.SetStatusToXc.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xc;
             activitybind9.Name = "UpdateDepStateActivity";
             activitybind9.Path = "DepHeaderSummary";
             this.SetStatusToXc.Name = "SetStatusToXc";
@@ -165,7 +165,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             // 
             // SetStatusToXaOnSoeOf5
             // 
-            this.SetStatusToXaOnSoeOf5.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.XA;
+            this.SetStatusToXaOnSoeOf5.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xa;
             activitybind11.Name = "UpdateDepStateActivity";
             activitybind11.Path = "DepHeaderSummary";
             this.SetStatusToXaOnSoeOf5.Name = "SetStatusToXaOnSoeOf5";
@@ -181,7 +181,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             // 
             // SetStatusToXaOnSoeOf4
             // 
-            this.SetStatusToXaOnSoeOf4.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.XA;
+            this.SetStatusToXaOnSoeOf4.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xa;
             activitybind13.Name = "UpdateDepStateActivity";
             activitybind13.Path = "DepHeaderSummary";
             this.SetStatusToXaOnSoeOf4.Name = "SetStatusToXaOnSoeOf4";
@@ -197,7 +197,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             // 
             // SetStatusToXaOnSoeIs3
             // 
-            this.SetStatusToXaOnSoeIs3.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.XA;
+            this.SetStatusToXaOnSoeIs3.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xa;
             activitybind15.Name = "UpdateDepStateActivity";
             activitybind15.Path = "DepHeaderSummary";
             this.SetStatusToXaOnSoeIs3.Name = "SetStatusToXaOnSoeIs3";
@@ -213,7 +213,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             // 
             // SetStatusToXaOnSoeOf2
             // 
-            this.SetStatusToXaOnSoeOf2.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.XA;
+            this.SetStatusToXaOnSoeOf2.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xa;
             activitybind17.Name = "UpdateDepStateActivity";
             activitybind17.Path = "DepHeaderSummary";
             this.SetStatusToXaOnSoeOf2.Name = "SetStatusToXaOnSoeOf2";
@@ -229,7 +229,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             // 
             // SetStatusToXaOnSoeOf1
             // 
-            this.SetStatusToXaOnSoeOf1.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.XA;
+            this.SetStatusToXaOnSoeOf1.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xa;
             activitybind19.Name = "UpdateDepStateActivity";
             activitybind19.Path = "DepHeaderSummary";
             this.SetStatusToXaOnSoeOf1.Name = "SetStatusToXaOnSoeOf1";
@@ -239,13 +239,13 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             // 
             activitybind20.Name = "UpdateDepStateActivity";
             activitybind20.Path = "DepHeaderSummary";
-            this.SetStateToReprocessingError.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.ReprocessingError;
+            this.SetStateToReprocessingError.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.DeclarationReprocessingError;
             this.SetStateToReprocessingError.Name = "SetStateToReprocessingError";
             this.SetStateToReprocessingError.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep.SetDepStateActivity.DepHeaderBusinessObjectSummaryProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind20)));
             // 
             // SetStatusToXaOnRTypeSoe
             // 
-            this.SetStatusToXaOnRTypeSoe.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.XA;
+            this.SetStatusToXaOnRTypeSoe.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xa;
             activitybind21.Name = "UpdateDepStateActivity";
             activitybind21.Path = "DepHeaderSummary";
             this.SetStatusToXaOnRTypeSoe.Name = "SetStatusToXaOnRTypeSoe";
@@ -255,13 +255,13 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             // 
             activitybind22.Name = "UpdateDepStateActivity";
             activitybind22.Path = "DepHeaderSummary";
-            this.SetStateToDeclarationErrorDetected.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.DeclarationErrorDetected;
+            this.SetStateToDeclarationErrorDetected.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.DeclarationErrorDetectedByAnotherSystem;
             this.SetStateToDeclarationErrorDetected.Name = "SetStateToDeclarationErrorDetected";
             this.SetStateToDeclarationErrorDetected.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep.SetDepStateActivity.DepHeaderBusinessObjectSummaryProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind22)));
             // 
             // SetStatusToXaOnETypeSoe
             // 
-            this.SetStatusToXaOnETypeSoe.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.XA;
+            this.SetStatusToXaOnETypeSoe.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xa;
             activitybind23.Name = "UpdateDepStateActivity";
             activitybind23.Path = "DepHeaderSummary";
             this.SetStatusToXaOnETypeSoe.Name = "SetStatusToXaOnETypeSoe";
@@ -277,7 +277,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             // 
             // SetStatusToXX
             // 
-            this.SetStatusToXX.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.XX;
+            this.SetStatusToXX.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xx;
             activitybind25.Name = "UpdateDepStateActivity";
             activitybind25.Path = "DepHeaderSummary";
             this.SetStatusToXX.Name = "SetStatusToXX";

@@ -4,10 +4,10 @@ using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.EdiMessages;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Work;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Printing
 {
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 	/// <summary>
 	/// This class provides customization of the default parameters used for print export of the AgentInventory business object
 	/// </summary>
@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Printing
 				var userId = agentInventory.ModifiedBy ?? agentInventory.CreatedBy;
 
 				Logger.Debug("About to get user information");
-			    var user = pm.GetEntity(RdbLibrary.UserQueries.GetUserByUserId(userId));
+			    var user = pm.GetEntity<User>(RdbLibrary.UserQueries.GetUserByUserId(userId));
 
 				if (BusinessObjectFunctions.IsBusinessObjectNull(user))
 			    {

@@ -6,6 +6,7 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Printing
 {
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 	public class ConsolidationPrintConfiguration : PrintConfigurationBase
 	{
 		#region Static Fields
@@ -28,7 +29,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Printing
 				var pm = consol.PersistenceManager;
 				var userId = consol.ModifiedBy ?? consol.CreatedBy;
 				Logger.Debug("About to get  user information");
-				var user = pm.GetEntity(RdbLibrary.UserQueries.GetUserByUserId(userId));
+				var user = pm.GetEntity<User>(RdbLibrary.UserQueries.GetUserByUserId(userId));
 
 				if (BusinessObjectFunctions.IsBusinessObjectNull(user))
 				{

@@ -3,11 +3,10 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
     using System;
     using System.Diagnostics;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job;
-    using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Constants;
     using FensaFen.Persistence;
     using System.Workflow.Activities;
     using System.Workflow.ComponentModel;

@@ -3,13 +3,11 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
     using System;
     using System.Diagnostics;
     using CYRETIX.Common;
-    using CYRETIX.Common.Collections;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
     using CYRETIX.Sequoia.EdiMessages;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job;
-    using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Constants;
     using FensaFen.Common.EntityModel;
     using FensaFen.Persistence;
     using System.Workflow.Activities;

@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
     using System.Workflow.ComponentModel;
     using System.Xml.Linq;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
     using CYRETIX.Sequoia.Common.Domain.Factories;

@@ -6,8 +6,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UtilityActivi
 	using System.Workflow.ComponentModel.Compiler;
 
 	using CYRETIX.Common;
-	using CYRETIX.Common.ExtentionMethods;
-	using CYRETIX.Common.Guard;
+	using static CYRETIX.Common.ExtentionMethods;
+	using static CYRETIX.Common.Guard;
 	using CYRETIX.Sequoia.EdiMessages.CodeLookup;
 	using CYRETIX.Sequoia.Common.Resources;
 	using CYRETIX.Sequoia.OrchestrationEngine.Common.Services;

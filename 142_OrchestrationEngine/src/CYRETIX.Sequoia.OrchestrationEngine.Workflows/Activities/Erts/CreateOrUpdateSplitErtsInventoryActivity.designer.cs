@@ -160,13 +160,13 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             // 
             activitybind7.Name = "RecordToSplit";
             activitybind7.Path = "BusinessObjectSummary.Id";
-            this.UpdateInventoryStatusToTransmissionFailed.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.TransmissionToCcsUkFailed;
+            this.UpdateInventoryStatusToTransmissionFailed.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.TransmissionFailed;
             this.UpdateInventoryStatusToTransmissionFailed.Name = "UpdateInventoryStatusToTransmissionFailed";
             this.UpdateInventoryStatusToTransmissionFailed.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind7)));
             // 
             // LogSplitRecordsNotCreated
             // 
-            this.LogSplitRecordsNotCreated.LogPriority = CYRETIX.Sequoia.Common.EnterpriseLibrary.Priority.Normal;
+            this.LogSplitRecordsNotCreated.LogPriority = CYRETIX.Sequoia.Common.EnterpriseLibrary.Priority.Medium;
             this.LogSplitRecordsNotCreated.Name = "LogSplitRecordsNotCreated";
             this.LogSplitRecordsNotCreated.TextToLog = "Split records were not created";
             // 
@@ -238,7 +238,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             // 
             // LogConsignmentCannotBeSplit
             // 
-            this.LogConsignmentCannotBeSplit.LogPriority = CYRETIX.Sequoia.Common.EnterpriseLibrary.Priority.Normal;
+            this.LogConsignmentCannotBeSplit.LogPriority = CYRETIX.Sequoia.Common.EnterpriseLibrary.Priority.Medium;
             this.LogConsignmentCannotBeSplit.Name = "LogConsignmentCannotBeSplit";
             this.LogConsignmentCannotBeSplit.TextToLog = "Customs status must be empty or \'CX\' to allow splits to be created";
             // 

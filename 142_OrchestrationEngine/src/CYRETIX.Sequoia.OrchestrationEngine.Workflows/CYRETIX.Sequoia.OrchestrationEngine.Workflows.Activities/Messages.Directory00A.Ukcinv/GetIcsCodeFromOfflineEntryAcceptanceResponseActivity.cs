@@ -11,11 +11,10 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
 
    using CYRETIX.Common;
    using CYRETIX.Common.Extensions;
-   using CYRETIX.Common.Guard;
+   using static CYRETIX.Common.Guard;
    using CYRETIX.Common.Logging;
    using CYRETIX.Sequoia.BusinessObjectModel;
    using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-   using CYRETIX.Sequoia.Common.Extensions;
    using CYRETIX.Sequoia.Common.Resources;
    using CYRETIX.Sequoia.DirectDataAccess;
 

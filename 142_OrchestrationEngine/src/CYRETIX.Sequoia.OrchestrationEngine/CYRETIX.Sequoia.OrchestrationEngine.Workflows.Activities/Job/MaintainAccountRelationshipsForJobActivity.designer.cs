@@ -17,7 +17,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
     using CYRETIX.Sequoia.Common.Resources;
-    using CYRETIX.Sequoia.OrchestrationEngine.Core.Configuration;
 
 
     [ActivityValidator(typeof(MaintainAccountRelationshipsForJobActivity.MaintainAccountRelationshipsForJobActivityValidator))]

@@ -23,7 +23,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Finalisation
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory912.Ukctrl;
     using FensaFen.Persistence;
     using CYRETIX.Sequoia.Client.Service.Contracts;
-    using CYRETIX.Sequoia.Common.Domain.Utilities;
 
     /// <summary>
     /// Sends a UCR closure message to the gateway and handles the response

@@ -7,12 +7,11 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
     using System.Workflow.ComponentModel.Design;
     using System.Workflow.Runtime;
 
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.EdiMessages;
     using CYRETIX.Sequoia.EdiMessages.CodeLookup;
     using CYRETIX.Sequoia.EdiMessages.Edifact;
     using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cukfsr;
-    using CYRETIX.Sequoia.OrchestrationEngine.Common.States;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Properties;
 
     using AirWaybillInformation = BusinessObjectModel.CcsukInventoryQuery.InventoryQuery;

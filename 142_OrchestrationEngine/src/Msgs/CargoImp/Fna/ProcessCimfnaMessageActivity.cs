@@ -4,7 +4,7 @@ using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel.Serialization;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.EdiMessages;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Common.Resources;

@@ -1,5 +1,5 @@
 using System;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.EdiMessages;
@@ -35,7 +35,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
 			Check.PropertyNotNull(NewMessage, "NewMessage");
 			Check.CorrectMessageType<FrnMessage>(NewMessage);
 			var cimfrn = NewMessage as FrnMessage;
-			cimfrn.SenderAddress = LookupAddress(agentInventory.SenderBadgeCode,
+			cimfrn.SenderAddress = LookupAddress(((IBadgeCodeProvider)agentInventory).SenderBadgeCode,
 			                                     executionContext,
 			                                     cimfrn,
 			                                     CodeType.Egateway);

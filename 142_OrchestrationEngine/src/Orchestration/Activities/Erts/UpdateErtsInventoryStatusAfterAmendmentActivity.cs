@@ -8,10 +8,8 @@ using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.Runtime;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.SynchronousActivities.PrintActivities;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.DirectDataAccess;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Main;
 using Omu.ValueInjecter;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
@@ -207,7 +205,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             //
             activitybind1.Name = "ErtsInventory";
             activitybind1.Path = "BusinessObjectSummary.Id";
-            ConsignmentReleasedAndAwaitingPartDelivery.ErtsInventoryStatus = ErtsInventoryStatusEnum.ConsignmentReleasedAndAwaitingPartDelivery;
+            ConsignmentReleasedAndAwaitingPartDelivery.ErtsInventoryStatus = ErtsInventoryStatusEnum.ConsignmentReleaseAndAwaitingPartDelivery;
             ConsignmentReleasedAndAwaitingPartDelivery.Name = "ConsignmentReleasedAndAwaitingPartDelivery";
             ConsignmentReleasedAndAwaitingPartDelivery.SetBinding(UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, activitybind1);
             //
@@ -265,7 +263,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             //
             activitybind6.Name = "ErtsInventory";
             activitybind6.Path = "BusinessObjectSummary.Id";
-            GoodsPartiallyDeliveredAndAwaitingFurtherDelivery.ErtsInventoryStatus = ErtsInventoryStatusEnum.GoodsPartiallyDeliveredAndAwaitingFurtherDelivery;
+            GoodsPartiallyDeliveredAndAwaitingFurtherDelivery.ErtsInventoryStatus = ErtsInventoryStatusEnum.GoodsPartiallyDeliveredAwaitingFurtherDelivery;
             GoodsPartiallyDeliveredAndAwaitingFurtherDelivery.Name = "GoodsPartiallyDeliveredAndAwaitingFurtherDelivery";
             GoodsPartiallyDeliveredAndAwaitingFurtherDelivery.SetBinding(UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, activitybind6);
             //
@@ -273,7 +271,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             //
             activitybind7.Name = "ErtsInventory";
             activitybind7.Path = "BusinessObjectSummary.Id";
-            SetConsignmentReleasedAndAwaitingPartDelivery.ErtsInventoryStatus = ErtsInventoryStatusEnum.ConsignmentReleasedAndAwaitingPartDelivery;
+            SetConsignmentReleasedAndAwaitingPartDelivery.ErtsInventoryStatus = ErtsInventoryStatusEnum.ConsignmentReleaseAndAwaitingPartDelivery;
             SetConsignmentReleasedAndAwaitingPartDelivery.Name = "SetConsignmentReleasedAndAwaitingPartDelivery";
             SetConsignmentReleasedAndAwaitingPartDelivery.SetBinding(UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, activitybind7);
             //

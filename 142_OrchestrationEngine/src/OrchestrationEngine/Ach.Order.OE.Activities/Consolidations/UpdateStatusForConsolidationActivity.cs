@@ -12,7 +12,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Consolidation
 	using System.Workflow.Runtime;
 
 	using CYRETIX.Common;
-	using CYRETIX.Common.Guard;
+	using static CYRETIX.Common.Guard;
 	using CYRETIX.Common.Logging;
 	using CYRETIX.Sequoia.Common.Resources;
 	using CYRETIX.Sequoia.DirectDataAccess;

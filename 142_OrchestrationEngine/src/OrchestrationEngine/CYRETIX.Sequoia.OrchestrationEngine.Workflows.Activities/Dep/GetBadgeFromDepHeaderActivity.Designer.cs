@@ -13,7 +13,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
     using System.Workflow.Runtime;
     using System.Workflow.Runtime.Hosting;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;

@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             Guard.Check.ArgumentNotNullString(Gateway, this.GetMemberName(x => x.Gateway));
 
             var srvCodeLookup = executionContext.GetService<ICodeLookupService>();
-            var badgeCode = srvCodeLookup.LookupBadgeCode(Gateway, SourceMessage.RecipientAddress, CodeType.DEP, "UKCINVERS");
+            var badgeCode = srvCodeLookup.LookupBadgeCode(Gateway, SourceMessage.RecipientAddress, CodeType.Dep, "UKCINVERS");
             if (!string.IsNullOrEmpty(badgeCode) && badgeCode.Length > 3)
             {
                 badgeCode = badgeCode.Substring(3, 3);

@@ -83,7 +83,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
         /// <returns>ActivityExecutionStatus.</returns>
         protected override ActivityExecutionStatus Execute(ActivityExecutionContext executionContext)
         {
-            if (DepStateEnum == DepStateEnum.Pending)
+            if (DepStateEnum == DepStateEnum.None)
                 return ActivityExecutionStatus.Closed;
 
             Guard.Check.PropertyNotNull(DeclarationSummary, this.GetMemberName(x => x.DeclarationSummary));

@@ -4,7 +4,6 @@ using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Validations;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Common.Resources;

@@ -1,5 +1,6 @@
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
 {
+    using CYRETIX.Sequoia.Common.Resources;
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
@@ -10,7 +11,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
     using CYRETIX.Common;
     using BusinessObjectModel;
     using BusinessObjectModel.ErtsReceiptAmendment;
-    using Common.Resources;
 
     [ActivityValidator(typeof(ProcessReceiptAmendmentsForErtsActivity.ProcessReceiptAmendmentsForErtsActivityValidator))]
     public class ProcessReceiptAmendmentsForErtsActivity : SequenceActivity

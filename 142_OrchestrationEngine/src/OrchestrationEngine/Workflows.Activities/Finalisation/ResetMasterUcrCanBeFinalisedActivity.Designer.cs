@@ -10,8 +10,7 @@ using System.Workflow.ComponentModel.Design;
 using System.Workflow.ComponentModel.Serialization;
 
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
-using CYRETIX.Common.ApplicationBlocks.Exceptions;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.BusinessObjectModel;
 

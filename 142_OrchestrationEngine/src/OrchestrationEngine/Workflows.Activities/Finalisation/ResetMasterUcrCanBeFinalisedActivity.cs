@@ -12,8 +12,7 @@ using System.Workflow.ComponentModel.Serialization;
 
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Guard;
-using CYRETIX.Common.ApplicationBlocks.Exceptions;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.DirectDataAccess;

@@ -8,7 +8,7 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.OrchestrationEngine.Common.Services;
 using Microsoft.Practices.Unity;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using System.Workflow.ComponentModel;
 
 #endregion

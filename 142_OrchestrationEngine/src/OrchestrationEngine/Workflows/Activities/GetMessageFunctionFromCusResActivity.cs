@@ -10,12 +10,10 @@ using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.Runtime;
 
-using HL7 = CYRETIX.Sequoia.EdiMessages.HL7;
 using Edi = CYRETIX.Sequoia.EdiMessages.Edifact;
 
 using AopPatterns = CYRETIX.Sequoia.Common.AopPatterns;
-using CYRETIX.Sequoia.Common.DataValidators;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusres;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Ukcres;
 using CYRETIX.Common;

@@ -22,15 +22,9 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Consolidation
     using CYRETIX.Common.Domain;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.BusinessObjectModel;
-    using CYRETIX.Sequoia.BusinessObjectModel.Data;
-    using CYRETIX.Sequoia.BusinessObjectModel.EntityComparers;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-    using CYRETIX.Sequoia.BusinessObjectModel.Services;
     using CYRETIX.Sequoia.Common.Resources;
     using CYRETIX.Sequoia.OrchestrationEngine.Common;
-    using CYRETIX.Sequoia.OrchestrationEngine.Common.Descriptors;
-    using CYRETIX.Sequoia.OrchestrationEngine.Notification;
-    using CYRETIX.Sequoia.OrchestrationEngine.Services;
 
     using FensaFen.Common.EntityModel;
     using FensaFen.Persistence;

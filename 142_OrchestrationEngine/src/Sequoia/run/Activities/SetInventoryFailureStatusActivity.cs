@@ -123,7 +123,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             // 
             activitybind7.Name = "SetInventoryFailureStatusActivity";
             activitybind7.Path = "DeclarationSummary";
-            this.UpdateDeclarationStatus.DeclarationStatus = CYRETIX.Sequoia.DirectDataAccess.DeclarationStatusEnum.HoldingCustomsReview;
+            this.UpdateDeclarationStatus.DeclarationStatus = CYRETIX.Sequoia.DirectDataAccess.DeclarationStatusEnum.InventoryFailure;
             this.UpdateDeclarationStatus.Name = "UpdateDeclarationStatus";
             this.UpdateDeclarationStatus.TerminateWorkflow = false;
             this.UpdateDeclarationStatus.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory04A.Cusres.UpdateDeclarationStatusActivity.DeclarationProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind7)));
@@ -134,7 +134,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             activitybind8.Path = "AgentInventorySummary";
             activitybind9.Name = "SetInventoryFailureStatusActivity";
             activitybind9.Path = "AgentInventorySummary";
-            this.SetInventoryFailureStatus.InventoryStatus = CYRETIX.Sequoia.DirectDataAccess.InventoryStatusEnum.ImportFailure;
+            this.SetInventoryFailureStatus.InventoryStatus = CYRETIX.Sequoia.DirectDataAccess.InventoryStatusEnum.InventoryFailure;
             this.SetInventoryFailureStatus.Name = "SetInventoryFailureStatus";
             this.SetInventoryFailureStatus.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Agent.UpdateAgentInventoryStatusActivity.AgentInventoryProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind8)));
             this.SetInventoryFailureStatus.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Agent.UpdateAgentInventoryStatusActivity.BusinessObjectProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind9)));

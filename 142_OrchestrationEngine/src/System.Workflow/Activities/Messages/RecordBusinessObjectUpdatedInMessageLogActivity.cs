@@ -10,9 +10,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages
     using System.Workflow.ComponentModel.Serialization;
     using System.Workflow.Runtime;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.BusinessObjectModel;
-    using CYRETIX.Sequoia.Common.Aop.ExceptionHandling;
     using CYRETIX.Sequoia.Common.Resources;
     using CYRETIX.Sequoia.DirectDataAccess;
     using FensaFen.Persistence;

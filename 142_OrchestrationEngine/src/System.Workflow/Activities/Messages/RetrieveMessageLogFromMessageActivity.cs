@@ -9,10 +9,9 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages
     using System.Workflow.ComponentModel;
     using System.Workflow.ComponentModel.Compiler;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-    using CYRETIX.Sequoia.Common.Aop.ExceptionHandling;
     using CYRETIX.Sequoia.Common.Resources;
     using FensaFen.Persistence.Rdb;
 

@@ -5,7 +5,7 @@ using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.OrchestrationEngine.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.NctsService;

@@ -6,7 +6,7 @@ using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.OrchestrationEngine.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Ncts

@@ -18,7 +18,7 @@ using CYRETIX.Sequoia.Server.Client.CustomsWarehousingService;
 using CYRETIX.Sequoia.Server.Client.LicenceService;
 using CYRETIX.Sequoia.Common.Domain.Entities.Licence;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.CustomsWarehousing
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
@@ -129,7 +129,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
                     string memberName = activity.GetMemberName(x => x.Message);
                     ValidationError error = new ValidationError(
                       String.Format(WorkflowStringResources.PropertyMustBeBoundOrNotNull, memberName),
-                      (int)WorkflowStringResources.ValidationError.PropertyMustBeBoundOrNotNull, false, memberName);
+                      (int)ValidationErrorCode.PropertyMustBeBoundOrNotNull, false, memberName);
                     errors.Add(error);
                 }
             }
@@ -141,7 +141,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
                     string memberName = activity.GetMemberName(x => x.Gateway);
                     ValidationError error = new ValidationError(
                       String.Format(WorkflowStringResources.PropertyMustBeBoundOrNotNone, memberName),
-                      (int)WorkflowStringResources.ValidationError.PropertyMustBeBoundOrNotNull, false, memberName);
+                      (int)ValidationErrorCode.PropertyMustBeBoundOrNotNull, false, memberName);
                     errors.Add(error);
                 }
             }

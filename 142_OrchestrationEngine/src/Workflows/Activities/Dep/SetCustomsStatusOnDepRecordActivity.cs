@@ -83,7 +83,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             Guard.Check.PropertyNotNull(DepHeaderSummary,
                                         this.GetMemberName(x => x.DepHeaderSummary));
 
-            if (CustomsStatus == CustomsStatusEnum.NONE) throw new InvalidPropertyValueException(
+            if (CustomsStatus == CustomsStatusEnum.None) throw new InvalidPropertyValueException(
                 this.GetMemberName(x => x.CustomsStatus));
 
             Logger.Debug("About to create persistence manager connection");
@@ -177,7 +177,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             private static void CheckCustomsStatus(SetCustomsStatusOnDepRecordActivity activity,
                                                    ValidationErrorCollection errors)
             {
-                if (activity.CustomsStatus == CustomsStatusEnum.NONE)
+                if (activity.CustomsStatus == CustomsStatusEnum.None)
                 {
                     var memberName = activity.GetMemberName(x => x.CustomsStatus);
                     var error = new ValidationError(

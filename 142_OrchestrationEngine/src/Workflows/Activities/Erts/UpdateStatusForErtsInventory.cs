@@ -3,7 +3,7 @@ using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Serialization;
 using System.Linq.Expressions;
 using System.Workflow.ComponentModel.Compiler;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.DirectDataAccess;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common;

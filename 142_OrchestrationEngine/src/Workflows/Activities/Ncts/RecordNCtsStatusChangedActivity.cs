@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Ncts
     using System.Workflow.ComponentModel.Serialization;
 
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Domain.Factories;
     using CYRETIX.Sequoia.Common.Resources;

@@ -13,7 +13,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Ncts
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
     using CYRETIX.Sequoia.Common.Resources;
 
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
 
     [Serializable]

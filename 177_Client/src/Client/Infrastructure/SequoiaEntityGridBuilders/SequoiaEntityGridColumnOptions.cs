@@ -264,8 +264,9 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder {
 			return this;
 		}
 
-		public void CreateColumn() {
+		public ISequoiaEntityGridViewAdapter CreateColumn() {
 			m_GridViewAdapter.CreateColumn(this);
+			return m_GridViewAdapter;
 		}
 	}
 }

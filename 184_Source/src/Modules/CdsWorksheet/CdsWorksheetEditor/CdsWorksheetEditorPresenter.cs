@@ -281,7 +281,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor
                                     }
                                     catch (Exception ex)
                                     {
-                                        Logger.Error(x => x.Exception(ex).Message("An unexpected exception occured when setting up the CdsWorksheetEditorView"));
+                                        Logger.Error(x => x.Message("An unexpected exception occured when setting up the CdsWorksheetEditorView").Exception(ex));
                                         ShowErrorView();
                                     }
                                 });
@@ -353,7 +353,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor
             m_WorksheetRowGridPresenter.DataSource = m_ViewObject.WorksheetRowsBindingSource;
             m_WorksheetRowGridPresenter.AddStaticToolbarItem("Worksheet Items", null, 0);
             m_WorksheetRowGridPresenter.AddToolbarItemOnly("Add", Properties.Resources.add, 1, AddRowCommand);
-            m_WorksheetRowGridPresenter.AddContextMenuOnly("Add", Properties.Resources.add, 0, AddRowCommand, primaryBarMenuItem:true);
+            m_WorksheetRowGridPresenter.AddContextMenuOnly("Add", Properties.Resources.add, 0, AddRowCommand, displayCaptionOnMenuItem: true);
             m_WorksheetRowGridPresenter.AddToolbarItemOnly("Delete", Properties.Resources.bullet_cross, 2, DeleteRowCommand);
             m_WorksheetRowGridPresenter.AddContextMenuOnly("Delete", Properties.Resources.bullet_cross, 1, DeleteRowCommand, true);
             m_WorksheetRowGridPresenter.HandleQuestionMarkPressedCommand = m_WorksheetRowLookupManager.WorksheetRowLookupCommand;
@@ -775,7 +775,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor
             }
             catch (Exception ex)
             {
-                Logger.Error(x => x.Exception(ex).Message("Unexpected error occurred on generate CDS worksheet"));
+                Logger.Error(x => x.Message("Unexpected error occurred on generate CDS worksheet").Exception(ex));
                 throw;
             }
         }
@@ -789,7 +789,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor
                                                                  new FailedValidationResult
                                                                      {
                                                                          ErrorMessage = Properties.Resources.WorksheetLinkedToDeclarationMessage,
-                                                                         ErrorType = FailedValidationType.Custom
+                                                                         ErrorType = FailedValidationType.Error
                                                                      }
                                                              }, "Delete Failed");
                 return;
@@ -835,7 +835,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor
                                        select new FailedValidationResult
                                        {
                                            ErrorMessage = validationError,
-                                           ErrorType = FailedValidationType.Custom
+                                           ErrorType = FailedValidationType.Error
                                        } as IFailedValidationResult;
 
                 m_ValidationDialogService.CheckAndNotify(validationErrors.ToList());
@@ -844,7 +844,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor
             }
             catch (Exception ex)
             {
-                Logger.Error(x => x.Exception(ex).Message("Unexpected error occurred on save"));
+                Logger.Error(x => x.Message("Unexpected error occurred on save").Exception(ex));
 
                 m_MessageBoxService.Alert(Properties.Resources.SaveCdsWorksheetMessageCaption,
                                           Properties.Resources.SaveCdsWorksheetUnexpectedErrorMessageInstruction,
@@ -856,13 +856,13 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor
 
         private Boolean ValidateInput()
         {
-            IEnumerable<IValidationError> results = m_ViewObject.WrappedEntity.Validate(new ValidationContext { ValidationMode = ValidationMode.OnDemandFullValidation, ValidationLevel = ValidationLevel.Error, ValidationType = ValidationType.All });
+            IEnumerable<IValidationError> results = m_ViewObject.WrappedEntity.Validate(new ValidationContext { ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationLevel = ValidationLevel.Error, ValidationType = ValidationType.Commit });
 
             IList<IFailedValidationResult> failedValidationResults = results
                 .Select(validationError => new FailedValidationResult()
                     {
                         ErrorMessage = validationError.ErrorMessage,
-                        ErrorType = FailedValidationType.Custom
+                        ErrorType = FailedValidationType.Error
                     })
                 .ToList()
                 .Cast<IFailedValidationResult>()

@@ -1,16 +1,8 @@
 using System.ServiceModel;
 using CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetRowSelection;
 using CYRETIX.Sequoia.Client.CdsWorksheet.Events;
-using CYRETIX.Sequoia.Client.CdsWorksheet.GridBuilders.Filters;
 using CYRETIX.Sequoia.Client.CdsWorksheet.GridBuilders.Repository;
-using CYRETIX.Sequoia.Client.CdsWorksheet.GridBuilders.Repository.Enum;
-using CYRETIX.Sequoia.Client.CdsWorksheet.GridBuilders.Repository.EventArgs;
-using CYRETIX.Sequoia.Client.CdsWorksheet.GridBuilders.ValidateRules;
-using CYRETIX.Sequoia.Client.CdsWorksheet.Services;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.FilterBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
-using CYRETIX.Sequoia.Client.Infrastructure.Service;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using Microsoft.Practices.Composite.Events;
 using CYRETIX.Common;

@@ -1,7 +1,6 @@
 using CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetRowSelection;
 using System;
 using CYRETIX.Sequoia.Client.CdsWorksheet.Properties;
-using CYRETIX.Sequoia.Client.Infrastructure.Service;
 using DevExpress.Data;
 using System.Drawing;
 

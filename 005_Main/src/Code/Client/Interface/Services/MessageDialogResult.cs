@@ -50,7 +50,9 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
         // the names the client core's modal dialog service and commodity code lookup read (written for the build)
         Ok = Button1,
 
-        Cancel = Cancelled
+        Cancel = Cancelled,
+
+        OKButton = Button1 // the name the job module's job creation dialog reads (written for the build)
 // ReSharper restore InconsistentNaming
     }
 }

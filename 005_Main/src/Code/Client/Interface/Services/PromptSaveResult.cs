@@ -8,6 +8,7 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
         // the names the client core's additional list dialog reads (written for the build)
         Yes = Save,
         No = DontSave,
-        Discard = DontSave // the name the CTC client module reads (written for the build)
+        Discard = DontSave, // the name the CTC client module reads (written for the build)
+        Dont = DontSave, DoNotSave = DontSave // the names the job module reads (written for the build)
     }
 }

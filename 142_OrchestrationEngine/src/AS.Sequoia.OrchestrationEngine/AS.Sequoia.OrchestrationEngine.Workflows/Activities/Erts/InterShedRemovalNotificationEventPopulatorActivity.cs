@@ -1,17 +1,17 @@
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
 {
+    using CYRETIX.Sequoia.Common.Resources;
+    using CYRETIX.Sequoia.Common.Domain.Events;
     using System;
     using System.Diagnostics;
     using System.Reflection;
     using System.Workflow.Activities;
     using System.Workflow.ComponentModel;
     using System.Workflow.ComponentModel.Compiler;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using BusinessObjectModel;
     using BusinessObjectModel.Factory;
-    using Common.Domain.Events;
-    using Common.Resources;
     using ExtentionMethods = CYRETIX.Common.ExtentionMethods;
 
     [ActivityValidator(typeof(InterShedRemovalNotificationEventPopulatorActivityValidator))]

@@ -1,8 +1,6 @@
 using System.Linq.Expressions;
 using CYRETIX.Common;
-using CYRETIX.Common.AopPatterns.Aspect;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Common.Extensions;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.OrchestrationEngine.Common;
 using System;

@@ -1,7 +1,5 @@
 using System.Linq.Expressions;
 using CYRETIX.Common;
-using CYRETIX.Common.AopPatterns.Aspect;
-using CYRETIX.Sequoia.Common.Extensions;
 using CYRETIX.Sequoia.Common.Resources;
 using System.CodeDom;
 using System.Diagnostics;

@@ -4,12 +4,12 @@ using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.BusinessObjectModel.Common.AopPatterns.Aspects.Logging;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.QuanebexService;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
+using CYRETIX.Sequoia.Common.AopPatterns;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
 {

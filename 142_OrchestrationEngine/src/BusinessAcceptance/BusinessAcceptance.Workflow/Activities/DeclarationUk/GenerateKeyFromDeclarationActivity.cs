@@ -8,7 +8,7 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using System.Workflow.ComponentModel;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Common.Resources;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk

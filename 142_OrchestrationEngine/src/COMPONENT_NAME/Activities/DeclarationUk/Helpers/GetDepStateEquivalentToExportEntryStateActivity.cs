@@ -33,7 +33,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
 
         public bool DepStatusFound
         {
-            get { return DepState != DepStateEnum.Unknown; }
+            get { return DepState != DepStateEnum.None; }
         }
 
         public DepStateEnum DepState { get; private set; }
@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
                 var declaration = DeclarationSummary.GetBusinessObject(persistenceManager) as Declaration;
                 Guard.Check.ValidBusinessObject<Declaration>(declaration);
 
-                DepState = DepStateEnum.Unknown;
+                DepState = DepStateEnum.None;
                 if (declaration.DeclarationType.IsImport)
                 {
                     return ActivityExecutionStatus.Closed;
@@ -105,16 +105,16 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             switch (statusOfExportEntry.Code)
             {
                 case "8":
-                    DepState = DepStateEnum.GMR;
+                    DepState = DepStateEnum.Departed;
                     break;
                 case "9":
-                    DepState = DepStateEnum.SAD;
+                    DepState = DepStateEnum.DepartedInland;
                     break;
                 case "D":
-                    DepState = DepStateEnum.Error;
+                    DepState = DepStateEnum.DeclarationErrorDetectedByAnotherSystem;
                     break;
                 default:
-                    DepState = DepStateEnum.Unknown;
+                    DepState = DepStateEnum.None;
                     break;
             }
         }

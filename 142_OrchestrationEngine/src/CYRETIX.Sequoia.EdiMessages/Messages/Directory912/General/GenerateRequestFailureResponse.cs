@@ -2,7 +2,6 @@
 
 using System;
 using System.Text;
-using CYRETIX.Sequoia.Common.AopPatterns.LoggingPoint;
 
 #endregion
 

@@ -138,7 +138,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
 
             if ( RecordFound ) {
                 ErtsBusinessObject = BusinessObjectSummary.Create( ertsRecord );
-                CustomsStatus = ertsRecord.CustomsStatusID != null && ertsRecord.CustomsStatusID != Guid.Empty ? ertsRecord.CustomsStatusID.Value.GetEnum<CustomsStatusEnum>() : CustomsStatusEnum.NotDefined;
+                CustomsStatus = ertsRecord.CustomsStatusID != null && ertsRecord.CustomsStatusID != Guid.Empty ? ertsRecord.CustomsStatusID.Value.GetEnum<CustomsStatusEnum>() : CustomsStatusEnum.None;
             }
 
             return ActivityExecutionStatus.Closed;

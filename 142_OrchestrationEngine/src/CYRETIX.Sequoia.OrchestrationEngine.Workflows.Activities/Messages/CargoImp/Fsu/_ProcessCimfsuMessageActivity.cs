@@ -7,7 +7,7 @@ using System.Linq.Expressions;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Common.Domain.Entities.MessageLog;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;

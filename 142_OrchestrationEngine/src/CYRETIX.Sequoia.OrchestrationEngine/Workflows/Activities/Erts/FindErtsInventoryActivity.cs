@@ -8,7 +8,7 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
 {

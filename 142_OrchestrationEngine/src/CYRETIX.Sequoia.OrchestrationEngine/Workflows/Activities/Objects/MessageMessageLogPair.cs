@@ -1,4 +1,4 @@
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Resources;
@@ -16,8 +16,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Objects
     {
         public MessageMessageLogPair(IEdiMessage ediMessage, MessageLog messageLog)
         {
-            ediMessage.ArgumentNotNull("ediMessage");
-            messageLog.ArgumentNotNull("messageLog");
+            Check.ArgumentNotNull(ediMessage, "ediMessage");
+            Check.ArgumentNotNull(messageLog, "messageLog");
             
             EdiMessage = ediMessage;
             MessageLog = messageLog;

@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
     using System.Workflow.Runtime;
     using FensaFen.Persistence;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;

@@ -13,7 +13,7 @@ using System.Workflow.ComponentModel.Compiler;
 using System.Xml.Linq;
 using CYRETIX.Common;
 using CYRETIX.Common.FileSystem;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Ukctrl;

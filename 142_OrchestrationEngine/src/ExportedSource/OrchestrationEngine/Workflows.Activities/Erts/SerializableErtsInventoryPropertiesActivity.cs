@@ -117,7 +117,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
 
             ErtsInventoryStatusId = inventory.ErtsInventoryStatusID;
             ErtsInventoryStatus = ErtsInventoryStatusId == null
-                ? ErtsInventoryStatusEnum.NONE
+                ? ErtsInventoryStatusEnum.None
                 : CYRETIX.Sequoia.DirectDataAccess.DirectDataAccessFactory.GetEnum<ErtsInventoryStatusEnum>(
                     ErtsInventoryStatusId.Value);
 

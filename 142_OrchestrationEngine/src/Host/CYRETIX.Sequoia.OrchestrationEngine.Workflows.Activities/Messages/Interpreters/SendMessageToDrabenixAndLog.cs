@@ -8,7 +8,6 @@ using PostSharp.Aspects;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Messages;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages
 {

@@ -14,7 +14,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
  using CYRETIX.Sequoia.BusinessObjectModel;
  using CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery;
  using CYRETIX.Sequoia.Common.Resources;
- using CYRETIX.Sequoia.OrchestrationEngine.Common.Activities;
 
  [ActivityValidator(typeof(CreateErtsInventoryFromInventoryQueryResponseActivity.CreateErtsInventoryFromInventoryQueryResponseActivityValidator))]
  public class CreateErtsInventoryFromInventoryQueryResponseActivity: Activity

@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.Workflow.ComponentModel;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Interfaces;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing
 {

@@ -7,7 +7,6 @@ using System.Workflow.Activities.Rules;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.DirectDataAccess;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Contracts;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
 {
@@ -58,7 +57,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             activitybind1.Name = "UpdateFailedSplitStatusActivity";
             activitybind1.Path = "ErtsInventoryBusinessObjectSummary.Id";
             this.TransmissionFailed.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind1)));
-            this.TransmissionFailed.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.Failed;
+            this.TransmissionFailed.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.TransmissionFailed;
             this.TransmissionFailed.Name = "TransmissionFailed";
             // 
             // WasAmended

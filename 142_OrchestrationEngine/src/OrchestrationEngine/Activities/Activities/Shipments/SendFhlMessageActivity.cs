@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Shipments
     using System.Workflow.Runtime;
 
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
@@ -93,7 +93,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Shipments
             {
                 localValidationResults.Add(new FailedValidationResult
                 {
-                    ErrorType = FailedValidationType.AirCarrierMissingPima,
+                    ErrorType = FailedValidationType.Error,
                     ErrorMessage = "Missing Air Carrier PIMA address for FHL messages"
                 });
             }

@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
     using System.Workflow.ComponentModel.Compiler;
     using CYRETIX.Common;
     using CYRETIX.Common.FileSystem;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
     using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;

@@ -1,7 +1,6 @@
 using System;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Diagnostics;
 using CYRETIX.Sequoia.OrchestrationEngine.Common.Services;
 using CYRETIX.Common.Logging;
 

@@ -1,8 +1,6 @@
 using System;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Diagnostics;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
-using CYRETIX.Sequoia.EdiMessages.CharacterSets;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.MessageProviders;
 using CYRETIX.Sequoia.EdiMessages.Populators;

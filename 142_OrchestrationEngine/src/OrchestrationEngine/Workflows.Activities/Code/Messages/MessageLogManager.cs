@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Text;
 using System.Threading;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;

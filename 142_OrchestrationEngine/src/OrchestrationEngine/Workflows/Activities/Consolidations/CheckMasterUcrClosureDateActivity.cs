@@ -8,7 +8,6 @@ using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.Runtime;
 using CYRETIX.Common;
-using CYRETIX.Common.AopPatterns;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;

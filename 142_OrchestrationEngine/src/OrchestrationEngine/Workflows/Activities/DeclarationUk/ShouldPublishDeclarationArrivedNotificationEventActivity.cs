@@ -57,10 +57,9 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
 
         private readonly ReportTypeEnum[] m_ReportTypeEnumsOfInterest = new[]
         {
-            ReportTypeEnum.GiCita, ReportTypeEnum.GeCita, ReportTypeEnum.GeNcts,
-            ReportTypeEnum.GeGhm, ReportTypeEnum.GiGhn, ReportTypeEnum.GeDs1,
-            ReportTypeEnum.GeAfs, ReportTypeEnum.GeAfr, ReportTypeEnum.GeAfg,
-            ReportTypeEnum.GeNcprod,
+            // another version's arrival report types (GiCita, GeCita, GeNcts, GeGhm, GiGhn, GeDs1, GeAfs, GeAfr, GeAfg, GeNcprod):
+            // this version's CHIEF report that says the goods have arrived is DTI-S5 (062's ActionMovementReport: CommentArrived)
+            ReportTypeEnum.DtiS5,
         };
 
         public ShouldPublishDeclarationArrivedNotificationEventActivity()

@@ -2,7 +2,7 @@ using System;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Resources;
@@ -85,13 +85,13 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
          {
             case "0":
             case "E":
-               return DepStateEnum.Rejected;
+               return DepStateEnum.DeclarationErrorDetectedByAnotherSystem;
             case "C":
-               return DepStateEnum.Released;
+               return DepStateEnum.PermittedToProgress;
             case "3":
-               return DepStateEnum.FurtherInformationRequired;
+               return DepStateEnum.Queried;
             default:
-               return DepStateEnum.Lodged;
+               return DepStateEnum.AwaitingCustomsStatus;
          }
       }
 
@@ -100,13 +100,13 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
          switch (statusOfEntry)
          {
             case "0":
-               return DepStateEnum.Rejected;
+               return DepStateEnum.DeclarationErrorDetectedByAnotherSystem;
             case "1":
-               return DepStateEnum.Released;
+               return DepStateEnum.PermittedToProgress;
             case "7":
-               return DepStateEnum.FurtherInformationRequired;
+               return DepStateEnum.Queried;
             default:
-               return DepStateEnum.Lodged;
+               return DepStateEnum.AwaitingCustomsStatus;
          }
       }
 

@@ -7,7 +7,7 @@ using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel.Serialization;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.Client.Service.Contracts;
@@ -15,7 +15,6 @@ using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Resources;
 using FensaFen.Persistence;
-using PostSharp.Aspects.Advices;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
 {

@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job
     using System.Workflow.Runtime;
 
     using global::CYRETIX.Common;
-    using global::CYRETIX.Common.Guard;
+    using static global::CYRETIX.Common.Guard;
     using global::CYRETIX.Common.Logging;
     using global::CYRETIX.Sequoia.BusinessObjectModel;
     using global::CYRETIX.Sequoia.BusinessObjectModel.Factory;
@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job
                 var cache = DataCacheFactory.Instance.GetDataCache("FinalisationManager");
                 Logger.DebugFormat("Checking for MUCR [{0}] in cache for value [{1}]", jobHeader.Shipment.MasterUcr, "PROCESS");
 
-                if (cache.Add(jobHeader.Shipment.MasterUcr, "PROCESSED", new CacheAddOptions { UpdateType = CacheInsertType.Match, Match = "PROCESS" }))
+                if (cache.Add(jobHeader.Shipment.MasterUcr, "PROCESSED", new CacheAddOptions { UpdateType = CacheInsertType.UpdateOnlyIfValueMatch, Match = "PROCESS" }))
                 {
                     // if we successfully updated the cache, then a closure message is required
                     ClosureMessageRequired = true;

@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job
     using System.Workflow.Runtime;
 
     using global::CYRETIX.Common;
-    using global::CYRETIX.Common.Guard;
+    using static global::CYRETIX.Common.Guard;
     using global::CYRETIX.Common.Logging;
     using global::CYRETIX.Sequoia.BusinessObjectModel;
     using global::CYRETIX.Sequoia.BusinessObjectModel.Factory;

@@ -10,7 +10,6 @@ using CYRETIX.Sequoia.OrchestrationEngine.Common.Services;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Properties;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Service.Contracts;
-using CYRETIX.Sequoia.Service.Contracts.FaultContracts;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.Activities;

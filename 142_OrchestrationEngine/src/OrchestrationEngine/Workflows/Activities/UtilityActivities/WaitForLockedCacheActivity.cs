@@ -11,8 +11,7 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Common.Threading;
 using CYRETIX.Sequoia.Common.CommonCaching;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Workflow;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UtilityActivities

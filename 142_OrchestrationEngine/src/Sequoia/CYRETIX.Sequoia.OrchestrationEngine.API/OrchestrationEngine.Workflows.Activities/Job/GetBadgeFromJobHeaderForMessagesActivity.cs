@@ -20,7 +20,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job
     using CYRETIX.Sequoia.Common.Resources;
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
-    using ExtensionMethods = CYRETIX.Sequoia.BusinessObjectModel.ExtensionMethods;
     #endregion
 
     [ActivityValidator(typeof(GetBadgeFromJobHeaderForMessagesActivity.GetBadgeFromJobHeaderForMessagesActivityValidator))]

@@ -12,13 +12,12 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
     using System.Xml.Linq;
     using CYRETIX.Common;
     using CYRETIX.Common.FileSystem;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.Common.Domain.Entities.PrintService;
     using CYRETIX.Sequoia.Common.Domain.Factories;
     using CYRETIX.Sequoia.Common.Msmq;
     using CYRETIX.Sequoia.Common.Resources;
     using CYRETIX.Sequoia.Service.Contracts.PrintClientService.Mappers;
-    using CYRETIX.Sequoia.Service.Contracts.PrintClientService.ReportingData;
     using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
     /// <summary>

@@ -1,7 +1,7 @@
 using System.Diagnostics;
 using System.Workflow.ComponentModel;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.DirectDataAccess;
@@ -78,8 +78,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Ncts
         {
             get
             {
-                return NctsFallBackEnum == NctsFallBackEnum.FallbackConfirmed
-					|| NctsFallBackEnum == NctsFallBackEnum.FallbackRequested;
+                return NctsFallBackEnum == NctsFallBackEnum.Manual
+					|| NctsFallBackEnum == NctsFallBackEnum.Electronic;
             }
         }
 

@@ -138,7 +138,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
             // 
             // SetDepStatusToUnknown
             // 
-            this.SetDepStatusToUnknown.DepState = DepStateEnum.QuasalixConsideringDec;
+            this.SetDepStatusToUnknown.DepState = DepStateEnum.AwaitingCustomsStatus;
             this.SetDepStatusToUnknown.Name = "SetDepStatusToUnknown";
             this.SetDepStatusToUnknown.SetBinding(SetDepStateActivity.DepHeaderBusinessObjectSummaryProperty, ((System.Workflow.ComponentModel.ActivityBind)(activityBind1)));
             // 

@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Xml.Linq;
 using CYRETIX.Common.FileSystem;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common;
@@ -20,6 +20,7 @@ using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Communications
 {
+    using Guard = CYRETIX.Common.Guard;
   public class SendMessageToGateway
   {
     #region Private member variables

@@ -4,7 +4,6 @@ using System.Linq;
 using System;
 using System.Globalization;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Common.Aspects;
 using CYRETIX.Sequoia.Common.Domain.Reports;
 
 

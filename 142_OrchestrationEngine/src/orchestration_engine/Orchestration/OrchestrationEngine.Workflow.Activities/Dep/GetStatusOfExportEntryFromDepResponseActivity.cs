@@ -10,12 +10,10 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
     using System.Workflow.ComponentModel.Design;
     using System.Workflow.Runtime;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
-    using CYRETIX.Sequoia.EdiMessages.Constants;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-    using CYRETIX.Sequoia.OrchestrationEngine.Common.Factory;
     using CYRETIX.Sequoia.EdiMessages.Populators;
     using FensaFen.Common.EntityModel;
     using FensaFen.Persistence;

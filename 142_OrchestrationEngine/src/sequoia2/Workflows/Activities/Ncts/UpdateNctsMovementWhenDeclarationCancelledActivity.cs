@@ -3,7 +3,7 @@ using System.CodeDom.Compiler;
 using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;

@@ -7,6 +7,8 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
         DateTime,
         Regex = RegEx, RegularExpression = RegEx, DateIsoSortableDecimal = DateTime, // the names the CTC client module's grid builders use (written for the build)
         Integer = RegEx, // the job module's chargeable dimension grid: its masks are regular expressions of digits (written for the build)
-        DateTimeMask = DateTime, DateTimeClipMask = DateTime // the names the customs warehousing module's grid builders use (written for the build)
+        DateTimeMask = DateTime, DateTimeClipMask = DateTime, // the names the customs warehousing module's grid builders use (written for the build)
+        FloatingPoint = Numeric, PerlEditor = RegEx, Regular = RegEx, // the names the worksheet client module's grid builders use (written for the build)
+        DateMask = DateTime // the name the CDS worksheet module's grid builders use (written for the build)
     }
 }

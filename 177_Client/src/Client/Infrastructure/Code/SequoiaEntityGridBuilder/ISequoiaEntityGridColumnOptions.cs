@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
 
         ISequoiaEntityGridColumnOptions SetDynamicRefreshForEditorControl(bool enableDynamicRefresh);
 
-        void CreateColumn();
+        ISequoiaEntityGridViewAdapter CreateColumn(); // returns the adapter, so the next column chains on (the customs warehousing grid builders)
 
         ISequoiaEntityGridColumnOptions PreventColumnRemoval(bool fixColumn);
 

@@ -1,4 +1,5 @@
 using System.Linq;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 
 namespace CYRETIX.Sequoia.Client.CdsWorksheet.Controllers
 {

@@ -10,10 +10,8 @@ using CYRETIX.Sequoia.Client.CdsWorksheet.Controllers;
 using CYRETIX.Sequoia.Client.CdsWorksheet.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
-using CYRETIX.Sequoia.Client.Infrastructure.Utilities;
 using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Client.Worksheet.Services;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
@@ -111,7 +109,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet
         {
             if (recordtoEdit == null) return;
 
-            var uniqueViewName = string.Format("{0}{1}", viewName, ((IUniqueIdentifier)recordtoEdit.WorksheetHeaderIdentifier).Id);
+            var uniqueViewName = string.Format("{0}{1}", viewName, ((IUniqueIdentifier)recordtoEdit.WorksheetIdentifier).Id);
 
             var region = m_RegionManager.Regions["region://childForms"];
             var view = region.GetView(uniqueViewName) as ICdsWorksheetEditorView;
@@ -120,7 +118,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet
             {
                 var temp = m_UnityContainer.SafeResolve<TPresenterType>();
                 if (temp == null) return;
-                temp.Open(recordtoEdit.WorksheetHeaderIdentifier);
+                temp.Open(recordtoEdit.WorksheetIdentifier);
                 region.Add(temp.View, uniqueViewName);
                 view = temp.View;
             }

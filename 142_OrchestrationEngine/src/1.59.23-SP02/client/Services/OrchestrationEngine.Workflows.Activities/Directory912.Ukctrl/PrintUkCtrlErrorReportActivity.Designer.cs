@@ -13,7 +13,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
     using CYRETIX.Sequoia.Common.Resources;
     using CYRETIX.Sequoia.EdiMessages;
     using CYRETIX.Sequoia.EdiMessages.CodeLookup;
-    using CYRETIX.Sequoia.OrchestrationEngine.Common.ConversationContracts;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing;
 
     using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;

@@ -195,7 +195,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Shipment
                             "PROCESS",
                             new CacheAddOptions()
                                 {
-                                    UpdateType = CacheInsertType.MatchString,
+                                    UpdateType = CacheInsertType.UpdateOnlyIfValueMatch,
                                     Match = "PROCESS"
                                 }))
                             Logger.Debug(x => x.Message("Cache key [{0}] with value [{1}] already added to the Cache",
@@ -259,7 +259,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Shipment
                 if (airCarrier.SendFhl && string.IsNullOrEmpty(airCarrier.FhlPimaAddress))
                     failedValidationResults.Add(new FailedValidationResult()
                                                     {
-                                                        ErrorType = FailedValidationType.MissingRequiredData,
+                                                        ErrorType = FailedValidationType.Error,
                                                         ErrorMessage = "Missing Air Carrier PIMA address for FHL messages"
                                                     });
 
@@ -288,7 +288,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Shipment
             Logger.Debug("Creating direct data access context");
             var directDataAccessContext = DirectDataAccessFactory.Create();
             Logger.DebugFormat("Setting FhlStatus to 'Not Sent' for Shipment [{0}]", shipmentSummary.Id);
-            directDataAccessContext.Shipment(shipmentSummary.Id).FhlStatus((int)ShipmentFhlStatusEnum.NotSent).FhlStatusDateTime(DateTime.Now).Update();
+            directDataAccessContext.Shipment(shipmentSummary.Id).FhlStatus((int)Messages.CargoImp.Fhl.FhlStatusEnum.NotSent).FhlStatusDateTime(DateTime.Now).Update();
             Logger.Debug("Saving changes");
             directDataAccessContext.SaveChanges();
 

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-using CYRETIX.Sequoia.BusinessObjectModel.Repositories;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using System.Workflow.Activities;
 using System.Workflow.ComponentModel;
@@ -15,6 +14,7 @@ using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory96B
 {
+    using Common = CYRETIX.Common;
     public class UpdateNctsDeclarationAndMovementFromResponseActivity : Activity, IGetPrintClientConfigurationFromBusinessObjectActivity
     {
 

@@ -4,7 +4,6 @@ using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Printing;
 
 using PostSharp.Aspects;
 

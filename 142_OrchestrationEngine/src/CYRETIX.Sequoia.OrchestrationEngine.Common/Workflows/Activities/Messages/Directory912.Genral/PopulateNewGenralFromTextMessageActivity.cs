@@ -1,19 +1,15 @@
 using System;
 using System.Diagnostics;
 using System.Workflow.ComponentModel;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.CodeLookup;
 using CYRETIX.Sequoia.EdiMessages.Edifact;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Genral;
-using CYRETIX.Sequoia.EdiMessages.Exceptions;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.ModifierHelpers;
-using CYRETIX.Sequoia.Service.Contracts.Enums;
 using PostSharp.Aspects;
 using FensaFen.Persistence;
-using CYRETIX.Sequoia.Service.Contracts.Interfaces;
 using CYRETIX.Sequoia.Common.Resources;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory912.Genral

@@ -13,6 +13,7 @@ using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Communicatio
 using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Messages.CargoImp.Fhl {
+    using Shipment = CYRETIX.Sequoia.BusinessObjectModel.Shipment;
     public class FhlMessageController {
         [NonSerialized]
         private static readonly ILoggingService Logger = new LoggingService(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);

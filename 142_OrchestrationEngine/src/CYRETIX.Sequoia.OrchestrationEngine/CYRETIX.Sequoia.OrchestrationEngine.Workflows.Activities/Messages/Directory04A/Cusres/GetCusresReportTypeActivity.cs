@@ -7,7 +7,6 @@ using CYRETIX.Sequoia.DirectDataAccess;
 using BusinessObjectModel = CYRETIX.Sequoia.BusinessObjectModel;
 using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Common;
-using CYRETIX.Common.ExceptionHandling;
 using System.Workflow.Activities;
 using CYRETIX.Sequoia.Common.Resources;
 
@@ -129,7 +128,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
         {
             Guard.Check.PropertyNotNull(this.SourceMessage, this.GetMemberName(o => o.SourceMessage));
 
-            this.ReportTypeEnum = ReportTypeEnum.Undefined;
+            this.ReportTypeEnum = ReportTypeEnum.None;
 
             if (this.SourceMessage is EdiMessages.Edifact.Directory04A.Cusres.CusresReportMessage)
             {
@@ -157,7 +156,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
                 .GetReportTypeByCode(messageReportTypeCode));
 
             return BusinessObjectModel.BusinessObjectFunctions.IsBusinessObjectNull(reportType)
-               ? ReportTypeEnum.Undefined
+               ? ReportTypeEnum.None
                : DirectDataAccessFactory.GetEnum<ReportTypeEnum>(reportType.ReportTypeID);
         }
 

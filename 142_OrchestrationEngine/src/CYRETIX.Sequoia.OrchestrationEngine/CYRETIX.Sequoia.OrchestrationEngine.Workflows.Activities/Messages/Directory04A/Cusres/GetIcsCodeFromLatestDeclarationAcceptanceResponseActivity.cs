@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using CYRETIX.Common;
-using CYRETIX.Common.ExceptionHandling;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
@@ -149,7 +148,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             if (!BusinessObjectModel.BusinessObjectFunctions.IsBusinessObjectNull(lastAcceptanceResponse) && lastAcceptanceResponse.IcsCode.IcsCodeID != Guid.Empty)
                 this.IcsCode = DirectDataAccessFactory.GetEnum<IcsCodeEnum>(lastAcceptanceResponse.IcsCode.IcsCodeID);
             else
-                this.IcsCode = IcsCodeEnum.Undefined;
+                this.IcsCode = IcsCodeEnum.None;
 
             Logger.DebugFormat("Ics code has been set to {0}", this.IcsCode);
 

@@ -138,7 +138,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
             // 
             // ConsignmentCreated
             // 
-            this.ConsignmentCreated.ErtsInventoryStatus = ErtsInventoryStatusEnum.Created;
+            this.ConsignmentCreated.ErtsInventoryStatus = ErtsInventoryStatusEnum.ConsignmentCreated;
             activityBind4.Name = "DeleteOrUpdateSplitRecordActivity";
             activityBind4.Path = "ErtsInventoryBusinessObjectSummary.Id";
             this.ConsignmentCreated.Name = "ConsignmentCreated";

@@ -4,7 +4,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job
     using System.Workflow.ComponentModel;
     using System.Workflow.ComponentModel.Compiler;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;

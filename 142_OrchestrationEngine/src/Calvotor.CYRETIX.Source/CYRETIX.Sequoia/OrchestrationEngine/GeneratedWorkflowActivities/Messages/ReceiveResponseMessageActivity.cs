@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages
 
         private SequenceActivity WaitForDormelioResponse;
 
-        private ReceiveMessageFromDormelioActivity ReceiveMessageFromDormelio;
+        private ReceiveMessageFromCcsukActivity ReceiveMessageFromDormelio;
 
         private CodeActivity SetMessageHasBeenReceived;
 
@@ -221,7 +221,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages
             this.IfTimeoutHasElapsed = new IfElseBranchActivity();
             this.SetMessageHasBeenReceived = new CodeActivity();
             this.UpdateInboundMessageLogWithMessageDetail = new UpdateInboundMessageLogWithMessageDetailActivity();
-            this.ReceiveMessageFromDormelio = new ReceiveMessageFromDormelioActivity();
+            this.ReceiveMessageFromDormelio = new ReceiveMessageFromCcsukActivity();
             this.HasTimeoutExpired = new IfElseActivity();
             this.WaitForDormelioResponse = new SequenceActivity();
             this.WhileTimeOutHasNotExpired = new WhileActivity();
@@ -258,8 +258,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages
             receivedMessageBind.Path = "ReceivedMessage";
             receivedMessageLogSummaryBind.Name = "ReceiveResponseMessageActivity";
             receivedMessageLogSummaryBind.Path = "RetreivedMessageLogSummary";
-            this.ReceiveMessageFromDormelio.SetBinding(ReceiveMessageFromDormelioActivity.ReceivedMessageLogSummaryProperty, receivedMessageLogSummaryBind);
-            this.ReceiveMessageFromDormelio.SetBinding(ReceiveMessageFromDormelioActivity.ReceivedMessageProperty, receivedMessageBind);
+            this.ReceiveMessageFromDormelio.SetBinding(ReceiveMessageFromCcsukActivity.ReceivedMessageLogSummaryProperty, receivedMessageLogSummaryBind);
+            this.ReceiveMessageFromDormelio.SetBinding(ReceiveMessageFromCcsukActivity.ReceivedMessageProperty, receivedMessageBind);
 
             this.HasTimeoutExpired.Activities.Add(this.IfTimeoutHasElapsed);
             this.HasTimeoutExpired.Activities.Add(this.ifElseBranchActivity2);

@@ -194,7 +194,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep {
             // 
             // Ics91CustomsStatusXA
             // 
-            this.Ics91CustomsStatusXA.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.DepNoLongerPresentAsBond;
+            this.Ics91CustomsStatusXA.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xa;
             this.Ics91CustomsStatusXA.Name = "Ics91CustomsStatusXA";
             activitybind16.Name = "ProcessCancelledOrSeizedOrDestroyedDepHeaderActivity";
             activitybind16.Path = "DepHeaderSummary";
@@ -212,7 +212,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep {
             // 
             // Ics92SetStateDeclarationCancelled
             // 
-            this.Ics92SetStateDeclarationCancelled.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.DeclarationWithdrawn;
+            this.Ics92SetStateDeclarationCancelled.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.DeclarationCancelled;
             this.Ics92SetStateDeclarationCancelled.Name = "Ics92SetStateDeclarationCancelled";
             activitybind15.Name = "ProcessCancelledOrSeizedOrDestroyedDepHeaderActivity";
             activitybind15.Path = "DepHeaderSummary";
@@ -220,7 +220,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep {
             // 
             // Ics92CustomsStatusXN
             // 
-            this.Ics92CustomsStatusXN.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.DepNoLongerPresentByAgreementWithComptroller;
+            this.Ics92CustomsStatusXN.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xn;
             this.Ics92CustomsStatusXN.Name = "Ics92CustomsStatusXN";
             activitybind14.Name = "ProcessCancelledOrSeizedOrDestroyedDepHeaderActivity";
             activitybind14.Path = "DepHeaderSummary";
@@ -233,7 +233,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep {
             // 
             // Ics09SetStateSeizedDestroyedorReleasedToQW
             // 
-            this.Ics09SetStateSeizedDestroyedorReleasedToQW.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.CustomsQueryWarehouse;
+            this.Ics09SetStateSeizedDestroyedorReleasedToQW.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.SeizedDestroyedOrReleasedToQw;
             this.Ics09SetStateSeizedDestroyedorReleasedToQW.Name = "Ics09SetStateSeizedDestroyedorReleasedToQW";
             activitybind13.Name = "ProcessCancelledOrSeizedOrDestroyedDepHeaderActivity";
             activitybind13.Path = "DepHeaderSummary";
@@ -241,7 +241,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep {
             // 
             // Ics09CustomsStatusXS
             // 
-            this.Ics09CustomsStatusXS.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.GoodsSeizedInRadiatedZone;
+            this.Ics09CustomsStatusXS.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xs;
             this.Ics09CustomsStatusXS.Name = "Ics09CustomsStatusXS";
             activitybind12.Name = "ProcessCancelledOrSeizedOrDestroyedDepHeaderActivity";
             activitybind12.Path = "DepHeaderSummary";
@@ -254,7 +254,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep {
             // 
             // Ics07SetStateSeizedDestroyedorReleasedToQW
             // 
-            this.Ics07SetStateSeizedDestroyedorReleasedToQW.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.CustomsQueryWarehouse;
+            this.Ics07SetStateSeizedDestroyedorReleasedToQW.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.SeizedDestroyedOrReleasedToQw;
             this.Ics07SetStateSeizedDestroyedorReleasedToQW.Name = "Ics07SetStateSeizedDestroyedorReleasedToQW";
             activitybind11.Name = "ProcessCancelledOrSeizedOrDestroyedDepHeaderActivity";
             activitybind11.Path = "DepHeaderSummary";
@@ -262,7 +262,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep {
             // 
             // Ics07CustomsStatusXS
             // 
-            this.Ics07CustomsStatusXS.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.GoodsSeizedInRadiatedZone;
+            this.Ics07CustomsStatusXS.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xs;
             this.Ics07CustomsStatusXS.Name = "Ics07CustomsStatusXS";
             activitybind10.Name = "ProcessCancelledOrSeizedOrDestroyedDepHeaderActivity";
             activitybind10.Path = "DepHeaderSummary";
@@ -275,7 +275,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep {
             // 
             // Ics05SetStateSeizedDestroyedorReleasedToQW
             // 
-            this.Ics05SetStateSeizedDestroyedorReleasedToQW.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.CustomsQueryWarehouse;
+            this.Ics05SetStateSeizedDestroyedorReleasedToQW.DepState = CYRETIX.Sequoia.DirectDataAccess.DepStateEnum.SeizedDestroyedOrReleasedToQw;
             this.Ics05SetStateSeizedDestroyedorReleasedToQW.Name = "Ics05SetStateSeizedDestroyedorReleasedToQW";
             activitybind9.Name = "ProcessCancelledOrSeizedOrDestroyedDepHeaderActivity";
             activitybind9.Path = "DepHeaderSummary";
@@ -283,7 +283,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep {
             // 
             // Ics05CustomsStatusXS
             // 
-            this.Ics05CustomsStatusXS.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.GoodsSeizedInRadiatedZone;
+            this.Ics05CustomsStatusXS.CustomsStatus = CYRETIX.Sequoia.DirectDataAccess.CustomsStatusEnum.Xs;
             this.Ics05CustomsStatusXS.Name = "Ics05CustomsStatusXS";
             activitybind8.Name = "ProcessCancelledOrSeizedOrDestroyedDepHeaderActivity";
             activitybind8.Path = "DepHeaderSummary";

@@ -1,16 +1,15 @@
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory04A.Cusres
 {
+    using Common = CYRETIX.Sequoia.Common;
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Threading;
 	using CYRETIX.Common;
-	using CYRETIX.Common.ExceptionHandling;
 	using CYRETIX.Common.Logging;
 	using CYRETIX.Sequoia.BusinessObjectModel;
 	using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 	using CYRETIX.Sequoia.Common.Domain.Entities.DocumentStore;
-	using CYRETIX.Sequoia.Common.Domain.Entities.WorkObjects;
     using CYRETIX.Sequoia.Common.Domain.Factories;
     using CYRETIX.Sequoia.Common.Resources;
     using CYRETIX.Sequoia.EdiMessages;

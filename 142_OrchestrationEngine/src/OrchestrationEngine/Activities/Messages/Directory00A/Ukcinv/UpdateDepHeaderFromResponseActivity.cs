@@ -1,7 +1,7 @@
 using System;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;

@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using FensaFen.Common.EntityModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using System.Reflection;
-using CYRETIX.Sequoia.BusinessObjectModel.ServerApi;
 using CYRETIX.Sequoia.Common.Resources;
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing
 {

@@ -7,7 +7,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
     using System.Workflow.ComponentModel.Compiler;
 
     using CYRETIX.Common;
-    using CYRETIX.Common.Aspects;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
     using CYRETIX.Sequoia.Common.Resources;

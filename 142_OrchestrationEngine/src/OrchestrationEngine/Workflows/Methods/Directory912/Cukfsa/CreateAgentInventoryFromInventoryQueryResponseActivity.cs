@@ -9,7 +9,7 @@ using System.Workflow.Runtime;
 using System.Workflow.Activities;
 using System.Workflow.Activities.Rules;
 using FensaFen.Persistence;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
@@ -19,6 +19,7 @@ using CYRETIX.Sequoia.Common.Resources;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory912.Cukfsa
 {
+    using Agent = CYRETIX.Sequoia.BusinessObjectModel.Agent;
 	[ActivityValidator(typeof(CreateAgentInventoryFromInventoryQueryResponseActivity.CreateAgentInventoryFromInventoryQueryResponseActivityValidator))]
 	public class CreateAgentInventoryFromInventoryQueryResponseActivity : Activity
 	{

@@ -11,6 +11,7 @@ using System.Workflow.ComponentModel.Compiler;
 using System.Collections.ObjectModel;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
+using ErtsReceiptAmendment = CYRETIX.Sequoia.BusinessObjectModel.ErtsReceiptAmendment;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities
 {

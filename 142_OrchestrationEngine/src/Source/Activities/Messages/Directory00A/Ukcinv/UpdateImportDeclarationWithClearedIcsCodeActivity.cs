@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
     using System.Linq;
     using System.Workflow.ComponentModel;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using BusinessObjectModel;
     using BusinessObjectModel.Factory;

@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.Shipment;
-using CYRETIX.Sequoia.Service.Contracts.Shipment;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Consolidations
 {

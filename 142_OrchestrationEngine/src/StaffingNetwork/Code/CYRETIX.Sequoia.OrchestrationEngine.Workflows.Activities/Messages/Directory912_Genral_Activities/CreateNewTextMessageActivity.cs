@@ -11,29 +11,18 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
     using System.Workflow.Runtime;
 
     using CYRETIX.Common;
-    using CYRETIX.Common.WfAspects;
     using CYRETIX.Sequoia.BusinessObjectModel;
-    using CYRETIX.Sequoia.BusinessObjectModel.BusinessObjectManagers;
-    using CYRETIX.Sequoia.BusinessObjectModel.EntityModel;
-    using CYRETIX.Sequoia.BusinessObjectModel.EntityModel.Enum;
-    using CYRETIX.Sequoia.BusinessObjectModel.EntityModel.ValuesMaps;
-    using CYRETIX.Sequoia.BusinessObjectModel.Service.Contracts;
-    using CYRETIX.Sequoia.BusinessObjectModel.ServiceInterface;
     using CYRETIX.Sequoia.Common.Domain;
     using CYRETIX.Sequoia.Common.Resources;
     using CYRETIX.Sequoia.EdiMessages;
-    using CYRETIX.Sequoia.EdiMessages.Domain.Directory912.EncodingMappers.Rules.Genral;
     using CYRETIX.Sequoia.EdiMessages.Edifact;
     using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912;
     using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Genral;
-    using CYRETIX.Sequoia.OrchestrationEngine.Workflows.ActivityServiceInterface.Directory912;
 
     using FensaFen.Persistence;
 
     using Microsoft.Practices.Unity;
 
-    using Translators;
-    using Translators.Directory912.EncodingMappers;
 
     #endregion
 

@@ -6,14 +6,12 @@ using System.Linq.Expressions;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using CYRETIX.Common;
-using CYRETIX.Common.Aop.Patterns;
 using CYRETIX.Common.Domain;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.CargoImp.Fsa;
 using CYRETIX.Sequoia.EdiMessages.CargoImp.Fsr;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Common.Diagnostics;
 using PostSharp.Aspects;
 
 #endregion

@@ -6,13 +6,12 @@ using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.Runtime;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.EdiMessages.CargoImp;
 using CYRETIX.Sequoia.EdiMessages.CargoImp.Fsa;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Helpers;
 using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.CargoImp.Fsa

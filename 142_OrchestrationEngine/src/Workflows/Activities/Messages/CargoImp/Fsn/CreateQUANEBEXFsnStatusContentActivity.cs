@@ -2,17 +2,12 @@ using System;
 using System.CodeDom;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using CYRETIX.Common;
-using CYRETIX.Common.Exceptions;
-using CYRETIX.Common.Guard;
-using CYRETIX.Common.OperationContextLog;
-using CYRETIX.Common.Presentation.DTOs;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-using CYRETIX.Sequoia.BusinessObjectModel.Repositories;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Resources;
 using FensaFen.Persistence;
-using CYRETIX.Sequoia.Service.Messages.Constructs;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 

@@ -5,7 +5,7 @@ using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.Runtime;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.DirectDataAccess;
@@ -88,13 +88,14 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
                 .DeclarationStatusID(DeclarationStatus)
                 .DeclarationStatusModifiedTime(DateTime.Now);
             if (DeclarationStatus == DeclarationStatusEnum.Accepted
-                || DeclarationStatus == DeclarationStatusEnum.Manual
-                || DeclarationStatus == DeclarationStatusEnum.FurtherActionNeeded
-                || DeclarationStatus == DeclarationStatusEnum.ExportRejected
-                || DeclarationStatus == DeclarationStatusEnum.ExportCompliant
-                || DeclarationStatus == DeclarationStatusEnum.Cancelled)
+                || DeclarationStatus == DeclarationStatusEnum.AcceptedAndCleared
+                || DeclarationStatus == DeclarationStatusEnum.AcceptedAndReleasedToQueenSWarehouse
+                || DeclarationStatus == DeclarationStatusEnum.AcceptedAndSiezed
+                || DeclarationStatus == DeclarationStatusEnum.AcceptedAndDeparted
+                || DeclarationStatus == DeclarationStatusEnum.AcceptedAndDestroyed
+                || DeclarationStatus == DeclarationStatusEnum.AcceptedAndFinalised)
                 declaration.Finalised(DateTime.Now);
-            else if (DeclarationStatus != DeclarationStatusEnum.RejectedCorrected)
+            else if (DeclarationStatus != DeclarationStatusEnum.None)
                 declaration.Finalised(null);
             declaration.Update();
             dataContext.SaveChanges();

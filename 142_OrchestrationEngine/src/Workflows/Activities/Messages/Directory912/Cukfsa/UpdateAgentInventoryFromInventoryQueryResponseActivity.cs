@@ -7,7 +7,7 @@ using System.Diagnostics;
 using System.Threading;
 using System.Linq;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.EdiMessages;
@@ -15,13 +15,14 @@ using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa;
 using CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-using CYRETIX.Sequoia.BusinessObjectModel.Workflows;
 using FensaFen.Persistence;
 using FensaFen.Common.EntityModel;
 using CYRETIX.Sequoia.DirectDataAccess;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory912.Cukfsa
 {
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
+    using Agent = CYRETIX.Sequoia.BusinessObjectModel.Agent;
     [ActivityValidator(typeof(UpdateAgentInventoryFromInventoryQueryResponseActivityValidator))]
     public class UpdateAgentInventoryFromInventoryQueryResponseActivity : Activity
     {

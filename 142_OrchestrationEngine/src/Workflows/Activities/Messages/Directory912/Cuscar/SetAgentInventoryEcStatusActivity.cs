@@ -3,14 +3,13 @@ using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.DirectDataAccess;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Activities;
 
 using FensaFen.Persistence;
 
@@ -41,8 +40,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
 
         protected override ActivityExecutionStatus Execute(ActivityExecutionContext executionContext)
         {
-            ClosedGenericCheck<SetAgentInventoryEcStatusActivity> check =
-                Check.PropertyNotNull(
+            Check.PropertyNotNull(
                 AgentInventorySummary,
                 this.GetMemberName<SetAgentInventoryEcStatusActivity, BusinessObjectSummary>(activity => activity.AgentInventorySummary));
 
@@ -50,7 +48,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
 
             // Get our Agent Inventory
             AgentInventory ai = AgentInventorySummary.GetBusinessObject(pm) as AgentInventory;
-            check.ValidBusinessObject(ai);
+            Check.ValidBusinessObject(ai);
 
             if (ai.SdcCode.IsBusinessObjectNull() || ai.CustomsStatus == CustomsStatusDataRow.EC(pm) || (ai.SdcCode.Code != "C" && ai.SdcCode.Code != "E"))
                 return ActivityExecutionStatus.Closed;
@@ -58,7 +56,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             DataContext dc = DirectDataAccessFactory.Create();
 
             dc.AgentInventory(ai.AgentInventoryID)
-                .CustomsStatusID(CustomsStatusEnum.EC)
+                .CustomsStatusID(CustomsStatusEnum.Ec)
                 .CustomsSummaryTime(DateTime.Now)
                 .Update();
             

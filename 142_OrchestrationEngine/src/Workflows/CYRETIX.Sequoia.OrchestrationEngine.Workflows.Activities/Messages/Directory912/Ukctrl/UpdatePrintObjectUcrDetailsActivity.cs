@@ -13,8 +13,6 @@ using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.CodeLookup;
 using CYRETIX.Sequoia.OrchestrationEngine.Common.Services;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Utility;
-using CYRETIX.Sequoia.Server.Client.License;
 using CYRETIX.Sequoia.Common.Resources;
 
 #endregion

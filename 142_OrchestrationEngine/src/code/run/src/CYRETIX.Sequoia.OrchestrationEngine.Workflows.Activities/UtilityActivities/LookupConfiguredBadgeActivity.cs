@@ -12,9 +12,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UtilityActivi
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
     using CYRETIX.Sequoia.Common.Resources;
-    using CYRETIX.Sequoia.OrchestrationEngine.Common.Configuration;
-    using CYRETIX.Sequoia.OrchestrationEngine.Common.EcuActivation;
-    using CYRETIX.Sequoia.OrchestrationEngine.Common.Encryption;
     using FensaFen.Persistence.Rdb;
     using System.Workflow.ComponentModel.Compiler;
 

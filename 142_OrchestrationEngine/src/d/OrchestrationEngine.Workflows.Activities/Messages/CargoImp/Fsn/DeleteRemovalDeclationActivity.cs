@@ -8,7 +8,7 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.DirectDataAccess;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using System.Workflow.ComponentModel.Compiler;
 using System.Linq.Expressions;
 

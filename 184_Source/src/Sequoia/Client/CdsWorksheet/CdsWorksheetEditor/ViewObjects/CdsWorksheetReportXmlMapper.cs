@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using CYRETIX.Common.Xml;
-using CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.XmlObjects;
+using CYRETIX.Sequoia.Api.Common.Domain.Cds.Worksheets;
+using CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration;
 using CYRETIX.Sequoia.Server.Client.CdsWorksheetService;
 
 namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.ViewObjects

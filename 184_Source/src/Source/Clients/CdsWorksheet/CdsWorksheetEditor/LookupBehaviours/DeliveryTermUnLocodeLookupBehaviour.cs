@@ -26,7 +26,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.LookupBehaviour
 
         private void HandleLookup(string filter)
         {
-            m_LookupHandler.HandleLookup<IUnLocationLookup>(filter, m_HeaderViewObject, "DeliveryTermsLocode", "Code", group: "Delivery Terms");
+            m_LookupHandler.HandleLookup<IUnLocationLookup>(filter, m_HeaderViewObject, "DeliveryTermsLocode", "Code");
         }
     }
 }

@@ -10,16 +10,13 @@ using System.Workflow.Activities;
 using System.Workflow.Activities.Rules;
 using FensaFen.Persistence;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.Exceptions;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.EdiMessages;
-using CYRETIX.Sequoia.EdiMessages.Logging;
 using CYRETIX.Sequoia.EdiMessages.Translators;
 using CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Logging;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory04A.Cusres
 {
@@ -82,7 +79,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             // Create persistence manager and retrieve entity
             var persistenceManager = new PersistenceManagerFactory().CreatePersistenceManager();
             var entity = DeclarationSummary.GetBusinessObject(persistenceManager) as Declaration;
-            Check.That(entity).ValidBusinessObject();
+            Check.ValidBusinessObject(entity);
 
             // Update base message with response message
             var factory = new MessageFacadeFactory();

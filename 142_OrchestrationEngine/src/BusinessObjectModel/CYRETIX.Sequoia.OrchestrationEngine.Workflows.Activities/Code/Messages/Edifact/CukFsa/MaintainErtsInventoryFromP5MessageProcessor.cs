@@ -22,8 +22,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Messages
 
         public void UpdateErtsInventoryFromP5Message(InventoryQueryResponse queryResponseObject)
         {
-            var consignment = queryResponseObject.Consignments.First(x => x.FsaSection == FsaSection.I);
-            var p5Consignment = queryResponseObject.Consignments.DefaultIfEmpty(null).FirstOrDefault(x => x.FsaSection == FsaSection.P);
+            var consignment = queryResponseObject.Consignments.First(x => x.FsaSection == FsaSection.New);
+            var p5Consignment = queryResponseObject.Consignments.DefaultIfEmpty(null).FirstOrDefault(x => x.FsaSection == FsaSection.Old);
 
             m_DataCache = DataCacheFactory.Instance.GetDataCache("QuanebexServiceManager", TimeSpan.FromDays(14));
 

@@ -6,7 +6,6 @@ using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.Activities;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.EdiMessages;
-using CYRETIX.Sequoia.EdiMessages.Enums;
 using CYRETIX.Sequoia.EdiMessages.Translators;
 using CYRETIX.Sequoia.BusinessObjectModel;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Workflow.ComponentModel;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.DirectDataAccess;
 using CYRETIX.Sequoia.Common.Resources;

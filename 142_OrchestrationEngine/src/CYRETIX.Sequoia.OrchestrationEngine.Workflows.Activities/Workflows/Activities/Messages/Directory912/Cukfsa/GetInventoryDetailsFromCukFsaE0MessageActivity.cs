@@ -8,7 +8,6 @@ using CYRETIX.Common;
 using CYRETIX.Sequoia.EdiMessages.Translators;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Extensions;
 using CYRETIX.Sequoia.OrchestrationEngine.Common.Services;
 using System.Xml.Linq;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa;

@@ -14,7 +14,6 @@ using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Agent;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.CargoImp.Fsn;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.ChargeCodeMaster.WorkbenchMaintenance;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory912.Cuscar
 {

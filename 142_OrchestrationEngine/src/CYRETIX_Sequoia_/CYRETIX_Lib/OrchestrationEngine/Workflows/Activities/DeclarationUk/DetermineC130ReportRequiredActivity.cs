@@ -13,11 +13,6 @@ using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusres;
 using CYRETIX.Sequoia.OrchestrationEngine.Common;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.ActivityDefinitions;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Context;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Publishing;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Publishing.ResponseProcessing;
-using CYRETIX.Sequoia.Server.Client.Extensions;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
 {

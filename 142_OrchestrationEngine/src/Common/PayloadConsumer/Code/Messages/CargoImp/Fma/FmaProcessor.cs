@@ -4,8 +4,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Messages
   using CYRETIX.Common;
   using CYRETIX.Sequoia.BusinessObjectModel;
   using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-  using CYRETIX.Sequoia.BusinessObjectModel.Messages;
-  using CYRETIX.Sequoia.BusinessObjectModel.Security;
   using CYRETIX.Sequoia.EdiMessages;
   using FensaFen.Common.EntityModel;
   using FensaFen.Persistence;

@@ -15,18 +15,12 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
     using System.Workflow.ComponentModel.Serialization;
     using System.Workflow.Runtime;
     using CYRETIX.Sequoia.Common;
-    using CYRETIX.Sequoia.Common.Domain.CreateAndPopulateObject;
-    using CYRETIX.Sequoia.Common.Domain.TypeCreators;
     using CYRETIX.Sequoia.Common.EnterpriseLibrary;
-    using CYRETIX.Sequoia.Common.Json;
     using CYRETIX.Sequoia.Common.Resources;
     using CYRETIX.Sequoia.DirectDataAccess;
-    using CYRETIX.Sequoia.EdiMessages.ValueCollectors;
     using CYRETIX.Sequoia.OrchestrationEngine.Common;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UtilityActivities;
-    using BusinessObjectModel.IlModel;
-    using ErtsInventory.Activities;
     using Sequoia.EdiMessages;
     using Omu.ValueInjecter;
     using BusinessObjectModel;
@@ -207,7 +201,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind1.Name = "FindErtsInventoryFromMessage";
             activitybind1.Path = "ErtsInventorySummary.Id";
-            this.ConsignmentReleased.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.Released;
+            this.ConsignmentReleased.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.ConsignmentReleased;
             this.ConsignmentReleased.Name = "ConsignmentReleased";
             this.ConsignmentReleased.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind1)));
             // 
@@ -215,7 +209,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind2.Name = "FindErtsInventoryFromMessage";
             activitybind2.Path = "ErtsInventorySummary.Id";
-            this.ReleasedAndAwaitingPartDelivery.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.ConsignmentReleasedAwaitingDelivery;
+            this.ReleasedAndAwaitingPartDelivery.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.ConsignmentReleasedAndAwaitingDelivery;
             this.ReleasedAndAwaitingPartDelivery.Name = "ReleasedAndAwaitingPartDelivery";
             this.ReleasedAndAwaitingPartDelivery.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind2)));
             // 
@@ -223,7 +217,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind3.Name = "FindErtsInventoryFromMessage";
             activitybind3.Path = "ErtsInventorySummary.Id";
-            this.GoodsPartiallyDelivered.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.Delivered;
+            this.GoodsPartiallyDelivered.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.GoodsDelivered;
             this.GoodsPartiallyDelivered.Name = "GoodsPartiallyDelivered";
             this.GoodsPartiallyDelivered.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind3)));
             // 
@@ -231,7 +225,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind4.Name = "FindErtsInventoryFromMessage";
             activitybind4.Path = "ErtsInventorySummary.Id";
-            this.PartiallyDeliveredAndAwaitingFutherDelivery.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.ConsignmentPartReleased;
+            this.PartiallyDeliveredAndAwaitingFutherDelivery.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.GoodsPartiallyDeliveredAwaitingFurtherDelivery;
             this.PartiallyDeliveredAndAwaitingFutherDelivery.Name = "PartiallyDeliveredAndAwaitingFutherDelivery";
             this.PartiallyDeliveredAndAwaitingFutherDelivery.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind4)));
             // 
@@ -277,7 +271,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind6.Name = "FindErtsInventoryFromMessage";
             activitybind6.Path = "ErtsInventorySummary.Id";
-            this.ReleaseAndAwaitingDelivery.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.ReleasedAwaitingGoodsDelivery;
+            this.ReleaseAndAwaitingDelivery.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.ConsignmentReleasedAndAwaitingDelivery;
             this.ReleaseAndAwaitingDelivery.Name = "ReleaseAndAwaitingDelivery";
             this.ReleaseAndAwaitingDelivery.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind6)));
             // 
@@ -334,7 +328,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind8.Name = "FindErtsInventoryFromMessage";
             activitybind8.Path = "ErtsInventorySummary.Id";
-            this.UpdateAwaitingReleaseStatusForErtsInventory.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.CustomsDocumentsCompleted;
+            this.UpdateAwaitingReleaseStatusForErtsInventory.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.ConsignmentAwaitingRelease;
             this.UpdateAwaitingReleaseStatusForErtsInventory.Name = "UpdateAwaitingReleaseStatusForErtsInventory";
             this.UpdateAwaitingReleaseStatusForErtsInventory.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind8)));
             // 
@@ -351,7 +345,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind10.Name = "FindErtsInventoryFromMessage";
             activitybind10.Path = "ErtsInventorySummary.Id";
-            this.UpdateAwaitingInspectionStatusForErtsInventory.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.IsReferredToInspectionNoOp;
+            this.UpdateAwaitingInspectionStatusForErtsInventory.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.ConsignmentAwaitingGoodsInspection;
             this.UpdateAwaitingInspectionStatusForErtsInventory.Name = "UpdateAwaitingInspectionStatusForErtsInventory";
             this.UpdateAwaitingInspectionStatusForErtsInventory.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind10)));
             // 
@@ -391,7 +385,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind11.Name = "FindErtsInventoryFromMessage";
             activitybind11.Path = "ErtsInventorySummary.Id";
-            this.ConsignmentQueriedOrDetained.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.QueriedOrDetained;
+            this.ConsignmentQueriedOrDetained.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.ConsignmentQueriedDetained;
             this.ConsignmentQueriedOrDetained.Name = "ConsignmentQueriedOrDetained";
             this.ConsignmentQueriedOrDetained.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind11)));
             // 
@@ -399,7 +393,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind12.Name = "FindErtsInventoryFromMessage";
             activitybind12.Path = "ErtsInventorySummary.Id";
-            this.ConsignmentSeizedDestroyedOrRetained.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.Seized;
+            this.ConsignmentSeizedDestroyedOrRetained.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.ConsignmentSeizedDestroyedOrRetainedByCustoms;
             this.ConsignmentSeizedDestroyedOrRetained.Name = "ConsignmentSeizedDestroyedOrRetained";
             this.ConsignmentSeizedDestroyedOrRetained.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind12)));
             // 
@@ -434,7 +428,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind24.Name = "FindErtsInventoryFromMessage";
             activitybind24.Path = "ErtsInventorySummary.Id";
-            this.UpdateConsignmentCreatedStatusForErtsInventory.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.RouteChange;
+            this.UpdateConsignmentCreatedStatusForErtsInventory.ErtsInventoryStatus = CYRETIX.Sequoia.DirectDataAccess.ErtsInventoryStatusEnum.ConsignmentCreated;
             this.UpdateConsignmentCreatedStatusForErtsInventory.Name = "UpdateConsignmentCreatedStatusForErtsInventory";
             this.UpdateConsignmentCreatedStatusForErtsInventory.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts.UpdateStatusForErtsInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind24)));
             // 

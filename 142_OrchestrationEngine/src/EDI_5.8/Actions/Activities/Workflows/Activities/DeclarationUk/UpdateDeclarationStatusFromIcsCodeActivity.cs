@@ -376,7 +376,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             // LogDeclarationStatusCannotBeResolved
             // 
-            this.LogDeclarationStatusCannotBeResolved.LogPriority = Priority.Normal;
+            this.LogDeclarationStatusCannotBeResolved.LogPriority = Priority.Medium;
             this.LogDeclarationStatusCannotBeResolved.Name = "LogDeclarationStatusCannotBeResolved";
             this.LogDeclarationStatusCannotBeResolved.TextToLog = "Declaration status can not be ascertained from the acceptance response";
             // 
@@ -472,7 +472,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind13.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind13.Path = "DeclarationSummary";
-            this.UpdateAwaitingDeletionDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.AwaitingDeletion;
+            this.UpdateAwaitingDeletionDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.LodgedAndAwaitingDeletion;
             this.UpdateAwaitingDeletionDeclarationStatus.Name = "UpdateAwaitingDeletionDeclarationStatus";
             this.UpdateAwaitingDeletionDeclarationStatus.TerminateWorkflow = false;
             this.UpdateAwaitingDeletionDeclarationStatus.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind13);
@@ -545,7 +545,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind21.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind21.Path = "DeclarationSummary";
-            this.UpdateClearedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.Cleared;
+            this.UpdateClearedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.AcceptedAndCleared;
             this.UpdateClearedDeclarationStatus.Name = "UpdateClearedDeclarationStatus";
             this.UpdateClearedDeclarationStatus.TerminateWorkflow = false;
             this.UpdateClearedDeclarationStatus.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind21);
@@ -562,7 +562,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind23.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind23.Path = "DeclarationSummary";
-            this.UpdateDestroyedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.Destroyed;
+            this.UpdateDestroyedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.AcceptedAndDestroyed;
             this.UpdateDestroyedDeclarationStatus.Name = "UpdateDestroyedDeclarationStatus";
             this.UpdateDestroyedDeclarationStatus.TerminateWorkflow = false;
             this.UpdateDestroyedDeclarationStatus.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind23);
@@ -579,7 +579,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind25.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind25.Path = "DeclarationSummary";
-            this.UpdateSeizedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.Seized;
+            this.UpdateSeizedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.AcceptedAndSiezed;
             this.UpdateSeizedDeclarationStatus.Name = "UpdateSeizedDeclarationStatus";
             this.UpdateSeizedDeclarationStatus.TerminateWorkflow = false;
             this.UpdateSeizedDeclarationStatus.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind25);
@@ -596,7 +596,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind27.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind27.Path = "DeclarationSummary";
-            this.UpdateFinalisedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.Finalised;
+            this.UpdateFinalisedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.AcceptedAndFinalised;
             this.UpdateFinalisedDeclarationStatus.Name = "UpdateFinalisedDeclarationStatus";
             this.UpdateFinalisedDeclarationStatus.TerminateWorkflow = false;
             this.UpdateFinalisedDeclarationStatus.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind27);
@@ -613,7 +613,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind29.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind29.Path = "DeclarationSummary";
-            this.UpdateReleasedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.ReleasedToQueensWarehouse;
+            this.UpdateReleasedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.AcceptedAndReleasedToQueenSWarehouse;
             this.UpdateReleasedDeclarationStatus.Name = "UpdateReleasedDeclarationStatus";
             this.UpdateReleasedDeclarationStatus.TerminateWorkflow = false;
             this.UpdateReleasedDeclarationStatus.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind29);
@@ -642,7 +642,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind32.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind32.Path = "DeclarationSummary";
-            this.UpdateDepartedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.Departed;
+            this.UpdateDepartedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.AcceptedAndDeparted;
             this.UpdateDepartedDeclarationStatus.Name = "UpdateDepartedDeclarationStatus";
             this.UpdateDepartedDeclarationStatus.TerminateWorkflow = false;
             this.UpdateDepartedDeclarationStatus.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind32);
@@ -659,7 +659,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind34.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind34.Path = "DeclarationSummary";
-            this.UpdatePermittedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.PermittedToProgress;
+            this.UpdatePermittedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.AcceptedAndPermittedToProgress;
             this.UpdatePermittedDeclarationStatus.Name = "UpdatePermittedDeclarationStatus";
             this.UpdatePermittedDeclarationStatus.TerminateWorkflow = false;
             this.UpdatePermittedDeclarationStatus.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind34);
@@ -676,7 +676,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind36.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind36.Path = "DeclarationSummary";
-            this.UpdateQueriedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.Queried;
+            this.UpdateQueriedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.AcceptedAndQueried;
             this.UpdateQueriedDeclarationStatus.Name = "UpdateQueriedDeclarationStatus";
             this.UpdateQueriedDeclarationStatus.TerminateWorkflow = false;
             this.UpdateQueriedDeclarationStatus.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind36);
@@ -693,7 +693,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind38.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind38.Path = "DeclarationSummary";
-            this.UpdateDetainedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.Detained;
+            this.UpdateDetainedDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.AcceptedAndDetained;
             this.UpdateDetainedDeclarationStatus.Name = "UpdateDetainedDeclarationStatus";
             this.UpdateDetainedDeclarationStatus.TerminateWorkflow = false;
             this.UpdateDetainedDeclarationStatus.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind38);
@@ -727,7 +727,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind42.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind42.Path = "DeclarationSummary";
-            this.UpdatedDepartedOleDeclarationStatusOnSoeD.DeclarationStatus = DeclarationStatusEnum.Departed;
+            this.UpdatedDepartedOleDeclarationStatusOnSoeD.DeclarationStatus = DeclarationStatusEnum.AcceptedAndDeparted;
             this.UpdatedDepartedOleDeclarationStatusOnSoeD.Name = "UpdatedDepartedOleDeclarationStatusOnSoeD";
             this.UpdatedDepartedOleDeclarationStatusOnSoeD.TerminateWorkflow = false;
             this.UpdatedDepartedOleDeclarationStatusOnSoeD.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind42);
@@ -744,7 +744,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind44.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind44.Path = "DeclarationSummary";
-            this.UpdateDepartedOleDeclarationStatusOnSoe8.DeclarationStatus = DeclarationStatusEnum.Departed;
+            this.UpdateDepartedOleDeclarationStatusOnSoe8.DeclarationStatus = DeclarationStatusEnum.AcceptedAndDeparted;
             this.UpdateDepartedOleDeclarationStatusOnSoe8.Name = "UpdateDepartedOleDeclarationStatusOnSoe8";
             this.UpdateDepartedOleDeclarationStatusOnSoe8.TerminateWorkflow = false;
             this.UpdateDepartedOleDeclarationStatusOnSoe8.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind44);
@@ -761,7 +761,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
             // 
             activitybind46.Name = "UpdateDeclarationStatusFromIcsCodeActivity";
             activitybind46.Path = "DeclarationSummary";
-            this.UpdatePermittedOleDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.PermittedToProgress;
+            this.UpdatePermittedOleDeclarationStatus.DeclarationStatus = DeclarationStatusEnum.AcceptedAndPermittedToProgress;
             this.UpdatePermittedOleDeclarationStatus.Name = "UpdatePermittedOleDeclarationStatus";
             this.UpdatePermittedOleDeclarationStatus.TerminateWorkflow = false;
             this.UpdatePermittedOleDeclarationStatus.SetBinding(CusresUpdateDeclarationStatusActivity.DeclarationProperty, activitybind46);

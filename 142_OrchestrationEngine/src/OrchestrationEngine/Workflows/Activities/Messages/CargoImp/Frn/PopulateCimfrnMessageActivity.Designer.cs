@@ -176,7 +176,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
 			System.Workflow.ComponentModel.ActivityBind activitybind7 = new System.Workflow.ComponentModel.ActivityBind();
 
 			this.UpdateAgentInventoryStatus = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Agent.UpdateAgentInventoryStatusActivity();
-			this.UpdateOutgoingMessageLogWithMessageDetail = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.CargoImp.Frn.UpdateOutgoingMessageLogWithMessageDetailActivity();
+			this.UpdateOutgoingMessageLogWithMessageDetail = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.UpdateOutgoingMessageLogWithMessageDetailActivity();
 			this.PopulateNewCimfrnFromAgentInventory = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.CargoImp.Frn.PopulateNewCimfrnFromAgentInventoryActivity();
 			// 
 			// activitybind1
@@ -191,7 +191,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
 			// 
 			// UpdateAgentInventoryStatus
 			// 
-			this.UpdateAgentInventoryStatus.InventoryStatus = CYRETIX.Sequoia.DirectDataAccess.InventoryStatusEnum.Sent;
+			this.UpdateAgentInventoryStatus.InventoryStatus = CYRETIX.Sequoia.DirectDataAccess.InventoryStatusEnum.ConsignmentAwaitingRenomination;
 			this.UpdateAgentInventoryStatus.Name = "UpdateAgentInventoryStatus";
 			activitybind3.Name = "PopulateCimfrnMessageActivity";
 			activitybind3.Path = "MessageLogSummary";
@@ -203,8 +203,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
 			this.UpdateOutgoingMessageLogWithMessageDetail.Name = "UpdateOutgoingMessageLogWithMessageDetail";
 			activitybind4.Name = "PopulateCimfrnMessageActivity";
 			activitybind4.Path = "NewFrnMessage";
-			this.UpdateOutgoingMessageLogWithMessageDetail.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.CargoImp.Frn.UpdateOutgoingMessageLogWithMessageDetailActivity.MessageLogToPopulateProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind3)));
-			this.UpdateOutgoingMessageLogWithMessageDetail.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.CargoImp.Frn.UpdateOutgoingMessageLogWithMessageDetailActivity.SourceMessageProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind4)));
+			this.UpdateOutgoingMessageLogWithMessageDetail.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.UpdateOutgoingMessageLogWithMessageDetailActivity.MessageLogToPopulateProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind3)));
+			this.UpdateOutgoingMessageLogWithMessageDetail.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.UpdateOutgoingMessageLogWithMessageDetailActivity.SourceMessageProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind4)));
 			// 
 			// activitybind5
 			// 
@@ -221,9 +221,9 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
 			this.PopulateNewCimfrnFromAgentInventory.Name = "PopulateNewCimfrnFromAgentInventory";
 			activitybind7.Name = "PopulateCimfrnMessageActivity";
 			activitybind7.Path = "NewFrnMessage";
-			this.PopulateNewCimfrnFromAgentInventory.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.BasePopulateMessageActivity.GatewayNameProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind5)));
-			this.PopulateNewCimfrnFromAgentInventory.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.BasePopulateMessageActivity.MessageInformationSourceProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind6)));
-			this.PopulateNewCimfrnFromAgentInventory.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.BasePopulateMessageActivity.NewMessageProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind7)));
+			this.PopulateNewCimfrnFromAgentInventory.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.BasePopulateMessageActivity.GatewayNameProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind5)));
+			this.PopulateNewCimfrnFromAgentInventory.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.BasePopulateMessageActivity.MessageInformationSourceProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind6)));
+			this.PopulateNewCimfrnFromAgentInventory.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.BasePopulateMessageActivity.NewMessageProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind7)));
 			// 
 			// PopulateCimfrnMessageActivity
 			// 

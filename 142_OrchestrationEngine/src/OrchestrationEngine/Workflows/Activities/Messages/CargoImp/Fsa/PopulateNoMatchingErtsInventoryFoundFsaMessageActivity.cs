@@ -5,11 +5,10 @@ using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.Runtime;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.EdiMessages.CargoImp.Fsa;
 using CYRETIX.Sequoia.EdiMessages.CargoImp.Fsr;
-using CYRETIX.Sequoia.Service.Contracts.DataService;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.CargoImp.Fsa
 {

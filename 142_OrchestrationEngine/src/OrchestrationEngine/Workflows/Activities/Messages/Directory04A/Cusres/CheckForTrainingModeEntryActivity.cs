@@ -19,6 +19,7 @@ using CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Ukcres;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory04A.Cusres
 {
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 	[ActivityValidator( typeof( CheckForTrainingModeEntryActivity.CheckForTrainingModeEntryActivityValidator ) )]
 	public class CheckForTrainingModeEntryActivity : Activity
 	{

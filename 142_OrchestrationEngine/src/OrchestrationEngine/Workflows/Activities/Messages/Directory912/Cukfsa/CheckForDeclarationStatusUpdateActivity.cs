@@ -1,10 +1,8 @@
 using System.Diagnostics;
 using CYRETIX.Common;
-using CYRETIX.Common.ExceptionManagement;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-using CYRETIX.Sequoia.BusinessObjectModel.Query;
 using CYRETIX.Sequoia.Common.Resources;
 using FensaFen.Persistence;
 using PostSharp.Extensibility;

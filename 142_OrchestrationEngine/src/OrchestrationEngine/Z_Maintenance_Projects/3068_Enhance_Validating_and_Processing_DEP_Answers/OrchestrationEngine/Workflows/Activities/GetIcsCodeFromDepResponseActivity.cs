@@ -7,8 +7,6 @@ using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel.Serialization;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.OrchestrationEngine.BusinessObjectModel;
-using CYRETIX.Common.Resources;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.DirectDataAccess;

@@ -1,7 +1,6 @@
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.Edifact.Directory04A.Cusres;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Common.Resources;
@@ -71,7 +70,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
                     CusresReportMessage cusresReportMessage = Message as CusresReportMessage;
                     if (cusresReportMessage.Report.ReportType == "DTI-P5" || cusresReportMessage.Report.ReportType == "DTI-H5" ||
                         cusresReportMessage.Report.ReportType == "DTI-N1" || cusresReportMessage.Report.ReportType == "DTI-S1")
-                        IcsCode = IcsCodeEnum.THE_DECLARATION_IS_AN_INVOCATION_FORM;
+                        // another version's THE_DECLARATION_IS_AN_INVOCATION_FORM: this version's IcsCode table holds no such code
+                        IcsCode = IcsCodeEnum.None;
                     else if (cusresReportMessage.Report.ReportType == "DTI-P9")
                         GetIcsCodeFromDeclaration(cusresReportMessage.DeclarationUcr.Number, cusresReportMessage.DeclarationUcr.Part, manager);
                     else

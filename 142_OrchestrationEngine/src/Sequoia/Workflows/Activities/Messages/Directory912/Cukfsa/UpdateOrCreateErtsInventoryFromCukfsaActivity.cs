@@ -6,7 +6,6 @@ using System.Workflow.Activities;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery;
 using CYRETIX.Sequoia.EdiMessages;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Logging;
 using System.Workflow.Activities.Rules;
 using CYRETIX.Sequoia.Common.AopPatterns;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts;

@@ -104,14 +104,14 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             System.Workflow.ComponentModel.ActivityBind activitybind5 = new System.Workflow.ComponentModel.ActivityBind();
             System.Workflow.ComponentModel.ActivityBind activitybind6 = new System.Workflow.ComponentModel.ActivityBind();
 
-            this.UpdateTextMessageStatus = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateTextMessageStatusActivity();
-            this.UpdateOutgoingMessageLogWithMessageDetail = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateOutgoingMessageLogWithMessageDetailActivity();
+            this.UpdateTextMessageStatus = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory912.Genral.UpdateTextMessageStatusActivity();
+            this.UpdateOutgoingMessageLogWithMessageDetail = new CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.UpdateOutgoingMessageLogWithMessageDetailActivity();
             this.PopulateGenralMessage = new PopulateNewGenralFromTextMessageActivity();
 
             // UpdateTextMessageStatus
 
             this.UpdateTextMessageStatus.Name = "UpdateTextMessageStatus";
-            this.UpdateTextMessageStatus.TextMessageStatusToSet = TextMessageStatusEnum.InProcess;
+            this.UpdateTextMessageStatus.TextMessageStatusToSet = TextMessageStatusEnum.AwaitingSend;
 
             activitybind1.Name = "PopulateNewGenralActivity";
             activitybind1.Path = "TextMessageSummary";
@@ -128,8 +128,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             activitybind3.Name = "PopulateNewGenralActivity";
             activitybind3.Path = "NewGenralMessage";
 
-            this.UpdateOutgoingMessageLogWithMessageDetail.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateOutgoingMessageLogWithMessageDetailActivity.MessageLogToPopulateProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind2)));
-            this.UpdateOutgoingMessageLogWithMessageDetail.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateOutgoingMessageLogWithMessageDetailActivity.SourceMessageProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind3)));
+            this.UpdateOutgoingMessageLogWithMessageDetail.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.UpdateOutgoingMessageLogWithMessageDetailActivity.MessageLogToPopulateProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind2)));
+            this.UpdateOutgoingMessageLogWithMessageDetail.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.UpdateOutgoingMessageLogWithMessageDetailActivity.SourceMessageProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind3)));
 
             //PopulateGenralMessage
 

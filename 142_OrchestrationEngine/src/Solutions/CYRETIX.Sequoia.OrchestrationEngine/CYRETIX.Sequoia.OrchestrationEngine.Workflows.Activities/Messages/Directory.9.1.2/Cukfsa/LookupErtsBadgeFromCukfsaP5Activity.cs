@@ -110,7 +110,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             var persistenceManager = new PersistenceManagerFactory().CreatePersistenceManager();
 
             var systemSection = InventoryQueryResponse.Consignments
-                                                       .First(x => x.FsaSection == FsaSection.Ccs);
+                                                       .First(x => x.FsaSection == FsaSection.New);
 
             Logger.DebugFormat("Looking for an erts badge to use with shed = '{0}', airport = '{1}'",
                                systemSection.ShedCode, systemSection.LocationIataCode);

@@ -85,7 +85,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             Logger.Debug("Removing 'Old' section from generated reposnse in message");
 
             var oldConsignments = InventoryQueryResponse.Consignments
-                                                        .Where(response => response.FsaSection == FsaSection.Atsu);
+                                                        .Where(response => response.FsaSection == FsaSection.Old);
 
             // remove it to avoid validation errors
             foreach (var oldConsignment in oldConsignments)

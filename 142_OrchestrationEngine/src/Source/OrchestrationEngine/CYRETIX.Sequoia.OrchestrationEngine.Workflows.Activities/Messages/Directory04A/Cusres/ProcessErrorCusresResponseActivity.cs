@@ -164,7 +164,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             this.UpdateStatusToAcceptedErrors.DeclarationStatus = CYRETIX.Sequoia.DirectDataAccess.DeclarationStatusEnum.AcceptedWithErrors;
             this.UpdateStatusToAcceptedErrors.Name = "UpdateStatusToAcceptedErrors";
             this.UpdateStatusToAcceptedErrors.TerminateWorkflow = false;
-            this.UpdateStatusToAcceptedErrors.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateDeclarationStatusActivity.DeclarationProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind2)));
+            this.UpdateStatusToAcceptedErrors.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory04A.Cusres.UpdateDeclarationStatusActivity.DeclarationProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind2)));
             // 
             // UnlockLodgedWithErrorsDeclaration
             // 
@@ -181,7 +181,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             this.UpdateStatusToLodgedErrors.DeclarationStatus = CYRETIX.Sequoia.DirectDataAccess.DeclarationStatusEnum.LodgedWithErrors;
             this.UpdateStatusToLodgedErrors.Name = "UpdateStatusToLodgedErrors";
             this.UpdateStatusToLodgedErrors.TerminateWorkflow = false;
-            this.UpdateStatusToLodgedErrors.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateDeclarationStatusActivity.DeclarationProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind4)));
+            this.UpdateStatusToLodgedErrors.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory04A.Cusres.UpdateDeclarationStatusActivity.DeclarationProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind4)));
             // 
             // UnlockErrorsReportedDeclaration
             // 
@@ -195,10 +195,10 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             // 
             activitybind6.Name = "ProcessErrorCusresResponseActivity";
             activitybind6.Path = "BusinessObjectSummary";
-            this.UpdateStatusToErrored.DeclarationStatus = CYRETIX.Sequoia.DirectDataAccess.DeclarationStatusEnum.NmstErrorsReported;
+            this.UpdateStatusToErrored.DeclarationStatus = CYRETIX.Sequoia.DirectDataAccess.DeclarationStatusEnum.ErrorsReported;
             this.UpdateStatusToErrored.Name = "UpdateStatusToErrored";
             this.UpdateStatusToErrored.TerminateWorkflow = false;
-            this.UpdateStatusToErrored.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UpdateDeclarationStatusActivity.DeclarationProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind6)));
+            this.UpdateStatusToErrored.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory04A.Cusres.UpdateDeclarationStatusActivity.DeclarationProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind6)));
             // 
             // UpdateStatusIfNotStoredForLaterTransmissionWhenIcsCodeIsLodged
             // 

@@ -1,22 +1,21 @@
 using System;
 using System.Linq;
 using CYRETIX.Common;
-using CYRETIX.Common.Contracts.DirectMessage.Edi;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-using CYRETIX.Sequoia.BusinessObjectModel.ManualQueries;
 using CYRETIX.Sequoia.DirectDataAccess;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa;
 using FensaFen.Common.EntityModel;
-using FensaFen.Core;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.BusinessObjectModel.QueryObjectModel;
+using CcsukInventoryQuery = CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory912.Cukfsa
 {
+    using GuidComb = CYRETIX.Common.GuidComb;
+    using Agent = CYRETIX.Sequoia.BusinessObjectModel.Agent;
     class UpdateOrCreateErtsInventoryFromCukfsaMessage
     {
         public Guid InsertErtsInventoryFromResponseConsignment(Guid badgeId, CcsukInventoryQuery.ResponseConsignment consignment)
@@ -35,7 +34,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
 
             string house = consignment.AirWaybillHouse != null && string.IsNullOrEmpty(consignment.AirWaybillHouse.Trim()) ? null : consignment.AirWaybillHouse;
 
-            ertsRow.AirWaybillPrefix(consignment.AirWaybillPrefix).AirWaybillMaster(consignment.AirWaybillMaster).AirWaybillHouse(house).AirWaybillSplitReference(consignment.AirWaybillSplitReference).ConsignmentCategoryID(consignmentCategory.ConsignmentCategoryID).ParentErtsInventoryID(parentErtsInventoryId).BadgeID(badgeId).CreatedOn(createdOn).CreatedBy(Guid.Empty).ErtsInventoryStatusID(ErtsInventoryStatusEnum.New).Insert();
+            ertsRow.AirWaybillPrefix(consignment.AirWaybillPrefix).AirWaybillMaster(consignment.AirWaybillMaster).AirWaybillHouse(house).AirWaybillSplitReference(consignment.AirWaybillSplitReference).ConsignmentCategoryID(consignmentCategory.ConsignmentCategoryID).ParentErtsInventoryID(parentErtsInventoryId).BadgeID(badgeId).CreatedOn(createdOn).CreatedBy(Guid.Empty).ErtsInventoryStatusID(ErtsInventoryStatusEnum.ConsignmentCreated).Insert();
             
             UpdateRelatedConsignments(manager, consignmentCategory, consignment, dataContext);
 
@@ -65,7 +64,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
 
             string house = consignment.AirWaybillHouse != null && string.IsNullOrEmpty(consignment.AirWaybillHouse.Trim()) ? null : consignment.AirWaybillHouse;
 
-            ertsRow.AirWaybillPrefix(consignment.AirWaybillPrefix).AirWaybillMaster(consignment.AirWaybillMaster).AirWaybillHouse(house).ConsignmentCategoryID(consignmentCategory.ConsignmentCategoryID).ParentErtsInventoryID(parentErtsInventoryId).BadgeID(badgeId).CreatedOn(createdOn).CreatedBy(Guid.Empty).ErtsInventoryStatusID(ErtsInventoryStatusEnum.New).Insert();
+            ertsRow.AirWaybillPrefix(consignment.AirWaybillPrefix).AirWaybillMaster(consignment.AirWaybillMaster).AirWaybillHouse(house).ConsignmentCategoryID(consignmentCategory.ConsignmentCategoryID).ParentErtsInventoryID(parentErtsInventoryId).BadgeID(badgeId).CreatedOn(createdOn).CreatedBy(Guid.Empty).ErtsInventoryStatusID(ErtsInventoryStatusEnum.ConsignmentCreated).Insert();
 
             UpdateRelatedConsignments(manager, consignmentCategory, consignment, dataContext);
 

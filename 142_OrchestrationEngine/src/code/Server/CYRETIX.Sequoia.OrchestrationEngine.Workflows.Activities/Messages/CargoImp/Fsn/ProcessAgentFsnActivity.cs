@@ -7,7 +7,6 @@ using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.DirectDataAccess;
-using CYRETIX.Sequoia.EdiMessages.Cusres;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Agent;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing;
@@ -17,8 +16,6 @@ using System.Workflow.Activities;
 using System.Workflow.Activities.Rules;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Cache;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Cusres;
 using FensaFen.Persistence;
 using PostSharp.Aspects;
 
@@ -534,7 +531,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind15.Name = "FindAgentInventoryFromFsnMessage";
             activitybind15.Path = "AgentInventorySummary.Id";
-            this.ConsignmentAwaitingRelease.InventoryStatus = InventoryStatusEnum.AwaitingRelease;
+            this.ConsignmentAwaitingRelease.InventoryStatus = InventoryStatusEnum.ConsignmentAwaitingRelease;
             this.ConsignmentAwaitingRelease.Name = "ConsignmentAwaitingRelease";
             this.ConsignmentAwaitingRelease.SetBinding(UpdateStatusOnAgentInventoryActivity.BusinessObjectIdProperty, activitybind15);
             // 
@@ -575,7 +572,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind21.Name = "FindAgentInventoryFromFsnMessage";
             activitybind21.Path = "AgentInventorySummary.Id";
-            this.AwaitingGoodsInspection.InventoryStatus = InventoryStatusEnum.AwaitingInspection;
+            this.AwaitingGoodsInspection.InventoryStatus = InventoryStatusEnum.ConsignmentAwaitingGoodsInspection;
             this.AwaitingGoodsInspection.Name = "AwaitingGoodsInspection";
             this.AwaitingGoodsInspection.SetBinding(UpdateStatusOnAgentInventoryActivity.BusinessObjectIdProperty, activitybind21);
             // 
@@ -642,7 +639,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind22.Name = "FindAgentInventoryFromFsnMessage";
             activitybind22.Path = "AgentInventorySummary.Id";
-            this.ConsignmentQueriedOrDetained.InventoryStatus = InventoryStatusEnum.Queried;
+            this.ConsignmentQueriedOrDetained.InventoryStatus = InventoryStatusEnum.ConsignmentQueriedOrDetained;
             this.ConsignmentQueriedOrDetained.Name = "ConsignmentQueriedOrDetained";
             this.ConsignmentQueriedOrDetained.SetBinding(UpdateStatusOnAgentInventoryActivity.BusinessObjectIdProperty, activitybind22);
             // 
@@ -650,7 +647,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind23.Name = "ProcessAgentFsnActivity";
             activitybind23.Path = "BusinessObjectSummary";
-            this.FinaliseInventoryLinkedDeclarationOnSeizure.DeclarationStatus = DeclarationStatusEnum.Seized;
+            this.FinaliseInventoryLinkedDeclarationOnSeizure.DeclarationStatus = DeclarationStatusEnum.AcceptedAndSiezed;
             this.FinaliseInventoryLinkedDeclarationOnSeizure.Name = "FinaliseInventoryLinkedDeclarationOnSeizure";
             this.FinaliseInventoryLinkedDeclarationOnSeizure.SetBinding(FinaliseInventoryLinkedDeclarationActivity.AgentInventorySummaryProperty, activitybind23);
             // 
@@ -658,7 +655,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind24.Name = "FindAgentInventoryFromFsnMessage";
             activitybind24.Path = "AgentInventorySummary.Id";
-            this.ConsignmentSeizedDestroyedOrRetained.InventoryStatus = InventoryStatusEnum.Seized;
+            this.ConsignmentSeizedDestroyedOrRetained.InventoryStatus = InventoryStatusEnum.ConsignmentSeizedDestroyedOrRetained;
             this.ConsignmentSeizedDestroyedOrRetained.Name = "ConsignmentSeizedDestroyedOrRetained";
             this.ConsignmentSeizedDestroyedOrRetained.SetBinding(UpdateStatusOnAgentInventoryActivity.BusinessObjectIdProperty, activitybind24);
             // 
@@ -683,7 +680,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind26.Name = "ProcessAgentFsnActivity";
             activitybind26.Path = "BusinessObjectSummary";
-            this.FinaliseInventoryLinkedDeclarationOnClearance.DeclarationStatus = DeclarationStatusEnum.Cleared;
+            this.FinaliseInventoryLinkedDeclarationOnClearance.DeclarationStatus = DeclarationStatusEnum.AcceptedAndCleared;
             this.FinaliseInventoryLinkedDeclarationOnClearance.Name = "FinaliseInventoryLinkedDeclarationOnClearance";
             this.FinaliseInventoryLinkedDeclarationOnClearance.SetBinding(FinaliseInventoryLinkedDeclarationActivity.AgentInventorySummaryProperty, activitybind26);
             // 
@@ -691,7 +688,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind27.Name = "ProcessAgentFsnActivity";
             activitybind27.Path = "BusinessObjectSummary.Id";
-            this.CustomsCleared.InventoryStatus = InventoryStatusEnum.Cleared;
+            this.CustomsCleared.InventoryStatus = InventoryStatusEnum.ConsignmentReleased;
             this.CustomsCleared.Name = "CustomsCleared";
             this.CustomsCleared.SetBinding(UpdateStatusOnAgentInventoryActivity.BusinessObjectIdProperty, activitybind27);
             // 
@@ -699,7 +696,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind28.Name = "ProcessAgentFsnActivity";
             activitybind28.Path = "BusinessObjectSummary.Id";
-            this.ConsignmentReleased.InventoryStatus = InventoryStatusEnum.Cleared;
+            this.ConsignmentReleased.InventoryStatus = InventoryStatusEnum.ConsignmentReleased;
             this.ConsignmentReleased.Name = "ConsignmentReleased";
             this.ConsignmentReleased.SetBinding(UpdateStatusOnAgentInventoryActivity.BusinessObjectIdProperty, activitybind28);
             // 
@@ -707,7 +704,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             activitybind29.Name = "ProcessAgentFsnActivity";
             activitybind29.Path = "BusinessObjectSummary.Id";
-            this.CustomsClearedOnRemoval.InventoryStatus = InventoryStatusEnum.Cleared;
+            this.CustomsClearedOnRemoval.InventoryStatus = InventoryStatusEnum.ConsignmentReleased;
             this.CustomsClearedOnRemoval.Name = "CustomsClearedOnRemoval";
             this.CustomsClearedOnRemoval.SetBinding(UpdateStatusOnAgentInventoryActivity.BusinessObjectIdProperty, activitybind29);
             // 

@@ -4,17 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CYRETIX.Common.Winforms;
-using CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.Resources;
 using CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.ViewObjects;
-using CYRETIX.Sequoia.Client.Infrastructure.Extensions;
-using CYRETIX.Sequoia.Client.Infrastructure.LookupServices;
 using CYRETIX.Sequoia.Client.Interface.TabStop;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
-using CYRETIX.Sequoia.Composite.WinForms.DATBinding;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
-using CYRETIX.Sequoia.Controls.WinForms.Input;
-using CYRETIX.Sequoia.Controls.WinForms.Input.Controls;
-using CYRETIX.Sequoia.Controls.WinForms.Input.DevExpressExtensions;
 
 namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.WorksheetPartyControl
 {

@@ -9,8 +9,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
     using CYRETIX.Common;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery;
-    using CYRETIX.Sequoia.Client.ServiceClient.Workflow;
-    using CYRETIX.Sequoia.EdiMessages.Translators.Cukfsa;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory912;
 
     [ActivityValidator(typeof(CreateErtsInventoryWithoutSplitFromQueryResponseActivityValidator))]

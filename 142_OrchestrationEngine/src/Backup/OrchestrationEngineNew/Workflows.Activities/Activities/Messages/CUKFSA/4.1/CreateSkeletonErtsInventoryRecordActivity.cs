@@ -6,7 +6,6 @@ using System.Workflow.Activities;
 using System.Workflow.Activities.Rules;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery;
-using CYRETIX.Sequoia.BusinessObjectModel.Erts;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts;

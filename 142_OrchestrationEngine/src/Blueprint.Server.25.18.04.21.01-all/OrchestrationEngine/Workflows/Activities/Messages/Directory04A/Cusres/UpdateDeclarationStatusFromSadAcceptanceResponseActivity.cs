@@ -8,17 +8,14 @@ using System.Workflow.ComponentModel.Compiler;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-using CYRETIX.Sequoia.Common.Enterprise;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.DirectDataAccess;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.Populators;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Customsworks;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.CustomsWarehousing;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory04A.ReusableCodeBlocks.general;
 using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory04A.Cusres
@@ -355,7 +352,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
                 SetDeclarationDeletedAfterCancellation, IsDeclarationOnJob);
 
             // Accepted and released to the Queen's warehouse
-            UpdateReleasedDeclarationStatus = CreateStatusUpdate("UpdateReleasedDeclarationStatus", DeclarationStatusEnum.AcceptedAndReleasedToQueensWarehouse);
+            UpdateReleasedDeclarationStatus = CreateStatusUpdate("UpdateReleasedDeclarationStatus", DeclarationStatusEnum.AcceptedAndReleasedToQueenSWarehouse);
             LockReleasedToWarehouseDeclaration = CreateLockOrUnlock("LockReleasedToWarehouseDeclaration", LockDeclarationEnum.Lock);
             FinaliseOnQueensWarehouse = CreateFinalise("FinaliseOnQueensWarehouse");
             AcceptedAndReleasedToQueensWarehouse = CreateBranch("AcceptedAndReleasedToQueensWarehouse", CreateRuleCondition("AcceptedAndReleasedToQueensWarehouseCondition"),
@@ -368,7 +365,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
                 UpdateFinalisedDeclarationStatus, LockFinalisedDeclaration);
 
             // Accepted and seized
-            UpdateSeizedDeclarationStatus = CreateStatusUpdate("UpdateSeizedDeclarationStatus", DeclarationStatusEnum.AcceptedAndSeized);
+            UpdateSeizedDeclarationStatus = CreateStatusUpdate("UpdateSeizedDeclarationStatus", DeclarationStatusEnum.AcceptedAndSiezed);
             LockSeizedDeclaration = CreateLockOrUnlock("LockSeizedDeclaration", LockDeclarationEnum.Lock);
             FinaliseOnSeized = CreateFinalise("FinaliseOnSeized");
             AcceptedAndSeized = CreateBranch("AcceptedAndSeized", CreateRuleCondition("AcceptedAndSeizedCondition"),

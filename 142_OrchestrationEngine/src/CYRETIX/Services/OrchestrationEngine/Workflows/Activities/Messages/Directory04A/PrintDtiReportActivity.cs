@@ -15,8 +15,6 @@ using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusres;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Ukcres;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Documents;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DocumentHandling;
 using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory04A

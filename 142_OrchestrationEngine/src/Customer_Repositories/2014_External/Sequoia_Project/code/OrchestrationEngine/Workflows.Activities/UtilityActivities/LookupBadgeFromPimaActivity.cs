@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UtilityActivi
     using System.Linq.Expressions;
     using System.Workflow.ComponentModel;
     using System.Workflow.ComponentModel.Compiler;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Common.Logging;
     using CYRETIX.Sequoia.Common.Resources;
     using CYRETIX.Sequoia.EdiMessages;

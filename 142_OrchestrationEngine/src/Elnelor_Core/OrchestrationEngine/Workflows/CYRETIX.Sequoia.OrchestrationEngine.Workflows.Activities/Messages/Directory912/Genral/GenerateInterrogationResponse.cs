@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
                 ((depHeader.Declaration.JobHeader != null) &&
                  (depHeader.Declaration.JobHeader.Shipment != null) &&
                  (depHeader.Declaration.JobHeader.Shipment.DeliveryDestinationDate != null) &&
-                 (!depHeader.Declaration.JobHeader.Shipment.IsDeliveryDestinationShedNull())
+                 (!BusinessObjectFunctions.IsBusinessObjectNull(depHeader.Declaration.JobHeader.Shipment.DeliveryDestinationShed))
                     ? MakeStringOfExactLength(
                         depHeader.Declaration.JobHeader.Shipment.DeliveryDestinationShed.UnLocation.IataPortCode +
                         depHeader.Declaration.JobHeader.Shipment.DeliveryDestinationShed.Code, 30,

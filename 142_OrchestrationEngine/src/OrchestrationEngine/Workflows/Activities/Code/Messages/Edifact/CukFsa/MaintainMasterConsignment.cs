@@ -4,6 +4,7 @@ using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.DirectDataAccess;
+using CcsukInventoryQuery = CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Messages.Edifact.CukFsa
 {
@@ -77,10 +78,10 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Messages
             .BadgeID(ertsBadge.BadgeID)
             .OriginLocationID(looker.GetUnLocationId(consignment.OriginIataCode))
             .DestinationLocationID(ertsBadge.UnLocationID)
-            .ErtsInventoryStatusID(ErtsInventoryStatusEnum.PendingManifest) // Always expecting cargo
+            .ErtsInventoryStatusID(ErtsInventoryStatusEnum.PreArrivalCreated) // Always expecting cargo
             .ConsignmentCategoryID(string.IsNullOrEmpty(consignment.AirWaybillHouse) ?
-            ConsignmentCategoryEnum.Master : // No House AWB is a master
-            ConsignmentCategoryEnum.Mawb) // A house AWB on a Master is an MAWB
+            ConsignmentCategoryEnum.MasterConsignment : // No House AWB is a master
+            ConsignmentCategoryEnum.HouseConsignment) // A house AWB on a Master is an MAWB
             .SdcCodeID(looker.GetSdcCodeId(consignment.ShipmentDescriptionCode))
             .PreviousShedId(previousShedId)
             .IsPreArrival(true)

@@ -1,6 +1,6 @@
 using System;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.OrchestrationEngine.Common.Services;
 using FensaFen.Persistence;

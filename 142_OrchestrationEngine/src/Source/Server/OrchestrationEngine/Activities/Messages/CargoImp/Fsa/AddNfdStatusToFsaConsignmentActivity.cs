@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
 	using System.Text.RegularExpressions;
 
 	using CYRETIX.Common;
-	using CYRETIX.Common.Guard;
+	using static CYRETIX.Common.Guard;
 	using CYRETIX.Sequoia.BusinessObjectModel;
 	using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 	using CYRETIX.Sequoia.Common.Resources;

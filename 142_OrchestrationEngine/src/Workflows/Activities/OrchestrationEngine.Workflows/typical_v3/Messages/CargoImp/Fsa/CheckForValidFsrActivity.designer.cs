@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
     using System.Workflow.ComponentModel;
     using System.Workflow.ComponentModel.Compiler;
     using CYRETIX.Common;
-    using CYRETIX.Common.Guard;
+    using static CYRETIX.Common.Guard;
     using CYRETIX.Sequoia.Common.Resources;
 
     using EdiMessages = CYRETIX.Sequoia.EdiMessages;

@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Threading;
 using CYRETIX.Sequoia.BusinessObjectModel;
@@ -16,6 +16,7 @@ using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.CargoImp.Fsn
 {
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
     [ActivityValidator(typeof(GetC1RemovalReportActivityValidator))]
     public class GetC1RemovalReportActivity : global::System.Workflow.ComponentModel.Activity
     {

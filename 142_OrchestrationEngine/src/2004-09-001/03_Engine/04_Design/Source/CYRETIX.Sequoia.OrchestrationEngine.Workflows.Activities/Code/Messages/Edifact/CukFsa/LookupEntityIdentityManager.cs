@@ -11,6 +11,7 @@ using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Messages.Edifact.CukFsa
 {
+    using Agent = CYRETIX.Sequoia.BusinessObjectModel.Agent;
     internal class LookupEntityIdentityManager
     {
         [field: NonSerialized]

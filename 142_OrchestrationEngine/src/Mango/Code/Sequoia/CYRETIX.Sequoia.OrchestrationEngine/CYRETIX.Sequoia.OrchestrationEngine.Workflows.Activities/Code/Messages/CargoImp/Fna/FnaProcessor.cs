@@ -25,6 +25,7 @@ using CYRETIX.Sequoia.Common.AopPatterns.Aspects;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Messages.CargoImp.Fna
 {
+    using Shipment = CYRETIX.Sequoia.BusinessObjectModel.Shipment;
     public class FnaProcessor
     {
         private readonly IServiceClientFactory m_ServiceClientFactory;
