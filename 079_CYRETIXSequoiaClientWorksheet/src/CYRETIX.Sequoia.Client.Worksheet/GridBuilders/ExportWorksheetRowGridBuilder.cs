@@ -10,6 +10,7 @@ using CYRETIX.Sequoia.Client.Worksheet.GridBuilders.Repository;
 
 namespace CYRETIX.Sequoia.Client.Worksheet.GridBuilders
 {
+    using Common = CYRETIX.Common;
     /// <summary>
     /// Represents a class to build a grid control - EditingGrid grid for the Worksheet Row
     /// </summary>
@@ -34,14 +35,14 @@ namespace CYRETIX.Sequoia.Client.Worksheet.GridBuilders
             this.GridViewAdapter.AddColumn(Resources.LineColumnCaption, Common.Utilities.GetMemberName<Row>(x => x.LineNumber), 60)
                 .DefaultPosition(100)
                 .ReadOnly()
-                .LockColumn()
+                .LockColumn(FixedPosition.Left)
                 .CreateColumn();
 
             this.GridViewAdapter.AddColumn(Resources.WorksheetRowStatusColumnCaption, "UnboundWorksheetRowStatusColumn", 16)
                 .DefaultPosition(50)
                 .UnboundImageConverter(new WorksheetRowStatusIconDataConverter())
                 .ReadOnly()
-                .LockColumn()
+                .LockColumn(FixedPosition.Left)
                 .AllowFilter(false)
                 .CreateColumn();
 

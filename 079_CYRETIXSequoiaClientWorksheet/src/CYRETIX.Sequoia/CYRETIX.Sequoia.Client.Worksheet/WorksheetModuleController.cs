@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Infrastructure.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface;
@@ -121,7 +120,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
 			}
 			catch (FaultException<UnableToUpdateWorksheetCustomerFault> faultException)
 			{
-				m_ValidationDialogService.CheckAndNotify( faultException.Detail.Reasons.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.ProcessingError }).ToList() );
+				m_ValidationDialogService.CheckAndNotify( faultException.Detail.Reasons.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Error }).ToList() );
 			}
 			catch (Exception ex)
 			{
@@ -153,7 +152,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
 
 		private void ImportNewWorksheetCommandHandler(object obj)
 		{
-			if (!AuthorisationService.IsAuthorised("action://worksheets/import"))
+			if (!AuthorisationService.IsAuthorised("action://worksheets/import", null))
 			{
 				return;
 			}
@@ -179,7 +178,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
 				return;
 			}
 
-			if (!AuthorisationService.IsAuthorised("action://worksheets/view"))
+			if (!AuthorisationService.IsAuthorised("action://worksheets/view", null))
 			{
 				return;
 			}
@@ -217,7 +216,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
 			{
 				return;
 			}
-			var uri = string.Format("{0}{1}", viewName, recordtoEdit.WorksheetHeaderIdentifier.Id);
+			var uri = string.Format("{0}{1}", viewName, recordtoEdit.WorksheetIdentifier.Id);
 			var region = RegionManager.Regions["region://childForms"];
 			var driver = region.GetView(uri) as IWorksheetEditorView;
 			if (driver == null)

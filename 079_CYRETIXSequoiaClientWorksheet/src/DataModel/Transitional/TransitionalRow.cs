@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.ComponentModel;
 using CYRETIX.Sequoia.Common.AopPatterns;
-using CYRETIX.Sequoia.Service.Contracts.DataContracts.Common.OriginService;
-using CYRETIX.Sequoia.Service.Contracts.DataContracts.Common.CommonGeneric;
 using PostSharp.Aspects;
 using PostSharp.Extensibility;
 

@@ -35,7 +35,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.Controllers
             ValidationDialogService.CheckAndNotify(errors.Select(x => new FailedValidationResult
             {
                 ErrorMessage = x,
-                ErrorType = FailedValidationType.InvalidOrMissingValue
+                ErrorType = FailedValidationType.Error
             }), Resources.FinaliseWorksheetControllerDisplayCreationErrorsCaption);
 
         }

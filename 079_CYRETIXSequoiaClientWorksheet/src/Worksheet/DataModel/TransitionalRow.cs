@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.AopPatterns;
+using CYRETIX.Sequoia.Common.AopPatterns.Aspects;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Worksheet.TransitionalData;
 

@@ -9,7 +9,6 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
     using CYRETIX.Common;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
     using CYRETIX.Sequoia.Client.Interface.Views;
-    using CYRETIX.Sequoia.Client.Service.Contracts.Events;
     using CYRETIX.Sequoia.Client.Worksheet.DataConverters;
     using CYRETIX.Sequoia.Client.Worksheet.Properties;
     using CYRETIX.Sequoia.Client.WorksheetShared.DataConverters;

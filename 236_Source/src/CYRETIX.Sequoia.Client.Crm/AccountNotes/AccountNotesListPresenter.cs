@@ -11,7 +11,6 @@ using CYRETIX.Sequoia.Client.Crm.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Navigation;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
-using CYRETIX.Sequoia.Client.Data.Contracts.Lookups;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
@@ -82,7 +81,7 @@ namespace CYRETIX.Sequoia.Client.Crm.AccountNotes {
 				return;
 			}
 
-			if (MessageBoxService.PromptDelete(Resources.AccountNotesListPresenterDeletePrompt) == MessageBoxResult.OK) {
+			if (MessageBoxService.PromptDelete(Resources.AccountNotesListPresenterDeletePrompt) == PromptDeleteResult.Delete) {
 				DoDelete(selected);
 			}
 		}

@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.Client.Crm.GridBuilders
                 .SetCaptionAlignment(HorzAlignment.Center)
                 .DefaultVisible()
                 .ReadOnly(false)
-                .SetDynamicRefreshForEditorControl()
+                .SetDynamicRefreshForEditorControl(true)
                 .CreateColumn();
 
             GridViewAdapter.AddColumn(Resources.ScheduleDeclarationReportsGridBuilderDeclarationReportRequiredColumnCaption, "ScheduleDeclarationReportSelected", 140)
@@ -22,7 +22,7 @@ namespace CYRETIX.Sequoia.Client.Crm.GridBuilders
                 .SetCaptionAlignment(HorzAlignment.Center)
                 .DefaultVisible()
                 .ReadOnly(false)
-                .SetDynamicRefreshForEditorControl()
+                .SetDynamicRefreshForEditorControl(true)
                 .CreateColumn();
 
             GridViewAdapter.AddColumn(Resources.ScheduleDeclarationReportsGridBuilderSearchCriteriaNameColumnCaption, "SearchCriteriaName", 460)

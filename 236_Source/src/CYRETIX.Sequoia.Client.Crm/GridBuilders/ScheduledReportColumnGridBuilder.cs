@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Client.Crm.GridBuilders
                 .DefaultPosition(100)
                 .DefaultVisible()
                 .ReadOnly(false)
-                .SetDynamicRefreshForEditorControl()
+                .SetDynamicRefreshForEditorControl(true)
                 .CreateColumn();
             GridViewAdapter.AddColumn(Resources.ScheduledReportColumnGridBuilderColumnNameColumnCaption, "ColumnName", 184)
                 .DefaultPosition(200)

@@ -295,7 +295,7 @@ namespace CYRETIX.Sequoia.Client.Crm.ScheduledReports
 
         public void IntialiseDaysOfWeek()
         {
-            if (WrappedEntity.Frequency != ReportFrequencyEnum.None)
+            if (WrappedEntity.Frequency != ReportFrequencyEnum.NotSet)
             {
                 m_FrequencyMonday = ((ReportFrequencyEnum)WrappedEntity.Frequency).HasFlag(ReportFrequencyEnum.Monday);
                 m_FrequencyTuesday = ((ReportFrequencyEnum)WrappedEntity.Frequency).HasFlag(ReportFrequencyEnum.Tuesday);

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 using CYRETIX.Sequoia.Client.Crm.Properties;
 using CYRETIX.Sequoia.Common.Validation;
@@ -213,15 +214,15 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
             if (MessageBoxService.PromptQuestion(Resources.AirlineAddressMessageCaption,
                                                  Resources.DoYouWishToContinue,
                                                  Resources.InvalidCargoImpCharactersInAddressInstruction) !=
-                Result.OK)
+                PromptQuestionResult.Yes)
                 return false;
 
             AccountAddressToManage.Street2 = string.Empty;
             AccountAddressToManage.Street3 = string.Empty;
-            AccountAddressToManage.Street1 = AccountAddressToManage.Street1?.SanitiseWithRegularExpression()?.TrimEndStringToLength(35);
-            AccountAddressToManage.City = AccountAddressToManage.City?.SanitiseWithRegularExpression()?.TrimEndStringToLength(17);
-            AccountAddressToManage.State = AccountAddressToManage.State?.SanitiseWithRegularExpression()?.TrimEndStringToLength(9);
-            AccountAddressToManage.PostCode = AccountAddressToManage.PostCode?.SanitiseWithRegularExpression()?.TrimEndStringToLength(9);
+            AccountAddressToManage.Street1 = AccountAddressToManage.Street1?.SanitiseWithRegularExpression("[^\\wA-Z0-9 \\-\\.]", true)?.TrimEndStringToLength(35);
+            AccountAddressToManage.City = AccountAddressToManage.City?.SanitiseWithRegularExpression("[^\\wA-Z0-9 \\-\\.]", true)?.TrimEndStringToLength(17);
+            AccountAddressToManage.State = AccountAddressToManage.State?.SanitiseWithRegularExpression("[^\\wA-Z0-9 \\-\\.]", true)?.TrimEndStringToLength(9);
+            AccountAddressToManage.PostCode = AccountAddressToManage.PostCode?.SanitiseWithRegularExpression("[^\\wA-Z0-9 \\-\\.]", true)?.TrimEndStringToLength(9);
 
             return true;
         }

@@ -12,7 +12,6 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Crm.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Navigation;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views.Parameters;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Interface.Services;
@@ -279,7 +278,7 @@ namespace CYRETIX.Sequoia.Client.Crm.EmailReports
             }
 
             var presenter = m_Container.Resolve<ICrmEmailReportDialogPresenter>();
-            var readOnlyEditing = !m_AuthorisationService.IsAuthorised(ACTIONSTRING_ADDCUSTOMERREPORT);
+            var readOnlyEditing = !m_AuthorisationService.IsAuthorised(ACTIONSTRING_ADDCUSTOMERREPORT, null);
 
             presenter.Open(selected.WrappedEntity, readOnlyEditing);
 

@@ -241,7 +241,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
 
             if (result == null)
                 return null;
-            var currency = new Currency(result as ICurrencyLookup);
+            var currency = (ICurrencyLookup)result;
 
             ProductToManage.CurrencyId = currency.Id;
             ProductToManage.Currency = currency.Code;
@@ -279,7 +279,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
 
         private IEnumerable<IFailedValidationResult> Validate()
         {
-            var validationContext = new ValidationContext { ValidationType = ValidationType.Ui, ValidationLevel = ValidationLevel.Context, ValidationMode = ValidationMode.ShowWarningsAndErrors };
+            var validationContext = new ValidationContext { ValidationType = ValidationType.Commit, ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel };
 
             var validationResult = new List<IValidationError>();
 
@@ -323,7 +323,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
                     }
                     cancel = true;
                     break;
-                case PromptSaveResult.NoSave:
+                case PromptSaveResult.DontSave:
                     m_ChangedAccepted = false;
                     CancelCommand.Execute(null);
                     return;
@@ -374,7 +374,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
             if (!AuthorisationService.IsAuthorised("action://crm/accountEditor/createAmendRecord", ProductToManage, true))
                 ProductEditorView.SetControlsReadOnly();
 
-            ProductEditorView.SetViewMode(((IUniqueIdentifier)product).Id == Guid.Empty ? ProductEditorViewMode.Creating : ProductEditorViewMode.Simple);
+            ProductEditorView.SetViewMode(((IUniqueIdentifier)product).Id == Guid.Empty ? ProductEditorViewMode.Creating : ProductEditorViewMode.Editing);
         }
 
         private void SetupBindingProductInList(ICrmProductSummary productSummary, ICrmProduct product)

@@ -142,7 +142,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
 			}
 
 			var result = MessageBoxService.PromptQuestion(Resources.ContactSetAsPrimaryCaption, Resources.ContactSetAsPrimaryPrompt, null);
-			if (result == MessageDialogResult.Yes)
+			if (result == PromptQuestionResult.Yes)
 			{
 				Account.SetPrimaryContact(c);
 				m_ContactListModified = true;
@@ -159,7 +159,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
 				return;
 
 			var result = MessageBoxService.PromptDelete(Resources.DeleteContactConfirmationMessage);
-			if (result == MessageDialogResult.OK)
+			if (result == PromptDeleteResult.Delete)
 			{
 				contact.Delete();
 				m_ContactListModified = true;

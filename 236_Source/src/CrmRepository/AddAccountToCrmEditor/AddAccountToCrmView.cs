@@ -15,6 +15,7 @@ using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
+using FensaFen.UI.WinForms;
 
 #endregion
 

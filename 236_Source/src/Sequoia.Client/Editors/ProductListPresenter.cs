@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Winforms.Presenters;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Crm.DataModel;
@@ -21,7 +20,6 @@ using CYRETIX.Sequoia.Common.Lookup;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Crm.Shared;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Service.Contracts.CrmService.DataContracts;
 using Microsoft.Practices.Unity;
@@ -454,7 +452,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
                 MessageBoxService.Alert(Properties.Resources.ProductDeleteCaption, Properties.Resources.ProductListPresenterNoProductSelectedMessage, null);
                 return;
             }
-            if (MessageBoxService.PromptDelete(Properties.Resources.ProductListPresenterDeletePrompt) == MessageDialogResult.Yes)
+            if (MessageBoxService.PromptDelete(Properties.Resources.ProductListPresenterDeletePrompt) == PromptDeleteResult.Delete)
             {
                 var productSummary = gridSelectedRows.First();
 

@@ -1,14 +1,13 @@
 using System;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
-using CYRETIX.Sequoia.Client.Interface.EntityControllers.DataHost;
-using CYRETIX.Sequoia.Client.Infrastructure.DataHost;
 using CYRETIX.Sequoia.Client.WorksheetShared.DataConverters;
 using CYRETIX.Sequoia.Client.Worksheet.Properties;
 using CYRETIX.Sequoia.Client.Worksheet.TransitionalData;
 
 namespace CYRETIX.Sequoia.Client.Worksheet.GridBuilders
 {
+    using Common = CYRETIX.Common;
     public class CreateDeclarationFromWorksheetGridBuilder : SequoiaEntityGridBuilderBase
     {
         protected override void ConfigureColumns()

@@ -10,6 +10,7 @@ using CYRETIX.Sequoia.Client.Worksheet.Properties;
 
 namespace CYRETIX.Sequoia.Client.Worksheet.GridBuilders
 {
+    using Common = CYRETIX.Common;
     public class ExportWorksheetTransitionalRowGridBuilder : SequoiaEntityGridBuilderBase
     {
 

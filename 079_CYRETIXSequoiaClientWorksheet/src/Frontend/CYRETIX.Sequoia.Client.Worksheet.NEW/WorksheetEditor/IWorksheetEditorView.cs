@@ -20,6 +20,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
                                           INotifyWindowClosing,
                                           INotifyWindowClosed,
                                           ISequoiaView,
+                                          System.ComponentModel.ISynchronizeInvoke,
                                           CYRETIX.Sequoia.Client.Interface.Views.IBaseAsynchronousDataView
   {
     void SetupBindings(BindingSource worksheetBindingSource, WorksheetSupplierManager manager);

@@ -15,6 +15,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData {
     using CYRETIX.Sequoia.Common.Domain;
     using CYRETIX.Sequoia.Common.Domain.Entities.Worksheet;
     using CYRETIX.Sequoia.Common.Domain.Factories;
+    using WorksheetRowItem = CYRETIX.Sequoia.Common.Domain.Impl.Entities.Worksheet.WorksheetRowItem;
     using CYRETIX.Sequoia.Common.Query;
     using CYRETIX.Sequoia.Common.Validation;
     using CYRETIX.Sequoia.Server.Client;
@@ -82,7 +83,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData {
             if (!ClientWorksheetService.SaveTransitionalData(m_Declaration.SadHeader.DeclarationUcr, m_Declaration.SadHeader.DeclartionUcrPartNumber, dataItems, errors)) {
                 m_ValidationDialogService.CheckAndNotify(errors.Select(x => (IFailedValidationResult)new FailedValidationResult {
                     ErrorMessage = x,
-                    ErrorType = FailedValidationType.ValidationIssue
+                    ErrorType = FailedValidationType.Error
                 }), Resources.TransitionalDataControllerSaveFailedCaption);
                 return false;
             }
@@ -115,7 +116,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData {
 
         private bool HaveWorkSheetHeadersAlreadyBeenFinalised(List<string> references) {
             return references.Select(reference => ClientWorksheetService.GetWorksheetHeader(reference))
-                             .All(header => header.WorksheetStatus != WorksheetStatusEnum.Active);
+                             .All(header => header.WorksheetStatus == (int)WorksheetStatus.Finalised);
         }
 
         private IWorksheetRowItem MakeWorksheetItem(ITransitionalData transitionalData) {

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.StatusbarControls;
 using CYRETIX.Sequoia.Client.Interface;
+using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Worksheet.Constants;
 using CYRETIX.Sequoia.Client.Worksheet.DataModel;

@@ -8,7 +8,6 @@ using CYRETIX.Sequoia.Client.Crm.Events;
 using CYRETIX.Sequoia.Client.Crm.Properties;
 using CYRETIX.Sequoia.Client.Data.Contracts.Domain.ListItems;
 using CYRETIX.Sequoia.Client.Data.Contracts.ServiceContracts;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Extensions;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
@@ -17,7 +16,6 @@ using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Services;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Regions;
@@ -211,7 +209,7 @@ namespace CYRETIX.Sequoia.Client.Crm.AccountsMainPage
                 return;
             }
             var delete = MessageBoxService.PromptDelete(Resources.DeleteAccountPrompt);
-            if (delete != MessageBoxResult.Cancel)
+            if (delete != PromptDeleteResult.DontDelete)
             {
                 var crmListItem = accountsList.FirstOrDefault() as CrmListViewObject;
                 var account = GetAccountEntity(crmListItem);
@@ -241,7 +239,7 @@ namespace CYRETIX.Sequoia.Client.Crm.AccountsMainPage
                 return;
             }
             var deactivate = MessageBoxService.PromptQuestion(Resources.DeactivateAccountCaption, string.Format(Resources.PromptUserToDeactivateMessage, account.Name), null);
-            if (deactivate == MessageBoxResult.No)
+            if (deactivate == PromptQuestionResult.No)
             {
                 return;
             }

@@ -11,7 +11,6 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.PartyControl;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Server.Client.Messaging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Common.Lookup;

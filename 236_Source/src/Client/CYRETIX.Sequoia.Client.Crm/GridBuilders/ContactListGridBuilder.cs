@@ -1,5 +1,6 @@
 using System;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Crm.DataConverters;
 using CYRETIX.Sequoia.Client.Crm.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;

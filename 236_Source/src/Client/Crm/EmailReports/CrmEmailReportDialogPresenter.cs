@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.CommandHandlers;
-using CYRETIX.Sequoia.Client.Crm.Composite;
 using CYRETIX.Sequoia.Client.Crm.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
@@ -25,7 +23,7 @@ using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CrmService;
 using Microsoft.Practices.Composite.Regions;
 using Omu.ValueInjecter;
-using DelegateCommandFactory = CYRETIX.Sequoia.Composite.WinForms.Events.DelegateCommandFactory;
+using DelegateCommandFactory = CYRETIX.Sequoia.Client.Infrastructure.Services.DelegateCommandFactory;
 
 namespace CYRETIX.Sequoia.Client.Crm.EmailReports
 {
@@ -120,11 +118,11 @@ namespace CYRETIX.Sequoia.Client.Crm.EmailReports
             emailReport.AssociatedReports = m_ReportTypesBindingList.Where(x => x.Selected).SelectMany(x => x.AssociatedReportTypes).ToList();
             var results = emailReport.Validate(new ValidationContext
             {
-                ValidationLevel = ValidationLevel.WontBeSavable,
-                ValidationMode = ValidationMode.MockCommit,
-                ValidationType = ValidationType.Property
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             });
-            return m_ValidationDialogService.CheckAndNotify(results.Select(x => new FailedValidationResult { ErrorMessage = x.ErrorMessage, ErrorType = FailedValidationType.Warning, RuleName = x.RuleName }));
+            return m_ValidationDialogService.CheckAndNotify(results.Select(x => new FailedValidationResult { ErrorMessage = x.ErrorMessage, ErrorType = FailedValidationType.Alert, RuleName = x.RuleName }));
         }
 
         public void Create()

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
@@ -244,7 +245,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
         /// <returns>True if the validation is successful, false if it fails</returns>
         private bool ValidateNoteDetails()
         {
-            return ValidateService.CheckAndNotify(AccountNoteToManage.ValidateThis(FailedValidationType.TurnOffAllWarnings));
+            return ValidateService.CheckAndNotify(AccountNoteToManage.ValidateThis(FailedValidationType.Error));
         }
 
         /// <summary>
@@ -299,7 +300,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
                         cancel = true;
                     }
                     break;
-                case PromptSaveResult.DoNotSave:
+                case PromptSaveResult.DontSave:
                     CancelCommand.Execute(null);
                     break;
                 default:

@@ -128,7 +128,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
         {
             switch (viewState)
             {
-                case ProductEditorViewMode.New:
+                case ProductEditorViewMode.Creating:
                     cbmProducts.Descriptors.Get(chkActive).DataConverter.Editability = Editability.ReadOnly;
                     break;
 

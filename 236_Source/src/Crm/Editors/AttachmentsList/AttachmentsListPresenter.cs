@@ -3,7 +3,6 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors {
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using CYRETIX.Sequoia.Common.Aspects.Attributes;
     using Infrastructure.DevForce.Navigation;
     using CYRETIX.Common;
     using CYRETIX.Common.Logging;

@@ -73,10 +73,10 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData {
                 WindowTitle = Properties.Resources.WorksheetTransitionalDataPresenterImportWorksheetCaption,
                 MessageText = Properties.Resources.WorksheetTransitionalDataPresenterImportWorksheetDetailedMessage,
                 MainInstruction = Properties.Resources.WorksheetTransitionalDataPresenterImportWorksheetQuestion,
-                MainIcon = DialogIcon.Confirmation,
+                MainIcon = DialogIcon.Question,
                 Buttons = new[]{
-                    new CustomDialogButton(buttonReturnValue: YesButton, buttonText: "Import"),
-                    new CustomDialogButton(buttonReturnValue: NoButton, buttonText: "Cancel")
+                    new CustomDialogButton(YesButton, "Import"),
+                    new CustomDialogButton(NoButton, "Cancel")
                 }
             });
             if (immediateDialogResult == NoButton) {

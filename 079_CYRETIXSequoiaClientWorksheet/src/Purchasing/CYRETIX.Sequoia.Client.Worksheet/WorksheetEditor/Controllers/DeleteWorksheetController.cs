@@ -99,7 +99,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.Controllers
 
         private void DisplayDeletionErrors(IEnumerable<string> errors)
         {
-			var validationResults = errors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.ClientToServerServiceFaultException });
+			var validationResults = errors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Error });
 			ValidationDialogService.CheckAndNotify(validationResults, Resources.DeleteWorksheetControllerDisplayCreationErrorsCaption);
         }
 

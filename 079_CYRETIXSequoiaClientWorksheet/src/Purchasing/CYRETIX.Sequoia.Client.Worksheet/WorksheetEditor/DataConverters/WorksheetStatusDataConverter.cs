@@ -33,17 +33,17 @@ namespace CYRETIX.Sequoia.Client.Worksheet.DataConverters
         {
             switch ((DataModel.WorksheetStatus)listWorksheetHeaderObject.WorksheetStatus)
             {
-                case DataModel.WorksheetStatus.ErrorsExist:
+                case DataModel.WorksheetStatus.CreatedWithErrors:
                 {
                     return Resources.CreatedWithErrorsStatusText;
                 }
-                case DataModel.WorksheetStatus.UsedOnDeclaration:
+                case DataModel.WorksheetStatus.Finalised:
                 {
-                    return DataModel.WorksheetStatus.UsedOnDeclaration.ToString();
+                    return DataModel.WorksheetStatus.Finalised.ToString();
                 }
-                case DataModel.WorksheetStatus.Valid:
+                case DataModel.WorksheetStatus.Created:
                 {
-                    return DataModel.WorksheetStatus.Valid.ToString();
+                    return DataModel.WorksheetStatus.Created.ToString();
                 }
                 default:
                 {

@@ -134,7 +134,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
       }
 
       if (MessageBoxService.PromptQuestion(Resources.AccountAddressSetAsPrimaryCaption,
-                                           Resources.AccountAddressPromptSetAsPrimary, null) != MessageDialogResult.Yes)
+                                           Resources.AccountAddressPromptSetAsPrimary, null) != PromptQuestionResult.Yes)
         return;
 
       AccountToManage.SetPrimaryAccountAddress(addressToCheck);
@@ -146,7 +146,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
       AccountAddress addressToDelete = objectList[0] as AccountAddress;
       if (BusinessObjectFunctions.IsBusinessObjectNull(addressToDelete)) return;
 
-      if (MessageBoxService.PromptDelete(Resources.AccountAddressDeletePrompt) == MessageDialogResult.No)
+      if (MessageBoxService.PromptDelete(Resources.AccountAddressDeletePrompt) == PromptDeleteResult.DontDelete)
         return;
 
 

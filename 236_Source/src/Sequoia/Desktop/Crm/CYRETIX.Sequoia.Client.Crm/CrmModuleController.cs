@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.Client.Crm
             EventAggregator.GetEvent<OpenCrmAccountEvent>().Subscribe(OpenAccountCommandHandler);
             EventAggregator.GetEvent<CreateCrmAccountEvent>().Subscribe(CreateAccountCommandHandler);
             EventAggregator.GetEvent<OpenAccountByIdEvent>().Subscribe(OpenAccountByIdCommandHandler);
-            eventPublicationService.RegisterEvent<OpenAccountNodeByIdEvent, OpenAccountNodeByIdEventArgs>("event://crm/openAccountNodeById", NullArgument.Value);
+            eventPublicationService.RegisterEvent<OpenAccountNodeByIdEvent, OpenAccountNodeByIdEventArgs>("event://crm/openAccountNodeById", NullArgument.Disallowed);
             EventAggregator.GetEvent<OpenAccountNodeByIdEvent>().Subscribe(OpenAccountNodeByIdCommandHandler);
             subscriptionService.Subscribe(new SubscriptionServiceToken("InvalidateAccountLookupCache"), OnInvalidateAccountLookupCache);
             EventAggregator.GetEvent<DownloadScheduleReportEvent>().Subscribe(DownloadScheduleReport);

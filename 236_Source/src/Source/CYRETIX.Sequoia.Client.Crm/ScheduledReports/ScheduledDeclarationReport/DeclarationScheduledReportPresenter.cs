@@ -316,7 +316,7 @@ namespace CYRETIX.Sequoia.Client.Crm.ScheduledReports.ScheduledDeclarationReport
                             .Message("An unexpected error occurred when attempting to fetch scheduled declaration reports")
                             .Exception(exception));
 
-            m_View.ShowError(CYRETIX.Sequoia.Client.Crm.Constants.GeneralErrors.DatabaseOperationFailedErrorCode,
+            m_View.ShowError(ErrorCodes.ScheduledDeclarationReportErrorCode,
                              Resources.DeclarationScheduledReportPresenterFetchFailedActivityName,
                              Resources.DeclarationScheduledReportPresenterFetchFailedErrorMessage,
                              "Retry");
@@ -471,7 +471,7 @@ namespace CYRETIX.Sequoia.Client.Crm.ScheduledReports.ScheduledDeclarationReport
                 message,
                 null,
                 true)
-                != QuestionResult.Yes)
+                != PromptQuestionResult.Yes)
                 return;
 
             viewObject.ResetItem();

@@ -428,7 +428,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetSelectionDialog
                 return;
             }
 
-            var declarationMovementType = this.m_DeclarationType.IsExport ? Movement.Outwards : Movement.Inwards;
+            var declarationMovementType = this.m_DeclarationType.IsExport ? Movement.Export : Movement.Import;
 
             Logger.Debug(x => x.Message("Invoking Worksheet Service to GetWorksheetSummariesForDeclaration with customer [{0}] and declaration movement type [{1}]", this.m_CustomerShortCode, declarationMovementType));
             arg.Result = this.m_WorksheetServiceClient.GetWorksheetSummariesForDeclaration(this.m_CustomerShortCode, declarationMovementType, this.m_DomainEntitiesProvider).ToList();

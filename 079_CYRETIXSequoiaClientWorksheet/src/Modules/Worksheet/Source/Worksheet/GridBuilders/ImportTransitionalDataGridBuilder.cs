@@ -4,10 +4,10 @@ using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.Repository;
 using CYRETIX.Sequoia.Client.Worksheet.DataModel;
 using CYRETIX.Sequoia.Client.Worksheet.GridBuilders.Repository;
-using CYRETIX.Sequoia.Common.Domain.Enum.Enumerator;
 
 namespace CYRETIX.Sequoia.Client.Worksheet.GridBuilders
 {
+    using TransitionalData = CYRETIX.Sequoia.Client.Worksheet.DataModel.TransitionalData;
     public class ImportTransitionalDataGridBuilder : SequoiaEntityGridBuilderBase
     {
         protected override void ConfigureColumns()

@@ -155,7 +155,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.ExistingTransitionalData
       private void SetupView()
       {
          var viewTitle = Resources.ViewTransitionalDataDialogTitle;
-         var viewDescription = this.m_Context == TransitionalData.RowContextEnum.DeclarationAiStatement
+         var viewDescription = this.m_Context == TransitionalData.RowContextEnum.Full
              ? Resources.
                                      ViewTransitionalDataDeclarationDialogDescription
              : Resources.

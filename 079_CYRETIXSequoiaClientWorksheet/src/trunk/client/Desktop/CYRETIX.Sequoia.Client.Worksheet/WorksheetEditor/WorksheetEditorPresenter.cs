@@ -255,7 +255,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
                 .Select(x=> (IWorksheetRow)x.WrappedEntity);
 
             if (m_Worksheet.WorksheetHeader.WorksheetStatus
-                == WorksheetHeaderStatus.Finalised
+                == (int)DataModel.WorksheetStatus.Finalised
                 || worksheetRows.Any(x => x.HasBeenLinkedToDeclarationItem))
             {
                 MessageBoxService.Alert(Resources.WorksheetCustomerCannotBeChangedCaption,
@@ -395,7 +395,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
 
         private void DeleteRowCommandHandler(object obj)
         {
-            if (MessageBoxService.PromptDelete("Row") == PromptResult.Cancel)
+            if (MessageBoxService.PromptDelete("Row") == PromptDeleteResult.DontDelete)
                 return;
 
             var selectedRows = ListPresenter.SelectedRows;
@@ -431,7 +431,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
                             {
                                 ErrorMessage =
                                     "Worksheet cannot be deleted as it is linked to one or more Declarations.",
-                                ErrorType = FailedValidationType.BlockingError
+                                ErrorType = FailedValidationType.Error
                             }
                     },
                     Resources.DeleteWorksheetControllerDisplayCreationErrorsCaption);
@@ -454,9 +454,9 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
                                                     {
                                                         var validationContext = new ValidationContext
                                                                                     {
-                                                                                        ValidationType = ValidationType.Warning,
-                                                                                        ValidationLevel = ValidationLevel.Entity,
-                                                                                        ValidationMode = ValidationMode.Soft
+                                                                                        ValidationType = ValidationType.Commit,
+                                                                                        ValidationLevel = ValidationLevel.Error,
+                                                                                        ValidationMode = ValidationMode.UpToSpecifiedLevel
                                                                                     };
 
                                                         foreach (Row row in m_Worksheet.WorksheetRows)
@@ -627,12 +627,12 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
         {
             var validationContext = new ValidationContext
                                         {
-                                            ValidationLevel = ValidationLevel.All,
-                                            ValidationType = ValidationType.Warning,
-                                            ValidationMode = ValidationMode.Hard
+                                            ValidationLevel = ValidationLevel.Error,
+                                            ValidationType = ValidationType.Commit,
+                                            ValidationMode = ValidationMode.UpToSpecifiedLevel
                                         };
             var results = worksheetHeader.Validate(validationContext).Select(
-                            validationError => new FailedValidationResult { ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.BlockingError }).Cast<IFailedValidationResult>();
+                            validationError => new FailedValidationResult { ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.Error }).Cast<IFailedValidationResult>();
 
             return ValidationDialogService.CheckAndNotify(results);
         }
@@ -668,15 +668,15 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
                 PromptSaveResult res = MessageBoxService.PromptSave();
                 switch (res)
                 {
-                    case PromptSaveResult.CancelClose:
+                    case PromptSaveResult.Cancel:
                         return true;
 
-                    case PromptSaveResult.SaveClose:
+                    case PromptSaveResult.Save:
                         if (AuthorisationService.IsAuthorised(SaveCommand.ActionUri, m_Worksheet))
                             return !DoSave();
                         return true;
 
-                    case PromptSaveResult.Close:
+                    case PromptSaveResult.DontSave:
                         return false;
                 }
             }
@@ -729,7 +729,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
                         m_Worksheet = CreateWorksheetModel(header);
                         m_HeaderDataSource = new BindingList<Header>{m_Worksheet};
                         m_WorksheetBindingSource = new BindingSourceFactory().MakeUpdatableBindingSource(m_HeaderDataSource);
-                        m_RowBindingList = new BindingSourceFactory().MakeUpdatableBindingSource(m_Worksheet.WorksheetRows);
+                        m_RowBindingList = new BindingSourceFactory().MakeUpdatableBindingSource((IBindingList)m_Worksheet.WorksheetRows);
                         ValidateAll();
 
                         e.Result = m_Worksheet;

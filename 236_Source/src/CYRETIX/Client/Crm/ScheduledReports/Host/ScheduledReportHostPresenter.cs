@@ -11,7 +11,6 @@ using CYRETIX.Sequoia.Client.Crm.ScheduledReports.ScheduledReportHistory;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
-using CYRETIX.Sequoia.Client.Service.Contracts.UnitOfWork;
 using CYRETIX.Sequoia.Common.Domain.Entities.Reporting;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Validation;
@@ -144,7 +143,7 @@ namespace CYRETIX.Sequoia.Client.Crm.ScheduledReports.Host
             m_ValidationDialogService.CheckAndNotify(e.Detail.ValidationErrors.Select(x => new FailedValidationResult
                                                                                                {
                                                                                                   ErrorMessage = x,
-                                                                                                  ErrorType = FailedValidationType.BusinessFault
+                                                                                                  ErrorType = FailedValidationType.Error
                                                                                                }));
             return false;
          }
@@ -177,9 +176,9 @@ namespace CYRETIX.Sequoia.Client.Crm.ScheduledReports.Host
       {
          IValidationContext validationContext = new ValidationContext()
          {
-            ValidationLevel = ValidationLevel.Shallow,
-            ValidationMode = ValidationMode.ValidateWhenNull,
-            ValidationType = ValidationType.Save
+            ValidationLevel = ValidationLevel.Error,
+            ValidationMode = ValidationMode.UpToSpecifiedLevel,
+            ValidationType = ValidationType.Commit
          };
 
          var validationErrors = scheduledReportsToSave.SelectMany(x => x.Validate(validationContext));
@@ -188,7 +187,7 @@ namespace CYRETIX.Sequoia.Client.Crm.ScheduledReports.Host
                                                                                  new FailedValidationResult
                                                                                  {
                                                                                     ErrorMessage = x.ErrorMessage,
-                                                                                    ErrorType = FailedValidationType.BusinessFault,
+                                                                                    ErrorType = FailedValidationType.Error,
                                                                                     RuleName = x.RuleName
                                                                                  }));
       }
@@ -310,7 +309,7 @@ namespace CYRETIX.Sequoia.Client.Crm.ScheduledReports.Host
 
          switch (result)
          {
-            case PromptSaveResult.SaveSuccessful:
+            case PromptSaveResult.Save:
                cancel = !DoSave();
                break;
             case PromptSaveResult.DontSave:

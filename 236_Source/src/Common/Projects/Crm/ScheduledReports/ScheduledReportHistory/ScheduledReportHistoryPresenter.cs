@@ -126,7 +126,7 @@ namespace CYRETIX.Sequoia.Client.Crm.ScheduledReports.ScheduledReportHistory
         public void ShowErrorView(Exception exception)
         {
             Logger.Error(x => x.Message("An unexpected error occurred when attempting to fetch scheduled report history").Exception(exception));
-            m_View.ShowError(ErrorCodes.ScheduledReportHistoryGetFailedErrorCode,
+            m_View.ShowError(ErrorCodes.ScheduledReportHistoryErrorCode,
                 Resources.ScheduledReportHistoryPresenterFetchFailedActivityName,
                 Resources.ScheduledReportHistoryPresenterFetchFailedErrorMessage, "Retry");
         }

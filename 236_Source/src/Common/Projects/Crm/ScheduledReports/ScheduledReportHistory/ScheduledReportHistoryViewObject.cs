@@ -21,11 +21,11 @@ namespace CYRETIX.Sequoia.Client.Crm.ScheduledReports.ScheduledReportHistory
                 {
                     case ReportStatusEnum.NotSet:
                         return "Not Set";
-                    case ReportStatusEnum.ReportStarted:
+                    case ReportStatusEnum.Started:
                         return "Started";
-                    case ReportStatusEnum.ReportFailed:
+                    case ReportStatusEnum.Failed:
                         return "Failed";
-                    case ReportStatusEnum.ReportCompleted:
+                    case ReportStatusEnum.Completed:
                         return "Completed";
                     default:
                         throw new ArgumentOutOfRangeException();

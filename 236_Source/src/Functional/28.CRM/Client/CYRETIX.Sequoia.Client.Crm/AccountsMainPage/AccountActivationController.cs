@@ -48,8 +48,8 @@ namespace CYRETIX.Sequoia.Client.Crm.AccountsMainPage
 
             var result = MessageBoxService.PromptQuestion(Resources.DeactivateAccountCaption,
                 string.Format(Resources.PromptUserToDeactivateMessage,
-                    accountEntity.Name));
-            if (result == MessageDialogResult.No)
+                    accountEntity.Name), null);
+            if (result == PromptQuestionResult.No)
             {
                 return;
             }
@@ -75,8 +75,8 @@ namespace CYRETIX.Sequoia.Client.Crm.AccountsMainPage
 
             var result = MessageBoxService.PromptQuestion(Resources.ActivateAccountCaption,
                 string.Format(Resources.PromptUserToActivateMessage,
-                    accountEntity.Name));
-            if (result == MessageDialogResult.No)
+                    accountEntity.Name), null);
+            if (result == PromptQuestionResult.No)
             {
                 return;
             }

@@ -6,7 +6,6 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
     using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.Composite.WinForms.Events;
-    using CYRETIX.Sequoia.Composite.WinForms.LookupSlideOut;
 
     public interface IProductEditorPresenter : IModalDialogPresenter
     {

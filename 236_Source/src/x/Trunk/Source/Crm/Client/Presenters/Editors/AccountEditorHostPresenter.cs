@@ -19,8 +19,6 @@ using CYRETIX.Sequoia.Client.Crm.Events;
 using CYRETIX.Sequoia.Client.Crm.PersistenceControllerErrorMessages;
 using CYRETIX.Sequoia.Client.Crm.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.AccountEditControl;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Events;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Helpers;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Navigation;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.PersistenceController;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
@@ -273,7 +271,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
 
         private void DeleteCommandHandler(object args)
         {
-            if (MessageBoxService.PromptDelete(Resources.DeleteAccountPrompt) == MessageDialogResult.No)
+            if (MessageBoxService.PromptDelete(Resources.DeleteAccountPrompt) == PromptDeleteResult.DontDelete)
             {
                 return;
             }
@@ -299,7 +297,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
             if (
             MessageBoxService.PromptQuestion(Resources.DeactivateAccountCaption, 
                                              String.Format(Resources.PromptUserToDeactivateMessage, m_RecordBeingEdited.Name), 
-                                             null) == MessageDialogResult.No)
+                                             null) == PromptQuestionResult.No)
             {
                 return;
             }
@@ -329,7 +327,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
             if (
                 MessageBoxService.PromptQuestion(Resources.ActivateAccountCaption, 
                                                  String.Format(Resources.PromptUserToActivateMessage, m_RecordBeingEdited.Name), 
-                                                 null) == MessageDialogResult.No)
+                                                 null) == PromptQuestionResult.No)
             {
                 return;
             }
@@ -383,7 +381,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
             }
             if (!BusinessObjectFunctions.IsBusinessObjectNull(declarationParty.Country))
             {
-                var country = PersistenceController.FetchEntities<Country>(new PrimaryKeyList { new PrimaryKey(typeof(Country), declarationParty.Country.CountryID) })[0];
+                var country = PersistenceController.FetchEntities<Country>(new PrimaryKeyList(new PrimaryKey(typeof(Country), declarationParty.Country.CountryID)))[0];
                 address.Country = country;
                 account.Country = country;
             }

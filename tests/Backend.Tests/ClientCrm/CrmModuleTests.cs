@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using CYRETIX.Sequoia.Client.Crm;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.AccountEditControl;
+using CYRETIX.Sequoia.Client.Infrastructure.Services;
+using CYRETIX.Sequoia.Client.Interface.Navigation;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+using CYRETIX.Sequoia.Composite.WinForms.Services;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace Backend.Tests.ClientCrm
+{
+    [Collection("Windows Forms")]
+    public class CrmModuleTests
+    {
+        // The client loads the CRM module from its catalog and initialises it: the module registers its start entry and the
+        // short-code prompt that the account edit control and the static-data toolbars resolve
+        [Fact]
+        public void ModuleRegistersItsStartEntryAndTheShortCodePrompt()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var container = CreateContainer(calls);
+
+            container.Resolve<CrmModule>().Initialize();
+
+            var start = (IStartableModuleInfo)calls.Single(x => x.MethodName == "Register" && x.Args[0] is IStartableModuleInfo).Args[0];
+            Assert.Equal("CRM", start.NavBarName);
+            var prompt = container.Resolve<IPromptShortCodePresenter>();
+            Assert.IsType<PromptShortCodeView>(prompt.AccountAddToCrmView);
+        }
+
+        // The short-code prompt asks again while the code entered is already used, tells the user why, and hands back the first
+        // unused code; a cancelled dialog gives no code
+        [Fact]
+        public void ShortCodePromptAsksAgainUntilTheCodeIsUnused()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var view = new EnteredCodes("ACME", "ACME2");
+            var presenter = new PromptShortCodePresenter(view);
+            var dialogs = new Dialogs(view, MessageDialogResult.Ok, MessageDialogResult.Ok, MessageDialogResult.Cancel);
+            var validation = (IValidationDialogService)Fake(typeof(IValidationDialogService), calls, c => false);
+
+            var code = presenter.PromptForShortCode(dialogs, x => x != "ACME", validation);
+
+            Assert.Equal("ACME2", code);
+            Assert.Single(calls, x => x.MethodName == "CheckAndNotify");
+            Assert.Null(presenter.PromptForShortCode(dialogs, x => true, validation));
+        }
+
+        // The modal dialog service as the client's does it: the user answers, then the dialog's output is read from its presenter
+        private class Dialogs : IModalDialogService
+        {
+            private readonly EnteredCodes m_View;
+            private readonly Queue<MessageDialogResult> m_Answers;
+
+            public Dialogs(EnteredCodes view, params MessageDialogResult[] answers)
+            {
+                m_View = view;
+                m_Answers = new Queue<MessageDialogResult>(answers);
+            }
+
+            public MessageDialogResult ShowDialog(IModalDialogPresenter dialogPresenter, out object result)
+            {
+                m_View.Next();
+                result = dialogPresenter.GetDialogOutput();
+                return m_Answers.Dequeue();
+            }
+
+            public MessageDialogResult ShowDialog<TDialogPresenter>() where TDialogPresenter : IModalDialogPresenter { throw new NotSupportedException(); }
+
+            public MessageDialogResult ShowDialog(object view) { throw new NotSupportedException(); }
+        }
+
+        private class EnteredCodes : IPromptShortCodeView, IPromptShortCodeInput
+        {
+            private readonly Queue<string> m_Codes;
+
+            public EnteredCodes(params string[] codes)
+            {
+                m_Codes = new Queue<string>(codes);
+            }
+
+            public IPromptShortCodePresenter Presenter { get; set; }
+
+            public string ShortCode { get; private set; }
+
+            public void Next()
+            {
+                ShortCode = m_Codes.Count > 0 ? m_Codes.Dequeue() : null;
+            }
+        }
+
+        private static UnityContainer CreateContainer(List<IMethodCallMessage> calls)
+        {
+            var container = new UnityContainer();
+            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+            container.RegisterType<IDelegateCommandFactory, DelegateCommandFactory>();
+            foreach (var type in new[] { typeof(CrmModule), typeof(CrmModule).Assembly.GetType("CYRETIX.Sequoia.Client.Crm.CrmModuleController") })
+            {
+                foreach (var parameter in type.GetConstructors().Single().GetParameters().Where(x => x.ParameterType.IsInterface && !container.IsRegistered(x.ParameterType)))
+                {
+                    container.RegisterInstance(parameter.ParameterType, Fake(parameter.ParameterType, calls, null));
+                }
+            }
+
+            foreach (var type in new[] { typeof(IStartableModuleService), typeof(ICredentialService), typeof(ITreeNavigationPanelPresenter), typeof(IDomainEntitiesProvider) })
+            {
+                if (!container.IsRegistered(type)) container.RegisterInstance(type, Fake(type, calls, null));
+            }
+
+            return container;
+        }
+
+        private static object Fake(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer)
+        {
+            return new Recorder(type, calls, answer).GetTransparentProxy();
+        }
+
+        // An interface whose calls are recorded; it answers a recorder for an interface, the default for a value type and null otherwise
+        private class Recorder : RealProxy
+        {
+            private readonly List<IMethodCallMessage> m_Calls;
+            private readonly Func<IMethodCallMessage, object> m_Answer;
+
+            public Recorder(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer) : base(type)
+            {
+                m_Calls = calls;
+                m_Answer = answer;
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                m_Calls.Add(call);
+                var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                var result = m_Answer?.Invoke(call);
+                if (result == null && returnType != typeof(void))
+                {
+                    result = returnType.IsInterface && !returnType.IsGenericParameter ? Fake(returnType, m_Calls, null)
+                        : returnType.IsValueType && !returnType.ContainsGenericParameters ? Activator.CreateInstance(returnType) : null;
+                }
+
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+    }
+}
