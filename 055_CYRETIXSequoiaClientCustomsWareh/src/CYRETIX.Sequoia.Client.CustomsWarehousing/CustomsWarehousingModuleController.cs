@@ -317,7 +317,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing
         private void DeleteStockRemovalHandler(IEntityIdentifier removalIdentifier)
         {
             var messageBoxResult = m_MessageBoxService.PromptDelete(Resources.CustomsWarehousingModuleControllerDeleteStockRemovalObjectToDelete, Resources.DeleteStockRemovalExplanation);
-            if (messageBoxResult != MessageDialogResult.OK) return;
+            if (messageBoxResult != PromptDeleteResult.Delete) return;
 
             try
             {
@@ -380,7 +380,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing
         private void ProceedWithResettingRemovalState(RequestRemovalStateChangePayload removalState)
         {
             var messageBoxResult = m_MessageBoxService.PromptQuestion(Resources.ResetRemovalStateTitle, Resources.ResetStateQuestion, Resources.ResetStateExplanation);
-            if (messageBoxResult != MessageDialogResult.OK) return;
+            if (messageBoxResult != PromptQuestionResult.Yes) return;
 
             try
             {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using CYRETIX.Sequoia.Client.Data.Contracts.Domain;
 using CYRETIX.Sequoia.Client.Data.Contracts.Domain.ListItems;
-using CYRETIX.Sequoia.Client.Data.Contracts.Domain.ViewObjects;
 
 namespace CYRETIX.Sequoia.Client.CustomsWarehousing.DataModel
 {

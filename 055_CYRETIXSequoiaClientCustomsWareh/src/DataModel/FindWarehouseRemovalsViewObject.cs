@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using CYRETIX.Sequoia.Client.Data.Contracts.Domain;
-using CYRETIX.Sequoia.Client.Data.Contracts.Domain.Contracts;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using DevExpress.XtraGrid;

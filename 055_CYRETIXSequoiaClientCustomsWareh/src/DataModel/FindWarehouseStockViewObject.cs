@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using CYRETIX.Sequoia.Client.CustomsWarehousing.Properties;
 using CYRETIX.Sequoia.Client.Data.Contracts.Domain;
-using CYRETIX.Sequoia.Client.Data.Contracts.Domain.Contracts;
-using CYRETIX.Sequoia.Client.Data.Contracts.Domain.ForeignCurrency;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using DevExpress.XtraGrid;

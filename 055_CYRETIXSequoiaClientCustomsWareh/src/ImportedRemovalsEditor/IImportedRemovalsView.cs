@@ -5,7 +5,7 @@ using CYRETIX.Sequoia.Client.Interface.Views;
 
 namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ImportedRemovals
 {
-    public interface IImportedRemovalsView : IBaseAsynchronousDataView, INotifyWindowClosing, INotifyWindowClosed, ISequoiaView
+    public interface IImportedRemovalsView : IBaseAsynchronousDataView, INotifyWindowClosing, INotifyWindowClosed, ISequoiaView, System.ComponentModel.ISynchronizeInvoke
     {
         void SetBindingSource(ImportedRemovalsViewObject viewObject);
         void SetPresenter(IImportedRemovalsPresenter presenter);

@@ -253,9 +253,9 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ImportedRemovals
                 gridRowData.GridRow.IsValidated = false;
                 gridRowData.GridRow.Validate(new ValidationContext
                                                 {
-                                                    ValidationLevel = ValidationLevel.Highest,
-                                                    ValidationMode = ValidationMode.ExtendedValidation,
-                                                    ValidationType = ValidationType.PropertyChanged
+                                                    ValidationLevel = ValidationLevel.Error,
+                                                    ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                                    ValidationType = ValidationType.Commit
                                                 }, View);
                 gridRowData.GridRow.IsValidated = true;
             }
@@ -298,9 +298,9 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ImportedRemovals
                 gridRowData.GridRow.IsValidated = false;
                 gridRowData.GridRow.Validate(new ValidationContext
                                                 {
-                                                    ValidationLevel = ValidationLevel.Highest,
-                                                    ValidationMode = ValidationMode.ExtendedValidation,
-                                                    ValidationType = ValidationType.PropertyChanged
+                                                    ValidationLevel = ValidationLevel.Error,
+                                                    ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                                    ValidationType = ValidationType.Commit
                                                 }, View);
                 gridRowData.GridRow.IsValidated = true;
             }
@@ -343,9 +343,9 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ImportedRemovals
                 gridRowData.GridRow.IsValidated = false;
                 gridRowData.GridRow.Validate(new ValidationContext
                                                 {
-                                                    ValidationLevel = ValidationLevel.Highest,
-                                                    ValidationMode = ValidationMode.ExtendedValidation,
-                                                    ValidationType = ValidationType.PropertyChanged
+                                                    ValidationLevel = ValidationLevel.Error,
+                                                    ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                                    ValidationType = ValidationType.Commit
                                                 }, View);
                 gridRowData.GridRow.IsValidated = true;
             }
@@ -386,9 +386,9 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ImportedRemovals
                 gridRowData.GridRow.IsValidated = false;
                 gridRowData.GridRow.Validate(new ValidationContext
                                                 {
-                                                    ValidationLevel = ValidationLevel.Highest,
-                                                    ValidationMode = ValidationMode.ExtendedValidation,
-                                                    ValidationType = ValidationType.PropertyChanged
+                                                    ValidationLevel = ValidationLevel.Error,
+                                                    ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                                    ValidationType = ValidationType.Commit
                                                 }, View);
                 gridRowData.GridRow.IsValidated = true;
             }
@@ -440,9 +440,9 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ImportedRemovals
             removalRow.IsValidated = false;
             removalRow.Validate(new ValidationContext
                                     {
-                                        ValidationLevel = ValidationLevel.Highest,
-                                        ValidationMode = ValidationMode.ExtendedValidation,
-                                        ValidationType = ValidationType.PropertyChanged
+                                        ValidationLevel = ValidationLevel.Error,
+                                        ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                        ValidationType = ValidationType.Commit
                                     },
                                 View);
             removalRow.IsValidated = true;

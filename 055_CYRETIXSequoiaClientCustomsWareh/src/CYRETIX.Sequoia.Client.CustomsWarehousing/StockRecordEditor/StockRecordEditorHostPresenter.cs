@@ -265,8 +265,8 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
         {
             var vc = new ValidationContext
                      {
-                         ValidationLevel = ValidationLevel.ErrorsOnly,
-                         ValidationMode = ValidationMode.Save
+                         ValidationLevel = ValidationLevel.Error,
+                         ValidationMode = ValidationMode.UpToSpecifiedLevel
                      };
             List<FailedValidationResult> failedValidationResults = m_StockRecord.WrappedEntity.Validate(vc)
                 .Select(x => new FailedValidationResult
@@ -469,7 +469,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
         {
             var worksheetRowsForThisStockRecord = m_CdsWorksheetTransitionalDataController.GetWorksheetRowsToCreateStockItemsFor(m_StockRecord.Depositor.ShortCode);
 
-            m_StockRecord.WrappedEntity.CreateStockItemsFromCdsWorksheetRows(
+            ((IStockRecord)m_StockRecord.WrappedEntity).CreateStockItemsFromCdsWorksheetRows(
                 m_DomainEntitiesProvider, worksheetRowsForThisStockRecord);
 
             m_StockDetailsPresenter.RebuildItems();
@@ -500,7 +500,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
         {
             var worksheetRowsForThisStockRecord = m_TransitionalDataController.ImportToStockHeader(m_StockRecord.Depositor.ShortCode);
 
-            m_StockRecord.WrappedEntity.CreateStockItemsFromWorksheetRows(
+            ((IStockRecord)m_StockRecord.WrappedEntity).CreateStockItemsFromWorksheetRows(
                 m_DomainEntitiesProvider, worksheetRowsForThisStockRecord);
 
             m_StockDetailsPresenter.RebuildItems();
@@ -530,7 +530,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
                 return;
             }
 
-            if (m_MessageBoxService.PromptDelete(m_StockRecord.StockNumber) == DialogResult.No)
+            if (m_MessageBoxService.PromptDelete(m_StockRecord.StockNumber) == PromptDeleteResult.DontDelete)
                 return;
 
             try

@@ -629,7 +629,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRemovalByProductCode
 
         private void AddError(string errorMessage)
         {
-            m_ValidationErrors.Add(new FailedValidationResult {ErrorMessage = errorMessage, ErrorType = FailedValidationType.ExistingViolatedWarnings});
+            m_ValidationErrors.Add(new FailedValidationResult {ErrorMessage = errorMessage, ErrorType = FailedValidationType.Alert});
         }
 
     }

@@ -382,7 +382,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ImportWarehouseRemovalDataEd
         new FailedValidationResult
           {
             ErrorMessage = errorMessage, 
-            ErrorType = FailedValidationType.RequiredField
+            ErrorType = FailedValidationType.Error
           });
     }
   }

@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.DeclarationDeletion
             var answer = m_MessageBoxService.PromptQuestion(Resources.DeleteDeclarationCaption, Resources.UnlinkRemovalsFromDeclarationQuestion,
                 Resources.DeleteDeclarationWithRemovalsExplanation, false);
 
-            return answer == MessageBoxServiceResults.Yes;
+            return answer == PromptQuestionResult.Yes;
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.CustomsWarehousing.Events;
 using CYRETIX.Sequoia.Client.CustomsWarehousing.LookupController;
-using CYRETIX.Sequoia.Client.Infrastructure.Services.Authorisation;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.UnboundLookup;
 using CYRETIX.Sequoia.Client.Interface.Services;
@@ -231,7 +230,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
             m_StockRecordViewObject = stockRecord;
 
             
-            m_StockItemsBindingList = new BindingSourceFactory().MakeUpdatableBindingSource(m_StockRecordViewObject.StockItems);
+            m_StockItemsBindingList = new BindingSourceFactory().MakeUpdatableBindingSource((System.ComponentModel.IBindingList)m_StockRecordViewObject.StockItems);
 
             m_ListPresenter.BuildGrid("grid://stockItemsList");
             m_ListPresenter.DataSource = m_StockItemsBindingList;

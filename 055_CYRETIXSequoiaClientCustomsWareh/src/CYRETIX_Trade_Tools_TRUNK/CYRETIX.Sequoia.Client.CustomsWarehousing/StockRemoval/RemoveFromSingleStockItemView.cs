@@ -138,7 +138,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRemoval
 
         private void OnViewStateChanged()
         {
-            Editability editable = (m_ViewObject.ViewState == RemoveFromSingleStockItemViewState.CreateNew ? Editability.ReadWrite : Editability.ReadOnly);
+            Editability editable = (m_ViewObject.ViewState == RemoveFromSingleStockItemViewState.Editable ? Editability.ReadWrite : Editability.ReadOnly);
 
             bool canTabStop = editable == Editability.ReadWrite;
             this.cbmStockRemoval.Descriptors.Get(dteRemoval).DataConverter.Editability = editable;
@@ -152,7 +152,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRemoval
             txtGrossMass.TabStop = canTabStop;
             txtValue.TabStop = canTabStop;
 
-            if (m_ViewObject.ViewState == RemoveFromSingleStockItemViewState.CreateNew)
+            if (m_ViewObject.ViewState == RemoveFromSingleStockItemViewState.Editable)
             {
                 dtbTitle.Description = "Create new Customs Warehouse Removal";
                 dtbTitle.Title = "New Removal";

@@ -8,7 +8,6 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
     using System.Linq;
     using System.Windows.Forms;
 
-    using CYRETIX.Sequoia.Client.CustomsWarehousing.ImportDuty.StockCacheObjects;
     using CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor.ViewObjects;
     using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
     using CYRETIX.Sequoia.Composite.WinForms.Events;

@@ -696,7 +696,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRemovalByProductCode
                                                                              stockItemRemovalQuantityExceededFaultException.Reason,
                                                                              stockItemRemovalQuantityExceededFaultException
                                                                                          .Detail.StockLotNumber),
-                                                ErrorType = FailedValidationType.CustomsWarehousing
+                                                ErrorType = FailedValidationType.Error
                                             }
                                     }
                             );
@@ -707,7 +707,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRemovalByProductCode
                     validationError => new FailedValidationResult
                                            {
                                                ErrorMessage = validationError,
-                                               ErrorType = FailedValidationType.CustomsWarehousing
+                                               ErrorType = FailedValidationType.Error
                                            });
                 m_ValidationDialogService.CheckAndNotify(failedValidationResults.Cast<IFailedValidationResult>().ToList());
             }

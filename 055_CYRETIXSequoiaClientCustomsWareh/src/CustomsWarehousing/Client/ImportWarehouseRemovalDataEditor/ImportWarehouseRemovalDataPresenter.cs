@@ -126,7 +126,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ImportWarehouseRemovalDataEd
                 if (m_MessageBoxService.PromptQuestion("Import Removal Data",
                                                        "Import from potential duplicate file?",
                                                        string.Format("A file with this name has already been imported on [{0}]. Do you wish to continue?", existingFileCreationDate.Value.ToShortDateString()))
-                                                       == DialogResult.No)
+                                                       == PromptQuestionResult.No)
                 {
                     return;
                 }

@@ -5,6 +5,7 @@ using System.Linq;
 using CYRETIX.Common;
 using CYRETIX.Common.Winforms;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.UnboundLookup;
+using CYRETIX.Sequoia.Common.AopPatterns.Aspects;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;

@@ -5,13 +5,11 @@ using System.Linq.Expressions;
 using System.Reflection;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Winforms.Services;
 using CYRETIX.Sequoia.Client.CustomsWarehousing.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookup;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Client.Interface.Validation;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CustomsWarehousing;
@@ -459,7 +457,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRemoval
 
         private bool ValidateInput()
         {
-            var validationResults = m_ViewObject.Validate(new ValidationContext() { ValidationLevel = ValidationLevel.Client, ValidationMode = ValidationMode.OnDemand, ValidationType = ValidationType.Modification }, m_View);
+            var validationResults = m_ViewObject.Validate(new ValidationContext() { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit }, m_View);
             var convertedResults = validationResults.Select(validationError => new FailedValidationResult { ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.Error }).Cast<IFailedValidationResult>().ToList();
             CustomUiValidation(convertedResults);
             return m_ValidationDialogService.CheckAndNotify(convertedResults);

@@ -110,8 +110,8 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockAdjustmentEditor
 
          IValidationError[] errors =
             m_StockEvent.Validate(
-               new ValidationContext {ValidationLevel = ValidationLevel.FullErrors,
-                                      ValidationType = ValidationType.Save }).ToArray();
+               new ValidationContext {ValidationLevel = ValidationLevel.Error,
+                                      ValidationType = ValidationType.Commit }).ToArray();
          if (errors.Any())
          {
             List<FailedValidationResult> results =
@@ -120,7 +120,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockAdjustmentEditor
                           {
                              ErrorMessage = x.ErrorMessage,
                              RuleName = x.RuleName,
-                             ErrorType = FailedValidationType.ErrorSave
+                             ErrorType = FailedValidationType.Error
                           }).
                   ToList();
 
@@ -211,7 +211,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockAdjustmentEditor
             case PromptSaveResult.Save:
                cancel = !DoSave();
                break;
-            case PromptSaveResult.SaveAndReplicate:
+            case PromptSaveResult.DontSave:
                cancel = false;
                break;
          }

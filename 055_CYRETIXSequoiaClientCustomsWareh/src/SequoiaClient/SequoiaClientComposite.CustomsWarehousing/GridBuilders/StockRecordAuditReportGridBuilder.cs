@@ -9,7 +9,6 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.GridBuilders
     using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
     using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 
-    using FensaFen.EntityModel;
 
     using DevExpress.Utils;
 

@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.LookupBehaviours
 
 		private void LookupCommandHandler(string filter)
 		{
-			m_LookupHandler.HandleLookup<IUnLocationLookup>(filter, m_ViewObject, "DeliveryTermsLocode", "Code", headerText: "Delivery Terms");
+			m_LookupHandler.HandleLookup<IUnLocationLookup>(filter, m_ViewObject, "DeliveryTermsLocode", "Code");
 		}
 
 		public void SetViewObject(StockDeclarationCombinedDeclarationTypeViewObject viewObject)

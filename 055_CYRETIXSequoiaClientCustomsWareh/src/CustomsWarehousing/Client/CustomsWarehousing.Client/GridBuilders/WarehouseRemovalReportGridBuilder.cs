@@ -2,9 +2,7 @@ using System;
 using CYRETIX.Sequoia.Client.CustomsWarehousing.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
-using CYRETIX.Sequoia.Client.Infrastructure.SequoiaQueryGridBuilder;
 using CYRETIX.Common;
-using CYRETIX.Sequoia.Client.Interface.Service;
 using CYRETIX.Sequoia.Common.Domain;
 
 namespace CYRETIX.Sequoia.Client.CustomsWarehousing.GridBuilders

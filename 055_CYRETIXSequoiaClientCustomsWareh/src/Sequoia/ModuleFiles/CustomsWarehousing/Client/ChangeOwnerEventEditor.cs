@@ -3,17 +3,14 @@ using System.Linq;
 using System.Reflection;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Winforms.DataBinding;
 using CYRETIX.Sequoia.Client.CustomsWarehousing.Properties;
 using CYRETIX.Sequoia.Client.CustomsWarehousing.StockEventCreation.Creators;
-using CYRETIX.Sequoia.Client.Infrastructure.Extensions;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookup;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Entities.Account;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Events;
@@ -136,7 +133,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ChangeOwnerEventEditor
                 case PromptSaveResult.Save:
                     cancel = !DoSave();
                     break;
-                case PromptSaveResult.Continue:
+                case PromptSaveResult.DontSave:
                     cancel = false;
                     break;
             }
@@ -169,10 +166,10 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ChangeOwnerEventEditor
         {
             if (!m_View.Validate()) return false;
 
-            var validationErrors = m_StockRecordEvent.Validate(new ValidationContext() { ValidationLevel = ValidationLevel.Async, ValidationType = ValidationType.OnDemand }).ToArray();
+            var validationErrors = m_StockRecordEvent.Validate(new ValidationContext() { ValidationLevel = ValidationLevel.Error, ValidationType = ValidationType.Commit }).ToArray();
             if (validationErrors.Any())
             {
-                var failed = (validationErrors.Select(x => new FailedValidationResult { ErrorMessage = x.ErrorMessage, RuleName = x.RuleName, ErrorType = FailedValidationType.Dialog | FailedValidationType.Warning })).ToList();
+                var failed = (validationErrors.Select(x => new FailedValidationResult { ErrorMessage = x.ErrorMessage, RuleName = x.RuleName, ErrorType = FailedValidationType.Alert })).ToList();
                 m_ValidationDialogService.CheckAndNotify(failed);
                 return false;
             }

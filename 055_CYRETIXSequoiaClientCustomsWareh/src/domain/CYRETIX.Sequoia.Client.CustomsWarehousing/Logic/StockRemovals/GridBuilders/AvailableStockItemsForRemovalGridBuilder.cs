@@ -8,7 +8,6 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.GridBuilders
 
     using CYRETIX.Sequoia.Client.CustomsWarehousing.Events;
     using CYRETIX.Sequoia.Client.CustomsWarehousing.GridBuilders.Repository;
-    using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.Exceptions;
     using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.Repository;
 
     using Microsoft.Practices.Composite.Events;
