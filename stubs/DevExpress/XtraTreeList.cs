@@ -101,9 +101,15 @@ namespace DevExpress.XtraTreeList {
 
     /// <summary>The first node (depth first) whose value in the column of <paramref name="fieldName"/> equals <paramref name="value"/>, or null.</summary>
     public TreeListNode FindNodeByFieldValue(string fieldName, object value) {
+      int index = IndexOfField(fieldName);
+      return index < 0 ? null : FindNode(Nodes, index, value);
+    }
+
+    /// <summary>The index of the (last) column of <paramref name="fieldName"/>, or -1.</summary>
+    internal int IndexOfField(string fieldName) {
       int index = -1;
       for (int i = 0; i < Columns.Count; i++) if (Columns[i].FieldName == fieldName) index = i;
-      return index < 0 ? null : FindNode(Nodes, index, value);
+      return index;
     }
 
     static TreeListNode FindNode(TreeListNodes nodes, int columnIndex, object value) {
@@ -199,8 +205,7 @@ namespace DevExpress.XtraTreeList.Nodes {
 
     /// <summary>Sets the node's value in the column of <paramref name="columnFieldName"/> (the first column's is the node's text).</summary>
     public void SetValue(string columnFieldName, object value) {
-      int index = -1;
-      for (int i = 0; i < TreeList.Columns.Count; i++) if (TreeList.Columns[i].FieldName == columnFieldName) index = i;
+      int index = TreeList.IndexOfField(columnFieldName);
       if (index < 0) return;
       if (index >= Data.Length) { var data = Data; Array.Resize(ref data, index + 1); Data = data; }
       Data[index] = value;

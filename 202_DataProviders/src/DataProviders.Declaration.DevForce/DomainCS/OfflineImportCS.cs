@@ -6,6 +6,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
     using FensaFen.Persistence;
     using FensaFen.Persistence.Rdb;
     using FensaFen.Util;
+    using CYRETIX.Common;
     using CYRETIX.Sequoia.Common;
 
     [Serializable]

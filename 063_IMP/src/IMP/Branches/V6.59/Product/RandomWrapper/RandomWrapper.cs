@@ -1,9 +1,10 @@
-// Written for 202: the random source OfflineImport.Delete uses to overwrite the references of a deleted offline import.
-namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
+// Written for the build: the random source that 202's OfflineImport.Delete and 142's delete activities (DeleteAgentInventoryActivity,
+// DeleteDeclarationActivity) use to overwrite the references of a deleted record; one Random shared by the process, under a lock.
+namespace CYRETIX.Common
 {
     using System;
 
-    internal class RandomWrapper
+    public class RandomWrapper
     {
         private static readonly Random s_Random = new Random();
 
