@@ -96,7 +96,9 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
     public enum LockDeclarationEnum
     {
         Lock,
-        Unlock
+        Unlock,
+        // The name 199's SendDeclaration sets; written for the build.
+        Locked = Lock,
     }
 }
 

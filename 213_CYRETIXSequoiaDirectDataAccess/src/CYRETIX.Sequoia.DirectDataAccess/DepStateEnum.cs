@@ -20,6 +20,8 @@ namespace CYRETIX.Sequoia.DirectDataAccess
 		[PrimaryKey("fcdf9eb5-f1f9-48b1-af45-9e8400ea4d39")]ConsolidationOpen = 15,
 		[PrimaryKey("3dc95af2-c3e8-4dd8-b9b7-9ee500defd56")]ConsolidationStatusUnknown = 16,
 		[PrimaryKey("563e89f0-498f-4cac-afee-9f120097954a")]AwaitingWithdrawal = 17,
-		[PrimaryKey("c9bba0ba-c420-4cb4-a854-a15800a46e0f")]Created = 18
+		[PrimaryKey("c9bba0ba-c420-4cb4-a854-a15800a46e0f")]Created = 18,
+		// Names that the orchestration engine's workflows of other versions (199) set; written for the build, each the same row as the member it names.
+		Submitted = AwaitingCustomsStatus,
 	}
 }

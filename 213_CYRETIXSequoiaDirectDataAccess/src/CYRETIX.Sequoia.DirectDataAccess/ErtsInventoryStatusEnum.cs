@@ -31,6 +31,9 @@ namespace CYRETIX.Sequoia.DirectDataAccess
 		[PrimaryKey("b50bd23f-a48d-40de-bda5-9d3e00e448d2")]PreArrivalCreated = 26,
 		[PrimaryKey("4fb53eda-b189-43c3-935c-9d4000a4f428")]UnidentifiedFreight = 27,
 		[PrimaryKey("2e341656-17eb-458d-91f4-9d4100b1ac93")]UnidentifiedFreightAwaitingCreation = 28,
-		[PrimaryKey("e83d004c-9a54-4db4-8d80-9e150090fbfa")]InterShedTransferBi = 29
+		[PrimaryKey("e83d004c-9a54-4db4-8d80-9e150090fbfa")]InterShedTransferBi = 29,
+		// Names that the orchestration engine's workflows of other versions (199) set; written for the build, each the same row as the member it names.
+		AwaitingRemovalRequest = ConsignmentAwaitingRemovalRequest,
+		AwaitingConfirmation = AwaitingRenomination,
 	}
 }

@@ -24,7 +24,6 @@ using CYRETIX.Sequoia.EdiMessages;
 using CYRETIX.Sequoia.OrchestrationEngine.Common;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Edi;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Job;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory00A.Ukcinv;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory04A.Cusres;

@@ -1,7 +1,7 @@
 using System;
 using System.Workflow.Activities;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.EdiMessages;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows

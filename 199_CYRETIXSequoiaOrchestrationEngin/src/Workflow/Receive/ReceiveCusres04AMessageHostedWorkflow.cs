@@ -1,7 +1,6 @@
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Common.Resources;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.EdiMessages;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UtilityActivities;
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Receive
 {

@@ -7,9 +7,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Receive
     using System.Workflow.ComponentModel.Compiler;
     using System.Workflow.ComponentModel.Serialization;
     using System.Workflow.Runtime;
-    using CYRETIX.Common.Base;
     using CYRETIX.Common.Extensions;
-    using CYRETIX.Common.Logging.Enumerations;
     using CYRETIX.Sequoia.DirectDataAccess;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages;

@@ -9,10 +9,8 @@ using System.Workflow.ComponentModel.Design;
 using System.Workflow.Runtime;
 using System.Workflow.Activities.Rules;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Registry;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.ServiceModel;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Send
 {

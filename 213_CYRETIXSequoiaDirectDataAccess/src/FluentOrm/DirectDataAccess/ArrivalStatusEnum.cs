@@ -14,6 +14,11 @@ namespace CYRETIX.Sequoia.DirectDataAccess
 		[PrimaryKey("f58f7dab-0e66-4d64-a4ff-9f8e00aa1d0e")] UnloadingRemarksTransmitted = 9,
 		[PrimaryKey("cc3b50bc-3a7f-4800-ab76-9f8e00aa2c6a")] UnloadingRemarksTransmissionFailed = 10,
 		[PrimaryKey("52f816c9-93a9-47e0-b628-9f8e00aa3940")] UnloadingInformationRejected = 11,
-		[PrimaryKey("69920105-f5da-47df-a434-9f8e00aa448d")] GoodsReleasedFromTransit = 12
+		[PrimaryKey("69920105-f5da-47df-a434-9f8e00aa448d")] GoodsReleasedFromTransit = 12,
+		// Names that the orchestration engine's workflows of other versions (199) set; written for the build, each the same row as the member it names.
+		AwaitingTransmission = ArrivalAwaitingTransmission,
+		TransmissionFailed = ArrivalTransmissionFailed,
+		Transmitted = ArrivalTransmitted,
+		NctsArrivalGoodsReleasedFromTransit = GoodsReleasedFromTransit,
 	}
 }

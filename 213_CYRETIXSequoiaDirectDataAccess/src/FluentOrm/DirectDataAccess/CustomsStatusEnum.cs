@@ -22,6 +22,9 @@ namespace CYRETIX.Sequoia.DirectDataAccess
 		[PrimaryKey("9d262129-d851-424b-9348-9d2800c39f07")] Xo = 17,
 		[PrimaryKey("bfd66bdc-d58d-4a3a-a4c8-9d2800c3ceab")] Xp = 18,
 		[PrimaryKey("76ec32fd-fb4b-4932-a928-9d2800c3849d")] Xs = 19,
-		[PrimaryKey("cb8c801a-1ca8-487d-adbe-9d2800c3b46a")] Xx = 20
+		[PrimaryKey("cb8c801a-1ca8-487d-adbe-9d2800c3b46a")] Xx = 20,
+		// Names that the orchestration engine's workflows of other versions (199) set; written for the build, each the same row as the member it names.
+		// (Xn: cancelled or no declaration made)
+		NoDeclarationMade = Xn,
 	}
 }

@@ -32,6 +32,9 @@ namespace CYRETIX.Sequoia.DirectDataAccess
 		[PrimaryKey("23b29eed-a9ca-4d3c-b850-9ca9008c7944")] AcceptedAndQueried = 27,
 		[PrimaryKey("80a486b0-3bd0-4b23-927a-9d6600955c6c")] InventoryFailure = 28,
 		[PrimaryKey("c63ab3c5-3fb9-4e7c-8c9e-9ee200d148f1")] MucrClosed = 29,
-		[PrimaryKey("d32f71ea-bfff-404d-a07f-9ee200d15434")] MucrOpen = 30
+		[PrimaryKey("d32f71ea-bfff-404d-a07f-9ee200d15434")] MucrOpen = 30,
+		// Names that the orchestration engine's workflows of other versions (199) set; written for the build, each the same row as the member it names.
+		DeclarationSubmitted = Submitted,
+		DutyErrorsReported = ErrorsReported,
 	}
 }

@@ -88,6 +88,11 @@ namespace CYRETIX.Sequoia.EdiMessages.CodeLookup
         // PIMA, port, SITA and FHL codes from; written for the build.
         Badge, Chief, Egateway, FcsCcsuk, FcsGovUk, FullSaticaCode, Gateway, IataSsr, Id, InformationClearingHouse,
         MessageToAcc1Code, NotSet, OracleOfficeIdentifier, Pima, PortCode, ReceiverSenderCode, RegisteredQualifier, Sita,
-        TncCode, TpsCode, TypeDtmMessageQualifier, UKCC, Unknown, Vpn, XmlFunction
+        TncCode, TpsCode, TypeDtmMessageQualifier, UKCC, Unknown, Vpn, XmlFunction,
+        // Code tables (looked up by name) that the orchestration engine's workflows (199) address their messages and read badges,
+        // offices and ports with; written for the build.
+        AEA, AdPimsName, Agent, AuthorisedPersonBadge, Bar, CargoImp, Ccgw, CcsukGateway, ChiefExport, CustomsOfficeCode, CustomsProcedurePermissionManagement,
+        DepCustomsOffice, DepartureDestination, EPSCarrier, EdiCodeForCimfOnly, EdiRecipient, EdiSender, Empty, ExportationOffice, LocationCode, Mailbox, Ncts5,
+        NctsRecipient, NctsSender, NetworkExporterServicesCode, Office, OutputIlve, OutputStreet, Paragon_Code, PimaCode, PimaId, Port, Post, Recipient, Role, Sender, VehicleMovementSender,
     }
 }

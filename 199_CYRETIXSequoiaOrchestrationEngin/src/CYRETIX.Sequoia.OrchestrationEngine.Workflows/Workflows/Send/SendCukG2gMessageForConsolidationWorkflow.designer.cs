@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Workflows;
 using System.Workflow.Activities;
 using System.Workflow.ComponentModel;
 using CYRETIX.Sequoia.Common;

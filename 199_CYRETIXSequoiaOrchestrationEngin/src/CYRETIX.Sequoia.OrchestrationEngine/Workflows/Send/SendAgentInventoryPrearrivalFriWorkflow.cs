@@ -11,7 +11,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Send
     using FensaFen.Persistence;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.Factory;
-    using CYRETIX.Sequoia.BusinessObjectModel.Log;
     using CYRETIX.Sequoia.Common;
     using CYRETIX.Sequoia.DirectDataAccess;
     using CYRETIX.Sequoia.EdiMessages;
@@ -19,7 +18,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Send
     using CYRETIX.Sequoia.OrchestrationEngine.Common;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities;
-    using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DataIterators;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UtilityActivities;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Agent;

@@ -18,8 +18,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Receive
     using Activities.Messages.Directory96B;
     using Activities.Ncts;
     using CYRETIX.Sequoia.DirectDataAccess;
-    using CYRETIX.Sequoia.OrchestrationEngine.Common.Constants;
-    using NctsMessages.CommonObjects;
 
     /// <summary>
     /// Represents the receive NCTS CUSRES message workflow.

@@ -18,9 +18,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Receive
     using Activities.Ncts;
 
     using CYRETIX.Sequoia.DirectDataAccess;
-    using CYRETIX.Sequoia.OrchestrationEngine.Common.Constants;
 
-    using NctsMessages.CommonObjects;
 
     /// <summary>
     ///     Receive NCTS CUSRES 058 message workflow.

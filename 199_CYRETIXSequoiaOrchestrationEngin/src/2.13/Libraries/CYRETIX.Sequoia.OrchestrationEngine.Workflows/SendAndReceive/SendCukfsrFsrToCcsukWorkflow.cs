@@ -17,7 +17,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.SendAndReceive
     using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Agent;
-    using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.CommonActivities;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory912.Cukfsa;
     using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory912.Cukfsr;

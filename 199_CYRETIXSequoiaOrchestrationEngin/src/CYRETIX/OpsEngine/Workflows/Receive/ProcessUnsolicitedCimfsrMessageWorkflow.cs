@@ -13,7 +13,6 @@ using CYRETIX.Sequoia.EdiMessages.CargoImp.Fsa;
 using CYRETIX.Sequoia.EdiMessages.CargoImp.Fsr;
 using CYRETIX.Sequoia.EdiMessages.CodeLookup;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities;
-using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.CargoImp.Fsa;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.CargoImp.Fsa;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UtilityActivities;

@@ -12,7 +12,6 @@ using CYRETIX.Sequoia.Common.EnterpriseLibrary;
 using CYRETIX.Sequoia.Common.Resources;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.DirectDataAccess;
-using CYRETIX.Sequoia.EdiMessages.Directory96B;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Ncts;

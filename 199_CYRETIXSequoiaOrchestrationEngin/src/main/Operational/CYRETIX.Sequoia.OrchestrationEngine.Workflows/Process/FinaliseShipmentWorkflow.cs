@@ -5,7 +5,6 @@ using System.Workflow.ComponentModel;
 
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.EdiMessages.CodeLookup;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Authorisation;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Shipments;

@@ -1,6 +1,5 @@
 using System.Workflow.ComponentModel;
 
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Authorisation;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Process

@@ -79,6 +79,16 @@ namespace CYRETIX.Sequoia.DirectDataAccess
         PreArrivalCreated,
         /// <summary> Consignment Awaiting Removal Request. </summary>
         [PrimaryKey("37490416-849a-4359-999a-9d520099bc0a")]
-        ConsignmentAwaitingRemovalRequest
+        ConsignmentAwaitingRemovalRequest,
+        // Names that the orchestration engine's workflows of other versions (199) set; written for the build, each the same row as the member it names.
+        // (a CCS-UK error or CONTRL on the consignment is an inventory failure; a processed or answered consignment stands as sent or created)
+        PrearrivalCreated = PreArrivalCreated,
+        Error = InventoryFailure,
+        InventoryError = InventoryFailure,
+        UkctrlError = InventoryFailure,
+        ContrlReceived = InventoryFailure,
+        Processed = DeclarationSent,
+        RemovalRequestSent = InterAirportRemovalRequestSent,
+        MessageReceived = ConsignmentCreated,
     }
 }

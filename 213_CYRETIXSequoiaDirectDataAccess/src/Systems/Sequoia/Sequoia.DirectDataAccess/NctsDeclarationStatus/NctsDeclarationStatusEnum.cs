@@ -59,6 +59,19 @@ namespace CYRETIX.Sequoia.DirectDataAccess
         DeclarationReleasedForTransit,
         /// <summary> Goods released from transit. </summary>
         [PrimaryKey("06ea4ef2-65ea-4162-ae4f-9f8e00a93074")]
-        GoodsReleasedFromTransit
+        GoodsReleasedFromTransit,
+        // Names that the orchestration engine's workflows of other versions (199) set; written for the build, each the same row as the member it names.
+        AwaitingTransmission = DeclarationAwaitingTransmission,
+        Transmitted = DeclarationTransmitted,
+        TransmissionFailed = DeclarationTransmissionFailed,
+        Failed = DeclarationTransmissionFailed,
+        Cancelled = DeclarationCancelled,
+        CancellationRequested = DeclarationCancellationRequested,
+        CancellationRequested_Success = DeclarationCancellationRequestTransmitted,
+        CancellationRequested_Failed = DeclarationCancellationRequestTransmissionFailed,
+        MrnAllocated = DeclarationMrnAllocated,
+        Releasedforsurveillance = DeclarationUnderControl,
+        DeclarationNoReleaseForTransit = DeclarationNotReleasedForTransit,
+        DeclarationGoodsReleasedFromTransit = GoodsReleasedFromTransit,
     }
 }

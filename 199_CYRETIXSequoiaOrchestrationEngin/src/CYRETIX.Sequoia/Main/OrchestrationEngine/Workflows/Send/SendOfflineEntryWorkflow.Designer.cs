@@ -11,7 +11,6 @@ using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Directory04A.Cusres;
 using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.UtilityActivities;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.Communications;
 using CYRETIX.Sequoia.DirectDataAccess;
 using CYRETIX.Sequoia.EdiMessages.CodeLookup;
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Send {

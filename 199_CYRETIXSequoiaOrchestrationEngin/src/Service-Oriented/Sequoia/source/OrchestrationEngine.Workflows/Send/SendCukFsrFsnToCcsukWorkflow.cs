@@ -16,7 +16,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Send
 
   using CYRETIX.Sequoia.BusinessObjectModel;
   using CYRETIX.Sequoia.EdiMessages;
-  using CYRETIX.Common.LoggingSupport;
+  using CodeLookup = CYRETIX.Sequoia.EdiMessages.CodeLookup;
   using CYRETIX.Sequoia.Common.EnterpriseLibrary;
 
   [System.CLSCompliant(false)]

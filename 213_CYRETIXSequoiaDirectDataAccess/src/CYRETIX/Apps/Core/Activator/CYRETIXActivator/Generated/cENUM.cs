@@ -132,6 +132,13 @@ namespace CYRETIX.Sequoia.DirectDataAccess {
     DeclarationTransmitted = 27, 
 		[PrimaryKey("db9bb784-9ff2-4ba5-a6af-a06100dca5c5")]
     ArrivalTransmitted = 28, 
+    // Names that the orchestration engine's workflows of other versions (199) set; written for the build, each the same row as the member it names.
+    CancellationRequested = DeclarationCancellationRequested,
+    DeclarationNotReturnedForTransit = DeclarationNotReleasedForTransit,
+    GuaranteeNotValid = DeclarationGuaranteeNotValid,
+    MovementGoodsReleasedFromTransit = GoodsReleasedFromTransit,
+    MovementUnloadingRemarksRejected = UnloadingInformationRejected,
+    MrnAllocated = DeclarationMrnAllocated,
 	} // end of NctsStatusEnum
 	#endregion 
 
@@ -264,6 +271,8 @@ namespace CYRETIX.Sequoia.DirectDataAccess {
     ShipmentComplete = 5, 
 		[PrimaryKey("5c2d379a-696a-4c35-90d1-9f4900711996")]
     ErrorInFinalisation = 6,
+    // Names that the orchestration engine's workflows of other versions (199) set; written for the build, each the same row as the member it names.
+    Finalised = ShipmentFinalised,
   } // end of ShipmentStateEnum
 	#endregion 
 

@@ -17,7 +17,6 @@ using CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages;
 using CYRETIX.Sequoia.EdiMessages.CodeLookup;
 using CYRETIX.Sequoia.BusinessObjectModel.Factory;
 using FensaFen.Persistence;
-using CYRETIX.Sequoia.OrchestrationEngine.Common.Items.State;
 
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Send
 {
