@@ -11,8 +11,6 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.Events
 
     public class DutyVatLiabilityReportEvent : CompositeEvent<IList<Guid>> { }
 
-    public class GetListOfRemovalsForCdsDeclarationEvent : CompositeEvent<IEntityIdentifier> { }
-
     public class ImportRemovalDataFromFileEvent : CompositeEvent<object> { }
 
     public class OpenExternalRemovalHeaderEvent : CompositeEvent<IEntityIdentifier> { }

@@ -18,6 +18,9 @@ namespace DevExpress.XtraEditors {
 
   public class XtraScrollableControl : ScrollableControl {
     public XtraScrollableControl() { AutoScroll = true; }
+    public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    /// <summary>Whether turning the mouse wheel raises Scroll (WinForms raises it on every scroll already).</summary>
+    public bool FireScrollEventOnMouseWheel { get; set; }
   }
 
   /// <summary>The inner text box of a text editor.</summary>

@@ -62,6 +62,8 @@ namespace DevExpress.Utils {
     public Font Font { get; set; }
     /// <summary>The end colour of a gradient foreground (a progress bar's).</summary>
     public Color ForeColor2 { get; set; }
+    /// <summary>Where the image stands against the text.</summary>
+    public System.Drawing.ContentAlignment ImageAlign { get; set; } = System.Drawing.ContentAlignment.MiddleLeft;
   }
 
   public class ToolTipItem { public string Text { get; set; } public int LeftIndent { get; set; } public Image Image { get; set; } }

@@ -145,10 +145,34 @@ namespace DevExpress.XtraBars {
     }
   }
 
+  /// <summary>A tick item of a bar (010's air waybill "send FWB"); a click toggles Checked and raises CheckedChanged.</summary>
+  public class BarCheckItem : BarItem {
+    bool isChecked;
+    public bool Checked {
+      get { return isChecked; }
+      set { if (isChecked == value) return; isChecked = value; Update(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); }
+    }
+    public event ItemClickEventHandler CheckedChanged;
+    protected override ToolStripItem CreateToolStripItem() {
+      var button = new ToolStripButton();
+      button.Click += delegate { Checked = !Checked; PerformClick(); };
+      return button;
+    }
+    protected override void Update() {
+      base.Update();
+      var button = ToolStripItemOrNull as ToolStripButton;
+      if (button != null) button.Checked = isChecked;
+    }
+  }
+
   public class BarStaticItem : BarItem {
     public int Width { get; set; }
     public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
     protected override ToolStripItem CreateToolStripItem() { return new ToolStripLabel(); }
+  }
+
+  /// <summary>The list of a bar manager's toolbars (shown as a menu entry here).</summary>
+  public class BarToolbarsListItem : BarItem {
   }
 
   /// <summary>An editor on a bar: a text box showing EditValue through its repository item.</summary>
@@ -289,6 +313,10 @@ namespace DevExpress.XtraBars {
     public bool BeginGroup { get; set; }
     public bool Enabled { get { return Item.Enabled; } }
     public int Width { get; set; }
+    /// <summary>The caption of the linked item (for 129).</summary>
+    public string Caption { get { return Item.Caption; } }
+    /// <summary>Whether this link is shown (for 129, which hides some links of a shared menu).</summary>
+    public bool Visible { get; set; } = true;
   }
 
   public class BarButtonItemLink : BarItemLink {
@@ -364,8 +392,12 @@ namespace DevExpress.XtraBars {
   public class BarManager : Component, ISupportInitialize {
     /// <summary>Raised before a popup menu set by SetPopupContextMenu is shown.</summary>
     public event QueryShowPopupMenuEventHandler QueryShowPopupMenu;
+    /// <summary>Raised when a key is pressed in an editor on the bars (for 129's key combinations); the bars here hold no editors.</summary>
+    public event System.Windows.Forms.KeyEventHandler EditorKeyDown;
     public BarManager() { }
     public BarManager(IContainer container) { container.Add(this); }
+    /// <summary>Creates the bars' controls at once (they are made as they are added here).</summary>
+    public void ForceInitialize() { }
 
     public bool AllowCustomization { get; set; }
     public bool AllowQuickCustomization { get; set; }
@@ -442,8 +474,11 @@ namespace DevExpress.XtraBars {
   }
 
   /// <summary>A context menu of bar items (005's shell and toolbar service name it; no member is called yet).</summary>
-  public class PopupMenu : Component, BarLinksHolder {
+  public class PopupMenu : Component, BarLinksHolder, ISupportInitialize {
     public PopupMenu() { }
+    /// <summary>The designer's initialisation calls (221's tasks control; nothing is deferred).</summary>
+    void ISupportInitialize.BeginInit() { }
+    void ISupportInitialize.EndInit() { }
     public PopupMenu(IContainer container) { container?.Add(this); }
     public string Name { get; set; }
     public BarManager Manager { get; set; }

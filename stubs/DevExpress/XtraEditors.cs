@@ -58,6 +58,7 @@ namespace DevExpress.XtraEditors {
     protected virtual void OnEditValueChanged(EventArgs e) {
       RefreshDisplay();
       EditValueChanged?.Invoke(this, e);
+      Properties.RaiseEditValueChanged(this);
       OnTextChanged(EventArgs.Empty);
     }
 
@@ -116,6 +117,7 @@ namespace DevExpress.XtraEditors {
 
     public int SelectionLength { get { return box.SelectionLength; } set { box.SelectionLength = value; } }
     public int SelectionStart { get { return box.SelectionStart; } set { box.SelectionStart = value; } }
+    public string SelectedText { get { return box.SelectedText; } set { box.SelectedText = value; } }
     /// <summary>The inner text box.</summary>
     public TextBoxMaskBox MaskBox { get { return box; } }
     /// <summary>Selects the whole text of the editor.</summary>
@@ -251,11 +253,30 @@ namespace DevExpress.XtraEditors {
     /// <summary>Opens the list of Properties.Items below the editor; choosing one closes it with that item.</summary>
     public override void ShowPopup() {
       var strip = new ContextMenuStrip();
-      foreach (var item in Properties.Items) { var chosen = item; strip.Items.Add(Convert.ToString(item), null, delegate { ClosePopup(chosen); }); }
+      int index = 0;
+      foreach (var item in Properties.Items) { var chosen = item; var menuItem = strip.Items.Add(Convert.ToString(item), null, delegate { ClosePopup(chosen); }); RaiseDrawItem(menuItem, item, index++); }
       strip.Show(this, new System.Drawing.Point(0, Height));
       RaisePopup();
     }
     public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
+    /// <summary>Raised for each item of the popup list as it is made (for 129): a handler may set the font of the item's PaintAppearance.</summary>
+    public event ListBoxDrawItemEventHandler DrawItem;
+    void RaiseDrawItem(ToolStripItem menuItem, object item, int index) {
+      if (DrawItem == null) return;
+      var e = new ListBoxDrawItemEventArgs(item, index, menuItem.Font);
+      DrawItem(this, e);
+      if (e.ItemInfo.PaintAppearance.Font != null) menuItem.Font = e.ItemInfo.PaintAppearance.Font;
+    }
+    /// <summary>Raised before the edit value changes (for 172's CPC boxes); a handler may cancel the change or replace the new value.</summary>
+    public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+    public override object EditValue {
+      get { return base.EditValue; }
+      set {
+        var e = new DevExpress.XtraEditors.Controls.ChangingEventArgs(base.EditValue, value);
+        EditValueChanging?.Invoke(this, e);
+        if (!e.Cancel) base.EditValue = e.NewValue;
+      }
+    }
     /// <summary>The item of Properties.Items that is the edit value (null when the value is none of them); setting one makes it the edit value.</summary>
     public object SelectedItem {
       get { return Properties.Items.Contains(EditValue) ? EditValue : null; }
@@ -272,6 +293,17 @@ namespace DevExpress.XtraEditors {
     public event EventHandler SelectedValueChanged;
     protected override void OnEditValueChanged(EventArgs e) { base.OnEditValueChanged(e); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); SelectedValueChanged?.Invoke(this, EventArgs.Empty); }
   }
+  /// <summary>An item of a list being drawn (for 129): the item, its index and how it is painted.</summary>
+  public class ListBoxDrawItemEventArgs : EventArgs {
+    public ListBoxDrawItemEventArgs(object item, int index, System.Drawing.Font font) { Item = item; Index = index; ItemInfo = new ViewInfo.BaseListBoxViewInfo.ItemInfo(); ItemInfo.PaintAppearance.Font = font; }
+    public object Item { get; private set; }
+    public int Index { get; private set; }
+    public bool Handled { get; set; }
+    internal ViewInfo.BaseListBoxViewInfo.ItemInfo ItemInfo { get; private set; }
+    public object GetItemInfo() { return ItemInfo; }
+  }
+  public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
+
   public class ImageComboBoxEdit : ComboBoxEdit {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
     public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
@@ -282,6 +314,8 @@ namespace DevExpress.XtraEditors {
   public class LookUpEdit : LookUpEditBase {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(); }
     public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
+    /// <summary>The index of the edited item in the list (-1: none); setting it edits that item's value.</summary>
+    public int ItemIndex { get { return Properties.IndexOf(EditValue); } set { EditValue = Properties.ValueAt(value); } }
   }
   public class GridLookUpEdit : LookUpEditBase {
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemGridLookUpEdit(); }

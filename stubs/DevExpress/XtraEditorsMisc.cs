@@ -10,6 +10,9 @@ namespace DevExpress.XtraEditors {
     string toolTipText;
     /// <summary>The text shown when the pointer rests on the button.</summary>
     public string ToolTip { get { return toolTipText; } set { toolTipText = value; toolTip.SetToolTip(this, value); } }
+    DevExpress.Utils.SuperToolTip superTip;
+    /// <summary>The rich tool tip (for 129): shown as the button's plain tool tip text.</summary>
+    public DevExpress.Utils.SuperToolTip SuperTip { get { return superTip; } set { superTip = value; ToolTip = value == null ? null : value.ToString(); } }
     /// <summary>The controller that shows the button's tool tip (the button's own tip is shown either way here).</summary>
     public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
     public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
@@ -28,7 +31,10 @@ namespace DevExpress.XtraEditors {
 
   /// <summary>One of the two panels of a SplitContainerControl.</summary>
   public class SplitGroupPanel : Panel {
+    public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
   }
+
+  public enum SplitFixedPanel { None, Panel1, Panel2 }
 
   /// <summary>Two panels side by side (or one above the other when not Horizontal), the first SplitterPosition wide.</summary>
   public class SplitContainerControl : Control, System.ComponentModel.ISupportInitialize {
@@ -42,6 +48,8 @@ namespace DevExpress.XtraEditors {
     public SplitGroupPanel Panel1 { get; } = new SplitGroupPanel();
     public SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
     public bool Horizontal { get; set; } = true;
+    /// <summary>The panel that keeps its size when the control is resized (held only, for 172).</summary>
+    public SplitFixedPanel FixedPanel { get; set; } = SplitFixedPanel.Panel1;
     /// <summary>Raised when SplitterPosition changes.</summary>
     public event System.EventHandler SplitterMoved;
     public int SplitterPosition {

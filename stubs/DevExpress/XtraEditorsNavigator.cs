@@ -39,6 +39,7 @@ namespace DevExpress.XtraEditors {
     object dataSource;
     public DataNavigator() : base(true) { Buttons = new NavigatorButtons(this); }
     public NavigatorButtons Buttons { get; }
+    public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     /// <summary>The list navigated: a BindingSource is used as it is, any other list through a new BindingSource.</summary>
     public object DataSource {
       get { return dataSource; }

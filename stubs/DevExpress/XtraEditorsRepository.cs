@@ -23,6 +23,9 @@ namespace DevExpress.XtraEditors.Repository {
     internal void RaiseKeyDown(object sender, KeyEventArgs e) { KeyDown?.Invoke(sender, e); }
     public event KeyPressEventHandler KeyPress;
     internal void RaiseKeyPress(object sender, KeyPressEventArgs e) { KeyPress?.Invoke(sender, e); }
+    /// <summary>Raised by the editor using these settings when its edit value changes (172's commodity code columns).</summary>
+    public event EventHandler EditValueChanged;
+    internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
     /// <summary>The name of the editor kind (EditorRegistrationInfo) these settings are for.</summary>
     public virtual string EditorTypeName { get { return GetType().Name.Replace("RepositoryItem", string.Empty); } }
     /// <summary>Values kept by derived settings under their own keys.</summary>
@@ -164,6 +167,7 @@ namespace DevExpress.XtraEditors.Repository {
   }
 
   public class RepositoryItemComboBox : RepositoryItemPopupBase {
+    public bool NullValuePromptShowForEmptyValue { get; set; }
     public bool CycleOnDblClick { get; set; } = true;
     public bool HotTrackItems { get; set; } = true;
     public bool AutoComplete { get; set; } = true;
@@ -228,6 +232,18 @@ namespace DevExpress.XtraEditors.Repository {
       if (row == null) return base.GetDisplayText(editValue);
       var text = Member(row, DisplayMember);
       return text == null ? string.Empty : DisplayFormat.GetDisplayText(text);
+    }
+
+    /// <summary>The value (ValueMember) of the list's item at the index, and the index of an item by its value (-1: none).</summary>
+    internal object ValueAt(int index) {
+      int i = 0;
+      foreach (var row in Rows()) { if (i++ == index) return Member(row, ValueMember); }
+      return null;
+    }
+    internal int IndexOf(object value) {
+      int i = 0;
+      foreach (var row in Rows()) { if (Equals(Member(row, ValueMember), value)) return i; i++; }
+      return -1;
     }
 
     protected IEnumerable Rows() {
@@ -300,6 +316,8 @@ namespace DevExpress.XtraEditors.Repository {
     public HorzAlignment GlyphAlignment { get; set; }
     /// <summary>How a null value is shown (held only, for 094).</summary>
     public StyleIndeterminate NullStyle { get; set; }
+    /// <summary>Whether the focus rectangle covers the whole editor (held only, for 046).</summary>
+    public bool FullFocusRect { get; set; }
   }
   public class RepositoryItemPictureEdit : RepositoryItem {
     public System.Drawing.ContentAlignment PictureAlignment { get; set; }

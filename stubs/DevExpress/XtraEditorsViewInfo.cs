@@ -20,6 +20,11 @@ namespace DevExpress.Utils.Drawing {
 }
 
 namespace DevExpress.XtraEditors.ViewInfo {
+  /// <summary>How a list box's items are painted (for 129): each item's appearance.</summary>
+  public class BaseListBoxViewInfo {
+    public class ItemInfo { public DevExpress.Utils.AppearanceObject PaintAppearance { get; } = new DevExpress.Utils.AppearanceObject(); }
+  }
+
   public class MemoEditViewInfo : TextEditViewInfo {
     readonly MemoEdit edit;
     public MemoEditViewInfo(MemoEdit edit) { this.edit = edit; }

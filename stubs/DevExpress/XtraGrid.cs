@@ -212,6 +212,12 @@ namespace DevExpress.XtraGrid.Columns {
     public string FieldName { get; set; }
   }
 
+  /// <summary>A column filter given as a criteria string.</summary>
+  public class ColumnFilterInfo {
+    public ColumnFilterInfo(string filterString) { FilterString = filterString ?? string.Empty; }
+    public string FilterString { get; private set; }
+  }
+
   public class GridColumn {
     string fieldName = string.Empty, caption, name = string.Empty;
     public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
@@ -234,12 +240,15 @@ namespace DevExpress.XtraGrid.Columns {
     public UnboundColumnType UnboundType { get; set; }
     public int ImageIndex { get; set; } = -1;
     public int MaxWidth { get; set; }
+    /// <summary>The column's filter (a criteria string); the stand-in grid keeps it but shows every row.</summary>
+    public ColumnFilterInfo FilterInfo { get; set; } = new ColumnFilterInfo(string.Empty);
 
     public string FieldName { get { return fieldName; } set { fieldName = value ?? string.Empty; Changed(); } }
     public string Name { get { return name; } set { name = value ?? string.Empty; Changed(); } }
     /// <summary>Header text; the field name when no caption was given.</summary>
     public string Caption { get { return string.IsNullOrEmpty(caption) ? FieldName : caption; } set { caption = value; Changed(); } }
     public int Width { get { return width; } set { width = value; Changed(); } }
+    public int MinWidth { get; set; }
     public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value < 0 ? -1 : value; Changed(); } }
     public bool Visible {
       get { return visibleIndex >= 0; }
@@ -450,6 +459,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public bool CopyToClipboardWithColumnHeaders { get; set; } = true; public bool KeepFocusedRowOnUpdate { get; set; } = true;
     public bool ReadOnly { get; set; }
     public DefaultBoolean AllowFixedGroups { get; set; }
+    public bool AllowIncrementalSearch { get; set; }
   }
   public class GridOptionsCustomization {
     public bool AllowColumnResizing { get; set; } = true;
@@ -460,7 +470,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
   public class GridOptionsMenu { public bool EnableFooterMenu { get; set; } = true; public bool EnableColumnMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; public bool ShowDateTimeGroupIntervalItems { get; set; } = true; public bool ShowGroupSortSummaryItems { get; set; } = true; }
   [Flags] public enum ScrollStyleFlags { None = 0, LiveVertScroll = 1, LiveHorzScroll = 2 }
   /// <summary>The looks of a grid view's parts.</summary>
-  public class GridViewAppearances { public DevExpress.Utils.AppearanceObject Row { get; } = new DevExpress.Utils.AppearanceObject(); public DevExpress.Utils.AppearanceObject RowSeparator { get; } = new DevExpress.Utils.AppearanceObject(); public DevExpress.Utils.AppearanceObject FocusedRow { get; } = new DevExpress.Utils.AppearanceObject(); }
+  public class GridViewAppearances { public DevExpress.Utils.AppearanceObject Row { get; } = new DevExpress.Utils.AppearanceObject(); public DevExpress.Utils.AppearanceObject RowSeparator { get; } = new DevExpress.Utils.AppearanceObject(); public DevExpress.Utils.AppearanceObject FocusedRow { get; } = new DevExpress.Utils.AppearanceObject(); public DevExpress.Utils.AppearanceObject Preview { get; } = new DevExpress.Utils.AppearanceObject(); }
   public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
   public class GridOptionsView {
     /// <summary>When the filter panel shows (the stand-in grid has none).</summary>
@@ -478,10 +488,12 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public bool RowAutoHeight { get; set; }
     public bool ShowFooter { get; set; }
     public bool ShowGroupedColumns { get; set; }
+    /// <summary>Whether each row shows its preview text (PreviewFieldName) under it.</summary>
+    public bool ShowPreview { get; set; }
   }
   public class GridOptionsNavigation { public bool AutoFocusNewRow { get; set; } public bool UseTabKey { get; set; } = true; public bool EnterMoveNextColumn { get; set; } }
   public class GridOptionsPrint { public bool AutoWidth { get; set; } = true; }
-  public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; public bool AllowZoomDetail { get; set; } = true; }
+  public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; public bool AllowZoomDetail { get; set; } = true; public bool ShowDetailTabs { get; set; } = true; }
   public class OptionsColumnLayout { public bool StoreAppearance { get; set; } }
   public class GridOptionsLayout { public bool StoreAppearance { get; set; } public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout(); }
   public class GridOptionsSelection {
@@ -506,6 +518,10 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
     public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
     public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+    /// <summary>The field shown as each row's preview text, the rows' height (-1: automatic) and the fixed columns' line width.</summary>
+    public string PreviewFieldName { get; set; } = string.Empty;
+    public int RowHeight { get; set; } = -1;
+    public int FixedLineWidth { get; set; } = 2;
     public ScrollStyleFlags ScrollStyle { get; set; } = ScrollStyleFlags.LiveVertScroll | ScrollStyleFlags.LiveHorzScroll;
     public DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
     public DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }

@@ -82,6 +82,15 @@ namespace DevExpress.XtraReports.UI
             DataMember = dataMember;
         }
 
+        public XRBinding(string propertyName, object dataSource, string dataMember, string formatString)
+            : this(propertyName, dataSource, dataMember)
+        {
+            FormatString = formatString;
+        }
+
+        /// <summary>The format the bound value is shown with ("{0:…}"), or empty.</summary>
+        public string FormatString { get; private set; }
+
         public string PropertyName { get; private set; }
 
         public object DataSource { get; private set; }
@@ -120,6 +129,8 @@ namespace DevExpress.XtraReports.UI
         public bool UseBorders { get; set; }
 
         public bool UseForeColor { get; set; }
+
+        public bool UseBorderWidth { get; set; }
     }
 
     public class XRControlScripts
@@ -181,6 +192,8 @@ namespace DevExpress.XtraReports.UI
 
         public StylePriority StylePriority { get; private set; }
 
+        public float BorderWidth { get; set; }
+
         public XRControlScripts Scripts { get; private set; }
 
         public XRItemCollection<XRControl> Controls { get; private set; }
@@ -211,6 +224,10 @@ namespace DevExpress.XtraReports.UI
     }
 
     public class PageFooterBand : Band
+    {
+    }
+
+    public class ReportHeaderBand : Band
     {
     }
 

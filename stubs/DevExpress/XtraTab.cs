@@ -86,6 +86,9 @@ namespace DevExpress.XtraTab {
 
     void System.ComponentModel.ISupportInitialize.BeginInit() { }
     void System.ComponentModel.ISupportInitialize.EndInit() { }
+    /// <summary>Called by designer code around the control's setup (for 129); nothing to defer here.</summary>
+    public void BeginInit() { }
+    public void EndInit() { }
 
     /// <summary>Raised once each time another page (or none) becomes the selected one.</summary>
     public event TabPageChangedEventHandler SelectedPageChanged;

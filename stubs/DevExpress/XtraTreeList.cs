@@ -11,7 +11,10 @@ using DevExpress.XtraTreeList.Nodes;
 namespace DevExpress.XtraTreeList {
   public enum ScrollVisibility { Never, Always, Auto }
 
-  public class TreeListOptionsBehavior { public bool AllowExpandOnDblClick { get; set; } = true; public bool Editable { get; set; } = true; public bool ImmediateEditor { get; set; } = true; public bool AllowIncrementalSearch { get; set; } public bool MoveOnEdit { get; set; } = true; }
+  public class TreeListOptionsBehavior { public bool AllowExpandOnDblClick { get; set; } = true; public bool Editable { get; set; } = true; public bool ImmediateEditor { get; set; } = true; public bool AllowIncrementalSearch { get; set; } public bool MoveOnEdit { get; set; } = true;
+    // 172's declaration type trees (look and feel only)
+    public bool SmartMouseHover { get; set; } = true; public bool ShowToolTips { get; set; } = true; public bool ResizeNodes { get; set; } = true; public bool KeepSelectedOnClick { get; set; } = true; public bool ExpandNodeOnDrag { get; set; } = true; public bool CloseEditorOnLostFocus { get; set; } = true; }
+  public enum LineStyle { None, Percent50, Dark, Solid, Light, Wide, Large }
   public class TreeListOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; }
   public class TreeListOptionsPrint { public bool PrintHorzLines { get; set; } = true; }
   public class TreeListOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; }
@@ -23,6 +26,7 @@ namespace DevExpress.XtraTreeList {
     public bool ShowIndicator { get; set; } = true;
     public bool ShowHorzLines { get; set; } = true;
     public bool ShowVertLines { get; set; } = true;
+    public bool ShowRoot { get; set; } = true;
   }
 
   public class TreeListAppearanceCollection {
@@ -64,6 +68,27 @@ namespace DevExpress.XtraTreeList {
     public TreeListNodes Nodes { get; private set; }
     public ScrollVisibility HorzScrollVisibility { get; set; }
     public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
+    public LineStyle TreeLineStyle { get { return view.ShowLines ? LineStyle.Percent50 : LineStyle.None; } set { view.ShowLines = value != LineStyle.None; } }
+    public void ClearNodes() { Nodes.Clear(); }
+    /// <summary>The editors of the tree's columns (for 129).</summary>
+    public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+    object dataSource;
+    /// <summary>A list (or BindingSource) shown as one root node per row, each column showing the row's property of the column's FieldName (for 129).</summary>
+    public object DataSource { get { return dataSource; } set { dataSource = value; ReloadNodes(); } }
+    int reloadLocks;
+    public void LockReloadNodes() { reloadLocks++; }
+    public void UnlockReloadNodes() { if (reloadLocks > 0 && --reloadLocks == 0) ReloadNodes(); }
+    void ReloadNodes() {
+      if (reloadLocks > 0) return;
+      Nodes.Clear();
+      var rows = dataSource as System.Collections.IEnumerable;
+      if (rows == null) return;
+      foreach (var row in rows) {
+        var values = new object[Columns.Count];
+        for (int i = 0; i < values.Length; i++) { var p = string.IsNullOrEmpty(Columns[i].FieldName) ? null : TypeDescriptor.GetProperties(row)[Columns[i].FieldName]; values[i] = p == null ? null : p.GetValue(row); }
+        AppendNode(values, null).Tag = row;
+      }
+    }
     public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
     public TreeListOptionsPrint OptionsPrint { get; } = new TreeListOptionsPrint();
     public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
@@ -150,6 +175,8 @@ namespace DevExpress.XtraTreeList.Columns {
     public bool AllowSort { get; set; } = true;
     public bool ReadOnly { get; set; }
     public bool ShowInCustomizationForm { get; set; } = true;
+    public bool AllowFocus { get; set; } = true;
+    public bool AllowSize { get; set; } = true;
   }
 
   public class TreeListColumn : Component {
@@ -157,6 +184,8 @@ namespace DevExpress.XtraTreeList.Columns {
     public string Caption { get; set; }
     public string FieldName { get; set; }
     public int MinWidth { get; set; }
+    /// <summary>The editor the column's cells are edited with (for 129's error tree: a memo).</summary>
+    public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
     public DevExpress.XtraTreeList.Data.UnboundColumnType UnboundType { get; set; }
     public string Name { get; set; }
     public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
@@ -184,7 +213,13 @@ namespace DevExpress.XtraTreeList.Nodes {
       ViewNode = viewNode;
       viewNode.Tag = this;
       Nodes = new TreeListNodes(treeList, this, viewNode.Nodes);
+      Id = nextId++;
     }
+
+    static int nextId;
+    /// <summary>The node's unique id (a counter, as DevExpress numbers its nodes).</summary>
+    public int Id { get; private set; }
+    public bool Expanded { get { return ViewNode.IsExpanded; } set { if (value) ViewNode.Expand(); else ViewNode.Collapse(); } }
 
     internal TreeNode ViewNode { get; private set; }
     internal object[] Data { get; private set; }

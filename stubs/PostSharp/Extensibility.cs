@@ -60,6 +60,7 @@ namespace PostSharp.Extensibility
         public MulticastTargets AttributeTargetElements { get; set; }
         public MulticastAttributes AttributeTargetMemberAttributes { get; set; }
         public MulticastInheritance AttributeInheritance { get; set; }
+        public string AttributeTargetAssemblies { get; set; }
     }
 
     /// <summary>Says where a multicast attribute may be put.</summary>

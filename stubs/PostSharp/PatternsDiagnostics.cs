@@ -10,4 +10,36 @@ namespace PostSharp.Patterns.Diagnostics
     public sealed class LogAttribute : OnMethodBoundaryAspect
     {
     }
+
+    /// <summary>Keeps the members it is put on out of the [Log] multicast (046's view objects).</summary>
+    [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class | AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = true)]
+    public sealed class NotLoggedAttribute : PostSharp.Extensibility.MulticastAttribute
+    {
+    }
+
+    /// <summary>Keeps the members it is put on out of the exception-logging multicast.</summary>
+    [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class | AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = true)]
+    public sealed class NotLoggedExceptionsAttribute : PostSharp.Extensibility.MulticastAttribute
+    {
+    }
+
+    /// <summary>How a <see cref="DiagnosticsMarkupAttribute"/> marks its member in the log.</summary>
+    public enum MarkKind
+    {
+        Default,
+        Caret,
+        Started
+    }
+
+    /// <summary>Marks a member for the diagnostics log.</summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = true)]
+    public sealed class DiagnosticsMarkupAttribute : Attribute
+    {
+        public DiagnosticsMarkupAttribute(MarkKind kind = MarkKind.Default)
+        {
+            Kind = kind;
+        }
+
+        public MarkKind Kind { get; }
+    }
 }

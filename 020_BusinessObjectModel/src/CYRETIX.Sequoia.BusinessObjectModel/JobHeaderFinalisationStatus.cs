@@ -7,6 +7,10 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         DeclarationStatus = 2,
         DepStatus = 3,
         DepOk = 4,
-        DepGoodsNotArrived = 5
+        DepGoodsNotArrived = 5,
+        // the names the export client module reads (written for the build)
+        DeclarationStatusPreventsFinalisation = DeclarationStatus, DeclarationStatusProhibits = DeclarationStatus,
+        DepStatusPreventsFinalisation = DepStatus, DepStatusProhibits = DepStatus,
+        GoodsNotYetArrived = DepGoodsNotArrived, GoodsNotArrived = DepGoodsNotArrived
     }
 }

@@ -23,6 +23,19 @@ namespace CYRETIX.Sequoia.Controls.WinForms.CoreControls
         public MaskType MaskType { get { return Properties.Mask.MaskType; } set { Properties.Mask.MaskType = value; } }
         public bool ShowPlaceHolders { get { return Properties.Mask.ShowPlaceHolders; } set { Properties.Mask.ShowPlaceHolders = value; } }
         public bool UseMaskAsDisplayFormat { get { return Properties.Mask.UseMaskAsDisplayFormat; } set { Properties.Mask.UseMaskAsDisplayFormat = value; } }
+
+        /// <summary>Raised before the edit value changes (129's request deletion dialog); a handler may cancel the change or replace the new value.</summary>
+        public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set
+            {
+                var e = new DevExpress.XtraEditors.Controls.ChangingEventArgs(base.EditValue, value);
+                EditValueChanging?.Invoke(this, e);
+                if (!e.Cancel) base.EditValue = e.NewValue;
+            }
+        }
     }
 
     /// <summary>A button editor with the CYRETIX text behaviour.</summary>

@@ -8,5 +8,11 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
         {
             presenter.AddStaticToolbarItem(caption, null, 0);
         }
+
+        // the four-argument AddContextMenuOnly that 172's presenters call: the menu item shows its caption
+        public static void AddContextMenuOnly<T>(this IToolbarGridPresenter<T> presenter, string caption, System.Drawing.Image icon, float displayOrder, CYRETIX.Sequoia.Composite.WinForms.Events.ICommand command) where T : class
+        {
+            presenter.AddContextMenuOnly(caption, icon, displayOrder, command, true);
+        }
     }
 }

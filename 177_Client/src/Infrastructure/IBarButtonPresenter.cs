@@ -66,7 +66,8 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.StatusbarControls
         /// all bottommost objects owned by the Bar Manager display their captions and images.
         /// </summary>
         CaptionAndImage,
-        Glyph = Standard, CaptionAndGlyph = CaptionAndImage // the names the CTC client module sets (written for the build)
+        Glyph = Standard, CaptionAndGlyph = CaptionAndImage, // the names the CTC client module sets (written for the build)
+        Default = Standard // the name the UK customs module's declaration find page sets (written for the build)
     }
 
     /// <summary>
@@ -85,7 +86,9 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.StatusbarControls
         /// <summary>
         /// - use the default alignment.
         /// </summary>
-        Default
+        Default,
+        BarLinksCenter = Default, // the name 227's find page gives its status bar items (written for the build)
+        First = Left // the name the CDS client module's find page gives its status bar items (written for the build)
     }
 
     #endregion

@@ -62,7 +62,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder
         IGridColumnOptions AllowSort(bool allowSort);
         IGridColumnOptions LockColumn(FixedPosition fixedPosition);
         IGridColumnOptions SetLookupEditColumnSettings(IGridLookupEditColumnSettings lookupEditColumnSettings);
-        void CreateColumn();
+        IGridViewAdapter CreateColumn(); // returns the adapter, so that the NCTS module's grid builders chain the next AddColumn
     }
 
     public interface IGridViewAdapter : IDisposable
@@ -189,6 +189,9 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums
         None,
         Numeric,
         RegEx,
-        DateTime
+        DateTime,
+        Regex = RegEx, RegularExpression = RegEx, String = RegEx, // the names the UK customs module's grid builders use: their masks are regular expressions
+        DateShort = DateTime, DateOnly = DateTime, StringWithRegex = RegEx, // the names the CCS-UK (227) module's grid builders use (written for the build)
+        DateTimeAdvancingCaret = DateTime // the name the export (010) module's DEP list grid uses (written for the build)
     }
 }

@@ -22,5 +22,19 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job
         public string LocalReferenceNumber { get; set; }
 
         public string MovenentReferenceNumber { get; set; }
+
+        // the CDS client module (129) makes the key from the summary view's two references and adds the job's type
+        // ("Air Import", ...), which its arrival authorisation provider reads
+        public JobHeaderCdsDeclarationNaturalKey()
+        {
+        }
+
+        public JobHeaderCdsDeclarationNaturalKey(string localReferenceNumber, string movementReferenceNumber)
+        {
+            LocalReferenceNumber = localReferenceNumber;
+            MovenentReferenceNumber = movementReferenceNumber;
+        }
+
+        public string JobType { get; set; }
     }
 }

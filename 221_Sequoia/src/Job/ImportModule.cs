@@ -26,6 +26,7 @@ namespace CYRETIX.Sequoia.Client.Job
     using CYRETIX.Sequoia.Client.Interface.Views;
     using CYRETIX.Sequoia.Client.Job.AuthorisationProviders;
     using CYRETIX.Sequoia.Client.Job.DataModel;
+    using ExternalJobReference = CYRETIX.Sequoia.Client.Job.DataModel.ExternalJobReference;
     using CYRETIX.Sequoia.Client.Job.Events;
     using CYRETIX.Sequoia.Client.Job.ExternalJobReferenceType;
     using CYRETIX.Sequoia.Client.Job.GridBuilders;
@@ -447,8 +448,8 @@ namespace CYRETIX.Sequoia.Client.Job
                    new InjectionConstructor(new object[] { "endPointJobServiceNetTcp", credentialService.GetCredential(), entityProvider }));
 
             // External Reference Controls
-            Container.RegisterType<IToolbarGridPresenter<ExternalJobReference>, ToolbarGridPresenter<ExternalJobReference>>();
-            Container.RegisterType<IToolbarGridView<ExternalJobReference>, ToolbarGridView<ExternalJobReference>>();
+            Container.RegisterType<Infrastructure.SequoiaEntityGridBuilder.IToolbarGridPresenter<ExternalJobReference>, Infrastructure.SequoiaEntityGridBuilder.ToolbarGridPresenter<ExternalJobReference>>();
+            Container.RegisterType<Infrastructure.SequoiaEntityGridBuilder.IToolbarGridView<ExternalJobReference>, Infrastructure.SequoiaEntityGridBuilder.ToolbarGridView<ExternalJobReference>>();
             Container.RegisterType<ISequoiaEntityGridBuilder, ExternalJobReferenceGridBuilder>(
                 "grid://externalReferences");
             Container.RegisterType<IExternalReferenceHostView, ExternalReferenceHostView>();
@@ -491,8 +492,8 @@ namespace CYRETIX.Sequoia.Client.Job
             Container.RegisterType<IExternalJobReferenceEditorPresenter, ExternalJobReferenceTypeEditorPresenter>();
 
             // Chargeable dimensions
-            Container.RegisterType<IToolbarGridPresenter<ChargeableDimensionsViewObject>, ToolbarGridPresenter<ChargeableDimensionsViewObject>>();
-            Container.RegisterType<IToolbarGridView<ChargeableDimensionsViewObject>, ToolbarGridView<ChargeableDimensionsViewObject>>();
+            Container.RegisterType<Infrastructure.SequoiaEntityGridBuilder.IToolbarGridPresenter<ChargeableDimensionsViewObject>, Infrastructure.SequoiaEntityGridBuilder.ToolbarGridPresenter<ChargeableDimensionsViewObject>>();
+            Container.RegisterType<Infrastructure.SequoiaEntityGridBuilder.IToolbarGridView<ChargeableDimensionsViewObject>, Infrastructure.SequoiaEntityGridBuilder.ToolbarGridView<ChargeableDimensionsViewObject>>();
             Container.RegisterType<ISequoiaEntityGridBuilder, ChargeableDimensionGridBuilder>(
                 "grid://chargeableDimensions");
             Container.RegisterType<IChargeableVolumeView, ChargeableVolumeView>();
@@ -504,8 +505,8 @@ namespace CYRETIX.Sequoia.Client.Job
             Container.RegisterType<ISequoiaEntityGridBuilder, FindJobGridBuilder>(
                "grid://findJob");
             Container.RegisterType<IQueryHostSplitViewControl<IFindJobRecordPresenter>, QueryHostSplitViewControl<IFindJobRecordPresenter>>();
-            Container.RegisterType<IStatusBarGridPresenter<IJobFind>, StatusBarGridPresenter<IJobFind>>();
-            Container.RegisterType<IStatusBarGridView<IJobFind>, StatusBarGridView<IJobFind>>();
+            Container.RegisterType<Infrastructure.SequoiaEntityGridBuilder.IStatusBarGridPresenter<IJobFind>, Infrastructure.SequoiaEntityGridBuilder.StatusBarGridPresenter<IJobFind>>();
+            Container.RegisterType<Infrastructure.SequoiaEntityGridBuilder.IStatusBarGridView<IJobFind>, Infrastructure.SequoiaEntityGridBuilder.StatusBarGridView<IJobFind>>();
             Container.RegisterType<IFindJobRecordPresenter, FindJobRecordPresenter>("presenter://jobSearchMainPage");
 
             // Job report
@@ -524,14 +525,14 @@ namespace CYRETIX.Sequoia.Client.Job
             Container.RegisterType<IEntitySearchHostPresenter, EntitySearchHostPresenter>();
             Container.RegisterType<IEntitySearchHostView, EntitySearchHostView>();
             Container.RegisterType<IQuerySplitViewControl<IEntitySearchHostPresenter>, QuerySplitViewControl<IEntitySearchHostPresenter>>();
-            Container.RegisterType<IStatusBarGridPresenter<UnassignedAgentInventoryViewObject>, StatusBarGridPresenter<UnassignedAgentInventoryViewObject>>();
-            Container.RegisterType<IStatusBarGridView<UnassignedAgentInventoryViewObject>, StatusBarGridView<UnassignedAgentInventoryViewObject>>();
+            Container.RegisterType<Infrastructure.SequoiaEntityGridBuilder.IStatusBarGridPresenter<UnassignedAgentInventoryViewObject>, Infrastructure.SequoiaEntityGridBuilder.StatusBarGridPresenter<UnassignedAgentInventoryViewObject>>();
+            Container.RegisterType<Infrastructure.SequoiaEntityGridBuilder.IStatusBarGridView<UnassignedAgentInventoryViewObject>, Infrastructure.SequoiaEntityGridBuilder.StatusBarGridView<UnassignedAgentInventoryViewObject>>();
             Container.RegisterType<IUnassignedAgentInventorySearchPresenter, UnassignedAgentInventorySearchPresenter>();
             Container.RegisterType<IUnassignedAgentInventorySearchView, UnassignedAgentInventorySearchView>();
 
             // Agent Inventory Summary
-            Container.RegisterType<IStatusBarGridPresenter<UnassignedJobByAgentInventoryViewObject>, StatusBarGridPresenter<UnassignedJobByAgentInventoryViewObject>>();
-            Container.RegisterType<IStatusBarGridView<UnassignedJobByAgentInventoryViewObject>, StatusBarGridView<UnassignedJobByAgentInventoryViewObject>>();
+            Container.RegisterType<Infrastructure.SequoiaEntityGridBuilder.IStatusBarGridPresenter<UnassignedJobByAgentInventoryViewObject>, Infrastructure.SequoiaEntityGridBuilder.StatusBarGridPresenter<UnassignedJobByAgentInventoryViewObject>>();
+            Container.RegisterType<Infrastructure.SequoiaEntityGridBuilder.IStatusBarGridView<UnassignedJobByAgentInventoryViewObject>, Infrastructure.SequoiaEntityGridBuilder.StatusBarGridView<UnassignedJobByAgentInventoryViewObject>>();
 
             // Inventory Link Information
             Container.RegisterType<IJobInventoryLinkInformationProvider, JobInventoryLinkInformationProvider>();

@@ -36,5 +36,14 @@ namespace FensaFen.Persistence.Rdb
 
     /// <summary>Whether a page repeats the last entity of the one before (pages here are answered one at a time).</summary>
     public bool PagesShouldOverlap { get; set; }
+
+    /// <summary>The page the query answers next (0 is the first).</summary>
+    public int PageIndex { get; private set; }
+
+    /// <summary>Whether the page last answered was the last one (set when the page is fetched).</summary>
+    public bool IsLastPage { get; internal set; }
+
+    /// <summary>Moves the query on to the next page.</summary>
+    public void NextPage() { PageIndex++; }
   }
 }

@@ -31,6 +31,7 @@ namespace FensaFen.Persistence
       if (mDataSource == null || (pStrategy != null && pStrategy.Name == QueryStrategy.CacheOnly.Name)) {
         return;
       }
+      OnFetching();
       EntityTable table = GetTable(pEntityType);
       lock (msDataSources) {
         Dictionary<string, object[]> rows;

@@ -297,9 +297,14 @@ namespace FensaFen.Persistence
       }
     }
 
+    /// <summary>A column of this entity's row has taken a new value (its table's ColumnChanged, for this row).</summary>
+    public event DataColumnChangeEventHandler ColumnChanged;
+
     // A change is announced once the row has taken it (its state is then Modified); a detached row takes it at once.
-    internal void ColumnChanged(DataColumn pColumn)
+    internal void RaiseColumnChanged(DataColumnChangeEventArgs pArgs)
     {
+      DataColumn pColumn = pArgs.Column;
+      ColumnChanged?.Invoke(this, pArgs);
       if (RowState == DataRowState.Detached) {
         OnPropertyChanged(new PropertyChangedEventArgs(pColumn.ColumnName));
       } else if (!mPendingColumns.Contains(pColumn)) {

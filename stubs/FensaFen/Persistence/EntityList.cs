@@ -122,6 +122,8 @@ namespace FensaFen.Persistence
     public ReadOnlyEntityList(EntityList<T> pList) : base(pList) { mList = pList; }
     /// <summary>Whether the underlying list raises ListChanged (turned off while many items are added).</summary>
     public bool RaiseListChangedEvents { get { return ((EntityList<T>)mList).RaiseListChangedEvents; } set { ((EntityList<T>)mList).RaiseListChangedEvents = value; } }
+    /// <summary>Raised when the underlying list changes (172's declaration item and template lists listen to it).</summary>
+    public event System.ComponentModel.ListChangedEventHandler ListChanged { add { mList.ListChanged += value; } remove { mList.ListChanged -= value; } }
 
     bool System.ComponentModel.IBindingList.AllowNew { get { return false; } }
     bool System.ComponentModel.IBindingList.AllowEdit { get { return mList.AllowEdit; } }

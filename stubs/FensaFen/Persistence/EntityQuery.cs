@@ -51,7 +51,7 @@ namespace FensaFen.Persistence
       AddClause(pColumnName, pOperator, pValue);
     }
 
-    public Type EntityType { get; private set; }
+    public Type EntityType { get; protected set; }
     public IList<EntityQueryClause> Clauses { get { return mClauses; } }
     public IList<EntitySpan> Spans { get { return mSpans; } }
     public IList<EntitySpan> GetSpans() { return mSpans; }

@@ -136,7 +136,7 @@ namespace FensaFen.Persistence
       base.OnColumnChanged(pArgs);
       Entity entity = pArgs.Row as Entity;
       if (entity != null) {
-        entity.ColumnChanged(pArgs.Column);
+        entity.RaiseColumnChanged(pArgs);
       }
     }
 

@@ -154,6 +154,12 @@ namespace FensaFen.Persistence
         }
       }
       pQuery.Sort(found);
+      Rdb.PagedRdbQuery paged = pQuery as Rdb.PagedRdbQuery;
+      if (paged != null) { // a paged query answers its current page: the entities before it are skipped
+        int skip = paged.Top.HasValue ? Math.Min(found.Count, paged.PageIndex * paged.PageSize) : 0;
+        found.RemoveRange(0, skip);
+        paged.IsLastPage = !paged.Top.HasValue || found.Count <= paged.PageSize;
+      }
       Rdb.RdbQuery rdbQuery = pQuery as Rdb.RdbQuery;
       if (rdbQuery != null && rdbQuery.Top.HasValue && found.Count > rdbQuery.Top.Value) {
         found.RemoveRange(rdbQuery.Top.Value, found.Count - rdbQuery.Top.Value);

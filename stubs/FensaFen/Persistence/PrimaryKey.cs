@@ -13,12 +13,27 @@ namespace FensaFen.Persistence
 
   /// <summary>A query for the entities with the given keys.</summary>
   [Serializable]
-  public class PrimaryKeyList : EntityQuery
+  public class PrimaryKeyList : EntityQuery, IEnumerable<PrimaryKey>
   {
     public PrimaryKeyList(IEnumerable<PrimaryKey> pKeys) : base(FirstType(pKeys))
     {
       Keys = new List<PrimaryKey>(pKeys);
     }
+
+    /// <summary>An empty list, filled by Add (collection initializers); its entity type is the given one, else the first key's.</summary>
+    public PrimaryKeyList() : this((Type)null) { }
+
+    public PrimaryKeyList(Type pEntityType) : base(pEntityType) { Keys = new List<PrimaryKey>(); }
+
+    public void Add(PrimaryKey pKey)
+    {
+      if (EntityType == null) EntityType = pKey.EntityType;
+      Keys.Add(pKey);
+    }
+
+    public IEnumerator<PrimaryKey> GetEnumerator() { return Keys.GetEnumerator(); }
+
+    System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
     public PrimaryKeyList(params PrimaryKey[] pKeys) : this((IEnumerable<PrimaryKey>)pKeys) { }
 

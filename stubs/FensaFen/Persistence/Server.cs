@@ -113,7 +113,11 @@ namespace FensaFen.Persistence
     DontMerge,
     NotApplicable,
     /// <summary>Local changes are kept as with PreserveChanges (the name another version of the callers gives it).</summary>
-    PreserveChangesUpdateOriginal = PreserveChanges
+    PreserveChangesUpdateOriginal = PreserveChanges,
+    /// <summary>Cached entities are replaced, changed or not (the name the NCTS client module's background validator gives it).</summary>
+    OverwriteChangesWithoutWarning = OverwriteChanges,
+    /// <summary>Local changes are kept as with PreserveChanges (the name 172's background validator gives it).</summary>
+    PreserveChangesIgnoreOriginals = PreserveChanges
   }
 
   /// <summary>Why a login failed.</summary>

@@ -54,7 +54,10 @@ namespace FensaFen.UI.WinForms {
     public ControlBindingDescriptor Add(ControlBindingDescriptor pDescriptor) { List.Add(pDescriptor); return pDescriptor; }
     /// <summary>Binds the control to a property path of the manager's bound type.</summary>
     public int Add(Control pControl, string pPropertyPath) { return List.Add(new ControlBindingDescriptor(pControl, Owner.BoundType, pPropertyPath)); }
+    public int Add(Control pControl, string pPropertyPath, IDataConverter pConverter) { return List.Add(new ControlBindingDescriptor(pControl, Owner.BoundType, pPropertyPath, pConverter)); }
     public void AddRange(ControlBindingDescriptor[] pDescriptors) { foreach (var d in pDescriptors) Add(d); }
+    /// <summary>Removes (and unbinds) the descriptor.</summary>
+    public void Remove(ControlBindingDescriptor pDescriptor) { List.Remove(pDescriptor); }
 
     /// <summary>The descriptor with the property path (case insensitive), or null.</summary>
     public ControlBindingDescriptor Get(string pPropertyPath) {

@@ -14,7 +14,11 @@ namespace FensaFen.UI {
     Always = Editable, Allow = Editable, NoEdit = ReadOnly, Never = ReadOnly, NotEditable = NonEditable,
     ViewOnly = ReadOnly,
     CurrentRowOnly = Editable, // 055's stock record editor host view (the owner box it enables)
-    Inherit = Editable // 204's collection note view (the control's own setting)
+    Inherit = Editable, // 204's collection note view (the control's own setting)
+    Input = Editable, Undefined = Editable, // 172's views (an input box; no setting of its own)
+    Edit = Editable, NotSet = Editable, // 010's export job detail and road shipment views
+    EditableImmediate = Editable, EditableOnCommit = Editable, ColorAdjusted = ReadOnly, // 227's CCS-UK query result view
+    IsReadOnly = ReadOnly // 221's customs warehouse job task view
   }
 
   public interface IDataConverter {
@@ -90,9 +94,12 @@ namespace FensaFen.UI {
     public TextConverter(int maxLength) : this() { MaxLength = maxLength; }
     public TextConverter(Editability editability) : this() { Editability = editability; }
     public int MaxLength { get; set; }
+    /// <summary>Whether an empty text is stored as null.</summary>
+    public bool ParseEmptyStringAsNull { get; set; }
 
     public override object Parse(Type targetType, object value) {
       var text = value == null ? null : value.ToString();
+      if (ParseEmptyStringAsNull && string.IsNullOrEmpty(text)) return null;
       if (MaxLength > 0 && text != null && text.Length > MaxLength) throw new FormatException("The text is longer than " + MaxLength + " characters.");
       return text;
     }
@@ -105,11 +112,13 @@ namespace FensaFen.UI {
     public string Regex { get; set; }
     /// <summary>Whether leading and trailing blanks are taken off before the text is checked.</summary>
     public bool TrimWhitespace { get; set; }
+    /// <summary>The options the pattern is matched with.</summary>
+    public System.Text.RegularExpressions.RegexOptions Options { get; set; }
 
     public override object Parse(Type targetType, object value) {
       var text = (string)base.Parse(targetType, value);
       if (TrimWhitespace && text != null) text = text.Trim();
-      if (!string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(Regex) && !System.Text.RegularExpressions.Regex.IsMatch(text, Regex)) {
+      if (!string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(Regex) && !System.Text.RegularExpressions.Regex.IsMatch(text, Regex, Options)) {
         throw new FormatException("The text does not have the expected form.");
       }
       return text;
@@ -187,6 +196,10 @@ namespace FensaFen.UI {
       items.Sort((a, b) => System.Collections.Comparer.Default.Compare(property.GetValue(a), property.GetValue(b)) * (direction == ListSortDirection.Descending ? -1 : 1));
       List.Clear();
       foreach (var item in items) List.Add(item);
+    }
+    /// <summary>Orders the list by the property named <paramref name="propertyName"/> of its items (172's badge lists).</summary>
+    public void Sort(string propertyName, ListSortDirection direction) {
+      Sort(TypeDescriptor.GetProperties(DataType)[propertyName], direction);
     }
     public IList List { get; set; }
     /// <summary>The list as a data source: a list, or a list source (such as a BindingSource) giving one.</summary>

@@ -49,6 +49,14 @@ namespace FensaFen.Util
       }
     }
 
+    /// <summary>Replaces the items with the given ones.</summary>
+    public void ReplaceRange(IEnumerable<T> pItems)
+    {
+      List<T> items = new List<T>(pItems);
+      Clear();
+      AddRange(items);
+    }
+
     /// <summary>Sorts the items by their own order (IComparable, else their text).</summary>
     public void ApplySort(ListSortDirection pDirection)
     {

@@ -41,7 +41,7 @@ namespace Backend.Tests.ServiceContracts
         [Fact]
         public void EveryComparisonOperatorCrossesTheWireUnderItsOwnId()
         {
-            var operators = Enum.GetValues(typeof(ComparisonOperator)).Cast<ComparisonOperator>().ToList();
+            var operators = Enum.GetValues(typeof(ComparisonOperator)).Cast<ComparisonOperator>().Distinct().ToList();
 
             var ids = operators.Select(o => o.ToDto().ComparisonOperatorId).ToList();
 

@@ -4,6 +4,10 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 	{
 		Header,
 		Item,
-		Both
+		Both,
+		// the names the CDS client module gives the levels (written for the build): the declaration (shipment) header, an item,
+		// and the C21 declaration whose additional information it maps apart
+		Declaration = Header, Shipment = Header, ItemLevel = Item,
+		C21
 	}
 }

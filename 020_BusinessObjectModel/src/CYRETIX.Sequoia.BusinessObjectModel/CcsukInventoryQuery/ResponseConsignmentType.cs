@@ -5,6 +5,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery
         Basic = 0,
         Master = 1,
         House = 2,
-        Split = 3
+        Split = 3,
+        BasicConsignment = Basic, MasterConsignment = Master // the names 227's QueryInventoryService gives them (written for the build)
     }
 }

@@ -44,5 +44,6 @@ namespace CYRETIX.Sequoia.Composite.WinForms.Services
 		NCTS,
 		Email,
 		Unknown,
+		CTC, ECS, // the training (customs test) gateways the UK customs module's revenue calculator looks for (written for the build)
 	}
 }

@@ -4,7 +4,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainCustomsActionTask
     using System.Windows.Forms;
     using CYRETIX.Sequoia.Controls.WinForms;
     using BusinessObjectModel;
-    using BusinessObjectModel.EntityPropertyDescriptors;
+    using static BusinessObjectModel.EntityPropertyDescriptors;
     using Composite.WinForms.CommandBinders;
     using DataConverters;
     using FensaFen.UI;

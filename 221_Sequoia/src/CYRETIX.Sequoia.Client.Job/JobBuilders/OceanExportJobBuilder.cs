@@ -94,15 +94,15 @@ namespace CYRETIX.Sequoia.Client.Job.JobBuilders
         public IEnumerable<IJobPagePresenter> GetJobPages(BindingSource bindingSource,
             IPersistenceController persistenceController)
         {
-            yield return
-                UnityContainer.Resolve<IJobPagePresenter>("jobPagePresenter://tasks")
-                    .SetupPage(bindingSource, persistenceController);
-            yield return
-                UnityContainer.Resolve<IJobPagePresenter>("jobPagePresenter://document")
-                    .SetupPage(bindingSource, persistenceController);
-            yield return
-                UnityContainer.Resolve<IJobPagePresenter>("jobPagePresenter://externalReferences")
-                    .SetupPage(bindingSource, persistenceController);
+            var tasksPage = UnityContainer.Resolve<IJobPagePresenter>("jobPagePresenter://tasks");
+            tasksPage.SetupPage(bindingSource, persistenceController);
+            yield return tasksPage;
+            var documentPage = UnityContainer.Resolve<IJobPagePresenter>("jobPagePresenter://document");
+            documentPage.SetupPage(bindingSource, persistenceController);
+            yield return documentPage;
+            var externalReferencesPage = UnityContainer.Resolve<IJobPagePresenter>("jobPagePresenter://externalReferences");
+            externalReferencesPage.SetupPage(bindingSource, persistenceController);
+            yield return externalReferencesPage;
         }
     }
 }

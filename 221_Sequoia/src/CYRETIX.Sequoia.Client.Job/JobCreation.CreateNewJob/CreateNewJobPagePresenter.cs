@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.Client.Data.Contracts.Api;
 using CYRETIX.Sequoia.Client.Infrastructure.CustomObjects.SafetyAndSecurity;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;

@@ -248,7 +248,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobEditor
 
         private void InitializeComponent()
         {
-            components = new Container();
+            components = new System.ComponentModel.Container();
             var textConverter1 = new TextConverter(Editability.Optional);
             var numericRangeConverter1 = new NumericRangeConverter(typeof(Double?), Editability.Optional);
             var defaultConverter1 = new DefaultConverter(Editability.Never);

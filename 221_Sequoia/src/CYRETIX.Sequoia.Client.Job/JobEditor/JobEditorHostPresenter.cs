@@ -6,7 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using CYRETIX.Common;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Threading;
 using CYRETIX.Sequoia.BusinessObjectModel;
@@ -44,6 +44,7 @@ using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
+using DialogResult = CYRETIX.Sequoia.Client.Interface.Services.PromptQuestionResult;
 
 namespace CYRETIX.Sequoia.Client.Job.JobEditor
 {

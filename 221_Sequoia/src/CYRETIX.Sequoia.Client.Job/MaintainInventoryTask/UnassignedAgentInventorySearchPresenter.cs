@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.Attributes;
 using CYRETIX.Sequoia.Client.Infrastructure.StatusbarControls;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain.Factories;
@@ -16,16 +15,15 @@ using CYRETIX.Sequoia.Controls.WinForms;
 using CYRETIX.Sequoia.Client.Job.Properties;
 using System.Linq;
 using System.ComponentModel;
-using CYRETIX.Sequoia.BusinessObjectModel.Iql.Extentions;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria.Enums;
 using CYRETIX.Sequoia.Service.Contracts.AgentInventoryService.ServiceContracts;
 using BackgroundWorkerProvider = CYRETIX.Common.BackgroundWorkerProvider;
+using QueryOperator = CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria.Enums.QueryOperator;
 using CYRETIX.Sequoia.Client.Job.Constants;
 using CYRETIX.Sequoia.Common.Domain.Entities.AgentInventory;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Factories.AgentInventory;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using Microsoft.Practices.Composite.Regions;
 
@@ -253,17 +251,17 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainInventoryTask
 
             if (IsOriginAndDestinationSet())
             {
-                UpdateQueryLines(queriesLinesToAdd, ComparisonOperator.EqualTo, QueryOperator.And, "OriginLocationID", m_JobHeader.Origin);
-                UpdateQueryLines(queriesLinesToAdd, ComparisonOperator.EqualTo, QueryOperator.Or, "DestinationLocationID", m_JobHeader.Destination);
+                UpdateQueryLines(queriesLinesToAdd, ComparisonOperator.Equal, QueryOperator.And, "OriginLocationID", m_JobHeader.Origin);
+                UpdateQueryLines(queriesLinesToAdd, ComparisonOperator.Equal, QueryOperator.Or, "DestinationLocationID", m_JobHeader.Destination);
 
             }
             else if (!m_JobHeader.Origin.IsBusinessObjectNull())
             {
-                UpdateQueryLines(queriesLinesToAdd, ComparisonOperator.EqualTo, QueryOperator.And, "OriginLocationID", m_JobHeader.Origin);
+                UpdateQueryLines(queriesLinesToAdd, ComparisonOperator.Equal, QueryOperator.And, "OriginLocationID", m_JobHeader.Origin);
             }
             else if (!m_JobHeader.Destination.IsBusinessObjectNull())
             {
-                UpdateQueryLines(queriesLinesToAdd, ComparisonOperator.EqualTo, QueryOperator.And, "DestinationLocationID", m_JobHeader.Destination);
+                UpdateQueryLines(queriesLinesToAdd, ComparisonOperator.Equal, QueryOperator.And, "DestinationLocationID", m_JobHeader.Destination);
             }
 
             return queriesLinesToAdd;

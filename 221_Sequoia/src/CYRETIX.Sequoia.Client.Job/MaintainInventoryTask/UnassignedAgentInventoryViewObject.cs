@@ -1,5 +1,4 @@
 using System;
-using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.Attributes;
 using CYRETIX.Sequoia.Service.Contracts.AgentInventoryService.ServiceContracts;
 using CYRETIX.Sequoia.Client.Job.Constants;
 

@@ -10,15 +10,12 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Job.JobLinkValidation.JobDeclarationValidation;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Attributes.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Column;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Composite.Infrastructure.DevForce.Extensions;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.JobService;
@@ -211,7 +208,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
          {
             return null;
          }
-         m_UnityContainer.Resolve<FennoVioMessageService>().Send(jobHeader, RMessageDefaults.JobLinksUpdated);
+         m_UnityContainer.Resolve<FennoVioMessageService>().Send(jobHeader, ServerProcesses.UpdateJobLinksProcessUri);
          return jobHeader;
       }
 

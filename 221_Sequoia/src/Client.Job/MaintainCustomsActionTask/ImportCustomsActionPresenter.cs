@@ -11,7 +11,6 @@ using CYRETIX.Sequoia.Client.Infrastructure.Devforce.Job;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
-using CYRETIX.Sequoia.Client.Infrastructure.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
@@ -42,6 +41,7 @@ using CYRETIX.Sequoia.Service.Contracts.DeclarationService.ServiceContracts;
 using FensaFen.Persistence;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
+using MessageBoxResult = CYRETIX.Sequoia.Client.Interface.Services.PromptQuestionResult;
 
 namespace CYRETIX.Sequoia.Client.Job.MaintainCustomsActionTask
 {
@@ -785,7 +785,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainCustomsActionTask
 
         private void OpenSafetyAndSecurityDeclaration()
         {
-            if(!m_AuthorisationService.IsAuthorised("action://safetyandsecurity/declaration/create"))
+            if(!m_AuthorisationService.IsAuthorised("action://safetyandsecurity/declaration/create", null))
             {
                 return;
             }

@@ -6,7 +6,6 @@ using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Infrastructure.Devforce.Job;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Events.Args;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Job.Properties;

@@ -14,6 +14,7 @@ using CYRETIX.Sequoia.Client.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using Constants = CYRETIX.Sequoia.Client.Job.Constants;
 using UT = CYRETIX.Common.Utilities;
+using PublicationService = CYRETIX.Sequoia.Server.Client.PublicationService;
 
 namespace CYRETIX.Sequoia.Client.Job.JobEditor
 {

@@ -14,6 +14,10 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 		Original = 6,
 		// an air waybill sent to the carrier as an FWB / XFWB message (052's air waybill defaulters)
 		Fwb = 7,
-		Xfwb = 8
+		Xfwb = 8,
+		// the names the export client module's air waybill view model and view read (written for the build): an import waybill, and the master/house waybills
+		Import = 9,
+		MasterAirwayBill = Master,
+		HouseAirwayBill = House
 	}
 }

@@ -18,5 +18,12 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 		ULD = 4,
 		ShortLabel = 5,
 		AirWaybill = 6,
+		// the names the export client module's air waybill presenter reads (written for the build)
+		MasterAirWaybill = Master,
+		HouseAirWaybill = Consignee,
+		// the names the export module's shipment and consolidation editors read (written for the build): a house waybill label, and the label of a master waybill consolidation or of a shipment
+		House = Consignee,
+		ConsolidationLabel = Master,
+		ShipmentLabel = Consignee,
 	}
 }

@@ -6,5 +6,6 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 		Indicative,
 		Provisional,
 		Final,
+		NotSet = None, // the name the CDS client module's declaration summary reads (written for the build)
 	}
 }

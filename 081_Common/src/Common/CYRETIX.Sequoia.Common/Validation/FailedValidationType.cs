@@ -5,7 +5,15 @@ namespace CYRETIX.Sequoia.Common.Validation {
         Alert = 30,
         Exception = 20,
         Information = 10,
-        None = 0
+        None = 0,
+        // the names the UK customs client module reads (written for the build)
+        ErrorInfo = Error, FatalError = Error, BusinessLogic = Error, DataItemInError = Error, Validation = Error, Warning = Alert,
+        C = Error, W = Alert, V = Information, TruncateC = Exception,
+        // the names the CDS client module reads (written for the build)
+        CustomsRuleError = Error, VoyageData = Error, ViewObject = Error, ValidationError = Error, Fatal = Error, External = Error, CdsSpecificValidation = Error,
+        CustomRuleFailViewError = Error, CustomRule = Error, ViewValidation = Error, CrmCdsAdditionalInformationValidationError = Error, CdsError = Error,
+        // the name the export client module reads (written for the build)
+        ValidationFault = Error
     }
 
     public interface IFailedValidationResult {

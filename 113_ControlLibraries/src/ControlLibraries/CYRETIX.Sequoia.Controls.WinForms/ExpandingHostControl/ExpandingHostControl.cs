@@ -7,7 +7,8 @@ namespace CYRETIX.Sequoia.Controls.WinForms.ExpandingHostControl
     {
         Up,
         Down,
-        Top = Up, Buttom = Down // the names the CTC client module's designer files set (written for the build)
+        Top = Up, Buttom = Down, // the names the CTC client module's designer files set (written for the build)
+        VerticalDown = Down, Bottom = Down, Below = Down, Both = Down // the names the CDS client module's designer files set (written for the build)
     }
 
     public interface ICollapsibleControl

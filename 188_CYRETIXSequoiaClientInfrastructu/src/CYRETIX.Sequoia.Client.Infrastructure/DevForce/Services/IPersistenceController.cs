@@ -239,7 +239,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         /// Sets the default save order.
         /// </summary>
         /// <param name="typeSaveOrder">The type save order.</param>
-        void SetDefaultSaveOrder(Type[] typeSaveOrder);
+        void SetDefaultSaveOrder(params Type[] typeSaveOrder);
 
         /// <summary>
         /// Begins the checkpoint.

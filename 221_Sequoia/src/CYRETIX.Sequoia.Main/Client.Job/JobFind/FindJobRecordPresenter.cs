@@ -125,10 +125,10 @@ namespace CYRETIX.Sequoia.Client.Job.JobFind
 
         private void CreateCommands()
         {
-            StopCommand = m_DelegateCommandFactory.CreateDelegateCommand(StopCommandHandler);
-            SearchCommand = m_DelegateCommandFactory.CreateDelegateCommand(SearchCommandHandler, CanExecuteSearch);
-            OpenJobReport = m_DelegateCommandFactory.CreateDelegateCommand(OpenJobReportHandler);
-            OpenJobCommand = m_DelegateCommandFactory.CreateDelegateCommand(OpenJobCommandHandler);
+            StopCommand = m_DelegateCommandFactory.CreateDelegateCommand<object>(StopCommandHandler);
+            SearchCommand = m_DelegateCommandFactory.CreateDelegateCommand<object>(SearchCommandHandler, CanExecuteSearch);
+            OpenJobReport = m_DelegateCommandFactory.CreateDelegateCommand<object>(OpenJobReportHandler);
+            OpenJobCommand = m_DelegateCommandFactory.CreateDelegateCommand<object>(OpenJobCommandHandler);
         }
 
         private void OpenJobCommandHandler(object obj)
@@ -211,7 +211,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobFind
             StatusBarStopButton = m_ListPresenter.AddButtonToStatusBar();
             StatusBarStopButton.Caption = "Stop";
             StatusBarStopButton.Image = Resources.Stop;
-            StatusBarStopButton.PaintStyle = ButtonPaintStyle.ImageOnlyNoDropDown;
+            StatusBarStopButton.PaintStyle = ButtonPaintStyle.Standard;
             StatusBarStopButton.ControlAlignment = ControlAlignment.Left;
 
             StatusBarStopButton.BindCommand(StopCommand);

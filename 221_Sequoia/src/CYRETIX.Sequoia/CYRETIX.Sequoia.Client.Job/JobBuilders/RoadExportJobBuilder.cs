@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobBuilders
             var cdsDeclaration = objectToCreateJobFrom as ICdsDeclaration;
             if (cdsDeclaration!=null)
             {
-                UnityContainer.Resolve<IJobPopulator<ICdsDeclaration>>().BuildJob(jobHeader, cdsDeclaration, 
+                UnityContainer.Resolve<DomainObjectJobPopulator.IJobPopulator<ICdsDeclaration>>().BuildJob(jobHeader, cdsDeclaration, 
                     persistenceController);    
             }
         }

@@ -140,7 +140,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobBuilders
             ICdsDeclaration cdsDeclaration)
         {
             UnityContainer
-                .Resolve<IJobPopulator<ICdsDeclaration>>()
+                .Resolve<DomainObjectJobPopulator.IJobPopulator<ICdsDeclaration>>()
                 .BuildJob(jobHeader, cdsDeclaration, persistenceController);
             var associatedAgentInventory = cdsDeclaration.AssociatedAgentInventory;
             if (associatedAgentInventory == null)
@@ -149,7 +149,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobBuilders
             }
             var agentInventories = persistenceController
                 .FetchEntities<AgentInventory>(
-                    RdbLibrary.AgentInventoryQueries.GetAgentInventoryById(associatedAgentInventory.Id));
+                    BusinessObjectModel.RdbLibrary.AgentInventoryQueries.GetAgentInventoryById(associatedAgentInventory.Id));
             if (!agentInventories.Any())
             {
                 return;

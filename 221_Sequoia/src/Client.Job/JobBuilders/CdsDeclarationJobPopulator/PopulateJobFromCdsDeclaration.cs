@@ -1,20 +1,18 @@
 using System.Linq;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Job.JobBuilders.DomainObjectJobPopulator;
 using CYRETIX.Sequoia.Client.Job.JobBuilders.PartyPopulator;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Services.Lookup;
-using CYRETIX.Sequoia.Common.Domain.ValueObjects;
 using CYRETIX.Sequoia.Server.Client.CdsService;
 using FensaFen.Persistence.Rdb;
 
 namespace CYRETIX.Sequoia.Client.Job.JobBuilders.CdsDeclarationJobPopulator
 {
-    public class PopulateJobFromCdsDeclaration : IJobPopulator<ICdsDeclaration>
+    public class PopulateJobFromCdsDeclaration : DomainObjectJobPopulator.IJobPopulator<ICdsDeclaration>
     {
         private readonly ICdsDeclarationServiceClient m_CdsDeclarationService;
         private readonly IDomainEntitiesProvider m_DomainEntitiesProvider;

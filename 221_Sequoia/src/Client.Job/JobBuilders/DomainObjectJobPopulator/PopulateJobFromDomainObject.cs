@@ -5,7 +5,6 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Job.JobBuilders.PartyPopulator;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.ValueObjects;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Server.Client.CdsService;
 using FensaFen.Persistence;

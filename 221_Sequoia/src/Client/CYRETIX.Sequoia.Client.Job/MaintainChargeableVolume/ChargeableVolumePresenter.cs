@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
-using CYRETIX.Sequoia.Client.Infrastructure.ViewObjects.Lookup;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Job.Properties;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
@@ -111,7 +110,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainChargeableVolume
 
             var selectedDimension = selectedDimensions.First();
 
-            if (m_MessageBoxService.PromptDelete("Dimensions") != MessageBoxServiceResult.Yes) return;
+            if (m_MessageBoxService.PromptDelete("Dimensions") != PromptDeleteResult.Delete) return;
 
             m_ViewObject.RemoveDimension(selectedDimension);
             m_GridBindingSource.ResetBindings(false);
@@ -347,8 +346,8 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainChargeableVolume
             var validationContext = new ValidationContext
             {
                 ValidationLevel = ValidationLevel.Error,
-                ValidationMode = ValidationMode.Post,
-                ValidationType = ValidationType.Object
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var validatedErrors = new List<IValidationError>();
@@ -358,7 +357,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainChargeableVolume
             return validatedErrors.Select(validationError => new FailedValidationResult
                 {
                     ErrorMessage = validationError.ErrorMessage,
-                    ErrorType = FailedValidationType.ValidationService | FailedValidationType.Error
+                    ErrorType = FailedValidationType.Error
                 }).Cast<IFailedValidationResult>().ToList();
         }
 

@@ -1,15 +1,10 @@
 using System;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Client.Interface.Initialisation;
 using CYRETIX.Sequoia.Client.Interface.Job;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Client.Job.Initialisation;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Query.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
-using CYRETIX.Sequoia.Client.Job.Domain.JobGroups;
-using CYRETIX.Sequoia.Client.Service.Contracts.Job;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using FensaFen.Common.EntityModel;
 using FensaFen.Persistence;

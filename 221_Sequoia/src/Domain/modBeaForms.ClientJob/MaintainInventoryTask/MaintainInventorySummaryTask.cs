@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.DataConverters;
 using CYRETIX.Sequoia.Client.Infrastructure.Devforce.Job;
 using CYRETIX.Sequoia.Controls.WinForms;

@@ -166,7 +166,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobPagePresenter {
             if(!externalJobRefs.Any()) return;
             var extJobRef = externalJobRefs.First();
             var dr = MessageBoxService.PromptDelete(extJobRef.Code);
-            if (dr != PromptResult.Yes) return;
+            if (dr != PromptDeleteResult.Delete) return;
             m_IsDirty = true;
             m_JobReferences.Remove(extJobRef);
             m_GridBindingSource.ResetBindings(false);
@@ -190,9 +190,9 @@ namespace CYRETIX.Sequoia.Client.Job.JobPagePresenter {
         public IEnumerable<IFailedValidationResult> Validate() {
             var validationContext = new Common.Domain.Validation.OnDemand.ValidationContext()
             {
-                ValidationLevel = Common.Domain.Validation.ValidationLevel.TypeValidation,
-                ValidationMode = Common.Domain.Validation.ValidationMode.Combined,
-                ValidationType = Common.Domain.Validation.ValidationType.Display
+                ValidationLevel = Common.Domain.Validation.ValidationLevel.Error,
+                ValidationMode = Common.Domain.Validation.ValidationMode.UpToSpecifiedLevel,
+                ValidationType = Common.Domain.Validation.ValidationType.Commit
             };
             var validationErrors = new List<Common.Domain.Validation.IValidationError>();
             foreach (var jobReference in m_JobReferences) 
@@ -200,7 +200,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobPagePresenter {
             return validationErrors.Select(validationError => new FailedValidationResult
                                                                   {
                                                                       ErrorMessage = validationError.ErrorMessage,
-                                                                      ErrorType = FailedValidationType.ValidatorFailed
+                                                                      ErrorType = FailedValidationType.Error
                                                                   }).Cast<IFailedValidationResult>().ToList();
         }
 

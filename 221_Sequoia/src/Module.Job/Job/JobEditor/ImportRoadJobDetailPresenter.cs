@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using FensaFen.Common.EntityModel;
 using FensaFen.Persistence;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
-using CYRETIX.Sequoia.Client.Interface.View;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
 
 namespace CYRETIX.Sequoia.Client.Job.JobEditor
@@ -96,7 +95,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobEditor
 
         private void OnRecordBeingEditedPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == Common.Utilities.GetMemberName<JobHeader>(x => x.AgentInventory) && (sender as JobHeader).IsBusinessObjectNotNull())
+            if (e.PropertyName == CYRETIX.Common.Utilities.GetMemberName<JobHeader>(x => x.AgentInventory) && (sender as JobHeader).IsBusinessObjectNotNull())
             {
                 if (RecordBeingEdited.AgentInventory.IsBusinessObjectNull())
                 {

@@ -6,6 +6,7 @@ namespace CYRETIX.Sequoia.Client.Job.Controllers
     using CYRETIX.Sequoia.Client.Job.Properties;
     using FensaFen.Persistence.Rdb;
     using Microsoft.Practices.Unity;
+    using DialogResult = CYRETIX.Sequoia.Client.Interface.Services.PromptQuestionResult;
 
     /// <summary>
     /// Update Job Declaration From Inventory Controller

@@ -52,7 +52,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobDeclarationLink
             }
 
             IList<string> badgeList = badges.Select(x => string.Format("{0}{1}", x.Role, string.IsNullOrEmpty(x.UnLocation.IataPortCode) ? x.UnLocation.ChiefCode : x.UnLocation.IataPortCode)).ToList();
-            CYRETIX.Sequoia.Common.Domain.Enum.CdsDeclarationDirectionEnum jobDirection = jobType.Description.Contains("Import") ? CdsDeclarationDirectionEnum.ImportEntry : CdsDeclarationDirectionEnum.ExportEntry;
+            CYRETIX.Sequoia.Common.Domain.Enum.CdsDeclarationDirectionEnum jobDirection = jobType.Description.Contains("Import") ? CdsDeclarationDirectionEnum.Import : CdsDeclarationDirectionEnum.Export;
 
             SetupGrid(jobDirection);
 
@@ -117,7 +117,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobDeclarationLink
         }
         private void SetupGrid(CdsDeclarationDirectionEnum jobDirection)
         {
-            m_GridPresenter.BuildGrid(jobDirection == CdsDeclarationDirectionEnum.ImportEntry
+            m_GridPresenter.BuildGrid(jobDirection == CdsDeclarationDirectionEnum.Import
                 ? GridBuilderNames.CdsDeclarationsListGridBuilderName
                 : GridBuilderNames.CdsExportDeclarationsListGridBuilderName);
             m_GridPresenter.DataSource = m_GridBindingList;

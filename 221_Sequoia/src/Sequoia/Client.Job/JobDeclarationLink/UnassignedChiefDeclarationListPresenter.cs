@@ -8,7 +8,6 @@ namespace CYRETIX.Sequoia.Client.Job.JobDeclarationLink
     using System.Text;
     using CYRETIX.Common;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Common.Search.Grid;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.Server.Client;
     using CYRETIX.Sequoia.Server.Client.JobService;

@@ -16,5 +16,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobEditor
         void SetControlReadOnly(string objectNameToSetReadOnlyStatus, bool setReadOnly);
 
         void ToggleUcn(bool setVisible);
+
+        void HostClosed();
     }
 }

@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.ObjectPatterns.Converting;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Composite.WinForms.Views;

@@ -12,6 +12,8 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
         TypeTwo = PublicWarehouseType2,
         ExportOnly = 3,
         TemporaryStorage = 4,
-        FreePort = 5
+        FreePort = 5,
+        // the names the CDS client module's warehouse authorisation manager gives the same kinds (C517, C518, C519) (written for the build)
+        Cfs = ExportOnly, Epz = TemporaryStorage, FreeZone = FreePort
     }
 }

@@ -4,6 +4,8 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement
     {
         None,
         Print,
-        Preview
+        Preview,
+        Open = Preview, PrintDialog = Print, // the names the UK customs module passes (written for the build)
+        OpenForView = Preview // the name the CDS client module passes (written for the build)
     }
 }

@@ -305,9 +305,10 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder
             return this;
         }
 
-        public void CreateColumn()
+        public IGridViewAdapter CreateColumn()
         {
             m_GridViewAdapter.CreateColumn(this);
+            return m_GridViewAdapter;
         }
 
         #endregion

@@ -157,7 +157,7 @@ namespace CYRETIX.Sequoia.Client.Job.ExternalJobReferenceType
                 return;
             }
 
-            if (m_MessageBoxService.PromptDelete("External Reference") == MessageBoxResults.No)
+            if (m_MessageBoxService.PromptDelete("External Reference") == PromptDeleteResult.DontDelete)
                 return;
 
             var entityIdentifier = m_DomainEntitiesProvider.GetEntityIdentifierFromSequoiaEntity(selectedRow);
@@ -253,7 +253,7 @@ namespace CYRETIX.Sequoia.Client.Job.ExternalJobReferenceType
                         m_ErrorView.ErrorCode = ErrorCodes.ExternalJobReferenceTypeFetchDataError;
                         m_ErrorView.RetryCommand = RetryCommand;
                         m_ErrorView.ErrorMessage = ex.Message;
-                        View.SetListView(m_ErrorView);
+                        View.SetListView((System.Windows.Forms.Control)m_ErrorView);
                     }
                 }).RunWorkerAsync();
         }

@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
 
             this.m_JobServiceClient = serviceClientFactory.GetServiceClient<IJobServiceClient>();
 
-            var gridBuilder = unityContainer.Resolve<IGridBuilder>(Constants.GridBuilderNames.LinkToExistingJobListName);
+            var gridBuilder = unityContainer.Resolve<IGridBuilder>(CYRETIX.Sequoia.Client.Job.Constants.GridBuilderNames.LinkToExistingJobListName);
 
             this.m_GridPresenter = unityContainer.Resolve<IGridPresenter<UnassignedJobsByDeclaration>>();
             this.m_GridPresenter.DoubleClickCommand = this.DoubleClickCommand;

@@ -146,7 +146,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
             this.HostPresenter.PersistenceController.ImportEntities(new[] { declaration });
             declaration =
                 this.HostPresenter.PersistenceController.FetchEntities<Declaration>(
-                    new PrimaryKeyList { declaration.PrimaryKey })[0];
+                    new PrimaryKeyList(declaration.PrimaryKey))[0];
             return declaration;
         }
 

@@ -92,7 +92,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobMainPage
             // 
             // cbmJobSummary
             // 
-            this.cbmJobSummary.BoundType = typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject);
+            this.cbmJobSummary.BoundType = typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject);
             defaultConverter1.Editability = global::FensaFen.UI.Editability.ReadOnly;
             defaultConverter2.Editability = global::FensaFen.UI.Editability.ReadOnly;
             defaultConverter3.Editability = global::FensaFen.UI.Editability.ReadOnly;
@@ -105,17 +105,17 @@ namespace CYRETIX.Sequoia.Client.Job.JobMainPage
             defaultConverter8.Editability = global::FensaFen.UI.Editability.ReadOnly;
             defaultConverter9.Editability = global::FensaFen.UI.Editability.ReadOnly;
             defaultConverter10.Editability = global::FensaFen.UI.Editability.ReadOnly;
-            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtJobTitle, typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject), "JobReference", defaultConverter1));
-            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtJobType, typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject), "JobTypeDescription", defaultConverter2));
-            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtPieces, typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject), "Packages", defaultConverter3));
-            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtGrossWeight, typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject), "GrossWeight", defaultConverter4));
-            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtGoodsDescription, typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject), "GoodsDescription", defaultConverter5));
-            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtLocalCreation, typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject), "CreatedOn", dateConverter1));
-            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtShipmentRef, typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject), "ShipmentReference", defaultConverter6));
-            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.edtConsignee, typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject), "ConsigneeName", defaultConverter7));
-            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.edtConsignor, typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject), "ConsignorName", defaultConverter8));
-            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.edtCustomer, typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject), "CustomerName", defaultConverter9));
-            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtMucr, typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject), "ShipmentMasterUcr", defaultConverter10));
+            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtJobTitle, typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject), "JobReference", defaultConverter1));
+            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtJobType, typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject), "JobTypeDescription", defaultConverter2));
+            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtPieces, typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject), "Packages", defaultConverter3));
+            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtGrossWeight, typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject), "GrossWeight", defaultConverter4));
+            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtGoodsDescription, typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject), "GoodsDescription", defaultConverter5));
+            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtLocalCreation, typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject), "CreatedOn", dateConverter1));
+            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtShipmentRef, typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject), "ShipmentReference", defaultConverter6));
+            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.edtConsignee, typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject), "ConsigneeName", defaultConverter7));
+            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.edtConsignor, typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject), "ConsignorName", defaultConverter8));
+            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.edtCustomer, typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject), "CustomerName", defaultConverter9));
+            this.cbmJobSummary.Descriptors.Add(new global::FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtMucr, typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject), "ShipmentMasterUcr", defaultConverter10));
             // 
             // txtJobTitle
             // 
@@ -324,7 +324,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobMainPage
             // 
             // bsBindingSource
             // 
-            this.bsBindingSource.DataSource = typeof(CYRETIX.Sequoia.Client.Job.JobListViewObject);
+            this.bsBindingSource.DataSource = typeof(CYRETIX.Sequoia.Client.Job.JobMainPage.JobListViewObject);
             // 
             // lblConsignee
             // 

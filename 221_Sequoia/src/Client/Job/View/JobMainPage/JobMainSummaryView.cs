@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Client.Job.DataConverters;
-using CYRETIX.Sequoia.Composite.UI;
 using CYRETIX.Sequoia.Controls.WinForms;
 using FensaFen.UI;
 using FensaFen.UI.WinForms;

@@ -1,25 +1,12 @@
 using CYRETIX.Common;
+using CYRETIX.Common.Extensions;
 using System.ComponentModel;
-using CYRETIX.Common.Winforms.Common;
-using CYRETIX.Common.Winforms.Controls;
-using CYRETIX.Sequoia.Client.Infrastructure.UI.Controls;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.Base;
-using CYRETIX.Sequoia.Common.Domain.Entities.Finance;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using System;
-using CYRETIX.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.BusinessObjectModel.Lookup.QueryModels;
-using CYRETIX.Sequoia.Client.Infrastructure.SequoiaOperationModel;
-using CYRETIX.Sequoia.Client.Service.Contracts.Job;
-using CYRETIX.Sequoia.Client.Service.Contracts.Security;
-using CYRETIX.Sequoia.Common.ClientCacheProvider;
-using CYRETIX.Sequoia.Common.Domain.Entities.Job.QueryModels;
-using CYRETIX.Sequoia.Composite.WinForms.Progress;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
-using CYRETIX.Sequoia.Controls.WinForms.UI;
 
 
 namespace CYRETIX.Sequoia.Client.Job.MaintainChargeableVolume

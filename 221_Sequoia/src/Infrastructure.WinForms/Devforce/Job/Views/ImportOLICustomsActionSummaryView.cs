@@ -80,7 +80,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainCustomsActionTask
 
 		private void InitializeComponent()
 		{
-			components = new Container();
+			components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ImportOliCustomsActionSummaryView));
 		    FensaFen.UI.DefaultConverter defaultConverter1 = new FensaFen.UI.DefaultConverter(FensaFen.UI.Editability.ReadOnly);
 		    FensaFen.UI.DateConverter dateConverter1 = new FensaFen.UI.DateConverter(FensaFen.UI.Editability.ReadOnly);

@@ -126,7 +126,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainNonInventoryLinkedCustomsActionTask
         /// </summary>
         private void InitializeComponent()
         {
-            components = new Container();
+            components = new System.ComponentModel.Container();
             btnNewDeclarationDropDown = new DevExpress.XtraEditors.DropDownButton();
             mnuDeclarationMenu = new PopupMenu(components);
             btnNewDeclaraction = new BarButtonItem();

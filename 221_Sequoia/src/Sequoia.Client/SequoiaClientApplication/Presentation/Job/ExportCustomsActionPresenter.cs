@@ -33,7 +33,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using DialogResult = CYRETIX.Sequoia.Client.Interface.Services.DialogResult;
+using DialogResult = CYRETIX.Sequoia.Client.Interface.Services.PromptQuestionResult;
 
 namespace CYRETIX.Sequoia.Client.Job.MaintainNonInventoryLinkedCustomsActionTask
 {
@@ -371,7 +371,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainNonInventoryLinkedCustomsActionTask
                 m_SelectionView.Presenter = this;
             }
             m_SelectionView.Name = Task.TaskName;
-            m_SelectionView.TabIndex = Task.DisplayOrder;
+            ((Control)m_SelectionView).TabIndex = Task.DisplayOrder;
             View = m_SelectionView as Control;
         }
 
@@ -406,7 +406,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainNonInventoryLinkedCustomsActionTask
             
             view.Presenter = this;
             view.Name = Task.TaskName;
-            view.TabIndex = Task.DisplayOrder;
+            ((Control)view).TabIndex = Task.DisplayOrder;
 
             View = view as Control;
 

@@ -120,7 +120,7 @@ namespace CYRETIX.Sequoia.Client.Job.DeleteJob
             }
             catch (FaultException<CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts.JobCostingHeaderValidationFault> jter)
             {
-                ValidationDialogService.CheckAndNotify(jter.Detail.ValidationErrors.Select(x => new FailedValidationResult { ErrorType = FailedValidationType.Text, ErrorMessage = x }), Resources.UnableToDeleteCaption);
+                ValidationDialogService.CheckAndNotify(jter.Detail.ValidationErrors.Select(x => new FailedValidationResult { ErrorType = FailedValidationType.Error, ErrorMessage = x }), Resources.UnableToDeleteCaption);
             }
             catch (Exception ex)
             {
@@ -147,7 +147,7 @@ namespace CYRETIX.Sequoia.Client.Job.DeleteJob
 
             if (jobCostingErrors.Any())
             {
-                validationResults.Add(new FailedValidationResult { ErrorType = FailedValidationType.Text, ErrorMessage = Resources.JobCostingRecordPreventsJobDeletionErrorMessage });
+                validationResults.Add(new FailedValidationResult { ErrorType = FailedValidationType.Error, ErrorMessage = Resources.JobCostingRecordPreventsJobDeletionErrorMessage });
             }
 
             IList<IEntityIdentifier> secAndSafDocs = JobServiceClient.GetSafetyAndSecurityDeclarationsLinkedToJob(m_JobHeaderIdentifier);
@@ -155,7 +155,7 @@ namespace CYRETIX.Sequoia.Client.Job.DeleteJob
 
             if ((cdsDocs != null && cdsDocs.Any()) || (secAndSafDocs != null && secAndSafDocs.Any()))
             {
-                validationResults.Add(new FailedValidationResult { ErrorType = FailedValidationType.Text, ErrorMessage = Resources.DeleteJobManagerYouMustRemoveTheCDSDeclarationBeforeDeletingThisJobErrorMessage});
+                validationResults.Add(new FailedValidationResult { ErrorType = FailedValidationType.Error, ErrorMessage = Resources.DeleteJobManagerYouMustRemoveTheCDSDeclarationBeforeDeletingThisJobErrorMessage});
             }
             
             if(!DeleteDialogService.CheckAndNotify(validationResults))
@@ -172,7 +172,7 @@ namespace CYRETIX.Sequoia.Client.Job.DeleteJob
                 return jobHeader;
 
             PersistenceController.ImportEntities(new List<FensaFen.Persistence.Entity>{jobHeader});
-            return PersistenceController.FetchEntities<JobHeader>(new FensaFen.Persistence.PrimaryKeyList{jobHeader.PrimaryKey},  FensaFen.Persistence.QueryStrategy.DataSourceOnly)[0];
+            return PersistenceController.FetchEntities<JobHeader>(new FensaFen.Persistence.PrimaryKeyList(jobHeader.PrimaryKey),  FensaFen.Persistence.QueryStrategy.DataSourceOnly)[0];
         }
 
         private void DetachBehaviours()

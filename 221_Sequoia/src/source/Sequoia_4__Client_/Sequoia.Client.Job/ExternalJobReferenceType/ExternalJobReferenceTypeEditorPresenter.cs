@@ -22,6 +22,7 @@ using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
+using DialogResult = CYRETIX.Sequoia.Client.Interface.Services.PromptDeleteResult;
 
 namespace CYRETIX.Sequoia.Client.Job.ExternalJobReferenceType
 {
@@ -222,7 +223,7 @@ namespace CYRETIX.Sequoia.Client.Job.ExternalJobReferenceType
 				                                         	{
 				                                         		new FailedValidationResult
 				                                         			{
-				                                         				ErrorType = FailedValidationType.Caption,
+				                                         				ErrorType = FailedValidationType.Error,
 				                                         				ErrorMessage = string.Format("An External Reference with code {0} already exists.", m_ViewObject.Code)
 				                                         			}
 				                                         	});
@@ -242,15 +243,15 @@ namespace CYRETIX.Sequoia.Client.Job.ExternalJobReferenceType
 			IList<IValidationError> validationResults = m_ViewObject.Validate(
 				new ValidationContext
 					{
-						ValidationLevel = ValidationLevel.Local,
-						ValidationMode = ValidationMode.OnDemand,
-						ValidationType = ValidationType.Save
+						ValidationLevel = ValidationLevel.Error,
+						ValidationMode = ValidationMode.UpToSpecifiedLevel,
+						ValidationType = ValidationType.Commit
 					},m_View);
 
 			var failedValidationResults = validationResults.Select(x => new FailedValidationResult
 				{
 					ErrorMessage = x.ErrorMessage,
-					ErrorType = FailedValidationType.Caption,
+					ErrorType = FailedValidationType.Error,
 					RuleName = x.RuleName
 				}).ToList();
 

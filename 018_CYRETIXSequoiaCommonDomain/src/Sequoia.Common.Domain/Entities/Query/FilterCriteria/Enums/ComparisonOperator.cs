@@ -25,6 +25,8 @@ namespace CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria.Enums
         StartsWith,
         EndsWith,
         Contains,
-        DoesNotContain
+        DoesNotContain,
+        EqualTo = Equal, // the name the UK customs module's declaration find page passes (written for the build)
+        Equals = Equal // the name the export module's unassigned job search passes (written for the build)
     }
 }

@@ -8,6 +8,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria.Enums
         NotSet,
         And,
         Or,
-        NotProvided = NotSet, OrBefore = Or // the names the CTC client module reads (written for the build)
+        NotProvided = NotSet, OrBefore = Or, // the names the CTC client module reads (written for the build)
+        None = NotSet // the name the export client module reads (written for the build)
     }
 }

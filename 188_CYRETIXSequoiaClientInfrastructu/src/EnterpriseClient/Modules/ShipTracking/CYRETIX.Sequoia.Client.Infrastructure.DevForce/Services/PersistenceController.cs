@@ -484,7 +484,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         /// Default save order.
         /// </summary>
         /// <param name="typeSaveOrder">Order in which entities should ideally be saved.</param>
-        public void SetDefaultSaveOrder(Type[] typeSaveOrder)
+        public void SetDefaultSaveOrder(params Type[] typeSaveOrder)
         {
             m_PersistenceManager.DefaultSaveOptions.PersistenceOrder = typeSaveOrder;
         }

@@ -8,6 +8,7 @@ using CYRETIX.Sequoia.Client.Infrastructure;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement;
+using CYRETIX.Sequoia.Client.Infrastructure.Views;
 using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities;

@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.DataConverters;
-using CYRETIX.Sequoia.Client.Infrastructure.IconCallback;
 using CYRETIX.Sequoia.Client.Infrastructure.Devforce.Job;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job;
 using CYRETIX.Sequoia.Composite.WinForms;

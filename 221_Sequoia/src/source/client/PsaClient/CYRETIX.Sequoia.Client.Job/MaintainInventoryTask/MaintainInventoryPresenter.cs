@@ -24,7 +24,6 @@ using CYRETIX.Sequoia.Client.Job.Properties;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Controls.WinForms;
 using DevExpress.XtraEditors;
-using CYRETIX.Sequoia.Common.Extensions;
 using System.Reflection;
 
 namespace CYRETIX.Sequoia.Client.Job.MaintainInventoryTask
@@ -185,7 +184,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainInventoryTask
 		private bool RemoveLinkToAgentInventory( bool askQuestion )
 		{
 			if (!askQuestion ||
-			    DialogResult.Yes ==
+			    PromptQuestionResult.Yes ==
 			    MessageBoxService.PromptQuestion( Resources.RemoveLinkCaption, Resources.RemoveLinkQuestion,
 			                                               Resources.RemoveLinkText ))
 			{

@@ -1,10 +1,9 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using CYRETIX.Common.Guard;
+using static CYRETIX.Common.Guard;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Client.Job.JobValidation;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS;
 using CYRETIX.Sequoia.Common.Domain.Entities;

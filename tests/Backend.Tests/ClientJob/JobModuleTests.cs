@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
+using CYRETIX.Sequoia.Client.Infrastructure.Devforce.Job;
+using CYRETIX.Sequoia.Client.Infrastructure.Services;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Client.Interface.Views;
+using CYRETIX.Sequoia.Client.Job;
+using CYRETIX.Sequoia.Client.Job.JobDeclarationLink;
+using CYRETIX.Sequoia.Client.Job.JobPagePresenter;
+using CYRETIX.Sequoia.Client.Job.MaintainCustomsActionTask.Providers;
+using CYRETIX.Sequoia.Common.Domain.Enum;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+using CYRETIX.Sequoia.Composite.WinForms.Services;
+using CYRETIX.Sequoia.Controls.Winforms;
+using FensaFen.Persistence;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Composite.Regions;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace Backend.Tests.ClientJob
+{
+    [Collection("Windows Forms")]
+    public class JobModuleTests
+    {
+        // The client loads the job module from its catalog and initialises it: the module registers the job editor's pages, the
+        // providers that open a customs action task's declaration by its type, and the "link to an existing declaration" dialog
+        [Fact]
+        public void ModuleRegistersJobPagesDeclarationOpenersAndTheLinkDeclarationDialog()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var container = new UnityContainer();
+            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+            container.RegisterType<IDelegateCommandFactory, DelegateCommandFactory>();
+            var controllerType = typeof(JobModule).Assembly.GetType("CYRETIX.Sequoia.Client.Job.JobModuleController");
+            foreach (var type in new[] { typeof(JobModule), controllerType, typeof(JobModule).Assembly.GetType("CYRETIX.Sequoia.Client.Job.SearchProviders.JobReferenceSearchProvider") })
+            {
+                foreach (var parameter in type.GetConstructors().Single().GetParameters().Where(x => x.ParameterType.IsInterface && !container.IsRegistered(x.ParameterType)))
+                {
+                    container.RegisterInstance(parameter.ParameterType, Fake(parameter.ParameterType, calls));
+                }
+            }
+
+            foreach (var type in new[] { typeof(ICredentialService), typeof(CYRETIX.Sequoia.Common.Domain.Factories.IDomainEntitiesProvider), typeof(IUserInfoService) })
+            {
+                if (!container.IsRegistered(type))
+                {
+                    container.RegisterInstance(type, Fake(type, calls));
+                }
+            }
+
+            container.Resolve<JobModule>().Initialize();
+
+            Assert.IsType<TasksPagePresenter>(container.Resolve<IJobPagePresenter>("jobPagePresenter://tasks"));
+            Assert.IsType<OpenOfflineImportDeclarationProvider>(container.Resolve<IOpenDeclarationProvider>("OLI"));
+            Assert.IsType<OpenDeclarationProvider>(container.Resolve<IOpenDeclarationProvider>("ICR"));
+            Assert.IsType<UnassignedDeclarationSelectionPresenter>(container.Resolve<ILookupContentPresenter>("lookupDialog://linkToExistingDeclaration"));
+            Assert.Contains(calls, x => x.MethodName == "RegisterEvent" && (string)x.Args[0] == "event://job/openJob");
+        }
+
+        // The tasks page shows one task presenter per task of the job that is not deleted and whose key a presenter is registered
+        // under, in display order, each given the job
+        [Fact]
+        public void TasksPageShowsTheJobsTasksInDisplayOrder()
+        {
+            var manager = new PersistenceManager();
+            var jobType = NewEntity<JobType>(manager, "JobTypeID");
+            jobType.BuilderKey = "builder://import/air";
+            var job = JobHeader.Create(manager);
+            job.JobType = jobType;
+            AddTask(manager, job, "jobTask://customsAction", 20);
+            AddTask(manager, job, "jobTask://inventory", 10);
+            AddTask(manager, job, "jobTask://unknown", 5);
+            ((JobTaskStatusDataRow)AddTask(manager, job, "jobTask://inventory", 1)).IsDeleted = true;
+
+            var container = new UnityContainer();
+            container.RegisterType<IJobTaskPresenter, TestTaskPresenter>("jobTask://customsAction");
+            container.RegisterType<IJobTaskPresenter, TestTaskPresenter>("jobTask://inventory");
+            var page = new TasksPagePresenter(container, null);
+            page.SetupPage(new BindingSource { DataSource = new List<JobHeader> { job } }, null);
+
+            Assert.NotNull(page.GetView());
+
+            Assert.Equal(new[] { "jobTask://inventory", "jobTask://customsAction" }, page.TaskPresenters.Select(x => x.Task.JobTask.TaskKey));
+            Assert.All(page.TaskPresenters, x => Assert.Same(job, x.DataSource));
+        }
+
+        // The link-to-declaration dialog lists the declarations of the customs system chosen (CDS first when the CDS module is
+        // enabled) with the job's badges and type, switches list when another system is chosen, and returns the row picked
+        [Fact]
+        public void LinkDeclarationDialogListsTheChosenCustomsSystemAndReturnsThePickedRow()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var container = new UnityContainer();
+            container.RegisterType<IDelegateCommandFactory, DelegateCommandFactory>();
+            var cdsList = new TestListPresenter { SelectedRow = "cds row" };
+            var chiefList = new TestListPresenter { SelectedRow = "chief row" };
+            container.RegisterInstance<IUnassignedDeclarationListPresenter>("presenter://unassignedCdsListPresenter", cdsList);
+            container.RegisterInstance<IUnassignedDeclarationListPresenter>("presenter://unassignedListPresenter", chiefList);
+            var userInfo = (IUserInfoService)Fake(typeof(IUserInfoService), calls, call => call.MethodName == "IsCdsModuleEnabled" ? (object)true : null);
+            var view = new UnassignedDeclarationSelectionView();
+            var presenter = new UnassignedDeclarationSelectionPresenter(container, view, container.Resolve<IDelegateCommandFactory>(), userInfo);
+            var jobType = NewEntity<JobType>(new PersistenceManager(), "JobTypeID");
+            presenter.NamedParameters = new Dictionary<string, object> { { "JobType", jobType }, { "ExcludeDeclarationsLinkedToAgentInventory", true } };
+
+            presenter.Initialize();
+
+            Assert.Equal(CustomsSystemTypeEnum.Cds, presenter.CustomsSystemType);
+            Assert.Same(jobType, cdsList.JobType);
+            Assert.True(cdsList.Exclude);
+            Assert.Equal("cds row", presenter.GetDialogOutput());
+
+            presenter.DeclarationCustomsSystemChangedCommand.Execute(CustomsSystemTypeEnum.Chief);
+
+            Assert.Same(jobType, chiefList.JobType);
+            Assert.Equal("chief row", presenter.GetDialogOutput());
+        }
+
+        private static JobTaskStatus AddTask(PersistenceManager manager, JobHeader job, string taskKey, int displayOrder)
+        {
+            var task = NewEntity<JobTask>(manager, "JobTaskID");
+            task.TaskKey = taskKey;
+            var status = job.AddTask();
+            status.JobTask = task;
+            status.DisplayOrder = displayOrder;
+            return status;
+        }
+
+        private static T NewEntity<T>(PersistenceManager manager, string keyColumn) where T : Entity
+        {
+            var entity = manager.CreateEntity<T>();
+            entity[keyColumn] = Guid.NewGuid();
+            entity.AddToManager();
+            return entity;
+        }
+
+        private class TestTaskPresenter : IJobTaskPresenter
+        {
+            public IPersistenceController PersistenceController { get; set; }
+            public string TaskName { get; set; }
+            public Control View { get; } = new Control();
+            public int DisplayOrder { get { return Task.DisplayOrder; } }
+            public ItemsContainer ItemsContainer { get; set; }
+            public bool IsCompleted { get; set; }
+            public object DataSource { get; set; }
+            public Action RefreshJobEditor { get; set; }
+            public Func<bool> SaveJob { get; set; }
+            public JobTaskStatus Task { get; set; }
+            public void HostClosed() { }
+            public void RefreshView() { }
+            public void RemoveTask() { }
+            public void OnClosing() { }
+        }
+
+        private class TestListPresenter : IUnassignedDeclarationListPresenter
+        {
+            public object SelectedRow;
+            public JobType JobType;
+            public bool Exclude;
+            public object View { get; } = new Control();
+            public ICommand AcceptCommand { get; set; }
+            public ICommand RetryCommand { get; set; }
+            public IPersistenceController PersistenceController { get; set; }
+            public object GetSelectedRow() { return SelectedRow; }
+
+            public void Initialise(IEnumerable<Badge> badges, JobType jobType, bool excludeDeclarationsLinkedToAgentInventory)
+            {
+                JobType = jobType;
+                Exclude = excludeDeclarationsLinkedToAgentInventory;
+            }
+        }
+
+        private static object Fake(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer = null)
+        {
+            return new Recorder(type, calls, answer).GetTransparentProxy();
+        }
+
+        // An interface whose calls are recorded; it answers what the test gives, else a recorder for an interface, the default
+        // for a value type and null otherwise
+        private class Recorder : RealProxy
+        {
+            private readonly List<IMethodCallMessage> m_Calls;
+            private readonly Func<IMethodCallMessage, object> m_Answer;
+
+            public Recorder(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer) : base(type)
+            {
+                m_Calls = calls;
+                m_Answer = answer;
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                lock (m_Calls)
+                {
+                    m_Calls.Add(call);
+                }
+
+                var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                var result = m_Answer?.Invoke(call);
+                if (result == null && returnType != typeof(void))
+                {
+                    result = returnType.IsInterface && !returnType.IsGenericParameter ? Fake(returnType, m_Calls, null)
+                        : returnType.IsValueType && !returnType.ContainsGenericParameters ? Activator.CreateInstance(returnType) : null;
+                }
+
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+    }
+}
