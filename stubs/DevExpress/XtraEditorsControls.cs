@@ -94,6 +94,8 @@ namespace DevExpress.XtraEditors.Controls {
     public string FieldName { get; set; }
     public string Caption { get; set; }
     public bool Visible { get; set; }
+    /// <summary>Whether the user may sort the drop-down by this column (held only, for 172).</summary>
+    public DevExpress.Utils.DefaultBoolean AllowSort { get; set; }
   }
   public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo> {
     public void AddRange(LookUpColumnInfo[] columns) { foreach (var c in columns) Add(c); }

@@ -53,10 +53,17 @@ namespace DevExpress.XtraTab {
 
   public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageAndTabControlHeader, InAllTabPagesAndTabControlHeader, InTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
 
+  /// <summary>The scroll/close buttons of a tab control's header (010's air export consolidation editor hides them).</summary>
+  [System.Flags] public enum TabButtons { None = 0, Prev = 1, Next = 2, Close = 4, Default = 8 }
+  public enum TabButtonShowMode { Default, Always, WhenNeeded, Never }
+
   public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize {
     private XtraTabPage m_Selected;
 
     public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+    /// <summary>The header's buttons and when they show; the WinForms tabs show their own scroll arrows when needed.</summary>
+    public TabButtons HeaderButtons { get; set; } = TabButtons.Default;
+    public TabButtonShowMode HeaderButtonsShowMode { get; set; }
     /// <summary>The name of the paint style of the headers ("Flat", ...); the WinForms tabs draw their own way.</summary>
     public string PaintStyleName { get; set; }
     public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }

@@ -17,4 +17,18 @@ namespace CYRETIX.Sequoia.Client.Interface.Events
     public class GetListOfRemovalsEvent : CompositeEvent<Guid>
     {
     }
+
+    // UK customs -> CDS: show the reports dialog of a CDS declaration
+    public class ShowDeclarationReportsDialogEvent : CompositeEvent<ShowDeclarationReportDialogEventPayload>
+    {
+    }
+
+    public class ShowDeclarationReportDialogEventPayload
+    {
+        public IEntityIdentifier DeclarationEntityIdentifier { get; set; }
+        public bool IsImport { get; set; }
+        public bool IsFinalSupplementaryDeclaration { get; set; }
+        public CYRETIX.Sequoia.Common.Domain.Entities.Lookup.ICdsDeclarationStatusLookup DeclarationStatus { get; set; }
+        public string LocalReferenceNumber { get; set; }
+    }
 }

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Winforms;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Client.Core.EventArguments;
 using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Core.FilterContextProvider;
 using CYRETIX.Sequoia.Client.Core.Properties;

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Forms.Integration;
 using CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.Model;
-using CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.View.WfCustomControls;
 using Form = System.Windows.Forms.Form;
 using Point = System.Windows.Point;
 

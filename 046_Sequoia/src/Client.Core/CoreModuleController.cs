@@ -14,7 +14,6 @@ using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Core.About;
 using CYRETIX.Sequoia.Client.Core.LoggedInUsers;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Client.Interface.Services.Settings;
 using CYRETIX.Sequoia.Client.Core.ShowInformationDialogEditor;
 using System.Diagnostics;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
@@ -45,7 +44,6 @@ using CYRETIX.Common.FileSystem;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Core.Properties;
 using CYRETIX.Sequoia.Client.Interface.ShipmentCreatorFactory;
-using CYRETIX.Sequoia.Composite.WinForms.Views.Printing;
 
 namespace CYRETIX.Sequoia.Client.Core
 {
@@ -161,7 +159,7 @@ namespace CYRETIX.Sequoia.Client.Core
 			{
 				Logger.Info(x => x.Message("Shutdown request received. Checking request key."));
 				//get time of creation from key
-				var timeOfCreation = GuidComb.GetDateFromComb(((byte[])e.Content).BinaryDeserializeObject<Guid>());
+				var timeOfCreation = CYRETIX.Common.GuidComb.GetDateFromComb(((byte[])e.Content).BinaryDeserializeObject<Guid>());
 				//if it's within 2 hours
 				if (timeOfCreation > DateTime.Now.AddHours(-2))
 				{
@@ -353,7 +351,7 @@ namespace CYRETIX.Sequoia.Client.Core
 		
 		private void RegisterEvents()
 		{
-			this.m_EventPublicationService.RegisterEvent<GetListOfRemovalsEvent, Guid>("event://getListOfRemovalsForDeclaration", NullArgument.Value);
+			this.m_EventPublicationService.RegisterEvent<GetListOfRemovalsEvent, Guid>("event://getListOfRemovalsForDeclaration", NullArgument.Allow);
 		}
 
 		private void UpdateClientCacheHandler(Type entityType)
@@ -471,7 +469,7 @@ namespace CYRETIX.Sequoia.Client.Core
 		private void ResetEnvironmentSettingHandler(object args)
 		{
 			var response = MessageBoxService.PromptQuestion(Resources.ResetWindowLayoutCaption, Resources.WindowsAndMenusShouldBeClosedQuestion, Resources.WindowsAndMenusClosedInstruction);
-			if (response == ResponseType.No) return;
+			if (response == PromptQuestionResult.No) return;
 
 			this.m_SettingsServiceClient.ResetUserEnvironmentSettings(m_UserServiceClient.UserId);
 			MessageBoxService.Alert(Resources.ResetWindowLayoutCaption, Resources.SettingsResetConfirmation, null);

@@ -141,7 +141,7 @@ namespace CYRETIX.Sequoia.Client.Core.OceanCarrierEditor
 
         private void DeleteCommandHandler(object obj)
         {
-            if( MessageBoxService.PromptDelete(m_CurrentRecord.Code) != MessageDialogResult.OK )
+            if( MessageBoxService.PromptDelete(m_CurrentRecord.Code) != PromptDeleteResult.Delete )
             {
                 return;
             }

@@ -6,6 +6,7 @@ namespace CYRETIX.Sequoia.ValidationRulesEngine.Repository
         Warning,
         Error,
         Fatal,
-        Mandatory, Fail = Error // the names the CTC client module reads (written for the build)
+        Mandatory, Fail = Error, // the names the CTC client module reads (written for the build)
+        Information = Info, Critical = Fatal, EmbeddedError // the names the CDS client module's severity images read (written for the build)
     }
 }

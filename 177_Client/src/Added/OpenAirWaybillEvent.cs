@@ -1,5 +1,6 @@
 // Written for the build: the event that asks the export module (010 ExportModuleController) to open the air waybill editor of a
-// shipment or consolidation (published by 010's air export shipment and consolidation editors), with the request they fill.
+// shipment or consolidation (published by 010's air export shipment and consolidation editors), with the request they fill;
+// and the event a saved job is announced by (010's air export shipment editor refreshes its shipment on it).
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
@@ -13,6 +14,10 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Events
     }
 
     public class OpenAirWaybillEvent : CompositeEvent<OpenAirWaybillRequest>
+    {
+    }
+
+    public class JobSavedEvent : CompositeEvent<IEntityIdentifier>
     {
     }
 }

@@ -53,11 +53,13 @@ namespace FensaFen.UI.WinForms {
     /// <summary>Adds (and binds) the descriptor; returns it, so that its converter can be set on.</summary>
     public ControlBindingDescriptor Add(ControlBindingDescriptor pDescriptor) { List.Add(pDescriptor); return pDescriptor; }
     /// <summary>Binds the control to a property path of the manager's bound type.</summary>
-    public int Add(Control pControl, string pPropertyPath) { return List.Add(new ControlBindingDescriptor(pControl, Owner.BoundType, pPropertyPath)); }
-    public int Add(Control pControl, string pPropertyPath, IDataConverter pConverter) { return List.Add(new ControlBindingDescriptor(pControl, Owner.BoundType, pPropertyPath, pConverter)); }
+    public ControlBindingDescriptor Add(Control pControl, string pPropertyPath) { return Add(new ControlBindingDescriptor(pControl, Owner.BoundType, pPropertyPath)); }
+    public ControlBindingDescriptor Add(Control pControl, string pPropertyPath, IDataConverter pConverter) { return Add(new ControlBindingDescriptor(pControl, Owner.BoundType, pPropertyPath, pConverter)); }
     public void AddRange(ControlBindingDescriptor[] pDescriptors) { foreach (var d in pDescriptors) Add(d); }
     /// <summary>Removes (and unbinds) the descriptor.</summary>
     public void Remove(ControlBindingDescriptor pDescriptor) { List.Remove(pDescriptor); }
+    /// <summary>Removes the descriptor that binds <paramref name="pControl"/>, if there is one (172's views rebind a control).</summary>
+    public void Remove(Control pControl) { var descriptor = Get(pControl); if (descriptor != null) List.Remove(descriptor); }
 
     /// <summary>The descriptor with the property path (case insensitive), or null.</summary>
     public ControlBindingDescriptor Get(string pPropertyPath) {

@@ -1,7 +1,6 @@
 using System.Linq;
 using System;
 using DevExpress.Data;
-using CYRETIX.Sequoia.Client.Export.ShipmentsMainPage;
 using CYRETIX.Sequoia.Client.Export.DepMainPage;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using FensaFen.Common.EntityModel;

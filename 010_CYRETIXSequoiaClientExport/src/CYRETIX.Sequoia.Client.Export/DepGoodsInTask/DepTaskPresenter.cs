@@ -39,6 +39,9 @@ namespace CYRETIX.Sequoia.Client.Export.DepGoodsInTask
 
         protected IUnityContainer UnityContainer { get; private set; }
 
+        // the job the task belongs to (the base holds it as an object)
+        protected new JobHeader DataSource { get { return (JobHeader)base.DataSource; } }
+
         protected IEventAggregator EventAggregator { get; private set; }
 
         protected IRegionManager RegionManager { get; private set; }
@@ -126,7 +129,7 @@ namespace CYRETIX.Sequoia.Client.Export.DepGoodsInTask
             {
                 return;
             }
-            if (MessageBoxService.PromptQuestion(Resources.RetransmitArrivalMessageTitle, Resources.RetransmitArrivalMessageQuestion, Resources.RetransmitArrivalText) == DialogResult.No)
+            if (MessageBoxService.PromptQuestion(Resources.RetransmitArrivalMessageTitle, Resources.RetransmitArrivalMessageQuestion, Resources.RetransmitArrivalText) == PromptQuestionResult.No)
             {
                 return;
             }
@@ -190,7 +193,7 @@ namespace CYRETIX.Sequoia.Client.Export.DepGoodsInTask
 			{
 				return false;
 			}
-			return MessageBoxService.PromptQuestion(Resources.WithdrawGoodsFromDepCaption, Resources.WithdrawGoodsFromDepQuestion, Resources.WithdrawGoodsFromDepDetailedExplanation) == DialogResult.Yes;
+			return MessageBoxService.PromptQuestion(Resources.WithdrawGoodsFromDepCaption, Resources.WithdrawGoodsFromDepQuestion, Resources.WithdrawGoodsFromDepDetailedExplanation) == PromptQuestionResult.Yes;
 		}
 
 		private void ArriveGoodsCommandHandler(object obj)

@@ -1,6 +1,6 @@
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Export.DataConverters;
 using CYRETIX.Sequoia.Client.Export.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;

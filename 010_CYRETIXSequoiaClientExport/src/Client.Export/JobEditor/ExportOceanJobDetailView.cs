@@ -189,7 +189,7 @@ namespace CYRETIX.Sequoia.Client.Export.JobEditor
             if (converter == null)
                 return;
 
-            var currentStatusList = converter.ListSource.DataSource as System.Collections.Generic.IList<CommunityTransit>;
+            var currentStatusList = converter.ListSource as System.Collections.Generic.IList<CommunityTransit>;
             if (currentStatusList == null)
                 return;
 

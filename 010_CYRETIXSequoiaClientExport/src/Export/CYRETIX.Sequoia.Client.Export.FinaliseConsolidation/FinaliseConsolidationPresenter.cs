@@ -29,7 +29,6 @@ namespace CYRETIX.Sequoia.Client.Export.FinaliseConsolidation
     using CYRETIX.Sequoia.Server.Client.ReferenceDataService;
     using CYRETIX.Sequoia.Service.Contracts.ConsolidationService.DataContracts;
     using FensaFen.Persistence.Rdb;
-    using Microsoft.Practices.Composite.Presentation.Events;
     using Microsoft.Practices.Composite.Regions;
     using Microsoft.Practices.Unity;
 
@@ -151,7 +150,7 @@ namespace CYRETIX.Sequoia.Client.Export.FinaliseConsolidation
         private void CancelDialogCommandHandler(object obj)
         {
             DestinationViewObject.PreventLookup = true;
-            CancelCommand.Execute();
+            CancelCommand.Execute(null);
         }
 
         private void JobListDoubleClickCommandHandler(List<ConsolidationJobListDataRow> jobDataRows)
@@ -203,7 +202,7 @@ namespace CYRETIX.Sequoia.Client.Export.FinaliseConsolidation
                 return;
             }
 
-            AcceptCommand.Execute();
+            AcceptCommand.Execute(null);
         }
 
         private bool ValidateAndSave()
@@ -425,7 +424,7 @@ namespace CYRETIX.Sequoia.Client.Export.FinaliseConsolidation
                                                            FooterText = Resources.UnableToSendFhlMessagesForCarrierGuidance,
                                                            Buttons = new[]
                                                                          {
-                                                                             new CustomDialogButton(MessageDialogResult.Ok, "OK")
+                                                                             new CustomDialogButton((int)MessageDialogResult.Ok, "OK")
                                                                          }
                                                        });
                 }

@@ -187,7 +187,7 @@ namespace CYRETIX.Sequoia.Client.Export.JobEditor
             if (listConverter == null)
                 return;
 
-            var list = listConverter.ListSource.DataSource as IList<CommunityTransit>;
+            var list = listConverter.ListSource as IList<CommunityTransit>;
             if (list == null)
                 return;
 

@@ -22,10 +22,7 @@ using CYRETIX.Common;
 using CYRETIX.Sequoia.Client.Core.Properties;
 using CYRETIX.Sequoia.Client.Core.Events;
 using CYRETIX.Sequoia.DevForce.Filtering;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Filters;
-using CYRETIX.Sequoia.Client.Crm.Filtering;
 using DevExpress.XtraEditors;
-using CYRETIX.Sequoia.Common.Lookup.Domain;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.Client.Core.AgentEditor
@@ -223,10 +220,10 @@ namespace CYRETIX.Sequoia.Client.Core.AgentEditor
 
             NewCommand = commandFactory.CreateDelegateCommand<object>(NewCommandHandler,
                                         privilegeProvider.GetPrivilegeActionKey<Agent>(
-                                        CYRETIX.Sequoia.Client.Interface.Enums.StaticDataCommandActionNames.Add));
+                                        CYRETIX.Sequoia.Client.Interface.Enums.StaticDataCommandActionNames.New));
             SaveCommand = commandFactory.CreateDelegateCommand<object>(SaveCommandHandler,
                                         privilegeProvider.GetPrivilegeActionKey<Agent>(
-                                        CYRETIX.Sequoia.Client.Interface.Enums.StaticDataCommandActionNames.Edit));
+                                        CYRETIX.Sequoia.Client.Interface.Enums.StaticDataCommandActionNames.Save));
             DeleteCommand = commandFactory.CreateDelegateCommand<object>(DeleteCommandHandler,
                                         privilegeProvider.GetPrivilegeActionKey<Agent>(
                                         CYRETIX.Sequoia.Client.Interface.Enums.StaticDataCommandActionNames.Delete));
@@ -342,7 +339,7 @@ namespace CYRETIX.Sequoia.Client.Core.AgentEditor
                                 return true;
                             }
                             return !DoSave();
-                        case PromptSaveResult.Ignore:
+                        case PromptSaveResult.DontSave:
                             return false;
                     
                 }

@@ -5,7 +5,6 @@ using System.Linq;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
-using CYRETIX.Sequoia.Common.AopPatterns.Validation;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Entities.ReferenceData;

@@ -17,7 +17,6 @@ using CYRETIX.Sequoia.Client.Core.Constants;
 using CYRETIX.Sequoia.Client.Core.Enums;
 using CYRETIX.Sequoia.Client.Core.Events;
 using CYRETIX.Sequoia.Client.Core.Properties;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Extensions;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
@@ -50,7 +49,6 @@ using FensaFen.Persistence;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Logging;
 using Microsoft.Practices.Unity;
-using IControl = CYRETIX.Sequoia.Client.Interface.Views.IControl;
 
 namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 {
@@ -483,7 +481,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 		private void ToggleBarcodeLabelButton()
 		{
 			ConsolidationEditorView.ShowBarcodeLabelButton(m_Consolidation.ConsolidationType == ConsolidationTypeDataRow.AirExport(m_Consolidation.PersistenceManager)
-				? BarcodeLabelButtonType.Barcode
+				? BarcodeLabelButtonType.Master
 				: BarcodeLabelButtonType.None);
 		}
 
@@ -1086,7 +1084,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 			{
 				if (MessageBoxService.PromptQuestion(Resources.UnfinliseConsolidationTitle,
 				                                     Resources.UnfinliseConsolidationQuestion,
-				                                     Resources.UnfinaliseConsolidationText) == PromptResult.Yes)
+				                                     Resources.UnfinaliseConsolidationText) == PromptQuestionResult.Yes)
 				{
 					m_Consolidation.UnfinaliseConsolidation();
 					m_Logger.Debug("Calling DoSave() after Unfinalising");
@@ -1182,7 +1180,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 
 		private bool ValidateConsolidation()
 		{
-			var failedValidationResults = m_Consolidation.ValidateThis(FailedValidationType.Save);
+			var failedValidationResults = m_Consolidation.ValidateThis(FailedValidationType.Error);
 			return ValidationDialogService.CheckAndNotify(failedValidationResults, Resources.ConsolidationCannotSaveChangesCaption);
 		}
 
@@ -1292,7 +1290,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 						}
 						m_Logger.Debug("Calling DoSave() during HostClosing");
 						return !DoSave();
-					case PromptSaveResult.NoSave:
+					case PromptSaveResult.DontSave:
 						break;
 				}
 			}
@@ -1373,7 +1371,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 					.Select(validationResult => new FailedValidationResult
 						{
 							ErrorMessage = validationResult,
-							ErrorType = FailedValidationType.Save
+							ErrorType = FailedValidationType.Error
 						}).Cast<IFailedValidationResult>().ToList();
 
 			m_ValidationDialogService.CheckAndNotify(validationResults, "Unable disassociate shipments from consolidation");
@@ -1397,7 +1395,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 
 			return (MessageBoxService.PromptQuestion(GetFormCaption(m_Consolidation),
 			                                         Resources.ConsolidationEditorPresenterDuplicateConsolidationMessage,
-			                                         strDescription) == PromptResult.Yes);
+			                                         strDescription) == PromptQuestionResult.Yes);
 		}
 
 		public void HostClosed()
@@ -1458,7 +1456,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 				return;
 
 			var eventPayload = new OpenOceanDocumentEditorEventPayload(
-				m_DomainEntitiesProvider.MakeEntityIdentifier<IConsolidation>(m_Consolidation.ConsolidationID), OceanDocumentType.FullCurfew);
+				m_DomainEntitiesProvider.MakeEntityIdentifier<IConsolidation>(m_Consolidation.ConsolidationID), OceanDocumentType.Consolidation);
 			EventAggregator.GetEvent<OpenOceanDocumentEditorEvent>().Publish(eventPayload);
 		}
 

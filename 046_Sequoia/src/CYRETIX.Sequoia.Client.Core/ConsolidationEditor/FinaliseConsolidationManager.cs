@@ -182,7 +182,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 
             return (messageBoxService.PromptQuestion(Properties.Resources.FinaliseConsolidationManagerPromptCaption,
                                            Properties.Resources.FinaliseQuestion,
-                                           Properties.Resources.FinaliseConsolidationManagerDetailedQuestion) == MessageBoxResult.Yes);
+                                           Properties.Resources.FinaliseConsolidationManagerDetailedQuestion) == PromptQuestionResult.Yes);
         }
 
         private bool SaveAndShowFinalisationEditor()

@@ -65,7 +65,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
             return (messageBoxService.PromptQuestion(
                 Properties.Resources.RemoveShipmentsCaption,
                 prompt,
-                details.ToString()) == MessageBoxResult.Yes);
+                details.ToString()) == PromptQuestionResult.Yes);
         }
 
 

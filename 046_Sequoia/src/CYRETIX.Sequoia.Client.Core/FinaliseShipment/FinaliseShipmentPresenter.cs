@@ -14,10 +14,8 @@ namespace CYRETIX.Sequoia.Client.Core.FinaliseShipment
     using CYRETIX.Sequoia.Client.Interface.Services;
     using CYRETIX.Sequoia.Client.Infrastructure;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
-    using CYRETIX.Sequoia.Client.Infrastructure.DevForce.ViewObjects;
     using CYRETIX.Sequoia.Client.Infrastructure.Services;
     using CYRETIX.Sequoia.Common.Domain.Factories;
-    using CYRETIX.Sequoia.Common.Domain.Services;
     using CYRETIX.Sequoia.Common.Validation;
     using CYRETIX.Sequoia.Composite.WinForms.Events;
     using CYRETIX.Sequoia.Server.Client;
@@ -247,7 +245,7 @@ namespace CYRETIX.Sequoia.Client.Core.FinaliseShipment
             var validationResults = faultException.Detail.ValidationErrors.Select(validationResult => new FailedValidationResult
                                                                                                           {
                                                                                                               ErrorMessage = validationResult,
-                                                                                                              ErrorType = FailedValidationType.Business
+                                                                                                              ErrorType = FailedValidationType.Error
                                                                                                           }).Cast<IFailedValidationResult>().ToList();
 
             m_ValidationDialogService.CheckAndNotify(validationResults, "Unable to finalise shipment");

@@ -3,6 +3,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor {
     using System.Collections.Generic;
     using System.Linq;
     using CYRETIX.Sequoia.BusinessObjectModel;
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
     using CYRETIX.Sequoia.Client.Infrastructure.Services;
     using CYRETIX.Sequoia.Client.Interface.Services;
@@ -45,7 +46,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor {
             }
 
             //add the selected jobs to our linked jobs
-            linkedJobs.AddRange(selectedHeadIds.Select(headerId => persistenceController.FetchEntities(RdbLibrary.JobHeaderQueries.GetJobHeaderById(headerId)).FirstOrDefault()));
+            linkedJobs.AddRange(selectedHeadIds.Select(headerId => persistenceController.FetchEntities<JobHeader>(RdbLibrary.JobHeaderQueries.GetJobHeaderById(headerId)).FirstOrDefault()));
 
             //We need to check if there are validation errors and present errors before we proceed
             foreach (var linkedJob in linkedJobs) {

@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.Client.Core.Views
 				AddNewAccount(agent);
 			else if (MessageBoxService.PromptQuestion(Resources.AddNewAccountFromStaticDataCaption,
 					Resources.AddPotentialDuplicateAccountFromStaticDataMessage,
-					string.Format(Resources.AddPotentialDuplicateAccountExplanation, agent.AgentName), false) == MessageBoxResult.Yes)
+					string.Format(Resources.AddPotentialDuplicateAccountExplanation, agent.AgentName), false) == PromptQuestionResult.Yes)
 				AddNewAccount(agent);
 		}
 

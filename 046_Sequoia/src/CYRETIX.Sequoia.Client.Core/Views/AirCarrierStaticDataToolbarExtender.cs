@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.Client.Core.Views
 				AddNewAccount(airCarrier);
 			else if (MessageBoxService.PromptQuestion(Resources.AddNewAccountFromStaticDataCaption,
 					Resources.AddPotentialDuplicateAccountFromStaticDataMessage,
-					string.Format(Resources.AddPotentialDuplicateAccountExplanation, airCarrier.Name), false) == MessageBoxResult.Yes)
+					string.Format(Resources.AddPotentialDuplicateAccountExplanation, airCarrier.Name), false) == PromptQuestionResult.Yes)
 				AddNewAccount(airCarrier);
 		}
 

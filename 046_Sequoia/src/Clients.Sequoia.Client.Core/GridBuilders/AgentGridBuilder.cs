@@ -1,6 +1,7 @@
 namespace CYRETIX.Sequoia.Client.Core.GridBuilders
 {
-    using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+    using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+    using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.Client.Core.DataConverters;
     using CYRETIX.Sequoia.Client.Core.Properties;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;

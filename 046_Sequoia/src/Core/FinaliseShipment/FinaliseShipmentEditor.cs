@@ -6,7 +6,6 @@ using CYRETIX.Sequoia.Client.Core.DataConverters;
 using CYRETIX.Sequoia.Client.Core.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Client.Interface.Views.Infrastructure;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
 using FensaFen.UI.WinForms;

@@ -6,9 +6,7 @@ namespace CYRETIX.Sequoia.Client.Core.AirCarrierEditorMvvm
   using CYRETIX.Sequoia.Client.Interface.Views;
   using CYRETIX.Sequoia.Client.Session;
   using CYRETIX.Sequoia.Composite.WinForms.Events;
-  using CYRETIX.Sequoia.Composite.WinForms.ViewModel;
   using CYRETIX.Sequoia.Common.AopPatterns.Aspects;
-  using CYRETIX.Sequoia.Common.Domain.Entities.AirCarriers;
   using CYRETIX.Sequoia.Common.Domain.Entities.ReferenceData;
 
   #region Interfaces
@@ -38,92 +36,5 @@ namespace CYRETIX.Sequoia.Client.Core.AirCarrierEditorMvvm
 
   #endregion
 
-  public class AirCarrierEditorViewObject : StaticDataEditorViewObject, IAirCarrierEditorViewModel
-  {
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string Code { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string Name { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string IcaoCode { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public bool SendFhl { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public bool SendFwb { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string AirWaybillPrefix { get; set; }
-
-    #region Address Information
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string Street1 { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string Street2 { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string Street3 { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string City { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string State { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string PostCode { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public ICountry Country { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string Telephone { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string Fax { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string Email { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string Website { get; set; }
-    #endregion
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string FhlPimaAddress { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string FwbPimaAddress { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string AccountNumber { get; set; }
-
-    [SequoiaEntityPropertyMapperAttribute]
-    [SetDirtyFlagAttribute]
-    public string FwbVersion { get; set; }
-  }
+  // AirCarrierEditorViewObject: built from CYRETIX.Sequoia.Client.Core/AirCarrierEditorMvvm/AirCarrierEditorViewObject.cs (the presenter's constructor form; this copy of another version derived from a StaticDataEditorViewObject that no file holds)
 }

@@ -118,7 +118,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
 
         private static bool ValidateAllJobsFinalisable(Shipment shipment, IMessageBoxService messageBoxService)
         {
-            if(!shipment.JobHeaders.Any(jobHeader => jobHeader.DetermineFinalisationStatus() != JobHeaderFinalisationStatus.CanBeFinalisedFromEDOX && jobHeader.DetermineFinalisationStatus() != JobHeaderFinalisationStatus.FinalisedAlignment)) return true;
+            if(!shipment.JobHeaders.Any(jobHeader => jobHeader.DetermineFinalisationStatus() != JobHeaderFinalisationStatus.Ok && jobHeader.DetermineFinalisationStatus() != JobHeaderFinalisationStatus.Ok)) return true;
             messageBoxService.Alert( Resources.FinaliseShipmentCaption, Resources.FinaliseUnableToFinaliseMessage, Resources.FinaliseShipmentUnableToFinaliseText);
             return false;
         }
@@ -137,12 +137,12 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
             var title = Resources.FinaliseShipmentCaption;
             var caption = Resources.FinaliseHouseShipmentQuestion;
             var message = string.Format(Resources.FinaliseHouseShipmentMessage, shipment.ShipmentCategory.Description);
-            return messageBoxService.PromptQuestion(title, caption, message) == PromptResult.Yes;
+            return messageBoxService.PromptQuestion(title, caption, message) == PromptQuestionResult.Yes;
         }
 
         private static bool PromptForFinalisingMasterShipment(IMessageBoxService messageBoxService, Shipment shipment)
         {
-            return messageBoxService.PromptQuestion(Resources.FinaliseShipmentCaption, Resources.FinaliseQuestion, Resources.FinaliseShipmentManagerDetailedQuestion) == PromptResult.Yes;
+            return messageBoxService.PromptQuestion(Resources.FinaliseShipmentCaption, Resources.FinaliseQuestion, Resources.FinaliseShipmentManagerDetailedQuestion) == PromptQuestionResult.Yes;
         }
 
         private static bool DetermineIsFallbackEnabled(IUnityContainer unityContainer)

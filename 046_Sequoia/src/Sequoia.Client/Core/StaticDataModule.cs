@@ -11,19 +11,20 @@ using CYRETIX.Sequoia.Client.Core.QuasalixSupervisingOfficeEditor;
 using CYRETIX.Sequoia.Client.Core.OceanCarrierEditor;
 using CYRETIX.Sequoia.Client.Core.ShedEditor;
 using CYRETIX.Sequoia.Client.Core.UnlocationEditor;
+using CYRETIX.Sequoia.Client.Core.WarehousePremisesEditor;
 using CYRETIX.Sequoia.Client.Core.Views;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Toolbar;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
-using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using DevForceGrid = CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 // ReSharper disable CheckNamespace
 namespace CYRETIX.Sequoia.Client.Core
 // ReSharper restore CheckNamespace
 {
+	using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder; // inside the namespace: its IGridView<>/GridViewControl<> (lookup grids) come before the DevForce ones, which are named through DevForceGrid
 	/// <summary>
 	/// The Static Data Module manages the registration of Edit and List module objects,
 	/// and Static Data objects Controllers.

@@ -16,6 +16,15 @@ namespace CYRETIX.Common.Extensions
         }
 
         /// <summary>
+        /// Runs <paramref name="action"/> on the value when it is not null (129 raises its PropertyChanged event this way).
+        /// </summary>
+        public static void IfNotNull<T>(this T value, Action<T> action) where T : class
+        {
+            if (value != null)
+                action(value);
+        }
+
+        /// <summary>
         /// Tells whether the value is set (not null).
         /// </summary>
         public static bool IsNotNull(this object value)

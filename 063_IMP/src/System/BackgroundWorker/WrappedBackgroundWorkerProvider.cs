@@ -11,5 +11,11 @@ namespace CYRETIX.Common
             worker.RunWorkerCompleted += onBackgroundWorkerCompleted;
             return worker;
         }
+
+        // the one-argument form 129's offline export editor calls, attaching RunWorkerCompleted itself (written for the build)
+        public IBackgroundWorker GetBackgroundWorker(DoWorkEventHandler asyncDoWork)
+        {
+            return GetBackgroundWorker(asyncDoWork, null);
+        }
     }
 }

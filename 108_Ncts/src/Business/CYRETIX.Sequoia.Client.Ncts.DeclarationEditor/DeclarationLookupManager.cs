@@ -6,7 +6,6 @@ using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Ncts.Properties;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsTariff;
-using CYRETIX.Sequoia.Common.Logging;
 using FensaFen.Common.EntityModel;
 using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Unity;

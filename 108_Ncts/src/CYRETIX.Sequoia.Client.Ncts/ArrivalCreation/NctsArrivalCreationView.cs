@@ -8,25 +8,7 @@ using FensaFen.UI.WinForms;
 
 namespace CYRETIX.Sequoia.Client.Ncts.ArrivalCreation
 {
-    public interface INctsArrivalCreationView
-    {
-        #region Properties
-
-        INctsArrivalCreationPresenter Presenter { get; set; }
-
-        #endregion
-
-        #region Methods
-
-        void ApplyListBuilder(IListBuilder listBuilder);
-
-        void SetupBindings(BindingSource bindingSource);
-
-        bool Validate();
-
-        #endregion
-    }
-
+    // INctsArrivalCreationView: built from Ncts/Source/Ncts.Client/NctsArrivalCreationPresenter.cs (same members, with the view interfaces the presenter uses)
 
     public partial class NctsArrivalCreationView : DevExpress.XtraEditors.XtraUserControl, INctsArrivalCreationView, CYRETIX.Sequoia.Composite.WinForms.Views.INotifyWindowClosed, IViewInfoProvider
     {

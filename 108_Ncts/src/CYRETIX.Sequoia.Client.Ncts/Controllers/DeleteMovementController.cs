@@ -65,7 +65,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.Controllers
             }
 
             return MessageBoxService.PromptDelete(string.Format("movement {0}", movement.LocalReference.Trim()))
-                       == DeletePromptResult.Delete;
+                       == PromptDeleteResult.Delete;
         }
 
         private NctsMovement ImportMovement(NctsMovement movement, IPersistenceController persistenceController)

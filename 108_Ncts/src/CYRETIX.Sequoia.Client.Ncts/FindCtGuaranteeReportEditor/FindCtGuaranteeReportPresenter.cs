@@ -180,7 +180,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.FindCtGuaranteeReportEditor {
       StatusBarStopButton = m_ListPresenter.AddButtonToStatusBar();
       StatusBarStopButton.Caption = "Stop";
       StatusBarStopButton.Image = Properties.Resources.stop;
-      StatusBarStopButton.PaintStyle = ButtonPaintStyle.ImageAndText;
+      StatusBarStopButton.PaintStyle = ButtonPaintStyle.CaptionAndImage;
       StatusBarStopButton.ControlAlignment = ControlAlignment.Left;
       StatusBarStopButton.BindCommand(StopCommand);
     }

@@ -13,7 +13,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
             var packageKindPropertyDescriptor = BusinessObjectModel.EntityPropertyDescriptors.PackageKind;
 
             GridViewAdapter.AddColumn(Resources.PackageKindLookupCodeColumnCaption, packageKindPropertyDescriptor.Code.Name, 75)
-                .DefaultPosition()
+                .DefaultPosition(0)
                 .ReadOnly()
                 .CreateColumn();
 

@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
             var packagePropertyDescriptor = BusinessObjectModel.EntityPropertyDescriptors.NctsPackage;
 
             GridViewAdapter.AddColumn(Resources.PackagePackageKindColumnCaption, packagePropertyDescriptor.PackageKind.Name, 50)
-                .DefaultPosition()
+                .DefaultPosition(0)
                 .ReadOnly(false)
                 .Repository(new PackageKindRepositoryHandler())
                 .CreateColumn();

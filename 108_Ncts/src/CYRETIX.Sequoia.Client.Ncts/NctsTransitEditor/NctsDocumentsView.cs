@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Composite.WinForms.Helpers;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Interface.Views;

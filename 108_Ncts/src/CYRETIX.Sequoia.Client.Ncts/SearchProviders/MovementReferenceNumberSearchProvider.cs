@@ -7,6 +7,7 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using FensaFen.Persistence;
 using Microsoft.Practices.Unity;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 #endregion
 

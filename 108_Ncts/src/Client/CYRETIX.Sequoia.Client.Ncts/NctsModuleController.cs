@@ -279,7 +279,7 @@ namespace CYRETIX.Sequoia.Client.Ncts
 
         private void DisplayCtGuaranteeReport(INavigationFolderNode targetNode)
         {
-            if (!m_AuthorisationService.IsAuthorised("action://ncts/produceCtGuaranteeReport"))
+            if (!m_AuthorisationService.IsAuthorised("action://ncts/produceCtGuaranteeReport", null))
                 return;
 
             var region = RegionManager.Regions["region://mainPanel"];

@@ -1,4 +1,5 @@
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
+using Microsoft.Practices.Composite.Modularity;
 
 namespace CYRETIX.Sequoia.Client.Ncts
 {

@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
 			BindingSource = new BindingSource(bindingSource, CYRETIX.Common.Utilities.GetMemberName<NctsDeclarationItem>(x => x.NctsPreviousDocuments));
 			ListPresenter.DataSource = BindingSource;
 			ListPresenter.AddStaticToolbarItem(
-				Resources.ReferencesListPresenterCaption, null);
+				Resources.ReferencesListPresenterCaption, null, 0);
 			IDelegateCommandFactory commandFactory = Container.Resolve<IDelegateCommandFactory>();
 
 			AddCommand = commandFactory.CreateDelegateCommand<object>(AddNewRecord);
@@ -141,7 +141,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
 				return;
 			}
 
-			if (MessageBoxService.PromptDelete(Resources.DeletePreviousDocumentMessage) == DialogResult.No)
+			if (MessageBoxService.PromptDelete(Resources.DeletePreviousDocumentMessage) == PromptDeleteResult.No)
 				return;
 
 			nctsDeclarationItem.RemovePreviousDocument(nctsPreviousDocument);

@@ -5,7 +5,6 @@ using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Ncts.Constants;
 using CYRETIX.Sequoia.Client.Ncts.Properties;
-using CYRETIX.Sequoia.Client.Ncts.Utilities;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
@@ -54,7 +53,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
 			BindingSource = new BindingSource(bindingSource, CYRETIX.Common.Utilities.GetMemberName<NctsDeclarationItem>(x => x.SensitiveGoodses));
 			ListPresenter.DataSource = BindingSource;
 			ListPresenter.AddStaticToolbarItem(
-				Resources.SensitiveGoodsListPresenterCaption, null);
+				Resources.SensitiveGoodsListPresenterCaption, null, 0);
 			IDelegateCommandFactory commandFactory = Container.Resolve<IDelegateCommandFactory>();
 
 			AddCommand = commandFactory.CreateDelegateCommand<object>(AddNewRecord);
@@ -117,7 +116,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
 				return;
 			}
 
-			if (MessageBoxService.PromptDelete(Resources.DeleteSensitiveGoodsMessage) == DialogResult.No)
+			if (MessageBoxService.PromptDelete(Resources.DeleteSensitiveGoodsMessage) == PromptDeleteResult.No)
 				return;
 
 			nctsDeclarationItem.RemoveSensitiveGoods(sensitiveGoods);

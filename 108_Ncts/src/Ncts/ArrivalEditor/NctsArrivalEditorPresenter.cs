@@ -34,6 +34,7 @@ using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using ILoggingService = CYRETIX.Common.Logging.ILoggingService;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 namespace CYRETIX.Sequoia.Client.Ncts.ArrivalEditor
 {
@@ -424,7 +425,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.ArrivalEditor
 
             m_Arrival.BusinessObjectModified += OnArrivalChanged;
 
-            ArrivalView.ValidationNotification.IntialiseToolbar(SettingsService.GetValueWithDefault("settings://lastNctsArrivalMessageFilter", MessageFilter.Default));
+            ArrivalView.ValidationNotification.IntialiseToolbar(SettingsService.GetValueWithDefault("settings://lastNctsArrivalMessageFilter", MessageFilter.All));
             ArrivalView.ValidationNotification.Size = SettingsService.GetValue<Size>("settings://lastNctsArrivalMessageWindowSize");
         }
 
@@ -507,7 +508,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.ArrivalEditor
         /// </summary>
         private void UpdateViewMode()
         {
-            NctsArrivalViewState state = m_Arrival.NctsEvents.Count == 0 ? NctsArrivalViewState.Minimum : NctsArrivalViewState.Maximum;
+            NctsArrivalViewState state = m_Arrival.NctsEvents.Count == 0 ? NctsArrivalViewState.EventLocked : NctsArrivalViewState.EventUnlocked;
 
             ArrivalView.SetViewState(state);
             SealsListPresenter.SetViewState(state);
@@ -832,7 +833,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.ArrivalEditor
                 return;
             }
 
-            if (MessageBoxService.PromptDelete(Properties.Resources.NctsArrivalEntityToDelete) == PromptResult.Cancel)
+            if (MessageBoxService.PromptDelete(Properties.Resources.NctsArrivalEntityToDelete) == PromptDeleteResult.Cancelled)
             {
                 return;
             }

@@ -20,7 +20,6 @@ using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.NctsService;
 using DevExpress.XtraEditors;
 using FensaFen.Persistence;
-using Microsoft.Practices.Composite.Presentation.Regions;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
 using ExtensionMethods = CYRETIX.Common.ExtentionMethods;

@@ -9,6 +9,7 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Controls.WinForms;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
+using CYRETIX.Sequoia.Controls.WinForms.CoreControls;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -112,7 +113,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationParty
 
         private void SetControlsEditability()
         {
-            var e = m_ReadOnly ? Editability.ValueReadOnly : Editability.Editable;
+            var e = m_ReadOnly ? Editability.ReadOnly : Editability.Editable;
 
             cbmDeclarationParty.Descriptors.Get(btnTIN).DataConverter.Editability = e;
             cbmDeclarationParty.Descriptors.Get(btnName).DataConverter.Editability = e;

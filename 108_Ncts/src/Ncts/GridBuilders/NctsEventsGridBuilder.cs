@@ -26,7 +26,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
             .CreateColumn()
 
             .AddColumn(Resources.NctsEventPlaceColumnCaption, propertyDescriptor.Place.Name, 325)
-            .Mask(CYRETIXMaskType.RegularExpression, @"^.{1,35}$")
+            .Mask(CYRETIXMaskType.RegEx, @"^.{1,35}$")
             .DefaultPosition(20)
             .ReadOnly(false)
             .CreateColumn()

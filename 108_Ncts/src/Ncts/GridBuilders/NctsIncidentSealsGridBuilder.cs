@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
             .AddColumn(Resources.SealNumberColumnCaption, propertyDescriptor.SealNumber.Name, 140)
             .DefaultPosition(0)
             .DefaultVisible(true)
-            .Mask(CYRETIXMaskType.RegularExpression, "^.{1,20}$")
+            .Mask(CYRETIXMaskType.RegEx, "^.{1,20}$")
             .CreateColumn();
       }
 

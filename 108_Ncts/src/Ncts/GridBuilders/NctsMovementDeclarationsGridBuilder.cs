@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
             .AddColumn(Resources.PotentialGuaranteeAmountColumnCaption, CYRETIX.Common.Utilities.GetMemberName<NctsListViewObject>(x => x.PotentialGuaranteeAmount), 160)
             .DefaultPosition(1100)
             .DefaultVisible(true)
-            .Mask(CYRETIXMaskType.Decimal, "N2")
+            .Mask(CYRETIXMaskType.Numeric, "N2")
             .ReadOnly(true)
             .CreateColumn();
       }

@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
          GridViewAdapter
             .AddColumn(Resources.ContainerContainerNumbersColumnCaption, propertyDescriptor.ContainerNumber.Name, 130)
             .DefaultPosition(0)
-            .Mask(CYRETIXMaskType.RegularExpression, "^[A-Z0-9 \\.,\\-\\(\\)\"/'\\+:=\\?!&%\\*;<>]{1,17}$")
+            .Mask(CYRETIXMaskType.RegEx, "^[A-Z0-9 \\.,\\-\\(\\)\"/'\\+:=\\?!&%\\*;<>]{1,17}$")
             .CreateColumn();
       }
 

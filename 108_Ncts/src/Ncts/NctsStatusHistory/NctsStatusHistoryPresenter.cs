@@ -155,9 +155,9 @@ namespace CYRETIX.Sequoia.Client.Ncts.NctsStatusHistory
 
             var checks = ViewObject.Validate(new ValidationContext()
                                  {
-                                     ValidationLevel = ValidationLevel.All,
-                                     ValidationMode = ValidationMode.AllOnDemand,
-                                     ValidationType = ValidationType.Rules
+                                     ValidationLevel = ValidationLevel.Error,
+                                     ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                     ValidationType = ValidationType.Commit
                                  }, m_View);
 
             var errors = checks.Select(x => x.ErrorMessage).ToList();
@@ -184,7 +184,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.NctsStatusHistory
 
                 m_NctsServiceClient.UpdateNctsMovementStatus(nctsMovementIdentifier, ViewObject.NctsStatusLookup.WrappedEntity);
 
-                m_NctsServiceClient.RecordMovementStatusHistory(ViewObject.WrappedEntity);
+                m_NctsServiceClient.RecordMovementStatusHistory((Common.Domain.Entities.Ncts.IMovementStatusHistory)ViewObject.WrappedEntity);
             }
             catch (Exception ex)
             {
@@ -204,7 +204,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.NctsStatusHistory
             m_ValidationDialogService.CheckAndNotify(errors.Select(x => new FailedValidationResult()
                                                                         {
                                                                             ErrorMessage = x,
-                                                                            ErrorType = FailedValidationType.UserModifiedAgainstDatabaseConflict
+                                                                            ErrorType = FailedValidationType.Error
                                                                         }));
         }
 

@@ -1,5 +1,4 @@
 using System;
-using CYRETIX.Common.Logging.Extensions;
 using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
@@ -18,13 +17,11 @@ using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface;
 using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Client.Interface.Services.Exceptions;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
-using FensaFen.Common.Extensions;
 using FensaFen.Persistence;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Regions;
@@ -45,6 +42,9 @@ namespace CYRETIX.Sequoia.Client.Export.MaintainShipmentTask
         protected static IUnityContainer UnityContainer { get; set; }
         protected IRegionManager RegionManager { get; set; }
         protected IEventAggregator EventAggregator { get; private set; }
+
+        // the job the task belongs to (the base holds it as an object)
+        protected new JobHeader DataSource { get { return (JobHeader)base.DataSource; } }
 
         private IReadOnlyShipmentSummaryPresenter m_Presenter;
         private SubscriptionToken m_ShipmentNotSavedEventToken;
@@ -318,7 +318,7 @@ namespace CYRETIX.Sequoia.Client.Export.MaintainShipmentTask
                 ShowSelectionView();
             }
 
-            UnityContainer.Resolve<IUnlinkJobFromShipmentManager>().UnLinkShipment(DataSource, PersistenceController, RefreshJobEditor, UnlinkJobFromShipmentDirection.Remove);
+            UnityContainer.Resolve<IUnlinkJobFromShipmentManager>().UnLinkShipment(DataSource, PersistenceController, RefreshJobEditor, UnlinkJobFromShipmentDirection.UnlinkShipmentFromJob);
         }
 
         public override void HostClosed()

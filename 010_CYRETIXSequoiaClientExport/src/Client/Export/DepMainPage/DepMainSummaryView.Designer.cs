@@ -57,15 +57,15 @@ namespace CYRETIX.Sequoia.Client.Export.DepMainPage
             // 
             // cbmDepSummary
             // 
-            this.cbmDepSummary.BoundType = typeof(CYRETIX.Sequoia.Client.Export.EntityWrappers.DepListViewObject);
+            this.cbmDepSummary.BoundType = typeof(CYRETIX.Sequoia.Client.Export.DepMainPage.DepListViewObject);
             this.cbmDepSummary.Descriptors.AddRange(new FensaFen.UI.WinForms.ControlBindingDescriptor[] {
-            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtDepLocation, typeof(CYRETIX.Sequoia.Client.Export.EntityWrappers.DepListViewObject), "DepLocation"),
-            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtJobReference, typeof(CYRETIX.Sequoia.Client.Export.EntityWrappers.DepListViewObject), "JobReference"),
-            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtArrivalDateTime, typeof(CYRETIX.Sequoia.Client.Export.EntityWrappers.DepListViewObject), "ArrivalDateTime"),
-            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtConsignmentStatus, typeof(CYRETIX.Sequoia.Client.Export.EntityWrappers.DepListViewObject), "State"),
-            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtIcs, typeof(CYRETIX.Sequoia.Client.Export.EntityWrappers.DepListViewObject), "Ics"),
-            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtSoe, typeof(CYRETIX.Sequoia.Client.Export.EntityWrappers.DepListViewObject), "StatusOfEntry"),
-            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtCustomsStatus, typeof(CYRETIX.Sequoia.Client.Export.EntityWrappers.DepListViewObject), "CustomsStatus")});
+            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtDepLocation, typeof(CYRETIX.Sequoia.Client.Export.DepMainPage.DepListViewObject), "DepLocation"),
+            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtJobReference, typeof(CYRETIX.Sequoia.Client.Export.DepMainPage.DepListViewObject), "JobReference"),
+            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtArrivalDateTime, typeof(CYRETIX.Sequoia.Client.Export.DepMainPage.DepListViewObject), "ArrivalDateTime"),
+            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtConsignmentStatus, typeof(CYRETIX.Sequoia.Client.Export.DepMainPage.DepListViewObject), "State"),
+            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtIcs, typeof(CYRETIX.Sequoia.Client.Export.DepMainPage.DepListViewObject), "Ics"),
+            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtSoe, typeof(CYRETIX.Sequoia.Client.Export.DepMainPage.DepListViewObject), "StatusOfEntry"),
+            new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtCustomsStatus, typeof(CYRETIX.Sequoia.Client.Export.DepMainPage.DepListViewObject), "CustomsStatus")});
             // 
             // txtDepLocation
             // 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Export.DataConverters;
-using CYRETIX.Sequoia.Client.Export.EntityWrappers;
 using FensaFen.UI;
 using FensaFen.UI.WinForms;
 

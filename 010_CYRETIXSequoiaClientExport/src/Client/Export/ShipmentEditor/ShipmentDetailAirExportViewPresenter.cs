@@ -586,7 +586,7 @@ namespace CYRETIX.Sequoia.Client.Export.ShipmentEditor
                                                                  }}
                                        };
 
-            return LookupDialogService.Lookup<UnLocation>(dialogParameters: dialogParameters);
+            return LookupDialogService.Lookup<UnLocation>(null, dialogParameters);
         }
 
         /// <summary>
@@ -611,7 +611,7 @@ namespace CYRETIX.Sequoia.Client.Export.ShipmentEditor
                                                                  }}
                                        };
 
-            var selectedAirCarrier = LookupDialogService.Lookup<AirCarrier>(dialogParameters: dialogParameters);
+            var selectedAirCarrier = LookupDialogService.Lookup<AirCarrier>(null, dialogParameters);
 
             if (!BusinessObjectFunctions.IsBusinessObjectNull(selectedAirCarrier))
             {

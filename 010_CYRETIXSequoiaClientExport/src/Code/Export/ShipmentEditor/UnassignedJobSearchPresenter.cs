@@ -23,6 +23,7 @@ using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Service.Contracts.JobService.ServiceContracts;
 using IRegionManager = Microsoft.Practices.Composite.Regions.IRegionManager;
+using QueryOperator = CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria.Enums.QueryOperator;
 
 namespace CYRETIX.Sequoia.Client.Export.ShipmentEditor
 {

@@ -25,6 +25,8 @@ using CYRETIX.Sequoia.Controls.WinForms;
 using FensaFen.Common.EntityModel;
 using FensaFen.Persistence;
 using IErrorView = CYRETIX.Sequoia.Controls.WinForms.IErrorView;
+using CYRETIX.Sequoia.Common.Query;
+using GridBuilderNames = CYRETIX.Sequoia.Client.Export.Constants.GridBuilderNames;
 
 namespace CYRETIX.Sequoia.Client.Export.DepMainPage
 {

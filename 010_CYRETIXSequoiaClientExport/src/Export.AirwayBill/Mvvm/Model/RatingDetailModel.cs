@@ -1,8 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Windows.Input;
-using CYRETIX.Sequoia.Common.Domain.Validation.ValidationRules;
-using CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.Validation;
 
 namespace CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.Model
 {

@@ -1,5 +1,3 @@
-using CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.Validation;
-using CYRETIX.Sequoia.Common.Domain.Validation.ValidationRules;
 using System.Windows.Input;
 
 namespace CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.Model

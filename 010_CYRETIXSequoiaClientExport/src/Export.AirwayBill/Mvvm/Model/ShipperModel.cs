@@ -1,6 +1,4 @@
 using System.Windows.Input;
-using CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.Validation;
-using CYRETIX.Sequoia.Common.Domain.Validation.ValidationRules;
 
 namespace CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.Model
 {

@@ -61,10 +61,8 @@ namespace CYRETIX.Sequoia.Client.Export
     using CYRETIX.Sequoia.Client.Interface.ShipmentMainPage;
     using CYRETIX.Sequoia.Common.Domain;
     using CYRETIX.Sequoia.Common.Domain.Factories;
-    using CYRETIX.Sequoia.Common.Domain.Query;
     using CYRETIX.Sequoia.Common.EnterpriseLibrary;
     using CYRETIX.Sequoia.Common.Query;
-    using CYRETIX.Sequoia.Common.Query.QueryEditor;
     using CYRETIX.Sequoia.Composite.WinForms.Services;
     using CYRETIX.Sequoia.Controls.WinForms;
     using CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.EntitySearchEditor;

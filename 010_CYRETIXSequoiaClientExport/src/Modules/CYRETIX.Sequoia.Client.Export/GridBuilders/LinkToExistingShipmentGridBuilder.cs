@@ -1,5 +1,6 @@
 using System.ComponentModel.Design;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Export.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
@@ -10,12 +11,12 @@ namespace CYRETIX.Sequoia.Client.Export.GridBuilders
     {
         protected override void ConfigureColumns()
         {
-            ShipmentPropertyDescriptor shipmentDescriptor = EntityPropertyDescriptors.EntityPropertyDescriptors.Shipment;
+            ShipmentPropertyDescriptor shipmentDescriptor = EntityPropertyDescriptors.Shipment;
 
             GridViewAdapter.AddColumn(Resources.LinkToExistingShipmentGridReferenceColumn, shipmentDescriptor.ShipmentReference.Name, 85)
                 .ReadOnly(true).DefaultPosition(100).CreateColumn();
 
-            GridViewAdapter.AddColumn(Resources.LinkToExistingShipmentGridConsigneeColumn, shipmentDescriptor.Consignee.Name.Name, 150)
+            GridViewAdapter.AddColumn(Resources.LinkToExistingShipmentGridConsigneeColumn, shipmentDescriptor.Consignee.Name_.Name, 150)
                 .ReadOnly(true).DefaultPosition(200).CreateColumn();
 
             GridViewAdapter.AddColumn(Resources.LinkToExistingShipmentGridMasterColumn, shipmentDescriptor.Master.Name, 80)

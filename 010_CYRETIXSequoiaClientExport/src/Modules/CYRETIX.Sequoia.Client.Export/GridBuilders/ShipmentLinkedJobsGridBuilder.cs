@@ -1,4 +1,5 @@
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Export.DataConverters;
 using CYRETIX.Sequoia.Client.Export.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
@@ -18,7 +19,7 @@ namespace CYRETIX.Sequoia.Client.Export.GridBuilders
 
         protected override void ConfigureColumns()
         {
-            JobHeaderPropertyDescriptor jobHeaderDescriptor = EntityPropertyDescriptors.EntityPropertyDescriptors.JobHeader;
+            JobHeaderPropertyDescriptor jobHeaderDescriptor = EntityPropertyDescriptors.JobHeader;
 
             GridViewAdapter.AddColumn(string.Empty, "UnboundJobStateImageColumn", 16)
             .DefaultPosition(100)

@@ -1,6 +1,6 @@
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.Client.Export.Properties;
@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Client.Export.GridBuilders
     {
         protected override void ConfigureColumns()
         {
-            JobHeaderPropertyDescriptor jobHeaderDescriptor = EntityPropertyDescriptors.EntityPropertyDescriptors.JobHeader;
+            JobHeaderPropertyDescriptor jobHeaderDescriptor = EntityPropertyDescriptors.JobHeader;
 
             GridViewAdapter.AddColumn(string.Empty, Utilities.GetMemberName<CheckableDataRowObject<JobHeader>>(x => x.CheckedStatus), 50)
                 .DefaultPosition(0)
@@ -22,7 +22,7 @@ namespace CYRETIX.Sequoia.Client.Export.GridBuilders
                 .DefaultPosition(100)
                 .ReadOnly(true).CreateColumn();
 
-            GridViewAdapter.AddColumn(Resources.UnassignedJobsByShipmentListCustomerColumn, "Target." + jobHeaderDescriptor.Customer.Name.Name, 150)
+            GridViewAdapter.AddColumn(Resources.UnassignedJobsByShipmentListCustomerColumn, "Target." + jobHeaderDescriptor.Customer.Name_.Name, 150)
                 .DefaultPosition(200)
                 .ReadOnly(true).CreateColumn();
 
@@ -46,11 +46,11 @@ namespace CYRETIX.Sequoia.Client.Export.GridBuilders
                 .DefaultPosition(800)
                 .ReadOnly(true).CreateColumn();
 
-            GridViewAdapter.AddColumn(Resources.UnassignedJobsByShipmentListConsignorColumn, "Target." + jobHeaderDescriptor.Consignor.Name.Name, 150)
+            GridViewAdapter.AddColumn(Resources.UnassignedJobsByShipmentListConsignorColumn, "Target." + jobHeaderDescriptor.Consignor.Name_.Name, 150)
                 .DefaultPosition(900)
                 .ReadOnly(true).CreateColumn();
 
-            GridViewAdapter.AddColumn(Resources.UnassignedJobsByShipmentListConsigneeColumn, "Target." + jobHeaderDescriptor.Consignee.Name.Name, 150)
+            GridViewAdapter.AddColumn(Resources.UnassignedJobsByShipmentListConsigneeColumn, "Target." + jobHeaderDescriptor.Consignee.Name_.Name, 150)
                 .DefaultPosition(1000)
                 .ReadOnly(true).CreateColumn();
         }

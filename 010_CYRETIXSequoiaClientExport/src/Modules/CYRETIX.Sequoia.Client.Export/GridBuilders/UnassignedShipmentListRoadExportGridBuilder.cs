@@ -1,6 +1,6 @@
 using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Export.DataConverters;
 using CYRETIX.Sequoia.Client.Export.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;
@@ -12,7 +12,7 @@ namespace CYRETIX.Sequoia.Client.Export.GridBuilders
     {
         protected override void ConfigureColumns()
         {
-            ShipmentPropertyDescriptor shipmentDescriptor = EntityPropertyDescriptors.EntityPropertyDescriptors.Shipment;
+            ShipmentPropertyDescriptor shipmentDescriptor = EntityPropertyDescriptors.Shipment;
 
             GridViewAdapter.AddColumn(string.Empty, Utilities.GetMemberName<CheckableDataRowObject<Shipment>>(x => x.CheckedStatus), 50)
                 .DefaultPosition(0)
@@ -25,11 +25,11 @@ namespace CYRETIX.Sequoia.Client.Export.GridBuilders
                 .DefaultPosition(100)
                 .ReadOnly(true).CreateColumn();
 
-            GridViewAdapter.AddColumn(Resources.ShipmentConsignorColumnCaption, "Target." + shipmentDescriptor.Consignor.Name.Name, 150)
+            GridViewAdapter.AddColumn(Resources.ShipmentConsignorColumnCaption, "Target." + shipmentDescriptor.Consignor.Name_.Name, 150)
                 .DefaultPosition(200)
                 .ReadOnly(true).CreateColumn();
 
-            GridViewAdapter.AddColumn(Resources.ShipmentConsigneeColumnCaption, "Target." + shipmentDescriptor.Consignee.Name.Name, 150)
+            GridViewAdapter.AddColumn(Resources.ShipmentConsigneeColumnCaption, "Target." + shipmentDescriptor.Consignee.Name_.Name, 150)
                 .DefaultPosition(300)
                 .ReadOnly(true).CreateColumn();
 

@@ -6,7 +6,6 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
   using System.Reflection;
   using System.ServiceModel;
   using CYRETIX.Common.Logging;
-  using CYRETIX.Common.Logging.Extensions;
   using CYRETIX.Sequoia.BusinessObjectModel;
   using CYRETIX.Sequoia.Client.Core.Constants;
   using CYRETIX.Sequoia.Client.Core.Properties;
@@ -79,7 +78,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
       }
       catch (FaultException<JobCostingHeaderValidationFault> validationException)
       {
-        ShowValidationResults(validationException.Detail.ValidationErrors.Select(x => new FailedValidationResult { ErrorType = FailedValidationType.RuleViolation, ErrorMessage = x }));
+        ShowValidationResults(validationException.Detail.ValidationErrors.Select(x => new FailedValidationResult { ErrorType = FailedValidationType.Error, ErrorMessage = x }));
       }
       catch (Exception ex)
       {
@@ -131,7 +130,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
     {
       var validationErrors =
         faultException.Detail.ValidationErrors.Select(validationResult =>
-          new FailedValidationResult { ErrorMessage = validationResult, ErrorType = FailedValidationType.RuleViolation })
+          new FailedValidationResult { ErrorMessage = validationResult, ErrorType = FailedValidationType.Error })
           .Cast<IFailedValidationResult>()
           .ToList();
 
@@ -183,7 +182,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 
       if (jobCostingHeaderCanDeleteValidationErrors.Any())
       {
-        validationErrors.Add(new FailedValidationResult { ErrorType = FailedValidationType.RuleViolation, ErrorMessage = Resources.JobCostingRecordPreventsConsolidationDeletionErrorMessage });
+        validationErrors.Add(new FailedValidationResult { ErrorType = FailedValidationType.Error, ErrorMessage = Resources.JobCostingRecordPreventsConsolidationDeletionErrorMessage });
       }
 
       if (validationErrors.Any())
@@ -201,7 +200,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 
     private bool PromptForDeletion(Consolidation consolidationToDelete)
     {
-      return m_MessageBoxService.PromptDelete(consolidationToDelete.ConsolidationReference, Resources.ConsolidationDeletionManagerDeleteConsolMessage) == DialogResult.Yes;
+      return m_MessageBoxService.PromptDelete(consolidationToDelete.ConsolidationReference, Resources.ConsolidationDeletionManagerDeleteConsolMessage) == PromptDeleteResult.Delete;
     }
   }
 }

@@ -5,8 +5,8 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
   using System.Drawing;
   using System.Reflection;
   using System.Windows.Forms;
+  using CYRETIX.Sequoia.Client.Infrastructure.Views;
   using CYRETIX.Common.Logging;
-  using CYRETIX.Common.Logging.Extensions;
   using CYRETIX.Sequoia.BusinessObjectModel;
   using CYRETIX.Sequoia.Client.Core.Constants;
   using CYRETIX.Sequoia.Client.Core.Properties;

@@ -119,7 +119,7 @@ namespace CYRETIX.Sequoia.Client.Core.QuasalixSupervisingOfficeEditor
 
         private void DeleteCommandHandler(object obj)
         {
-            if (m_MessageBoxService.PromptDelete(m_QuasalixSupervisingOffice.Name) != DialogResult.Yes)
+            if (m_MessageBoxService.PromptDelete(m_QuasalixSupervisingOffice.Name) != PromptDeleteResult.Delete)
             {
                 return;
             }
@@ -221,14 +221,14 @@ namespace CYRETIX.Sequoia.Client.Core.QuasalixSupervisingOfficeEditor
             var validationResults =
                 from error in m_ViewObject.Validate(new ValidationContext
                 {
-                    ValidationLevel = ValidationLevel.SaveContinuation,
-                    ValidationMode = ValidationMode.OnDemand,
-                    ValidationType = ValidationType.EditDataFirstUsage,
+                    ValidationLevel = ValidationLevel.Error,
+                    ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                    ValidationType = ValidationType.Edit,
                 }, m_View)
                 select (IFailedValidationResult)new FailedValidationResult
                 {
                     ErrorMessage = error.ErrorMessage,
-                    ErrorType = FailedValidationType.Domain
+                    ErrorType = FailedValidationType.Error
                 };
 
             return m_ValidationDialogService.CheckAndNotify(validationResults.ToList());

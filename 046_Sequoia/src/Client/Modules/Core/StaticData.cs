@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using CYRETIX.Sequoia.BusinessObjectModel;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Infrastructure;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;

@@ -105,9 +105,9 @@ namespace CYRETIX.Sequoia.Client.Core.WarehousePremisesEditor
         private void CreateCommands(IStaticDataPrivilegeProvider privilegeProvider)
         {
             var delegateCommandFactory = UnityContainer.Resolve<IDelegateCommandFactory>();
-            NewCommand = delegateCommandFactory.CreateDelegateCommand<object>(NewCommandHandler, privilegeProvider.GetPrivilegeActionKey<WarehousePremises>(StaticDataCommandActionNames.NewCommand));
-            SaveCommand = delegateCommandFactory.CreateDelegateCommand<object>(SaveCommandHandler, privilegeProvider.GetPrivilegeActionKey<WarehousePremises>(StaticDataCommandActionNames.SaveCommand));
-            DeleteCommand = delegateCommandFactory.CreateDelegateCommand<object>(DeleteCommandHandler, privilegeProvider.GetPrivilegeActionKey<WarehousePremises>(StaticDataCommandActionNames.DeleteCommand));
+            NewCommand = delegateCommandFactory.CreateDelegateCommand<object>(NewCommandHandler, privilegeProvider.GetPrivilegeActionKey<WarehousePremises>(StaticDataCommandActionNames.New));
+            SaveCommand = delegateCommandFactory.CreateDelegateCommand<object>(SaveCommandHandler, privilegeProvider.GetPrivilegeActionKey<WarehousePremises>(StaticDataCommandActionNames.Save));
+            DeleteCommand = delegateCommandFactory.CreateDelegateCommand<object>(DeleteCommandHandler, privilegeProvider.GetPrivilegeActionKey<WarehousePremises>(StaticDataCommandActionNames.Delete));
             LookupCountryCommand = delegateCommandFactory.CreateDelegateCommand<EventArgs<string>>(LookupCountryCommandHandler);
             LookupCdsSupervisingOffice = delegateCommandFactory.CreateDelegateCommand<object>(LookupCdsSupervisingOfficeHandler);
         }

@@ -21,6 +21,7 @@ using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using EventAggregator = Microsoft.Practices.Composite.Events.IEventAggregator;
 using IUnityContainer = Microsoft.Practices.Unity.IUnityContainer;
+using Microsoft.Practices.Unity;
 using ValidationContext = CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.ValidationContext;
 
 
@@ -159,15 +160,15 @@ namespace CYRETIX.Sequoia.Client.Core.AirCarrierEditorMvvm
 
         private void ShowErrorsReturnedFromService(IEnumerable<string> errors)
         {
-            m_ValidationDialogService.CheckAndNotify(errors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.ServiceOperationFailed }));
+            m_ValidationDialogService.CheckAndNotify(errors.Select(x => new FailedValidationResult { ErrorMessage = x, ErrorType = FailedValidationType.Error }));
         }
 
         private bool ValidateAll()
         {
             var context = new ValidationContext
                               {
-                                  ValidationLevel = Common.Domain.Validation.ValidationLevel.Complete,
-                                  ValidationMode = Common.Domain.Validation.ValidationMode.Read
+                                  ValidationLevel = Common.Domain.Validation.ValidationLevel.AllRules,
+                                  ValidationMode = Common.Domain.Validation.ValidationMode.All
                               };
 
 
@@ -175,7 +176,7 @@ namespace CYRETIX.Sequoia.Client.Core.AirCarrierEditorMvvm
             {
                 ErrorMessage = x.ErrorMessage,
                 RuleName = x.RuleName,
-                ErrorType = Common.Validation.FailedValidationType.ServiceOperationFailed
+                ErrorType = Common.Validation.FailedValidationType.Error
             }).ToList();
 
             return m_ValidationDialogService.CheckAndNotify(validationResults);

@@ -6,7 +6,6 @@ using CYRETIX.Common.Winforms;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Core.Enums;
 using CYRETIX.Sequoia.Client.Core.Properties;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Shipment;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.ShipmentEditor;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
 using CYRETIX.Sequoia.Client.Interface.Enums;
@@ -299,10 +298,10 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
                 case null:
                     btnOceanExportDocument.Visibility = BarItemVisibility.Never;
                     break;
-                case OceanDocumentType.Master:
+                case OceanDocumentType.ShipmentMaster:
                     btnOceanExportDocument.Visibility = BarItemVisibility.Always;
                     break;
-                case OceanDocumentType.House:
+                case OceanDocumentType.ShipmentHouse:
                     btnOceanExportDocument.Visibility = BarItemVisibility.Always;
                     break;
                 default:

@@ -1,12 +1,12 @@
 using System.ComponentModel;
 
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Core.DataConverters;
 using CYRETIX.Sequoia.Client.Core.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridColumnAdapter;
 
 namespace CYRETIX.Sequoia.Client.Core.GridBuilders
 {

@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Common.Validation {
         C = Error, W = Alert, V = Information, TruncateC = Exception,
         // the names the CDS client module reads (written for the build)
         CustomsRuleError = Error, VoyageData = Error, ViewObject = Error, ValidationError = Error, Fatal = Error, External = Error, CdsSpecificValidation = Error,
-        CustomRuleFailViewError = Error, CustomRule = Error, ViewValidation = Error, CrmCdsAdditionalInformationValidationError = Error, CdsError = Error,
+        CustomRuleFailViewError = Error, CustomRule = Error, ViewValidation = Error, CrmCdsAdditionalInformationValidationError = Error, CdsError = Error, Reject = Error,
         // the name the export client module reads (written for the build)
         ValidationFault = Error
     }

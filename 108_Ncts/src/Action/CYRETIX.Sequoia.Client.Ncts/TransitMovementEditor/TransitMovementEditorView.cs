@@ -209,7 +209,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.TransitMovementEditor
                 pbxArrival.Image = Resources.Arrival;
             }
 
-            if (movementType == NctsMovementType.EnRoute)
+            if (movementType == NctsMovementType.DeclaredAndArrived)
             {
                 pbxArrival.Image = Resources.Arrival;
                 pbxDeclaration.Image = Resources.Declaration;

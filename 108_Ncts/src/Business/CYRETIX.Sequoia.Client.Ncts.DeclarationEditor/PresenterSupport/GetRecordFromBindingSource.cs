@@ -1,7 +1,6 @@
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Ncts.Properties;
-using CYRETIX.Sequoia.Common.Logging;
 using System.Windows.Forms;
 
 namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor

@@ -88,8 +88,8 @@ namespace CYRETIX.Sequoia.Client.Ncts.ArrivalEditor.ListPresenter
                 return;
             }
 
-            MessageDialogResult promptResult = MessageBoxService.PromptDelete("this Seal");
-            if (promptResult != MessageDialogResult.Yes)
+            PromptDeleteResult promptResult = MessageBoxService.PromptDelete("this Seal");
+            if (promptResult != PromptDeleteResult.Yes)
             {
                 return;
             }

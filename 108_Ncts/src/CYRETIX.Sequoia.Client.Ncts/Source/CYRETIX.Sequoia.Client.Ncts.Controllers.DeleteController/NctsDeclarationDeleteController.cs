@@ -192,7 +192,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.DeleteController
                 Resources.NctsDeclarationDeleteControllerDeleteCaption,
                 Resources.NctsDeclarationDeleteControllerRequestCancellationQuestion,
                 Resources.NctsDeclarationDeleteControllerRequestCancellationReason);
-            return result != MessageBoxResult.No
+            return result != PromptQuestionResult.No
                        ? DeleteActions.RequestCancellation
                        : DeleteActions.Cancel;
         }
@@ -200,7 +200,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.DeleteController
         private DeleteActions PromptUserToDelete()
         {
             var result = MessageBoxService.PromptDelete(Resources.NctsDeclarationDeleteControllerEntityToDelete);
-            return result == MessageBoxResult.Delete
+            return result == PromptDeleteResult.Delete
                        ? DeleteActions.Delete
                        : DeleteActions.Cancel;
         }

@@ -127,11 +127,11 @@ namespace CYRETIX.Sequoia.Client.Ncts.NctsMovementMainPage
     private void BuildGrid(String targetNodeViewUri)
     {
       if (targetNodeViewUri == "presenter://nctsMovementMainPage")
-        ListPresenter.BuildGrid(GridBuilderNames.NctsMovementListGridBuilderName);
+        ListPresenter.BuildGrid(Constants.GridBuilderNames.NctsMovementListGridBuilderName);
       else if (targetNodeViewUri == "presenter://nctsMovementDeclaration")
-        ListPresenter.BuildGrid(GridBuilderNames.NctsMovementDeclarationsListGridBuilderName);
+        ListPresenter.BuildGrid(Constants.GridBuilderNames.NctsMovementDeclarationsListGridBuilderName);
       else if (targetNodeViewUri == "presenter://nctsMovementArrival")
-        ListPresenter.BuildGrid(GridBuilderNames.NctsMovementArrivalsListGridBuilderName);
+        ListPresenter.BuildGrid(Constants.GridBuilderNames.NctsMovementArrivalsListGridBuilderName);
     }
 
     private void CreateCommands()

@@ -147,11 +147,11 @@ namespace CYRETIX.Sequoia.Client.Ncts.FindTransitDeclarations
 
         private void CreateCommands()
         {
-            SearchCommand = m_DelegateCommandFactory.CreateDelegateCommand(SearchCommandHandler, CanExecuteSearch);
-            StopCommand = m_DelegateCommandFactory.CreateDelegateCommand(StopCommandHandler);
-            OpenDeclaration = m_DelegateCommandFactory.CreateDelegateCommand(OpenDeclarationCommandHandler);
-            OpenMovement = m_DelegateCommandFactory.CreateDelegateCommand(OpenMovementCommandHandler);
-            OpenArrival = m_DelegateCommandFactory.CreateDelegateCommand(OpenArrivalCommandHandler);
+            SearchCommand = m_DelegateCommandFactory.CreateDelegateCommand<object>(SearchCommandHandler, CanExecuteSearch);
+            StopCommand = m_DelegateCommandFactory.CreateDelegateCommand<object>(StopCommandHandler);
+            OpenDeclaration = m_DelegateCommandFactory.CreateDelegateCommand<object>(OpenDeclarationCommandHandler);
+            OpenMovement = m_DelegateCommandFactory.CreateDelegateCommand<object>(OpenMovementCommandHandler);
+            OpenArrival = m_DelegateCommandFactory.CreateDelegateCommand<object>(OpenArrivalCommandHandler);
         }
 
         private void OpenArrivalCommandHandler(object obj)

@@ -11,7 +11,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 
-namespace CYRETIX.Sequoia.Client.Ncts.Views.TransitGuaranteeEditor
+namespace CYRETIX.Sequoia.Client.Ncts.TransitGuaranteeEditor
 {
   public class TransitGuaranteeAmountViewObject : IHasDirtyData, ISequoiaEntityWrapper, INotifyPropertyChanged
   {

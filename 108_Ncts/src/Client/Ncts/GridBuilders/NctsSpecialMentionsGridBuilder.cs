@@ -1,5 +1,6 @@
 using System.Collections.Generic;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository;
 using CYRETIX.Sequoia.Client.Ncts.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;

@@ -1,4 +1,5 @@
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.Client.Ncts.Properties;

@@ -6,14 +6,12 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.PersistenceController;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Ncts.Events;
-using CYRETIX.Sequoia.CommonDomain.Framework;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Client.Ncts.Properties;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
 using FensaFen.Persistence;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Util;
 
 namespace CYRETIX.Sequoia.Client.Ncts.TransitMovementCreation
 {
@@ -101,7 +99,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.TransitMovementCreation
             object output;
             var result = ModalDialogService.ShowDialog(this, out output);
 
-            if (result == MessageDialogResult.Accept)
+            if (result == MessageDialogResult.OK)
             {
                 ShowNctsMovement(output);
             }

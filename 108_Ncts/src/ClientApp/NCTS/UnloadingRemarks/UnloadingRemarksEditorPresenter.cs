@@ -16,12 +16,10 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 
 using CYRETIX.Sequoia.Client.Interface.Events;
-using CYRETIX.Sequoia.Client.Interface.Presentation;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 
 using CYRETIX.Sequoia.Client.Ncts.UnloadingRemarksErrors;
-using CYRETIX.Sequoia.Client.Ncts.SelectMessageType;
 
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Entities.User;

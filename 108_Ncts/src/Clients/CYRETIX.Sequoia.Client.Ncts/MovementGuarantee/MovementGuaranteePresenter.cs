@@ -18,10 +18,8 @@ using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Queries;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
-using CYRETIX.Sequoia.Common.Domain.ValueObjects;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Controls.WinForms.PopupNotification;
@@ -134,11 +132,11 @@ namespace CYRETIX.Sequoia.Client.Ncts.MovementGuarantee
         private void CreateCommands(IDelegateCommandFactory commandFactory)
         {
 #pragma warning disable 612
-            SaveCommand = commandFactory.CreateDelegateCommand(SaveCommandHandler);
-            DeleteCommand = commandFactory.CreateDelegateCommand(DeleteCommandHandler);
-            RetryCommand = commandFactory.CreateDelegateCommand(RetryCommandHandler);
-            AddItemCommand = commandFactory.CreateDelegateCommand(AddItemCommandHandler);
-            RemoveItemCommand = commandFactory.CreateDelegateCommand(RemoveItemCommandHandler);
+            SaveCommand = commandFactory.CreateDelegateCommand<object>(SaveCommandHandler);
+            DeleteCommand = commandFactory.CreateDelegateCommand<object>(DeleteCommandHandler);
+            RetryCommand = commandFactory.CreateDelegateCommand<object>(RetryCommandHandler);
+            AddItemCommand = commandFactory.CreateDelegateCommand<object>(AddItemCommandHandler);
+            RemoveItemCommand = commandFactory.CreateDelegateCommand<object>(RemoveItemCommandHandler);
 #pragma warning restore 612
         }
 
@@ -194,7 +192,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.MovementGuarantee
 
             var result = m_MessageBoxService.PromptDelete("goods item");
 
-            if (result == MessageBoxServiceResult.Yes)
+            if (result == PromptDeleteResult.Yes)
             {
                 var selectedItem = m_RowBindingList.Current as MovementGuaranteeItemViewObject;
                 m_ViewObject.RemoveMovementGuaranteeItem(selectedItem);
@@ -538,7 +536,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.MovementGuarantee
             m_ListPresenter.BuildGrid(GridBuilderNames.MovementGuaranteeItemsGridBuilder);
 
             m_ListPresenter.DataSource = m_RowBindingList;
-            m_ListPresenter.AddStaticToolbarItem("Items", null);
+            m_ListPresenter.AddStaticToolbarItem("Items", null, 0);
 
             m_ListPresenter.AddContextMenuItem("Add",
                 Resources.addImage, 1, AddItemCommand);
@@ -565,7 +563,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.MovementGuarantee
 
             m_Deleteing = true;
 
-            if (m_MessageBoxService.PromptDelete("Movement Guarantee") == MessageBoxServiceResult.Yes)
+            if (m_MessageBoxService.PromptDelete("Movement Guarantee") == PromptDeleteResult.Yes)
             {
                 m_NctsServiceClient.DeleteMovementGuarantee(
                      m_DomainEntitiesProvider.GetEntityIdentifierFromSequoiaEntity(m_MovementGuarantee));
@@ -603,7 +601,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.MovementGuarantee
             {
                 var result = m_MessageBoxService.PromptQuestion(Resources.MovementGuaranteeExceededCaption, 
                     Resources.MovementGuaranteeExceededQuestion, Resources.MovementGuaranteeExceededDetailedQuestion);
-                if (result == MessageBoxServiceResult.No)
+                if (result == PromptQuestionResult.No)
                     return false;
             }
 
@@ -641,9 +639,9 @@ namespace CYRETIX.Sequoia.Client.Ncts.MovementGuarantee
         {
             var validationErrors = m_ViewObject.Validate(new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Save,
-                ValidationType = ValidationType.All,
-                ValidationMode = ValidationMode.EntityValidation
+                ValidationLevel = ValidationLevel.Error,
+                ValidationType = ValidationType.Commit,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel
             }, m_View);
 
             if (!validationErrors.Any())
@@ -660,7 +658,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.MovementGuarantee
             return m_ValidationDialogService.CheckAndNotify(validationErrors.Select(x => new FailedValidationResult
             {
                 ErrorMessage = x.ErrorMessage,
-                ErrorType = FailedValidationType.NctsItems
+                ErrorType = FailedValidationType.Error
             }));
         }
 

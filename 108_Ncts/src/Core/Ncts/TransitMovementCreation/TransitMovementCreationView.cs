@@ -1,3 +1,4 @@
+using CYRETIX.Sequoia.Common.Domain.Enum;
 using System;
 using System.Windows.Forms;
 using CYRETIX.Common;

@@ -236,7 +236,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
 
             var deleteConfirmed = m_MessageBoxService.PromptDelete(m_ViewObject.CustomsOfficeReference + "-" + m_ViewObject.Name);
 
-            if (deleteConfirmed == SequoiaMessageResult.No)
+            if (deleteConfirmed == PromptDeleteResult.No)
             {
                 return;
             }
@@ -284,13 +284,13 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
             var errorEntities = m_ViewObject.WrappedEntity.Validate(new Common.Domain.Validation.OnDemand.ValidationContext
             {
                 ValidationMode = Common.Domain.Validation.ValidationMode.All,
-                ValidationLevel = Common.Domain.Validation.ValidationLevel.Full,
-                ValidationType = Common.Domain.Validation.ValidationType.SequoiaRulesOnly
+                ValidationLevel = Common.Domain.Validation.ValidationLevel.Error,
+                ValidationType = Common.Domain.Validation.ValidationType.Commit
             });
 
             return errorEntities.Select(x => new Common.Validation.FailedValidationResult
             {
-                ErrorType = Common.Validation.FailedValidationType.FailedValidationRule,
+                ErrorType = Common.Validation.FailedValidationType.Error,
                 RuleName = x.RuleName,
                 ErrorMessage = x.ErrorMessage
             });
@@ -341,7 +341,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
                         new Common.Validation.FailedValidationResult
                         {
                             ErrorMessage = "Reference must be unique",
-                            ErrorType = Common.Validation.FailedValidationType.FailedValidationRule
+                            ErrorType = Common.Validation.FailedValidationType.Error
                         }
                     });
 

@@ -19,8 +19,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.DocumentStore;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Globals;
-using CYRETIX.Sequoia.Common.Domain.Messages;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.ClientSubscriptionService;
 using CYRETIX.Sequoia.Server.Client.DocumentStoreService;

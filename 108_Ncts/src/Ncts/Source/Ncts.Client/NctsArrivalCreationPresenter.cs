@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Qom;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Composite.WinForms.ApplicationController;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Views;

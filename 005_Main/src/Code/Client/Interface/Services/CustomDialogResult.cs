@@ -13,5 +13,7 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
         public const int Yes = 6;
 
         public const int No = 7;
+
+        public const int None = 0; // the id the CDS declaration editor gives its "Don't Revert" button (129)
     }
 }

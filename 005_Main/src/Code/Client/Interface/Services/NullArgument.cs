@@ -16,6 +16,7 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
         Disallowed = 1,
 
         DisallowNull = Disallowed, // the name the client core's event publication service passes (written for the build)
-        NotAllowed = Disallowed // the name the job module's event registrations pass (written for the build)
+        NotAllowed = Disallowed, // the name the job module's event registrations pass (written for the build)
+        Allow = Allowed, Disallow = Disallowed // the names the UK customs module's event registrations pass (written for the build)
     }
 }

@@ -23,6 +23,9 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
         // the names the client core's configurable check box message box service returns (written for the build)
         UserAcceptance = Accpeted,
 
-        UserDecline = Declined
+        UserDecline = Declined,
+
+        // the names the CDS client module reads: the dialog's first button accepts, the second declines (written for the build)
+        Button1 = Accpeted, Button2 = Declined
     }
 }

@@ -9,6 +9,7 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
         Yes = Save,
         No = DontSave,
         Discard = DontSave, // the name the CTC client module reads (written for the build)
-        Dont = DontSave, DoNotSave = DontSave // the names the job module reads (written for the build)
+        Dont = DontSave, DoNotSave = DontSave, // the names the job module reads (written for the build)
+        CancelClosing = Cancel // the name the CDS client module reads (written for the build)
     }
 }

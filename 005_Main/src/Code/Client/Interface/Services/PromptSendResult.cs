@@ -4,6 +4,7 @@ namespace CYRETIX.Sequoia.Client.Interface.Services
     {
 		Send = 900,
         DontSend = 901,
-		Cancel = 902
+		Cancel = 902,
+        Yes = Send, No = DontSend, SaveOnly = DontSend // the names 227's removal presenters read (written for the build)
     }
 }

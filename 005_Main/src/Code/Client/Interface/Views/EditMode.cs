@@ -16,6 +16,7 @@ namespace CYRETIX.Sequoia.Client.Interface.Views
         // written for the build: the names the customs warehousing client module reads (a record being created, and read-only)
         New,
         Add = New, Created = New,
-        Read = ReadOnly, ViewOnly = ReadOnly, None = ReadOnly
+        Read = ReadOnly, ViewOnly = ReadOnly, None = ReadOnly,
+        Update = Edit, Readonly = ReadOnly // the names the CDS client module reads (written for the build)
     }
 }

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using CYRETIX.Sequoia.Client.Infrastructure.Wpf.WINAPI;
-using CYRETIX.Sequoia.Controls.Wpf.Infrastructure;
 
 namespace CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.View
 {

@@ -5,7 +5,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.Model;
-using CYRETIX.Sequoia.Client.Export.Reporting.Module.Mvvm.ViewModel;
 using CYRETIX.Sequoia.Controls.Wpf.Lookup;
 
 namespace CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.View

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.Model;
-using CYRETIX.Sequoia.Client.Export.Reporting.Module.Mvvm.ViewModel;
 using CYRETIX.Sequoia.Controls.Wpf.Lookup;
 using Microsoft.Practices.Composite.Events;
 

@@ -474,7 +474,7 @@ namespace CYRETIX.Sequoia.Client.Export.AirwayBill
             if (m_MessageBoxService.PromptQuestion(Resources.AirwayBillPresenterPromptSendUpdatedFwbMessageTitle,
                                                    Resources.AirwayBillPresenterPromptSendUpdatedFwbMessageQuestion,
                                                    Resources.AirwayBillPresenterPromptSendUpdatedFwbMessageDescription) ==
-                QuestionResult.Yes)
+                PromptQuestionResult.Yes)
             {
                 m_TransportationService.SendFwbMessage(airWaybillHeader);
             }
@@ -522,7 +522,7 @@ namespace CYRETIX.Sequoia.Client.Export.AirwayBill
 
         private void DeleteCommandHandler(object obj)
         {
-            if (m_MessageBoxService.PromptDelete(GetAirWaybillReference()) != QuestionResult.Yes)
+            if (m_MessageBoxService.PromptDelete(GetAirWaybillReference()) != PromptDeleteResult.Yes)
                 return;
 
             try

@@ -8,13 +8,13 @@ using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Core.ConsolidationEditor;
+using CYRETIX.Sequoia.Client.Core.Enums;
+using ErtsValidation = CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation;
 using CYRETIX.Sequoia.Client.Export.Constants;
-using CYRETIX.Sequoia.Client.Export.Enums;
 using CYRETIX.Sequoia.Client.Export.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.ListConverterService;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Presenters;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
@@ -32,7 +32,6 @@ using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
-using CYRETIX.Sequoia.Controls.WinForms.Aggregator;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.TransportationService;
 using FensaFen.Persistence;
@@ -455,8 +454,8 @@ namespace CYRETIX.Sequoia.Client.Export.ConsolidationEditor
 
         private void LookupAirCarrier(EventArgs<string> eventArgs)
         {
-            var carrier = LookupDialogService.Lookup<AirCarrier>(entityToCreate: null,
-                                                                 namedParameters: new Dictionary<string, object>
+            var carrier = LookupDialogService.Lookup<AirCarrier>(null,
+                                                                 new Dictionary<string, object>
                                                                                       {
                                                                                           {
                                                                                               "Title",
@@ -502,7 +501,7 @@ namespace CYRETIX.Sequoia.Client.Export.ConsolidationEditor
 
         private void LookupOceanCarrier(EventArgs<string> eventArgs)
         {
-            var carrier = LookupDialogService.Lookup<OceanCarrier>(namedParameters: new Dictionary<string, object>
+            var carrier = LookupDialogService.Lookup<OceanCarrier>(null, new Dictionary<string, object>
                                                                                         {
                                                                                             {
                                                                                                 "Title",
@@ -599,7 +598,7 @@ namespace CYRETIX.Sequoia.Client.Export.ConsolidationEditor
 
         private UnLocation GetSelectedPort(RdbQuery query, EventArgs<string> eventArgs, string gridBuilderName)
         {
-            return LookupDialogService.Lookup<UnLocation>(namedParameters: new Dictionary<string, object>
+            return LookupDialogService.Lookup<UnLocation>(null, new Dictionary<string, object>
                                                                                {
                                                                                    {
                                                                                        "Title",
@@ -846,7 +845,7 @@ namespace CYRETIX.Sequoia.Client.Export.ConsolidationEditor
 
             var result = MessageBoxService.PromptQuestion(Resources.ConsolidationEditorPresenterNotifyCheckDigitValidationFailedCaption, Resources.ConsolidationEditorPresenterNotifyCheckDigitValidationFailedMessage, Resources.ConsolidationEditorPresenterNotifyCheckDigitValidationFailedText);
 
-            bool retn = result == MessageBoxResult.Yes;
+            bool retn = result == PromptQuestionResult.Yes;
 
             if (retn)
             {
@@ -907,7 +906,7 @@ namespace CYRETIX.Sequoia.Client.Export.ConsolidationEditor
             }
             var useNumber = MessageBoxService.PromptQuestion(Resources.ConsolidationDetailAirExportViewPresenterUseStockAirWaybillCaption,
                 Resources.ConsolidationDetailAirExportViewPresenterUseStockAirWaybillQuestion,
-                Resources.ConsolidationDetailAirExportViewPresenterUseStockAirWaybillDetail) == MessageBoxResult.Yes;
+                Resources.ConsolidationDetailAirExportViewPresenterUseStockAirWaybillDetail) == PromptQuestionResult.Yes;
 
             m_AllocatedNumber = $"{prefix}-{number}";
 

@@ -198,7 +198,7 @@ namespace CYRETIX.Sequoia.Client.Export.JobEditor
             if (listConverter == null)
                 return;
 
-            var listSource = listConverter.ListSource.DataSource as IList<CommunityTransit>;
+            var listSource = listConverter.ListSource as IList<CommunityTransit>;
             if (listSource == null)
                 return;
 

@@ -18,6 +18,8 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
 		/// <summary>
 		/// Context is equal to a delete operation.
 		/// </summary>
-		Delete = 2
+		Delete = 2,
+
+		Create = Add // the name the CDS client module's item favourites presenter gives an add (written for the build)
 	}
 }

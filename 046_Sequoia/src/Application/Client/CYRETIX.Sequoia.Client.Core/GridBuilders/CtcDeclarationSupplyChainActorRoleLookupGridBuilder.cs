@@ -1,6 +1,5 @@
 using System.Linq.Expressions;
 using CYRETIX.Common;
-using CYRETIX.Sequoia.Client.Infrastructure.Extensions;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;

@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.Extensions;
 
 namespace CYRETIX.Sequoia.Client.Core.GridBuilders
 {

@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Client.Core.Properties;
 

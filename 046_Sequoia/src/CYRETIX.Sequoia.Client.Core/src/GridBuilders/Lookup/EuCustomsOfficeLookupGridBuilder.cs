@@ -1,4 +1,5 @@
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Core.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 

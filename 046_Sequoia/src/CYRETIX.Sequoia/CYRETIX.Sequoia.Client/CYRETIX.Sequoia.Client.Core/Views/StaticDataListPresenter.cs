@@ -196,7 +196,7 @@ namespace CYRETIX.Sequoia.Client.Core.Views
             var commandFactory = this.Container.Resolve<IDelegateCommandFactory>();
 
             this.NewItemCommand = commandFactory.CreateDelegateCommand<object>(NewItemCommandHandler, privilegeProvider.GetPrivilegeActionKey<TEntity>(StaticDataCommandActionNames.New));
-            this.OpenItemCommand = commandFactory.CreateDelegateCommand<object>(OpenItemCommandHandler, privilegeProvider.GetPrivilegeActionKey<TEntity>(StaticDataCommandActionNames.Update));
+            this.OpenItemCommand = commandFactory.CreateDelegateCommand<object>(OpenItemCommandHandler, privilegeProvider.GetPrivilegeActionKey<TEntity>(StaticDataCommandActionNames.Open));
             this.DeleteItemCommand = commandFactory.CreateDelegateCommand<object>(DeleteItemCommandHandler, privilegeProvider.GetPrivilegeActionKey<TEntity>(StaticDataCommandActionNames.Delete));
             this.RetryCommand = commandFactory.CreateDelegateCommand<object>(RetryCommandHandler);
             this.DoubleClickCommand = commandFactory.CreateDelegateCommand<List<TEntity>>(DoubleClickCommandHandler);

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using CYRETIX.Sequoia.Client.Infrastructure.Views;
 using CYRETIX.Sequoia.Client.Infrastructure;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
 using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;

@@ -95,7 +95,7 @@ namespace CYRETIX.Sequoia.Client.Core.Views
                                                               Resources.AddPotentialDuplicateAccountFromStaticDataMessage,
                                                               string.Format(Resources.AddPotentialDuplicateAccountExplanation, shed.Name),
                                                               false);
-                if (result== MessageBoxResult.Yes)
+                if (result== PromptQuestionResult.Yes)
                 {
                     AddNewAccount(shed);
                 }

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
-using CYRETIX.Sequoia.Common.DomainObjectModel.Entities.LedgerAccount;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 
 namespace CYRETIX.Sequoia.Client.Core.GridBuilders

@@ -71,8 +71,8 @@ namespace CYRETIX.Sequoia.Client.Core.ShedEditor
 
         public void DisableNaturalKeyFields()
         {
-            (cbmShed.Descriptors.Get(txtShedCode).ViewDescriptor.DataConverter).Editability = Editability.UiReadOnly;
-            (cbmShed.Descriptors.Get(beAirportCode).ViewDescriptor.DataConverter).Editability = Editability.UiReadOnly;
+            (cbmShed.Descriptors.Get(txtShedCode).ViewDescriptor.DataConverter).Editability = Editability.ViewOnly;
+            (cbmShed.Descriptors.Get(beAirportCode).ViewDescriptor.DataConverter).Editability = Editability.ViewOnly;
             ButtonEditLookupKeyPressCommandBinder.Unbind(beAirportCode);
             ButtonEditButtonClickedCommandBinder.Unbind(beAirportCode);
         }

@@ -68,7 +68,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
                 return;
             }
 
-            if (MessageBoxService.PromptDelete(Resources.DeleteShipmentPrompt, null, Resources.DeleteShipmentText) == MessageBoxResult.No)
+            if (MessageBoxService.PromptDelete(Resources.DeleteShipmentPrompt, null, Resources.DeleteShipmentText) == PromptDeleteResult.DontDelete)
             {
                 return;
             }

@@ -97,13 +97,13 @@ namespace CYRETIX.Sequoia.Client.Core.ShedEditor
 
             NewCommand = commandFactory.CreateDelegateCommand<object>(NewCommandHandler,
                              privilegeProvider.GetPrivilegeActionKey<Shed>(
-                                 StaticDataCommandActionNames.NewCommand));
+                                 StaticDataCommandActionNames.New));
             SaveCommand = commandFactory.CreateDelegateCommand<object>(SaveCommandHandler,
                              privilegeProvider.GetPrivilegeActionKey<Shed>(
-                                 StaticDataCommandActionNames.SaveCommand));
+                                 StaticDataCommandActionNames.Save));
             DeleteCommand = commandFactory.CreateDelegateCommand<object>(DeleteCommandHandler,
                              privilegeProvider.GetPrivilegeActionKey<Shed>(
-                                 StaticDataCommandActionNames.DeleteCommand));
+                                 StaticDataCommandActionNames.Delete));
             LookupCountryCommand = commandFactory.CreateDelegateCommand<EventArgs<string>>(LookupCountryCommandHandler);
             LookupAirportCommand = commandFactory.CreateDelegateCommand<string>(LookupAirportCommandHandler);
         }

@@ -11,8 +11,6 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
 
     using CYRETIX.Common;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Common.Logging.Extensions;
-    using CYRETIX.Common.Logging.LogMessages;
     using CYRETIX.Common.ServiceStack;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
@@ -35,7 +33,6 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
     using CYRETIX.Sequoia.Client.Interface.Services;
     using CYRETIX.Sequoia.Client.Interface.Views;
     using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Account;
     using CYRETIX.Sequoia.Common.Domain.Entities.Job;
     using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
     using CYRETIX.Sequoia.Common.Domain.Entities.MessageLog;
@@ -805,7 +802,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
         {
             if (m_Shipment.RowState != DataRowState.Detached)
             {
-                if (shipmentBeingDeleted == null || !shipmentBeingDeleted.AreRecordsTheSame(m_Shipment))
+                if (shipmentBeingDeleted == null || !BusinessObjectFunctions.AreRecordsTheSame(shipmentBeingDeleted, m_Shipment))
                 {
                     return;
                 }
@@ -1193,8 +1190,8 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
             var documentType = m_Shipment.ShipmentCategory ==
                                ShipmentCategoryDataRow.MasterBillOfLading(
                                    m_Shipment.PersistenceManager)
-                                   ? OceanDocumentType.MasterBillOfLading
-                                   : OceanDocumentType.HouseBillOfLading;
+                                   ? OceanDocumentType.ShipmentMaster
+                                   : OceanDocumentType.ShipmentHouse;
 
             EventAggregator.GetEvent<OpenOceanDocumentEditorEvent>().
                 Publish(new OpenOceanDocumentEditorEventPayload(shipmentIdentifier, documentType));
@@ -1310,9 +1307,9 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
             switch (barcodeLabelButtonType)
             {
                 case BarcodeLabelButtonType.Master:
-                    return m_Shipment.ShipmentCategory == ShipmentCategoryDataRow.HouseAirwayBill(m_Shipment.PersistenceManager) || m_Shipment.ShipmentCategory == ShipmentCategoryDataRow.CoLoadHouseAirwayBill(m_Shipment.PersistenceManager) ? BarcodeLabelType.Master | BarcodeLabelType.House : BarcodeLabelType.Master;
+                    return m_Shipment.ShipmentCategory == ShipmentCategoryDataRow.HouseAirwayBill(m_Shipment.PersistenceManager) || m_Shipment.ShipmentCategory == ShipmentCategoryDataRow.CoLoadHouseAirwayBill(m_Shipment.PersistenceManager) ? BarcodeLabelType.Master | BarcodeLabelType.Consignee : BarcodeLabelType.Master;
                 case BarcodeLabelButtonType.House:
-                    return BarcodeLabelType.Master | BarcodeLabelType.House;
+                    return BarcodeLabelType.Master | BarcodeLabelType.Consignee;
                 default:
                     throw new ArgumentException("barcodeLabelButtonType");
             }
@@ -1349,11 +1346,11 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
             switch (airWaybillType)
             {
                 case WaybillButtonType.Master:
-                    return m_Shipment.ShipmentCategory == ShipmentCategoryDataRow.HouseAirwayBill(m_Shipment.PersistenceManager) ? AirWaybillType.HouseAndMaster : AirWaybillType.Master;
+                    return m_Shipment.ShipmentCategory == ShipmentCategoryDataRow.HouseAirwayBill(m_Shipment.PersistenceManager) ? AirWaybillType.MasterHouse : AirWaybillType.Master;
                 case WaybillButtonType.House:
-                    return AirWaybillType.HouseAndMaster;
+                    return AirWaybillType.MasterHouse;
                 case WaybillButtonType.MasterHouse:
-                    return AirWaybillType.CoLoadMaster;
+                    return AirWaybillType.Master;
                 default:
                     throw new ArgumentOutOfRangeException("airWaybillType");
             }
@@ -1582,7 +1579,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
                                                  Properties.Resources.UnfinaliseShipmentQuestion,
                                                  Properties.Resources.UnfinaliseShipmentText);
 
-                if (result == PromptResult.Yes)
+                if (result == PromptQuestionResult.Yes)
                 {
                     m_Shipment.ShipmentState = ShipmentStateDataRow.ShipmentUnfinalised(m_Shipment.PersistenceManager);
                     m_Shipment.DeliveryDestinationDate = null;
@@ -1640,7 +1637,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
             {
                 Logger.Error(x => x.Message("An unexpected error occurred when trying to disassociate job [{0}] from shipment [{1}]. See error logs", jobHeader.JobReference, m_Shipment.ShipmentReference).Exception(ex));
                 MessageBoxService.Alert("Disassociate job from Shipment", "An unexpected error occurred",
-                                "An unexpected error occurred when trying to disassociate job from shipment. If this problem persists, please contact the CYRETIX Helpdesk", DialogIcon.Danger);
+                                "An unexpected error occurred when trying to disassociate job from shipment. If this problem persists, please contact the CYRETIX Helpdesk", DialogIcon.Error);
             }
         }
 
@@ -1890,11 +1887,11 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
 
             if (m_Shipment.ShipmentCategory == ShipmentCategoryDataRow.MasterBillOfLading(m_Shipment.PersistenceManager))
             {
-                ShipmentEditorHostView.ShowOceanDocumentationEditorButton(OceanDocumentType.MasterBillOfLading);
+                ShipmentEditorHostView.ShowOceanDocumentationEditorButton(OceanDocumentType.ShipmentMaster);
             }
             else if (m_Shipment.ShipmentCategory == ShipmentCategoryDataRow.HouseBillOfLading(m_Shipment.PersistenceManager))
             {
-                ShipmentEditorHostView.ShowOceanDocumentationEditorButton(OceanDocumentType.HouseBillOfLading);
+                ShipmentEditorHostView.ShowOceanDocumentationEditorButton(OceanDocumentType.ShipmentHouse);
             }
         }
 
@@ -2197,7 +2194,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
                     case PromptSaveResult.Cancel:
                         return true;
                     case PromptSaveResult.Yes:
-                        if (!AuthorisationService.IsAuthorised(SaveCommand.ActionUri))
+                        if (!AuthorisationService.IsAuthorised(SaveCommand.ActionUri, null))
                         {
                             return true;
                         }
@@ -2296,7 +2293,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
                                              string.Format(Properties.Resources.ShipmentDetailsAlreadyUsedMessage
                                                   , m_Shipment.IsOcean ? Properties.Resources.BillOfLading : Properties.Resources.AirWaybill));
 
-            return (result == PromptResult.Yes);
+            return (result == PromptQuestionResult.Yes);
         }
 
         public void HostClosed()

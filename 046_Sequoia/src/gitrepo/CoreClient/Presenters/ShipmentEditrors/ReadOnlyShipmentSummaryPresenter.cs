@@ -201,13 +201,13 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
 
         private void OpenOceanExportDocumentationCommandHandler(object obj)
         {
-            var documentType = OceanDocumentType.BillOfLading;
+            var documentType = OceanDocumentType.ShipmentMaster;
             if(m_CurrentShipment.ShipmentCategory == ShipmentCategoryDataRow.MasterBillOfLading(m_CurrentShipment.PersistenceManager))
             {
-                documentType = OceanDocumentType.BillOfLading;
+                documentType = OceanDocumentType.ShipmentMaster;
             }else if(m_CurrentShipment.ShipmentCategory == ShipmentCategoryDataRow.HouseBillOfLading(m_CurrentShipment.PersistenceManager))
             {
-                documentType = OceanDocumentType.HouseBillOfLading;
+                documentType = OceanDocumentType.ShipmentHouse;
             }
             var payLoad = new OpenOceanDocumentEditorEventPayload(m_DomainEntitiesProvider.MakeEntityIdentifier<IShipment>(m_CurrentShipment.ShipmentID), documentType);
 
@@ -341,7 +341,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
             {
                 return new UserChosenBarCodeLabelType
                 {
-                    BarcodeLabelType = BarcodeLabelType.Unspecified,
+                    BarcodeLabelType = BarcodeLabelType.NotSet,
                     IsCancelled = false
                 };
             }
@@ -350,7 +350,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
             {
                 return new UserChosenBarCodeLabelType
                 {
-                    BarcodeLabelType = BarcodeLabelType.Unspecified,
+                    BarcodeLabelType = BarcodeLabelType.NotSet,
                     IsCancelled = false
                 };
             }
@@ -362,7 +362,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
 
             return new UserChosenBarCodeLabelType
             {
-                BarcodeLabelType = BarcodeLabelType.Unspecified,
+                BarcodeLabelType = BarcodeLabelType.NotSet,
                 IsCancelled = false
             };
         }
@@ -393,7 +393,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
             }
 
             return userPrompt == hibTypeButtonId
-                       ? new UserChosenBarCodeLabelType { BarcodeLabelType = BarcodeLabelType.Unspecified, IsCancelled = false }
+                       ? new UserChosenBarCodeLabelType { BarcodeLabelType = BarcodeLabelType.NotSet, IsCancelled = false }
                        : new UserChosenBarCodeLabelType { IsCancelled = true };
         }
 

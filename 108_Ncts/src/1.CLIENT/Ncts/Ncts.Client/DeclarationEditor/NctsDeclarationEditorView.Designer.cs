@@ -7,7 +7,6 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.Controls.WinForms;
     using CYRETIX.Sequoia.Controls.WinForms.Notification;
-    using CYRETIX.Sequoia.Controls.WinForms.Extensions;
 
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;

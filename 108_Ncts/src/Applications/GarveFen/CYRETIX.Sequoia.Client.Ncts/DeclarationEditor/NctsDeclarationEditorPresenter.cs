@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
@@ -24,9 +25,6 @@ using CYRETIX.Sequoia.Client.Ncts.Properties;
 using CYRETIX.Sequoia.Client.Ncts.RoutingControl;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Domain.Validation.Aop;
-using CYRETIX.Sequoia.Common.Query.Sql;
-using CYRETIX.Sequoia.Common.Query.Sql.Ncts;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using CYRETIX.Sequoia.Controls.WinForms.Notification;
 using CYRETIX.Sequoia.Server.Client;
@@ -39,6 +37,7 @@ using FensaFen.Util;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
 {
@@ -374,7 +373,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
 
             m_Declaration.BusinessObjectModified += OnDeclarationChanged;
 
-            DeclarationView.ValidationNotification.IntialiseToolbar(SettingsService.GetValueWithDefault("settings://lastNctsDeclarationMessageFilter", MessageFilter.ShowAll));
+            DeclarationView.ValidationNotification.IntialiseToolbar(SettingsService.GetValueWithDefault("settings://lastNctsDeclarationMessageFilter", MessageFilter.All));
             DeclarationView.ValidationNotification.Size = SettingsService.GetValue<Size>("settings://lastNctsDeclarationMessageWindowSize");
 
             // Do dummy fetches because seems DevForce does not call callback when parent object not in local cache
@@ -510,7 +509,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
             if(item.IsBusinessObjectNull())
                 return;
 
-            if (Container.Resolve<DeclarationLookupManager>().LookupItemDestinationCountry(item, e.Data, PersistenceController) == QueryResult.Success)
+            if (Container.Resolve<DeclarationLookupManager>().LookupItemDestinationCountry(item, e.Data, PersistenceController) == LookupResult.UserChosenValue)
                 m_ItemsBindingSource.ResetBindings(false);
         }
 
@@ -520,7 +519,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
             if (item.IsBusinessObjectNull())
                 return;
 
-            if (Container.Resolve<DeclarationLookupManager>().LookupItemDispatchCountry(item, e.Data, PersistenceController) == QueryResult.Success)
+            if (Container.Resolve<DeclarationLookupManager>().LookupItemDispatchCountry(item, e.Data, PersistenceController) == LookupResult.UserChosenValue)
                 m_ItemsBindingSource.ResetBindings(false);
         }
 
@@ -532,49 +531,49 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
 
             var commodityCode = e == null ? String.Empty : e.Data;
 
-            if (Container.Resolve<DeclarationLookupManager>().LookupCommodityCode(item, commodityCode, PersistenceController) == QueryResult.Success)
+            if (Container.Resolve<DeclarationLookupManager>().LookupCommodityCode(item, commodityCode, PersistenceController) == LookupResult.UserChosenValue)
                 m_ItemsBindingSource.ResetBindings(false);
         }
 
         private void LookupDestinationOfficeCommandHandler(EventArgs<string> e)
         {
-            if (Container.Resolve<DeclarationLookupManager>().LookupDestinationOffice(m_Declaration.NctsDeclarationHeader, e.Data, PersistenceController) == QueryResult.Success)
+            if (Container.Resolve<DeclarationLookupManager>().LookupDestinationOffice(m_Declaration.NctsDeclarationHeader, e.Data, PersistenceController) == LookupResult.UserChosenValue)
                 m_HeaderBindingSource.ResetBindings(false);
         }
 
         private void LookupDepartureOfficeCommandHandler(EventArgs<string> e)
         {
-            if (Container.Resolve<DeclarationLookupManager>().LookupDepartureOffice(m_Declaration.NctsDeclarationHeader, e.Data, PersistenceController) == QueryResult.Success)
+            if (Container.Resolve<DeclarationLookupManager>().LookupDepartureOffice(m_Declaration.NctsDeclarationHeader, e.Data, PersistenceController) == LookupResult.UserChosenValue)
                 m_HeaderBindingSource.ResetBindings(false);
         }
 
         private void LookupBorderTransportCountryCommandHandler(EventArgs<string> e)
         {
-            if (Container.Resolve<DeclarationLookupManager>().LookupBorderTransportCountry(m_Declaration.NctsDeclarationHeader, e.Data, PersistenceController) == QueryResult.Success)
+            if (Container.Resolve<DeclarationLookupManager>().LookupBorderTransportCountry(m_Declaration.NctsDeclarationHeader, e.Data, PersistenceController) == LookupResult.UserChosenValue)
                 m_HeaderBindingSource.ResetBindings(false);
         }
 
         private void LookupDepartureTransportCountryCommandHandler(EventArgs<string> e)
         {
-            if (Container.Resolve<DeclarationLookupManager>().LookupDepartureTransportCountry(m_Declaration.NctsDeclarationHeader, e.Data, PersistenceController) == QueryResult.Success)
+            if (Container.Resolve<DeclarationLookupManager>().LookupDepartureTransportCountry(m_Declaration.NctsDeclarationHeader, e.Data, PersistenceController) == LookupResult.UserChosenValue)
                 m_HeaderBindingSource.ResetBindings(false);
         }
 
         private void LookupHeaderDestinationCountryCommandHandler(EventArgs<string> e)
         {
-            if (Container.Resolve<DeclarationLookupManager>().LookupHeaderDestinationCountry(m_Declaration.NctsDeclarationHeader, e.Data, PersistenceController) == QueryResult.Success)
+            if (Container.Resolve<DeclarationLookupManager>().LookupHeaderDestinationCountry(m_Declaration.NctsDeclarationHeader, e.Data, PersistenceController) == LookupResult.UserChosenValue)
                 m_HeaderBindingSource.ResetBindings(false);
         }
 
         private void LookupHeaderDispatchCountryCommandHandler(EventArgs<string> e)
         {
-            if (Container.Resolve<DeclarationLookupManager>().LookupHeaderDispatchCountry(m_Declaration.NctsDeclarationHeader, e.Data, PersistenceController) == QueryResult.Success)
+            if (Container.Resolve<DeclarationLookupManager>().LookupHeaderDispatchCountry(m_Declaration.NctsDeclarationHeader, e.Data, PersistenceController) == LookupResult.UserChosenValue)
                 m_HeaderBindingSource.ResetBindings(false);
         }
 
         private void LookupSecurityInfoAuthorisedConsigneeCommandHandler(string e)
         {
-            if (Container.Resolve<DeclarationLookupManager>().LookupSecurityInfoAuthorisedConsignee(m_Declaration.NctsDeclarationHeader, e, PersistenceController) == QueryResult.Success)
+            if (Container.Resolve<DeclarationLookupManager>().LookupSecurityInfoAuthorisedConsignee(m_Declaration.NctsDeclarationHeader, e, PersistenceController) == LookupResult.UserChosenValue)
                 m_HeaderBindingSource.ResetBindings(false);
         }
 
@@ -640,7 +639,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
 
             if (!PersistenceController.HasChanges)
             {
-                var result = m_Declaration.ValidateThis(Common.Validation.FailedValidationType.BeforeSend);
+                var result = m_Declaration.ValidateThis(Common.Validation.FailedValidationType.Error);
 
                 if (!ValidationDialogService.CheckAndNotify(result))
                     return false;
@@ -801,7 +800,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
 
         private void UpdateViewMode()
         {
-            DeclarationView.SetViewState(m_Declaration.IsLocked ? NctsDeclarationViewState.Read : NctsDeclarationViewState.Edit);
+            DeclarationView.SetViewState(m_Declaration.IsLocked ? NctsDeclarationViewState.Locked : NctsDeclarationViewState.Unlocked);
         }
 
         private bool DoSave()
@@ -811,7 +810,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
 
             BeforeSave();
 
-            var result = m_Declaration.ValidateThis(Common.Validation.FailedValidationType.BeforeSend);
+            var result = m_Declaration.ValidateThis(Common.Validation.FailedValidationType.Error);
 
             if(!ValidationDialogService.CheckAndNotify(result))
                 return false;

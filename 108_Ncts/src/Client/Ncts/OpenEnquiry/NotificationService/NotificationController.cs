@@ -30,7 +30,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.NotificationService
         {
             var alertMessage = String.Format("Low number of Transit Fallback serial numbers available for Profile {0}", profileDescription);
             m_ToastNotificationService.PopupToast("Alert",
-                                                  alertMessage, Properties.Resources.warning);
+                                                  alertMessage, Properties.Resources.warning, null, null, null);
         }
     }
 }

@@ -42,7 +42,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.ArrivalCreation
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Resources.NctsDeclarationViewObjectProcedureTypeMandatory,
-                    ErrorType = FailedValidationType.QueryError,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "ProcedureTypeMandatory"
                 };
 
@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.ArrivalCreation
                 yield return new FailedValidationResult
                 {
                     ErrorMessage = Resources.NctsProfileIsRequiredMessage,
-                    ErrorType = FailedValidationType.QueryError,
+                    ErrorType = FailedValidationType.Error,
                     RuleName = "ProfileMandatory"
                 };
 

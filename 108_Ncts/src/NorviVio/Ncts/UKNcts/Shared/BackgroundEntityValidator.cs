@@ -9,6 +9,7 @@ using CYRETIX.Sequoia.BusinessObjectModel.Validation;
 using CYRETIX.Sequoia.Common.Validation;
 using DevExpress.Utils;
 using FensaFen.Persistence;
+using Guard = CYRETIX.Common.Guard;
 
 namespace CYRETIX.Sequoia.Client.Ncts
 {
@@ -32,7 +33,7 @@ namespace CYRETIX.Sequoia.Client.Ncts
 
         public BackgroundEntityValidator(IValidatableBusinessObject target)
         {
-            Guard.ArgumentNotNull(target, "target");
+            Guard.Check.ArgumentNotNull(target, "target");
 
             SetupBackgroundPersistenceManager();
             target.SetupForValidation();

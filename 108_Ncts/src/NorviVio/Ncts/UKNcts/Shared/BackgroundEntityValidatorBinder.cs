@@ -45,11 +45,11 @@ namespace CYRETIX.Sequoia.Client.Ncts
             {
                 case FailedValidationType.Error:
                     return MessageLevel.Error;
-                case FailedValidationType.Info:
+                case FailedValidationType.Information:
                     return MessageLevel.Error;
-                case FailedValidationType.Warn:
+                case FailedValidationType.Alert:
                     return MessageLevel.Warning;
-                case FailedValidationType.Hidden:
+                case FailedValidationType.None:
                     return MessageLevel.Hidden;
                 default:
                     throw new ArgumentException("Validation Type not recognised");

@@ -12,7 +12,6 @@ namespace CYRETIX.Sequoia.Client.Ncts.NctsTransitEditor
     using System.Windows.Forms;
     using CYRETIX.Common;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Common.Winforms.Extensions;
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.Client.Infrastructure;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
@@ -31,8 +30,6 @@ namespace CYRETIX.Sequoia.Client.Ncts.NctsTransitEditor
     using CYRETIX.Sequoia.Client.Ncts.Controllers;
     using CYRETIX.Sequoia.Client.Ncts.DeclarationCreation;
     using CYRETIX.Sequoia.Client.Ncts.Events;
-    using CYRETIX.Sequoia.Client.Ncts.NctsUnassignedConsolidationLookup;
-    using CYRETIX.Sequoia.Client.Ncts.NctsUnassignedShipmentLookup;
     using CYRETIX.Sequoia.Client.Ncts.Properties;
     using CYRETIX.Sequoia.Client.Ncts.TransitGuaranteeManagement;
     using CYRETIX.Sequoia.Client.Ncts.TransitMovementEditor;
@@ -62,6 +59,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.NctsTransitEditor
     using Microsoft.Practices.Composite.Logging;
     using Microsoft.Practices.Composite.Regions;
     using Microsoft.Practices.Unity;
+    using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
     #endregion
 
@@ -714,12 +712,12 @@ namespace CYRETIX.Sequoia.Client.Ncts.NctsTransitEditor
                         {
                             return true;
                         }
-                    case PromptSaveResult.OK:
+                    case PromptSaveResult.Save:
                         {
                             return !this.DoSave();
                         }
 
-                    case PromptSaveResult.Ignore:
+                    case PromptSaveResult.DontSave:
                         {
                             return false;
                         }
@@ -902,8 +900,8 @@ namespace CYRETIX.Sequoia.Client.Ncts.NctsTransitEditor
             ListPresenter.BuildGrid(GridBuilderNames.NctsMovementConsignmentListGridBuilderName);
 
             // set up context menu on grid
-            ListPresenter.AddStaticToolbarItem(Resources.ConsignmentListCaption);
-            ListPresenter.AddParentMenuItem(Resources.ConsignmentListAddChildCaption, Resources.addImage, "movement://addConsignmentUri");
+            ListPresenter.AddStaticToolbarItem(Resources.ConsignmentListCaption, null, 0);
+            ListPresenter.AddParentMenuItem(Resources.ConsignmentListAddChildCaption, Resources.addImage, "movement://addConsignmentUri", 0);
             ListPresenter.AddChildMenuItem(Resources.ConsignmentListAddChildInventoryCaption, null, 0, this.AddInventoryConsignmentCommand, "movement://addConsignmentUri", true);
             ListPresenter.AddChildMenuItem(Resources.ConsignmentListAddChildShipmentCaption, null, 10, this.AddShipmentConsignmentCommand, "movement://addConsignmentUri", true);
             ListPresenter.AddChildMenuItem(Resources.ConsignmentListAddChildConsolidationCaption, null, 20, this.AddConsolidationConsignmentCommand, "movement://addConsignmentUri", true);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
-using CYRETIX.Sequoia.Client.Interface.PresentationPatterns;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Ncts.Properties;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
@@ -21,6 +20,7 @@ using FensaFen.Persistence;
 using FensaFen.UI.WinForms;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Controls.WinForms.ExtenderProviders;
+using INotificationManager = CYRETIX.Sequoia.Controls.WinForms.Notification.INotificationManager;
 
 namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor {
   public partial class NctsDeclarationEditorView : BaseAsynchronousDataView, INctsDeclarationEditorView {

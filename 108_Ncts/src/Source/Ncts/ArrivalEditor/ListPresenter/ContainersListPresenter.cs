@@ -5,7 +5,6 @@ using CYRETIX.Common;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
-using CYRETIX.Sequoia.Client.Infrastructure.Services.Presenters;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Ncts.Constants;
 using CYRETIX.Sequoia.Client.Ncts.Properties;
@@ -77,7 +76,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.ArrivalEditor.ListPresenter
 				return;
 			}
 
-			if (MessageBoxService.PromptDelete("this Container") != MessageBoxResult.Yes)
+			if (MessageBoxService.PromptDelete("this Container") != PromptDeleteResult.Yes)
 			{
 				return;
 			}

@@ -20,12 +20,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.ArrivalEditor.ListPresenter
 		void HostControl(Control controlToHost);
 	}
 
-	public interface IEventsListPresenter
-	{
-		void JumpToItem(int itemToJumpTo);
-		IEventsListPresenter SetupPresenter(BindingSource bindingSource, IPersistenceController persistenceController);
-		void HostClosed();
-	}
+	// IEventsListPresenter: built from Ncts/Source/Ncts.Client/ArrivalEditor/ListPresenter/IEventsListPresenter.cs (the same members and the ones this class adds)
 
 	public class EventsListPresenter : IEventsListPresenter
 	{
@@ -162,7 +157,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.ArrivalEditor.ListPresenter
 				return;
 			}
 
-			if (MessageBoxService.PromptDelete(Resources.DeleteEventMessage) == MessageBoxResult.No)
+			if (MessageBoxService.PromptDelete(Resources.DeleteEventMessage) == PromptDeleteResult.No)
 			{
 				return;
 			}

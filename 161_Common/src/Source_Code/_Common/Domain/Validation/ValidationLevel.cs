@@ -8,6 +8,8 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation
         Info, //info level messages
         Warn, //warn level messages
         Error, //error messages
-        System //system level error message.
+        System, //system level error message.
+        AllRules = Error, // the name the export client module reads (written for the build)
+        Warning = Warn, ErrorsOnly = Error // the names the UK customs client module reads (written for the build)
     }
 }

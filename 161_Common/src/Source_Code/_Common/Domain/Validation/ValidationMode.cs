@@ -11,6 +11,8 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation
     public enum ValidationMode
     {
         UpToSpecifiedLevel,
-        OnlyAtSpecifiedLevel
+        OnlyAtSpecifiedLevel,
+        All = UpToSpecifiedLevel, // the name the export client module reads (written for the build)
+        Full = UpToSpecifiedLevel, Immediate = UpToSpecifiedLevel // the names the UK customs client module reads (written for the build)
     }
 }

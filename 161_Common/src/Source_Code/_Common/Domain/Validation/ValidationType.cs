@@ -18,6 +18,9 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation
         /// <summary>
         /// This is most often meant to indicate instances when an object is being committed to the database.
         /// </summary>
-        Commit
+        Commit,
+
+        Save = Commit, // the name the export client module reads (written for the build)
+        Business = Commit // the name the UK customs client module reads (written for the build)
     }
 }

@@ -16,6 +16,7 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
 using DialogTitleBar = CYRETIX.Sequoia.Controls.WinForms.DialogTitleBar;
+using FinalisationDeliveryShedDataConverter = CYRETIX.Sequoia.Client.Export.DataConverters.FinalisationDeliveryShedDataConverter;
 
 namespace CYRETIX.Sequoia.Client.Export.FinaliseConsolidation
 {

@@ -1,12 +1,9 @@
 using CYRETIX.Common;
-using CYRETIX.Sequoia.BusinessObjectModel.DataBuilders;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Entities.Security;
-using CYRETIX.Sequoia.Service.Contracts.Requests.Search;
 using CYRETIX.Sequoia.Client.Core.Properties;
 
 namespace CYRETIX.Sequoia.Client.Core.GridBuilders.SafetyAndSecurity

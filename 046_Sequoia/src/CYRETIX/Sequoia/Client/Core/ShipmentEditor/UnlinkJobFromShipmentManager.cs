@@ -53,7 +53,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
         {
             if (!BusinessObjectFunctions.IsBusinessObjectNull(((JobHeaderDataRow)jobHeader).Shipment))
             {
-                if (unlinkAction == UnlinkJobFromShipmentDirection.Unlink)
+                if (unlinkAction == UnlinkJobFromShipmentDirection.UnlinkJobFromShipment)
                 {
                     UnlinkJobFromShipment(jobHeader);
                 }
@@ -183,7 +183,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
         private bool ConfirmUnlinkWithUser(JobHeader jobHeader)
         {
             string unLinkProcessMessage = string.Format(Resources.RemoveShipmentFromJobMessage, ((ShipmentDataRow)((JobHeaderDataRow)jobHeader).Shipment).ShipmentReference);
-            return MessageBoxService.PromptQuestion(Resources.RemoveShipmentFromJobDialogCaption, Resources.RemoveShipmentFromJobPrompt, unLinkProcessMessage) == DialogResult.Click_YES;
+            return MessageBoxService.PromptQuestion(Resources.RemoveShipmentFromJobDialogCaption, Resources.RemoveShipmentFromJobPrompt, unLinkProcessMessage) == PromptQuestionResult.Yes;
         }
 
         ///<summary>

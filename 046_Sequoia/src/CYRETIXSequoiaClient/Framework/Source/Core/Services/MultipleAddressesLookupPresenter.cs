@@ -357,7 +357,7 @@ namespace CYRETIX.Sequoia.Client.Core.Services
     {
       object output;
       var result = m_ModalDialogService.ShowDialog(this, out output);
-      if (result != MessageDialogResult.Accepted)
+      if (result != MessageDialogResult.OK)
       {
         return null;
       }

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Text;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Client.Data.Contracts.Infrastructure;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Client.Interface.Services;

@@ -143,7 +143,7 @@ namespace CYRETIX.Sequoia.Client.Core.DeclarationParty
         private void SetControlsEditability()
         {
             Editability editability = m_ReadOnly 
-                ? Editability.Uneditable 
+                ? Editability.ViewOnly 
                 : Editability.Editable;
             cbmDeclarationParty.Descriptors.Get(btnTIN).DataConverter.Editability = editability;
             cbmDeclarationParty.Descriptors.Get(btnName).DataConverter.Editability = editability;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using CYRETIX.Common;
-using CYRETIX.Common.Exceptions;
 using CYRETIX.Sequoia.BusinessObjectModel.SystemInformationQuery;
 using CYRETIX.Sequoia.Client.Core.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
@@ -219,7 +218,7 @@ namespace CYRETIX.Sequoia.Client.Core.About
 		private void OnSystemInformationResponseReceived(object sender, CYRETIX.Sequoia.Server.Client.PublicationService.MessageReceivedEventArgs e)
 		{
 			// Get the object out of the event.
-			SystemInformationResponse data = Utilities.BinaryDeserializeObject<SystemInformationResponse>(e.Content);
+			SystemInformationResponse data = Utilities.BinaryDeserializeObject<SystemInformationResponse>((byte[])e.Content);
 			SystemInformationProvider.ServerSideVersionNumber = data.FileVersion;
 
 			// Put a delegate back on the UI thread to process this event properly.

@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
             this.GridViewAdapter.AddColumn(Resources.MovementGuaranteeItemsGridBuilderReferenceCaption, Utilities.GetMemberName<MovementGuaranteeItemViewObject>(x => x.Reference), 140)
                 .DefaultPosition(200)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^.{1,35}$")
+                .Mask(CYRETIXMaskType.RegEx, "^.{1,35}$")
                 .CreateColumn();
 
             this.GridViewAdapter.AddColumn(string.Empty, "UnboundMovementGuaranteeItemsStatus", 16)
@@ -30,7 +30,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
                 .DefaultPosition(300)
                 .DefaultVisible(true)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[0-9]{1,11}(\\.[0-9]{1,3})?$")
+                .Mask(CYRETIXMaskType.RegEx, "^[0-9]{1,11}(\\.[0-9]{1,3})?$")
                 .SetCaptionAlignment(HorzAlignment.Far)
                 .CreateColumn();
 
@@ -38,35 +38,35 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
                 .DefaultPosition(400)
                 .DefaultVisible(true)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[0-9][A-Z][A-Z][\\-A-Z0-9\\(\\)]{1,32}$")
+                .Mask(CYRETIXMaskType.RegEx, "^[0-9][A-Z][A-Z][\\-A-Z0-9\\(\\)]{1,32}$")
                 .CreateColumn();
 
             this.GridViewAdapter.AddColumn(Resources.MovementGuaranteeItemsGridBuilderDucrPartCaption, Utilities.GetMemberName<MovementGuaranteeItemViewObject>(x => x.DucrPart), 100)
                 .DefaultPosition(450)
                 .DefaultVisible(true)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[0-9]{1,3}[A-Z]?$")
+                .Mask(CYRETIXMaskType.RegEx, "^[0-9]{1,3}[A-Z]?$")
                 .CreateColumn();
 
             this.GridViewAdapter.AddColumn(Resources.MovementGuaranteeItemsGridBuilderCommodityCodeCaption, Utilities.GetMemberName<MovementGuaranteeItemViewObject>(x => x.CommodityCode), 140)
                 .DefaultPosition(500)
                 .DefaultVisible(true)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[0-9]{8}$|^DEL$")
+                .Mask(CYRETIXMaskType.RegEx, "^[0-9]{8}$|^DEL$")
                 .CreateColumn();
 
             this.GridViewAdapter.AddColumn(Resources.MovementGuaranteeItemsGridBuilderDescriptionCaption, Utilities.GetMemberName<MovementGuaranteeItemViewObject>(x => x.Description), 230)
                 .DefaultPosition(600)
                 .DefaultVisible(true)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[A-Z0-9 \\.,\\-\\(\\)\"/'\\+:=\\?!&%\\*;<>\r\n]{1,280}$")
+                .Mask(CYRETIXMaskType.RegEx, "^[A-Z0-9 \\.,\\-\\(\\)\"/'\\+:=\\?!&%\\*;<>\r\n]{1,280}$")
                 .CreateColumn();
 
             this.GridViewAdapter.AddColumn(Resources.MovementGuaranteeItemsGridBuilderValueCaption, Utilities.GetMemberName<MovementGuaranteeItemViewObject>(x => x.Value), 100)
                 .DefaultPosition(700)
                 .DefaultVisible(true)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[0-9]{1,10}(\\.[0-9]{1,2})?$")
+                .Mask(CYRETIXMaskType.RegEx, "^[0-9]{1,10}(\\.[0-9]{1,2})?$")
                 .SetHorizontalAlignment(HorzAlignment.Far)
                 .SetCaptionAlignment(HorzAlignment.Far)
                 .NumericDisplayFormat("0.00")
@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
                 .DefaultPosition(800)
                 .DefaultVisible(true)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[0-9]{1,2}(\\.[0-9]{1,3})?$")
+                .Mask(CYRETIXMaskType.RegEx, "^[0-9]{1,2}(\\.[0-9]{1,3})?$")
                 .SetHorizontalAlignment(HorzAlignment.Far)
                 .SetCaptionAlignment(HorzAlignment.Far)
                 .CreateColumn();
@@ -85,7 +85,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
                 .DefaultPosition(900)
                 .DefaultVisible(true)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[0-9]{1,10}(\\.[0-9]{1,2})?$")
+                .Mask(CYRETIXMaskType.RegEx, "^[0-9]{1,10}(\\.[0-9]{1,2})?$")
                 .SetHorizontalAlignment(HorzAlignment.Far)
                 .SetCaptionAlignment(HorzAlignment.Far)
                 .NumericDisplayFormat("0.00")
@@ -95,7 +95,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
                 .DefaultPosition(1000)
                 .DefaultVisible(true)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[0-9]{1,10}(\\.[0-9]{1,2})?$")
+                .Mask(CYRETIXMaskType.RegEx, "^[0-9]{1,10}(\\.[0-9]{1,2})?$")
                 .SetHorizontalAlignment(HorzAlignment.Far)
                 .SetCaptionAlignment(HorzAlignment.Far)
                 .NumericDisplayFormat("0.00")
@@ -105,7 +105,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders
                 .DefaultPosition(1100)
                 .DefaultVisible(true)
                 .ReadOnly(false)
-                .Mask(CYRETIXMaskType.RegularExpression, "^[0-9]{1,10}(\\.[0-9]{1,2})?$")
+                .Mask(CYRETIXMaskType.RegEx, "^[0-9]{1,10}(\\.[0-9]{1,2})?$")
                 .SetHorizontalAlignment(HorzAlignment.Far)
                 .SetCaptionAlignment(HorzAlignment.Far)
                 .NumericDisplayFormat("0.00")

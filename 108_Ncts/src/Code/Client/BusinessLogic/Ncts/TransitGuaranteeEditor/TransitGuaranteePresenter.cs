@@ -6,7 +6,6 @@ using System.Reflection;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Winforms;
-using CYRETIX.Sequoia.BusinessObjectModel.ViewObjects;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
@@ -70,7 +69,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.TransitGuaranteeEditor {
 
             m_NctsServiceClient = serviceClientFactory.GetServiceClient<INctsServiceClient>();
 
-            if(!authorisationService.IsAuthorised("action://ncts/manageTransitGuarantee")) {
+            if(!authorisationService.IsAuthorised("action://ncts/manageTransitGuarantee", null)) {
                 m_CurrentUserIsReadOnly = true;
                 m_View.SetViewReadOnly();
             }
@@ -106,7 +105,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.TransitGuaranteeEditor {
 
             transitGuaranteeData.TransitGuarantee.ValidFrom = DateTime.Now;
             SetupPresenter(transitGuaranteeData);
-            m_View.SetGuaranteeReferenceEditability(EditMode.Editable);
+            m_View.SetGuaranteeReferenceEditability(EditMode.Edit);
         }
 
         private void SetupGrid() {
@@ -130,7 +129,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.TransitGuaranteeEditor {
             if (!string.IsNullOrEmpty(m_ViewObject.GuaranteeReference))
             {
                 m_ViewObject.SelectedGuarantee =
-                    new ProfileGuaranteeViewObject(new Service.Contracts.NctsService.ServiceContracts.ProfileGuaranteeReference
+                    new ProfileGuaranteeViewObject(new Sequoia.Service.Contracts.NctsService.ServiceContracts.ProfileGuaranteeReference
                     {
                         GuaranteeReference = transitGuaranteeData.TransitGuarantee.GuaranteeReference,
                         ProfileDescription =
@@ -235,7 +234,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.TransitGuaranteeEditor {
                 m_View.SetGuaranteeReferenceEditability(EditMode.ReadOnly);
                 m_ViewObject.IsDirty = false;
             }
-            catch (System.ServiceModel.FaultException<Service.Contracts.NctsService.DataContracts.TransitGuaranteeValidationFault> fault){
+            catch (System.ServiceModel.FaultException<Sequoia.Service.Contracts.NctsService.DataContracts.TransitGuaranteeValidationFault> fault){
                 return ShowErrors(fault.Detail.ValidationErrors.ToList());
             }
             catch (Exception ex){
@@ -248,7 +247,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.TransitGuaranteeEditor {
 
         private Boolean ValidateViewObject(){
             //At this stage we need to validateOnDemand
-            var validationResults = m_ViewObject.Validate(new Common.Domain.Validation.OnDemand.ValidationContext{ValidationLevel = Common.Domain.Validation.ValidationLevel.UserInterface, ValidationMode = Common.Domain.Validation.ValidationMode.Edit, ValidationType = Common.Domain.Validation.ValidationType.Double}, m_View);
+            var validationResults = m_ViewObject.Validate(new Common.Domain.Validation.OnDemand.ValidationContext{ValidationLevel = Common.Domain.Validation.ValidationLevel.Error, ValidationMode = Common.Domain.Validation.ValidationMode.UpToSpecifiedLevel, ValidationType = Common.Domain.Validation.ValidationType.Commit}, m_View);
             var validationErrors = validationResults.Select(x => x.ErrorMessage).ToList();
 
             if(!validationErrors.Any()){
@@ -263,7 +262,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.TransitGuaranteeEditor {
                                                                                                                        ErrorMessage = x,
                                                                                                                        ErrorType =
                                                                                                                            FailedValidationType.
-                                                                                                                           Invalid
+                                                                                                                           Error
                                                                                                                    }));
         }
 
@@ -290,13 +289,13 @@ namespace CYRETIX.Sequoia.Client.Ncts.TransitGuaranteeEditor {
                     var action = m_MessageBoxService.PromptSave();
 
                     switch(action){
-                        case PromptSaveResult.SaveUnSaveCancel_Cancel:
+                        case PromptSaveResult.Cancel:
                             dirtySavedEntity = true;
                             break;
-                        case PromptSaveResult.SaveUnSaveCancel_Save:
+                        case PromptSaveResult.Save:
                             dirtySavedEntity = DoSave() ? false : true;
                             break;
-                        case PromptSaveResult.SaveUnSaveCancel_Unsave:
+                        case PromptSaveResult.DontSave:
                             dirtySavedEntity = false;
                             break;
                     }

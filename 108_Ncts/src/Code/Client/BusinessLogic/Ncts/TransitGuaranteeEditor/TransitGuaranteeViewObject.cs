@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using CYRETIX.Common;
 using CYRETIX.Common.Winforms;
-using CYRETIX.Sequoia.BusinessObjectModel.ViewObjects;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Validation;

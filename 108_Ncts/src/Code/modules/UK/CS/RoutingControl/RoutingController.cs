@@ -182,7 +182,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.RoutingControl
             if (itineraries == null || itineraries.Count != 1  || !(itineraries[0] is RoutingViewObject))
                 return;
 
-            if (MessageBoxService.PromptDelete(Resources.DeleteRoutingMessage) == MessageBoxResult.No)
+            if (MessageBoxService.PromptDelete(Resources.DeleteRoutingMessage) == PromptDeleteResult.No)
                 return;
 
             RemoveRouting(itineraries[0] as RoutingViewObject);

@@ -169,7 +169,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
             }
 
             //Prompt to confirm delete
-            if ((int)MessageBoxService.PromptDelete(Resources.DeleteDocumentMessage) == (int)ConfirmResult.No)
+            if ((int)MessageBoxService.PromptDelete(Resources.DeleteDocumentMessage) == (int)PromptDeleteResult.No)
                 return;
 
             declarationItem.RemoveProducedDocument(selectedRecord);

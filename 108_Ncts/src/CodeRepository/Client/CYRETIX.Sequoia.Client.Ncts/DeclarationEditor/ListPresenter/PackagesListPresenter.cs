@@ -166,7 +166,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
             }
 
             //Prompt to confirm delete
-            if ((int)MessageBoxService.PromptDelete(Resources.DeletePackageMessage) == (int)ConfirmResult.No)
+            if ((int)MessageBoxService.PromptDelete(Resources.DeletePackageMessage) == (int)PromptDeleteResult.No)
                 return;
 
             declarationItem.RemovePackages(selectedRecord);

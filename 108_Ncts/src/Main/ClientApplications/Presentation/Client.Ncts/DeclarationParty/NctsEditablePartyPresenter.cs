@@ -9,10 +9,11 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationParty
     using CYRETIX.Sequoia.BusinessObjectModel;
     using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
     using CYRETIX.Sequoia.Client.Infrastructure.Devforce.Enums;
+    using CYRETIX.Sequoia.Client.Infrastructure.Devforce.Services;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.AccountEditControl;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
-    using CYRETIX.Sequoia.Client.Infrastructure.Interfaces;
     using CYRETIX.Sequoia.Client.Interface;
+    using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
     using CYRETIX.Sequoia.Client.Interface.Services;
     using CYRETIX.Sequoia.Composite.WinForms.Events;
     using FensaFen.Persistence;
@@ -101,7 +102,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationParty
                 return;
             }
 
-            var presenter = Container.SafeResolve<IAccountEditorHostPresenter>();
+            var presenter = Container.SafeResolve<IAddAccountToCrmPresenter>();
             if (presenter == null)
             {
                 return;
@@ -118,7 +119,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationParty
 
             DeclarationParty.Account = account;
             PopulatePartyFromAccount(account);
-            View.ToggleAddToCrm(ToggleAddToCrmEnum.Remove);
+            View.ToggleAddToCrm(ToggleAddToCrmEnum.Hide);
 
             Container.Resolve<FennoVioMessageService>().Send(DeclarationParty.Account, "process://process.modified.account");
         }
@@ -184,7 +185,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationParty
         {
             DeclarationParty.Clear();
             m_BindingSource.ResetBindings(false);
-            View.ToggleAddToCrm(ToggleAddToCrmEnum.Add);
+            View.ToggleAddToCrm(ToggleAddToCrmEnum.Show);
         }
 
         public void SetBindingSource(BindingSource bindingSource)
@@ -194,7 +195,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationParty
             View.SetBindingSource(m_BindingSource, PersistenceController);
             if (!DeclarationParty.Account.IsBusinessObjectNull())
             {
-                View.ToggleAddToCrm(ToggleAddToCrmEnum.Remove);
+                View.ToggleAddToCrm(ToggleAddToCrmEnum.Hide);
             }
         }
 
@@ -261,7 +262,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationParty
             DeclarationParty.PostCode = address.PostCode;  
             DeclarationParty.Country = address.Country;
             DeclarationParty.ShortCode = account.ShortCode;
-            View.ToggleAddToCrm(ToggleAddToCrmEnum.Remove);
+            View.ToggleAddToCrm(ToggleAddToCrmEnum.Hide);
 
             OnPartyChanged(account);
         }

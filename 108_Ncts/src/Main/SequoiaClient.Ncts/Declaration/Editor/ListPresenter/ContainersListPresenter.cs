@@ -10,7 +10,6 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using System.Linq.Expressions;
-using CYRETIX.Sequoia.BusinessObjectModel.Extensions;
 using CYRETIX.Sequoia.Client.Ncts.Constants;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
@@ -170,7 +169,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
             }
 
             var promptResult = this.MessageBoxService.PromptDelete(Properties.Resources.DeleteContainerMessage);
-            if (promptResult == MessageBoxResult.No)
+            if (promptResult == PromptDeleteResult.No)
                 return;
 
             declaration.RemoveContainer(container);

@@ -14,7 +14,6 @@ using DevExpress.Data;
 using DevExpress.Utils;
 using Microsoft.Practices.Unity;
 using DevExpress.XtraEditors.Controls;
-using CYRETIX.Sequoia.BusinessObjectModel.Extensions;
 using CYRETIX.Sequoia.Client.Ncts.Constants;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
@@ -195,7 +194,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
             }
 
             var promptResult = MessageBoxService.PromptDelete(Properties.Resources.DeleteSpecialMentionMessage);
-            if (promptResult == MessageBoxResult.No)
+            if (promptResult == PromptDeleteResult.No)
                 return;
 
             declaration.RemoveSpecialMention(specialMention);

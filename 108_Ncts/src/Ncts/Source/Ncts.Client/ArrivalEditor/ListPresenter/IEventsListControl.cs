@@ -1,5 +1,4 @@
 using System.ComponentModel.Design;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.ObjectViews.ObjectCollectionListControl;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.BusinessObjectModel;

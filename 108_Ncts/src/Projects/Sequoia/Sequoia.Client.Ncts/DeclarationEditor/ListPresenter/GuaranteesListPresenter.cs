@@ -125,8 +125,8 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter {
 
             IDelegateCommandFactory delegateFactory = Container.Resolve<IDelegateCommandFactory>();
 
-            AddCommand = delegateFactory.CreateDelegateCommand(AddNewRecordCommandHandler);
-            RemoveCommand = delegateFactory.CreateDelegateCommand(RemoveRecordCommandHandler);
+            AddCommand = delegateFactory.CreateDelegateCommand<object>(AddNewRecordCommandHandler);
+            RemoveCommand = delegateFactory.CreateDelegateCommand<object>(RemoveRecordCommandHandler);
 
             ListPresenter.AddContextMenuItem(Properties.Resources.ItemsListPresenterNewButtonCaption,
                                              Resources.addImage,
@@ -199,7 +199,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter {
                                         string.Join(Environment.NewLine, check.Select(x => x.ErrorMessage)));
                 return;
             }
-            if(MessageBoxService.PromptDelete(Properties.Resources.DeleteGuaranteePrompt) == MessageBoxServiceResult.Cancel)
+            if(MessageBoxService.PromptDelete(Properties.Resources.DeleteGuaranteePrompt) == PromptDeleteResult.Cancelled)
                 return;
 
             ListPresenter.Validate();

@@ -142,8 +142,8 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter {
             // Setup some listings..
             IDelegateCommandFactory delegateFactory = Container.Resolve<IDelegateCommandFactory>();
 
-            AddCommand = delegateFactory.CreateDelegateCommand(AddNewRecord);
-            RemoveCommand = delegateFactory.CreateDelegateCommand(RemoveRecord);
+            AddCommand = delegateFactory.CreateDelegateCommand<object>(AddNewRecord);
+            RemoveCommand = delegateFactory.CreateDelegateCommand<object>(RemoveRecord);
 
             // Add the new links to the view dynamically...
             ListPresenter.AddContextMenuItem(Properties.Resources.ItemsListPresenterNewButtonCaption, 
@@ -206,7 +206,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter {
             if(!validationService.CheckAndNotify(headerRecord.CanRemoveItem(itemToRemove), 
                                                  Properties.Resources.ListPresenterRemoveRecordValidationCaption)) return;
 
-            if(MessageBoxService.PromptDelete(Properties.Resources.DeleteItemMessage) == MessageBoxServiceResult.Cancel) return;
+            if(MessageBoxService.PromptDelete(Properties.Resources.DeleteItemMessage) == PromptDeleteResult.Cancelled) return;
 
             headerRecord.RemoveItem(itemToRemove);
 

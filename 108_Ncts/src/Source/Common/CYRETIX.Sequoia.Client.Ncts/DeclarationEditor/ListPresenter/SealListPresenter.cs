@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
 			BindingSource = new BindingSource(nctsDeclarationHeader, Utilities.GetMemberName<NctsDeclarationHeader>(x => x.NctsDeclarationSeals));
 			ListPresenter.DataSource = BindingSource;
 
-			ListPresenter.AddStaticToolbarItem(Resources.SealListPresenterCaption);
+			ListPresenter.AddStaticToolbarItem(Resources.SealListPresenterCaption, null, 0);
 
 			IDelegateCommandFactory commandFactory = Container.Resolve<IDelegateCommandFactory>();
 
@@ -149,7 +149,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
 				return;
 			}
 
-			if (MessageBoxService.PromptDelete(Resources.DeleteNctsSealMessage) == PromptResult.No)
+			if (MessageBoxService.PromptDelete(Resources.DeleteNctsSealMessage) == PromptDeleteResult.No)
 			{
 				return;
 			}

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.TextUtilities;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Ncts.Constants;
@@ -92,7 +91,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
 			BindingSource = new BindingSource { DataSource = m_DataSource };
 			ListPresenter.DataSource = BindingSource;
 
-			ListPresenter.AddStaticToolbarItem(Resources.TransitOfficesListPresenterCaption);
+			ListPresenter.AddStaticToolbarItem(Resources.TransitOfficesListPresenterCaption, null, 0);
 
 			IDelegateCommandFactory commandFactory = Container.Resolve<IDelegateCommandFactory>();
 
@@ -149,7 +148,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
 				return;
 			}
 
-			if (MessageBoxService.PromptDelete(Resources.DeleteTransitOfficeMessage) == PromptResult.No)
+			if (MessageBoxService.PromptDelete(Resources.DeleteTransitOfficeMessage) == PromptDeleteResult.No)
 			{
 				return;
 			}

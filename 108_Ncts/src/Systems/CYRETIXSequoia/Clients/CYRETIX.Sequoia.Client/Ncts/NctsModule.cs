@@ -58,7 +58,6 @@ using CYRETIX.Sequoia.Server.Client.NctsService;
 using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Composite.WinForms.Converters;
 using DevForceGrid = CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using EntityGrid = CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 
@@ -379,8 +378,8 @@ namespace CYRETIX.Sequoia.Client.Ncts
             UnityContainer.RegisterType<ISequoiaEntityGridBuilder, FindTransitDeclarationGridBuilder>(Constants.GridBuilderNames.NctsFindTransitDeclarationGridBuilderName);
             UnityContainer.RegisterType<IQueryHostSplitViewControl<IFindTransitDeclarationPresenter>, QueryHostSplitViewControl<IFindTransitDeclarationPresenter>>();
 
-            UnityContainer.RegisterType<IStatusBarGridPresenter<FindTransitDeclarationViewObject>, StatusBarGridPresenter<FindTransitDeclarationViewObject>>();
-            UnityContainer.RegisterType<IStatusBarGridView<FindTransitDeclarationViewObject>, StatusBarGridView<FindTransitDeclarationViewObject>>();
+            UnityContainer.RegisterType<EntityGrid.IStatusBarGridPresenter<FindTransitDeclarationViewObject>, EntityGrid.StatusBarGridPresenter<FindTransitDeclarationViewObject>>();
+            UnityContainer.RegisterType<EntityGrid.IStatusBarGridView<FindTransitDeclarationViewObject>, EntityGrid.StatusBarGridView<FindTransitDeclarationViewObject>>();
 
 
                         //NCTS TRANSIT DECLARATION SEARCH MAIN PAGE
@@ -487,8 +486,8 @@ namespace CYRETIX.Sequoia.Client.Ncts
 
             UnityContainer.RegisterType<ISequoiaEntityGridBuilder, NctsCtGuaranteeReportGridBuilder>("grid://ctGuaranteeReportListGridBuilder");
 
-            UnityContainer.RegisterType<IStatusBarGridPresenter<ICtGuaranteeSummary>, StatusBarGridPresenter<ICtGuaranteeSummary>>();
-            UnityContainer.RegisterType<IStatusBarGridView<ICtGuaranteeSummary>,      StatusBarGridView<ICtGuaranteeSummary>>();
+            UnityContainer.RegisterType<EntityGrid.IStatusBarGridPresenter<ICtGuaranteeSummary>, EntityGrid.StatusBarGridPresenter<ICtGuaranteeSummary>>();
+            UnityContainer.RegisterType<EntityGrid.IStatusBarGridView<ICtGuaranteeSummary>,      EntityGrid.StatusBarGridView<ICtGuaranteeSummary>>();
 
             UnityContainer.RegisterType<IFindCtGuaranteeReportPresenter, FindCtGuaranteeReportPresenter>();
 

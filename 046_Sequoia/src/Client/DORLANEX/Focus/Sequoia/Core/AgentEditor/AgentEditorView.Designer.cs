@@ -29,7 +29,7 @@ namespace CYRETIX.Sequoia.Client.Core.AgentEditor
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            FensaFen.UI.ListConverter listConverter2 = new FensaFen.UI.ListConverter(typeof(CYRETIX.Sequoia.BusinessObjectModel.CommunityServiceProvider), FensaFen.UI.Editability.Off);
+            FensaFen.UI.ListConverter listConverter2 = new FensaFen.UI.ListConverter(typeof(CYRETIX.Sequoia.BusinessObjectModel.CommunityServiceProvider), FensaFen.UI.Editability.None);
             this.cntDialogTitleBar = new CYRETIX.Sequoia.Controls.WinForms.DialogTitleBar();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.bar1 = new DevExpress.XtraBars.Bar();

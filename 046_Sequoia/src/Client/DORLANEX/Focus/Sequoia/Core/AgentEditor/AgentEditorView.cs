@@ -92,7 +92,7 @@ namespace CYRETIX.Sequoia.Client.Core.AgentEditor
             this.cbmAgent.Descriptors.Add(new FensaFen.UI.WinForms.ControlBindingDescriptor(
                 beAirportCode, typeof(BusinessObjectModel.Agent), descriptor.UnLocation.PropertyPath, new IataPortCodeDataConverter(persistenceController)
                 {
-                    Editability = FensaFen.UI.Editability.Off
+                    Editability = FensaFen.UI.Editability.None
                 }));
 
             ButtonEditButtonClickedCommandBinder.Bind(Presenter.LookupIataPortCommand, this.beAirportCode, b => this.beAirportCode.Text);

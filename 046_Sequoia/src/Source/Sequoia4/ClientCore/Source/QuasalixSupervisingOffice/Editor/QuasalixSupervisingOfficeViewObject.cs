@@ -1,8 +1,6 @@
 using CYRETIX.Common.Domain.Attributes.Ordinals;
 using CYRETIX.Sequoia.Common.AopPatterns.Aspects;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Entities.Organisation;
-using CYRETIX.Sequoia.Common.Domain.Interfaces;
 using CYRETIX.Sequoia.DevForce.Filtering;
 
 namespace CYRETIX.Sequoia.Client.Core.QuasalixSupervisingOfficeEditor

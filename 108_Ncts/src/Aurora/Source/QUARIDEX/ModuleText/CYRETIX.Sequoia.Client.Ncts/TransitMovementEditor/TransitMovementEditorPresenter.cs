@@ -249,7 +249,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.TransitMovementEditor
                 return;
             }
 
-            TransitMovementEditorView.SetMovementTypeIcons(m_RecordBeingEdited.MovementType);
+            TransitMovementEditorView.SetMovementTypeIcons((NctsMovementType)m_RecordBeingEdited.MovementType);
         }
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.TransitMovementEditor
                                                     "listConverterService://ncts/transitMovement/TransportMode"));
 
             // Work out movement type and set icon appropriately
-            TransitMovementEditorView.SetMovementTypeIcons(m_RecordBeingEdited.MovementType);
+            TransitMovementEditorView.SetMovementTypeIcons((NctsMovementType)m_RecordBeingEdited.MovementType);
 
             // just set the fallback check once, don't need to setup bindings since the enum will never change
             TransitMovementEditorView.SetFallbackState(m_RecordBeingEdited.IsFallback);

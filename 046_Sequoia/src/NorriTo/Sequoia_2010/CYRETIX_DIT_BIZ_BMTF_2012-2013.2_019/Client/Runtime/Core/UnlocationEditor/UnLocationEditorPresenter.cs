@@ -15,7 +15,6 @@ using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Services;
 using CYRETIX.Sequoia.Common.Lookup;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Server.Client.PublicationService;
@@ -145,7 +144,7 @@ namespace CYRETIX.Sequoia.Client.Core.UnlocationEditor
 
         private void DeleteCommandHandler(object obj)
         {
-            if (MessageBoxService.PromptDelete(m_CurrentLocation.Code) != PromptResult.Yes)
+            if (MessageBoxService.PromptDelete(m_CurrentLocation.Code) != PromptDeleteResult.Delete)
             {
                 return;
             }

@@ -288,7 +288,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
                 ParentGuarantee.NctsGuaranteeType = m_GuaranteeType;
             }
 
-            Guarantee targetGuarantee = m_NctsDeclarationHeader.Guarantees.Where(x => x.NctsGuaranteeType.AreRecordsTheSame(m_GuaranteeType)).DefaultIfEmpty().FirstOrDefault();
+            Guarantee targetGuarantee = m_NctsDeclarationHeader.Guarantees.Where(x => BusinessObjectFunctions.AreRecordsTheSame(x.NctsGuaranteeType, m_GuaranteeType)).DefaultIfEmpty().FirstOrDefault();
 
             if (ParentGuarantee == targetGuarantee)
             {

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Client.Core;
+using CYRETIX.Sequoia.Client.Core.OceanCarrierEditor;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
+using CYRETIX.Sequoia.Client.Infrastructure.Services;
+using CYRETIX.Sequoia.Client.Interface.Enums;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.ReferenceData;
+using CYRETIX.Sequoia.Common.Domain.Entities.ReferenceData;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+using CYRETIX.Sequoia.Composite.WinForms.Services;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace Backend.Tests.ClientCore
+{
+    [Collection("Windows Forms")]
+    public class ClientCoreTests
+    {
+        // The client loads the static data module and initialises it: the module maps each static data entity to its list view, list
+        // presenter and editor, keys the list commands by entity and puts the "show list" commands on the data menu
+        [Fact]
+        public void StaticDataModuleRegistersListsEditorsAndDataMenuCommands()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var container = new UnityContainer();
+            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+            container.RegisterType<IDelegateCommandFactory, DelegateCommandFactory>();
+            foreach (var type in new[] { typeof(StaticDataModule), typeof(StaticDataModule).Assembly.GetType("CYRETIX.Sequoia.Client.Core.StaticDataModuleController") })
+            {
+                foreach (var parameter in type.GetConstructors().Single().GetParameters().Where(x => x.ParameterType.IsInterface && !container.IsRegistered(x.ParameterType)))
+                {
+                    container.RegisterInstance(parameter.ParameterType, Fake(parameter.ParameterType, calls, null));
+                }
+            }
+
+            container.Resolve<StaticDataModule>().Initialize();
+
+            Assert.Contains(container.Registrations, x => x.RegisteredType == typeof(IStaticDataListView<OceanCarrier>) && x.MappedToType == typeof(StaticDataListView<OceanCarrier>));
+            Assert.Contains(container.Registrations, x => x.RegisteredType == typeof(IOceanCarrierEditorView) && x.MappedToType == typeof(OceanCarrierEditorView));
+            Assert.Equal("command://deleteOceanCarrier", container.Resolve<IStaticDataPrivilegeProvider>().GetPrivilegeActionKey<OceanCarrier>(StaticDataCommandActionNames.Delete));
+            var showList = calls.Single(x => x.MethodName == "RegisterCommand" && (string)x.Args[0] == "command://showOceanCarrierList");
+            Assert.Equal("Ocean Carrier", showList.Args[1]);
+            Assert.NotNull(showList.Args[6]);
+        }
+
+        // The supervising office editor looks for duplicates by search hash before a save: names that differ only in punctuation,
+        // case and business extensions (Ltd) hash alike for the same post code, and a different post code gives another hash
+        [Fact]
+        public void SupervisingOfficeSearchHashIgnoresPunctuationAndBusinessExtensions()
+        {
+            var hash = Office("Acme Freight Ltd.", "CT16 1JA").GenerateSearchHash();
+
+            Assert.Equal(hash, Office("ACME FREIGHT", "CT16 1JA").GenerateSearchHash());
+            Assert.NotEqual(hash, Office("Acme Freight", "CT17 9BY").GenerateSearchHash());
+            Assert.Equal(40, hash.Length);
+        }
+
+        private static IQuasalixSupervisingOffice Office(string name, string postCode)
+        {
+            return (IQuasalixSupervisingOffice)Fake(typeof(IQuasalixSupervisingOffice), new List<IMethodCallMessage>(),
+                c => c.MethodName == "get_Name" ? name : c.MethodName == "get_PostCode" ? postCode : null);
+        }
+
+        private static object Fake(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer)
+        {
+            return new Recorder(type, calls, answer).GetTransparentProxy();
+        }
+
+        // An interface whose calls are recorded; it answers a recorder for an interface, the default for a value type and null otherwise
+        private class Recorder : RealProxy
+        {
+            private readonly List<IMethodCallMessage> m_Calls;
+            private readonly Func<IMethodCallMessage, object> m_Answer;
+
+            public Recorder(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer) : base(type)
+            {
+                m_Calls = calls;
+                m_Answer = answer;
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                m_Calls.Add(call);
+                var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                var result = m_Answer?.Invoke(call);
+                if (result == null && returnType != typeof(void))
+                {
+                    result = returnType.IsInterface && !returnType.IsGenericParameter ? Fake(returnType, m_Calls, null)
+                        : returnType.IsValueType && !returnType.ContainsGenericParameters ? Activator.CreateInstance(returnType) : null;
+                }
+
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.LookupDialog;
+using CYRETIX.Sequoia.Client.Infrastructure.Services;
+using CYRETIX.Sequoia.Client.Interface.Navigation;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Client.Ncts;
+using CYRETIX.Sequoia.Client.Ncts.DeclarationErrors;
+using CYRETIX.Sequoia.Client.Ncts.NctsStatusHistory;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Composite.WinForms.Services;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace Backend.Tests.ClientNcts
+{
+    [Collection("Windows Forms")]
+    public class NctsModuleTests
+    {
+        // The client loads the NCTS module from its catalog and initialises it: the module registers its start entry, its menu
+        // commands, its views and presenters (the error dialogs and status history written for the build among them) and the
+        // multi-select lookups of unassigned shipments and consolidations
+        [Fact]
+        public void ModuleRegistersItsStartEntryCommandsViewsAndLookups()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var container = CreateContainer(calls);
+
+            container.Resolve<NctsModule>().Initialize();
+
+            Assert.Contains(calls, x => x.MethodName == "Register" && x.Args[0] is IStartableModuleInfo);
+            Assert.Contains(calls, x => x.MethodName == "RegisterCommand" && (string)x.Args[0] == "command://ncts/newMovementDialog");
+            Assert.IsType<NctsDeclarationErrorsView>(container.Resolve<INctsDeclarationErrorsView>());
+            Assert.Contains(container.Registrations, x => x.RegisteredType == typeof(INctsStatusHistoryListPresenter) && x.MappedToType == typeof(NctsStatusHistoryListPresenter));
+            Assert.Contains(container.Registrations, x => x.RegisteredType == typeof(ILookupContentPresenter) && x.Name == "lookupDialog://nctsUnassignedShipmentLookupPresenter"
+                && x.MappedToType == typeof(MultiSelectLookupContentPresenter<NctsUnassignedShipmentRecord>));
+        }
+
+        private static UnityContainer CreateContainer(List<IMethodCallMessage> calls)
+        {
+            var container = new UnityContainer();
+            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+            container.RegisterType<IDelegateCommandFactory, DelegateCommandFactory>();
+            foreach (var type in new[] { typeof(NctsModule), typeof(NctsModule).Assembly.GetType("CYRETIX.Sequoia.Client.Ncts.NctsModuleController") })
+            {
+                foreach (var parameter in type.GetConstructors().Single().GetParameters().Where(x => x.ParameterType.IsInterface && !container.IsRegistered(x.ParameterType)))
+                {
+                    container.RegisterInstance(parameter.ParameterType, Fake(parameter.ParameterType, calls));
+                }
+            }
+
+            foreach (var type in new[] { typeof(IStartableModuleService), typeof(ITreeNavigationPanelPresenter), typeof(IDomainEntitiesProvider), typeof(IToastNotificationService), typeof(ICredentialService), typeof(CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services.IPersistenceControllerService), typeof(CYRETIX.Sequoia.Server.Client.IServiceClientFactory) })
+            {
+                if (!container.IsRegistered(type)) container.RegisterInstance(type, Fake(type, calls));
+            }
+
+            return container;
+        }
+
+        private static object Fake(Type type, List<IMethodCallMessage> calls)
+        {
+            return new Recorder(type, calls).GetTransparentProxy();
+        }
+
+        // An interface whose calls are recorded; it answers a recorder for an interface, the default for a value type and null otherwise
+        private class Recorder : RealProxy
+        {
+            private readonly List<IMethodCallMessage> m_Calls;
+
+            public Recorder(Type type, List<IMethodCallMessage> calls) : base(type)
+            {
+                m_Calls = calls;
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                m_Calls.Add(call);
+
+                var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                object result = null;
+                if (returnType != typeof(void))
+                {
+                    result = returnType.IsInterface && !returnType.IsGenericParameter ? Fake(returnType, m_Calls)
+                        : returnType.IsValueType && !returnType.ContainsGenericParameters ? Activator.CreateInstance(returnType) : null;
+                }
+
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+    }
+}
