@@ -7,7 +7,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.AgentInventorySummary;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using Microsoft.Practices.Composite.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Extensions;
 using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.Client.TorroVik.TorroVikMainPage

@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.Client.TorroVik;
 using CYRETIX.Sequoia.Client.TorroVik.Properties;
 using CYRETIX.Sequoia.Client.Data.Contracts.Domain.ListItems;
 using CYRETIX.Sequoia.Client.Data.Contracts.ServiceContracts;
-using CYRETIX.Sequoia.Client.Infrastructure.Core.Extensions;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;

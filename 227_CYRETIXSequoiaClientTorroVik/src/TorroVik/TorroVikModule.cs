@@ -214,7 +214,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik
             m_Container.RegisterType<Infrastructure.DevForce.ShipmentEditor.IShipmentDetailViewPresenter, ShipmentDetailRoadImportViewPresenter>("shipmentDetailPresenter://roadImport");
             m_Container.RegisterType<Infrastructure.DevForce.ShipmentEditor.IShipmentDetailView, ShipmentDetailRoadImportView>("view://shipmentView/importRoad");
 
-            m_Container.RegisterType<Infrastructure.DevForce.Job.IJobBuilderProvider, JobBuilderProvider.CcsukInventoryJobBuilderProvider>("builder://jobbuilderProvider/AgentInventory");
+            m_Container.RegisterType<Infrastructure.DevForce.Job.IJobBuilderProvider, JobBuilderProvider.DormelioInventoryJobBuilderProvider>("builder://jobbuilderProvider/AgentInventory");
             m_Container.RegisterType<Infrastructure.DevForce.Job.IJobBuilderProvider, JobBuilderProvider.ImportShipmentJobBuilderProvider>("builder://jobbuilderProvider/import/Shipment");
 
             m_Container.RegisterType<IQueryConsignmentReportPresenter, QueryConsignmentReportPresenter>();

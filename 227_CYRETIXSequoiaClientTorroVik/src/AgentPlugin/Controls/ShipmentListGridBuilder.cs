@@ -5,14 +5,10 @@ using CYRETIX.Sequoia.Client.TorroVik.Properties;
 using CYRETIX.Sequoia.Client.Core.ConsolidationEditor;
 using CYRETIX.Sequoia.Client.Core.DataConverters;
 using CYRETIX.Sequoia.Client.Core.ShipmentMainPage;
-using CYRETIX.Sequoia.Client.TorroVik.ViewObjects;
-using CYRETIX.Sequoia.Client.Core.ShipmentMainPage.Columns;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.ButtonType;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Column;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 
 namespace CYRETIX.Sequoia.Client.TorroVik.GridBuilders
 {

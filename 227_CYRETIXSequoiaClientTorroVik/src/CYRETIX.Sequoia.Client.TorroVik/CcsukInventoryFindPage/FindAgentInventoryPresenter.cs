@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using CYRETIX.Common;
-using CYRETIX.Common.DataSource;
 using CYRETIX.Common.Winforms;
 using CYRETIX.Sequoia.Client.TorroVik.TorroVikMainPage;
 using CYRETIX.Sequoia.Client.TorroVik.Properties;

@@ -98,16 +98,16 @@ namespace CYRETIX.Sequoia.Client.TorroVik.InterAirportRemoval
         {
             var factory = Container.Resolve<IDelegateCommandFactory>();
             m_ButtonStateController = new RemovalButtonStateController();
-            SendCommand = factory.CreateDelegateCommand(SendCommandHandler,
+            SendCommand = factory.CreateDelegateCommand<object>(SendCommandHandler,
                                                         m_ButtonStateController.SendButtonEnabled,
                                                         "action://imports/interAirportRemovalEditor/sendIar");
-            LookupShedCommand = factory.CreateDelegateCommand(LookupShedCommandHandler, "action://imports/interAirportRemovalEditor/lookupShed");
+            LookupShedCommand = factory.CreateDelegateCommand<object>(LookupShedCommandHandler, "action://imports/interAirportRemovalEditor/lookupShed");
 
-            LookupAirCarrierCommand = factory.CreateDelegateCommand(LookupAirCarrierCommandHandler,
+            LookupAirCarrierCommand = factory.CreateDelegateCommand<object>(LookupAirCarrierCommandHandler,
                                                                     "action://imports/interAirportRemovalEditor/lookupCarrier");
-            LookupAirportCommand = factory.CreateDelegateCommand(LookupAirportCommandHandler,
+            LookupAirportCommand = factory.CreateDelegateCommand<object>(LookupAirportCommandHandler,
                                                                  "action://imports/interAirportRemovalEditor/lookupPort");
-            PrintC1ReportCommand = factory.CreateDelegateCommand(PrintC1ReportCommandHandler,
+            PrintC1ReportCommand = factory.CreateDelegateCommand<object>(PrintC1ReportCommandHandler,
                                                                  m_ButtonStateController.PrintC1ReportButtonEnabled,
                                                                  "action://imports/removalsEditor/printC1Report");
         }

@@ -23,7 +23,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.Prearrival
 			get
 			{
                 return (AgentInventoryRecord.Shed.IsBusinessObjectNull()) ? string.Empty
-                    : AgentInventoryRecord.Shed.ShedDisplayFormat();
+                    : AgentPrearrivalShedDataConverter.ShedDisplayFormat(AgentInventoryRecord.Shed);
 			}
 			set
 			{

@@ -4,7 +4,6 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.DataConverters;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
-using CYRETIX.Sequoia.Composite.WinForms.Views.ViewInterfaces;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
 using FensaFen.UI.WinForms;
 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.TorroVik.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Adapters;
 using DevExpress.XtraBars;
@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using CYRETIX.Sequoia.Client.Interface;
 using CYRETIX.Sequoia.Client.Interface.Adapters;
-using CYRETIX.Sequoia.Client.Interface.Presenters;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
@@ -186,7 +185,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.TextMessageEditor
         #region Component Designer generated code
         private void InitializeComponent()
         {
-            this.components = new Container();
+            this.components = new System.ComponentModel.Container();
             DialogTitleBar titlebar;
             ComponentResourceManager resources = new ComponentResourceManager(typeof(TextMessageEditorView));
             DefaultConverter defaultConverter1 = new DefaultConverter(Editability.Never);
@@ -275,7 +274,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.TextMessageEditor
             // bitNew
             // 
             this.bitNew.Caption = "New";
-            this.bitNew.Glyph = Resources.dormelioNewImage;
+            this.bitNew.Glyph = Resources.ccsukNewImage;
             this.bitNew.Id = 8;
             this.bitNew.Name = "bitNew";
             // 

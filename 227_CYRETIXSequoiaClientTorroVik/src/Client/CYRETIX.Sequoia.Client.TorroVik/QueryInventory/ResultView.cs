@@ -9,17 +9,13 @@ namespace CYRETIX.Sequoia.Client.TorroVik.QueryInventory
     using System.Windows.Forms;
 
     using CYRETIX.Common.Logging;
-    using CYRETIX.Common.WinForms.DevExpress;
     using CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery;
-    using CYRETIX.Sequoia.Client.TorroVik.EventArgs;
     using CYRETIX.Sequoia.Client.TorroVik.Properties;
     using CYRETIX.Sequoia.Client.Core;
     using CYRETIX.Sequoia.Client.Core.Events;
-    using CYRETIX.Sequoia.Client.Core.PresentationCommands;
     using CYRETIX.Sequoia.Client.Core.Services;
     using CYRETIX.Sequoia.Client.Core.Views;
     using CYRETIX.Sequoia.Client.Infrastructure;
-    using CYRETIX.Sequoia.Common.Ccsuk.Inventory;
     using CYRETIX.Sequoia.Client.Interface.Views;
     using CYRETIX.Sequoia.Client.Interface.Services;
     using CYRETIX.Sequoia.BusinessObjectModel;

@@ -1,15 +1,11 @@
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Client.TorroVik.Properties;
 using CYRETIX.Sequoia.Client.Core.DataConverters;
-using CYRETIX.Sequoia.Client.Core.DataSources;
-using CYRETIX.Sequoia.Client.Core.ViewObjects;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Columns;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.EditorButtonSettings;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Column;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using CYRETIX.Sequoia.BusinessObjectModel;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 
 namespace CYRETIX.Sequoia.Client.TorroVik.GridBuilders
 {

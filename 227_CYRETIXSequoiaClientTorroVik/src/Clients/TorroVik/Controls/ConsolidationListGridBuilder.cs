@@ -2,7 +2,6 @@ using CYRETIX.Common;
 using CYRETIX.Sequoia.Client.Core.DataConverters;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Column;
 using CYRETIX.Sequoia.Client.TorroVik.Properties;
 using CYRETIX.Sequoia.Client.Core.ConsolidationEditor;
 using CYRETIX.Sequoia.Client.Core.ConsolidationMainPage;

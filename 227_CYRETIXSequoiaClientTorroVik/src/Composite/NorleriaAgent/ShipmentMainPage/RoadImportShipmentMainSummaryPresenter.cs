@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Interface.Constants;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.ShipmentMainPage;
-using CYRETIX.Sequoia.Client.Interface.TransportPage;
 using Microsoft.Practices.Unity;
 
 #endregion
@@ -23,11 +22,18 @@ namespace CYRETIX.Sequoia.Client.TorroVik.ShipmentMainPage
 
         public RoadImportShipmentMainSummaryPresenter(
             ISettingsService userSettingService, IUnityContainer unityContainer)
+            : this(userSettingService, unityContainer, "presenter://roadImportShipmentMainSummaryView")
+        {
+        }
+
+        /// <summary>The summary of another import shipment list (ocean), shown in the view registered under that name.</summary>
+        protected RoadImportShipmentMainSummaryPresenter(
+            ISettingsService userSettingService, IUnityContainer unityContainer, string summaryViewName)
         {
             UserSettingService = userSettingService;
 
             m_View =
-                unityContainer.Resolve<IImportShipmentMainSummaryView>("presenter://roadImportShipmentMainSummaryView");
+                unityContainer.Resolve<IImportShipmentMainSummaryView>(summaryViewName);
             m_View.ImportPresenter = this;
 
             SetupView();

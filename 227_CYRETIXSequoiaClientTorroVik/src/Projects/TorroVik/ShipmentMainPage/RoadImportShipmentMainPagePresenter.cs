@@ -25,7 +25,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Query;
-using CYRETIX.Sequoia.Composite.WinForms.Attributes;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
@@ -86,10 +85,22 @@ namespace CYRETIX.Sequoia.Client.TorroVik.ShipmentMainPage
             IEventAggregator eventAggregator,
             IUnityContainer unityContainer, IMessageBoxService messageBoxService,
             IEventPublicationService eventPublicationService, IAuthorisationService authorisationService, IBindingSourceManagerFactory bindingSourceManagerFactory, ILiveListBindingSourceManagerBehaviour<IShipmentListItem, ShipmentListViewObject> liveListBindingManagerBehaviour, IServiceClientFactory serviceClientFactory, IDomainEntitiesProvider domainEntitiesProvider)
+            : this(view, listPresenter, persistenceControllerService, eventAggregator, unityContainer, messageBoxService, eventPublicationService, authorisationService, bindingSourceManagerFactory, liveListBindingManagerBehaviour, domainEntitiesProvider,
+                   "presenter://roadImportShipmentMainSummary", GridBuilderNames.RoadImportShipmentListGridBuilderName, Resources.RoadImportShipmentMainViewCaption, Resources.RoadImportShipmentNavigationBarCaption)
+        {
+        }
+
+        /// <summary>The import shipment list of another mode of transport (ocean): its summary presenter, grid and captions.</summary>
+        protected RoadImportShipmentMainPagePresenter(ISplitViewControl<IShipmentMainPagePresenter> view,
+            IGridPresenter<ShipmentListViewObject> listPresenter, IPersistenceControllerService persistenceControllerService,
+            IEventAggregator eventAggregator,
+            IUnityContainer unityContainer, IMessageBoxService messageBoxService,
+            IEventPublicationService eventPublicationService, IAuthorisationService authorisationService, IBindingSourceManagerFactory bindingSourceManagerFactory, ILiveListBindingSourceManagerBehaviour<IShipmentListItem, ShipmentListViewObject> liveListBindingManagerBehaviour, IDomainEntitiesProvider domainEntitiesProvider,
+            string summaryPresenterUri, string gridBuilderName, string title, string text)
         {
             AuthorisationService = authorisationService;
 
-            SummaryPresenter = unityContainer.Resolve<IShipmentMainSummaryPresenter>("presenter://roadImportShipmentMainSummary");
+            SummaryPresenter = unityContainer.Resolve<IShipmentMainSummaryPresenter>(summaryPresenterUri);
             ListPresenter = listPresenter;
             EventAggregator = eventAggregator;
             m_DomainEntitiesProvider = domainEntitiesProvider;
@@ -98,7 +109,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.ShipmentMainPage
             EventPublicationService = eventPublicationService;
             PersistenceController = persistenceControllerService.CreatePersistenceController();
             CreateCommands();
-            SetupListPresenter(listPresenter);
+            SetupListPresenter(listPresenter, gridBuilderName);
             View = view;
 
             view.Presenter = this;
@@ -111,8 +122,8 @@ namespace CYRETIX.Sequoia.Client.TorroVik.ShipmentMainPage
             ListPresenter.DataSource = m_LiveListListManager.BindingSource;
             SummaryPresenter.DataSource = m_LiveListListManager.BindingSource;
 
-            View.Title = Resources.RoadImportShipmentMainViewCaption;
-            View.Text = Resources.RoadImportShipmentNavigationBarCaption;
+            View.Title = title;
+            View.Text = text;
             View.SetView1(ListPresenter.View);
             View.SetView2(SummaryPresenter.View);
         }
@@ -155,12 +166,12 @@ namespace CYRETIX.Sequoia.Client.TorroVik.ShipmentMainPage
                });
         }
 
-        private void SetupListPresenter(IGridPresenter<ShipmentListViewObject> listPresenter)
+        private void SetupListPresenter(IGridPresenter<ShipmentListViewObject> listPresenter, string gridBuilderName)
         {
             ListPresenter = listPresenter;
 
             ListPresenter.DoubleClickCommand = DoubleClickCommand;
-            ListPresenter.BuildGrid(GridBuilderNames.RoadImportShipmentListGridBuilderName);
+            ListPresenter.BuildGrid(gridBuilderName);
 
             ListPresenter.AddContextMenuItem(Client.Core.Properties.Resources.ContextMenuNewShipmentJobMenuCaption,
                 Client.Core.Properties.Resources.exportAddImage, 100, NewJobCommand);

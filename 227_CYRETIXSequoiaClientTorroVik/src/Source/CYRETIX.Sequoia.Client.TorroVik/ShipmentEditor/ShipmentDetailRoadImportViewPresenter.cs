@@ -17,6 +17,7 @@ using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
 using FensaFen.Persistence;
+using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 
@@ -46,6 +47,12 @@ namespace CYRETIX.Sequoia.Client.TorroVik.ShipmentEditor
         public ICommand LookupOrShowConsolidationCommand { get; private set; }
 
         public bool ShowReferenceAsHyperlink { get; set; }
+
+        /// <summary>A road shipment's reference has no check digit (as the ocean import presenter).</summary>
+        public bool ValidateMasterCheckDigit(string master)
+        {
+            return true;
+        }
         public Func<bool> SaveChanges { get; set; }
         public ICommand AddContainer { get; private set; }
         public ICommand DeleteContainer { get; private set; }
@@ -142,7 +149,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.ShipmentEditor
                 return;
             }
 
-            ((CompositeEvent<object>)m_EventAggregator.GetEvent<OpenConsolidationEvent>()).Publish(currentShiment.Consolidation);
+            m_EventAggregator.GetEvent<OpenConsolidationEvent>().Publish(currentShiment.Consolidation);
         }
         private void LookupAndlinkToConsolidation(Shipment currentShipment)
         {

@@ -22,7 +22,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.TextMessagingPage
 
         public bool DeleteTextMessage(IEnumerable<TextMessage> textMessagesToDelete)
         {
-            if (MessageBoxService.PromptDelete(Resources.DeleteMessagePrompt) == MessageBoxResult.Cancel)
+            if (MessageBoxService.PromptDelete(Resources.DeleteMessagePrompt) == PromptDeleteResult.Cancelled)
             {
                 return false;
             }

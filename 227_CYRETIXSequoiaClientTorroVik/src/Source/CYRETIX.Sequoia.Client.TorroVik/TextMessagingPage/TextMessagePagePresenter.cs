@@ -26,7 +26,6 @@ namespace CYRETIX.Sequoia.Client.TorroVik.TextMessagingPage
     using ISynchronizeInvoke = System.ComponentModel.ISynchronizeInvoke;
     using Microsoft.Practices.Composite.Regions;
     using Microsoft.Practices.Unity;
-    using Microsoft.Practices.Unity.Utility;
 
     public class TextMessagePagePresenter : ITextMessagePagePresenter
     {

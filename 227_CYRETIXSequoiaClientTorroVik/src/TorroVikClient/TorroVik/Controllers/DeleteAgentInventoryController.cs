@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.Controllers
             var entitiesRetrieved = FetchTheEntities(key);
             var dataRowToDelete = entitiesRetrieved[0];
 
-            if (MessageBoxService.PromptDelete(string.Format(Resources.DeleteConsignmentPrompt, dataRowToDelete.AirWaybillMasterFull)) == MessageBoxResult.No)
+            if (MessageBoxService.PromptDelete(string.Format(Resources.DeleteConsignmentPrompt, dataRowToDelete.AirWaybillMasterFull)) == PromptDeleteResult.No)
                 return;
 
             EventAggregator.GetEvent<ObjectDeletedEvent<AgentInventory>>().Publish(dataRowToDelete);

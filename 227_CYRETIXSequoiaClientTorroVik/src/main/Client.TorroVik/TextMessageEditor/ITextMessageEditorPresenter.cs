@@ -1,7 +1,6 @@
 #region
 
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Client.Data.Contracts.Tables;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 

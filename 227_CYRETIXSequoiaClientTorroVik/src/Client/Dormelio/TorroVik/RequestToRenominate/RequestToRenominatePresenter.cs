@@ -11,6 +11,7 @@ using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
+using FensaFen.Persistence;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 

@@ -67,11 +67,11 @@ namespace CYRETIX.Sequoia.Client.TorroVik.QueryInventory
             m_Logger.DebugFormat("Received query request for [{0}]", consignmentReference);
             View.ResetAirWaybillControls();
             // Check if the result region exists
-            var region = View.RegionManager.Regions[RegionNames.QueryResultsRegion];
+            var region = View.RegionManager.Regions[Constants.RegionNames.QueryCcsukResultRegionName];
             if (region == null)
             {
                 MessageBoxService.Alert(Resources.NoResultRegionForQueryTitle,
-                                        string.Format(Resources.NoRegionErrorText, RegionNames.QueryResultsRegion),
+                                        string.Format(Resources.NoRegionErrorText, Constants.RegionNames.QueryCcsukResultRegionName),
                                         Resources.NoRegionInstruction);
                 return;
             }
@@ -131,7 +131,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.QueryInventory
 
         #endregion // Protected Properties
         #region IQueryPresenter Members
-        public CYRETIX.Sequoia.Composite.WinForms.Regions.RegionManager RegionManager { get; set; }
+        public Microsoft.Practices.Composite.Regions.RegionManager RegionManager { get; set; }
         #endregion // IQueryPresenter Members
 
         /// <summary>

@@ -27,7 +27,6 @@ using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Regions;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
-using CYRETIX.Sequoia.Composite.WinForms.Workitems;
 using CYRETIX.Sequoia.Controls.WinForms;
 using FensaFen.Persistence;
 using Microsoft.Practices.Composite.Events;

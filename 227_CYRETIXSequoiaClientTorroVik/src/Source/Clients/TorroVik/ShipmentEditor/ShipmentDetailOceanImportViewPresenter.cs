@@ -195,7 +195,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.ShipmentEditor
 			var bindingSource = new BindingSource(MainBindingSource, EntityPropertyDescriptors.Shipment.ShipmentContainers.PropertyPath);
 			m_ListPresenter.BuildGrid(GridBuilderNames.ShipmentContainerGridBuilderName);
 			m_ListPresenter.AddStaticToolbarItem(Resources.AddNewShipmentContainerCaption);
-			m_ListPresenter.AddToolbarItemOnly(null, Resources.dormelioNewImage, 100, AddContainer);
+			m_ListPresenter.AddToolbarItemOnly(null, Resources.ccsukNewImage, 100, AddContainer);
 			m_ListPresenter.AddToolbarItemOnly(null, Resources.delete, 110, DeleteContainer);
 			m_ListPresenter.DownArrowCommand = AddContainer;
 

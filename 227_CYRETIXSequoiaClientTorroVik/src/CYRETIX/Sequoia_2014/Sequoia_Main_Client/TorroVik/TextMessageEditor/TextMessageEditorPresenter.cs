@@ -7,7 +7,6 @@ using CYRETIX.Sequoia.Client.TorroVik.Properties;
 using CYRETIX.Sequoia.Client.TorroVik.TextMessagingPage;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
-using CYRETIX.Sequoia.Client.Infrastructure.Services.ListBuilders;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Interface.Services;

@@ -20,6 +20,7 @@ using FensaFen.Persistence;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using ITranshipmentRemovalView = CYRETIX.Sequoia.Client.TorroVik.TranshipmentRemoval.ITranshipmentRemovalView;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 namespace CYRETIX.Sequoia.Client.TorroVik.TranshipmentRemoval
 {

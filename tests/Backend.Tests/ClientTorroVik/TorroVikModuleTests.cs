@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery;
+using CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
+using CYRETIX.Sequoia.Client.Infrastructure.Services;
+using CYRETIX.Sequoia.Client.Interface.Navigation;
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Client.TorroVik;
+using CYRETIX.Sequoia.Client.TorroVik.QueryInventory;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+using CYRETIX.Sequoia.Composite.WinForms.Services;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace Backend.Tests.ClientTorroVik
+{
+    [Collection("Windows Forms")]
+    public class TorroVikModuleTests
+    {
+        // The client loads the CCS-UK (TorroVik) module from its catalog and initialises it: the module registers its start entry, the
+        // list converters its editors read (the logged-in user's agents among them) and its views, the CCS-UK query page among them
+        [Fact]
+        public void ModuleRegistersItsStartEntryListConvertersAndQueryPage()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var container = CreateContainer(calls);
+
+            container.Resolve<TorroVikModule>().Initialize();
+
+            Assert.Contains(calls, x => x.MethodName == "Register" && x.Args[0] is IStartableModuleInfo);
+            var converters = calls.Where(x => x.MethodName == "Register" && x.Args.Length == 4 && x.Args[0] is string).Select(x => (string)x.Args[0]).ToList();
+            Assert.Contains("listConverterService://shipmentCategoriesRoadImport", converters);
+            Assert.Contains("listConverterService://agentUsersAgents", converters);
+            Assert.IsType<QueryView>(container.Resolve<IQueryView>());
+        }
+
+        // The query page refuses a consignment whose master is not eight digits (the validation alert, no query), and starts the query of a
+        // valid one, under the inventory reference the result list shows for the consignment
+        [Fact]
+        public void QueryPageRefusesAnInvalidConsignmentAndQueriesAValidOne()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var container = CreateContainer(calls);
+            container.Resolve<TorroVikModule>().Initialize();
+            container.RegisterInstance<IQueryView>(Fake<IQueryView>(calls));
+            container.RegisterInstance<IQueryController>(Fake<IQueryController>(calls));
+            var presenter = container.Resolve<IQueryPresenter>();
+            calls.Clear();
+
+            presenter.AddQueryCommand.Execute(new ConsignmentReference { Prefix = "125", Master = "1234" });
+
+            Assert.Contains(calls, x => x.MethodName == "Alert");
+            Assert.DoesNotContain(calls, x => x.MethodName == "StartQuery");
+
+            var reference = new ConsignmentReference { ShedCode = "ABC", Location = "LHR", Prefix = "125", Master = "12345678", House = "HOUSE001" };
+            presenter.AddQueryCommand.Execute(reference);
+
+            var started = (ConsignmentReference)calls.Single(x => x.MethodName == "StartQuery").Args[0];
+            var response = new ResponseConsignment { ShedCode = "ABC", LocationIataCode = "LHR", AirWaybillPrefix = "125", AirWaybillMaster = "12345678", AirWaybillHouse = "HOUSE001" };
+            Assert.Equal(response.InventoryReference, started.InventoryReference);
+        }
+
+        private static UnityContainer CreateContainer(List<IMethodCallMessage> calls)
+        {
+            var container = new UnityContainer();
+            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+            container.RegisterType<IDelegateCommandFactory, DelegateCommandFactory>();
+            container.RegisterInstance(typeof(IAuthorisationService), Fake(typeof(IAuthorisationService), calls, x => x.MethodName == "IsAuthorised" ? (object)true : null));
+            foreach (var type in new[] { typeof(TorroVikModule), typeof(TorroVikModule).Assembly.GetType("CYRETIX.Sequoia.Client.TorroVik.TorroVikModuleController") })
+            {
+                foreach (var parameter in type.GetConstructors().Single().GetParameters().Where(x => x.ParameterType.IsInterface && !container.IsRegistered(x.ParameterType)))
+                {
+                    container.RegisterInstance(parameter.ParameterType, Fake(parameter.ParameterType, calls, null));
+                }
+            }
+
+            foreach (var type in new[] { typeof(IStartableModuleService), typeof(ICredentialService), typeof(ITreeNavigationPanelPresenter), typeof(IDomainEntitiesProvider), typeof(IContextFilterProvider), typeof(IDeclarationBuilderService) })
+            {
+                if (!container.IsRegistered(type)) container.RegisterInstance(type, Fake(type, calls, null));
+            }
+
+            return container;
+        }
+
+        private static T Fake<T>(List<IMethodCallMessage> calls)
+        {
+            return (T)Fake(typeof(T), calls, null);
+        }
+
+        private static object Fake(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer)
+        {
+            return new Recorder(type, calls, answer).GetTransparentProxy();
+        }
+
+        // An interface whose calls are recorded; it answers a recorder for an interface, the default for a value type and null otherwise
+        private class Recorder : RealProxy
+        {
+            private readonly List<IMethodCallMessage> m_Calls;
+            private readonly Func<IMethodCallMessage, object> m_Answer;
+
+            public Recorder(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer) : base(type)
+            {
+                m_Calls = calls;
+                m_Answer = answer;
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                lock (m_Calls)
+                {
+                    m_Calls.Add(call);
+                }
+
+                var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                var result = m_Answer?.Invoke(call);
+                if (result == null && returnType != typeof(void))
+                {
+                    result = returnType.IsInterface && !returnType.IsGenericParameter ? Fake(returnType, m_Calls, null)
+                        : returnType.IsValueType && !returnType.ContainsGenericParameters ? Activator.CreateInstance(returnType) : null;
+                }
+
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+    }
+}
