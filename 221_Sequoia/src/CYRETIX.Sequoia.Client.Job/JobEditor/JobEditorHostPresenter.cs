@@ -808,6 +808,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobEditor
                         return false;
                     
                     UpdateDataWarehouseDb();
+                    EventAggregator.GetEvent<JobSavedEvent>().Publish(m_DomainEntitiesProvider.MakeEntityIdentifier<IJobHeader>(m_JobHeader.JobHeaderID));
                 }
                 catch (Exception ex)
                 {
