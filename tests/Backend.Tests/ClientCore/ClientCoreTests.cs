@@ -7,6 +7,10 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Core;
 using CYRETIX.Sequoia.Client.Core.OceanCarrierEditor;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.LookupDialog;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
+using CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityNonSearchableLookupDialog;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.Enums;
 using CYRETIX.Sequoia.Client.Interface.Services;
@@ -14,6 +18,9 @@ using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.ReferenceData;
 using CYRETIX.Sequoia.Common.Domain.Entities.ReferenceData;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Input;
+using CYRETIX.Sequoia.Server.Client.ClientSubscriptionService;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Xunit;
@@ -48,6 +55,46 @@ namespace Backend.Tests.ClientCore
             var showList = calls.Single(x => x.MethodName == "RegisterCommand" && (string)x.Args[0] == "command://showOceanCarrierList");
             Assert.Equal("Ocean Carrier", showList.Args[1]);
             Assert.NotNull(showList.Args[6]);
+        }
+
+        // The client loads the core module first: it maps the lookup dialogs, the PDF document manager, the report preview and the
+        // query builder's inputs to their views and presenters, which every other client module resolves
+        [Fact]
+        public void CoreModuleRegistersLookupDialogsServicesAndQueryInputs()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var container = new UnityContainer();
+            foreach (var type in new[] { typeof(ICredentialService), typeof(IDomainEntitiesProvider), typeof(ISubscriptionService), typeof(IUserInfoService) })
+            {
+                container.RegisterInstance(type, Fake(type, calls, null));
+            }
+            foreach (var parameter in typeof(CoreModule).GetConstructors().Single().GetParameters().Where(x => x.ParameterType.IsInterface && !container.IsRegistered(x.ParameterType)))
+            {
+                container.RegisterInstance(parameter.ParameterType, Fake(parameter.ParameterType, calls, null));
+            }
+
+            new CoreModuleRegistrations(container).Register();
+
+            Assert.Contains(container.Registrations, x => x.RegisteredType == typeof(ILookupContentPresenter) && x.Name == "lookupDialog://sequoiaEntityNonSearchableLookup" && x.MappedToType == typeof(SequoiaEntityNonSearchableLookupPresenter));
+            Assert.IsType<DefaultLookupContentView>(container.Resolve<IDefaultLookupContentView>());
+            Assert.Contains(container.Registrations, x => x.RegisteredType == typeof(IPdfDocumentFileManager) && x.MappedToType == typeof(PdfDocumentFileManager));
+            Assert.Contains(container.Registrations, x => x.RegisteredType == typeof(IExportableTabularReportPreviewView) && x.MappedToType == typeof(ExportableTabularReportPreviewView));
+            var booleanInput = container.Resolve<IQueryInputPresenter>("inputPresenter:\\System.Boolean");
+            Assert.IsType<BooleanInputView>(booleanInput.InputControlView);
+        }
+
+        private class CoreModuleRegistrations : CoreModule
+        {
+            public CoreModuleRegistrations(IUnityContainer container)
+                : base(container, container.Resolve<ICueCommandService>(), container.Resolve<IToolbarAndMenuService>(), container.Resolve<IMessageBoxService>(),
+                       container.Resolve<IResourceService>(), container.Resolve<IAuthorisationService>())
+            {
+            }
+
+            public void Register()
+            {
+                RegisterViewsAndServices();
+            }
         }
 
         // The supervising office editor looks for duplicates by search hash before a save: names that differ only in punctuation,
