@@ -53,7 +53,6 @@ namespace CYRETIX.Sequoia.Client.Customs.UK
     using CYRETIX.Sequoia.Client.Customs.UK.Printing;
     using CYRETIX.Sequoia.Client.Customs.UK.Properties;
     using CYRETIX.Sequoia.Client.Customs.UK.QueryEditor;
-    using CYRETIX.Sequoia.Client.Customs.UK.SearchProviders;
     using CYRETIX.Sequoia.Client.Customs.UK.SelectTaxlines;
     using CYRETIX.Sequoia.Client.Customs.UK.SupervisingOfficeAndPremises;
     using CYRETIX.Sequoia.Client.Customs.UK.TemplateCreation;

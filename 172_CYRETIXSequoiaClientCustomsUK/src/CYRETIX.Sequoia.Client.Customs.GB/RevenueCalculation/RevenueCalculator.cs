@@ -63,7 +63,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.RevenueCalculation
         {
             m_ToastNotificationService.PopupToast(Resources.RevenueCalculatorNotificationCaption,
                                                   Resources.RevenueCalculatorNotificationMessage,
-                                                  Resources.Hourglass);
+                                                  Resources.Hourglass, null, null, null);
         }
 
         /// <summary>

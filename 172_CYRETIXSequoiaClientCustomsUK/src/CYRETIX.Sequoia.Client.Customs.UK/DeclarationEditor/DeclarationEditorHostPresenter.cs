@@ -53,7 +53,6 @@ using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
-using CYRETIX.Sequoia.Client.Customs.UK.DeclarationSend;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Regions;
 
@@ -506,7 +505,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
             if (MessageBoxService.PromptQuestion(
                 Resources.UnlockCaption,
                 Resources.UnlockMessage,
-                Resources.UnlockMessageText) == (int)PromptResult.No)
+                Resources.UnlockMessageText) == PromptQuestionResult.No)
                 return;
 
             m_Declaration.Locked = false;
@@ -675,7 +674,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
 
         private bool SaveAndSentReasonForAmendment(bool isReasonForAmendmentRequired)
         {
-            if (isReasonForAmendmentRequired && MessageBoxService.PromptQuestion(Resources.ClearedDeclaration, Resources.ClearedDeclarationAmendmentTitleSave, Resources.ClearedDeclarationAmendmentQuestionSave) == (int) PromptResult.No)
+            if (isReasonForAmendmentRequired && MessageBoxService.PromptQuestion(Resources.ClearedDeclaration, Resources.ClearedDeclarationAmendmentTitleSave, Resources.ClearedDeclarationAmendmentQuestionSave) == PromptQuestionResult.No)
             {
                 return false;
             }
@@ -972,7 +971,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
                 return;
             }
 
-            if (testJobTaskStatus.AreRecordsTheSame(m_Declaration.JobTaskStatus))
+            if (BusinessObjectFunctions.AreRecordsTheSame(testJobTaskStatus, m_Declaration.JobTaskStatus))
             {
                 m_Declaration.JobHeader = PersistenceController.GetNullEntity<JobHeader>();
             }
@@ -1337,7 +1336,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
 
             if (m_Declaration.DeclarationStatus == DeclarationStatusDataRow.AcceptedAndCleared(m_Declaration.PersistenceManager))
             {
-                if (MessageBoxService.PromptQuestion(Resources.ClearedDeclaration, clearedDeclarationAmendmentTitle, clearedDeclarationAmendmentQuestion) == (int)PromptResult.No)
+                if (MessageBoxService.PromptQuestion(Resources.ClearedDeclaration, clearedDeclarationAmendmentTitle, clearedDeclarationAmendmentQuestion) == PromptQuestionResult.No)
                 {
                     return false;
                 }

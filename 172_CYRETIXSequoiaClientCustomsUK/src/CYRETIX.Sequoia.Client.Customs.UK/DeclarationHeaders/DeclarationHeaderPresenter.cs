@@ -4,13 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CYRETIX.Common;
-using CYRETIX.Common.Interfaces;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.Client.Customs.UK.DeclarationBadge;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor;
-using CYRETIX.Sequoia.Client.Customs.UK.DeclarationSupplementaryUnits;
-using CYRETIX.Sequoia.Client.Customs.UK.DeclarationToolbar;
 using CYRETIX.Sequoia.Client.Customs.UK.LookupCrmAiStatements;
 using CYRETIX.Sequoia.Client.Customs.UK.LookupCrmDocuments;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
@@ -182,10 +178,10 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor
             this.UpdateViewMode();
         }
 
-        private void RaiseBeforeDeclarationUcrUpdate(object sender, DeclarationBehaviour.CustomCancelEventArgs e)
+        private void RaiseBeforeDeclarationUcrUpdate(object sender, BusinessObjectModel.DeclarationBehaviour.CustomCancelEventArgs e)
         {
             e.Cancel = MessageBoxService.PromptConfirm(Resources.DeclarationUcrCaption,
-                Resources.DeclarationUcrTitleQuestion, Resources.DeclarationUcrDetailedQuestion) == MessageDialogResult.No;
+                Resources.DeclarationUcrTitleQuestion, Resources.DeclarationUcrDetailedQuestion) == PromptConfirmResult.Cancel;
         }
 
         public void SetupView(IDeclarationHeaderViewEditorSetup viewController)
@@ -642,7 +638,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor
 
         private void LookupTransportCountryCommandHandler(EventArgs<string> eventArgs)
         {
-            var country = this.LookupDialogService.Lookup<Country>(lookupValue: null, parameters: new Dictionary<string, object>()
+            var country = this.LookupDialogService.Lookup<Country>(null, new Dictionary<string, object>()
             {
                 {"LookupText", eventArgs.Data},
                 {"Title", Resources.LookupTransportCountryTitle},
@@ -668,7 +664,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor
 
         private void LookupInvoiceCurrencyCommandHandler(object eventArgs)
         {
-            var currency = this.LookupDialogService.Lookup<Currency>(lookupValue: null, parameters: new Dictionary<string, object>
+            var currency = this.LookupDialogService.Lookup<Currency>(null, new Dictionary<string, object>
             {
                 { "LookupText", eventArgs as string },
                 { "Title", Resources.LookupInvoiceCurrencyTitle },
@@ -695,7 +691,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor
 
         private void LookupGoodsLocationShedCommandHandler(object eventArgs)
         {
-            var shed = this.LookupDialogService.Lookup<Shed>(lookupValue: null, parameters: new Dictionary<string, object>
+            var shed = this.LookupDialogService.Lookup<Shed>(null, new Dictionary<string, object>
             {
                 { "LookupText", eventArgs as string },
                 { "Title", Resources.LookupShedTitle },
@@ -723,7 +719,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor
         {
             var query = DetermineGoodsLocationPortLookupQuery();
 
-            var location = this.LookupDialogService.Lookup<GoodsLocation>(lookupValue: null, parameters: new Dictionary<string, object>
+            var location = this.LookupDialogService.Lookup<GoodsLocation>(null, new Dictionary<string, object>
             {
                 { "LookupText", eventArgs as string },
                 { "Title", Resources.LookupGoodsLocationTitle },
@@ -777,7 +773,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor
 
         private void LookupDispatchCountryCommandHandler(EventArgs<string> eventArgs)
         {
-            var country = this.LookupDialogService.Lookup<Country>(lookupValue: null, parameters: new Dictionary<string, object>()
+            var country = this.LookupDialogService.Lookup<Country>(null, new Dictionary<string, object>()
             {
                 {"LookupText", eventArgs.Data},
                 {"Title", Resources.LookupDispatchCountryTitle},
@@ -1060,7 +1056,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor
                 return;
             }
 
-            if (this.MessageBoxService.PromptDelete(prompt) == MessageDialogResult.No)
+            if (this.MessageBoxService.PromptDelete(prompt) == PromptDeleteResult.No)
             {
                 return;
             }
@@ -1093,7 +1089,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor
                 return;
             }
 
-            if (this.MessageBoxService.PromptDelete(prompt) == MessageDialogResult.No)
+            if (this.MessageBoxService.PromptDelete(prompt) == PromptDeleteResult.No)
             {
                 return;
             }

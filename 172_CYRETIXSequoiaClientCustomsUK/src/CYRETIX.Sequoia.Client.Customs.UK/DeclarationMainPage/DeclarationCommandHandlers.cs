@@ -11,7 +11,6 @@ using CYRETIX.Sequoia.Client.Data.Contracts.Domain.ListItems;
 using CYRETIX.Sequoia.Client.Customs.UK.Controllers;
 using CYRETIX.Sequoia.Client.Customs.UK.C21Editor;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationCloning;
-using CYRETIX.Sequoia.Client.Customs.UK.DeclarationController;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor;
 using CYRETIX.Sequoia.Client.Customs.UK.Events;
 using CYRETIX.Sequoia.Client.Customs.UK.OleEditor;

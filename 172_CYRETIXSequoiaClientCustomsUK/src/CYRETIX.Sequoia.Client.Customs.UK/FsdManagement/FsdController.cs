@@ -11,6 +11,7 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Server.Client.DeclarationService;
+using IDeclarationParty = CYRETIX.Sequoia.BusinessObjectModel.IDeclarationParty;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.FsdManagement
 {

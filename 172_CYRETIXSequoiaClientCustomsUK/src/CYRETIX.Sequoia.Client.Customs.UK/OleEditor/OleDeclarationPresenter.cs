@@ -6,7 +6,6 @@ using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder;
-using CYRETIX.Sequoia.BusinessObjectModel.DevForceRdbLibrary;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Customs.UK.DataConverters;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor;

@@ -9,7 +9,6 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.TemplateEditor
     using CYRETIX.Sequoia.Composite.WinForms.Events;
     using CYRETIX.Sequoia.Composite.WinForms.Views;
     using DevExpress.XtraBars;
-    using DevExpress.XtraBars.Docking;
     using DevExpress.XtraEditors;
     using FensaFen.UI;
     using Properties;

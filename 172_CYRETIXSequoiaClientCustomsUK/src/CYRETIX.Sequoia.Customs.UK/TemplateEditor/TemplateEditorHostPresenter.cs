@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.Client.Customs.UK.DeclarationClassificationEditor;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationItemEditor;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationPartyManagement;
@@ -21,7 +20,6 @@ using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Composite.WinForms;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
-using CYRETIX.Sequoia.Controls.WinForms.CheckBoxGrid;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Composite;
@@ -241,7 +239,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.TemplateEditor
 
 		public BusinessObjectSummary NewTemplate(string templateType, IEnumerable<object> objectsToCreateFrom)
 		{
-			var type = PersistenceController.FetchEntities(TemplateTypeQueries.GetTemplateTypeByCode(templateType));
+			var type = PersistenceController.FetchEntities<TemplateType>(TemplateTypeQueries.GetTemplateTypeByCode(templateType));
 			if (type.Count != 1)
 			{
 				return null;
@@ -286,7 +284,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.TemplateEditor
 						var item = toCreateFrom as Account;
 						PersistenceController.ImportEntities(new [] { item });
 
-						m_Template.Account = (PersistenceController.FetchEntities(AccountQueries.GetAccountQuery(item)))[0];
+						m_Template.Account = (PersistenceController.FetchEntities<Account>(AccountQueries.GetAccountQuery(item)))[0];
 
 					}
 				}

@@ -15,7 +15,6 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using FensaFen.Persistence.Rdb;
-using CYRETIX.Sequoia.Client.Infrastructure.Presenters;
 using CYRETIX.Sequoia.Common.Validation;
 using System.ComponentModel;
 
@@ -227,7 +226,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmAccountDocumentList
             if (selectedRecords == null || selectedRecords.Count != 1 || !(selectedRecords[0] is CrmDocument))
                 return;
 
-            if (MessageBoxService.PromptDelete(Resources.AccountSpecificCrmDocumentListPresenterDeletePrompt) == MessageDialogResult.Yes)
+            if (MessageBoxService.PromptDelete(Resources.AccountSpecificCrmDocumentListPresenterDeletePrompt) == PromptDeleteResult.Yes)
                 AccountToManage.RemoveCrmDocument(selectedRecords[0] as CrmDocument);
         }
 

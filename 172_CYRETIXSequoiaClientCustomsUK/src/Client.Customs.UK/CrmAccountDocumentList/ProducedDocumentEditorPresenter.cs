@@ -7,7 +7,6 @@ using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Customs.UK.PredictiveText;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
-using CYRETIX.Sequoia.Client.Infrastructure.Presenters.Validation;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;

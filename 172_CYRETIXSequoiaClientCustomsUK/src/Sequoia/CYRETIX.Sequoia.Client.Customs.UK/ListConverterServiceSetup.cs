@@ -2,29 +2,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
-using CYRETIX.Sequoia.BusinessObjectModel.RdbQuery;
-using CYRETIX.Sequoia.Client.Customs.UK.Declaration;
-using CYRETIX.Sequoia.Client.Customs.UK.Declaration.MasterView;
-using CYRETIX.Sequoia.Client.Customs.UK.Declaration.MasterView.Header;
-using CYRETIX.Sequoia.Client.Customs.UK.Declaration.MasterView.Header.AdditionalInformation;
-using CYRETIX.Sequoia.Client.Customs.UK.Declaration.MasterView.Items;
-using CYRETIX.Sequoia.Client.Customs.UK.Declaration.MasterView.Items.Item;
-using CYRETIX.Sequoia.Client.Customs.UK.Declaration.MasterView.Items.Item.Seals;
-using CYRETIX.Sequoia.Client.Customs.UK.Infrastructure.Interfaces;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
-using CYRETIX.Sequoia.Common.Domain.Notification;
-using CYRETIX.Sequoia.Common.Authorization;
 using FensaFen.Persistence.Rdb;
-using CYRETIX.Sequoia.Client.Customs.UK.CRM.Authorisation;
-using CYRETIX.Sequoia.BusinessObjectModel.Declaration;
-using CYRETIX.Sequoia.Client.Customs.UK.Declaration.DeclarationMasterView.Items;
-using CYRETIX.Sequoia.Client.Customs.UK.Declaration.MasterView.Header.Factories;
-using CYRETIX.Sequoia.Client.Customs.UK.Declaration.MasterView.Items.Item.AdditionalInformation;
-using CYRETIX.Sequoia.Client.Customs.UK.Declaration.MasterView.Items.Item.Documents;
-using CYRETIX.Sequoia.Client.Customs.UK.Declaration.MasterView.Items.Item.Factories;
-using CYRETIX.Sequoia.Common.DataTranslation;
-using CYRETIX.Sequoia.Common.Handlers;
-using GenericService = CYRETIX.Sequoia.BusinessObjectModel.GenericService;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK
 {

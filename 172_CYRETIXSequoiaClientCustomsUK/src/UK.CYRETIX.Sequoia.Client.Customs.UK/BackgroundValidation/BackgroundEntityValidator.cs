@@ -6,7 +6,6 @@ using System.Threading;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
-using CYRETIX.Sequoia.Common.BusinessObjectModel.Validation;
 using CYRETIX.Sequoia.Common.Validation;
 using DevExpress.Utils;
 using FensaFen.Persistence;
@@ -29,7 +28,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK
 
         public BackgroundEntityValidator(IValidatableBusinessObject target)
         {
-            Guard.ArgumentNotNull(target, "target");
+            CYRETIX.Common.Guard.Check.ArgumentNotNull(target, "target");
 
             m_Target = target;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
 using CYRETIX.Sequoia.Common.Validation;
-using CYRETIX.Sequoia.Common.ViewModel;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Controls.WinForms.Notification;
 

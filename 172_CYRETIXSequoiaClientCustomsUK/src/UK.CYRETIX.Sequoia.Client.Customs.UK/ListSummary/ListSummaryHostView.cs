@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Interface;
-using CYRETIX.Sequoia.Common.ViewModel;
-using CYRETIX.Common.Entity;
 namespace CYRETIX.Sequoia.Client.Customs.UK
 {
 	/// <summary>

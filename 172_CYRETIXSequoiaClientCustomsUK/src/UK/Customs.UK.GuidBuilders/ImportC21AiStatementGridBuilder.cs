@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Client.Controls.Windows;
 using CYRETIX.Sequoia.Client.Customs.UK.GuidBuilders.Repository;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;

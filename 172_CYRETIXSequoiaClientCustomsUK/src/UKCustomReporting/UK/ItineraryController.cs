@@ -116,7 +116,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.ItineraryControl
                 return;
             }
 
-            if (MessageBoxService.PromptDelete(Resources.DeleteItineraryMessage) == MessageBoxResults.No)
+            if (MessageBoxService.PromptDelete(Resources.DeleteItineraryMessage) == PromptDeleteResult.No)
             {
                 return;
             }

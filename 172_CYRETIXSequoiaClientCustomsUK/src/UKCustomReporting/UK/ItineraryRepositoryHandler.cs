@@ -6,8 +6,9 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using EntityPropertyDescriptors = CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.ItineraryControl
 {

@@ -1,7 +1,6 @@
 using System;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationMainPage;
-using CYRETIX.Sequoia.Client.Customs.UK.Sequa.DataContracts;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationSmarts

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using CYRETIX.Sequoia.Client.Customs.UK.Domain;
-using CYRETIX.Sequoia.Client.Service.Contracts.Domain;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Factories;

@@ -3,7 +3,6 @@
 using System;
 using System.ComponentModel;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
-using CYRETIX.Sequoia.Client.Interface.Commands;
 using CYRETIX.Sequoia.Client.Interface.Declaration;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Composite.WinForms.Views;

@@ -7,7 +7,6 @@ using CYRETIX.Common;
 using CYRETIX.Common.Extensions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.BusinessExtensions;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using CYRETIX.Sequoia.Client.Customs.UK.CrmFavourites;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationDefaults;
@@ -1172,7 +1171,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationItemEditor
 
             var result = MessageBoxService.PromptDelete(prompt);
 
-            if (result == MessageDialogResult.No)
+            if (result == PromptDeleteResult.No)
             {
                 return;
             }
@@ -1203,7 +1202,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationItemEditor
 
             var result = MessageBoxService.PromptDelete(prompt);
 
-            if (result == MessageDialogResult.No)
+            if (result == PromptDeleteResult.No)
             {
                 return;
             }
@@ -1262,7 +1261,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationItemEditor
 
             var result = MessageBoxService.PromptDelete(Resources.DeleteItemMessage);
 
-            if (result == MessageDialogResult.No)
+            if (result == PromptDeleteResult.No)
             {
                 return;
             }

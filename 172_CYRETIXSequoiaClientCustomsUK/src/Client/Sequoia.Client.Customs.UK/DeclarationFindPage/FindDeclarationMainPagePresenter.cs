@@ -39,6 +39,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria;
+using QueryOperator = CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria.Enums.QueryOperator;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationFindPage
 {
@@ -455,7 +457,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationFindPage
 					? OfflineDeclarationSummaryViewName
 					: MainDeclarationSummaryViewName;
 
-			ListPresenter.View.BeginInvoke(new MethodInvoker(() => SummaryHostView.ShowControl(viewName)));
+			((Control)ListPresenter.View).BeginInvoke(new MethodInvoker(() => SummaryHostView.ShowControl(viewName)));
 		}
 
 		private void FetchEntitiesDoWork(object sender, DoWorkEventArgs e)
@@ -482,7 +484,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationFindPage
 					break;
 				}
 
-				ListPresenter.View.BeginInvoke(new MethodInvoker(() => { BindingSource.ResetBindings(false); }));
+				((Control)ListPresenter.View).BeginInvoke(new MethodInvoker(() => { BindingSource.ResetBindings(false); }));
 				if (pagedQuery.IsLastPage)
 				{
 					break;

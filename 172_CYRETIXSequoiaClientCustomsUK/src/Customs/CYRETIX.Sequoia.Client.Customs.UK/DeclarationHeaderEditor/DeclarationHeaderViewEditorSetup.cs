@@ -22,6 +22,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Utils;
 using CYRETIX.Sequoia.Server.Client.DeclarationService;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor
 {

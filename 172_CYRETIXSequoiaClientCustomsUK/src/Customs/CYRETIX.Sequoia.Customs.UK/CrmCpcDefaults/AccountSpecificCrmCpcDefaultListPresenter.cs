@@ -247,8 +247,8 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmCpcDefaults
         {
             Logger.Error(x => x.Message("An unexpected error occured when fetching Crm CPC default data, Short Code: {0}", m_AccountToManage.ShortCode).Exception(exception));
             RetryCommand = m_CommandFactory.CreateDelegateCommand<object>(RetryCommandHandler);
-            m_HostView.ShowError(errorId: "04898", errorTitle: "Fetching CPC default data", errorDescription: "An unexpected error occured when fetching Crm CPC default data. If this problem " +
-                                    "persists, please contact the CYRETIX Helpdesk.", actionButtonText: "Retry");
+            m_HostView.ShowError(errorCode: "04898", activityName: "Fetching CPC default data", errorMessage: "An unexpected error occured when fetching Crm CPC default data. If this problem " +
+                                    "persists, please contact the CYRETIX Helpdesk.", retryText: "Retry");
         }
 
         /// <summary>
@@ -347,10 +347,10 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmCpcDefaults
                 return;
         
             var messageResult = m_MessageBoxService.PromptDelete(Properties.Resources.AccountSpecificCrmCpcDefaultListPresenterName, Properties.Resources.AccountSpecificCrmCpcDefaultListPresenterDeleteMessage);
-            if (messageResult == MessageDialogResult.No)
+            if (messageResult == PromptDeleteResult.No)
                 return;
 
-            m_CrmCpcDefaults.Remove(item.WrappedEntity);
+            m_CrmCpcDefaults.Remove((ICrmCpcDefault)item.WrappedEntity);
             m_ListBindingSource.Remove(item);
             IsDirty = true;
 

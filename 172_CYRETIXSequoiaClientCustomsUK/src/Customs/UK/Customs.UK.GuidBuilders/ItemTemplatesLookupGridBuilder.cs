@@ -1,7 +1,6 @@
 using System;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
-using CYRETIX.Sequoia.Client.Controls.Windows;
+using EntityPropertyDescriptors = CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationItemEditor;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;

@@ -1,8 +1,8 @@
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
-using CYRETIX.Sequoia.Client.Controls.Windows;
+using EntityPropertyDescriptors = CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.GuidBuilders
 {

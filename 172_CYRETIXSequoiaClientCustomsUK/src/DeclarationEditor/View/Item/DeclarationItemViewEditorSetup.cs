@@ -13,6 +13,7 @@ using FensaFen.Persistence.Rdb;
 using FensaFen.Util;
 using Microsoft.Practices.Unity;
 using RdbQuery = FensaFen.Persistence.Rdb.RdbQuery;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 #endregion
 

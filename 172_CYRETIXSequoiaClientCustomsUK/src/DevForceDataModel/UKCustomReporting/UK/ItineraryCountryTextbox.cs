@@ -5,11 +5,12 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using EntityPropertyDescriptors = CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
 using CYRETIX.Sequoia.Common;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.ItineraryControl
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.ViewObject;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities;

@@ -46,19 +46,11 @@ using CYRETIX.Sequoia.Server.Client.PublicationService;
 using CYRETIX.Sequoia.BusinessObjectModel.Validation;
 using CYRETIX.Sequoia.Client.Customs.UK.ArrivePreArrivalRoadDeclarationEditor;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
-using CYRETIX.Sequoia.Client.Customs.UK.Worksheets;
-using CYRETIX.Sequoia.Client.Data.Contracts.Worksheets;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
-using CYRETIX.Sequoia.Client.Infrastructure.Events.Interop;
-using CYRETIX.Sequoia.Client.Interface.InventoryLinkedDeclarations;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.DocumentStore;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
-using CYRETIX.Sequoia.Common.Domain.Entities.Registrations;
-using CYRETIX.Sequoia.Common.Query.VM.DataItems;
-using CYRETIX.Sequoia.Common.Query.VM.DataItems.Filter;
-using CYRETIX.Sequoia.Common.Query.VM.QueryItems;
 using CYRETIX.Sequoia.Composite.WinForms.Commands;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
 using CYRETIX.Sequoia.DevForce.Filtering;
@@ -68,8 +60,6 @@ using FensaFen.Persistence.Rdb;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Client.Customs.UK.ReceiveCheckedInItems;
-using CYRETIX.Sequoia.Service.Contracts.ReceiveCheckedInItems;
 using IDeleteDeclarationController = CYRETIX.Sequoia.Client.Customs.UK.DeclarationMainPage.IDeleteDeclarationController;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK

@@ -1,7 +1,5 @@
-using CYRETIX.Sequoia.Common.Domain.Entities.ConsignmentItem;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Entities.SubEntities;
 using Omu.ValueInjecter;
 using PostSharp.Aspects;
 using System;

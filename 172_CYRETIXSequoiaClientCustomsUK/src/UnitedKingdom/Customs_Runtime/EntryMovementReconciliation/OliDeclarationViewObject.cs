@@ -14,6 +14,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.Common.Query;
+using ISite = CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse.ISite;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.OfflineImportEditor
 {

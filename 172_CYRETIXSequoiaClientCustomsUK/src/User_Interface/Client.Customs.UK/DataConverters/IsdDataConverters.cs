@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Data.Contracts.Domain.ListItems;
-using CYRETIX.Sequoia.Common.Domain.Entities.Hub;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.DataConverters
 {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using EntityPropertyDescriptors = CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Customs.UK.DataConverters;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.DataConverters;
@@ -19,6 +19,7 @@ using FensaFen.Persistence;
 using FensaFen.UI;
 using FensaFen.UI.WinForms;
 using Microsoft.Practices.Unity;
+using INotificationManager = CYRETIX.Sequoia.Controls.WinForms.Notification.INotificationManager;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
 {

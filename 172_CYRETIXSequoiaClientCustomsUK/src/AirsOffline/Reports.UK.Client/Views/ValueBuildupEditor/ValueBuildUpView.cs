@@ -7,7 +7,6 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.ValueBuildupEditor
     using CYRETIX.Sequoia.Client.Customs.UK.DataConverters;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
-    using CYRETIX.Sequoia.Client.Infrastructure.ServiceInterfaces;
     using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
     using CYRETIX.Sequoia.Composite.WinForms.Views;
     using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;

@@ -19,7 +19,6 @@ using CYRETIX.Sequoia.Client.Customs.UK.OleEditor;
 using CYRETIX.Sequoia.Client.Interface;
 using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Interface.Events;
-using CYRETIX.Sequoia.Client.Interface.Presenters;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Query;

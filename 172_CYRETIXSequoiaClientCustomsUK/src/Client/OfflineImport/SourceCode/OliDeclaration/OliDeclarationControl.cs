@@ -6,8 +6,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using CYRETIX.Common;
-using CYRETIX.Sequoia.BusinessObjectModel.ControlHelpers;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityValidator;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.PredictiveText;
 using CYRETIX.Sequoia.Common.Domain.Entities;
@@ -15,9 +13,6 @@ using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Controls.WinForms.SequoiaEntityControls;
-using CYRETIX.Sequoia.Controls.WinForms.ValidationLibrary;
-using CYRETIX.Sequoia.Controls.WinForms.ValidationLibrary.EntityValidation;
-using CYRETIX.Sequoia.Controls.WinForms.ValidationLibrary.EntityValidation.CustomWarehouse;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
 using CYRETIX.Sequoia.Controls.WinForms.ExtenderProviders;
@@ -25,7 +20,7 @@ using CYRETIX.Sequoia.Client.Interface.Views;
 using FensaFen.UI.WinForms;
 using Microsoft.Practices.Unity;
 using DataConverter = FensaFen.UI.DataConverter;
-using CYRETIX.Sequoia.Common.Domain.Entities.CustomsDeclaration;
+using ISite = CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse.ISite;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.OfflineImportEditor
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Client.Customs.UK.Common;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.DataConverters;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;

@@ -2,13 +2,14 @@
 
 using System.Collections.Generic;
 
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using EntityPropertyDescriptors = CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Customs.UK.GuidBuilders.Repository;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository;
 
 using Microsoft.Practices.Unity;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 
 #endregion
 

@@ -11,6 +11,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
     using Microsoft.Practices.Unity;
 
     using Properties;
+    using DeclarationBehaviour = CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour;
 
     /// <summary>
     /// Presenter for UI which prompts user to enter Ucr on Declaration Creation if Consignor/Consignee is using a TIN with no Ucr

@@ -2,10 +2,10 @@
 
 using System.Diagnostics.CodeAnalysis;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using EntityPropertyDescriptors = CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Adapter;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 
 #endregion
 
@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.GuidBuilders
         /// </summary>
         protected override void ConfigureColumns()
         {
-            CrmDocumentPropertyDescriptor propertyDescriptor = CrmDocument;
+            CrmDocumentPropertyDescriptor propertyDescriptor = EntityPropertyDescriptors.CrmDocument;
 
             GridViewAdapter.AddColumn(Resources.AccountSpecificCrmDocumentListDescriptionColumnName, propertyDescriptor.Description_.Name, 225)
                 .DefaultPosition(0)

@@ -2,10 +2,10 @@
 
 using System.Diagnostics.CodeAnalysis;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using EntityPropertyDescriptors = CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Adapter;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 
 #endregion
 
@@ -22,7 +22,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.GuidBuilders
         /// </summary>
         protected override void ConfigureColumns()
         {
-            CountryPropertyDescriptor propertyDescriptor = Country;
+            CountryPropertyDescriptor propertyDescriptor = EntityPropertyDescriptors.Country;
 
             GridViewAdapter.AddColumn(Resources.CountryLookupChiefCodeColumnName, propertyDescriptor.ChiefCode.Name, 100)
                 .DefaultPosition(0)

@@ -6,6 +6,7 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Interface.CustomsTariff;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using FensaFen.Persistence.Rdb;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.CrmFavourites
 {

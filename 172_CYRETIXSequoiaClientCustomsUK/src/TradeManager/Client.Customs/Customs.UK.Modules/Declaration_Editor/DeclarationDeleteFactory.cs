@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationDeletor
             }
 
             bool responseReceivedFromCustoms = declaration.SadHeader.SadResponses.Where(response => response.TypeOfResponse == ResponseTypeDataRow.ACC(declaration.PersistenceManager)).Any();
-            bool declarationWasAcceptedByCustoms = (from response in declaration.SadHeader.SadResponses where response.TypeOfResponse == ResponseTypeDataRow.ACC(declaration.PersistenceManager) from acceptance in response.SadAcceptanceResponses where acceptance.IcsCode.IsNotBusinessObjectNull() select acceptance).Any();
+            bool declarationWasAcceptedByCustoms = (from response in declaration.SadHeader.SadResponses where response.TypeOfResponse == ResponseTypeDataRow.ACC(declaration.PersistenceManager) from acceptance in response.SadAcceptanceResponses where acceptance.IcsCode.IsBusinessObjectNotNull() select acceptance).Any();
 
             if (!responseReceivedFromCustoms ||
                 (!declarationWasAcceptedByCustoms && declaration.DeclarationStatus != DeclarationStatusDataRow.InventoryFailure(declaration.PersistenceManager)))
@@ -229,7 +229,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationDeletor
 
             var acceptedByCustoms = (from response in declaration.SadHeader.SadResponses
                                      from acceptance in response.SadAcceptanceResponses
-                                     where acceptance.IcsCode.IsNotBusinessObjectNull()
+                                     where acceptance.IcsCode.IsBusinessObjectNotNull()
                                      select acceptance).Any();
             return acceptedByCustoms;
         }

@@ -1,4 +1,4 @@
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using EntityPropertyDescriptors = CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 

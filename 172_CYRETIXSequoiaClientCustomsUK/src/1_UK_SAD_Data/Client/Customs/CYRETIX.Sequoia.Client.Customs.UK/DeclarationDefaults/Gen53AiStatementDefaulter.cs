@@ -6,6 +6,7 @@ using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Server.Client.LookupService;
 using FensaFen.Persistence;
 using FensaFen.Persistence.Rdb;
+using RdbLibrary = CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationDefaults
 {

@@ -248,7 +248,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmAccountTemplateList
 
             string authorisationKey = TemplateAuthorisationWrapper.GetAuthorisationKey(selectedTemplate);
 
-            if (!AuthorisationService.IsAuthorised(authorisationKey))
+            if (!AuthorisationService.IsAuthorised(authorisationKey, null))
             {
                 return;
             }

@@ -15,7 +15,6 @@ using CYRETIX.Sequoia.Service.Contracts.DeclarationService.ServiceContracts;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using System;
 using System.ServiceModel;
-using CYRETIX.Sequoia.Common.Validation.Presentation;
 using FensaFen.Persistence;
 
 namespace CYRETIX.Sequoia.Client.Customs.UK.Controllers
@@ -111,7 +110,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.Controllers
             if (MessageBoxService.PromptQuestion(
                 Resources.SetManualClearancePromptCaption,
                 Resources.SetManualClearancePromptQuestion,
-                Resources.SetManualClearancePromptText) != System.Windows.Forms.DialogResult.Yes)
+                Resources.SetManualClearancePromptText) != PromptQuestionResult.Yes)
             {
                 return;
             }
@@ -151,7 +150,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.Controllers
             if (MessageBoxService.PromptQuestion(
                 Resources.UnsetManualClearancePromptCaption,
                 Resources.UnsetManualClearancePromptQuestion,
-                Resources.UnsetManualClearancePromptText) != System.Windows.Forms.DialogResult.Yes)
+                Resources.UnsetManualClearancePromptText) != PromptQuestionResult.Yes)
             {
                 return;
             }

@@ -8,7 +8,6 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Common.AopPatterns.Contracts;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
 using DevExpress.XtraEditors.Controls;

@@ -21,7 +21,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.GuidBuilders
                 .ReadOnly(false)
                 .AllowFilter(false)
                 .AllowSort(false)
-                .SetDynamicRefreshForEditorControl()
+                .SetDynamicRefreshForEditorControl(true)
                 .CreateColumn();
 
             GridViewAdapter.AddColumn(Resources.FsdReportTaxPointCaption,

@@ -2,17 +2,17 @@
 
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
-using CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
+using EntityPropertyDescriptors = CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 using CYRETIX.Sequoia.Client.Customs.UK.GuidBuilders.Repository;
 using CYRETIX.Sequoia.Client.Customs.UK.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Adapter;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using Microsoft.Practices.Unity;
 using Enums = CYRETIX.Sequoia.Client.Infrastructure.DevForce.Enums;
 using Sequoia = CYRETIX.Sequoia.BusinessObjectModel;
+using static CYRETIX.Sequoia.BusinessObjectModel.EntityPropertyDescriptors;
 
 #endregion
 
@@ -94,7 +94,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.GuidBuilders
                 75)
                 .DefaultPosition(30)
                 .ReadOnly(false) //regardless of whether there is need to fill in this field
-                .Repository(new CpcCodeRepositoryHandler(UnityContainer, true, withPreferenceCode: true))
+                .Repository(new CpcCodeRepositoryHandler(UnityContainer, true, true))
                 .SetLookupEditColumnSettings(LookupEditColumnSettings["CustomsProcedureCode"])
                 .CreateColumn();
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Customs.UK.DataConverters;
-using CYRETIX.Sequoia.Client.Customs.UK.DataConverters.ListConverters;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.DataConverters;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;

@@ -206,8 +206,8 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmDeclarationDefaultEditor
 
         private void HandleErrors(Exception exception)
         {
-            Logger.Error(x => x.Exception(exception)
-                .Message("An unexpected error occured when fetching Crm Declaration Defaults, Short Code: {0}", m_Account.ShortCode));
+            Logger.Error(x => x.Message("An unexpected error occured when fetching Crm Declaration Defaults, Short Code: {0}", m_Account.ShortCode)
+                .Exception(exception));
             RetryCommand = m_CommandFactory.CreateDelegateCommand<object>(RetryCommandHandler);
             EditorView.ShowError("04885", "Fetching Declaration Defaults", "An unexpected error occured when fetching Crm Declaration Defaults. If this problem persists, please contact the CYRETIX Helpdesk.", "Retry");
         }
@@ -465,8 +465,8 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmDeclarationDefaultEditor
                 return;
             }
 
-            var result = m_MessageBoxService.PromptQuestion(   Resources.BranchReferenceCaption, Resources.BranchReferencesWillBeRemovedCaption);
-            if (result == PromptResult.Yes)
+            var result = m_MessageBoxService.PromptQuestion(   Resources.BranchReferenceCaption, Resources.BranchReferencesWillBeRemovedCaption, string.Empty);
+            if (result == PromptQuestionResult.Yes)
             {
                 m_ViewObject.CfspAuthorised = true;
                 return;
@@ -483,8 +483,8 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmDeclarationDefaultEditor
                 return;
             }
 
-            var result = m_MessageBoxService.PromptQuestion(   Resources.BranchReferenceCaption, Resources.BranchReferencesWillBeRemovedCaption);
-            if (result == PromptResult.Yes)
+            var result = m_MessageBoxService.PromptQuestion(   Resources.BranchReferenceCaption, Resources.BranchReferencesWillBeRemovedCaption, string.Empty);
+            if (result == PromptQuestionResult.Yes)
             {
                 m_ViewObject.RequiresFinalSupplementaryDeclaration = true;
                 return;
@@ -506,7 +506,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmDeclarationDefaultEditor
                 return;
             }
 
-            if (m_MessageBoxService.PromptDelete("this branch reference relationship") == PromptResult.No)
+            if (m_MessageBoxService.PromptDelete("this branch reference relationship") == PromptDeleteResult.No)
             {
                 return;
             }

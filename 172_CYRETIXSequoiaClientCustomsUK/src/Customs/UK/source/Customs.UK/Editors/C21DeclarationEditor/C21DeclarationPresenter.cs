@@ -10,9 +10,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CYRETIX.Common;
-using CYRETIX.Common.Journalling;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Wrappers;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour;
 using CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder;
@@ -24,7 +22,6 @@ using CYRETIX.Sequoia.Client.Customs.UK.DeclarationErrors;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationMainPage;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationPartyManagement;
-using CYRETIX.Sequoia.Client.Customs.UK.DeclarationSend;
 using CYRETIX.Sequoia.Client.Customs.UK.DeclarationSmarts;
 using CYRETIX.Sequoia.Client.Customs.UK.EdiMessageViewer;
 using CYRETIX.Sequoia.Client.Customs.UK.FecFailures;
@@ -49,11 +46,9 @@ using CYRETIX.Sequoia.Client.Interface.ExtensionMethods;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.AopPatterns.Interception;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
-using CYRETIX.Sequoia.Common.Query.Expressions;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
@@ -1021,7 +1016,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.C21Editor
         {
             var unlock = MessageBoxService.PromptQuestion(Resources.UnlockCaption, Resources.UnlockMessage, Resources.UnlockMessageText);
 
-            if (unlock == MessageBoxResult.No)
+            if (unlock == PromptQuestionResult.No)
                 return;
 
             m_Declaration.Locked = false;
@@ -1111,7 +1106,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.C21Editor
                 if (m_Declaration.IsReasonForAmendmentRequired())
                 {
                     if (MessageBoxService.PromptQuestion(Resources.ClearedDeclaration, Resources.ClearedDeclarationAmendmentTitleSave,
-                                                         Resources.ClearedDeclarationAmendmentQuestionSave) == MessageBoxResult.Yes)
+                                                         Resources.ClearedDeclarationAmendmentQuestionSave) == PromptQuestionResult.Yes)
                         if (SaveAndSend())
                             EventAggregator.GetEvent<CloseViewEvent>().Publish(View);
                 }
@@ -1280,7 +1275,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.C21Editor
         {
             // Cancel is opposite of affirmative
             e.Cancel = MessageBoxService.PromptConfirm(Resources.DeclarationUcrCaption, Resources.DeclarationUcrTitleQuestion,
-                                                       Resources.DeclarationUcrDetailedQuestion) == MessageBoxResult.No;
+                                                       Resources.DeclarationUcrDetailedQuestion) == PromptConfirmResult.Cancel;
         }
 
         private void ConfigureView()
@@ -1693,7 +1688,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.C21Editor
             if (m_Declaration.IsReasonForAmendmentRequired())
             {
                 return MessageBoxService.PromptQuestion(Resources.ClearedDeclaration, Resources.ClearedDeclarationAmendmentTitleSave,
-                    Resources.ClearedDeclarationAmendmentQuestionSave) != MessageBoxResult.Yes || !SaveAndSend();
+                    Resources.ClearedDeclarationAmendmentQuestionSave) != PromptQuestionResult.Yes || !SaveAndSend();
             }
 
             return !DoSave();

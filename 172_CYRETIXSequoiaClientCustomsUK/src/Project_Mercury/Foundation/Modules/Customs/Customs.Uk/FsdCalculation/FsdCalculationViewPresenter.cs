@@ -167,7 +167,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.FsdCalculation
             m_ListViewBindingList = new BindingSource(m_ListViewObjects, string.Empty);
             m_ListPresenter.DataSource = m_ListViewBindingList;
 
-            m_ListPresenter.AddStaticToolbarItem(Resources.IncludedDeclarationText, null);
+            m_ListPresenter.AddStaticToolbarItem(Resources.IncludedDeclarationText, null, 0);
             m_ListPresenter.AddToolbarItemOnly(Resources.SelectAllButtonCaption, Resources.SelectColumn,
                 0, m_SelectAllCommand);
             m_ListPresenter.AddToolbarItemOnly(Resources.ClearAllButtonCaption, Resources.ClearSelection,
@@ -292,7 +292,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.FsdCalculation
 
             var choiceResult = m_MessageBoxService.PromptQuestion(Resources.CreateFsdDeclarationMessageCaption,
                 Resources.OpenExistingDeclarationQuestion, Resources.ExistingFsdDeclarationInstruction);
-            if (choiceResult == MessageBoxButton.Yes)
+            if (choiceResult == PromptQuestionResult.Yes)
             {
                 var declarations =
                     m_PersistenceController.FetchEntities<Declaration>(DeclarationQueries.GetDeclarationById(

@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor
         #endregion
 
         #region IPresenter Members
-        public Interface.Views.IAncilliaryChargesExplanationView View
+        public IAncilliaryChargesExplanationView View
         {
             get { return m_View; }
         }

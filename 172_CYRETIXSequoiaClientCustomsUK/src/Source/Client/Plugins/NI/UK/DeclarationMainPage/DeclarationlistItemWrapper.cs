@@ -3,7 +3,6 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationMainPage
     using System;
 
     using CYRETIX.Sequoia.BusinessObjectModel;
-    using CYRETIX.Sequoia.Client.Data.Contracts.Enumerations;
     using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 
     using FensaFen.Persistence;

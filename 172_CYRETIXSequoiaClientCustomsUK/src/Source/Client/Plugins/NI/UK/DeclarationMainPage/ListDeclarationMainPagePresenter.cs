@@ -28,7 +28,6 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationMainPage
 
     using CYRETIX.Sequoia.Common.Query;
 
-    using DelegateCommand = CYRETIX.Sequoia.Composite.WinForms.Events.DelegateCommand;
     using ICommand = CYRETIX.Sequoia.Composite.WinForms.Events.ICommand;
 
     internal class ListDeclarationMainPagePresenter : IDeclarationMainPagePresenter, INotifyWindowClosed

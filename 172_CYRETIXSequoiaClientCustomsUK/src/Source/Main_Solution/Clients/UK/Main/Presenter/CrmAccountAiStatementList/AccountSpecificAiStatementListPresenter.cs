@@ -120,7 +120,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmAccountAiStatementList
                 return;
             }
 
-            if (MessageBoxService.PromptDelete(Resources.AccountSpecificAiStatementListPresenterDeletePrompt) == MessageDialogResult.OK)
+            if (MessageBoxService.PromptDelete(Resources.AccountSpecificAiStatementListPresenterDeletePrompt) == PromptDeleteResult.Delete)
             {
                 DoDelete(aiStatementsToDelete);
             }
