@@ -109,7 +109,9 @@ namespace DevExpress.Utils.Drawing {
   public class GraphicsCache : IDisposable {
     public GraphicsCache(Graphics graphics) { Graphics = graphics; }
     public Graphics Graphics { get; private set; }
-    public void Dispose() { }
+    readonly System.Collections.Generic.Dictionary<Color, Pen> pens = new System.Collections.Generic.Dictionary<Color, Pen>();
+    public Pen GetPen(Color color) { Pen pen; if (!pens.TryGetValue(color, out pen)) pens[color] = pen = new Pen(color); return pen; }
+    public void Dispose() { foreach (var pen in pens.Values) pen.Dispose(); pens.Clear(); }
   }
 }
 

@@ -226,6 +226,9 @@ namespace DevExpress.XtraBars {
       int width, object keyTip, BarItemPaintStyle paintStyle, string userCaption, string userGlyph) : this(item) {
       if ((userDefine & BarLinkUserDefines.PaintStyle) != 0) item.PaintStyle = paintStyle;
     }
+    public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed,
+      int width, object keyTip, BarItemPaintStyle paintStyle)
+      : this(userDefine, item, caption, beginGroup, visible, mostRecentlyUsed, width, keyTip, paintStyle, null, null) { }
     public BarItem Item { get; private set; }
   }
 

@@ -27,6 +27,10 @@ namespace DevExpress.XtraTreeList {
     public bool ShowHorzLines { get; set; } = true;
     public bool ShowVertLines { get; set; } = true;
     public bool ShowRoot { get; set; } = true;
+    public bool AutoWidth { get; set; } = true;
+    bool showCheckBoxes;
+    internal Action<bool> ShowCheckBoxesChanged;
+    public bool ShowCheckBoxes { get { return showCheckBoxes; } set { showCheckBoxes = value; ShowCheckBoxesChanged?.Invoke(value); } }
   }
 
   public class TreeListAppearanceCollection {
@@ -62,6 +66,9 @@ namespace DevExpress.XtraTreeList {
       Nodes = new TreeListNodes(this, null, view.Nodes);
       Controls.Add(view);
       view.AfterSelect += (s, e) => FocusedNode = e.Node == null ? null : (TreeListNode)e.Node.Tag;
+      OptionsView.ShowCheckBoxesChanged = show => view.CheckBoxes = show;
+      view.AfterCheck += (s, e) => AfterCheckNode?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
+      ViewInfo = new TreeListViewInfo(this);
     }
 
     public TreeListColumnCollection Columns { get; private set; }
@@ -104,6 +111,14 @@ namespace DevExpress.XtraTreeList {
     public TreeListState State { get { return TreeListState.Regular; } }
 
     public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+    public event NodeEventHandler AfterCheckNode;
+    public event KeyEventHandler EditorKeyDown;
+    public event CustomDrawNodeImagesEventHandler CustomDrawNodeImages;
+    public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
+    public event CustomDrawNodeCheckBoxEventHandler CustomDrawNodeCheckBox;
+    public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
+    public TreeListViewInfo ViewInfo { get; private set; }
+    public int TreeLevelWidth { get { return view.Indent; } set { view.Indent = value; } }
 
     public TreeListNode FocusedNode {
       get { return focusedNode; }
@@ -159,6 +174,8 @@ namespace DevExpress.XtraTreeList {
 
     public void BeginUnboundLoad() { view.BeginUpdate(); }
     public void EndUnboundLoad() { view.EndUpdate(); }
+    public void BeginUpdate() { view.BeginUpdate(); }
+    public void EndUpdate() { view.EndUpdate(); }
     public void ExpandAll() { view.ExpandAll(); }
     public void MakeNodeVisible(TreeListNode node) { if (node != null) node.ViewNode.EnsureVisible(); }
 
@@ -192,10 +209,12 @@ namespace DevExpress.XtraTreeList.Columns {
     public bool Visible { get; set; }
     public int VisibleIndex { get; set; }
     public int Width { get; set; }
+    public DevExpress.Utils.AppearanceObject AppearanceCell { get; } = new DevExpress.Utils.AppearanceObject();
   }
 
   public class TreeListColumnCollection : Collection<TreeListColumn> {
     public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
+    public TreeListColumn Add() { var column = new TreeListColumn { Visible = true }; Add(column); return column; }
   }
 }
 
@@ -227,6 +246,8 @@ namespace DevExpress.XtraTreeList.Nodes {
     public TreeList TreeList { get; private set; }
     public TreeListNodes Nodes { get; private set; }
     public object Tag { get; set; }
+    public TreeListNode ParentNode { get { return Owner == null ? null : Owner.ParentNode; } }
+    public bool Checked { get { return ViewNode.Checked; } set { ViewNode.Checked = value; } }
     public bool HasChildren { get; set; }
     public int StateImageIndex {
       get { return ViewNode.ImageIndex; }
@@ -261,6 +282,7 @@ namespace DevExpress.XtraTreeList.Nodes {
 
     public TreeListNode ParentNode { get; private set; }
     public int Count { get { return nodes.Count; } }
+    public TreeListNode FirstNode { get { return nodes.Count == 0 ? null : nodes[0]; } }
     public TreeListNode this[int index] { get { return nodes[index]; } }
 
     internal TreeListNode Append(object[] data) {

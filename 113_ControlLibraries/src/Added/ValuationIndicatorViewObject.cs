@@ -35,5 +35,15 @@ namespace CYRETIX.Sequoia.Controls.WinForms.ValuationIndicatorControl
         public bool Item3NotApplicableChecked { get; set; }
         public bool Item4ApplicableChecked { get; set; }
         public bool Item4NotApplicableChecked { get; set; }
+
+        /// <summary>Clears every indicator (the CDS item view's clear button), as CrmValuationIndicatorViewObject.ClearValue does.</summary>
+        public void ClearValue()
+        {
+            Item1ApplicableChecked = Item1NotApplicableChecked = false;
+            Item2ApplicableChecked = Item2NotApplicableChecked = false;
+            Item3ApplicableChecked = Item3NotApplicableChecked = false;
+            Item4ApplicableChecked = Item4NotApplicableChecked = false;
+            DisplayValue = string.Empty;
+        }
     }
 }

@@ -29,6 +29,7 @@ using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
+using IBadge = CYRETIX.Sequoia.Common.Domain.Entities.User.IBadge;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CdsService;
 using CYRETIX.Sequoia.Server.Client.UserService;
@@ -135,7 +136,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.CfspWarehouseDefault
             }
             var response = m_MessageBoxService.PromptDelete("this branch reference relationship");
 
-            if (response == MessageBoxResult.No)
+            if (response == PromptDeleteResult.No)
             {
                 return;
             }
@@ -332,7 +333,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.CfspWarehouseDefault
                 return;
             }
 
-            if (m_MessageBoxService.PromptQuestion(Resources.CfspDefaultsPresenterRemoveBranchReferencesCaption, Resources.CfspDefaultsPresenterRemoveBranchReferencesMessage) == MessageBoxResult.Yes)
+            if (m_MessageBoxService.PromptQuestion(Resources.CfspDefaultsPresenterRemoveBranchReferencesCaption, Resources.CfspDefaultsPresenterRemoveBranchReferencesMessage) == PromptQuestionResult.Yes)
             {
                 m_ViewObject.BranchReferencesBindingList.Clear();
             }
@@ -429,9 +430,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.CfspWarehouseDefault
 
             var validationResults = m_ViewObject?.Validate(new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Editable,
-                ValidationMode = ValidationMode.UseCustomMetadata,
-                ValidationType = ValidationType.Behavioural
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             }, m_View);
 
             return validationResults?.Select(x => new FailedValidationResult

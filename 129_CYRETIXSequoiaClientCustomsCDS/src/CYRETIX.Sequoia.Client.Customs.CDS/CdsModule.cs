@@ -1,29 +1,16 @@
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.LookupBehaviours;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Services;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Views;
-using CYRETIX.Sequoia.Client.Customs.CDS.Crm.Views;
-using CYRETIX.Sequoia.Client.Customs.CDS.Services;
 using CYRETIX.Sequoia.Client.Customs.CDS.GlobalSearchProviders;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.DeclarationEditor.LookupBehaviours;
-using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.DeclarationEditor.Services;
-using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.DeclarationEditor.Views;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Events;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.GlobalSearchProviders;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.ViewObjects;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Composite.WinForms.Extensions;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.MenuBehaviors.Favourites;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.MenuBehaviors.MassInputCommodityCode;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.MenuBehaviors.Sad500;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.CdsOfflineImportDeclaration;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.LookupBehaviours.DeclarationParty;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.MenuBehaviors.ManageSubmissions;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.MenuBehaviors.VariationSubmissionComparison;
 using CYRETIX.Sequoia.Client.Customs.CDS.Crm.ItemFavourites;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.CdsOfflineExportDeclaration.ViewObjects;
 using CYRETIX.Sequoia.Client.Customs.CDS.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
@@ -32,7 +19,6 @@ using CYRETIX.Sequoia.Client.Interface.PartyControl;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Unity;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.MenuBehaviors.VariationSubmissionComparison.Audit;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS

@@ -1,3 +1,5 @@
+using CYRETIX.Common.Extensions;
+
 namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.CfspWarehouseDefault
 {
     using System;

@@ -5,8 +5,6 @@ using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Customs.CDS.Enum;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.Domain.Builders;
-using CYRETIX.Sequoia.Common.Domain.Builders.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Factories;

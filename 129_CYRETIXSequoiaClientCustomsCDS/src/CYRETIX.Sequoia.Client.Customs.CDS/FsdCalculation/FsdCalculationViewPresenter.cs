@@ -8,12 +8,10 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.FsdCalculation
 
     using CYRETIX.Common;
     using CYRETIX.Common.Logging;
-    using CYRETIX.Common.Winforms.CommandParameters;
     using CYRETIX.Sequoia.Client.Customs.CDS.Events;
     using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
     using CYRETIX.Sequoia.Client.Infrastructure.Events;
     using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
-    using CYRETIX.Sequoia.Client.Infrastructure.ObjectValidator;
     using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
     using CYRETIX.Sequoia.Client.Interface.Events;
     using CYRETIX.Sequoia.Client.Interface.Services;
@@ -28,7 +26,6 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.FsdCalculation
     using CYRETIX.Sequoia.Common.Domain.Entities.Query;
     using CYRETIX.Sequoia.Common.Domain.Events;
     using CYRETIX.Sequoia.Common.Domain.Factories;
-    using CYRETIX.Sequoia.Common.ObjectBuilderExtensions;
     using CYRETIX.Sequoia.Common.Query;
     using CYRETIX.Sequoia.Composite.WinForms;
     using CYRETIX.Sequoia.Composite.WinForms.Events;

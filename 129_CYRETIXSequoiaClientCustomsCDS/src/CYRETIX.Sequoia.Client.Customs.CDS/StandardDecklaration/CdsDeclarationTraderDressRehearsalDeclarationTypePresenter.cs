@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Customs.CDS.TraderDressRehearsal.Contracts;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
-using CYRETIX.Sequoia.Composite.WinForms.Presenters;
-using CYRETIX.Sequoia.Client.Customs.CDS.Views;
 using Microsoft.Practices.Unity;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.TraderDressRehearsal

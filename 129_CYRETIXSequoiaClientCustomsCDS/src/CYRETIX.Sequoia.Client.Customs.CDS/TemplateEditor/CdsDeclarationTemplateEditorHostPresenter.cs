@@ -25,7 +25,6 @@ using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
-using CYRETIX.Sequoia.CustomsCds.Interface.ExchangeServices;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CdsService;
 using CYRETIX.Sequoia.Server.Client.UserService;
@@ -608,7 +607,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.TemplateEditor
 
 		private void DeleteCommandHandler(object obj)
 		{
-			if (m_MessageBoxService.PromptDelete("this template") == MessageDialogResult.No)
+			if (m_MessageBoxService.PromptDelete("this template") == PromptDeleteResult.No)
 			{
 				return;
 			}

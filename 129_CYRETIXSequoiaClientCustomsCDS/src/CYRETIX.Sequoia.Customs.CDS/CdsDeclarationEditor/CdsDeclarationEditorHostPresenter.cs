@@ -89,33 +89,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 
         private void CreateDeclarationAsync(ICdsInternalDeclarationTypeLookup typeOfDeclaration, IList<IEntityIdentifier> objectsToCreateFrom, bool isTraderDressRehearsal)
         {
-            var backgroundWorker = new WrappedBackgroundWorkerProvider().GetBackgroundWorker(
-                (obj, doWorkEventArg) =>
-                {
-                    var response = m_CdsDeclarationBuilder.GetResponse(typeOfDeclaration, objectsToCreateFrom);
-                    
-                    var defaults = m_DeclarationDefaultsFunctions.GetDefaultOptionTypes(response.CdsDeclaration.InternalDeclarationType);
-                    if (defaults != default(DeclarationDefaultOptionTypes))
-                    {
-                        response.CdsDeclaration.SupplementaryDeclarationType = m_LookupService.Load<ISupplementaryDeclarationTypeLookup>(defaults.SupplementaryDeclarationType, false);
-                        response.CdsDeclaration.ManifestType = m_LookupService.Load<IManifestTypeLookup>(defaults.ManifestType, false);
-                        response.CdsDeclaration.DifferentOfficeOfExitReferenceDataType = m_LookupService.Load<ICdsDifferentOfficeOfExitReferenceDataTypeLookup>(defaults.DifferentOfficeOfExitReferenceType, false);
-                    }
-
-                    response.CdsDeclaration.IsTraderDressRehearsal = isTraderDressRehearsal;
-
-                    if (ShouldCheckNonInventoryBadgeConfiguration(isTraderDressRehearsal, response))
-                    {
-                        var messagingBadge = m_PersonalBadgeService.GetPersonalBadge();
-                        HandleNonInventoryBadgeUse(m_PersonalBadgeService.ViewObject, response.CdsDeclaration.NonInventoryUsedByDeclarant, messagingBadge);
-                    }
-
-                    var defaultsService = new ProfileDefaultsService(m_UserInfoService.UserId);
-                    defaultsService.DefaultDeclaration(response.CdsDeclaration);
-
-                    doWorkEventArg.Result = m_CdsDeclarationViewObjectBuilder.CreateViewObject(response);                    
-                },
-                CreateDeclarationRunWorkerCompleted);
+            // the build of the new declaration (defaults, badge, view object): built from src/CYRETIX.Sequoia.Client.CorePlugins/Test/CYRETIX.Sequoia.Client.Customs.CDS/CdsDeclarationEditor/Construction.cs
+            var workContext = new NewCdsDeclarationWorkContext { typeOfDeclaration = typeOfDeclaration, objectsToCreateFrom = objectsToCreateFrom, isTraderDressRehearsal = isTraderDressRehearsal, presenter = this };
+            var backgroundWorker = new WrappedBackgroundWorkerProvider().GetBackgroundWorker(workContext.BuildNewDeclaration, OnCreateDeclarationCompleted);
 
             View.IsBusy = true;
             backgroundWorker.RunWorkerAsync();
@@ -404,7 +380,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 
                            e.Result = viewObject;
                        },
-                FetchCdsDeclarationRunWorkerCompleted);
+                OnOpenDeclarationCompleted);
 
             View.IsBusy = true;
             backgroundWorker.RunWorkerAsync();

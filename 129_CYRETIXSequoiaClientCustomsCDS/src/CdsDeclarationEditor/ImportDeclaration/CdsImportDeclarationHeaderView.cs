@@ -26,7 +26,6 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
         private IExpandableListControllerView m_AuthorisationHoldersView;
         private IExpandableListControllerView m_ContainersView;
 
-        private System.ComponentModel.IContainer components;
         private TableLayoutPanel tlpMain;
         private LabelControl lblDeclarationType;
         private LabelControl lblBadge;

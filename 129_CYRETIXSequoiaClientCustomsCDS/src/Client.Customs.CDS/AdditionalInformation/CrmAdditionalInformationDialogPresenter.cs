@@ -103,9 +103,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalInformation
         {
             var validationContext = new ValidationContext()
                                         {
-                                            ValidationLevel = ValidationLevel.Local,
-                                            ValidationMode = ValidationMode.Local,
-                                            ValidationType = ValidationType.Validate
+                                            ValidationLevel = ValidationLevel.Error,
+                                            ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                            ValidationType = ValidationType.Commit
                                         };
 
             return GetClonedCdsAdditionalInformation().Validate(validationContext).Select(validationError =>

@@ -5,9 +5,7 @@ using CYRETIX.Common.Extensions;
 using CYRETIX.Common.FileSystem;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DashboardControl;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationControls.MessageLogViewerEditor;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Reports;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Customs.CDS.DeclarationStateEditor;
 using CYRETIX.Sequoia.Client.Customs.CDS.DeclarationValidation;
@@ -21,35 +19,21 @@ using CYRETIX.Sequoia.Client.Interface;
 using CYRETIX.Sequoia.Client.Interface.CdsDeclaration;
 using CYRETIX.Sequoia.Client.Interface.CdsWorksheets;
 using CYRETIX.Sequoia.Client.Interface.Events;
-using CYRETIX.Sequoia.Client.Interface.Providers;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Cds;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS.Ens.Xml;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS.Generic.Helpers;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS.Helios;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS.Helios.Mappers;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS.Ics;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Job.Instances;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Job.Shared;
 using CYRETIX.Sequoia.Common.Domain.Constants;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Attributes;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Data.Decorators;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.ValueAddedTax;
-using CYRETIX.Sequoia.Common.Domain.Entities.Datasets.Extensions;
-using CYRETIX.Sequoia.Common.Domain.Entities.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Common.Domain.Extensions;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
-using CYRETIX.Sequoia.Controls.WinForms.DataEntityEditors;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CdsDeclarationBuilderService;
 using CYRETIX.Sequoia.Server.Client.CdsService;
@@ -60,9 +44,6 @@ using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Server.Client.MessageProcessingService;
 using CYRETIX.Sequoia.Server.Client.ReferenceDataService;
 using CYRETIX.Sequoia.Server.Client.UserService;
-using CYRETIX.Sequoia.ValidationRulesEngine.Events;
-using CYRETIX.Sequoia.ValidationRulesEngine.Interface.RulesResult;
-using CYRETIX.Sequoia.ValidationRulesEngine.Interface.Validators;
 using DevExpress.XtraEditors;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
@@ -413,7 +394,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
                 Logger.Error(x => x.Message("An unexpected error occurred when attempting to show transitional data")
                 .Exception(ex));
 
-                ((IBaseAsynchronousDataView)View).ShowError(Error.LOCAL_LOAD_CDS_DATA, "Import CDS Worksheet", Resources.ImportCdsWorksheetFailedMessage, Resources.RefreshCommandText);
+                ((IBaseAsynchronousDataView)View).ShowError(Constants.ErrorCodes.CdsDeclarationEditorLoadErrorCode, "Import CDS Worksheet", Resources.ImportCdsWorksheetFailedMessage, Resources.RefreshCommandText);
             }
         }
 

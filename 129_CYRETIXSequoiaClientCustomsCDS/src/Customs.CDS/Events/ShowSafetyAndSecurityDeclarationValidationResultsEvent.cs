@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Controls;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.ViewObjects;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 

@@ -23,7 +23,6 @@ using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CdsService;
 using CYRETIX.Sequoia.Server.Client.MessageProcessingService;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Composite.Presentation.Commands;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.FindOleDeclaration
 {

@@ -1,7 +1,6 @@
 using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Client.Customs.CDS.AuthorisationProviders;
-using CYRETIX.Sequoia.Client.Customs.CDS.Views.Declaration;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 

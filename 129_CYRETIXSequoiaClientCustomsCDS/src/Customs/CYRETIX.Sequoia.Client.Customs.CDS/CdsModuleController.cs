@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.ServiceModel;
-using CYRETIX.Common.Exceptions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Winforms;
 using CYRETIX.Common.Xml;
@@ -18,7 +17,6 @@ using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationControl
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationControls.OfflineExportMessageLogViewerEditor;
 using CYRETIX.Sequoia.Client.Customs.CDS.DeclarationStateEditor.DeclarationStateHostControl;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclaration;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.OfflineExportDeclarationData.Contracts;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Customs.CDS.DeclarationErrorEditor;
 using CYRETIX.Sequoia.Client.Customs.CDS.Events;
@@ -613,7 +611,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS
         private void DeleteCdsOfflineExportDeclarationEventHandler(IEntityIdentifier offlineExportIdentifier)
         {
             var deleteConfirmed = m_MessageBoxService.PromptDelete("this offline export declaration");
-            if(deleteConfirmed != DialogResult.Yes)
+            if(deleteConfirmed != PromptDeleteResult.Yes)
             {
                 return;
             }
@@ -1055,7 +1053,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS
         internal bool ConfirmDelete(string action)
         {
             var deleteConfirmed = m_MessageBoxService.PromptDelete(action);
-            if (deleteConfirmed == DialogResult.No)
+            if (deleteConfirmed == PromptDeleteResult.No)
             {
                 return false;
             }
@@ -1072,7 +1070,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS
         private void DeleteGoodsLocationHandler(IEntityIdentifier goodsLocationIdentifier)
         {
             var deleteConfirmed = m_MessageBoxService.PromptDelete("goods location");
-            if (deleteConfirmed == DialogResult.No)
+            if (deleteConfirmed == PromptDeleteResult.No)
             {
                 return;
             }

@@ -10,7 +10,6 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalInformation
     using Infrastructure.DevForce.Navigation;
 
     using Composite.WinForms.Events;
-    using Common.Domain.Entities.Crm.CdsCrm;
 
     public interface IAdditionalInformationPresenter : IAccountPagePresenter, IBaseAsynchronousDataViewPresenter
     {

@@ -311,7 +311,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.DeclarationEditor
             {
                 return;
             }
-            if (m_MessageBoxService.PromptDelete("this Item") == DialogResult.No)
+            if (m_MessageBoxService.PromptDelete("this Item") == PromptDeleteResult.No)
             {
                 return;
             }

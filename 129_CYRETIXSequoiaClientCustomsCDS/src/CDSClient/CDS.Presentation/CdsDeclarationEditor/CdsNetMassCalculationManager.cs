@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
-using CYRETIX.Sequoia.Client.Customs.CDS.Declaration;
 using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Domain.Validation;

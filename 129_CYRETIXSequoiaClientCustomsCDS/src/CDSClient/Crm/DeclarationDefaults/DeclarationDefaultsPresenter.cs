@@ -392,9 +392,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.DeclarationDefaults
 
             return m_ViewObject?.Validate(new ValidationContext
                                           {
-                                              ValidationLevel = ValidationLevel.DataViewObject,
-                                              ValidationMode = ValidationMode.ResetValidationErrors,
-                                              ValidationType = ValidationType.OnDemand
+                                              ValidationLevel = ValidationLevel.Error,
+                                              ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                              ValidationType = ValidationType.Commit
                                           },
                                           m_View)
                               .Select(x => new FailedValidationResult

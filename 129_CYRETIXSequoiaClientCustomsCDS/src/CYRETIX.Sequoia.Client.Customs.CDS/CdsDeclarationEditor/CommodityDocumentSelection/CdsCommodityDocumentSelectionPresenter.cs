@@ -132,7 +132,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.CommodityDocum
                             .SelectMany(condition => condition.ConditionDetails)
                             .Any(doc => doc.IsUsed);
 
-            if (anyDocumentsUsed && m_MessageBoxService.PromptQuestion(Resources.CdsCommodityDocumentSelectionPresenterConfirmCancelCaption, Resources.CdsCommodityDocumentSelectionPresenterConfirmCancelMessage) != MessageBoxResult.Yes)
+            if (anyDocumentsUsed && m_MessageBoxService.PromptQuestion(Resources.CdsCommodityDocumentSelectionPresenterConfirmCancelCaption, Resources.CdsCommodityDocumentSelectionPresenterConfirmCancelMessage) != PromptQuestionResult.Yes)
             {
                   return;
             }

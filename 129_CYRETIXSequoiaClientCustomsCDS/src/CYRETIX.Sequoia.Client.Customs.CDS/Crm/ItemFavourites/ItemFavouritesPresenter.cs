@@ -26,6 +26,7 @@ using CYRETIX.Sequoia.Service.Contracts.CrmService.DataContracts;
 using ICommand = CYRETIX.Sequoia.Composite.WinForms.Events.ICommand;
 using LoggerFactory = CYRETIX.Common.Logging.LoggerFactory;
 using Microsoft.Practices.Unity;
+using SequoiaEntityGridBuilder = CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.ItemFavourites
 {
@@ -136,7 +137,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.ItemFavourites
 
         private void DeleteItemCommandHandler(object obj)
         {
-            if (m_MessageBoxService.PromptDelete(Properties.Resources.DeleteItemFavouriteMessage) != MessageDialogResult.Yes) return;
+            if (m_MessageBoxService.PromptDelete(Properties.Resources.DeleteItemFavouriteMessage) != PromptDeleteResult.Yes) return;
      
             var selectedRows = m_ListPresenter.SelectedRows;
             if (m_ListPresenter.SelectedRows.Count != 1)

@@ -16,9 +16,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using IDeclarationParty = CYRETIX.Sequoia.Common.Domain.Entities.Parties.IDeclarationParty;
 using ISafetyAndSecurityPackage = CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity.ISafetyAndSecurityPackage;
-using Writer = CYRETIX.Sequoia.Common.SystemWriters.Writer;
 
 #endregion
 

@@ -4,14 +4,11 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows;
-using CYRETIX.Common.Controls.UserEvents;
 using CYRETIX.Sequoia.Client.Infrastructure.Lists;
-using CYRETIX.Sequoia.Client.Infrastructure.Validation;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Registrars;
 using CYRETIX.Sequoia.Common.Domain.Entities.Common;
 
 #endregion

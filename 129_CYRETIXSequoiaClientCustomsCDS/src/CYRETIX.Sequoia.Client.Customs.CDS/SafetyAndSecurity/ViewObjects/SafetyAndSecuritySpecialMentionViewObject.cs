@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Infrastructure.Lists;
-using CYRETIX.Sequoia.Client.Infrastructure.Validation;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;

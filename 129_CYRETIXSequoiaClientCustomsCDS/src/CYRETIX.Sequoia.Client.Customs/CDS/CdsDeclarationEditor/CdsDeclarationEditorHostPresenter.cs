@@ -8,48 +8,25 @@ using System.Xml.Serialization;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Common.Winforms;
-using CYRETIX.Diagnostics.Perfmon;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclaration.Enums;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Handlers;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Receipts;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewContracts;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationViewFactory;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsWorksheet;
-using CYRETIX.Sequoia.Client.Customs.CDS.Dialogs.ImportTypeMessage;
-using CYRETIX.Sequoia.Client.Customs.CDS.Entities;
-using CYRETIX.Sequoia.Client.Customs.CDS.Ics2;
 using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
-using CYRETIX.Sequoia.Client.Customs.CDS.Receipts;
 using CYRETIX.Sequoia.Client.Customs.CDS.TemplateEditor;
-using CYRETIX.Sequoia.Client.Customs.CDS.UI.Ucr;
 using CYRETIX.Sequoia.Client.Infrastructure;
-using CYRETIX.Sequoia.Client.Infrastructure.ClaimNumber;
 using CYRETIX.Sequoia.Client.Infrastructure.CustomExceptions;
-using CYRETIX.Sequoia.Client.Infrastructure.TemplateEditor;
-using CYRETIX.Sequoia.Client.Interface.PresentersABC;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Ics;
 using CYRETIX.Sequoia.Common;
-using CYRETIX.Sequoia.Common.AopPatterns.CrossCuttingConcerns.Aspects.PerformanceMonitoring;
-using CYRETIX.Sequoia.Common.BusinessObject;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-using CYRETIX.Sequoia.Common.Domain.Entities.CommonTypes;
-using CYRETIX.Sequoia.Common.Domain.HelperTypes;
 using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
-using CYRETIX.Sequoia.Common.Interface.DataProviders;
-using CYRETIX.Sequoia.Common.Json.Mapping;
-using CYRETIX.Sequoia.Common.Security;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Service.Contracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.DataContracts;
-using CYRETIX.Common.ServiceStack.Client;
 using DevExpress.XtraEditors;
-using Entities = CYRETIX.Sequoia.Client.Customs.CDS.CdsWorksheet.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 {
@@ -67,9 +44,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 
             var context = new ValidationContext
                           {
-                              ValidationLevel = ValidationLevel.SubmitToServer,
-                              ValidationMode = ValidationMode.SupressErrors,
-                              ValidationType = ValidationType.Internal
+                              ValidationLevel = ValidationLevel.Error,
+                              ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                              ValidationType = ValidationType.Commit
                           };
             if (!ValidateInput(context)) { return false; }
 

@@ -8,6 +8,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Enum
         Seller,
         Buyer,
         Consignee,
-        Representative
+        Representative,
+        Undefined // the value the party-changed guarantee behaviour compares with: no party type (written for the build)
     }
 }

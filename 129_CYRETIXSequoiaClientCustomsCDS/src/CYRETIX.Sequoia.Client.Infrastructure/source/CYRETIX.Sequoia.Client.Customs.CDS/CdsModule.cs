@@ -14,7 +14,6 @@ using CYRETIX.Sequoia.Composite.WinForms.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Navigation;
 using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
-using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.DeclarationCreation.Validation;
 using CYRETIX.Sequoia.Client.Customs.CDS.TemplateCreation;
 using CYRETIX.Sequoia.Client.Interface.Declaration;
 

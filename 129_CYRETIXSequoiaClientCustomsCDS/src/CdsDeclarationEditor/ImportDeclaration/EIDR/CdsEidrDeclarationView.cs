@@ -11,14 +11,12 @@ using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions;
-using CYRETIX.Sequoia.Common.Service.Contracts;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
-using Microsoft.Practices.Composite.Presentation.Commands;
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclaration.EIDR
 {
     public class CdsEidrDeclarationView : BaseAsynchronousDataView, ICdsEidrDeclarationHeaderView

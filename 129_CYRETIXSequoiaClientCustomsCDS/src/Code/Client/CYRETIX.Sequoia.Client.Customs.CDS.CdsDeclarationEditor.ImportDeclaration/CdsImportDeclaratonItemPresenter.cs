@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CYRETIX.Common.LogUtility;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsCommodityCode;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsProcedureCodes;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;

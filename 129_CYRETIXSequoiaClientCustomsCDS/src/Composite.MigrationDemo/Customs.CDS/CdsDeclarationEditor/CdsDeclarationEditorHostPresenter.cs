@@ -4,20 +4,12 @@ using System.Linq;
 using CYRETIX.Common;
 using System.Windows.Forms;
 using CYRETIX.Common.Logging;
-using CYRETIX.Sequoia.Client.Interface.Events.Generic;
 using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Events;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Ics.Events;
-using CYRETIX.Sequoia.Client.Infrastructure.Interfaces.Providers;
-using CYRETIX.Sequoia.Client.Interface.Managers.Contracts;
-using CYRETIX.Sequoia.Client.Interface.Providers.PackagingTypeService.Contracts;
-using CYRETIX.Sequoia.Client.Interface.Providers.Service.Contracts;
-using CYRETIX.Sequoia.Client.Interface.Providers.ShippingAgentService.Contracts;
-using CYRETIX.Sequoia.Client.Interface.Providers.ShippingPortsService.Contracts;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Common.Domain.Entities.Base;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Events;
@@ -351,11 +343,11 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
                 WindowTitle = Resources.CdsDeclarationEditorHostPresenterRevertDeclarationCaption,
                 MainInstruction = Resources.CdsDeclarationEditorHostPresenterRevertDeclarationInstruction,
                 MessageText = Resources.CdsDeclarationEditorHostPresenterRevertDeclarationText,
-                Buttons = new[]{new CustomDialogButton(DialogResult.OK, "Revert"),
-                    new CustomDialogButton(DialogResult.None, "Don't Revert")}
+                Buttons = new[]{new CustomDialogButton(CustomDialogResult.OK, "Revert"),
+                    new CustomDialogButton(CustomDialogResult.None, "Don't Revert")}
             };
 
-            if (m_MessageBoxService.PromptCustom(revertToPreviouslyAcceptedCommandLastMeasure) == DialogResult.None)
+            if (m_MessageBoxService.PromptCustom(revertToPreviouslyAcceptedCommandLastMeasure) == CustomDialogResult.None)
             {
                 return;
             }
@@ -403,16 +395,12 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
                     SetPropertiesNotSavedInHelios(cdsDeclarationToOpen);
                     ReAttachTransitionalRowItems(cdsDeclarationToOpen);
                     var viewObject = m_UnityContainer.Resolve<ViewObjectBuilder.ICdsDeclarationViewObjectBuilder>(GetViewObjectBuilderName(cdsDeclarationToOpen.InternalDeclarationType)).CreateViewObject(cdsDeclarationToOpen);
-                    m_LrnManager.ManageViewObject(viewObject);
+                    m_LrnManager.ManageViewObject(viewObject, default(int?));
                     UpdateViewObjectWithDataElementNamesRelatedToInternalType(viewObject);
                     viewObject.IsDirty = true;
                     e.Result = viewObject;
                 },
-                (obj, e) =>
-                {
-                    ((IBaseAsynchronousDataView)View).IsBusy = false;
-                    ProcessViewerPayload(e.Result);
-                }
+                OnGetDeclarationInLastKnownAcceptedStateCompleted
             );
             ((IBaseAsynchronousDataView)View).IsBusy = true;
             worker.RunWorkerAsync();

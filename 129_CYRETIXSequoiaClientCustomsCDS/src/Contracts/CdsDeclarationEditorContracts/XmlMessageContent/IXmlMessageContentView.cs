@@ -24,5 +24,6 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts
         /// </summary>
         /// <param name="friendlyMessage">Contains the friendly message to display to the user when the message could not be displayed.</param>
         void SetMessageNotFoundFriendlyMessage(string friendlyMessage);
+        bool Visible { get; set; } // the message log view shows and hides it (a control)
     }
 }

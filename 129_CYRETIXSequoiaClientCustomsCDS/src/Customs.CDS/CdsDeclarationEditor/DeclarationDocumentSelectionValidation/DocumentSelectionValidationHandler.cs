@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationDocumentSelection;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
 using CYRETIX.Sequoia.Client.Interface.Services;

@@ -4,9 +4,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.HeaderViewBeha
     using System.Linq;
     using Behaviours;
     using Common.Domain.Entities.Lookup;
-    using Common.Logging;
     using Contracts;
     using Microsoft.Practices.Unity;
+    using CYRETIX.Common.Logging;
 
     public class CdsDeclarationViewBehaviourFactory : ICdsDeclarationViewBehaviourFactory
     {

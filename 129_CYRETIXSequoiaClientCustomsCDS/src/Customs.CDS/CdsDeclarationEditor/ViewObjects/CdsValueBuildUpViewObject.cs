@@ -8,6 +8,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects
     using CYRETIX.Sequoia.Client.Infrastructure.Lists;
     using CYRETIX.Sequoia.Common.Domain.Entities;
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
+    using System.Linq.Dynamic.Core;
 
     public class CdsValueBuildUpViewObject : INotifyPropertyChanged
     {

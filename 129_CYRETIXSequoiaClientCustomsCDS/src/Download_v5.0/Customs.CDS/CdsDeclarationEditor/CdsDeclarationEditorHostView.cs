@@ -10,7 +10,6 @@ using CYRETIX.Sequoia.Client.Customs.CDS.Enum;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
-using CYRETIX.Sequoia.Common.Domain.Entities.Cds.Declaration;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
 using Microsoft.Practices.Unity;

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CYRETIX.Sequoia.Client.Customs.CDS.FseCalculation;
-using CYRETIX.Sequoia.Client.Infrastructure.Customizations;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
-using CYRETIX.Sequoia.Common.AopPatterns.Forms;
-using CYRETIX.Sequoia.Common.Domain.Base;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 

@@ -1,6 +1,5 @@
 using CYRETIX.Sequoia.Client.Interface.CdsLists;
 using CYRETIX.Sequoia.Client.Interface.TagableControl;
-using CYRETIX.Sequoia.Common.Domain.Entities.CommodityClassification;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Common.Model;
-using CYRETIX.Sequoia.Common.Domain.Entities.CommodityClassification;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsTariff;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 

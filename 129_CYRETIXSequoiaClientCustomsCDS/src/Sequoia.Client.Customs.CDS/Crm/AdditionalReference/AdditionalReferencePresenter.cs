@@ -259,10 +259,10 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalReference
 
             var context = new ValidationContext
                                           {
-                                              ValidationLevel = ValidationLevel.All,
-                                              ValidationMode = ValidationMode.InEdit,
+                                              ValidationLevel = ValidationLevel.Error,
+                                              ValidationMode = ValidationMode.UpToSpecifiedLevel,
                                               ValidationType =
-                                                  ValidationType.Full
+                                                  ValidationType.Commit
                                           };
 
             var validationErrors =
@@ -422,7 +422,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalReference
         /// <param name="obj">The obj.</param>
         private void DeleteItemCommandHandler(object obj)
         {
-            if (this.m_MessageBoxService.PromptDelete(Resources.DeleteAdditionalReferenceMessage) != MessageDialogResult.Yes)
+            if (this.m_MessageBoxService.PromptDelete(Resources.DeleteAdditionalReferenceMessage) != PromptDeleteResult.Yes)
             {
                 return;
             }

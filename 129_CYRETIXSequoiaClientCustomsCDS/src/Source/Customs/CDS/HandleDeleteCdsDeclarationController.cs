@@ -152,7 +152,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS
                   Resources.HandleDeleteCdsDeclarationControllerUnlinkStockRemovalsMessage,
                   Resources.HandleDeleteCdsDeclarationControllerUnlinkStockRemovalsDetail);
 
-            return promptReuslt == MessageDialogResult.Yes;
+            return promptReuslt == PromptQuestionResult.Yes;
         }
 
         private void InvokeCdsDeclarationServiceToDeleteDeclaration(IEntityIdentifier cdsDeclarationIdentifier)
@@ -257,7 +257,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS
             var response = this.m_MessageBoxService.PromptDelete(action);
 
             //if the response was 'No' then exit otherwise continue
-            return response != MessageDialogResult.No;
+            return response != PromptDeleteResult.No;
         }
     }
 }

@@ -1,7 +1,6 @@
 namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalInformation
 {
     using Common.Domain.Entities.Crm;
-    using Common.Domain.Entities.Crm.CdsCrm;
     using CDS.CdsDeclarationEditor.ViewObjects;
 
     using Composite.WinForms.Events;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Providers;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Composite.WinForms.Events;

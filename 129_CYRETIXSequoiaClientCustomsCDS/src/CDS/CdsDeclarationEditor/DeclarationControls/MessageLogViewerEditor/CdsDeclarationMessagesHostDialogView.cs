@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
-using CYRETIX.Sequoia.Client.Interface.Resolution;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Composite.WinForms.Views;
 using CYRETIX.Sequoia.Controls.WinForms;
@@ -34,15 +33,15 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationCon
               {
                   var viewInfo = new ViewInfo
                    {
-                       {ViewInfoKey.ViewTypeName, "view://cdsDeclarationStateHostDialogView"},
-                       {ViewInfoKey.Caption, Resources.CdsDeclarationMessagesHostDialogViewCaption},
-                       {ViewInfoKey.RequestedSize, new System.Drawing.Size(700, 600)},
-                       {ViewInfoKey.MinimumSize, new System.Drawing.Size(700, 600)},
-                       {ViewInfoKey.MaximumSize, new System.Drawing.Size(700, 600)},
-                       {ViewInfoKey.UseMaximumSize, true},
-                       {ViewInfoKey.ShowMaximiseBox, false},
-                       {ViewInfoKey.ShowMinimiseBox, false},
-                       {ViewInfoKey.ShowInTaskBar, true}
+                       {ViewInfoNames.ViewTypeName, "view://cdsDeclarationStateHostDialogView"},
+                       {ViewInfoNames.Caption, Resources.CdsDeclarationMessagesHostDialogViewCaption},
+                       {ViewInfoNames.RequestedSize, new System.Drawing.Size(700, 600)},
+                       {ViewInfoNames.MinimumSize, new System.Drawing.Size(700, 600)},
+                       {ViewInfoNames.MaximumSize, new System.Drawing.Size(700, 600)},
+                       {ViewInfoNames.UseMaximumSize, true},
+                       {ViewInfoNames.ShowMaximiseBox, false},
+                       {ViewInfoNames.ShowMinimiseBox, false},
+                       {ViewInfoNames.ShowInTaskBar, true}
                    };
                   return viewInfo;
               }

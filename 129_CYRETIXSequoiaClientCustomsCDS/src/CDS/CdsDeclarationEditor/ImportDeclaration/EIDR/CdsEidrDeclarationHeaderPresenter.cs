@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationControls.ExpandingItemList;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationControls.GoodsLocationControl;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclaration.MCC;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsProcedureCodes;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsProcedureCodeLookup;
 using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.Lists;
@@ -27,8 +25,7 @@ using CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationControls;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclaration.HouseConsignmentItem;
-using CYRETIX.Sequoia.Client.Customs.CDS.FreightLookup;
+using CYRETIX.Sequoia.Client.Customs.CDS.Enum;
 
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclaration.EIDR
@@ -362,7 +359,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
 
         private void KeysPressedEventHandler(object sender, KeyPressedEventArgs e)
         {
-            if (e.FocusedTab != DeclarationTabsEnum.Header) return;
+            if (e.FocusedTab != FocusedTab.Header) return;
 
             if (!e.AltKey) return;
 

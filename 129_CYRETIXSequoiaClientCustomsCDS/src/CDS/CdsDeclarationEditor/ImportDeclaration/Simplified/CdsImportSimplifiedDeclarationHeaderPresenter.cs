@@ -2,41 +2,24 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
 {
     using System;
     using System.Collections.Generic;
-    using CYRETIX.Common.Caching;
     using Common;
-    using Common.Application;
-    using Common.Collections;
-    using Common.Extensions;
-    using Common.Reflection;
-    using Common.ViewInterfaces;
     using Contracts;
-    using HelperControls.SupervisingAndPresentationOffice;
-    using Infrastructure.Entities;
-    using Infrastructure.Enumerations;
     using Infrastructure.Lookup;
     using Microsoft.Practices.Unity;
     using Properties;
-    using Hints;
-    using Lists.CdsAdditionalInformationGrid;
-    using CYRETIX.Sequoia.Client.Infrastructure.FileUploadFinder;
     using CYRETIX.Sequoia.Client.Infrastructure.Lists.ExpandableListController;
     using CYRETIX.Sequoia.Client.Interface.CdsLists;
     using CYRETIX.Sequoia.Client.Interface.Crm;
     using CYRETIX.Sequoia.Client.Interface.Events;
-    using CYRETIX.Sequoia.Client.Interface.LookupMappers;
     using CYRETIX.Sequoia.Client.Interface.PartyControl;
     using CYRETIX.Sequoia.Common.AopPatterns.Common;
-    using CYRETIX.Sequoia.Common.Domain.BusinessLogic.Helpers;
     using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
     using CYRETIX.Sequoia.Common.Domain.Enum;
     using CYRETIX.Sequoia.Common.Domain.Validation;
     using DeclarationControls.GoodsLocationControl;
     using CYRETIX.Sequoia.Client.Customs.CDS.LookupManagement;
-    using CYRETIX.Sequoia.Common.BaseFramework;
-    using CYRETIX.Sequoia.Common.Domain.Extensions;
     using CYRETIX.Sequoia.Composite.WinForms.Events;
     using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
-    using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclaration.Enums;
     using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
     using CYRETIX.Sequoia.Client.Infrastructure.Lists;
     using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
@@ -44,6 +27,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
     using CYRETIX.Sequoia.Controls.WinForms;
     using CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView;
     using CYRETIX.Sequoia.Controls.WinForms.PartyControl;
+    using CYRETIX.Sequoia.Client.Customs.CDS.Enum;
 
     public class CdsImportSimplifiedDeclarationHeaderPresenter : ICdsImportSimplifiedDeclarationHeaderPresenter
     {
@@ -248,7 +232,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
         private void KeysPressedEventHandler(object sender, KeyPressedEventArgs e)
         {
             // ignore if not focused on the Declaration tab
-            if (e.FocusedTab != FocusedTabEnum.Declaration || !e.AltKey)
+            if (e.FocusedTab != FocusedTab.Header || !e.AltKey)
                 return;
 
             // ignore if focused on a different declaration

@@ -43,7 +43,6 @@ using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.JobService;
 using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
-using CYRETIX.Sequoia.ValidationRulesEngine.CdsValidation;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 

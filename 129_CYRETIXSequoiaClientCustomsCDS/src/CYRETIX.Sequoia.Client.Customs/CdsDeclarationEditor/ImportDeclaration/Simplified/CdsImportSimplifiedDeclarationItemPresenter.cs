@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CYRETIX.Common.Winforms.CopyFromAnotherDeclaration;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsCommodityCode;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsProcedureCodes;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
@@ -511,7 +510,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
             if (viewObjectToRemove == null)
                 return;
 
-            if (m_MessageBoxService.PromptDelete("this Item") == MessageBoxEnum.No)
+            if (m_MessageBoxService.PromptDelete("this Item") == PromptDeleteResult.No)
                 return;
 
             m_ViewObject.RemoveItem(viewObjectToRemove);

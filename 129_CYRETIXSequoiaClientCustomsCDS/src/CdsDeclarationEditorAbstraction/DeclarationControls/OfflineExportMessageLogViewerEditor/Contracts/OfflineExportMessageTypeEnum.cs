@@ -13,6 +13,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationCon
         /// <summary>
         /// Indicates the offline export message type is a response
         /// </summary>
-        Response
+        Response,
+        Inbound = Response, Outbound = Request // the names the message log viewer gives a response received and a query submitted (written for the build)
     }
 }

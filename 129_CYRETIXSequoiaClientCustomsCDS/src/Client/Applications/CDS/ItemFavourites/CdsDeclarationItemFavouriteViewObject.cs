@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using CYRETIX.Common;
-using CYRETIX.Sequoia.BusinessObjectModel.Helios;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsCommodityCode;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsProcedureCodes;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;

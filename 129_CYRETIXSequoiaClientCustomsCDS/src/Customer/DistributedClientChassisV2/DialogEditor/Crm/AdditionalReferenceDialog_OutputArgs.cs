@@ -1,14 +1,10 @@
 using CYRETIX.Common.Winforms;
 using CYRETIX.Sequoia.Client.Interface.Services;
-using CYRETIX.Sequoia.Client.Interface.Presenters;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
-using CYRETIX.Sequoia.Client.Interface.ViewObjects;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
-using CYRETIX.Sequoia.Common.Domain.Entities.Crm.Cds;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-using CYRETIX.Sequoia.Common.Domain.Entities.Reference.Codesets;
 using CYRETIX.Common;
 using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
 using CYRETIX.Sequoia.Common.Domain.Validation;

@@ -9,13 +9,11 @@ using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Controls.WinForms;
 
-using DevExpress.XtraEditors.Container;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.ViewInfo;
 
 using Font = System.Drawing.Font;
 using FontStyle = System.Drawing.FontStyle;

@@ -146,7 +146,7 @@ private void DeleteItemCommandHandler(object obj)
         return;
     }
 
-    if (m_MessageBoxService.PromptDelete($"template {selectedTemplate.TemplateName}") == PromptResult.No)
+    if (m_MessageBoxService.PromptDelete($"template {selectedTemplate.TemplateName}") == PromptDeleteResult.No)
     {
         return;
     }
@@ -186,7 +186,7 @@ private void RetryCommandHandler(object obj)
 
 private void RefreshData()
 {
-    BackgroundWorker worker = new WrappedBackgroundWorkerProvider().GetBackgroundWorker((o, args) =>
+    IBackgroundWorker worker = new WrappedBackgroundWorkerProvider().GetBackgroundWorker((o, args) =>
     {
         args.Result = m_CdsDeclarationServiceClient.GetCdsDeclarationTemplates(null);
     }, worker_RunWorkerCompleted);

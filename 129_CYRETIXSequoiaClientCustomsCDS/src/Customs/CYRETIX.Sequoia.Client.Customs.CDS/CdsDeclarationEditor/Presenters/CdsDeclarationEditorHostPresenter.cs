@@ -1,42 +1,31 @@
 using System;
 using System.Linq;
-using CYRETIX.Common.ServiceStack.Extensions.ServiceInterface;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Views;
 using CYRETIX.Sequoia.Client.Customs.CDS.Events;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.CdsWorksheets;
 using CYRETIX.Sequoia.Client.Interface.Enums;
-using CYRETIX.Sequoia.Client.Interface.Enums.BusinessLogic.CdsDeclaration;
 using CYRETIX.Sequoia.Client.Interface.Events;
-using CYRETIX.Sequoia.Client.Interface.Mappings;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Customs.CDS.Enum;
 using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
-using CYRETIX.Sequoia.Common.Domain.Enums.BusinessLogic.CdsDeclaration;
-using CYRETIX.Sequoia.Common.Domain.Enums.BusinessLogic.CdsDeclaration.Mapping;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS;
 using CYRETIX.Sequoia.Common.Query;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
-using CYRETIX.Sequoia.Interface.MetaData;
 using CYRETIX.Sequoia.Server.Client.CdsService;
-using CYRETIX.Sequoia.Server.Client.ConfigService;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.UserService;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Composite.Presentation.Commands;
 using Microsoft.Practices.Unity;
-using DeliveryTerms = CYRETIX.Sequoia.Interface.MetaData.DeliveryTerms;
-using TransportDetails = CYRETIX.Sequoia.Interface.MetaData.TransportDetails;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 {
@@ -54,12 +43,12 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 				MainInstruction = string.Format(Resources.ChangeDeclarationLabelsMainInstruction, currentLabelNames),
 				Buttons = new CustomDialogButton[]
 				{
-					new CustomDialogButton((int)MessageBoxResultType.Yes, Resources.ChangeLabelsButtonText),
-					new CustomDialogButton((int)MessageBoxResultType.Cancel, Resources.ChangeDeclarationLabelsButtonCancel)
+					new CustomDialogButton((int)CustomDialogResult.Yes, Resources.ChangeLabelsButtonText),
+					new CustomDialogButton((int)CustomDialogResult.Cancel, Resources.ChangeDeclarationLabelsButtonCancel)
 				}
 			});
 
-			if (messageBoxResult != (int)MessageBoxResultType.Yes)
+			if (messageBoxResult != (int)CustomDialogResult.Yes)
 				return;
 
 			var useDataElementName = !m_ViewObject.UseDataElementLabelName;

@@ -4,13 +4,11 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclarat
 
     using System.Collections.Generic;
     using System.Linq;
-    using CYRETIX.Common.Winforms.Infrastructure.FixBoundTextBoxByIndex;
     using Client.Customs.CDS.CdsControls.CdsCommodityCode;
     using Client.Customs.CDS.CdsControls.CdsProcedureCodes;
     using Client.Customs.CDS.CdsDeclarationEditor.Contracts;
     using Client.Customs.CDS.CdsDeclarationEditor.DeclarationControls.ExpandingItemList;
     using Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
-    using Client.Customs.CDS.Contracts;
     using Client.Customs.CDS.Enum;
     using Client.Customs.CDS.Events;
     using Client.Customs.CDS.LookupManagement;
@@ -564,7 +562,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclarat
             if (viewObjectToRemove == null) return;
 
             var deleteResult = m_MessageBoxService.PromptDelete("this Item");
-            if (deleteResult == MessageBoxResult.No) return;
+            if (deleteResult == PromptDeleteResult.No) return;
             
             m_ViewObject.RemoveItem(viewObjectToRemove);
             if (string.IsNullOrEmpty(m_ViewObject.MovementReferenceNumber))

@@ -27,6 +27,7 @@ using CYRETIX.Sequoia.Server.Client.CdsService;
 using Microsoft.Practices.Composite.Events;
 
 using Microsoft.Practices.Unity;
+using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclaration;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.RevenueDetails
 {
@@ -155,7 +156,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.RevenueDetails
 
 		private void CloseCdsDeclarationRelatedViewEventHandler(CloseCdsDeclarationRelatedViewEventPayload payload)
 		{
-			if (payload.LocalReferenceNumber != m_LocalReferenceNumber || payload.ParentFormTypeEnum != ParentFormTypeEnum.Declaration)
+			if (payload.LocalReferenceNumber != m_LocalReferenceNumber || payload.ParentFormTypeEnum != Enum.ParentFormType.CdsDeclaration)
 			{
 				return;
 			}

@@ -9,6 +9,7 @@ using CYRETIX.Sequoia.Controls.WinForms;
 using DevExpress.XtraEditors;
 
 using Microsoft.Practices.Unity;
+using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclaration;
 
 using ViewInfo = CYRETIX.Sequoia.Client.Interface.Views.ViewInfo;
 

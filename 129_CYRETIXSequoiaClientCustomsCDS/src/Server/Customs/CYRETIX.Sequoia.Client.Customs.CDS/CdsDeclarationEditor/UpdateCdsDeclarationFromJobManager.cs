@@ -22,6 +22,7 @@ using CYRETIX.Sequoia.Server.Client.CdsService;
 using CYRETIX.Sequoia.Server.Client.DeclarationService;
 using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using CYRETIX.Sequoia.Server.Client.JobService;
+using CYRETIX.Sequoia.BusinessObjectModel;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 {

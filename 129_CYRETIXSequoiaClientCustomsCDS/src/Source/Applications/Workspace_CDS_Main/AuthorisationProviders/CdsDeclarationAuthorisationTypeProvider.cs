@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationList;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.AuthorisationProviders;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS;

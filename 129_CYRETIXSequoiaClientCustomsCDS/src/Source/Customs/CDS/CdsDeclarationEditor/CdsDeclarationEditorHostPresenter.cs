@@ -14,19 +14,14 @@ using CYRETIX.Sequoia.Client.Interface.CdsWorksheets;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
-using CYRETIX.Sequoia.Client.Ics.Common;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
-using CYRETIX.Sequoia.Client.Infrastructure.Workflow;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Job;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Events;
-using CYRETIX.Sequoia.Composite.WinForms.Enums;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
-using CYRETIX.Sequoia.Composite.WinForms.Workflow;
 using CYRETIX.Sequoia.Server.Client.JobService;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
@@ -264,7 +259,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
             {
                 var result = m_MessageBoxService.PromptDelete("this declaration");
 
-                if (result == DialogResult.No)
+                if (result == PromptDeleteResult.No)
                 {
                     return;
                 }

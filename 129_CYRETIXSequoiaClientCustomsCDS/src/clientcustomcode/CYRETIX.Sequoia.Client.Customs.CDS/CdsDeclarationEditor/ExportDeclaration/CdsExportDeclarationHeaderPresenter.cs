@@ -22,6 +22,7 @@ using CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView;
 using IDev = CYRETIX.Sequoia.Client.Customs.CDS.Properties.Resources;
 
 using Microsoft.Practices.Composite.Events;
+using CYRETIX.Sequoia.Client.Customs.CDS.Enum;
 
 using ICommand = CYRETIX.Sequoia.Composite.WinForms.Events.ICommand;
 
@@ -207,7 +208,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclarat
 
         private void KeysPressedEventHandler(object sender, KeyPressedEventArgs e)
         {
-            if (e.FocusedTab != EntryPageTabEnum.TabHeader || !e.AltKey)
+            if (e.FocusedTab != FocusedTab.Header || !e.AltKey)
                 return;
 
             if (e.UniqueDeclarationId != m_ViewObject.UniqueViewObjectId)

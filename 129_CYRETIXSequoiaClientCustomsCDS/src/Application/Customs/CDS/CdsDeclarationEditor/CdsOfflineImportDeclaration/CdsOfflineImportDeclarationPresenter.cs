@@ -187,7 +187,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.CdsOfflineImpo
             m_LookupHandler = lookupHandler;
             m_OliImportDeclarationWarehouseManager = oliImportDeclarationWarehouseManager;
             m_WarehouseLookupHandler = lookupBehaviourFactory.Resolve(
-                $"{typeof(IWarehousePremisesLookup).Name}-{nameof(CdsOfflineImportDeclarationViewObject.OliWarehouse)}");
+                $"{typeof(IWarehousePremisesLookup).Name}-OliWarehouse");
             m_ValidationDialogService = validationDialogService;
             m_UserInfoService = userInfoService;
 
@@ -465,7 +465,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.CdsOfflineImpo
         /// <returns>true if the declaration is valid, false otherwise.</returns>
         private bool ValidateDeclaration(ICdsOfflineImportDeclaration declarationToValidate)
         {
-            var validationContext = new ValidationContext { ValidationLevel = ValidationLevel.Deep, ValidationMode = ValidationMode.Save, ValidationType = ValidationType.ClientSide };
+            var validationContext = new ValidationContext { ValidationLevel = ValidationLevel.Error, ValidationMode = ValidationMode.UpToSpecifiedLevel, ValidationType = ValidationType.Commit };
             var validationResults = declarationToValidate.Validate(validationContext).Select(
                     validationError =>
                     new FailedValidationResult { ErrorMessage = validationError.ErrorMessage, ErrorType = FailedValidationType.Error }).Cast<IFailedValidationResult>().ToList();

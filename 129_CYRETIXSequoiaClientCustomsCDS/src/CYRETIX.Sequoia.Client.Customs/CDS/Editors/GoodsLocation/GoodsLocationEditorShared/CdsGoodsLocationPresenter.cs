@@ -372,9 +372,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.GoodsLocationEditor
             (
                 new ValidationContext
                 {
-                    ValidationLevel = ValidationLevel.Complete,
-                    ValidationMode = ValidationMode.Simple,
-                    ValidationType = ValidationType.Structural
+                    ValidationLevel = ValidationLevel.Error,
+                    ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                    ValidationType = ValidationType.Commit
                 },
                 m_View
             );
@@ -389,7 +389,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.GoodsLocationEditor
 
             try
             {
-                m_CdsDeclarationServiceClient.SaveGoodsLocation(m_ViewObject.WrappedEntity);
+                m_CdsDeclarationServiceClient.SaveGoodsLocation((ICdsGoodsLocation)m_ViewObject.WrappedEntity);
             }
             catch (FaultException<CdsGoodsLocationValidationFault> faultException)
             {

@@ -8,10 +8,8 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Common.Winforms;
-using CYRETIX.Sequoia.Client.Infrastructure.MvcPattern.ViewObjects;
 using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS;
-using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Lookups;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
@@ -21,6 +19,7 @@ using CYRETIX.Sequoia.Common.Domain.Validation;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Infrastructure.Lists;
+using System.Linq.Dynamic.Core;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects
 {

@@ -1,6 +1,4 @@
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
-using CYRETIX.Sequoia.Client.Customs.CDS.GridBuilders.ElementFinders;
-using CYRETIX.Sequoia.Client.Customs.CDS.Crm.CrmAdditionalInformation;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.GridBuilders
 {

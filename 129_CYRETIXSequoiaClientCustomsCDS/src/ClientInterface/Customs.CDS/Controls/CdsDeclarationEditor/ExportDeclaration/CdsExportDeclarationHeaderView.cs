@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Infrastructure;
-using CYRETIX.Sequoia.Client.Infrastructure.ClientServices;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;

@@ -16,7 +16,6 @@ using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Enum;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Events;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Sanitizers;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Sanitizers.Factories;
-using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.ValidationRules;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Validation;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.ViewObjects;
 using CYRETIX.Sequoia.Client.Infrastructure.Events;
@@ -37,13 +36,13 @@ using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using CYRETIX.Sequoia.Server.Client;
-using CYRETIX.Sequoia.Service.Contracts.AdministrationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts.SafetyAndSecurity;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.SafetyAndSecurity;
 using CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Mapping.SafetyAndSecurity;
 using CYRETIX.Sequoia.ValidationRulesEngine.Repository;
 using CYRETIX.Sequoia.ValidationRulesEngine.Validate;
+using ValidationContext = CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.ValidationContext;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using CdsDeclarationBuilderContracts = CYRETIX.Sequoia.Server.Client.CdsDeclarationBuilderService;
@@ -451,9 +450,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.DeclarationEditor
         {
             return new ValidationContext
                        {
-                           ValidationLevel = ValidationLevel.Deep, 
-                           ValidationMode = ValidationMode.Part, 
-                           ValidationType = ValidationType.External
+                           ValidationLevel = ValidationLevel.Error, 
+                           ValidationMode = ValidationMode.UpToSpecifiedLevel, 
+                           ValidationType = ValidationType.Commit
                        };
         }
 
@@ -475,7 +474,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.DeclarationEditor
         {
             if (!String.IsNullOrEmpty(m_ViewObject.MovementReferenceNumber))
             {
-                if (m_AuthorisationService.IsAuthorised("action://safetyandsecurity/declaration/amend") == false)
+                if (m_AuthorisationService.IsAuthorised("action://safetyandsecurity/declaration/amend", null) == false)
                 {
                     return;
                 }

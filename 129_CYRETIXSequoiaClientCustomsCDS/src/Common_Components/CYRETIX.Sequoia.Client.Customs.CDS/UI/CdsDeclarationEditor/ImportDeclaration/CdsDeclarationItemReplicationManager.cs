@@ -79,11 +79,11 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
                                                                          MainIcon = DialogIcon.Warning,
                                                                          Buttons = new[]
                                                                                    {
-                                                                                       new CustomDialogButton(DialogResult.Yes, "Add Item"),
-                                                                                       new CustomDialogButton(DialogResult.No, "Cancel")
+                                                                                       new CustomDialogButton(CustomDialogResult.Yes, "Add Item"),
+                                                                                       new CustomDialogButton(CustomDialogResult.No, "Cancel")
                                                                                    }
                                                                      });
-                if (confirmDialog == DialogResult.No)
+                if (confirmDialog == CustomDialogResult.No)
                 {
                     return;
                 }

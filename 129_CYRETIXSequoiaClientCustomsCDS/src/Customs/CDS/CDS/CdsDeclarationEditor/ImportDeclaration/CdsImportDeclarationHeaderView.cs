@@ -3,12 +3,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
-using CYRETIX.Sequoia.Common.Domain.Customs.CDS.CdsDeclaration;
-using CYRETIX.Sequoia.Common.Domain.Customs.CDS.CdsDeclaration.Extensions;
 using CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView;
 using Microsoft.Practices.Composite.Events;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Common;
-using CYRETIX.Sequoia.Common.Domain.Customs.CDS;
 using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 using CYRETIX.Sequoia.Controls.WinForms.CommandBinders;
 #endregion

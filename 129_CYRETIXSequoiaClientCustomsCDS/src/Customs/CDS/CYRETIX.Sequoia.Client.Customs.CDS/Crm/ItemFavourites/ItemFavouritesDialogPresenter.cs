@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using CYRETIX.Common.Winforms.Controls.Validation;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsCommodityCode;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsProcedureCodes;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor;
@@ -26,7 +25,6 @@ using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
 using CYRETIX.Sequoia.Common.Validation;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
-using ValidationResult = CYRETIX.Sequoia.Common.Domain.Validation.ValidationResult;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Common;
 using Omu.ValueInjecter;
@@ -212,9 +210,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.ItemFavourites
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Controlled,
-                ValidationMode = ValidationMode.Flags,
-                ValidationType = ValidationType.PropertyChanged
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var addCodeValidationErrors = GetClonedDeclarationItemFavourite().Validate(validationContext)

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
-using CYRETIX.Common.Query;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsOfflineExportMessage;

@@ -19,6 +19,7 @@ using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Client.Interface.CdsLists;
 using CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView;
+using CYRETIX.Sequoia.Client.Customs.CDS.Enum;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclaration
 {

@@ -5,14 +5,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.BusinessObjectModelEntities;
 using CYRETIX.Sequoia.Client.Infrastructure;
 using CYRETIX.Sequoia.Client.Service.Contracts;
 using CYRETIX.Sequoia.Controls.WinForms.CoreControls;
 using CYRETIX.Sequoia.Client.Customs.CDS.Constants;
 using CYRETIX.Sequoia.Controls;
 using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Extensions;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclaration
 {

@@ -3,7 +3,6 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.LookupBehaviou
     using Common.Domain.Entities.Cds;
     using Common.Domain.Entities.Lookup;
     using Composite.WinForms.Events;
-    using Server.Client.Lookup;
 
     using ViewObjects;
 

@@ -1,7 +1,6 @@
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationControls.MessageLogViewerEditor
 {
     using CYRETIX.Sequoia.Client.Interface.Views;
-    using CYRETIX.Sequoia.Common.Domain.Entities.Crm.CdsCrm;
     using CYRETIX.Sequoia.Composite.WinForms.Events;
 
     /// <summary>

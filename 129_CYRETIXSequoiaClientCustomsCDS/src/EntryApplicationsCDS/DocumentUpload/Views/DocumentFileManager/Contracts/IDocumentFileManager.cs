@@ -1,6 +1,5 @@
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DocumentUpload
 {
-    using Core;
 
     /// <summary>
     /// Provides the contract for a serviec that handles and manages the opening ( downloading) and local storage of documents.

@@ -14,7 +14,6 @@ using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Contracts;
 using CYRETIX.Sequoia.Client.Customs.CDS.Events;
 using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
-using CYRETIX.Sequoia.Client.Infrastructure.SharedUtilities.Commands;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;

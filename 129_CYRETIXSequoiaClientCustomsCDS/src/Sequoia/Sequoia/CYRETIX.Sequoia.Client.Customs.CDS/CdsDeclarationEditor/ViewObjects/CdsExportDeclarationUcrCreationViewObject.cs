@@ -1,4 +1,3 @@
-using CYRETIX.Sequoia.Common.Domain.Entities.Declarant;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects
 {

@@ -13,6 +13,7 @@ using CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsProcedureCodes;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using CYRETIX.Sequoia.Client.Infrastructure.Lists;
+using System.Linq.Dynamic.Core;
 
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects

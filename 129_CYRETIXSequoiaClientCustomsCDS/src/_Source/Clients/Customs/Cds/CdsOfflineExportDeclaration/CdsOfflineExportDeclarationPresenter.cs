@@ -203,9 +203,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.CdsOfflineExpo
         {
             var validationContext = new ValidationContext()
             {
-                ValidationLevel = ValidationLevel.All,
-                ValidationMode = ValidationMode.OnSavedObject,
-                ValidationType = CYRETIX.Sequoia.Common.Domain.Validation.ValidationType.CustomsRule
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = CYRETIX.Sequoia.Common.Domain.Validation.ValidationType.Commit
             };
 
             var failedValidationResults = declarationToValidate.Validate(validationContext)

@@ -296,9 +296,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalInformation
 
             var context = new ValidationContext
                 {
-                    ValidationLevel = ValidationLevel.Full, 
-                    ValidationMode = ValidationMode.FirstValidationFaliureStopsValidation, 
-                    ValidationType = ValidationType.Item
+                    ValidationLevel = ValidationLevel.Error, 
+                    ValidationMode = ValidationMode.UpToSpecifiedLevel, 
+                    ValidationType = ValidationType.Commit
                 };
 
             var errors = 
@@ -448,7 +448,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalInformation
         private void DeleteItemCommandHandler(object obj)
         {
             var dialogResult = this.m_MessageBoxService.PromptDelete(Resources.DeleteAdditionalInformationMessage);
-            if (dialogResult != DialogResult.OK)
+            if (dialogResult != PromptDeleteResult.Delete)
             {
                 return;
             }

@@ -19,6 +19,7 @@ using CYRETIX.Sequoia.Server.Client.CdsService;
 using Microsoft.Practices.Composite.Regions;
 using Omu.ValueInjecter;
 using System.Collections.Generic;  
+using CYRETIX.Sequoia.Controls.WinForms.PartySummaryControl;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.ClientRelationships.DialogEditor
 {
@@ -241,9 +242,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.ClientRelationships.DialogEdito
                 var validationContext = new ValidationContext
                     {
                        
-                        ValidationMode = ValidationMode.OnDemand,
+                        ValidationMode = ValidationMode.UpToSpecifiedLevel,
                         ValidationLevel = ValidationLevel.Error,
-                        ValidationType = ValidationType.Input
+                        ValidationType = ValidationType.Commit
                     };
 
                 var cdsDeclaration = GetClonedCdsAccountRelationship();

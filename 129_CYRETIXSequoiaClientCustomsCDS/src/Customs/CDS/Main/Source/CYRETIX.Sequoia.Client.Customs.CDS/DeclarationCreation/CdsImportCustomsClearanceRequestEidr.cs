@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects.CdsDeclarationDialogues.YourReferences;
 using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
 using CYRETIX.Sequoia.Client.Interface.Declaration;
 using CYRETIX.Sequoia.Client.Interface.Events;

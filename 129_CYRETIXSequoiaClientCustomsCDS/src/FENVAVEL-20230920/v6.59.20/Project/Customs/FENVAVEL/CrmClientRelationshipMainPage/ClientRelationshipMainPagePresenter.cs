@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
-using CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.DialogEditor;
-using CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.SummaryEditor;
-using CYRETIX.Sequoia.Client.Customs.FENVAVEL.Properties;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Navigation;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
@@ -26,6 +23,8 @@ using DevExpress.XtraBars;
 using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CrmService;
+using CYRETIX.Sequoia.Client.Customs.CDS.Crm.ClientRelationships.SummaryEditor;
+using CYRETIX.Sequoia.Client.Customs.CDS.Crm.ClientRelationships.MainPageEditor;
 using CrmPortal = CYRETIX.Sequoia.Common.Domain.Entities.Fenvavel;
 
 namespace CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.MainPageEditor

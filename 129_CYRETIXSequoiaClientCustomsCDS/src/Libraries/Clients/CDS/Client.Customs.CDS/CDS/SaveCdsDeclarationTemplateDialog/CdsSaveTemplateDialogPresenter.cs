@@ -5,7 +5,6 @@ using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Validation.OnDemand;
-using CYRETIX.Sequoia.Common.Extensions;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
 using Microsoft.Practices.Composite.Regions;

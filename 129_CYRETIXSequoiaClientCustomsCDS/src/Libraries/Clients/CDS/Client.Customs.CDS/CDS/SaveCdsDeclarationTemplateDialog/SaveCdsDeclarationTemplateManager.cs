@@ -12,7 +12,6 @@ using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CdsService;
 using CYRETIX.Sequoia.Service.Contracts.CdsService.DataContracts;
-using CYRETIX.Sequoia.Common.Extensions;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.TemplateManagers
 {
@@ -98,9 +97,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.TemplateManagers
         {
             var validationContext = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.Critical,
-                ValidationMode = ValidationMode.Server,
-                ValidationType = ValidationType.Adhoc
+                ValidationLevel = ValidationLevel.Error,
+                ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                ValidationType = ValidationType.Commit
             };
 
             var errors = objectToValidate.Validate(validationContext).Select(x =>new FailedValidationResult

@@ -1,5 +1,4 @@
 using DevExpress.Utils;
-using DevExpress.XtraRichEdit;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationUcrCreation
 {
@@ -9,7 +8,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationUcr
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private RichEditControl rteRichText;
+        private DevExpress.XtraRichEdit.RichEditControl rteRichText;
 
         protected override void Dispose(bool disposing)
         {
@@ -22,7 +21,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationUcr
 
         private void InitializeComponent()
         {
-            this.rteRichText = new RichEditControl();
+            this.rteRichText = new DevExpress.XtraRichEdit.RichEditControl();
             this.SuspendLayout();
             // 
             // rteRichText

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DevExpress.XtraRichEdit;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationUcrCreation
 {

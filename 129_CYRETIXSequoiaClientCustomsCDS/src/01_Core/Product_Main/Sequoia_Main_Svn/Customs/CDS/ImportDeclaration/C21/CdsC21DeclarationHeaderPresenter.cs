@@ -22,6 +22,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView;
+using CYRETIX.Sequoia.Client.Customs.CDS.Enum;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclaration.C21
 {

@@ -6,7 +6,6 @@ using CYRETIX.Common;
 using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Customs.CDS.Events;
-using CYRETIX.Sequoia.Client.Customs.CDS.Extensions;
 using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
 using CYRETIX.Sequoia.Client.Customs.CDS.TemplateCreation;
 using CYRETIX.Sequoia.Client.Customs.CDS.TemplateList;
@@ -72,7 +71,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.Templates
 
         public Control View
         {
-            get { return m_ListPresenter.View; }
+            get { return (Control)m_ListPresenter.View; }
         }
 
         public bool IsDirty
@@ -202,7 +201,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.Templates
 
             var promptResult = m_MessageBoxService.PromptDelete("this Template");
 
-            if (promptResult == ConfirmationResult.No)
+            if (promptResult == PromptDeleteResult.No)
             {
                 return;
             }

@@ -6,7 +6,6 @@ using CYRETIX.Sequoia.Client.Infrastructure.Lists.ExpandableListController;
 using CYRETIX.Sequoia.Client.Infrastructure.Lookup;
 using CYRETIX.Sequoia.Client.Interface.Crm;
 using CYRETIX.Sequoia.Client.Interface.PartyControl;
-using CYRETIX.Sequoia.Client.Ics.Crm;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds.SafetyAndSecurity;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using Microsoft.Practices.Unity;

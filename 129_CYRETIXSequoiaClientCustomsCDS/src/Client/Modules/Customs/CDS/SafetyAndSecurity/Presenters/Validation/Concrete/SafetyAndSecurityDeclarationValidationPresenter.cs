@@ -9,7 +9,6 @@ using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Events;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Sanitizers;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Sanitizers.Factories;
 using CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.ViewObjects;
-using CYRETIX.Sequoia.Client.Infrastructure.MapperConfiguration;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Interface.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;

@@ -32,12 +32,12 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DocumentsSelec
         {
             return new ViewInfo
             {
-                {KnownInfo.ViewTypeName, "view://CrmDocumentSelection"},
-                {KnownInfo.Caption, "Add Documents, Certificates, Authorisations, etc."},
-                {KnownInfo.RequestedSize, new System.Drawing.Size(770, 303)},
-                {KnownInfo.MinimumSize, new System.Drawing.Size(770, 303)},
-                {KnownInfo.ShowMaximiseBox, false},
-                {KnownInfo.ShowMinimiseBox, false}
+                {ViewInfoNames.ViewTypeName, "view://CrmDocumentSelection"},
+                {ViewInfoNames.Caption, "Add Documents, Certificates, Authorisations, etc."},
+                {ViewInfoNames.RequestedSize, new System.Drawing.Size(770, 303)},
+                {ViewInfoNames.MinimumSize, new System.Drawing.Size(770, 303)},
+                {ViewInfoNames.ShowMaximiseBox, false},
+                {ViewInfoNames.ShowMinimiseBox, false}
             };
         }
 

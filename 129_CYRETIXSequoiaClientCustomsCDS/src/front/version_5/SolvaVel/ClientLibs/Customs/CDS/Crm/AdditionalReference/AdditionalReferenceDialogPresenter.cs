@@ -22,10 +22,8 @@ using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Regions;
 using CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalInformation;
 using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
-using CYRETIX.Sequoia.Client.Interface.Controls.Windows;
 using CYRETIX.Sequoia.Common.Validation;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
-using CYRETIX.Sequoia.Composite.WinForms.SharedControls;
 using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalReference
@@ -164,7 +162,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalReference
             const string displayMemeber = "Code";
             const string propertyNameToSet = "AuthorisationHolderType";
 
-            var result = m_LookupHandler.HandleLookup<ICdsAuthorisationHolderTypeLookup>(
+            m_LookupHandler.HandleLookup<ICdsAuthorisationHolderTypeLookup>(
                     obj as string,
                     m_ViewObject,
                     propertyNameToSet,
@@ -176,7 +174,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalReference
             const string displayMemeber = "Code";
             const string propertyNameToSet = "Type";
 
-            var result = m_LookupHandler.HandleLookup<ICdsDocumentCodeLookup>(
+            m_LookupHandler.HandleLookup<ICdsDocumentCodeLookup>(
                     obj as string,
                     m_ViewObject,
                     propertyNameToSet,
@@ -198,7 +196,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalReference
 
             ISequoiaQuery query = new SequoiaQuery(sb.ToString());
 
-            var result = m_LookupHandler.HandleLookupWithCustomQuery<ICdsDocumentStatusLookup>(
+            m_LookupHandler.HandleLookupWithCustomQuery<ICdsDocumentStatusLookup>(
                 obj as string,
                 m_ViewObject,
                 propertyNameToSet,
@@ -211,7 +209,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalReference
             const string displayMemeber = "Code";
             const string propertyNameToSet = "ProcedureCode";
 
-            var result = m_LookupHandler.HandleLookup<ICdsProcedureCodeLookup>(
+            m_LookupHandler.HandleLookup<ICdsProcedureCodeLookup>(
                 obj as string,
                 m_ViewObject,
                 propertyNameToSet,
@@ -232,7 +230,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalReference
 
             ISequoiaQuery query = new SequoiaQuery(sb.ToString());
 
-            var result = m_LookupHandler.HandleLookupWithCustomQuery<ICdsProcedureAdditionalCodeLookup>(
+            m_LookupHandler.HandleLookupWithCustomQuery<ICdsProcedureAdditionalCodeLookup>(
                 arg.Text,
                 m_ViewObject,
                 arg.PropertyNameToSet,
@@ -276,9 +274,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalReference
         {
             IValidationContext validationContext = new ValidationContext
                                                        {
-                                                           ValidationLevel = ValidationLevel.Dialog,
-                                                           ValidationMode = ValidationMode.Immediate,
-                                                           ValidationType = ValidationType.InProcess
+                                                           ValidationLevel = ValidationLevel.Error,
+                                                           ValidationMode = ValidationMode.UpToSpecifiedLevel,
+                                                           ValidationType = ValidationType.Commit
                                                        };
 
             return GetClonedCdsAdditionalReference()

@@ -1,0 +1,23 @@
+// Written for the build: the message detail presenter and view the module registers under "CPR" (see CdsMessageDetailBase.cs).
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+using CYRETIX.Sequoia.Server.Client;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsMessage.MessageDetailImplementation.CprMessage
+{
+    public class CprCdsMessageDetailPresenter : CdsMessageDetailPresenterBase
+    {
+        public CprCdsMessageDetailPresenter(IServiceClientFactory serviceClientFactory, IEventAggregator eventAggregator, IDomainEntitiesProvider domainEntitiesProvider,
+            IDelegateCommandFactory delegateCommandFactory, IUnityContainer unityContainer)
+            : base("CPR", serviceClientFactory, eventAggregator, domainEntitiesProvider, delegateCommandFactory, unityContainer)
+        {
+        }
+    }
+
+    public class CprCdsMessageDetailView : CdsMessageDetailViewBase
+    {
+    }
+}

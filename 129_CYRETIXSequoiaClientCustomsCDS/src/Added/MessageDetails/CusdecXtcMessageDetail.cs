@@ -1,0 +1,23 @@
+// Written for the build: the message detail presenter and view the module registers under "CUSDECXTC" (see CdsMessageDetailBase.cs).
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+using CYRETIX.Sequoia.Server.Client;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsMessage.MessageDetailImplementation.CusdecXtcMessage
+{
+    public class CusdecXtcMessageDetailPresenter : CdsMessageDetailPresenterBase
+    {
+        public CusdecXtcMessageDetailPresenter(IServiceClientFactory serviceClientFactory, IEventAggregator eventAggregator, IDomainEntitiesProvider domainEntitiesProvider,
+            IDelegateCommandFactory delegateCommandFactory, IUnityContainer unityContainer)
+            : base("CUSDECXTC", serviceClientFactory, eventAggregator, domainEntitiesProvider, delegateCommandFactory, unityContainer)
+        {
+        }
+    }
+
+    public class CusdecXtcMessageDetailView : CdsMessageDetailViewBase
+    {
+    }
+}

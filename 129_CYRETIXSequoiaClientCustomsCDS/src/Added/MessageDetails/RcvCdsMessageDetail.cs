@@ -1,0 +1,27 @@
+// Written for the build: the message detail presenter and view the module registers under "RCV" (see CdsMessageDetailBase.cs).
+using CYRETIX.Sequoia.Client.Interface.Services;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
+using CYRETIX.Sequoia.Server.Client;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Unity;
+
+namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsMessage.MessageDetailImplementation.RcvMessage
+{
+    public class RcvCdsMessageDetailPresenter : CdsMessageDetailPresenterBase, IRcvCdsMessageDetailPresenter
+    {
+        public RcvCdsMessageDetailPresenter(IServiceClientFactory serviceClientFactory, IEventAggregator eventAggregator, IDomainEntitiesProvider domainEntitiesProvider,
+            IDelegateCommandFactory delegateCommandFactory, IUnityContainer unityContainer)
+            : base("RCV", serviceClientFactory, eventAggregator, domainEntitiesProvider, delegateCommandFactory, unityContainer)
+        {
+        }
+    }
+
+    public class RcvCdsMessageDetailView : CdsMessageDetailViewBase, IRcvCdsMessageDetailView
+    {
+        public void SetPresenter(IRcvCdsMessageDetailPresenter presenter)
+        {
+            SetPresenter((CdsMessageDetailPresenterBase)presenter);
+        }
+    }
+}
