@@ -11,6 +11,7 @@ using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
+using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
@@ -24,10 +25,10 @@ using Microsoft.Practices.Unity;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CrmService;
 using CYRETIX.Sequoia.Client.Customs.CDS.Crm.ClientRelationships.SummaryEditor;
-using CYRETIX.Sequoia.Client.Customs.CDS.Crm.ClientRelationships.MainPageEditor;
-using CrmPortal = CYRETIX.Sequoia.Common.Domain.Entities.Fenvavel;
+using CYRETIX.Sequoia.Client.Customs.CDS.Crm.ClientRelationships.DialogEditor;
+using CYRETIX.Sequoia.Client.Customs.CDS.Properties;
 
-namespace CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.MainPageEditor
+namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.ClientRelationships.MainPageEditor
 {
     public class ClientRelationshipMainPagePresenter : IClientRelationshipMainPagePresenter
     {
@@ -46,7 +47,7 @@ namespace CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.MainPa
         private Account m_Account;
         public IPersistenceController PersistenceController { get; set; }// Needed by interface IAccountPagePresenter
 
-        private ClientRelationshipMainPageViewObject m_ViewObject = new ClientRelationshipMainPageViewObject(new List<CrmPortal.IFenvavelAccountRelationship>());
+        private ClientRelationshipMainPageViewObject m_ViewObject = new ClientRelationshipMainPageViewObject(new List<ICdsAccountRelationship>());
         
         public ClientRelationshipMainPagePresenter(IClientRelationshipsMainPageView view, IDelegateCommandFactory commandFactory, IToolbarGridPresenter<ClientRelationshipViewObject> listPresenter, IUnityContainer unityContainer, IMessageBoxService messageBoxService ,IServiceClientFactory serviceClientFactory, IDomainEntitiesProvider domainEntitiesProvider, IModalDialogService modalDialogService, IClientRelationshipSummaryPresenter summaryPresenter)
         {
@@ -73,7 +74,7 @@ namespace CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.MainPa
 
         public int Position { get { return 2900; } }
         public int GroupOrder { get { return 200; } }
-        public string GroupName { get { return Resources.FenvavelMenuGroupName; } }
+        public string GroupName { get { return Resources.CdsMenuGroupName; } }
         public string Name { get { return Resources.ClientRelationships; } }
         public Control View { get { return (Control)m_View; } }
 
@@ -97,12 +98,12 @@ namespace CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.MainPa
 
             var context = new ValidationContext
             {
-                ValidationLevel = ValidationLevel.NoRulesImplemented, 
-                ValidationMode = ValidationMode.PersistenceChange, 
-                ValidationType = ValidationType.SummaryScreen,
+                ValidationLevel = ValidationLevel.Error, 
+                ValidationMode = ValidationMode.UpToSpecifiedLevel, 
+                ValidationType = ValidationType.Commit,
             };
 
-            var errors = m_ViewObject.ValidateFenvavelAccountRelationshipDomainObject(context);
+            var errors = m_ViewObject.ValidateCdsAccountRelationshipDomainObject(context);
 
             if (!errors.Any()) yield break;
 
@@ -130,11 +131,11 @@ namespace CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.MainPa
             m_ListPresenter.BuildGrid("grid://crmClientRelationshipGridBuilder");
 
             m_ListPresenter.AddToolbarItemOnly(Resources.NewButtonCaption, Resources.add1, 1f, NewItemCommand, BarItemLinkAlignment.Default);
-            m_ListPresenter.AddToolbarItemOnly(Resources.OpenButtonCaption, Resources.FenvavelCrmApplication_Edit, 2f, OpenItemCommand, BarItemLinkAlignment.Default);
+            m_ListPresenter.AddToolbarItemOnly(Resources.OpenButtonCaption, Resources.CdsCrmApplication_Edit, 2f, OpenItemCommand, BarItemLinkAlignment.Default);
             m_ListPresenter.AddToolbarItemOnly(Resources.DeleteButtonCaption, Resources.bullet_cross, 3f, DeleteItemCommand, BarItemLinkAlignment.Default);
 
             m_ListPresenter.AddContextMenuOnly(Resources.NewButtonCaption, Resources.add1, 10f, NewItemCommand, true);
-            m_ListPresenter.AddContextMenuOnly(Resources.OpenButtonCaption, Resources.FenvavelCrmApplication_Edit, 20f, OpenItemCommand, true);
+            m_ListPresenter.AddContextMenuOnly(Resources.OpenButtonCaption, Resources.CdsCrmApplication_Edit, 20f, OpenItemCommand, true);
             m_ListPresenter.AddContextMenuOnly(Resources.DeleteButtonCaption, Resources.bullet_cross, 30f, DeleteItemCommand, true);
 
             m_ListPresenter.DoubleClickCommand = OpenItemCommand;
@@ -164,7 +165,7 @@ namespace CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.MainPa
         private void DeleteItemCommandHandler(object obj)
         {
             // User selects a row and confirms delete
-            if (m_MessageBoxService.PromptDelete(Resources.DeleteClientRelationships) != MessageDialogResult.Confirm) return;
+            if (m_MessageBoxService.PromptDelete(Resources.DeleteClientRelationships) != PromptDeleteResult.Yes) return;
 
             var selectedRows = m_ListPresenter.SelectedRows;
             if (m_ListPresenter.SelectedRows.Count != 1)
@@ -199,7 +200,7 @@ namespace CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.MainPa
             
             if (m_ModalDialogService.ShowDialog(crmClientRelationshipPresenterPresenter, out outputData) == MessageDialogResult.Cancel) return;
 
-            var outputargs = (FenvavelClientRelationshipsDialogOutputArgs)outputData;
+            var outputargs = (CdsClientRelationshipsDialogOutputArgs)outputData;
             if (outputargs.IsDirty)
             {
                 IsDirty = true;
@@ -229,11 +230,11 @@ namespace CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.MainPa
             object outputData;
             if (m_ModalDialogService.ShowDialog(crmClientRelationshipPresenterPresenter, out outputData) == MessageDialogResult.Cancel) return;
 
-            var outputargs = (FenvavelClientRelationshipsDialogOutputArgs)outputData;
+            var outputargs = (CdsClientRelationshipsDialogOutputArgs)outputData;
 
             if (outputargs.IsDirty) IsDirty = true;
 
-            m_ViewObject.AddItem(outputargs.FenvavelAccountRelationship);
+            m_ViewObject.AddItem(outputargs.CdsAccountRelationship);
         }
 
         #endregion
@@ -245,7 +246,7 @@ namespace CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.MainPa
             IBackgroundWorker backgroundWorker = new WrappedBackgroundWorkerProvider().GetBackgroundWorker(
                 (obj, e) =>
                 {
-                    e.Result = m_CrmServiceClient.GetFenvavelAccountRelationships(m_DomainEntitiesProvider.MakeEntityIdentifier<CrmDomain.IAccount>(m_Account.AccountID));
+                    e.Result = m_CrmServiceClient.GetCdsAccountRelationships(m_DomainEntitiesProvider.MakeEntityIdentifier<CrmDomain.IAccount>(m_Account.AccountID));
                 },
                 (obj, e) =>
                 {
@@ -257,7 +258,7 @@ namespace CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.MainPa
                             return;
                         }
 
-                        var clientRelationships = (IList<CrmPortal.IFenvavelAccountRelationship>)e.Result;
+                        var clientRelationships = (IList<ICdsAccountRelationship>)e.Result;
 
                         foreach (var clientRelationship in clientRelationships)
                         {
@@ -312,7 +313,7 @@ namespace CYRETIX.Sequoia.Client.Customs.FENVAVEL.Crm.ClientRelationships.MainPa
             try
             {
                 var accountEntityDisplayedIdenfier = m_DomainEntitiesProvider.MakeEntityIdentifier<CrmDomain.IAccount>(m_Account.AccountID);
-                m_CrmServiceClient.SaveFenvavelAccountRelationships(accountEntityDisplayedIdenfier, m_ViewObject.WrappedEntities);
+                m_CrmServiceClient.SaveCdsAccountRelationships(accountEntityDisplayedIdenfier, m_ViewObject.WrappedEntities);
                 IsDirty = false;
             }
             catch (Exception ex)
