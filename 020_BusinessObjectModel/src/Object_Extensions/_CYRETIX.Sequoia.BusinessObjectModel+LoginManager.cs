@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
   [Serializable]
   public sealed class LoginManager : IPersistenceLoginManager {
     public IPrincipal Login(ILoginCredential credential, PersistenceManager manager) {
-      TraceFns.WriteLine(string.Format("LoginManager: User '{0}' is attemping to login", credential.UserName));
+      TraceFns.WriteLine(string.Format("LoginManager: User '{0}' is attemping to login", credential?.UserName));
       TraceFns.Flush();
 
       var principal = AuthenticateUser(manager, credential);

@@ -239,13 +239,23 @@ namespace FensaFen.Persistence
           types = ex.Types.Where(t => t != null).ToArray();
         }
         foreach (Type type in types) {
-          if (typeof(IPersistenceLoginManager).IsAssignableFrom(type) && type.IsClass && !type.IsAbstract
-              && type.GetConstructor(Type.EmptyTypes) != null) {
+          if (IsLoginManager(type)) {
             return (IPersistenceLoginManager)Activator.CreateInstance(type);
           }
         }
       }
       return null;
+    }
+
+    /// <summary>A type that cannot load here (e.g. one with a WPF field under Mono) is passed over, as it cannot be the login manager.</summary>
+    static bool IsLoginManager(Type pType)
+    {
+      try {
+        return typeof(IPersistenceLoginManager).IsAssignableFrom(pType) && pType.IsClass && !pType.IsAbstract
+          && pType.GetConstructor(Type.EmptyTypes) != null;
+      } catch (TypeLoadException) {
+        return false;
+      }
     }
 
     /// <summary>Hands a failure to the PersistenceServerError handlers; returns true when one handled it.</summary>

@@ -48,5 +48,13 @@ namespace Backend.Tests.BusinessObjectModel
             airport.Country = null;
             Assert.True(airport.Country.IsNullEntity);
         }
+
+        [Fact]
+        public void ALoginWithoutCredentialsIsRefusedAsAMissingUserName()
+        {
+            var refusal = Assert.Throws<LoginException>(() => new LoginManager().Login(null, new PersistenceManager()));
+
+            Assert.Equal(LoginExceptionType.UserNameMissing, refusal.LoginExceptionType);
+        }
     }
 }

@@ -70,7 +70,8 @@ namespace Backend.Tests.WinFormsClient
             try
             {
                 // the persistence stand-in logs in through the first login manager of the loaded assemblies: the business object
-                // model's (the client's) is loaded before this test assembly's
+                // model's (the client's) is loaded before this test assembly's, after the WPF controls whose types Mono cannot load
+                domain.Load(typeof(CYRETIX.Sequoia.Controls.Wpf.UserControls.Busy.BusyPresenter).Assembly.FullName);
                 domain.Load(typeof(CYRETIX.Sequoia.BusinessObjectModel.LoginManager).Assembly.FullName);
                 var runner = (LoginRunner)domain.CreateInstanceAndUnwrap(typeof(LoginRunner).Assembly.FullName, typeof(LoginRunner).FullName);
                 runner.Run("nobody", "wrong password");
