@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using System.ServiceModel;
+using System.ServiceModel.Dispatcher;
+using CYRETIX.Common;
+
+namespace CYRETIX.Sequoia.PublicationService
+{
+    /// <summary>
+    /// asmpubsvc Windows Service: hosts the publisher service that the Sequoia services publish their events through.
+    /// </summary>
+    public class PublicationServiceHost : HybridConsoleApplicationWindowsService
+    {
+        private ServiceHost m_ServiceHost;
+
+        private static void Main(string[] args)
+        {
+            Run<PublicationServiceHost, PublicationServiceHostInstaller>("Global\\{{5B0C9E51-7D8E-4C52-9F0A-3F1E2A6B7C41}}");
+        }
+
+        protected override void OnStart(string[] args)
+        {
+            try
+            {
+                Logger.Info("Sequoia Publication Service");
+                Logger.Info("Starting service...");
+                m_ServiceHost = new ServiceHost(typeof(PublisherService));
+                m_ServiceHost.Opened += OnHostOpened;
+                m_ServiceHost.Faulted += (sender, e) => Logger.ErrorFormat("{0} Faulted", sender);
+                m_ServiceHost.Open();
+                Logger.Info("Service started");
+                Logger.Info("------------------------------------------------------");
+            }
+            catch (Exception e)
+            {
+                Logger.Error(k => k.Message("Error in OnStart Publication Service").Exception(e));
+                throw;
+            }
+        }
+
+        protected override void OnStop()
+        {
+            try
+            {
+                Logger.Info("Stopping Publication service...");
+                if (m_ServiceHost != null)
+                {
+                    m_ServiceHost.Close();
+                }
+                Logger.Info("Publication Service stopped");
+            }
+            catch (Exception exception)
+            {
+                Logger.Error(k => k.Message("There was an error while stopping Publication Service").Exception(exception));
+            }
+        }
+
+        static void OnHostOpened(object sender, EventArgs e)
+        {
+            Logger.InfoFormat("{0} Listening on:", sender);
+            foreach (var uri in ((ServiceHost)sender).ChannelDispatchers.Cast<ChannelDispatcher>().Select(x => x.Listener.Uri))
+            {
+                Logger.InfoFormat("\t{0}", uri);
+            }
+        }
+    }
+}
