@@ -132,6 +132,24 @@ namespace DevExpress.XtraNavBar {
     /// <summary>Clicks a link, raising LinkClicked.</summary>
     public void PerformLinkClick(NavBarItemLink link) { LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); }
 
+    /// <summary>The links of the groups that hold no control container, in order: the bar shows one a row, and a click on one clicks it.</summary>
+    private System.Collections.Generic.List<NavBarItemLink> ShownLinks() {
+      var links = new System.Collections.Generic.List<NavBarItemLink>();
+      foreach (var group in Groups) if (group.ControlContainer == null) links.AddRange(group.ItemLinks);
+      return links;
+    }
+    protected override void OnPaint(PaintEventArgs e) {
+      base.OnPaint(e);
+      var links = ShownLinks();
+      for (int i = 0; i < links.Count; i++) TextRenderer.DrawText(e.Graphics, links[i].Caption, Font, new System.Drawing.Point(6, 6 + i * 22), ForeColor);
+    }
+    protected override void OnMouseClick(MouseEventArgs e) {
+      base.OnMouseClick(e);
+      var links = ShownLinks();
+      int row = (e.Y - 6) / 22;
+      if (e.Y >= 6 && row < links.Count) { SelectedLink = links[row]; PerformLinkClick(links[row]); }
+    }
+
     void ISupportInitialize.BeginInit() { }
     void ISupportInitialize.EndInit() { }
 

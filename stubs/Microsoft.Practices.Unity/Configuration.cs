@@ -1,7 +1,9 @@
 // Stand-in for Microsoft.Practices.Unity.Configuration (the <unity> config section of Unity 1.2/2.x), which no registry
-// serves for Unity 5: reads type aliases, namespaces, assemblies and the containers' type registrations with lifetimes.
+// serves for Unity 5: reads type aliases, namespaces, assemblies and the containers' type registrations with lifetimes and
+// constructors (<constructor><param name=".."><dependency name=".." /> or <value value=".." /></param></constructor>).
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Configuration;
 using System.Linq;
 using System.Xml;
@@ -43,7 +45,7 @@ namespace Microsoft.Practices.Unity.Configuration
                 name = aliased;
             }
             var type = Type.GetType(name);
-            foreach (var candidate in m_Namespaces.Select(ns => ns + "." + name).DefaultIfEmpty(name))
+            foreach (var candidate in m_Namespaces.Select(ns => ns + "." + name).Prepend(name))
             {
                 type = type ?? m_Assemblies.Select(a => Type.GetType(candidate + ", " + a)).FirstOrDefault(t => t != null)
                     ?? AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(candidate)).FirstOrDefault(t => t != null);
@@ -93,10 +95,31 @@ namespace Microsoft.Practices.Unity.Configuration
             {
                 var from = m_Section.ResolveType((string)registration.Attribute("type"));
                 var mapTo = (string)registration.Attribute("mapTo");
+                var to = mapTo == null ? from : m_Section.ResolveType(mapTo);
                 var lifetime = registration.Elements().FirstOrDefault(e => e.Name.LocalName == "lifetime");
-                container.RegisterType(from, mapTo == null ? from : m_Section.ResolveType(mapTo), (string)registration.Attribute("name"),
-                    m_Section.CreateLifetime((string)lifetime?.Attribute("type")));
+                var constructor = registration.Elements().FirstOrDefault(e => e.Name.LocalName == "constructor");
+                container.RegisterType(from, to, (string)registration.Attribute("name"), m_Section.CreateLifetime((string)lifetime?.Attribute("type")),
+                    constructor == null ? new global::Unity.Injection.InjectionMember[0] : new[] { CreateConstructor(to, constructor) });
             }
+        }
+
+        /// <summary>The type's constructor whose parameter names are those of the &lt;param&gt; elements, in their order; each
+        /// parameter takes its &lt;value&gt; (converted to the parameter's type) or resolves its &lt;dependency&gt; (by name, if given).</summary>
+        private global::Unity.Injection.InjectionMember CreateConstructor(Type type, XElement constructor)
+        {
+            var parameters = constructor.Elements().Where(e => e.Name.LocalName == "param").ToList();
+            var names = parameters.Select(p => (string)p.Attribute("name")).ToList();
+            var info = type.GetConstructors().FirstOrDefault(c => c.GetParameters().Select(p => p.Name).SequenceEqual(names))
+                ?? throw new ConfigurationErrorsException("The type " + type + " has no constructor with the parameters (" + string.Join(", ", names) + ").");
+            return new global::Unity.Injection.InjectionConstructor(info, info.GetParameters().Zip(parameters, (parameter, param) =>
+            {
+                var value = param.Elements().FirstOrDefault(e => e.Name.LocalName == "value");
+                var dependency = param.Elements().FirstOrDefault(e => e.Name.LocalName == "dependency");
+                var dependencyType = (string)dependency?.Attribute("type");
+                return value != null
+                    ? new global::Unity.Injection.InjectionParameter(parameter.ParameterType, TypeDescriptor.GetConverter(parameter.ParameterType).ConvertFromInvariantString((string)value.Attribute("value")))
+                    : (object)new global::Unity.Injection.ResolvedParameter(dependencyType == null ? parameter.ParameterType : m_Section.ResolveType(dependencyType), (string)dependency?.Attribute("name"));
+            }).ToArray());
         }
     }
 

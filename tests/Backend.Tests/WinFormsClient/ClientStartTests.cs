@@ -71,7 +71,7 @@ namespace Backend.Tests.WinFormsClient
             {
                 // the persistence stand-in logs in through the first login manager of the loaded assemblies: the business object
                 // model's (the client's) is loaded before this test assembly's, after the WPF controls whose types Mono cannot load
-                domain.Load(typeof(CYRETIX.Sequoia.Controls.Wpf.UserControls.Busy.BusyPresenter).Assembly.FullName);
+                domain.Load("CYRETIX.Sequoia.Controls.Wpf");
                 domain.Load(typeof(CYRETIX.Sequoia.BusinessObjectModel.LoginManager).Assembly.FullName);
                 var runner = (LoginRunner)domain.CreateInstanceAndUnwrap(typeof(LoginRunner).Assembly.FullName, typeof(LoginRunner).FullName);
                 runner.Run("nobody", "wrong password");

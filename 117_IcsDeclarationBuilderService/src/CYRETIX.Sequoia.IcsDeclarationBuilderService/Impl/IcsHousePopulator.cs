@@ -585,7 +585,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationBuilderService.Impl
 				return ConvertAccountToIcsParty(account, m_LegalPersonType);
 			}
 
-			Logger.Debug(x => x.Message("CDS party with name [{0}] does not contain a CRM account ID. Invoking CRM service to get account to map ICS party from CRM", cdsParty.Name));
+			Logger.Debug(x => x.Message("CDS party with name [{0}] does not contain a CRM account ID. Invoking CRM service to get account to map ICS party from CRM", cdsParty == null ? null : cdsParty.Name));
 
 			// copy CDS party party information to ICS Party
 			var icsParty = m_DomainEntitiesProvider.CreateSequoiaEntity<IIcsParty>();

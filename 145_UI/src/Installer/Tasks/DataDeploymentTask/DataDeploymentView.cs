@@ -233,7 +233,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataDeploymentTask
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            this.imageList.Images.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Range(0, 6), i => (System.Drawing.Image)new System.Drawing.Bitmap(16, 16)))); // the form's .resx (imageList.ImageStream) is not in the source: blank images stand in
             this.imageList.TransparentColor = Color.Transparent;
             this.imageList.Images.SetKeyName(0, "table.png");
             this.imageList.Images.SetKeyName(1, "database.png");

@@ -206,7 +206,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrintConfigurationTask
             // 
             // imgListItems
             // 
-            this.imgListItems.ImageStream = (ImageListStreamer)resources.GetObject("imgListItems.ImageStream");
+            this.imgListItems.Images.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Range(0, 4), i => (System.Drawing.Image)new System.Drawing.Bitmap(16, 16)))); // the form's .resx (imgListItems.ImageStream) is not in the source: blank images stand in
             this.imgListItems.TransparentColor = System.Drawing.Color.Transparent;
             this.imgListItems.Images.SetKeyName(0, "role");
             this.imgListItems.Images.SetKeyName(1, "badge");

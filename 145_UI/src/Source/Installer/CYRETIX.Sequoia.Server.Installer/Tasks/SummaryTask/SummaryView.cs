@@ -442,7 +442,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SummaryTask
             // 
             // imlSmall
             // 
-            imlSmall.ImageStream = (System.Windows.Forms.ImageListStreamer)(resources.GetObject("imlSmall.ImageStream"));
+            imlSmall.Images.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Range(0, 6), i => (System.Drawing.Image)new System.Drawing.Bitmap(16, 16)))); // the form's .resx (imlSmall.ImageStream) is not in the source: blank images stand in
             imlSmall.TransparentColor = Color.Transparent;
             imlSmall.Images.SetKeyName(0, "moon_full.png");
             imlSmall.Images.SetKeyName(1, "Hourglass.png");

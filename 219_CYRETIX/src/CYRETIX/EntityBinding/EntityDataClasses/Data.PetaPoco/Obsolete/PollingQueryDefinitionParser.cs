@@ -30,7 +30,7 @@ namespace CYRETIX.Sequoia.DataProviders.ListData.PetaPoco
             }
             else
             {
-                queryDefinitions = new PollingQueryDefinitions();
+                queryDefinitions = new PollingQueryDefinitions { QueryDefinitions = new List<PollingQueryDefinition>() };
             }
             return queryDefinitions;
         }
