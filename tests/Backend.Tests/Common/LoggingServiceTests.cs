@@ -6,7 +6,6 @@ using Xunit;
 
 namespace Backend.Tests.Common
 {
-    [Collection("Common.Logging adapter")] // LogManager.Adapter is process-wide
     public class LoggingServiceTests
     {
         [Fact]
