@@ -13,7 +13,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
 	{
 		static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);
 		readonly IFileSystemFactory m_FileSystemFactory;
-		const string FileName = @".\XSocketsServiceClients.xml";
+		const string FileName = "XSocketsServiceClients.xml"; // beside the program; a leading ".\" was read by Mono as part of the name
 
 		public SerializedServiceClientConfigurationProvider(IFileSystemFactory fileSystemFactory)
 		{
