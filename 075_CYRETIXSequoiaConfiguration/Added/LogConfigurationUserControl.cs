@@ -49,8 +49,11 @@ namespace CYRETIX.Sequoia.Configuration.LoggingConfiguration
 
         private static ComboBox LevelCombo(object dataSource, string member)
         {
-            var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = Enum.GetValues(typeof(LoggingLevel)) };
-            combo.DataBindings.Add("SelectedItem", dataSource, member, false, DataSourceUpdateMode.OnPropertyChanged);
+            // the levels as items, not as a DataSource list (under Mono that resets the bound selection of all but one combo to OFF), and the
+            // choice written back when the combo is left (ComboBox has no SelectedItemChanged event; Mono writes such a binding only in this mode)
+            var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            foreach (LoggingLevel level in Enum.GetValues(typeof(LoggingLevel))) combo.Items.Add(level);
+            combo.DataBindings.Add("SelectedItem", dataSource, member, false, DataSourceUpdateMode.OnValidation);
             return combo;
         }
 

@@ -1,28 +1,30 @@
 // The snap-in example: does MMC's part for one snap-in of the product, since MMC (a Windows host program) is not rebuilt.
 // It creates the snap-in class named on the command line (found among the assemblies beside the program), initialises it
 // as MMC does, prints its scope-node tree (expanding each node as MMC does when the user opens it) with each node's
-// actions and verbs, and runs the action named on the command line.
+// actions and verbs, and runs the action named on the command line, or shows the form view of the node named after --view.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Microsoft.ManagementConsole;
 using Microsoft.ManagementConsole.Advanced;
 using Action = Microsoft.ManagementConsole.Action;
+using View = Microsoft.ManagementConsole.View;
 using Console = System.Console;
 
 namespace SnapInExample
 {
     public static class Program
     {
-        /// <summary>SnapInExample &lt;snap-in class&gt; [&lt;action&gt;]; without arguments it lists the snap-in classes it can load.</summary>
+        /// <summary>SnapInExample &lt;snap-in class&gt; [&lt;action&gt; | --view &lt;node&gt;]; without arguments it lists the snap-in classes it can load.</summary>
         public static int Main(string[] args)
         {
             var host = new SnapInHost(Console.Out);
             if (args.Length == 0)
             {
-                Console.WriteLine("usage: SnapInExample <snap-in class> [<action>]");
+                Console.WriteLine("usage: SnapInExample <snap-in class> [<action> | --view <node>]");
                 Console.WriteLine("snap-in classes:");
                 foreach (Type type in host.SnapInTypes())
                 {
@@ -52,6 +54,15 @@ namespace SnapInExample
             }
 
             host.PrintTree(snapIn);
+            if (args.Length > 2 && args[1] == "--view")
+            {
+                if (!host.ShowView(snapIn, args[2]))
+                {
+                    Console.WriteLine("No node " + args[2] + ".");
+                    return 1;
+                }
+                return 0;
+            }
             if (args.Length > 1 && !host.RunAction(snapIn, args[1]))
             {
                 Console.WriteLine("No node offers the action " + args[1] + ".");
@@ -208,6 +219,48 @@ namespace SnapInExample
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// Selects the first node (in tree order) named <paramref name="nodeName"/> as the user does in MMC: a form view, its default view,
+        /// is created with its control, which is handed the view, and shown in a window until it is closed; false when there is no such node.
+        /// </summary>
+        public bool ShowView(SnapInBase snapIn, string nodeName)
+        {
+            ScopeNode node = Nodes(TopNode(snapIn)).FirstOrDefault(n => n.DisplayName == nodeName);
+            if (node == null)
+            {
+                return false;
+            }
+
+            ViewDescription description = node.ViewDescriptions.Count > 0 ? node.ViewDescriptions[node.ViewDescriptions.DefaultIndex] : null;
+            var formViewDescription = description as FormViewDescription;
+            if (formViewDescription == null)
+            {
+                m_Out.WriteLine(description == null ? "{0} has no view." : "The view of {0} is not a form view ({1}).", node.DisplayName,
+                    description == null ? null : description.GetType().Name);
+                return true;
+            }
+
+            var view = (FormView)Activator.CreateInstance(formViewDescription.ViewType);
+            var control = (Control)Activator.CreateInstance(formViewDescription.ControlType);
+            typeof(View).GetProperty("ScopeNode").SetValue(view, node, null);
+            typeof(View).GetProperty("ViewDescriptionTag").SetValue(view, description.Tag, null);
+            typeof(FormView).GetProperty("Control").SetValue(view, control, null);
+            var formViewControl = control as IFormViewControl;
+            if (formViewControl != null)
+            {
+                formViewControl.Initialize(view);
+            }
+            typeof(View).GetMethod("OnInitialize", Protected).Invoke(view, new object[] { new AsyncStatus() });
+
+            m_Out.WriteLine("View {0} of {1}", description.DisplayName, node.DisplayName);
+            using (var window = new Form { Text = description.DisplayName, ClientSize = control.Size })
+            {
+                window.Controls.Add(control);
+                Application.Run(window);
+            }
+            return true;
         }
 
         private static IEnumerable<ScopeNode> Nodes(ScopeNode node)

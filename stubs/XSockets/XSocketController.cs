@@ -1,6 +1,6 @@
-// Stand-in for XSockets.NET (XSockets.Core): the controller base. Plain stand-in of the XSockets server, which is not rebuilt: one
-// controller stands for one client connection; the host that accepts the client attaches its Socket and calls Open, Subscribe,
-// Unsubscribe and Close. Controllers that are open can be found by their subscriptions and sent frames (see XSocketHelper).
+// Stand-in for XSockets.NET (XSockets.Core): the controller base. One controller stands for one client connection; the server
+// (XSocketServerContainer) that accepts the client attaches its Socket and calls Opened, Subscribe, Unsubscribe and Closed.
+// Controllers that are open can be found by their subscriptions and sent frames (see XSocketHelper).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -152,6 +152,12 @@ namespace XSockets.Core.XSocket
         public IEnumerable<T> GetSubscribersReadOnly<T>(string @event) where T : XSocketController
         {
             return Open.OfType<T>().Where(c => c.Subscriptions.Contains(@event)).ToList().AsReadOnly();
+        }
+
+        /// <summary>Called by the server when a frame from the client could not be handed to this controller.</summary>
+        internal void Failed(Exception exception)
+        {
+            OnError?.Invoke(this, new OnErrorArgs(exception));
         }
 
         public virtual void Send(ITextArgs textArgs)

@@ -1,17 +1,21 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Dispatcher;
 using CYRETIX.Common;
+using XSockets.Core.XSocket;
 
 namespace CYRETIX.Sequoia.PublicationService
 {
     /// <summary>
-    /// asmpubsvc Windows Service: hosts the publisher service that the Sequoia services publish their events through.
+    /// asmpubsvc Windows Service: hosts the publisher service that the Sequoia services publish their events through, and the
+    /// XSockets server where the subscribers connect to its Subscription controller (appSetting XSocketsServerUri).
     /// </summary>
     public class PublicationServiceHost : HybridConsoleApplicationWindowsService
     {
         private ServiceHost m_ServiceHost;
+        private XSocketServerContainer m_XSocketServer;
 
         private static void Main(string[] args)
         {
@@ -28,6 +32,9 @@ namespace CYRETIX.Sequoia.PublicationService
                 m_ServiceHost.Opened += OnHostOpened;
                 m_ServiceHost.Faulted += (sender, e) => Logger.ErrorFormat("{0} Faulted", sender);
                 m_ServiceHost.Open();
+                m_XSocketServer = new XSocketServerContainer();
+                m_XSocketServer.StartServers(ConfigurationManager.AppSettings["XSocketsServerUri"]);
+                Logger.InfoFormat("XSockets server listening on {0}", ConfigurationManager.AppSettings["XSocketsServerUri"]);
                 Logger.Info("Service started");
                 Logger.Info("------------------------------------------------------");
             }
@@ -47,6 +54,7 @@ namespace CYRETIX.Sequoia.PublicationService
                 {
                     m_ServiceHost.Close();
                 }
+                m_XSocketServer?.StopServers();
                 Logger.Info("Publication Service stopped");
             }
             catch (Exception exception)

@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Backend.Tests.Sequoia180
 {
+    [Collection("Windows Forms")] // the presenter's view; it opens the printers.config beside the test assembly, as PrinterSettingsFactoryTests does
     public class PrinterConfigurationTests
     {
         private const string Mapping = "<printer name=\"{0}\" address=\"{1}\" copies=\"{2}\"><mappings>" +

@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Backend.Tests.PrintService
 {
+    [Collection("Windows Forms")] // the printers.config beside the test assembly is PrinterConfigurationTests' presenter's too
     public class PrinterSettingsFactoryTests
     {
         [Fact]

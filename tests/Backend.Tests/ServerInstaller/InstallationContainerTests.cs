@@ -17,6 +17,8 @@ namespace Backend.Tests.ServerInstaller
         public class Probe : MarshalByRefObject
         {
             public string[] Tasks { get; private set; }
+            public string[] TaskTypes { get; private set; }
+            public string[] TaskClasses { get; private set; }
             public string[] SubTasks { get; private set; }
             public string[] SubTaskClasses { get; private set; }
 
@@ -28,6 +30,9 @@ namespace Backend.Tests.ServerInstaller
                 var factory = container.Resolve<IInstallTaskFactory>();
 
                 Tasks = factory.GetTasks().Select(x => x.UniqueIdentifier + " " + (x.View as Control)?.GetType().Name).ToArray();
+                TaskTypes = factory.GetTasks().Select(x => x.GetType().Name).ToArray();
+                TaskClasses = typeof(IInstallTask).Assembly.GetTypes()
+                    .Where(x => typeof(IInstallTask).IsAssignableFrom(x) && x.IsClass && !x.IsAbstract).Select(x => x.Name).ToArray();
                 SubTasks = factory.GetSubTasks().Select(x => x.GetType().Name).ToArray();
                 SubTaskClasses = typeof(IInstallSubTask).Assembly.GetTypes()
                     .Where(x => typeof(IInstallSubTask).IsAssignableFrom(x) && x.IsClass && !x.IsAbstract).Select(x => x.Name).ToArray();
@@ -52,12 +57,21 @@ namespace Backend.Tests.ServerInstaller
                     "PrerequisitePresenter PrerequisiteView",
                     "SimpleInstallTaskPresenter SimpleInstallTaskView",
                     "PrintServiceConfigurationTask PrinterConfigurationHostView",
+                    "CachingDatabaseUpdatePresenter DatabaseDeploymentView",
+                    "SequoiaDatabaseDeploymentPresenter DatabaseDeploymentView",
+                    "DataWarehouseDatabaseDeploymentPresenter DatabaseDeploymentView",
                     "DataDeploymentPresenter DataDeploymentView",
+                    "MessageQueueingTaskPresenter MessageQueueingTaskView",
+                    "OrganisationPresenter OrganisationView",
+                    "ServiceInstallPresenter ServiceInstallView",
+                    "UpdateDataWarehouseTablesTask DataWarehouseDbRebuildView",
                     "WorksheetTranslatorPresenter WorkSheetTranlatorView",
                     "FileLocationSetupTask FileLocationSetupView",
+                    "HttpProxyVersionSetupTaskPresenter HttpProxyVersionSetupTaskView",
                     "TaskSummaryPresenter SummaryView",
                     "CleanUpTask ",
                 }, probe.Tasks);
+                Assert.Equal(probe.TaskClasses.OrderBy(x => x), probe.TaskTypes.OrderBy(x => x));
                 Assert.Equal(probe.SubTaskClasses.OrderBy(x => x), probe.SubTasks.OrderBy(x => x));
                 Assert.Equal(35, probe.SubTasks.Length);
             }

@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.AddressBook.DataProvider
     using System.Linq;
     using System.Reflection;
 
-    public class CcsukAddressBookDataProvider : ICcsukAddressBookDataProvider
+    public class CcsukAddressBookDataProvider : ICcsukAddressBookDataProvider, ICcsukAddressBookProvider
     {
         private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);
 
@@ -304,5 +304,22 @@ namespace CYRETIX.Sequoia.AddressBook.DataProvider
                 throw;
             }
         }
+
+        // ICcsukAddressBookProvider: a carrier's FHL and FWB PIMA addresses, its FHL and FWB message entries in the address book
+        public string GetFhlAddress(string carrierCode) => GetPimaAddressForMessageType(CcsukCodeType.Carrier, carrierCode, "FHL");
+
+        public void AddFhlAddress(string carrierCode, string fhlAddress) => SaveCcsukPimaAddress(CcsukCodeType.Carrier, carrierCode, "FHL", fhlAddress);
+
+        public void UpdateFhlAddress(string carrierCode, string fhlAddress) => SaveCcsukPimaAddress(CcsukCodeType.Carrier, carrierCode, "FHL", fhlAddress);
+
+        public void DeleteFhlAddress(string carrierCode) => DeleteCccsukPimaAddress(CcsukCodeType.Carrier, carrierCode, "FHL");
+
+        public string GetFwbAddress(string carrierCode) => GetPimaAddressForMessageType(CcsukCodeType.Carrier, carrierCode, "FWB");
+
+        public void AddFwbAddress(string carrierCode, string fwbAddress) => SaveCcsukPimaAddress(CcsukCodeType.Carrier, carrierCode, "FWB", fwbAddress);
+
+        public void UpdateFwbAddress(string carrierCode, string fwbAddress) => SaveCcsukPimaAddress(CcsukCodeType.Carrier, carrierCode, "FWB", fwbAddress);
+
+        public void DeleteFwbAddress(string carrierCode) => DeleteCccsukPimaAddress(CcsukCodeType.Carrier, carrierCode, "FWB");
     }
 }

@@ -1,6 +1,6 @@
 namespace CYRETIX.Sequoia.Server.Installer.Tasks.HttpProxyVersionSetupTask
 {
-	public interface IHttpProxyVersionSetupTaskPresenter
+	public interface IHttpProxyVersionSetupTaskPresenter : IInstallTask
     {
 	    void UpdateProxySettings();
     }

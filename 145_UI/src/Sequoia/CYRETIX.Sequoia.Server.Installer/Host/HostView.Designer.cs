@@ -160,7 +160,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Host
             // HostView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None; // was Font: Mono measures the form's font larger than 6x13 and scaled the tasks past the window's edges (their Start / Re-Run buttons cut off)
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(905, 562);
