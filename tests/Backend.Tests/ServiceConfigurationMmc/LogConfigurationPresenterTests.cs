@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using CYRETIX.Sequoia.Configuration.LoggingConfiguration;
+using CYRETIX.Sequoia.Configuration.PanelHost;
+using Microsoft.ManagementConsole;
+using Microsoft.ManagementConsole.Advanced;
 using Xunit;
 using LoggingLevel = CYRETIX.Sequoia.Configuration.LoggingConfiguration.LoggingLevel;
 
@@ -9,6 +13,40 @@ namespace Backend.Tests.ServiceConfigurationMmc
     [Collection("Windows Forms")]
     public class LogConfigurationPresenterTests
     {
+        private sealed class Node : IPanelHostNode
+        {
+            public List<IMmcHostedPresenter> HostedPresenters { get; } = new List<IMmcHostedPresenter>();
+        }
+
+        private sealed class Host : IPanelHostView
+        {
+            public readonly List<string> Shown = new List<string>();
+            public void Initialize(FormView view) { }
+            public void HostControl(object view) { }
+            public void ShowDialog(MessageBoxParameters messageBoxParameters) => Shown.Add(messageBoxParameters.Caption + ": " + messageBoxParameters.Text);
+        }
+
+        [Fact]
+        public void Once_every_page_of_a_snap_in_has_saved_the_box_says_the_changes_were_saved()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".CYRETIX.Sequoia.CrmService.log4net.cfg");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CYRETIX.Sequoia.CrmService.log4net.cfg"), file);
+            try
+            {
+                var node = new Node();
+                node.HostedPresenters.Add(new LogConfigurationPresenter(file));
+                var host = new Host();
+
+                new PanelHostViewPresenter(node, host).Save();
+
+                Assert.Equal(new[] { "Save: Your changes have been saved." }, host.Shown);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         [Fact]
         public void A_level_chosen_on_a_service_snap_ins_logging_page_is_written_to_the_logging_file_it_read()
         {
