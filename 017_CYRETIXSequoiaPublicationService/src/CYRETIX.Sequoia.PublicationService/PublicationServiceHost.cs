@@ -32,9 +32,10 @@ namespace CYRETIX.Sequoia.PublicationService
                 m_ServiceHost.Opened += OnHostOpened;
                 m_ServiceHost.Faulted += (sender, e) => Logger.ErrorFormat("{0} Faulted", sender);
                 m_ServiceHost.Open();
+                var xsocketsServerUri = ConfigurationManager.AppSettings["XSocketsServerUri"];
                 m_XSocketServer = new XSocketServerContainer();
-                m_XSocketServer.StartServers(ConfigurationManager.AppSettings["XSocketsServerUri"]);
-                Logger.InfoFormat("XSockets server listening on {0}", ConfigurationManager.AppSettings["XSocketsServerUri"]);
+                m_XSocketServer.StartServers(xsocketsServerUri);
+                Logger.InfoFormat("XSockets server listening on {0}", xsocketsServerUri);
                 Logger.Info("Service started");
                 Logger.Info("------------------------------------------------------");
             }
