@@ -180,7 +180,7 @@ namespace CYRETIX.Archiving.SequoiaDataProvider
                 using (var database = m_DatabaseProvider.GetDatabase(ConnectionString, ProviderName))
                 {
                     database.CommandTimeout = 300;
-                    return database.FirstOrDefault<Guid>(sql);
+                    return database.FirstOrDefault<Guid?>(sql);
                 }
             }
             catch (Exception ex)
