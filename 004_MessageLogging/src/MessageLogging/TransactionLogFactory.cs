@@ -63,8 +63,11 @@ namespace CYRETIX.Sequoia.Api.MessageLogging
                 position = ((Stream)responseMessage.ReturnValue).Position;
             }
 
-            transactionLog.ResponseType = responseMessage.ReturnValue.GetType().AssemblyQualifiedName;
-            transactionLog.ResponseXml = m_TransactionLogSerialiser.Serialize(responseMessage.ReturnValue);
+            if (responseMessage.ReturnValue != null)
+            {
+                transactionLog.ResponseType = responseMessage.ReturnValue.GetType().AssemblyQualifiedName;
+                transactionLog.ResponseXml = m_TransactionLogSerialiser.Serialize(responseMessage.ReturnValue);
+            }
             transactionLog.ResponseDateTime = DateTime.Now;
 
             if (responseMessage.ReturnValue is Stream)
