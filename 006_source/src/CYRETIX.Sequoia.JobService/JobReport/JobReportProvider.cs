@@ -917,6 +917,10 @@ namespace CYRETIX.Sequoia.JobService.JobReport
 		private string SetCreatedBy()
 		{
 			var credential = GetCredentialFromOperationContext(OperationContext.Current);
+			if (credential == null)
+			{
+				return null;
+			}
 			var user = UserServiceClient.GetUserInformationById(credential.UserId);
 
 			return user.FullName;
