@@ -396,8 +396,11 @@ namespace CYRETIX.Sequoia.JobService
                 }
                 scope.Complete();
             }
-            var updatedJobHeader = DataProvider.GetJobHeader(jobId.Value, false, false);
-            PublishJobLinksUpdateEvent(updatedJobHeader);
+            if (jobId != null)
+            {
+                var updatedJobHeader = DataProvider.GetJobHeader(jobId.Value, false, false);
+                PublishJobLinksUpdateEvent(updatedJobHeader);
+            }
             return new LinkStockHeaderResponse();
         }
 
