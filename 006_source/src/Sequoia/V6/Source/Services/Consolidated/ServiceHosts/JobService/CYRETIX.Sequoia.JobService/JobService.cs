@@ -175,6 +175,8 @@ namespace CYRETIX.Sequoia.JobService
 
             m_JobDataProvider.DeleteExternalJobReference(request.ExternalReferenceToDelete.EntityId);
 
+            ClearExternalJobReferenceTypeLookupCache();
+
             return new DeleteExternalJobReferenceTypeResponse();
         }
 
@@ -194,7 +196,7 @@ namespace CYRETIX.Sequoia.JobService
                                                                                    (current, x) =>
                                                                                    current + x.GrossWeight);
             decimal totalChargeableWeight = default(decimal);
-            if (chargeableVolumeDomain.VolumeConversion.Amount != 0)
+            if (chargeableVolumeDomain.VolumeConversion != null && chargeableVolumeDomain.VolumeConversion.Amount != 0)
             {
                 totalChargeableWeight = Math.Round((chargeableVolumeDomain.Dimensions.
                                                         Aggregate(decimal.Zero, (current, x) =>
