@@ -16,6 +16,7 @@ namespace CYRETIX.Sequoia.Client.Session
 		private Timer m_IdleTimer;
 		private DateTime m_LastActivity;
 		private readonly TimeSpan m_IdleTimeout;
+		private readonly SynchronizationContext m_SyncContext;
 
 		public event EventHandler<IdleTimeoutEventArgs> IdleTimeoutReached;
 
@@ -24,6 +25,7 @@ namespace CYRETIX.Sequoia.Client.Session
 		public IdleMessageFilter( TimeSpan idleTimeout )
 		{
 			m_IdleTimeout = idleTimeout;
+			m_SyncContext = SynchronizationContext.Current;
 			m_LastActivity = DateTime.Now;
 			CreateTimer();
 		}
@@ -37,7 +39,18 @@ namespace CYRETIX.Sequoia.Client.Session
 		{
 			if (m_LastActivity + m_IdleTimeout < DateTime.Now)
 			{
-				OnIdleTimeoutReached(new IdleTimeoutEventArgs());
+				if (null != m_SyncContext)
+				{
+					m_SyncContext.Post(_ =>
+					{
+						if (null != m_IdleTimer && m_LastActivity + m_IdleTimeout < DateTime.Now)
+							OnIdleTimeoutReached(new IdleTimeoutEventArgs());
+					}, null);
+				}
+				else
+				{
+					OnIdleTimeoutReached(new IdleTimeoutEventArgs());
+				}
 			}
 		}
 
