@@ -63,7 +63,9 @@ namespace CYRETIX.Sequoia.Configuration.Shipment.DataProvider.PetaPoco
                 
                 if (doesExist != null)
                 {
+                    var existingId = doesExist.EnterpriseConfigurationId;
                     doesExist.InjectFrom(shipmentConfigurationData);
+                    doesExist.EnterpriseConfigurationId = existingId;
                     Logger.Debug(x => x.Message("Updating ShipmentConfigurationData with ID [{0}]", shipmentConfigurationData.EnterpriseConfigurationId));
                     db.Update(doesExist);
                 }
