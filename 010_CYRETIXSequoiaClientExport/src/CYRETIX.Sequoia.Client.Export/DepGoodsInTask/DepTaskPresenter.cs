@@ -230,7 +230,7 @@ namespace CYRETIX.Sequoia.Client.Export.DepGoodsInTask
 
 			m_ArrivalInProgress = true;
 			RaiseCanExecuteChangedEvents();
-			var arriveGoodsTaskStatus = DataSource.JobTaskStatuses.Where(jobTaskStatus => jobTaskStatus.TaskName == TaskName).FirstOrDefault(x => !x.IsDeleted);
+			var arriveGoodsTaskStatus = DataSource.JobTaskStatuses.Where(jobTaskStatus => jobTaskStatus.TaskName == TaskName).FirstOrDefault(x => !x.IsDeleted && x == Task);
 			new DepManager(UnityContainer, PersistenceController).ArriveGoods(arriveGoodsTaskStatus);
 		}
 
