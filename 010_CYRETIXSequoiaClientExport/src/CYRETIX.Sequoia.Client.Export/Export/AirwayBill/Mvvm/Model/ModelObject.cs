@@ -46,6 +46,8 @@ namespace CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.Model
             if (!IsValidating)
             {
                 IsValidating = true;
+                try
+                {
                 m_AllBrokenRules =
                     m_ValidationRules.SelectMany(x => x.Validate(this, propertyToValidate))
                                      .ToList();
@@ -60,7 +62,11 @@ namespace CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.Model
 
                     RaisePropertyChanged(propertyToReValidate);
                 }
-                IsValidating = false;
+                }
+                finally
+                {
+                    IsValidating = false;
+                }
             }
 
             var actualErrors = m_AllBrokenRules.Where(x => x.PropertiesValidated.Any(isMatchingProperty)).ToList();
@@ -91,7 +97,7 @@ namespace CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.Model
         public event PropertyChangedEventHandler PropertyChanged;
 
         private IList<IValidatableRule> m_ValidationRules = new List<IValidatableRule>();
-        private static bool IsValidating;
+        private bool IsValidating;
         private IList<IBrokenRule> m_AllBrokenRules;
     }
 }
