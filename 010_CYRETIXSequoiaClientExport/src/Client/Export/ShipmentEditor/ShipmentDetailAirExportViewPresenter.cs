@@ -206,7 +206,7 @@ namespace CYRETIX.Sequoia.Client.Export.ShipmentEditor
 
                 m_AirCarrier = GetCurrentAirCarrier(prefix);
                 
-                m_AllocatedStockNumber = FetchNextAirWaybillFromStock(m_AirCarrier);
+                m_AllocatedStockNumber = m_AirCarrier == null ? string.Empty : FetchNextAirWaybillFromStock(m_AirCarrier);
                 
                 if (string.IsNullOrEmpty(m_AllocatedStockNumber))
                 {
