@@ -93,7 +93,7 @@ namespace CYRETIX.Sequoia.Client.Export.DepGoodsInTask
 
         private void AddBindingDescriptor( System.Windows.Forms.Control controlToBind, string propertyPath, FensaFen.UI.IDataConverter dataConverter )
         {
-            cbmDepheader.Descriptors.Add( new FensaFen.UI.WinForms.ControlBindingDescriptor( controlToBind, typeof(Declaration), propertyPath, dataConverter ) );
+            cbmDepheader.Descriptors.Add( new FensaFen.UI.WinForms.ControlBindingDescriptor( controlToBind, typeof(DepHeader), propertyPath, dataConverter ) );
         }
 
         /// <summary> 

@@ -75,7 +75,7 @@ namespace CYRETIX.Sequoia.Client.Export.DepGoodsInTask
 
         private void AddBindingDescriptor(Control controlToBind, string propertyPath, IDataConverter dataConverter)
         {
-            cbmDepheader.Descriptors.Add(new ControlBindingDescriptor(controlToBind, typeof(Declaration), propertyPath, dataConverter));
+            cbmDepheader.Descriptors.Add(new ControlBindingDescriptor(controlToBind, typeof(DepHeader), propertyPath, dataConverter));
         }
     }
 }
