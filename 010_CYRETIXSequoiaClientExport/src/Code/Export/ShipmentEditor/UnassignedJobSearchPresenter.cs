@@ -188,12 +188,18 @@ namespace CYRETIX.Sequoia.Client.Export.ShipmentEditor
             m_ListPresenter.MoveFirst();
             m_EntitySearchHostPresenter?.ToggleSearchEnabled(true);
             m_StatusBarProgress.Stopped = true;
+            if (e.Error != null)
+            {
+                m_IsSearching = false;
+                m_StatusBarRecords.Caption = string.Format("Search failed: {0}", e.Error.Message);
+                return;
+            }
             m_StatusBarRecords.Caption = string.Format("Total records returned = {0}", m_BindingList.Count);
         }
 
         private void FindUnassignedJobRecords(object sender, DoWorkEventArgs e)
         {
-            m_BindingList.Clear();
+            ((Control)m_ListPresenter.View).Invoke(new MethodInvoker(() => m_BindingList.Clear()));
 
             var sequoiaQuery = e.Argument as ISequoiaQuery;
 
@@ -218,18 +224,26 @@ namespace CYRETIX.Sequoia.Client.Export.ShipmentEditor
                 result = JobServiceClient.FindJobsNotLinkedToShipment(query, pagingOffset);
                 pagingOffset++;
 
-                m_BindingList.RaiseListChangedEvents = false;
+                var viewObjects = new List<UnassignedJobViewObject>();
 
                 foreach (var unassignedJobHeader in FilterUnSavedJobsAlreadyAssociatedToShipment(result))
                 {
                     SetUnlocationCodes(unassignedJobHeader);
                     var viewObject = new UnassignedJobViewObject(unassignedJobHeader);
-                    m_BindingList.Add(viewObject);
+                    viewObjects.Add(viewObject);
                 }
 
-                m_BindingList.RaiseListChangedEvents = true;
-                ((Control)m_ListPresenter.View).BeginInvoke(
-                    new MethodInvoker(() => BindingSource.ResetBindings(false)));
+                ((Control)m_ListPresenter.View).Invoke(
+                    new MethodInvoker(() =>
+                    {
+                        m_BindingList.RaiseListChangedEvents = false;
+                        foreach (var viewObject in viewObjects)
+                        {
+                            m_BindingList.Add(viewObject);
+                        }
+                        m_BindingList.RaiseListChangedEvents = true;
+                        BindingSource.ResetBindings(false);
+                    }));
 
             } while (!result.IsLastPage);
 
