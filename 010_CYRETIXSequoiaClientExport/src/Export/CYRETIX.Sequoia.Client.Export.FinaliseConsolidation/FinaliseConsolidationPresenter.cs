@@ -407,7 +407,7 @@ namespace CYRETIX.Sequoia.Client.Export.FinaliseConsolidation
 
                 if (consolidationToFinalise.ConsolidationType != ConsolidationTypeDataRow.AirExport(consolidationToFinalise.PersistenceManager))
                 {
-                    return false;
+                    return true;
                 }
 
                 var airline = ReferenceDataServiceClient.GetAirCarrier(m_Consolidation.AirCarrier.Code);
