@@ -302,7 +302,7 @@ namespace CYRETIX.Sequoia.Client.Export
             container
                .RegisterType<
                    ILiveListBindingSourceManagerBehaviour<IConsolidationListItem, ConsolidationListViewObject>,
-                   PubSubBindingSourceManagerOnObjectDeletedBehaviour<Shipment, IConsolidationListItem, ConsolidationListViewObject>>();
+                   PubSubBindingSourceManagerOnObjectDeletedBehaviour<Consolidation, IConsolidationListItem, ConsolidationListViewObject>>();
 
             container
                 .RegisterType<IGridBuilder, LinkToExistingShipmentGridBuilder>(GridBuilderNames.LinkToExistingShipmentListName);
@@ -580,7 +580,7 @@ namespace CYRETIX.Sequoia.Client.Export
                externalShipmentMenu);
 
             this.CommandService.RegisterCommand(
-              "action://export/exportModule/createExportOceanShipment",
+              "action://export/exportModule/createExportRoadShipment",
               Resources.ShipmentMenuRoadExportOptionCaption,
               null,
               "CCS-UK Agent",
