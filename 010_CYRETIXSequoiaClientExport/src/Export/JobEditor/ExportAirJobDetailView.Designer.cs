@@ -443,7 +443,7 @@ namespace CYRETIX.Sequoia.Client.Export.JobEditor
             listConverter1.ListSource = null;
             defaultConverter1.Editability = FensaFen.UI.Editability.ReadOnly;
             defaultConverter2.Editability = FensaFen.UI.Editability.ReadOnly;
-            numericConverter1.FormatString = "F5";
+            numericConverter1.FormatString = "F3";
             this.cbmJobDetails.Descriptors.Add(new FensaFen.UI.WinForms.ControlBindingDescriptor(this.edtGoodsDescription, typeof(CYRETIX.Sequoia.BusinessObjectModel.JobHeader), "GoodsDescription", textConverter1));
             this.cbmJobDetails.Descriptors.Add(new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtPackages, typeof(CYRETIX.Sequoia.BusinessObjectModel.JobHeader), "Packages"));
             this.cbmJobDetails.Descriptors.Add(new FensaFen.UI.WinForms.ControlBindingDescriptor(this.txtGrossWeight, typeof(CYRETIX.Sequoia.BusinessObjectModel.JobHeader), "GrossWeight", numericRangeConverter1));
