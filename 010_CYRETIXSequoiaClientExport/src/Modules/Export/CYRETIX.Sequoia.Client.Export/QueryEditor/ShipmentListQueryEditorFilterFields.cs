@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.Client.Export.QueryEditor
         {
             FilterFieldDefinitions.Add(new FilterFieldDefinition(
                 new DevExpress.XtraEditors.Filtering.UnboundFilterColumn(columnCaption, propertyPath, typeof(string),
-                    new RepositoryItemDateEdit(), DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass.Blob)));
+                    new RepositoryItemDateEdit(), DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass.DateTime)));
         }
         private void AddShipmentCategoryLookup(string columnCaption, FensaFen.Persistence.EntityColumn propertyPath)
         {
