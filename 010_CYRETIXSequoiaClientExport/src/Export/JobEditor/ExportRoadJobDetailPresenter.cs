@@ -103,9 +103,11 @@ namespace CYRETIX.Sequoia.Client.Export.JobEditor
 
             var result = m_ModalDialogService.ShowDialog(chargeableVolumePresenter, out userDialog);
 
-            ChargeableVolume = userDialog as IChargeableVolume;
+            var editedChargeableVolume = userDialog as IChargeableVolume;
 
-            if (result != MessageDialogResult.Ok || ChargeableVolume == null) return;
+            if (result != MessageDialogResult.Ok || editedChargeableVolume == null) return;
+
+            ChargeableVolume = editedChargeableVolume;
 
             if (RecordBeingEdited != null && RecordBeingEdited.GrossWeight.HasValue)
             {

@@ -331,12 +331,14 @@ namespace CYRETIX.Sequoia.Client.Export.JobEditor
 
             var result = m_ModalDialogService.ShowDialog(presenter, out dialogResult);
 
-            ChargeableVolume = dialogResult as IChargeableVolume;
+            var editedChargeableVolume = dialogResult as IChargeableVolume;
 
-            if (result != MessageDialogResult.Ok || ChargeableVolume == null)
+            if (result != MessageDialogResult.Ok || editedChargeableVolume == null)
             {
                 return;
             }
+
+            ChargeableVolume = editedChargeableVolume;
 
             if (RecordBeingEdited?.GrossWeight != null)
             {

@@ -199,11 +199,13 @@ namespace CYRETIX.Sequoia.Client.Export.JobEditor
 
             var dialogResult = m_ModalDialogService.ShowDialog(presenter, out resultingChargeableVolume);
 
-            ChargeableVolume = resultingChargeableVolume as IChargeableVolume;
-            if (dialogResult != MessageDialogResult.OK || ChargeableVolume == null)
+            var editedChargeableVolume = resultingChargeableVolume as IChargeableVolume;
+            if (dialogResult != MessageDialogResult.OK || editedChargeableVolume == null)
             {
                 return;
             }
+
+            ChargeableVolume = editedChargeableVolume;
 
             if (RecordBeingEdited != null && RecordBeingEdited.GrossWeight.HasValue)
             {
