@@ -122,7 +122,7 @@ namespace CYRETIX.Sequoia.Client.Export.AirwayBill
         private void AirWaybillDeletedEventHandler(IEntityIdentifier airWaybillIdentifier)
         {
             // Close the view if it has been deleted.
-            if (m_AirWaybillHeader.Id == airWaybillIdentifier.Id)
+            if (m_AirWaybillHeader != null && m_AirWaybillHeader.Id == airWaybillIdentifier.Id)
             {
                 m_EventAggregator.GetEvent<CloseViewEvent>().Publish(View);
             }
