@@ -757,7 +757,10 @@ namespace CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.ViewModel
                     for(var i = 0; i < lastRatingDetailIndex + 1; i++)
                     {
                         AddNewRatingLine();
-                        LoadRatingLine(awbHeader.RatingDetail.InternalRatingLines, activeRatingDetails[i]);
+                        if(activeRatingDetails[i] != null)
+                        {
+                            LoadRatingLine(awbHeader.RatingDetail.InternalRatingLines, activeRatingDetails[i]);
+                        }
                     }
                     awbHeader.RatingDetail.InternalRatingLines.CollectionChanged -= OnRatingLinesCollectionChanged;
                     awbHeader.RatingDetail.InternalRatingLines.CollectionChanged += OnRatingLinesCollectionChanged;
@@ -1163,7 +1166,13 @@ namespace CYRETIX.Sequoia.Client.Export.AirwayBill.Mvvm.ViewModel
         private void SumRatingLinePieces()
         {
             AwbHeader.RatingDetail.TotalPieces =
-                AwbHeader.RatingDetail.RatingLines.Where(x => !string.IsNullOrEmpty(x.Pieces) && char.IsNumber(x.Pieces[0])).Sum(x => Convert.ToInt32(x.Pieces));
+                AwbHeader.RatingDetail.RatingLines.Where(x => !string.IsNullOrEmpty(x.Pieces) && char.IsNumber(x.Pieces[0])).Sum(x => ParsePieces(x.Pieces));
+        }
+
+        private static int ParsePieces(string pieces)
+        {
+            int value;
+            return int.TryParse(pieces, out value) ? value : 0;
         }
 
         private void OnRemoveRatingLineCommandExecute(object obj)
