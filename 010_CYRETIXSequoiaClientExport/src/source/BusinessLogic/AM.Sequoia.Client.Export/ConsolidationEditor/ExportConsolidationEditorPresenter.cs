@@ -899,7 +899,7 @@ namespace CYRETIX.Sequoia.Client.Export.ConsolidationEditor
                 return;
             }
 
-            var number = !string.IsNullOrEmpty(m_AllocatedNumber) && m_AllocatedNumber.Length == 12 ? m_AllocatedNumber : GetNextAirWaybillNumber(prefix);
+            var number = !string.IsNullOrEmpty(m_AllocatedNumber) && m_AllocatedNumber.Length == 12 ? m_AllocatedNumber.Substring(4) : GetNextAirWaybillNumber(prefix);
             if (string.IsNullOrEmpty(number))
             {
                 return;
