@@ -165,7 +165,8 @@ namespace CYRETIX.Sequoia.Client.Export.JobEditor
             {
                 lueCtStatus.Properties.ReadOnly = setReadOnly;
                 lueCtStatus.Properties.Buttons[0].Enabled = !setReadOnly;
-                lueCtStatus.Properties.Buttons[1].Enabled = !setReadOnly;
+                if (lueCtStatus.Properties.Buttons.Count > 1)
+                    lueCtStatus.Properties.Buttons[1].Enabled = !setReadOnly;
 
                 cbmJobDetails.Descriptors.Get(lueCtStatus).DataConverter.Editability = setReadOnly
                                                                                                ? Editability.ReadOnly
