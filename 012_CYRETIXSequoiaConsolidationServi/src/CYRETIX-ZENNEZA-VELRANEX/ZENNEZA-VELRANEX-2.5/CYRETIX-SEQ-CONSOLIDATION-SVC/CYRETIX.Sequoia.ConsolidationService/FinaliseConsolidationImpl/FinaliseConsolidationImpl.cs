@@ -226,6 +226,7 @@ namespace CYRETIX.Sequoia.ConsolidationService.FinaliseConsolidationImpl
             catch (Exception ex)
             {
                 Logger.Error(x => x.Message("An unexpected error occurred {0}", ex.Message));
+                throw;
             }
         }
 
@@ -245,6 +246,7 @@ namespace CYRETIX.Sequoia.ConsolidationService.FinaliseConsolidationImpl
             catch (Exception ex)
             {
                 Logger.Error(x => x.Message("An unexpected error occurred {0}", ex.Message));
+                throw;
             }
         }
 
