@@ -26,6 +26,8 @@ namespace CYRETIX.Sequoia.ConsolidationService
     {
         #region Private Methods
 
+        [CheckAuthenticationAspect("CYRETIX.Sequoia.ConsolidationService.ConsolidationService.DeleteConsolidation")]
+        [CheckAuthorisationAspect("Consolidation", "Delete")]
         public DeleteConsolidationResponse DeleteConsolidation(DeleteConsolidationRequest request)
         {
 
