@@ -65,6 +65,10 @@ namespace CYRETIX.Sequoia.ConsolidationService
             var consolidationCategoryLookup = m_LookupService.GetSingleLookup<IConsolidationCategoryLookup>("Id = '{0}'", consolidationData.ConsolidationCategoryId);
             if (consolidationTypeLookup.Id == Guid.Parse("1045B021-1F65-4429-897A-9E4B00E0DD50"))        //Import
             {
+                if (consolidationCategoryLookup == null)
+                {
+                    ThrowCategoryMismatchFault();
+                }
                 if (consolidationCategoryLookup.Id == Guid.Parse("4E8161C7-B2A6-4819-A8DB-9E4B00E13CDD") //Consolidated Freight
                     && shipmentToBeLinked.ShipmentCategory.Id != Guid.Parse("EC3693BB-28E7-4225-AAD3-9E3F00A616B0") //Consolidated Freight
                     )
