@@ -109,7 +109,7 @@ namespace CYRETIX.Sequoia.ConsolidationService
 
             Logger.Debug(x => x.Message(String.Format("Received a request to update Consolidation with reference: [{0}].",
                                     request.ConsolidationToUpdate.ConsolidationReference) + "Calling DataProvider to retrieve existing consolidation"));
-            var existingConsolidations = m_DataProvider.GetConsolidations(new SequoiaQuery(string.Format("ConsolidationReference = '{0}'", consolidationToUpdateFromDomain.ConsolidationReference)));
+            var existingConsolidations = m_DataProvider.GetConsolidations(new SequoiaQuery(string.Format("ConsolidationReference = '{0}'", (consolidationToUpdateFromDomain.ConsolidationReference ?? string.Empty).Replace("'", "''"))));
 
             Logger.Debug(x => x.Message("Validating existing consolidation for an update"));
             ValidateExistingConsolidation(existingConsolidations.FirstOrDefault(), consolidationToUpdateFromDomain.ConsolidationType ,consolidationToUpdateFromDomain.ConsolidationReference);
