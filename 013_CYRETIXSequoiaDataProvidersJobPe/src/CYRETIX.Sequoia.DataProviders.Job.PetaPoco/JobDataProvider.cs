@@ -98,11 +98,8 @@ namespace CYRETIX.Sequoia.DataProviders.Job.PetaPoco
             var query = Sql.Builder
                 .Select("[JH].*")
                 .From("[Job].[JobHeader] [JH]")
-                .LeftJoin("[Job].[JobReferenceDefault] [JRD]").On("[JRD].JobHeaderID = [JH].JobHeaderID")
-                .LeftJoin("[Job].[JobReferenceUser] [JRU]").On("[JRU].JobHeaderID = [JH].JobHeaderID")
-                .LeftJoin("[Job].[JobReferenceTypeUser] [JRTU]").On("[JRTU].[JobReferenceTypeUserID] = [JRU].[JobReferenceTypeUserID]")
-                .LeftJoin("[Job].[JobReferenceTypeDefault] [JRTD]").On("[JRTD].[JobReferenceTypeDefaultID] = [JRD].[JobReferenceTypeDefaultID]")
-                .Where("([JRTD].[Code] = @0 or [JRTU].[Code] = @0) AND ([JRD].[ReferenceNumber] = @1 or [JRU].[ReferenceNumber] = @1)", externalReferenceType, reference);
+                .Where("EXISTS (SELECT 1 FROM [Job].[JobReferenceDefault] [JRD] INNER JOIN [Job].[JobReferenceTypeDefault] [JRTD] ON [JRTD].[JobReferenceTypeDefaultID] = [JRD].[JobReferenceTypeDefaultID] WHERE [JRD].JobHeaderID = [JH].JobHeaderID AND [JRTD].[Code] = @0 AND [JRD].[ReferenceNumber] = @1)"
+                    + " OR EXISTS (SELECT 1 FROM [Job].[JobReferenceUser] [JRU] INNER JOIN [Job].[JobReferenceTypeUser] [JRTU] ON [JRTU].[JobReferenceTypeUserID] = [JRU].[JobReferenceTypeUserID] WHERE [JRU].JobHeaderID = [JH].JobHeaderID AND [JRTU].[Code] = @0 AND [JRU].[ReferenceNumber] = @1)", externalReferenceType, reference);
 
             try
             {
@@ -127,7 +124,7 @@ namespace CYRETIX.Sequoia.DataProviders.Job.PetaPoco
             catch (Exception ex)
             {
                 m_Logger.Error(x => x.Message("An unexpected error occured whilst trying to fetch jobs by external reference").Exception(ex));
-                return new List<IJobHeader>();
+                throw;
             }
         }
     }
