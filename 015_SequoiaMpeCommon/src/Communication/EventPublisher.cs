@@ -31,7 +31,7 @@ namespace CYRETIX.Sequoia.Mpe.Common.Communication
             Check.ArgumentNotNullString(eventName, "eventName");
             Check.ArgumentNotNullString(recipient, "clientName");
 
-            if (contentToSend != null && !contentToSend.GetType().IsSerializable)
+            if (contentToSend != null && !(contentToSend is ISequoiaEntity) && !contentToSend.GetType().IsSerializable)
             {
                 Logger.DebugFormat("Unable to serialize type {0}", contentToSend.GetType());
                 return;
