@@ -41,7 +41,7 @@ namespace CYRETIX.Sequoia.Common.Query
             get
             {
                 // For each query group, we invoke its hash method
-                var hashes = QueryGroups.Select(queryGroup => queryGroup.Hash).ToList();
+                var hashes = (QueryGroups ?? Enumerable.Empty<IQueryGroup>()).Select(queryGroup => queryGroup.Hash).ToList();
 
                 // We then order them and construct one long string 
                 var sb = new StringBuilder();
@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.Common.Query
                 return false;
             }
 
-            if (!QueryGroups.Any())
+            if (QueryGroups == null || !QueryGroups.Any())
             {
                 return true;
             }
