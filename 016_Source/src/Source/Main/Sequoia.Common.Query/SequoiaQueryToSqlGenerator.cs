@@ -32,14 +32,14 @@ namespace CYRETIX.Sequoia.Common.Query
             var joinParams = new List<object>();
             foreach (var group in sequoiaQuery.QueryGroups)
             {
-                if (group.GroupOperator != Domain.Entities.Query.FilterCriteria.Enums.QueryOperator.And)
+                if (queryBuilder[queryBuilder.Length - 1] == ')')
                 {
                     queryBuilder.AppendFormat(" {0} ", group.GroupOperator);
                 }
                 queryBuilder.Append("(");
                 foreach (var line in group.QueryLines)
                 {
-                    if (line.LineOperator != Domain.Entities.Query.FilterCriteria.Enums.QueryOperator.And)
+                    if (queryBuilder[queryBuilder.Length - 1] != '(')
                     {
                         queryBuilder.AppendFormat(" {0} ", line.LineOperator);
                     }
