@@ -83,7 +83,7 @@ namespace CYRETIX.Sequoia.Common.Query
                 filterCriteriaText.AppendLine();
             }
             filterCriteriaText.AppendFormat("      {0} {1}", QueryField, Operator);
-            var enumerable = MatchArguments.ToArray();
+            var enumerable = MatchArguments != null ? MatchArguments.ToArray() : new object[0];
             if (enumerable.Length == 1)
             {
                 filterCriteriaText.AppendFormat(" [{0}]", EscapeSpecialCharacters(enumerable[0]));
