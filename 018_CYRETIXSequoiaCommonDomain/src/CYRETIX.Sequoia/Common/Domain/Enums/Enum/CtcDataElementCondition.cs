@@ -6,6 +6,6 @@ namespace CYRETIX.Sequoia.Common.Domain.Enum
         Optional,
         Forbidden,
         // the names the CTC client module reads (written for the build)
-        Prohibited = Forbidden, OnlyRequiredIfValueIsPresent = Optional, NotUsed, NA = NotUsed, MustNotBeChanged
+        Prohibited = Forbidden, OnlyRequiredIfValueIsPresent = Optional, NotUsed = MustNotBeChanged + 1, NA = NotUsed, MustNotBeChanged = 3
     }
 }
