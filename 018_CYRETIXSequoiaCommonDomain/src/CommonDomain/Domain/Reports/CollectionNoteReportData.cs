@@ -109,7 +109,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Reports
         public Guid ParentId { get; set; }
 
         /// <remarks/>
-        [XmlElement("driverGuid", Order = 24)]
+        [XmlElement("driverGuid", Order = 25)]
         public Guid? DriverGuid { get; set; }
     }
 }
