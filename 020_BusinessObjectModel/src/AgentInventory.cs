@@ -108,9 +108,9 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
             get { return this.AirWaybillPrefix + this.AirWaybillMaster; }
             set
             {
-                value = value.Replace("-", string.Empty);
-                this.AirWaybillPrefix = value.Substring(0, 3);
-                this.AirWaybillMaster = value.Substring(3, 8);
+                value = (value ?? string.Empty).Replace("-", string.Empty);
+                this.AirWaybillPrefix = value.Substring(0, Math.Min(3, value.Length));
+                this.AirWaybillMaster = value.Length > 3 ? value.Substring(3, Math.Min(8, value.Length - 3)) : string.Empty;
                 OnPropertyChanged(this.GetMemberName(inventory => inventory.AirWaybillMasterFull));
             }
         }
