@@ -12,14 +12,24 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
             var query = new RdbQuery(typeof(AccountNoteAlertsView));
 
             // BUILD BRACKET
+            var isFirst = true;
             foreach (var item in accountsToQuery)
             {
                 query.AddClause(AccountNoteAlertsViewDataRow.AccountIDEntityColumn, EntityQueryOp.EQ, item.AccountID);
-                query.AddOperator(EntityBooleanOp.Or);
+                if (!isFirst)
+                {
+                    query.AddOperator(EntityBooleanOp.Or);
+                }
+
+                isFirst = false;
             }
 
             // FINALIZE
             query.AddClause(AccountNoteAlertsViewDataRow.InternalKeyEntityColumn, EntityQueryOp.EQ, alertType.InternalKey);
+            if (!isFirst)
+            {
+                query.AddOperator(EntityBooleanOp.And);
+            }
 
             return query;
         }
