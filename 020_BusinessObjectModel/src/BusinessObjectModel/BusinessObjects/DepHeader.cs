@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using CYRETIX.Sequoia.BusinessObjectModel.Properties;
 using CYRETIX.Sequoia.Common;
@@ -125,13 +126,21 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             var sb = new StringBuilder();
 
-            var rand = new Random();
-
             const string guidDigits = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
 
-            for (int i = 0; i < 25; i++)
+            using (var rand = RandomNumberGenerator.Create())
             {
-                sb.Append(guidDigits.Substring(rand.Next(36), 1));
+                var buffer = new byte[1];
+
+                for (int i = 0; i < 25; i++)
+                {
+                    do
+                    {
+                        rand.GetBytes(buffer);
+                    } while (buffer[0] >= 252);
+
+                    sb.Append(guidDigits.Substring(buffer[0] % 36, 1));
+                }
             }
 
             return sb.ToString();
