@@ -235,7 +235,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.JobDeclarationAgentInventoryLinkVa
                 else
                 {
                     var agentInventoryToLink =
-                        agentInventory.AgentInventoryDeclarations.FirstOrDefault(x => !x.IsDeleted);
+                        declaration.AgentInventoryDeclarations.FirstOrDefault(x => !x.IsDeleted);
                     agentInventoryToLink.Declaration = declaration;
                     agentInventoryToLink.AgentInventory = agentInventory;
                 }
@@ -268,7 +268,9 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.JobDeclarationAgentInventoryLinkVa
                 JobAgentInventory.Create(jobHeader, agentInventory);
             else
             {
-                var jobAgentInventoryLink = jobHeader.JobAgentInventory;
+                var jobAgentInventoryLink = BusinessObjectFunctions.IsBusinessObjectNull(jobHeader.JobAgentInventory)
+                    ? agentInventory.JobAgentInventory
+                    : jobHeader.JobAgentInventory;
                 jobAgentInventoryLink.AgentInventory = agentInventory;
                 jobAgentInventoryLink.JobHeader = jobHeader;
             }
@@ -318,7 +320,9 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.JobDeclarationAgentInventoryLinkVa
                 JobAgentInventory.Create(jobHeader, agentInventory);
             else
             {
-                var jobAgentInventoryLink = jobHeader.JobAgentInventory;
+                var jobAgentInventoryLink = BusinessObjectFunctions.IsBusinessObjectNull(jobHeader.JobAgentInventory)
+                    ? agentInventory.JobAgentInventory
+                    : jobHeader.JobAgentInventory;
                 jobAgentInventoryLink.AgentInventory = agentInventory;
                 jobAgentInventoryLink.JobHeader = jobHeader;
             }
