@@ -191,7 +191,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                return null;
            }
 
-           var codeIsoCountry = base.PersistenceManager.GetEntity<Country>(RdbLibrary.CountryQueries.GetCountryByIsoCode(Code.Substring(0, 2)));
+           var codeIsoCountry = Code.Length < 2 ? null : base.PersistenceManager.GetEntity<Country>(RdbLibrary.CountryQueries.GetCountryByIsoCode(Code.Substring(0, 2)));
            if( codeIsoCountry == Country )
            {
                return null;
