@@ -111,7 +111,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             }
 
             this.SadHeaderAiStatement.SadHeader = sadHeader;
-            this.SadHeader.BindToPropertyChangedEntity(this.DeclarationItemAiStatement);
+            this.SadHeader.BindToPropertyChangedEntity(this.SadHeaderAiStatement);
         }
 
         internal void RelateToDeclarationItem(DeclarationItem declarationItem)
