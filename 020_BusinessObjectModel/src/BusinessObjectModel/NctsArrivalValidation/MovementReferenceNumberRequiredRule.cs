@@ -35,6 +35,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsArrivalValidation
         {
             if (recordToValidate.NctsMovement.IsBusinessObjectNull())
             {
+                InvalidMessage = Resources.MovementReferenceNumberRequiredRuleMessage;
                 return false;
             }
 
