@@ -22,10 +22,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
 
 			var baggageReceiversSubQuery = query.AddSubquery(EntityRelations.Agent_AgentInventory);
 
-			foreach (var badgeCode in badgeCodes)
+			for (var receiverCodeIndex = 0; receiverCodeIndex < badgeCodes.Length; receiverCodeIndex++)
 			{
-				baggageReceiversSubQuery.AddClause(AgentDataRow.CodeEntityColumn, EntityQueryOp.EQ, badgeCode);
-				baggageReceiversSubQuery.AddOperator(EntityBooleanOp.Or);
+				baggageReceiversSubQuery.AddClause(AgentDataRow.CodeEntityColumn, EntityQueryOp.EQ, badgeCodes[receiverCodeIndex]);
+				if (receiverCodeIndex > 0)
+				{
+					baggageReceiversSubQuery.AddOperator(EntityBooleanOp.Or);
+				}
 			}
 
 			return query;
@@ -49,10 +52,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
 
 			var baggageReceiversSubQuery = query.AddSubquery(EntityRelations.ListAgentInventoryViewObject_Agent);
 
-			foreach (var badgeCode in badgeCodes)
+			for (var receiverCodeIndex = 0; receiverCodeIndex < badgeCodes.Length; receiverCodeIndex++)
 			{
-				baggageReceiversSubQuery.AddClause(AgentDataRow.CodeEntityColumn, EntityQueryOp.EQ, badgeCode);
-				baggageReceiversSubQuery.AddOperator(EntityBooleanOp.Or);
+				baggageReceiversSubQuery.AddClause(AgentDataRow.CodeEntityColumn, EntityQueryOp.EQ, badgeCodes[receiverCodeIndex]);
+				if (receiverCodeIndex > 0)
+				{
+					baggageReceiversSubQuery.AddOperator(EntityBooleanOp.Or);
+				}
 			}
 
 			return query;
@@ -217,10 +223,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
 
 			var baggageReceiversSubQuery = rdbQuery.AddSubquery(EntityRelations.Agent_AgentInventory);
 
-			foreach (var badgeCode in badgeCodes)
+			for (var receiverCodeIndex = 0; receiverCodeIndex < badgeCodes.Length; receiverCodeIndex++)
 			{
-				baggageReceiversSubQuery.AddClause(AgentDataRow.CodeEntityColumn, EntityQueryOp.EQ, badgeCode);
-				baggageReceiversSubQuery.AddOperator(EntityBooleanOp.Or);
+				baggageReceiversSubQuery.AddClause(AgentDataRow.CodeEntityColumn, EntityQueryOp.EQ, badgeCodes[receiverCodeIndex]);
+				if (receiverCodeIndex > 0)
+				{
+					baggageReceiversSubQuery.AddOperator(EntityBooleanOp.Or);
+				}
 			}
 
 			return rdbQuery;
