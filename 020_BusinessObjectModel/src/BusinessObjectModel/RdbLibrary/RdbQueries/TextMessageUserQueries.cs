@@ -22,12 +22,17 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
       }
 
       var query = new RdbQuery(typeof(TextMessageUser));
+      var isFirstBadge = true;
       foreach (var badge in badges)
       {
           query.AddClause(EntityPropertyDescriptors.TextMessageUser.Code.Name, EntityQueryOp.EQ, badge.Role);
           query.AddClause(EntityPropertyDescriptors.TextMessageUser.Port.Name, EntityQueryOp.EQ, badge.UnLocation.IataPortCode);
           query.AddOperator(EntityBooleanOp.And);
-          query.AddOperator(EntityBooleanOp.Or);
+          if (!isFirstBadge)
+          {
+              query.AddOperator(EntityBooleanOp.Or);
+          }
+          isFirstBadge = false;
       }
       return query;
     }
