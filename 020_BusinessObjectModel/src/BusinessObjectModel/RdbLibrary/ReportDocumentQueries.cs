@@ -113,7 +113,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
 
             subquery.AddClause(ReportDocumentLinkDataRow.KeyEntityColumn,
                 EntityQueryOp.EQ, jobHeader.JobHeaderID);
-            subquery.AddOperator(EntityBooleanOp.Or);
 
             foreach (Declaration declaration in jobHeader.Declarations)
             {
