@@ -875,10 +875,10 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             var query = new RdbQuery(typeof(AirCarrier), EntityPropertyDescriptors.AirCarrier.IsActive.Name,
                                      EntityQueryOp.EQ, true);
-            query.AddOperator(EntityBooleanOp.And);
             query.AddClause(EntityPropertyDescriptors.AirCarrier.Code.Name, EntityQueryOp.Contains, filterString);
             query.AddClause(EntityPropertyDescriptors.AirCarrier.Name_.Name, EntityQueryOp.Contains, filterString);
             query.AddOperator(EntityBooleanOp.Or);
+            query.AddOperator(EntityBooleanOp.And);
             return query;
         }
 
