@@ -47,7 +47,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ErtsValidation
                     return true;
             }
             if (flightDate.HasValue)
-                return inventory.FlightDate == System.DateTime.Now.Date;
+                return flightDate.Value.Date == System.DateTime.Now.Date;
             return true;
         }
     }
