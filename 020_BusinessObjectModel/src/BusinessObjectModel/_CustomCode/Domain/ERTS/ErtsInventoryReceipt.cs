@@ -35,7 +35,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             //calculate whether any pieces already released for this inventory.
             int piecesAlreadyPartReleased =
-                ertsReceiptToAssociate.ErtsInventoryReceipts.Where(inventoryReceipt => inventoryReceipt.PiecesReceived.HasValue).
+                ertsReceiptToAssociate.ErtsInventoryReceipts.Where(inventoryReceipt => inventoryReceipt.PiecesReceived.HasValue && inventoryReceipt.ErtsInventory == ertsInventoryToAssociate).
                                        Select(inventoryReceipt => inventoryReceipt.PiecesReceived.Value).Sum();
             int piecesPurelyDeliveredSoFar =
                 (ertsInventoryToAssociate.PiecesExpected.HasValue
@@ -92,7 +92,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
             int piecesAlreadyReleased = ErtsInventoryReleases.Select(ertsInventoryRelease => ertsInventoryRelease.PiecesDelivered).Sum();
 
-            if (numberOfPiecesReceived != piecesAlreadyReleased)
+            if (piecesAlreadyReleased != 0)
             {
                 numberOfPiecesReceived -= piecesAlreadyReleased;
             }
