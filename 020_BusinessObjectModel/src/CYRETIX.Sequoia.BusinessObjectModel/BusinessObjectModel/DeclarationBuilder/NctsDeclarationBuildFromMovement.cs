@@ -602,6 +602,11 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder
         private PackageKind GetPackageKindBusinessObject(PersistenceManager persistenceManager, string packageKindCode)
         {
             PackageKind cachedPackageKind;
+            if (packageKindCode == null)
+            {
+                return persistenceManager.GetNullEntity<PackageKind>();
+            }
+
             if (m_CachedPackageKinds.TryGetValue(packageKindCode, out cachedPackageKind))
             {
                 return cachedPackageKind;
