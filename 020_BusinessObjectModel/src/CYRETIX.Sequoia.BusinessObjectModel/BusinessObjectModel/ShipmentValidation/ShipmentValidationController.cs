@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ShipmentValidation
             m_ShipmentRules.Add(new RuleAndRuleType(new ShipmentCategoryIsMandatoryRule(), ShipmentValidationRuleType.AirExport | ShipmentValidationRuleType.OceanImport | ShipmentValidationRuleType.OceanExport));
             m_ShipmentRules.Add(new RuleAndRuleType(new JobCtStatusProhibtsShipmentAssociationRule(), ShipmentValidationRuleType.RoadImport));
             m_ShipmentRules.Add(new RuleAndRuleType(new ShipmentCategoryCompatibleForAirShipmentRule(), ShipmentValidationRuleType.AirExport));
-            m_ShipmentRules.Add(new RuleAndRuleType(new ShipmentCategoryCompatibleForOceanShipmentRule(), ShipmentValidationRuleType.RoadExport));
+            m_ShipmentRules.Add(new RuleAndRuleType(new ShipmentCategoryCompatibleForOceanShipmentRule(), ShipmentValidationRuleType.OceanImport | ShipmentValidationRuleType.OceanExport));
             m_ShipmentRules.Add(new RuleAndRuleType(new ShipmentAndConsolidationEcStatusCompatibleRule(), ShipmentValidationRuleType.RoadImport));
             m_ShipmentRules.Add(new RuleAndRuleType(new MasterUcrValidFormatRule(), ShipmentValidationRuleType.RoadImport));	
             m_ShipmentRules.Add(new RuleAndRuleType(new ShipmentOriginIsMandatoryRule(),ShipmentValidationRuleType.AirExport | ShipmentValidationRuleType.OceanImport | ShipmentValidationRuleType.OceanExport));
