@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             PersistenceManager pManager = accountToAssociate.PersistenceManager;
             var templateType = isImport ? TemplateTypeDataRow.ImportFavourite(pManager) : TemplateTypeDataRow.ExportFavourite(pManager);
             this.Template = Template.Create(templateType, accountToAssociate);
-            if (!isImport)
+            if (!isImport && CommodityCode != null && CommodityCode.Length > 8)
             {
                 CommodityCode = CommodityCode.Substring(0, 8);
             }
