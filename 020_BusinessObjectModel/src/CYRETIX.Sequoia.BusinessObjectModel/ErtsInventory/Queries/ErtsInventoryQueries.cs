@@ -337,10 +337,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
 
             RdbSubquery badgeSubQuery = query.AddSubquery(EntityRelations.Badge_ErtsInventory);
 
+            int clauseCount = 0;
             foreach (string currentCode in badgeCodes)
             {
                 badgeSubQuery.AddClause(BadgeDataRow.RoleEntityColumn, EntityQueryOp.EQ, currentCode);
-                badgeSubQuery.AddOperator(EntityBooleanOp.Or);
+                if (clauseCount++ > 0)
+                    badgeSubQuery.AddOperator(EntityBooleanOp.Or);
             }
 
             return query;
