@@ -31,7 +31,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
                 return true;
             }
 
-            InvalidMessage = string.Format("{0} AI Statement Code [44] is not recognised.", objectToValidate.AIStatementCode.Code);
+            InvalidMessage = string.Format("{0} AI Statement Code [44] is not recognised.",
+                BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.AIStatementCode) ? null : (object)objectToValidate.AIStatementCode.Code);
             return false;
         }
     }
