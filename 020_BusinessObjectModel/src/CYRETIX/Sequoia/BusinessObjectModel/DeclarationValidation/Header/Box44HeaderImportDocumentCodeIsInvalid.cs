@@ -31,7 +31,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
                 return true;
             }
 
-            InvalidMessage = string.Format("{0} Document Code [44] is not recognised.", objectToValidate.DocumentCode.Code);
+            InvalidMessage = string.Format("{0} Document Code [44] is not recognised.",
+                BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.DocumentCode) ? string.Empty : objectToValidate.DocumentCode.Code);
             return false;
         }
     }
