@@ -813,6 +813,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 DeleteChildEntities(NctsDocuments);
                 DeleteChildEntities(SensitiveGoodses);
                 DeleteChildEntities(SpecialMentions);
+                DeleteChildEntities(NctsDeclarationItemContainers);
             }
             base.Delete();
         }
