@@ -11,9 +11,16 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary {
       Badge[] roleBadgesForUser = user.RolesOfType<DepRole>().SelectMany(depRole => depRole.Settings).SelectMany(depRoleSetting => depRoleSetting.DepRoleBadges).Select(depRoleBadge => depRoleBadge.Badge).ToArray();
 
       var rdbQuery = GetDepHeaderListBaseQuery();
+      var badgeClauseCount = 0;
       foreach (var depHeaderBadge in roleBadgesForUser) {
         rdbQuery.AddClause(DepHeaderDataRow.BadgeIDEntityColumn, EntityQueryOp.EQ, depHeaderBadge.BadgeID);
-        rdbQuery.AddOperator(EntityBooleanOp.Or);
+        if (badgeClauseCount++ > 0) {
+          rdbQuery.AddOperator(EntityBooleanOp.Or);
+        }
+      }
+      // Without any badge no header may match.
+      if (badgeClauseCount == 0) {
+        rdbQuery.AddClause(DepHeaderDataRow.IsDeletedEntityColumn, EntityQueryOp.EQ, true);
       }
       //Filter out deleted transactions e.g. converted from offline sads
       rdbQuery.AddClause(DepHeaderDataRow.IsDeletedEntityColumn, EntityQueryOp.EQ, false);
