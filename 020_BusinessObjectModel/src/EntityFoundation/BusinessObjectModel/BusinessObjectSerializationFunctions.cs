@@ -10,6 +10,7 @@ using System.Xml;
 using FensaFen.Persistence;
 using System.IO;
 using System.Reflection;
+using System.Globalization;
 using CYRETIX.Sequoia.BusinessObjectModel.Attributes;
 
 namespace CYRETIX.Sequoia.BusinessObjectModel
@@ -122,7 +123,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
 			if (info != null)
 				{
-				object objectToSave = Convert.ChangeType(helper.Reader.Value, GetPropertyDataType(info));
+				object objectToSave = Convert.ChangeType(helper.Reader.Value, GetPropertyDataType(info), CultureInfo.InvariantCulture);
 				info.SetValue(helper.ObjectStack.Peek(), objectToSave, null);
 				}
 			}
