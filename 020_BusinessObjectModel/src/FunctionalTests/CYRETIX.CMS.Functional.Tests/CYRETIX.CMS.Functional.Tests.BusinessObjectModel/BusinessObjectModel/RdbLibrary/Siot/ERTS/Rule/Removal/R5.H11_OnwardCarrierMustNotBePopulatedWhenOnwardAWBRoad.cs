@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RemovalValidation
         {
             if (BusinessObjectFunctions.IsBusinessObjectNull(removal.OnwardCarrier)) return true;
 
-            return !string.IsNullOrEmpty(removal.OnwardAirWaybillMaster) && removal.OnwardAirWaybillMaster != "ROAD"; //roadtransfer
+            return removal.OnwardAirWaybillMaster != "ROAD"; //roadtransfer
         }
     }
 }
