@@ -191,8 +191,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 			set
 			{
 				value = value.Replace("-", String.Empty);
-				AirWaybillPrefix = value.Substring(0, 3);
-				AirWaybillMaster = value.Substring(3, 8);
+				AirWaybillPrefix = value.Substring(0, Math.Min(3, value.Length));
+				AirWaybillMaster = value.Length > 3 ? value.Substring(3, Math.Min(8, value.Length - 3)) : String.Empty;
 				OnPropertyChanged(this.GetMemberName(inventory => inventory.AirWaybillMasterFull));
 			}
 		}
@@ -888,7 +888,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 		
 		public string FlightDetailsWithDate
 		{
-			get { return (String.Format("{0} {1}", FlightDetails, FlightDate.Value.ToShortDateString())); }
+			get { return (String.Format("{0} {1}", FlightDetails, FlightDate?.ToShortDateString())); }
 		}
 
 		public string CustomsStatusCodeSummary
