@@ -172,7 +172,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 return m_AirWaybillMaster;
             }
 
-            if (string.IsNullOrEmpty(Master) || Master.Length < 10)
+            if (string.IsNullOrEmpty(Master) || Master.Length < 11)
             {
                 return m_AirWaybillMaster;
             }
