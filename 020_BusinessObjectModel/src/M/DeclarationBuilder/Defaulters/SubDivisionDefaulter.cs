@@ -38,8 +38,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder
                 if (!crmDeclarationDefault.DefaultNonInventoryLinkedSubDivision.IsBusinessObjectNull()
                     && declaration.DeclarationType == DeclarationTypeDataRow.IFD(persistenceManager))
                 {
-                    declaration.SadHeader.SubDivision =
-                        persistenceManager.GetEntity<SubDivision>(SubDivisionQueries.GetSubDivisionbyCode("IMD"));
+                    declaration.SadHeader.SubDivision = crmDeclarationDefault.DefaultNonInventoryLinkedSubDivision;
                 }
 
                 return;
