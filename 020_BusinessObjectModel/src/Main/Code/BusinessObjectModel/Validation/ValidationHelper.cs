@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.Validation
             var enumerableProperty = RetrieveEnumerableProperty(objectToValidate, pathToChild);
             var totalPriceAtItemLevel = EvaluateSumOfEnumerablePropertyValue(enumerableProperty.GetEnumerator(), propertyToSum);
 
-            return totalPriceAtEntityLevel == totalPriceAtItemLevel;
+            return System.Convert.ToDecimal(totalPriceAtEntityLevel) == System.Convert.ToDecimal(totalPriceAtItemLevel);
         }
 
         private static IEnumerable RetrieveEnumerableProperty(object parent, string propertyPath)
