@@ -11,10 +11,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.Validation
         {
             Type type;
 
-            if (!m_Types.TryGetValue(objectName, out type))
+            lock (m_Types)
             {
-                type = Type.GetType("CYRETIX.Sequoia.BusinessObjectModel." + objectName.Trim());
-                m_Types.Add(objectName, type);
+                if (!m_Types.TryGetValue(objectName, out type))
+                {
+                    type = Type.GetType("CYRETIX.Sequoia.BusinessObjectModel." + objectName.Trim());
+                    m_Types.Add(objectName, type);
+                }
             }
             return type;
         }
