@@ -196,6 +196,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             if (IsEmpty && !NctsParty.IsBusinessObjectNull())
             {
                 NctsParty.Delete();
+                NctsParty = ParentRecord.PersistenceManager.GetNullEntity<NctsParty>();
                 return;
             }
             if (IsEmpty)
