@@ -29,6 +29,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
           value = value.Remove(index, 1);
         }
 
+        if (value.Length < 3) {
+          OnwardAirWaybillPrefix = value;
+          OnwardAirWaybillMaster = string.Empty;
+          return;
+        }
+
         OnwardAirWaybillPrefix = value.Substring(0, 3);
         OnwardAirWaybillMaster = value.Substring(3);
       }
@@ -166,7 +172,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       if (!customsStatusRequiresCar1Report ||
           Declaration.AgentInventory.PiecesRecieved == 0 ||
           Declaration.AgentInventory.PiecesRecieved - numberCurrentlyReported == 0 ||
-          !(Declaration.AgentInventory.PiecesRecieved > Declaration.AgentInventory.PiecesExpected)) {
+          Declaration.AgentInventory.PiecesRecieved == Declaration.AgentInventory.PiecesExpected) {
         newRemovalReport = null;
         return false;
       }
