@@ -496,7 +496,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
             if (!OfflineEntry.IsBusinessObjectNull())
             {
-                OfflineEntry.ConsignmentReference = GenerateNonUsableReference(OfflineEntry.ConsignmentReference.Length);
+                if (!string.IsNullOrEmpty(OfflineEntry.ConsignmentReference))
+                    OfflineEntry.ConsignmentReference = GenerateNonUsableReference(OfflineEntry.ConsignmentReference.Length);
                 JobHeader = null;
                 AgentInventory = null;
                 // Delete DepHeaders
