@@ -22,7 +22,7 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
         {
             EntityFilter newFilter = new EntityFilter(GroupOperatorType.And);
             ConvertQueryCriteria(criteriaOperator, newFilter, descriptor, 0, 1);
-            m_Filter = newFilter;
+            m_Filter = criteriaOperator == null ? null : newFilter;
         }
 
         #endregion
@@ -34,7 +34,7 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
         /// <returns>True if the entity matches the filter, false if not.</returns>
         public bool MatchesEntity(Entity entityToMatchToFilterExpression)
         {
-            return m_Filter.Match(entityToMatchToFilterExpression);
+            return m_Filter == null || m_Filter.Match(entityToMatchToFilterExpression);
         }
 
         // Private methods
@@ -86,7 +86,7 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
         private static void AddUnaryOperator(CriteriaOperator criteriaOperator, EntityFilter filterToUpdate, PropertyDescriptor descriptor, int index, int maxArraySize)
         {
             var unaryOperator = (UnaryOperator)criteriaOperator;
-            if (unaryOperator.Operand is GroupOperator)
+            if (unaryOperator.Operand is GroupOperator && unaryOperator.OperatorType != UnaryOperatorType.Not)
             {
                 AddGroupOperator(unaryOperator.Operand, filterToUpdate, descriptor, index, maxArraySize);
                 return;

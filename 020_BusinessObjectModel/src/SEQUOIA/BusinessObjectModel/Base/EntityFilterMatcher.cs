@@ -13,11 +13,11 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
       var filter = new EntityFilter(GroupOperatorType.And);
       ConvertQueryCriteria(criteriaOperator, filter, descriptor, 0, 1);
-      m_Filter = filter;
+      m_Filter = criteriaOperator == null ? null : filter;
     }
 
     public bool MatchEntity(Entity entityToMatchToFilterExpression) {
-      return m_Filter.Match(entityToMatchToFilterExpression);
+      return m_Filter == null || m_Filter.Match(entityToMatchToFilterExpression);
     }
 
     private static void ConvertQueryCriteria(CriteriaOperator criteriaOperator, EntityFilter filterToUpdate, PropertyDescriptor descriptor, int index, int maxArraySize ) {
@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
       var op = (UnaryOperator) criteriaOperator;
 
-      if( op.Operand is GroupOperator ) {
+      if( op.Operand is GroupOperator && op.OperatorType != UnaryOperatorType.Not ) {
         AddGroupOperator(op.Operand, filterToUpdate, descriptor, index, maxArraySize);
         return;
       }
