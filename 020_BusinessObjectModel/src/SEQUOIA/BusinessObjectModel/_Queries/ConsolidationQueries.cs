@@ -45,10 +45,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
         public static RdbQuery GetListOfConsolidationviewObjects(IEnumerable<ConsolidationType> consolidationTypes)
         {
             var query = new RdbQuery(typeof(ListConsolidationViewObject));
+            var isFirstClause = true;
             foreach (var consolidationType in consolidationTypes)
             {
                 query.AddClause(ListConsolidationViewObjectDataRow.ConsolidationTypeIDEntityColumn, EntityQueryOp.EQ, consolidationType.ConsolidationTypeID);
-                query.AddOperator(EntityBooleanOp.Or);
+                if (!isFirstClause)
+                    query.AddOperator(EntityBooleanOp.Or);
+                isFirstClause = false;
             }
             return query;
         }
