@@ -35,9 +35,17 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary
                          from ertsRoleBadge in ertsRoleSetting.ErtsRoleBadges
                          select ertsRoleBadge.Badge;
 
+            var badgeClauseCount = 0;
             foreach (var badge in badges.Distinct()) {
                 query.AddClause(ListErtsInventoryViewObjectDataRow.BadgeIDEntityColumn, EntityQueryOp.EQ, badge.BadgeID);
-                query.AddOperator(EntityBooleanOp.Or);
+                if (badgeClauseCount++ > 0) {
+                    query.AddOperator(EntityBooleanOp.Or);
+                }
+            }
+
+            // Without any badge no entry may match.
+            if (badgeClauseCount == 0) {
+                query.AddClause(ListErtsInventoryViewObjectDataRow.IsRecordDeletedEntityColumn, EntityQueryOp.EQ, true);
             }
 
             // Add final clause to omit deleted entries.
