@@ -385,7 +385,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     private void ValidatePiecesReceived(List<IFailedValidationResult> validationResults)
     {
       if (ErtsInventoryReceipts.Where(x => !x.IsDeleted).Where(inventoryReceipt => !inventoryReceipt.PiecesReceived.HasValue || inventoryReceipt.PiecesReceived.Value < 1).Count() > 0 ||
-         ErtsInventoryReceipts.Count == 0)
+         !ErtsInventoryReceipts.Any(x => !x.IsDeleted))
       {
         validationResults.Add(new FailedValidationResult()
         {
@@ -399,7 +399,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
     private void ValidateWarehouseLocationSet(List<IFailedValidationResult> validationResults)
     {
       if (ErtsInventoryReceipts.Where(x => !x.IsDeleted).Where(inventoryReceipt => string.IsNullOrEmpty(inventoryReceipt.ErtsWarehouseLocation.Location)).Count() > 0 ||
-         ErtsInventoryReceipts.Count == 0)
+         !ErtsInventoryReceipts.Any(x => !x.IsDeleted))
       {
         validationResults.Add(new FailedValidationResult()
         {

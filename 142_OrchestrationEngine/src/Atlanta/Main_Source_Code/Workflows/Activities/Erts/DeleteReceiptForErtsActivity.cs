@@ -138,7 +138,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Erts
 			ertsReceipt.DeleteInventoryReceipt(receipt);
 
 			//delete receipt if last ERTS receipt is removed
-			if (ertsReceipt.ErtsInventoryReceipts.Count == 0)
+			if (!ertsReceipt.ErtsInventoryReceipts.Any(x => !x.IsDeleted))
 			{
 				ertsReceipt.Delete();
 			}
