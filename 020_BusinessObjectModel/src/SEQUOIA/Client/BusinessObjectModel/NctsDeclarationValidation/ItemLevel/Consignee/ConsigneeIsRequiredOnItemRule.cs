@@ -38,6 +38,11 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.NctsDeclarationValidation.ItemLeve
                 return true;
             }
 
+            if (!parentHeader.ConsigneeParty.IsEmpty)
+            {
+                return true;
+            }
+
             if (recordToValidate.DestinationCountry.IsoCode != "AD" &&
                recordToValidate.DestinationCountry.IsoCode != "SM" &&
                !recordToValidate.DestinationCountry.IsMemberOfCountryGroup("EU") &&
