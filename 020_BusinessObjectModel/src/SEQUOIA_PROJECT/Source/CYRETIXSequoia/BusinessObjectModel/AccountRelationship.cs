@@ -108,6 +108,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             accountRelationship.Customer = customer;
             accountRelationship.Consignee = consignee;
             accountRelationship.Consignor = consignor;
+            accountRelationship.CreatedOn = DateTime.Now;
             return accountRelationship;
         }
 
