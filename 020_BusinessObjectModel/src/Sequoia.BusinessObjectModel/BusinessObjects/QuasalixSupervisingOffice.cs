@@ -46,7 +46,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             set
             {
                 base.Name = value;
-                var unpunctuatedName = Regex.Replace(value.Trim(), @"[^A-Za-z0-9 ]+", "");
+                var unpunctuatedName = value == null ? string.Empty : Regex.Replace(value.Trim(), @"[^A-Za-z0-9 ]+", "");
                 SetSearchHash(unpunctuatedName);
             }
         }
