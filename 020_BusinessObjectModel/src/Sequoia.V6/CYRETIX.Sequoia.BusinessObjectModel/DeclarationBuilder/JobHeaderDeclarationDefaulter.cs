@@ -77,12 +77,10 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder
                     declaration.DeclarationType == DeclarationTypeDataRow.ICR(declaration.PersistenceManager) ||
                     declaration.DeclarationType == DeclarationTypeDataRow.SFD(declaration.PersistenceManager))
                 {
-                    if (jobHeader.Declarations.Any(existingDeclaration => existingDeclaration.SadHeader.MasterUcr == jobHeader.UniqueConsignmentReference))
+                    if (!jobHeader.Declarations.Any(existingDeclaration => existingDeclaration.SadHeader.MasterUcr == jobHeader.UniqueConsignmentReference))
                     {
-                        return;
+                        declaration.SadHeader.MasterUcr = jobHeader.UniqueConsignmentReference;
                     }
-
-                    declaration.SadHeader.MasterUcr = jobHeader.UniqueConsignmentReference;
                 }
             }
             
