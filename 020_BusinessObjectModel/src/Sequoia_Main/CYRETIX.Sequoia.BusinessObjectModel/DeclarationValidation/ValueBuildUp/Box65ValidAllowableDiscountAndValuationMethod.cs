@@ -63,7 +63,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.ValueBuildUp
             bool pseudoValuationMethodIs7;
             this.State.BooleanValues.TryGetValue("PseudoAllItemsValuationMethodCodeIs7", out pseudoValuationMethodIs7);
 
-            if (!objectToValidate.DiscountCurr.IsBusinessObjectNull() && ((objectToValidate.DiscountAmount.HasValue && objectToValidate.DiscountAmount.Value > 0) || (objectToValidate.DiscountPercent.HasValue && objectToValidate.DiscountPercent > 0)))
+            if (!objectToValidate.DiscountCurr.IsBusinessObjectNull() || ((objectToValidate.DiscountAmount.HasValue && objectToValidate.DiscountAmount.Value > 0) || (objectToValidate.DiscountPercent.HasValue && objectToValidate.DiscountPercent > 0)))
             {
                 return !pseudoValuationMethodIs7;
             }
