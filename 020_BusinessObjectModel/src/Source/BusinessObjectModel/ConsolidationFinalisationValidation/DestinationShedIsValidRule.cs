@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.ConsolidationFinalisationValidatio
         private static bool ValidateDestinationShed(Consolidation consolidation)
         {
             if (BusinessObjectFunctions.IsBusinessObjectNull(consolidation.DeliveryDestinationShed) ||
-                consolidation.DeliveryDestinationUnLocation!.Country!.IsoCode != "GB")
+                consolidation.DeliveryDestinationUnLocation?.Country?.IsoCode != "GB")
                 return true;
 
             return consolidation.DeliveryDestinationUnLocation == consolidation.DeliveryDestinationShed!.UnLocation;
