@@ -32,13 +32,13 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder
             declarantParty.Name = account.Name;
             var address = account.Addresses.Where(a => a.IsPrimaryAddress).FirstOrDefault();
 
-            if (address.IsBusinessObjectNull ())
-                return;
-
-            declarantParty.Street = address.Street1;
-            declarantParty.City = address.City;
-            declarantParty.PostCode = address.PostCode;
-            declarantParty.Country = address.Country;
+            if (!address.IsBusinessObjectNull ())
+            {
+                declarantParty.Street = address.Street1;
+                declarantParty.City = address.City;
+                declarantParty.PostCode = address.PostCode;
+                declarantParty.Country = address.Country;
+            }
             declarantParty.ShortCode = account.ShortCode;
 
             PopulateDefaultDocuments(declarationToPopulate, account);
