@@ -138,7 +138,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationBehaviour
                 return false;
             }
 
-            if ((!string.IsNullOrEmpty(SadHeader.DeclarationUcr)) && (SadHeader.DeclarationUcr.Length == 16))
+            if ((!string.IsNullOrEmpty(SadHeader.DeclarationUcr)) && (SadHeader.DeclarationUcr.Length == 16)
+                && (!string.IsNullOrEmpty(SadHeader.TraderReference)))
             {
                 return true;
             }
