@@ -461,7 +461,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
                 return null;
 
 
-            if (this.NctsDeclarations.Any(
+            if (this.NctsDeclarations.All(
                      x => x.IsDeleted ||
                           x.NctsDeclarationStatus ==
                           NctsDeclarationStatusDataRow.DeclarationCancelled(
