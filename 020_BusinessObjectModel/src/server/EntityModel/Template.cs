@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -239,8 +240,8 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                                                                 (template.Element("GoodsDescription") != null) ? template.Element("GoodsDescription").Value : string.Empty,
                                                                 (template.Element("OriginCountry") != null) ? this.LookupEntity<Country>(new Guid(template.Element("OriginCountry").Value)).IsoCode : string.Empty,
                                                                 (template.Element("PreferenceCode") != null) ? this.LookupEntity<PreferenceCode>(new Guid(template.Element("PreferenceCode").Value)).Code : string.Empty,
-                                                                (template.Element("ItemPrice") != null) ? Convert.ToDecimal(template.Element("ItemPrice").Value) : 0.00M,
-                                                                (template.Element("StatisticalValue") != null) ? Convert.ToDecimal(template.Element("StatisticalValue").Value) : 0.00M,
+                                                                (template.Element("ItemPrice") != null) ? Convert.ToDecimal(template.Element("ItemPrice").Value, CultureInfo.InvariantCulture) : 0.00M,
+                                                                (template.Element("StatisticalValue") != null) ? Convert.ToDecimal(template.Element("StatisticalValue").Value, CultureInfo.InvariantCulture) : 0.00M,
                                                                 this);
 
       TemplateItems = items.ToList();
