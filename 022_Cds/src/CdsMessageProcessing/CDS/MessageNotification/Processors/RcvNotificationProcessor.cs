@@ -219,7 +219,7 @@ namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification.Processors
                 return true;
             }
 
-            if (messages.Any(x => x.MessageType.Equals("TAX", StringComparison.InvariantCultureIgnoreCase)))
+            if (messages.Any(x => "TAX".Equals(x.MessageType, StringComparison.InvariantCultureIgnoreCase)))
             {
                 Logger.Debug(x => x.Message("TAX notification has been received for CDS Declaration with LRN: [{0}]. An acceptance notification should be published", declaration.LocalReferenceNumber));
 
