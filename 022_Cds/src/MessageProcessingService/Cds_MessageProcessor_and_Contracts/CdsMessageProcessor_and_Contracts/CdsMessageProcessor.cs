@@ -337,12 +337,19 @@ namespace CYRETIX.Sequoia.Mpe.Cds
             }
 
             // --- CDS03001 work around - FR70393 - ticket#37999
+            var itemPricesCleared = false;
             foreach (var item in declaration.DeclarationItems)
             {
                 if (item.ItemPrice != null)
                 {
                     item.ItemPrice = null;
+                    itemPricesCleared = true;
                 }
+            }
+
+            if (itemPricesCleared)
+            {
+                UpdateCdsDeclaration(declaration);
             }
         }
 
