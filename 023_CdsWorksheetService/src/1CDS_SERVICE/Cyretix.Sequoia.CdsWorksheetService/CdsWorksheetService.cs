@@ -183,6 +183,11 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
 
             CdsWorksheetResponse deleteResponse = ServiceComponentFactory.GetInstance<ICdsWorksheetServiceComponent>().BulkDeleteRows(request);
 
+            if (deleteResponse == null)
+            {
+                return new DeleteTransitionalRowsResponse(false, "Failed to delete worksheet rows");
+            }
+
             return new DeleteTransitionalRowsResponse(true,null);
         }
 
