@@ -57,6 +57,9 @@ namespace CYRETIX.Sequoia.CdsWorksheetService.WorksheetTranslators.ColumnPopulat
                 rowToPopulate.Containers = new List<ICdsContainer>();
             foreach (var containerNumberColumnIndex in m_ContainerColumns)
             {
+                var containerCell = currentRow.Cells.ElementAtOrDefault(containerNumberColumnIndex);
+                if (containerCell == null || string.IsNullOrWhiteSpace(containerCell.Value))
+                    continue;
                 var containerNumber = GetCellValueByMaxLengthMatchingRegex(currentRow, containerNumberColumnIndex,
                     17, "^[A-Z0-9]{1,17}$", validationErrors, "Container Number", true);
                 var newContainer = DomainEntitiesProvider.CreateSequoiaEntity<ICdsContainer>();
