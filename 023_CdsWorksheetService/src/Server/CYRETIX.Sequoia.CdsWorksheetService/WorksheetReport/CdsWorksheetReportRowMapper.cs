@@ -69,7 +69,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService.WorksheetReport
             IList<ICdsMessageDutyVat> taxLinesB = detailsByItem.Where(x => !string.IsNullOrEmpty(x.TypeCode) && x.TypeCode.StartsWith("B", StringComparison.OrdinalIgnoreCase)).ToList();
             IList<ICdsMessageDutyVat> taxLinesOther = detailsByItem.Where(x => !string.IsNullOrEmpty(x.TypeCode) && !x.TypeCode.StartsWith("A", StringComparison.OrdinalIgnoreCase) && !x.TypeCode.StartsWith("B", StringComparison.OrdinalIgnoreCase)).ToList();
 
-            var conversionFactor = transitionalRow.TotalValue != null && item.ItemPrice != null
+            var conversionFactor = transitionalRow.TotalValue != null && item.ItemPrice != null && item.ItemPrice.Value != decimal.Zero
                                        ? transitionalRow.TotalValue.Value / item.ItemPrice.Value
                                        : decimal.One;
 
