@@ -203,7 +203,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService.WorksheetTranslators
 				return null;
 			}
 
-			var cellValue = cells[index].Value.Trim();
+			var cellValue = cells[index].Value?.Trim();
 
 			if (string.IsNullOrEmpty(cellValue))
 			{
