@@ -339,6 +339,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
                 if (IsXSocketConnected(MethodBase.GetCurrentMethod().Name))
                 {
                     DestroyRtorlelixTimer();
+                    StopKeepAliveTimer();
                     client.Send(ServicePrincipal, Utilities.GetMemberName<ISubscriberAuthenticationService>(_ => _.LogOff(null)), OnLogOffSent);
                 }
             }
@@ -370,7 +371,8 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
 
         private bool IsXSocketConnected(string methodName)
         {
-            if (m_XSocketClient != null && m_XSocketClient.IsConnected)
+            var client = m_XSocketClient;
+            if (client != null && client.IsConnected)
             {
                 return true;
             }
@@ -545,6 +547,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
             {
                 return;
             }
+            m_Disposed = true;
             lock (m_LogonLock)
             {
                 if (m_XSocketClient != null && m_XSocketClient.IsConnected)
