@@ -79,7 +79,8 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
             m_UnSubscriptions.Values.ToList().ForEach(subscription =>
             {
                 m_UnSubscriptions.Remove(subscription.SubscriptionId);
-                UnSubscribeFromEvent(subscription.EventName);
+                if (!m_Subscriptions.Values.Any(s => s.SubscriptionServiceToken.EventName.Equals(subscription.EventName, StringComparison.InvariantCulture)))
+                    UnSubscribeFromEvent(subscription.EventName);
             });
         }
 
