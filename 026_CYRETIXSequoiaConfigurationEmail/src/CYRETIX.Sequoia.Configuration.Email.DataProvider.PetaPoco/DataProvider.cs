@@ -332,7 +332,10 @@ namespace CYRETIX.Sequoia.Configuration.Email.DataProvider.PetaPoco
             crmPoco.EmailConfigurationId = crmConfigurationData.CrmEmailConfigurationId;
             crmPoco.EmailSignatureRichText = crmConfigurationData.EmailSignatureRichText;
             crmPoco.SenderEmailAddress = crmConfigurationData.SenderEmailAddress;
-            crmPoco.SmtpConfigurationId = crmConfigurationData.SmtpConfiguration.SmtpConfigurationId;
+            if (crmConfigurationData.SmtpConfiguration != null)
+            {
+                crmPoco.SmtpConfigurationId = crmConfigurationData.SmtpConfiguration.SmtpConfigurationId;
+            }
         }
 
         #endregion
