@@ -283,6 +283,9 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
 
         private void CrmJobCostingDefaultsUpdatedEventHandler(IEntityIdentifier accountIdentifier)
         {
+            if (m_TransferBatchData?.ItemsForTransfer == null || m_RowBindingList == null)
+                return;
+
             var itemsToUpdate =
                 m_TransferBatchData.ItemsForTransfer.Where(
                     x => string.IsNullOrEmpty(x.AccountCode) && x.AccountId == accountIdentifier.Id).ToList();
@@ -329,6 +332,9 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
 
         private void ChargeCodeUpdatedEventHandler(IEntityIdentifier chargeCodeIdentifier)
         {
+            if (m_TransferBatchData?.ItemsForTransfer == null || m_RowBindingList == null)
+                return;
+
             var chargeCodeLookup =
                 m_LookupService.GetSingleLookup<IJobCostingChargeCodeLookup>(
                     string.Format(CultureInfo.InvariantCulture, "Id = '{0}'", chargeCodeIdentifier.Id));
@@ -381,6 +387,9 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
 
         private void VatCodeUpdatedEventHandler(IEntityIdentifier vatCodeIdentifier)
         {
+            if (m_TransferBatchData?.ItemsForTransfer == null || m_RowBindingList == null)
+                return;
+
             var itemsToUpdate =
                 m_TransferBatchData.ItemsForTransfer.Where(x => x.VatCodeId == vatCodeIdentifier.Id).ToList();
 
@@ -757,12 +766,24 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
                 },
                 (obj, e) =>
                 {
+                    if (e.Error != null)
+                    {
+                        Logger.Error(x => x.Message(@"Unable to allocate the Transfer Batch cache key").Exception(e.Error));
+                        if (m_Timer != null)
+                            StartTimer();
+                        return;
+                    }
+
                     var result = (IJobCostingCacheAllocation)e.Result;
 
                     if ((result.IsLocked && result.LockingUser == m_CurrentUserId) || result.IsLocked == false)
                         StartTimer();
                     else
-                        throw new InvalidOperationException("Cache is allocated to another user.");
+                        m_MessageBoxService.Alert(
+                            "Transfer Batch",
+                            "Cache is allocated to another user.",
+                            "Another user is currently working with a transfer batch.",
+                            DialogIcon.Warning);
                 });
 
             worker.RunWorkerAsync();
