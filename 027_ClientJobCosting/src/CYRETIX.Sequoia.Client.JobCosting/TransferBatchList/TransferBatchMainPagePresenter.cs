@@ -280,7 +280,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatchList
 
             CYRETIX.Sequoia.Common.Domain.Entities.JobCosting.ITransferBatch transferBatch = m_JobCostingServiceClient.GetTransferBatch(transferBatchID);
 
-            if (transferBatch.TransferBatchStatus.Id == Guid.Parse("289FAEF0-B08C-4E34-8832-EDD8D93AAB50"))
+            if (transferBatch.TransferBatchStatus?.Id == Guid.Parse("289FAEF0-B08C-4E34-8832-EDD8D93AAB50"))
             {
                 AlertUnableToTransferPrompt();
                 return;
