@@ -409,6 +409,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
 
                     if (!m_JobCostingEditorPresenter.DoSave(false))
                     {
+                        m_JobCostingEditorPresenter.View.ToggleReadOnly(ReadOnlyState.Editable);
                         return false;
                     }
                     ((CompositeEvent<ISequoiaView>)m_JobCostingEditorPresenter.EventAggregator.GetEvent<CloseViewEvent>()).Publish(m_JobCostingEditorPresenter.View);
