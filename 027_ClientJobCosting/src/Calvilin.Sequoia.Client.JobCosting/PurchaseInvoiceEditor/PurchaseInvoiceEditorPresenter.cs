@@ -543,6 +543,8 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceEditor
     {
       if (reconciliationViewObject.ActualAmount != null && reconciliationViewObject.ActualAmount == 0.00m)
       {
+        reconciliationViewObject.ActualGbpAmount = 0.00m;
+        RecalculateReconciledTotals();
         return;
       }
 
