@@ -298,6 +298,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                     {
                         m_WrappedEntity.Accrual.AccrualInGbp = null;
                         m_WrappedEntity.Accrual.Amount = null;
+                        OnPropertyChanged(Utilities.GetMemberName<JobCostingChargeLineViewObject>(x => x.AccrualCurrencyAmount));
                     }
 
                     return;
@@ -503,6 +504,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                     {
                         m_WrappedEntity.Sale.Amount = null;
                         m_WrappedEntity.Sale.SaleInGbp = null;
+                        OnPropertyChanged(Utilities.GetMemberName<JobCostingChargeLineViewObject>(x => x.SalesCurrencyAmount));
                     }
                     return;
                 }
