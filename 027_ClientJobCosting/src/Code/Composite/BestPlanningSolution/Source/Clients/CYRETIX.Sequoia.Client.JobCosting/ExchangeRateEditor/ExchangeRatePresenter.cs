@@ -88,7 +88,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ExchangeRateEditor
 
         private void ExchangeRateUpdatedEventHandler(IEntityIdentifier exchangeRateIdentifier)
         {
-            if (exchangeRateIdentifier.Id != m_ViewObject.WrappedEntity.Id)
+            if (m_ViewObject == null || m_ViewObject.WrappedEntity == null || exchangeRateIdentifier.Id != m_ViewObject.WrappedEntity.Id)
             {
                 return;    
             }
