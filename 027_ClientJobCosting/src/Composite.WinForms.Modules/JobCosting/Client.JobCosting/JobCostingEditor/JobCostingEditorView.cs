@@ -686,7 +686,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
 
         private GridColumnsNames GetColumnNameFromColumn(GridColumn column)
         {
-            return m_GridColumns.First(x=>x.Value == column).Key;
+            return m_GridColumns.FirstOrDefault(x=>x.Value == column).Key;
         }
 
         private GridColumn GetColumnFromColumnName(GridColumnsNames name)
