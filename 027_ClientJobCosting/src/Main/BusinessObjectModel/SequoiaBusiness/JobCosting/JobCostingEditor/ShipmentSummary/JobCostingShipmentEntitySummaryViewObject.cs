@@ -20,7 +20,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor.ShipmentSummary
             Master = shipment.Master;
             House = shipment.House;
             var type =
-                shipment.ShipmentType?.Description == "Air Export"
+                shipment.ShipmentType?.Description?.StartsWith("Air", System.StringComparison.OrdinalIgnoreCase) == true
                     ? ShipmentType.Air
                     : ShipmentType.Ocean;
             Origin = GetFormattedLocation(shipment.Origin, type);
