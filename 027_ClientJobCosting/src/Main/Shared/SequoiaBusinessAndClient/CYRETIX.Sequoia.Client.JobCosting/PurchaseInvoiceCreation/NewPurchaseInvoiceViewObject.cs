@@ -76,10 +76,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceCreation
             set
             {
                 m_InvoiceDate = value;
-                if (m_InvoiceDate != null)
-                {
-                    m_PurchaseInvoice.InvoiceDate = m_InvoiceDate.Value;
-                }
+                m_PurchaseInvoice.InvoiceDate = m_InvoiceDate ?? DateTime.MinValue;
                 OnPropertyChanged("InvoiceDate");
             }
         }
