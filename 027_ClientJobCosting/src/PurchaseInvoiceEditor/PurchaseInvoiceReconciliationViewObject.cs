@@ -174,6 +174,11 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PurchaseInvoiceEditor
                     ValidationErrors = WrappedEntity.Validate(context).ToList();
                     IsValid = !ValidationErrors.Any();
                 }
+                else
+                {
+                    ValidationErrors = null;
+                    IsValid = null;
+                }
 
                 if (PropertyChanged != null)
                 {
