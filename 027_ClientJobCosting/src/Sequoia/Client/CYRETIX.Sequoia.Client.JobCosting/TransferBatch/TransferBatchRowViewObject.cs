@@ -11,7 +11,7 @@ using CYRETIX.Sequoia.Server.Client.JobCostingService.TransferInvoice;
 
 namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
 {
-    public class TransferBatchRowViewObject
+    public class TransferBatchRowViewObject : INotifyPropertyChanged
     {
 // ReSharper disable InconsistentNaming
         private readonly ItemForTransfer m_ItemForTransfer;
