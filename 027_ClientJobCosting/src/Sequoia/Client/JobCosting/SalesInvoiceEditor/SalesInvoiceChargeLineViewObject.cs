@@ -193,7 +193,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor
             }
 
             // Agreed sales are the only ones to have the Vat Amount alone set, so this value can be used directly.
-            var statusId = chargeLine.Sale?.SaleStatus?.Description;
+            var statusId = chargeLine.Sale?.SaleStatus?.Id.ToString().ToUpperInvariant();
             if (statusId == "D963EEC6-3BA2-4584-AAB9-93B63A4D78C1" || // Agreed Sale
                 statusId == "8862EC83-4A1E-43E7-92F3-88B98E59DA9E")   // Approved Sale
             {
