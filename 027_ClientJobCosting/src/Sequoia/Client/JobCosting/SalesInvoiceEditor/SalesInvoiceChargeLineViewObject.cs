@@ -203,7 +203,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor
 
             
             // Find the applicable VAT rate, or default to 0
-            var vatCodeRate = vatCode.VatCodeRates.FirstOrDefault(x => x.ValidFrom.Date <= System.DateTime.Now.Date && 
+            var vatCodeRate = vatCode?.VatCodeRates.FirstOrDefault(x => x.ValidFrom.Date <= System.DateTime.Now.Date && 
                                                                   (!x.ValidTo.HasValue || x.ValidTo.Value.Date >= System.DateTime.Now.Date));
 
             NullVatRate = vatCodeRate == null;

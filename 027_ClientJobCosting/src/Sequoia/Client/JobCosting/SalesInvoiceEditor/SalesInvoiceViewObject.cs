@@ -506,7 +506,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor
             var chargeLinesToOrder = IsConsolidated ? chargeLines.OrderBy(x => x.JobReference) : chargeLines.OrderBy(x => x.DisplayOrder);
             foreach(var chargeLine in chargeLinesToOrder)
             {
-                var taxRate = m_VatCodes.First(x => x.Code == chargeLine.Sale.VatCode.Code);
+                var taxRate = m_VatCodes.FirstOrDefault(x => x.Code == chargeLine.Sale.VatCode.Code);
                 var viewObject = new SalesInvoiceChargeLineViewObject(chargeLine, taxRate);
                 Sales.Add(viewObject);
 
