@@ -220,6 +220,11 @@ namespace CYRETIX.Sequoia.Client.JobCosting.FindProfitAndLossReportEditor
         private void GetProfitAnLossSummaryRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             StatusBarProgress.Stopped = true;
+            if (e.Error != null)
+            {
+                StatusBarRecords.Caption = e.Error.Message;
+                return;
+            }
             StatusBarRecords.Caption = string.Format(Resources.FindProfitAndLossReturnedCaption, m_BindingList.Count);
         }
 
@@ -241,12 +246,17 @@ namespace CYRETIX.Sequoia.Client.JobCosting.FindProfitAndLossReportEditor
                 var profitAndLoss = JobCostingService.GetProfitAndLossRecords(query, lastCreatedOn);
                 if (!profitAndLoss.Any()) break;
 
+                var batch = new List<IProfitAndLossSummary>();
                 foreach (var profitAndLossSummary in profitAndLoss)
                 {
                     new ProfitAndLossSummary().InjectFrom(profitAndLossSummary);
-                    m_BindingList.Add(profitAndLossSummary);
+                    batch.Add(profitAndLossSummary);
                 }
-                ((Control)m_ListPresenter.View).BeginInvoke((MethodInvoker) (() => BindingSource.ResetBindings(false)));
+                ((Control)m_ListPresenter.View).Invoke((MethodInvoker) (() =>
+                {
+                    foreach (var item in batch) m_BindingList.Add(item);
+                    BindingSource.ResetBindings(false);
+                }));
                 lastCreatedOn = profitAndLoss.Max(x => x.CreatedOn);
             }
         }
