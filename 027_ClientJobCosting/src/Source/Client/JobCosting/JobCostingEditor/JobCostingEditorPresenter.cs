@@ -359,6 +359,10 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
             catch (Exception ex)
             {
                 Logger.Error(x => x.Message("failed to retrieve AllocateJobCostingCacheKey for parent ID [{0}]", m_ParentIdentifier.Id).Exception(ex));
+                if (m_JobCostingCacheClaimed && m_Timer != null)
+                {
+                    StartTimer();
+                }
             }
         }
 
@@ -2025,11 +2029,6 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
                 return;
             }
 
-            if (m_ParentIdentifier.EntityType.Equals(typeof (CYRETIX.Sequoia.Common.Domain.Entities.Quanebex.IQuanebexInventory).Name) && !m_JobCostingServiceClient.GetJobCostingHeader(m_ParentIdentifier).ChargeLines.Any())
-            {
-                JobCostingServiceClient.DeleteJobCostingHeader(m_ParentIdentifier);
-            }
-
             if (m_CurrentEditorState == JobCostingEditorState.SalesInvoiceOpened)
             {
                 PromptRecordLockedBySalesInvoice();
@@ -2061,6 +2060,11 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
 
             if (!cancel && m_ParentIdentifier != null)
             {
+                if (m_ParentIdentifier.EntityType.Equals(typeof (CYRETIX.Sequoia.Common.Domain.Entities.Quanebex.IQuanebexInventory).Name) && !m_JobCostingServiceClient.GetJobCostingHeader(m_ParentIdentifier).ChargeLines.Any())
+                {
+                    JobCostingServiceClient.DeleteJobCostingHeader(m_ParentIdentifier);
+                }
+
                 if (m_ParentIdentifier.EntityType == typeof(IJobHeader).Name)
                 {
                     m_EventAggregator.GetEvent<JobCostingHeaderClosedEvent>().Publish(m_ParentIdentifier);
