@@ -200,7 +200,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.VatCodesEditor
 
         private void VatCodeUpdatedEventHandler(IEntityIdentifier vatCodeIdentifier)
         {
-            if (vatCodeIdentifier.Id != m_ViewObject.WrappedEntity.Id)
+            if (m_ViewObject == null || vatCodeIdentifier.Id != m_ViewObject.WrappedEntity.Id)
             {
                 return;
             }

@@ -158,7 +158,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.ChargeCode
 
     private void ChargeCodeUpdatedEventHandler(IEntityIdentifier chargeCodeIdentifier)
     {
-      if (chargeCodeIdentifier.Id != m_ViewObject.WrappedEntity.Id)
+      if (m_ViewObject == null || chargeCodeIdentifier.Id != m_ViewObject.WrappedEntity.Id)
         return;
 
       m_Deleting = true;

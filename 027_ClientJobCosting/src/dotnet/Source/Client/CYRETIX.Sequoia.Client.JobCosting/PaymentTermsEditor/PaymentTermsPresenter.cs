@@ -111,7 +111,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.PaymentTermsEditor
 
         private void ChargeCodeUpdatedEventHandler(IEntityIdentifier termsOfPaymentIdentifier)
         {
-            if (termsOfPaymentIdentifier.Id == m_ViewObject.WrappedEntity.Id)
+            if (m_ViewObject != null && termsOfPaymentIdentifier.Id == m_ViewObject.WrappedEntity.Id)
             {
                 m_Deleting = true;
                 m_EventAggregator.GetEvent<CloseViewEvent>().Publish(m_View);
