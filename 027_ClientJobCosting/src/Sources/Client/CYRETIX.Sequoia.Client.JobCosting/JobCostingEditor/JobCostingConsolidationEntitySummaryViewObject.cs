@@ -53,7 +53,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor.ConsolidationSummar
             Packages = consolidation.TotalShipmentPackages?.ToString() ?? string.Empty;
             GrossWeight = consolidation.TotalShipmentGrossWeight?.ToString("F1") ?? string.Empty;
 
-            ConsolidationType consolidationType = (consolidation.ConsolidationType?.Description == "Air Export") ? ConsolidationType.Air : ConsolidationType.Ocean;
+            ConsolidationType consolidationType = (consolidation.ConsolidationType?.Description == "Air Export" || consolidation.ConsolidationType?.Description == "Air Import") ? ConsolidationType.Air : ConsolidationType.Ocean;
 
             Origin = GetFormattedLocation(consolidation.OriginUnLocation, consolidationType);
             Destination = GetFormattedLocation(consolidation.DestinationUnLocation, consolidationType);
