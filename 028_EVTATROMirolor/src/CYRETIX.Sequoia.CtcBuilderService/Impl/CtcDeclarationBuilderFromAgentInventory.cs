@@ -99,7 +99,7 @@ namespace CYRETIX.Sequoia.CtcBuilderService.Impl
                     throw new InvalidOperationException();
                 }
 
-                if (ctcDeclaration.HouseConsignments.Count == 1 && (ctcDeclaration.HouseConsignments[0].SupportingDocuments == null || !ctcDeclaration.HouseConsignments[0].SupportingDocuments.Any()))
+                if (ctcDeclaration.HouseConsignments.Count == 1 && (ctcDeclaration.HouseConsignments[0].TransportDocuments == null || !ctcDeclaration.HouseConsignments[0].TransportDocuments.Any()))
                 {
                     UpdateExistingHouseSupportingDocuments(ctcDeclaration.HouseConsignments[0], agentInventory, ctcMovementAssociatedEntity.JobReference);
                 }
