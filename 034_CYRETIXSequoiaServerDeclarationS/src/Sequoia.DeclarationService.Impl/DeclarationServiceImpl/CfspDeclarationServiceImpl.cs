@@ -313,7 +313,7 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
             declaration.DeclarationType = declarationType;
             declaration.CpcCode = cpc;
 
-            if (string.IsNullOrEmpty(declarationType) ||
+            if ((isOliFrontier && string.IsNullOrEmpty(declarationType)) ||
                 new[] { SfdDeclarationType, IfdDeclarationType, IcrDeclarationType }.Any(x => x.Equals(declarationType, StringComparison.InvariantCultureIgnoreCase)))
             {
                 if (isOliFrontier)
@@ -973,7 +973,7 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
         /// <param name="licenseChecker">The license checker.</param>
         internal void LinkFsdToDeclarations(Guid fsdDeclarationId, IList<IUnreportedCfspDeclarationSummary> declarationSummaries, ILicenseChecker licenseChecker)
         {
-            var frontierTypes = new[] { SfdDeclarationType, IfdDeclarationType };
+            var frontierTypes = new[] { SfdDeclarationType, IfdDeclarationType, IcrDeclarationType };
             var supplementaryTypes = new[] { IsdDeclarationType, IswDeclarationType };
 
             var frontiers = declarationSummaries.Where(x => frontierTypes.Any(y => x.DeclarationType.Equals(y, StringComparison.InvariantCultureIgnoreCase))).ToList();
@@ -1051,10 +1051,10 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
                 return;
             }
 
-            m_DataProvider.RefreshCfspFrontierSummarySupplementaryDeclarationCount(supplementarySummary.CfspFrontierSummaryId);
-
             Logger.Debug(x => x.Message("Deleting CFSP Supplementary Summary record with ID [{0}]", supplementarySummary.CfspSupplementarySummaryId));
             m_DataProvider.DeleteCfspSupplementarySummary(supplementarySummary.CfspSupplementarySummaryId);
+
+            m_DataProvider.RefreshCfspFrontierSummarySupplementaryDeclarationCount(supplementarySummary.CfspFrontierSummaryId);
         }
 
         #endregion Public Methods
