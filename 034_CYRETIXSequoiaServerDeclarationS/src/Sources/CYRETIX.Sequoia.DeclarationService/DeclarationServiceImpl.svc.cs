@@ -128,7 +128,7 @@ namespace CYRETIX.Sequoia.DeclarationService
         {
             var correlator = new CommodityMeasurePreferenceCorrelator(m_ServiceClientFactory, DomainEntitiesProvider, m_UnityContainer.Resolve<IJsonSerializer>(), this);
             var getCorrelationForVat = new CommodityMeasurePreferenceCorrelationForVat(correlator, DomainEntitiesProvider);
-            var correlations = getCorrelationForVat.GetCorrelations(request.CommodityCode, request.CustomsProcedureCode.Code, request.PreferenceCode.Code);
+            var correlations = getCorrelationForVat.GetCorrelations(request.CommodityCode, request.CustomsProcedureCode.Code, request.PreferenceCode == null ? null : request.PreferenceCode.Code);
             var response = new GetCommodityMeasuresForVatResponse
             {
                 CommodityMeasurePreferenceCorrelations = new List<CommodityMeasurePreferenceCorrelationDto>()
@@ -151,7 +151,7 @@ namespace CYRETIX.Sequoia.DeclarationService
         {
             var correlator = new CommodityMeasurePreferenceCorrelator(m_ServiceClientFactory, DomainEntitiesProvider, m_UnityContainer.Resolve<IJsonSerializer>(), this);
             var getCorrelationForOtherRevenue = new CommodityMeasurePreferenceCorrelationForOtherRevenue(correlator, DomainEntitiesProvider);
-            var correlations = getCorrelationForOtherRevenue.GetCorrelations(request.CommodityCode, request.CustomsProcedureCode.Code, request.PreferenceCode.Code);
+            var correlations = getCorrelationForOtherRevenue.GetCorrelations(request.CommodityCode, request.CustomsProcedureCode.Code, request.PreferenceCode == null ? null : request.PreferenceCode.Code);
             var response = new GetCommodityMeasuresForOtherRevenueResponse
             {
                 CommodityMeasurePreferenceCorrelations = new List<CommodityMeasurePreferenceCorrelationDto>()
