@@ -109,8 +109,6 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
 
         private void EnsureUcrAndPartNumberHaveNotBeenUsed(ref string ducr, ref string partNumber)
         {
-            var listOfUcrsWithSameBaseDucrGrouped = m_CdsDeclarationService.GetCdsDeclarationInformation(new SequoiaQuery(string.Format("DeclarationUcr = '{0}' AND DeclarationUcrPartNumber >= '{1}'", ducr, partNumber))).Select(declarationInformation => declarationInformation.DeclarationUcr.Contains("/") ? declarationInformation.DeclarationUcr.Substring(declarationInformation.DeclarationUcr.IndexOf('/') + 1) : string.Empty).Where(originalPartNumber => originalPartNumber != string.Empty).ToList();
-
             while (true)
             {
                 var loggingDucr = ducr;
@@ -118,7 +116,7 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
 
                 Logger.Debug(loggingService => loggingService.Message("Double checking to make sure DUCR [{0}] and Part Number [{1}] have not been used before...", loggingDucr, loggingPartNumber));
 
-                if (!listOfUcrsWithSameBaseDucrGrouped.Contains(partNumber) && !m_DataProvider.GetDeclarationIdMatchingDucr(ducr, partNumber).HasValue)
+                if (!m_CdsDeclarationService.GetCdsDeclarationInformation(new SequoiaQuery(string.Format("DeclarationUcr = '{0}' AND DeclarationUcrPartNumber = '{1}'", ducr, partNumber))).Any() && !m_DataProvider.GetDeclarationIdMatchingDucr(ducr, partNumber).HasValue)
                 {
                     Logger.Debug(loggingService => loggingService.Message("DUCR [{0}] and Part Number [{1}] have not been used before", loggingDucr, loggingPartNumber));
                     break;
