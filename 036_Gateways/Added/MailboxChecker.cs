@@ -32,6 +32,7 @@ namespace CYRETIX.Sequoia.Gateways.Ncts
         public void CheckForMessages(BadgeConfiguration badgeConfiguration)
         {
             SetStatus(NctsGatewayStatus.PreparingToCheckMailbox);
+            WebService = TransmitProcess.UnopenedClient(WebService);
             WebService.Endpoint.Behaviors.Remove<InspectorBehaviour>();
             WebService.Endpoint.Behaviors.Add(new InspectorBehaviour(new ClientInspector(new SecurityHeader(badgeConfiguration.LoginName, badgeConfiguration.Password))));
 

@@ -264,10 +264,30 @@ namespace CYRETIX.Sequoia.Gateways.Ncts
 			return badgeConfiguration;
 		}
 
+		/// <summary>The client itself while its channel is not yet opened, else a new client with its binding, address and behaviours
+		/// (an endpoint behaviour, such as a badge's credentials, acts only when the channel opens).</summary>
+		internal static nctsPortClient UnopenedClient(nctsPortClient client)
+		{
+			if (client.State == CommunicationState.Created)
+			{
+				return client;
+			}
+
+			var newClient = new nctsPortClient(client.Endpoint.Binding, client.Endpoint.Address);
+			newClient.Endpoint.Behaviors.Clear();
+			foreach (IEndpointBehavior behavior in client.Endpoint.Behaviors)
+			{
+				newClient.Endpoint.Behaviors.Add(behavior);
+			}
+			client.Abort();
+			return newClient;
+		}
+
 		private void SetupWebServiceCredentials(BadgeConfiguration badgeConfiguration)
 		{
 			Logger.DebugFormat("Getting credentials for {0}: Login Name {1}", badgeConfiguration.BadgeCode, badgeConfiguration.LoginName);
 
+			WebService = UnopenedClient(WebService);
 			WebService.Endpoint.Behaviors.Remove<InspectorBehaviour>();
 			WebService.Endpoint.Behaviors.Add(new InspectorBehaviour(new ClientInspector(new SecurityHeader(badgeConfiguration.LoginName, badgeConfiguration.Password))));
 
