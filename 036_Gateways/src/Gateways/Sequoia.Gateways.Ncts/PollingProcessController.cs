@@ -157,6 +157,7 @@ namespace CYRETIX.Sequoia.Gateways.Ncts
                 e.Result = true;
             } catch (Exception ex) {
                 Logger.Error("An unexpected exception occured - please see the event log for further details.", ex);
+                e.Result = worker == null || !worker.CancellationPending;
             } finally {
                 checker.StatusChanged -= OnPollingCommunicationStatusChanged;
             }
