@@ -90,7 +90,7 @@ namespace CYRETIX.Sequoia.JobCostingService.Model
                 entity.Invoicee = lookupService.GetSingleLookup<IAccountLookup>(String.Format("Id = '{0}'", dataObject.InvoiceeId));
             }
 
-            if (!dataObject.InvoiceeCountryId.Equals(Guid.Empty))
+            if (dataObject.InvoiceeCountryId.HasValue && !dataObject.InvoiceeCountryId.Equals(Guid.Empty))
             {
                 entity.InvoiceeCountry = lookupService.GetSingleLookup<ICountryLookup>(String.Format("Id = '{0}'", dataObject.InvoiceeCountryId));
             }
