@@ -82,6 +82,11 @@ namespace CYRETIX.Sequoia.JobCostingService.JobCostingHeaderImplementation
             }
 
             var credential = GetCredentialFromOperationContext(System.ServiceModel.OperationContext.Current);
+            if (credential == null)
+            {
+                reasons.Add("No credentials found in the request headers");
+                return reasons;
+            }
             var requestingUserId = credential.UserId;
 
             var cacheKey = string.Format("JobCostingEntity_{0}",jobCostingParentIdentifier.Id);
