@@ -137,7 +137,7 @@ namespace CYRETIX.Sequoia.JobCostingService
         /// </summary>
         private readonly object m_JobCostingCacheLock = new object();
 
-        private readonly object m_SalesInvoiceNumberLock = new object();
+        private static readonly object m_SalesInvoiceNumberLock = new object();
 
         private readonly object m_DeleteJobCostingHeaderLock = new object();
         #endregion
