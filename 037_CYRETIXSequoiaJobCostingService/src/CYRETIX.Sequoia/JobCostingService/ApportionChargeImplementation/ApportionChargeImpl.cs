@@ -184,9 +184,11 @@ namespace CYRETIX.Sequoia.JobCostingService.ApportionChargeImplementation
                     continue;
                 }
 
-                decimal uomRatio = apportionmentMode == ApportionmentMode.ChargeableWeight
+                decimal uomRatio = totalShipmentBasedWeight == 0
+                                       ? 0
+                                       : apportionmentMode == ApportionmentMode.ChargeableWeight
                                        ? (jobCostingHeaders[index].ChargeableWeight ?? 0) / totalShipmentBasedWeight
-                                       : (jobCostingHeaders[index].JobHeader.GrossWeight ?? 0) / totalShipmentBasedWeight;
+                                       : ((jobCostingHeaders[index].JobHeader != null ? jobCostingHeaders[index].JobHeader.GrossWeight : null) ?? 0) / totalShipmentBasedWeight;
 
                 decimal apportionedJobAccrualAmount = jobBasedAccrualAmount * uomRatio;
                 MapAccrualFromParentAccrual(accrualToUpdate, chargeLineToApportion, apportionedJobAccrualAmount);
@@ -309,6 +311,11 @@ namespace CYRETIX.Sequoia.JobCostingService.ApportionChargeImplementation
         private void ApportionChargesEqually(IList<IJobCostingHeader> jobCostingHeaders, IChargeLine chargeLineToApportion)
         {
             Logger.Debug(x => x.Message("Apportionment mode set to apportion equally, updating chargelines accrodingly"));
+
+            if (jobCostingHeaders.Count == 0)
+            {
+                return;
+            }
 
             decimal accrualAmount = chargeLineToApportion.Accrual.Amount ?? 0;
 
