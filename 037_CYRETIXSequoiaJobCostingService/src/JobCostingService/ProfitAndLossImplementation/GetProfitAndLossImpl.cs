@@ -60,10 +60,10 @@ namespace CYRETIX.Sequoia.JobCostingService.ProfitAndLossImplementation
                     List<IAccrualData> pAndLAccrualsList =
                         accrualsList.Where(
                             x =>
-                            x.AccrualStatusId == new Guid("816D0C04-DC89-4BA8-9116-FC44201050CA"/*Checked*/) ||
+                            (x.AccrualStatusId == new Guid("816D0C04-DC89-4BA8-9116-FC44201050CA"/*Checked*/) ||
                             x.AccrualStatusId == new Guid("D19194FC-FBDC-45BE-BA06-DC4BD3DC538A"/*Authorised*/) ||
                             x.AccrualStatusId == new Guid("C7F411D0-CC2A-4B15-AF3F-CE3CEED357E1"/*Reconciled*/) ||
-                            x.AccrualStatusId == new Guid("4B1F265E-A1F1-4594-A8AC-A7B94E2E540D"/*Invoiced*/) &&
+                            x.AccrualStatusId == new Guid("4B1F265E-A1F1-4594-A8AC-A7B94E2E540D"/*Invoiced*/)) &&
                             (x.ActualCostData == null ||
                              x.ActualCostData.ActualCostStatusId !=
                              new Guid("EF816794-DDD3-4733-8520-6E81FE631EF5"/*Exported*/)))
