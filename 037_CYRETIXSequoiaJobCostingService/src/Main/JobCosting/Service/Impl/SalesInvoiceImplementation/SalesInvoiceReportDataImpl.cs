@@ -145,6 +145,9 @@ namespace CYRETIX.Sequoia.JobCostingService.SalesInvoiceImplementation
 				return salesReportData;
 			}
 
+			IsDutyVatInvoice = false;
+			m_InvoiceChargeCodesList.Clear();
+
 			PopulateSalesInvoiceData(salesInvoice, salesReportData);
 
 			IEntityIdentifier jobCostingHeaderIdentifier = m_DomainEntitiesProvider.MakeEntityIdentifier<IJobCostingHeader>(salesInvoice.Parent.Id);
@@ -529,7 +532,7 @@ namespace CYRETIX.Sequoia.JobCostingService.SalesInvoiceImplementation
 		{
 			var partyAddress = new StringBuilder();
 			AddtoStringBuilderWithLineSpacingIfNotEmpty(partyAccount.Name, partyAddress);
-			var address = partyAccount.Addresses.FirstOrDefault(x => x.IsInvoice) ?? partyAccount.Addresses.Single(x => x.IsPrimaryAddress);
+			var address = partyAccount.Addresses.FirstOrDefault(x => x.IsInvoice) ?? partyAccount.Addresses.FirstOrDefault(x => x.IsPrimaryAddress);
 
 			if(address != null)
 			{
