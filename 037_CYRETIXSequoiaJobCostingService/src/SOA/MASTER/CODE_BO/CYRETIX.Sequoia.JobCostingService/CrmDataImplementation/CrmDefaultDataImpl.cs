@@ -41,6 +41,7 @@ namespace CYRETIX.Sequoia.JobCostingService.CrmDataImplementation
             if (existingData != null)
             {
                 this.UpdateExistingRecord(existingData, dataToSave);
+                existingData = m_DataProvider.GetCrmJobCostingDefault(dataToSave.Parent.Id);
             }
             else
             {
