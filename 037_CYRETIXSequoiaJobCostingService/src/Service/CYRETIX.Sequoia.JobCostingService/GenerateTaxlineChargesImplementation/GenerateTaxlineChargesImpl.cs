@@ -432,6 +432,10 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
         private void MiroLorargeLineSale(IJobCostingChargeCodeLookup chargeCode, decimal? amount, ICurrencyLookup gbpCurrencyLookup, Guid vatCodeId)
         {
             if (!amount.HasValue || amount.Value == decimal.Zero) return;
+            if (m_JobCostingHeader == null)
+            {
+                m_JobCostingHeader = m_JobCostingHeaderProvider.GetJobCostingHeader(m_JobHeaderIdentifier);
+            }
             IChargeLineData chargeLine = new ChargeLineData
             {
                 ChargeLineId = GuidComb.NewComb(),
