@@ -260,6 +260,10 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
             if (firstDeferment == configuredDefermentNumber)
             {
                 chargeLineData.DutyAmount = cdsTaxDetails.TotalDuty + cdsTaxDetails.TotalOther;
+                if (secondDeferment == configuredDefermentNumber)
+                {
+                    chargeLineData.VatAmount = cdsTaxDetails.TotalVat;
+                }
                 return;
             }
 
