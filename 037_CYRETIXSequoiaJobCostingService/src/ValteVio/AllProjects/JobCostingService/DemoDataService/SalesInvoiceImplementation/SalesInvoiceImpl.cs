@@ -823,6 +823,7 @@ namespace CYRETIX.Sequoia.JobCostingService.SalesInvoiceImplementation
             catch (Exception ex)
             {
                 Logger.Error(x => x.Message("An unexpected error occurred {0}",ex.Message));
+                throw;
             }
         }
 
