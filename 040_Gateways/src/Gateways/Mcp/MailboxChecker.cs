@@ -84,6 +84,7 @@ namespace CYRETIX.Sequoia.Gateways.Mcp
                     for (var i = 0; i < batch.batch.messageCount; i++)
                     {
                         PostResponseBackOnResponseQueue(batch.batch.messages[i], badgeConfiguration, i + 1);
+                        if (Status == McpGatewayStatus.SendingResponseViaMsmqFailed) return;
                     }
 
                     SetStatusAndWriteTraceInformation(McpGatewayStatus.AcknowledgeBatch,
