@@ -126,9 +126,12 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
                 throw new InvalidOperationException(string.Format(Properties.Resources.MissingExchangeRateForStockItemErrorMessage,
                     currencyCode, stockLotNumber));
             }
-            var validExchangeRate = exchangeRateEntities.Cast<IExchangeRateLookup>().FirstOrDefault
+            var validExchangeRate = exchangeRateEntities.Cast<IExchangeRateLookup>().Where
                 (exchangeRate => exchangeRate.ValidTo.HasValue && !exchangeRate.ValidTo.Value.Equals(DateTime.MinValue)
-                    ? exchangeRate.ValidTo.Value > DateTime.Now : true);
+                    ? exchangeRate.ValidTo.Value > DateTime.Now : true)
+                .OrderBy(exchangeRate => exchangeRate.ValidFrom > DateTime.Now)
+                .ThenByDescending(exchangeRate => exchangeRate.ValidFrom)
+                .FirstOrDefault();
             if (validExchangeRate == null)
             {
                 throw new InvalidOperationException(string.Format(Properties.Resources.NoValidExchangeRateForStockItemErrorMessage,
