@@ -61,6 +61,8 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
         {
             Logger.Debug(x => x.Message("Populating Declaration {0}", string.IsNullOrEmpty(declarationResponse.Declaration.DeclarationUcrPartNumber) ? declarationResponse.Declaration.DeclarationUcr : string.Format("{0}/{1}", declarationResponse.Declaration.DeclarationUcr, declarationResponse.Declaration.DeclarationUcrPartNumber)));
 
+            m_DeclarantAccount = null;
+
             if (declarationResponse.Declaration.Declarant == null || string.IsNullOrEmpty(declarationResponse.Declaration.Declarant.TraderIdentityNumber))
             {
                 declarationResponse.Declaration.Declarant = GetDeclarantParty(declarationResponse.Declaration.DeclarationType);                
