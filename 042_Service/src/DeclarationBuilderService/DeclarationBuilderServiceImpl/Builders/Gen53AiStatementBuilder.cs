@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
             if (!ShouldPopulateGen53AiStatements(builderInformation, gen53AiStatementRequirements))
                 return declarationDetails;
 
-            foreach (var buildDeclarationResponse in declarationDetails)
+            foreach (var buildDeclarationResponse in declarationDetails.Where(x => x?.Declaration != null))
                 AddGen53AiStatment(buildDeclarationResponse.Declaration, gen53AiStatementRequirements);
 
             return declarationDetails;
