@@ -60,6 +60,9 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
 
         private void PopulateDefermentDetails(IGbDeclaration declarationToBuild)
         {
+            if (declarationToBuild.Consignee == null)
+                return;
+
             var accounts = m_LookupService.Lookup(typeof(IAccountLookup), new SequoiaQuery(string.Format("ShortCode = '{0}'", declarationToBuild.Consignee.ShortCode))).ToArray();
             if (!accounts.Any())
                 return;
