@@ -223,7 +223,7 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
                 return;
             }
 
-            if (!gbDeclaration.Items.Any())
+            if (gbDeclaration.Items == null || !gbDeclaration.Items.Any())
             {
                 return;
             }
