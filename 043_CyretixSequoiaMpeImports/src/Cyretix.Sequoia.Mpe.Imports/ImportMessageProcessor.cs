@@ -46,18 +46,18 @@ namespace Cyretix.Sequoia.Mpe.Imports
         {
             foreach (var gbDeclarationInformation in gbDeclarationInformationList)
             {
-                var options = MakeSendOptions("DEC", gbDeclarationInformation.Badge.Role + GetLocationCodeFromLocationId(gbDeclarationInformation.Badge.UnLocationId), gbDeclarationInformation.Badge.DefaultGateway);
-                var messageSender = m_UnityContainer.Resolve<MessageSender>();
-                var credential = m_DomainEntitiesProvider.CreateSequoiaEntity<CYRETIX.Sequoia.Common.Domain.Entities.Identity.ICredential>();
-                credential.UserId = Guid.Empty;
                 try
                 {
+                    var options = MakeSendOptions("DEC", gbDeclarationInformation.Badge.Role + GetLocationCodeFromLocationId(gbDeclarationInformation.Badge.UnLocationId), gbDeclarationInformation.Badge.DefaultGateway);
+                    var messageSender = m_UnityContainer.Resolve<MessageSender>();
+                    var credential = m_DomainEntitiesProvider.CreateSequoiaEntity<CYRETIX.Sequoia.Common.Domain.Entities.Identity.ICredential>();
+                    credential.UserId = Guid.Empty;
                     m_UnityContainer.Resolve<EdiMessageSender>().CreateAndSend(options, messageSender, (CYRETIX.Sequoia.Common.Domain.Entities.ISequoiaEntity)gbDeclarationInformation, credential);
                 }
                 catch (Exception e)
                 {
                     Logger.Error(x => x.Message("An unexpected error occurred while creating and sending an EDI message. The following exception was thrown: {0}", e));
-                    throw;
+                    continue;
                 }
             }
         }
