@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.Toolbox.DataImportingAddin.AccountDataImporter
         {
             foreach (string csvLine in csvFileText)
             {
-                if (String.IsNullOrEmpty(csvLine))
+                if (String.IsNullOrWhiteSpace(csvLine))
                     continue;
 
                 Logger.Debug(x => x.Message(@"Processing csv line: [{0}]", csvLine));
