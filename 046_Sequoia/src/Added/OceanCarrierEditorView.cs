@@ -28,13 +28,18 @@ namespace CYRETIX.Sequoia.Client.Core.OceanCarrierEditor
         public OceanCarrierEditorView()
         {
             m_BarManager.Form = this;
+            m_BarManager.BeginInit();
             var toolbar = new Bar(m_BarManager, "OceanCarrierEditorMenu") { DockStyle = BarDockStyle.Standalone };
+            var toolbarDockControl = new StandaloneBarDockControl { Dock = DockStyle.Top, Height = 26 };
+            m_BarManager.DockControls.Add(toolbarDockControl);
+            toolbar.StandaloneBarDockControl = toolbarDockControl;
             m_NewButton = new BarButtonItem(m_BarManager, "New");
             m_SaveButton = new BarButtonItem(m_BarManager, "Save");
             m_DeleteButton = new BarButtonItem(m_BarManager, "Delete");
             toolbar.ItemLinks.Add(m_NewButton);
             toolbar.ItemLinks.Add(m_SaveButton);
             toolbar.ItemLinks.Add(m_DeleteButton);
+            m_BarManager.EndInit();
 
             var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
             foreach (var property in BoundProperties)
@@ -50,6 +55,7 @@ namespace CYRETIX.Sequoia.Client.Core.OceanCarrierEditor
             }
 
             Controls.Add(layout);
+            Controls.Add(toolbarDockControl);
         }
 
         protected IOceanCarrierEditorPresenter Presenter { get; private set; }
