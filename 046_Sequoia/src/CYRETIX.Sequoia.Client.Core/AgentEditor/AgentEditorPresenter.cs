@@ -276,6 +276,7 @@ namespace CYRETIX.Sequoia.Client.Core.AgentEditor
             PersistenceController.Dispose();
             PersistenceController = PersistenceControllerService.CreatePersistenceController();
             PersistenceController.Behaviours.Attach(m_ValidationBehaviour);
+            PopulateCspList();
             // Everything is OK to do a new
             NewEntity();
         }
