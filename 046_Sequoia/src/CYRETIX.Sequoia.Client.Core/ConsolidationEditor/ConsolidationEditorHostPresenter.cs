@@ -880,7 +880,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 			var latestMessageLog = MessageLogServiceClient.GetMessage(messageLogIdentifier);
 			if (latestMessageLog == null)
 			{
-				return null;
+				return new List<IInventoryLinkedExportQuasalixErrorCodeLookup>();
 			}
 			switch (latestMessageLog.MessageType)
 			{
@@ -1401,8 +1401,9 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 		public void HostClosed()
 		{
 			m_IsFormClosing = true;
+			m_SyncId = Guid.NewGuid();
 
-			ConsolidationEditorPresenter.HostClosedCommand?.Execute(null);
+			ConsolidationEditorPresenter?.HostClosedCommand?.Execute(null);
 			ConsolidationUpdateController.UnSubscribe(this);
 			EventAggregator.GetEvent<ObjectDeletedEvent<Shipment>>().Unsubscribe(m_ObjectDeletedEventToken);
 			EventAggregator.GetEvent<ReportGeneratedEvent>().Unsubscribe(m_ReportGeneratedEventToken);
