@@ -197,6 +197,7 @@ namespace CYRETIX.Sequoia.Client.Core.FinaliseShipment
 
             if (DeliveryDestinationUnLocation.IsNullEntity || DeliveryDestinationUnLocation == value.UnLocation)
             {
+                SetShed(value);
                 return;
             }
 
