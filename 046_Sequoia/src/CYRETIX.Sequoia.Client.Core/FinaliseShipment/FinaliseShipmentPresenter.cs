@@ -33,6 +33,7 @@ namespace CYRETIX.Sequoia.Client.Core.FinaliseShipment
         private CYRETIX.Sequoia.BusinessObjectModel.Shipment m_ShipmentRecord;
         private BindingSource m_BindingSource;
         private bool m_ManualPrintAdsReport;
+        private bool m_ShipmentFinalised;
         private readonly CYRETIX.Sequoia.Server.Client.MessageProcessingService.IExportMessageProcessingServiceClient m_ExportMessageProcessingServiceClient;
         private readonly IDomainEntitiesProvider m_DomainEntitiesProvider;
         private readonly IShipmentServiceClient m_ShipmentServiceClient;
@@ -209,6 +210,9 @@ namespace CYRETIX.Sequoia.Client.Core.FinaliseShipment
 
             FinaliseShipmentViaShipmentServiceClient();
 
+            if (!m_ShipmentFinalised)
+                return;
+
             if (m_ManualPrintAdsReport && !SendMessageService.Send(m_ShipmentRecord, "process://print.shipmentadsreport.report"))
                 return;
 
@@ -217,6 +221,7 @@ namespace CYRETIX.Sequoia.Client.Core.FinaliseShipment
 
         private void FinaliseShipmentViaShipmentServiceClient()
         {
+            m_ShipmentFinalised = false;
             try
             {
                  m_Logger.Debug(x => x.Message("Invoking Shipment service to finalise shipment [{0}]", m_ShipmentRecord.ShipmentReference));
@@ -225,6 +230,7 @@ namespace CYRETIX.Sequoia.Client.Core.FinaliseShipment
 
 
                 m_ShipmentServiceClient.FinaliseShipment(shipmentId);
+                m_ShipmentFinalised = true;
             }
             catch (FaultException<ShipmentStateDoesNotAllowFinalisationFault> faultException)
             {
