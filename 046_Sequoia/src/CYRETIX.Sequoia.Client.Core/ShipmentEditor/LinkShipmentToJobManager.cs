@@ -51,14 +51,15 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor {
             //We need to check if there are validation errors and present errors before we proceed
             foreach (var linkedJob in linkedJobs) {
                 var failResults = linkedJob.CanAssignShipment(shipment).ToList();
-                if (!failResults.Any()) {
-                    linkedJob.IsPendingDisassociation = false;
-                    linkedJob.Shipment = shipment;
-                } else {
+                if (failResults.Any()) {
                     //Notify user and link nothing
                     ValidationDialogService.CheckAndNotify(failResults);
                     return new List<JobHeader>();
                 }
+            }
+            foreach (var linkedJob in linkedJobs) {
+                linkedJob.IsPendingDisassociation = false;
+                linkedJob.Shipment = shipment;
             }
             return linkedJobs;
         }
