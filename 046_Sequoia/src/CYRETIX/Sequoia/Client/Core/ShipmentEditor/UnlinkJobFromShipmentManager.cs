@@ -135,6 +135,8 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
         ///</summary>
         private bool CheckAndRemoveShipment(JobHeader jobHeader, IPersistenceController persistenceController)
         {
+            m_ShipmentRemoved = null;
+
             if (((Entity)((JobHeaderDataRow)jobHeader).Shipment).RowState == System.Data.DataRowState.Added)
             {
                 return UnlinkNewShipmentFromJob(jobHeader, persistenceController);
