@@ -140,6 +140,21 @@ namespace CYRETIX.Sequoia.Client.Core.Services
     private IEntityIdentifier m_AccountIdentifier;
 
     /// <summary>
+    /// Defines the account whose addresses were last requested.
+    /// </summary>
+    private IAccount m_AddressSearchAccount;
+
+    /// <summary>
+    /// Defines the account whose addresses are currently shown.
+    /// </summary>
+    private IAccount m_AddressesAccount;
+
+    /// <summary>
+    /// Defines the sequence number of the latest address search.
+    /// </summary>
+    private int m_AddressSearchVersion;
+
+    /// <summary>
     /// Defines the timer to prevent the currently selected account from cycling through too quickly.
     /// </summary>
     private IWrappedTimer m_CurrentAccountChangedTimer;
@@ -400,7 +415,7 @@ namespace CYRETIX.Sequoia.Client.Core.Services
 
       m_SelectedAccountCustomObject = new AccountCustomObject
       {
-        Account = m_AccountListPresenter.SelectedRows[0],
+        Account = m_AddressesAccount,
         AccountAddressViewObject = currentAddressViewObject[0]
       };
 
@@ -458,15 +473,23 @@ namespace CYRETIX.Sequoia.Client.Core.Services
     private void DoSearchAddressesAsync()
     {
       m_LookupView.SetResultsBusy = true;
+      var accountIdentifier = m_AccountIdentifier;
+      var searchAccount = m_AddressSearchAccount;
+      var searchVersion = ++m_AddressSearchVersion;
 
       var backgroundWorker = new WrappedBackgroundWorkerProvider()
         .GetBackgroundWorker(
           (sender, args) =>
           {
-            args.Result = m_CrmServiceClient.GetAccountAddresses(GetSecondarySequoiaQuery(m_AccountIdentifier));
+            args.Result = m_CrmServiceClient.GetAccountAddresses(GetSecondarySequoiaQuery(accountIdentifier));
           },
           (sender, args) =>
           {
+            if (searchVersion != m_AddressSearchVersion)
+            {
+              return;
+            }
+
             try
             {
               m_AddressList.Clear();
@@ -476,6 +499,7 @@ namespace CYRETIX.Sequoia.Client.Core.Services
               }
 
               m_AddressBindingList.ResetBindings(false);
+              m_AddressesAccount = searchAccount;
 
               m_AccountIdentifier = null;
 
@@ -611,6 +635,7 @@ namespace CYRETIX.Sequoia.Client.Core.Services
     /// <param name="account">The account to use when obtaining the address.</param>
     private void DoRetrieveAddress(IAccount account)
     {
+      m_AddressSearchAccount = account;
       m_AccountIdentifier = m_DomainEntitiesProvider.MakeEntityIdentifier<IAccountAddress>(account.Id);
 
       this.DoSearchAddressesAsync();
