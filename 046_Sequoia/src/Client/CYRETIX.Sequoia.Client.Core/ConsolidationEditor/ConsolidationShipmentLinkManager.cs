@@ -70,6 +70,17 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
                 return result;
             }
 
+            double? totalWeight = consolidation.Shipments.Sum(assignedShipment => assignedShipment.GrossWeight) +
+                                  shipments.Sum(selectedShipment => selectedShipment.GrossWeight);
+            if (totalWeight > (double?)consolidation.MaximumGrossWeight &&
+                (int)
+                MessageBoxService.PromptQuestion(Resources.AddToConsolidationTitle, Resources.AddToConsolidationQuestion,
+                                                 Resources.AddShipmentToConsolidationGrossWeightSecondaryQuestion) !=
+                PromptResultYes)
+            {
+                return result;
+            }
+
             foreach (Shipment shipment in shipments)
             {
                 shipment.Consolidation = consolidation;
