@@ -270,7 +270,7 @@ namespace CYRETIX.Sequoia.Client.Core.QuasalixSupervisingOfficeEditor
                 };
             worker.RunWorkerCompleted += (sender, arg) =>
                 {
-                    SequoiaEntity result = arg.Result as SequoiaEntity;
+                    SequoiaEntity result = arg.Error == null ? arg.Result as SequoiaEntity : null;
                     if (arg.Error != null || result == null)
                     {
                         m_View.ErrorCode = "7155699";
