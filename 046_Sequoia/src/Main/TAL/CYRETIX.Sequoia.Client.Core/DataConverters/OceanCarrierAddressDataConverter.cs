@@ -28,7 +28,13 @@ namespace CYRETIX.Sequoia.Client.Core.DataConverters
                 return pValue;
             }
 
-            return Build(pValue as OceanCarrier);
+            var oceanCarrier = pValue as OceanCarrier;
+            if(BusinessObjectFunctions.IsBusinessObjectNull(oceanCarrier))
+            {
+                return string.Empty;
+            }
+
+            return Build(oceanCarrier);
         }
 
         public object Convert(object rowData)
