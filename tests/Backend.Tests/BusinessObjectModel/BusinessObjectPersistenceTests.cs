@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Globalization;
+using System.Threading;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.BusinessObjectModel.RdbLibrary;
 using FensaFen.Persistence;
@@ -31,6 +33,22 @@ namespace Backend.Tests.BusinessObjectModel
         }
 
         [Fact]
+        public void AOneLetterLocationCodeIsReportedAsNotMatchingItsCountry()
+        {
+            var manager = new PersistenceManager();
+            var country = Country.Create(manager);
+            country.IsoCode = "GB";
+            var location = manager.CreateEntity<UnLocation>();
+            location["UnLocationID"] = Guid.NewGuid();
+            location.AddToManager();
+            location.Code = "G";
+            location.Name = "Gatwick";
+            location.Country = country;
+
+            Assert.Contains(location.ValidateThis(), result => result.RuleName == "UnLocationPortCodePrefixDoesNotMatchCountryRuleName");
+        }
+
+        [Fact]
         public void ParentSetOnAChildIsFollowedBackThroughTheRestoredRelation()
         {
             var manager = new PersistenceManager();
@@ -50,11 +68,86 @@ namespace Backend.Tests.BusinessObjectModel
         }
 
         [Fact]
+        public void AnAirWaybillSearchForOneBadgeFiltersOnThatBadgeAlone()
+        {
+            var query = AgentInventoryQueries.GetGlobalSearchAgentInventoryQuery(new[] { "AGT" }, "125", "12345675", null, null);
+
+            var badgeFilter = Assert.Single(query.GetSubqueries());
+            Assert.Single(badgeFilter.QueryExpressions);
+        }
+
+        [Fact]
         public void ALoginWithoutCredentialsIsRefusedAsAMissingUserName()
         {
             var refusal = Assert.Throws<LoginException>(() => new LoginManager().Login(null, new PersistenceManager()));
 
             Assert.Equal(LoginExceptionType.UserNameMissing, refusal.LoginExceptionType);
+        }
+
+        [Fact]
+        public void TheDocumentsOfAJobWithNothingLinkedAreQueriedByTheJobAlone()
+        {
+            var manager = new PersistenceManager();
+            var job = manager.CreateEntity<JobHeader>();
+            job["JobHeaderID"] = Guid.NewGuid();
+            job.AddToManager();
+
+            var query = ReportDocumentQueries.GetDocumentsByJobHeaderWithThumbNail(job);
+
+            var linkFilter = Assert.Single(query.GetSubqueries());
+            Assert.Single(linkFilter.QueryExpressions);
+        }
+
+        [Fact]
+        public void TemplateItemPricesStoredWithADecimalPointAreReadAlikeUnderACommaCulture()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                var template = new PersistenceManager().CreateEntity<Template>();
+                template.Xml = "<Template><DeclarationItem><ItemPrice>12.50</ItemPrice><StatisticalValue>1000.25</StatisticalValue></DeclarationItem></Template>";
+
+                template.GetListOfItems();
+
+                var item = Assert.Single(template.TemplateItems);
+                Assert.Equal(12.50m, item.ItemPrice);
+                Assert.Equal(1000.25m, item.StatisticalValue);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void FlightDetailsWithDateOfAPreArrivalRecordWithoutFlightDateIsReadWithoutADate()
+        {
+            var inventory = BusinessObjectFunctions.Create<ErtsInventory>(new PersistenceManager());
+            // a pre-arrival record is created with its flight date set to null (ErtsInventory.CreatePreArrivalMasterRecord)
+            inventory.FlightDate = null;
+
+            Assert.Equal(string.Empty, inventory.FlightDetailsWithDate.Trim());
+        }
+
+        [Fact]
+        public void AirWaybillMasterOfATenCharacterMasterDocumentIsNotSplit()
+        {
+            var shipment = BusinessObjectFunctions.Create<CYRETIX.Sequoia.BusinessObjectModel.Shipment>(new PersistenceManager());
+            shipment.Master = "1251234567";
+
+            Assert.True(string.IsNullOrEmpty(shipment.AirWaybillMaster));
+        }
+
+        [Fact]
+        public void ClearingTheOnwardWaybillNumberOfARemovalLeavesItEmpty()
+        {
+            var removal = BusinessObjectFunctions.Create<Removal>(new PersistenceManager());
+            removal.OnwardMasterWaybillNumber = "125-12345678";
+
+            removal.OnwardMasterWaybillNumber = string.Empty;
+
+            Assert.Equal(string.Empty, removal.OnwardMasterWaybillNumber);
         }
     }
 }

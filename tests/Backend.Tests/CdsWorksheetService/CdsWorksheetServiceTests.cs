@@ -86,6 +86,24 @@ namespace Backend.Tests.CdsWorksheetService
         }
 
         [Fact]
+        public void Container_columns_that_a_row_leaves_blank_add_no_container()
+        {
+            var populator = new WorksheetRowContainerPopulator(null, DomainEntities);
+            populator.Setup(new Row("Line", "Container 1", "Container 2"), new List<IWorksheetColumnData>
+            {
+                new Column { ColumnCaption = "Container 1", ColumnKeyUri = "uri://worksheetColumn/containerNumber" },
+                new Column { ColumnCaption = "Container 2", ColumnKeyUri = "uri://worksheetColumn/containerNumber" }
+            });
+            var errors = new List<string>();
+
+            var row = DomainEntities.CreateSequoiaEntity<ICdsWorksheetRow>();
+            populator.PopulateRowFromColumn(row, new Row("1", "MSCU1234567", ""), WorksheetTypeEnum.Import, errors);
+
+            Assert.Equal(new[] { "MSCU1234567" }, row.Containers.Select(x => x.Number));
+            Assert.Empty(errors);
+        }
+
+        [Fact]
         public void Excel_translator_refuses_a_file_that_is_not_a_workbook_with_its_resource_message()
         {
             var translator = new ExcelCdsWorksheetTranslator(new UnityContainer(), null, DomainEntities);
@@ -115,6 +133,20 @@ namespace Backend.Tests.CdsWorksheetService
 
             var fault = Assert.Throws<FaultException<XmlSchemaValidationFault>>(() => translator.TranslateCdsWorksheet(Xml("<lineNumber xmlns=\"cyretix.org.uk/Sequoia/CdsImportWorksheetRow\">first</lineNumber>"), WorksheetTypeEnum.Import, "ws.xml"));
             Assert.Contains("lineNumber", fault.Detail.ValidationErrors.Single());
+        }
+
+        [Fact]
+        public void Excel_header_whose_net_mass_cell_holds_no_value_maps_without_a_net_mass()
+        {
+            var mapper = new MapWorksheetHeaderFromExcel(DomainEntities, null);
+            var errors = new List<string>();
+
+            // the second header row reaches the Net Mass column (index 12), every cell empty with no value
+            var header = mapper.MapWorksheetHeader(new List<IRow> { new Row("Invoice Number"), new Row(new string[13]) }, errors);
+
+            Assert.Null(header.NetMass);
+            Assert.False(header.ApportionNetMassByValue);
+            Assert.Empty(errors);
         }
 
         private class Operation : IOperationInvoker

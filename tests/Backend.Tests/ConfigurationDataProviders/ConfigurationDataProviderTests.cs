@@ -62,6 +62,21 @@ namespace Backend.Tests.ConfigurationDataProviders
         }
 
         [Fact]
+        public void ShipmentEnterpriseConfigurationSavedWithoutIdUpdatesTheExistingRow()
+        {
+            var provider = new ShipmentProvider(m_Databases);
+            provider.SaveEnterpriseConfiguration(new ShipmentData { LengthOfJobReference = 8, PaddingCharacter = "0" });
+            var existingId = provider.GetEnterpriseConfiguration().EnterpriseConfigurationId;
+
+            provider.SaveEnterpriseConfiguration(new ShipmentData { LengthOfJobReference = 10, PaddingCharacter = "X" });
+
+            var updated = provider.GetEnterpriseConfiguration();
+            Assert.Equal(existingId, updated.EnterpriseConfigurationId);
+            Assert.Equal(10, updated.LengthOfJobReference);
+            Assert.Equal("X", updated.PaddingCharacter);
+        }
+
+        [Fact]
         public void ConsolidationConfigurationIsKeptPerSiteAndUpdatedInPlace()
         {
             var provider = new ConsolidationProvider(m_Databases);

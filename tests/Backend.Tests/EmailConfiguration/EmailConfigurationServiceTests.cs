@@ -80,5 +80,20 @@ namespace Backend.Tests.EmailConfiguration
             Assert.Equal("587", read.SmtpConfiguration.Port);
             Assert.Equal(smtp.SmtpConfigurationId, read.SmtpConfiguration.SmtpConfigurationId);
         }
+
+        [Fact]
+        public void ACrmEmailConfigurationWithoutAnSmtpConfigurationIsSaved()
+        {
+            var service = new EmailConfigurationService(Rows(), Entities());
+
+            service.SaveCrmEmailConfiguration(new SaveCrmEmailConfigurationRequest
+            {
+                CrmEmailConfiguration = new CrmEmailConfigurationDto { SenderEmailAddress = "crm@example.com" }
+            });
+            var read = service.GetCrmEmailConfiguration(new GetCrmEmailConfigurationRequest()).CrmEmailConfiguration;
+
+            Assert.Equal("crm@example.com", read.SenderEmailAddress);
+            Assert.Null(read.SmtpConfiguration);
+        }
     }
 }

@@ -2,11 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using Castle.DynamicProxy;
+using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Job;
 using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.JobService.Model;
+using CYRETIX.Sequoia.Server.Client.PublicationService;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts;
 using Microsoft.Practices.Unity;
@@ -35,6 +37,7 @@ namespace Backend.Tests.JobServiceHost
         {
             public readonly Dictionary<string, object> Answers = new Dictionary<string, object>();
             public readonly List<Guid> Deleted = new List<Guid>();
+            public readonly List<object> Published = new List<object>();
 
             public void Intercept(IInvocation invocation)
             {
@@ -43,15 +46,21 @@ namespace Backend.Tests.JobServiceHost
                     Deleted.Add((Guid)invocation.Arguments[0]);
                     return;
                 }
+                if (invocation.Method.Name == "PublishMessageSync")
+                {
+                    Published.Add(invocation.Arguments[3]);
+                    return;
+                }
                 invocation.ReturnValue = Answers[invocation.Method.Name];
             }
         }
 
         private static CYRETIX.Sequoia.JobService.JobService MakeService(JobData data)
         {
-            var jobDataProvider = new ProxyGenerator().CreateInterfaceProxyWithoutTarget<IJobDataProvider>(data);
+            var proxies = new ProxyGenerator();
+            var jobDataProvider = proxies.CreateInterfaceProxyWithoutTarget<IJobDataProvider>(data);
             return new CYRETIX.Sequoia.JobService.JobService(new DomainEntitiesProvider(new UnityContainer()), jobDataProvider,
-                null, null, null, null, null, null, null, null, null);
+                null, null, null, new XmlSerialization(), null, null, null, proxies.CreateInterfaceProxyWithoutTarget<IPublisherServiceClient>(data), null);
         }
 
         private static IChargeableDimensionData Dimension(int pieces, decimal length, decimal width, decimal height, decimal grossWeight)
@@ -106,6 +115,7 @@ namespace Backend.Tests.JobServiceHost
                 new DeleteExternalJobReferenceTypeRequest { ExternalReferenceToDelete = new EntityIdentifierDto { EntityId = userDefined.JobReferenceTypeId } });
 
             Assert.Equal(new[] { userDefined.JobReferenceTypeId }, data.Deleted);
+            Assert.Equal(new object[] { "InvalidateLookupCache" }, data.Published);
         }
     }
 }

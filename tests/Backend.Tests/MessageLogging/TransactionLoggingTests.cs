@@ -29,10 +29,9 @@ namespace Backend.Tests.MessageLogging
             TransactionLoggingManager.Instance = null;
         }
 
-        [Fact]
-        public void RequestThenResponseThroughTheInspectorSaveOneLogWithBothXml()
+        /// <summary>Makes the transaction log table and logs to it through the manager's inspector.</summary>
+        private static ITransactionLoggingInspector StartLogging(SqliteDatabaseProvider databaseProvider)
         {
-            var databaseProvider = new SqliteDatabaseProvider();
             using (var database = databaseProvider.GetDatabase())
             {
                 database.Execute("CREATE TABLE ApiTransactionLog (ApiTransactionLogId GUID PRIMARY KEY, CorrelationId GUID, OperationName TEXT, RequestType TEXT, " +
@@ -41,7 +40,14 @@ namespace Backend.Tests.MessageLogging
 
             var enabled = new EnabledLogging();
             TransactionLoggingManager.Instance = new TransactionLoggingManager(enabled, new TransactionLogFactory(new TransactionLogXmlSerialiser()), databaseProvider, enabled);
-            var inspector = TransactionLoggingManager.Instance.TransactionLoggingInspector;
+            return TransactionLoggingManager.Instance.TransactionLoggingInspector;
+        }
+
+        [Fact]
+        public void RequestThenResponseThroughTheInspectorSaveOneLogWithBothXml()
+        {
+            var databaseProvider = new SqliteDatabaseProvider();
+            var inspector = StartLogging(databaseProvider);
 
             object correlation = inspector.BeforeCall("GetQuote", new object[] { new Quote { Reference = "REQ-1" } });
             inspector.AfterCall("GetQuote", new object[0], new Quote { Reference = "RESP-1" }, correlation);
@@ -57,6 +63,23 @@ namespace Backend.Tests.MessageLogging
                 Assert.NotNull(log.ResponseDateTime);
                 var response = (Quote)new TransactionLogXmlDeserialiser().DeserializeObject(log.ResponseType, log.ResponseXml);
                 Assert.Equal("RESP-1", response.Reference);
+            }
+        }
+
+        [Fact]
+        public void ResponseOfAnOperationReturningNothingStillCompletesTheLog()
+        {
+            var databaseProvider = new SqliteDatabaseProvider();
+            var inspector = StartLogging(databaseProvider);
+
+            object correlation = inspector.BeforeCall("DeleteQuote", new object[] { new Quote { Reference = "REQ-2" } });
+            inspector.AfterCall("DeleteQuote", new object[0], null, correlation);
+
+            using (var database = databaseProvider.GetDatabase())
+            {
+                var log = database.Single<TransactionLog>("SELECT * FROM ApiTransactionLog");
+                Assert.Equal(correlation, log.CorrelationId);
+                Assert.NotNull(log.ResponseDateTime);
             }
         }
     }

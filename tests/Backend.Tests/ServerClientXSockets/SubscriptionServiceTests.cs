@@ -66,5 +66,24 @@ namespace Backend.Tests.ServerClientXSockets
             subscriber.Publish("interopResponseEvent", "R1");
             Assert.Equal(new object[] { "J1" }, received);
         }
+
+        [Fact]
+        public void UnsubscribingOneOfTwoSubscriptionsToAnEventOfflineKeepsTheEventRegisteredOnConnect()
+        {
+            var subscriber = new SubscriberRecorder();
+            var service = new SubscriptionService(new ClientIdentity(), subscriber);
+            var received = new List<object>();
+            service.Subscribe(new SubscriptionServiceToken("openJobByExternalReference"), (s, e) => received.Add(e.Content));
+            var second = new SubscriptionServiceToken("openJobByExternalReference");
+            service.Subscribe(second, (s, e) => received.Add("second"));
+            service.Unsubscribe(second);
+
+            subscriber.Connect();
+
+            Assert.Contains("openJobByExternalReference", subscriber.Subscribed);
+            Assert.Empty(subscriber.Unsubscribed);
+            subscriber.Publish("openJobByExternalReference", "J1");
+            Assert.Equal(new object[] { "J1" }, received);
+        }
     }
 }
