@@ -5,6 +5,7 @@ using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Client.Core;
+using CYRETIX.Sequoia.Client.Core.DataConverters;
 using CYRETIX.Sequoia.Client.Core.OceanCarrierEditor;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Views;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.LookupDialog;
@@ -107,6 +108,14 @@ namespace Backend.Tests.ClientCore
             Assert.Equal(hash, Office("ACME FREIGHT", "CT16 1JA").GenerateSearchHash());
             Assert.NotEqual(hash, Office("Acme Freight", "CT17 9BY").GenerateSearchHash());
             Assert.Equal(40, hash.Length);
+        }
+
+        // A grid cell or box showing an ocean carrier's address while no carrier is set formats as empty text instead of
+        // failing on the missing carrier
+        [Fact]
+        public void OceanCarrierAddressConverterFormatsMissingCarrierAsEmptyText()
+        {
+            Assert.Equal(string.Empty, new OceanCarrierAddressDataConverter().Format(typeof(string), null));
         }
 
         private static IQuasalixSupervisingOffice Office(string name, string postCode)
