@@ -68,6 +68,23 @@ namespace Backend.Tests.BusinessObjectModel
         }
 
         [Fact]
+        public void ClearingTheFullAirWaybillNumberClearsItsPrefixAndMaster()
+        {
+            var manager = new PersistenceManager();
+            var inventory = manager.CreateEntity<CYRETIX.Sequoia.BusinessObjectModel.AgentInventory>();
+            inventory["AgentInventoryID"] = Guid.NewGuid();
+            inventory.AddToManager();
+            inventory.AirWaybillMasterFull = "125-12345675";
+            Assert.Equal("125", inventory.AirWaybillPrefix);
+            Assert.Equal("12345675", inventory.AirWaybillMaster);
+
+            inventory.AirWaybillMasterFull = string.Empty;
+
+            Assert.True(string.IsNullOrEmpty(inventory.AirWaybillPrefix));
+            Assert.True(string.IsNullOrEmpty(inventory.AirWaybillMaster));
+        }
+
+        [Fact]
         public void AnAirWaybillSearchForOneBadgeFiltersOnThatBadgeAlone()
         {
             var query = AgentInventoryQueries.GetGlobalSearchAgentInventoryQuery(new[] { "AGT" }, "125", "12345675", null, null);
