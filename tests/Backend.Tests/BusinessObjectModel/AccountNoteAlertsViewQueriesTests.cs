@@ -13,8 +13,8 @@ namespace Backend.Tests.BusinessObjectModel
         public void AlertsQueryKeepsToTheAccountsGivenAndTheAlertTypeAskedFor()
         {
             var manager = new PersistenceManager();
-            var first = NewAccount(manager);
-            var second = NewAccount(manager);
+            var first = BusinessObjectFunctions.Create<Account>(manager);
+            var second = BusinessObjectFunctions.Create<Account>(manager);
             var alertType = manager.CreateEntity<AccountNoteAlertType>();
             alertType["AccountNoteAlertTypeID"] = Guid.NewGuid();
             alertType.AddToManager();
@@ -26,14 +26,6 @@ namespace Backend.Tests.BusinessObjectModel
             Assert.True(query.Matches(NewAlert(manager, second.AccountID, "CREDIT")));
             Assert.False(query.Matches(NewAlert(manager, second.AccountID, "OTHER")));
             Assert.False(query.Matches(NewAlert(manager, Guid.NewGuid(), "CREDIT")));
-        }
-
-        private static Account NewAccount(PersistenceManager manager)
-        {
-            var account = manager.CreateEntity<Account>();
-            account["AccountID"] = Guid.NewGuid();
-            account.AddToManager();
-            return account;
         }
 
         private static AccountNoteAlertsView NewAlert(PersistenceManager manager, Guid accountId, string internalKey)

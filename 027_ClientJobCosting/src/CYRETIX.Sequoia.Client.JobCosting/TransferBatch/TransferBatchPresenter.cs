@@ -281,9 +281,17 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
             RecalculateCharges();
         }
 
+        /// <summary>
+        /// Whether the batch's items and rows have loaded, so that the update events can be applied to them.
+        /// </summary>
+        private bool IsBatchLoaded
+        {
+            get { return m_TransferBatchData?.ItemsForTransfer != null && m_RowBindingList != null; }
+        }
+
         private void CrmJobCostingDefaultsUpdatedEventHandler(IEntityIdentifier accountIdentifier)
         {
-            if (m_TransferBatchData?.ItemsForTransfer == null || m_RowBindingList == null)
+            if (!IsBatchLoaded)
                 return;
 
             var itemsToUpdate =
@@ -332,7 +340,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
 
         private void ChargeCodeUpdatedEventHandler(IEntityIdentifier chargeCodeIdentifier)
         {
-            if (m_TransferBatchData?.ItemsForTransfer == null || m_RowBindingList == null)
+            if (!IsBatchLoaded)
                 return;
 
             var chargeCodeLookup =
@@ -387,7 +395,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.TransferBatch
 
         private void VatCodeUpdatedEventHandler(IEntityIdentifier vatCodeIdentifier)
         {
-            if (m_TransferBatchData?.ItemsForTransfer == null || m_RowBindingList == null)
+            if (!IsBatchLoaded)
                 return;
 
             var itemsToUpdate =
