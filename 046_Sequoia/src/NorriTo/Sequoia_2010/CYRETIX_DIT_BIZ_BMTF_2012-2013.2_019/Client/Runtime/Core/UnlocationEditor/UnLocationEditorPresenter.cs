@@ -258,9 +258,15 @@ namespace CYRETIX.Sequoia.Client.Core.UnlocationEditor
                     case PromptSaveResult.Yes:
                         if (!AuthorisationService.IsAuthorised(SaveCommand.ActionUri, m_CurrentLocation))
                         {
+                            m_Closing = false;
                             return true;
                         }
-                        return !DoSave();
+                        if (!DoSave())
+                        {
+                            m_Closing = false;
+                            return true;
+                        }
+                        return false;
                     case PromptSaveResult.No:
                         return false;
                 }
