@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.Client.Core.DataConverters
             if (String.IsNullOrEmpty(addressComponent))
                 return;
 
-            if (builder.Length > 0 && builder[builder.Length - 2] != ',' && builder[builder.Length - 1] != ' ')
+            if (builder.Length > 0 && (builder.Length < 2 || builder[builder.Length - 2] != ',') && builder[builder.Length - 1] != ' ')
                 builder.Append(", ");
             builder.Append(addressComponent);
         }
