@@ -415,15 +415,14 @@ namespace CYRETIX.Sequoia.Client.Core.DeclarationParty
             m_CurrentTinValue = DeclarationParty.TraderIdentityNumber;
 
             var primaryAddress = account.Addresses.Where(address => address.IsPrimaryAddress).FirstOrDefault();
-            if (primaryAddress.IsBusinessObjectNull())
+            if (!primaryAddress.IsBusinessObjectNull())
             {
-                return;
+                DeclarationParty.Street = primaryAddress.Street1;
+                DeclarationParty.City = primaryAddress.City;
+                DeclarationParty.PostCode = primaryAddress.PostCode;
+                DeclarationParty.Country = primaryAddress.Country;
             }
 
-            DeclarationParty.Street = primaryAddress.Street1;
-            DeclarationParty.City = primaryAddress.City;
-            DeclarationParty.PostCode = primaryAddress.PostCode;
-            DeclarationParty.Country = primaryAddress.Country;
             DeclarationParty.ShortCode = account.ShortCode;
 
             View.ToggleAddToCrm(ToggleAddToCrmEnum.Hide);

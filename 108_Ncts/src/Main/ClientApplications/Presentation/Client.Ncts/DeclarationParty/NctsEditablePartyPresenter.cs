@@ -252,15 +252,14 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationParty
             m_CurrentTinValue = DeclarationParty.TraderIdentityNumber;
 
             var address = account.Addresses.Where(accountAddress => accountAddress.IsPrimaryAddress).FirstOrDefault();
-            if (address.IsBusinessObjectNull())
+            if (!address.IsBusinessObjectNull())
             {
-                return;
+                DeclarationParty.Street = address.Street1;
+                DeclarationParty.City = address.City;
+                DeclarationParty.PostCode = address.PostCode;  
+                DeclarationParty.Country = address.Country;
             }
 
-            DeclarationParty.Street = address.Street1;
-            DeclarationParty.City = address.City;
-            DeclarationParty.PostCode = address.PostCode;  
-            DeclarationParty.Country = address.Country;
             DeclarationParty.ShortCode = account.ShortCode;
             View.ToggleAddToCrm(ToggleAddToCrmEnum.Hide);
 
