@@ -273,7 +273,7 @@ namespace CYRETIX.Sequoia.Client.Core.AirCarrierEditorMvvm
 
             backgroundWorker.RunWorkerCompleted += (obj, arg) =>
             {
-                var fetchResult = arg.Result as IFetchResult<IAirCarrier>;
+                var fetchResult = arg.Error == null ? arg.Result as IFetchResult<IAirCarrier> : null;
                 if (fetchResult != null && fetchResult.FetchedEntity != null)
                 {
                     m_View.SafeInvokeDelegate(() =>
@@ -284,6 +284,14 @@ namespace CYRETIX.Sequoia.Client.Core.AirCarrierEditorMvvm
                                                       m_View.SetBindingSource(m_ViewObject);
 
                                                       m_View.IsBusy = false;
+                                                  });
+                }
+                else
+                {
+                    m_View.SafeInvokeDelegate(() =>
+                                                  {
+                                                      m_View.IsBusy = false;
+                                                      ShowErrorsReturnedFromService(arg.Error != null ? new[] { arg.Error.Message } : fetchResult.ErrorMessages);
                                                   });
                 }
             };
