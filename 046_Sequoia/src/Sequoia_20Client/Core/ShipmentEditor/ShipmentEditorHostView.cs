@@ -374,7 +374,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
 
         public void HideBarCodeLabels(bool hide)
         {
-            if(!hide)
+            if(hide)
                 bsiBarcodeLabels.Visibility = BarItemVisibility.Never;
         }
 
