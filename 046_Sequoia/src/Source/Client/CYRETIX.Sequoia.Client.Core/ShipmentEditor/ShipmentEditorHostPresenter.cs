@@ -426,6 +426,11 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
         public void CreateShipment(object objectToCreateShipmentFrom)
         {
             m_Shipment = MakeShipment(objectToCreateShipmentFrom);
+            if (m_Shipment == null)
+            {
+                return;
+            }
+
             HandledShipmentId = m_Shipment.ShipmentID;
             SetupPresenter(m_Shipment.ShipmentType);
             ToggleRoadShipmentButtons();
@@ -1469,7 +1474,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
 
             if (latestMessageLog == null)
             {
-                return null;
+                return new List<IInventoryLinkedExportQuasalixErrorCodeLookup>();
             }
 
             switch (latestMessageLog.MessageType)
@@ -2183,7 +2188,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
                 return false;
             }
 
-            if (m_Shipment.RowState == DataRowState.Detached)
+            if (m_Shipment == null || m_Shipment.RowState == DataRowState.Detached)
             {
                 return false;
             }
@@ -2305,7 +2310,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
                 m_RecentlyAddedJobs.Clear();
             }
 
-            ListPresenter.HostClosed();
+            ListPresenter?.HostClosed();
             ShipmentUpdateController.UnSubscribe(this);
             if (m_ObjectDeletedEventToken != null)
             {
@@ -2323,7 +2328,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
                     .Unsubscribe(m_SaveConsignmentAndPerformActionOnSuccessEventToken);
             }
 
-            ShipmentDetailViewPresenter.HostClosed();
+            ShipmentDetailViewPresenter?.HostClosed();
 
             if (m_ShipmentNodes != null)
             {
