@@ -174,8 +174,10 @@ namespace FensaFen.Common.EntityModel {
     public static AuditColumnManager GetAuditColumnManager(Type pEntityType) {
 
       AuditColumnManager aIne;
-      if (msAuditColumnManagerMap.TryGetValue(pEntityType, out aIne)) {
-        return aIne; // Found it in our map
+      lock (msLockClassObject) {
+        if (msAuditColumnManagerMap.TryGetValue(pEntityType, out aIne)) {
+          return aIne; // Found it in our map
+        }
       }
 
       // We don't have it yet so fetch it and add it
