@@ -132,8 +132,10 @@ namespace FensaFen.Common.EntityModel {
         /// <example><code language="VB" source="..\..\Doc\CodeSnippets\VB\CodeExamples.vb" region="CreateEntityTypeInfo" /></example>
         static public EntityTypeInfo GetEntityTypeInfo(Type pEntityType) {
             EntityTypeInfo lEntityTypeInfo;
-            if (msEntityTypeInfoMap.TryGetValue(pEntityType, out lEntityTypeInfo)) {
-                return lEntityTypeInfo;
+            lock (msLockObject) {
+                if (msEntityTypeInfoMap.TryGetValue(pEntityType, out lEntityTypeInfo)) {
+                    return lEntityTypeInfo;
+                }
             }
             lEntityTypeInfo = new EntityTypeInfo(pEntityType, DefaultDataSourceResolver);
             SetEntityTypeInfo(lEntityTypeInfo);
