@@ -40,6 +40,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
             lock (m_ListenerLock)
             {
                 if (m_Listener != null) throw new DormelioGatewayException("Receive channel cannot be started because it is already listening");
+                m_IsShuttingDown = false;
                 InitialiseListener();
             }
             
@@ -119,7 +120,8 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
             SetStatus(ReceiveChannelStatus.StartingReceive);   
             CreateSocketPollTimer();
 
-            while (m_ConnectedClient != null && m_ConnectedClient.Connected)
+            Socket client;
+            while ((client = m_ConnectedClient) != null && client.Connected)
             {
                 Logger.Debug("ReceiveChannel: Waiting for data");
                 string request = ReadMessageFromClient();
@@ -134,7 +136,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
                 OnMessageReceived(request);
 
                 // Send Cargo message
-                SendCargoResponse(m_ConnectedClient);
+                SendCargoResponse(client);
             }
 
             DestroySocketPollTimer();
@@ -145,6 +147,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
             Logger.Debug(_ => _.Message("ReceiveChannel Socket Poll Timer starting"));
             var initialDelay = TimeSpan.FromSeconds(Properties.Settings.Default.InitialSocketPollingInterval);
             var pollInterval = TimeSpan.FromSeconds(Properties.Settings.Default.SocketPollingInterval);
+            if (m_LiveTimer == null) m_LiveTimer = new WrappedTimer();
             m_LiveTimer.Start(CheckSocketState, null, initialDelay, pollInterval);
             Logger.Debug(_ => _.Message("ReceiveChannel Socket Poll Timer started"));
         }
@@ -168,9 +171,11 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
         {
             try
             {
-                bool connected = m_ConnectedClient.Connected;
-                bool pollRead = m_ConnectedClient.Poll(1000, SelectMode.SelectRead);
-                int available = m_ConnectedClient.Available;
+                var client = m_ConnectedClient;
+                if (client == null) return;
+                bool connected = client.Connected;
+                bool pollRead = client.Poll(1000, SelectMode.SelectRead);
+                int available = client.Available;
 
                 Logger.DebugFormat("isConnected = {0}, isReadPollTrue = {1}, availableBytesToRead = {2}", connected, pollRead, available);
 
@@ -180,7 +185,11 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
                 Logger.Trace("Recieve Channel Socket is not alive. Closing connection");
 
                 DestroySocketPollTimer();
-                m_ConnectedClient = null;
+                lock (m_ClientLock)
+                {
+                    m_ConnectedClient = null;
+                }
+                client.Close();
             }
             catch (ObjectDisposedException ex) //the socket can be already disposed which results in exception
             {
@@ -197,21 +206,22 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
 
         private string ReadMessageFromClient()
         {
-            if (m_ConnectedClient == null)
+            var client = m_ConnectedClient;
+            if (client == null)
             {
                 Logger.Debug("ReadMessageFromClient cannot be called unless a client is connected");
 
                 throw new DormelioGatewayException("Client not connected");
             }
 
-            var receivingData = new byte[m_ConnectedClient.ReceiveBufferSize];
+            var receivingData = new byte[client.ReceiveBufferSize];
             var message = new DormelioMessage();
 
             try
             {
                 while (!message.IsMessageComplete())
                 {
-                    int bytesRead = ReadFromClient(m_ConnectedClient, receivingData);
+                    int bytesRead = ReadFromClient(client, receivingData);
                     
                     if (bytesRead == 0) return null;
 
@@ -227,6 +237,10 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
             catch (IOException ioException)
             {
                 Logger.Error(_ => _.Message("IOException in ReceiveChannel").Exception(ioException));
+            }
+            catch (ObjectDisposedException disposedException)
+            {
+                Logger.Error(_ => _.Message("ObjectDisposedException in ReceiveChannel").Exception(disposedException));
             }
 
             return null;
@@ -284,6 +298,14 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
                     m_Listener = null;
                     Logger.Info("ReceiveChannel: Listener closed");
                 }
+            }
+
+            var client = m_ConnectedClient;
+            m_ConnectedClient = null;
+            if (client != null)
+            {
+                Logger.Info("ReceiveChannel: Closing client connection");
+                client.Close();
             }
         }
 
