@@ -91,6 +91,11 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
             switch (m_Gateway.Status)
             {
                 case GatewayStatus.NotRunning:
+                    if (!m_ShouldBeLoggedOn)
+                    {
+                        break;
+                    }
+
                     m_Gateway.StatusChanged -= GatewayStatusChanged;
                     m_Gateway = null;
                     LogOn();
