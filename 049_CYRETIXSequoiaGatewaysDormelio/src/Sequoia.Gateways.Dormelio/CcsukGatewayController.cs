@@ -243,6 +243,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
             
             var span = new TimeSpan(0, 0, 0, interval);
 
+            StopRtorlelixTimer();
             this.m_RtorlelixTimer = new Timer(new TimerCallback(this.RetryConnectionCallback), null, span, span);
         }
 
