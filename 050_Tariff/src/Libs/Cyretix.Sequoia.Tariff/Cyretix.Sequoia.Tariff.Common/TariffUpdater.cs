@@ -98,8 +98,10 @@ namespace CYRETIX.Sequoia.Tariff.Common
             string latestTarriffFilePath;
             if (versionToDownload != null)
                 latestTarriffFilePath = DownloadTariff(downloadClient, versionToDownload);
+            else if (currentLatestVersion != null)
+                latestTarriffFilePath = Path.Combine(TariffRepository, String.Format(ZipFileName, currentLatestVersion.Version));
             else
-                latestTarriffFilePath = Path.Combine(TariffRepository, String.Format(ZipFileName, latestVersionAvailable.Version));
+                latestTarriffFilePath = null;
             Logger.Debug(x => x.Message("Finished checking for tariff updates"));
             RaiseStatusUpdate("Finished checking for tariff updates");
             if (filesToDelete.Contains(latestTarriffFilePath))
@@ -137,11 +139,20 @@ namespace CYRETIX.Sequoia.Tariff.Common
             var buffer = new byte[8192];
             var totalRead = 0;
             int read;
-            while ((read = stream.Read(buffer, 0, buffer.Length)) > 0)
+            try
             {
-                outStream.Write(buffer, 0, read);
-                totalRead += read;
-                RaiseStatusUpdate(String.Format("Downloading: {0}KB", Convert.ToInt32(totalRead / 1024)));
+                while ((read = stream.Read(buffer, 0, buffer.Length)) > 0)
+                {
+                    outStream.Write(buffer, 0, read);
+                    totalRead += read;
+                    RaiseStatusUpdate(String.Format("Downloading: {0}KB", Convert.ToInt32(totalRead / 1024)));
+                }
+            }
+            catch
+            {
+                outStream.Close();
+                File.Delete(fileName);
+                throw;
             }
             RaiseStatusUpdate(String.Format("Downloaded: {0}KB", Convert.ToInt32(totalRead / 1024)));
             outStream.Position = 0;
