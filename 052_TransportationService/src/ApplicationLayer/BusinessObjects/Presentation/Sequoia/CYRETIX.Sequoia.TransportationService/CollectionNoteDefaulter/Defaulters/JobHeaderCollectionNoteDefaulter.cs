@@ -353,7 +353,7 @@ namespace CYRETIX.Sequoia.TransportationService.CollectionNoteDefaulter.Defaulte
 
             // There are no collection note specific addresses, find the primary one
             // If there isn't one, it is not correctly maintained as the primary is used in the system for postal, however it is a single point of failre
-            return account.Addresses.First(x => x.IsPrimaryAddress);
+            return account.Addresses.FirstOrDefault(x => x.IsPrimaryAddress);
         }
     }
 }
