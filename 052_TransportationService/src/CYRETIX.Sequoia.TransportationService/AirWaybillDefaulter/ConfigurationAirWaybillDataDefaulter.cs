@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
                 return firstStageResult;
             }
 
-            var badRegEx = firstStageResult.SanitiseWithRegularExpression("[^\\wA-Z0-9 \\-\\.]", true).Trim();
+            var badRegEx = firstStageResult.SanitiseWithRegularExpression("[^A-Z0-9 \\-\\.]", true).Trim();
             if (badRegEx.Length > maxLength)
             {
                 return badRegEx.Substring(0, maxLength);
