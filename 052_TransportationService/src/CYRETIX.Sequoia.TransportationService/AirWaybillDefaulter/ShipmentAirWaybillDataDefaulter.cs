@@ -339,7 +339,11 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
                     header.AirWaybillHouse = shipment.House;
                 }
 
-                header.Airport = shipment.Origin.IataPortCode;
+                if (shipment.Origin != null)
+                {
+                    header.Airport = shipment.Origin.IataPortCode;
+                }
+
                 header.AwbStatus =
                     m_LookupService.GetSingleLookup<IAirWaybillStatusLookup>("Id = '{0}'",
                                                                                        header.AirWaybillType == AirWaybillType.Master
@@ -407,7 +411,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
             }
 
 
-            if (master != header.AirWaybillPrefix || house != header.AirWaybillMaster || shipment.Origin.IataPortCode != header.Airport)
+            if (master != header.AirWaybillPrefix || house != header.AirWaybillMaster || (shipment.Origin != null && shipment.Origin.IataPortCode != header.Airport))
             {
                 header.DataChanged = true;
                 return true;
