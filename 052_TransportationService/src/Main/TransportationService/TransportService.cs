@@ -169,7 +169,8 @@ namespace CYRETIX.Sequoia.TransportationService
 
 			m_DataProvider.UpdateDeliveryNote(deliveryNoteData);
 
-			PublishPubSubEvent("deliveryNoteSavedEvent", (deliveryNote.Parent as IEntityIdentifier).ToDto());
+			var parentEntity = deliveryNote.Parent as IEntityIdentifier;
+			PublishPubSubEvent("deliveryNoteSavedEvent", parentEntity == null ? null : parentEntity.ToDto());
 
 			return new UpdateDeliveryNoteResponse();
 		}
