@@ -104,8 +104,15 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
                 return;
             }
 
+            IAccountAddress primaryAddress = foundAccount.Addresses.FirstOrDefault(x => x.IsPrimaryAddress);
+            if(primaryAddress == null)
+            {
+                Logger.Debug(x => x.Message("No address to map FWB data from for CRM Account with ID [{0}]", account.Id));
+                return;
+            }
+
             Logger.Debug(x => x.Message("Mapping FWB data from Primary address for CRM Account with ID [{0}]", account.Id));
-            MapFwbAddressData(fwbAddress, foundAccount.Name, foundAccount.Addresses.FirstOrDefault(x => x.IsPrimaryAddress));
+            MapFwbAddressData(fwbAddress, foundAccount.Name, primaryAddress);
         }
 
         private void MapFwbAddressData(IFwbAddress fwbAddress, string accountName, IAccountAddress accountAddress)
@@ -190,7 +197,7 @@ namespace CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter
 
         private bool IsAnyCrmAirWaybillAddressDataSet(IAccountAddress addressToSet)
         {
-            if(string.IsNullOrEmpty(addressToSet.TraderIdentifier) && string.IsNullOrEmpty(addressToSet.Fax) && string.IsNullOrEmpty(m_Account.MainPhone) && string.IsNullOrEmpty(m_Account.Fax))
+            if(string.IsNullOrEmpty(addressToSet.TraderIdentifier) && string.IsNullOrEmpty(addressToSet.Telephone) && string.IsNullOrEmpty(addressToSet.Email) && string.IsNullOrEmpty(addressToSet.Fax) && string.IsNullOrEmpty(m_Account.MainPhone) && string.IsNullOrEmpty(m_Account.Fax))
             {
                 return false;
             }
