@@ -51,6 +51,10 @@ namespace CYRETIX.Sequoia.TransportationService
         {
             if (!string.IsNullOrEmpty(airWaybillHeader.SupplementaryCustomsInformation) && airWaybillHeader.SupplementaryCustomsInformation.Trim().StartsWith("CT="))
             {
+                if (airWaybillHeader.FwbData == null)
+                {
+                    airWaybillHeader.FwbData = m_DomainEntitiesProvider.CreateSequoiaEntity<IFwbData>();
+                }
                 if (airWaybillHeader.FwbData.CustomsOriginFwbData == null)
                 {
                     airWaybillHeader.FwbData.CustomsOriginFwbData =
