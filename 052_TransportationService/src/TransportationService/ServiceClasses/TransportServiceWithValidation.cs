@@ -167,7 +167,9 @@ namespace CYRETIX.Sequoia.TransportationService
         {
             Logger.DebugFormat("Received a request to Update Driver with ID: [{0}]", request.DriverDetail.DriverDetailId);
 
-            var data = request.DriverDetail.ToDomain(m_DomainEntitiesProvider).ToData();
+            var driver = request.DriverDetail.ToDomain(m_DomainEntitiesProvider);
+            ValidateDriver(driver);
+            var data = driver.ToData();
 
             Logger.DebugFormat("Calling TransportDataProvider to Deactivate driver with ID: [{0}]", request.DriverDetail.DriverDetailId);
             m_DataProvider.DeactivateDriver(data);
