@@ -137,7 +137,10 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRemovalsFindPage
         {
             m_QueryPresenter.ToggleSearchEnabled(true);
             BindingSource.ResetBindings(false);
-            m_StatusBarRecords.Caption = string.Format("{0} removal(s) found", m_BindingList.Count);
+            if (e.Error != null)
+                m_StatusBarRecords.Caption = string.Format("Search failed after {0} removal(s): {1}", m_BindingList.Count, e.Error.Message);
+            else
+                m_StatusBarRecords.Caption = string.Format("{0} removal(s) found", m_BindingList.Count);
         }
 
         private void FindStockRemovalsDoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
