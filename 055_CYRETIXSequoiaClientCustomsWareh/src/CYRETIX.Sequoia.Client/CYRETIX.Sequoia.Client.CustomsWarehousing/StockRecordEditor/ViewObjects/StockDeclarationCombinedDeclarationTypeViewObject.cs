@@ -284,7 +284,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor.ViewObject
 
         public string NatureOfTransaction
         {
-            get { return WrappedEntity.AssociatedStockDeclaration.NatureOfTransaction?.Substring(0, 1); }
+            get { var nature = WrappedEntity.AssociatedStockDeclaration.NatureOfTransaction; return nature?.Length > 1 ? nature.Substring(0, 2) : nature; }
             set
             {
                 if (string.Equals(NatureOfTransaction, value, StringComparison.Ordinal)) return;
