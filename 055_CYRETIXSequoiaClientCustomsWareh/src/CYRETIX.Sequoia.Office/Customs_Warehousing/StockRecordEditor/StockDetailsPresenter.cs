@@ -197,12 +197,13 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
             }
 
             IStockRemoval removal = (IStockRemoval) result;
+            bool wasDirty = m_StockRecordViewObject.IsDirty;
 
             stockItemToRemove.QuantityRemaining -= removal.Quantity;
             stockItemToRemove.TimeFinalised = removal.StockItem.TimeFinalised;
             stockItemToRemove.ValueRemaining = removal.StockItem.ValueRemaining;
 
-            m_StockRecordViewObject.IsDirty = false;
+            m_StockRecordViewObject.IsDirty = wasDirty;
             m_StockItemsBindingList.ResetBindings(false);
         }
 
