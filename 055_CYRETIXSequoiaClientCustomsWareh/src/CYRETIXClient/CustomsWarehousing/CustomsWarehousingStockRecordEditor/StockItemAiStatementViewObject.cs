@@ -163,16 +163,19 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
       if (this.IsValidated)
         return this.ValidationErrors;
 
-      this.ValidationErrors = this.WrappedEntity.Validate(context).ToList();
-      this.IsValid = !this.ValidationErrors.Any();
+      this.m_ValidationErrors = this.WrappedEntity.Validate(context).ToList();
+      this.m_IsValid = !this.m_ValidationErrors.Any();
 
       if (this.PropertyChanged == null)
         return this.ValidationErrors;
 
       if (uiContext != null)
-        uiContext.SafeInvokeAsync(x => this.PropertyChanged(this, new PropertyChangedEventArgs(this.GetMemberName(y => y.IsValid))));
+        uiContext.SafeInvokeAsync(x => { this.OnPropertyChanged("ValidationErrors"); this.OnPropertyChanged(this.GetMemberName(y => y.IsValid)); });
       else
+      {
+        this.OnPropertyChanged("ValidationErrors");
         this.PropertyChanged(this, new PropertyChangedEventArgs(this.GetMemberName(x => x.IsValid)));
+      }
 
       return this.ValidationErrors;
     }
