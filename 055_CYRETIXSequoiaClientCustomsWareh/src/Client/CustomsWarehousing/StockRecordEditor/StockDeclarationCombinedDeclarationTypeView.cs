@@ -184,6 +184,10 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
         /// </summary>
         private void BindComboEditControls()
         {
+            cboNatureOfTransaction.DataBindings.Clear();
+            cboTransportModeAtBorder.DataBindings.Clear();
+            cboRepresentativeStatus.DataBindings.Clear();
+
             cboNatureOfTransaction.DataBindings.Add("EditValue", m_ViewObject, "NatureOfTransaction", true, DataSourceUpdateMode.OnPropertyChanged);
             var natureOfTransactionsToDisplay = m_ViewObject.AvilableNatureOfTransactions.Select(x => x.NatureOfTransactionToDisplay);
             SetupComboBoxEdit(cboNatureOfTransaction, natureOfTransactionsToDisplay);
@@ -208,6 +212,8 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
         /// </param>
         private void SetupComboBoxEdit(ComboBoxEdit comboBoxEdit, IEnumerable<string> availableItems)
         {
+            comboBoxEdit.Properties.Items.Clear();
+
             // Go through the available items and add them to the list
             foreach (var item in availableItems)
             {
@@ -251,6 +257,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
         private void SetupLookupEdit(LookUpEdit lookUpEdit, object dataSource, string displayPropertyName, string lookupColumnCaption)
         {
             lookUpEdit.Properties.DataSource = dataSource;
+            lookUpEdit.Properties.Columns.Clear();
             lookUpEdit.Properties.Columns.Add(new LookUpColumnInfo(displayPropertyName, lookupColumnCaption));
         }
 
@@ -417,6 +424,10 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
             beAllowableDiscountCurr.DataBindings.Clear();
             beInsuranceCurr.DataBindings.Clear();
             beAirportOfLoading.DataBindings.Clear();
+            beDispatchCountry.DataBindings.Clear();
+            beTransportCountryAtBorder.DataBindings.Clear();
+            beOtherChargesCurr.DataBindings.Clear();
+            beVatAdjustmentCurr.DataBindings.Clear();
         }
 
         /// <summary>
@@ -444,6 +455,8 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
             txtOtherChargesCode.DataBindings.Clear();
             txtVatAdjustment.DataBindings.Clear();
             txtVatAdjustmentCode.DataBindings.Clear();
+            txtInvoiceTotal.DataBindings.Clear();
+            beExporter.DataBindings.Clear();
 
             lueFreightApportionment.DataBindings.Clear();
         }
