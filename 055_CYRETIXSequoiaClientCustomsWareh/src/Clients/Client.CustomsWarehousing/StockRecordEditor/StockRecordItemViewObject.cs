@@ -206,7 +206,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
                     return;
                 }
 
-                m_WrappedStockRecordItem.AssociatedStockItem.Currency = value;
+                ((IStockRecordItem)WrappedEntity).AssociatedStockItem.Currency = value;
                 OnPropertyChanged("CurrencyValue");
             }
         }
@@ -225,7 +225,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
                     return;
                 }
 
-                m_WrappedStockRecordItem.AssociatedStockItem.DispatchCountry = value;
+                ((IStockRecordItem)WrappedEntity).AssociatedStockItem.DispatchCountry = value;
                 OnPropertyChanged("DispatchCountryValue");
             }
         }
@@ -244,7 +244,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
                     return;
                 }
 
-                m_WrappedStockRecordItem.AssociatedStockItem.OriginCountry = value;
+                ((IStockRecordItem)WrappedEntity).AssociatedStockItem.OriginCountry = value;
                 OnPropertyChanged("OriginCountryValue");
             }
         }
@@ -263,7 +263,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
                     return;
                 }
 
-                m_WrappedStockRecordItem.AssociatedStockItem.PreferenceCode = value;
+                ((IStockRecordItem)WrappedEntity).AssociatedStockItem.PreferenceCode = value;
                 OnPropertyChanged("PreferenceCodeValue");
             }
         }
@@ -284,7 +284,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
                     return;
                 }
 
-                m_WrappedStockRecordItem.AssociatedStockItem.ValuationMethod = value;
+                ((IStockRecordItem)WrappedEntity).AssociatedStockItem.ValuationMethod = value;
                 OnPropertyChanged("ValuationMethodCodeValue");
             }
         }
@@ -305,7 +305,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
                     return;
                 }
 
-                m_WrappedStockRecordItem.AssociatedStockItem.ValuationAdjustmentCode = value;
+                ((IStockRecordItem)WrappedEntity).AssociatedStockItem.ValuationAdjustmentCode = value;
                 OnPropertyChanged("ValuationAdjustmentCodeValue");
             }
         }
@@ -326,7 +326,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
                     return;
                 }
 
-                m_WrappedStockRecordItem.AssociatedStockItem.VatRate = value;
+                ((IStockRecordItem)WrappedEntity).AssociatedStockItem.VatRate = value;
                 OnPropertyChanged("VatRateValue");
             }
         }
@@ -346,6 +346,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
                 }
 
                 m_WrappedStockRecordItem.ItemNumber = value;
+                m_StockLotNumber = null;
                 OnPropertyChanged("StockLotNumber");
                 OnPropertyChanged("ItemNumber");
             }
