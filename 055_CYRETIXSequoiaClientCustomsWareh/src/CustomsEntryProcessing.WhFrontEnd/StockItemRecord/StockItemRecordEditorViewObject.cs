@@ -700,17 +700,22 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockItemRecordEditor
             if (IsValidated)
                 return ValidationErrors;
 
-            ValidationErrors = WrappedEntity.Validate(context).ToList();
-            IsValid = !ValidationErrors.Any();
+            m_ValidationErrors = WrappedEntity.Validate(context).ToList();
+            m_IsValid = !m_ValidationErrors.Any();
 
             if (PropertyChanged != null)
             {
                 if (uiContext != null)
                 {
-                   uiContext.SafeInvokeAsync(x => PropertyChanged(this, new PropertyChangedEventArgs(this.GetMemberName(y => y.IsValid))));
+                   uiContext.SafeInvokeAsync(x =>
+                   {
+                       RaisePropertyChanged(this.GetMemberName(y => y.ValidationErrors));
+                       RaisePropertyChanged(this.GetMemberName(y => y.IsValid));
+                   });
                 }
                 else
                 {
+                    PropertyChanged(this, new PropertyChangedEventArgs(this.GetMemberName(x => x.ValidationErrors)));
                     PropertyChanged(this, new PropertyChangedEventArgs(this.GetMemberName(x => x.IsValid)));                                        
                 }
                 
