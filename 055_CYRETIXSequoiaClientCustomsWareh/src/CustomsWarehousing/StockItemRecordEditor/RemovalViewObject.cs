@@ -117,7 +117,9 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockItemRecordEditor
             set
             {
                 if (string.Equals(DestinationCountry, value, StringComparison.Ordinal)) { return; }
-                Destination = string.IsNullOrEmpty(value) ? null : m_LookupService.Lookup(typeof (ICountryLookup), new SequoiaQuery(string.Format("[IsoCode] = '{0}'", value.Replace("'", "''")))).Cast<ICountryLookup>().First();
+                var destination = string.IsNullOrEmpty(value) ? null : m_LookupService.Lookup(typeof (ICountryLookup), new SequoiaQuery(string.Format("[IsoCode] = '{0}'", value.Replace("'", "''")))).Cast<ICountryLookup>().FirstOrDefault();
+                if (destination == null && !string.IsNullOrEmpty(value)) { return; }
+                Destination = destination;
                 RaisePropertyChanged("DestinationCountry");
             }
         }
