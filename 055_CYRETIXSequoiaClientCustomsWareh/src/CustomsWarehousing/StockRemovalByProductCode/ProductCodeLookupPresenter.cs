@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRemovalByProductCode
 
         private void PerformLookupCommandHandler(string filterString)
         {
-            if (m_LastQueryFilter == filterString)
+            if (m_BindingSource != null && m_LastQueryFilter == filterString)
             {
                 return;
             }
