@@ -282,6 +282,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRemovalByProductCode
             set
             {
                 if (SelectedCpcCode == value) return;
+                CpcCodeDisplay = value?.Code;
                 OnPropertyChanged("SelectedCpcCode");
             }
         }
