@@ -80,16 +80,21 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
             if (IsValidated)
                 return ValidationErrors;
 
-            ValidationErrors = WrappedEntity.Validate(context).ToList();
-            IsValid = !ValidationErrors.Any();
+            m_validationErrors = WrappedEntity.Validate(context).ToList();
+            m_isValid = !m_validationErrors.Any();
             if (PropertyChanged != null)
             {
                 if (uiContext != null)
                 {
-                    uiContext.SafeInvokeAsync(x => PropertyChanged(this, new PropertyChangedEventArgs(this.GetMemberName(y => y.IsValid))));
+                    uiContext.SafeInvokeAsync(x =>
+                    {
+                        OnPropertyChanged(this.GetMemberName(y => y.ValidationErrors));
+                        OnPropertyChanged(this.GetMemberName(y => y.IsValid));
+                    });
                 }
                 else
                 {
+                    PropertyChanged(this, new PropertyChangedEventArgs(this.GetMemberName(x => x.ValidationErrors)));
                     PropertyChanged(this, new PropertyChangedEventArgs(this.GetMemberName(x => x.IsValid)));
                 }
             }
