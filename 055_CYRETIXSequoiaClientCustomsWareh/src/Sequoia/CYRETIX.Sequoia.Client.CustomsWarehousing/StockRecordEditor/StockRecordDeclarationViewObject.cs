@@ -418,10 +418,10 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
             m_DomainEntitiesProvider = domainEntitiesProvider;
             m_LookupService = lookupService;
 
-            if (FreightChargesCurrency != null)
+            if (realStockRecord.FreightChargesCurrency != null)
             {
-                m_FreightChargesCurrencyId = FreightChargesCurrency.Id;
-                m_FreightChargesCurrencyDisplay = FreightChargesCurrency.Code;
+                m_FreightChargesCurrencyId = realStockRecord.FreightChargesCurrency.Id;
+                m_FreightChargesCurrencyDisplay = realStockRecord.FreightChargesCurrency.Code;
             }
 
             if(realStockRecord.Consignor != null)
