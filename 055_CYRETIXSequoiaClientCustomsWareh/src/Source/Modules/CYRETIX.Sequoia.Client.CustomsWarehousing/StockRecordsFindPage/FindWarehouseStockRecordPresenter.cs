@@ -308,6 +308,12 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordsFindPage
             m_QueryPresenter.ToggleSearchEnabled(true);
             StatusBarProgress.Stopped = true;
             StatusBarRecords.Caption = string.Format(Properties.Resources.FindWarehouseStockRecordsReturnedCaption, m_BindingList.Count);
+
+            if (e.Error != null)
+                m_MessageBoxService.Alert(Properties.Resources.FindWarehouseStockCaption,
+                    Properties.Resources.FindWarehouseStockCaption,
+                    e.Error.Message,
+                    Interface.Services.DialogIcon.Warning);
         }
 
         private void GetWarehouseStockDoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -329,15 +335,20 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordsFindPage
 
                 if (!returnedRecords.Any()) break;
 
+                var batch = new List<DataModel.FindWarehouseStockViewObject>();
                 foreach (var sr in returnedRecords)
                 {
                     var viewObject = new DataModel.FindWarehouseStockViewObject();
                     viewObject.InjectFrom(sr);
                     SetValueRemainingInGbp(viewObject);
-                    m_BindingList.Add(viewObject);
+                    batch.Add(viewObject);
                 }
 
-                m_ListPresenter.View.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => BindingSource.ResetBindings(false)));
+                ((System.Windows.Forms.Control)m_ListPresenter.View).Invoke(new System.Windows.Forms.MethodInvoker(() =>
+                {
+                    m_BindingList.AddRange(batch);
+                    BindingSource.ResetBindings(false);
+                }));
 
                 startingRow = Convert.ToInt32(returnedRecords.Last().StockLotNumber.Substring(1));
             }
