@@ -221,6 +221,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ChangeOwnerEventEditor
 
                 if (value == null)
                 {
+                    m_WrappedStockRecordEvent.Owner = null;
                     Owner = null;
                     IsDirty = true;
                     return;
