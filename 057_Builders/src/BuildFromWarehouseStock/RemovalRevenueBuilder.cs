@@ -61,6 +61,11 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.BuildFromWarehouseStock {
         private decimal? GetExchangeRate(string itemCurrency, string warehouseCurrency,
                                          IList<string> buildErrors, DateTime firstRemovalDateOfRemoval) {
             var identity = 1;
+            if (itemCurrency == null) {
+                buildErrors.Add("Could not determine currency of associated stock item");
+                return null;
+            }
+
             if (itemCurrency.Equals(warehouseCurrency, StringComparison.InvariantCultureIgnoreCase)) {
                 return identity;
             }
