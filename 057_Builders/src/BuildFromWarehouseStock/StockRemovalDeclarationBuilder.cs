@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.BuildFromWarehouseStock
 			declarationToPopulate.WarehouseIdentity = stockRecord.WarehouseAuthorisationLookup?.WarehouseAuthorisation;
 			declarationToPopulate.WarehouseSite = stockRecord.WarehouseSiteLookup?.ShortCode;
 
-			var premisesLookup = m_LookupService.GetSingleLookup<IWarehousePremisesLookup>("Code = '{0}'", authorisation.WarehouseAuthorisation);
+			var premisesLookup = authorisation == null ? null : m_LookupService.GetSingleLookup<IWarehousePremisesLookup>("Code = '{0}'", authorisation.WarehouseAuthorisation);
 			var supervisingOffice = premisesLookup?.CdsSupervisingOfficeCode;
 			if (!string.IsNullOrEmpty(supervisingOffice))
 				declarationToPopulate.SupervisingOffice = supervisingOffice;
