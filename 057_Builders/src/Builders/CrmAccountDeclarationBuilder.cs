@@ -210,6 +210,9 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.Builders
             SetAuthorisationHolders(declarationToPopulate, crmDeclarationDefaultData, relatedAccount);
             SetGuarantee(declarationToPopulate, crmDeclarationDefaultData);
 
+            if (declarationToPopulate.DeclarationItems == null)
+                declarationToPopulate.DeclarationItems = new List<ICdsDeclarationItem>();
+
             foreach (var declarationItem in declarationToPopulate.DeclarationItems)
             {
                 if (declarationItem.Taxlines == null)
