@@ -72,6 +72,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.Builders
                 Logger.Debug(x => x.Message("No agent inventory to populate CDS Declaration from"));
                 return declarationDetails;
             }
+            InventoryLinkedToAnotherDeclaration = false;
             var linkedCdsDeclarationIdentifier = EntityLinkingServiceClient.GetCdsDeclarationAssociatedToAgentInventory(agentInventoryIdentifier);
             if (linkedCdsDeclarationIdentifier != null)
             {
@@ -99,7 +100,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.Builders
 
             if (declarationDetails.Count != 1)
             {
-                Logger.Warn(x => x.Message(string.Format("Unable to set associated agent inventory ID: [{0}] on Declaration Lrn: [{1}]", agentInventoryIdentifier.Id.ToString(), declarationDetails[0].CdsDeclaration.LocalReferenceNumber)));
+                Logger.Warn(x => x.Message(string.Format("Unable to set associated agent inventory ID: [{0}] on Declaration Lrn: [{1}]", agentInventoryIdentifier.Id.ToString(), declarationDetails.Count == 0 ? null : declarationDetails[0].CdsDeclaration.LocalReferenceNumber)));
                 return declarationDetails;
             }
             if (!InventoryLinkedToAnotherDeclaration)
@@ -148,6 +149,10 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.Builders
         private void PopulateBageCode(ICdsDeclaration declarationToPopulate, IAgentLookup nominatedAgent)
         {
             var unLocationLookup = m_LookupService.GetSingleLookup<IUnLocationLookup>("[Id] ='{0}'", nominatedAgent.UnLocationId);
+            if (unLocationLookup == null)
+            {
+                return;
+            }
             declarationToPopulate.BadgeCode = nominatedAgent.Code + unLocationLookup.IataPortCode;
         }
 
