@@ -220,6 +220,14 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.Builders.SubBuilders
 
             string acceptanceDateString = acceptanceDate.Value.ToString("ddMMyyyy");
             
+            var existingCleFrontierHeader = declarationToPopulate.PreviousDocuments.FirstOrDefault(x => x.Type == "CLE");
+            if (existingCleFrontierHeader != null)
+            {
+                existingCleFrontierHeader.Category = "Y";
+                existingCleFrontierHeader.Reference = string.Format("{0} {1}", movementReferenceNumber, acceptanceDateString);
+                return;
+            }
+
             var cleFrontierHeader = m_DomainEntitiesProvider.CreateSequoiaEntity<ICdsPreviousDocument>();
             cleFrontierHeader.Category = "Y";
             cleFrontierHeader.Type = "CLE";
