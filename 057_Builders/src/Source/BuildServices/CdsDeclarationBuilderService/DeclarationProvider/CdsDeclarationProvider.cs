@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.DeclarationProvider
                 var stockRemovalDeclarationItemRelationships = BuildCdsDeclarationsFromStock(declarationData, badgeLookup, stockRecord, authorisation, () => GetCdsDeclarationFromStockPreBuilders());
 
                 Logger.Info("Building declaration(s)");
-                Build(declarationData, new List<IEntityIdentifier>(), cdsInternalDeclarationTypeLookup, cache, () => GetBuilders());
+                declarationData = Build(declarationData, new List<IEntityIdentifier>(), cdsInternalDeclarationTypeLookup, cache, () => GetBuilders());
                 Logger.Info("CDS Declaration build-up completed");
 
 
@@ -106,7 +106,15 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.DeclarationProvider
             IList<Server.Client.CdsDeclarationBuilderService.StockRemovalDeclarationItemRelationship> response = new List<Server.Client.CdsDeclarationBuilderService.StockRemovalDeclarationItemRelationship>();
             foreach (var builder in builders)
             {
-                response = builder.BuildCdsDeclarationFromStock(declarationData, badgeLookup, stockRecord, warehouseAuthorisation);
+                var relationships = builder.BuildCdsDeclarationFromStock(declarationData, badgeLookup, stockRecord, warehouseAuthorisation);
+                if (relationships == null)
+                {
+                    continue;
+                }
+                foreach (var relationship in relationships)
+                {
+                    response.Add(relationship);
+                }
             }
             return response;
         }
