@@ -222,7 +222,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.Builders
             Logger.Debug(x => x.Message("No acceptance date found for declaration matching frontier MRN matching: [{0}]", frontierAcceptanceDateTime));
 
             Logger.Debug(x => x.Message("Using qualified frontier simplified declaration to populate supplementary associated to the same job."));
-            var previousDocumentNOTO = declarationsToPopulate.DeclarationItems[0].PreviousDocuments.FirstOrDefault(y =>
+            var previousDocumentNOTO = declarationsToPopulate.DeclarationItems[0].PreviousDocuments == null ? null : declarationsToPopulate.DeclarationItems[0].PreviousDocuments.FirstOrDefault(y =>
                 "Y".Equals(y.Category, StringComparison.InvariantCultureIgnoreCase) && "SDE".Equals(y.Type, StringComparison.InvariantCultureIgnoreCase));
 
             if (previousDocumentNOTO != null)
