@@ -281,6 +281,12 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.Builders
 
         internal static IAgentInventory GetAgentInventory(this IDictionary<string, object> context, IList<IEntityIdentifier> relatedEntities, IUnityContainer unityContainer)
         {
+            object cachedResult;
+            if (context.TryGetValue("AgentInventoryContextKey", out cachedResult))
+            {
+                return cachedResult as IAgentInventory;
+            }
+
             var serviceFactory = unityContainer.Resolve<IServiceClientFactory>();
             var agentInventoryServiceClient = serviceFactory.GetServiceClient<IAgentInventoryServiceClient>();
             var entityLinkingServiceClient = serviceFactory.GetServiceClient<IEntityLinkingServiceClient>();
