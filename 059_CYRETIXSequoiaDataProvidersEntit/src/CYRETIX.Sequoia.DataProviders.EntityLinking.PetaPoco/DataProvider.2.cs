@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco
                             jobTaskStatusToUpdate.CompletedOn = DateTime.Now;
                             jobTaskStatusToUpdate.ModifiedBy = userId;
                             jobTaskStatusToUpdate.ModifiedOn = DateTime.Now;
-                            jobTaskStatusToUpdate.IsCompleted = false;
+                            jobTaskStatusToUpdate.IsCompleted = true;
                             jobTaskStatusToUpdate.RowVersion += 1;
                             m_Logger.Trace(x => x.Message("Updating existing JobTaskStatus record with ID [{0}] to 'Complete'", jobTaskStatusToUpdate.JobTaskStatusId));
                             pocoDb.Update(jobTaskStatusToUpdate);
@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco
                         else //create a new task
                         {
                             m_Logger.Trace(x => x.Message("No available JobTaskStatus records linked with a JobTask key [{0}]", jobTask.TaskKey));
-                            jobTaskStatusToUpdate = CreateNewJobTaskStatus(jobHeaderId, jobTask, userId, jobTaskStatuses, false);
+                            jobTaskStatusToUpdate = CreateNewJobTaskStatus(jobHeaderId, jobTask, userId, jobTaskStatuses, true);
                             m_Logger.Trace(x => x.Message("Creating new JobTaskStatus record with ID [{0}] and setting to 'Complete'", jobTaskStatusToUpdate.JobTaskStatusId));
                             pocoDb.Insert(jobTaskStatusToUpdate);
                         }
