@@ -61,7 +61,6 @@ namespace CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco
                     jobTaskStatus.CompletedOn = null;
                     jobTaskStatus.ModifiedOn = DateTime.Now;
                     jobTaskStatus.ModifiedBy = userId;
-                    jobTaskStatus.IsDeleted = true;
                     jobTaskStatus.RowVersion++;
                     m_Logger.Trace(x => x.Message("Updating JobTaskStatus ID [{0}] to incomplete", jobTaskStatus.JobTaskStatusId));
                     database.Update(jobTaskStatus);
