@@ -4,7 +4,7 @@ using PetaPoco;
 namespace CYRETIX.Sequoia.DataProviders.EntityLinking.PetaPoco.Models
 {
     [TableName("[System].[AgentInventoryCdsDeclaration]")]
-    [PrimaryKey("AgentInventoryDeclarationID", autoIncrement = false)]
+    [PrimaryKey("AgentInventoryCdsDeclarationID", autoIncrement = false)]
     public class AgentInventoryCdsDeclarationPoco
     {
         [Column("AgentInventoryCdsDeclarationID")]
