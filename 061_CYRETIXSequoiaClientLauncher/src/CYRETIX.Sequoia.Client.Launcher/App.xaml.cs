@@ -34,11 +34,15 @@ namespace CYRETIX.Sequoia.Client.Launcher
                 {
                     base.OnStartup(e);
                 }
+                else
+                {
+                    Application.Current.Shutdown();
+                }
             }
             catch (AbandonedMutexException)
             {
                 Logger.Warn("The application was running in another process but the mutex was never released");
-                releaseMutex = true;
+                base.OnStartup(e);
 
                 //Other than the exception there are no other indications of
                 //successfull acquisition of mutex
