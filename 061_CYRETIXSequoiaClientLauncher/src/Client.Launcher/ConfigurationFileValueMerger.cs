@@ -34,7 +34,6 @@ namespace CYRETIX.Sequoia.Client.Launcher
                     {
                         Logger.Debug("Merging backup file: " + configFile);
                         MergeValues(configFile, backupFile, configurationFileMergeData);
-                        SafeDeleteFile(backupFile);
                     }
                 }
             }
@@ -50,7 +49,10 @@ namespace CYRETIX.Sequoia.Client.Launcher
 
             var mergeInstructions = GetMergeInstructions(Path.GetFileName(fileToMerge), configuration).ToArray();
             if (!mergeInstructions.Any())
+            {
+                SafeDeleteFile(oldFile);
                 return;
+            }
 
             foreach (var mergeInstruction in mergeInstructions)
             {
@@ -58,6 +60,7 @@ namespace CYRETIX.Sequoia.Client.Launcher
             }
             File.SetAttributes(fileToMerge, FileAttributes.Normal);
             newFileDocument.Save(fileToMerge);
+            SafeDeleteFile(oldFile);
         }
 
         private static void ProcessMergeInstruction(MergeInstruction mergeInstruction, XDocument newDocument, XDocument oldDocument)
