@@ -66,8 +66,6 @@ namespace CYRETIX.Sequoia.Client.Launcher
             
             BackupConfigFiles();
 
-            ClearClientFolder();
-
             using (Stream clientZipStream = GetClientZipStream(clientUpdateClient))
             {
                 ZipFileSignatureVerifier zipFileSignatureVerifier = new ZipFileSignatureVerifier();
@@ -77,6 +75,8 @@ namespace CYRETIX.Sequoia.Client.Launcher
                     m_NotificationCallback("Application invalid...", 5000);
                     return;
                 }
+                ClearClientFolder();
+
                 UnzipClientFiles(clientZipStream);
             }
 
@@ -190,7 +190,7 @@ namespace CYRETIX.Sequoia.Client.Launcher
         {
             Logger.Debug(x => x.Message("Loading XSockets Service Client configuration file", xSocketsFileName));
             var clientConfigFile = File.ReadAllText(xSocketsFileName);
-            var regexPattern = @"ws:\/\/([^;]*):";
+            var regexPattern = @"ws:\/\/([^:;]*):";
             var replacement = String.Format("ws://{0}:", serverHost);
             var updatedClientConfigFile = Regex.Replace(clientConfigFile, regexPattern, replacement, RegexOptions.IgnoreCase);
             Logger.Debug(x => x.Message("Saving XSockets client config file"));
