@@ -168,7 +168,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.SalesInvoice
         {
             dataSourceToPopulate.InjectFrom(salesInvoiceReportData);
 
-            dataSourceToPopulate.IsSinglePage = salesInvoiceReportData.ChargeLines?.Count <= 18;
+            dataSourceToPopulate.IsSinglePage = (salesInvoiceReportData.ChargeLines?.Count ?? 0) <= 18;
 
             dataSourceToPopulate.FormattedConsigneeAddress = salesInvoiceReportData.Consignee;
             dataSourceToPopulate.FormattedInvoiceAddress = salesInvoiceReportData.Invoicee;

@@ -81,7 +81,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.SalesInvoice
                 ReportTitle = ReferenceData.ReportName
             };
 
-            if (data.ChargeLines.Count <= 18)
+            if ((data.ChargeLines?.Count ?? 0) <= 18)
             {
                 return;
             }
