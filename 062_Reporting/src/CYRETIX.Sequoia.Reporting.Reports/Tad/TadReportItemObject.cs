@@ -12,7 +12,9 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
     [Serializable]
     public class TadReportItemObject
     {
+        [ThreadStatic]
         private static TadReportType ReportType;
+        [ThreadStatic]
         private static int NumberOfItems;
         public string PageIndicator { get; private set; }
         public bool IsFallback { get; set; }
