@@ -186,7 +186,8 @@ namespace CYRETIX.Sequoia.Reporting.Reports.ReleaseNoteReport
                 .Sum();
 
 
-          if (ErtsInventory.PiecesExpected.Value == cumulativePiecesReleasedSoFar
+          if (ErtsInventory.PiecesExpected != null
+              && ErtsInventory.PiecesExpected.Value == cumulativePiecesReleasedSoFar
               && cumulativePiecesDelivered < ErtsInventory.PiecesExpected.Value)
             return ReleaseNoteConstants.LastPartRelease;
 
