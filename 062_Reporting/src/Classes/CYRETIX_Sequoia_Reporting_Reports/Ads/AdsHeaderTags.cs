@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using CYRETIX.Common;
 
 namespace CYRETIX.Sequoia.Reporting.Reports.Ads
@@ -10,6 +11,11 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Ads
         public AdsHeaderTags()
         {
             Consignment = new List<IDictionary<string, object>>();
+        }
+
+        protected AdsHeaderTags(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
         }
 
         public IList<IDictionary<string, object>> Consignment { get { return (IList<IDictionary<string, object>>)this[this.GetMemberName(o => o.Consignment)]; } set { this[this.GetMemberName(o => o.Consignment)] = value; } }
