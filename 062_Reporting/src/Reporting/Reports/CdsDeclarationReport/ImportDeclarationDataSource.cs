@@ -322,7 +322,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
                         columnOne.Append(Environment.NewLine);
                     }
 
-                    columnOne.AppendFormat(string.Format("{0}|{1}",
+                    columnOne.Append(string.Format("{0}|{1}",
                         authorisationHolder.Code.ReplaceBlankWithHyphen(),
                         authorisationHolder.Identifier.ReplaceBlankWithHyphen())
                         .TrimEnd('|', '-'));
@@ -334,7 +334,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
                         columnTwo.Append(Environment.NewLine);
                     }
 
-                    columnTwo.AppendFormat(string.Format("{0}|{1}",
+                    columnTwo.Append(string.Format("{0}|{1}",
                         authorisationHolder.Code.ReplaceBlankWithHyphen(),
                         authorisationHolder.Identifier.ReplaceBlankWithHyphen())
                         .TrimEnd('|', '-'));
@@ -390,7 +390,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
                         columnOne.Append(Environment.NewLine);
                     }
 
-                    columnOne.AppendFormat(string.Format("{0}|{1}",
+                    columnOne.Append(string.Format("{0}|{1}",
                         additionalInformation.Code.ReplaceBlankWithHyphen(),
                         additionalInformation.Description.ReplaceBlankWithHyphen())
                         .TrimEnd('|', '-'));
@@ -402,7 +402,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
                         columnTwo.Append(Environment.NewLine);
                     }
 
-                    columnTwo.AppendFormat(string.Format("{0}|{1}",
+                    columnTwo.Append(string.Format("{0}|{1}",
                         additionalInformation.Code.ReplaceBlankWithHyphen(),
                         additionalInformation.Description.ReplaceBlankWithHyphen())
                         .TrimEnd('|', '-'));
@@ -432,7 +432,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
                         columnOne.Append(Environment.NewLine);
                     }
 
-                    columnOne.AppendFormat(string.Format("{0}|{1}",
+                    columnOne.Append(string.Format("{0}|{1}",
                         fiscalReference.Role.ReplaceBlankWithHyphen(),
                         fiscalReference.Identifier.ReplaceBlankWithHyphen()).TrimEnd('|', '-'));
                 }
@@ -443,7 +443,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
                         columnTwo.Append(Environment.NewLine);
                     }
 
-                    columnTwo.AppendFormat(string.Format("{0}|{1}",
+                    columnTwo.Append(string.Format("{0}|{1}",
                         fiscalReference.Role.ReplaceBlankWithHyphen(),
                         fiscalReference.Identifier.ReplaceBlankWithHyphen()).TrimEnd('|', '-'));
                 }
@@ -472,7 +472,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
                         columnOne.Append(Environment.NewLine);
                     }
 
-                    columnOne.AppendFormat(string.Format("{0}|{1}",
+                    columnOne.Append(string.Format("{0}|{1}",
                         actor.Role.ReplaceBlankWithHyphen(),
                         actor.Identifier.ReplaceBlankWithHyphen()).TrimEnd('|', '-'));
                 }
@@ -483,7 +483,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
                         columnTwo.Append(Environment.NewLine);
                     }
 
-                    columnTwo.AppendFormat(string.Format("{0}|{1}",
+                    columnTwo.Append(string.Format("{0}|{1}",
                         actor.Role.ReplaceBlankWithHyphen(),
                         actor.Identifier.ReplaceBlankWithHyphen()).TrimEnd('|', '-'));
                 }
@@ -654,15 +654,15 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
             }
 
             TaxType = taxDetails.Any() ? string.Join(Environment.NewLine, taxDetails.Select(x => x.CodeAndDescription).ToList()) : string.Empty;
-            TaxAmount = taxDetails.Any() ? string.Join(Environment.NewLine, taxDetails.Where(x => !x.IsSecurityType).Select(x => x.Amount.ToString("F2")).ToList()) : string.Empty; 
+            TaxAmount = taxDetails.Any() ? string.Join(Environment.NewLine, taxDetails.Select(x => x.IsSecurityType ? string.Empty : x.Amount.ToString("F2")).ToList()) : string.Empty; 
             TotalTaxValue = taxDetails.Where(y => !y.IsSecurityType).Sum(x => x.Amount).ToString(CultureInfo.InvariantCulture);
-            PayableTaxAmount = taxDetails.Any() ? string.Join(Environment.NewLine, taxDetails.Where(x => !x.IsSecurityType).Select(x => x.PayableAmount.ToString("F2")).ToList()) : string.Empty;
+            PayableTaxAmount = taxDetails.Any() ? string.Join(Environment.NewLine, taxDetails.Select(x => x.IsSecurityType ? string.Empty : x.PayableAmount.ToString("F2")).ToList()) : string.Empty;
 
             var taxSecurityAmountStringBuilder = new StringBuilder();
-            foreach (var taxDetail in taxDetails.OrderBy(x => x.CodeAndDescription))
+            foreach (var taxDetail in taxDetails)
             {
                 taxSecurityAmountStringBuilder.Append(taxDetail.IsSecurityType
-                    ? taxDetail.Amount.ToString("F2")
+                    ? taxDetail.Amount.ToString("F2") + Environment.NewLine
                     : Environment.NewLine);
             }
 
