@@ -192,7 +192,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Ess
                 var essDataSource = new EssLoiReportDataSource();
                 essDataSource.PopulateFromDeclarationItem(declarationItems[i]);
                 reportDataSource[i] = essDataSource;
-                essDataSource.FormNumber = (((i - 1)/3) + 2).ToString(CultureInfo.InvariantCulture).PadLeft(3, '0');
+                essDataSource.FormNumber = (((i + 2)/3) + 1).ToString(CultureInfo.InvariantCulture).PadLeft(3, '0');
             }
 
             return reportDataSource;
@@ -223,7 +223,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Ess
                 var essDataSource = new EssLoiReportDataSource();
                 essDataSource.PopulateFromDeclarationItem(validDeclarationItems[i]);
                 reportDataSource[i] = essDataSource;
-                essDataSource.FormNumber = (((i - 1) / 3) + 2).ToString(CultureInfo.InvariantCulture).PadLeft(3, '0');
+                essDataSource.FormNumber = (((i + 2) / 3) + 1).ToString(CultureInfo.InvariantCulture).PadLeft(3, '0');
             }
 
             return reportDataSource;
