@@ -165,7 +165,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.AirWaybill
             dataSource.PageNumber = pageNumber;
             dataSource.PageIdentifier = pageDescription;
 
-            if (airWaybillHeader.AirWaybillType == AirWaybillType.House)
+            if (airWaybillHeader.AirWaybillType != AirWaybillType.Master)
             {
                 GetHouseHeaderImage(dataSource);
             }
