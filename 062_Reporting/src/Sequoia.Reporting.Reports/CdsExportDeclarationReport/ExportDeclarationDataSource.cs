@@ -409,7 +409,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsExportDeclarationReport
                 {
                     if(authorisationHolder.Order > 2)
                         authorisationHolderColumnOne.Append(Environment.NewLine);
-                    authorisationHolderColumnOne.AppendFormat(string.Concat(
+                    authorisationHolderColumnOne.Append(string.Concat(
                         authorisationHolder.Code.ReplaceBlankWithHyphen(),
                         "|",
                         authorisationHolder.Identifier.ReplaceBlankWithHyphen()).TrimEnd('|', '-'));
@@ -418,7 +418,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsExportDeclarationReport
                 {
                     if (authorisationHolder.Order > 2)
                         authorisationHolderColumnTwo.Append(Environment.NewLine);
-                    authorisationHolderColumnTwo.AppendFormat(string.Concat(
+                    authorisationHolderColumnTwo.Append(string.Concat(
                         authorisationHolder.Code.ReplaceBlankWithHyphen(),
                         "|",
                         authorisationHolder.Identifier.ReplaceBlankWithHyphen()).TrimEnd('|', '-'));
@@ -463,7 +463,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsExportDeclarationReport
                 {
                     if (additionalInformation.Order > 2)
                         additionalInformationColumnOne.Append(Environment.NewLine);
-                    additionalInformationColumnOne.AppendFormat(string.Concat(
+                    additionalInformationColumnOne.Append(string.Concat(
                         additionalInformation.Code.ReplaceBlankWithHyphen(),
                         "|",
                         additionalInformation.Description.ReplaceBlankWithHyphen()).TrimEnd('|', '-'));
@@ -472,7 +472,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsExportDeclarationReport
                 {
                     if (additionalInformation.Order > 2)
                         additionalInformationColumnTwo.Append(Environment.NewLine);
-                    additionalInformationColumnTwo.AppendFormat(string.Concat(
+                    additionalInformationColumnTwo.Append(string.Concat(
                         additionalInformation.Code.ReplaceBlankWithHyphen(),
                         "|",
                         additionalInformation.Description.ReplaceBlankWithHyphen()).TrimEnd('|', '-'));
@@ -495,7 +495,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsExportDeclarationReport
                 {
                     if (cdsDeclarationAdditionalFiscalReference.Order > 2)
                         additionalFiscalReferenceColumnOne.Append(Environment.NewLine);
-                    additionalFiscalReferenceColumnOne.AppendFormat(string.Concat(
+                    additionalFiscalReferenceColumnOne.Append(string.Concat(
                         cdsDeclarationAdditionalFiscalReference.Role.ReplaceBlankWithHyphen(),
                         "|",
                         cdsDeclarationAdditionalFiscalReference.Identifier.ReplaceBlankWithHyphen()).TrimEnd('|', '-'));
@@ -504,7 +504,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsExportDeclarationReport
                 {
                     if (cdsDeclarationAdditionalFiscalReference.Order > 2)
                         additionalFiscalReferenceColumnTwo.Append(Environment.NewLine);
-                    additionalFiscalReferenceColumnTwo.AppendFormat(string.Concat(
+                    additionalFiscalReferenceColumnTwo.Append(string.Concat(
                         cdsDeclarationAdditionalFiscalReference.Role.ReplaceBlankWithHyphen(),
                         "|",
                         cdsDeclarationAdditionalFiscalReference.Identifier.ReplaceBlankWithHyphen()).TrimEnd('|', '-'));
@@ -527,7 +527,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsExportDeclarationReport
                 {
                     if (cdsDeclarationAdditionalSupplyChainActor.Order > 2)
                         additionalFiscalReferenceColumnOne.Append(Environment.NewLine);
-                    additionalFiscalReferenceColumnOne.AppendFormat(string.Concat(
+                    additionalFiscalReferenceColumnOne.Append(string.Concat(
                         cdsDeclarationAdditionalSupplyChainActor.Role.ReplaceBlankWithHyphen(),
                         "|",
                         cdsDeclarationAdditionalSupplyChainActor.Identifier.ReplaceBlankWithHyphen()).TrimEnd('|', '-'));
@@ -536,7 +536,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsExportDeclarationReport
                 {
                     if (cdsDeclarationAdditionalSupplyChainActor.Order > 2)
                         additionalFiscalReferenceColumnTwo.Append(Environment.NewLine);
-                    additionalFiscalReferenceColumnTwo.AppendFormat(string.Concat(
+                    additionalFiscalReferenceColumnTwo.Append(string.Concat(
                         cdsDeclarationAdditionalSupplyChainActor.Role.ReplaceBlankWithHyphen(),
                         "|",
                         cdsDeclarationAdditionalSupplyChainActor.Identifier.ReplaceBlankWithHyphen()).TrimEnd('|', '-'));
