@@ -156,7 +156,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Ead
         private static void GetIssueDate(Declaration declaration, EadReportObject eadReportObject)
         {
             string issueDate =  declaration.SadHeader.SadResponses.Where(sadResponse => sadResponse.ResponseType == ResponseTypeDataRow.ACC(declaration.PersistenceManager).ResponseTypeID).Select(sadResponse => sadResponse.SadAcceptanceResponses[0].DateOfEntry).FirstOrDefault();
-            eadReportObject.IssuingDate = issueDate.Substring(6, 4) + issueDate.Substring(3, 2) + issueDate.Substring(0, 2);
+            eadReportObject.IssuingDate = string.IsNullOrEmpty(issueDate) ? string.Empty : issueDate.Substring(6, 4) + issueDate.Substring(3, 2) + issueDate.Substring(0, 2);
         }
 
         private void GetEadItems(Declaration declaration, EadReportType eadReportType)
