@@ -471,9 +471,12 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Ess
 
         private static void BuildSpoff(QuasalixSupervisingOfficeParty quasalixSupervisingOffice, StringBuilder box44)
         {
-            if (box44.Length > 0 && !quasalixSupervisingOffice.IsEmpty())
+            if (!quasalixSupervisingOffice.IsEmpty())
             {
-                box44.Append(" ");
+                if (box44.Length > 0)
+                {
+                    box44.Append(" ");
+                }
                 box44.AppendFormat(CultureInfo.InvariantCulture, "[SPOFF] {0}, {1}, {2}, {3}",
                                     quasalixSupervisingOffice.Name,
                                     quasalixSupervisingOffice.Street,
@@ -671,7 +674,8 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Ess
                 ENO = string.Format(CultureInfo.InvariantCulture, "{0}-{1}-{2}", response.EntryEpuNumber, response.EntryNumber, response.DateOfEntry);
             }
 
-            NumberOfItems = declaration.SadHeader.DeclarationItems.Count.ToString(CultureInfo.InvariantCulture).PadLeft(3, '0');
+            NumberOfItems = declaration.SadHeader.DeclarationItems.Where(
+                declarationItem => declarationItem.TaricCommodityCode != "DEL").Count().ToString(CultureInfo.InvariantCulture).PadLeft(3, '0');
             TotalPackages = declaration.SadHeader.TotalPackages.HasValue ? declaration.SadHeader.TotalPackages.Value.ToString(CultureInfo.InvariantCulture) : string.Empty;
         }
 
