@@ -123,6 +123,11 @@ namespace CYRETIX.Sequoia.Reporting.Reports.SafetyAndSecurityDeclarationReport
             var loiDataSources = SafetyAndSecurityDeclarationLoiDataSource.CreateFromDeclaration(reportInformation).ToList();
             
             ReferenceData.ReportDataSource = new List<SafetyAndSecurityDeclarationDataSource> { headerDataSource };
+            if (loiDataSources.Count == 1)
+            {
+                headerDataSource.ItemOne = new List<SafetyAndSecurityDeclarationLoiDataSource> { loiDataSources.First() };
+                headerDataSource.HideSeeAttachedListOfItemsBand = true;
+            }
             if (loiDataSources.Count == 1 && DetermineIfItemWillFitOnFirstPage())
             {
                 var loi = loiDataSources.First(x => x.BandOneDataSource.First().ItemNumber == 1);
