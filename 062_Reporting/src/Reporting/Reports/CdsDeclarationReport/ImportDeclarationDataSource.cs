@@ -13,6 +13,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
     {
         #region Properties
 
+        [ThreadStatic]
         private static IDictionary<string, decimal> m_ExchangeRates;
 
         public bool HideSeeAttachedListOfItemsBand { get; set; }

@@ -12,6 +12,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
     [Serializable]
     public class ImportDeclarationLoiDataSource
     {
+        [ThreadStatic]
         private static IDictionary<string, decimal> m_ExchangeRates;
 
         public string MovementReferenceNumber { get; set; }
@@ -627,7 +628,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.CdsDeclarationReport
                 {
                     packagesListValue.Append(Environment.NewLine);
                 }
-                packagesListValue.AppendFormat(CreatePackagesString(package));
+                packagesListValue.Append(CreatePackagesString(package));
                 i++;
             }
             return packagesListValue.ToString();
