@@ -241,6 +241,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tad
             catch (Exception ex)
             {
                 Logger.Error(x => x.Message("An unexpected error occured retrieving NCTS fallback details for Principal with the profile: [{0}]", associatedProfileDescription).Exception(ex));
+                throw;
             }
         }
     }

@@ -94,6 +94,7 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Tsad
             {
                 Logger.Error(x => x.Message(@"An unexpected error occured retrieving NCTS fallback details for Principal with the profile: [{0}]", associatedProfileDescription)
                                    .Exception(ex));
+                throw;
             }
           
         }
