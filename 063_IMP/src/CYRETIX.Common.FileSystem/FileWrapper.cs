@@ -114,6 +114,7 @@ namespace CYRETIX.Common.FileSystem
         {
             using (var outputFileStream = m_WrappedFile.OpenWrite())
             {
+                outputFileStream.SetLength(0);
                 outputFileStream.Write(contentsToWrite, 0, contentsToWrite.Length);
                 outputFileStream.Flush();
             }
@@ -124,6 +125,7 @@ namespace CYRETIX.Common.FileSystem
             int fileLength = (int)streamToWrite.Length;
             using (var outputFileStream = m_WrappedFile.OpenWrite())
             {
+                outputFileStream.SetLength(0);
                 streamToWrite.Position = 0;
                 var buffer = new byte[fileLength];
                 streamToWrite.Read(buffer, 0, fileLength);
