@@ -132,7 +132,7 @@ public static class CyretixRegistry
                 return;
 
             var oldValue = key.GetValue(Name);
-            key.DeleteValue(Name);
+            key.DeleteValue(Name, false);
             Log.Debug("The registry name/value pair {KeyName} {ValueName}: {Value} has been deleted.",
                 SubKey, Name, oldValue);
         }
