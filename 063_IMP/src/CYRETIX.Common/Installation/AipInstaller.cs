@@ -15,6 +15,7 @@ namespace CYRETIX.Common.Installation;
 public class AipInstaller : AipInstallerBase
 {
     private static readonly Dictionary<Guid, Task<AdmStatusCode>> _installTasks = [];
+    private static readonly object _installTasksLock = new();
 
     public readonly InstallProgressDto Progress;
     private readonly string _installAgentPath;
@@ -218,7 +219,12 @@ public class AipInstaller : AipInstallerBase
                 return AdmStatusCode.ClientSideError;
             }
 
-            if (_installTasks.TryGetValue(installRequest.InstallPackage.PackageId, out var installTask) && !installTask.IsCompleted)
+            Task<AdmStatusCode>? installTask;
+            bool alreadyRunning;
+            lock (_installTasksLock)
+                alreadyRunning = _installTasks.TryGetValue(installRequest.InstallPackage.PackageId, out installTask) && !installTask.IsCompleted;
+
+            if (alreadyRunning)
             {
                 Log.Verbose("The requested package is already being installed.");
 
@@ -247,12 +253,17 @@ public class AipInstaller : AipInstallerBase
                 return AdmStatusCode.Install_AlreadyInstalled;
             }
 
-            if (installRequest.RequestType == InstallRequestType.Automatic && !aipInstaller.InstallProcedure.ExecutionType.HasFlag(InstallPackageExecutionType.ExplicitInstallOnly))
+            if (installRequest.RequestType == InstallRequestType.Automatic && aipInstaller.InstallProcedure.ExecutionType.HasFlag(InstallPackageExecutionType.ExplicitInstallOnly))
             {
                 Log.Verbose("The installation request was created automatically, but the install package only allows for explicit (user-driven) execution.");
 
                 return AdmStatusCode.Success;
             }
+
+            lock (_installTasksLock)
+            {
+            if (_installTasks.TryGetValue(installRequest.InstallPackage.PackageId, out var runningTask) && !runningTask.IsCompleted)
+                return AdmStatusCode.Install_AlreadyInstalled;
 
             installTask = Task.Run(async () =>
             {
@@ -281,11 +292,13 @@ public class AipInstaller : AipInstallerBase
                 }
                 finally
                 {
-                    _installTasks.Remove(installRequest.InstallPackage.PackageId);
+                    lock (_installTasksLock)
+                        _installTasks.Remove(installRequest.InstallPackage.PackageId);
                 }
             });
 
             _installTasks[installRequest.InstallPackage.PackageId] = installTask;
+            }
 
             if (progressCallback is not null)
             {
