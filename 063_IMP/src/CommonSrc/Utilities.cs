@@ -522,7 +522,7 @@ namespace CYRETIX.Common
             var valueType = valueToConvertToString.GetType();
             if (valueType == typeof(string))
             {
-                return string.Format("\"{0}\"", valueToConvertToString);
+                return string.Format("\"{0}\"", ((string)valueToConvertToString).Replace("\"", "\"\""));
             }
 
             if (valueType == typeof(DateTime))
