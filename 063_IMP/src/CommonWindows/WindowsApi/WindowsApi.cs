@@ -6,19 +6,19 @@ namespace CYRETIX.Common
     public static partial class WindowsApi
     {
 		[DllImport("user32.dll", EntryPoint = "LockWindowUpdate", ExactSpelling = true, SetLastError = true, CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto)]
-        private static extern long LockWindow(long Handle);
+        private static extern int LockWindow(IntPtr Handle);
 
 		[DllImport("Kernel32")]
         public static extern bool SetConsoleCtrlHandler(ConsoleEventHandlerDelegate callback, bool add);
 
         public static long LockSpecifiedWindow(IntPtr pointer)
 		{
-            return LockWindow((long)pointer);
+            return LockWindow(pointer);
         }
 
         public static long UnlockAllWindows()
 		{
-            return LockWindow(0);
+            return LockWindow(IntPtr.Zero);
         }
     }
 }
