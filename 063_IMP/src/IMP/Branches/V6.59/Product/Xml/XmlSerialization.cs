@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -14,6 +15,9 @@ namespace CYRETIX.Common.Xml
     /// </summary>
     public class XmlSerialization : IXmlSerialization
     {
+        private static readonly ConcurrentDictionary<Type, XmlSerializer> OverrideSerializers =
+            new ConcurrentDictionary<Type, XmlSerializer>();
+
         public string SerializeObjectToXml(object objectToSerialize)
         {
             return Encoding.UTF8.GetString(Serialise(objectToSerialize));
@@ -50,7 +54,8 @@ namespace CYRETIX.Common.Xml
 
         public TObject DeserializeFromXml<TObject>(string xml, XmlAttributeOverrides attributeOverrides)
         {
-            return (TObject)Deserialize(xml, new XmlSerializer(typeof(TObject), attributeOverrides));
+            // one serializer per type: the callers build the same overrides anew on every call
+            return (TObject)Deserialize(xml, OverrideSerializers.GetOrAdd(typeof(TObject), type => new XmlSerializer(type, attributeOverrides)));
         }
 
         public string RemoveAllNamespaces(string xmlDocument)
