@@ -66,7 +66,11 @@ namespace CYRETIX.Common.IO
             {
                 Stream itemStream = GetItem(itemName);
                 byte[] itemBytes = new byte[itemStream.Length];
-                itemStream.Read(itemBytes, 0, (int)itemStream.Length);
+                int offset = 0, read;
+                while (offset < itemBytes.Length && (read = itemStream.Read(itemBytes, offset, itemBytes.Length - offset)) > 0)
+                {
+                    offset += read;
+                }
                 return itemBytes;
             }
         }
@@ -93,7 +97,7 @@ namespace CYRETIX.Common.IO
 
                 foreach (FileInfo fileInfo in folderInfo.GetFiles("*", SearchOption.AllDirectories).ToList())
                 {
-                    string localFolderLocation = fileInfo.Directory.ToString().Replace(folderToPack, string.Empty);
+                    string localFolderLocation = fileInfo.Directory.ToString().Replace(folderToPack, string.Empty).Replace(Path.DirectorySeparatorChar, '/');
                     Uri forwardSlashedURL = new Uri(string.Format("{0}/{1}", localFolderLocation, fileInfo.Name),
                                                     UriKind.Relative);
                     Uri partUriDocument = PackUriHelper.CreatePartUri(forwardSlashedURL);
