@@ -7,6 +7,6 @@ namespace CYRETIX.Sequoia.ValidationRulesEngine.Repository
         Error,
         Fatal,
         Mandatory, Fail = Error, // the names the CTC client module reads (written for the build)
-        Information = Info, Critical = Fatal, EmbeddedError // the names the CDS client module's severity images read (written for the build)
+        Information = Info, Critical = Fatal, EmbeddedError = Mandatory + 1 // the names the CDS client module's severity images read (written for the build)
     }
 }
