@@ -63,7 +63,14 @@ namespace CYRETIX.Sequoia.ValidationRulesEngine.Validate
         {
             string contextKey = MakeExecutingRuleContextsKey(typeOfObjectToValidate, validationContext);
 
-            if (!m_RuleExecutionPlans.TryGetValue(contextKey, out ExecutingRuleContext executionPlan))
+            ExecutingRuleContext executionPlan;
+            bool found;
+            lock (m_BuildExecutionPlanLock)
+            {
+                found = m_RuleExecutionPlans.TryGetValue(contextKey, out executionPlan);
+            }
+
+            if (!found)
             {
                 lock (m_BuildExecutionPlanLock)
                 {
@@ -346,7 +353,9 @@ namespace CYRETIX.Sequoia.ValidationRulesEngine.Validate
 
                     if (propertyInfo.PropertyType != typeof(string) && typeof(System.Collections.IEnumerable).IsAssignableFrom(propertyInfo.PropertyType))
                     {
-                        tmpExecutionPlan.TypeToBeValidated = propertyInfo.PropertyType.GetGenericArguments()[0];
+                        tmpExecutionPlan.TypeToBeValidated = propertyInfo.PropertyType.IsArray
+                                                                 ? propertyInfo.PropertyType.GetElementType()
+                                                                 : propertyInfo.PropertyType.GetGenericArguments()[0];
                         tmpExecutionPlan.RuleType = Repository.ValidationRuleType.Iteration;
                     }
                     else
