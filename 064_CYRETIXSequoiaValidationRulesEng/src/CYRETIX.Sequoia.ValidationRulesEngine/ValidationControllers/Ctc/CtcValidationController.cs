@@ -136,7 +136,7 @@ namespace CYRETIX.Sequoia.ValidationRulesEngine.ValidationControllers.Ctc
 			StopTimer();
 			Logger.Debug(x => x.Message(@"Starting timer to expire the validate rules cache every 24 hours"));
 			this.PollingTimer = this.m_TimerFactory.GetTimer();
-			this.PollingTimer.Start(this.Elapsed, null, timeSpan, TimeSpan.FromMilliseconds(-1));
+			this.PollingTimer.Start(this.Elapsed, null, timeSpan, timeSpan);
 		}
 
 		private void Elapsed(object state)
