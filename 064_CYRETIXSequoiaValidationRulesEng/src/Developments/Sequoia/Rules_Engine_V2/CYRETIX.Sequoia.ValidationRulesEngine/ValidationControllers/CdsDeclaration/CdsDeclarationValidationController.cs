@@ -97,7 +97,7 @@ namespace CYRETIX.Sequoia.ValidationRulesEngine.ValidationControllers.CdsDeclara
             Logger.Debug(x => x.Message("Starting timer to expire the validate rules cache every 24 hours"));
 
             PollingTimer = m_TimerFactory.GetTimer();
-            PollingTimer.Start(Elapsed, null, timeSpan, TimeSpan.FromMilliseconds(-1));
+            PollingTimer.Start(Elapsed, null, timeSpan, timeSpan);
         }
 
         private void Elapsed(object state)
