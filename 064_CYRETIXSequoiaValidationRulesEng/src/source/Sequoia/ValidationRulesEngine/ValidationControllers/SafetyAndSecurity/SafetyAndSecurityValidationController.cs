@@ -110,7 +110,7 @@ namespace CYRETIX.Sequoia.ValidationRulesEngine.ValidationControllers.SafetyAndS
             
             Logger.Debug(x => x.Message("Starting timer to expire the validate rules cache every 24 hours"));
             PollingTimer = m_TimerFactory.GetTimer();
-            PollingTimer.Start(Elapsed, null, timeSpan, TimeSpan.FromMilliseconds(Timeout.Infinite));
+            PollingTimer.Start(Elapsed, null, timeSpan, timeSpan);
         }
 
         private void Elapsed(object state)
