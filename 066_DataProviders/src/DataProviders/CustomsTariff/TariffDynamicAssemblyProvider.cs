@@ -118,6 +118,7 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsTariff
 			catch (Exception ex)
 			{
 				Logger.Debug(x => x.Message("Failed to load tariff assembly data provider {0}", ex));
+				m_CurrentZipVersion = null;
 			}
 		}
 
