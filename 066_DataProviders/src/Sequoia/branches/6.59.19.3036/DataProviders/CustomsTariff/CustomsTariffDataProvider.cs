@@ -37,6 +37,11 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsTariff
         public ITariffInformation GetTariffInformation()
         {
             this.m_Logger.Debug(x => x.Message("Data provider request to fetch tariff information"));
+            if (this.CustomsTariffDataSource == null)
+            {
+                this.m_Logger.Info(x => x.Message("Customs tariff datasource is empty"));
+                return null;
+            }
             TariffInformationDto tariffInformationDto = this.CustomsTariffDataSource.GetTariffInformation();
 
             tariffInformationDto.AssemblyVersion = this.m_TariffDynamicAssemblyProvider.AssemblyVersion;
@@ -113,6 +118,11 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsTariff
             this.m_Logger.Debug(x => x.Message("Data provider request to fetch headings by keyword [{0}]", searchTerm));
 
             IList<IKeywordSearchResult> keywordSearchResults = new List<IKeywordSearchResult>();
+            if (this.CustomsTariffDataSource == null)
+            {
+                this.m_Logger.Info(x => x.Message("Customs tariff datasource is empty"));
+                return null;
+            }
             try
             {
                 foreach (KeywordSearchResultDto resultItem in this.CustomsTariffDataSource.GetHeadingsByKeyword(searchTerm).ToList())
