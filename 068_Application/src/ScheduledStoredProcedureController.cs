@@ -65,9 +65,7 @@ namespace CYRETIX.Sequoia.LongRunningProcessHostingService.StoredProcedureRunner
 			Thread.Sleep(TimeSpan.FromMinutes(initialWaitInterval));
 
 
-			Logger.Info("Kicking off stored procedure executer on a new thread...");
-
-			BackgroundWorker.RunWorkerAsync();
+			RunStoredProcedures(null);
 		}
 
 		public void Stop()
@@ -141,7 +139,7 @@ namespace CYRETIX.Sequoia.LongRunningProcessHostingService.StoredProcedureRunner
 		/// <param name="e">The <see cref="System.ComponentModel.RunWorkerCompletedEventArgs"/> instance containing the event data.</param>
 		private void OnRunWorkerCompleted(Object sender, RunWorkerCompletedEventArgs e)
 		{
-			if (e == null || e.Result == null || !(bool)e.Result)
+			if (e == null || e.Error != null || e.Cancelled || e.Result == null || !(bool)e.Result)
 				return;
 
 			Logger.Info("Stored procedures executed.");
@@ -151,7 +149,14 @@ namespace CYRETIX.Sequoia.LongRunningProcessHostingService.StoredProcedureRunner
 		private void RunStoredProcedures(object state)
 		{
 			Logger.Info("Kicking off stored procedure executer on a new thread...");
-			BackgroundWorker.RunWorkerAsync();
+			try
+			{
+				BackgroundWorker.RunWorkerAsync();
+			}
+			catch (InvalidOperationException ex)
+			{
+				Logger.Error("Stored procedure executer is still busy; skipping this run", ex);
+			}
 		}
 	}
 }
