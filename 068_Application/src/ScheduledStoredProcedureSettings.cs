@@ -53,6 +53,9 @@ namespace CYRETIX.Sequoia.LongRunningProcessHostingService.StoredProcedureRunner
 
 			ReadStoredProcedureSettings();
 
+			if (StoredProceduresToExecute == null)
+				return false;
+
 			return true;
 		}
 
