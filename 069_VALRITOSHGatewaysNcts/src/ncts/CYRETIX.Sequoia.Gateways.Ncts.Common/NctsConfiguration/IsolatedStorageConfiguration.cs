@@ -155,6 +155,10 @@ namespace CYRETIX.Sequoia.Gateways.Ncts.Common.NctsConfiguration
             {
                 return XDocument.Load(new StreamReader(stream));
             }
+            catch (IOException)
+            {
+                throw;
+            }
             catch (Exception)
             {
                 if (stream != null)
