@@ -90,12 +90,14 @@ namespace CYRETIX.Sequoia.Common.Http.Client
 
         public async Task<HttpResponseMessage> SendAsync(HttpRequestMessage requestMessage)
         {
+            var contentBytes = requestMessage.Content == null ? null : await requestMessage.Content.ReadAsByteArrayAsync();
             var result = await PerformHttpCallWithRateLimit(async () =>
             {
                 try
                 {
-                    await ApplyBearerAuthorisationHeader(requestMessage);
-                    return await m_HttpClient.SendAsync(requestMessage);
+                    var attemptMessage = CloneHttpRequestMessage(requestMessage, contentBytes);
+                    await ApplyBearerAuthorisationHeader(attemptMessage);
+                    return await m_HttpClient.SendAsync(attemptMessage);
                 }
                 catch (Exception e)
                 {
@@ -304,6 +306,22 @@ namespace CYRETIX.Sequoia.Common.Http.Client
 
             requestMessage.Headers.Add("Accept", "application/json");
             return requestMessage;
+        }
+
+        private static HttpRequestMessage CloneHttpRequestMessage(HttpRequestMessage request, byte[] contentBytes)
+        {
+            var clone = new HttpRequestMessage(request.Method, request.RequestUri) { Version = request.Version };
+            foreach (var header in request.Headers)
+                clone.Headers.TryAddWithoutValidation(header.Key, header.Value);
+            foreach (var property in request.Properties)
+                clone.Properties[property.Key] = property.Value;
+            if (contentBytes != null)
+            {
+                clone.Content = new ByteArrayContent(contentBytes);
+                foreach (var header in request.Content.Headers)
+                    clone.Content.Headers.TryAddWithoutValidation(header.Key, header.Value);
+            }
+            return clone;
         }
 
         private async Task ApplyBearerAuthorisationHeader(HttpRequestMessage request)
