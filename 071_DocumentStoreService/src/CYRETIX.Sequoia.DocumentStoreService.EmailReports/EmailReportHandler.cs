@@ -450,7 +450,7 @@ namespace CYRETIX.Sequoia.DocumentStoreService.EmailReports
 
             stringBuilder.AppendLine();
             stringBuilder.AppendLine();
-            stringBuilder.AppendFormat("Entry Number: {0}-{1}", declaration.SadResponse.SadAcceptanceResponse.EntryEpuNumber.Trim(), declaration.SadResponse.SadAcceptanceResponse.EntryNumber.Trim());
+            stringBuilder.AppendFormat("Entry Number: {0}-{1}", declaration.SadResponse.SadAcceptanceResponse.EntryEpuNumber.Trim(), declaration.SadResponse.SadAcceptanceResponse.EntryNumber?.Trim());
 
             if (declaration.SadResponse.SadAcceptanceResponse.AcceptanceTime.HasValue)
             {
