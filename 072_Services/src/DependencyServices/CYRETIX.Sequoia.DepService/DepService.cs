@@ -87,7 +87,7 @@ namespace CYRETIX.Sequoia.DepService
         private static string CreateUniqueReference()
         {
             var stringBuilder = new System.Text.StringBuilder();
-            var rand = new Random();
+            var rand = new Random(Guid.NewGuid().GetHashCode());
 
             for (int i = 0; i < 25; i++)
             {
