@@ -19,7 +19,7 @@ namespace CYRETIX.Sequoia.Tariff.Client.ViewObjects
         public string Notes => string.IsNullOrEmpty(m_Measure.Notes) ? string.Empty : m_Measure.Notes.Trim();
         public string Participant => m_Measure.Participant;
 
-        public bool HasCountries => Countries.Count == 0;
+        public bool HasCountries => Countries.Count > 0;
 
         public MeasureViewObject(ICommodityMeasure measure)
         {
