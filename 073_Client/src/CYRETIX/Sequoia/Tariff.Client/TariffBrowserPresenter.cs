@@ -732,8 +732,10 @@ namespace CYRETIX.Sequoia.Tariff.Client
         private void SelectTariffBrowserSubHeadingAfterKeywordSearchResultCurrentChange(KeywordSearchResultViewObject selectedSearchResult)
         {
             var subHeadingToSelect = GetSubHeadingNumberOrDefault(selectedSearchResult.ChapterNumber, selectedSearchResult.ChapterSubHeadingNumber);
-            var targetFound = m_TariffDetailDataSource.First(x =>
+            var targetFound = m_TariffDetailDataSource.FirstOrDefault(x =>
                 x.TariffRow.ChapterSubHeading == subHeadingToSelect);
+            if (targetFound == null)
+                return;
 
             var chapter = ChapterDetails.GetChapterViewObject(selectedSearchResult.ChapterNumber);
 
@@ -1025,8 +1027,10 @@ namespace CYRETIX.Sequoia.Tariff.Client
         private void SelectTariffBrowserSubHeadingAfterChapterListChange(ChapterRowViewObject selectedChapter)
         {
             var subHeadingToSelect = GetSubHeadingNumberOrDefault(selectedChapter.ChapterNumber, selectedChapter.ChapterSubHeadingNumber);
-            var targetFound = m_TariffDetailDataSource.First(x =>
+            var targetFound = m_TariffDetailDataSource.FirstOrDefault(x =>
                 x.TariffRow.ChapterSubHeading == subHeadingToSelect);
+            if (targetFound == null)
+                return;
 
             var chapter =
                 ChapterDetails.GetChapterViewObject(selectedChapter.ChapterNumber);
