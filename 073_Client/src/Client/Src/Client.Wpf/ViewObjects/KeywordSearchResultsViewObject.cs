@@ -65,6 +65,7 @@ namespace CYRETIX.Sequoia.Tariff.Client.ViewObjects
                 ErrorText = "No items matched your search.";
             }
             
+            SearchResults.CurrentChanged -= OnSearchResultCurrentChanged;
             SearchResults.CurrentChanged += OnSearchResultCurrentChanged;
         }
 
