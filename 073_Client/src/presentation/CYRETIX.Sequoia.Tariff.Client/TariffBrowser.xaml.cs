@@ -217,8 +217,14 @@ namespace CYRETIX.Sequoia.Tariff.Client
             var scrollViewer = GetScrollViewer(grdTariffBrowser);
             if (scrollViewer == null)
                 return;
-            scrollViewer.ScrollChanged += OnTariffBrowserScrollChanged;
             m_TariffRowToScrollTo = tariffRowViewObject;
+            if (scrollViewer.VerticalOffset >= scrollViewer.ScrollableHeight)
+            {
+                grdTariffBrowser.ScrollIntoView(m_TariffRowToScrollTo);
+                grdTariffBrowser.LayoutUpdated += OnGrdTariffBrowserLayoutUpdated;
+                return;
+            }
+            scrollViewer.ScrollChanged += OnTariffBrowserScrollChanged;
             scrollViewer.ScrollToBottom();
         }
 
@@ -447,10 +453,18 @@ namespace CYRETIX.Sequoia.Tariff.Client
         public void OnChaptersLoaded()
         {
             var expand = true;
-            foreach (TreeViewItem item in treChapterList.Items)
-                item.IsExpanded = expand;
-            foreach (TreeViewItem item in treChapterList.Items)
-                item.IsExpanded = !expand;
+            foreach (var data in treChapterList.Items)
+            {
+                var item = treChapterList.ItemContainerGenerator.ContainerFromItem(data) as TreeViewItem;
+                if (item != null)
+                    item.IsExpanded = expand;
+            }
+            foreach (var data in treChapterList.Items)
+            {
+                var item = treChapterList.ItemContainerGenerator.ContainerFromItem(data) as TreeViewItem;
+                if (item != null)
+                    item.IsExpanded = !expand;
+            }
 
             tabChapter.LayoutUpdated += HackToLoadAllChaptersInViewModelOnStart;
         }
