@@ -170,10 +170,10 @@ namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
                     sql = Sql.Builder
                         .Select("[ND].*, [NDI].*, [SM].*, [NDH].*")
                         .From("[Ncts].[NctsDeclaration] [ND]")
-                        .LeftJoin("[Ncts].[NctsDeclarationHeader] [NDH]").On("[ND].[NctsDeclarationID] = [NDH].[NctsDeclarationID] AND [ND].[IsDeleted]=0")
+                        .LeftJoin("[Ncts].[NctsDeclarationHeader] [NDH]").On("[ND].[NctsDeclarationID] = [NDH].[NctsDeclarationID]")
                         .LeftJoin("[Ncts].[NctsDeclarationItem] [NDI]").On("[NDH].[NctsDeclarationHeaderID] = [NDI].[NctsDeclarationHeaderID]")
                         .LeftJoin("[Ncts].[SpecialMention] [SM]").On("[NDI].[NctsDeclarationItemID] = [SM].[NctsDeclarationItemID]")
-                        .Where("[ND].[NctsMovementID] = @0", nctsMovementId);
+                        .Where("[ND].[NctsMovementID] = @0 AND [ND].[IsDeleted]=0", nctsMovementId);
 
                     INctsDeclarationData nctsDeclarationData = null;
 
@@ -199,6 +199,9 @@ namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
                                 nctsDeclarationData.Header = nctsDeclarationHeader;
                             }
                             
+
+                            if (itemPoco == null)
+                                return declarationPoco;
 
                             // create the item object if it does not already exist
                             var itemData = nctsDeclarationData.Items.FirstOrDefault(x => x.NctsDeclarationItemId == itemPoco.NctsDeclarationItemId);
