@@ -4,7 +4,7 @@ using PetaPoco;
 namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco.Domain
 {
     [TableName( "[System].[CrmNctsDefault]" )]
-    [PrimaryKey( "[CrmNctsDefaultID]", autoIncrement = false )]
+    [PrimaryKey( "CrmNctsDefaultID", autoIncrement = false )]
     public class CrmNctsDefaultPoco
     {
         [Column( "CrmNctsDefaultID" )]
