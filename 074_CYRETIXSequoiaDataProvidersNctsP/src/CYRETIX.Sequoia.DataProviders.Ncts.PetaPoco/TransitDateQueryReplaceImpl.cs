@@ -12,16 +12,16 @@ namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
     {
 
         //The Pattern of WhereClause containing TransitDate between
-        private const string TRANSITDATE_BETWEEN_PATTERN = @"\[TransitDate\] Between (\@[0-9]) And (\@[0-9])";
+        private const string TRANSITDATE_BETWEEN_PATTERN = @"\[TransitDate\] Between (\@[0-9]+) And (\@[0-9]+)";
 
         //The Pattern of WhereClause containing TransitDate is blank or Null
         private const string TRANSITDATE_BLANK_PATTERN = @"\[TransitDate\] = '' Or \[TransitDate\] is null";
 
         //The Pattern of WhereClause containing TransitDate greater than equal to
-        private const string TRANSITDATE_GREATER_THAN_PATTERN = @"\[TransitDate\] >= (\@[0-9])";
+        private const string TRANSITDATE_GREATER_THAN_PATTERN = @"\[TransitDate\] >= (\@[0-9]+)";
 
         //The Pattern of WhereClause containing TransitDate less than equal to
-        private const string TRANSITDATE_LESS_THAN_PATTERN = @"\[TransitDate\] <= (\@[0-9])";
+        private const string TRANSITDATE_LESS_THAN_PATTERN = @"\[TransitDate\] <= (\@[0-9]+)";
 
         /// <summary>
         /// Replaced <code>ChGv_CtGuaranteeReports.TransitDate</code> with logically equal SQL where condition.
