@@ -70,7 +70,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation
 
             if (!validate)
             {
-                return true;
+                return false;
             }
 
             if (m_ConfigurationView.TradingConditions != null && m_ConfigurationView.TradingConditions != m_ViewObject.TradingConditions)
