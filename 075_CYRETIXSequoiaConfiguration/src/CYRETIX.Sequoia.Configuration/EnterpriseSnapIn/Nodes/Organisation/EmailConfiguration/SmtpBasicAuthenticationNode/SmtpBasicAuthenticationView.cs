@@ -75,6 +75,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.Emai
             txtPassword.DataBindings.Clear();
             chkUseSsl.DataBindings.Clear();
             txtDomain.DataBindings.Clear();
+            txtName.DataBindings.Clear();
         }
 
         private void BindControls()
