@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
         /// </summary>
         public DepRole DepRole
         {
-            get { return m_DepRole ?? (m_DepRole = RoleEntity as DepRole); }
+            get { return (m_DepRole != null && ReferenceEquals(m_DepRole, RoleEntity)) ? m_DepRole : (m_DepRole = RoleEntity as DepRole); }
         }
 
         /// <summary>
