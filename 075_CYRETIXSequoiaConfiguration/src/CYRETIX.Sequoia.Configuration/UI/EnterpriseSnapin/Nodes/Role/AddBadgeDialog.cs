@@ -33,7 +33,9 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            BadgeToAdd = m_Badges.Find(badge => badge.BadgeID == (Guid) cboBadges.SelectedValue);
+            BadgeToAdd = cboBadges.SelectedValue == null ? null : m_Badges.Find(badge => badge.BadgeID == (Guid) cboBadges.SelectedValue);
+            if (BadgeToAdd == null)
+                DialogResult = DialogResult.Cancel;
 
         }
     }
