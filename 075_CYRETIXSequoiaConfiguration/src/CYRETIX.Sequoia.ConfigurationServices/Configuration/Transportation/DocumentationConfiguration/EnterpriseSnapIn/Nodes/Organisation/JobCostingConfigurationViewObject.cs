@@ -35,7 +35,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation
                 AccountingSystems.Add(new AccountingSystemViewObject(accountingSystem));
             }
 
-            var accountingSystemViewObject = WrappedEntity.JobCostingAccountingSystem is null ? customAccountingSystem : AccountingSystems.SingleOrDefault(x => x.Code == WrappedEntity.JobCostingAccountingSystem.Code);
+            var accountingSystemViewObject = WrappedEntity.JobCostingAccountingSystem is null ? customAccountingSystem : AccountingSystems.SingleOrDefault(x => x.Code == WrappedEntity.JobCostingAccountingSystem.Code) ?? new AccountingSystemViewObject(WrappedEntity.JobCostingAccountingSystem);
             AccountingSystem = accountingSystemViewObject;
 
         }
