@@ -9,8 +9,8 @@ namespace CYRETIX.Sequoia.Configuration.ActiveDirectory
     [Guid("9068270b-0939-11d1-8be1-00c04fd8d503")]
     internal interface IAdsLargeInteger
     {
-        Int64 HighPart { get; set; }
-        Int64 LowPart { get; set; }
+        Int32 HighPart { get; set; }
+        Int32 LowPart { get; set; }
     }
     #endregion
 }
