@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
         {
             get
             {
-                if (m_ExportOceanRole == null)
+                if (m_ExportOceanRole == null || !ReferenceEquals(m_ExportOceanRole, RoleEntity))
                     m_ExportOceanRole = RoleEntity as ExportOceanRole;
 
                 return m_ExportOceanRole;
