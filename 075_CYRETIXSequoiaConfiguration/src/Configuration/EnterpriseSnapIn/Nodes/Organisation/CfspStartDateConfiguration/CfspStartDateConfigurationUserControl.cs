@@ -20,7 +20,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.Cfsp
         {
             if (MessageBox.Show(Resources.CfspStartDateWarningMessage, CYRETIX.Sequoia.Configuration.Properties.Resources.CfspStartDateCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (m_Presenter.SaveChanges(DateTime.ParseExact(dteCfspStartDate.Text, "dd MMMM yyyy", CultureInfo.InvariantCulture)))
+                if (m_Presenter.SaveChanges(DateTime.Parse(dteCfspStartDate.Text, CultureInfo.CurrentCulture)))
                 {
                     btnSave.Enabled = dteCfspStartDate.Enabled = false;
                 }
