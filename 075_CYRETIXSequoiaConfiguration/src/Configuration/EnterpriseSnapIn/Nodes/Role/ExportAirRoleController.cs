@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
         {
             get
             {
-                if (this.m_ExportAirRole == null)
+                if (this.m_ExportAirRole == null || !object.ReferenceEquals(this.m_ExportAirRole, this.RoleEntity))
                 {
                     this.m_ExportAirRole = this.RoleEntity as ExportAirRole;
                 }
