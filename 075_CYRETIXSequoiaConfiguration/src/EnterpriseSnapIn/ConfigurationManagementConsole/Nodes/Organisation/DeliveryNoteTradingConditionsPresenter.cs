@@ -46,6 +46,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation
             {
                 Logger.Debug(prop => prop.Message("Invoking Transportation Configuration service to save Trading Conditions for Delivery Notes"));
                 m_TransportationConfigurationServiceClient.SaveTradingConditions(m_TradingConditionsView.TradingConditions, TradingConditionsType.DeliveryNote);
+                m_DeliveryNoteConditions = m_TradingConditionsView.TradingConditions;
             }
             return true;
         }

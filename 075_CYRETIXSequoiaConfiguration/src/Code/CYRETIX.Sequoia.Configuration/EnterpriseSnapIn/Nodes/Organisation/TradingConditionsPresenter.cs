@@ -58,6 +58,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation
             {
                 Logger.Debug(x => x.Message("Invoking Transportation Configuration service to save Trading Conditions for Collection Notes"));
                 m_TransportationConfigurationServiceClient.SaveTradingConditions(m_TradingConditionsView.TradingConditions, TradingConditionsType.CollectionNote);
+                m_CollectionNoteConditions = m_TradingConditionsView.TradingConditions;
             }
             return true;
         }
