@@ -104,6 +104,8 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
 		{
 			this.MainAddressCountries = this.PersMgr.GetEntities<Country>();
 			this.MainAddressCountries.ApplySort(System.ComponentModel.ListSortDirection.Ascending);
+			this.CustomsSupervisingOfficeAddressCountries = this.PersMgr.GetEntities<Country>();
+			this.CustomsSupervisingOfficeAddressCountries.ApplySort(System.ComponentModel.ListSortDirection.Ascending);
 		}
 
 		/// <summary>
