@@ -71,7 +71,8 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.User
         {
             DirectoryEntry directoryEntry = new DirectoryEntry(activeDirectoryPath, null, null, AuthenticationTypes.Secure);
 
-            return directoryEntry.Properties["userPrincipalName"][0] as string;
+            PropertyValueCollection userPrincipalNames = directoryEntry.Properties["userPrincipalName"];
+            return userPrincipalNames.Count > 0 ? userPrincipalNames[0] as string : null;
         }
 
         /// <summary>
