@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
         {
             get
             {
-                if (m_ImportOceanRole == null) m_ImportOceanRole = RoleEntity as ImportOceanRole;
+                if (m_ImportOceanRole == null || !ReferenceEquals(m_ImportOceanRole, RoleEntity)) m_ImportOceanRole = RoleEntity as ImportOceanRole;
 
                 return m_ImportOceanRole;
             }
