@@ -168,7 +168,7 @@ namespace CYRETIX.Sequoia.Configuration.LoggingConfiguration
                 case LoggingLevel.FATAL:
                     return 5;
                 case LoggingLevel.ALL:
-                    return 5;
+                    return 0;
                 default:
                     throw new ArgumentOutOfRangeException("minLevel");
             }
