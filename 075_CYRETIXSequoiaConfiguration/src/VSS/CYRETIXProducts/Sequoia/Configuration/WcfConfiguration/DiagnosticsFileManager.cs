@@ -173,10 +173,12 @@ namespace CYRETIX.Sequoia.Configuration.WcfConfiguration
 		private void AppendDiagnostics()
 		{
 			var originalConfiguration = new StringBuilder();
+			var inserted = false;
 			foreach (string line in m_Lines)
 			{
 				if (line.Contains("</configSections>"))
 				{
+					inserted = true;
 					originalConfiguration.Append(line + "\r\n\r\n");
 					string diagnosticsConfigFileName = string.Format("  <system.diagnostics configSource=\"{0}\" />", m_FileWrapper.FileName.Replace("exe.config", "diagnostics.cfg"));
 					originalConfiguration.Append(diagnosticsConfigFileName + "\r\n");
@@ -186,6 +188,9 @@ namespace CYRETIX.Sequoia.Configuration.WcfConfiguration
 					originalConfiguration.Append(line + "\r\n");
 				}
 			}
+
+			if (!inserted)
+				throw new InvalidOperationException("configSections element not found in wcf configuration file");
 
 			m_FileWrapper.WriteAllText(originalConfiguration.ToString());
 			m_Lines = m_FileWrapper.ReadAllLines();
