@@ -85,8 +85,7 @@ namespace CYRETIX.Sequoia.Configuration.LoggingConfiguration
 		{
 			//force data to be commited.
 			BindingSource.EndEdit();
-			LoggingConfigurationManager.Save();
-			return true;
+			return LoggingConfigurationManager.Save();
 		}
 
 		public Collection<string> GetErrorList()

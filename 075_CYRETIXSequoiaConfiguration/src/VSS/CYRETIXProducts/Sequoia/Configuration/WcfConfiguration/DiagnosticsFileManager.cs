@@ -101,7 +101,7 @@ namespace CYRETIX.Sequoia.Configuration.WcfConfiguration
 				if (!m_OrginalDiagnosticsValue.HasValue)
 				{
 					if (!IsDiagnosticsEnabled)
-						return false;
+						return true;
 
 					AppendDiagnostics();
 					return true;

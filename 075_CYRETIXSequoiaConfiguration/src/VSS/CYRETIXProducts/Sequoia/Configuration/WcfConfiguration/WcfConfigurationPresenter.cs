@@ -58,8 +58,7 @@ namespace CYRETIX.Sequoia.Configuration.WcfConfiguration
 		public bool Save()
 		{
 			BindingSource.EndEdit();
-			WcfConfigurationManager.Save();
-			return true;
+			return WcfConfigurationManager.Save();
 		}
 
 		public Collection<string> GetErrorList()
