@@ -81,8 +81,9 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Site
             else
             {
                 using (MemoryStream ms = new MemoryStream(m_ViewObject.CargoManifestImage))
+                using (System.Drawing.Bitmap loaded = new System.Drawing.Bitmap(ms))
                 {
-                    picHeaderContent.Image = new System.Drawing.Bitmap(ms);
+                    picHeaderContent.Image = new System.Drawing.Bitmap(loaded);
                 }
             }
 
