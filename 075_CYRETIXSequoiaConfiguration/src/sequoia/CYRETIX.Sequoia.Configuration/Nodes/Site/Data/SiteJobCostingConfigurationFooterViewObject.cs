@@ -69,7 +69,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Site
     {
       if (SalesInvoiceFooterData == null || SalesInvoiceFooterData.Length == 0)
       {
-        SalesInvoiceFooterData = null;
+        SalesInvoiceFooterImage = null;
         return;
       }
 

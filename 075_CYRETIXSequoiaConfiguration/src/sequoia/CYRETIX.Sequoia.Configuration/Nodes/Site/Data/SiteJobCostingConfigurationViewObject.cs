@@ -83,7 +83,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Site
     {
       if (SalesInvoiceHeaderData == null || SalesInvoiceHeaderData.Length == 0)
       {
-        SalesInvoiceHeaderData = null;
+        SalesInvoiceHeaderImage = null;
         return;
       }
 
@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Site
     {
       if (SalesInvoiceMidData == null || SalesInvoiceMidData.Length == 0)
       {
-        SalesInvoiceMidData = null;
+        SalesInvoiceMidImage = null;
         return;
       }
 
