@@ -68,6 +68,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
             {
                 var credential = m_CredentialService.GetCredential();
                 headerToSave.ModifiedBy = credential.UserId;
+                request.WorksheetHeader = WorksheetHeaderDtoMapper.ToDto(headerToSave);
 
                 var response = service.UpdateWorksheet(request);
 
