@@ -46,6 +46,11 @@ namespace CYRETIX.Sequoia.Client.Worksheet.DataConverters
                 return supplier.Name;
             }
 
+            if (String.IsNullOrEmpty(supplier.Name))
+            {
+                return supplier.ShortCode;
+            }
+
             return supplier.Name.Trim() + " [" + supplier.ShortCode + "]";            
         }
 
