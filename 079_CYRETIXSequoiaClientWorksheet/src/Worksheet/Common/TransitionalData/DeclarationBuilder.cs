@@ -186,7 +186,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData
             {
                 GbDeclarationItemTaxlineBuildRequest request = new GbDeclarationItemTaxlineBuildRequest
                 {
-                    DeclarationItemNumber = autoPopulateTaxLineObject.FirstRow.ItemNumber,
+                    DeclarationItemNumber = autoPopulateTaxLineObject.Item.ItemNumber,
                     CommodityCode = autoPopulateTaxLineObject.FirstRow.CommodityCode,
                     CustomsProcedureCode = autoPopulateTaxLineObject.FirstRow.CustomsProcedureCode,
                     Preference = autoPopulateTaxLineObject.FirstRow.PreferenceCode,
@@ -254,7 +254,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData
                 return;
             }
 
-            TransitionalRow transitionalRow = autoPopulateTaxLineObjects.Select(x=> x.FirstRow).SingleOrDefault(x => x.ItemNumber == declarationItemNumber);
+            TransitionalRow transitionalRow = autoPopulateTaxLineObjects.Where(x => x.Item.ItemNumber == declarationItemNumber).Select(x=> x.FirstRow).SingleOrDefault();
 
             Taxline tax = item.AddNewTaxline();
             if (taxlineToBuildFrom.TaxType != null)
@@ -974,13 +974,13 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData
         private static void ReCalculateItemTotals(DeclarationItem item, IList<TransitionalRow> removedTransitionalRows)
         {
             double removedItemNetMass = Convert.ToDouble(removedTransitionalRows.Sum(x => x.ItemNetMass ?? 0));
-            if (item.NetMass != null && item.NetMass.Value > removedItemNetMass)
+            if (item.NetMass != null && item.NetMass.Value >= removedItemNetMass)
             {
                 item.NetMass -= removedItemNetMass;
             }
 
             double removedItemGrossMass = Convert.ToDouble(removedTransitionalRows.Sum(x => x.ItemGrossMass ?? 0));
-            if (item.GrossMass != null && item.GrossMass.Value > removedItemGrossMass)
+            if (item.GrossMass != null && item.GrossMass.Value >= removedItemGrossMass)
             {
                 item.GrossMass -= removedItemGrossMass;
             }
@@ -998,25 +998,25 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData
                 }
             }
 
-            if (item.ItemPrice != null && item.ItemPrice.Value > val)
+            if (item.ItemPrice != null && item.ItemPrice.Value >= val)
             {
                 item.ItemPrice -= val;
             }
 
             double removedItemStatisticalValue = Convert.ToDouble(removedTransitionalRows.Sum(x => x.ItemStatisticalValue ?? 0));
-            if (item.StatisticalValue != null && item.StatisticalValue.Value > removedItemStatisticalValue)
+            if (item.StatisticalValue != null && item.StatisticalValue.Value >= removedItemStatisticalValue)
             {
                 item.StatisticalValue -= removedItemStatisticalValue;
             }
 
             double removedQuantity = Convert.ToDouble(removedTransitionalRows.Sum(x => x.Quantity ?? 0));
-            if (item.SupplementaryUnits != null && item.SupplementaryUnits.Value > removedQuantity)
+            if (item.SupplementaryUnits != null && item.SupplementaryUnits.Value >= removedQuantity)
             {
                 item.SupplementaryUnits -= removedQuantity;
             }
 
             double removedThirdQty = Convert.ToDouble(removedTransitionalRows.Sum(x => x.ItemThirdQuantity ?? 0));
-            if (item.ThirdQuantity != null && item.ThirdQuantity.Value > removedThirdQty)
+            if (item.ThirdQuantity != null && item.ThirdQuantity.Value >= removedThirdQty)
             {
                 item.ThirdQuantity -= removedThirdQty;
             }
