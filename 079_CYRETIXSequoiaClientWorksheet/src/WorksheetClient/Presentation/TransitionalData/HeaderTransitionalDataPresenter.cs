@@ -726,8 +726,8 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData
 
             #region Ai Statement Two
 
-            var aiStatementTwo = GetAiStatementMetaDataFromTransitionalRow(transitionalRow.AiStatementCode,
-                                                                           transitionalRow.AiStatementText);
+            var aiStatementTwo = GetAiStatementMetaDataFromTransitionalRow(transitionalRow.AiStatementCode2,
+                                                                           transitionalRow.AiStatementText2);
 
             if (aiStatementTwo != null &&
                 !existingItemUniqueAiStatements.Any(x => x.Value.Equals(aiStatementTwo.Value, System.StringComparison.InvariantCultureIgnoreCase)))
@@ -740,8 +740,8 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData
 
             #region Ai Statement Three
 
-            var aiStatementThree = GetAiStatementMetaDataFromTransitionalRow(transitionalRow.AiStatementCode,
-                                                                             transitionalRow.AiStatementText);
+            var aiStatementThree = GetAiStatementMetaDataFromTransitionalRow(transitionalRow.AiStatementCode3,
+                                                                             transitionalRow.AiStatementText3);
 
             if (aiStatementThree != null &&
                 !existingItemUniqueAiStatements.Any(x => x.Value.Equals(aiStatementThree.Value, System.StringComparison.InvariantCultureIgnoreCase)))
@@ -754,8 +754,8 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData
 
             #region Ai Statement Four
 
-            var aiStatementFour = GetAiStatementMetaDataFromTransitionalRow(transitionalRow.AiStatementCode,
-                                                                            transitionalRow.AiStatementText);
+            var aiStatementFour = GetAiStatementMetaDataFromTransitionalRow(transitionalRow.AiStatementCode4,
+                                                                            transitionalRow.AiStatementText4);
 
             if (aiStatementFour != null &&
                 !existingItemUniqueAiStatements.Any(x => x.Value.Equals(aiStatementFour.Value, System.StringComparison.InvariantCultureIgnoreCase)))
@@ -768,8 +768,8 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData
 
             #region Ai Statement Five
 
-            var aiStatementFive = GetAiStatementMetaDataFromTransitionalRow(transitionalRow.AiStatementCode,
-                                                                            transitionalRow.AiStatementText);
+            var aiStatementFive = GetAiStatementMetaDataFromTransitionalRow(transitionalRow.AiStatementCode5,
+                                                                            transitionalRow.AiStatementText5);
 
             if (aiStatementFive != null &&
                 !existingItemUniqueAiStatements.Any(x => x.Value.Equals(aiStatementFive.Value, System.StringComparison.InvariantCultureIgnoreCase)))
