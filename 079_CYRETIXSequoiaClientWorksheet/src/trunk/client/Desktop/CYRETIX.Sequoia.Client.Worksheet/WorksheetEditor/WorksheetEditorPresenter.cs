@@ -180,7 +180,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
 
         private void OnLookupSequoiaEntityEvent(ILookupUnboundEntityEventArgs eventArgs)
         {
-            if (eventArgs.EntityIdentifier.ParentId != m_Worksheet.WorksheetHeaderId)
+            if (m_Worksheet == null || eventArgs.EntityIdentifier.ParentId != m_Worksheet.WorksheetHeaderId)
                 return;
 
             if (eventArgs.LookupIdentifier == "ProductCode")
@@ -387,7 +387,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
         private void OnObjectDeleted(IWorksheetHeader headerDeleted)
         {
             // If the deleted worksheet is not of interest, just return.
-            if (headerDeleted == null || headerDeleted.WorksheetReference != m_Worksheet.WorksheetReference)
+            if (headerDeleted == null || m_Worksheet == null || headerDeleted.WorksheetReference != m_Worksheet.WorksheetReference)
                 return;
 
             EventAggregator.GetEvent<CloseViewEvent>().Publish(EditorView);
@@ -425,6 +425,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
         private void DeleteCommandHandler(IWorksheetHeader obj)
         {
             if (m_Worksheet.WorksheetRows.Any(x => x.HasBeenLinkedToDeclaration))
+            {
                 ValidationDialogService.CheckAndNotify(new List<IFailedValidationResult>
                     {
                         new FailedValidationResult
@@ -435,6 +436,8 @@ namespace CYRETIX.Sequoia.Client.Worksheet.WorksheetEditor
                             }
                     },
                     Resources.DeleteWorksheetControllerDisplayCreationErrorsCaption);
+                return;
+            }
 
 
             var result = UnityContainer.Resolve<IDeleteWorksheetController>("deleteChiefWorksheet").DeleteWorksheet(m_Worksheet);
