@@ -581,7 +581,7 @@ namespace CYRETIX.Sequoia.Mpe.Ncts.NctsDeclarationMapping
                     AccessCode = guarantee.AccessCode == string.Empty ? null : guarantee.AccessCode?.Trim(),
                     ReferenceNumber = guarantee.ReferenceNumber?.Trim(),
                     OtherReference = guarantee.OtherReference?.Trim(),
-                    ValidForEc = guarantee.IsNotValidForEc
+                    ValidForEc = !guarantee.IsNotValidForEc
                 };
 
                 MapDeclarationGuaranteeDetailCountries(
