@@ -47,6 +47,8 @@ namespace CYRETIX.Sequoia.Common.CommonCaching
 
             bool success;
 
+            try
+            {
             //add the data to the cache
             switch (options.UpdateType)
             {
@@ -65,9 +67,12 @@ namespace CYRETIX.Sequoia.Common.CommonCaching
                 default:
                     throw new ArgumentOutOfRangeException();
             }
-
+            }
+            finally
+            {
             //release the lock
             VerifyReleaseLock(options.LockToken, privateLock);
+            }
 
             return success;
         }
