@@ -33,18 +33,15 @@ namespace CYRETIX.Sequoia.Common.CommonCaching
 
         public IDataCache GetDataCache(string categoryName, TimeSpan defaultTimeToLive)
         {
-            if (!m_Caches.ContainsKey(categoryName))
+            lock (m_Caches)
             {
-                lock (m_Caches)
+                if (!m_Caches.ContainsKey(categoryName))
                 {
-                    if (!m_Caches.ContainsKey(categoryName))
-                    {
-                        m_Caches.Add(categoryName, new DataCache(categoryName, defaultTimeToLive));
-                    }
+                    m_Caches.Add(categoryName, new DataCache(categoryName, defaultTimeToLive));
                 }
-            }
 
-            return m_Caches[categoryName];
+                return m_Caches[categoryName];
+            }
         }
     }
 }
