@@ -139,7 +139,7 @@ namespace CYRETIX.Sequoia.Common
 
                 if (theOperand.Value is double)
                 {
-                    return Convert.ToString(theOperand.Value);
+                    return Convert.ToString(theOperand.Value, CultureInfo.InvariantCulture);
                 }
 
                 if (theOperand.Value is string)
@@ -218,9 +218,9 @@ namespace CYRETIX.Sequoia.Common
 
                 if (!string.IsNullOrEmpty(dayValue))
                 {
-                    var sign = dayValue[0].ToString(CultureInfo.InvariantCulture);
+                    var sign = (dayValue[0] == '+' || dayValue[0] == '-') ? dayValue[0].ToString(CultureInfo.InvariantCulture) : string.Empty;
 
-                    dayValue = dayValue.Replace(sign, string.Empty).Trim();
+                    dayValue = dayValue.Substring(sign.Length).Trim();
                     changeValue = Convert.ToInt32(dayValue);
                     if (sign == "-")
                     {
