@@ -79,11 +79,11 @@ namespace CYRETIX.Sequoia.EdiMessages
             {
                 int index = message.IndexOf(this.IS4);
                 string unhToCheck = String.Empty;
-                if (index > -1)
+                if (index > -1 && index + BaseEdiCharacterSet.UnhHeader.Length < message.Length)
                 {
                     unhToCheck = message.Substring(index + 1, BaseEdiCharacterSet.UnhHeader.Length);
                 }
-                isMessageInCharacterSet = this.StartsWith(message) &
+                isMessageInCharacterSet = message.Length > 8 && this.StartsWith(message) &
                     message[3].CompareTo(this.IS3).Equals(0) &
                     message[8].CompareTo(this.IS1).Equals(0) & 
                     unhToCheck.Equals(BaseEdiCharacterSet.UnhHeader);
