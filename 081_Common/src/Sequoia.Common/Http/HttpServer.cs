@@ -59,14 +59,32 @@ namespace CYRETIX.Sequoia.Common.Http
         {
             // Request processor execution peforms heavy work such as reading file content and verification of data, so it is appropiate to parallelize its execution using ThreadPool
             new ThreadPoolWrapper().QueueUserWorkItem(o => ProcessRequestAsync(result));
-
-            ProcessRequest();
         }
 
         private void ProcessRequestAsync(IAsyncResult result)
         {
-            var context = m_HttpListener.EndGetContext(result);
-            var webRequestInfo = GetWebRequest(context.Request);
+            HttpListenerContext context;
+            try
+            {
+                context = ((HttpListener)result.AsyncState).EndGetContext(result);
+            }
+            catch (Exception exception)
+            {
+                Logger.Error(_ => _.Message("Error while accepting a request").Exception(exception));
+                return;
+            }
+
+            WebRequestInfo webRequestInfo;
+            try
+            {
+                webRequestInfo = GetWebRequest(context.Request);
+            }
+            catch (Exception exception)
+            {
+                Logger.Error(_ => _.Message("Error while reading incoming request").Exception(exception));
+                SendUnexpectedExceptionResponse(context.Response);
+                return;
+            }
 
             Logger.Debug(_ => _.Message("Received a new request:[{0}]", webRequestInfo.ToString()));
 
