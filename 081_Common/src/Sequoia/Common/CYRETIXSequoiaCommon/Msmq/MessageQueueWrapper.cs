@@ -222,7 +222,7 @@ namespace CYRETIX.Sequoia.Common.Msmq
             if (!MessageQueue.Exists(queueName))
             {
                 Logger.Debug(x => x.Message("Creating queue {0} as it does not exist...", queueName));
-                MessageQueue.Create(queueName).SetPermissions("EVERYONE", MessageQueueAccessRights.FullControl);
+                MessageQueue.Create(queueName).SetPermissions("EVERYONE", MessageQueueAccessRights.GenericWrite | MessageQueueAccessRights.ReceiveJournalMessage);
             }
         }
 
@@ -250,6 +250,7 @@ namespace CYRETIX.Sequoia.Common.Msmq
             if (message.Body == null)
             {
                 Logger.DebugFormat("Message received with a null body in queue '{0}'", m_MessageQueue.Path);
+                MessageProcessed();
             }
             else if (message.Body is TMessageType)
             {
@@ -262,6 +263,7 @@ namespace CYRETIX.Sequoia.Common.Msmq
             else
             {
                 Logger.DebugFormat("Unexpected object of type {0} in queue '{1}'", message.Body.GetType(), m_MessageQueue.Path);
+                MessageProcessed();
             }
         }
 
