@@ -33,6 +33,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 			if (rdbKeysElement == null)
 			{
 				rdbKeysElement = new XElement("rdbKeys");
+				(document.Root ?? (XContainer)document).Add(rdbKeysElement);
 			}
 
 			XElement rdbKeyElement = rdbKeysElement.Descendants("rdbKey").Where(x => x.Attribute("name").Value == key).FirstOrDefault();
