@@ -200,6 +200,15 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
             GetConnectionStringsConfig(connectionStringsConfigFilePath);
             GetRdbKeysConfig(connectionStringsConfigFilePath);
             GetMmcRdbKeysConfig(connectionStringsConfigFilePath);
+
+            // Bind the key managers to the newly loaded documents.
+            SequoiaDatabaseRdbKeyElement = null;
+            SequoiaDatabaseMmcRdbKeyElement = null;
+            SequoiaOlapDatabaseRdbKeyElement = null;
+            SequoiaCachingConnectionStringElement = null;
+            SequoiaDatabastorleLixionStringElement = null;
+            PetaPocoSequoiaDatabastorleLixionStringElement = null;
+            PetaPocoSequoiaDataWarehouseDatabastorleLixionStringElement = null;
         }
 
         /// <summary>
