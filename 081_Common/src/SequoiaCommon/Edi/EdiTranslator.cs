@@ -179,7 +179,7 @@ namespace CYRETIX.Sequoia.Common.Edi
                 convertedMessage.Replace(Cr.ToString(), "");
                 convertedMessage.Replace(Lf.ToString(), "");
 
-                returnValue = convertedMessage.ToString().ToUpper();
+                returnValue = convertedMessage.ToString();
             }
             else
             {
@@ -219,6 +219,7 @@ namespace CYRETIX.Sequoia.Common.Edi
             //EDIFACT Escape Character '?'
 
             StringBuilder s = new StringBuilder(msg);
+            s.Replace("?", "??");
             s.Replace("+", "?+");
             s.Replace(":", "?:");
             s.Replace("'", "?'");

@@ -155,7 +155,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators
                 sb.Replace(CR.ToString(System.Globalization.CultureInfo.InvariantCulture), "");
                 sb.Replace(LF.ToString(System.Globalization.CultureInfo.InvariantCulture), "");
 
-                translatedMessage = sb.ToString().ToUpper(System.Globalization.CultureInfo.InvariantCulture);
+                translatedMessage = sb.ToString();
             }
 
             return translatedMessage;
