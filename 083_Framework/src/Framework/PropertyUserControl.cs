@@ -150,6 +150,7 @@ namespace CYRETIX.Sequoia.MmcFramework
                     if (dgv != null)
                     {
                         dgv.CellContentClick += DataChangedInGrid;                     
+                        dgv.CellValueChanged += DataChangedInGrid;
                     }
                     if (pg != null)
                     {
@@ -180,6 +181,7 @@ namespace CYRETIX.Sequoia.MmcFramework
                     if (dgv != null)
                     {
                         dgv.CellContentClick -= DataChangedInGrid;
+                        dgv.CellValueChanged -= DataChangedInGrid;
                     }
                     if (pg != null)
                     {
