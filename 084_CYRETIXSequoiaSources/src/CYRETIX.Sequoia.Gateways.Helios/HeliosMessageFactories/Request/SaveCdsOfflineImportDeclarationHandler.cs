@@ -70,7 +70,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
                     messageDebug.AppendLine();
 
                     Logger.Debug(messageDebug.ToString());
-                    messagePayload.CommunicationType = MessageCommunicationType.Request;
+                    messagePayload.CommunicationType = MessageCommunicationType.RequestSuccess;
                 }
             }
             catch (Exception e)
