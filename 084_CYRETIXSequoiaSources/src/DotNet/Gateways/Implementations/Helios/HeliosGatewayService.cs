@@ -75,7 +75,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
                 {
                     HeliosCdsDeclaration = response.StatusCode == System.Net.HttpStatusCode.NotFound
                         ? null
-                        : response.Content.ReadAsStringAsync().Result
+                        : response.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result
                 };
             }
             catch (Exception e)
@@ -143,7 +143,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
 
                 return new GetDeclarationStateFromHeliosResponse
                 {
-                    DeclarationState = response.StatusCode == System.Net.HttpStatusCode.NotFound ? null : response.Content.ReadAsStringAsync().Result
+                    DeclarationState = response.StatusCode == System.Net.HttpStatusCode.NotFound ? null : response.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result
                 };
             }
             catch (Exception e)
