@@ -36,7 +36,13 @@ namespace CYRETIX.Sequoia.Gateways.Helios.HeliosMessageFactories.Request
             var requestMessage = m_HttpRequestMessageBuilderFactory.GetHttpRequestMessage(gateway, MessageActionEnum.Save).GetHttpRequestMessage(messagePayload);
 
 
-            if (requestMessage == null) return;
+            if (requestMessage == null)
+            {
+                Logger.Error(f => f.Message("Unable to build NCTS declaration save request"));
+                messagePayload.CommunicationType = MessageCommunicationType.RequestError;
+                PostAcknowledgementMessage(messagePayload, callbackQueue, messagePayload.MessageAction);
+                return;
+            }
 
             var result = await SaveDeclaration(requestMessage, messagePayload);
             if (result)
