@@ -68,6 +68,8 @@ namespace CYRETIX.Sequoia.CtcService
 
             Logger.Debug(x => x.Message("Invoking data provider to upsert movement for TraderReference [{0}]", domain.TraderReference));
 
+            VerifyPhase4NctsLrnAlreadyUsed(request);
+
             var ctcMovementId = m_DataProvider.UpsertCtcMovementInformation(dataObject);
 
             var entitiesToProcess = request.AssociatedEntities
@@ -77,8 +79,6 @@ namespace CYRETIX.Sequoia.CtcService
             MaintainAssociatedEntities(ctcMovementId, entitiesToProcess);
 
             Logger.Debug(x => x.Message("About to invoke HeliosGateway to update Ctc Movement"));
-
-            VerifyPhase4NctsLrnAlreadyUsed(request);
 
             InvokeHeliosGatewayToUpdateMovement(domain);
             return new UpdateNctsCtcMovementResponse();
@@ -128,7 +128,7 @@ namespace CYRETIX.Sequoia.CtcService
                         || (x.ConsolidationId != null && y.ConsolidationIdentifier != null && y.ConsolidationIdentifier.Id == x.ConsolidationId)
                         || (x.AgentInventoryId != null && y.AgentInventoryIdentifier != null && y.AgentInventoryIdentifier.Id == x.AgentInventoryId)
                         || (x.CdsOleDeclarationId != null && y.CdsOleDeclarationIdentifier != null && y.CdsOleDeclarationIdentifier.Id == x.CdsOleDeclarationId)
-                        || (x.LocalReferenceNumber == y.LocalReferenceNumber)
+                        || (x.LocalReferenceNumber != null && x.LocalReferenceNumber == y.LocalReferenceNumber)
                 )
             ).ToList();
 
@@ -153,7 +153,7 @@ namespace CYRETIX.Sequoia.CtcService
                         && (x.ConsolidationIdentifier == null || y.ConsolidationId == null || y.ConsolidationId != x.ConsolidationIdentifier.Id)
                         && (x.AgentInventoryIdentifier == null || y.AgentInventoryId == null || y.AgentInventoryId != x.AgentInventoryIdentifier.Id)
                         && (x.CdsOleDeclarationIdentifier == null || y.CdsOleDeclarationId == null || y.CdsOleDeclarationId != x.CdsOleDeclarationIdentifier.Id)
-                        && (x.LocalReferenceNumber != y.LocalReferenceNumber)
+                        && (x.LocalReferenceNumber == null || x.LocalReferenceNumber != y.LocalReferenceNumber)
                 )
             ).ToList();
 
