@@ -598,7 +598,7 @@ namespace CYRETIX.Sequoia.CtcService.UnloadingPermissionReport
         private void GetItems(UnloadingPermissionReportData reportData, ICtcResponse ctcResponse, string pageIndicator)
         {
             var unloadingPermissionItems = ctcResponse.UnloadingPermission.HouseConsignments
-                .SelectMany(ctcHouseConsignment => ctcHouseConsignment.Items, (ctcHouseConsignment, item) => new ItemWithParent
+                .SelectMany(ctcHouseConsignment => ctcHouseConsignment.Items ?? Enumerable.Empty<ICtcHouseConsignmentItem>(), (ctcHouseConsignment, item) => new ItemWithParent
                 {
                     Item = item,
                     ParentHouseConsignment = ctcHouseConsignment
@@ -635,9 +635,9 @@ namespace CYRETIX.Sequoia.CtcService.UnloadingPermissionReport
         {
             int? result = null;
             foreach (var packaging in ctcResponseUnloadingPermission.HouseConsignments.SelectMany(
-                         ctcHouseConsignment => ctcHouseConsignment.Items.SelectMany(
+                         ctcHouseConsignment => (ctcHouseConsignment.Items ?? Enumerable.Empty<ICtcHouseConsignmentItem>()).SelectMany(
                              item =>
-                                 item.PackagesAndMarks.Where(packaging =>
+                                 (item.PackagesAndMarks ?? Enumerable.Empty<ICtcPackaging>()).Where(packaging =>
                                      packaging.NumberOfPackages.HasValue))))
             {
                 if (!result.HasValue)
@@ -659,7 +659,7 @@ namespace CYRETIX.Sequoia.CtcService.UnloadingPermissionReport
         /// </summary>
         private int GetNumberOfItems(ICtcResponse043 ctcResponseUnloadingPermission)
         {
-            return ctcResponseUnloadingPermission.HouseConsignments.Sum(ctcHouseConsignment => ctcHouseConsignment.Items.Count);
+            return ctcResponseUnloadingPermission.HouseConsignments.Sum(ctcHouseConsignment => ctcHouseConsignment.Items?.Count ?? 0);
         }
 
         private class ItemWithParent

@@ -159,7 +159,7 @@ namespace CYRETIX.Sequoia.CtcService.TransitStatusNotificationImpl
 				MovementReferenceNumber = resultUnloadingPermission.MovementReferenceNumber,
 				Status = movement.CtcMovement.StatusText,
 				StatusDateTime = movement.CtcMovement.StatusDateTime,
-				TotalNumberOfHouseConsignmentItems = resultUnloadingPermission.HouseConsignments.Sum(x => x.Items.Count),
+				TotalNumberOfHouseConsignmentItems = resultUnloadingPermission.HouseConsignments.Sum(x => x.Items?.Count ?? 0),
 				HouseConsignmentDetails = MapHouseConsignmentDetails(resultUnloadingPermission.HouseConsignments)
 			};
 
@@ -182,7 +182,7 @@ namespace CYRETIX.Sequoia.CtcService.TransitStatusNotificationImpl
 				{
 					SequenceNumber = sequenceNumber++,
 					GrossMass = houseConsignment.GrossMass,
-					HouseConsignmentItemDetails= HouseConsignmentItemDetailsFromCtcHouseConsignment(houseConsignment.Items)
+					HouseConsignmentItemDetails= HouseConsignmentItemDetailsFromCtcHouseConsignment(houseConsignment.Items ?? new List<ICtcHouseConsignmentItem>())
 				};
 
 				MapParty(houseConsignment.Consignor, houseConsignmentDetailsDto, "Consignor");
