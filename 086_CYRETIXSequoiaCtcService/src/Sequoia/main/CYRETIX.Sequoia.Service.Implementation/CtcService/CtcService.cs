@@ -58,7 +58,10 @@ namespace CYRETIX.Sequoia.CtcService
                 }
 
                 Logger.Debug(_ => _.Message("Removing CtGuaranteeReportUser with user ID [{0}], CtcCtGuaranteeReportUserId [{1}]", reportUser.UserId, reportUser.CtcCtGuaranteeReportUserId));
-                m_DataProvider.DeleteCtGuaranteeReportUser(reportUser.CtcCtGuaranteeReportUserId);
+                if (reportUsers.Count != 1)
+                {
+                    m_DataProvider.DeleteCtGuaranteeReportUser(reportUser.CtcCtGuaranteeReportUserId);
+                }
 
                 // If this user was the only one linked to the report, the report itself is cancelled and deleted
                 if (reportUsers.Count == 1)
@@ -73,6 +76,8 @@ namespace CYRETIX.Sequoia.CtcService
                             ValidationErrors = result.Errors
                         });
                     }
+
+                    m_DataProvider.DeleteCtGuaranteeReportUser(reportUser.CtcCtGuaranteeReportUserId);
 
                     Logger.Debug(_ => _.Message("Deleting report"));
                     m_DataProvider.DeleteCtGuaranteeReport(report.ReportId);
