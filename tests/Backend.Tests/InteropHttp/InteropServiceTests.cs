@@ -91,7 +91,7 @@ namespace Backend.Tests.InteropHttp
         {
             var users = new List<IUserInformation> { new UserInformation { Id = Guid.NewGuid(), Email = "anna@example.com", WindowsSid = "S-1-5-21-7", ExternalId = "A1" } };
             var context = new HttpServerHostingContext(new UserServiceClientFactory(users), new UnityContainer(), new NewtonsoftJsonSerializer());
-            var service = new JobInteropService(context, new NewtonsoftJsonSerializer(), null);
+            var service = new JobInteropService(context, new NewtonsoftJsonSerializer(), new CYRETIX.Common.Threading.ThreadingFactory());
 
             Assert.Equal("User identifier was not specified.", service.Any(new OpenJobByExternalReferenceRequest()).ErrorMessage);
             Assert.Equal("User can not be found from passed in user identifier [bob@example.com]",

@@ -86,21 +86,17 @@ namespace CYRETIX.Sequoia.Interop.Http
 
             var interopDto = m_HttpServerHostingContext.MakeInteropDto( payload );
 
-            if( !PublishMessage( guid.ToString(), eventName, m_JsonSerializer.JsonSerialize( interopDto ), response ) )
-            {
-                return;
-            }
-            
-            WaitForInvocationResponse( interopDto, response );
+            WaitForInvocationResponse( interopDto, response, () => PublishMessage( guid.ToString(), eventName, m_JsonSerializer.JsonSerialize( interopDto ), response ) );
         }
 
         /// <summary>
-        /// Waits for response from client
+        /// Hooks the response handler, publishes the request and waits for response from client
         /// </summary>
         /// <typeparam name="TResponse">Type of response</typeparam>
         /// <param name="dto">Dto to wait for</param>
         /// <param name="response">Invocation response</param>
-        private void WaitForInvocationResponse<TResponse>( InteropDto dto, InvocationResponse<TResponse> response )
+        /// <param name="publish">Publishes the request, returns true if success</param>
+        private void WaitForInvocationResponse<TResponse>( InteropDto dto, InvocationResponse<TResponse> response, Func<bool> publish )
         {
             InteropDto responseDto = null;
 
@@ -119,6 +115,13 @@ namespace CYRETIX.Sequoia.Interop.Http
                 responseDto = x;
                 autoResetEvent.Set();
             };
+
+            // Publish only once the response handler is hooked
+            if( !publish() )
+            {
+                m_HttpServerHostingContext.UnhookInvocationSynchronizer( synchronizer );
+                return;
+            }
 
             // Block untill signal for reply
             if( !autoResetEvent.WaitOne( TimeSpan.FromSeconds( Properties.Settings.Default.PublishTimeoutSeconds ) ) )
