@@ -4,7 +4,7 @@ using System;
 namespace CYRETIX.Sequoia.AddressBook.DataProvider.Models
 {
     [TableName("[Dormelio].[AddressBookRecipient]")]
-    [PrimaryKey("[AddressBookRecipientID]", autoIncrement = false)]
+    [PrimaryKey("AddressBookRecipientID", autoIncrement = false)]
     public class AddressBookRecipientPoco
     {
         [Column("AddressBookRecipientID")]
