@@ -64,8 +64,11 @@ namespace CYRETIX.Sequoia.ServiceMonitor.VolumetricLogging
             }
             finally
             {
-                Logger.Debug("Finished Volumetrics Maintenance Scheduler. Waiting for next tick");
-                StartTimer(Properties.Settings.Default.VolumetricsMaintenanceSchedule);
+                if (!m_Disposed && m_Timer != null)
+                {
+                    Logger.Debug("Finished Volumetrics Maintenance Scheduler. Waiting for next tick");
+                    StartTimer(Properties.Settings.Default.VolumetricsMaintenanceSchedule);
+                }
             }
         }
 
