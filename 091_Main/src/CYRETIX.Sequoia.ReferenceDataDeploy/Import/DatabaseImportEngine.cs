@@ -125,7 +125,7 @@ namespace CYRETIX.Sequoia.ReferenceDataDeploy.Import
             try
             {
                 m_Logger.Debug("Import Started");
-                m_Logger.DebugFormat("ImportEngine invoked with connectionString: [{0}]", connectionString);
+                m_Logger.Debug("ImportEngine invoked");
 
                 m_DbProviderFactory = AdapterFactory.GetProviderFactoryFromConnectionString(connectionString);
                 m_Logger.DebugFormat("DatabaseProvider has been set to type: [{0}]", m_DbProviderFactory.GetType());

@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.ReferenceDataDeploy.Export
 
         public DatabaseExportEngine(string connectionString, ITableExporterFactory tableExporterFactory)
         {
-            m_Logger.DebugFormat("DatabaseExportEngine instance created with connectionString: [{0}]", connectionString);
+            m_Logger.Debug("DatabaseExportEngine instance created");
             this.m_TableExporterFactory = tableExporterFactory;
             this.ConnectionString = connectionString;
             this.m_DbProviderFactory = AdapterFactory.GetProviderFactoryFromConnectionString(connectionString);
