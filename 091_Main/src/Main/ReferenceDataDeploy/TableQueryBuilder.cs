@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -48,7 +49,7 @@ namespace CYRETIX.Sequoia.ReferenceDataDeploy
             }
 
             var whereClause = new StringBuilder();
-            whereClause.AppendFormat(" where [{0}] > '{1}'", "ModifiedOn", modifiedSince.Value);
+            whereClause.AppendFormat(CultureInfo.InvariantCulture, " where [{0}] > '{1:yyyy-MM-ddTHH:mm:ss.fff}'", "ModifiedOn", modifiedSince.Value);
             return whereClause.ToString();
         }
 
