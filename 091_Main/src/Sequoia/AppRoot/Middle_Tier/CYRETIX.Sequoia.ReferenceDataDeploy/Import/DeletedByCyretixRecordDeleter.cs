@@ -103,6 +103,13 @@ namespace CYRETIX.Sequoia.ReferenceDataDeploy.Import
                             RowChangesRejected(sender, e);
                         }
                     };
+                    databaseUpdater.RowDeleted += (sender, e) =>
+                    {
+                        if (RowDeleted != null)
+                        {
+                            RowDeleted(sender, e);
+                        }
+                    };
                     databaseUpdater.UpdateDatabase(adapter, deletedRows, importInfo);
                 }
             }
