@@ -132,11 +132,21 @@ namespace CYRETIX.Sequoia.ReferenceDataDeploy.SchemaModel
         /// <param name="orderedTableList">The ordered table list.</param>
         public void AddTableToList(Table table, System.Collections.Generic.List<Table> orderedTableList)
         {
+            this.AddTableToList(table, orderedTableList, new System.Collections.Generic.HashSet<Table>());
+        }
+
+        private void AddTableToList(Table table, System.Collections.Generic.List<Table> orderedTableList, System.Collections.Generic.HashSet<Table> visiting)
+        {
+            if (orderedTableList.Contains(table) || !visiting.Add(table))
+            {
+                return;
+            }
+
             foreach (var dependency in table.Dependencies)
             {
                 if (!dependency.IsSelfReferencing)
                 {
-                    this.AddTableToList(dependency.PrimaryTable, orderedTableList);
+                    this.AddTableToList(dependency.PrimaryTable, orderedTableList, visiting);
                 }
             }
 
