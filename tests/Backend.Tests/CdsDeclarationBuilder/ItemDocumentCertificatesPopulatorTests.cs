@@ -1,7 +1,10 @@
+using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.CdsDeclarationBuilderService.BuildFromWarehouseStock;
+using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
 using Microsoft.Practices.Unity;
@@ -15,6 +18,15 @@ namespace Backend.Tests.CdsDeclarationBuilder
         {
             public ICdsDeclarationItem CdsDeclarationItem { get; set; }
             public IList<IStockRemoval> AssociatedRemovals { get; set; }
+        }
+
+        private class Currency : ICurrencyLookup
+        {
+            public Guid Id { get; set; }
+            public ISequoiaEntity Parent { get; set; }
+            public string Name { get; set; }
+            public string Code { get; set; }
+            public string Symbol { get; set; }
         }
 
         [Fact]
@@ -35,6 +47,25 @@ namespace Backend.Tests.CdsDeclarationBuilder
             var document = Assert.Single(removalItem.CdsDeclarationItem.DocumentCertificateAuthorisationReferences);
             Assert.Equal("C519", document.Type);
             Assert.Equal("GBCWF123", document.Identifier);
+        }
+
+        [Fact]
+        public void PopulateInvoiceTotal_gives_a_build_error_when_the_removed_stock_item_has_no_associated_stock_item()
+        {
+            var domainEntities = new DomainEntitiesProvider(new UnityContainer());
+            var removal = domainEntities.CreateSequoiaEntity<IStockRemoval>();
+            removal.StockItem = domainEntities.CreateSequoiaEntity<IStockRecordItem>();
+            removal.WarehouseValue = 100m;
+            removal.WarehouseValueCurrency = new Currency { Code = "USD" };
+            var removalItem = new RemovalItem
+            {
+                CdsDeclarationItem = domainEntities.CreateSequoiaEntity<ICdsDeclarationItem>(),
+                AssociatedRemovals = new List<IStockRemoval> { removal }
+            };
+
+            var errors = new RemovalRevenueBuilder(null).PopulateInvoiceTotal(domainEntities.CreateSequoiaEntity<ICdsDeclaration>(), null, new List<IRemovalCdsDeclarationItem> { removalItem });
+
+            Assert.Contains("Could not determine currency of associated stock item", errors);
         }
     }
 }

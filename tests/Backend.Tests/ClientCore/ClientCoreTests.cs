@@ -118,6 +118,24 @@ namespace Backend.Tests.ClientCore
             Assert.Equal(string.Empty, new OceanCarrierAddressDataConverter().Format(typeof(string), null));
         }
 
+        // The agents grid shows an agent's address as its parts joined by commas; a one-character first part (a house number)
+        // is joined to the next part instead of failing the cell
+        [Fact]
+        public void AgentAddressConverterJoinsAOneCharacterFirstPartToTheNext()
+        {
+            var manager = new global::FensaFen.Persistence.PersistenceManager();
+            var country = Country.Create(manager);
+            country.IsoCode = "GB";
+            var agent = manager.CreateEntity<Agent>();
+            agent["AgentID"] = Guid.NewGuid();
+            agent.AddToManager();
+            agent.Street1 = "7";
+            agent.City = "Dover";
+            agent.Country = country;
+
+            Assert.Equal("7, Dover, GB", new AgentAddressDataConverter().Convert(agent));
+        }
+
         private static IQuasalixSupervisingOffice Office(string name, string postCode)
         {
             return (IQuasalixSupervisingOffice)Fake(typeof(IQuasalixSupervisingOffice), new List<IMethodCallMessage>(),

@@ -59,6 +59,16 @@ namespace Backend.Tests.EdiMessages
             frn.SplitNumber = "7";
             Assert.Throws<InvalidPropertyValueException>(() => frn.MessageBuild());
         }
+
+        [Fact]
+        public void TheCharacterSetKnowsABuiltMessageAndTurnsDownALoneHeaderSegmentOrAShortFragment()
+        {
+            var characterSet = new EdiCharacterSetA();
+
+            Assert.True(characterSet.IsUsedInMessage(NewFrn().MessageBuild()));
+            Assert.False(characterSet.IsUsedInMessage("UNB+UNOA:2+SENDER:IATA'"));
+            Assert.False(characterSet.IsUsedInMessage("UNB+UNOA"));
+        }
     }
 
     public class EdiValidationTests

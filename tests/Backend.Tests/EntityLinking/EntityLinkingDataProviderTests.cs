@@ -7,7 +7,7 @@ namespace Backend.Tests.EntityLinking
 {
     public class EntityLinkingDataProviderTests
     {
-        private readonly SqliteDatabaseProvider m_Databases = new SqliteDatabaseProvider("System", "Transportation");
+        private readonly SqliteDatabaseProvider m_Databases = new SqliteDatabaseProvider("System", "Transportation", "Job");
 
         public EntityLinkingDataProviderTests()
         {
@@ -47,6 +47,41 @@ namespace Backend.Tests.EntityLinking
             provider.UnLinkAirWaybillFromShipment(house);
             Assert.Equal(Guid.Empty, provider.GetHouseAirWaybillAssociatedToShipment(shipment));
             Assert.Null(provider.GetShipmentAssociatedWithAirWaybill(house));
+        }
+
+        [Fact]
+        public void LinkingADeclarationCompletesTheJobsOpenCustomsTaskAndUnlinkingReopensIt()
+        {
+            var job = Guid.NewGuid();
+            var declaration = Guid.NewGuid();
+            using (var db = m_Databases.GetDatabase())
+            {
+                db.Execute("CREATE TABLE [Job].[JobType] (JobTypeID GUID, BuilderKey TEXT, IsImport INT, IsExport INT)");
+                db.Execute("CREATE TABLE [Job].[JobHeader] (JobHeaderID GUID, JobTypeID GUID)");
+                db.Execute("CREATE TABLE [Job].[JobTask] (JobTaskID GUID, TaskName TEXT, TaskKey TEXT, DefaultDisplayLocation INT, ModifiedOn DATETIME)");
+                db.Execute("CREATE TABLE [Job].[JobTaskStatus] (JobTaskStatusID GUID, JobHeaderID GUID, JobTaskID GUID, DisplayOrder INT, IsCompleted INT, CompletedOn DATETIME, CompletedBy GUID, IsDeleted INT, CreatedOn DATETIME, CreatedBy GUID, ModifiedOn DATETIME, ModifiedBy GUID, RowVersion INT)");
+                db.Execute("CREATE TABLE [Job].[JobTaskStatusDeclaration] (JobTaskStatusDeclarationID GUID, JobTaskStatusID GUID, DeclarationID GUID, IsDeleted INT)");
+                db.Execute("CREATE TABLE [System].[JobDeclaration] (JobDeclarationID GUID, JobHeaderID GUID, DeclarationID GUID, IsDeleted INT)");
+                var jobType = Guid.NewGuid();
+                var task = Guid.NewGuid();
+                db.Execute("INSERT INTO [Job].[JobType] VALUES (@0, 'jobType://imports.air', 1, 0)", jobType);
+                db.Execute("INSERT INTO [Job].[JobHeader] VALUES (@0, @1)", job, jobType);
+                db.Execute("INSERT INTO [Job].[JobTask] VALUES (@0, 'Customs action', 'jobTask://imports.air.customsAction', 100, NULL)", task);
+                db.Execute("INSERT INTO [Job].[JobTaskStatus] VALUES (@0, @1, @2, 100, 0, NULL, NULL, 0, @3, @4, @3, @4, 0)", Guid.NewGuid(), job, task, DateTime.Now, Guid.NewGuid());
+            }
+
+            var provider = new DataProvider(m_Databases);
+            provider.LinkJobToDeclaration(declaration, job, Guid.NewGuid());
+            using (var db = m_Databases.GetDatabase())
+            {
+                Assert.True(db.ExecuteScalar<bool>("SELECT IsCompleted FROM [Job].[JobTaskStatus] WHERE JobHeaderID = @0", job));
+            }
+
+            provider.UnlinkJobFromDeclaration(declaration, Guid.NewGuid());
+            using (var db = m_Databases.GetDatabase())
+            {
+                Assert.Equal(1, db.ExecuteScalar<int>("SELECT COUNT(*) FROM [Job].[JobTaskStatus] WHERE JobHeaderID = @0 AND IsCompleted = 0 AND IsDeleted = 0", job));
+            }
         }
     }
 }

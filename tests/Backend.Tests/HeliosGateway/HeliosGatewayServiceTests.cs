@@ -24,7 +24,7 @@ namespace Backend.Tests.HeliosGateway
         {
             public string GetConfigurationValue(string key)
             {
-                return key == "HeliosApiUri" ? "http://localhost:5999/api/" : key == "AmendSafetyAndSecurityDeclaration" ? "safetyAndSecurityDeclaration" : string.Empty;
+                return key == "HeliosApiUri" ? "http://localhost:5999/api/" : key == "AmendSafetyAndSecurityDeclaration" ? "safetyAndSecurityDeclaration" : key == "SaveCtcArrival" ? "ctcArrival/{0}/{1}" : string.Empty;
             }
         }
 
@@ -46,7 +46,7 @@ namespace Backend.Tests.HeliosGateway
             public Task<HttpResponseMessage> PostAsync(string uriSegment, string payload, CancellationToken cancellationToken) { throw new NotSupportedException(); }
             public Task<HttpResponseMessage> PostAsync(string uriSegment, string payload, HttpCompletionOption completionOption) { throw new NotSupportedException(); }
             public Task<HttpResponseMessage> PostAsync(string uriSegment, string payload, HttpCompletionOption completionOption, CancellationToken cancellationToken) { throw new NotSupportedException(); }
-            public Task<HttpResponseMessage> GetAsync(string uriSegment) { throw new NotSupportedException(); }
+            public Task<HttpResponseMessage> GetAsync(string uriSegment) { return SendAsync(new HttpRequestMessage(HttpMethod.Get, uriSegment)); }
             public Task<HttpResponseMessage> PutAsync(string uriSegment) { throw new NotSupportedException(); }
             public Task<HttpResponseMessage> PutAsync(string uriSegment, string payload) { throw new NotSupportedException(); }
         }
@@ -98,6 +98,26 @@ namespace Backend.Tests.HeliosGateway
 
             clientFactory.Client.StatusCode = HttpStatusCode.InternalServerError;
             Assert.Throws<HttpException>(() => service.AmendSafetyAndSecurityDeclaration(new AmendHeliosSafetyAndSecurityDeclarationRequest { Declaration = "{}" }));
+        }
+
+        [Fact]
+        public void GetDeclarationState_FailsOnAServerErrorInsteadOfReturningTheErrorBodyAsTheState()
+        {
+            var clientFactory = new AuthHttpClientFactory();
+            clientFactory.Client.StatusCode = HttpStatusCode.InternalServerError;
+
+            Assert.Throws<HttpRequestException>(() => CreateService(clientFactory).GetDeclarationState(new GetDeclarationStateFromHeliosRequest { LocalReferenceNumber = "LRN1" }));
+        }
+
+        [Fact]
+        public void SaveCtcArrival_PutsToTheAddressOfATraderReferenceHoldingAHash()
+        {
+            var clientFactory = new AuthHttpClientFactory();
+
+            CreateService(clientFactory).SaveCtcArrival(new SaveHeliosCtcArrivalRequest { TraderReference = "TR#1", MovementReferenceNumber = "24GB00000000000001", ArrivalToSave = "{}" });
+
+            Assert.Equal(HttpMethod.Put, clientFactory.Client.Requests[0].Method);
+            Assert.Equal("http://localhost:5999/api/ctcArrival/TR%231/24GB00000000000001", clientFactory.Client.Requests[0].RequestUri.AbsoluteUri);
         }
     }
 }

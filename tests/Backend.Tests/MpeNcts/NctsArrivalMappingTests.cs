@@ -5,6 +5,7 @@ using Castle.DynamicProxy;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Mpe.Ncts.NctsArrivalMapping;
+using CYRETIX.Sequoia.Mpe.Ncts.NctsDeclarationMapping;
 using Xunit;
 
 namespace Backend.Tests.MpeNcts
@@ -82,6 +83,23 @@ namespace Backend.Tests.MpeNcts
 
             Assert.Null(payload.ArrivalToSave.DestinationTrader);
             Assert.Null(payload.ArrivalToSave.EnRouteEvents);
+        }
+
+        [Fact]
+        public void AGuaranteeMarkedNotValidForTheEcIsSentToHeliosAsNotValidForTheEc()
+        {
+            var guarantee = New<INctsDeclarationGuarantee>();
+            guarantee.ReferenceNumber = "21GB0000010000GX1";
+            guarantee.IsNotValidForEc = true;
+            var declaration = New<INctsDeclaration>();
+            declaration.NctsMovement = New<INctsMovement>();
+            declaration.ProcedureType = New<INctsProcedureTypeLookup>();
+            declaration.Guarantees = new List<INctsDeclarationGuarantee> { guarantee };
+
+            var detail = NctsDeclarationToHeliosPayloadMapper.MapDeclaration(declaration).Guarantees.Single().Guarantees.Single();
+
+            Assert.Equal("21GB0000010000GX1", detail.ReferenceNumber);
+            Assert.False(detail.ValidForEc);
         }
     }
 }

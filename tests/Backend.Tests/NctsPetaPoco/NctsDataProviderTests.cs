@@ -34,5 +34,48 @@ namespace Backend.Tests.NctsPetaPoco
                 Assert.Equal(3, db.ExecuteScalar<int>("SELECT COUNT(*) FROM [Ncts].[NctsErrorDetail] d JOIN [Ncts].[NctsErrorResponse] r ON r.NctsErrorResponseID = d.NctsErrorResponseID"));
             }
         }
+
+        [Fact]
+        public void DeclarationWithAHeaderButNoItemsIsReturnedWithItsHeaderAndNoItems()
+        {
+            var movement = Guid.NewGuid();
+            var declaration = Guid.NewGuid();
+            var header = Guid.NewGuid();
+            CreateDeclarationTables();
+            using (var db = m_Databases.GetDatabase())
+            {
+                db.Execute("INSERT INTO [Ncts].[NctsDeclaration] VALUES (@0, @1, 0)", declaration, movement);
+                db.Execute("INSERT INTO [Ncts].[NctsDeclarationHeader] VALUES (@0, @1)", header, declaration);
+            }
+
+            var found = new DataProvider(m_Databases, null).GetNctsDeclaration(movement);
+
+            Assert.Equal(header, found.Header.NctsDeclarationHeaderId);
+            Assert.Empty(found.Items);
+        }
+
+        [Fact]
+        public void DeletedDeclarationOfAMovementIsNotReturned()
+        {
+            var movement = Guid.NewGuid();
+            CreateDeclarationTables();
+            using (var db = m_Databases.GetDatabase())
+            {
+                db.Execute("INSERT INTO [Ncts].[NctsDeclaration] VALUES (@0, @1, 1)", Guid.NewGuid(), movement);
+            }
+
+            Assert.Null(new DataProvider(m_Databases, null).GetNctsDeclaration(movement));
+        }
+
+        private void CreateDeclarationTables()
+        {
+            using (var db = m_Databases.GetDatabase())
+            {
+                db.Execute("CREATE TABLE [Ncts].[NctsDeclaration] (NctsDeclarationID GUID, NctsMovementID GUID, IsDeleted BIT)");
+                db.Execute("CREATE TABLE [Ncts].[NctsDeclarationHeader] (NctsDeclarationHeaderID GUID, NctsDeclarationID GUID)");
+                db.Execute("CREATE TABLE [Ncts].[NctsDeclarationItem] (NctsDeclarationItemID GUID, NctsDeclarationHeaderID GUID, ItemNumber INT)");
+                db.Execute("CREATE TABLE [Ncts].[SpecialMention] (SpecialMentionID GUID, NctsDeclarationItemID GUID, SpecialMentionCode TEXT)");
+            }
+        }
     }
 }

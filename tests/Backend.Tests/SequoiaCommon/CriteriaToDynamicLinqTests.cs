@@ -1,3 +1,4 @@
+using System;
 using CYRETIX.Sequoia.Common;
 using DevExpress.Data.Filtering;
 using Xunit;
@@ -18,6 +19,15 @@ namespace Backend.Tests.SequoiaCommon
                 CyretixCriteriaToWhereClauseHelper.GetDynamicLinqWhere(CriteriaOperator.Parse("[Id] = '0f8fad5b-d9cb-469f-a165-70867728950e'")));
             Assert.Equal("(When >= Convert.ToDateTime(\"2021-01-31\"))",
                 CyretixCriteriaToWhereClauseHelper.GetDynamicLinqWhere(CriteriaOperator.Parse("[When] >= '2021-01-31'")));
+        }
+
+        [Fact]
+        public void AnUnsignedDayOffsetCountsAllItsDigits()
+        {
+            // a saved list filter "fifteen days from today", written without a sign
+            string where = CyretixCriteriaToWhereClauseHelper.GetDynamicLinqWhere(CriteriaOperator.Parse("[When] >= '@DAY 15'"));
+
+            Assert.Equal(DateTime.Now.AddDays(15).Date, DateTime.Parse(where.Split('"')[1]).Date);
         }
     }
 }

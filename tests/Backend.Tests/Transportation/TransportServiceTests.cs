@@ -6,6 +6,13 @@ using System.ServiceModel;
 using Castle.DynamicProxy;
 using CYRETIX.Common.Xml;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
+using CYRETIX.Sequoia.Common.Domain.Entities.Crm;
+using CYRETIX.Sequoia.Common.Domain.Entities.Job;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities.Shipment;
+using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
@@ -16,6 +23,7 @@ using CYRETIX.Sequoia.Service.Contracts.TransportationService.ServiceContracts;
 using CYRETIX.Sequoia.TransportationService;
 using CYRETIX.Sequoia.TransportationService.AirWaybillDefaulter;
 using CYRETIX.Sequoia.TransportationService.BarcodeLabelDefaulter;
+using CYRETIX.Sequoia.TransportationService.CollectionNoteDefaulter.Defaulters;
 using CYRETIX.Sequoia.TransportationService.CollectionNoteDefaulter.Interfaces;
 using CYRETIX.Sequoia.TransportationService.ConsignmentSecurityDeclaration;
 using CYRETIX.Sequoia.TransportationService.DeliveryNoteDefaulter.Interfaces;
@@ -50,6 +58,37 @@ namespace Backend.Tests.Transportation
             public void Intercept(IInvocation invocation)
             {
                 throw new NotSupportedException(invocation.Method.Name);
+            }
+        }
+
+        /// <summary>The service client factory: hands out job and CRM services that know one job and one account.</summary>
+        private sealed class JobAndCrm : IInterceptor
+        {
+            private readonly IJobHeader m_Job;
+            private readonly IAccount m_Account;
+
+            public JobAndCrm(IJobHeader job, IAccount account)
+            {
+                m_Job = job;
+                m_Account = account;
+            }
+
+            public void Intercept(IInvocation invocation)
+            {
+                switch (invocation.Method.Name)
+                {
+                    case "GetServiceClient":
+                        invocation.ReturnValue = Proxies.CreateInterfaceProxyWithoutTarget(invocation.GetConcreteMethod().ReturnType, this);
+                        break;
+                    case "GetJob":
+                        invocation.ReturnValue = m_Job;
+                        break;
+                    case "GetAccount":
+                        invocation.ReturnValue = m_Account;
+                        break;
+                    default:
+                        throw new NotSupportedException(invocation.Method.Name);
+                }
             }
         }
 
@@ -126,6 +165,78 @@ namespace Backend.Tests.Transportation
 
                 Assert.Equal(TransportationMessages.GetAirWaybillTextList, fault.Message);
             });
+        }
+
+        // The air waybill already made for an air export shipment that has no origin airport is defaulted again when it is opened:
+        // its number still matches the shipment's, so it keeps its airport and is not marked as changed
+        [Fact]
+        public void ExistingAirWaybillOfAShipmentWithoutOriginIsDefaulted()
+        {
+            var entities = new DomainEntitiesProvider(new UnityContainer());
+            var shipment = entities.CreateSequoiaEntity<IShipment>(Guid.NewGuid());
+            shipment.ShipmentCategory = entities.CreateSequoiaEntity<IShipmentCategoryLookup>();
+            shipment.ShipmentCategory.TransportMode = "category://air";
+            shipment.ShipmentType = entities.CreateSequoiaEntity<IShipmentTypeLookup>();
+            shipment.ShipmentType.IsExport = true;
+            shipment.Master = "125-12345678";
+            shipment.ModifiedOn = DateTime.Now.AddDays(-1);
+            var header = entities.CreateSequoiaEntity<IAirWaybillHeader>(Guid.NewGuid());
+            header.AirWaybillType = AirWaybillType.Master;
+            header.AirWaybillPrefix = "125";
+            header.AirWaybillMaster = "12345678";
+            header.Airport = "LHR";
+            header.ModifiedOn = DateTime.Now;
+
+            new ShipmentAirWaybillDataDefaulter(Unused<IServiceClientFactory>(), entities, Unused<ISequoiaEntityLookupService>())
+                .DefaultData(header, Guid.NewGuid(), new List<ISequoiaEntity> { shipment });
+
+            Assert.Equal("LHR", header.Airport);
+            Assert.False(header.DataChanged);
+        }
+
+        // A new master air waybill for a shipment whose consignor's CRM account has no address: the FWB data is defaulted
+        // without the consignor's address
+        [Fact]
+        public void NewMasterAirWaybillOfAConsignorWithoutAddressIsDefaulted()
+        {
+            var entities = new DomainEntitiesProvider(new UnityContainer());
+            var account = entities.CreateSequoiaEntity<IAccount>(Guid.NewGuid());
+            account.Name = "Acme";
+            var shipment = entities.CreateSequoiaEntity<IShipment>(Guid.NewGuid());
+            shipment.Consignor = account;
+            var header = entities.CreateSequoiaEntity<IAirWaybillHeader>();
+            header.AirWaybillType = AirWaybillType.Master;
+            header.Shipper = entities.CreateSequoiaEntity<IAirWaybillAddress>();
+            header.Shipper.FwbData = entities.CreateSequoiaEntity<IFwbAddress>();
+            header.Consignee = entities.CreateSequoiaEntity<IAirWaybillAddress>();
+            header.Consignee.FwbData = entities.CreateSequoiaEntity<IFwbAddress>();
+
+            new FwbDataDefaulter(Proxies.CreateInterfaceProxyWithoutTarget<IServiceClientFactory>(new JobAndCrm(null, account)), entities)
+                .DefaultData(header, Guid.NewGuid(), new List<ISequoiaEntity> { shipment });
+
+            Assert.Null(header.Shipper.FwbData.Name);
+        }
+
+        // a collection note for a job collects from the consignor; a consignor with two addresses, neither primary nor marked
+        // for collection, gets a note with the collect-from address left blank instead of failing the note
+        [Fact]
+        public void CollectionNoteForAConsignorWithoutAPrimaryAddressLeavesTheCollectFromAddressBlank()
+        {
+            var provider = new DomainEntitiesProvider(new UnityContainer());
+            var consignor = provider.CreateSequoiaEntity<IAccount>(Guid.NewGuid());
+            consignor.Name = "ACME FREIGHT";
+            consignor.Addresses = new List<IAccountAddress> { provider.CreateSequoiaEntity<IAccountAddress>(), provider.CreateSequoiaEntity<IAccountAddress>() };
+            var job = provider.CreateSequoiaEntity<IJobHeader>(Guid.NewGuid());
+            job.JobTypeId = Guid.NewGuid();
+            job.ConsignorAccountId = consignor.Id;
+            var services = Proxies.CreateInterfaceProxyWithoutTarget<IServiceClientFactory>(new JobAndCrm(job, consignor));
+
+            var note = new JobHeaderCollectionNoteDefaulter(services, provider, Unused<ISequoiaEntityLookupService>())
+                .Create(provider.MakeEntityIdentifier<IJobHeader>(job.Id));
+
+            Assert.Same(consignor, note.Consignor);
+            Assert.Equal("ACME FREIGHT", note.CollectFromName);
+            Assert.Null(note.CollectFromStreet1);
         }
     }
 }

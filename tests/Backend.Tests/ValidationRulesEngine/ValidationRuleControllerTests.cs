@@ -13,6 +13,12 @@ namespace Backend.Tests.ValidationRulesEngine
             public List<Package> Packages { get; set; }
         }
 
+        public class Shipment
+        {
+            public string Reference { get; set; }
+            public Package[] Packages { get; set; }
+        }
+
         public class Package
         {
             public string Marks { get; set; }
@@ -49,6 +55,19 @@ namespace Backend.Tests.ValidationRulesEngine
             consignment.Reference = null;
             Assert.Equal(new[] { "ReferenceRequired", "MassPositive" },
                          controller.RuleRunner.RunRules(consignment, "submit").BrokenValidationRules.Select(r => r.RuleName));
+        }
+
+        [Fact]
+        public void RulesOnAnArrayPropertyRunOverEachItemOfTheArray()
+        {
+            var controller = new ValidationRuleController();
+            controller.RuleRepository.RegisterRules(Rules);
+            var shipment = new Shipment { Reference = "S1", Packages = new[] { new Package { Marks = "A", GrossMass = 0 }, new Package { Marks = "B", GrossMass = 3 } } };
+
+            var result = Assert.Single(controller.RuleRunner.RunRules(shipment, "submit").BrokenValidationRules);
+
+            Assert.Equal("MassPositive", result.RuleName);
+            Assert.Equal("Packages", result.PropertyPath);
         }
     }
 }
