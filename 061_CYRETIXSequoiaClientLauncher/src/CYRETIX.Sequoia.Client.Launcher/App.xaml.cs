@@ -25,7 +25,6 @@ namespace CYRETIX.Sequoia.Client.Launcher
             AppDomain.CurrentDomain.UnhandledException += AppDomainUnhandledException;
             m_InstanceMutex = new Mutex(false, LauncherApplicationMutex);
 
-            var releaseMutex = false;
             try
             {
                 
@@ -50,26 +49,6 @@ namespace CYRETIX.Sequoia.Client.Launcher
             catch (Exception ex)
             {
                 Logger.Error(x => x.Message("An unexpected exception occured when trying to get a mutually exclusive lock for the launcher to run").Exception(ex));
-            }
-            finally
-            {
-                if (releaseMutex)
-                {
-                    if (m_InstanceMutex != null)
-                    {
-                        try
-                        {
-                            m_InstanceMutex.ReleaseMutex();
-                        }
-                        catch (Exception ex)
-                        {
-                            Logger.Error(x => x.Message("Unexpected exception occured when releasing the Mutex").Exception(ex));
-                        }
-                    }
-
-                    m_InstanceMutex.Close();
-                    Application.Current.Shutdown();
-                }
             }
         }
         protected override void OnExit(ExitEventArgs e)

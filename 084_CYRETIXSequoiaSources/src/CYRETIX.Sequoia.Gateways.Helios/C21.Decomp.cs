@@ -22,7 +22,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
             Logger.Debug(x => x.Message("Received request to Save a CTC UnloadingRemarks"));
 
             var configuredUri = m_HeliosConfigurationReader.GetConfigurationValue("SaveCtcUnloadingRemarks");
-            var formattedUri = String.Format(configuredUri, Uri.EscapeDataString(request.TraderReference ?? string.Empty), Uri.EscapeDataString(request.MovementReferenceNumber ?? string.Empty));
+            var formattedUri = String.Format(configuredUri, m_UriWrapper.EscapeDataString(request.TraderReference ?? string.Empty), m_UriWrapper.EscapeDataString(request.MovementReferenceNumber ?? string.Empty));
 
             var requestMessage = CreateHttpRequestMessage(HttpMethod.Put, formattedUri, request.UnloadingRemarksToSave);
 
@@ -86,7 +86,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
                                         request.TraderReferenceNumber, request.MovementReferenceNumber));
 
             var configuredUri = m_HeliosConfigurationReader.GetConfigurationValue("DeleteCtcUnloadingRemarks");
-            var formattedUri = String.Format(configuredUri, Uri.EscapeDataString(request.TraderReferenceNumber ?? string.Empty), Uri.EscapeDataString(request.MovementReferenceNumber ?? string.Empty));
+            var formattedUri = String.Format(configuredUri, m_UriWrapper.EscapeDataString(request.TraderReferenceNumber ?? string.Empty), m_UriWrapper.EscapeDataString(request.MovementReferenceNumber ?? string.Empty));
 
             var requestMessage = CreateHttpRequestMessage(HttpMethod.Delete, formattedUri, payload: null);
 

@@ -90,7 +90,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
             Logger.Debug(x => x.Message("Request received to Delete CTC Declaration with Trader Reference: [{0}] and Movement Reference Number: [{1}].",
                 request.TraderReference, request.MovementReferenceNumber));
             var uri = m_HeliosConfigurationReader.GetConfigurationValue("DeleteCtcArrival");
-            var formattedUri = string.Format(uri, Uri.EscapeDataString(request.TraderReference ?? string.Empty), Uri.EscapeDataString(request.MovementReferenceNumber ?? string.Empty));
+            var formattedUri = string.Format(uri, m_UriWrapper.EscapeDataString(request.TraderReference ?? string.Empty), m_UriWrapper.EscapeDataString(request.MovementReferenceNumber ?? string.Empty));
             var httpRequest = CreateHttpRequestMessage(HttpMethod.Delete, formattedUri, null);
             Logger.Debug(x => x.Message(string.Format("Invoking HTTP Client to DeleteCtcArrival on URI: [{0}]", formattedUri)));
             var res = m_Client.SendAsync(httpRequest).Result;

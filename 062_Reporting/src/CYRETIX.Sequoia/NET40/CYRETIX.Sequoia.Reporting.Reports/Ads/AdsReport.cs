@@ -370,8 +370,8 @@ namespace CYRETIX.Sequoia.Reporting.Reports.Ads
 
         private string GetDeclarationCount()
         {
-            return (ReportBusinessObjectType.Shipments.SelectMany(shipment => shipment.JobHeaders).SelectMany(job => job.Declarations, (job, declaration) => new {job, declaration}).Count()
-                + ReportBusinessObjectType.Shipments.SelectMany(shipment => shipment.JobHeaders).Sum(job => job.CdsDeclarations.Cast<CdsDeclaration>().Count() + job.CdsOfflineExportDeclarations.Cast<CdsOfflineExportDeclaration>().Count())).ToString(CultureInfo.InvariantCulture);
+            return ReportBusinessObjectType.Shipments.SelectMany(shipment => shipment.JobHeaders)
+                .Sum(job => job.Declarations.Count() + job.CdsDeclarations.Cast<CdsDeclaration>().Count() + job.CdsOfflineExportDeclarations.Cast<CdsOfflineExportDeclaration>().Count()).ToString(CultureInfo.InvariantCulture);
         }
 
         private void SetConsigneeTags()

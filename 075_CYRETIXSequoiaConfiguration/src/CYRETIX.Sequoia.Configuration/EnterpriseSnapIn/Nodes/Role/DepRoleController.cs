@@ -19,7 +19,6 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
     internal class DepRoleController : IRoleController
     {
         private EntityList<Badge> m_DepBadgeCodes;
-        private DepRole m_DepRole;
 
         /// <summary>
         /// Gets or sets the parent scope node that this node is linked to.
@@ -50,7 +49,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
         /// </summary>
         public DepRole DepRole
         {
-            get { return (m_DepRole != null && ReferenceEquals(m_DepRole, RoleEntity)) ? m_DepRole : (m_DepRole = RoleEntity as DepRole); }
+            get { return RoleEntity as DepRole; }
         }
 
         /// <summary>

@@ -18,7 +18,6 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
 	{
         #region Fields
         private EntityList<Badge> m_AgentBadgeCodes;
-        private ExportAirRole m_ExportAirRole;
         #endregion
 
         #region Public Properties
@@ -48,11 +47,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
         {
             get
             {
-                if (this.m_ExportAirRole == null || !object.ReferenceEquals(this.m_ExportAirRole, this.RoleEntity))
-                {
-                    this.m_ExportAirRole = this.RoleEntity as ExportAirRole;
-                }
-                return m_ExportAirRole;
+                return this.RoleEntity as ExportAirRole;
             }
         }
         #endregion

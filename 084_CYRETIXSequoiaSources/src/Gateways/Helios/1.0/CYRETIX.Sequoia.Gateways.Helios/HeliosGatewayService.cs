@@ -19,7 +19,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
             var uri = m_HeliosConfigurationReader.GetConfigurationValue("GetCtcArrival");
             try
             {
-                var rawMessageUri = string.Format(uri, Uri.EscapeDataString(request.TraderReference ?? string.Empty), Uri.EscapeDataString(request.MovementReferenceNumber ?? string.Empty));
+                var rawMessageUri = string.Format(uri, m_UriWrapper.EscapeDataString(request.TraderReference ?? string.Empty), m_UriWrapper.EscapeDataString(request.MovementReferenceNumber ?? string.Empty));
                 Logger.Debug(x => x.Message("Invoking HTTP Client to GetCtcArrivalRequest on URI: [{0}]", rawMessageUri));
                 var msg = CreateHttpRequestMessage(HttpMethod.Get, rawMessageUri, null);
                 var response = m_Client.SendAsync(msg).Result;
@@ -42,7 +42,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
         {
             Logger.Debug(x => x.Message("Received request to Save a CTC Arrival"));
             var uri = m_HeliosConfigurationReader.GetConfigurationValue("SaveCtcArrival");
-            var formattedUri = string.Format(uri, Uri.EscapeDataString(request.TraderReference ?? string.Empty), Uri.EscapeDataString(request.MovementReferenceNumber ?? string.Empty));
+            var formattedUri = string.Format(uri, m_UriWrapper.EscapeDataString(request.TraderReference ?? string.Empty), m_UriWrapper.EscapeDataString(request.MovementReferenceNumber ?? string.Empty));
             var msg = CreateHttpRequestMessage(HttpMethod.Put, formattedUri, request.ArrivalToSave);
             Logger.Debug(x => x.Message("Invoking HTTP Client to SaveCtcArrival on URI: [{0}]", formattedUri));
             var response = m_Client.SendAsync(msg).Result;
@@ -99,7 +99,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
 
             try
             {
-                var rawMessageUri = string.Format(uri, Uri.EscapeDataString(request.TraderReference ?? string.Empty), Uri.EscapeDataString(request.MovementReferenceNumber ?? string.Empty));
+                var rawMessageUri = string.Format(uri, m_UriWrapper.EscapeDataString(request.TraderReference ?? string.Empty), m_UriWrapper.EscapeDataString(request.MovementReferenceNumber ?? string.Empty));
                 Logger.Debug(x => x.Message("Invoking HTTP Client to GetCtcUnloadingRemarks on URI: [{0}]", rawMessageUri));
                 var msg = CreateHttpRequestMessage(HttpMethod.Get, rawMessageUri, null);
                 var response = m_Client.SendAsync(msg).Result;

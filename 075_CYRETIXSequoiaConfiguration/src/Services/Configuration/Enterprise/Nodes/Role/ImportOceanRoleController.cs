@@ -17,7 +17,6 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
     {
         #region Data Members
         EntityList<Badge> m_AgentBadgeCodes;
-        ImportOceanRole m_ImportOceanRole;
 
         #endregion
         #region Interface Implementation 
@@ -58,7 +57,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
         {
             get
             {
-                if(ImportOceanRole != null) return ((ImportOceanRoleDataRow) m_ImportOceanRole).Settings.Badges;
+                if(ImportOceanRole != null) return ((ImportOceanRoleDataRow) ImportOceanRole).Settings.Badges;
                 return null;
             }
 
@@ -74,9 +73,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
         {
             get
             {
-                if (m_ImportOceanRole == null || !ReferenceEquals(m_ImportOceanRole, RoleEntity)) m_ImportOceanRole = RoleEntity as ImportOceanRole;
-
-                return m_ImportOceanRole;
+                return RoleEntity as ImportOceanRole;
             }
         }
         #endregion

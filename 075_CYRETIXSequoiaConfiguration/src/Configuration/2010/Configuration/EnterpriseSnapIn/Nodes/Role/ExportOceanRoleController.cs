@@ -18,7 +18,6 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
         #region Private Fields
 
         EntityList<Badge> m_AgentBadgeCodes;
-        ExportOceanRole m_ExportOceanRole;
 
         #endregion
 
@@ -57,10 +56,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
         {
             get
             {
-                if (m_ExportOceanRole == null || !ReferenceEquals(m_ExportOceanRole, RoleEntity))
-                    m_ExportOceanRole = RoleEntity as ExportOceanRole;
-
-                return m_ExportOceanRole;
+                return RoleEntity as ExportOceanRole;
             }
         }
 
