@@ -73,7 +73,7 @@ namespace CYRETIX.Sequoia.ReferenceDataDeploy.Import
         private string GetSha1HashCode(string queryText)
         {
 
-            byte[] data = Encoding.ASCII.GetBytes(queryText);
+            byte[] data = Encoding.UTF8.GetBytes(queryText);
             var sha1 = new SHA1CryptoServiceProvider();
             var result = sha1.ComputeHash(data);
 
@@ -102,21 +102,25 @@ namespace CYRETIX.Sequoia.ReferenceDataDeploy.Import
                                                          {
                                                              stringBuilder.Append(" AND ");
                                                          }
-                                                         stringBuilder.AppendFormat(" [{0}] = ", column);
+                                                         stringBuilder.AppendFormat(" [{0}] ", column);
 
                                                          if (!dataRow.Table.Columns.Contains(dataRowColumnName))
                                                          {
                                                              throw new ArgumentNullException(string.Format("A mandatory natural key column:[{0}] does not exist on the source. This row cannot be processed", dataRowColumnName));
                                                          }
 
-                                                         if (IsNumerical(dataRow.Table.Columns[dataRowColumnName].
+                                                         if (dataRow.IsNull(dataRowColumnName))
+                                                         {
+                                                             stringBuilder.Append("IS NULL");
+                                                         }
+                                                         else if (IsNumerical(dataRow.Table.Columns[dataRowColumnName].
                                                                                                       DataType))
                                                          {
-                                                             stringBuilder.AppendFormat("{0}", dataRow[dataRowColumnName]);
+                                                             stringBuilder.AppendFormat("= {0}", dataRow[dataRowColumnName]);
                                                          }
                                                          else
                                                          {
-                                                             stringBuilder.AppendFormat("'{0}'", dataRow[dataRowColumnName].ToString().Replace("'", "''"));
+                                                             stringBuilder.AppendFormat("= '{0}'", dataRow[dataRowColumnName].ToString().Replace("'", "''"));
                                                          }
                                                      });
 
