@@ -96,7 +96,7 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
         {            
             string columnName = queryClause.ColumnName;
             IComparable fieldValue = GetFieldValueFromEntity(entity, columnName);
-            if (queryClause.Operator == EntityQueryOp.IsNull)
+            if (queryClause.Operator == EntityQueryOp.IsNull || queryClause.Operator == EntityQueryOp.IsNotNull)
             {
                 return MatchOnNullField(queryClause.Operator, fieldValue);                
             }
@@ -135,7 +135,7 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
             {
                 EntityColumn ec = queryValue as EntityColumn;
                 object otherValue = entity[ec.ColumnName];
-                return GetExpectedValueFromQuery(actualValue, otherValue, null);                
+                return GetExpectedValueFromQuery(otherValue, actualValue, null);                
             }
             else if (valueType.Equals(typeof(int)))
                 return Convert.ToInt32(queryValue);
@@ -314,8 +314,8 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
             if (BetweenComparisonValuesAreNumeric(actual, expectedValues))
             {
                 double actualDouble = double.Parse(actual);
-                if (actualDouble > double.Parse(expectedValues[0].ToString())
-                    && actualDouble < double.Parse(expectedValues[1].ToString()))
+                if (actualDouble >= double.Parse(expectedValues[0].ToString())
+                    && actualDouble <= double.Parse(expectedValues[1].ToString()))
                 {
                     return true;
                 }
