@@ -115,7 +115,7 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
         /// <returns>A boolean result.</returns>
         private static bool ProcessBinaryOperator(EntityBooleanOp op, object pLeft, object pRight)
         {
-            return pLeft.Equals(pLeft);
+            return op == EntityBooleanOp.Or ? ((bool)pLeft || (bool)pRight) : ((bool)pLeft && (bool)pRight);
         }
 
         #endregion
