@@ -74,10 +74,7 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
 				return;
 			}
 
-			if (checkQueryExpression && m_QueryToUpdate.QueryExpressions.Count > 0)
-			{
-				m_QueryToUpdate.AddOperator(EntityBooleanOp.And);
-			}
+			bool addAndOperator = checkQueryExpression && m_QueryToUpdate.QueryExpressions.Count > 0;
 
 			if (criteriaOperator is GroupOperator)
 			{
@@ -102,6 +99,11 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
 			else
 			{
 			    throw new UnsupportedFilterQueryOperationException(criteriaOperator);
+			}
+
+			if (addAndOperator)
+			{
+				m_QueryToUpdate.AddOperator(EntityBooleanOp.And);
 			}
 		}
 
@@ -165,7 +167,7 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
 
             if (unaryOperator.OperatorType == UnaryOperatorType.Not)
             {
-                if (unaryOperator.Operand.ToString().Contains("Like"))
+                if (unaryOperator.Operand is BinaryOperator && unaryOperator.Operand.ToString().Contains("Like"))
                 {
                     var binaryOperator = unaryOperator.Operand as BinaryOperator;
 
@@ -204,8 +206,8 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
 
             if (CheckStringContainDateTime(firstPropValue as string))
             {
-                var firstDate = DateTime.Parse((string) firstPropValue);
-                var endDate = DateTime.Parse((string)secondPropValue);
+                var firstDate = DateTime.ParseExact((string) firstPropValue, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                var endDate = DateTime.ParseExact((string)secondPropValue, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 
                 m_QueryToUpdate.AddClause(betweenOperatorPropName, EntityQueryOp.Between, firstDate, endDate);
             }
