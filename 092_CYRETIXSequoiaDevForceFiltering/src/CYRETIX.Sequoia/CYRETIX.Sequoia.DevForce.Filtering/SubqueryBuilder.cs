@@ -115,7 +115,7 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
 
         internal static List<string> GetEntityTypesList(string fieldName)
         {
-            var names = fieldName.Replace('[','\0').Replace(']','\0').Split('.');
+            var names = fieldName.Replace("[", string.Empty).Replace("]", string.Empty).Split('.');
 
             return names.Length>=2 ? names.ToList() : null;
 
