@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Factories.ViewObjectPopul
         {
             try
             {
-                if (viewObject.WrappedEntity.Representative.Status.HasValue)
+                if (viewObject.WrappedEntity.Representative?.Status != null)
                 {
                     viewObject.SelectedRepresentativeStatus = viewObject.WrappedEntity.Representative?.Status;
                 }
