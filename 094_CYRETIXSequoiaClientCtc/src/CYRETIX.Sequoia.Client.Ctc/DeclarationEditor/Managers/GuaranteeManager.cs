@@ -54,7 +54,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Managers
 
         private static bool CanPopulateGuarantee(CtcDeclarationViewObject declarationViewObject, CtcGuaranteeViewObject guaranteeToEvaluate)
         {
-            bool shouldPopulate = !declarationViewObject.Houses.All(x => x.Items.All(y => y.PotentialGuaranteeAmount.HasValue)) || guaranteeToEvaluate.Amount.HasValue;
+            bool shouldPopulate = declarationViewObject.Houses.All(x => x.Items.All(y => y.PotentialGuaranteeAmount.HasValue)) || guaranteeToEvaluate.Amount.HasValue;
 
             return shouldPopulate;
         }
