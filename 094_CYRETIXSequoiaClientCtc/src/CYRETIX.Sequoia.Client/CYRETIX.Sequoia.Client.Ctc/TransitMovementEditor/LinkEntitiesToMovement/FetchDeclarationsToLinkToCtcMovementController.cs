@@ -233,7 +233,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.LinkEntitiesToMovemen
             var declarationIdentifierString = string.Join("', '", cdsDeclarationEntityIdentifiers.Select(x => x.Id));
             var cdsDeclarationQuery = new SequoiaQuery(
                 $"CdsOfflineExportDeclarationID IN ('{declarationIdentifierString}') AND " +
-                @"([MovementReferenceNumber] IS NOT NULL OR [MovementReferenceNumber] <> '') AND " +
+                @"([MovementReferenceNumber] IS NOT NULL AND [MovementReferenceNumber] <> '') AND " +
                 $"[DeclarationStatusID] <> '{"5ED83065-CAF0-40ED-8ED9-A8F00101A8A5"}'");
 
             Logger.Debug(
@@ -301,7 +301,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.LinkEntitiesToMovemen
             var declarationIdentifierString = string.Join("', '", cdsDeclarationEntityIdentifiers.Select(x => x.Id));
             var cdsDeclarationQuery = new SequoiaQuery(
                 $"DeclarationID IN ('{declarationIdentifierString}') AND " +
-                @"([MovementReferenceNumber] IS NOT NULL OR [MovementReferenceNumber] <> '') AND " +
+                @"([MovementReferenceNumber] IS NOT NULL AND [MovementReferenceNumber] <> '') AND " +
                 $"[DeclarationStatusID] <> '{"5ED83065-CAF0-40ED-8ED9-A8F00101A8A5"}' AND " +
                 $"[InternalDeclarationTypeID] <> '{"8D8FB9F9-A93C-409B-ACFB-B334860468AF"}'");
 
