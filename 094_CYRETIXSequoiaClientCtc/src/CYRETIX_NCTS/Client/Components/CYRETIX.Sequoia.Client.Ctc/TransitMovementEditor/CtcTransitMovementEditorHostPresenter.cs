@@ -333,14 +333,21 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor
         {
           m_ViewObject.Status = eventArgs.Status;
           m_ViewObject.StatusDateTime = eventArgs.StatusDate;
-          m_ViewObject.DeclarationSummary.Status = string.Format("{0} {1:g}", eventArgs.Status, eventArgs.StatusDate);
-          m_ViewObject.DeclarationSummary.StatusCode = eventArgs.StatusCode;
+          if (m_ViewObject.DeclarationSummary != null)
+          {
+            m_ViewObject.DeclarationSummary.Status = string.Format("{0} {1:g}", eventArgs.Status, eventArgs.StatusDate);
+            m_ViewObject.DeclarationSummary.StatusCode = eventArgs.StatusCode;
+          }
         });
     }
 
     private void CreateCtcMovementTaskEventEventHandler(CreateCtcMovementTaskEventArgs createCtcMovementTaskEventArgs)
     {
       Logger.Debug(x => x.Message("Revieved {0} event. ", "CreateCtcTaskEvent"));
+      if (m_ViewObject == null)
+      {
+        return;
+      }
       if (!createCtcMovementTaskEventArgs.TraderReference.Equals(
         m_ViewObject.TraderReference, StringComparison.OrdinalIgnoreCase))
       {
