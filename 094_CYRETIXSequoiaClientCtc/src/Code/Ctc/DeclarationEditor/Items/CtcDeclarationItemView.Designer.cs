@@ -162,7 +162,6 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Items
             this.bmHouseConsignments.DockControls.Add(this.barDockControlBottom);
             this.bmHouseConsignments.DockControls.Add(this.barDockControlLeft);
             this.bmHouseConsignments.DockControls.Add(this.barDockControlRight);
-            this.bmHouseConsignments.DockControls.Add(this.standaloneBarDockControl1);
             this.bmHouseConsignments.Form = this;
             this.bmHouseConsignments.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.btnAddHouse,
@@ -522,6 +521,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Items
             this.bmHouseConsignmentItems.DockControls.Add(this.barDockControl2);
             this.bmHouseConsignmentItems.DockControls.Add(this.barDockControl3);
             this.bmHouseConsignmentItems.DockControls.Add(this.barDockControl4);
+            this.bmHouseConsignmentItems.DockControls.Add(this.standaloneBarDockControl1);
             this.bmHouseConsignmentItems.Form = this;
             this.bmHouseConsignmentItems.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.btnAddHouseItem,

@@ -306,7 +306,6 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Item
             this.bmHouseConsignments.DockControls.Add(this.barDockControlBottom);
             this.bmHouseConsignments.DockControls.Add(this.barDockControlLeft);
             this.bmHouseConsignments.DockControls.Add(this.barDockControlRight);
-            this.bmHouseConsignments.DockControls.Add(this.standaloneBarDockControl1);
             this.bmHouseConsignments.Form = this;
             this.bmHouseConsignments.Items.AddRange(new BarItem[] {
             this.btnAddHouse,
@@ -417,6 +416,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Item
             this.bmHouseConsignmentItems.DockControls.Add(this.barDockControl2);
             this.bmHouseConsignmentItems.DockControls.Add(this.barDockControl3);
             this.bmHouseConsignmentItems.DockControls.Add(this.barDockControl4);
+            this.bmHouseConsignmentItems.DockControls.Add(this.standaloneBarDockControl1);
             this.bmHouseConsignmentItems.Form = this;
             this.bmHouseConsignmentItems.Items.AddRange(new BarItem[] {
             this.btnAddHouseItem,
