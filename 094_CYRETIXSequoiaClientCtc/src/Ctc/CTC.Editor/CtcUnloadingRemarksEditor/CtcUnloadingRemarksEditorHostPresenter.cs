@@ -608,7 +608,6 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor
                     {
                         Logger.Error(c => c.Message("An unexpected exception occured when attempting to build CTC Unloading Remarks for CTC Movement Editor Host View").Exception(ex));
                         ShowErrorView("Creating");
-                        throw;
                     }
                 });
 
