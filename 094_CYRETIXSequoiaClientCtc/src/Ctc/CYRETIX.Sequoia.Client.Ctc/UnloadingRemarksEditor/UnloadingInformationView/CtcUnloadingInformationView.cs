@@ -407,6 +407,9 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.UnloadingInformation
             txtActualGrossMass.DataBindings.Clear();
             txtExpectedUcr.DataBindings.Clear();
             txtActualUcr.DataBindings.Clear();
+            txtDestinationTraderName.DataBindings.Clear();
+            beCustomsOfficeOfDestination.DataBindings.Clear();
+            beDestinationTrader.DataBindings.Clear();
         }
 
         private void OnTextboxValidating(object sender, System.ComponentModel.CancelEventArgs e)
