@@ -23,6 +23,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.ViewObjects {
         }
 
         protected virtual void OnPropertyChanged(string propertyName) {
+            IsDirty = true;
             if (PropertyChanged != null)
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
