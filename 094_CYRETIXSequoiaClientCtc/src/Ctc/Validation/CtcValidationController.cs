@@ -42,7 +42,12 @@ namespace CYRETIX.Sequoia.Client.Ctc.Validation
         /// <summary>
         /// Indicates whether latest validation rules should be re-fetched
         /// </summary>
-        private bool m_ReFetchRules;
+        private bool m_ReFetchRules = true;
+
+        /// <summary>
+        /// Lets one load of the rules run at a time (the constructor starts one in the background, Validate may start another)
+        /// </summary>
+        private readonly object m_LockObject = new object();
 
         /// <summary>
         /// Subscription token used for unbidning from event's subscription
@@ -136,6 +141,17 @@ namespace CYRETIX.Sequoia.Client.Ctc.Validation
         #region Private methods
 
         private void PopulateRuleControllerWithLatestValidationRules(object obj)
+        {
+            lock (m_LockObject)
+            {
+                if (m_ReFetchRules)
+                {
+                    RegisterLatestValidationRules();
+                }
+            }
+        }
+
+        private void RegisterLatestValidationRules()
         {
             var ctcValidationRuleResult = m_LookupService.GetSingleLookup<ICtcValidationRulesLookup>(string.Empty);
             // only check for minimal length -> this will allow to perform tests against the actual rule-lookup as well -> which can not be stored in the source code..(because of javascript code)

@@ -21,7 +21,8 @@ namespace CYRETIX.Sequoia.Client.Ics.Validation
         private readonly IValidationRuleController m_RuleController;
         private readonly ISequoiaEntityLookupService m_LookupService;
         private readonly IEventAggregator m_EventAggregator;
-        private bool m_ReFetchRules;
+        private bool m_ReFetchRules = true;
+        private readonly object m_LockObject = new object();
         private SubscriptionToken m_IcsDeclarationValidationCacheExpiredSubscriptionToken;
 
         public IcsDeclarationValidationController(IEventAggregator eventAggregator, ISequoiaEntityLookupService lookupService, IValidationRuleController ruleController, IThreadPoolWrapper threadPoolWrapper)
@@ -60,6 +61,17 @@ namespace CYRETIX.Sequoia.Client.Ics.Validation
         }
 
         private void PopulateRuleControllerWithLatestValidationRules(object obj)
+        {
+            lock (m_LockObject)
+            {
+                if (m_ReFetchRules)
+                {
+                    RegisterLatestValidationRules();
+                }
+            }
+        }
+
+        private void RegisterLatestValidationRules()
         {
             IIcsDeclarationValidationRulesLookup lookup = m_LookupService.GetSingleLookup<IIcsDeclarationValidationRulesLookup>(string.Empty);
             if (string.IsNullOrEmpty(lookup?.ValidationRules) || lookup.ValidationRules.Length < 50)

@@ -17,7 +17,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.DeclarationValidation
         private readonly ISequoiaEntityLookupService m_LookupService;
         private readonly IEventAggregator m_EventAggregator;
 
-        private bool m_ReFetchRules;
+        private bool m_ReFetchRules = true;
+        private readonly object m_LockObject = new object();
         private SubscriptionToken m_CdsDeclarationValidationCacheExpiredSubscriptionToken;
 
         public CdsDeclarationValidationController(
@@ -60,6 +61,17 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.DeclarationValidation
         }
 
         private void PopulateRuleControllerWithLatestValidationRules(object obj)
+        {
+            lock (m_LockObject)
+            {
+                if (m_ReFetchRules)
+                {
+                    RegisterLatestValidationRules();
+                }
+            }
+        }
+
+        private void RegisterLatestValidationRules()
         {
             var cdsDeclarationValidationRulesLookup = m_LookupService.GetSingleLookup<ICdsDeclarationValidationRulesLookup>();
 

@@ -19,7 +19,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Validation
         private readonly ISequoiaEntityLookupService m_LookupService;
         private readonly IEventAggregator m_EventAggregator;
         private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
-        private bool m_ReFetchRules;
+        private bool m_ReFetchRules = true;
+        private readonly object m_LockObject = new object();
         private SubscriptionToken m_SafetyAndSecurityDeclarationValidationCacheExpiredSubscriptionToken;
 
         public SafetyAndSecurityDeclarationValidationController(IEventAggregator eventAggregator, ISequoiaEntityLookupService lookupService, IValidationRuleController ruleController, IThreadPoolWrapper threadPoolWrapper)
@@ -32,6 +33,14 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Validation
         }
 
         private void PopulateRuleControllerWithLatestValidationRules(object obj)
+        {
+            lock (m_LockObject)
+            {
+                if (m_ReFetchRules) RegisterLatestValidationRules();
+            }
+        }
+
+        private void RegisterLatestValidationRules()
         {
             var rules = m_LookupService.GetSingleLookup<ISafetyAndSecurityDeclarationValidationRulesLookup>();
             if (rules == null || String.IsNullOrEmpty(rules.ValidationRules) || rules.ValidationRules.Length < 50)
