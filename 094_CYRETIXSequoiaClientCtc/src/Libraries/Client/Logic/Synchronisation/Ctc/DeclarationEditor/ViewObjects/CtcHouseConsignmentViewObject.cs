@@ -346,6 +346,8 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.ViewObjects
             Items.Remove(itemToRemove);
             WrappedEntity.Items.Remove(itemToRemove.WrappedEntity);
             HouseItemsCount--;
+            SetHousePotentialGuaranteeAmount();
+            OnPropertyChanged("PackagesCount");
             OnPropertyChanged("Items");
         }
 
