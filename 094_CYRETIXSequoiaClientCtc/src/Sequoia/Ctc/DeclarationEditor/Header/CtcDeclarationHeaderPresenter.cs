@@ -470,6 +470,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Header
             m_TirHolderLookupBehaviour.SetViewObject(m_ViewObject);
             m_DispatchCountryLookupHandler.SetViewObject(m_ViewObject);
             m_DestinationCountryLookupHandler.SetViewObject(m_ViewObject);
+            m_DepartureTransportMeansGridLookupBehaviour.SetViewObject(m_ViewObject);
             m_TransportDocumentTypeGridLookupBehaviour.SetViewObject(m_ViewObject);
             m_AdditionalReferenceTypeGridLookupBehaviour.SetViewObject(m_ViewObject);
             m_OfficeOfDepartureLookupBehaviour.SetViewObject(m_ViewObject);
