@@ -529,7 +529,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.Items
 			this.txtExpectedItemCusCode.Size = new System.Drawing.Size(116, 20);
 			this.txtExpectedItemCusCode.TabIndex = 6;
 			this.txtExpectedItemCusCode.TabStop = false;
-			this.txtExpectedItemCusCode.Tag = "Consignment/HouseConsignment/ConsignmentItem/Commodity/CommodityCode";
+			this.txtExpectedItemCusCode.Tag = "Consignment/HouseConsignment/ConsignmentItem/Commodity/cusCode";
 			this.txtExpectedItemCusCode.TextBehavior.CueBannerText = null;
 			this.txtExpectedItemCusCode.TextBehavior.SelectAllOnEnter = true;
 			this.txtExpectedItemCusCode.UseMaskAsDisplayFormat = false;
