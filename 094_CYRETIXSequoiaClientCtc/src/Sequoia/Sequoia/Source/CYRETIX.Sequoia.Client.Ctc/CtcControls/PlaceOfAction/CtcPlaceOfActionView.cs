@@ -59,6 +59,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.CtcControls.PlaceOfAction
             bePlaceOfAction.Properties.Enabled = isEditable;
             beCountry.Properties.Enabled = isEditable;
             txtLocation.Properties.Enabled = isEditable;
+            beUnLocode.Properties.Enabled = isEditable;
 
             if (isEditable)
             {
