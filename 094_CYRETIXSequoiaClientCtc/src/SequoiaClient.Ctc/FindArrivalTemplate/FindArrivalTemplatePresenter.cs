@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
@@ -182,6 +183,10 @@ namespace CYRETIX.Sequoia.Client.Ctc.FindArrivalTemplate
             m_QueryPresenter?.ToggleSearchEnabled(true);
             StatusBarProgress.Stopped = true;
             StatusBarRecords.Caption = string.Format("Total records returned = {0}", m_BindingList.Count);
+            if (e.Error != null)
+            {
+                m_MessageBoxService.Alert(Resources.FindArrivalTemplatesCaption, "Search failed", e.Error.Message);
+            }
         }
 
         private void FindCtcArrivalTemplates(object sender, DoWorkEventArgs e)
@@ -209,17 +214,25 @@ namespace CYRETIX.Sequoia.Client.Ctc.FindArrivalTemplate
                     break;
                 }
 
-                m_BindingList.RaiseListChangedEvents = false;
+                var viewObjects = new List<CtcArrivalTemplateFindViewObject>();
 
                 foreach (CtcArrivalTemplateFindResult ctcArrivalTemplateFindResult in result.Results)
                 {
                     var viewObject = new CtcArrivalTemplateFindViewObject(ctcArrivalTemplateFindResult) { IsSimplifiedDisplayValue = ctcArrivalTemplateFindResult.Type.HasValue ? (ctcArrivalTemplateFindResult.Type == true ? "Simplified" : "Normal") : null };
 
-                    m_BindingList.Add(viewObject);
+                    viewObjects.Add(viewObject);
                 }
 
-                m_BindingList.RaiseListChangedEvents = true;
-                ((Control)m_ListPresenter.View).BeginInvoke((MethodInvoker)(() => BindingSource.ResetBindings(false)));
+                ((Control)m_ListPresenter.View).Invoke((MethodInvoker)(() =>
+                {
+                    m_BindingList.RaiseListChangedEvents = false;
+                    foreach (var viewObject in viewObjects)
+                    {
+                        m_BindingList.Add(viewObject);
+                    }
+                    m_BindingList.RaiseListChangedEvents = true;
+                    BindingSource.ResetBindings(false);
+                }));
 
                 if (result.IsLastPage)
                 {

@@ -227,15 +227,16 @@ namespace CYRETIX.Sequoia.Client.Ctc.FindTransitMovement
 					break;
 				}
 
-				m_BindingList.RaiseListChangedEvents = false;
-				foreach (var ctcMovementFind in page.Results)
-				{
-					m_BindingList.Add(new CtcMovementFindViewObject(ctcMovementFind));
-				}
-				m_BindingList.RaiseListChangedEvents = true;
+				var viewObjects = page.Results.Select(ctcMovementFind => new CtcMovementFindViewObject(ctcMovementFind)).ToList();
 
-				((Control)m_ListPresenter.View).BeginInvoke(new MethodInvoker(() =>
+				((Control)m_ListPresenter.View).Invoke(new MethodInvoker(() =>
 				{
+					m_BindingList.RaiseListChangedEvents = false;
+					foreach (var viewObject in viewObjects)
+					{
+						m_BindingList.Add(viewObject);
+					}
+					m_BindingList.RaiseListChangedEvents = true;
 					BindingSource.ResetBindings(false);
 				}));
 

@@ -231,13 +231,17 @@ namespace CYRETIX.Sequoia.Client.Ctc.FindDeclarationTemplate
                 var currentPage = CtcServiceClient.GetCtcDeclarationTemplateFindPage(query, currentPageToken);
                 if (!currentPage.Results.Any()) break;
 
-                m_BindingList.RaiseListChangedEvents = false;
-                foreach (var result in currentPage.Results)
+                var viewObjects = currentPage.Results.Select(result => new CtcDeclarationTemplateFindViewObject(result)).ToList();
+                ((Control)m_ListPresenter.View).Invoke(new MethodInvoker(() =>
                 {
-                    m_BindingList.Add(new CtcDeclarationTemplateFindViewObject(result));
-                }
-                m_BindingList.RaiseListChangedEvents = true;
-                m_ListPresenter.View.BeginInvoke(new MethodInvoker(() => { BindingSource.ResetBindings(false); }));
+                    m_BindingList.RaiseListChangedEvents = false;
+                    foreach (var viewObject in viewObjects)
+                    {
+                        m_BindingList.Add(viewObject);
+                    }
+                    m_BindingList.RaiseListChangedEvents = true;
+                    BindingSource.ResetBindings(false);
+                }));
 
                 if (currentPage.IsLastPage) break;
 
