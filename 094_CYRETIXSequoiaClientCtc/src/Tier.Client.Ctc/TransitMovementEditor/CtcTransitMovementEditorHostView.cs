@@ -198,6 +198,11 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor
             dblRecordStatus.DataBindings.Clear();
             lblRecordStatusTime.DataBindings.Clear();
 
+            txtTraderRefUcr.DataBindings.Clear();
+            txtLrn.DataBindings.Clear();
+
+            txtTransportId.DataBindings.Clear();
+            beTransportCountry.DataBindings.Clear();
             cboTransportType.DataBindings.Clear();
             dteTransportDate.DataBindings.Clear();
             cboAuthNumber.DataBindings.Clear();
