@@ -600,6 +600,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Items
             m_HouseDestinationCountryLookupBehaviour.SetViewObject(m_ViewObject);
             m_HouseItemDispatchCountryLookupBehaviour.SetViewObject(m_ViewObject);
             m_HouseItemDestinationCountryLookupBehaviour.SetViewObject(m_ViewObject);
+            m_DepartureTransportMeansGridLookupBehaviour.SetViewObject(m_ViewObject);
             m_TransportDocumentTypeGridLookupBehaviour.SetViewObject(m_ViewObject);
             m_AdditionalReferenceTypeGridLookupBehaviour.SetViewObject(m_ViewObject);
             m_HouseItemPreviousDocumentGridPackageTypeLookupBehaviour.SetViewObject(m_ViewObject);
