@@ -212,6 +212,12 @@ namespace CYRETIX.Sequoia.Client.Ctc.FindDeclarationTemplate
         {
             m_QueryPresenter?.ToggleSearchEnabled(true);
             StatusBarProgress.Stopped = true;
+            if (e.Error != null)
+            {
+                StatusBarRecords.Caption = $"Search failed: {e.Error.Message}";
+                m_MessageBoxService.Alert(Resources.FindDeclarationTemplatesCaption, "Search failed", e.Error.Message);
+                return;
+            }
             StatusBarRecords.Caption = $"Total records returned = {m_BindingList.Count}";
         }
 
