@@ -108,6 +108,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.UnloadingRemarksEditor.ViewObjects
             this.CtcArrivedDeclarationHouseConsignmentWrappedEntity = ctcHouseConsignment;
             this.WrappedEntity = ctcUnloadingRemarksHouseConsignment;
             this.Items = WrapItems(ctcHouseConsignment.Items, ctcUnloadingRemarksHouseConsignment.Items);
+            this.m_HouseItemsCount = this.Items.Count;
 
             this.ItemsBindingSource = new System.Windows.Forms.BindingSource
             {
