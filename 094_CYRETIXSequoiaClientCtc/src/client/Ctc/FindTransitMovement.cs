@@ -202,6 +202,12 @@ namespace CYRETIX.Sequoia.Client.Ctc.FindTransitMovement
 		{
 			m_QueryPresenter?.ToggleSearchEnabled(true);
 			StatusBarProgress.Stopped = true;
+			if (e.Error != null)
+			{
+				StatusBarRecords.Caption = "Search failed";
+				m_MessageBoxService.Alert(Resources.FindTransitMovementsMainViewCaption, "Search failed", e.Error.Message);
+				return;
+			}
 			StatusBarRecords.Caption = string.Format("Total records returned = {0}", m_BindingList.Count);
 		}
 
