@@ -68,9 +68,6 @@ namespace CYRETIX.Sequoia.Client.Ctc.FindTransitMovement.FindTransitStatusLookup
 		public override void SetInputValues(IEnumerable<object> matchArguments)
 		{
 			InputControlView.SetInputValues(matchArguments);
-			InputControlView.ValueExists -= RaiseValueExists;
-			InputControlView.TearDown();
-			base.TearDown();
 		}
 
 		public override void TearDown()

@@ -69,11 +69,6 @@ namespace CYRETIX.Sequoia.Client.Ics.FindIcsDeclaration.FindStatusLookup
 		public override void SetInputValues(IEnumerable<object> matchArguments)
 		{
 			InputControlView.SetInputValues(matchArguments);
-
-			InputControlView.ValueExists -= RaiseValueExists;
-			InputControlView.TearDown();
-
-			base.TearDown();
 		}
 
 		public override void TearDown()
