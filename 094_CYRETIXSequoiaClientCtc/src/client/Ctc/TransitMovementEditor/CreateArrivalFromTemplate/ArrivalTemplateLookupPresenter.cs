@@ -91,6 +91,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.CreateArrivalFromTemp
         private readonly ICtcServiceClient m_CtcServiceClient;
         private readonly BindingSource m_BindingSource;
         private bool m_UseTemplate;
+        private int m_RefreshGeneration;
 
         #endregion
 
@@ -204,6 +205,8 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.CreateArrivalFromTemp
         private void RefreshData()
         {
             m_BindingList.Clear();
+            int generation = ++m_RefreshGeneration;
+            var results = new List<CreateCtcArrivalFromTemplateViewObject>();
 
             IBackgroundWorkerProvider workerProvider = new WrappedBackgroundWorkerProvider();
             IBackgroundWorker worker = workerProvider.GetBackgroundWorker((obj, e) =>
@@ -219,14 +222,10 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.CreateArrivalFromTemp
                         break;
                     }
 
-                    m_BindingList.RaiseListChangedEvents = false;
-
                     foreach (var result in templateFindPage.Results)
                     {
-                        m_BindingList.Add(new CreateCtcArrivalFromTemplateViewObject(result));
+                        results.Add(new CreateCtcArrivalFromTemplateViewObject(result));
                     }
-
-                    m_BindingList.RaiseListChangedEvents = true;
 
                     if (templateFindPage.IsLastPage)
                     {
@@ -237,6 +236,11 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.CreateArrivalFromTemp
                 }
             }, (obj, e) =>
             {
+                if (generation != m_RefreshGeneration)
+                {
+                    return;
+                }
+
                 if (e.Error != null)
                 {
                     m_ErrorView.ActivityName = "Setting up arrival template lookup dialog";
@@ -246,6 +250,15 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.CreateArrivalFromTemp
                     m_View.SetGridView(m_ErrorView as Control);
                     return;
                 }
+
+                m_BindingList.RaiseListChangedEvents = false;
+
+                foreach (var item in results)
+                {
+                    m_BindingList.Add(item);
+                }
+
+                m_BindingList.RaiseListChangedEvents = true;
 
                 m_View.SetGridView(m_GridPresenter.View);
                 m_BindingSource.ResetBindings(false);

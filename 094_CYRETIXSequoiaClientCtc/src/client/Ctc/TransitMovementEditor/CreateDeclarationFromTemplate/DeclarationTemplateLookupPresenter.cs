@@ -36,6 +36,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.CreateDeclarationFrom
         private readonly ICtcServiceClient m_CtcServiceClient;
         private readonly BindingSource m_BindingSource;
         private bool m_UseTemplate;
+        private int m_RefreshGeneration;
 
         #endregion
 
@@ -151,6 +152,8 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.CreateDeclarationFrom
         private void RefreshData()
         {
             m_BindingList.Clear();
+            int generation = ++m_RefreshGeneration;
+            var results = new List<CreateCtcDeclarationFromTemplateViewObject>();
 
             IBackgroundWorkerProvider workerProvider = new WrappedBackgroundWorkerProvider();
             IBackgroundWorker worker = workerProvider.GetBackgroundWorker((obj, e) =>
@@ -166,14 +169,10 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.CreateDeclarationFrom
                         break;
                     }
 
-                    m_BindingList.RaiseListChangedEvents = false;
-
                     foreach (var result in templateFindPage.Results)
                     {
-                        m_BindingList.Add(new CreateCtcDeclarationFromTemplateViewObject(result));
+                        results.Add(new CreateCtcDeclarationFromTemplateViewObject(result));
                     }
-
-                    m_BindingList.RaiseListChangedEvents = true;
 
                     if (templateFindPage.IsLastPage)
                     {
@@ -184,6 +183,11 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.CreateDeclarationFrom
                 }
             }, (obj, e) =>
             {
+                if (generation != m_RefreshGeneration)
+                {
+                    return;
+                }
+
                 if (e.Error != null)
                 {
                     m_ErrorView.ActivityName = "Setting up declaration template lookup dialog";
@@ -193,6 +197,15 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.CreateDeclarationFrom
                     m_View.SetGridView(m_ErrorView as Control);
                     return;
                 }
+
+                m_BindingList.RaiseListChangedEvents = false;
+
+                foreach (var item in results)
+                {
+                    m_BindingList.Add(item);
+                }
+
+                m_BindingList.RaiseListChangedEvents = true;
 
                 m_View.SetGridView(m_GridPresenter.View);
                 m_BindingSource.ResetBindings(false);
