@@ -80,7 +80,11 @@ namespace CYRETIX.Sequoia.Client.Ctc.Managers.PotentialGuaranteeAmount
         /// </summary>
         private void HandlePotentialDutyChanged()
         {
-            RecalculatePotentialVat();
+            var item = (CtcHouseConsignmentItemViewObject)m_ViewObject.HouseConsignmentItemsBindingSource.Current;
+            if (item.CalculatedVatRatePercentage.HasValue)
+            {
+                RecalculatePotentialVat();
+            }
             RecalculatePotentialGuaranteeAmount();
         }
 
