@@ -183,8 +183,8 @@ namespace CYRETIX.Sequoia.Client.Ics.Validation
         {
             if (validationResults == null || !validationResults.Any())
             {
-                Logger.Debug("No validation result found. Unable to update grid");
-                return;
+                Logger.Debug("No validation result found. Showing an empty grid");
+                validationResults = new List<IValidationResult>();
             }
 
             m_GridPresenter.BuildGrid(GridBuilderNames.IcsDeclarationValidationGridBuilder);

@@ -212,8 +212,8 @@ namespace CYRETIX.Sequoia.Client.Ctc.Validation.Dialog
             {
                 if (validationResults == null || !validationResults.Any())
                 {
-                    Logger.Debug("No validation result found. Unable to update grid");
-                    return;
+                    Logger.Debug("No validation result found. Showing an empty grid");
+                    validationResults = new List<IValidationResult>();
                 }
 
                 m_GridPresenter.BuildGrid("grid://ctcDeclarationValidationGridBuilder");
@@ -392,6 +392,18 @@ namespace CYRETIX.Sequoia.Client.Ctc.Validation.Dialog
             public void HostClosed()
             {
                 m_GridPresenter.HostClosed();
+                if (m_DeclarationViewObject != null)
+                {
+                    m_DeclarationViewObject.PropertyChanged -= OnPropertyChanged;
+                }
+                if (m_ArrivalViewObject != null)
+                {
+                    m_ArrivalViewObject.PropertyChanged -= OnPropertyChanged;
+                }
+                if (m_UnloadingRemarksViewObject != null)
+                {
+                    m_UnloadingRemarksViewObject.PropertyChanged -= OnPropertyChanged;
+                }
                 m_EventAggregator.GetEvent<CloseCtcDeclarationValidationViewEvent>().Unsubscribe(m_CloseCtcDeclarationValidationViewEventSubscription);
                 m_EventAggregator.GetEvent<CloseCtcArrivalValidationViewEvent>().Unsubscribe(m_CloseCtcArrivalValidationViewEventSubscription);
                 m_EventAggregator.GetEvent<CloseCtcUnloadingRemarksValidationViewEvent>().Unsubscribe(m_CloseCtcUnloadingRemarksValidationViewEventSubscription);

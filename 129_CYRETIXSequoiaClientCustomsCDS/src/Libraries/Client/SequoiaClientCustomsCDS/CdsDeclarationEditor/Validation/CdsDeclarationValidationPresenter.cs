@@ -66,6 +66,10 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Validation
         public void HostClosed()
         {
             m_GridPresenter.HostClosed();
+            if (m_ViewObject != null)
+            {
+                m_ViewObject.PropertyChanged -= OnPropertyChanged;
+            }
             m_EventAggregator.GetEvent<CloseCdsDeclarationValidationViewEvent>().Unsubscribe(m_CloseCdsDeclarationValidationViewEventSubscription);
         }
 
@@ -159,8 +163,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Validation
         {
             if (validationResults == null || !validationResults.Any())
             {
-                Logger.Debug("No validation result found. Unable to update grid");
-                return;
+                Logger.Debug("No validation result found. Showing an empty grid");
+                validationResults = new List<IValidationResult>();
             }
 
             m_GridPresenter.BuildGrid("grid://declarationValidationGridBuilder");

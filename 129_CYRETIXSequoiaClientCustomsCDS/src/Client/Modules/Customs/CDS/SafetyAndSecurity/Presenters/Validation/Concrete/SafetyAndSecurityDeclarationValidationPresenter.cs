@@ -114,8 +114,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.Validation
         {
             if (validationResults == null || !validationResults.Any())
             {
-				Logger.Debug("No validation result found. Unable to update grid");
-                return;
+				Logger.Debug("No validation result found. Showing an empty grid");
+                validationResults = new List<ValidationRulesEngine.Validate.IValidationResult>();
             }
             m_GridPresenter.BuildGrid("grid://safetyAndSecurityDeclarationValidationGridBuilder");
             PopulateBindingListFromValidationResults(validationResults);
