@@ -66,7 +66,8 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.MovementTasks
 			{
 				case CtcMovementType.Summary:
 					AddDeclarationTask();
-					AddArrivalTask();
+					if (ShouldAddArrivalForDeclaration())
+						AddArrivalTask();
 					break;
 
 				case CtcMovementType.Declaration:
