@@ -212,7 +212,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.ViewObjects
 
 		protected virtual void OnPropertyChanged(string propertyName, bool isDirty = true)
 		{
-			IsDirty = isDirty;
+			IsDirty |= isDirty;
 			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 		}
 
