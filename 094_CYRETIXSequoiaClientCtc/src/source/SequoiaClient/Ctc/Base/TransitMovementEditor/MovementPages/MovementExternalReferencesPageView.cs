@@ -67,6 +67,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.MovementPages
             // 
             // pnlHost
             // 
+            this.pnlHost.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlHost.Location = new System.Drawing.Point(0, 0);
             this.pnlHost.Name = "pnlHost";
             this.pnlHost.Size = new System.Drawing.Size(150, 150);
