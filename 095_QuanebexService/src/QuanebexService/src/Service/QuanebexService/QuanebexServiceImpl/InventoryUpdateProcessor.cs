@@ -38,17 +38,23 @@ namespace CYRETIX.Sequoia.QuanebexService.QuanebexServiceImpl
             
             Logger.Debug(@"Lock for this QuanebexInventory is correct");
 
-            // Convert DTO to entity object
-            Logger.Debug(@"Converting DTO to IQuanebexInventory domain object");
-            var quanebexInventory = QuanebexInventoryDtoMapper.ToDomain(quanebexInventoryDto, domainEntitiesProvider);
-
-            // Save using provider
-            Logger.Debug(@"Invoking data provide to update record");
-            var saved = dataProvider.UpdateQuanebexInventory(quanebexInventory);
-
-            if (fromNewLockToken != null)
+            bool saved;
+            try
             {
-                cache.Unlock(new CacheLockToken(fromNewLockToken.Key, fromNewLockToken.LockValue));
+                // Convert DTO to entity object
+                Logger.Debug(@"Converting DTO to IQuanebexInventory domain object");
+                var quanebexInventory = QuanebexInventoryDtoMapper.ToDomain(quanebexInventoryDto, domainEntitiesProvider);
+
+                // Save using provider
+                Logger.Debug(@"Invoking data provide to update record");
+                saved = dataProvider.UpdateQuanebexInventory(quanebexInventory);
+            }
+            finally
+            {
+                if (fromNewLockToken != null)
+                {
+                    cache.Unlock(new CacheLockToken(fromNewLockToken.Key, fromNewLockToken.LockValue));
+                }
             }
 
             Logger.Debug(x => x.Message(@"Returning UpdateInventoryResponse - Saved = [{0}]", saved));
