@@ -52,6 +52,7 @@ namespace CYRETIX.Sequoia.MessageBroker.DataProvider.PetaPoco
             catch(Exception ex)
             {
                 m_Logger.Debug(t => t.Message("An error occured whilst Trying to insert message into MessageBrokerQueue with Group ID:[{0}]", data.GroupIdentifier).Exception(ex));
+                throw;
             }
         }
 
@@ -184,6 +185,7 @@ namespace CYRETIX.Sequoia.MessageBroker.DataProvider.PetaPoco
             catch (Exception ex)
             {
                 m_Logger.Debug(t => t.Message("An error occured whilst Trying to insert message into MessageBrokerQueue with NaturalKey:[{0}]", data.NaturalKey).Exception(ex));
+                throw;
             }
         }
 
