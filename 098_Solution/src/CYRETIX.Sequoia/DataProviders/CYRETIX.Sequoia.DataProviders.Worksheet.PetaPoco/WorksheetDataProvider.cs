@@ -159,7 +159,7 @@ namespace CYRETIX.Sequoia.DataProviders.Worksheet.PetaPoco
             {
                 const string sql = @"SELECT [Used] FROM [Worksheet].[WorksheetHeader] WHERE WorksheetHeaderID = @0;";
 
-                return database.Execute(sql, worksheetHeaderId) == 1;
+                return database.ExecuteScalar<bool?>(sql, worksheetHeaderId) == true;
             }
         }
 
