@@ -36,6 +36,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
         private readonly IStockHeaderGrouper m_StockHeaderGrouper;
         private readonly IRemovalGroupToDeclaration m_RemovalGroupToDeclaration;
         private readonly NotifiableQueue<AddToQueueRequest> m_AddToQueueRequests;
+        private readonly object m_HandlerLock = new object();
 
         public StockRemovalProcessor(ITransactionFactory transactionFactory,
             IStockHeaderGrouper stockHeaderGrouper,
@@ -89,6 +90,8 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
 
         private void AddToQueueRequestHandler(object sender, EventArgs e)
         {
+            lock (m_HandlerLock)
+            {
             Logger.Debug(x => x.Message("Unsubscribing from Enqueued event on AddToQueueRequest queue"));
             m_AddToQueueRequests.Enqueued -= AddToQueueRequestHandler;
             try
@@ -108,6 +111,8 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
             {
                 Logger.Debug(x => x.Message("Resubscribing To Enqueued event on AddToQueueRequest queue"));
                 m_AddToQueueRequests.Enqueued += AddToQueueRequestHandler;
+            }
+            if (m_AddToQueueRequests.Count > 0) { AddToQueueRequestHandler(sender, e); }
             }
         }
 
