@@ -321,14 +321,14 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods
             {
                 stockItemData.AssociatedStockItem = new AssociatedStockItemData();
                 stockItemData.AssociatedStockItem.InjectFrom(domainObject.AssociatedStockItem);
-                stockItemData.AssociatedStockItem.StockItemId = domainObject.Id;
+                stockItemData.AssociatedStockItem.StockItemId = stockItemData.StockItemId;
 
             }
             else
             {
                 var associatedStockItemData = new AssociatedStockItemData();
 
-                associatedStockItemData.StockItemId = domainObject.Id;
+                associatedStockItemData.StockItemId = stockItemData.StockItemId;
                 associatedStockItemData.OriginCountry = domainObject.OriginCountry?.IsoCode;
                 associatedStockItemData.Currency = domainObject.Currency?.Code;
                 associatedStockItemData.DispatchCountry = domainObject.DispatchCountry?.IsoCode;
