@@ -118,7 +118,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
 
                 if (outOfWarehouseDeclarationType.StartsWith("e", StringComparison.InvariantCultureIgnoreCase))
                 {
-                    SetRemovalStateToDeclarationBuildError(filteredRsponse,
+                    SetRemovalStateToDeclarationBuildError(new[] { stockRemovalDeclarationBuilderData },
                                                        new List<string>
                                                            {
                                                                "Unable to auto-create export out of warehouse declaration"
