@@ -51,6 +51,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CreateStockRemovals
 
             var validationErrorsToReturn = new List<string>();
             var createdStockRemovals = new List<ICreatedStockRemoval>();
+            var removalsToPersist = new List<Tuple<IStockRemoval, IStockRecordItemData>>();
 
             foreach (var createRemoval in createRemovals.RemovalsToCreate)
             {
@@ -90,21 +91,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CreateStockRemovals
                 }
                 else if (!validationErrorsToReturn.Any())
                 {
-                    var stockRemovalData = CreateStockRemoval(removalToCreate, stockItemData, credential);
-                    var updatedStockItem = UpdateParentStockItem(stockItemData, stockRemovalData);
-
-                    Logger.Debug(
-                        x =>
-                            x.Message(string.Format(
-                                "Mapping Removal: [{0}] and stock item: [{1}] to domain objects to add to return object.",
-                                createRemovals.RemovalReference, updatedStockItem.ItemNumber)));
-
-                    createdStockRemovals.Add(new CreatedStockRemoval
-                    {
-                        StockRecordItem = updatedStockItem.ToDomain(m_DomainEntitiesProvider, m_LookupService,
-                            m_UserServiceClient),
-                        StockRemoval = stockRemovalData.ToDomain(m_DomainEntitiesProvider, m_LookupService)
-                    });
+                    removalsToPersist.Add(Tuple.Create(removalToCreate, stockItemData));
                 }
             }
 
@@ -113,6 +100,25 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CreateStockRemovals
                 throw new System.ServiceModel.FaultException<StockRemovalValidationFault>(
                     new StockRemovalValidationFault {ValidationErrors = validationErrorsToReturn},
                     "Validation errors occured against the removals to create");
+            }
+
+            foreach (var removalToPersist in removalsToPersist)
+            {
+                var stockRemovalData = CreateStockRemoval(removalToPersist.Item1, removalToPersist.Item2, credential);
+                var updatedStockItem = UpdateParentStockItem(removalToPersist.Item2, stockRemovalData);
+
+                Logger.Debug(
+                    x =>
+                        x.Message(string.Format(
+                            "Mapping Removal: [{0}] and stock item: [{1}] to domain objects to add to return object.",
+                            createRemovals.RemovalReference, updatedStockItem.ItemNumber)));
+
+                createdStockRemovals.Add(new CreatedStockRemoval
+                {
+                    StockRecordItem = updatedStockItem.ToDomain(m_DomainEntitiesProvider, m_LookupService,
+                        m_UserServiceClient),
+                    StockRemoval = stockRemovalData.ToDomain(m_DomainEntitiesProvider, m_LookupService)
+                });
             }
 
             return createdStockRemovals;

@@ -55,6 +55,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.ExternalRemovalDataImpl
             var saleInWarehouseValuePerItem = createRemovals.WarehouseValue == null ? null : createRemovals.WarehouseValue / createRemovals.RemovalsToCreate.Sum(x => x.QuantityToRemove);
             Logger.Debug(x => x.Message(string.Format("Calculated Sale In Warehouse value as [{0}]", saleInWarehouseValuePerItem)));
             var buildUpRemovalsResult = new List<ICreatedStockRemoval>();
+            var removalsToPersist = new List<Tuple<IStockRemoval, IStockRecordItemData>>();
             foreach (var createRemoval in createRemovals.RemovalsToCreate)
             {
                 Logger.Debug(x => x.Message(string.Format("Processing removal for StockItem: [{0}] for {1} pieces", createRemoval.StockItemNumber, createRemoval.QuantityToRemove)));
@@ -79,8 +80,12 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.ExternalRemovalDataImpl
                     SetExternalRemovalRowStateToProcessedWithErrors(externalRemovalRowData, "Validation errors", credential);
                     return new List<ICreatedStockRemoval>();
                 }
-                var createdRemoval = CreateStockRemoval(removalToCreate, stockItemData, credential);
-                var updatedStockItem = UpdateParentStockItem(stockItemData, createdRemoval);
+                removalsToPersist.Add(Tuple.Create(removalToCreate, stockItemData));
+            }
+            foreach (var removalToPersist in removalsToPersist)
+            {
+                var createdRemoval = CreateStockRemoval(removalToPersist.Item1, removalToPersist.Item2, credential);
+                var updatedStockItem = UpdateParentStockItem(removalToPersist.Item2, createdRemoval);
                 Logger.Debug(x =>
                         x.Message(
                             string.Format(
