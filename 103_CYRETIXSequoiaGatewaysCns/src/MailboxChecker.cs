@@ -67,6 +67,12 @@ namespace CYRETIX.Sequoia.Gateways.Cns
                 for (int i = 0; i < availableMessages.messageCount; i++)
                 {
                     this.PostResponseBackOnResponseQueue(availableMessages.messages[i], badgeConfiguration, i + 1);
+
+                    if (Status == CnsGatewayStatus.PollingMsmqError)
+                    {
+                        // Do not acknowledge the batch when a message could not be posted.
+                        return;
+                    }
                 }
 
                 SetStatusAndWriteTraceInformation(CnsGatewayStatus.PollingCompleting, "Acknowledging batch ID: " + availableMessages.batchId);
