@@ -87,6 +87,12 @@ namespace CYRETIX.Sequoia.Gateways.Mcp
             // Stop timer and we will restart it after shredding has completed.
             PollingTimer.Change(Timeout.Infinite, Timeout.Infinite);
 
+            if (BackgroundWorker.IsBusy)
+            {
+                PollingTimer.Change(TimeSpan.FromMinutes(Configuration.PollInterval), TimeSpan.FromMinutes(Configuration.PollInterval));
+                return;
+            }
+
             Logger.Debug("Kicking off mailbox interrogation process on new thread...");
 
             // a much better units of work for this would be one badge.

@@ -71,6 +71,12 @@ namespace CYRETIX.Sequoia.Gateways.Cns
 		{
 			PollingTimer.Change(Timeout.Infinite, Timeout.Infinite);
 
+			if (BackgroundWorker.IsBusy)
+			{
+				PollingTimer.Change(TimeSpan.FromMinutes(Configuration.PollInterval), TimeSpan.FromMinutes(Configuration.PollInterval));
+				return;
+			}
+
 			Logger.Debug("Kicking off mailbox interrogation process on new thread...");
 
 			BackgroundWorker.RunWorkerAsync();
@@ -82,7 +88,7 @@ namespace CYRETIX.Sequoia.Gateways.Cns
 
 			if (result == null || !result.Value)
 			{
-				// not interested, there was some error in the code or it was deliberately cancelled...
+				// not interested, it was deliberately cancelled...
 				return;
 			}
 
@@ -124,6 +130,7 @@ namespace CYRETIX.Sequoia.Gateways.Cns
 			catch (Exception ex)
 			{
 				Logger.Error("An unexpected exception occured - please see the event log for further details.", ex);
+				e.Result = true;
 			}
 			finally
 			{
