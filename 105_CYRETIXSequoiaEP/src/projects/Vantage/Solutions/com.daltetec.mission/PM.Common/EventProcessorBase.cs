@@ -108,7 +108,17 @@ namespace CYRETIX.Sequoia.EP.Common
                     if (writer.IsAsync)
                     {
                         Logger.Debug(x => x.Message("Invoking output writer asyncronously..."));
-                        ThreadPool.QueueUserWorkItem(x => writer.WriteOutput(output));
+                        ThreadPool.QueueUserWorkItem(state =>
+                        {
+                            try
+                            {
+                                writer.WriteOutput(output);
+                            }
+                            catch (Exception asyncEx)
+                            {
+                                Logger.Error(m => m.Message("An unexpected exception occured when writing output...").Exception(asyncEx));
+                            }
+                        });
                     }
                     else
                     {
