@@ -284,7 +284,7 @@ namespace CYRETIX.Sequoia.EP.StandardEventReaders.FileSystem
 
 				var current = DateTime.Now;
 
-				var filesToDelete = m_ContentionDictionary.Where(x => x.Value >= current)
+				var filesToDelete = m_ContentionDictionary.Where(x => x.Value <= current)
 														  .Select(x => x.Key).ToList();
 
 				foreach (var fileToDelete in filesToDelete)
