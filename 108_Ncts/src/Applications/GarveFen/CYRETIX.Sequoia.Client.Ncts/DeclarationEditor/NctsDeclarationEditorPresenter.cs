@@ -159,6 +159,11 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
         private void OnRunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             m_BackGroundWorker = null;
+            if (e.Error != null)
+            {
+                OnInitialFetchFailure(e.Error, m_SyncId);
+                return;
+            }
             SetupPresenter();
         }
 
@@ -865,7 +870,8 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
                         m_BackgroundValidator.CancelValidationAsync(m_Declaration, m_Declaration);
                         m_BackgroundValidator = null;
                     }
-                    m_Declaration.UnbindEvents();
+                    if (m_Declaration != null)
+                        m_Declaration.UnbindEvents();
                     
                     if (ListManagement != null)
                     {
