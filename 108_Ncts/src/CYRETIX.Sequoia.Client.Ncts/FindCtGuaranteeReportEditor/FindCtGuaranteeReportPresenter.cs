@@ -239,7 +239,9 @@ namespace CYRETIX.Sequoia.Client.Ncts.FindCtGuaranteeReportEditor {
 
     void GetGuaranteeSummaryResultsRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
       StatusBarProgress.Stopped = true;
-      StatusBarRecords.Caption = string.Format("Total records returned {0}", m_BindingList.Count);
+      StatusBarRecords.Caption = e.Error != null
+        ? e.Error.Message
+        : string.Format("Total records returned {0}", m_BindingList.Count);
     }
 
     void GetGuaranteeSummaryResultsDoWork(object sender, DoWorkEventArgs e) {
@@ -255,10 +257,13 @@ namespace CYRETIX.Sequoia.Client.Ncts.FindCtGuaranteeReportEditor {
           if (!result.Any()) {
             break;
           }
-        foreach (var row in result) {
-          m_BindingList.Add(row);
-        }
-        m_ListPresenter.View.BeginInvoke(new MethodInvoker(() => BindingSource.ResetBindings(false)));
+        var rows = result.ToList();
+        m_ListPresenter.View.BeginInvoke(new MethodInvoker(() => {
+          foreach (var row in rows) {
+            m_BindingList.Add(row);
+          }
+          BindingSource.ResetBindings(false);
+        }));
         lastMovementDate = result.Max(x => x.MovementDate);
        }
       }
