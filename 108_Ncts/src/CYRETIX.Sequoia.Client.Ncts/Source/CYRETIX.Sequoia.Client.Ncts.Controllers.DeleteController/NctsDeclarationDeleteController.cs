@@ -131,7 +131,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.DeleteController
             NctsMovement nctsMovement = declarationToDelete.NctsMovement;
             declarationToDelete.Delete();
 
-            bool deleted = parentPersistenceController.SaveChanges(new Entity[] { declarationToDelete, declarationToDelete.NctsMovement });
+            bool deleted = parentPersistenceController.SaveChanges(new Entity[] { declarationToDelete, nctsMovement });
 
             if (deleted)
             {
