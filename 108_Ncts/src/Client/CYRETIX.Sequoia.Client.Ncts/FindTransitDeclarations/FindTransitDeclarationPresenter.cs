@@ -324,6 +324,9 @@ namespace CYRETIX.Sequoia.Client.Ncts.FindTransitDeclarations
 
             StatusBarProgress.Stopped = true;
             StatusBarRecords.Caption = string.Format("Total records returned = {0}", m_BindingList.Count);
+
+            if (e.Error != null)
+                m_MessageBoxService.Alert("Find Transit Declarations", "The search could not be completed.", e.Error.Message);
         }
 
 
@@ -351,15 +354,18 @@ namespace CYRETIX.Sequoia.Client.Ncts.FindTransitDeclarations
                     break;
 
                 // For each NctsTransitDeclaration returned, create a viewModel class and add it to the BindingList
+                var bindingList = m_BindingList;
+                var batch = new List<FindTransitDeclarationViewObject>();
                 foreach (var nctsFind in results)
                 {
                     var transitViewObject = new FindTransitDeclarationViewObject(nctsFind);
-                    m_BindingList.Add(transitViewObject);
+                    batch.Add(transitViewObject);
                 }
 
                 // reload the grid
                 ((Control)m_ListPresenter.View).BeginInvoke((MethodInvoker)delegate
                                                                {
+                                                                   bindingList.AddRange(batch);
                                                                    BindingSource.ResetBindings(false);
                                                                });
 
