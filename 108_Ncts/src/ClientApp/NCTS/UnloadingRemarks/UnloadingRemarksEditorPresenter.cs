@@ -270,6 +270,16 @@ namespace CYRETIX.Sequoia.Client.Ncts.UnloadingRemarks
         {
             m_BackGroundWorker = null;
 
+            if (e.Error != null)
+            {
+                Exception error = e.Error;
+                Logger.Error(x => x.Message("An unexpected error occurred when creating Ncts unloading remarks").Exception(error));
+                UnloadingRemarksEditorView.ErrorMessage = error.Message;
+                UnloadingRemarksEditorView.ActivityName = "Creating Ncts unloading remarks data.";
+                UnloadingRemarksEditorView.IsError = true;
+                return;
+            }
+
             // The background worker has completed so continue on the UI thread.
             SetupPresenter();
         }
