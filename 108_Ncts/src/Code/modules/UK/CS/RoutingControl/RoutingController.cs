@@ -244,7 +244,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.RoutingControl
         {
             if (RoutingGridPresenter != null)
             {
-                RoutingGridPresenter.Enabled = readOnly;
+                RoutingGridPresenter.Enabled = !readOnly;
             }
         }
     }
