@@ -63,6 +63,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.ItineraryControl
         {
             base.OnEnter(e);
             BoundItineraryCountryViewObject = EditValue as ItineraryCountryViewObject;
+            KeyPress -= KeyPressEventHandler;
             KeyPress += KeyPressEventHandler;
 
             // Get the first 2 characters

@@ -62,7 +62,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.RoutingControl
         {
             get
             {
-                if (m_Manager == null)
+                if (m_Manager == null && BoundRoutingCountryViewObject != null)
                 {
                     m_Manager = BoundRoutingCountryViewObject.WrappedCountry.PersistenceManager;
                 }
@@ -89,6 +89,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.RoutingControl
         {
             base.OnEnter(e);
             BoundRoutingCountryViewObject = EditValue as RoutingCountryViewObject;
+            KeyPress -= KeyPressEventHandler;
             KeyPress += KeyPressEventHandler;
 
             Properties.MaxLength = 2;
