@@ -343,6 +343,16 @@ namespace CYRETIX.Sequoia.Client.Ncts.ArrivalEditor
         private void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             m_BackGroundWorker = null;
+
+            if (e.Error != null)
+            {
+                Logger.Error(x => x.Message("An unexpected error occurred when attempting to create an NCTS Arrival").Exception(e.Error));
+                ArrivalView.ErrorMessage = e.Error.Message;
+                ArrivalView.ActivityName = "Creating Ncts arrival.";
+                ArrivalView.IsError = true;
+                return;
+            }
+
             SetupPresenter();
         }
 
