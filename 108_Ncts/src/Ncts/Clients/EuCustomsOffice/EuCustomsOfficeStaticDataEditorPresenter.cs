@@ -241,7 +241,19 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
                 return;
             }
 
-            NctsServiceClient.DeleteEuCustomsOffice(m_DomainEntitiesProvider.MakeEntityIdentifier<RenreLioCustomsOffice>(m_ViewObject.WrappedEntityId));
+            try
+            {
+                NctsServiceClient.DeleteEuCustomsOffice(m_DomainEntitiesProvider.MakeEntityIdentifier<RenreLioCustomsOffice>(m_ViewObject.WrappedEntityId));
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(x => x.Message("An unexpected error occurred when trying to Delete EU Customs Office.").Exception(ex));
+
+                m_MessageBoxService.Alert("Delete Failed",
+                    "Failed to delete EU Customs Office",
+                    "An unexpected error occurred when trying to delete EU Customs Office. If this problem persists, please contact the CYRETIX Helpdesk.");
+                return;
+            }
             m_EventAggregator.GetEvent<StandingDataDeletedEvent>().Publish(BusinessObjectSummary.Create(m_ViewObject.WrappedEntityId, typeof(EuCustomsOffice)));
             m_EventAggregator.GetEvent<CloseViewEvent>().Publish(m_View);
         }
