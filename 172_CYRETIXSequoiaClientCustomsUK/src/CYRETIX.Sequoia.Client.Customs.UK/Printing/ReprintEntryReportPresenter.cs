@@ -317,6 +317,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.Printing
 
             using (Stream fs = m_FileSystemFactory.GetFileWrapper(fileName).OpenWrite())
             {
+                fs.SetLength(0);
                 stream.CopyTo(fs);
             }
         }

@@ -369,6 +369,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.Printing
 
             using (var fileStream = m_FileSystemFactory.GetFileWrapper(fileName).OpenWrite())
             {
+                fileStream.SetLength(0);
                 pdfFileData.CopyTo(fileStream);
             }
         }

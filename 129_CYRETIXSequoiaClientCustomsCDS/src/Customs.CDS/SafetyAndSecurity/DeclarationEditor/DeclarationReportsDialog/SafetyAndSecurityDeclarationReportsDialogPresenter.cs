@@ -349,6 +349,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.DeclarationEditor
 
             using (var fileStream = m_FileSystemFactory.GetFileWrapper(fileName).OpenWrite())
             {
+                fileStream.SetLength(0);
                 stream.CopyTo(fileStream);
             }
         }

@@ -227,7 +227,10 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.DeclarationReports
             if (stream == null)
                 return;
             using (var fileStream = m_FileSystemFactory.GetFileWrapper(fileName).OpenWrite())
+            {
+                fileStream.SetLength(0);
                 stream.CopyTo(fileStream);
+            }
 
         }
 

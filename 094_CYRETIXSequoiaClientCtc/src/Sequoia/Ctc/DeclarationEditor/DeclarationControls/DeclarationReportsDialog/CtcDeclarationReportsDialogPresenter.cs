@@ -274,6 +274,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.DeclarationControls.Decla
 
 			using (var writeStream = m_FileSystemFactory.GetFileWrapper(fileName).OpenWrite())
 			{
+				writeStream.SetLength(0);
 				documentStream.CopyTo(writeStream);
 			}
 		}
