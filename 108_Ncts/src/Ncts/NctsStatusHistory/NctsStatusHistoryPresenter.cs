@@ -222,7 +222,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.NctsStatusHistory
                 switch (promptResult)
                 {
                     case PromptSaveResult.Cancel: return true;
-                    case PromptSaveResult.Yes: return !DoSave();
+                    case PromptSaveResult.Yes: return !AuthorisationService.IsAuthorised("action://ncts/movement/setTransitStatus", null, false) || !DoSave();
                     case PromptSaveResult.No: return false;
                 }
             }
