@@ -53,7 +53,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
             if (selectedCommodityCode == null || string.IsNullOrEmpty(selectedCommodityCode.CommodityCode))
                 return LookupResult.UserDidntChooseValue;
 
-            ((NctsDeclarationItemDataRow)item).CommodityCode = selectedCommodityCode.CommodityCode.Substring(0, 8);
+            ((NctsDeclarationItemDataRow)item).CommodityCode = selectedCommodityCode.CommodityCode.Length > 8 ? selectedCommodityCode.CommodityCode.Substring(0, 8) : selectedCommodityCode.CommodityCode;
 
             return LookupResult.UserChosenValue;
         }

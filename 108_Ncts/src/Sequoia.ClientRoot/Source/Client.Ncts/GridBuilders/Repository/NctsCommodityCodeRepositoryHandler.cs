@@ -108,8 +108,8 @@ namespace CYRETIX.Sequoia.Client.Ncts.GridBuilders.Repository
                 return;
             }
 
-            // We just take the first eight characters to use as the code
-            textEdit.EditValue = updatedTariffBrowserRow.CommodityCode.Substring(0, 8);
+            // We just take up to the first eight characters to use as the code
+            textEdit.EditValue = updatedTariffBrowserRow.CommodityCode.Substring(0, Math.Min(8, updatedTariffBrowserRow.CommodityCode.Length));
         }
         
         public void Dispose()
