@@ -70,6 +70,8 @@ namespace CYRETIX.Sequoia.Client.Ncts.MovementGuarantee
         {
             get
             {
+                if (this.m_WrappedEntity.TransitGuarantee == null)
+                    return 0m;
                 return this.m_WrappedEntity.TransitGuarantee.Amounts.Where<ITransitGuaranteeAmount>((Func<ITransitGuaranteeAmount, bool>)(x =>
                 {
                     if (x.ValidFrom.Date <= System.DateTime.Now)
