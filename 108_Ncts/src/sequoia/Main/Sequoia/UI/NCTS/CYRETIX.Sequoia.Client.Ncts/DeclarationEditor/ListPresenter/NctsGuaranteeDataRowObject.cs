@@ -267,7 +267,10 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
                 return;
 
             if (currentDataSize > 0 && m_GuaranteeReference.IsBusinessObjectNull())
+            {
                 m_GuaranteeReference = ParentGuarantee.AddGuaranteeReference();
+                m_GuaranteeReference.IsNotValidForEc = IsNotValidForEc;
+            }
 
             foreach(GuaranteeValidityLimitation gvl in m_GuaranteeReference.GuaranteeValidityLimitations.ToArray())
             {
@@ -355,7 +358,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.ListPresenter
                 m_AccessCode = guaranteeReference.AccessCode;
                 m_OtherReference = guaranteeReference.OtherReference;
 
-                NotValidForEc = guaranteeReference.IsNotValidForEc.HasValue ? (guaranteeReference.IsNotValidForEc.Value ? "YES" : "NO") : null;
+                IsNotValidForEc = guaranteeReference.IsNotValidForEc;
 
                 StringBuilder sb = new StringBuilder();
                 foreach (GuaranteeValidityLimitation gvl in guaranteeReference.GuaranteeValidityLimitations)
