@@ -12,7 +12,7 @@ namespace CYRETIX.Common.Winforms.DataConfiguration
     /// </summary>
     public static class DatabaseEnumerator
     {
-        private const string EnumDatabaseSqlSelect = @"SELECT [name] FROM master.dbo.sysdatabases WHERE dbid > 6";
+        private const string EnumDatabaseSqlSelect = @"SELECT [name] FROM master.dbo.sysdatabases WHERE dbid > 4";
 
         /// <summary>
         /// Enumerates the databases present on a given SQL server
