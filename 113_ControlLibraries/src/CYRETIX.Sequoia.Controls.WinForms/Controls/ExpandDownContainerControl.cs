@@ -221,6 +221,11 @@ namespace CYRETIX.Sequoia.Controls.WinForms
         if (control is IExpandableControl)
           ((IExpandableControl)control).ReadOnly = readOnly;
       }
+      foreach (var control in pnlControl.Controls)
+      {
+        if (control is IExpandableControl)
+          ((IExpandableControl)control).ReadOnly = readOnly;
+      }
     }
 
     public void ExpandDownControl(bool expandControl)
