@@ -97,8 +97,8 @@ namespace CYRETIX.Sequoia.Controls.WinForms
 
     public void PermanentlyExpandControl()
     {
-      m_Expanded = false;
-      TogglePanelAndControls();
+      if (!m_Expanded)
+        TogglePanelAndControls();
       btnToggle.Visible = false;
       btnToggle.Enabled = false;
     }
@@ -184,11 +184,13 @@ namespace CYRETIX.Sequoia.Controls.WinForms
       {
         if (control is TextEdit)
         {
+          control.KeyDown -= HandleControlKeyUpDown;
           control.KeyDown += HandleControlKeyUpDown;
         }
 
         if (control is SimpleButton) // assume the simple button hosted on the control is the expand and collapse button
         {
+          control.KeyUp -= HandleControlKeyUpDown;
           control.KeyUp += HandleControlKeyUpDown;
         }
 
@@ -233,6 +235,12 @@ namespace CYRETIX.Sequoia.Controls.WinForms
     public void SetReadOnly(bool readOnly)
     {
       foreach (var control in this.Controls)
+      {
+        if (control is IExpandableControl)
+          ((IExpandableControl)control).ReadOnly = readOnly;
+      }
+
+      foreach (var control in pnlControl.Controls)
       {
         if (control is IExpandableControl)
           ((IExpandableControl)control).ReadOnly = readOnly;
