@@ -32,7 +32,11 @@ namespace CYRETIX.Sequoia.Controls.WinForms.ValuationIndicatorControl
 
         private void OnBindingSourceCurrentItemChanged(object sender, EventArgs e)
         {
-            var current = ((IHostValuationIndicatorViewObject)m_BindingSource.Current).ValuationIndicatorViewObject;
+            var current = ((IHostValuationIndicatorViewObject)m_BindingSource.Current)?.ValuationIndicatorViewObject;
+            if (current == null)
+            {
+                return;
+            }
 
             current.PropertyChanged -= OnValuationIndicatorViewObjectPropertyChanged;
             current.PropertyChanged += OnValuationIndicatorViewObjectPropertyChanged;
