@@ -34,6 +34,7 @@ namespace CYRETIX.Sequoia.Controls.Winforms
             var control_replaced = false;
             var moved_control_into_view = false;
             var inserted_control = false;
+            var insertIndex = m_TaskControls.Count;
 
             foreach (var c in Controls.Cast<Control>().OrderBy(c => c.TabIndex))
             {
@@ -48,6 +49,8 @@ namespace CYRETIX.Sequoia.Controls.Winforms
                     AddControl(newControl, topPosition);
                     topPosition += newControl.Height + 10;
                     inserted_control = true;
+                    var followingIndex = m_TaskControls.IndexOf(c);
+                    insertIndex = followingIndex < 0 ? m_TaskControls.Count : followingIndex;
                 }
                 if (c.Name.Equals(newControl.Name, StringComparison.InvariantCultureIgnoreCase))
                 {
@@ -75,8 +78,8 @@ namespace CYRETIX.Sequoia.Controls.Winforms
                 AddControl(newControl, topPosition);
             }
 
-            m_TaskNames.Add(newControl.Name);
-            m_TaskControls.Add(newControl);
+            m_TaskNames.Insert(insertIndex, newControl.Name);
+            m_TaskControls.Insert(insertIndex, newControl);
         }
 
         private void AddControl(Control newControl, int nextControlTop)
