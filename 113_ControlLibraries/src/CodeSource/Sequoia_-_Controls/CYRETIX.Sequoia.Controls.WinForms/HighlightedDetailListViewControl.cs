@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms
 
             using (Brush brush = new SolidBrush(Color.Black))
             {
-                e.Graphics.DrawString(e.Item.Text, this.Font, brush, e.Bounds.Left + paddingCentreText, 36);
+                e.Graphics.DrawString(e.Item.Text, this.Font, brush, e.Bounds.Left + paddingCentreText, e.Bounds.Top + 36);
             }
         }
 
