@@ -93,7 +93,19 @@ namespace CYRETIX.Sequoia.Controls.WinForms.CommandBinders
             {
                 var eventHandlerList =
                     (EventHandlerList) eventsProp.GetValue(target, null);
-                eventHandlerList.RemoveHandler(key, eventHandlerList[key]);
+                Delegate handlers = eventHandlerList[key];
+                if (handlers != null)
+                {
+                    foreach (Delegate handler in handlers.GetInvocationList())
+                    {
+                        Type owner = handler.Method.DeclaringType;
+                        if (owner == typeof (TextBoxCoreLookupCommandBinder) ||
+                            (owner != null && owner.DeclaringType == typeof (TextBoxCoreLookupCommandBinder)))
+                        {
+                            eventHandlerList.RemoveHandler(key, handler);
+                        }
+                    }
+                }
             }
             catch (Exception)
             {
