@@ -290,7 +290,10 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
 
         public void ReloadQueryLines(IEnumerable<IQueryLine> queryLines)
         {
-            RemoveFirstQueryLine();
+            while (m_QueryLines.Any())
+            {
+                RemoveFirstQueryLine();
+            }
 
             m_QueryLines.Clear();
 
@@ -300,7 +303,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
                 AddQueryLine(presenter, queryLine);
             }
 
-            if (queryLines.Any())
+            if (queryLines.Any() || !m_QueryLines.Any())
             {
                 AddQueryLine();
             }
