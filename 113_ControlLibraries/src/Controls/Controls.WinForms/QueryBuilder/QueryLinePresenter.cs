@@ -265,6 +265,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
             m_CurrentInputPresenter.SetParentPresenter(this);
             m_CurrentInputPresenter.SetInputValues(matchArguments);
 
+            m_ViewHasValidInput = true;
             IsComplete = true;
 
             m_CurrentInputPresenter.ValueExists += InputControlValueChanged;
@@ -519,7 +520,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
                     }
                 case ComparisonOperator.Equal:
                     {
-                        IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\string\\doesNotEqual\\delimited");
+                        IQueryOperator queryOperator = m_UnityContainer.SafeResolve<IQueryOperator>("operator:\\\\string\\equals\\delimited");
                         operatorQueryValue = new QueryListValue { ActualValue = queryOperator, DisplayValue = queryOperator != null ? queryOperator.DisplayValue : "?" + comparisonOperator + "!" };
                         break;
                     }
