@@ -106,15 +106,16 @@ namespace CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView
         {
             if (m_Expanded)
             {
+                int extraWidth = ExpandedWidth > 0 ? ExpandedWidth.Value : 0;
                 if (ExpandDown)
                 {
-                    this.Size = new Size(m_RelativePanel.Size.Width, ExpandedHeight);
+                    this.Size = new Size(m_RelativePanel.Size.Width + extraWidth, ExpandedHeight);
                     this.Location = new Point(m_RelativePanel.Location.X + m_ParentLocationContainer.Location.X, m_RelativePanel.Location.Y + m_ParentLocationContainer.Location.Y);
                 }
                 else
                 {
-                    this.Size = new Size(m_RelativePanel.Size.Width, ExpandedHeight);
-                    this.Location = new Point(m_RelativePanel.Location.X + m_ParentLocationContainer.Location.X, m_RelativePanel.Location.Y + m_ParentLocationContainer.Location.Y -ExpandedHeight + CollapsedHeight);
+                    this.Size = new Size(m_RelativePanel.Size.Width + extraWidth, ExpandedHeight);
+                    this.Location = new Point(m_RelativePanel.Location.X + m_ParentLocationContainer.Location.X - (ExpandLeft ? extraWidth : 0), m_RelativePanel.Location.Y + m_ParentLocationContainer.Location.Y -ExpandedHeight + CollapsedHeight);
                 }
             }
             else
