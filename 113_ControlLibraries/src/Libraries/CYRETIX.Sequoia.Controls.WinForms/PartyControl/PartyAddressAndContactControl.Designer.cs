@@ -312,6 +312,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.PartyControl
             this.txtContact.Location = new System.Drawing.Point(94, 111);
             this.txtContact.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtContact.Name = "txtContact";
+            this.txtContact.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtContact.Properties.Mask.EditMask = "[A-Z0-9 \\.,\\-\\(\\)/'\\+:=\\?\\{\\}\\[\\]!£\\$@|~^_#&%\\*;<>]{1,70}";
             this.txtContact.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtContact.Properties.Mask.ShowPlaceHolders = false;
@@ -363,11 +364,11 @@ namespace CYRETIX.Sequoia.Controls.WinForms.PartyControl
             // 
             this.txtEmail.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.tlpDeclarationParty.SetColumnSpan(this.txtEmail, 4);
-            this.txtEmail.EditMask = "[a-zA-Z0-9 \\.,\\-\\(\\)\"/'\\+:=\\?!&@%\\*;<>]{0,256}";
+            this.txtEmail.EditMask = "[a-zA-Z0-9 _\\.,\\-\\(\\)\"/'\\+:=\\?!&@%\\*;<>]{0,256}";
             this.txtEmail.Location = new System.Drawing.Point(94, 165);
             this.txtEmail.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtEmail.Name = "txtEmail";
-            this.txtEmail.Properties.Mask.EditMask = "[a-zA-Z0-9 \\.,\\-\\(\\)\"/'\\+:=\\?!&@%\\*;<>]{0,256}";
+            this.txtEmail.Properties.Mask.EditMask = "[a-zA-Z0-9 _\\.,\\-\\(\\)\"/'\\+:=\\?!&@%\\*;<>]{0,256}";
             this.txtEmail.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtEmail.Properties.Mask.ShowPlaceHolders = false;
             this.txtEmail.Properties.Mask.UseMaskAsDisplayFormat = true;
