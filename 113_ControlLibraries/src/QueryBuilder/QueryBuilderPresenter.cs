@@ -312,7 +312,11 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
                 }
                 else
                 {
-                    AddNewQueryGroup(m_GroupPresenters.Last(), queryGroup.QueryLines);
+                    IQueryGroupLineOptionPresenter previousOptionPresenter =
+                        (IQueryGroupLineOptionPresenter)m_GroupPresenters.Last();
+                    AddNewQueryGroup(previousOptionPresenter, queryGroup.QueryLines);
+                    previousOptionPresenter.QueryGroupLineOptionView.SetGroupOperator(queryGroup.GroupOperator);
+                    previousOptionPresenter.GroupLineOperator = queryGroup.GroupOperator;
                     IQueryGroupLinePresenter optionPresenter = m_GroupPresenters.Last();
                     queryGroupPresenter = (IQueryGroupPresenter)m_GroupPresenters.First(
                         gp => gp.LineGroupId == optionPresenter.PreviousLineGroupId);

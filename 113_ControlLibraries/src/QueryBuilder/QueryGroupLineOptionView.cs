@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria.Enums;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -115,6 +116,17 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
             lueGroupOperator.EditValueChanged += OnLueGroupOperatorEditValueChanged;
             lueGroupOperator.Properties.PopupWidth = lueGroupOperator.Properties.BestFit();
             ResumeLayout();
+        }
+
+        public void SetGroupOperator(QueryOperator groupOperator)
+        {
+            foreach (IQueryListValue value in m_GroupOperatorListDataSource)
+            {
+                if (value != null && Equals(value.ActualValue, groupOperator))
+                {
+                    lueGroupOperator.EditValue = value;
+                }
+            }
         }
 
         public void ForceRefresh()

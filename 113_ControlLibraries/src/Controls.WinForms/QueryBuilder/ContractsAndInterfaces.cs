@@ -81,6 +81,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
         void ShowOperatorOption(bool show);
         void TearDown();
         void SetGroupOperatorValues(IEnumerable<IQueryListValue> valuesToDisplay);
+        void SetGroupOperator(QueryOperator groupOperator);
         void ForceRefresh();
     }
 
