@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Input
 
         public void SetInputValues(IEnumerable<object> matchArgument)
         {
-            this.spinEdit1.EditValue = (int)matchArgument.First();
+            this.spinEdit1.EditValue = Convert.ToInt32(matchArgument.First());
         }
 
         public void TearDown()
