@@ -65,9 +65,6 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder.Input.CtcMovementInput
         public override void SetInputValues(IEnumerable<object> matchArguments)
         {
             InputControlView.SetInputValues(matchArguments);
-            InputControlView.ValueExists -= RaiseValueExists;
-            InputControlView.TearDown();
-            base.TearDown();
         }
 
         public override void TearDown()
