@@ -140,7 +140,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
 			
 			if (list != null)
 			{
-				valueToSet = list.First(
+				valueToSet = list.FirstOrDefault(
 					x =>
 						x != null && 
 						x.DisplayValue.Equals(valueToDisplay.DisplayValue, System.StringComparison.CurrentCultureIgnoreCase));
