@@ -65,7 +65,7 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
             foreach (Control control in flpQueryLayout.Controls)
             {
                 currentHeight += control.Height;
-                Width += control.Width;
+                Width = Math.Max(Width, control.Width);
             }
 
             Size = new Size(Width, currentHeight);
