@@ -99,6 +99,8 @@ namespace CYRETIX.Sequoia.Controls.WinForms.PopupNotification
             int width = Width;
             int height = (lsbNotifications.ItemHeight * lsbNotifications.Items.Count) + 5;
 
+            height += 17; // Title + separator
+
             m_IdealSize = new Size(width, height);
 
             width = Math.Max(width, MinimumSize.Width);
