@@ -250,7 +250,10 @@ namespace CYRETIX.Sequoia.Controls.WinForms.PopupNotification
         private void RemoveNotifications(
             System.Collections.Generic.IEnumerable<PopupNotificationMessage> messages)
         {
-            m_PopupNotificationWindow.RemoveMessages(messages);
+            if (m_PopupNotificationWindow != null)
+            {
+                m_PopupNotificationWindow.RemoveMessages(messages);
+            }
         }
 
         public void Show()

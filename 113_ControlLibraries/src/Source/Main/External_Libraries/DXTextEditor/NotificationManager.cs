@@ -241,7 +241,8 @@ namespace CYRETIX.Sequoia.Controls.WinForms.Notification
 
         private void RemoveNotifications(System.Collections.Generic.IEnumerable<NotificationMessage> messages)
         {
-            m_NotificationWindow.RemoveMessages(messages);
+            if (m_NotificationWindow != null)
+                m_NotificationWindow.RemoveMessages(messages);
         }
 
         #endregion
