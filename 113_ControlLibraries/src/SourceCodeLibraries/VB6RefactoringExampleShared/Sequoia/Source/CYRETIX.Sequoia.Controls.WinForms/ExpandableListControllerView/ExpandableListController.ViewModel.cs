@@ -90,7 +90,8 @@ namespace CYRETIX.Sequoia.Controls.WinForms.ExpandableListControllerView
             {
                 m_FirstLoadComplete = true;
 
-                var skin = BarSkins.GetSkin(((XtraForm)TopLevelControl).LookAndFeel.ActiveLookAndFeel);
+                var form = TopLevelControl as XtraForm;
+                var skin = BarSkins.GetSkin(form != null ? form.LookAndFeel.ActiveLookAndFeel : LookAndFeel.ActiveLookAndFeel);
                 m_Element = skin[BarSkins.SkinBar];
             }
 
