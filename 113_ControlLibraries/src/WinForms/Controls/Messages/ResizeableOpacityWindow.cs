@@ -55,6 +55,10 @@ namespace CYRETIX.Sequoia.Controls.WinForms.Notification
 				{
 					m.Result = (IntPtr)WinMessages.HTBOTTOM;
 				}
+				else
+				{
+					base.WndProc(ref m);
+				}
 			}
 
 
