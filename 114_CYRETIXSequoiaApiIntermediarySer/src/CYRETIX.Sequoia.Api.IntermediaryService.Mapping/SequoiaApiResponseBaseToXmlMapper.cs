@@ -17,8 +17,8 @@ namespace CYRETIX.Sequoia.Api.IntermediaryService.Mapping
             errors.ForEach(
                 delegate(ErrorResponse errorResponse)
                     {
-                        sectionElem.Add(new XElement("ErrorResponse"),
-                                        new XElement("ErrorMessage", errorResponse.ErrorMessage));
+                        sectionElem.Add(new XElement("ErrorResponse",
+                                        new XElement("ErrorMessage", errorResponse.ErrorMessage)));
                     });
 
             return sectionElem;
