@@ -144,6 +144,11 @@ namespace CYRETIX.Sequoia.IcsDeclarationBuilderService.Impl
 				houseConsignment.PlaceOfDelivery.UnLocode = shipment.Destination?.Code?.Trim();
 			}
 
+			if (houseConsignment.GoodsShipment == null)
+			{
+				houseConsignment.GoodsShipment = m_DomainEntitiesProvider.CreateSequoiaEntity<IIcsGoodsShipment>();
+			}
+
 			//Get the associated CDS
 			var cdsDeclarations = GetCdsDeclarationsAssociatedToShipment(shipmentIdentifier);
 
