@@ -143,7 +143,10 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce {
                     Logger.Debug(x=>x.Message("Creating new subordinate QUANEBEX record for parent ID [{0}]", ertsInventoryRecord.ErtsInventoryID));
                     matchedSubordinateRecord = ertsInventoryRecord.AddSubordinate()[0];
                 }
-                UpdateErtsInventoryRecordFromDomainObjectWithPiecesReceived(matchedSubordinateRecord, subordinateRecord);
+                var subordinateFailures = UpdateErtsInventoryRecordFromDomainObjectWithPiecesReceived(matchedSubordinateRecord, subordinateRecord);
+                if(subordinateFailures.Count > 0) {
+                    return subordinateFailures;
+                }
             }
             return new List<IFailedValidationResult> { };
         }
