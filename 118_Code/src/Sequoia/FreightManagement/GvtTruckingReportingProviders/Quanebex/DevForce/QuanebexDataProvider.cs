@@ -68,6 +68,8 @@ namespace CYRETIX.Sequoia.DataProviders.Quanebex.DevForce
             }
             catch (Exception)
             {
+                Logger.Error(x => x.Message("Failed to map property values for ID [{0}]", domainObject.Id));
+                throw;
             }
 
             if (domainObject.IsRecordDeleted)
