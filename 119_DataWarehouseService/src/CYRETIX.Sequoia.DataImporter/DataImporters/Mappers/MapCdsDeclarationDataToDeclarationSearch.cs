@@ -963,7 +963,7 @@ namespace CYRETIX.Sequoia.DataWarehouseService.DataImporters.Mappers
 
         private string SetBadge(string badgeToMap)
         {
-            return string.IsNullOrEmpty(badgeToMap) ? string.Empty : badgeToMap.Substring(0, 3);
+            return string.IsNullOrEmpty(badgeToMap) ? string.Empty : badgeToMap.Substring(0, Math.Min(3, badgeToMap.Length));
         }
 
         private bool IsExport(Guid internalDeclarationTypeId)
