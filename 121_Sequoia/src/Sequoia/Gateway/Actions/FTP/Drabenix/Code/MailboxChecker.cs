@@ -110,9 +110,10 @@ namespace CYRETIX.Sequoia.Gateways.Drabenix
 
                 if (Status != Constants.DrabenixGatewayStatus.DownloadingEmptyFile)
                 {
-                    if (DeleteFiles(controlFileName, badgeConfiguration))
+                    PostResponseBackOnResponseQueue(downLoadedFileDataContent, badgeConfiguration, controlFileName);
+                    if (Status == Constants.DrabenixGatewayStatus.ReturningMessageOnQueueSucceded)
                     {
-                        PostResponseBackOnResponseQueue(downLoadedFileDataContent, badgeConfiguration, controlFileName);
+                        DeleteFiles(controlFileName, badgeConfiguration);
                     }
                 }
             }
@@ -166,14 +167,14 @@ namespace CYRETIX.Sequoia.Gateways.Drabenix
 
             // NB Remove the existing file extension before adding the one we are looking for!
 
-            string dataFileName = PathWrapper.ChangeExtension(controlFile, ".dat");
+            string dataFileName = PathWrapper.ChangeExtension(controlFile, ".ctl");
 
             Logger.InfoFormat("About to delete file {0} from ftp server", dataFileName);
             bool success = FtpService.DeleteFile(dataFileName);
 
             if (success)
             {
-                dataFileName = PathWrapper.ChangeExtension(controlFile, ".ctl");
+                dataFileName = PathWrapper.ChangeExtension(controlFile, ".dat");
                 Logger.InfoFormat("About to delete file {0} from ftp server", dataFileName);
                 success = FtpService.DeleteFile(dataFileName);
             }
