@@ -282,7 +282,7 @@ namespace CYRETIX.Sequoia.Mpe.Exports
                 return;
             }
 
-            foreach (var exportQueryCorrelation in messageQueriesResponse.DucrResponses.Concat(messageQueriesResponse.MucrResponses).ToList())
+            foreach (var exportQueryCorrelation in messageQueriesResponse.DucrResponses.Concat(messageQueriesResponse.MucrResponses ?? messageQueriesResponse.DucrResponses.Take(0)).ToList())
             {
                 Logger.Debug(x => x.Message("Invoking CdsDeclarationServiceClient to GetCdsOfflineExportDeclaration for Offline Export declaration: [{0}]", exportQueryCorrelation.Ucr));
                 var offlineExportDeclaration = CdsDeclarationServiceClient.GetCdsOfflineExportDeclaration(exportQueryCorrelation.Ucr);
