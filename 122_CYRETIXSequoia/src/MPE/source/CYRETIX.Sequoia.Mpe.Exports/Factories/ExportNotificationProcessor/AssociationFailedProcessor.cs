@@ -150,11 +150,11 @@ namespace CYRETIX.Sequoia.Mpe.Exports.Factories.ExportNotificationProcessor
                                                                                                                      Ucr = notificationMessage.Ucr,
                                                                                                                      Mucr = notificationMessage.Mucr,
                                                                                                                      ReceivedTime = notificationMessage.ReceivedUtc,
-                                                                                                                     Errors = notificationMessage.Nack.Errors,
-                                                                                                                     MessageCode = notificationMessage.Nack.MessageCode,
-                                                                                                                     ActionCode = notificationMessage.Nack.ActionCode,
-                                                                                                                     MovementReference = notificationMessage.Nack.MovementReference,
-                                                                                                                     OperationType = notificationMessage.Nack.OperationType,
+                                                                                                                     Errors = notificationMessage.Nack?.Errors ?? new List<string>(),
+                                                                                                                     MessageCode = notificationMessage.Nack?.MessageCode,
+                                                                                                                     ActionCode = notificationMessage.Nack?.ActionCode,
+                                                                                                                     MovementReference = notificationMessage.Nack?.MovementReference,
+                                                                                                                     OperationType = notificationMessage.Nack?.OperationType,
                                                                                                                      LatestMessageLogId = messageLogId
                                                                                                                  });
         }
@@ -173,11 +173,11 @@ namespace CYRETIX.Sequoia.Mpe.Exports.Factories.ExportNotificationProcessor
                                                                                                                                Mucr = notificationMessage.Mucr,
                                                                                                                                ReceivedTime = notificationMessage.ReceivedUtc,
                                                                                                                                ResponseType = notificationMessage.ResponseType,
-                                                                                                                               Errors = notificationMessage.Nack.Errors,
-                                                                                                                               MessageCode = notificationMessage.Nack.MessageCode,
-                                                                                                                               ActionCode = notificationMessage.Nack.ActionCode,
-                                                                                                                               MovementReference = notificationMessage.Nack.MovementReference,
-                                                                                                                               OperationType = notificationMessage.Nack.OperationType,
+                                                                                                                               Errors = notificationMessage.Nack?.Errors ?? new List<string>(),
+                                                                                                                               MessageCode = notificationMessage.Nack?.MessageCode,
+                                                                                                                               ActionCode = notificationMessage.Nack?.ActionCode,
+                                                                                                                               MovementReference = notificationMessage.Nack?.MovementReference,
+                                                                                                                               OperationType = notificationMessage.Nack?.OperationType,
                                                                                                                                LatestMessageLogId = messageLogId
                                                                                                                            });
         }
