@@ -213,7 +213,8 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
             OfflineEntryErrorResponse response = offlineEntry.AddErrorResponse();
 
             CusresErpSegment erpSegment = m_Message.ErrorDetails.Select(segment => segment).FirstOrDefault();
-            response.ErrorText = erpSegment.ErrorText.Text;
+            if (erpSegment != null)
+                response.ErrorText = erpSegment.ErrorText.Text;
         }
 
         private static FensaFen.Persistence.SaveOptions GetSaveOptions(SadResponse sadResponse)
