@@ -70,6 +70,8 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
                 }
                 else
                 {
+                    if (splitRecord.IsNullEntity)
+                        continue;
                     AgentInventoryRecords.Add(splitRecord);
                     if (pieces == 0 || pieces == m_SuperiorRecord.PiecesExpected)
                     {
