@@ -140,7 +140,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory00A
                     if (!string.IsNullOrEmpty(groupOneSegment.RffDeclarationUcrSegment.PartNumber))
                     {
                         // If we are here, we are looking for a part number-less response but we have found one with a part number
-                        if (groupOneSegment.RffDeclarationUcrSegment.PartNumber.Length >= 3)
+                        if (groupOneSegment.RffDeclarationUcrSegment.PartNumber.Length >= 2)
                         {
                             continue;
                         }
@@ -150,7 +150,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory00A
                     break;
                 }
                 Logger.Debug("We have a part number, so we should be using the segment where the DUCR part number matches");
-                if (groupOneSegment.RffDeclarationUcrSegment.PartNumber.Length > 1 && groupOneSegment.RffDeclarationUcrSegment.PartNumber.Substring(0, groupOneSegment.RffDeclarationUcrSegment.PartNumber.Length - 1) == partNumber.Trim())
+                if (groupOneSegment.RffDeclarationUcrSegment.PartNumber?.Length > 1 && groupOneSegment.RffDeclarationUcrSegment.PartNumber.Substring(0, groupOneSegment.RffDeclarationUcrSegment.PartNumber.Length - 1) == partNumber.Trim())
                 {
                     found = groupOneSegment;
                     break;

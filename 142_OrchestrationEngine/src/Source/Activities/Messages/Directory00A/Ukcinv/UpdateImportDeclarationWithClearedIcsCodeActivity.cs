@@ -113,7 +113,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
                 if (string.IsNullOrEmpty(partNumber))
                 {
                     Logger.Debug("No DUCR Part No. Need to find relevant segment");
-                    if (string.IsNullOrEmpty(segment.RffDeclarationUcrSegment.PartNumber) || segment.RffDeclarationUcrSegment.PartNumber.Length < 3)
+                    if (string.IsNullOrEmpty(segment.RffDeclarationUcrSegment.PartNumber) || segment.RffDeclarationUcrSegment.PartNumber.Length < 2)
                     {
                         Logger.Debug("Found a segment with no part number");
                         matchingSegment = segment;
