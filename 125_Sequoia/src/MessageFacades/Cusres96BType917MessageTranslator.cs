@@ -191,7 +191,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
                                                            GetFormattedErrorText(ftxSegment.FreeTextLines[0],
                                                                                  errorDetail.
                                                                                      PersistenceManager),
-                                                           ftxSegment.FreeTextLines[3]);
+                                                           ftxSegment.FreeTextLines.Count > 3 ? ftxSegment.FreeTextLines[3] : null);
             }
         }
 
