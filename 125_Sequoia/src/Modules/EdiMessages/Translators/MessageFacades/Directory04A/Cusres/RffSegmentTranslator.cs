@@ -163,13 +163,15 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory04A.Cu
                         sadAcceptanceResponse.PersistenceManager);
                 }
             }
-            sadAcceptanceResponse.EntryType = message.EntryType.ReferenceValue;
+            if (message.EntryType != null)
+                sadAcceptanceResponse.EntryType = message.EntryType.ReferenceValue;
             if (message.InventorySystemIdentification != null)
             {
                 sadAcceptanceResponse.InventorySystemIdentity = message.InventorySystemIdentification
                     .ReferenceValue;
             }
-            sadAcceptanceResponse.UserReference = message.UserReference.ReferenceValue;
+            if (message.UserReference != null)
+                sadAcceptanceResponse.UserReference = message.UserReference.ReferenceValue;
             if (message.PreviousRouteOfEntry != null)
             {
                 sadAcceptanceResponse.PreviousEntryRoute = GetEntryRouteFromString(
