@@ -231,7 +231,16 @@ namespace CYRETIX.Sequoia.Common.Edi
         /// </summary>
         private static string EdiFactA2Utic(string msg)
         {
-            return CharTranslate(msg, "+:'", "#\\{");
+            //EDIFACT Escape Character '?': the escaped character is data, so it is kept and the '?' dropped
+            StringBuilder s = new StringBuilder(msg.Length);
+            for (int i = 0; i < msg.Length; i++)
+            {
+                if (msg[i] == '?' && i + 1 < msg.Length)
+                    s.Append(msg[++i]);
+                else
+                    s.Append(CharTranslate(msg[i].ToString(), "+:'", "#\\{"));
+            }
+            return s.ToString();
         }
 
         /// <summary>

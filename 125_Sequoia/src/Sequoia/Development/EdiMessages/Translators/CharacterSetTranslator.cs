@@ -165,10 +165,6 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators
         {
             var sb = new StringBuilder(message);
 
-            sb.Replace("?", "??");
-            sb.Replace("'", "?'");
-            sb.Replace("+", "?+");
-            sb.Replace(":", "?:");
             sb.Replace("\\", IS1.ToString(System.Globalization.CultureInfo.InvariantCulture));
             sb.Replace("#", IS3.ToString(System.Globalization.CultureInfo.InvariantCulture));
             sb.Replace("{", IS4.ToString(System.Globalization.CultureInfo.InvariantCulture));
@@ -204,13 +200,33 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators
 
         private string EdiFactAtoUTIC(string message)
         {
-            var sb = new StringBuilder(message);
+            var sb = new StringBuilder(message.Length);
 
-            sb.Replace("?'", "``");
-            sb.Replace("+", "#");
-            sb.Replace(":", "\\");
-            sb.Replace("'", "{");
-            sb.Replace("``", "?'");
+            for (var i = 0; i < message.Length; i++)
+            {
+                var c = message[i];
+
+                if (c == '?' && i + 1 < message.Length)
+                {
+                    sb.Append(message[++i]);
+                }
+                else if (c == '+')
+                {
+                    sb.Append('#');
+                }
+                else if (c == ':')
+                {
+                    sb.Append('\\');
+                }
+                else if (c == '\'')
+                {
+                    sb.Append('{');
+                }
+                else
+                {
+                    sb.Append(c);
+                }
+            }
 
             return sb.ToString();
         }
