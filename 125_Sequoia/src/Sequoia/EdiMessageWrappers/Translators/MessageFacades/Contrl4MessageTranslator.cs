@@ -210,10 +210,10 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
             {
                 var sadErrorResponse = m_DomainEntitiesProvider.CreateSequoiaEntity<IGbSadErrorResponse>();
 
-                if (ucdElement.ComponentNumber != null)
+                if (!String.IsNullOrEmpty(ucdElement.ComponentNumber))
                     sadErrorResponse.ComponentNumber = Convert.ToInt32(ucdElement.ComponentNumber);
 
-                if (ucdElement.ElementNumber != null)
+                if (!String.IsNullOrEmpty(ucdElement.ElementNumber))
                     sadErrorResponse.ElementNumber = Convert.ToInt32(ucdElement.ElementNumber);
 
                 sadErrorResponse.ErrorCode = ucdElement.ErrorCode;
