@@ -69,7 +69,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
             if(report == null)
             {
                 report = new XElement("cimfnaReport");
-                xDocument.Add(report);
+                ((XContainer)xDocument.Root ?? xDocument).Add(report);
             }
 
             var rejections = (from element in report.Descendants()
