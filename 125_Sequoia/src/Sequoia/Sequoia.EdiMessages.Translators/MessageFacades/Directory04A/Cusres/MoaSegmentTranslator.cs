@@ -341,6 +341,11 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades.Directory04A.Cu
                                     GetCurrencyFromString(segment.Currency, sadAcceptanceResponse.PersistenceManager);
                                 sadAcceptanceResponse.VatAdjustmentExchangeRate = segment.ExchangeRate;
                                 break;
+                            case "6":
+                                sadAcceptanceResponse.DeclarationCurrency = 
+                                    GetCurrencyFromString(segment.Currency, sadAcceptanceResponse.PersistenceManager);
+                                sadAcceptanceResponse.DeclarationExchangeRate = segment.ExchangeRate;
+                                break;
                         }
                     }
                 }
