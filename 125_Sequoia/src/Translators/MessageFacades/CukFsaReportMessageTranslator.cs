@@ -136,9 +136,9 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
                     .SelectMany(i => i.transportDetail.LocationDetail, (i, location) => location)
                     .FirstOrDefault();
 
-            string entryPointOfUnloading = string.IsNullOrEmpty(locationDetails.AirportOfArrival.SubLocationIdentification) ? string.Empty : locationDetails.AirportOfArrival.SubLocationIdentification;
+            string entryPointOfUnloading = locationDetails == null || string.IsNullOrEmpty(locationDetails.AirportOfArrival.SubLocationIdentification) ? string.Empty : locationDetails.AirportOfArrival.SubLocationIdentification;
 
-            string shedCode = string.IsNullOrEmpty(locationDetails.AirportOfArrival.PlaceOrLocationIdentification) ? string.Empty : locationDetails.AirportOfArrival.PlaceOrLocationIdentification;
+            string shedCode = locationDetails == null || string.IsNullOrEmpty(locationDetails.AirportOfArrival.PlaceOrLocationIdentification) ? string.Empty : locationDetails.AirportOfArrival.PlaceOrLocationIdentification;
 
             reportTypeElement.Add(new XElement("originShed", new XAttribute("value", entryPointOfUnloading)));
             reportTypeElement.Add(new XElement("originShedLocation", new XAttribute("value", shedCode)));
@@ -180,13 +180,14 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
         private void PopulateOriginatorInformation(XContainer header)
         {
             // Retrieves the first location of the inbound transport of the original document details.
-            CukFsaLocLocationIdentificationSegment locationDetails = m_Message.DocumentAndMessageDetails.Where(docSegment => docSegment.DocumentMessageSource == "OLD").FirstOrDefault().TransportDetail.SelectMany(transportDetail => transportDetail.LocationDetail, (transportDetail, location) => new { transportDetail, location }).Where(i => i.transportDetail.IsInboundTransport).Select(i => i.location).FirstOrDefault();
+            CukFsaDocDocumentOrMessageDetailSegment oldDocumentDetails = m_Message.DocumentAndMessageDetails.Where(docSegment => docSegment.DocumentMessageSource == "OLD").FirstOrDefault();
+            CukFsaLocLocationIdentificationSegment locationDetails = oldDocumentDetails == null ? null : oldDocumentDetails.TransportDetail.SelectMany(transportDetail => transportDetail.LocationDetail, (transportDetail, location) => new { transportDetail, location }).Where(i => i.transportDetail.IsInboundTransport).Select(i => i.location).FirstOrDefault();
 
             // Origin Shed (the sub location of the airport of arrival)
-            string entryPointOfLoading = string.IsNullOrEmpty(locationDetails.AirportOfArrival.SubLocationIdentification) ? string.Empty : locationDetails.AirportOfArrival.SubLocationIdentification;
+            string entryPointOfLoading = locationDetails == null || string.IsNullOrEmpty(locationDetails.AirportOfArrival.SubLocationIdentification) ? string.Empty : locationDetails.AirportOfArrival.SubLocationIdentification;
             
             // Origin Shed Location (the airport of arrival)
-            string entryPointOfUnloading = string.IsNullOrEmpty(locationDetails.AirportOfArrival.PlaceOrLocationIdentification) ? string.Empty : locationDetails.AirportOfArrival.PlaceOrLocationIdentification;
+            string entryPointOfUnloading = locationDetails == null || string.IsNullOrEmpty(locationDetails.AirportOfArrival.PlaceOrLocationIdentification) ? string.Empty : locationDetails.AirportOfArrival.PlaceOrLocationIdentification;
 
             header.Add(new XElement("originShed", new XAttribute("value", entryPointOfLoading)));
             header.Add(new XElement("originShedLocation", new XAttribute("value", entryPointOfUnloading)));
