@@ -126,14 +126,28 @@ namespace CYRETIX.Sequoia.MessageBroker
 
                 Logger.Debug(x=>x.Message("About to invoke AgentInventoryServiceClient.GetAgentInventory for key: {0}", fsnMessageData.NaturalKey));
 
-                var inventory = this.AgentInventoryServiceClient.GetAgentInventory(
-                    keyValues.Shed,
-                    keyValues.Airport,
-                    keyValues.Prefix,
-                    keyValues.Master,
-                    keyValues.House,
-                    keyValues.Split,
-                    keyValues.Agent);
+                object inventory;
+                try
+                {
+                    inventory = this.AgentInventoryServiceClient.GetAgentInventory(
+                        keyValues.Shed,
+                        keyValues.Airport,
+                        keyValues.Prefix,
+                        keyValues.Master,
+                        keyValues.House,
+                        keyValues.Split,
+                        keyValues.Agent);
+                }
+                catch (Exception e)
+                {
+                    Logger.Error("An exception occured when getting the AgentInventory for CIMFSN with key: " + fsnMessageData.NaturalKey, e);
+                    if (forceDequeue)
+                    {
+                        Logger.Debug(x=>x.Message("Queued time exceeded, dequeuing message with key: {0}", fsnMessageData.NaturalKey));
+                        this.m_MessageBrokerServiceQueue.DequeueFsn(fsnMessageData.NaturalKey);
+                    }
+                    continue; // skip this message and carry on with the rest
+                }
 
                 if (inventory == null)
                 {
