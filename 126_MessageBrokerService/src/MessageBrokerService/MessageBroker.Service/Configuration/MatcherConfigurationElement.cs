@@ -89,10 +89,10 @@ namespace CYRETIX.Sequoia.MessageBroker.Configuration
 		/// Gets the element key.
 		/// </summary>
 		/// <param name="element">The element.</param>
-		/// <returns>A <see cref="MatcherConfigurationElement"/>.</returns>
+		/// <returns>The name of the <see cref="MatcherConfigurationElement"/>.</returns>
 		protected override object GetElementKey(ConfigurationElement element)
 		{
-			return element;
+			return ((MatcherConfigurationElement)element).Name;
 		}
 
 		/// <summary>
