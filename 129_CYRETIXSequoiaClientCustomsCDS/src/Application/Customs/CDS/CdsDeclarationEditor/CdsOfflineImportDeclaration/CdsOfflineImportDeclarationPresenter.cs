@@ -257,7 +257,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.CdsOfflineImpo
         /// </param>
         private void CdsOfflineImportDeclarationDeletedEventHandler(IEntityIdentifier offlineImportIdentifier)
         {
-            if (m_ViewObject.Id == offlineImportIdentifier.Id)
+            if (m_ViewObject != null && m_ViewObject.Id == offlineImportIdentifier.Id)
             {
                 m_Deleting = true;
                 m_EventAggregator.GetEvent<CloseViewEvent>().Publish(m_View);
@@ -563,6 +563,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.CdsOfflineImpo
         /// </summary>
         public void Open(IEntityIdentifier cdsOfflineImportDeclarationIdentifier)
         {
+            m_RetryDelegate = () => Open(cdsOfflineImportDeclarationIdentifier);
             var backgroundWorker = new WrappedBackgroundWorkerProvider().GetBackgroundWorker(
                 (obj, e) =>
                 {
@@ -830,13 +831,15 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.CdsOfflineImpo
                     else
                     {
                         Logger.Error(x => x.Message("An unexpected exception occurred when fetching Agent Branch References on CdsOfflineImportDeclarationPresenter").Exception(e.Error));
-                        ShowErrorView("Creating");
+                        m_RetryDelegate = FetchBranchReferences;
+                        ShowErrorView("Fetching branch references for");
                     }
                 }
                 catch (Exception error)
                 {
                     Logger.Error(x => x.Message("An unexpected exception occurred when  fetching Agent Branch References on the CdsOfflineImportDeclarationPresenter").Exception(error));
-                    ShowErrorView("Creating");
+                    m_RetryDelegate = FetchBranchReferences;
+                    ShowErrorView("Fetching branch references for");
                 }
             });
 
