@@ -215,6 +215,11 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.CdsOfflineImpo
         private void UnbindControls()
         {
             cboDeclarationType.DataBindings.Clear();
+            txtUcr.DataBindings.Clear();
+            txtPartNumber.DataBindings.Clear();
+            txtLrn.DataBindings.Clear();
+            txtMrn.DataBindings.Clear();
+            dptAcceptanceDateTime.DataBindings.Clear();
             chkCfsp.DataBindings.Clear();
             txtCpcCode.DataBindings.Clear();
             beAuthorisedTrader.DataBindings.Clear();
