@@ -89,11 +89,16 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsCommodityCode
                     break;
                 case AdditionalCommodityCodeIdentifierEnum.AdditionalCommodityCode1:
                     txtAdditionalCommodityCode1.Properties.ReadOnly = false;
+                    txtAdditionalCommodityCode2.Properties.ReadOnly = true;
+                    txtAdditionalCommodityCode3.Properties.ReadOnly = true;
+                    txtAdditionalCommodityCode4.Properties.ReadOnly = true;
                     break;
                 case AdditionalCommodityCodeIdentifierEnum.AdditionalCommodityCode1 |
                      AdditionalCommodityCodeIdentifierEnum.AdditionalCommodityCode2:
                     txtAdditionalCommodityCode1.Properties.ReadOnly = false;
                     txtAdditionalCommodityCode2.Properties.ReadOnly = false;
+                    txtAdditionalCommodityCode3.Properties.ReadOnly = true;
+                    txtAdditionalCommodityCode4.Properties.ReadOnly = true;
                     break;
                 case AdditionalCommodityCodeIdentifierEnum.AdditionalCommodityCode1 |
                      AdditionalCommodityCodeIdentifierEnum.AdditionalCommodityCode2 |
@@ -101,6 +106,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsCommodityCode
                     txtAdditionalCommodityCode1.Properties.ReadOnly = false;
                     txtAdditionalCommodityCode2.Properties.ReadOnly = false;
                     txtAdditionalCommodityCode3.Properties.ReadOnly = false;
+                    txtAdditionalCommodityCode4.Properties.ReadOnly = true;
                     break;
                 case AdditionalCommodityCodeIdentifierEnum.AdditionalCommodityCode2:
                     break;
