@@ -72,16 +72,24 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsProcedureCodes
                     break;
                 case AdditionalProcedureCodeIdentifierEnum.AdditionalProcedureCode1:
                     txtAdditionalProcedureCode1.Properties.ReadOnly = false;
-
+                    txtAdditionalProcedureCode2.Properties.ReadOnly = true;
+                    txtAdditionalProcedureCode3.Properties.ReadOnly = true;
+                    txtAdditionalProcedureCode4.Properties.ReadOnly = true;
+                    txtAdditionalProcedureCode5.Properties.ReadOnly = true;
                     break;
                 case AdditionalProcedureCodeIdentifierEnum.AdditionalProcedureCode1 | AdditionalProcedureCodeIdentifierEnum.AdditionalProcedureCode2:
                     txtAdditionalProcedureCode1.Properties.ReadOnly = false;
                     txtAdditionalProcedureCode2.Properties.ReadOnly = false;
+                    txtAdditionalProcedureCode3.Properties.ReadOnly = true;
+                    txtAdditionalProcedureCode4.Properties.ReadOnly = true;
+                    txtAdditionalProcedureCode5.Properties.ReadOnly = true;
                     break;
                 case AdditionalProcedureCodeIdentifierEnum.AdditionalProcedureCode1 | AdditionalProcedureCodeIdentifierEnum.AdditionalProcedureCode2 | AdditionalProcedureCodeIdentifierEnum.AdditionalProcedureCode3:
                     txtAdditionalProcedureCode1.Properties.ReadOnly = false;
                     txtAdditionalProcedureCode2.Properties.ReadOnly = false;
                     txtAdditionalProcedureCode3.Properties.ReadOnly = false;
+                    txtAdditionalProcedureCode4.Properties.ReadOnly = true;
+                    txtAdditionalProcedureCode5.Properties.ReadOnly = true;
                     break;
                 case AdditionalProcedureCodeIdentifierEnum.AdditionalProcedureCode1 | AdditionalProcedureCodeIdentifierEnum.AdditionalProcedureCode2 |
                      AdditionalProcedureCodeIdentifierEnum.AdditionalProcedureCode3 | AdditionalProcedureCodeIdentifierEnum.AdditionalProcedureCode4:
@@ -89,6 +97,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsProcedureCodes
                     txtAdditionalProcedureCode2.Properties.ReadOnly = false;
                     txtAdditionalProcedureCode3.Properties.ReadOnly = false;
                     txtAdditionalProcedureCode4.Properties.ReadOnly = false;
+                    txtAdditionalProcedureCode5.Properties.ReadOnly = true;
                     break;
             }
 
