@@ -836,7 +836,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
         {
             if (m_IsImportDeclaration)
             {
-                m_ViewObject.Consignee.PropertyChanged -= OnConsignorConsigneePartyChanged;
+                m_ViewObject.Importer.PropertyChanged -= OnConsignorConsigneePartyChanged;
             }
             else
             {
