@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationCon
       this.tplDeclarationHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
       this.tplDeclarationHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 45F));
       this.tplDeclarationHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-      this.tplDeclarationHeader.Controls.Add(this.lblUcrText, 0, 0);
+      this.tplDeclarationHeader.Controls.Add(this.lblUcrText, 1, 0);
       this.tplDeclarationHeader.Controls.Add(this.lblUcr, 0, 0);
       this.tplDeclarationHeader.Dock = System.Windows.Forms.DockStyle.Fill;
       this.tplDeclarationHeader.Location = new System.Drawing.Point(0, 0);
