@@ -87,6 +87,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.DeclarationEditor
             m_View.SetDataSource(viewObject);
             m_CommodityCodeLookupHandler.SetViewObject(viewObject);
             m_DocumentCertificateAuthorisationGridLookupBehaviour.SetViewObject(viewObject);
+            m_SpecialMentionsGridLookupBehaviour.SetViewObject(viewObject);
             m_PlaceOfLoadingLookupHandler.SetViewObject(m_ViewObject);
             m_PlaceOfUnloadingLookupHandler.SetViewObject(m_ViewObject);
             SetupParties();
