@@ -71,7 +71,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
                 }
                 else
                 {
-                    m_InvoiceAmountInGbp = Math.Round(m_ViewObject.InvoiceTotal.Value / m_ViewObject.ExchangeRate.Value, 2, MidpointRounding.AwayFromZero);
+                    m_InvoiceAmountInGbp = m_ViewObject.ExchangeRate.Value != decimal.Zero
+                                               ? Math.Round(m_ViewObject.InvoiceTotal.Value / m_ViewObject.ExchangeRate.Value, 2, MidpointRounding.AwayFromZero)
+                                               : (decimal?)null;
                 }
                 m_ViewObject.InvoiceAmountInGbp = m_InvoiceAmountInGbp;
             }
