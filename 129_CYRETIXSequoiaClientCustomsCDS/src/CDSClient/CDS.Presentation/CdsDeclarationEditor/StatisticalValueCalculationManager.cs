@@ -230,7 +230,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
             }
 
             if (m_ViewObject.ExchangeRate.HasValue)
-                return Math.Round(m_ViewObject.InvoiceTotal.Value / m_ViewObject.ExchangeRate.Value, 2, MidpointRounding.AwayFromZero);
+                return m_ViewObject.ExchangeRate.Value == decimal.Zero
+                    ? (decimal?)null
+                    : Math.Round(m_ViewObject.InvoiceTotal.Value / m_ViewObject.ExchangeRate.Value, 2, MidpointRounding.AwayFromZero);
 
           return CalculateInvoiceAmountInGbpUsingExchangeRateLookup(m_ViewObject.InvoiceTotal.Value);
         }
