@@ -325,7 +325,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.DeclarationDefaults
                 return false;
             }
 
-            if (m_ViewObject.IsDirty == false)
+            if (m_ViewObject == null || m_ViewObject.IsDirty == false)
             {
                 // Nothing to save, no operation is needed.
                 return true;
