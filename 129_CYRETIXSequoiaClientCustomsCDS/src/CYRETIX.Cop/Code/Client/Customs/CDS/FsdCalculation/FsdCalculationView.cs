@@ -152,6 +152,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.FsdCalculation
             txtImzInPeriod.DataBindings.Clear();
             txtAcceptedImy.DataBindings.Clear();
             txtAcceptedImz.DataBindings.Clear();
+            txtOldDeclaration.DataBindings.Clear();
         }
 
         public void SetListControl(Control listControl)
