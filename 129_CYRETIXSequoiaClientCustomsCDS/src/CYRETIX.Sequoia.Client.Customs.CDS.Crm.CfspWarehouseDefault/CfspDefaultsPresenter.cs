@@ -456,7 +456,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.CfspWarehouseDefault
                 return false;
             }
 
-            if (!m_ViewObject.IsDirty)
+            if (m_ViewObject?.IsDirty != true)
             {
                 return true;
             }
