@@ -144,10 +144,10 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.DeclarationStateEditor.DeclarationS
             this.tplDeclarationHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tplDeclarationHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 45F));
             this.tplDeclarationHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tplDeclarationHeader.Controls.Add(this.lblLrnText, 0, 0);
+            this.tplDeclarationHeader.Controls.Add(this.lblLrnText, 1, 0);
             this.tplDeclarationHeader.Controls.Add(this.lblLrn, 0, 0);
-            this.tplDeclarationHeader.Controls.Add(this.lblMrnText, 2, 0);
-            this.tplDeclarationHeader.Controls.Add(this.lblMrn, 1, 0);
+            this.tplDeclarationHeader.Controls.Add(this.lblMrnText, 3, 0);
+            this.tplDeclarationHeader.Controls.Add(this.lblMrn, 2, 0);
             this.tplDeclarationHeader.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tplDeclarationHeader.Location = new System.Drawing.Point(0, 0);
             this.tplDeclarationHeader.Margin = new System.Windows.Forms.Padding(0);
