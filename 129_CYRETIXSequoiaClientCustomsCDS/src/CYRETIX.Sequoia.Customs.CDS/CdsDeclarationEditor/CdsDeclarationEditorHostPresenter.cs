@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 
         private void CdsDeclarationDeletedEventHandler(IEntityIdentifier cdsDeclarationIdentifier)
         {
-            if (m_ViewObject.WrappedEntity.Id != cdsDeclarationIdentifier.Id)
+            if (m_ViewObject == null || m_ViewObject.WrappedEntity.Id != cdsDeclarationIdentifier.Id)
             {
                 return;
             }

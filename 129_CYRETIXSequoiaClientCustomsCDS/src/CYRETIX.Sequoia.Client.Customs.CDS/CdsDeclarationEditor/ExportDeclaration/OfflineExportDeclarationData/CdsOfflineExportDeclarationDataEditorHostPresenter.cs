@@ -149,7 +149,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclarat
 
         private void CdsDeclarationDeletedEventHandler(IEntityIdentifier cdsDeclarationIdentifier)
         {
-            if (m_ViewObject.WrappedEntity.Id != cdsDeclarationIdentifier.Id)
+            if (m_ViewObject == null || m_ViewObject.WrappedEntity.Id != cdsDeclarationIdentifier.Id)
             {
                 return;
             }
@@ -497,41 +497,52 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclarat
 
             var backgroundClient = new WrappedBackgroundWorkerProvider().GetBackgroundWorker((obj, e) =>
             {
-                m_ViewObject.PausePropertyChangedEvents(true);
-                m_ViewObject.RaiseDeclarationItemAddedEvent(false);
-                m_ViewObject.DeclarationItemsBindingSource.RaiseListChangedEvents = false;
-                m_ViewObject.PauseManagerBindings = true;
-
-                while (m_ViewObject.Items.Any())
-                {
-                    m_ViewObject.RemoveItem(m_ViewObject.Items[0]);
-                }
-
-                foreach (var cdsDeclarationItem in cdsDeclarationPopulatedFromWorksheet.DeclarationItems)
-                {
-                    m_ViewObject.AddNewDeclarationItem(cdsDeclarationItem, false);
-                }
-
-                MapDeliveryTerms(cdsDeclarationPopulatedFromWorksheet);
-                MapTransportDetails(cdsDeclarationPopulatedFromWorksheet);
-
-                if (!string.IsNullOrEmpty(cdsDeclarationPopulatedFromWorksheet.WarehouseIdentity))
-                {
-                    m_ViewObject.WarehouseIdentity = cdsDeclarationPopulatedFromWorksheet.WarehouseIdentity;
-                }
-
-                m_ViewObject.InvoiceCurrency = cdsDeclarationPopulatedFromWorksheet.InvoiceCurrency;
-                m_ViewObject.InvoiceTotal = cdsDeclarationPopulatedFromWorksheet.InvoiceTotal;
-
-                m_ViewObject.PausePropertyChangedEvents(false);
-                m_ViewObject.RaiseDeclarationItemAddedEvent(true);
-                m_ViewObject.DeclarationItemsBindingSource.RaiseListChangedEvents = true;
-                m_ViewObject.DeclarationItemsBindingSource.ResetBindings(false);
-                m_ViewObject.PauseManagerBindings = false;
             });
 
             backgroundClient.RunWorkerCompleted += (obj, e) =>
             {
+                try
+                {
+                    m_ViewObject.PausePropertyChangedEvents(true);
+                    m_ViewObject.RaiseDeclarationItemAddedEvent(false);
+                    m_ViewObject.DeclarationItemsBindingSource.RaiseListChangedEvents = false;
+                    m_ViewObject.PauseManagerBindings = true;
+
+                    while (m_ViewObject.Items.Any())
+                    {
+                        m_ViewObject.RemoveItem(m_ViewObject.Items[0]);
+                    }
+
+                    foreach (var cdsDeclarationItem in cdsDeclarationPopulatedFromWorksheet.DeclarationItems)
+                    {
+                        m_ViewObject.AddNewDeclarationItem(cdsDeclarationItem, false);
+                    }
+
+                    MapDeliveryTerms(cdsDeclarationPopulatedFromWorksheet);
+                    MapTransportDetails(cdsDeclarationPopulatedFromWorksheet);
+
+                    if (!string.IsNullOrEmpty(cdsDeclarationPopulatedFromWorksheet.WarehouseIdentity))
+                    {
+                        m_ViewObject.WarehouseIdentity = cdsDeclarationPopulatedFromWorksheet.WarehouseIdentity;
+                    }
+
+                    m_ViewObject.InvoiceCurrency = cdsDeclarationPopulatedFromWorksheet.InvoiceCurrency;
+                    m_ViewObject.InvoiceTotal = cdsDeclarationPopulatedFromWorksheet.InvoiceTotal;
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error(x => x.Message("An unexpected exception occured when importing the worksheet into the declaration").Exception(ex));
+                    m_MessageBoxService.Alert("Import Worksheet", "An unexpected error occured", "An unexpected error occured when importing the worksheet into the declaration.");
+                }
+                finally
+                {
+                    m_ViewObject.PausePropertyChangedEvents(false);
+                    m_ViewObject.RaiseDeclarationItemAddedEvent(true);
+                    m_ViewObject.DeclarationItemsBindingSource.RaiseListChangedEvents = true;
+                    m_ViewObject.DeclarationItemsBindingSource.ResetBindings(false);
+                    m_ViewObject.PauseManagerBindings = false;
+                }
+
                 View.Validate();
                 View.IsBusy = false;
             };

@@ -249,40 +249,54 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 			new WrappedBackgroundWorkerProvider().GetBackgroundWorker(
 				(obj, e) =>
 				{
-					m_ViewObject.PausePropertyChangedEvents(true);
-					m_ViewObject.RaiseDeclarationItemAddedEvent(false);
-					m_ViewObject.DeclarationItemsBindingSource.RaiseListChangedEvents = false;
-					m_ViewObject.PauseManagerBindings = true;
-
-					while (m_ViewObject.Items.Any())
-					{
-						m_ViewObject.RemoveItem(m_ViewObject.Items[0]);
-					};
-
-					foreach (ICdsDeclarationItem declarationItem in cdsDeclarationPopulatedFromWorksheet.DeclarationItems)
-					{
-						m_ViewObject.AddNewDeclarationItem(declarationItem, false);
-					}
-
-					MapDeliveryTerms(cdsDeclarationPopulatedFromWorksheet);
-
-					MapTransportDetails(cdsDeclarationPopulatedFromWorksheet);
-
-					if (!string.IsNullOrEmpty(cdsDeclarationPopulatedFromWorksheet.WarehouseIdentity))
-					{
-						m_ViewObject.WarehouseIdentity = cdsDeclarationPopulatedFromWorksheet.WarehouseIdentity;
-					}
-
-					m_ViewObject.InvoiceCurrency = cdsDeclarationPopulatedFromWorksheet.InvoiceCurrency;
-					m_ViewObject.InvoiceTotal = cdsDeclarationPopulatedFromWorksheet.InvoiceTotal;
-
-					m_ViewObject.PausePropertyChangedEvents(false);
-					m_ViewObject.RaiseDeclarationItemAddedEvent(true);
-					m_ViewObject.DeclarationItemsBindingSource.RaiseListChangedEvents = true;
-					m_ViewObject.DeclarationItemsBindingSource.ResetBindings(false);
-					m_ViewObject.PauseManagerBindings = false;
 				},
-				(obj, e) => { View.IsBusy = false; }).RunWorkerAsync();
+				(obj, e) =>
+				{
+					try
+					{
+						m_ViewObject.PausePropertyChangedEvents(true);
+						m_ViewObject.RaiseDeclarationItemAddedEvent(false);
+						m_ViewObject.DeclarationItemsBindingSource.RaiseListChangedEvents = false;
+						m_ViewObject.PauseManagerBindings = true;
+
+						while (m_ViewObject.Items.Any())
+						{
+							m_ViewObject.RemoveItem(m_ViewObject.Items[0]);
+						};
+
+						foreach (ICdsDeclarationItem declarationItem in cdsDeclarationPopulatedFromWorksheet.DeclarationItems)
+						{
+							m_ViewObject.AddNewDeclarationItem(declarationItem, false);
+						}
+
+						MapDeliveryTerms(cdsDeclarationPopulatedFromWorksheet);
+
+						MapTransportDetails(cdsDeclarationPopulatedFromWorksheet);
+
+						if (!string.IsNullOrEmpty(cdsDeclarationPopulatedFromWorksheet.WarehouseIdentity))
+						{
+							m_ViewObject.WarehouseIdentity = cdsDeclarationPopulatedFromWorksheet.WarehouseIdentity;
+						}
+
+						m_ViewObject.InvoiceCurrency = cdsDeclarationPopulatedFromWorksheet.InvoiceCurrency;
+						m_ViewObject.InvoiceTotal = cdsDeclarationPopulatedFromWorksheet.InvoiceTotal;
+					}
+					catch (Exception ex)
+					{
+						Logger.Error(x => x.Message("An unexpected exception occured when importing the worksheet into the declaration").Exception(ex));
+						m_MessageBoxService.Alert("Import Worksheet", "An unexpected error occured", "An unexpected error occured when importing the worksheet into the declaration.");
+					}
+					finally
+					{
+						m_ViewObject.PausePropertyChangedEvents(false);
+						m_ViewObject.RaiseDeclarationItemAddedEvent(true);
+						m_ViewObject.DeclarationItemsBindingSource.RaiseListChangedEvents = true;
+						m_ViewObject.DeclarationItemsBindingSource.ResetBindings(false);
+						m_ViewObject.PauseManagerBindings = false;
+					}
+
+					View.IsBusy = false;
+				}).RunWorkerAsync();
 		}
 
 		private void MapTransportDetails(ICdsDeclaration cdsDeclarationPopulatedFromWorksheet)
