@@ -218,7 +218,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.ItemFavourites
                 ItemFavourite = outputArgs.CdsDeclarationItemFavourite,
                 SaveContext = SaveContextEnum.Create
             });
-            IsDirty = outputArgs.IsDirty;
+            IsDirty = IsDirty || outputArgs.IsDirty;
         }
 
         public void SetAccount(Account accountRecordToDisplay)
