@@ -857,7 +857,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.FsdCalculation
             cdsFsdDeclaration.GoodsLocationCountry = "GB";
             cdsFsdDeclaration.GoodsLocationType = "B";
             cdsFsdDeclaration.GoodsLocationQualifier = "Y";
-            cdsFsdDeclaration.GoodsLocationDetail = $"FSD{warehouseDefaults.CfspAuthorisationNumber}";
+            cdsFsdDeclaration.GoodsLocationDetail = $"FSD{warehouseDefaults?.CfspAuthorisationNumber}";
             SetRepresentation(cdsFsdDeclaration);
 
             var includedResults = m_ListViewObjects.Where(x => x.Include).ToList();
