@@ -164,7 +164,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.TemplateEditor
 
 		private void CdsDeclarationTemplateDeletedEventHandler(IEntityIdentifier cdsDeclarationIdentifier)
 		{
-			if (m_ViewObject.WrappedEntity.Id != cdsDeclarationIdentifier.Id)
+			if (m_ViewObject == null || m_ViewObject.WrappedEntity.Id != cdsDeclarationIdentifier.Id)
 			{
 				return;
 			}
