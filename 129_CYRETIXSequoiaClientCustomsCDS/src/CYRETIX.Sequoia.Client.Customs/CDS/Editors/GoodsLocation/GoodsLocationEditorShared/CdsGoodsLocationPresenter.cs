@@ -97,7 +97,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.GoodsLocationEditor
         private void GoodsLocationDeletedEventHandler(IEntityIdentifier identifier)
         {
             //Is this presenter currently editing the deleted goods location.
-            if (identifier.Id == m_ViewObject.WrappedEntity.Id)
+            if (m_ViewObject != null && identifier.Id == m_ViewObject.WrappedEntity.Id)
             {
                 m_Deleting = true;
                 m_EventAggregator.GetEvent<CloseViewEvent>().Publish(m_View);
@@ -134,7 +134,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.GoodsLocationEditor
         private void NewCommandHandler(object obj)
         {
             m_View.Validate();
-            if (m_ViewObject.IsDirty)
+            if (m_ViewObject != null && m_ViewObject.IsDirty)
             {
                 PromptSaveResult processUserResponseForChanges = m_MessageBoxService.PromptSave();
 
