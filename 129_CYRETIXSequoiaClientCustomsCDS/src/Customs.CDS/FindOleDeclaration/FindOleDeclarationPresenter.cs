@@ -182,6 +182,12 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.FindOleDeclaration
         {
             m_QueryPresenter?.ToggleSearchEnabled(true);
             m_StatusBarProgress.Stopped = true;
+            if (e.Error != null)
+            {
+                m_StatusBarRecords.Caption = $"Search failed: {e.Error.Message}";
+                m_MessageBoxService.Alert(Resources.FindCdsOleDeclarationMainViewCaption, "The search could not be completed.", e.Error.Message);
+                return;
+            }
             m_StatusBarRecords.Caption = $"Total records returned = {m_BindingList.Count}";
         }
 

@@ -227,6 +227,13 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.FindSafetyAndSecu
         {
             m_QueryPresenter?.ToggleSearchEnabled(true);
             StatusBarProgress.Stopped = true;
+            if (e.Error != null)
+            {
+                StatusBarRecords.Caption = $"Search failed: {e.Error.Message}";
+                MessageBox.Show(e.Error.Message, Resources.FindSafetyAndSecurityDeclarationMainViewCaption,
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             StatusBarRecords.Caption = $"Total records returned = {m_BindingList.Count}";
         }
 
