@@ -273,6 +273,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
 
         private void SetupComboBoxEdit(ComboBoxEdit comboBoxEdit, IEnumerable<string> availableItems)
         {
+            comboBoxEdit.Properties.Items.Clear();
             foreach (var item in availableItems)
             {
                 comboBoxEdit.Properties.Items.Add(item);
@@ -282,13 +283,18 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
         private void UnbindCommandBinders()
         {
             ButtonEditLookupKeyPressCommandBinder.Unbind(this.bePersonPresentingEori);
+            ButtonEditButtonClickedCommandBinder.Unbind(this.bePersonPresentingEori);
             ButtonEditLookupKeyPressCommandBinder.Unbind(this.beRepresentativeEori);
+            ButtonEditButtonClickedCommandBinder.Unbind(this.beRepresentativeEori);
+            ButtonEditLookupKeyPressCommandBinder.Unbind(this.beImporterEori);
+            ButtonEditButtonClickedCommandBinder.Unbind(this.beImporterEori);
             SimpleButtonClickCommandBinder.Unbind(this.btnExpandCpcProcedures);
             ButtonEditButtonClickedCommandBinder.Unbind(this.beSupervisingOffice);
             ButtonEditLookupKeyPressCommandBinder.Unbind(this.beSupervisingOffice);
             ButtonEditButtonClickedCommandBinder.Unbind(this.bePresentationOffice);
             ButtonEditLookupKeyPressCommandBinder.Unbind(this.bePresentationOffice);
-            ButtonEditLookupKeyPressCommandBinder.Unbind(this.bePresentationOffice);
+            ButtonEditButtonClickedCommandBinder.Unbind(this.beWarehouse);
+            ButtonEditLookupKeyPressCommandBinder.Unbind(this.beWarehouse);
         }
 
         #endregion
