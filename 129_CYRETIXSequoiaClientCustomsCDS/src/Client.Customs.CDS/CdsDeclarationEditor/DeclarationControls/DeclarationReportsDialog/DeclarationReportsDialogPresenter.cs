@@ -294,6 +294,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationCon
             }
             using (Stream outputFileStream = m_FileSystemFactory.GetFileWrapper(fileName).OpenWrite())
             {
+                outputFileStream.SetLength(0);
                 storeStream.CopyTo(outputFileStream);
             }
         }
