@@ -53,7 +53,11 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsMessage.MessageDetailImplementat
                 {
                     return error.AdditionalInformationGroups?.First().AdditionalInformation.First()?.StatementCode;
                 }
-                return GetStatementCode(error);
+                string statementCode = GetStatementCode(error);
+                if (!string.IsNullOrEmpty(statementCode))
+                {
+                    return statementCode;
+                }
             }
             return null;
         }
