@@ -416,7 +416,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.ItemFavourites
         if (!WrappedEntity.ProcedureAdditionalCodes.Contains(code)) return true;
       }
 
-      if (WrappedEntity.IsImport && !IsImport)
+      if (WrappedEntity.IsImport != IsImport)
         return true;
 
       if (HasChanged(WrappedEntity.CommodityCode, CommodityCode)) return true;
