@@ -730,6 +730,10 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclarat
     private void OnItemPriceValidated(object sender, EventArgs e)
     {
       CdsDeclarationItemViewObject itemViewObject = m_BindingSource.Current as CdsDeclarationItemViewObject;
+      if (itemViewObject == null)
+      {
+        return;
+      }
       if (itemViewObject.ItemPriceCommittedValue != itemViewObject.ItemPrice)
       {
         itemViewObject.ItemPriceCommittedValue = itemViewObject.ItemPrice;
