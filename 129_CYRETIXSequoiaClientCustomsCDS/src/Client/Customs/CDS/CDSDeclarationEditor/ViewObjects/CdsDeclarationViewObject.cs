@@ -218,6 +218,10 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects
             {
                 if (!string.IsNullOrEmpty(WrappedEntity.BadgeCode))
                 {
+                    if (WrappedEntity.BadgeCode.Length < 6)
+                    {
+                        return WrappedEntity.BadgeCode;
+                    }
                     return $"{WrappedEntity.BadgeCode.Substring(0, 3)} {WrappedEntity.BadgeCode.Substring(3, 3)}";
                 }
                 return null;
@@ -1333,6 +1337,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects
             var underlyingObjectIndex = WrappedEntity.DeclarationItems.IndexOf(itemToReplace.WrappedEntity);
             RemoveItem(itemToReplace);
             var viewObject = new CdsDeclarationItemViewObject(newItem, m_DomainEntitiesProvider);
+            viewObject.PropertyChanged += OnChildPropertyChanged;
             Items.Insert(existingIndex, viewObject);
             WrappedEntity.DeclarationItems.Insert(underlyingObjectIndex, newItem);
             DeclarationItemAdded?.Invoke(viewObject);
@@ -1574,6 +1579,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects
             Representative.PropertyChanged -= OnChildPropertyChanged;
             Consignee.PropertyChanged -= OnChildPropertyChanged;
             Carrier.PropertyChanged -= OnChildPropertyChanged;
+            Consignor.PropertyChanged -= OnChildPropertyChanged;
 
             AuthorisationHolders.ListChanged -= OnListChanged;
             Containers.ListChanged -= OnListChanged;
@@ -1609,6 +1615,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects
             Representative.PropertyChanged += OnChildPropertyChanged;
             Consignee.PropertyChanged += OnChildPropertyChanged;
             Carrier.PropertyChanged += OnChildPropertyChanged;
+            Consignor.PropertyChanged += OnChildPropertyChanged;
             
             AuthorisationHolders.ListChanged += OnListChanged;
             Containers.ListChanged += OnListChanged;
