@@ -190,7 +190,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclarat
             if (comboBoxEdit.Name.Equals("cboTransportOnDepartureType"))
             {
                 return comboBoxEdit.Text.Substring(0, comboBoxEdit.Name.Equals("cboTransportOnDepartureType",
-                    StringComparison.CurrentCultureIgnoreCase) ? comboBoxEdit.Text.Length > 1 ? 2 : 1 : 1);
+                    StringComparison.CurrentCultureIgnoreCase) ? comboBoxEdit.Text.Length > 1 ? 2 : comboBoxEdit.Text.Length : 1);
             }
             if (comboBoxEdit.Name.Equals("cboSpecificCircumstanceIndicator"))
             {
@@ -215,14 +215,14 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclarat
             if (comboBoxEdit.Name.Equals("cboTransportTypeAtBorder"))
             {
                 return comboBoxEdit.Text.Substring(0, comboBoxEdit.Name.Equals("cboTransportTypeAtBorder",
-                    StringComparison.CurrentCultureIgnoreCase) ? comboBoxEdit.Text.Length > 1 ? 2 : 1 : 1);
+                    StringComparison.CurrentCultureIgnoreCase) ? comboBoxEdit.Text.Length > 1 ? 2 : comboBoxEdit.Text.Length : 1);
             }
             return null;
         }
 
         private string SetValueToReturn(ComboBoxEdit comboBoxEdit, int startValue, int endValue)
         {
-            return comboBoxEdit.Text.Substring(startValue, endValue);
+            return comboBoxEdit.Text.Substring(startValue, Math.Min(endValue, comboBoxEdit.Text.Length - startValue));
         }
 
         #endregion
@@ -266,6 +266,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclarat
             cboBadge.DataBindings.Clear();
 
             cboRepresentativeStatus.DataBindings.Clear();
+            cboSpecificCircumstanceIndicator.DataBindings.Clear();
+            cboTrptChgsMethodOfPayment.DataBindings.Clear();
             beTransportCountryAtBorder.DataBindings.Clear();
             cboTransportModeAtBorder.DataBindings.Clear();
             cboNatureOfTransaction.DataBindings.Clear();
