@@ -808,6 +808,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.DeclarationEditor
 
         public void Open(string localReferenceNumber)
         {
+            m_RetryCommandAction = () => Open(localReferenceNumber);
+
             var backgroundWorker = new WrappedBackgroundWorkerProvider().GetBackgroundWorker((obj, e) =>
             {
                 ISafetyAndSecurityDeclaration declaration = CdsDeclarationServiceClient.GetSafetyAndSecurityDeclaration(localReferenceNumber);
