@@ -110,7 +110,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
                                                     " [{0}]" + ". See error logs",
                             m_ViewObject.LocalReferenceNumber)
                         .Exception(ex));
-
+                m_MessageBoxService.Alert(Resources.SendCdsDeclarationMessageCaption,
+                    Resources.SendCdsDeclarationMessageInstruction, Resources.SendCdsDeclarationMessageText);
             }
         }
 
