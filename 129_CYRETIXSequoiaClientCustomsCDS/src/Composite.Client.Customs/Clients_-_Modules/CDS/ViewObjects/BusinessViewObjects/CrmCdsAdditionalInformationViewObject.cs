@@ -113,6 +113,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.AdditionalInformation
         {
             WrappedEntity = wrappedEntity;
             this.InjectFrom(wrappedEntity);
+            IsDirty = false; // loading the entity is not a user change
         }
 
         #endregion Constructors
