@@ -314,7 +314,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 
         private void CdsDeclarationArrivalMessageTransmittedEventHandler(IEntityIdentifier declarationIdentifier)
         {
-            if (m_ViewObject.DeclarationIdentifier == declarationIdentifier.Id)
+            if (m_ViewObject != null && m_ViewObject.DeclarationIdentifier == declarationIdentifier.Id)
             {
                 m_EventAggregator.GetEvent<CloseViewEvent>().Publish(View);
             }
