@@ -267,11 +267,11 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.ClientRelationships.DialogEdito
             clonedCdsAccountRelationship.InjectFrom(m_ViewObject);
             clonedCdsAccountRelationship.ValuationIndicator = m_ViewObject.ValuationIndicators;
 
-            clonedCdsAccountRelationship.Exporter = m_ViewObject.Exporter?.AccountId != Guid.Empty ? CloneAccountLookup(m_ViewObject.Exporter) : null; 
-            clonedCdsAccountRelationship.Importer = m_ViewObject.Importer?.AccountId != Guid.Empty ? CloneAccountLookup(m_ViewObject.Importer) : null;
-            clonedCdsAccountRelationship.Customer = m_ViewObject.Customer?.AccountId != Guid.Empty ? CloneAccountLookup(m_ViewObject.Customer) : null;
-            clonedCdsAccountRelationship.Seller = m_ViewObject.Seller?.AccountId != Guid.Empty ? CloneAccountLookup(m_ViewObject.Seller) : null;
-            clonedCdsAccountRelationship.Buyer = m_ViewObject.Buyer?.AccountId != Guid.Empty ? CloneAccountLookup(m_ViewObject.Buyer) : null;
+            clonedCdsAccountRelationship.Exporter = (m_ViewObject.Exporter?.AccountId ?? Guid.Empty) != Guid.Empty ? CloneAccountLookup(m_ViewObject.Exporter) : null; 
+            clonedCdsAccountRelationship.Importer = (m_ViewObject.Importer?.AccountId ?? Guid.Empty) != Guid.Empty ? CloneAccountLookup(m_ViewObject.Importer) : null;
+            clonedCdsAccountRelationship.Customer = (m_ViewObject.Customer?.AccountId ?? Guid.Empty) != Guid.Empty ? CloneAccountLookup(m_ViewObject.Customer) : null;
+            clonedCdsAccountRelationship.Seller = (m_ViewObject.Seller?.AccountId ?? Guid.Empty) != Guid.Empty ? CloneAccountLookup(m_ViewObject.Seller) : null;
+            clonedCdsAccountRelationship.Buyer = (m_ViewObject.Buyer?.AccountId ?? Guid.Empty) != Guid.Empty ? CloneAccountLookup(m_ViewObject.Buyer) : null;
             return clonedCdsAccountRelationship;
         }
 
