@@ -281,7 +281,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects
             set
             {
                 m_SelectedApportionmentMode = value;
-                FreightApportionment = value.DisplayValue;
+                FreightApportionment = value?.DisplayValue;
                 this.OnPropertyChanged("SelectedApportionmentMode");
             }
         }
@@ -371,9 +371,13 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects
 
             if (!string.IsNullOrEmpty(WrappedEntity.ApportionmentMode))
             {
-                SelectedApportionmentMode = this.ApportionmentModes.FirstOrDefault(
+                var storedMode = this.ApportionmentModes.FirstOrDefault(
                     x =>
                     !string.IsNullOrEmpty(x.DisplayValue) && x.DisplayValue.Equals(WrappedEntity.ApportionmentMode));
+                if (storedMode != null)
+                {
+                    SelectedApportionmentMode = storedMode;
+                }
             }
         }
 
