@@ -95,13 +95,13 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
             if (unaryOperator.OperatorType == UnaryOperatorType.Not)
             {
                 EntityFilter entityFilter = new EntityFilter(UnaryOperatorType.Not);
-                filterToUpdate.AddFilter(entityFilter, 0, 1);
-                ConvertQueryCriteria(unaryOperator.Operand, entityFilter, descriptor, index, maxArraySize);
+                filterToUpdate.AddFilter(entityFilter, index, maxArraySize);
+                ConvertQueryCriteria(unaryOperator.Operand, entityFilter, descriptor, 0, 1);
             }
             else
             {
                 string unaryPropertyName = ((OperandProperty)unaryOperator.Operand).PropertyName;
-                filterToUpdate.AddFilter(unaryPropertyName, unaryOperator.OperatorType, 0, 1);
+                filterToUpdate.AddFilter(unaryPropertyName, unaryOperator.OperatorType, index, maxArraySize);
             }
         }
 
