@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using CYRETIX.Sequoia.Client.Ctc.ArrivalEditor.ViewObjects;
+using CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.ViewObjects;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Arrival;
 using Xunit;
 
@@ -28,6 +30,24 @@ namespace Backend.Tests.ClientCtc
 
             viewObject.IsSimplifiedDisplayValue = null;
             Assert.Null(arrival.IsSimplified);
+        }
+
+        // The transit movement editor asks to save on close when the movement is dirty; a status update pushed from the server while
+        // the editor is open (status, status time, MRN) must not wipe out the user's unsaved edits
+        [Fact]
+        public void StatusRefreshKeepsUnsavedMovementEditsDirty()
+        {
+            var viewObject = new CtcMovementViewObject(Entity<ICtcMovement>());
+            Assert.False(viewObject.IsDirty);
+
+            viewObject.TransportIdentity = "AB12CDE";
+            Assert.True(viewObject.IsDirty);
+
+            viewObject.Status = "Goods released for transit";
+            viewObject.StatusDateTime = new DateTime(2024, 3, 1, 10, 30, 0);
+            viewObject.MovementReferenceNumber = "24GB00000000000017";
+
+            Assert.True(viewObject.IsDirty);
         }
 
         private static T Entity<T>()

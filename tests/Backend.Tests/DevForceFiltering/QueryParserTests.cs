@@ -30,21 +30,39 @@ namespace Backend.Tests.DevForceFiltering
             parcel.AddToManager();
         }
 
-        [Fact]
-        public void GridFilterBecomesAnEntityQuerySelectingTheMatchingEntities()
+        // four parcels, the filter parsed into the query as the client does, and the names and weights of the parcels it selects
+        static string[] SelectedParcels(RdbQuery query, string filter)
         {
-            // the client's grid filter (DevExpress criteria) is turned into the FensaFen query that fetches the rows
             var manager = new PersistenceManager();
             Add(manager, "ABC", 1);
             Add(manager, "XYZ", 20);
             Add(manager, "XYZ", 2);
             Add(manager, "ABD", 30);
-            RdbQuery query = new RdbQuery(typeof(Parcel));
 
-            new QueryParser().AddFilterClausesToQuery(ref query, "([Name] Like 'AB%' Or [Weight] > 10) And Not [Weight] = 30");
+            new QueryParser().AddFilterClausesToQuery(ref query, filter);
 
-            var names = manager.GetEntities<Parcel>(query, QueryStrategy.CacheOnly).Select(p => p.Name + p.Weight).OrderBy(n => n);
-            Assert.Equal(new[] { "ABC1", "XYZ20" }, names);
+            return manager.GetEntities<Parcel>(query, QueryStrategy.CacheOnly).Select(p => p.Name + p.Weight).OrderBy(n => n).ToArray();
+        }
+
+        [Fact]
+        public void GridFilterBecomesAnEntityQuerySelectingTheMatchingEntities()
+        {
+            // the client's grid filter (DevExpress criteria) is turned into the FensaFen query that fetches the rows
+            Assert.Equal(new[] { "ABC1", "XYZ20" }, SelectedParcels(new RdbQuery(typeof(Parcel)), "([Name] Like 'AB%' Or [Weight] > 10) And Not [Weight] = 30"));
+        }
+
+        [Fact]
+        public void GridFilterIsAndedToTheClauseTheQueryAlreadyHas()
+        {
+            // as the data providers do: a base query with one clause, then the user's filter parsed into it
+            Assert.Equal(new[] { "ABC1", "XYZ20" }, SelectedParcels(new RdbQuery(typeof(Parcel), Parcel.WeightColumn, EntityQueryOp.LT, 25), "[Name] Like 'AB%' Or [Weight] > 10"));
+        }
+
+        [Fact]
+        public void NotOverAGroupWithALikeSelectsTheEntitiesOutsideTheGroup()
+        {
+            // a grid or folder filter negating a group that holds a Like: the group is parsed whole, then negated
+            Assert.Equal(new[] { "XYZ2" }, SelectedParcels(new RdbQuery(typeof(Parcel)), "Not ([Name] Like 'AB%' Or [Weight] > 10)"));
         }
     }
 }
