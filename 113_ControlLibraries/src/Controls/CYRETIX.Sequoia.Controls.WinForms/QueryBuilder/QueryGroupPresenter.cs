@@ -295,18 +295,13 @@ namespace CYRETIX.Sequoia.Controls.WinForms.QueryBuilder
                 RemoveFirstQueryLine();
             }
 
-            m_QueryLines.Clear();
-
             foreach (var queryLine in queryLines)
             {
                 var presenter = m_UnityContainer.Resolve<IQueryLinePresenter>();
                 AddQueryLine(presenter, queryLine);
             }
 
-            if (queryLines.Any() || !m_QueryLines.Any())
-            {
-                AddQueryLine();
-            }
+            AddQueryLine();
         }
     }
 }
