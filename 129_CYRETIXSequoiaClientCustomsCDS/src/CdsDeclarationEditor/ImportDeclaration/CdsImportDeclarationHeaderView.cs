@@ -209,6 +209,15 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
 
             ButtonEditLookupKeyPressCommandBinder.Unbind(beTransportCountryAtBorder);
             ButtonEditButtonClickedCommandBinder.Unbind(beTransportCountryAtBorder);
+
+            ButtonEditLookupKeyPressCommandBinder.Unbind(beInvoiceCurrency);
+            ButtonEditButtonClickedCommandBinder.Unbind(beInvoiceCurrency);
+            ButtonEditLookupKeyPressCommandBinder.Unbind(beSupervisingOffice);
+            ButtonEditButtonClickedCommandBinder.Unbind(beSupervisingOffice);
+            ButtonEditLookupKeyPressCommandBinder.Unbind(bePresentationOffice);
+            ButtonEditButtonClickedCommandBinder.Unbind(bePresentationOffice);
+            ButtonEditLookupKeyPressCommandBinder.Unbind(beWarehouse);
+            ButtonEditButtonClickedCommandBinder.Unbind(beWarehouse);
         }
 
         private void BindSimpleControls()

@@ -298,6 +298,11 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclarat
             ButtonEditButtonClickedCommandBinder.Unbind(beTransportCountryAtBorder);
 
             ButtonEditButtonClickedCommandBinder.Unbind(beCustomsOfficeOfExit);
+            ButtonEditLookupKeyPressCommandBinder.Unbind(beCustomsOfficeOfExit);
+            ButtonEditButtonClickedCommandBinder.Unbind(beSupervisingOffice);
+            ButtonEditLookupKeyPressCommandBinder.Unbind(beSupervisingOffice);
+            ButtonEditButtonClickedCommandBinder.Unbind(bePresentationOffice);
+            ButtonEditLookupKeyPressCommandBinder.Unbind(bePresentationOffice);
         }
 
         #endregion

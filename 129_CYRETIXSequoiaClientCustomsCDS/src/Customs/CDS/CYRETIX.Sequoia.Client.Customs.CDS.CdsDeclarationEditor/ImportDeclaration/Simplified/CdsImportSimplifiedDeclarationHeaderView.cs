@@ -210,6 +210,14 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
 			CYRETIX.Sequoia.Controls.WinForms.CommandBinders.ButtonEditButtonClickedCommandBinder.Unbind(beDispatchCountry);
 			CYRETIX.Sequoia.Composite.WinForms.CommandBinders.ButtonEditLookupKeyPressCommandBinder.Unbind(beDestinationCountry);
 			CYRETIX.Sequoia.Controls.WinForms.CommandBinders.ButtonEditButtonClickedCommandBinder.Unbind(beDestinationCountry);
+			CYRETIX.Sequoia.Composite.WinForms.CommandBinders.ButtonEditLookupKeyPressCommandBinder.Unbind(beInvoiceCurrency);
+			CYRETIX.Sequoia.Controls.WinForms.CommandBinders.ButtonEditButtonClickedCommandBinder.Unbind(beInvoiceCurrency);
+			CYRETIX.Sequoia.Composite.WinForms.CommandBinders.ButtonEditLookupKeyPressCommandBinder.Unbind(beSupervisingOffice);
+			CYRETIX.Sequoia.Controls.WinForms.CommandBinders.ButtonEditButtonClickedCommandBinder.Unbind(beSupervisingOffice);
+			CYRETIX.Sequoia.Composite.WinForms.CommandBinders.ButtonEditLookupKeyPressCommandBinder.Unbind(bePresentationOffice);
+			CYRETIX.Sequoia.Controls.WinForms.CommandBinders.ButtonEditButtonClickedCommandBinder.Unbind(bePresentationOffice);
+			CYRETIX.Sequoia.Composite.WinForms.CommandBinders.ButtonEditLookupKeyPressCommandBinder.Unbind(beWarehouse);
+			CYRETIX.Sequoia.Controls.WinForms.CommandBinders.ButtonEditButtonClickedCommandBinder.Unbind(beWarehouse);
 		}
 
 		private void BindSimpleControls()

@@ -117,6 +117,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
             ButtonEditButtonClickedCommandBinder.Unbind(beDispatchCountry);
             ButtonEditLookupKeyPressCommandBinder.Unbind(beDestinationCountry);
             ButtonEditButtonClickedCommandBinder.Unbind(beDestinationCountry);
+            ButtonEditLookupKeyPressCommandBinder.Unbind(beCountryPreferentialOrigin);
+            ButtonEditButtonClickedCommandBinder.Unbind(beCountryPreferentialOrigin);
         }
 
         private void BindSimpleControls()
