@@ -333,6 +333,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 
         private void BindDeclarationRegime()
         {
+            cboDeclarationRegime.Properties.Items.Clear();
             cboDeclarationRegime.DataBindings.Add("EditValue", m_ViewObject, "SelectedDeclarationRegime", true, DataSourceUpdateMode.OnPropertyChanged);
             SetupComboBoxEdit(cboDeclarationRegime, m_ViewObject.AvailableDeclarationRegimes.Select(x => x.DeclarationRegimeDisplayValue));
         }

@@ -145,6 +145,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.TemplateEditor
 
         private void BindDeclarationRegime(CdsDeclarationTemplateViewObject viewObjectToBind)
         {
+            this.cboDeclarationRegime.DataBindings.Clear();
+            this.cboDeclarationRegime.Properties.Items.Clear();
 
             this.cboDeclarationRegime.DataBindings.Add("EditValue", viewObjectToBind, "SelectedDeclarationRegime", true, DataSourceUpdateMode.OnPropertyChanged);
 
