@@ -66,6 +66,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.FinalSupplementaryDeclarationReport
                 return finalSupplementaryReportInformation.FinalSupplementaryDeclarationReport;
             }
 
+            m_ReportReady = false;
             m_DeclarationNotificationSubscriptionToken = new SubscriptionServiceToken(string.Format(SubscriptionMessageNames.FinalSupplementaryDeclarationReportReadyMessageName, m_UserInfoService.UserId));
             m_SubscriptionService.Subscribe(m_DeclarationNotificationSubscriptionToken, EventCallback);
  
