@@ -40,8 +40,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.TemplateEditor
 
             foreach (IRole role in associatedRoles)
             {
-                if (!m_UserInfoService.UserAccessRights.Any(x => x.PrivilegeKey.Equals("action://declaration/uk/useTemplates"))
-                    || !m_UserInfoService.UserAccessRights.Any(x => x.AssociatedRoleTypes.Any(y => y.RoleTypeKey.Equals(role.RoleTypeDefinition.RoleTypeKey))))
+                if (!m_UserInfoService.UserAccessRights.Any(x => x.PrivilegeKey.Equals("action://declaration/uk/useTemplates")
+                    && x.AssociatedRoleTypes.Any(y => y.RoleTypeKey.Equals(role.RoleTypeDefinition.RoleTypeKey))))
                 {
                     m_MessageBoxService.Alert(Resources.IsAuthorisedToCreateCdsDeclarationsFromTemplatesManagerNotAuthorisedCaption,
                     Resources.IsAuthorisedToCreateCdsDeclarationsFromTemplatesManagerNotAuthorisedMessage, Resources.IsAuthorisedToCreateCdsDeclarationsFromTemplatesManagerNotAuthorisedDetail);
