@@ -110,6 +110,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
             txtQuota.DataBindings.Clear();
             meGoodsDescription.DataBindings.Clear();
             txtItemPrice.DataBindings.Clear();
+            txtItemPriceCurrency.DataBindings.Clear();
+            txtStatisticalValue.DataBindings.Clear();
             txtNetMass.DataBindings.Clear();
             txtGrossMass.DataBindings.Clear();
             txtSupplementaryUnits.DataBindings.Clear();
