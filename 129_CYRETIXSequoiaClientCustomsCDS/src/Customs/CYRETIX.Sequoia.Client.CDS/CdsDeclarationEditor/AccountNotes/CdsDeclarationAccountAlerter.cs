@@ -217,25 +217,10 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.AccountNotes
                 return;
             }
 
-            if (item.Exporter.AssociatedAccountId.HasValue)
-            {
-                m_CurrentItemParties.Add(item.Exporter);
-            }
-
-            if (item.Consignee.AssociatedAccountId.HasValue)
-            {
-                m_CurrentItemParties.Add(item.Consignee);
-            }
-
-            if (item.Seller.AssociatedAccountId.HasValue)
-            {
-                m_CurrentItemParties.Add(item.Seller);
-            }
-
-            if (item.Buyer.AssociatedAccountId.HasValue)
-            {
-                m_CurrentItemParties.Add(item.Buyer);
-            }
+            m_CurrentItemParties.Add(item.Exporter);
+            m_CurrentItemParties.Add(item.Consignee);
+            m_CurrentItemParties.Add(item.Seller);
+            m_CurrentItemParties.Add(item.Buyer);
 
 
         }
