@@ -379,6 +379,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 
         private int SetHostViewHeight(string caption)
         {
+            caption = caption ?? Properties.Resources.CdsDeclarationHostViewDefaultCaption;
             if (caption.StartsWith(Properties.Resources.ImportSimplifiedDeclarationCaption, StringComparison.CurrentCultureIgnoreCase)) return 708;
             if (caption.StartsWith(Properties.Resources.CdsImportClearanceRequestCaption, StringComparison.CurrentCultureIgnoreCase)) return 622;
             if (caption.StartsWith(Properties.Resources.ImportCustomsClearanceRequestEidrCaption, StringComparison.CurrentCultureIgnoreCase)) return 466;
@@ -388,6 +389,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 
         private int SetHostViewWidth(string caption)
         {
+            caption = caption ?? Properties.Resources.CdsDeclarationHostViewDefaultCaption;
             if (caption.StartsWith(Properties.Resources.ImportSimplifiedDeclarationCaption, StringComparison.CurrentCultureIgnoreCase)) return 995;
             if (caption.StartsWith(Properties.Resources.CdsImportClearanceRequestCaption, StringComparison.CurrentCultureIgnoreCase)) return 1010;
             if (caption.StartsWith(Properties.Resources.CdsExportFullDeclarationCaption, StringComparison.CurrentCultureIgnoreCase)) return 1010;
