@@ -60,6 +60,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TemplateSaveDialog
         {
             m_TemplateToProcess = templateToProcess;
             m_IsSaveAs = isSaveAs;
+            m_ViewObject.TemplateDescription = templateToProcess.Description;
 
             if (m_IsSaveAs)
             {

@@ -106,6 +106,7 @@ namespace CYRETIX.Sequoia.Client.Ics.TemplateSaveDialog
         {
             m_TemplateToProcess = templateToProcess;
             m_IsSaveAs = isSaveAs;
+            m_ViewObject.TemplateDescription = templateToProcess.Description;
 
             if (m_IsSaveAs)
             {

@@ -56,6 +56,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.TemplateSaveDialog
             m_TemplateToProcess = templateToProcess;
             m_IsSaveAs = isSaveAs;
             m_ViewObject.TemplateAccount = templateToProcess.TemplateAccount;
+            m_ViewObject.Name = templateToProcess.Name;
+            m_ViewObject.TemplateDescription = templateToProcess.Description;
             if (m_IsSaveAs)
             {
                 this.FormatTemplateName();
