@@ -41,6 +41,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.TemplateSaveDialog
                 m_TemplateAccount = value;
                 OnPropertyChanged("TemplateAccount");
                 OnPropertyChanged("AccountDisplayShortCode");
+                OnPropertyChanged("AccountDisplayName");
             }
         }
 
