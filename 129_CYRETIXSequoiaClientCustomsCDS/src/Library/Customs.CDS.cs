@@ -254,7 +254,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.GridBuilders {
                                 .DefaultVisible(true)
                                 .CreateColumn();
 
-            this.GridViewAdapter.AddColumn(Resources.CrmAdditionalInformationGridBuilderAiDescriptionColumnCaption, Resources.CrmAdditionalInformationGridBuilderDescriptionColumnCaption, 200)
+            this.GridViewAdapter.AddColumn(Resources.CrmAdditionalInformationGridBuilderAiDescriptionColumnCaption, "Description", 200)
                                 .DefaultPosition(300)
                                 .DefaultVisible(true)
                                 .CreateColumn();
