@@ -173,7 +173,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.RevenueDetails
 				return;
 			}
 
-			((Control)(object)m_CdsMessageDetailPresenter.View).SafeInvokeAsync(x => FetchMessageAsync());
+			((Control)(object)View).SafeInvokeAsync(x => FetchMessageAsync());
 		}
 
 		private void FetchMessageAsync()
@@ -197,6 +197,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.RevenueDetails
 								if (taxCdsMessage == null)
 								{
 									Logger.Warn(string.Format("No messages found where Message type is equal to TAX fro LRN matching {0}.", m_LocalReferenceNumber));
+									View.IsBusy = false;
 									return;
 								}
 								if (!m_FirstLoadComplete)
@@ -209,6 +210,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.RevenueDetails
 										Logger.Error(
 											x => x.Message("Unable to resolve ICdsMessageDetailPresenter with name 'TAX' for LRN matching:{0}",
 														   m_LocalReferenceNumber));
+										ShowErrorView();
 										return;
 									}
 
