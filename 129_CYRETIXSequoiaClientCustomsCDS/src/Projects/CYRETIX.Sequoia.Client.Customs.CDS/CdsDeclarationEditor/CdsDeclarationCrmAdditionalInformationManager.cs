@@ -347,7 +347,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 						return;
 					}
 
-					args.Result = GetAiStatementsToPopulate(crmDocuments);
+					args.Result = GetAiStatementsToPopulate(crmDocuments).Where(x => x.IsHeader || itemsToUpdate.Any(i => i.ItemNumber == x.ItemNumber)).ToList();
 				},
 				(sender, args) =>
 				{
