@@ -233,7 +233,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
         private void SetAgentBadgeOnDeclaration(CdsDeclarationViewObject viewObject, IAgentInventory agentInventory)
         {
             var agentInventoryBadgeCode = agentInventory.NominatedAgent.Code;
-            var existingBadgeCode = viewObject.BadgeCode.Substring(0, 3);
+            var existingBadgeCode = viewObject.BadgeCode == null || viewObject.BadgeCode.Length < 3 ? viewObject.BadgeCode : viewObject.BadgeCode.Substring(0, 3);
             if (agentInventoryBadgeCode != existingBadgeCode)
             {
                 viewObject.DoNotGenerateLocalReferenceNumber = true;
