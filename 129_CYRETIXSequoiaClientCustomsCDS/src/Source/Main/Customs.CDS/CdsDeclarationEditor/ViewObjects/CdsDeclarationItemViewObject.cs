@@ -872,6 +872,10 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects
                 return AddSubordinate(subordinate as ICdsAdditionsDeductions, AdditionsAndDeductions,
                     WrappedEntity.AdditionsAndDeductions) as TViewObject;
             }
+            if (subordinate is ICdsPackage)
+            {
+                return AddSubordinate(subordinate as ICdsPackage, Packages, WrappedEntity.Packages) as TViewObject;
+            }
             if (subordinate is ICdsDocumentCertificateAuthorisationReference)
             {
                 return AddSubordinate(subordinate as ICdsDocumentCertificateAuthorisationReference,
@@ -937,6 +941,10 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ViewObjects
             {
                 RemoveSubordinate(viewObjectToRemove as AdditionsAndDeductionsViewObject, AdditionsAndDeductions,
                     WrappedEntity.AdditionsAndDeductions);
+            }
+            else if (viewObjectToRemove.GetType() == typeof(PackagesViewObject))
+            {
+                RemoveSubordinate(viewObjectToRemove as PackagesViewObject, Packages, WrappedEntity.Packages);
             }
             else if (viewObjectToRemove.GetType() == typeof(DocumentCertificateAuthorisationReferenceViewObject))
             {
