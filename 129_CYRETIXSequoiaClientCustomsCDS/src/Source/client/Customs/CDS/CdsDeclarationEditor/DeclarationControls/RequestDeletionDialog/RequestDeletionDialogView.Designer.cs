@@ -99,7 +99,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationCon
             this.rgDeleteQuestion.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Default;
             this.rgDeleteQuestion.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(false, "No"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(false, "Yes")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(true, "Yes")});
             this.rgDeleteQuestion.Size = new System.Drawing.Size(143, 21);
             this.rgDeleteQuestion.TabIndex = 1;
             this.rgDeleteQuestion.SelectedIndexChanged += new System.EventHandler(this.OnSelectedCheckBoxChanged);
