@@ -120,10 +120,12 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationCon
             if ( indexOfRadioButton == 0 )
              {
                  m_ViewObject.SupersedingMovementReferenceNumber = null;
+                 txtSupersedingMovementReferenceNumber.EditValue = string.Empty;
              }
              else
              {
                  m_ViewObject.ReasonForDeletion = null;
+                 meReasonForDeletion.EditValue = string.Empty;
              }
         }
 
