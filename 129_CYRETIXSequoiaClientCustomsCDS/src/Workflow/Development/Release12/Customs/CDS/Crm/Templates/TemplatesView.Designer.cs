@@ -43,6 +43,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.Templates
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.pnlListView);
             this.Name = "TemplatesView";
             this.Size = new System.Drawing.Size(558, 387);
             this.ResumeLayout(false);
