@@ -228,6 +228,10 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ExportDeclarat
             {
                 m_ViewObject.PropertyChanged -= OnViewObjectPropertyChanged;
             }
+            if (m_KeyPressManager != null)
+            {
+                m_KeyPressManager.KeyPress -= KeysPressedEventHandler;
+            }
             m_GoodsLocationPresenter?.HostClosed();
             m_AuthorisationHolderListController?.TearDown();
             m_ContainerListController?.TearDown();
