@@ -101,6 +101,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.ImportDeclarat
             beDestinationCountry.DataBindings.Clear();
             txtCusCode.DataBindings.Clear();
             cboValuationMethod.DataBindings.Clear();
+            txtItemPriceCurrency.DataBindings.Clear();
+            beCountryPreferentialOrigin.DataBindings.Clear();
 
             BarItemClickedCommandBinder.Unbind(btnAddItem);
             BarItemClickedCommandBinder.Unbind(btnDeleteItem);
