@@ -73,8 +73,11 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsCommodityCode
 
             var item = (ICommodityCodeItemViewObject) viewObject.ItemsBindingSource.Current;
             ToggleAdditionalCommodityCodeControls(item);
-            item.PropertyChanged -= OnItemViewObjectProperyChanged;
-            item.PropertyChanged += OnItemViewObjectProperyChanged;
+            if (item != null)
+            {
+                item.PropertyChanged -= OnItemViewObjectProperyChanged;
+                item.PropertyChanged += OnItemViewObjectProperyChanged;
+            }
 
             viewObject.ItemsBindingSource.CurrentChanged -= OnCurrentItemChanged;
             viewObject.ItemsBindingSource.CurrentChanged += OnCurrentItemChanged;
@@ -94,11 +97,12 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsCommodityCode
 
             if (m_ViewObject.IsImport)
             {
-                if (!string.IsNullOrEmpty(m_PreviousImportCommodity))
+                if (!string.IsNullOrEmpty(m_PreviousImportCommodity) && m_PreviousImportCommodity.Substring(0, 8) == currentItemViewObject.CommodityCode)
                 {
                     currentItemViewObject.CommodityCode = m_PreviousImportCommodity;
                 }
 
+                m_PreviousImportCommodity = null;
                 m_ValidCommodityCodeLength = 10;
                 View.SetViewDeclarationType(true);
             }
@@ -208,6 +212,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsCommodityCode
 
         private void OnCurrentItemChanged(object sender, EventArgs e)
         {
+            m_PreviousImportCommodity = null;
             var commodityCodeItemViewObject = (ICommodityCodeItemViewObject) m_ViewObject.ItemsBindingSource.Current;
             if (commodityCodeItemViewObject != null)
             {
