@@ -111,6 +111,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsControls.CdsProcedureCodes
 
             item.PropertyChanged -= OnItemViewObjectProperyChanged;
             item.PropertyChanged += OnItemViewObjectProperyChanged;
+            m_CurrentCpcCode = item.CpcCode;
             ToggleAdditionalProcedureCodeControls(item);
         }
 
