@@ -179,6 +179,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
 				return;
 			}
 
+			GatewaySettingsSection.BindUpdates();
 			GatewaySettingsSection.PropertyChanged += new PropertyChangedEventHandler(OnPropertyChanged);
 		}
 
