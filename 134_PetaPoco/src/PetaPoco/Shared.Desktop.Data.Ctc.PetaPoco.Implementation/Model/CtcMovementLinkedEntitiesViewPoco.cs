@@ -5,7 +5,7 @@ using PetaPoco;
 namespace CYRETIX.Sequoia.DataProviders.Ctc.PetaPoco.Model
 {
     [TableName("[System].[CtcMovementLinkedEntitiesView]")]
-    [PrimaryKey("[CtcMovementLinkedEntitiesID]", autoIncrement=false)]
+    [PrimaryKey("CtcMovementLinkedEntitiesID", autoIncrement=false)]
     public class CtcMovementLinkedEntitiesViewPoco
     {
         [Column("CtcMovementLinkedEntitiesID")]
