@@ -51,7 +51,7 @@ namespace CYRETIX.Sequoia.Reporting.PrintService
             {
                 if (string.IsNullOrEmpty(value))
                 {
-                    Errors.Add(this.GetMemberName(x => x.Name), PrintEngineResources.PrinterAddressCannotBeNull);
+                    Errors[this.GetMemberName(x => x.Name)] = PrintEngineResources.PrinterAddressCannotBeNull;
                 }
                 else if (Errors != null)
                 {
@@ -103,7 +103,7 @@ namespace CYRETIX.Sequoia.Reporting.PrintService
             {
                 if (value <= 0)
                 {
-                    Errors.Add(this.GetMemberName(x => x.NumberOfCopies), PrintEngineResources.NumberOfCopiesCannotBeLessThanOne);
+                    Errors[this.GetMemberName(x => x.NumberOfCopies)] = PrintEngineResources.NumberOfCopiesCannotBeLessThanOne;
                 }
                 else if (Errors != null)
                 {
