@@ -65,7 +65,9 @@ namespace CYRETIX.Sequoia.Reporting.PrintService {
             // ReSharper disable ConvertToUsingDeclaration
             try {
                Image image;
-               using (var memoryStream = new MemoryStream(pageBytes, 0, pageBytes.Length)) {
+               // the stream must stay open for the lifetime of the image (GDI+ requirement)
+               var memoryStream = new MemoryStream(pageBytes, 0, pageBytes.Length);
+               {
                   memoryStream.Position = 0;
                   try {
                      image = Image.FromStream(memoryStream);

@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.Reporting.PrintService
                     var ms = new MemoryStream(byt, 0, byt.Length);
                     ms.Position = 0;
                     Image image;
-                    using (ms)
+                    // the stream must stay open for the lifetime of the image (GDI+ requirement)
                     {
                        
                         try
@@ -75,7 +75,6 @@ namespace CYRETIX.Sequoia.Reporting.PrintService
                         }
 
                      
-                        Logger.Debug("Disposing of memory stream");
                     }
 
                    
