@@ -129,7 +129,8 @@ namespace CYRETIX.Sequoia.Reporting.PrintService {
     public IReportToRoleMapping Clone() {
       return new ReportToRoleMapping {
         ReportName = ReportName, 
-        Role = Role
+        Role = Role,
+        Badge = Badge
       };
     }
 
