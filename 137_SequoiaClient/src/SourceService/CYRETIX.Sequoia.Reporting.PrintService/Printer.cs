@@ -85,6 +85,7 @@ namespace CYRETIX.Sequoia.Reporting.PrintService
 
             elementToUpdate.Address = Name;
             elementToUpdate.Copies = NumberOfCopies;
+            elementToUpdate.PrintDuplex = PrintDuplex;
 
             //First add the new items (or update current entries)
             foreach (ReportToRoleMapping reportMapping in ReportToRoleMappings)
@@ -105,6 +106,7 @@ namespace CYRETIX.Sequoia.Reporting.PrintService
             {
                 return;
             }
+            var toRemove = new List<ReportToRoleMappingElement>();
             foreach (ReportToRoleMappingElement element in elementToUpdate.Mappings)
             {
                 bool found = false;
@@ -120,8 +122,12 @@ namespace CYRETIX.Sequoia.Reporting.PrintService
 
                 if (!found)
                 {
-                    elementToUpdate.Mappings.Remove(element);
+                    toRemove.Add(element);
                 }
+            }
+            foreach (ReportToRoleMappingElement element in toRemove)
+            {
+                elementToUpdate.Mappings.Remove(element);
             }
         }
     }
