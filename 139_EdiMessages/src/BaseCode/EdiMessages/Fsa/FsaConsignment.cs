@@ -696,7 +696,15 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fsa
             {
                 if (isOSISegment)
                 {
-                    this.OtherServiceInfo.ParseLine(segmentString + Environment.NewLine + segmentStrings[segmentStrings.Length - 1]);
+                    int nextIndex = Array.IndexOf(segmentStrings, segmentString) + 1;
+                    if (nextIndex > 0 && nextIndex < segmentStrings.Length && segmentStrings[nextIndex].StartsWith("/", StringComparison.Ordinal))
+                    {
+                        this.OtherServiceInfo.ParseLine(segmentString + Environment.NewLine + segmentStrings[nextIndex]);
+                    }
+                    else
+                    {
+                        this.OtherServiceInfo.ParseLine(segmentString);
+                    }
                 }
                 else
                 {
