@@ -89,6 +89,11 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B
 
             segment.Append(m_LocationIdentification.BuildSegment());
             bool firstOptionAdded = AddOptionalCompositeElement(segment, m_RelatedLocationOneIdentification);
+            if (!firstOptionAdded && !string.IsNullOrEmpty(m_RelatedLocationTwoIdentification.BuildSegment()))
+            {
+                segment.Append(CharacterSet.IS3);
+                firstOptionAdded = true;
+            }
             bool secondOptionAdded = AddOptionalCompositeElement(segment, m_RelatedLocationTwoIdentification);
             AddOptionalLanguage(segment, firstOptionAdded, secondOptionAdded);
 
@@ -103,7 +108,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B
 		/// <returns>A newly created Directory96BLocationIdentificationElement element.</returns>
 		public Directory96BLocationIdentificationElement AddLocationIdentification()
 		{
-			m_LocationIdentification = new Directory96BLocationIdentificationElement(new EdiCharacterSetB());
+			m_LocationIdentification = new Directory96BLocationIdentificationElement(CharacterSet);
 			return LocationIdentification;
 		}
 
