@@ -69,10 +69,16 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp
                 throw new ArgumentException(Resources.ArgumentShouldNotBeNull, "lineToParse");
             }
 
-            m_CarrierCode = lineToParse.Substring(4, 2);
-            int position = 7;
-            m_AirportOfTransfer = lineToParse.Substring(position, 3);
-            position += 4;
+            int position = lineToParse.IndexOf('/', 4);
+            m_CarrierCode = lineToParse.Substring(4, position - 4);
+            position++;
+            int airportEnd = lineToParse.IndexOf('/', position);
+            if (airportEnd < 0)
+            {
+                airportEnd = lineToParse.Length;
+            }
+            m_AirportOfTransfer = lineToParse.Substring(position, airportEnd - position);
+            position = airportEnd + 1;
             position += ParsePiecesAndWeight(lineToParse, position);
         }
 

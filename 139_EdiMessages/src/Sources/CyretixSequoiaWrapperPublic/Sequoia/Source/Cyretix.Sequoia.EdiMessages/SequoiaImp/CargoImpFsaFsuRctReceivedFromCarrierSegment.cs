@@ -140,20 +140,21 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp
             }
 
             // Carrier Code
-            m_CarrierCode = lineToParse.Substring(4, 2);
+            int currentPosition = lineToParse.IndexOf('/', 4);
+            m_CarrierCode = lineToParse.Substring(4, currentPosition - 4);
 
             // Includes Type Indicator, and forward slash
-            int currentPosition = 7;
+            currentPosition++;
 
             // Parse date
             currentPosition += DateTime.ParseDateWithOptionalTime(lineToParse, currentPosition) + 1;
 
             // Parse Airport
-            m_AirportOfTransfer = lineToParse.Substring(currentPosition, 3);
+            m_AirportOfTransfer = lineToParse.Substring(currentPosition, lineToParse.IndexOf('/', currentPosition) - currentPosition);
 
             // +3 = Airport
             // +1 = Forward slash
-            currentPosition += 4;
+            currentPosition += m_AirportOfTransfer.Length + 1;
 
             // Parse Pieces and Weight (if any)
             currentPosition += ParsePiecesAndWeight(lineToParse, currentPosition);
