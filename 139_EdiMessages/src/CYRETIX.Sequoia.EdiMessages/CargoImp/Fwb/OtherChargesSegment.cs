@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -35,7 +36,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb
                 var otherChargeCodeItem = m_OtherChargeItems[i];
                 message.Append(otherChargeCodeItem.ChargeCode);
                 message.Append(otherChargeCodeItem.EntitlementCode);
-                message.Append(otherChargeCodeItem.ChargeAmount.ToString("0.00"));
+                message.Append(otherChargeCodeItem.ChargeAmount.ToString("0.00", CultureInfo.InvariantCulture));
 
                 //emit messages with a maximum of 3 other charge codes per newline
                 if((i + 1) % 3 == 0)

@@ -1,5 +1,6 @@
 // Written for the build: the FWB COI (commission information) line that 186's FwbCoiPopulator fills and no file of the first commit holds.
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb
@@ -22,9 +23,9 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb
             message.Append("/");
             message.Append(CassIndicator);
             message.Append("/");
-            message.Append(CommissionAmount?.ToString("0.00"));
+            message.Append(CommissionAmount?.ToString("0.00", CultureInfo.InvariantCulture));
             message.Append("/");
-            message.Append(CommissionPercentage?.ToString("0.00"));
+            message.Append(CommissionPercentage?.ToString("0.00", CultureInfo.InvariantCulture));
             message.Append(Environment.NewLine);
         }
     }

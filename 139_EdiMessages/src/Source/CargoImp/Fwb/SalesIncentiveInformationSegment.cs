@@ -1,5 +1,6 @@
 // Written for the build: the FWB SII (sales incentive information) line that 186's FwbSiiPopulator fills and no file of the first commit holds.
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb
@@ -19,7 +20,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb
 
             message.Append("SII");
             message.Append("/");
-            message.Append(ChargeAmount.Value.ToString("0.00"));
+            message.Append(ChargeAmount.Value.ToString("0.00", CultureInfo.InvariantCulture));
             if (!string.IsNullOrEmpty(CassIndicator))
             {
                 message.Append("/");
