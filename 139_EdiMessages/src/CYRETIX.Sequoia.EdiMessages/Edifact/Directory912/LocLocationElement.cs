@@ -237,6 +237,10 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912
                 element.Append(string.Concat(CharacterSet.IS1, m_SubLocationIdentification));
                 element.Append(string.Concat(CharacterSet.IS1, m_CustomsWarehouseCodeListQualifier));
                 element.Append(string.Concat(CharacterSet.IS1, m_CustomsWarehouseCodedCodeListResponsibleAgency));
+                if (!string.IsNullOrEmpty(m_CustomsWarehouseSubLocationIdentification))
+                {
+                    element.Append(string.Concat(CharacterSet.IS1, m_CustomsWarehouseSubLocationIdentification));
+                }
             }
         }        
     }
