@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar
         private void ParseHouseAndSplitContent(string[] compositeElements)
         {
             //Child, Mother and Father House bills come in composite element 6 onwards.
-            if (compositeElements.Length > 4)
+            if (compositeElements.Length > 5)
             {
                 //Sample: "1:AWB[::|]06920078631*ACD:143R*Z01:101"
                 if(!string.IsNullOrEmpty(compositeElements[5]))
