@@ -239,7 +239,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar
 		/// </summary>
 		/// <param name="segment">The segment received.</param>
 		/// <exception cref="EdiMessageException">Thrown when segment is empty or null</exception>
-		public virtual void ParseSegment(string segment)
+		public override void ParseSegment(string segment)
 		{
 			if (string.IsNullOrEmpty(segment))
 			{
