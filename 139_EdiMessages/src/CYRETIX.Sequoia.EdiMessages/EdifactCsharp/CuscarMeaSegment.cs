@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar
 			meaSegment.Append(this.CharacterSet.IS3);
 			meaSegment.Append(this.m_WeightCode);
 			meaSegment.Append(this.CharacterSet.IS1);
-            meaSegment.Append((m_Weight.Length > 7 && Weight.Contains(".")) ? m_Weight.Remove(6) : m_Weight);
+            meaSegment.Append((m_Weight.Length > 7 && Weight.Contains(".")) ? m_Weight.Remove(Math.Max(m_Weight.IndexOf('.'), 7)).TrimEnd('.') : m_Weight);
 			meaSegment.Append(this.CharacterSet.IS4);
 			
 			return meaSegment.ToString();

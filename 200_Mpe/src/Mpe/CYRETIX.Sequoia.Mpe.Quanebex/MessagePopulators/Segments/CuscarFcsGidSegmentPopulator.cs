@@ -34,7 +34,7 @@ namespace CYRETIX.Sequoia.Mpe.Quanebex.MessagePopulators.Segments
             if (weightAsString.Length < 9)
                 return weightAsString;
 
-            return weightAsString.Substring(0, 7);
+            return weightAsString.Remove(Math.Max(weightAsString.IndexOf('.'), 7)).TrimEnd('.');
         }
 
         #endregion
