@@ -53,7 +53,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar
             : base(characterSet)
         {	}
 
-		public virtual string BuildSegment()
+		public override string BuildSegment()
 		{
 			PropertyValidator.Validate(this);
 
