@@ -289,11 +289,18 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar
 				return;
 			}
 			string[] hwbNumber = EdiSplitter.SplitElement(components[5], CharacterSet);
-			if (hwbNumber[0] != "HWB")
+			if (hwbNumber[0] != "HWB" && hwbNumber[0] != "ACD")
 			{
 				throw new EdiMessageException(string.Format(CultureInfo.InvariantCulture, Resources.XComponentIsInvalidForYSegment, "C506", "BGM"));
 			}
-			m_HouseBillNumber = hwbNumber[1];
+			if (hwbNumber[0] == "HWB")
+			{
+				m_HouseBillNumber = hwbNumber[1];
+			}
+			if (hwbNumber.Length > 2 && !string.IsNullOrEmpty(hwbNumber[2]))
+			{
+				m_SplitNumber = hwbNumber[2];
+			}
 		}
 
 		private void ParseCreationDateAndTime(string[] components)
