@@ -273,6 +273,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar
                 throw new EdiMessageException(Resources.EmptyMessageContent);
             }
             string[] segments = EdiSplitter.SplitMessage(messageContent, CharacterSet);
+            bool gisStatus2Parsed = false;
 
             for (int i = 0; i < segments.Length; i++)
             {
@@ -282,7 +283,15 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar
                         m_BgmBeginningOfMessage.ParseSegment(segments[i]);
                         break;
                     case "GIS":
-                        m_GisStatus2.ParseSegment(segments[i]);
+                        if (!gisStatus2Parsed)
+                        {
+                            m_GisStatus2.ParseSegment(segments[i]);
+                            gisStatus2Parsed = true;
+                        }
+                        else
+                        {
+                            m_GisShipmentDescriptionCode.ParseSegment(segments[i]);
+                        }
                         break;
                     case "LOC":
                         m_LocLocationIdentities.ParseSegment(segments[i]);
