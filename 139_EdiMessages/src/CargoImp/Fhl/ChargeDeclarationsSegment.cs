@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using CYRETIX.Common;
 
@@ -33,11 +34,11 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fhl
             message.Append((OtherCharges == ChargeIndicator.Prepaid) ? "P" : "C");
             message.Append(elementDelimiter);
 
-            message.Append(ValueForCarriage != null ? ValueForCarriage.Value.ToString("0.00") : "NVD");
+            message.Append(ValueForCarriage != null ? ValueForCarriage.Value.ToString("0.00", CultureInfo.InvariantCulture) : "NVD");
             message.Append(elementDelimiter);
-            message.Append(ValueForCustoms != null ? ValueForCustoms.Value.ToString("0.00") : "NCV");
+            message.Append(ValueForCustoms != null ? ValueForCustoms.Value.ToString("0.00", CultureInfo.InvariantCulture) : "NCV");
             message.Append(elementDelimiter);
-            message.Append(ValueForInsurance != null ? ValueForInsurance.Value.ToString("0.00") : "XXX");
+            message.Append(ValueForInsurance != null ? ValueForInsurance.Value.ToString("0.00", CultureInfo.InvariantCulture) : "XXX");
 
             message.Append(Environment.NewLine);
         }
