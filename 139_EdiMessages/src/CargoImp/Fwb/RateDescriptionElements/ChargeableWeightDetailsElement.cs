@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using CYRETIX.Common;
 
@@ -18,7 +19,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements
         {
             var b = new StringBuilder("/");
             b.Append("W");
-            b.Append(m_Weight);
+            b.Append(m_Weight.ToString(CultureInfo.InvariantCulture));
             return b.ToString();
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements
@@ -17,7 +18,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements
         {
             var b = new StringBuilder("/");
             b.Append("R");
-            b.Append(m_RateChargeOrDiscount);
+            b.Append(m_RateChargeOrDiscount.ToString(CultureInfo.InvariantCulture));
             return b.ToString();
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using CYRETIX.Common;
 
@@ -23,7 +24,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements
             b.Append("V");
             b.Append("/");
             b.Append(m_VolumeCode);
-            b.Append(m_VolumeAmount.ToString("0.00"));
+            b.Append(m_VolumeAmount.ToString("0.00", CultureInfo.InvariantCulture));
             return b.ToString();
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using CYRETIX.Common;
 
@@ -18,7 +19,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements
         {
             var b = new StringBuilder("/");
             b.Append("T");
-            b.Append(m_ChargeAmountOrDiscount);
+            b.Append(m_ChargeAmountOrDiscount.ToString(CultureInfo.InvariantCulture));
             return b.ToString();
         }
     }
