@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements
@@ -67,7 +68,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements
             if(m_WeightCode != null && m_Weight != null)
             {
                 b.Append(m_WeightCode.Value);
-                b.Append(m_Weight.Value.ToString("0.0"));
+                b.Append(m_Weight.Value.ToString("0.0", CultureInfo.InvariantCulture));
             }
 
             b.Append("/");
