@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory00A.Ukcinv
         segment.Append(CharacterSet.IS3);
         segment.Append("RENSAVIA");   // Originators reference number 
         segment.Append(CharacterSet.IS1);
-        segment.Append(MovementReference);
+        segment.Append(CharacterSet.EscapeString(MovementReference));
         segment.Append(CharacterSet.IS4);
       }
 
