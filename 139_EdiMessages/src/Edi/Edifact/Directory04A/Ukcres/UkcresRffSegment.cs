@@ -145,7 +145,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Ukcres
                         break;
                     case "ABO":
                         m_DeclarationUcr = components[1].Trim();
-                        m_DeclarationUcrPart = components[2].Trim();
+                        m_DeclarationUcrPart = components.Length > 2 ? components[2].Trim() : null;
                         break;
                     case "AAE":
                         m_MovementReferenceNumber = components[1].Trim();                        
