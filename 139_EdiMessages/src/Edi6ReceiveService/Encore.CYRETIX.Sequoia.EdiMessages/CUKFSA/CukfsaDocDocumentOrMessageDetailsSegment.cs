@@ -167,9 +167,11 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
                         break;
                     case "GDS" :
                         ProcessGdsSegment(segments, i);
+                        i += FindEndOfGdsRelatedSegments(segments, i) - 1;
                         break;
                     case "CST" :
                         ProcessCstSegment(segments, i);
+                        i += FindEndOfCstRelatedSegments(segments, i) - 1;
                         break;
                     default :
                         break;
@@ -294,7 +296,8 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
         private void ProcessGisSegment(ArraySegment<string> segments, int startPosition)
         {
             int numberOfSegments = 1;
-            if (segments.Array[(startPosition + 1)].Substring(0, 3).Equals("FTX"))
+            if ((startPosition + 1) < (segments.Offset + segments.Count) &&
+                segments.Array[(startPosition + 1)].Substring(0, 3).Equals("FTX"))
             {
                 numberOfSegments++;
             }
