@@ -224,11 +224,24 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp
 
             // the next string contains the arrival time indicator and arrival time and
             // potential day change from 7 onwards)
-            ArrivalTimeIndicator = lineSegments[6].Substring(0, 1);
-            ArrivalTime = lineSegments[6].Substring(1, 4);
-            if (lineSegments[6].Contains("-"))
+            if (lineSegments[6].Length > 0 && char.IsDigit(lineSegments[6], 0))
             {
-                ArrivalDayChangeIndicator = lineSegments[6].Substring(6);
+                // indicator and time are held in separate segments
+                ArrivalTimeIndicator = lineSegments[5].Substring(0, 1);
+                ArrivalTime = lineSegments[6].Substring(0, 4);
+                if (lineSegments[6].Contains("-"))
+                {
+                    ArrivalDayChangeIndicator = lineSegments[6].Substring(5);
+                }
+            }
+            else
+            {
+                ArrivalTimeIndicator = lineSegments[6].Substring(0, 1);
+                ArrivalTime = lineSegments[6].Substring(1, 4);
+                if (lineSegments[6].Contains("-"))
+                {
+                    ArrivalDayChangeIndicator = lineSegments[6].Substring(6);
+                }
             }
         }
 
