@@ -55,9 +55,9 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp
             Regex regex = new Regex("[0-9]{3}[0-9]?([A-Za-z]?|[0-9]?)?");
 
             int checkLength = 5;
-            if (testElement.Length < 5)
+            if (testElement.Length - startPosition < 5)
             {
-                checkLength = testElement.Length;
+                checkLength = testElement.Length - startPosition;
             }
 
             Match m = regex.Match(testElement, startPosition, checkLength);
