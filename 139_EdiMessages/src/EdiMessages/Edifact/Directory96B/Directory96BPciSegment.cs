@@ -152,7 +152,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B
             supplementarySegments.Append(string.Concat(CharacterSet.IS1, m_ShippingMarksLine5));
             supplementarySegments.Append(string.Concat(CharacterSet.IS1, m_ShippingMarksLine6));
             CYRETIX.Common.Utilities.RemoveTrailingDelimitersFromString(supplementarySegments, CharacterSet.IS1);
-            if (supplementarySegments.Length > 0)
+            if (supplementarySegments.Length > 0 || !string.IsNullOrEmpty(m_Language))
                 supplementarySegments.Insert(0, CharacterSet.IS3);
             segment.Append(supplementarySegments.ToString());
         }
