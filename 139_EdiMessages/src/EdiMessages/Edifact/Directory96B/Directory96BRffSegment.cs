@@ -96,6 +96,11 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B
                             ParseSegment(segments.Array[i]);
                         }
                         break;
+                    case "DTM":
+                        {
+                            AddDtmSegment().ParseSegment(segments.Array[i]);
+                        }
+                        break;
                     case "PAC":
                         {
                             segments = ParsePacSegments(segments, i);
