@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusres
       {
         var components = EdiSplitter.SplitElement(elements[1], CharacterSet);
         m_MessageCode = components[0].Trim();
-        if ((components.Length == 3) | ((components.Length > 3) && (string.IsNullOrEmpty(components[3].Trim()))))
+        if ((components.Length <= 3) | ((components.Length > 3) && (string.IsNullOrEmpty(components[3].Trim()))))
         {
           m_ResponseCurrency = "GBP";
         }
