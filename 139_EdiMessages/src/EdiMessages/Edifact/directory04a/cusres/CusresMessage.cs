@@ -596,6 +596,10 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusres
 					ParseRevenueSegment(segments[segmentIndex], segments[segmentIndex + 1]);
 				}
 			}
+			else
+			{
+				ParseRevenueSegment(segments[segmentIndex], string.Empty);
+			}
 		}
 
 		private void ParseErrorMessage(string messageContent)
@@ -747,7 +751,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusres
 
 		private void ParseRevenueSegment(string moaSegment, string nextSegment)
 		{
-			if (nextSegment.Substring(0, 3) == "CUX")
+			if (nextSegment.StartsWith("CUX", StringComparison.CurrentCulture))
 			{
 				moaSegment = string.Concat(moaSegment, CharacterSet.IS4.ToString(), nextSegment);
 			}
