@@ -105,6 +105,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusdec
                 segment.Append(CharacterSet.IS3);
                 segment.Append(CharacterSet.IS3);
                 
+                segment.Append(m_IdentificationOfMeansOfTransport);
                 segment.Append(CharacterSet.IS1);
                 segment.Append(CharacterSet.IS1);
                 segment.Append(CharacterSet.IS1);
