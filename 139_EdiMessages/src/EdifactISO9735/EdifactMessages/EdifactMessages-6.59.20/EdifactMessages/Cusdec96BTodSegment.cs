@@ -89,6 +89,11 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusdec
                 segment.Append(CharacterSet.IS3 + m_TransportChargesMethod);
                 AddOptionalUnloadingFlags(segment);
             }
+            else if (string.IsNullOrEmpty(m_CodedTermsOfDelivery) == false && string.IsNullOrEmpty(m_TermsQualifier) == false)
+            {
+                segment.Append(CharacterSet.IS3);
+                AddOptionalUnloadingFlags(segment);
+            }
             segment.Append(CharacterSet.IS4);
             segment.Append(m_Remarks.BuildSegment());
 
@@ -131,11 +136,16 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusdec
             var elements = EdiSplitter.SplitSegmentMinimum(segment, CharacterSet, 2);
 
             m_Qualifier = elements[1];
+            if (elements.Length > 2)
+            {
+                m_TransportChargesMethod = elements[2];
+            }
             if (elements.Length > 3)
             {
                 var components= EdiSplitter.SplitElement(elements[3], CharacterSet);
                 if(components.Length > 1)
                 {
+                    m_CodedTermsOfDelivery = components[0];
                     m_TermsQualifier = components[1];
                 }
                 else
