@@ -35,9 +35,9 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912
         }
         public override void ParseSegment(string segment)
         {
-            var elements = EdiSplitter.SplitSegmentExact(segment, CharacterSet, 2);
-            m_SegmentPosition = elements[0];
-            m_SegmentErrorCode = elements[1];
+            var elements = EdiSplitter.SplitSegmentExact(segment, CharacterSet, 3);
+            m_SegmentPosition = elements[1];
+            m_SegmentErrorCode = elements[2];
         }
         
     }
