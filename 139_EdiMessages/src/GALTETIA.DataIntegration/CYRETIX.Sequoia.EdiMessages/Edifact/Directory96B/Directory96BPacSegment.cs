@@ -188,9 +188,9 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B
             if (packingSequenceDetails.Length > 3 && !string.IsNullOrEmpty(packingSequenceDetails[3]))
             {
                 string[] typeOfPackageDetails = EdiSplitter.SplitElement(packingSequenceDetails[3], CharacterSet);
-                if (typeOfPackageDetails.Length > 3)
+                if (typeOfPackageDetails.Length > 0)
                 {
-                    m_TypeOfPackages = typeOfPackageDetails[3];
+                    m_TypeOfPackages = typeOfPackageDetails[0];
                 }
             }
 
