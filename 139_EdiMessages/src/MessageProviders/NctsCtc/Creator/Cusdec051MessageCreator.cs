@@ -140,7 +140,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
                 var pciSegment = pacSegment.AddNewPciSegment();
                 pciSegment.Qualifier = "28";
                 pciSegment.Language = package.MarksLanguage;
-                if (package.Marks.Length <= 35)
+                if (package.Marks == null || package.Marks.Length <= 35)
                 {
                     pciSegment.ShippingMarksLine1 = package.Marks;
                 }
@@ -438,7 +438,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
 
             if(from.Message.NoReleaseForTransit.Declaration.Containerised != null)
             {
-                to.AddIndicator("109", "1");
+                to.AddIndicator("109", from.Message.NoReleaseForTransit.Declaration.Containerised.Value ? "1" : "0");
             }
 
             if(!string.IsNullOrEmpty(from.Message.NoReleaseForTransit.Declaration.DepartureLanguage))

@@ -100,7 +100,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory96B.Cusdec.Seg
             Directory96BPciSegment pciSegment = segment.AddNewPciSegment();
             pciSegment.Qualifier = "28";
             
-            if (package.Marks.Length < 35)
+            if (package.Marks == null || package.Marks.Length < 35)
             {
                 pciSegment.ShippingMarksLine1 = package.Marks;
             }
