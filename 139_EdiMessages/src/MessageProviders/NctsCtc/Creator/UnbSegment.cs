@@ -528,6 +528,10 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact {
                 unbSegment.Append(string.Empty);
                 unbSegment.Append(this.CharacterSet.IS3);
                 unbSegment.Append(string.Empty);
+                unbSegment.Append(this.CharacterSet.IS3);
+
+                // Not used field / Acknowledgement Request
+                unbSegment.Append(string.Empty);
             }
 
             if (!string.IsNullOrEmpty(m_TestIndicator))
