@@ -32,14 +32,14 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusdec
         /// </summary>
         public string DeclarationUcr
         {
-            get { return m_DeclarationUcr.Number?.Trim(); }
+            get { return m_DeclarationUcr?.Number?.Trim(); }
         }
         /// <summary>
         /// Part of the Unique Consignment Reference number. The manifest code.
         /// </summary>
         public string DeclarationUcrPart
         {
-            get { return m_DeclarationUcr.Part?.Length >= 3 ? m_DeclarationUcr.Part.Substring(0, 3) : null; }
+            get { return m_DeclarationUcr?.Part?.Length >= 3 ? m_DeclarationUcr.Part.Substring(0, 3) : null; }
         }
         /// <summary>
         /// Customs status code
@@ -62,7 +62,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusdec
         /// </summary>
         public string IcsCode
         {
-            get { return this.m_EntryStatus.CustomsStatus; }
+            get { return this.m_EntryStatus?.CustomsStatus; }
         }
 
 
