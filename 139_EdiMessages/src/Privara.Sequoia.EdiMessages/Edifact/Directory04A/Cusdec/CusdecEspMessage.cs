@@ -121,6 +121,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusdec
             BuildHeaderSegments(message);
             BuildItemSegments(message);
             BuildMandatoryUnsSegment(message, "S");
+            message.Append(m_CntTotalPackages.BuildSegment());
 
             return RemoveInvalidCharactersFromMessage(message.ToString());
         }
