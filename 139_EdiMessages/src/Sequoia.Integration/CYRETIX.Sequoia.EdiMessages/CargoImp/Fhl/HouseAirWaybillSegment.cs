@@ -65,7 +65,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fhl
             message.Append(NumberOfPieces);
             message.Append(CargoImpConstants.SeperatorSlash);
             message.Append("K");
-            message.Append(Weight.ToString("F1"));
+            message.Append(Weight.ToString("F1", System.Globalization.CultureInfo.InvariantCulture));
             message.Append(CargoImpConstants.SeperatorSlash);
 
             if (Slac.HasValue)

@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp.Fhl
             message.Append("T");
             message.Append(NumberOfPieces);
             message.Append("K");
-            message.Append(Weight.ToString("F1"));
+            message.Append(Weight.ToString("F1", System.Globalization.CultureInfo.InvariantCulture));
             message.Append(Environment.NewLine);
         }
     }
