@@ -342,7 +342,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusres
         /// </summary>
         public string Ducr
         {
-            get { return m_DeclarationUcr.Number; }
+            get { return m_DeclarationUcr == null ? null : m_DeclarationUcr.Number; }
         }
 
         /// <summary>
@@ -350,7 +350,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory04A.Cusres
         /// </summary>
         public string DucrPart
         {
-            get { return m_DeclarationUcr.Part; }
+            get { return m_DeclarationUcr == null ? null : m_DeclarationUcr.Part; }
         }
 
         public CusresReportMessage(IEdiCharacterSet characterSet) : base(characterSet)
