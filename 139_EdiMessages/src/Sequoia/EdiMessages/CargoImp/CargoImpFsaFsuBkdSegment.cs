@@ -50,17 +50,17 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp
       PropertyValidator.Validate(m_WeightDetail);
       var mandatoryFieldsExist = !(String.IsNullOrEmpty(CarrierCode) || String.IsNullOrEmpty(FlightNumber) || String.IsNullOrEmpty(DateTime.Day) || String.IsNullOrEmpty(DateTime.Month) || String.IsNullOrEmpty(AirportOfDeparture));
       //AWB, optional, if exists then both fields must exist
-      if (mandatoryFieldsExist && !String.IsNullOrEmpty(WeightDetail.WeightCode) || !String.IsNullOrEmpty(WeightDetail.Weight))
+      if (mandatoryFieldsExist && (!String.IsNullOrEmpty(WeightDetail.WeightCode) || !String.IsNullOrEmpty(WeightDetail.Weight)))
       {
         mandatoryFieldsExist = !String.IsNullOrEmpty(WeightDetail.Weight) && !String.IsNullOrEmpty(WeightDetail.WeightCode);
       }
       //Departure, optional, if exists then both fields must exist
-      if (mandatoryFieldsExist && !String.IsNullOrEmpty(DepartureTimeTypeIndicator) || !String.IsNullOrEmpty(DepartureTime))
+      if (mandatoryFieldsExist && (!String.IsNullOrEmpty(DepartureTimeTypeIndicator) || !String.IsNullOrEmpty(DepartureTime)))
       {
         mandatoryFieldsExist = !String.IsNullOrEmpty(DepartureTimeTypeIndicator) && !String.IsNullOrEmpty(DepartureTime);
       }
       //Arrival, optional, if exists then both fields must exist
-      if (mandatoryFieldsExist && !String.IsNullOrEmpty(ArrivalTimeTypeIndicator) || !String.IsNullOrEmpty(ArrivalTime))
+      if (mandatoryFieldsExist && (!String.IsNullOrEmpty(ArrivalTimeTypeIndicator) || !String.IsNullOrEmpty(ArrivalTime)))
       {
         mandatoryFieldsExist = !String.IsNullOrEmpty(ArrivalTimeTypeIndicator) && !String.IsNullOrEmpty(ArrivalTime);
       }
