@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp
       PropertyValidator.Validate(m_WeightDetail);
       var mandatoryFieldsExist = !(String.IsNullOrEmpty(DateTime.Day) || String.IsNullOrEmpty(DateTime.Month));
       //CCD, optional, if exists then both fields must exist
-      if (mandatoryFieldsExist && !String.IsNullOrEmpty(WeightDetail.WeightCode) || !String.IsNullOrEmpty(WeightDetail.Weight))
+      if (mandatoryFieldsExist && (!String.IsNullOrEmpty(WeightDetail.WeightCode) || !String.IsNullOrEmpty(WeightDetail.Weight)))
       {
         mandatoryFieldsExist = !String.IsNullOrEmpty(WeightDetail.Weight) && !String.IsNullOrEmpty(WeightDetail.WeightCode);
       }
