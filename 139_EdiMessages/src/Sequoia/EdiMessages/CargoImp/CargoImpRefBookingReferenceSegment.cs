@@ -128,7 +128,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp
       var line = new StringBuilder();
       if (!String.IsNullOrEmpty(m_BookingFileReference))
       {
-        if (m_RequestingParticipantIdentification)
+        if (m_RequestingParticipantIdentification || m_RequestingOfficeMessageAddress)
         {
           line.Append("/");
         }
