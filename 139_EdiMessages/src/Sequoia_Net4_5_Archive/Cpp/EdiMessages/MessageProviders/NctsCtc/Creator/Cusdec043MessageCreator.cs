@@ -81,7 +81,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
             {
                 to.AddIndicator(
                     qualifier: "109",
-                    indicator: "1");
+                    indicator: from.Message.UnloadingPermission.Declaration.Containerised.Value ? "1" : "0");
             }
 
             if (from.Message.UnloadingPermission.AcceptanceDate.HasValue)
@@ -335,7 +335,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
                 packageShippingMarkup.Qualifier = "28";
                 packageShippingMarkup.Language = fromPackage.MarksLanguage;
 
-                if (fromPackage.Marks.Length <= 35)
+                if (fromPackage.Marks == null || fromPackage.Marks.Length <= 35)
                 {
                     packageShippingMarkup.ShippingMarksLine1 = fromPackage.Marks;
                 }
