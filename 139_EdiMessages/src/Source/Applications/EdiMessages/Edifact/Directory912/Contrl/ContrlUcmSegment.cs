@@ -229,7 +229,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Contrl
 
         private void ParseUcmSegment(string segment)
         {
-            string[] splitSegment = EdiSplitter.SplitElementMinimum(segment, CharacterSet, 3);
+            string[] splitSegment = EdiSplitter.SplitSegmentMinimum(segment, CharacterSet, 3);
             var mainElements = EdiSplitter.SplitElementMinimum(splitSegment[1], CharacterSet, 1);
             m_MessageReferenceNumber = mainElements[0].Trim();
             if (mainElements.Length == 2)
