@@ -154,7 +154,7 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp
                            !string.IsNullOrEmpty(AirportOfReporting);                         
 
 
-            if (isValid && !string.IsNullOrEmpty(WeightDetail.WeightCode) || !string.IsNullOrEmpty(WeightDetail.Weight))
+            if (isValid && (!string.IsNullOrEmpty(WeightDetail.WeightCode) || !string.IsNullOrEmpty(WeightDetail.Weight)))
             {
                 isValid = !string.IsNullOrEmpty(WeightDetail.Weight) &&
                           !string.IsNullOrEmpty(WeightDetail.WeightCode);
