@@ -54,19 +54,19 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp
                            !string.IsNullOrEmpty(AirportOfDeparture);                         
 
 
-            if (isValid && !string.IsNullOrEmpty(WeightDetail.WeightCode) || !string.IsNullOrEmpty(WeightDetail.Weight))
+            if (isValid && (!string.IsNullOrEmpty(WeightDetail.WeightCode) || !string.IsNullOrEmpty(WeightDetail.Weight)))
             {
                 isValid = !string.IsNullOrEmpty(WeightDetail.Weight) &&
                           !string.IsNullOrEmpty(WeightDetail.WeightCode);
             }
 
-            if (isValid && !string.IsNullOrEmpty(DepartureTimeTypeIndicator) || !string.IsNullOrEmpty(DepartureTime))
+            if (isValid && (!string.IsNullOrEmpty(DepartureTimeTypeIndicator) || !string.IsNullOrEmpty(DepartureTime)))
             {
                 isValid = !string.IsNullOrEmpty(DepartureTimeTypeIndicator) &&
                           !string.IsNullOrEmpty(DepartureTime);
             }
 
-            if (isValid && !string.IsNullOrEmpty(ArrivalTimeTypeIndicator) || !string.IsNullOrEmpty(ArrivalTime))
+            if (isValid && (!string.IsNullOrEmpty(ArrivalTimeTypeIndicator) || !string.IsNullOrEmpty(ArrivalTime)))
             {
                 isValid = !string.IsNullOrEmpty(ArrivalTimeTypeIndicator) &&
                           !string.IsNullOrEmpty(ArrivalTime);
