@@ -123,13 +123,13 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp
             bool isValid = !string.IsNullOrEmpty(DateTime.Day) &&
                            !string.IsNullOrEmpty(DateTime.Month);                          
 
-            if (isValid && !string.IsNullOrEmpty(FlightNumber) || !string.IsNullOrEmpty(CarrierCode))
+            if (isValid && (!string.IsNullOrEmpty(FlightNumber) || !string.IsNullOrEmpty(CarrierCode)))
             {
                 isValid = !string.IsNullOrEmpty(CarrierCode) &&
                           !string.IsNullOrEmpty(FlightNumber);
             }
 
-            if (isValid && !string.IsNullOrEmpty(WeightDetail.WeightCode) || !string.IsNullOrEmpty(WeightDetail.Weight))
+            if (isValid && (!string.IsNullOrEmpty(WeightDetail.WeightCode) || !string.IsNullOrEmpty(WeightDetail.Weight)))
             {
                 isValid = !string.IsNullOrEmpty(WeightDetail.Weight) &&
                           !string.IsNullOrEmpty(WeightDetail.WeightCode);
