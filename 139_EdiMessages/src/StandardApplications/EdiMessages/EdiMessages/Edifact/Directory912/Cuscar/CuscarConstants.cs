@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar
 
         internal const string HarmonisedCommodityCodeValidation = "^[0-9]{4,8}$";
 
-        internal const string MessageNames = "^FRC$|^FRI$|^FRC$|^FCS$";
+        internal const string MessageNames = "^FRC$|^FRI$|^FRX$|^FCS$";
 
         internal const string DateTimePeriodQualifier97 = "97";
         internal const string DateTimePeriodQualifier50 = "50";
