@@ -477,7 +477,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
 				Directory96BPciSegment markAndNumber = packagesSegment.AddNewPciSegment();
 				markAndNumber.Qualifier = "28";
 				markAndNumber.Language = packagesType.MarksLanguage;
-				if (packagesType.Marks.Length <= 35)
+				if (packagesType.Marks == null || packagesType.Marks.Length <= 35)
 				{
 					markAndNumber.ShippingMarksLine1 = packagesType.Marks;
 				}
