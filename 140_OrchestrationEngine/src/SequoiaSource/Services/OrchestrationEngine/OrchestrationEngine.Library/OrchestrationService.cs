@@ -363,7 +363,10 @@ namespace CYRETIX.Sequoia.OrchestrationEngine
             catch (Exception ex)
             {
                 Logger.Error(ex.Message, ex);
-                ExceptionPolicy.HandleException(ex, "Service Boundary Policy");
+                if (ExceptionPolicy.HandleException(ex, "Service Boundary Policy"))
+                {
+                    throw;
+                }
             }
         }
 
@@ -410,7 +413,10 @@ namespace CYRETIX.Sequoia.OrchestrationEngine
             catch (Exception ex)
             {
                 Logger.Error(ex.Message, ex);
-                ExceptionPolicy.HandleException(ex, "Service Boundary Policy");
+                if (ExceptionPolicy.HandleException(ex, "Service Boundary Policy"))
+                {
+                    throw;
+                }
             }
         }
 
