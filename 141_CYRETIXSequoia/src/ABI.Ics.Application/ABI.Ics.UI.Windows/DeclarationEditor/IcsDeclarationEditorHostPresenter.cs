@@ -602,6 +602,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor
 
 		public void Open(string localReferenceNumber)
 		{
+			m_RetryCommandAction = () => { Open(localReferenceNumber); };
 			try
 			{
 				var icsDeclaration = IcsDeclarationServiceClient.GetIcsDeclaration(localReferenceNumber);
@@ -789,6 +790,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor
 				{
 					Logger.Debug(x => x.Message("About to invoke the ICS Declaration service to create ICS Declaration with Local Reference Number: [{0}]", m_ViewObject.LocalReferenceNumber));
 					IcsDeclarationServiceClient.CreateIcsDeclaration(declaration, m_AssociatedCdsDeclarationIdentifiers?.Select(x => EntityIdentifierDtoMapper.ToDto(x)).ToList());
+					m_ViewObject.WrappedEntity.Id = IcsDeclarationServiceClient.GetLocallyStoredIcsDeclaration(m_ViewObject.LocalReferenceNumber).Id;
 				}
 				else
 				{

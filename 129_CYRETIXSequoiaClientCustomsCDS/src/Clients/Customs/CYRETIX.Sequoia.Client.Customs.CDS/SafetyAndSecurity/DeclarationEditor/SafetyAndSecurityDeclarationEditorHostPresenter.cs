@@ -388,6 +388,9 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.DeclarationEditor
                 {
                     Logger.Debug(x => x.Message("About to invoke the CDS Declaration service to Create Safety And Security Declaration with Local Reference Number: [{0}]", m_ViewObject.LocalReferenceNumber));
                     CdsDeclarationServiceClient.CreateSafetyAndSecurityDeclaration(wrappedDomainObject, m_AssociatedCdsDeclarationIdentifier);
+                    var locallyStoredDeclaration = CdsDeclarationServiceClient.GetLocallyStoredSafetyAndSecurityDeclaration(m_ViewObject.LocalReferenceNumber);
+                    m_ViewObject.WrappedEntity.Id = locallyStoredDeclaration.Id;
+                    m_ViewObject.WrappedEntity.StatusCode = locallyStoredDeclaration.StatusCode;
                 }
             }
             catch (FaultException<SafetyAndSecurityDeclarationTraderReferenceNotUniqueFault> ex)
