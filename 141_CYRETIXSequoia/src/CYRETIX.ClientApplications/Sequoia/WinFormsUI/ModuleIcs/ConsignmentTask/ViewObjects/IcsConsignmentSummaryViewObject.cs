@@ -13,6 +13,10 @@ namespace CYRETIX.Sequoia.Client.Ics.ConsignmentTask.ViewObjects
         {
             get
             {
+                if (!WrappedEntity.StatusDateTime.HasValue)
+                {
+                    return WrappedEntity.Status;
+                }
                 return string.Format("{0} on {1:g}", WrappedEntity.Status, WrappedEntity.StatusDateTime.Value);
             }
             set
