@@ -389,7 +389,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.InformationRequest
       }
       entityIds.Add(declarationId);
 
-      return m_DocumentStoreService.GetDocumentMetaData(entityIds)?.Where(x => new[] {".pdf", ".jpeg"}.Contains(x.DocumentType)).ToList() ??
+      return m_DocumentStoreService.GetDocumentMetaData(entityIds)?.Where(x => m_AcceptedFileTypes.Contains(x.DocumentType)).ToList() ??
              new List<IDocumentMetaData>();
     }
 
