@@ -263,6 +263,13 @@ namespace CYRETIX.Sequoia.Client.Ics.FindIcsDeclaration
         {
             m_QueryPresenter?.ToggleSearchEnabled(true);
             StatusBarProgress.Stopped = true;
+            if (e.Error != null)
+            {
+                Logger.Debug(x => x.Message("Ics declaration search failed: " + e.Error.Message));
+                StatusBarRecords.Caption = "Search failed";
+                m_MessageBoxService.Alert("ICS2 ENS Declaration", "Search failed", e.Error.Message);
+                return;
+            }
             StatusBarRecords.Caption = string.Format("Total records returned = {0}", m_BindingList.Count);
         }
 
