@@ -42,9 +42,10 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects.InformationRe
             {
                 foreach (var amendment in icsInformationRequestResponse.Amendments)
                 {
+                    var firstNewAmendment = Amendments.Count;
                     SetupSubordinateList<IcsAmendmentQueryAdditionalInformationViewObject, IIcsAmendmentQueryAdditionalInformation>(Amendments, amendment.AdditionalInformation, availableResponseCodes);
 
-                    foreach (var amendmentQueryViewObject in Amendments)
+                    foreach (var amendmentQueryViewObject in Amendments.Skip(firstNewAmendment))
                     {
                         amendmentQueryViewObject.Reference = amendment.Reference;
                     }
@@ -55,9 +56,10 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects.InformationRe
             {
                 foreach (var clarification in icsInformationRequestResponse.Clarifications)
                 {
+                    var firstNewClarification = Clarifications.Count;
                     SetupSubordinateList<ClarificationRequestResponseViewObject,IIcsClarificationQueryAdditionalInformation>(Clarifications, clarification.AdditionalInformation, availableResponseCodes);
 
-                    foreach (var clarificationQueryViewObject in Clarifications)
+                    foreach (var clarificationQueryViewObject in Clarifications.Skip(firstNewClarification))
                     {
                         clarificationQueryViewObject.Reference = clarification.Reference;
                     }
@@ -68,9 +70,10 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects.InformationRe
             {
                 foreach (var document in icsInformationRequestResponse.Documents)
                 {
+                    var firstNewDocument = Documents.Count;
                     SetupSubordinateList<IcsDocumentQueryAdditionalInformationViewObject, IIcsDocumentQueryAdditionalInformation>(Documents, document.AdditionalInformation, availableResponseCodes);
 
-                    foreach (var documentQueryViewObject in Documents)
+                    foreach (var documentQueryViewObject in Documents.Skip(firstNewDocument))
                     {
                         documentQueryViewObject.Reference = document.Reference;
                     }
