@@ -142,9 +142,9 @@ namespace CYRETIX.Sequoia.Client.Ics.TemplateEditor
         {
             UnsubscribeEvents();
 
-            m_HeaderPresenter.TearDown();
+            m_HeaderPresenter?.TearDown();
             m_EventAggregator.GetEvent<IcsDeclarationTemplateDeletedEvent>().Unsubscribe(IcsDeclarationTemplateDeletedEventHandler);
-            m_ItemPresenter.TearDown();
+            m_ItemPresenter?.TearDown();
             m_ViewObject = null;
         }
 
