@@ -183,7 +183,8 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationCreation
             var buffer = new StringBuilder();
             if (!string.IsNullOrEmpty(filterText))
             {
-                buffer.Append(string.Format("(Name like '%{0}%' || Description like '%{1}%')", filterText, filterText));
+                var escapedText = filterText.Replace("'", "''");
+                buffer.Append(string.Format("(Name like '%{0}%' || Description like '%{1}%')", escapedText, escapedText));
             }
 
             return buffer.ToString();
