@@ -192,6 +192,13 @@ namespace CYRETIX.Sequoia.Client.Ics.FindIcsDeclarationTemplate
             m_QueryPresenter?.ToggleSearchEnabled(true);
 
             StatusBarProgress.Stopped = true;
+            if (e.Error != null)
+            {
+                StatusBarRecords.Caption = "Search failed";
+                m_MessageBoxService.Alert(Resources.FindIcsDeclarationTemplatesCaption,
+                    "The search could not be completed.", e.Error.Message);
+                return;
+            }
             StatusBarRecords.Caption = $"Total records returned = { m_BindingList.Count }";
         }
 
