@@ -236,7 +236,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Agent
             private static void CheckInventoryStatus(UpdateAgentInventoryStatusActivity activity, ValidationErrorCollection errors)
             {
                 // Check that the InventoryStatus property is valid.
-                if (activity.InventoryStatus == InventoryStatusEnum.None)
+                if (activity.InventoryStatus == InventoryStatusEnum.None && activity.GetBinding(UpdateAgentInventoryStatusActivity.InventoryStatusProperty) == null)
                 {
                     var propertyName = activity.GetMemberName(x => x.InventoryStatus);
                     ValidationError validationError = new ValidationError(string.Format(System.Globalization.CultureInfo.CurrentCulture, "Property {0} should be set to a value other than None", propertyName), 5001, false, propertyName);
