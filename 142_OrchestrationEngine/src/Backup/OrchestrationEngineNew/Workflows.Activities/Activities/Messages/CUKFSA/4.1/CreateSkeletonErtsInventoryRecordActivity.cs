@@ -124,7 +124,17 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
         public static DependencyProperty QuanebexInventoryIdProperty = DependencyProperty.Register(Utilities.GetMemberName<CreateSkeletonErtsInventoryRecordActivity>(x => x.QuanebexInventoryId), typeof(Guid), typeof(CreateSkeletonErtsInventoryRecordActivity));
 
         [Aspects.DebugEntryExitAspect]
-        public Guid QuanebexInventoryId { get; set; }
+        public Guid QuanebexInventoryId
+        {
+            get
+            {
+                return (Guid)GetValue(QuanebexInventoryIdProperty);
+            }
+            set
+            {
+                SetValue(QuanebexInventoryIdProperty, value);
+            }
+        }
     }
     #endregion Properties
 
