@@ -22,7 +22,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
         [NonSerialized] private static readonly ILoggingService Logger =
             new LoggingService(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
-        [NonSerialized] private Guid m_PermittedToProgressState = new Guid("8738f15b-4f12-43f2-8951-9e8400ea11fa");
+        [NonSerialized] private static readonly Guid m_PermittedToProgressState = new Guid("8738f15b-4f12-43f2-8951-9e8400ea11fa");
 
         public static DependencyProperty DepHeaderSummaryProperty =
             DependencyProperty.Register(

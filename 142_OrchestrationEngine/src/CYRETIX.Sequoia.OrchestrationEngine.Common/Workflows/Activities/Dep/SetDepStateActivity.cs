@@ -33,7 +33,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Dep
         public static readonly DependencyProperty DepStateProperty = DependencyProperty.Register(Utilities.GetMemberName<SetDepStateActivity>(x => x.DepState), typeof(DepStateEnum), typeof(SetDepStateActivity));
 
         [NonSerialized]
-        private Guid m_PermittedToProgressState = new Guid("8738F15B-4F12-43F2-8951-9E8400EA11FA");
+        private static readonly Guid m_PermittedToProgressState = new Guid("8738F15B-4F12-43F2-8951-9E8400EA11FA");
 
         public BusinessObjectSummary DepHeaderBusinessObjectSummary
         {
