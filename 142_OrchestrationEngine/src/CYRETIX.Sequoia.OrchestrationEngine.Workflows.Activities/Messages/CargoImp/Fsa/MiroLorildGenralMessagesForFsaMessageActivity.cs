@@ -161,7 +161,11 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
                 }
 
                 if (ertsInventory.ChildErtsInventories != null && ertsInventory.ChildErtsInventories.Count > 0)
+                {
                     genralMessages = AddChildErtsInventories(pageCount, ref currentGenralMessageStringBuilder, lineCount, ertsInventory, genralMessages);
+                    pageCount = genralMessages.Count;
+                    lineCount = currentGenralMessageStringBuilder.ToString().Count(c => c == '\n') - 2;
+                }
             }
 
             return genralMessages;
