@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages
             private static void CheckGatewayName(GetBadgeFromGatewayActivity activity,
                                                  ValidationErrorCollection errors)
             {
-                if (activity.GetBinding(GatewayNameProperty) == null)
+                if (activity.GetBinding(GatewayNameProperty) == null && activity.GatewayName == null)
                 {
                     string GatewayName =
                         activity.GetMemberName<GetBadgeFromGatewayActivity, string>(x => x.GatewayName);
