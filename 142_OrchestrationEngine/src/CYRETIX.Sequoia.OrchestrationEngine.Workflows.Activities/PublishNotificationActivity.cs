@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities
 
             byte[] serialisedContent = null;
 
-            if (ContentToSend != null && (ContentToSend is PersistenceServerException || !ContentToSend.GetType().IsSerializable))
+            if (ContentToSend != null && !(ContentToSend is PersistenceServerException) && !ContentToSend.GetType().IsSerializable)
             {
                 Logger.DebugFormat("Unable to serialize type {0}", ContentToSend.GetType());
                 return ActivityExecutionStatus.Closed;

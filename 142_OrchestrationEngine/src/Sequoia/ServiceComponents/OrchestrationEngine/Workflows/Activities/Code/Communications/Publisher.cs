@@ -21,7 +21,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Communic
 			Check.ArgumentNotNullString(eventName, "eventName");
 			Check.ArgumentNotNullString(clientName, "clientName");
 
-			if (contentToSend != null && (contentToSend is PersistenceServerException || !contentToSend.GetType().IsSerializable ))
+			if (contentToSend != null && !(contentToSend is PersistenceServerException) && !contentToSend.GetType().IsSerializable)
 			{
 				Logger.DebugFormat("Unable to serialize type {0}", contentToSend.GetType());
 				return false;
