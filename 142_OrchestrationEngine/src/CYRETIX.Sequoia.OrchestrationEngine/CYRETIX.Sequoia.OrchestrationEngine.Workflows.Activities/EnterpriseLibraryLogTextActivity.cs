@@ -156,7 +156,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities
             /// <param name="errors">Contains the list of errors for this association.</param>
             private static void CheckTextToLog(EnterpriseLibraryLogTextActivity activity, ValidationErrorCollection errors)
             {
-                if (string.IsNullOrEmpty(activity.TextToLog))
+                if (string.IsNullOrEmpty(activity.TextToLog) && !activity.IsBindingSet(EnterpriseLibraryLogTextActivity.TextToLogProperty))
                 {
                     var propertyName = activity.GetMemberName(x => x.TextToLog);
                     var validationError = new ValidationError(String.Format(WorkflowStringResources.PropertyMustBeBoundOrAPopulatedString, propertyName), 5001, false, propertyName);
