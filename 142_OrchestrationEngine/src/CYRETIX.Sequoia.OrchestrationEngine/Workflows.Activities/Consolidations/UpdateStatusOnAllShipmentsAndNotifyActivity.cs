@@ -193,7 +193,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Consolidation
 
             /// <summary>   Check the shipment status </summary>
             private static void CheckShipmentStatus(UpdateStatusOnAllShipmentsAndNotifyActivity activity, ValidationErrorCollection errors) {
-                if (activity.ShipmentStatus == default(ShipmentStateEnum)) {
+                if (activity.ShipmentStatus == default(ShipmentStateEnum) && activity.GetBinding(ShipmentStatusProperty) == null) {
                     string propertyName = activity.GetMemberName(x => x.ShipmentStatus);
                     ValidationError error = new ValidationError(String.Format(WorkflowStringResources.PropertyMustBeBoundOrNotNull, propertyName), 5001, false, propertyName);
                     errors.Add(error);
