@@ -169,6 +169,11 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
 					.OrderByDescending(sadResponse => sadResponse.ResponseTime)
 					.DefaultIfEmpty(null)
 					.FirstOrDefault();
+			if (response == null)
+			{
+				Logger.Debug("No response of the required type found - nothing to print");
+				return null;
+			}
 			BusinessObjectSummary summaryToPrint = BusinessObjectSummary.Create((SadAcceptanceResponse)response.SadAcceptanceResponses[0]); 
 			return  summaryToPrint;
 		}
