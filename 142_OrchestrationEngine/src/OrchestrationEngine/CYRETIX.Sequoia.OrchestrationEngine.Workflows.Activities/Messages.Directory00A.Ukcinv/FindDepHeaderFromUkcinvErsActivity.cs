@@ -94,7 +94,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             var badgeCode = srvCodeLookup.LookupBadgeCode(Gateway, SourceMessage.RecipientAddress, CodeType.Dep, "UKCINVERS");
             if (!string.IsNullOrEmpty(badgeCode) && badgeCode.Length > 3)
             {
-                badgeCode = badgeCode.Substring(3, 3);
+                badgeCode = badgeCode.Substring(3, Math.Min(3, badgeCode.Length - 3));
             }
 
             Logger.Debug(x => x.Message("Working with DEP BadgeCode: [{0}]", badgeCode));

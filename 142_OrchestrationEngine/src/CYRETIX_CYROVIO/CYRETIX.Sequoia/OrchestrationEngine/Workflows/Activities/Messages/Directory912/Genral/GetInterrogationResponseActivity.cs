@@ -111,7 +111,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             var codeLookupService = executionContext.GetService<ICodeLookupService>();
             string depBadge = codeLookupService.LookupBadgeCode(Gateway, Sender, CodeType.TypeDtmMessageQualifier, "INTERROGATIONRESPONSE");
             if (!string.IsNullOrEmpty(depBadge) && depBadge.Length > 3)
-                depBadge = depBadge.Substring(3, 3);
+                depBadge = depBadge.Substring(3, Math.Min(3, depBadge.Length - 3));
             var badgeIdentity = manager.GetEntity<DepRole>(DepRoleQueries.GetDepRoleByBadgeCode(depBadge));
             Check.ValidBusinessObject<DepRole>(badgeIdentity);
             var sendingBadge = badgeIdentity.Settings.SelectMany(setting => setting.DepRoleBadges, (setting, depRoleBadge) => new
