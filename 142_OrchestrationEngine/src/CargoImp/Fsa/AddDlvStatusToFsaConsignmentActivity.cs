@@ -89,9 +89,9 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
 
 			// Shipment Description Code 'T' indicates Total delivery completed
 			// Shipment Description Code 'P' indicates Partially delivered
-			if (inventory.PiecesExpected.HasValue && inventory.PiecesReceived.Equals(inventory.PiecesExpected))
+			if (inventory.PiecesExpected.HasValue && inventory.PiecesDelivered.Equals(inventory.PiecesExpected))
 				cargoImpFsaFsuAirportAndDetailSegment.ShipmentDescriptionCode = "T";
-			else if (inventory.PiecesExpected.HasValue && inventory.PiecesReceived < inventory.PiecesExpected)
+			else if (inventory.PiecesExpected.HasValue && inventory.PiecesDelivered < inventory.PiecesExpected)
 				cargoImpFsaFsuAirportAndDetailSegment.ShipmentDescriptionCode = "P";
 
 			// Number of pieces actually delivered
