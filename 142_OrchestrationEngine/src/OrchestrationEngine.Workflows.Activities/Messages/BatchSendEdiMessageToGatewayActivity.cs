@@ -219,7 +219,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages {
 
             private static void CheckCodeType(BatchSendEdiMessageToGatewayActivity activity,
                                                        ValidationErrorCollection errors) {
-                if (activity.CodeType == CodeType.Unknown) {
+                if (activity.CodeType == CodeType.Unknown && activity.GetBinding(CodeTypeProperty) == null) {
                     string propName = activity.GetMemberName(x => x.CodeType);
                     var error =
                         new ValidationError(
