@@ -178,7 +178,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
 
         private static IEnumerable<DepHeader> GetIncompleteDepHeaders(Declaration declaration)
         {
-            return declaration.DepHeaders.Where(depHeader => depHeader.JobTaskStatus.IsCompleted == false);
+            return declaration.DepHeaders.Where(depHeader => depHeader.IsDeleted == false && depHeader.JobTaskStatus.IsCompleted == false);
         }
 
         private void SetDepStates(IEnumerable<DepHeader> depHeaders)
