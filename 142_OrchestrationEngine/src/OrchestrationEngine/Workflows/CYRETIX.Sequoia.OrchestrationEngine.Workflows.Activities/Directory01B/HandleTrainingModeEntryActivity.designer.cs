@@ -100,7 +100,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
         #region Execution
         protected override ActivityExecutionStatus Execute(ActivityExecutionContext executionContext)
         {
-            return ActivityExecutionStatus.Closed;
+            return base.Execute(executionContext);
         }
 
         #endregion // Execution
