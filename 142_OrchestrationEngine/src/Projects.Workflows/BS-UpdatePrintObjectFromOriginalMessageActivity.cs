@@ -90,6 +90,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
       }
 
       if (printContent == null) {
+        UpdatedPrintObject = PrintObject;
         return ActivityExecutionStatus.Closed;
       }
 

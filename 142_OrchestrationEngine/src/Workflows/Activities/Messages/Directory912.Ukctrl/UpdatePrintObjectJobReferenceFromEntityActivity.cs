@@ -67,6 +67,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             var printObject = PrintObject is string ? XDocument.Parse(PrintObject as string) : PrintObject as XDocument;
             if (printObject == null)
             {
+                UpdatedPrintObject = PrintObject;
                 return ActivityExecutionStatus.Closed;
             }
 

@@ -160,6 +160,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
 
             if (combinedPrintObject == null)
             {
+                UpdatedPrintObject = PrintObject;
                 return ActivityExecutionStatus.Closed;
             }
 
