@@ -32,6 +32,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Ncts
             System.Workflow.ComponentModel.ActivityBind activitybind8 = new System.Workflow.ComponentModel.ActivityBind();
             System.Workflow.ComponentModel.ActivityBind activitybind4 = new System.Workflow.ComponentModel.ActivityBind();
             System.Workflow.ComponentModel.ActivityBind activitybind3 = new System.Workflow.ComponentModel.ActivityBind();
+            System.Workflow.ComponentModel.ActivityBind activitybind5 = new System.Workflow.ComponentModel.ActivityBind();
             System.Workflow.ComponentModel.ActivityBind activitybind7 = new System.Workflow.ComponentModel.ActivityBind();
             System.Workflow.ComponentModel.ActivityBind activitybind6 = new System.Workflow.ComponentModel.ActivityBind();
             System.Workflow.ComponentModel.ActivityBind activitybind17 = new System.Workflow.ComponentModel.ActivityBind();
@@ -54,7 +55,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Ncts
             activitybind4.Path = "ReportXml";
             activitybind3.Name = "PrintUnloadingPermissionReportActivity";
             activitybind3.Path = "PrintClientName";
-            this.PrintUnloadingPermissionReport.ReferenceNumber = "A";
+            activitybind5.Name = "PrintUnloadingPermissionReportActivity";
+            activitybind5.Path = "ReferenceNumber";
             activitybind7.Name = "PrintUnloadingPermissionReportActivity";
             activitybind7.Path = "ReportName";
             activitybind6.Name = "PrintUnloadingPermissionReportActivity";
@@ -63,6 +65,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Ncts
             this.PrintUnloadingPermissionReport.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing.PrintReportActivity.BadgeCodeProperty, activitybind8);
             this.PrintUnloadingPermissionReport.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing.PrintReportActivity.ObjectToPrintProperty, activitybind4);
             this.PrintUnloadingPermissionReport.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing.PrintReportActivity.PrintClientNameProperty, activitybind3);
+            this.PrintUnloadingPermissionReport.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing.PrintReportActivity.ReferenceNumberProperty, activitybind5);
             this.PrintUnloadingPermissionReport.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing.PrintReportActivity.ReportNameProperty, activitybind7);
             this.PrintUnloadingPermissionReport.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Printing.PrintReportActivity.UserRoleProperty, activitybind6);
             // 
