@@ -171,7 +171,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows
         #endregion CONSTS - Common.
 
         #region CUSRES
-        internal const string InvalidCharacterString = @"[().-\@'"":;<>\[\]{}!£$%^&*_+#~/`¬?,]";
+        internal const string InvalidCharacterString = @"[().\-\@'"":;<>\[\]{}!£$%^&*_+#~/`¬?,]";
         internal const string AmpersandReplacement = " AND ";
         internal const string CusresDummyReportName = "DTI-E2";
         internal const string OriginShedElementName = "originShed";

@@ -564,7 +564,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities
         /// <summary>
         /// Regular expression for invalid characters.
         /// </summary>
-        internal const string InvalidCharacterString = @"[().-\@'"":;<>\[\]{}!£$%^&*_+#~/`¬?,]";
+        internal const string InvalidCharacterString = @"[().\-\@'"":;<>\[\]{}!£$%^&*_+#~/`¬?,]";
 
         /// <summary>
         /// Ampersand replacement.
