@@ -81,7 +81,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
 			if (ertsDeliveryDepartureDateTimes != null && ertsDeliveryDepartureDateTimes.Count() > 0)
 			{
 				cargoImpFsaFsuAirportAndDetailSegment.DateTime.Day = ertsDeliveryDepartureDateTimes.First().ToString("dd");
-				cargoImpFsaFsuAirportAndDetailSegment.DateTime.Month = ertsDeliveryDepartureDateTimes.First().ToString("MMM");
+				cargoImpFsaFsuAirportAndDetailSegment.DateTime.Month = ertsDeliveryDepartureDateTimes.First().ToString("MMM", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			// Airport Code is the IATA airport code for the destination port of the goods

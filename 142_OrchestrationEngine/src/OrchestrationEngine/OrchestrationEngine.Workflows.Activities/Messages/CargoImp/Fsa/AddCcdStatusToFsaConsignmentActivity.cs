@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             if (ertsInventory.AgentInventory.CustomsSummaryTime != null)
             {
                 ccd.DateTime.Day = ertsInventory.AgentInventory.CustomsSummaryTime.Value.ToString("dd");
-                ccd.DateTime.Month = ertsInventory.AgentInventory.CustomsSummaryTime.Value.ToString("MMM");
+                ccd.DateTime.Month = ertsInventory.AgentInventory.CustomsSummaryTime.Value.ToString("MMM", System.Globalization.CultureInfo.InvariantCulture);
                 ccd.DateTime.Time = ertsInventory.AgentInventory.CustomsSummaryTime.Value.ToString("HHmm");
             }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
@@ -75,8 +76,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
 			
             if (dateInformation.Count() > 0)
             {
-                rcfSegment.DateTime.Day = dateInformation.First().ToString("dd");
-                rcfSegment.DateTime.Month = dateInformation.First().ToString("MMM");
+                rcfSegment.DateTime.Day = dateInformation.First().ToString("dd", CultureInfo.InvariantCulture);
+                rcfSegment.DateTime.Month = dateInformation.First().ToString("MMM", CultureInfo.InvariantCulture).ToUpperInvariant();
             }
 
 			if (ertsInventory.PiecesExpected != null && ertsInventory.PiecesReceived.Equals(ertsInventory.PiecesExpected))

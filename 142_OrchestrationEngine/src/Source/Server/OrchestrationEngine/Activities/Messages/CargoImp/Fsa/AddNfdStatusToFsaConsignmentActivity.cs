@@ -89,7 +89,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
 			var ertsInvnetory = (ErtsInventory)this.SourceErtsInventory.GetBusinessObject(manager);
 
 			fsaSegment.DateTime.Day = ertsInvnetory.CreatedOn.ToString("dd");
-			fsaSegment.DateTime.Month = ertsInvnetory.CreatedOn.ToString("MMM");
+			fsaSegment.DateTime.Month = ertsInvnetory.CreatedOn.ToString("MMM", System.Globalization.CultureInfo.InvariantCulture);
 
 			if (!BusinessObjectFunctions.IsBusinessObjectNull(ertsInvnetory.DestinationUnLocation))
 			{
