@@ -164,7 +164,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
                                           : (Guid?)sdc.SdcCodeID;
 
                     Logger.Debug("Getting agent id");
-                    var agentId = GetAgentId(manager, consignment);
+                    var agentIdFound = GetAgentId(manager, consignment);
+                    var agentId = agentIdFound == Guid.Empty ? null : (Guid?)agentIdFound;
 
                     Logger.Debug("Getting air carrier id");
                     var carrier = manager.GetEntity<AirCarrier>(RdbLibrary.AirCarrierQueries.GetAirCarrierFromCode(consignment.CarrierCode));
@@ -178,12 +179,15 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
 
                     var command = dataContext.AgentInventory(AgentInventorySummary.Id).CcsCreationTime(consignment.CcsukCreationDateTime)
                         .OriginLocationID(originId).DestinationLocationID(destinationId).ReceiptLocationID(arrivalId)
-                        .SdcCodeID(sdcId).NominatedAgentID(agentId).CustomsStatusID(customsStatusId)
+                        .SdcCodeID(sdcId).CustomsStatusID(customsStatusId)
                         .FlightDate(consignment.ArrivalDateTime).PiecesExpected(consignment.NumberOfPiecesExpected)
                         .PiecesRecieved(consignment.NumberOfPiecesReceived ?? 0).CarrierID(carrierId)
                         .FlightNumber(consignment.FlightNumber).CustomsSummaryText(customsSummaryText)
                         .CustomsSummaryTime(consignment.LastCustomsActionDateTime)
                         .Status1Set(consignment.Status1DateTime).IsPreArrival(isPrearrival).IsDeleted(false);
+
+                    if (agentId != null)
+                        command.NominatedAgentID(agentId.Value);
 
                     if (consignment.GrossWeight != null)
                         command.GrossWeight(Convert.ToDecimal(consignment.GrossWeight.Value));
@@ -218,9 +222,10 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
         private Guid GetAgentId(PersistenceManager manager, ResponseConsignment consignment)
         {
             var agents = manager.GetEntities<Agent>(RdbQueryLibrary.GetAgentCode(consignment.NominatedAgentCode));
-            return agents.Count == 1
-                       ? agents.First().AgentID
-                       : agents.First(agent => agent.UnLocation.IsAirPort).AgentID;
+            var match = agents.Count == 1
+                       ? agents.First()
+                       : agents.FirstOrDefault(agent => agent.UnLocation.IsAirPort);
+            return match == null ? Guid.Empty : match.AgentID;
         }
 
         private bool CheckIsPrearrival()
