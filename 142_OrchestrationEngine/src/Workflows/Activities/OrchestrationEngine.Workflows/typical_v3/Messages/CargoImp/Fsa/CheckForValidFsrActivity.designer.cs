@@ -60,7 +60,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             Guard.Check.PropertyNotNull(SourceFsrMessage, this.GetMemberName(x => x.SourceFsrMessage));
 
             var regex = new Regex("^[0-9]{8}$");
-            var isWaybillNumberValid = regex.IsMatch(SourceFsrMessage.AirWaybillNumber.Substring(4, 8));
+            var isWaybillNumberValid = SourceFsrMessage.AirWaybillNumber.Length >= 12
+                && regex.IsMatch(SourceFsrMessage.AirWaybillNumber.Substring(4, 8));
             var isSenderAddressValid = SourceFsrMessage.SenderAddress.StartsWith("CUKCTM98")
             | SourceFsrMessage.SenderAddress == "CUKFFW98000DOZ"
             | SourceFsrMessage.SenderAddress == "CUKFFW98000DVQ";
