@@ -155,7 +155,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.DeclarationUk
 
             private static void CheckInventoryStatus(SetStatusOnAgentInventoryFromDeclarationActivity activity, ValidationErrorCollection errors)
             {
-                if (activity.InventoryStatus == InventoryStatusEnum.None)
+                if (activity.InventoryStatus == InventoryStatusEnum.None &&
+                    activity.GetBinding(InventoryStatusProperty) == null)
                 {
                     var propertyName = activity.GetMemberName(x => x.InventoryStatus);
                     var error = new ValidationError(string.Format("Property {0} should be set to a value other than None", propertyName), 5001, false, propertyName);
