@@ -54,7 +54,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Code.Mapping
                 GetItems(nctsDeclaration, reportData);
                 GetTransitOffices(nctsDeclaration, reportData);             
 
-                reportData.FormNumber = reportData.NumberOfItems.Count() > 1 ? "1" : "---";
+                reportData.FormNumber = nctsDeclaration.NctsDeclarationHeader.NctsDeclarationItems.Count > 1 ? "1" : "---";
                 reportData.NumberOfForms = GetNumberOfForms(reportData);
                 
                 string customsOfficeName = nctsDeclaration.NctsDeclarationHeader.DestinationEuCustomsOffice.Name;
