@@ -156,7 +156,7 @@ namespace CYRETIX.Sequoia.Reporting.Common
 				if (!printDoc.PrinterSettings.IsValid)
 				{
 					string msg = string.Format("Can't find printer \"{0}\".", printerName);
-					return;
+					throw new InvalidOperationException(msg);
 				}
 
 				// Attach delegate sets up initial data read and assignment
