@@ -201,7 +201,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrintConfigurationTask
 
 		private XElement GetSystemServiceModelServicesElement(XDocument config)
 		{
-			XNamespace ns = "http://schemas.microsoft.com/ServiceHosting/2008/10/ServiceConfiguration";
+			XNamespace ns = XNamespace.None;
 			return config.Descendants(ns + "system.serviceModel").Elements(ns + "services").FirstOrDefault();
 		}
 
