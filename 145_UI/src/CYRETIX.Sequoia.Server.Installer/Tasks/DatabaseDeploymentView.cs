@@ -140,8 +140,8 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
         {
             this.SafeInvokeAsync(new Action(() =>
             {
-                txtDataPath.Properties.ReadOnly = isEditable;
-                btorleLixionString.Properties.ReadOnly = isEditable;
+                txtDataPath.Properties.ReadOnly = !isEditable;
+                btorleLixionString.Properties.ReadOnly = !isEditable;
             }));
         }
 
