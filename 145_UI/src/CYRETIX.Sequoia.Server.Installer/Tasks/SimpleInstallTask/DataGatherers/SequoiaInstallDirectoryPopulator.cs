@@ -19,7 +19,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
 
         public IList<DataGathererProblems> GatherData(IDictionary<string, object> stateBag)
         {
-            string assemblyPath = m_EnvironmentWrapper.CurrentDirectory;
+            string assemblyPath = Path.GetDirectoryName(typeof(SequoiaInstallDirectoryPopulator).Assembly.Location);
 
             IDirectoryWrapper serverDirectory = m_FilerSystemFactory.GetDirectoryWrapper(assemblyPath).Parent;
             IDirectoryWrapper mmcDirectory = m_FilerSystemFactory.GetDirectoryWrapper(Path.Combine(serverDirectory.FullName, "MMC Files"));

@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.ServiceInstallTask.ServiceContr
         public bool MakeFirewallException()
         {
             // the service's program below the server directory (the installer's parent directory), as the service install sub task finds it
-            var serverDirectory = Directory.GetParent(Environment.CurrentDirectory).FullName;
+            var serverDirectory = Directory.GetParent(Path.GetDirectoryName(typeof(ServiceControllerPresenter).Assembly.Location)).FullName;
             var filePath = Path.Combine(Path.Combine(serverDirectory, ServiceInformation.FileLocation), ServiceInformation.FileName);
             var exceptionName = string.Format("CYRETIX {0}", ServiceInformation.DisplayName);
             var made = m_NetShInvoker.AddFirewallInboundException(exceptionName, filePath) && m_NetShInvoker.AddFirewallOutboundException(exceptionName, filePath);
