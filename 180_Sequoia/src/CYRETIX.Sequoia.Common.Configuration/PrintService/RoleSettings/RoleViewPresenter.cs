@@ -83,6 +83,8 @@ namespace CYRETIX.Sequoia.Common.Configuration.PrintService.RoleSettings
                 currentPrinterSetting.Value.PrinterName = printerSetting.PrinterName;
                 currentPrinterSetting.Value.Copies = printerSetting.Copies;
                 currentPrinterSetting.Value.PrintDuplex = printerSetting.PrintDuplex;
+                ReportRoleSpecificPrinters.Remove(currentPrinterSetting.Key);
+                ReportRoleSpecificPrinters[MakeKeyFromSetting(currentPrinterSetting.Value)] = currentPrinterSetting.Value;
             }
             RoleView.DisplayRoleBasedPrinterSettings(Roles, RoleDefaultPrinters, ReportRoleSpecificPrinters);
             RoleView.SelectRole(roleName);
@@ -96,7 +98,7 @@ namespace CYRETIX.Sequoia.Common.Configuration.PrintService.RoleSettings
             printerSetting.RoleName = roleName;
             printerSetting.ReportName = "default";
 
-            RoleDefaultPrinters.Add(MakeKeyFromSetting(printerSetting), printerSetting);
+            RoleDefaultPrinters[MakeKeyFromSetting(printerSetting)] = printerSetting;
             RoleView.DisplayRoleBasedPrinterSettings(Roles, RoleDefaultPrinters, ReportRoleSpecificPrinters);
             RoleView.SelectRole(roleName);
         }

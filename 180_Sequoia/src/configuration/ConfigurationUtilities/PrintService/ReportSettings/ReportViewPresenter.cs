@@ -99,6 +99,8 @@ namespace CYRETIX.Sequoia.Common.Configuration.PrintService.ReportSettings
                 existingSettingItem.Value.PrinterName = newSetting.PrinterName;
                 existingSettingItem.Value.Copies = newSetting.Copies;
                 existingSettingItem.Value.PrintDuplex = newSetting.PrintDuplex;
+                this.ReportSpecificPrinters.Remove(existingSettingItem.Key);
+                this.ReportSpecificPrinters[MakeKeyFromSetting(existingSettingItem.Value)] = existingSettingItem.Value;
             }
 
             this.ReportView.DisplayReportSpecificPrinterSettings(this.ReportSpecificPrinters);

@@ -85,6 +85,8 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrintConfigurationTask.RoleSett
                 currentPrinterSetting.Value.PrinterName = printerSetting.PrinterName;
                 currentPrinterSetting.Value.Copies = printerSetting.Copies;
                 currentPrinterSetting.Value.PrintDuplex = printerSetting.PrintDuplex;
+                ReportRoleSpecificPrinters.Remove(currentPrinterSetting.Key);
+                ReportRoleSpecificPrinters[MakeKeyFromSetting(currentPrinterSetting.Value)] = currentPrinterSetting.Value;
             }
             RoleView.DisplayRoleBasedPrinterSettings(Roles, RoleDefaultPrinters, ReportRoleSpecificPrinters);
             RoleView.SelectRole(roleName);
@@ -98,7 +100,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.PrintConfigurationTask.RoleSett
             printerSetting.RoleName = roleName;
             printerSetting.ReportName = "default";
 
-            RoleDefaultPrinters.Add(MakeKeyFromSetting(printerSetting), printerSetting);
+            RoleDefaultPrinters[MakeKeyFromSetting(printerSetting)] = printerSetting;
             RoleView.DisplayRoleBasedPrinterSettings(Roles, RoleDefaultPrinters, ReportRoleSpecificPrinters);
             RoleView.SelectRole(roleName);
         }

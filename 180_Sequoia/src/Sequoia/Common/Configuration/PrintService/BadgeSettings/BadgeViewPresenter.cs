@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.Common.Configuration.PrintService.BadgeSettings
             newSetting.BadgeCode = badgeCode;
             newSetting.ReportName = "default";
 
-            BadgeDefaultPrinters.Add(MakeKeyFromSetting(newSetting), newSetting);            
+            BadgeDefaultPrinters[MakeKeyFromSetting(newSetting)] = newSetting;            
             BadgeView.DisplayBadgeBasedPrinterSettings(BadgeCodes, BadgeDefaultPrinters, ReportBadgeSpecificPrinters);
             BadgeView.SelectBadge(badgeCode);
         }
