@@ -236,7 +236,9 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks.Merg
           Logger.Debug(x => x.Message("Processing file: {0}", configFile.FullName));
 
           //Get the matching config file from the backup directory
-          IList<IFileWrapper> documentationFiles = backupServerDirectory.GetFiles(configFile.FileName, SearchOption.AllDirectories);
+          IList<IFileWrapper> documentationFiles = backupServerDirectory.GetFiles(configFile.FileName, SearchOption.AllDirectories)
+            .Where(f => f.FullName.Substring(backupServerDirectory.FullName.Length).TrimStart('\\', '/')
+              .Equals(configFile.FullName.Substring(destinationServerDirectory.FullName.Length).TrimStart('\\', '/'), StringComparison.OrdinalIgnoreCase)).ToList();
 
           if (!documentationFiles.Any())
           {
@@ -308,6 +310,10 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks.Merg
       var configurationFileMerger = new ConfigurationFileMerger();
       var configurationFileMergerErrors = configurationFileMerger.MergeConfigFileValues(configurationMergeFile, serverEpUnityConfig, backupServerEpUnityConfig);
       Logger.Debug(x => x.Message("ConfigurationFileMerger finished with {0} errors for file [{1}]", configurationFileMergerErrors.Count, serverEpUnityConfig.FullName));
+      if (configurationFileMergerErrors.Any())
+      {
+        m_ErrorDetails.AddRange(configurationFileMergerErrors);
+      }
     }
 
     /// <summary>
