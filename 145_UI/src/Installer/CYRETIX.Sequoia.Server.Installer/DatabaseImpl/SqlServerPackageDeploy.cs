@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.Server.Installer.DatabaseImpl
                 payload.DacPacFileName, connectionString, payload.TargetDatabase);
             if (!string.IsNullOrEmpty(payload.DataPath))
             {
-                arguments += string.Format(" /v:DefaultDataPath=\"{0}\" /v:DefaultLogPath=\"{0}\"", payload.DataPath.TrimEnd('\\') + "\\");
+                arguments += string.Format(" /v:DefaultDataPath=\"{0}\" /v:DefaultLogPath=\"{0}\"", payload.DataPath.TrimEnd('\\') + "\\\\");
             }
 
             using (var process = Process.Start(new ProcessStartInfo(sqlPackage, arguments) { UseShellExecute = false, CreateNoWindow = true, RedirectStandardOutput = true, RedirectStandardError = true }))
