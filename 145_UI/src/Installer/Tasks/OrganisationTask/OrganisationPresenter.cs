@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using CYRETIX.Common;
+using CYRETIX.Common.Logging;
 using CYRETIX.Sequoia.Server.Installer.Events;
 using Microsoft.Practices.Composite.Events;
 
@@ -11,6 +12,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.OrganisationTask
 {
     public class OrganisationPresenter : IOrganisationPresenter
     {
+        private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
         private readonly IOrganisationView m_View;
         private readonly IEventAggregator m_EventAggregator;
         private readonly IOrganisationDatabaseAccess m_DataAccess;
@@ -162,8 +164,9 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.OrganisationTask
                     m_DataAccess.UpsertOrganisationData(m_Statebag);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.Error(x => x.Message("An unexpected exception occured when validating or upserting the organisation").Exception(ex));
                 errorDetails = new List<IErrorDetail>
                 {
                     new ErrorDetail(InstallStateEnum.Error, "An unexpected exception occured. Please check the error log.")
