@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks.Host
                     return false;
                 }
 
-                var hostFileLines = fileList[0].ReadAllText().Split(new[] { Environment.NewLine }, StringSplitOptions.None).Where(line => !line.Trim().EndsWith(hostName, StringComparison.InvariantCultureIgnoreCase) || line.StartsWith("#")).ToList();
+                var hostFileLines = fileList[0].ReadAllText().Split(new[] { Environment.NewLine }, StringSplitOptions.None).Where(line => !string.Equals(line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries).LastOrDefault(), hostName, StringComparison.InvariantCultureIgnoreCase) || line.StartsWith("#")).ToList();
                 hostFileLines.Add($"{ipAddress}\t{hostName}");
 
                 fileList[0].WriteAllText(string.Join(Environment.NewLine, hostFileLines));
