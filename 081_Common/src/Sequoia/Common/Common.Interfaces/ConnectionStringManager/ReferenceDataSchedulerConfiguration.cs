@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 			StringBuilder builder = new StringBuilder();
 			foreach (string connectionStringElement in connectionStringElements)
 			{
-				Logger.Debug(x => x.Message("Processing element '{0}'", connectionStringElement));
+				Logger.Debug(x => x.Message("Processing element '{0}'", connectionStringElement.Split('=')[0]));
 				if (!connectionStringElement.ToLower().StartsWith("provider"))
 				{
 					if (builder.Length > 0)

@@ -103,7 +103,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataWarehouseDbTask.SubTasks
             var builder = new StringBuilder();
             foreach (var connectionStringElement in connectionStringElements)
             {
-	            Logger.Debug(x=>x.Message("Processing element '{0}'", connectionStringElement));
+	            Logger.Debug(x=>x.Message("Processing element '{0}'", connectionStringElement.Split('=')[0]));
 	            if (!connectionStringElement.ToLower().StartsWith("provider", StringComparison.InvariantCultureIgnoreCase))
                 {
 	                if(builder.Length > 0) builder.Append(";");
@@ -120,7 +120,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataWarehouseDbTask.SubTasks
 
             if (!string.IsNullOrEmpty(borderTransportModeNotMapped))
             {
-	            Logger.Debug(x=>x.Message(string.Format("Established that the DeclarationSearch table in database: [{0}] has already been updated with BorderTransportMode. No need to proceeed further", m_MetaData.SequoiaWarehouseDbConfigurationConnectionString)));
+	            Logger.Debug(x=>x.Message("Established that the DeclarationSearch table in the data warehouse database has already been updated with BorderTransportMode. No need to proceeed further"));
 	            m_State = InstallStateEnum.NotExecuted;
 	            return true;
             }
