@@ -116,7 +116,9 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
                     var eventSourceName =
                         eventLogAppender
                             .Descendants("param")
-                            .FirstOrDefault(x => x.Attribute("name").Value.Equals("ApplicationName", StringComparison.InvariantCultureIgnoreCase)).Attribute("value").Value;
+                            .Where(x => x.Attribute("name").Value.Equals("ApplicationName", StringComparison.InvariantCultureIgnoreCase))
+                            .Select(x => x.Attribute("value").Value)
+                            .FirstOrDefault();
 
                     if (!string.IsNullOrEmpty(eventSourceName))
                     {
@@ -159,12 +161,12 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
                         var logName =
                             eventLogAppender
                                 .Descendants("param")
-                                .FirstOrDefault(x => x.Attribute("name").Value.Equals("LogName", StringComparison.InvariantCultureIgnoreCase)).Attribute("value").Value;
+                                .FirstOrDefault(x => x.Attribute("name").Value.Equals("LogName", StringComparison.InvariantCultureIgnoreCase))?.Attribute("value").Value;
 
                         var eventSourceName =
                             eventLogAppender
                                 .Descendants("param")
-                                .FirstOrDefault(x => x.Attribute("name").Value.Equals("ApplicationName", StringComparison.InvariantCultureIgnoreCase)).Attribute("value").Value;
+                                .FirstOrDefault(x => x.Attribute("name").Value.Equals("ApplicationName", StringComparison.InvariantCultureIgnoreCase))?.Attribute("value").Value;
 
                         if (!string.IsNullOrEmpty(logName) && !string.IsNullOrEmpty(eventSourceName))
                         {
