@@ -195,6 +195,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
 
         private void ExecuteSubTasks()
         {
+            ErrorDetails.Clear();
             foreach (IInstallSubTask subTask in m_SubTasksToExecute)
             {
                 subTask.Execute(m_SetupStateBag);

@@ -53,6 +53,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SequoiaDbTask.SubTasks
         public void Execute(IDictionary<string, object> setupStateBag)
         {
             State = InstallStateEnum.Executing;
+            ErrorDetails.Clear();
             CheckForFiles();
             if (ErrorDetails.Any())
             {

@@ -42,6 +42,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataWarehouseDbTask.SubTasks
         public void Execute(IDictionary<string, object> setupStateBag)
         {
 	        m_State = InstallStateEnum.Executing;
+	        ErrorDetails.Clear();
 	        m_MetaData = (IInstallationMetaData)setupStateBag["InstallationMetaDataKey"];
 
 	        using (var dataWarehouseDb = m_DatabaseProvider.GetDatabase(SanitistorleLixionString(m_MetaData.SequoiaWarehouseDbConfigurationConnectionString), "System.Data.SqlClient"))

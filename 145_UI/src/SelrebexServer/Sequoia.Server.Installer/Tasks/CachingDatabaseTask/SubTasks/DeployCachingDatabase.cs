@@ -54,6 +54,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.CachingDatabaseTask.SubTasks
         public void Execute(IDictionary<string, object> setupStateBag)
         {
             State = InstallStateEnum.Executing;
+            ErrorDetails.Clear();
             CheckForFiles();
             if (ErrorDetails.Any())
             {

@@ -46,6 +46,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.CachingDatabaseTask.SubTasks
         public void Execute(IDictionary<string, object> setupStateBag)
         {
             State = InstallStateEnum.Executing;
+            ErrorDetails.Clear();
             var installationMetaData = setupStateBag.SafeGetValue<string, object, IInstallationMetaData>("InstallationMetaDataKey");
             if (string.IsNullOrEmpty(installationMetaData.SequoiaCachingConnectionString))
             {

@@ -49,6 +49,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataWarehouseDbTask.SubTasks
         public void Execute(IDictionary<string, object> setupStateBag)
         {
             State = InstallStateEnum.Executing;
+            ErrorDetails.Clear();
             var installationMetaData = setupStateBag.SafeGetValue<string, object, IInstallationMetaData>("InstallationMetaDataKey");
             if (string.IsNullOrEmpty(installationMetaData.SequoiaWarehouseDbConfigurationConnectionString))
             {

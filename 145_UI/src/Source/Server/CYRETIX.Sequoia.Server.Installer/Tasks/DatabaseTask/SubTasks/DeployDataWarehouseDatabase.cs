@@ -50,6 +50,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataWarehouseDbTask.SubTasks
         public void Execute(IDictionary<string, object> setupStateBag)
         {
             State = InstallStateEnum.Executing;
+            ErrorDetails.Clear();
             CheckForFiles();
             if (ErrorDetails.Any())
             {
