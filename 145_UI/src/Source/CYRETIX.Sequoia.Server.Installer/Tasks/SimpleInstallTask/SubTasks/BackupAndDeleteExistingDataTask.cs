@@ -138,7 +138,10 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
         m_FileBackupCompleted = true;
 
         Logger.Debug("Removing files from server directory...");
-        RemoveFiles(serverDirectory);
+        if (serverDirectory.Exists)
+        {
+          RemoveFiles(serverDirectory);
+        }
 
         Logger.Debug($"print directory:[{sequoiaPrintClientDirectory?.FullName}],");
 
