@@ -92,6 +92,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.WorksheetTranslator
         public void Execute()
         {
             State = InstallStateEnum.Executing;
+            ErrorDetails.Clear();
 
             var installationMetaData = m_StateBag.SafeGetValue<string, object, IInstallationMetaData>("InstallationMetaDataKey");
             var serverDirectory = m_StateBag.SafeGetValue<string, object, string>("ServerDirectory");
