@@ -166,7 +166,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
 
         private string RetrieveRepositoryFromDataRepositoryConfig(XDocument drsConfig, string assemblyName, string settingName)
         {
-            return drsConfig.Descendants(assemblyName).Descendants(@"setting").First(x => x.Attribute(@"name").Value == settingName).Value;
+            return drsConfig.Descendants(assemblyName).Descendants(@"setting").FirstOrDefault(x => (string)x.Attribute(@"name") == settingName)?.Value ?? string.Empty;
         }
 
         /// <summary>

@@ -228,8 +228,8 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
             return config
                 .Descendants(settingsElementName)
                 .Descendants("setting")
-                .First(x => x.Attribute("name").Value == settingName)
-                .Value;
+                .FirstOrDefault(x => (string)x.Attribute("name") == settingName)
+                ?.Value ?? string.Empty;
         }
     }
 }
