@@ -70,6 +70,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SequoiaDbTask.SubTasks
 		public void Execute(IDictionary<string, object> setupStateBag)
         {
             State = InstallStateEnum.Executing;
+            m_ErrorDetails.Clear();
 
             IInstallationMetaData installationMetaData = setupStateBag.SafeGetValue<string, object, IInstallationMetaData>("InstallationMetaDataKey");
 
