@@ -160,6 +160,11 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
         {
             XElement configElement = null;
 
+            if (m_DataWarehouseConfiguration == null)
+            {
+                return null;
+            }
+
             configElement = m_DataWarehouseConfiguration.Descendants("fensaFen")
             .Descendants("rdbKeys")
             .Descendants("rdbKey")
