@@ -87,6 +87,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.HttpProxyVersionSetupTask
         public void Execute()
         {
             State = InstallStateEnum.Executing;
+            m_ErrorDetails.Clear();
             RunUpdateProcess();
             if (m_ErrorDetails.Any()) AddDefaultWarningToErrorMessageList();
             State = m_ErrorDetails.Any() ? InstallStateEnum.Warn : InstallStateEnum.OK;
