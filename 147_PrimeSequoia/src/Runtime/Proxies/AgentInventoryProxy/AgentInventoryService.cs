@@ -180,7 +180,7 @@ namespace CYRETIX.Sequoia.AgentInventoryService
                     x =>
                     x.Message("Unexpected exception occurred fetching Agent Inventory with ID [{0}]", request.AgentInventoryId).Exception(ex));
                 
-                return new GetAgentInventoryByPrimaryKeyResponse();
+                throw;
             }
         }
 
