@@ -40,7 +40,10 @@ namespace CYRETIX.Sequoia.DataProviders.Lookups.PetaPoco
 
         internal string GetQueryText(string queryName)
         {
-            return m_Queries.ContainsKey(queryName) ? m_Queries[queryName] : ReadQuery(queryName);
+            lock (SyncRoot)
+            {
+                return m_Queries.ContainsKey(queryName) ? m_Queries[queryName] : ReadQuery(queryName);
+            }
         }
 
         private string ReadQuery(string queryName)
