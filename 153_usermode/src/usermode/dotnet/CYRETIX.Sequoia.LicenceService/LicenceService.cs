@@ -107,7 +107,7 @@ public class LicenceService : ILicenceService
 				{
 					MachineName = loggedInUser.MachineName,
 					ProcessId = loggedInUser.ProcessId,
-					Name = UserServiceClient.GetUserInformationById(loggedInUser.UserId).FullName
+					Name = UserServiceClient.GetUserInformationById(loggedInUser.UserId)?.FullName
 				};
 				users.Add(userDto);
 			}
