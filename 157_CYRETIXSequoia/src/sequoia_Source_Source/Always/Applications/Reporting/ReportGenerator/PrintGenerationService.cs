@@ -28,7 +28,7 @@ namespace CYRETIX.Sequoia.Reporting.ReportGenerator
         {
             Logger.Debug(x => x.Message("Processing a maximum number of {0} reports", Properties.Settings.Default.numberOfReportsToProcess));
 
-            while (m_ListeningQueue.PendingMessageCount > 0 ||
+            while (m_ListeningQueue.PendingMessageCount > 0 &&
                 m_ReportsProcessed < Properties.Settings.Default.numberOfReportsToProcess)
             {
                 try
