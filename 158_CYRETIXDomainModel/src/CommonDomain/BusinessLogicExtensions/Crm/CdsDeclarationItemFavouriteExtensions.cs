@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Crm
         hash = (hash * 23) + GenerateHash(dataToHash.CountryOfPreferentialOrigin);
         hash = (hash * 23) + GenerateHash(dataToHash.DestinationCountry);
         hash = (hash * 23) + GenerateHash(dataToHash.DispatchCountry);
-        hash = (hash * 23) + GenerateHash(dataToHash.GoodsDescription.Trim());
+        hash = (hash * 23) + GenerateHash(dataToHash.GoodsDescription?.Trim());
         hash = (hash * 23) + GenerateHash(dataToHash.OriginCountry);
         hash = (hash * 23) + GenerateHash(dataToHash.Preference);
         hash = (hash * 23) + GenerateHash(dataToHash.ProcedureCode);
