@@ -72,7 +72,7 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Ics.DeclarationR
 			IIcsHouseConsignment dto = IcsHouseConsignmentDtoMapper.ToDomain(IcsHouseConsignmentDtoMapper.ToDto(icsHouseConsignment),
 																			 m_DomainEntitiesProvider);
 
-			ReplicateHouse(dto, dto.HouseNumber.Value);
+			ReplicateHouse(dto, dto.HouseNumber.GetValueOrDefault());
 
 			return dto;
 		}
