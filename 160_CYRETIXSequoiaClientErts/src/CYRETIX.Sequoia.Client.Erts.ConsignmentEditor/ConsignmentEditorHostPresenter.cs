@@ -1024,7 +1024,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
                 case PromptSendResult.Send:
                     var authorisationService = Container.SafeResolve<IAuthorisationService>();
                     if (authorisationService != null && !authorisationService.IsAuthorised("action://erts/ertsEditor/sendConsignment", null))
-                        return false;
+                        return true;
                     return !SendAndSave();
                 case PromptSendResult.DontSend:
                     return false;
