@@ -328,7 +328,12 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.Printing
 
             foreach (var reportDocument in m_ReportDocumentsToPrintEmail)
             {
-                fileNamesByDocumentKey.Add(reportDocument.Id, GenerateFilename(reportDocument.Name));
+                var fileName = GenerateFilename(reportDocument.Name);
+                if (fileNamesByDocumentKey.Values.Contains(fileName, StringComparer.OrdinalIgnoreCase))
+                {
+                    fileName = GenerateFilename(PathWrapper.ChangeExtension(reportDocument.Name, null) + "_" + reportDocument.Id);
+                }
+                fileNamesByDocumentKey.Add(reportDocument.Id, fileName);
             }
 
             return fileNamesByDocumentKey;

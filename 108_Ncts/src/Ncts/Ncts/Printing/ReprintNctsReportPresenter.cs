@@ -380,7 +380,12 @@ namespace CYRETIX.Sequoia.Client.Ncts.Printing
 
             foreach (var report in m_ReportDocumentsToPrintEmail)
             {
-                tempFileNameDictionary.Add(report.Id, GenerateFilename(report.Name));
+                var fileName = GenerateFilename(report.Name);
+                if (tempFileNameDictionary.Values.Contains(fileName, StringComparer.OrdinalIgnoreCase))
+                {
+                    fileName = GenerateFilename(PathWrapper.ChangeExtension(report.Name, null) + "_" + report.Id);
+                }
+                tempFileNameDictionary.Add(report.Id, fileName);
             }
 
             return tempFileNameDictionary;

@@ -266,7 +266,12 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.DeclarationCon
             IDictionary<Guid, string> generatedTempFileNames = new Dictionary<Guid, string>();
             foreach (var documentMetaData in m_ReportDocumentsToPrintEmail)
             {
-                generatedTempFileNames.Add(documentMetaData.Id, GenerateFilename(documentMetaData.Name));
+                var fileName = GenerateFilename(documentMetaData.Name);
+                if (generatedTempFileNames.Values.Contains(fileName, StringComparer.OrdinalIgnoreCase))
+                {
+                    fileName = GenerateFilename(PathWrapper.ChangeExtension(documentMetaData.Name, null) + "_" + documentMetaData.Id);
+                }
+                generatedTempFileNames.Add(documentMetaData.Id, fileName);
             }
 
             return generatedTempFileNames;

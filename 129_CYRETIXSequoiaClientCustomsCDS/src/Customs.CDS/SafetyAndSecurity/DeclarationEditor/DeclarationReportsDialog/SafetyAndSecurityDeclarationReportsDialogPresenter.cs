@@ -317,7 +317,12 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.DeclarationEditor
 
             foreach (var doc in m_ReportDocumentsToPrintEmail)
             {
-                docStuff.Add(doc.Id, GenerateFilename(doc.Name));
+                var fileName = GenerateFilename(doc.Name);
+                if (docStuff.Values.Contains(fileName, StringComparer.OrdinalIgnoreCase))
+                {
+                    fileName = GenerateFilename(Path.ChangeExtension(doc.Name, null) + "_" + doc.Id);
+                }
+                docStuff.Add(doc.Id, fileName);
             }
             return docStuff;
         }

@@ -206,7 +206,12 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.DeclarationReports
             IDictionary<Guid, string> tempFileNames = new Dictionary<Guid, string>();
             foreach (var metaData in m_ReportDocumentsToPrintEmail)
             {
-                tempFileNames.Add(metaData.Id, GenerateFilename(metaData.Name));
+                var fileName = GenerateFilename(metaData.Name);
+                if (tempFileNames.Values.Contains(fileName, StringComparer.OrdinalIgnoreCase))
+                {
+                    fileName = GenerateFilename(PathWrapper.ChangeExtension(metaData.Name, null) + "_" + metaData.Id);
+                }
+                tempFileNames.Add(metaData.Id, fileName);
             }
             return tempFileNames;
         }

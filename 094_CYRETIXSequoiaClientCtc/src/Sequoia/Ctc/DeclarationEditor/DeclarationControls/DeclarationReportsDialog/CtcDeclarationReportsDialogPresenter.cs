@@ -285,7 +285,12 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.DeclarationControls.Decla
 
 			foreach (var metadata in m_ReportDocumentsToPrintEmail)
 			{
-				fileNames.Add(metadata.Id, GenerateFilename(metadata.Name));
+				var fileName = GenerateFilename(metadata.Name);
+				if (fileNames.Values.Contains(fileName, StringComparer.OrdinalIgnoreCase))
+				{
+					fileName = GenerateFilename(PathWrapper.ChangeExtension(metadata.Name, null) + "_" + metadata.Id);
+				}
+				fileNames.Add(metadata.Id, fileName);
 			}
 
 			return fileNames;
