@@ -198,7 +198,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.Validation
             var description = deserializedValidationResult.ErrorMessage;
 
             //handle unexpected Helios results
-            if (!deserializedValidationResult.SadBoxes.Any())
+            if (deserializedValidationResult.DataElements == null || !deserializedValidationResult.DataElements.Any())
             {
                 Logger.Warn("No SAD box data sent from Helios unable to set SAD box data");
                 return new CdsDeclarationValidationViewObject(description, validationResultSeverity,null);
