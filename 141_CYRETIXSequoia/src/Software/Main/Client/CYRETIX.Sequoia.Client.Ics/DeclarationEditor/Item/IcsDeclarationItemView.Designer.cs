@@ -771,7 +771,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Item
             this.cboTransportChargesMethodOfPayment.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnComboBoxClearButtonClicked);
             this.cboTransportChargesMethodOfPayment.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
             this.cboTransportChargesMethodOfPayment.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnKeyUp);
-            this.cboTransportChargesMethodOfPayment.Validated += OnComboBoxValidating;
+            this.cboTransportChargesMethodOfPayment.Validating += new System.ComponentModel.CancelEventHandler(this.OnComboBoxValidating);
             // 
             // grpPlaceOfAcceptance
             // 
