@@ -131,7 +131,14 @@ namespace XSockets.Client40
             var socket = m_Socket;
             if (socket != null && socket.State == WebSocketState.Open)
             {
-                socket.CloseAsync(WebSocketCloseStatus.NormalClosure, string.Empty, CancellationToken.None).Wait();
+                try
+                {
+                    socket.CloseAsync(WebSocketCloseStatus.NormalClosure, string.Empty, CancellationToken.None).Wait();
+                }
+                catch (AggregateException ex) when (ex.GetBaseException() is ObjectDisposedException)
+                {
+                    // the receive loop took the server's answer first and disposed the socket: the connection is closed
+                }
             }
         }
 
