@@ -12,17 +12,6 @@ namespace Backend.Tests.Archiving
 {
     public class ConfigurationDataProviderTests
     {
-        private sealed class TempProgramData : IEnvironmentWrapper
-        {
-            public string Folder { get; } = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            public string CurrentDirectory => Folder;
-            public string ExpandEnvironmentVariables(string name) => name;
-            public string GetCommonApplicationDataDirectoryName() => Folder;
-            public string GetEnvironmentVariable(string variable) => null;
-            public string GetMyDocumentsDefaultFolderPath() => Folder;
-            public void Exit(int exitCode) => throw new NotSupportedException();
-        }
-
         private sealed class Xml : IXmlSerialization
         {
             public string SerializeObjectToXml(object value)
@@ -45,7 +34,7 @@ namespace Backend.Tests.Archiving
         [Fact]
         public void SavedSettingsAreReadBackWithTheDefaultAdministratorHash()
         {
-            var provider = new ConfigurationDataProvider(new Xml(), new TempProgramData(), new FileSystemFactory());
+            var provider = new ConfigurationDataProvider(new Xml(), new TempFolderEnvironment(), new FileSystemFactory());
             var data = provider.GetConfigurationData();
             data.SequoiaDbConnectionString = "Data Source=db;Initial Catalog=SequoiaDB";
 

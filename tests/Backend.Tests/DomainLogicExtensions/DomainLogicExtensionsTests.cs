@@ -3,14 +3,18 @@ using System.Collections.Generic;
 using System.Linq;
 using CYRETIX.Common.Encryption;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.CDS.Helios.Mappers;
+using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Crm;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Declaration;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Helios.Query;
+using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Ics.DeclarationReplicator;
 using CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.Smtp;
 using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ics;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Entities.Query.FilterCriteria.Enums;
 using CYRETIX.Sequoia.Common.Domain.Enum;
+using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Crm;
 using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Email;
 using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
@@ -110,6 +114,30 @@ namespace Backend.Tests.DomainLogicExtensions
             Assert.Equal(new[] { "AND", "OR" }, lines.Select(x => x.Operator.OperatorType));
             Assert.Equal("GB", lines[0].Query.FilterValues.Single());
             Assert.Equal("2024-03-05T00:00:00.0000000Z", lines[1].Query.FilterValues.Single());
+        }
+
+        // The CDS item favourites grid checks for duplicates by hashing every row before a save (ItemFavouritesPresenter.CanSave).
+        // A row with no goods description hashes like one with an empty description instead of failing the save.
+        [Fact]
+        public void ItemFavouriteWithoutGoodsDescriptionHashesLikeAnEmptyOne()
+        {
+            var withoutDescription = new CdsDeclarationItemFavourite { CommodityCode = "0101", ProcedureCode = "4000" };
+            var withEmptyDescription = new CdsDeclarationItemFavourite { CommodityCode = "0101", ProcedureCode = "4000", GoodsDescription = " " };
+
+            Assert.Equal(withEmptyDescription.GenerateHash(), withoutDescription.GenerateHash());
+        }
+
+        // The ICS editor's "copy house" copies a house that has no house number yet; the presenter numbers the copy afterwards.
+        [Fact]
+        public void HouseWithoutHouseNumberCanBeCopied()
+        {
+            var provider = new DomainEntitiesProvider(new UnityContainer());
+            var house = provider.CreateSequoiaEntity<IIcsHouseConsignment>(Guid.NewGuid());
+            house.HouseNumber = null;
+
+            var copy = new IcsDeclarationReplicator(provider).ReplicateHouseConsignment(house);
+
+            Assert.Null(copy.HouseNumber);
         }
     }
 }
