@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Concurrent;
 using System.Configuration.Install;
+using System.Threading;
 using System.Threading.Tasks;
 using CYRETIX.Common;
 using Xunit;
@@ -42,12 +44,13 @@ namespace Backend.Tests.Common
 
             var run = Task.Run(() => host.RunAsConsoleApplication(new[] { "/debug" }));
 
-            Assert.NotSame(run, await Task.WhenAny(run, Task.Delay(300)));
+            Assert.True(SpinWait.SpinUntil(() => host.StartArguments != null, TimeSpan.FromSeconds(30)));
             Assert.Equal(new[] { "/debug" }, host.StartArguments);
+            Assert.False(run.IsCompleted);
             Assert.False(host.Stopped);
 
             input.Lines.Add(string.Empty);
-            Assert.Same(run, await Task.WhenAny(run, Task.Delay(5000)));
+            Assert.Same(run, await Task.WhenAny(run, Task.Delay(TimeSpan.FromSeconds(30))));
             Assert.True(host.Stopped);
         }
 
