@@ -488,6 +488,7 @@ namespace CYRETIX.Sequoia.Client.Erts.AmendGoodsReceipt
                         if (authorisationService != null && authorisationService.IsAuthorised(SendCommand.ActionUri, null))
                         {
                             SendCommand.Execute(null);
+                            cancel = m_PromptOnClose;
                         }
                         else
                         {
