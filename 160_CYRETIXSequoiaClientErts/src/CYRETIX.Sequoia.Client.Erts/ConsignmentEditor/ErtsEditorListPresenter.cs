@@ -471,6 +471,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
 			}
 
             //We're on a consolidation parent, see if we've selected a house
+            if (ListPresenter.SelectedRows.Count == 0) return -1;
             m_HouseToBeSplit = ListPresenter.SelectedRows[0];
 
 			if (m_HouseToBeSplit.IsBusinessObjectNull()) return -1;
