@@ -754,6 +754,7 @@ namespace CYRETIX.Sequoia.Client.Erts.DeliverGoods
                     if(authorisationService != null && authorisationService.IsAuthorised(DeliverCommand.ActionUri, null))
                     {
                         DeliverCommand.Execute(null);
+                        cancel = m_PromptOnClose;
                         return;
                     }
                     
