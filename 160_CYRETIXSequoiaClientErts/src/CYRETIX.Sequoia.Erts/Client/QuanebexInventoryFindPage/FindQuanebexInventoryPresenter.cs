@@ -214,6 +214,12 @@ namespace CYRETIX.Sequoia.Client.Erts.QuanebexInventoryFindPage
             QueryPresenter?.ToggleSearchEnabled(true);
 
             StatusBarProgress.Stopped = true;
+            if (e.Error != null)
+            {
+                StatusBarRecords.Caption = e.Error.Message;
+                return;
+            }
+
             StatusBarRecords.Caption = string.Format(Resources.FindQuanebexInventoryRecordsReturnedCaption, m_BindingList.Count);
         }
 
@@ -242,17 +248,22 @@ namespace CYRETIX.Sequoia.Client.Erts.QuanebexInventoryFindPage
                     break;
                 }
 
+                var page = new List<ErtsInventoryListViewObject>();
                 foreach (var dr in summaries)
                 {
                     var displayRecord = new ErtsInventoryListViewObject();
                     displayRecord.InjectFrom(dr);
 
-                    m_BindingList.Add(displayRecord);
+                    page.Add(displayRecord);
                 }
 
-                ((Control)ListPresenter.View).BeginInvoke(
+                ((Control)ListPresenter.View).Invoke(
                     new MethodInvoker(
-                        () => BindingSource.ResetBindings(false)));
+                        () =>
+                            {
+                                m_BindingList.AddRange(page);
+                                BindingSource.ResetBindings(false);
+                            }));
 
                 var lastRecord = summaries.Last();
                 paging = string.Format(
