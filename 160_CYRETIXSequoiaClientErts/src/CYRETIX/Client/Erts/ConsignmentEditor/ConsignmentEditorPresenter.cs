@@ -150,6 +150,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
             PersistenceController = persistenceController;
 
             SetBindingSource(m_PageBindingSource);
+            ((ErtsInventory)m_PageBindingSource.Current).PropertyChanged += ErtsInventoryPropertyChanged;
 
             CreateCommunityHandlingCodesGrid();
             SetupChildControl();
