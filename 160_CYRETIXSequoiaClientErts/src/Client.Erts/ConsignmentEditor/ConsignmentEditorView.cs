@@ -1423,14 +1423,16 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
         {
             if (lockView)
             {
-                m_LockedDescriptors = new Dictionary<ControlBindingDescriptor, Editability>();
+                if (m_LockedDescriptors == null) m_LockedDescriptors = new Dictionary<ControlBindingDescriptor, Editability>();
                 foreach (ControlBindingDescriptor descriptor in this.cbmEditorView.Descriptors)
                 {
-                    m_LockedDescriptors.Add(descriptor, descriptor.DataConverter.Editability);
+                    if (!m_LockedDescriptors.ContainsKey(descriptor))
+                        m_LockedDescriptors.Add(descriptor, descriptor.DataConverter.Editability);
 
                     descriptor.DataConverter.Editability = Editability.Disabled;
                 }
                 MakeEntityLookupControlsReadOnly(true);
+                this.txtGrossWeight.Properties.ReadOnly = true;
             }
             else
             {
