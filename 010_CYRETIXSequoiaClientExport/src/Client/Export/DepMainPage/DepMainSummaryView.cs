@@ -21,7 +21,7 @@ namespace CYRETIX.Sequoia.Client.Export.DepMainPage
         /// </summary>
         public IBindingList DataSource
         {
-            get { return (IBindingList)bsBindingSource.DataSource; }
+            get { return cbmDepSummary.BindingSource; }
             set { cbmDepSummary.BindingSource = (BindingSource)value; }
         }
 

@@ -35,7 +35,7 @@ namespace CYRETIX.Sequoia.Client.Erts.GoodsOnHand
 
         public IBindingList DataSource
         {
-            get { return (IBindingList)bindingSource.DataSource; }
+            get { return cbmGoodsOnHand.BindingSource; }
             set { cbmGoodsOnHand.BindingSource = (BindingSource)value; }
         }
 

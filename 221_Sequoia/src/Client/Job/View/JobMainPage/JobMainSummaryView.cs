@@ -32,7 +32,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobMainPage
 
         public IBindingList DataSource
         {
-            get { return (IBindingList)bsBindingSource.DataSource; }
+            get { return cbmJobSummary.BindingSource; }
             set { cbmJobSummary.BindingSource = (BindingSource)value; }
         }
 

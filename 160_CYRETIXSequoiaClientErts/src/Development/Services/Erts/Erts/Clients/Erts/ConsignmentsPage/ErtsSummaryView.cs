@@ -39,7 +39,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentsPage
 
         public System.ComponentModel.IBindingList DataSource
         {
-            get { return (System.ComponentModel.IBindingList)bindingSource.DataSource; }
+            get { return (System.ComponentModel.IBindingList)cbmErtsSummary.BindingSource; }
             set { cbmErtsSummary.BindingSource = (BindingSource)value; }
         }
 
