@@ -34,27 +34,27 @@ namespace CYRETIX.Sequoia.Client.Erts.QueryEditor
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.OriginUnLocationIDEntityColumn,
                                                                  GetOriginUnLocationLookup(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.DestinationUnLocationIDEntityColumn,
                                                                  GetDestinationUnLocationLookup(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.PiecesExpectedEntityColumn,
                                                                  new RepositoryItemSpinEdit(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Generic));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.PiecesReceivedEntityColumn,
                                                                  new RepositoryItemSpinEdit(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Generic));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.PiecesDeliveredEntityColumn,
                                                                  new RepositoryItemSpinEdit(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Generic));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.GrossWeightEntityColumn,
                                                                  new RepositoryItemSpinEdit(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Generic));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.GoodsDescriptionEntityColumn,
                                                                  new RepositoryItemTextEdit(),
@@ -62,23 +62,23 @@ namespace CYRETIX.Sequoia.Client.Erts.QueryEditor
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.IsPreArrivalEntityColumn,
                                                                  EditControlRepository.GetTrueFalseLookup(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.CarrierIDEntityColumn,
                 EditControlRepository.GetAirCarrierCodeLookup(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.SdcCodeIDEntityColumn,
                                                                  GetSdcCodeLookup(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.ConsignmentCategoryIDEntityColumn,
                                                                  GetConsignmentCategoryLookup(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.ErtsInventoryStatusIDEntityColumn,
                                                                  GetErtsInventoryStatusLookup(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.FlightNumberEntityColumn,
                                                                  new RepositoryItemTextEdit(),
@@ -94,23 +94,23 @@ namespace CYRETIX.Sequoia.Client.Erts.QueryEditor
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.Status2SetEntityColumn,
                                                                  EditControlRepository.GetTrueFalseLookup(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.CustomsStatusIDEntityColumn,
                                                                  EditControlRepository.GetCustomsStatusLookup(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.NominatedAgentIDEntityColumn,
                                                                  EditControlRepository.GetAgentLookup(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.BadgeIDEntityColumn,
                                                                  GetErtsBadgeLookup(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsInventoryDataRow.ConsignmentStateIDEntityColumn,
                                                                  EditControlRepository.GetConsignmentStateLookup(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
         }
 
         private RepositoryItemLookUpEdit GetErtsInventoryStatusLookup()

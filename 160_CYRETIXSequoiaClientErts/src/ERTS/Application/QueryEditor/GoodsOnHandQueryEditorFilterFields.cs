@@ -23,11 +23,11 @@ namespace CYRETIX.Sequoia.Client.Erts.QueryEditor
         {
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsGoodsOnHandDataRow.AvailableEntityColumn,
                                                                  new RepositoryItemSpinEdit(),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Generic));
 
             FilterFieldDefinitions.Add(new FilterFieldDefinition(ErtsGoodsOnHandDataRow.ErtsWarehouseLocationIDEntityColumn,
                                                                  EditControlRepository.GetUnLocationLookup("grid://UnLocationLookupCodeGrid"),
-                                                                 FilterColumnClauseClass.DateTime));
+                                                                 FilterColumnClauseClass.Lookup));
         }
     }
 }
