@@ -386,7 +386,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveTo
             this.txtMaster.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtMaster.Properties.Mask.ShowPlaceHolders = false;
             this.txtMaster.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.txtMaster.Properties.MaxLength = 11;
+            this.txtMaster.Properties.MaxLength = 12;
             this.txtMaster.Properties.ReadOnly = true;
             this.txtMaster.SelectAllOnEnter = true;
 

@@ -368,7 +368,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReleaseNote
             this.txtMaster.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtMaster.Properties.Mask.ShowPlaceHolders = false;
             this.txtMaster.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.txtMaster.Properties.MaxLength = 11;
+            this.txtMaster.Properties.MaxLength = 12;
             this.regExMask.SetRegExMask(this.txtMaster, "MasterAirwayBillNumberUI");
             this.txtMaster.SelectAllOnEnter = true;
             this.txtMaster.ShowPlaceHolders = false;

@@ -518,7 +518,7 @@ namespace CYRETIX.Sequoia.Client.Erts.DeliverGoods
         this.txtAirWaybill.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
         this.txtAirWaybill.Properties.Mask.ShowPlaceHolders = false;
         this.txtAirWaybill.Properties.Mask.UseMaskAsDisplayFormat = true;
-        this.txtAirWaybill.Properties.MaxLength = 11;
+        this.txtAirWaybill.Properties.MaxLength = 12;
         this.txtAirWaybill.SelectAllOnEnter = true;
         this.txtAirWaybill.ShowPlaceHolders = false;
         this.txtAirWaybill.Size = new System.Drawing.Size(111, 20);

@@ -128,7 +128,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.RequestToRenominate
             this.txtMaster.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtMaster.Properties.Mask.ShowPlaceHolders = false;
             this.txtMaster.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.txtMaster.Properties.MaxLength = 11;
+            this.txtMaster.Properties.MaxLength = 12;
             this.txtMaster.SelectAllOnEnter = true;
             this.txtMaster.ShowPlaceHolders = false;
             this.txtMaster.Size = new System.Drawing.Size(89, 24);

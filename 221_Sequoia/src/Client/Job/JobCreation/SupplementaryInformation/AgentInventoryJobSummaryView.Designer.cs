@@ -173,7 +173,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.SupplementaryInformation
             this.txtMaster.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtMaster.Properties.Mask.ShowPlaceHolders = false;
             this.txtMaster.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.txtMaster.Properties.MaxLength = 11;
+            this.txtMaster.Properties.MaxLength = 12;
             this.txtMaster.SelectAllOnEnter = false;
             this.txtMaster.ShowPlaceHolders = false;
             this.txtMaster.Size = new System.Drawing.Size(108, 24);
