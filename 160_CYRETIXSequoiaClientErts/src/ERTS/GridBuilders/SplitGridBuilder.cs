@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.Client.Erts.GridBuilders
         .AddColumn(Resources.GrossWeightCaption, consignmentPropertyDescriptor.GrossWeight.Name, 60)
         .DefaultPosition(20)
         .DefaultVisible(true)
-        .Mask(CYRETIXMaskType.RegEx, "^[0-9]{1,5}(\\.[0-9]{1}|[0-9]{2})?$")
+        .Mask(CYRETIXMaskType.RegEx, "^[0-9]{1,5}(\\.([0-9]{1}|[0-9]{2}))?$")
         .CreateColumn();
 
       GridViewAdapter
