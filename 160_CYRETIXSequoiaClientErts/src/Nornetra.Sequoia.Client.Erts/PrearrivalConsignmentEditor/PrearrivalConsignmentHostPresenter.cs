@@ -442,6 +442,7 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
 
         bool CheckFlightDateRequirements()
             {
+            m_SaveOnly = false;
             if (m_RecordBeingEdited.FlightDate.HasValue)
                 {
                 if (m_RecordBeingEdited.FlightDate.Value.Date == DateTime.Now.Date)
