@@ -254,7 +254,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveTo
             this.tlpKeyInformation.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tlpKeyInformation.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tlpKeyInformation.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tlpKeyInformation.Controls.Add(this.txtShed, 0, 0);
+            this.tlpKeyInformation.Controls.Add(this.txtShed, 1, 0);
             this.tlpKeyInformation.Controls.Add(this.lblShed, 0, 0);
             this.tlpKeyInformation.Controls.Add(this.txtSplit, 7, 0);
             this.tlpKeyInformation.Controls.Add(this.lblMaster, 2, 0);

@@ -251,7 +251,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReleaseNote
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 26F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 9F));
-            this.tableLayoutPanel1.Controls.Add(this.txtShed, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.txtShed, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.lblShed, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.txtSplit, 7, 0);
             this.tableLayoutPanel1.Controls.Add(this.lblMaster, 2, 0);

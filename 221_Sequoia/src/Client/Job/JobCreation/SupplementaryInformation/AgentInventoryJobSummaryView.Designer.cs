@@ -58,7 +58,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.SupplementaryInformation
             this.tblHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33F));
             this.tblHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 29F));
             this.tblHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 9F));
-            this.tblHeader.Controls.Add(this.txtShed, 0, 0);
+            this.tblHeader.Controls.Add(this.txtShed, 1, 0);
             this.tblHeader.Controls.Add(this.lblShed, 0, 0);
             this.tblHeader.Controls.Add(this.txtSplit, 7, 0);
             this.tblHeader.Controls.Add(this.lblMaster, 2, 0);

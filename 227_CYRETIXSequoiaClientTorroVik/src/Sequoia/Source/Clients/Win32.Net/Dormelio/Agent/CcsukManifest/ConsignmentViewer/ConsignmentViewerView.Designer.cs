@@ -187,7 +187,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.ConsignmentViewer
             this.tblHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 26F));
             this.tblHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 29F));
             this.tblHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 9F));
-            this.tblHeader.Controls.Add(this.txtShed, 0, 0);
+            this.tblHeader.Controls.Add(this.txtShed, 1, 0);
             this.tblHeader.Controls.Add(this.lblShed, 0, 0);
             this.tblHeader.Controls.Add(this.txtSplit, 7, 0);
             this.tblHeader.Controls.Add(this.lblMaster, 2, 0);
