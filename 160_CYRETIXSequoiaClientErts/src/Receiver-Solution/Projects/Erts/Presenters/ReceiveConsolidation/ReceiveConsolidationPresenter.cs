@@ -42,6 +42,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveConsolidation
         private SubscriptionServiceToken m_StatusChangedSubscriptionToken;
         private SubscriptionServiceToken m_CimFsnReceivedSubscriptionToken;
         private bool m_PromptOnClose = true;
+        private bool m_ReceiptUpdated;
         #endregion
 
         #region Constructor
@@ -345,7 +346,11 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveConsolidation
                 return false;
             }
 
-            UpdateErtsReceipt();
+            if (!m_ReceiptUpdated)
+            {
+                UpdateErtsReceipt();
+                m_ReceiptUpdated = true;
+            }
 
             bool successful = PersistenceController.SaveChanges();
 
