@@ -149,7 +149,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReleaseNote
       int delivered = inventoryReleases.Select(x => x.PiecesDelivered).Sum();
 
       int available = totalQuantity;
-      int deliveredForRow = releaseNote.ErtsDelivery.IsNullEntity ? 0 : totalQuantity;
+      int deliveredForRow = releaseNote.ErtsDelivery.IsNullEntity ? 0 : delivered;
 
       ReleaseNoteDataRow releaseNoteConsolidationDataRow = new ReleaseNoteDataRow(available, location, totalQuantity, deliveredForRow) 
                                                            {
