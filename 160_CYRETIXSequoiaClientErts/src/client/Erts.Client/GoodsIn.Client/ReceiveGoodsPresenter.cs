@@ -563,7 +563,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveGoods
         {
             var results = new List<IFailedValidationResult>();
 
-            if (m_RecordBeingEdited.ErtsInventoryReceipts.Count == 0)
+            if (m_RecordBeingEdited.ErtsInventoryReceipts.Where(x => !x.IsDeleted).Count() == 0)
             {
                 results.Add(new FailedValidationResult { ErrorMessage = Resources.NoRecordsHaveBeenSelectedForReceipt });
             }
