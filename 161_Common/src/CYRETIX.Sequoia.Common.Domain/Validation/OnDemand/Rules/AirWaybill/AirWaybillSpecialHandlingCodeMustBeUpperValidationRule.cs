@@ -31,6 +31,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill
 
         public override bool DoValidation(ISpecialHandling objectToValidate, IValidationContext context)
         {
+            m_ErrorMessageBuilder.Clear();
             var isValid = ValidateCode(1, objectToValidate.SpecialHandlingCode1);
                 isValid &= ValidateCode(2, objectToValidate.SpecialHandlingCode2);
                 isValid &= ValidateCode(3, objectToValidate.SpecialHandlingCode3);
