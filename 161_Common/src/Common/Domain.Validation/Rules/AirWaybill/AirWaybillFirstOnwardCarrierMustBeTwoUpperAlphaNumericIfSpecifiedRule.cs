@@ -35,7 +35,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill
                 return true;
             }
 
-            return RegexLibrary.TestValid(@"[A-Z0-9]{2}$", objectToValidate.FirstOnwardDestinationCarrier);
+            return RegexLibrary.TestValid(@"^[A-Z0-9]{2}$", objectToValidate.FirstOnwardDestinationCarrier);
         }
 
         #endregion
