@@ -71,6 +71,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.CrmEmailReport
                 return true;
             }
 
+            m_InvalidEmailAddresses.Clear();
             foreach (string emailAddress in objectToValidate.CarbonCopy.Split(';'))
             {
                 string emailToValidate = emailAddress?.Trim();

@@ -41,6 +41,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.ScheduledRepor
             if (string.IsNullOrEmpty(objectToValidate.EmailRecipients)) return true;
             if (!objectToValidate.SendAsEmail) return true;
             m_EntityType = ScheduledReportRuleHelper.GetEntityTypeFromScheduleReportType(objectToValidate.ScheduledReportType);
+            m_InvalidEmailAddresses.Clear();
 
             var emailAddresses = objectToValidate.EmailRecipients.Split(';');
             foreach (var emailAddress in emailAddresses)
