@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet
                 return false;
             }
             
-            var worksheetIEorType = worksheetHeader.WorksheetType.Trim() == "Import" ? "[IsImport] = true" : "[IsExport] = true";
+            var worksheetIEorType = worksheetHeader.WorksheetType?.Trim() == "Import" ? "[IsImport] = true" : "[IsExport] = true";
 
             ISequoiaQuery query = new SequoiaQuery($"([Code] = '{objectToValidate.DocumentCode2.Replace("'", "''")}' and {worksheetIEorType} and [IsItemLevel] = true)");
             var list = m_LookupService.Lookup(typeof (IDocumentCodeLookup), query); 

@@ -40,12 +40,12 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet
                 return false;
             }
             
-            if(worksheetHeader.WorksheetType.Equals("import",StringComparison.CurrentCultureIgnoreCase))
+            if(String.Equals(worksheetHeader.WorksheetType, "import", StringComparison.CurrentCultureIgnoreCase))
             {
                 return RegexLibrary.TestValid("^[0-9]{10}$|^DEL$", objectToValidate.CommodityCode);    
             }
 
-            return worksheetHeader.WorksheetType.Equals("export", StringComparison.CurrentCultureIgnoreCase) && RegexLibrary.TestValid("^[0-9]{8}$|^DEL$", objectToValidate.CommodityCode);    
+            return String.Equals(worksheetHeader.WorksheetType, "export", StringComparison.CurrentCultureIgnoreCase) && RegexLibrary.TestValid("^[0-9]{8}$|^DEL$", objectToValidate.CommodityCode);    
         }        
     }
 }

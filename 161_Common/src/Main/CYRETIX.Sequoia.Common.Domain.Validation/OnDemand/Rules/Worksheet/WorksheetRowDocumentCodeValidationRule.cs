@@ -67,7 +67,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet
                 return false;
             }
 
-            var worksheetType = parentHeader.WorksheetType.Trim() == "Import" ? "[IsImport] = true" : "[IsExport] = true";
+            var worksheetType = parentHeader.WorksheetType?.Trim() == "Import" ? "[IsImport] = true" : "[IsExport] = true";
 
             var query = new SequoiaQuery(string.Format("([Code] = '{0}' and {1} and [IsItemLevel] = true)", objectToValidate.DocumentCode.Replace("'", "''"), worksheetType));
             return

@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet
                 return false;
             }
 
-            var worksetTypePredicate = parentWorksheet.WorksheetType.Trim() == "Import"
+            var worksetTypePredicate = parentWorksheet.WorksheetType?.Trim() == "Import"
                 ? "[IsImport] = true"
                 : "[IsExport] = true";
 
