@@ -128,7 +128,8 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation
 
         int IList.Add(object value)
         {
-            return ((IList) m_RealList).Add(value);
+            Add((T) value);
+            return m_RealList.Count - 1;
         }
 
         bool global::System.Collections.IList.Contains(object value)
@@ -148,7 +149,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation
 
         void global::System.Collections.IList.Insert(int index, object value)
         {
-            ((IList) m_RealList).Insert(index, value);
+            Insert(index, (T) value);
         }
 
         void global::System.Collections.IList.Remove(object value)
@@ -231,6 +232,8 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation
 
         public void Insert(int index, T item)
         {
+            Add(item);
+            m_RealList.RemoveAt(m_RealList.Count - 1);
             m_RealList.Insert(index, item);
         }
 
