@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill.Fwb
                 return true;
             }
 
-            return RegexLibrary.TestValid("^[A-Z0-9 \\\\-\\\\.]{3}$", objectToValidate.Code1);
+            return RegexLibrary.TestValid("^[A-Z0-9 \\-\\.]{3}$", objectToValidate.Code1);
         }
 
         #endregion
