@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill.Fwb
             if (string.IsNullOrEmpty(objectToValidate.Information2))
                 return true;
 
-            return RegexLibrary.TestValid(@"^[A-Z0-9 \\-\\.]{0,34}$", objectToValidate.Information2);
+            return RegexLibrary.TestValid(@"^[A-Z0-9 \-\.]{0,34}$", objectToValidate.Information2);
         }
     }
 }
