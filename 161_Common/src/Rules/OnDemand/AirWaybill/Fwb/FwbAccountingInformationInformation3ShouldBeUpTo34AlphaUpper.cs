@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill.Fwb
             if (string.IsNullOrEmpty(objectToValidate.Information3))
                 return true;
 
-            return RegexLibrary.TestValid(@"^[A-Z0-9 \\-\\.]{0,34}$", objectToValidate.Information3);
+            return RegexLibrary.TestValid(@"^[A-Z0-9 \-\.]{0,34}$", objectToValidate.Information3);
         }
     }
 }
