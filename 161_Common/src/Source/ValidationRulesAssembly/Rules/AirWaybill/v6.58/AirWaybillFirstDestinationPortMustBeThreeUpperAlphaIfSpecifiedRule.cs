@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill
             }
 
             return CYRETIX.Sequoia.Common.RegexLibrary.TestValid(
-                "^[A-Za-z]{3}$",
+                "^[A-Z]{3}$",
                 objectToValidate.FirstDestinationPort);
         }
     }

@@ -32,7 +32,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill
                 return true;
             }
 
-            return RegexLibrary.TestValid("^[A-Za-z]{3}$", objectToValidate.FirstOnwardDestinationPort);
+            return RegexLibrary.TestValid("^[A-Z]{3}$", objectToValidate.FirstOnwardDestinationPort);
         }
     }
 }

@@ -40,7 +40,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill
         {
             if (string.IsNullOrEmpty(objectToValidate.DestinationPort))
                 return true;
-            return RegexLibrary.TestValid(@"^[A-Za-z]{3}$", objectToValidate.DestinationPort);
+            return RegexLibrary.TestValid(@"^[A-Z]{3}$", objectToValidate.DestinationPort);
         }
 
         #endregion
