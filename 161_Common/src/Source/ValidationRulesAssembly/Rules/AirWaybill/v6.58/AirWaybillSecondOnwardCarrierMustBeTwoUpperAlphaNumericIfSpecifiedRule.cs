@@ -39,7 +39,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill
             }
 
             return CYRETIX.Sequoia.Common.RegexLibrary.TestValid(
-                "[A-Z0-9]{2}$", 
+                "^[A-Z0-9]{2}$", 
                 objectToValidate.SecondOnwardDestinationCarrier);
         }
     }
