@@ -924,7 +924,7 @@ namespace CYRETIX.Sequoia.Reporting.ScheduledReportService.Implementations
                  "Other additions/deductions",
                  (header, item) =>
                      {
-                         return header.OtherAdditionsAndDeductions;
+                         return SanitiseString(header.OtherAdditionsAndDeductions);
                      });
 
              m_ScheduledReportColumnValueRetrievers.Add(
