@@ -321,7 +321,14 @@ namespace CYRETIX.Sequoia.Reporting.ScheduledReportService
         {
             Logger.Debug(x => x.Message("Received request to DownloadScheduledReport to: [{0}]", request.FilePath));
             
-            var filePath = PathWrapper.Combine(Settings.Default.ScheduledReportBaseFilePath, request.FilePath?.Trim('\\'));
+            var basePath = Path.GetFullPath(Settings.Default.ScheduledReportBaseFilePath).TrimEnd('\\') + "\\";
+            var filePath = Path.GetFullPath(PathWrapper.Combine(Settings.Default.ScheduledReportBaseFilePath, request.FilePath?.Trim('\\')));
+
+            if (!filePath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase))
+            {
+                Logger.Error(x => x.Message("Scheduled Report file path is outside the report location [{0}]", request.FilePath));
+                throw new InvalidOperationException("Scheduled Report file path is outside the report location.");
+            }
 
             Logger.Debug(x => x.Message("About to invoke GetFileWrapper for: [{0}]", filePath));
             IFileWrapper file = m_FileSystemFactory.GetFileWrapper(filePath);
