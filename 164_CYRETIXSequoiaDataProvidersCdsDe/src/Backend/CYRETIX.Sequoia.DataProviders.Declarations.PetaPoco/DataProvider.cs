@@ -73,7 +73,7 @@ namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco
                     using (databaseInstance.Enlist())
                     {
                         var sql = global::PetaPoco.Sql.Builder
-                                            .Select(@"[CdsOfflineImportDeclarationID], [UniqueConsignmentReference], [MovementReferenceNumber], [LocalReferenceNumber], [DeclarationType], [AcceptanceDate]")
+                                            .Select(@"[CdsOfflineImportDeclarationID], [UniqueConsignmentReference], [UniqueConsignmentReferencePart], [MovementReferenceNumber], [LocalReferenceNumber], [DeclarationType], [AcceptanceDate]")
                                             .From("[Cds].[CdsOfflineImportDeclaration]")
                                             .Where(GetSanitisedSqlWhereClause(sequoiaQuery.QueryValue));
 
