@@ -62,7 +62,7 @@ namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.CdsDeclarationIm
                 ( token.Type == JTokenType.Object && !token.HasValues ) ||
                 ( token.Type == JTokenType.String && token.ToString ( ) == string.Empty ) ||
                 ( token.Type == JTokenType.Null ) ||
-                ( token.Type == JTokenType.Integer && token.Value < int > ( ) == 0 ) ||
+                ( token.Type == JTokenType.Integer && token.ToString ( ) == "0" ) ||
                 ( token.Type == JTokenType.Float && token.Value < double > ( ) == 0.0 );
         }
     }
