@@ -31,6 +31,7 @@ namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.CdsDeclarationIm
                 cfg.CreateMap<SerializableCdsTaxlineData, ICdsTaxlineData>();
                 cfg.CreateMap<SerializableCdsDeclarationRoutingCountryData, ICdsDeclarationRoutingCountryData>();
                 cfg.CreateMap<SerializableCdsDeclarationSealData, ICdsDeclarationSealData>();
+                cfg.CreateMap<SerializableCdsHeaderAdditionalInformationData, ICdsAdditionalInformationData>();
                 cfg.CreateMap<SerializableCdsDeclarationData, ICdsDeclarationTemplateData>()
                     .ForMember(x => x.DeclarationCreatedUsingApi, opt => opt.Ignore());
                 cfg.CreateMap<SerializableCdsDeclarationItemData, ICdsDeclarationItemTemplateData>();
@@ -52,6 +53,9 @@ namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.CdsDeclarationIm
                 cfg.CreateMap <ICdsAdditionalInformationData, SerializableCdsAdditionalInformationData>();
                 cfg.CreateMap <ICdsDocumentCertificateAuthorisationReferenceData, SerializableCdsDocumentCertificateAuthorisationReferenceData>();
                 cfg.CreateMap<ICdsTaxlineData, SerializableCdsTaxlineData>();
+                cfg.CreateMap<ICdsDeclarationRoutingCountryData, SerializableCdsDeclarationRoutingCountryData>();
+                cfg.CreateMap<ICdsDeclarationSealData, SerializableCdsDeclarationSealData>();
+                cfg.CreateMap<ICdsAdditionalInformationData, SerializableCdsHeaderAdditionalInformationData>();
 
             });
             m_Mapper = config.CreateMapper();
