@@ -25,9 +25,12 @@ namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco
 
             var sql = Sql.Builder
                          .Select(ConstructSelectStatement())
-                         .From("[Cds].[CdsDeclaration]")
-                         .Where(whereClause.Sql, whereClause.Parameters)
-                         .OrderBy("[DeclarationID] ASC");
+                         .From("[Cds].[CdsDeclaration]");
+
+            if (!string.IsNullOrWhiteSpace(whereClause.Sql))
+                sql = sql.Where(whereClause.Sql, whereClause.Parameters);
+
+            sql = sql.OrderBy("[DeclarationID] ASC");
 
             Logger.Debug(x => x.Message("The following SQL query was generated: [{0}] with the following query parameters: [{1}]", sql.SQL, string.Join(", ", whereClause.Parameters.Select(y => y.ToString()))));
 
