@@ -62,6 +62,8 @@ namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco
                                CarrierId = declaration.CarrierId,
                                ConsigneeId = declaration.ConsigneeId,
                                ConsignorId = declaration.ConsignorId,
+                               ConsignorName = declaration.ConsignorName,
+                               ConsigneeName = declaration.ConsigneeName,
                                NotifyPartyId = declaration.NotifyPartyId,
                                PersonLodgingEnsId = declaration.PersonLodgingEnsId,
                                TraderReference = declaration.TraderReference,
