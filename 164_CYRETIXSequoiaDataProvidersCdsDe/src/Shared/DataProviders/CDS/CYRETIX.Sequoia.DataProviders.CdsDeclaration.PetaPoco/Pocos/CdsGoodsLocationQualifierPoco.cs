@@ -3,7 +3,7 @@ using System;
 namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.Pocos
 {
     [global::PetaPoco.TableName("[Cds].[CdsGoodsLocationQualifier]")]
-    [global::PetaPoco.PrimaryKey("NatureOfTransactionID", AutoIncrement = false)]
+    [global::PetaPoco.PrimaryKey("CdsGoodsLocationQualifierID", AutoIncrement = false)]
     public class CdsGoodsLocationQualifierPoco
     {
         [global::PetaPoco.Column("CdsGoodsLocationQualifierID")]
