@@ -3,7 +3,7 @@ using System;
 namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.Pocos
 {
     [global::PetaPoco.TableName("[Cds].[CdsGoodsLocationType]")]
-    [global::PetaPoco.PrimaryKey("GoodsLocationTypeID", AutoIncrement = false)]
+    [global::PetaPoco.PrimaryKey("CdsGoodsLocationTypeID", AutoIncrement = false)]
     public class CdsGoodsLocationTypePoco
     {
         [global::PetaPoco.Column("CdsGoodsLocationTypeID")]
