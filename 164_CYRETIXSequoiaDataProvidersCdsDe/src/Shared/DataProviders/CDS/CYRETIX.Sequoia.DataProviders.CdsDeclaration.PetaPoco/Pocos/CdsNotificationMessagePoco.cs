@@ -3,7 +3,7 @@ using System;
 namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco.Pocos
 {
     [global::PetaPoco.TableName("[CDS].[CdsNotificationMessage]")]
-    [global::PetaPoco.PrimaryKey("CdsNotificationMessageID", AutoIncrement = false)]
+    [global::PetaPoco.PrimaryKey("CdsMessageNotificationID", AutoIncrement = false)]
     public class CdsNotificationMessagePoco
     {
         [global::PetaPoco.Column("CdsMessageNotificationID")]
