@@ -3,6 +3,7 @@
 using CYRETIX.Sequoia.Service.Contracts.DeclarationService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.ServiceContracts;
+using System;
 using System.ServiceModel;
 
 namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
@@ -11,72 +12,91 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
     {
         public GetCfspFrontierLinkedToJobResponse GetCfspFrontierLinkedToJob(GetCfspFrontierLinkedToJobRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().GetCfspFrontierLinkedToJob(request);
+            return CallService(s => s.GetCfspFrontierLinkedToJob(request));
         }
 
         public GetConsignmentSecurityDeclarationLinkedToConsolidationResponse GetConsignmentSecurityDeclarationLinkedToConsolidation(GetConsignmentSecurityDeclarationLinkedToConsolidationRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().GetConsignmentSecurityDeclarationLinkedToConsolidation(request);
+            return CallService(s => s.GetConsignmentSecurityDeclarationLinkedToConsolidation(request));
         }
 
         public GetConsignmentSecurityDeclarationLinkedToShipmentResponse GetConsignmentSecurityDeclarationLinkedToShipment(GetConsignmentSecurityDeclarationLinkedToShipmentResquest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().GetConsignmentSecurityDeclarationLinkedToShipment(request);
+            return CallService(s => s.GetConsignmentSecurityDeclarationLinkedToShipment(request));
         }
 
         public GetDeclarationsLinkedToJobResponse GetDeclarationsLinkedToJob(GetDeclarationsLinkedToJobRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().GetDeclarationsLinkedToJob(request);
+            return CallService(s => s.GetDeclarationsLinkedToJob(request));
         }
 
         public GetJobCostingHeaderIdentifierAssociatedToParentResponse GetJobCostingHeaderIdentifierAssociatedToParent(GetJobCostingHeaderIdentifierAssociatedToParentRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().GetJobCostingHeaderIdentifierAssociatedToParent(request);
+            return CallService(s => s.GetJobCostingHeaderIdentifierAssociatedToParent(request));
         }
 
         public GetJobsLinkedToShipmentResponse GetJobsLinkedToShipment(GetJobsLinkedToShipmentRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().GetJobsLinkedToShipment(request);
+            return CallService(s => s.GetJobsLinkedToShipment(request));
         }
 
         public GetOceanDocumentLinkedToConsolidationResponse GetOceanDocumentLinkedToConsolidation(GetOceanDocumentLinkedToConsolidationRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().GetOceanDocumentLinkedToConsolidation(request);
+            return CallService(s => s.GetOceanDocumentLinkedToConsolidation(request));
         }
 
         public GetOceanDocumentLinkedToShipmentResponse GetOceanDocumentLinkedToShipment(GetOceanDocumentLinkedToShipmentRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().GetOceanDocumentLinkedToShipment(request);
+            return CallService(s => s.GetOceanDocumentLinkedToShipment(request));
         }
 
         public LinkConsignmentSecurityDeclarationToConsolidationResponse LinkConsignmentSecurityDeclarationToConsolidation(LinkConsignmentSecurityDeclarationToConsolidationRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().LinkConsignmentSecurityDeclarationToConsolidation(request);
+            return CallService(s => s.LinkConsignmentSecurityDeclarationToConsolidation(request));
         }
 
         public LinkOceanDocumentToConsolidationResponse LinkOceanDocumentToConsolidation(LinkOceanDocumentToConsolidationRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().LinkOceanDocumentToConsolidation(request);
+            return CallService(s => s.LinkOceanDocumentToConsolidation(request));
         }
 
         public LinkOceanDocumentToShipmentResponse LinkOceanDocumentToShipment(LinkOceanDocumentToShipmentRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().LinkOceanDocumentToShipment(request);
+            return CallService(s => s.LinkOceanDocumentToShipment(request));
         }
 
         public UnlinkConsignmentSecurityDeclarationFromConsolidationResponse UnlinkConsignmentSecurityDeclarationFromConsolidation(UnlinkConsignmentSecurityDeclarationFromConsolidationRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().UnlinkConsignmentSecurityDeclarationFromConsolidation(request);
+            return CallService(s => s.UnlinkConsignmentSecurityDeclarationFromConsolidation(request));
         }
 
         public UnlinkOceanDocumentFromConsolidationResponse UnlinkOceanDocumentFromConsolidation(UnlinkOceanDocumentFromConsolidationRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().UnlinkOceanDocumentFromConsolidation(request);
+            return CallService(s => s.UnlinkOceanDocumentFromConsolidation(request));
         }
 
         public UnlinkOceanDocumentFromShipmentResponse UnlinkOceanDocumentFromShipment(UnlinkOceanDocumentFromShipmentRequest request)
         {
-            return ServiceChannel.Create<IEntityLinkingService>().UnlinkOceanDocumentFromShipment(request);
+            return CallService(s => s.UnlinkOceanDocumentFromShipment(request));
+        }
+
+        private static TResult CallService<TResult>(Func<IEntityLinkingService, TResult> call)
+        {
+            IEntityLinkingService channel = ServiceChannel.Create<IEntityLinkingService>();
+            ICommunicationObject communication = channel as ICommunicationObject;
+            try
+            {
+                TResult result = call(channel);
+                if (communication != null)
+                    communication.Close();
+                return result;
+            }
+            catch
+            {
+                if (communication != null)
+                    communication.Abort();
+                throw;
+            }
         }
     }
 }
