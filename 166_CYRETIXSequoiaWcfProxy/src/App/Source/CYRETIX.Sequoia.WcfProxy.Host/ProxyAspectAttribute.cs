@@ -40,16 +40,18 @@ namespace CYRETIX.Sequoia.WcfProxy
 
 		public override void OnInvoke(MethodInterceptionArgs args)
 		{
+			object channelFactory = null;
+			object externalService = null;
 			try
 			{
 				Logger.Debug(x => x.Message("Proxying request for [{0}:{1}]", m_ServiceInterfaceType.FullName, args.Method.Name));
 				// Create factory
-				object channelFactory = base.GetType().GetMethod("GetChannelFactory", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(m_ServiceInterfaceType).Invoke(this, new object[] { m_EndpointName });
+				channelFactory = base.GetType().GetMethod("GetChannelFactory", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(m_ServiceInterfaceType).Invoke(this, new object[] { m_EndpointName });
 
 				CopyMessageHeaders(channelFactory);
 
 				// Get channel on which to call methods
-				var externalService = channelFactory.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).First(x => x.Name == "CreateChannel" && x.GetParameters().Length == 0).Invoke(channelFactory, null);
+				externalService = channelFactory.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).First(x => x.Name == "CreateChannel" && x.GetParameters().Length == 0).Invoke(channelFactory, null);
 
 				// Invoke and return result
 				var result = externalService.GetType().GetMethod(args.Method.Name).Invoke(externalService, args.Arguments.ToArray());
@@ -69,6 +71,11 @@ namespace CYRETIX.Sequoia.WcfProxy
 				Logger.Error(x => x.Message("An unhandled exception occured and will be passed back to the caller.").Exception(ex));
 				throw;
 			}
+			finally
+			{
+				CloseCommunicationObject(externalService);
+				CloseCommunicationObject(channelFactory);
+			}
 		}
 
 		private void CopyMessageHeaders(object channelFactory)
@@ -81,6 +88,30 @@ namespace CYRETIX.Sequoia.WcfProxy
 
 			var endpoint = channelFactory.GetType().GetProperty("Endpoint").GetValue(channelFactory, null) as ServiceEndpoint;
 			endpoint.Behaviors.Add(new CopyHeadersEndpointBehavior(headersToPass));
+		}
+
+		private static void CloseCommunicationObject(object obj)
+		{
+			var communicationObject = obj as ICommunicationObject;
+			if (communicationObject == null)
+			{
+				return;
+			}
+			try
+			{
+				if (communicationObject.State == CommunicationState.Faulted)
+				{
+					communicationObject.Abort();
+				}
+				else
+				{
+					communicationObject.Close();
+				}
+			}
+			catch (Exception)
+			{
+				communicationObject.Abort();
+			}
 		}
 
 		private ChannelFactory<T> GetChannelFactory<T>(string endpointName)
