@@ -75,7 +75,7 @@ namespace CYRETIX.Sequoia.Diagnostics.DiagnosticTests {
 
             serverUrl = serverPath + ":" + port.Value;
 
-            return TestResult.Pass();
+            return null;
 
 
         }
