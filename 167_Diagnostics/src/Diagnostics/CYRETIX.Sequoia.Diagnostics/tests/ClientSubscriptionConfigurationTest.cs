@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.Diagnostics.DiagnosticTests
             // checking if the endpoint configuration file contains the machine name.
             var addressText = endpoint.Attribute("address").Value;
             var machineName = Environment.MachineName;
-            if (!addressText.Contains(machineName))
+            if (addressText.IndexOf(machineName, StringComparison.OrdinalIgnoreCase) < 0)
             {
                 return TestResult.Fail("Configuration for EndPoint address in CYRETIX.Sequoia.Client.WinFormsClient.exe.Config maybe wrong. Should point to " + machineName);
             }
