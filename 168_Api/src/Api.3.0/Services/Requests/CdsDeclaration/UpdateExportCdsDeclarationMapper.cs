@@ -187,7 +187,6 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             declarationItem.TransportChargesMethodOfPayment = item.transportChargesMethodOfPayment;
 
             declarationItem.Consignee = MapParty(item.consignee, false, 35, 35);
-            declarationItem.Exporter = MapParty(item.consignee, true, 35, 35);
             declarationItem.Consignor = MapParty(item.consignor, true, 70, 35);
 
             declarationItem.Packages?.Clear();
