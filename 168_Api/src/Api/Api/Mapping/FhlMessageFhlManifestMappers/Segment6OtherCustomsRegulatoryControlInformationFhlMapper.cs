@@ -71,7 +71,8 @@ namespace CYRETIX.Sequoia.Api.Mapping.FhlMessageFhlManifestMappers
                         otherControlInformationOtherCustomsSecurityAndRegulatoryControlInformation
                             ?.supplementaryCustomsSecurityAndRegulatoryControlInformation;
 
-                    fhlHouseWaybillDetails.OtherControlInformationData = fhlOtherControlInformation;
+                    fhlHouseWaybillDetails.OtherControlInformationData =
+                        fhlHouseWaybillDetails.OtherControlInformationData ?? fhlOtherControlInformation;
                     fhlHouseWaybillDetails.OtherControlInformationData.RegulatoryControlInformation.Add(
                         fhlRegulatoryControlInformation);
                 }
