@@ -146,10 +146,12 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             if (payload.deliveryTermsLocation.ItemElementName == DeliveryTermsChoiceType.deliveryTermsLocation)
             {
                 declarationToUpdate.DeliveryTermsLocation = payload.deliveryTermsLocation.Item;
+                declarationToUpdate.DeliveryTermsUnLocation = null;
             }
             else
             {
                 declarationToUpdate.DeliveryTermsUnLocation = payload.deliveryTermsLocation.Item;
+                declarationToUpdate.DeliveryTermsLocation = null;
             }
 
             declarationToUpdate.InvoiceCurrency = payload.invoiceCurrency;
