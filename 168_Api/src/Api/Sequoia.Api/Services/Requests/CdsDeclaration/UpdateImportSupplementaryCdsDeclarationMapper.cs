@@ -57,8 +57,8 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             else declarationToUpdate.InlandTransportMode = null;
 
             declarationToUpdate.DeliveryTerms = payload.deliveryTerms;
-            if (payload.deliveryTermsLocation.ItemElementName == DeliveryTermsChoiceType.deliveryTermsLocation) declarationToUpdate.DeliveryTermsLocation = payload.deliveryTermsLocation.Item;
-            else declarationToUpdate.DeliveryTermsUnLocation = payload.deliveryTermsLocation.Item;
+            if (payload.deliveryTermsLocation.ItemElementName == DeliveryTermsChoiceType.deliveryTermsLocation) { declarationToUpdate.DeliveryTermsLocation = payload.deliveryTermsLocation.Item; declarationToUpdate.DeliveryTermsUnLocation = null; }
+            else { declarationToUpdate.DeliveryTermsUnLocation = payload.deliveryTermsLocation.Item; declarationToUpdate.DeliveryTermsLocation = null; }
 
             declarationToUpdate.InvoiceCurrency = payload.invoiceCurrency;
             if (payload.invoiceAmountSpecified) declarationToUpdate.InvoiceTotal = Convert.ToDecimal(payload.invoiceAmount);
