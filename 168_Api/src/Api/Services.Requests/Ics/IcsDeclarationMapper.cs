@@ -424,6 +424,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Ics
             Logger.Debug(x => x.Message("Creating new ICS2 ENS declaration with LRN: [{0}] with new declaration.", existingDeclaration.LocalReferenceNumber));
             var updatedIcsDeclaration = CreateMappedIcsDeclaration(existingDeclaration.LocalReferenceNumber, icsDeclarationUpdate.declaration);
             Logger.Debug(x => x.Message("Mapping the new ICS2 ENS declaration data to existing declaration with LRN: [{0}].", existingDeclaration.LocalReferenceNumber));
+            existingDeclaration.UniqueConsignmentReference = updatedIcsDeclaration.UniqueConsignmentReference;
             existingDeclaration.ActiveBorderTransportMeans = updatedIcsDeclaration.ActiveBorderTransportMeans;
             existingDeclaration.Consignment = updatedIcsDeclaration.Consignment;
             existingDeclaration.Declarant = updatedIcsDeclaration.Declarant;
