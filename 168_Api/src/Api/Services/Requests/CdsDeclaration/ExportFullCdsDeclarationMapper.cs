@@ -281,6 +281,8 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             var exchangeRate = metaData.ExchangeRateFromLookup ?? Convert.ToDecimal(metaData.XmlDefinedInvoiceExchangeRate);
             var invoiceInGbp = metaData.InvoiceTotal / exchangeRate;
             invoiceInGbp = Math.Round(invoiceInGbp, 2, MidpointRounding.AwayFromZero);
+            if (invoiceInGbp == decimal.Zero)
+                return null;
             var valueApportionment = currentItem.ItemPrice.Value / invoiceInGbp;
             var invoiceIncluding = (metaData.AncillaryChargesGbp ?? 0) + invoiceInGbp;
             
@@ -289,6 +291,8 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
 
         private decimal? LookupExchangeRate(string currencyCode)
         {
+            if (string.IsNullOrEmpty(currencyCode))
+                return null;
             var exchangeRate = m_LookupService.Lookup(typeof(IExchangeRateLookup),
                 new SequoiaQuery(string.Format("CurrencyCode = '{0}' AND ValidFrom <= '{1}' AND (ValidTo IS NULL OR ValidTo >= '{2}')",
                                                                     currencyCode.ToUpper().Replace("'", "''"), DateTime.Now.Date, DateTime.Now.Date)))
@@ -303,6 +307,8 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
             if (!currentItem.ItemPrice.HasValue)
                 return null;
 
+            if (metaData.InvoiceTotal == decimal.Zero)
+                return null;
             var valueApportionment = currentItem.ItemPrice.Value / Convert.ToDecimal(metaData.InvoiceTotal);
             var invoiceIncluding = (metaData.AncillaryChargesGbp ?? 0) + metaData.InvoiceTotal;
             return Math.Round(invoiceIncluding * valueApportionment, 2, MidpointRounding.AwayFromZero);
