@@ -126,6 +126,11 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
 			{
 				return null;
 			}
+			CheckShipmentTypeCompatibilityWithCategory(shipmentType, shipmentCategory);
+			if (m_Errors.Count > 0)
+			{
+				return null;
+			}
 			var shipment = Shipment.Create(shipmentType);
 			shipment.ShipmentCategory = shipmentCategory;
 
