@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using CYRETIX.Sequoia.BusinessObjectModel;
@@ -267,7 +268,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
 			{
 				try
 				{
-					shipment.GrossWeight = Convert.ToDouble(grossWeight);
+					shipment.GrossWeight = Convert.ToDouble(grossWeight, CultureInfo.InvariantCulture);
 				}
 				catch (FormatException exception)
 				{

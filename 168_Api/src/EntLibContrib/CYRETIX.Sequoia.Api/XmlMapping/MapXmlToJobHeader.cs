@@ -287,7 +287,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
             {
                 try
                 {
-                    jobHeader.GrossWeight = Convert.ToDouble(grossWeight);
+                    jobHeader.GrossWeight = Convert.ToDouble(grossWeight, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException formatException)
                 {
@@ -301,7 +301,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
             {
                 try
                 {
-                    jobHeader.FreightCharges = Convert.ToDecimal(freightCharges);
+                    jobHeader.FreightCharges = Convert.ToDecimal(freightCharges, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException formatException)
                 {
@@ -315,7 +315,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
             {
                 try
                 {
-                    jobHeader.TransportCosts = Convert.ToDecimal(transportCosts);
+                    jobHeader.TransportCosts = Convert.ToDecimal(transportCosts, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException formatException)
                 {
@@ -609,7 +609,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
                 return;
             }
 
-            var ctsLookup = m_UnityContainer.Resolve<ISequoiaEntityLookupService>().GetSingleLookup<CYRETIXCon.ICommunityTransitLookup>(@"Code LIKE '%" + requestedCommunityTransit.Replace("'", "''") + "%'");
+            var ctsLookup = m_UnityContainer.Resolve<ISequoiaEntityLookupService>().GetSingleLookup<CYRETIXCon.ICommunityTransitLookup>(@"Code = '" + requestedCommunityTransit.PadRight(2, ' ').Replace("'", "''") + "'");
             if (ctsLookup == null || (ctsLookup.ActiveTo != null && ctsLookup.ActiveTo < DateTime.Now))
             {
                 m_Errors.Add(string.Format(Resources.CommunityTransitCodeNotValidMessage, requestedCommunityTransit));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -56,7 +57,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
         }
         protected double GetDoubleValueFromXml(XDocument xDocument, string parameterName)
         {
-            return Convert.ToDouble(xDocument.Descendants().Where(element => element.Name.LocalName == parameterName).Select(element => element.Value).DefaultIfEmpty(null).FirstOrDefault());
+            return Convert.ToDouble(xDocument.Descendants().Where(element => element.Name.LocalName == parameterName).Select(element => element.Value).DefaultIfEmpty(null).FirstOrDefault(), CultureInfo.InvariantCulture);
         }
         protected int? GetNullableIntValueFromXml(XDocument xDocument, string parameterName)
         {
@@ -84,7 +85,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
             {
                 return null;
             }
-            return Convert.ToDouble(valueFromXml);
+            return Convert.ToDouble(valueFromXml, CultureInfo.InvariantCulture);
         }
         protected decimal? GetNullableDecimalValueFromXml(XDocument xDocument, string parameterName)
         {
@@ -93,7 +94,7 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
             {
                 return null;
             }
-            return Convert.ToDecimal(valueFromXml);
+            return Convert.ToDecimal(valueFromXml, CultureInfo.InvariantCulture);
         }
         internal IList<DeclarationMappingError> Errors { get; set; }
         protected PersistenceManager PersistenceManager { get; set; }
