@@ -128,10 +128,16 @@ namespace CYRETIX.Sequoia.Api.XmlMapping
 			{
 				m_EntityLookupService = m_Container.Resolve<ISequoiaEntityLookupService>();
 			}
-			var rate = m_EntityLookupService.Lookup(typeof(CYRETIX.Sequoia.Common.Domain.Entities.Lookup.IExchangeRateLookup),
+			var exchangeRate = m_EntityLookupService.Lookup(typeof(CYRETIX.Sequoia.Common.Domain.Entities.Lookup.IExchangeRateLookup),
 				new CYRETIX.Sequoia.Common.Query.SequoiaQuery(string.Format("CurrencyCode = '{0}' AND ValidFrom <= '{1}' AND (ValidTo IS NULL OR ValidTo >= '{2}')",
 				currencyCode.Replace("'", "''"), DateTime.Now.Date, DateTime.Now.Date))).Cast<CYRETIX.Sequoia.Common.Domain.Entities.Lookup.IExchangeRateLookup>()
-				.OrderByDescending(x => x.ValidFrom).First().Rate;
+				.OrderByDescending(x => x.ValidFrom).FirstOrDefault();
+			if (exchangeRate == null)
+			{
+				Errors.Add(new DeclarationMappingError("LookUp" + currencyCode + "Error", string.Format(Resources.UnableToFindEntityErrorMessage, typeof(CYRETIX.Sequoia.Common.Domain.Entities.Lookup.IExchangeRateLookup), currencyCode)));
+				return;
+			}
+			var rate = exchangeRate.Rate;
 
 			var statisticalValue = GetNullableDoubleValueFromXml(xDocument, "statisticalValue");
 			if (statisticalValue.HasValue && rate != 0)
