@@ -131,7 +131,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration
         {
             var results = m_SafetyAndSecurityValidationController.Validate(existingDeclaration, "CreateSafetyAndSecurityDeclaration");
 
-            if (results.Any())
+            if (results.Any(x => x.Severity == ValidationSeverity.Error))
             {
                 var messages = results.Where(x => x.Severity == ValidationSeverity.Error)
                .Select(x => JsonConvert.DeserializeObject<HumanReadableErrorMessage>(x.Message).ErrorMessage).ToList();
