@@ -210,6 +210,7 @@ namespace CYRETIX.Sequoia.Api.Services
 				try
 				{
 					createdDeclaration = serviceClient.CreateDeclaration(declaration, declaration.NctsMovement.LocalReferenceNumber);
+					break;
 				}
 				catch (Exception e)
 				{
