@@ -224,6 +224,8 @@ namespace CYRETIX.Sequoia.Api.Proxies
                     Error( x => x.
                         Message( "An unexpected exception occured when fetching an QuaneBex inventory record" ).
                         Exception( ex ) );
+
+                throw;
             }
 
             return null;
@@ -285,6 +287,8 @@ namespace CYRETIX.Sequoia.Api.Proxies
                     Error( x => x.
                         Message( "An unexpected exception occured when fetching an QuaneBex inventory record" ).
                         Exception( ex ) );
+
+                throw;
             }
 
             return null;
