@@ -280,7 +280,7 @@ namespace CYRETIX.Sequoia.DataProviders.Dep.PetaPoco
         private DepHeaderPoco GetDepHeaderPoco(global::PetaPoco.IDatabase database, string declarationUcr, string declarationUcrPartNumber)
         {
             m_Logger.Debug(x => x.Message(string.Format("About to fetch DEP header(s) with UCR: [{0}] and Pt No.[{1}]", declarationUcr, declarationUcrPartNumber)));
-            var depHeaderPocos = database.Fetch<DepHeaderPoco>("WHERE DeclarationUcr = @0", declarationUcr);
+            var depHeaderPocos = database.Fetch<DepHeaderPoco>("WHERE DeclarationUcr = @0 AND COALESCE(DeclarationUcrPartNumber, '') = COALESCE(@1, '')", declarationUcr, declarationUcrPartNumber);
             if (depHeaderPocos.Count == 1)
             {
                 m_Logger.Debug(x => x.Message(string.Format("Found single DEP header with: [{0}] and Pt No.[{1}]", declarationUcr, declarationUcrPartNumber)));
