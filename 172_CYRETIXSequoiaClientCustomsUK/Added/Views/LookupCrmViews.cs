@@ -16,8 +16,8 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.LookupCrmDocuments
     {
         private readonly DataGridView m_Grid = new DataGridView { Dock = DockStyle.Fill, Name = "grdRows", AutoGenerateColumns = true, AllowUserToAddRows = false };
         private readonly LinkLabel m_Error = new LinkLabel { Dock = DockStyle.Top, Name = "lblError", Visible = false };
-        private readonly Button m_Ok = new Button { Text = "OK", Dock = DockStyle.Right, Name = "btnOk" };
-        private readonly Button m_Cancel = new Button { Text = "Cancel", Dock = DockStyle.Right, Name = "btnCancel" };
+        private readonly Button m_Ok = new Button { Text = "OK", Dock = DockStyle.Right, Name = "btnOk", DialogResult = DialogResult.OK };
+        private readonly Button m_Cancel = new Button { Text = "Cancel", Dock = DockStyle.Right, Name = "btnCancel", DialogResult = DialogResult.Cancel };
 
         public LookupCrmRowsControl()
         {
