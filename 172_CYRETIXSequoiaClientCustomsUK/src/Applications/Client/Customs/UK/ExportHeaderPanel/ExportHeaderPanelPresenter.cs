@@ -276,7 +276,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.ExportHeaderPanel
 
             if (ItineraryController != null)
             {
-                ItineraryController.SetReadOnly(!isLocked);
+                ItineraryController.SetReadOnly(isLocked);
             }
         }
 
