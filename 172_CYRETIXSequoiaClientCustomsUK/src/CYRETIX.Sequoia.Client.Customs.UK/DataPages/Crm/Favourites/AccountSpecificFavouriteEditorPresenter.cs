@@ -363,6 +363,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmFavourites
                                      StoreOrigin = d.OriginFavourite != null && d.OriginFavourite.IsStored,
                                      StoreDestination = d.DestinationFavourite != null && d.DestinationFavourite.IsStored
                                  })
+                .DefaultIfEmpty(new { StoreCpc = false, StorePreference = false, StoreOrigin = false, StoreDestination = false })
                 .First();
 
             this.EditorView.IsCpcStored = itemFavourites.StoreCpc;

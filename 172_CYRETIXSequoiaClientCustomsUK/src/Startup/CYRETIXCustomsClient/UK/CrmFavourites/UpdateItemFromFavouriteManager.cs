@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmFavourites
 					 StoreOrigin = storeOrigin != null && storeOrigin.IsStored,
 					 StoreDestination = storeDestination != null && storeDestination.IsStored,
 
-				 }).First();
+				 }).DefaultIfEmpty(new { StoreCpc = false, StorePreference = false, StoreOrigin = false, StoreDestination = false }).First();
 
 			//set the commodity code property from the selected favourite
 			declarationItem.TaricCommodityCode = selectedTemplate.CommodityCode;
