@@ -525,7 +525,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
         private bool IsAcceptedOrLodgedNonInventoryLinkedImport(DeclarationStatus status, PersistenceManager manager)
         {
             return m_Declaration.DeclarationType.IsImport && string.IsNullOrEmpty(m_Declaration.MasterUcr) && m_Declaration.AgentInventory.IsBusinessObjectNull()
-                && (status != DeclarationStatusDataRow.Created(manager) || status != DeclarationStatusDataRow.Submitted(manager) || status != DeclarationStatusDataRow.ErrorsReported(manager));
+                && (status != DeclarationStatusDataRow.Created(manager) && status != DeclarationStatusDataRow.Submitted(manager) && status != DeclarationStatusDataRow.ErrorsReported(manager));
         }
 
         private void CopyTemplateCommandHandler(object obj)
@@ -1173,6 +1173,8 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
                     m_PropertyChangedController.Bind(m_Declaration, m_Declaration.DeclarationType.Code, PersistenceController);
                     return false;
                 }
+
+                m_PropertyChangedController.Bind(m_Declaration, m_Declaration.DeclarationType.Code, PersistenceController);
 
                 m_DeclarationServiceClient.AfterDeclarationSaved(m_Declaration.DeclarationID);
 
