@@ -306,6 +306,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor
 
             if (sadHeader.InvoiceAmountCurrency.IsBusinessObjectNull() || (sadHeader.ExportInvoiceAmount == null || sadHeader.ExchangeRate == 0))
             {
+                sadHeader.ExportInvoiceAmountInGbp = null;
                 return;
             }
 
