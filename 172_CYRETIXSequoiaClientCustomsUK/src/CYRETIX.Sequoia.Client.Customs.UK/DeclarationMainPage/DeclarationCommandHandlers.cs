@@ -68,7 +68,17 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationMainPage
 
         private ICommand ReportsCommand { get; set; }
 
-        public bool IsFsdDeclaration { get; set; }
+        private bool m_IsFsdDeclaration;
+
+        public bool IsFsdDeclaration
+        {
+            get { return m_IsFsdDeclaration; }
+            set
+            {
+                m_IsFsdDeclaration = value;
+                NewDeclarationCommand = m_DelegateCommandFactory.CreateDelegateCommand<object>(PrivateNewDeclarationCommandHandler, value ? "action://cfsp/fsd/create" : "action://declaration/uk/createDeclarationDialog");
+            }
+        }
 
         private ICdsDeclarationServiceClient CdsDeclarationServiceClient
         {
@@ -127,7 +137,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationMainPage
             {
                 var declarationSearch = argument as DeclarationSearch;
                 if (declarationSearch != null && 
-                    (declarationSearch.CdsDeclarationID != null || declarationSearch.CdsDeclarationID != Guid.Empty))
+                    (declarationSearch.CdsDeclarationID != null && declarationSearch.CdsDeclarationID != Guid.Empty))
                 {
                     return new DeclarationViewObjectWrapper(declarationSearch, declarationSearch.CdsDeclarationID, declarationSearch.DeclarationType);
                 }
@@ -146,7 +156,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationMainPage
                 if (declarationSearchList.Count == 1)
                 {
                     var declarationSearch = declarationSearchList.First();
-                    if (declarationSearch.CdsDeclarationID != null ||
+                    if (declarationSearch.CdsDeclarationID != null &&
                         declarationSearch.CdsDeclarationID != Guid.Empty)
                     {
                         return new DeclarationViewObjectWrapper(declarationSearch, declarationSearch.CdsDeclarationID, declarationSearch.DeclarationType);
