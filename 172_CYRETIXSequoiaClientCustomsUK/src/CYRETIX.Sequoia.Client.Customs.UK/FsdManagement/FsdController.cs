@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.FsdManagement
 
         public bool Save()
         {
-            if (!m_UnreportedDeclarationRecords.Any())
+            if (m_UnreportedDeclarationRecords == null || !m_UnreportedDeclarationRecords.Any())
             {
                 return true;
             }
