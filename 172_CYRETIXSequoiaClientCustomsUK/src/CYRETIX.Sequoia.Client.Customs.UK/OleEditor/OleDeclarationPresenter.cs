@@ -167,6 +167,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.OleEditor
             if (transferTrialOk && m_NewDeclaration)
             {
                 LogNewDeclarationCreation(m_Declaration.DeclarationType.Code);
+                m_NewDeclaration = false;
             }
 
             return transferTrialOk;
