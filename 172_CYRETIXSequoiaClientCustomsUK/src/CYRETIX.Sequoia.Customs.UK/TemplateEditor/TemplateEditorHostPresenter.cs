@@ -424,7 +424,8 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.TemplateEditor
 
 		private bool CheckForChanges()
 		{
-			if (m_Template.RowState == DataRowState.Unchanged || m_Template.RowState == DataRowState.Detached)
+			if (m_Template.RowState == DataRowState.Detached ||
+				(m_Template.RowState == DataRowState.Unchanged && !HasDeclarationChanged()))
 			{
 				return false;
 			}
@@ -442,6 +443,14 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.TemplateEditor
 				default:
 					return false;
 			}
+		}
+
+		private bool HasDeclarationChanged()
+		{
+			string xml = m_Template.TemplateType.IsItemTemplateType
+				? BusinessObjectSerializationFunctions.Serialize(m_Declaration.SadHeader.DeclarationItems)
+				: BusinessObjectSerializationFunctions.Serialize(m_Declaration.SadHeader);
+			return xml != m_Template.Xml;
 		}
 
 		public void HostClosing(ref bool cancel)
