@@ -588,7 +588,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationItemEditor
 
             if (!sadHeader.ConsigneeParty.IsBusinessObjectNull())
             {
-                if (sadHeader.ConsigneeParty.AccountID.HasValue)
+                if (sadHeader.ConsigneeParty.AccountID.HasValue && !parties.ContainsKey(PartyType.Consignee(sadHeader.ConsigneeParty.Account.PersistenceManager)))
                 {
                     parties.Add(PartyType.Consignee(sadHeader.ConsigneeParty.Account.PersistenceManager), sadHeader.ConsigneeParty.AccountID.Value);
                 }
@@ -596,7 +596,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationItemEditor
 
             if (!sadHeader.ConsignorParty.IsBusinessObjectNull())
             {
-                if (sadHeader.ConsignorParty.AccountID.HasValue)
+                if (sadHeader.ConsignorParty.AccountID.HasValue && !parties.ContainsKey(PartyType.Consignor(sadHeader.ConsignorParty.Account.PersistenceManager)))
                 {
                     parties.Add(PartyType.Consignor(sadHeader.ConsignorParty.Account.PersistenceManager), sadHeader.ConsignorParty.AccountID.Value);
                 }
@@ -1775,17 +1775,20 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationItemEditor
 
         private void OnItemBindingSourceCurrentChanged(object sender, EventArgs e)
         {
-            ((DeclarationItem)ItemsBindingSource.Current).UnableToApportionNetMass -=
-                UnableToApportionNetMassHandler;
+            if (ItemsBindingSource.Current is DeclarationItem)
+            {
+                ((DeclarationItem)ItemsBindingSource.Current).UnableToApportionNetMass -=
+                    UnableToApportionNetMassHandler;
 
-            ((DeclarationItem)ItemsBindingSource.Current).UnableToApportionNetMass +=
-                UnableToApportionNetMassHandler;
+                ((DeclarationItem)ItemsBindingSource.Current).UnableToApportionNetMass +=
+                    UnableToApportionNetMassHandler;
 
-            ((DeclarationItem)ItemsBindingSource.Current).PropertyChanged -=
-                PropertyChangedHandler;
+                ((DeclarationItem)ItemsBindingSource.Current).PropertyChanged -=
+                    PropertyChangedHandler;
 
-            ((DeclarationItem)ItemsBindingSource.Current).PropertyChanged +=
-                PropertyChangedHandler;
+                ((DeclarationItem)ItemsBindingSource.Current).PropertyChanged +=
+                    PropertyChangedHandler;
+            }
 
             RefreshDeclarantPartyBindingSource();
             RefreshSpoffBindingSource();
