@@ -28,7 +28,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.OleDeclarationMainPage
 
         public IBindingList DataSource
         {
-            get { return (IBindingList) bsBindingSource.DataSource; }
+            get { return cbmOfflineEntryList.BindingSource; }
             set { cbmOfflineEntryList.BindingSource = (BindingSource) (object) value; }
         }
 
