@@ -429,6 +429,13 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationFindPage
 			QueryHostPresenter?.ToggleSearchEnabled(true);
 
 			StatusBarProgress.Stopped = true;
+			if (e.Error != null)
+			{
+				Logger.Log(e.Error.ToString(), Category.Exception, Priority.High);
+				StatusBarRecords.Caption = e.Error.Message;
+				return;
+			}
+
 			StatusBarRecords.Caption = string.Format(Resources.TotalRecordsReturnCaption, m_BindingList.Count);
 
 			BindingSource.CurrentChanged += OnCurrentChanged;
