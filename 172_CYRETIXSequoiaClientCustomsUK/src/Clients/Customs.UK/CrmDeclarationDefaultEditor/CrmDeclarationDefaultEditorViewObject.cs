@@ -440,6 +440,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmDeclarationDefaultEditor
 
         public void AddBranchReference()
         {
+            EnsureBusinessObjectExists();
             var branchReference = new CrmCfspDefaultBranchReferenceViewObject(m_CrmDeclarationDefault.AddDefaultBranchReference());
             BranchReferenceBindingList.Add(branchReference);            
             branchReference.PropertyChanged += OnChildViewObjectPropertyChanged;
