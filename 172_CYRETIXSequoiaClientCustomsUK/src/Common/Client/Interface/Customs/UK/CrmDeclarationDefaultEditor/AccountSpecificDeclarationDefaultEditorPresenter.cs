@@ -359,6 +359,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmDeclarationDefaultEditor
                 else
                 {
                     LookupDefaultRemovalCustomerCommand.Execute(m_ViewObject.DefaultRemovalCustomerDisplay);
+                    m_ViewObject.PropertyChanged -= OnViewObjectPropertyChanged;
                 }
             }
 
@@ -405,6 +406,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmDeclarationDefaultEditor
             }
 
             EditorView.SetWarehouseSitesList(m_Sites);
+            EditorView.EnableWarehouseSites(true);
             EditorView.Validate();
         }
 
@@ -448,8 +450,8 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmDeclarationDefaultEditor
 
         private void DownArrowCommandHandler(object obj)
         {
-            var addedRow = m_ViewObject.BranchReferenceBindingList.ToList().Last();
-            if (string.IsNullOrEmpty(addedRow.Code) && string.IsNullOrEmpty(addedRow.BranchReferenceCustomerShortCodeDisplay))
+            var addedRow = m_ViewObject.BranchReferenceBindingList.ToList().LastOrDefault();
+            if (addedRow == null || (string.IsNullOrEmpty(addedRow.Code) && string.IsNullOrEmpty(addedRow.BranchReferenceCustomerShortCodeDisplay)))
             {
                 return;
             }
@@ -617,7 +619,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.CrmDeclarationDefaultEditor
 
         public bool Save()
         {
-            if (m_Account == null)
+            if (m_Account == null || m_ViewObject == null)
             {
                 return true;
             }
