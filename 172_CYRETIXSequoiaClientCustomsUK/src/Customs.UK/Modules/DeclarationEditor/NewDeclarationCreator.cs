@@ -215,6 +215,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
 		private void SetDeclarationItemCpcCodeDefault(Declaration declaration)
 		{
 			if (BusinessObjectFunctions.IsBusinessObjectNull(((Declaration)declaration).SadHeader) ||
+				!((SadHeader)((Declaration)declaration).SadHeader).DeclarationItems.Any() ||
 				BusinessObjectFunctions.IsBusinessObjectNull(((SadHeader)((Declaration)declaration).SadHeader).DeclarationItems[0]) ||
 				!string.IsNullOrEmpty(((DeclarationItem)((SadHeader) ((Declaration) declaration).SadHeader).DeclarationItems[0]).CustomsProcedureCode) ||
 				BusinessObjectFunctions.IsBusinessObjectNull(((Declaration)declaration).SadHeader.ConsigneeParty) ||
