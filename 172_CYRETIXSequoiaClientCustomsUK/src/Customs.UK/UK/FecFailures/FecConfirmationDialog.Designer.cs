@@ -69,8 +69,6 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.FecFailures
             // 
             this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gridColumn1,
-            this.gridColumn1,
-            this.gridColumn2,
             this.gridColumn2});
             this.gridView1.GridControl = this.grdFecConfirmation;
             this.gridView1.Name = "gridView1";
