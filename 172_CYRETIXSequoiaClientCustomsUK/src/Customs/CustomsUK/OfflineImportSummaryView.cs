@@ -26,6 +26,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.OfflineImportMainPage {
     public class OfflineImportSummaryView : UserControl, IOfflineImportSummaryView {
 
         private IOfflineImportSummaryPresenter m_Presenter;
+        private IBindingList m_DataSource;
 
         #region MVP related function and properties...
 
@@ -39,10 +40,11 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.OfflineImportMainPage {
 
         public IBindingList DataSource {
             get {
-                return (IBindingList)bsBindingSource.DataSource;
+                return m_DataSource;
             }
             set {
                 this.cbmOfflineImport.BindingSource = (BindingSource)value;
+                m_DataSource = value;
             }
         }
 
