@@ -1464,7 +1464,6 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
                         m_Declaration.SadHeader.DeclarantParty.PropertyChanged -= OnDeclarationChanged;
                         m_Declaration.SadHeader.PropertyChanged -= OnDeclarationChanged;
                         m_Declaration.UnbindEvents();
-                        m_Declaration = null;
                     }
 
                     if (m_PropertyChangedController != null)
@@ -1484,6 +1483,8 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
                         m_BackgroundValidator.CancelValidationAsync(m_Declaration, m_Declaration);
                         m_BackgroundValidator = null;
                     }
+
+                    m_Declaration = null;
 
                     if (View.ValidationNotification != null)
                     {

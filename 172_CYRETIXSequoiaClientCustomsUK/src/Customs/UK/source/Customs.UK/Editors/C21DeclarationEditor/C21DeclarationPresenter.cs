@@ -681,7 +681,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.C21Editor
             }
             catch (InvalidOperationException)
             {
-                MessageBoxService.Alert(Resources.DocumentTypeName, string.Format(Resources.MaximumNumberOfRecordsExceededMessage), string.Format(Resources.MaximumNumberOfRecordsExceededText, 139));
+                MessageBoxService.Alert(Resources.DocumentTypeName, string.Format(Resources.MaximumNumberOfRecordsExceededMessage, Resources.DocumentTypeName), string.Format(Resources.MaximumNumberOfRecordsExceededText, Resources.DocumentTypeName, 139));
             }
         }
 
@@ -740,7 +740,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.C21Editor
             }
             catch (InvalidOperationException)
             {
-                MessageBoxService.Alert(Resources.AiStatementTypeName, string.Format(Resources.MaximumNumberOfRecordsExceededMessage), string.Format(Resources.MaximumNumberOfRecordsExceededText, 139));
+                MessageBoxService.Alert(Resources.AiStatementTypeName, string.Format(Resources.MaximumNumberOfRecordsExceededMessage, Resources.AiStatementTypeName), string.Format(Resources.MaximumNumberOfRecordsExceededText, Resources.AiStatementTypeName, 139));
             }
         }
 
@@ -1149,6 +1149,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.C21Editor
             if (m_NewDeclaration)
             {
                 LogNewDeclarationCreation(m_Declaration.DeclarationType.Code);
+                m_NewDeclaration = false;
             }
 
             m_DeclarationServiceClient.AfterDeclarationSaved(m_Declaration.DeclarationID);
@@ -1768,7 +1769,6 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.C21Editor
                         // detach Declaration from any BindableLists otherwise the garbage collector will not
                         // release the form
                         m_Declaration.UnbindEvents();
-                        m_Declaration = null;
                     }
 
                     if (m_BackgroundValidator != null)
@@ -1777,6 +1777,8 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.C21Editor
                         m_BackgroundValidator.CancelValidationAsync(m_Declaration, m_Declaration);
                         m_BackgroundValidator = null;
                     }
+
+                    m_Declaration = null;
 
                     if (PersistenceController != null)
                     {
