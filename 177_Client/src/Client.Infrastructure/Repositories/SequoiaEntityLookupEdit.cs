@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.Reposit
 
                 return Guid.Empty;
             }
-            set { PropertyStore.Add("LookupEditIdentity", value); }
+            set { PropertyStore["LookupEditIdentity"] = value; }
         }
 
         public override string EditorTypeName

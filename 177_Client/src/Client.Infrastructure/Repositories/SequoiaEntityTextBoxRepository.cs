@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.Reposit
                 
                 return Guid.Empty;
             }
-            set { PropertyStore.Add("TextBoxIdentity", value); }
+            set { PropertyStore["TextBoxIdentity"] = value; }
         }
 
         public override string EditorTypeName

@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.ItineraryControl
                 object o = PropertyStore["ItineraryCountryIdentity"];
                 return o != null ? new Guid(o.ToString()) : Guid.Empty;
             }
-            set { PropertyStore.Add("ItineraryCountryIdentity", value); }
+            set { PropertyStore["ItineraryCountryIdentity"] = value; }
         }
 
         public override string EditorTypeName

@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
                 object value = this.PropertyStore[ComboBoxEditRepositoryIdentity];
                 return value == null ? Guid.Empty : new Guid(value.ToString());
             }
-            set { this.PropertyStore.Add(ComboBoxEditRepositoryIdentity, value); }
+            set { this.PropertyStore[ComboBoxEditRepositoryIdentity] = value; }
         }
 
         public override string EditorTypeName

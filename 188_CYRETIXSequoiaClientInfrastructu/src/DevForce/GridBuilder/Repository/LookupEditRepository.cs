@@ -20,7 +20,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
                 object value = this.PropertyStore[LookupEditRepositoryIdentity];
                 return value == null ? Guid.Empty : new Guid(value.ToString());
             }
-            set { this.PropertyStore.Add(LookupEditRepositoryIdentity, value); }
+            set { this.PropertyStore[LookupEditRepositoryIdentity] = value; }
         }
 
         public override string EditorTypeName

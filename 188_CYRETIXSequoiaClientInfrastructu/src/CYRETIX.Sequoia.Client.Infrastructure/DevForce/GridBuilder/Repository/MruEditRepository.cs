@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
             
             set
             {
-                PropertyStore.Add(MruEditRepositoryIdentity, value);
+                PropertyStore[MruEditRepositoryIdentity] = value;
             }
         }
 

@@ -19,7 +19,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
 
             set
             {
-                PropertyStore.Add("Identity", value);
+                PropertyStore["Identity"] = value;
             }
         }
         #endregion
