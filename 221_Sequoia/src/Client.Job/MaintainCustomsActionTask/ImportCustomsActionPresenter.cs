@@ -908,6 +908,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainCustomsActionTask
                         catch (Exception ex)
                         {
                             Logger.Error(x => x.Message("An unexpected error occurred un-setting manual clearance for declaration with ID [{0}]. See error log.", ((DeclarationDataRow)declaration).DeclarationID).Exception(ex));
+                            ValidationDialogService.CheckAndNotify(new[] { new FailedValidationResult { ErrorType = FailedValidationType.Error, ErrorMessage = ex.Message } }, Resources.CannotUndoManualClearanceCaption);
                         }
                     }
                 }
@@ -936,6 +937,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainCustomsActionTask
                         catch (Exception ex)
                         {
                             Logger.Error(x => x.Message("An unexpected error occurred setting manual clearance for declaration with ID [{0}]. See error log.", ((DeclarationDataRow)declaration).DeclarationID).Exception(ex));
+                            ValidationDialogService.CheckAndNotify(new[] { new FailedValidationResult { ErrorType = FailedValidationType.Error, ErrorMessage = ex.Message } }, Resources.CannotSetManualClearanceCaption);
                         }
                     }
                 }

@@ -133,6 +133,9 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.Controllers
             {
                 Logger.Error(x => x.Message("An unexpected error occurred setting manual clearance for declaration with ID [{0}]. See error log.",
                     m_Declaration.DeclarationID).Exception(e));
+                ValidationDialogService.CheckAndNotify(
+                    new[] { new FailedValidationResult { ErrorType = FailedValidationType.Warning, ErrorMessage = e.Message } },
+                    Resources.SetManualClearanceCaption);
             }
 
             DoSave();
@@ -173,6 +176,9 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.Controllers
             {
                 Logger.Error(x => x.Message("An unexpected error occurred un-setting manual clearance for declaration with ID [{0}]. See error log.",
                     m_Declaration.DeclarationID).Exception(e));
+                ValidationDialogService.CheckAndNotify(
+                    new[] { new FailedValidationResult { ErrorType = FailedValidationType.Warning, ErrorMessage = e.Message } },
+                    Resources.UnsetManualClearanceCaption);
             }
 
             DoSave();
