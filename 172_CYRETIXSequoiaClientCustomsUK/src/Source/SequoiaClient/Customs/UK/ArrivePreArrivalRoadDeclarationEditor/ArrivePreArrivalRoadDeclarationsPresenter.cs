@@ -333,6 +333,10 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.ArrivePreArrivalRoadDeclarationEdito
                 },
                 (sender, args) =>
                 {
+                    if (args.Error != null)
+                    {
+                        ShowErrorView(args.Error);
+                    }
                 });
 
             m_View.UpdateViewForProcessing(m_ViewObject.UnarrivedRoadDeclarations.Count);
