@@ -127,7 +127,14 @@ namespace CYRETIX.Sequoia.Client.Customs.UK
         void BackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
         {
             var arg = (BackgroundOperationArgs)e.Argument;
-            OnValidationStarted();
+            if (m_SyncContext != null)
+            {
+                m_SyncContext.Post(o => OnValidationStarted(), null);
+            }
+            else
+            {
+                OnValidationStarted();
+            }
 
             var worker = (BackgroundWorker) sender;
             var failedValidationResults = new List<IFailedValidationResult>();

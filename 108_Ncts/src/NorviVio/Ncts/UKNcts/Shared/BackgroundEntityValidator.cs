@@ -140,7 +140,14 @@ namespace CYRETIX.Sequoia.Client.Ncts
         private void BackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
         {
             BackgroundOperationArgs args = (BackgroundOperationArgs)e.Argument;
-            OnValidationStarted();
+            if (m_SyncContext != null)
+            {
+                m_SyncContext.Post(o => OnValidationStarted(), null);
+            }
+            else
+            {
+                OnValidationStarted();
+            }
 
             BackgroundWorker worker = (BackgroundWorker)sender;
             List<IFailedValidationResult> failedValidationResults = new List<IFailedValidationResult>();
