@@ -194,7 +194,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.ItineraryControl
         {
             if (RoutingGridPresenter != null)
             {
-                RoutingGridPresenter.Enabled = readOnly;
+                RoutingGridPresenter.Enabled = !readOnly;
             }
         }
     }
