@@ -298,7 +298,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationHeaderEditor
     public void SetBorderTransportModeReadOnly(bool readOnly)
     {
       ControlBindingDescriptor bindingDescriptor = cbmDeclarationHeader.Descriptors.Get(lueBorderTransportMode);
-      bindingDescriptor.DataConverter.Editability = readOnly ? Editability.Never : bindingDescriptor.DataConverter.Editability;
+      bindingDescriptor.DataConverter.Editability = readOnly ? Editability.Never : Editability.Inherit;
       foreach (EditorButton button in lueBorderTransportMode.Properties.Buttons)
       {
         button.Enabled = !readOnly;
