@@ -52,7 +52,17 @@ namespace CYRETIX.Sequoia.Server.Client.PublicationService
 
         public void PublishMessageAsync(IPublicationMessage message)
         {
-            ThreadPool.QueueUserWorkItem(PublishMessage, message);
+            ThreadPool.QueueUserWorkItem(state =>
+            {
+                try
+                {
+                    PublishMessage(state);
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error("PublisherServiceClient: Asynchronous publish failed:[{0}]", ex);
+                }
+            }, message);
         }
 
         public void PublishMessageSync(string sender, string recipient, object content, string eventOperation)
