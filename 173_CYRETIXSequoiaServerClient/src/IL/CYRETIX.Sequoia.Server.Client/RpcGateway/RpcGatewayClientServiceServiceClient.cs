@@ -55,6 +55,8 @@ namespace CYRETIX.Sequoia.Server.Client.RpcGateway
                     {
                         Logger.Trace(_ => _.Message("Registered service for RPC. Organisation: [{0}]", organisationId));
                         m_OrganisationId = organisationId;
+                        m_Faulted = false;
+                        StopPolling();
                         StartLongPolling();
                         m_NextLongPollingStart = DateTime.Now;
                         return true;
@@ -86,8 +88,11 @@ namespace CYRETIX.Sequoia.Server.Client.RpcGateway
 
         public void Disconnect()
         {
-            m_OrganisationId = Guid.Empty;
-            StopPolling();
+            lock (m_SyncRoot)
+            {
+                m_OrganisationId = Guid.Empty;
+                StopPolling();
+            }
         }
 
         private void Poll(object state)
@@ -154,7 +159,7 @@ namespace CYRETIX.Sequoia.Server.Client.RpcGateway
 
         private void StartLongPolling()
         {
-            m_PollingTimer = new Timer(Poll, null, m_RpcClientConfiguration.ShortPollingInterval, m_RpcClientConfiguration.LongPollingInterval);
+            m_PollingTimer = new Timer(Poll, null, m_RpcClientConfiguration.LongPollingInterval, m_RpcClientConfiguration.LongPollingInterval);
         }
 
         private void StartShortPolling()
