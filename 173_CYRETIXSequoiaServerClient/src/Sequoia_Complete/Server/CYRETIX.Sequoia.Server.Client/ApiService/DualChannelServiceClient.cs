@@ -66,7 +66,11 @@ namespace CYRETIX.Sequoia.Server.Client.ApiService
         public ICredential Credential
         {
             get { return m_Credential; }
-            set { m_Credential = value; }
+            set
+            {
+                m_Credential = value;
+                m_ChannelFactory = null;
+            }
         }
 
         public T GetProxy()
