@@ -58,10 +58,9 @@ namespace CYRETIX.Sequoia.Server.Client.ReferenceDataSchedulerService
         {
             try
             {
-                IReferenceDataSchedulerService proxy = GetProxy();
-                using ((proxy as IDisposable))
+                using (var proxy = new ServiceClientWrapper<IReferenceDataSchedulerService>(GetProxy()))
                 {
-                    proxy.StartUpdate();
+                    proxy.Channel.StartUpdate();
                 }
             }
             catch (Exception ex)
@@ -79,10 +78,9 @@ namespace CYRETIX.Sequoia.Server.Client.ReferenceDataSchedulerService
         {
             try
             {
-                IReferenceDataSchedulerService proxy = GetProxy();
-                using ((proxy as IDisposable))
+                using (var proxy = new ServiceClientWrapper<IReferenceDataSchedulerService>(GetProxy()))
                 {
-                    return proxy.GetStatus();
+                    return proxy.Channel.GetStatus();
                 }
             }
             catch (Exception ex)
@@ -100,10 +98,9 @@ namespace CYRETIX.Sequoia.Server.Client.ReferenceDataSchedulerService
         {
             try
             {
-                IReferenceDataSchedulerService proxy = GetProxy();
-                using ((proxy as IDisposable))
+                using (var proxy = new ServiceClientWrapper<IReferenceDataSchedulerService>(GetProxy()))
                 {
-                    return proxy.GetConfiguration();
+                    return proxy.Channel.GetConfiguration();
                 }
 
             }
@@ -122,10 +119,9 @@ namespace CYRETIX.Sequoia.Server.Client.ReferenceDataSchedulerService
         {
             try
             {
-                IReferenceDataSchedulerService proxy = GetProxy();
-                using ((proxy as IDisposable))
+                using (var proxy = new ServiceClientWrapper<IReferenceDataSchedulerService>(GetProxy()))
                 {
-                    proxy.SaveConfiguration(serialisedScheduleInfo);
+                    proxy.Channel.SaveConfiguration(serialisedScheduleInfo);
                 }
             }
             catch (Exception ex)
