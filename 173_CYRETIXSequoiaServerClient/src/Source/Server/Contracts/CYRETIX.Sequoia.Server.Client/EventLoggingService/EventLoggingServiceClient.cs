@@ -67,14 +67,25 @@ namespace CYRETIX.Sequoia.Server.Client.EventLoggingService
 
     private void ProcessEvents()
     {
-      while (m_QueuedEvents.Any())
+      while (true)
       {
         if (m_Processing == Processing.NotProcessing)
         {
           return;
         }
 
-        UploadEvent(m_QueuedEvents.Dequeue());
+        LogEventRequest next;
+        lock (m_SyncObject)
+        {
+          if (!m_QueuedEvents.Any())
+          {
+            return;
+          }
+
+          next = m_QueuedEvents.Dequeue();
+        }
+
+        UploadEvent(next);
       }
     }
 
