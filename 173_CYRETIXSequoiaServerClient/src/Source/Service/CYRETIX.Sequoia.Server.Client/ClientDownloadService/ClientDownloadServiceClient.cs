@@ -34,6 +34,7 @@ namespace CYRETIX.Sequoia.Server.Client.ClientDownloadService
                 CYRETIX.Common.Utilities.CopyStream(download, stream);
             }
 
+            stream.Position = 0;
             return stream;
         }
     }
