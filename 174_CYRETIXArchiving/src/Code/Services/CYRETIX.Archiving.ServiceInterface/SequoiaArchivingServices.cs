@@ -40,7 +40,7 @@ namespace CYRETIX.Archiving.ServiceInterface
         private readonly IFileSystemFactory m_FileSystemFactory;
         private readonly IArchivesDataProvider m_ArchivesDataProvider;
         private readonly IProcessWrapper m_ProcessWrapper;
-        private CancellationTokenSource m_TokenSource;
+        private static CancellationTokenSource m_TokenSource;
         private readonly IThreadPoolWrapper m_ThreadPoolWrapper;
         private static readonly object Locker = new object();
 
@@ -139,11 +139,13 @@ namespace CYRETIX.Archiving.ServiceInterface
             }
             catch (InvalidOperationException exception)
             {
-                return response.ErrorMessage = exception.Message;
+                response.ErrorMessage = exception.Message;
+                return response;
             }
             catch (Exception ex)
             {
-                return response.ErrorMessage = ex.Message;
+                response.ErrorMessage = ex.Message;
+                return response;
             }
 
             return response;
