@@ -15,6 +15,7 @@ namespace CYRETIX.Archiving.ServiceInterface
 
         public ServiceControllerStatus GetServiceStatus()
         {
+            m_ServiceController.Refresh();
             return m_ServiceController.Status;
         }
     }
