@@ -246,6 +246,7 @@ namespace CYRETIX.Archiving.ServiceInterface.NctsDataArchiver
             }
 
             var archives = new List<ArchiveDataPoco>();
+            var archivedJobs = new Dictionary<Guid, ArchiveDataPoco>();
             foreach ( var agentInventoryId in movementAgentInventoryIds )
             {
                 var jobId = m_SequoiaDataProvider.GetJobIdLinkedToAgentInventory( agentInventoryId );
@@ -254,12 +255,17 @@ namespace CYRETIX.Archiving.ServiceInterface.NctsDataArchiver
 
                 if ( jobId.HasValue )
                 {
-                    archiveData = m_SequoiaDataProvider.GetArchivableJob( jobId.Value );
-
-                    if ( archiveData?.Shipments == null || !archiveData.Shipments.Any() )
+                    if ( !archivedJobs.TryGetValue( jobId.Value, out archiveData ) )
                     {
-                        Logger.Error( x => x.Message( "Expected database to return a Job Hierarchy, however the return value was null. Unable to proceed." ) );
-                        throw new InvalidOperationException( string.Format( "Unable to retrieve Job with ID: [{0}] from the database", jobId.Value ) );
+                        archiveData = m_SequoiaDataProvider.GetArchivableJob( jobId.Value );
+
+                        if ( archiveData?.Shipments == null || !archiveData.Shipments.Any() )
+                        {
+                            Logger.Error( x => x.Message( "Expected database to return a Job Hierarchy, however the return value was null. Unable to proceed." ) );
+                            throw new InvalidOperationException( string.Format( "Unable to retrieve Job with ID: [{0}] from the database", jobId.Value ) );
+                        }
+
+                        archivedJobs.Add( jobId.Value, archiveData );
                     }
                 }
                 else
@@ -297,7 +303,8 @@ namespace CYRETIX.Archiving.ServiceInterface.NctsDataArchiver
                     CreatedOn = movement.CreatedOn
                 };
 
-                archives.Add( archiveData );
+                if ( !archives.Any( archive => ReferenceEquals( archive, archiveData ) ) )
+                    archives.Add( archiveData );
             }
 
             return archives;
