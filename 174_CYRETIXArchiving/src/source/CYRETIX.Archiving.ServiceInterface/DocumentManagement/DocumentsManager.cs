@@ -39,7 +39,15 @@ namespace CYRETIX.Archiving.ServiceInterface.DocumentManagement
                 if (m_DocumentStoreService != null) return m_DocumentStoreService;
 
                 m_DocumentStoreService = new DocumentStoreServiceClient("endPointDocumentStoreServiceNetTcp", m_DomainEntitiesProvider);
-                SetCredential();
+                try
+                {
+                    SetCredential();
+                }
+                catch
+                {
+                    m_DocumentStoreService = null;
+                    throw;
+                }
                 return m_DocumentStoreService;
             }
         }
@@ -155,6 +163,7 @@ namespace CYRETIX.Archiving.ServiceInterface.DocumentManagement
                 {
                     fileWrapper.Delete();
                 }
+                throw;
             }
         }
 
