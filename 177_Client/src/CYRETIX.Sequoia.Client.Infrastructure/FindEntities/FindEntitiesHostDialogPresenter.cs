@@ -172,6 +172,12 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.FindEntities
 
             m_StatusBarProgress.Stopped = true;
 
+            if (e.Error != null)
+            {
+                m_StatusBarRecords.Caption = string.Format("Search failed: {0}", e.Error.Message);
+                return;
+            }
+
             m_StatusBarRecords.Caption = string.Format("Total records returned = {0}", m_BindingList.Count);
         }
 
@@ -200,16 +206,26 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.FindEntities
                 
                 currentPage++;
                 
-                m_BindingList.RaiseListChangedEvents = false;
-                
-                foreach (var dataSource in result.Results)
+                if (m_BackgroundWorker.CancellationPending)
                 {
-                    m_BindingList.Add(dataSource);
+                    e.Cancel = true;
+                    return;
                 }
 
-                m_BindingList.RaiseListChangedEvents = true;
+                var page = result;
+                ((Control)m_ListPresenter.View).Invoke(new MethodInvoker(() =>
+                {
+                    m_BindingList.RaiseListChangedEvents = false;
 
-                ((Control)m_ListPresenter.View).BeginInvoke(new MethodInvoker(() => { m_BindingSource.ResetBindings(false); }));
+                    foreach (var dataSource in page.Results)
+                    {
+                        m_BindingList.Add(dataSource);
+                    }
+
+                    m_BindingList.RaiseListChangedEvents = true;
+
+                    m_BindingSource.ResetBindings(false);
+                }));
             } while (!result.IsLastPage);
 
             m_IsSearching = false;
@@ -260,6 +276,12 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.FindEntities
 
         public void HostClosed()
         {
+            var backgroundWorker = m_BackgroundWorker;
+            if (backgroundWorker != null)
+            {
+                backgroundWorker.CancelAsync();
+            }
+
             m_ListPresenter.HostClosed();
             m_QuerySplitView.HostClosed();
             m_EntitySearchHostPresenter.HostClosed();
