@@ -40,8 +40,6 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.PredictiveText
         {
             var comboBoxEdit = control as ComboBoxEdit;
 
-            predictiveTextProvider.QueryForSuggestionList();
-
             if (comboBoxEdit == null)
             {
                 throw new ArgumentException("control");
@@ -54,6 +52,8 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.PredictiveText
             // Remove the default drop-down button
             m_ManagedControl.Properties.ActionButtonIndex = -1;
             m_ManagedControl.Enter += this.OnEnter;
+
+            predictiveTextProvider.QueryForSuggestionList();
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.PredictiveText
 
                     foreach (var entity in entities)
                     {
-                        var displayText = entity.GetType().GetProperty(m_DisplayColumnName, BindingFlags.Instance | BindingFlags.Public).GetValue(entity, null).ToString();
+                        var displayText = Convert.ToString(entity.GetType().GetProperty(m_DisplayColumnName, BindingFlags.Instance | BindingFlags.Public).GetValue(entity, null));
 
                         if (displayText.Length > m_MaxLength)
                         {
