@@ -89,7 +89,17 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.PredictiveText
                 return;
             }
 
-            IEnumerable<ISequoiaEntity> entities = m_EntitiesProvider(args.QueryText);
+            IEnumerable<ISequoiaEntity> entities;
+
+            try
+            {
+                entities = m_EntitiesProvider(args.QueryText);
+            }
+            catch (Exception ex)
+            {
+                Logger.Debug(x => x.Message("FetchAsync entity fetch failed: {0}", ex.ToString()));
+                return;
+            }
 
             if (args.QueryId != m_LastQueryId)
             {
