@@ -201,7 +201,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
 			{
 				repo.Mask.MaskType = MaskType.RegEx;
 				repo.Mask.ShowPlaceHolders = false;
-				repo.Mask.EditMask = @"([A-Z]{2})";
+				repo.Mask.EditMask = columnOptions.ComboBoxColumnSettings.EditMask;
 			}
 
 			// Have to add an event for every edit repo as I cannot access the repo for filtering
