@@ -258,7 +258,12 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder
         {
             object result = null;
 
-            if (DataSource is IBindingList list && list.Count > 0)
+            var selectedRows = SelectedRows;
+            if (selectedRows != null && selectedRows.Count > 0)
+            {
+                result = selectedRows[0];
+            }
+            else if (DataSource is IBindingList list && list.Count > 0)
             {
                 result = list[0];
             }
