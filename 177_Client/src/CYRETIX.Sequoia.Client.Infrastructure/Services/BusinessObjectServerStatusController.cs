@@ -17,6 +17,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
 		private bool m_Disconnected;
 		private BarStaticItem m_StatusBarItem;
 		private SubscriptionToken m_SubscriptionToken;
+		private System.Threading.SynchronizationContext m_SyncContext;
 
 		public BusinessObjectServerStatusController(IEventAggregator eventPublicationService)
 		{
@@ -59,13 +60,18 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
 
 		private void TimerElapsed(object sender, ElapsedEventArgs e)
 		{
-			DisplayStopIcon();
+			var context = m_SyncContext;
+			if (context != null)
+				context.Post(state => DisplayStopIcon(), null);
+			else
+				DisplayStopIcon();
 		}
 
 		public BarItem ConfigureStatusBarItem()
 		{
 			var statusBarItem = new BarStaticItem();
 			m_StatusBarItem = statusBarItem;
+			m_SyncContext = System.Threading.SynchronizationContext.Current;
 
 			this.UpdateGoStatus();
 
