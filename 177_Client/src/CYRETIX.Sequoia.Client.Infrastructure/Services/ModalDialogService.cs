@@ -138,6 +138,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
         /// <returns>The output value of the request modal dialog.</returns>
         public MessageDialogResult ShowDialog(object view)
         {
+            BaseForm previousDialogForm = DialogForm;
             DialogForm = CreateDialogForm(view);
             DialogForm.KeyPreview = true;
             DialogForm.KeyPress += DialogFormKeyPress;
@@ -148,6 +149,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
             MessageDialogResult dialogResult = ConvertToDialogResult(DialogForm.ShowDialog());
 
             DestroyDialogForm();
+            DialogForm = previousDialogForm;
 
             return dialogResult;
         }
