@@ -37,6 +37,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.Reposit
                 return;
             }
 
+            entityTextBox.KeyPress -= TextEditOnKeyPress;
             entityTextBox.KeyPress += TextEditOnKeyPress;
 
             if (MaxLength != null)
