@@ -19,18 +19,17 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.Reposit
         {
             base.OnEnter(e);
 
+            KeyPress -= KeyPressEventHandler;
             KeyPress += KeyPressEventHandler;
         }
 
         protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
         {
-            if (ValidateControlInput())
+            base.OnValidating(e);
+
+            if (!e.Cancel)
             {
                 EditValue = Text;
-            }
-            else
-            {
-                e.Cancel = true;
             }
         }
 
@@ -65,7 +64,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder.Reposit
         {
             base.OnKeyUp(e);
 
-            if (AutoTab && Text.Length == Properties.MaxLength && SelectionStart == Properties.MaxLength)
+            if (AutoTab && Properties.MaxLength > 0 && Text.Length == Properties.MaxLength && SelectionStart == Properties.MaxLength)
             {
                 SendKey(new KeyEventArgs(Keys.Tab));
             }

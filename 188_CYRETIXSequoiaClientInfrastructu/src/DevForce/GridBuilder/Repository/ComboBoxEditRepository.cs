@@ -63,6 +63,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
         {
             base.OnEnter(e);
             this.BoundEntity = EditValue as Entity;
+            KeyPress -= KeyPressEventHandler;
             KeyPress += KeyPressEventHandler;
 
             // Remove the dropdown and clear buttons.
@@ -72,9 +73,9 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
 
         protected override void OnValidating(CancelEventArgs e)
         {
-            if (!ValidateControlInput())
+            base.OnValidating(e);
+            if (e.Cancel)
             {
-                e.Cancel = true;
                 return;
             }
             EditValue = BoundEntity;
@@ -106,7 +107,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
         {
             base.OnKeyUp(e);
 
-            if (AutoTab && Text.Length == Properties.MaxLength && this.SelectionStart == Properties.MaxLength)
+            if (AutoTab && Properties.MaxLength > 0 && Text.Length == Properties.MaxLength && this.SelectionStart == Properties.MaxLength)
                 SendKey(new KeyEventArgs(Keys.Tab));
         }
     }

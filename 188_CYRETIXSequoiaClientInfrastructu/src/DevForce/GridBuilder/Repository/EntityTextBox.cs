@@ -25,14 +25,15 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
         {
             base.OnEnter(e);
             this.BoundEntity = EditValue as Entity;
+            KeyPress -= KeyPressEventHandler;
             KeyPress += KeyPressEventHandler;
         }
 
         protected override void OnValidating(CancelEventArgs e)
         {
-            if(!ValidateControlInput())
+            base.OnValidating(e);
+            if(e.Cancel)
             {
-                e.Cancel = true;
                 return;
             }
             EditValue = BoundEntity;
@@ -65,7 +66,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
         {
             base.OnKeyUp(e);
             
-            if (AutoTab && Text.Length == Properties.MaxLength && SelectionStart == Properties.MaxLength)
+            if (AutoTab && Properties.MaxLength > 0 && Text.Length == Properties.MaxLength && SelectionStart == Properties.MaxLength)
                 SendKey(new KeyEventArgs(Keys.Tab));
         }
     }

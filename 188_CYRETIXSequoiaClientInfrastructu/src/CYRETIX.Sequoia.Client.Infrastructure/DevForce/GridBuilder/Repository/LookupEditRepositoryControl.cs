@@ -42,9 +42,9 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
 
         protected override void OnValidating(CancelEventArgs e)
         {
-            if (!ValidateControlInput())
+            base.OnValidating(e);
+            if (e.Cancel)
             {
-                e.Cancel = true;
                 return;
             }
 
@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
         {
             base.OnKeyUp(e);
 
-            if (!AutoTab || Text.Length != Properties.MaxLength || SelectionStart != Properties.MaxLength)
+            if (!AutoTab || Properties.MaxLength <= 0 || Text.Length != Properties.MaxLength || SelectionStart != Properties.MaxLength)
                 return;
 
             SendKey(new KeyEventArgs(Keys.Tab));

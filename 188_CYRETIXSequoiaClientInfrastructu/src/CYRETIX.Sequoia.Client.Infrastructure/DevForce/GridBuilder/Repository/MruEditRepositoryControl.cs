@@ -21,6 +21,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
 
             BoundEntity = EditValue as Entity;
 
+            KeyPress -= KeyPressEventHandler;
             KeyPress += KeyPressEventHandler;
 
             Properties.Buttons.Clear();
@@ -29,9 +30,9 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
 
         protected override void OnValidating(CancelEventArgs e)
         {
-            if (!ValidateControlInput())
+            base.OnValidating(e);
+            if (e.Cancel)
             {
-                e.Cancel = true;
                 return;
             }
 
@@ -65,7 +66,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
         {
             base.OnKeyUp(e);
 
-            if (!AutoTab || Text.Length != Properties.MaxLength || SelectionStart != Properties.MaxLength)
+            if (!AutoTab || Properties.MaxLength <= 0 || Text.Length != Properties.MaxLength || SelectionStart != Properties.MaxLength)
                 return;
 
             SendKey(new KeyEventArgs(Keys.Tab));
