@@ -18,6 +18,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement
                 var ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
                 // Write image data to temporary stream
                 ms.Write(imageBytes, 0, imageBytes.Length);
+                ms.Position = 0;
 
                 // Convert memory stram to image
                 img = Image.FromStream(ms, true);
