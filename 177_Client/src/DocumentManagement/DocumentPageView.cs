@@ -28,6 +28,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement
 
         // Drag support.
         private Rectangle m_DragRectangle;
+        private bool m_IsDraggingFromList;
 
         private IContainer components;
         private ImageList imgLargeImages;
@@ -281,7 +282,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement
 
         private void OnReportsDragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Copy;
+            e.Effect = m_IsDraggingFromList ? DragDropEffects.None : DragDropEffects.Copy;
         }
 
         private void OnReportsDragDrop(object sender, DragEventArgs e)
@@ -323,7 +324,15 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement
                 IList<string> filePaths = Presenter.GetTemporaryDocumentPathList(documents.ToList());
 
                 DataObject dataObject = new DataObject(DataFormats.FileDrop, filePaths.ToArray());
-                lstReports.DoDragDrop(dataObject, DragDropEffects.Copy);
+                m_IsDraggingFromList = true;
+                try
+                {
+                    lstReports.DoDragDrop(dataObject, DragDropEffects.Copy);
+                }
+                finally
+                {
+                    m_IsDraggingFromList = false;
+                }
             }
         }
 
@@ -334,7 +343,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement
 
         private void OnReportsDragOver(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Copy;
+            e.Effect = m_IsDraggingFromList ? DragDropEffects.None : DragDropEffects.Copy;
         }
 
         protected override void Dispose(bool disposing)
