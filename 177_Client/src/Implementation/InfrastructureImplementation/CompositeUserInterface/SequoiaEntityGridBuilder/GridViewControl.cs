@@ -314,6 +314,7 @@ using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
             }
 
             // per value dynamic locking
+            gridView.ShownEditor -= OnEditorShow;
             gridView.ShownEditor += OnEditorShow;
             foreach (var dynamicLocks in this.DynamicCellLockDelegates)
             {
@@ -332,7 +333,9 @@ using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
                 return;
             }
 
+            this.m_GridView.ActiveEditor.EditValueChanged -= OnEditValueChanged;
             this.m_GridView.ActiveEditor.EditValueChanged += OnEditValueChanged;
+            this.m_GridView.ActiveEditor.Leave -= OnEditorLeave;
             this.m_GridView.ActiveEditor.Leave += OnEditorLeave;
         }
 
@@ -748,13 +751,14 @@ using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
         public void SetFocusFirstColumnChildRow(int parentRowIndex, int childRowIndex)
         {
             // if parent row not expanded, expand it
-            if (this.m_GridView.GetMasterRowExpanded(parentRowIndex) == false)
+            int parentRowHandle = this.m_GridView.GetRowHandle(parentRowIndex);
+            if (this.m_GridView.GetMasterRowExpanded(parentRowHandle) == false)
             {
                 this.ExpandRow(parentRowIndex);
             }
 
             // child row data index
-            var childView = this.m_GridView.GetDetailView(parentRowIndex, 0) as GridView;
+            var childView = this.m_GridView.GetDetailView(parentRowHandle, 0) as GridView;
             if (childView == null)
             {
                 return;

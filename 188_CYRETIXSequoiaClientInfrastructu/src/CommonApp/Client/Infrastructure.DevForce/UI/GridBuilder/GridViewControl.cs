@@ -432,12 +432,13 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder
 
         public void SetFocusFirstColumnChildRow(int parentRowIndex, int childRowIndex)
         {
-            if (m_GridView.GetMasterRowExpanded(parentRowIndex) == false)
+            var parentRowHandle = m_GridView.GetRowHandle(parentRowIndex);
+            if (m_GridView.GetMasterRowExpanded(parentRowHandle) == false)
             {
                 ExpandRow(parentRowIndex);
             }
 
-            var childView = m_GridView.GetDetailView(parentRowIndex, 0) as GridView;
+            var childView = m_GridView.GetDetailView(parentRowHandle, 0) as GridView;
             if (childView == null)
             {
                 return;
