@@ -74,7 +74,11 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services {
 
         internal static BarItem GetBarItemByUri(this BarItems barItems, string barItemUri) { 
             foreach (BarItem item in barItems) {
-                if (String.Compare(item.MetaData().ActionUri, barItemUri, true) == 0) {
+                var metadata = item.MetaData();
+                if (metadata == null) {
+                    continue;
+                }
+                if (String.Compare(metadata.ActionUri, barItemUri, true) == 0) {
                     return item;
                 }
             }
