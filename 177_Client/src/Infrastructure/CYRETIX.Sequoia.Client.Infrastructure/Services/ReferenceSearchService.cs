@@ -58,7 +58,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
                 // there is a chance that this is case sensitive and matched but the result is cached against the uppercased version so will not be returned (CAB-43570)
                 // if no result is found we will retry the search with the uppercase version of the string.
                 if (resultsFromProvider == null) resultsFromProvider = provider.Search(searchText.ToUpper());
-                results.AddRange(resultsFromProvider);
+                if (resultsFromProvider != null) results.AddRange(resultsFromProvider);
             }
 
             if (results.Count == 0)
