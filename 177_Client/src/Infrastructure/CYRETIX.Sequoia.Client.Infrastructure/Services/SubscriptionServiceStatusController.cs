@@ -17,6 +17,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
         private Timer m_Timer;
         private bool m_Disconnected;
         private BarStaticItem m_StatusBarItem;
+        private System.Threading.SynchronizationContext m_UiContext;
 
         public event Action<Object, EventArgs<Object>> StatusChanged;
         
@@ -46,6 +47,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
         {
             var statusBarItem = new BarStaticItem();
             m_StatusBarItem = statusBarItem;
+            m_UiContext = System.Threading.SynchronizationContext.Current;
 
             UpdateGoStatus();
             
@@ -73,6 +75,12 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
 
         private void TimerElapsed(object sender, ElapsedEventArgs e)
         {
+            var context = m_UiContext;
+            if (context != null)
+            {
+                context.Post(state => DisplayStopIcon(), null);
+                return;
+            }
             DisplayStopIcon();
         }
 
