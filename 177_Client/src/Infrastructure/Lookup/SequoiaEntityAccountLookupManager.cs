@@ -219,7 +219,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookup
 
         private static string EscapeFilterValue(string value)
         {
-            return value == null ? null : value.Replace("'", "''");
+            return value == null ? string.Empty : value.Replace("'", "''");
         }
 
         private IAccountLookup LookupAccount(object obj)
