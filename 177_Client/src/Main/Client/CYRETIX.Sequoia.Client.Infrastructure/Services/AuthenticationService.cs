@@ -209,8 +209,16 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
         {
             if (manager.IsLoggedIn) { return null; }
             var sb = manager.Login(credential);
-            ConfirmConnected(manager);
-            ConfirmAuthenticated(sb, credential);
+            try
+            {
+                ConfirmConnected(manager);
+                ConfirmAuthenticated(sb, credential);
+            }
+            catch (Exception)
+            {
+                manager.Logout();
+                throw;
+            }
             return sb;
         }
 
