@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Linq.Dynamic.Core;
 using System.Linq.Expressions;
@@ -590,24 +591,32 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.BindingSourceManagers
 
         private ISequoiaQuery MakeUpdateQuery(DateTime queryForChangesAfterTime)
         {
-            return new SequoiaQuery(string.Format("[ModifiedOn] > '{0}'", queryForChangesAfterTime.ToString("yyyy-MMM-dd HH:mm:ss")));
+            return new SequoiaQuery(string.Format("[ModifiedOn] > '{0}'", queryForChangesAfterTime.ToString("yyyy-MMM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
         }
 
         private void RaiseListUpdateFailed(Exception ex)
         {
-            if (ListUpdateFailed != null)
+            var handlers = ListUpdateFailed;
+            if (handlers != null)
             {
                 m_Logger.Debug("Raising event to notify that update failed");
-                ListUpdateFailed.BeginInvoke(this, ex, null, null);
+                foreach (Action<object, Exception> handler in handlers.GetInvocationList())
+                {
+                    handler.BeginInvoke(this, ex, null, null);
+                }
             }
         }
 
         private void RaiseListUpdatedSuccesfully()
         {
-            if (ListUpdatedSuccesfully != null)
+            var handlers = ListUpdatedSuccesfully;
+            if (handlers != null)
             {
                 m_Logger.Debug("Raising event to notify that update succeeded");
-                ListUpdatedSuccesfully.BeginInvoke(this, new EventArgs(), null, null);
+                foreach (Action<object, EventArgs> handler in handlers.GetInvocationList())
+                {
+                    handler.BeginInvoke(this, new EventArgs(), null, null);
+                }
             }
         }
 
