@@ -288,7 +288,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
         {
             var activeHosts = m_RegionManager.Regions.SelectMany(x => x.Value.ActiveViews.Where(y => y is Control))
                 .Cast<Control>().ToList();
-            var host = activeHosts.Select(x => x.FindForm()).Distinct();
+            var host = activeHosts.Select(x => x.FindForm()).Where(form => form != null).Distinct();
             var hostList = host.ToList();
             Form owner;
             if (hostList.Count() > 1)
@@ -308,7 +308,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
         {
             var activeHosts = m_RegionManager.Regions.SelectMany(x => x.Value.ActiveViews.Where(y => y is Control))
                 .Cast<Control>().ToList();
-            var host = activeHosts.Select(x => x.FindForm()).Distinct();
+            var host = activeHosts.Select(x => x.FindForm()).Where(form => form != null).Distinct();
             var hostList = host.ToList();
             Form owner;
             if (hostList.Count() > 1)
