@@ -80,7 +80,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Views
         public bool IsBusyWithProgress
         {
             get { return m_IsBusy; }
-            set { m_IsBusy = true; }
+            set { m_IsBusy = value; }
         }
 
         public BaseAsynchronousProgressReportDataView(IUnityContainer unityContainer)
