@@ -67,7 +67,7 @@ namespace CYRETIX.Sequoia.EP.Processor
 
             Logger.Debug("Starting the EventProcessingEngine...");
 
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             
             try
                 {
@@ -220,11 +220,17 @@ namespace CYRETIX.Sequoia.EP.Processor
         /// </summary>
         private Assembly LoadFromSubDirectory(object sender, ResolveEventArgs args)
             {
-            var subDirectoryFilepath = PathWrapper.Combine(m_CurrentSubDirectory, new AssemblyName(args.Name).Name + ".dll");
+            var assemblyFileName = new AssemblyName(args.Name).Name + ".dll";
+            var subDirectoryFilepath = PathWrapper.Combine(m_CurrentSubDirectory, assemblyFileName);
 
             if (!m_FileSystemFactory.GetFileWrapper(subDirectoryFilepath).Exists)
                 {
-                return null;
+                subDirectoryFilepath = m_ConfiguredPlugins.Keys.ToList()
+                    .Select(d => PathWrapper.Combine(d.FullName, assemblyFileName))
+                    .FirstOrDefault(p => m_FileSystemFactory.GetFileWrapper(p).Exists);
+
+                if (subDirectoryFilepath == null)
+                    return null;
                 }
 
             return Assembly.LoadFrom(subDirectoryFilepath);
