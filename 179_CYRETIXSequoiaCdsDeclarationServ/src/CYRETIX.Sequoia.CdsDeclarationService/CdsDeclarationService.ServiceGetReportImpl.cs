@@ -212,7 +212,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService.Impl
             itemReport.ItemVatRate = vat?.TaxRate ?? 0;
 
             IEnumerable<ICdsMessageDutyVatData> otherDutyVatList =
-                itemLevelTax.DutyVat.Where(x => !x.TypeCode.StartsWith("A00") && !x.TypeCode.StartsWith("B00") && !TypeDescriptionStartsWithSecurity(x.TypeCode));
+                itemLevelTax.DutyVat.Where(x => string.IsNullOrEmpty(x.TypeCode) || (!x.TypeCode.StartsWith("A00") && !x.TypeCode.StartsWith("B00") && !TypeDescriptionStartsWithSecurity(x.TypeCode)));
 
             itemReport.ItemOtherRevenue = otherDutyVatList.Sum(x => x.PaymentTaxAssessedAmount);
         }
