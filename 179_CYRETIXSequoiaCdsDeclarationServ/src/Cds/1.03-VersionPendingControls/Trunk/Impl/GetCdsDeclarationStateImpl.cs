@@ -39,7 +39,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService.Impl
             }
 
             const DateTimeZoneHandling ignoreZoneInformation = DateTimeZoneHandling.Unspecified;
-            const string certificateFormatDate = "yyyyMMdd'T'HHmmss'Z";
+            const string certificateFormatDate = "yyyyMMdd'T'HHmmss'Z'";
             //Convert response to cds declaration state
             var jsonSerializerSettings = new JsonSerializerSettings { DateTimeZoneHandling = ignoreZoneInformation, DateFormatString = certificateFormatDate };
             var msgDeclarationState = JsonConvert.DeserializeObject<HeliosCdsDeclarationState>(declarationStateString, jsonSerializerSettings);
@@ -130,6 +130,10 @@ namespace CYRETIX.Sequoia.CdsDeclarationService.Impl
                 {
                     Logger.Debug(_ => _.Message("Invoking cache service to store CDS declaration state with key: [{0}]", cdsDeclarationStateCacheKey));
                     m_CacheServiceClient.Put(cdsDeclarationStateCacheKey, declarationStateString,TimeSpan.FromDays(1));
+                }
+                else
+                {
+                    return null;
                 }
             }
             return declarationStateString;
