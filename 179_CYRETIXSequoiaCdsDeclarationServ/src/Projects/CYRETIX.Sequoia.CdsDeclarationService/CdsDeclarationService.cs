@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             }
 
             //check declaration with the held Trader Reference does not already exist
-            ISequoiaQuery query = new SequoiaQuery($"TraderReference = '{declarationToCreate.TraderReference}'");
+            ISequoiaQuery query = new SequoiaQuery($"TraderReference = '{declarationToCreate.TraderReference?.Replace("'", "''")}'");
             if (m_DataProvider.GetSafetyAndSecurityDeclarations(query).Any())
             {
                 var errorMessage = $"An ENS declaration with the Trader Reference {declarationToCreate.TraderReference} matching LRN: [{declarationToCreate.LocalReferenceNumber}] already exists.";
