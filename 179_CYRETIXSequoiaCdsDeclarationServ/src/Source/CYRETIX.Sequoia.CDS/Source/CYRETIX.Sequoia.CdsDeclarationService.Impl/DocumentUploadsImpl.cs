@@ -139,7 +139,10 @@ namespace CYRETIX.Sequoia.CdsDeclarationService.Impl
                 {
                     return upload;
                 }
+            }
 
+            foreach (var upload in uploads)
+            {
                 if (upload.Filename.Equals(requestFileName, StringComparison.InvariantCultureIgnoreCase))
                 {
                     return upload;
