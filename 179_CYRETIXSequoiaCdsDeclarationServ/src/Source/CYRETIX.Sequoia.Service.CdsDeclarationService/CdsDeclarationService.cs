@@ -1064,7 +1064,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             //get the additional identifier from the description
             var additionalIdentifiers = string.Empty;
 
-            var regEx = new Regex("(-[A-Z0-9])");
+            var regEx = new Regex("(-[A-Z0-9])$");
             var regExMatch = regEx.Matches(request.Ucr);
 
             if (regExMatch.Count > 0)
@@ -1072,7 +1072,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
                 additionalIdentifiers = regExMatch[0].Value;
             }
 
-            var ucr = string.IsNullOrEmpty(additionalIdentifiers) ? request.Ucr : request.Ucr.Replace(additionalIdentifiers, string.Empty);
+            var ucr = string.IsNullOrEmpty(additionalIdentifiers) ? request.Ucr : request.Ucr.Substring(0, request.Ucr.Length - additionalIdentifiers.Length);
 
             using (var serviceWrapper = m_DataWarehouseServiceFactory.Create())
             {
