@@ -47,7 +47,8 @@ namespace CYRETIX.Sequoia.Common.Configuration.PrintService
             var replacedFileContents = fileContents.Replace("ErtsReleaseNote", "QuanebexReleaseNote");
             printServiceConfigurationFileWrapper.WriteAllText(replacedFileContents);
 
-            ConfigurationController = LoadConfiguration();
+            ConfigurationController = ConfigurationManager.OpenMappedExeConfiguration(
+                new ExeConfigurationFileMap { ExeConfigFilename = printServiceConfigurationFile }, ConfigurationUserLevel.None);
             ConfigurationSection = LoadSection(ConfigurationController);
 
             if (ConfigurationSection == null)
