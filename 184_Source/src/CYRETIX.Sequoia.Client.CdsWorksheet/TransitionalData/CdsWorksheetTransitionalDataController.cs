@@ -131,6 +131,10 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.TransitionalData
                 return null;
             }
             var cdsDeclaration = GetCdsDeclarationPopulatedFromWorksheetRows(m_WorksheetTransitionalData);
+            if (cdsDeclaration == null)
+            {
+                return null;
+            }
             foreach (var cdsDeclarationManager in managersToInvoke)
             {
                 cdsDeclarationManager.PerformManualUpdate(cdsDeclaration);
