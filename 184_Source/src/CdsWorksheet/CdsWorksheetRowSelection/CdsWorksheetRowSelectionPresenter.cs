@@ -130,6 +130,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetRowSelection
             {
                 row.UseRow = obj.IsSelected;
             }
+            m_DataOrganised = false;
         }
 
       
@@ -212,6 +213,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetRowSelection
             {
                 cdsWorksheetRowSelectionViewObject.UseRow = false;
             }
+            m_DataOrganised = false;
         }
 
         private void UseSelectedCommandHandler(object obj)
@@ -589,7 +591,12 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetRowSelection
                 organisableRow.Row = rowVO.WrappedEntity;
                 organisableRows.Add(organisableRow);
             }
-            if (!organisableRows.Any()) return 0;
+            if (!organisableRows.Any())
+            {
+                m_OrganisedItems = new List<IOrganisedCdsWorksheetItem>();
+                m_DataOrganised = false;
+                return 0;
+            }
 
             var organisedItems = new Dictionary<Guid, int>();
             m_OrganisedItems = m_CdsWorksheetServiceClient.OrganiseWorksheetRows(organisableRows);
