@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.ViewObjects
             set
             {
                 WrappedEntity.Customer = value;
-                OnPropertyChanged("CustomerDisplayValue", false);
+                OnPropertyChanged("CustomerDisplayValue", IsDirty);
             }
         }
 
