@@ -1085,14 +1085,14 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor
             // beCommodityCode
             // 
             this.beCommodityCode.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.beCommodityCode.EditMask = "A-Z0-9]{10}";
+            this.beCommodityCode.EditMask = "[A-Z0-9]{10}";
             this.beCommodityCode.Location = new System.Drawing.Point(126, 3);
             this.beCommodityCode.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.beCommodityCode.MenuManager = this.barManager;
             this.beCommodityCode.Name = "beCommodityCode";
             this.beCommodityCode.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.beCommodityCode.Properties.Mask.EditMask = "A-Z0-9]{10}";
+            this.beCommodityCode.Properties.Mask.EditMask = "[A-Z0-9]{10}";
             this.beCommodityCode.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.beCommodityCode.Properties.Mask.ShowPlaceHolders = false;
             this.beCommodityCode.Properties.Mask.UseMaskAsDisplayFormat = true;
