@@ -199,6 +199,10 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.WorksheetPartyC
             this.beCountry.Properties.ReadOnly = m_ReadOnly;
 
             this.beCountry.Properties.Buttons[0].Enabled = !m_ReadOnly;
+
+            this.popContainerEditDisplayName.Properties.ReadOnly = m_ReadOnly;
+            this.popContainerEditDisplayName.Properties.Buttons[0].Enabled = !m_ReadOnly;
+            this.popContainerEditDisplayName.Properties.Buttons[1].Enabled = !m_ReadOnly;
         }
 
         private void OnNameValidating(object sender, CancelEventArgs e)
