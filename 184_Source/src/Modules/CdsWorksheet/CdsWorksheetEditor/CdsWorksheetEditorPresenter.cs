@@ -658,7 +658,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor
 
         private Boolean CanExecute(ICdsWorksheetHeader obj)
         {
-            return View.IsBusy;
+            return !View.IsBusy;
         }
 
         private void ChangeCustomerCommandHandler(object obj)
