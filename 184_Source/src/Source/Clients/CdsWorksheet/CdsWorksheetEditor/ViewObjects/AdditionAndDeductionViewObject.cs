@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.ViewObjects
             }
         }
 
-        public bool IsEmpty { get { return string.IsNullOrEmpty(Currency) && Amount == 0 && string.IsNullOrEmpty(Code); } }
+        public bool IsEmpty { get { return string.IsNullOrEmpty(Currency) && (Amount ?? 0) == 0 && string.IsNullOrEmpty(Code); } }
 
         public void WrapEntity(ICdsAdditionsDeductions domainObjectToWrap)
         {
