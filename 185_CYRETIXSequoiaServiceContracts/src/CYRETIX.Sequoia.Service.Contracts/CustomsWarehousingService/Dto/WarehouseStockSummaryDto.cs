@@ -5,6 +5,7 @@ using ProtoBuf;
 
 namespace CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto
 {
+    [ProtoContract]
     public class WarehouseStockSummaryDto
     {
         [DataMember]
