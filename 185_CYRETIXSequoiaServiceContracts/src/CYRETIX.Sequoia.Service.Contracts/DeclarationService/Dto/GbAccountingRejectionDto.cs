@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.DeclarationService.Dto
         public string Code { get; set; }
 
         [DataMember]
-        [ProtoMember(40)]
+        [ProtoMember(45)]
         public string Description { get; set; }
 
         [DataMember]
