@@ -3,6 +3,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.DataContracts
     /// <summary>
     /// Contains the safety and security declaration to create
     /// </summary>
+    [ProtoBuf.ProtoContract]
     public class CreateHeliosSafetyAndSecurityDeclarationRequest
     {
         /// <summary>
