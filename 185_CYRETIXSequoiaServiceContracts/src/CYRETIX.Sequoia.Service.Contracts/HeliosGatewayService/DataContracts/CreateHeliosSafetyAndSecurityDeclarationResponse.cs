@@ -3,6 +3,8 @@ namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.DataContracts
     /// <summary>
     /// Contains the response for creating a safety and security declaration
     /// </summary>
+    [ProtoBuf.ProtoContract]
+    [System.Runtime.Serialization.DataContract]
     public class CreateHeliosSafetyAndSecurityDeclarationResponse
     {
         /// <summary>
