@@ -6,6 +6,8 @@ using ProtoBuf;
 
 namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationBuilderService.DataContracts
 {
+    [DataContract]
+    [ProtoContract]
     public class BuildIcsDeclarationResponse
     {
         [DataMember]
@@ -17,7 +19,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationBuilderService.DataCon
         public IList<EntityIdentifierDto> AssociatedCdsDeclarationIdentifiers { get; set; }
 
         [DataMember]
-        [ProtoMember(20)]
+        [ProtoMember(30)]
         public IList<string> BuildErrors { get; set; }
 
         public BuildIcsDeclarationResponse()
