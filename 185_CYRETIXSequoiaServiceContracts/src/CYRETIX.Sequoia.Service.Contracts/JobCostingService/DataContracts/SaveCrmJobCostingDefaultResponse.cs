@@ -13,6 +13,8 @@ namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
 	/// <summary>
 	/// A response message containing a saved CrmJobCostingDefault.
 	/// </summary>
+	[DataContract]
+	[ProtoContract]
 	public class SaveCrmJobCostingDefaultResponse
 	{
 		#region Constructors
