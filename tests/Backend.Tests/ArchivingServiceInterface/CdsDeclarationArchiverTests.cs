@@ -17,7 +17,7 @@ namespace Backend.Tests.ArchivingServiceInterface
     public class CdsDeclarationArchiverTests
     {
         // each collaborator records its calls in one shared list; the answers come from the given function, else the default
-        private class Recorder : RealProxy
+        internal class Recorder : RealProxy
         {
             private readonly List<string> m_Calls;
             private readonly Func<IMethodCallMessage, object> m_Answer;
@@ -41,7 +41,7 @@ namespace Backend.Tests.ArchivingServiceInterface
             }
         }
 
-        private class ArchiveIdentifier : IArchiveIdentifier
+        internal class ArchiveIdentifier : IArchiveIdentifier
         {
             public Guid EntityId { get; set; }
             public DateTime DecisionDate { get; set; }

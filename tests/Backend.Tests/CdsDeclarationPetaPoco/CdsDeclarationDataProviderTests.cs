@@ -58,6 +58,25 @@ namespace Backend.Tests.CdsDeclarationPetaPoco
         }
 
         [Fact]
+        public void OfflineImportDeclarationInformationJoinsTheConsignmentReferenceAndItsPart()
+        {
+            var id = Guid.NewGuid();
+            using (var db = m_Databases.GetDatabase())
+            {
+                db.Execute("CREATE TABLE [Cds].[CdsOfflineImportDeclaration] (CdsOfflineImportDeclarationID GUID, UniqueConsignmentReference TEXT, UniqueConsignmentReferencePart TEXT, " +
+                           "MovementReferenceNumber TEXT, LocalReferenceNumber TEXT, DeclarationType TEXT, AcceptanceDate DATETIME, IsDeleted INT)");
+                db.Execute("INSERT INTO [Cds].[CdsOfflineImportDeclaration] (CdsOfflineImportDeclarationID, UniqueConsignmentReference, UniqueConsignmentReferencePart, " +
+                           "MovementReferenceNumber, LocalReferenceNumber, DeclarationType, AcceptanceDate, IsDeleted) VALUES (@0, '9GB123456789000-REF1', '2', 'MRN1', 'LRN1', 'IMC', @1, 0)",
+                           id, new DateTime(2020, 3, 1));
+            }
+
+            var information = Assert.Single(Provider().GetCdsOfflineDeclarationInformationDataList(new SequoiaQuery("LocalReferenceNumber = 'LRN1'")));
+
+            Assert.Equal(id, information.DeclarationId);
+            Assert.Equal("9GB123456789000-REF1/2", information.DeclarationUcr);
+        }
+
+        [Fact]
         public void DeclarationInformationCarriesTheFinalSupplementaryDetailsOfEachDeclaration()
         {
             var withFsd = Guid.NewGuid();

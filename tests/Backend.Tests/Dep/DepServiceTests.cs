@@ -58,5 +58,37 @@ namespace Backend.Tests.Dep
             Assert.Contains(nameof(IDepStateLookup) + ": Id = '304334fa-e0bf-4316-983d-9e8400e9bf3e'", lookups.Asked);
             Assert.Null(service.GetDepHeader(new GetDepHeaderRequest { DepHeaderIdentifier = new EntityIdentifierDto { EntityId = Guid.NewGuid() } }).DepHeaderRecord);
         }
+
+        // Two parts of one DUCR arrive, each with its own DEP header and response: the response to the arrival of a part is the
+        // one of that part's header, not the most recent header of the DUCR; a DUCR without a part number is found with none
+        [Fact]
+        public void TheResponseToADepArrivalIsTheOneOfTheAskedPartOfTheDucr()
+        {
+            var databases = new SqliteDatabaseProvider("Dep");
+            var firstPart = Guid.NewGuid();
+            var secondPart = Guid.NewGuid();
+            var noPart = Guid.NewGuid();
+            var user = Guid.NewGuid();
+            using (var db = databases.GetDatabase())
+            {
+                db.Execute("CREATE TABLE [Dep].[DepHeader] (DepHeaderID GUID, DeclarationID GUID, DepStateID GUID, BadgeID GUID, CustomsStatusCodeID GUID, ArrivalDateTime DATETIME, DeclarationUcr TEXT, DeclarationUcrPartNumber TEXT, CustomsStatusDateTime DATETIME, MovementReference TEXT, IsDeleted INT, CreatedOn DATETIME, CreatedBy GUID, ModifiedOn DATETIME, ModifiedBy GUID, RowVersion INT)");
+                db.Execute("CREATE TABLE [Dep].[DepResponse] (DepResponseID GUID, DepHeaderID GUID, IcsCodeID GUID, EntryRouteID GUID, StatusOfExportEntryID GUID, GoodsArrivalDateTime DATETIME, EpuNUmber TEXT, ResponseDateTime DATETIME)");
+                const string header = "INSERT INTO [Dep].[DepHeader] (DepHeaderID, DepStateID, BadgeID, DeclarationUcr, DeclarationUcrPartNumber, MovementReference, IsDeleted, CreatedOn, CreatedBy, ModifiedOn, ModifiedBy, RowVersion) VALUES (@0, @1, @1, @2, @3, 'MOV1', 0, @4, @1, @4, @1, 0)";
+                db.Execute(header, firstPart, user, "9GB123456789000-ORDER1", "1", DateTime.Now.AddHours(-2));
+                db.Execute(header, secondPart, user, "9GB123456789000-ORDER1", "2", DateTime.Now.AddHours(-1));
+                db.Execute(header, noPart, user, "9GB123456789000-ORDER2", null, DateTime.Now);
+                const string response = "INSERT INTO [Dep].[DepResponse] (DepResponseID, DepHeaderID, IcsCodeID, EntryRouteID, StatusOfExportEntryID, GoodsArrivalDateTime, EpuNUmber, ResponseDateTime) VALUES (@0, @1, @0, @0, @0, @2, @3, @2)";
+                db.Execute(response, Guid.NewGuid(), firstPart, DateTime.Now, "121");
+                db.Execute(response, Guid.NewGuid(), secondPart, DateTime.Now, "122");
+                db.Execute(response, Guid.NewGuid(), noPart, DateTime.Now, "123");
+            }
+
+            var provider = new DepDataProvider(databases);
+
+            Assert.Equal("121", provider.GetResponseToDepArrival("9GB123456789000-ORDER1", "1").EpuNUmber);
+            Assert.Equal("122", provider.GetResponseToDepArrival("9GB123456789000-ORDER1", "2").EpuNUmber);
+            Assert.Equal("123", provider.GetResponseToDepArrival("9GB123456789000-ORDER2", null).EpuNUmber);
+            Assert.Equal("123", provider.GetResponseToDepArrival("9GB123456789000-ORDER2", "").EpuNUmber);
+        }
     }
 }

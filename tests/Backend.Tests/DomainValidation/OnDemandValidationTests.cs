@@ -71,6 +71,19 @@ namespace Backend.Tests.DomainValidation
             Assert.False(rule.DoValidation(new StockRemoval { CpcCode = "4071000", Epu = "120" }, new ValidationContext()));
         }
 
+        // A worksheet row with a commodity code whose header has no worksheet type yet fails the rule instead of throwing
+        [Fact]
+        public void ACommodityCodeOnAWorksheetWhoseTypeIsNotSetFailsInsteadOfThrowing()
+        {
+            var header = new CYRETIX.Sequoia.Common.Domain.Impl.Entities.Worksheet.WorksheetHeader();
+            var row = new CYRETIX.Sequoia.Common.Domain.Impl.Entities.Worksheet.WorksheetRow { CommodityCode = "12345678", Parent = header };
+            var rule = new CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.Worksheet.WorksheetRowCommodityCodeValidationBasedOnTypeRule();
+
+            Assert.False(rule.DoValidation(row, new ValidationContext()));
+            header.WorksheetType = "Export";
+            Assert.True(rule.DoValidation(row, new ValidationContext()));
+        }
+
         [Fact]
         public void PartialEntryDetailsAreRefused()
         {
@@ -78,6 +91,24 @@ namespace Backend.Tests.DomainValidation
 
             Assert.True(rule.DoValidation(new StockRemoval { Epu = "120", EntryNumber = "123456A", EntryDate = DateTime.Today }, new ValidationContext()));
             Assert.False(rule.DoValidation(new StockRemoval { Epu = "120", EntryNumber = "123456A" }, new ValidationContext()));
+        }
+
+        // FWB accounting codes and information take upper-case letters, digits, space, hyphen and full stop; a backslash is refused
+        [Fact]
+        public void FwbAccountingCodesAndInformationAllowAHyphenButNotABackslash()
+        {
+            var context = new ValidationContext();
+
+            Assert.True(new CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill.Fwb.FwbAccountingInformationCode1ShouldBe3AlphaUpper()
+                .DoValidation(new CYRETIX.Sequoia.Common.Domain.Impl.Entities.AirwayBill.FwbAccountingInformation { Code1 = "A-B" }, context));
+            Assert.False(new CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill.Fwb.FwbAccountingInformationCode1ShouldBe3AlphaUpper()
+                .DoValidation(new CYRETIX.Sequoia.Common.Domain.Impl.Entities.AirwayBill.FwbAccountingInformation { Code1 = @"A\B" }, context));
+            Assert.True(new CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill.Fwb.FwbAccountingInformationCode3ShouldBe3AlphaUpper()
+                .DoValidation(new CYRETIX.Sequoia.Common.Domain.Impl.Entities.AirwayBill.FwbAccountingInformation { Code3 = "A-B" }, context));
+            Assert.True(new CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill.Fwb.FwbAccountingInformationInformation1ShouldBeUpTo34AlphaUpper()
+                .DoValidation(new CYRETIX.Sequoia.Common.Domain.Impl.Entities.AirwayBill.FwbAccountingInformation { Information1 = "REF-12.3" }, context));
+            Assert.False(new CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.Rules.AirWaybill.Fwb.FwbAccountingInformationInformation1ShouldBeUpTo34AlphaUpper()
+                .DoValidation(new CYRETIX.Sequoia.Common.Domain.Impl.Entities.AirwayBill.FwbAccountingInformation { Information1 = @"REF\12" }, context));
         }
 
         [Fact]
@@ -88,6 +119,17 @@ namespace Backend.Tests.DomainValidation
             Assert.True(rule.DoValidation(new ScheduledReport { Frequency = ReportFrequencyEnum.Weekly | ReportFrequencyEnum.Monday }, new ValidationContext()));
             Assert.False(rule.DoValidation(new ScheduledReport { Frequency = ReportFrequencyEnum.Weekly }, new ValidationContext()));
             Assert.False(rule.DoValidation(new ScheduledReport { Frequency = ReportFrequencyEnum.NotSet }, new ValidationContext()));
+        }
+
+        // One rule instance validates report after report: the invalid addresses of an earlier report are not carried over
+        [Fact]
+        public void ARecipientRuleReportsOnlyTheAddressesOfTheReportItValidates()
+        {
+            var rule = new ScheduledReportRecipientMustContainValidEmailAddressesRule();
+
+            Assert.False(rule.DoValidation(new ScheduledReport { SendAsEmail = true, EmailRecipients = "ops.example.com" }, new ValidationContext()));
+            Assert.Equal(": The following Email address(es) are not valid for Recipient(s): ops.example.com", rule.ErrorMessage);
+            Assert.True(rule.DoValidation(new ScheduledReport { SendAsEmail = true, EmailRecipients = "ops@example.com" }, new ValidationContext()));
         }
     }
 }
