@@ -101,10 +101,15 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation
 
         public void Add(T item)
         {
+            PrepareToAdd(item);
+            m_RealList.Add(item);
+        }
+
+        private void PrepareToAdd(T item)
+        {
             if (m_ValidationAddDelegate == null)
             {
                 item.Parent = m_Parent;
-                m_RealList.Add(item);
                 return;
             }
             
@@ -123,7 +128,6 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation
             }
 
             item.Parent = m_Parent;
-            m_RealList.Add(item);
         }
 
         int IList.Add(object value)
@@ -232,8 +236,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation
 
         public void Insert(int index, T item)
         {
-            Add(item);
-            m_RealList.RemoveAt(m_RealList.Count - 1);
+            PrepareToAdd(item);
             m_RealList.Insert(index, item);
         }
 
