@@ -47,20 +47,11 @@ namespace CYRETIX.Sequoia.DataProviders.UserInformation.PetaPoco
 
         private string ReadQuery(string queryName)
         {
-            if (!m_Queries.ContainsKey(queryName))
-            {
-                lock (SyncRoot)
-                {
-                    if (!m_Queries.ContainsKey(queryName))
-                    {
-                        var queryText = new QueryReader().GetQuery(queryName);
-                        m_Queries.Add(queryName, queryText);
-                        Logger.Debug(_ => _.Message(@"Added query:[{0}] with text:[{1}] to the cache", queryName, queryText));
-                    }
-                }
-            }
+            var queryText = new QueryReader().GetQuery(queryName);
+            m_Queries.Add(queryName, queryText);
+            Logger.Debug(_ => _.Message(@"Added query:[{0}] with text:[{1}] to the cache", queryName, queryText));
 
-            return m_Queries[queryName];
+            return queryText;
         }
     }
 }
