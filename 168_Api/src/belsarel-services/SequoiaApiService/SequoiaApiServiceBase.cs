@@ -226,11 +226,6 @@ namespace CYRETIX.Sequoia.Api.Services
 						throw;
 					}
 				}
-
-				if (i == 0 || createdDeclaration != null)
-				{
-					break;
-				}
 			}
 
 			if (createdDeclaration == null)
