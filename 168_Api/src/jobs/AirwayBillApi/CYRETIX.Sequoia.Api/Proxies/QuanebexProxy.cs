@@ -227,8 +227,6 @@ namespace CYRETIX.Sequoia.Api.Proxies
 
                 throw;
             }
-
-            return null;
         }
 
         /// <summary>
@@ -290,8 +288,6 @@ namespace CYRETIX.Sequoia.Api.Proxies
 
                 throw;
             }
-
-            return null;
         }
 
         public void UpdateCentralInventory( Guid primaryKey )
