@@ -213,14 +213,18 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.TemplateEditor
 
 		private void UpdateTemplateXml()
 		{
+			m_Template.Xml = SerializeTemplateContent();
 			if (m_Template.TemplateType.IsItemTemplateType)
 			{
-				m_Template.Xml = BusinessObjectSerializationFunctions.Serialize(m_Declaration.SadHeader.DeclarationItems);
 				m_Template.NumberOfItems = m_Declaration.SadHeader.DeclarationItems.Count;
-				return;
 			}
+		}
 
-			m_Template.Xml = BusinessObjectSerializationFunctions.Serialize(m_Declaration.SadHeader);
+		private string SerializeTemplateContent()
+		{
+			return m_Template.TemplateType.IsItemTemplateType
+				? BusinessObjectSerializationFunctions.Serialize(m_Declaration.SadHeader.DeclarationItems)
+				: BusinessObjectSerializationFunctions.Serialize(m_Declaration.SadHeader);
 		}
 
 		private void UpdateViewMode()
@@ -447,10 +451,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.TemplateEditor
 
 		private bool HasDeclarationChanged()
 		{
-			string xml = m_Template.TemplateType.IsItemTemplateType
-				? BusinessObjectSerializationFunctions.Serialize(m_Declaration.SadHeader.DeclarationItems)
-				: BusinessObjectSerializationFunctions.Serialize(m_Declaration.SadHeader);
-			return xml != m_Template.Xml;
+			return SerializeTemplateContent() != m_Template.Xml;
 		}
 
 		public void HostClosing(ref bool cancel)
