@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationMainPage
             set
             {
                 m_IsFsdDeclaration = value;
-                NewDeclarationCommand = m_DelegateCommandFactory.CreateDelegateCommand<object>(PrivateNewDeclarationCommandHandler, value ? "action://cfsp/fsd/create" : "action://declaration/uk/createDeclarationDialog");
+                NewDeclarationCommand = CreateNewDeclarationCommand();
             }
         }
 
@@ -113,13 +113,18 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationMainPage
         private void CreateCommands()
         {
             DoubleClickCommand = m_DelegateCommandFactory.CreateDelegateCommand<IDeclarationViewObject>(PrivateDoubleClickCommandHandler, "action://declaration/uk/openDeclaration");
-            NewDeclarationCommand = m_DelegateCommandFactory.CreateDelegateCommand<object>(PrivateNewDeclarationCommandHandler, IsFsdDeclaration ? "action://cfsp/fsd/create" : "action://declaration/uk/createDeclarationDialog");
+            NewDeclarationCommand = CreateNewDeclarationCommand();
             OpenDeclarationCommand = m_DelegateCommandFactory.CreateDelegateCommand<IDeclarationViewObject>(PrivateOpenDeclarationCommandHandler, "action://declaration/uk/openDeclaration");
             DeleteDeclarationCommand = m_DelegateCommandFactory.CreateDelegateCommand<IDeclarationViewObject>(PrivateDeleteDeclarationCommandHandler, "action://declaration/uk/delete");
             CopyDeclarationCommand = m_DelegateCommandFactory.CreateDelegateCommand<List<object>>(PrivateCopyDeclarationCommandHandler, "action://declaration/uk/copy");
             CopyToTemplateCommand = m_DelegateCommandFactory.CreateDelegateCommand<IDeclarationViewObject>(PrivateCopyToTemplateCommandHandler, "action://declaration/uk/copyTemplate");
             ReportsCommand = m_DelegateCommandFactory.CreateDelegateCommand<IDeclarationViewObject>(PrivateReportsCommandHandler);
             ManualClearanceCommand = m_DelegateCommandFactory.CreateDelegateCommand<IDeclarationViewObject>(PrivateManualClearanceCommandHandler);
+        }
+
+        private ICommand CreateNewDeclarationCommand()
+        {
+            return m_DelegateCommandFactory.CreateDelegateCommand<object>(PrivateNewDeclarationCommandHandler, IsFsdDeclaration ? "action://cfsp/fsd/create" : "action://declaration/uk/createDeclarationDialog");
         }
         
         /// <summary>
