@@ -166,12 +166,10 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
                         ProcessNadSegment(segments, i);
                         break;
                     case "GDS" :
-                        ProcessGdsSegment(segments, i);
-                        i += FindEndOfGdsRelatedSegments(segments, i) - 1;
+                        i += ProcessGdsSegment(segments, i) - 1;
                         break;
                     case "CST" :
-                        ProcessCstSegment(segments, i);
-                        i += FindEndOfCstRelatedSegments(segments, i) - 1;
+                        i += ProcessCstSegment(segments, i) - 1;
                         break;
                     default :
                         break;
@@ -180,7 +178,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
 
         }
 
-        private void ProcessCstSegment(ArraySegment<string> segments, int startPosition)
+        private int ProcessCstSegment(ArraySegment<string> segments, int startPosition)
         {
             if(m_StatusOfGoodsDetail != null)
             {
@@ -193,6 +191,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
             CukFsaCstCustomsStatusOfGoodsSegment cstDetail = new CukFsaCstCustomsStatusOfGoodsSegment(CharacterSet);
             m_StatusOfGoodsDetail = cstDetail;
             cstDetail.ParseSegment(new ArraySegment<string>(segments.Array, startPosition, numberOfSegments));
+            return numberOfSegments;
         }
 
         private static int FindEndOfCstRelatedSegments(ArraySegment<string> segments, int startPosition)
@@ -218,7 +217,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
             return numberOfSegments;
         }
 
-        private void ProcessGdsSegment(ArraySegment<string> segments, int startPosition)
+        private int ProcessGdsSegment(ArraySegment<string> segments, int startPosition)
         {
             if (m_GoodsDetail != null)
             {
@@ -232,6 +231,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
             CukFsaGdsGoodsDescriptionSegment gdsDetail = new CukFsaGdsGoodsDescriptionSegment(CharacterSet);
             m_GoodsDetail = gdsDetail;
             gdsDetail.ParseSegment(new ArraySegment<string>(segments.Array, startPosition, numberOfSegments));
+            return numberOfSegments;
         }
 
         private static int FindEndOfGdsRelatedSegments(ArraySegment<string> segments, int startPosition)
