@@ -159,9 +159,8 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.HttpProxyVersionSetupTask
 			{
 				//Well then, lets create it!
 				sequoiaFolder.Create(); //Went with this method since it has a cleaner implementation than the .CreateIfNeeded method
-
-				return m_FileSystemFactory.GetFileWrapper(PathWrapper.Combine(sequoiaFolder.FullName, BindingFileName)); //Not using '.HasExistedOrCreated' since true could mean one of two different outcomes
-							 //and thus, could get confusing.
+				//Not using '.HasExistedOrCreated' since true could mean one of two different outcomes
+				//and thus, could get confusing.
 			}
 
 			string bindingDataFullPath = PathWrapper.Combine(sequoiaFolder.FullName, BindingFileName);
