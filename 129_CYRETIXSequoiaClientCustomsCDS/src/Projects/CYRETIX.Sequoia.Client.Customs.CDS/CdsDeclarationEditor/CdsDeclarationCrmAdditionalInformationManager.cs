@@ -347,7 +347,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 						return;
 					}
 
-					args.Result = GetAiStatementsToPopulate(crmDocuments).Where(x => x.IsHeader || itemsToUpdate.Any(i => i.ItemNumber == x.ItemNumber)).ToList();
+					args.Result = GetAiStatementsToPopulate(crmDocuments, itemsToUpdate);
 				},
 				(sender, args) =>
 				{
@@ -429,7 +429,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 			}			
 		}
 
-		private IList<AiStatementDetail> GetAiStatementsToPopulate(IList<ICrmCdsAdditionalInformation> crmDefaults)
+		private IList<AiStatementDetail> GetAiStatementsToPopulate(IList<ICrmCdsAdditionalInformation> crmDefaults, IList<CdsDeclarationItemViewObject> itemsToUpdate)
 		{
 			var aiStatementsToReturn = new List<AiStatementDetail>();
 
@@ -439,7 +439,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 				aiStatementsToReturn.Add(CreateHeaderAiStatementDetail(crmHeaderAiStatements));
 			}
 
-			foreach (var declarationItem in m_ViewObject.Items)
+			foreach (var declarationItem in m_ViewObject.Items.Where(x => itemsToUpdate.Any(i => i.ItemNumber == x.ItemNumber)))
 			{
 				var additionalInformationForItem = new List<ICdsAdditionalInformation>();
 
