@@ -359,12 +359,13 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 
         public IViewInfo GetViewInfo()
         {
-            var viewInfo = new ViewInfo { { "info://caption", m_ViewCaption ?? Properties.Resources.CdsDeclarationHostViewDefaultCaption },
+            var caption = m_ViewCaption ?? Properties.Resources.CdsDeclarationHostViewDefaultCaption;
+            var viewInfo = new ViewInfo { { "info://caption", caption },
                                               { "info://viewTypeName", "view://cds/declarationEditor" },
-                                              { "info://requestedSize", new Size(SetHostViewWidth(m_ViewCaption), SetHostViewHeight(m_ViewCaption)) },
-                                              { "info://maximumSize", new Size(SetHostViewWidth(m_ViewCaption), SetHostViewHeight(m_ViewCaption)) },
+                                              { "info://requestedSize", new Size(SetHostViewWidth(caption), SetHostViewHeight(caption)) },
+                                              { "info://maximumSize", new Size(SetHostViewWidth(caption), SetHostViewHeight(caption)) },
                                               { "info://useMaximumSize", true },
-                                              { "info://minimumSize", new Size(SetHostViewWidth(m_ViewCaption), SetHostViewHeight(m_ViewCaption)) },
+                                              { "info://minimumSize", new Size(SetHostViewWidth(caption), SetHostViewHeight(caption)) },
                                               { "info://showMaximiseBox", false },
                                               { "info://showMinimiseBox", true },
                                               { "info://showInTaskBar", true }
@@ -379,7 +380,6 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 
         private int SetHostViewHeight(string caption)
         {
-            caption = caption ?? Properties.Resources.CdsDeclarationHostViewDefaultCaption;
             if (caption.StartsWith(Properties.Resources.ImportSimplifiedDeclarationCaption, StringComparison.CurrentCultureIgnoreCase)) return 708;
             if (caption.StartsWith(Properties.Resources.CdsImportClearanceRequestCaption, StringComparison.CurrentCultureIgnoreCase)) return 622;
             if (caption.StartsWith(Properties.Resources.ImportCustomsClearanceRequestEidrCaption, StringComparison.CurrentCultureIgnoreCase)) return 466;
@@ -389,7 +389,6 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor
 
         private int SetHostViewWidth(string caption)
         {
-            caption = caption ?? Properties.Resources.CdsDeclarationHostViewDefaultCaption;
             if (caption.StartsWith(Properties.Resources.ImportSimplifiedDeclarationCaption, StringComparison.CurrentCultureIgnoreCase)) return 995;
             if (caption.StartsWith(Properties.Resources.CdsImportClearanceRequestCaption, StringComparison.CurrentCultureIgnoreCase)) return 1010;
             if (caption.StartsWith(Properties.Resources.CdsExportFullDeclarationCaption, StringComparison.CurrentCultureIgnoreCase)) return 1010;
