@@ -164,8 +164,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
                                           : (Guid?)sdc.SdcCodeID;
 
                     Logger.Debug("Getting agent id");
-                    var agentIdFound = GetAgentId(manager, consignment);
-                    var agentId = agentIdFound == Guid.Empty ? null : (Guid?)agentIdFound;
+                    var agentId = GetAgentId(manager, consignment);
 
                     Logger.Debug("Getting air carrier id");
                     var carrier = manager.GetEntity<AirCarrier>(RdbLibrary.AirCarrierQueries.GetAirCarrierFromCode(consignment.CarrierCode));
@@ -186,8 +185,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
                         .CustomsSummaryTime(consignment.LastCustomsActionDateTime)
                         .Status1Set(consignment.Status1DateTime).IsPreArrival(isPrearrival).IsDeleted(false);
 
-                    if (agentId != null)
-                        command.NominatedAgentID(agentId.Value);
+                    if (agentId != Guid.Empty)
+                        command.NominatedAgentID(agentId);
 
                     if (consignment.GrossWeight != null)
                         command.GrossWeight(Convert.ToDecimal(consignment.GrossWeight.Value));
