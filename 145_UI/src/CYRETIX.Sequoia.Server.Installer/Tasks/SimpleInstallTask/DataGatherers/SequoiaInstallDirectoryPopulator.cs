@@ -6,14 +6,12 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
 {
     public class SequoiaInstallDirectoryPopulator : IDataGatherer
     {
-        private readonly IEnvironmentWrapper m_EnvironmentWrapper;
         private readonly IFileSystemFactory m_FilerSystemFactory;
 
         public int Priority => 10;
 
-        public SequoiaInstallDirectoryPopulator(IEnvironmentWrapper environmentWrapper, IFileSystemFactory filerSystemFactory)
+        public SequoiaInstallDirectoryPopulator(IFileSystemFactory filerSystemFactory)
         {
-            m_EnvironmentWrapper = environmentWrapper;
             m_FilerSystemFactory = filerSystemFactory;
         }
 
