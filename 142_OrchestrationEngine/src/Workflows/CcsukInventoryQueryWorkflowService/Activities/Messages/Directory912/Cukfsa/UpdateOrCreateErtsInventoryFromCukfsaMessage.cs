@@ -369,7 +369,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
 
         private ConsignmentCategory GetConsignmentCategoryFromQueryResponse(PersistenceManager manager, CcsukInventoryQuery.ResponseConsignment consignment)
         {
-            bool isHouse = !string.IsNullOrEmpty(consignment.AirWaybillHouse) && !string.IsNullOrEmpty(consignment.AirWaybillHouse.Trim());
+            bool isHouse = !string.IsNullOrWhiteSpace(consignment.AirWaybillHouse);
             bool isSplit = !string.IsNullOrEmpty(consignment.AirWaybillSplitReference);
             bool isPreArrival = consignment.ArrivalDateTime == null;
             bool hasNoFreight = consignment.NumberOfPiecesExpected == 0;
