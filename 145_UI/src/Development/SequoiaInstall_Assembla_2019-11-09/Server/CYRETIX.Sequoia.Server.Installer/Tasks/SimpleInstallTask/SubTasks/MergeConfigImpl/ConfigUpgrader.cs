@@ -236,9 +236,10 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks.Merg
           Logger.Debug(x => x.Message("Processing file: {0}", configFile.FullName));
 
           //Get the matching config file from the backup directory
+          string relativeConfigPath = configFile.FullName.Substring(destinationServerDirectory.FullName.Length).TrimStart('\\', '/');
           IList<IFileWrapper> documentationFiles = backupServerDirectory.GetFiles(configFile.FileName, SearchOption.AllDirectories)
             .Where(f => f.FullName.Substring(backupServerDirectory.FullName.Length).TrimStart('\\', '/')
-              .Equals(configFile.FullName.Substring(destinationServerDirectory.FullName.Length).TrimStart('\\', '/'), StringComparison.OrdinalIgnoreCase)).ToList();
+              .Equals(relativeConfigPath, StringComparison.OrdinalIgnoreCase)).ToList();
 
           if (!documentationFiles.Any())
           {
