@@ -11,7 +11,6 @@ namespace CYRETIX.Sequoia.Common.Configuration.PrintService
     using System.Drawing.Printing;
     using System.IO;
     using System.Linq;
-    using System.Reflection;
     using System.Windows.Forms;
     using System.Xml;
     using System.Xml.Linq;
@@ -47,8 +46,7 @@ namespace CYRETIX.Sequoia.Common.Configuration.PrintService
             var replacedFileContents = fileContents.Replace("ErtsReleaseNote", "QuanebexReleaseNote");
             printServiceConfigurationFileWrapper.WriteAllText(replacedFileContents);
 
-            ConfigurationController = ConfigurationManager.OpenMappedExeConfiguration(
-                new ExeConfigurationFileMap { ExeConfigFilename = printServiceConfigurationFile }, ConfigurationUserLevel.None);
+            ConfigurationController = LoadConfiguration(printServiceConfigurationFile);
             ConfigurationSection = LoadSection(ConfigurationController);
 
             if (ConfigurationSection == null)
@@ -156,13 +154,8 @@ namespace CYRETIX.Sequoia.Common.Configuration.PrintService
             return section;
         }
 
-        private static System.Configuration.Configuration LoadConfiguration()
+        private static System.Configuration.Configuration LoadConfiguration(string printServicesConfigFile)
         {
-            var printServicePath = Assembly.GetExecutingAssembly().Location;
-
-            var printServicesConfigFile = Path.Combine(
-                Path.GetDirectoryName(printServicePath), "printers.config");
-
             return ConfigurationManager.OpenMappedExeConfiguration(
   new ExeConfigurationFileMap { ExeConfigFilename = printServicesConfigFile }, ConfigurationUserLevel.None); 
         }
