@@ -16,9 +16,6 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DocumentManagement
             try
             {
                 var ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
-                // Write image data to temporary stream
-                ms.Write(imageBytes, 0, imageBytes.Length);
-                ms.Position = 0;
 
                 // Convert memory stram to image
                 img = Image.FromStream(ms, true);
