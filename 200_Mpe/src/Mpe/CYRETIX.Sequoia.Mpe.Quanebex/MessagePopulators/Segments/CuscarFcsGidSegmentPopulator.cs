@@ -21,20 +21,9 @@ namespace CYRETIX.Sequoia.Mpe.Quanebex.MessagePopulators.Segments
                 var piecesExpected = splitRecord.PiecesExpected;
                 string splitConsignmentPiecesExpectedString = piecesExpected != null ? splitRecord.PiecesExpected.Value.ToString(CultureInfo.InvariantCulture) : string.Empty;
                 var grossWeight = splitRecord.GrossWeight;
-                string splitConsignmentGrossWeightString = grossWeight != null ? TrimWeight(splitRecord.GrossWeight.Value.ToString(CultureInfo.InvariantCulture)) : string.Empty;
+                string splitConsignmentGrossWeightString = grossWeight != null ? CuscarMeaSegmentPopulator.TrimWeight(splitRecord.GrossWeight.Value.ToString(CultureInfo.InvariantCulture)) : string.Empty;
                 message.AddSplitDetail(splitRecord.AirWaybillSplitReference, splitConsignmentPiecesExpectedString, splitConsignmentGrossWeightString, "KGM");
             }
-        }
-
-        private static string TrimWeight(string weightAsString)
-        {
-            if (!weightAsString.Contains("."))
-                return weightAsString;
-
-            if (weightAsString.Length < 9)
-                return weightAsString;
-
-            return weightAsString.Remove(Math.Max(weightAsString.IndexOf('.'), 7)).TrimEnd('.');
         }
 
         #endregion

@@ -21,7 +21,7 @@ namespace CYRETIX.Sequoia.Mpe.Quanebex.MessagePopulators.Segments
             segment.WeightCode = weightCode;
         }
 
-        private static string TrimWeight(string weightAsString)
+        internal static string TrimWeight(string weightAsString)
         {
             if (!weightAsString.Contains("."))
                 return weightAsString;
