@@ -286,25 +286,19 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
 
         private int ShowDialog(TaskDialog dialog)
         {
-            var activeHosts = m_RegionManager.Regions.SelectMany(x => x.Value.ActiveViews.Where(y => y is Control))
-                .Cast<Control>().ToList();
-            var host = activeHosts.Select(x => x.FindForm()).Where(form => form != null).Distinct();
-            var hostList = host.ToList();
-            Form owner;
-            if (hostList.Count() > 1)
-            {
-                //filter out the shell view which is not really supposed to be a modal window
-                owner = hostList.Where(form => (!form.Name.StartsWith("Shell", System.StringComparison.InvariantCultureIgnoreCase))).ToList().FirstOrDefault();
-            }
-            else
-            {
-                owner = hostList.FirstOrDefault();
-            }
+            var owner = GetDialogOwner();
 
             return owner == null ? dialog.Show() : dialog.Show(owner);
         }
 
         private PromptCustomResponseArgs ShowDialogWithCheckBoxControl(TaskDialog dialog)
+        {
+            var owner = GetDialogOwner();
+
+            return owner == null ? dialog.ShowWithCheckBox() : dialog.ShowWithCheckBox(owner);
+        }
+
+        private Form GetDialogOwner()
         {
             var activeHosts = m_RegionManager.Regions.SelectMany(x => x.Value.ActiveViews.Where(y => y is Control))
                 .Cast<Control>().ToList();
@@ -321,7 +315,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
                 owner = hostList.FirstOrDefault();
             }
 
-            return owner == null ? dialog.ShowWithCheckBox() : dialog.ShowWithCheckBox(owner);
+            return owner;
         }
 
         #endregion
