@@ -140,12 +140,10 @@ namespace CYRETIX.Archiving.ServiceInterface
             catch (InvalidOperationException exception)
             {
                 response.ErrorMessage = exception.Message;
-                return response;
             }
             catch (Exception ex)
             {
                 response.ErrorMessage = ex.Message;
-                return response;
             }
 
             return response;
