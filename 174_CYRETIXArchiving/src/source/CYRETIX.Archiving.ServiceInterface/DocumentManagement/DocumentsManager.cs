@@ -38,16 +38,9 @@ namespace CYRETIX.Archiving.ServiceInterface.DocumentManagement
             {
                 if (m_DocumentStoreService != null) return m_DocumentStoreService;
 
-                m_DocumentStoreService = new DocumentStoreServiceClient("endPointDocumentStoreServiceNetTcp", m_DomainEntitiesProvider);
-                try
-                {
-                    SetCredential();
-                }
-                catch
-                {
-                    m_DocumentStoreService = null;
-                    throw;
-                }
+                var documentStoreService = new DocumentStoreServiceClient("endPointDocumentStoreServiceNetTcp", m_DomainEntitiesProvider);
+                SetCredential(documentStoreService);
+                m_DocumentStoreService = documentStoreService;
                 return m_DocumentStoreService;
             }
         }
@@ -193,7 +186,7 @@ namespace CYRETIX.Archiving.ServiceInterface.DocumentManagement
             }
         }
 
-        private void SetCredential()
+        private void SetCredential(IDocumentStoreServiceClient documentStoreService)
         {
             ISequoiaUserData sequoiaUserData = m_SequoiaDataProvider.GetUserData(Settings.Default.SequoiaUsername);
             if (sequoiaUserData == null)
@@ -205,7 +198,7 @@ namespace CYRETIX.Archiving.ServiceInterface.DocumentManagement
             credential.UserId = sequoiaUserData.UserId;
             credential.OrganisationId = sequoiaUserData.OrganisationId;
 
-            m_DocumentStoreService.Credential = credential;
+            documentStoreService.Credential = credential;
         }
 
         public void DeleteSequoiaDocuments(ArchiveDataPoco archiveData)
