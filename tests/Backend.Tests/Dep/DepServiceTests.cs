@@ -18,6 +18,16 @@ namespace Backend.Tests.Dep
 {
     public class DepServiceTests
     {
+        private readonly SqliteDatabaseProvider m_Databases = new SqliteDatabaseProvider("Dep");
+
+        public DepServiceTests()
+        {
+            using (var db = m_Databases.GetDatabase())
+            {
+                db.Execute("CREATE TABLE [Dep].[DepHeader] (DepHeaderID GUID, DeclarationID GUID, DepStateID GUID, BadgeID GUID, CustomsStatusCodeID GUID, ArrivalDateTime DATETIME, DeclarationUcr TEXT, DeclarationUcrPartNumber TEXT, CustomsStatusDateTime DATETIME, MovementReference TEXT, IsDeleted INT, CreatedOn DATETIME, CreatedBy GUID, ModifiedOn DATETIME, ModifiedBy GUID, RowVersion INT)");
+            }
+        }
+
         // the lookups the service asks for, by type and query; it finds none
         private class LookupQueries : ISequoiaEntityLookupService
         {
@@ -33,11 +43,9 @@ namespace Backend.Tests.Dep
         [Fact]
         public void AStatusSetOnADepHeaderIsReadBackAsItsDepState()
         {
-            var databases = new SqliteDatabaseProvider("Dep");
             var headerId = Guid.NewGuid();
-            using (var db = databases.GetDatabase())
+            using (var db = m_Databases.GetDatabase())
             {
-                db.Execute("CREATE TABLE [Dep].[DepHeader] (DepHeaderID GUID, DeclarationID GUID, DepStateID GUID, BadgeID GUID, CustomsStatusCodeID GUID, ArrivalDateTime DATETIME, DeclarationUcr TEXT, DeclarationUcrPartNumber TEXT, CustomsStatusDateTime DATETIME, MovementReference TEXT, IsDeleted INT, CreatedOn DATETIME, CreatedBy GUID, ModifiedOn DATETIME, ModifiedBy GUID, RowVersion INT)");
                 db.Execute("INSERT INTO [Dep].[DepHeader] (DepHeaderID, DepStateID, BadgeID, DeclarationUcr, MovementReference, IsDeleted, CreatedOn, CreatedBy, ModifiedOn, ModifiedBy, RowVersion) VALUES (@0, @1, @1, '9GB123456789000-1', 'MOV1', 0, @2, @1, @2, @1, 0)", headerId, Guid.NewGuid(), DateTime.Now);
             }
 
@@ -45,7 +53,7 @@ namespace Backend.Tests.Dep
             var entities = new DomainEntitiesProvider(container);
             container.RegisterInstance<IDomainEntitiesProvider>(entities);
             var lookups = new LookupQueries();
-            var service = new CYRETIX.Sequoia.DepService.DepService(entities, new DepDataProvider(databases), lookups, null);
+            var service = new CYRETIX.Sequoia.DepService.DepService(entities, new DepDataProvider(m_Databases), lookups, null);
             var header = new EntityIdentifierDto { EntityId = headerId, EntityType = "IDepHeader" };
 
             service.UpdateDepStatus(new UpdateDepStatusRequest { DepHeaderIdentifier = header, DepStatus = DepStatus.ResponseSent });
@@ -64,14 +72,12 @@ namespace Backend.Tests.Dep
         [Fact]
         public void TheResponseToADepArrivalIsTheOneOfTheAskedPartOfTheDucr()
         {
-            var databases = new SqliteDatabaseProvider("Dep");
             var firstPart = Guid.NewGuid();
             var secondPart = Guid.NewGuid();
             var noPart = Guid.NewGuid();
             var user = Guid.NewGuid();
-            using (var db = databases.GetDatabase())
+            using (var db = m_Databases.GetDatabase())
             {
-                db.Execute("CREATE TABLE [Dep].[DepHeader] (DepHeaderID GUID, DeclarationID GUID, DepStateID GUID, BadgeID GUID, CustomsStatusCodeID GUID, ArrivalDateTime DATETIME, DeclarationUcr TEXT, DeclarationUcrPartNumber TEXT, CustomsStatusDateTime DATETIME, MovementReference TEXT, IsDeleted INT, CreatedOn DATETIME, CreatedBy GUID, ModifiedOn DATETIME, ModifiedBy GUID, RowVersion INT)");
                 db.Execute("CREATE TABLE [Dep].[DepResponse] (DepResponseID GUID, DepHeaderID GUID, IcsCodeID GUID, EntryRouteID GUID, StatusOfExportEntryID GUID, GoodsArrivalDateTime DATETIME, EpuNUmber TEXT, ResponseDateTime DATETIME)");
                 const string header = "INSERT INTO [Dep].[DepHeader] (DepHeaderID, DepStateID, BadgeID, DeclarationUcr, DeclarationUcrPartNumber, MovementReference, IsDeleted, CreatedOn, CreatedBy, ModifiedOn, ModifiedBy, RowVersion) VALUES (@0, @1, @1, @2, @3, 'MOV1', 0, @4, @1, @4, @1, 0)";
                 db.Execute(header, firstPart, user, "9GB123456789000-ORDER1", "1", DateTime.Now.AddHours(-2));
@@ -83,7 +89,7 @@ namespace Backend.Tests.Dep
                 db.Execute(response, Guid.NewGuid(), noPart, DateTime.Now, "123");
             }
 
-            var provider = new DepDataProvider(databases);
+            var provider = new DepDataProvider(m_Databases);
 
             Assert.Equal("121", provider.GetResponseToDepArrival("9GB123456789000-ORDER1", "1").EpuNUmber);
             Assert.Equal("122", provider.GetResponseToDepArrival("9GB123456789000-ORDER1", "2").EpuNUmber);
