@@ -4,6 +4,8 @@ using ProtoBuf;
 
 namespace CYRETIX.Sequoia.Service.Contracts.JobService.DataContracts
 {
+    [DataContract]
+    [ProtoContract]
     public class FindJobsNotLinkedToAgentInventoryResponse
     {
         [ProtoMember(10)]
