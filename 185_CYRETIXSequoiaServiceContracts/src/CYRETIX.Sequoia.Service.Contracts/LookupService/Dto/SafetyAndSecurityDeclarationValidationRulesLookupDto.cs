@@ -3,6 +3,8 @@ using System.Runtime.Serialization;
 
 namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
 {
+    [DataContract]
+    [ProtoContract]
     public class SafetyAndSecurityDeclarationValidationRulesLookupDto
     {
         [DataMember]
