@@ -5,6 +5,8 @@ using ProtoBuf;
 
 namespace CYRETIX.Sequoia.Service.Contracts.QuanebexService.DataContracts
 {
+    [DataContract]
+    [ProtoContract]
     public class GetQuanebexInventorySummaryResponse
     {
         [DataMember]
