@@ -4,6 +4,8 @@ using System.Runtime.Serialization;
 
 namespace CYRETIX.Sequoia.Service.Contracts.TransportationService.DataContracts
 {
+    [DataContract]
+    [ProtoContract]
     public class SaveAirWaybillTextResponse
     {
         /// <summary>
