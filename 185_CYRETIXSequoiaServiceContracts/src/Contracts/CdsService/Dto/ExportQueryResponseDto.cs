@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace CYRETIX.Sequoia.Service.Contracts.CdsService.Dto
 {
     [DataContract]
-    [ProtoContract(SkipConstructor = true)]
+    [ProtoContract]
     public class ExportQueryResponseDto
     {        
         [DataMember]
