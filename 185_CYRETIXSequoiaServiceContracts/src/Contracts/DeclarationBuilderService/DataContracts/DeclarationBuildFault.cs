@@ -6,6 +6,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.DeclarationBuilderService.DataContra
     [DataContract]
     public class DeclarationBuildFault
     {
+        [DataMember]
         public IList<string> ErrorMessage { get; set; }
 
         public DeclarationBuildFault()
