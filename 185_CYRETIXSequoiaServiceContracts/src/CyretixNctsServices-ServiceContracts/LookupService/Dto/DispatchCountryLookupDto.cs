@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 
 namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Dto
 {
+    [DataContract, ProtoContract]
     public class DispatchCountryLookupDto
     {
         [DataMember, ProtoMember(10)]
