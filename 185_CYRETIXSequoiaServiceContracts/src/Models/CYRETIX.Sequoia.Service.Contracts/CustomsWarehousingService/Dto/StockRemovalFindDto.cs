@@ -26,6 +26,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto
         [DataMember]
         [ProtoMember(30)]
         public string Owner { get; set; }
+        [DataMember]
         [ProtoMember(35)]
         public string Depositor { get; set; }
         [DataMember]
