@@ -5,6 +5,8 @@ using System.Runtime.Serialization;
 
 namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
 {
+    [DataContract()]
+    [ProtoContract()]
     public class GetWarehousePremisesLookupsRequest
     {
         [DataMember()]
