@@ -7,6 +7,8 @@ using System.Runtime.Serialization;
 
 namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
 {
+    [DataContract()]
+    [ProtoContract()]
     public class GetWarehouseSiteLookupsRequest
     {
         [DataMember()]
