@@ -95,6 +95,8 @@ namespace CYRETIX.Sequoia.Service.Contracts.LookupService.DataContracts
     /// <summary>
     /// GetStatusOfExportEntryLookupsResponse
     /// </summary>
+    [DataContract]
+    [ProtoContract]
     public class GetStatusOfExportEntryLookupsResponse
     {
         /// <summary>
