@@ -3,6 +3,8 @@ using ProtoBuf;
 
 namespace CYRETIX.Sequoia.Service.Contracts.CustomsTariffService.DataContracts
 {
+    [DataContract]
+    [ProtoContract]
     public class GetFootNotesRequest
     {
         /// <summary>
