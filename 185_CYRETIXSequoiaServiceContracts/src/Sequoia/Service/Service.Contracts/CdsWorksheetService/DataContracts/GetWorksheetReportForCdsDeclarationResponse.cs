@@ -5,6 +5,8 @@ using ProtoBuf;
 
 namespace CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.DataContracts
 {
+    [DataContract]
+    [ProtoContract]
     public class GetWorksheetReportForCdsDeclarationResponse
     {
         [DataMember]
