@@ -39,7 +39,9 @@ namespace CYRETIX.Sequoia.Service.Contracts.HeliosGatewayService.Dto.Ncts5.Mappi
                 LatestStatus                = domainObject.LatestStatus,
                 LatestStatusTimeUtc         = domainObject.LatestStatusTimeUtc,
                 CreatedBy                   = domainObject.CreatedBy,
-                ModifiedBy                  = domainObject.ModifiedBy
+                ModifiedBy                  = domainObject.ModifiedBy,
+                CreatedOn                   = domainObject.CreatedOn,
+                ModifiedOn                  = domainObject.ModifiedOn
             };
         }
 
