@@ -4,6 +4,8 @@ using System.Runtime.Serialization;
 
 namespace CYRETIX.Sequoia.Service.Contracts.JobCostingService.DataContracts
 {
+	[DataContract]
+	[ProtoContract]
 	public class SaveCrmJobCostingDefaultRequest
 	{
 		[DataMember]
