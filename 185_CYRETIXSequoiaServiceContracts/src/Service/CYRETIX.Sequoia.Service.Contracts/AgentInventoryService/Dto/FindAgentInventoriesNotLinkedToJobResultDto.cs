@@ -7,6 +7,8 @@ namespace CYRETIX.Sequoia.Service.Contracts.AgentInventoryService.Dto
     /// <summary>
     /// This class represents the data transfer object for wrapper output of FindAgentInventoriesNotLinkedToJob object.
     /// </summary>
+    [DataContract]
+    [ProtoContract]
     public class FindAgentInventoriesNotLinkedToJobResultDto
     {
         /// <summary>
