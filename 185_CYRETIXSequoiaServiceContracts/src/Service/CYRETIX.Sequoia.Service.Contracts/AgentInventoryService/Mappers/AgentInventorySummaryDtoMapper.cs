@@ -37,6 +37,8 @@ namespace CYRETIX.Sequoia.Service.Contracts.AgentInventoryService.Mappers
         {
             var model = new AgentInventorySummaryDto();
             model.InjectFrom(domainObject);
+
+            model.AgentInventoryId = domainObject.Id;
            
             return model;
         }
