@@ -9,6 +9,8 @@ namespace CYRETIX.Sequoia.Service.Contracts.UserService.DataContracts
     /// <summary>
     /// Data contract for GetUserValue Response
     /// </summary>
+    [DataContract]
+    [ProtoContract]
     public class GetUserValueResponse
     {
         /// <summary>
