@@ -40,7 +40,11 @@ namespace CYRETIX.Sequoia.Service.Contracts.CdsWorksheetService.Mappers
     {
       var organisableCdsWorksheetRowDto = new OrganisableCdsWorksheetRowDto();
       organisableCdsWorksheetRowDto.InjectFrom(domain);
-      organisableCdsWorksheetRowDto.Row = domain.Row.ToDto();
+      if (domain.Row != null)
+      {
+        organisableCdsWorksheetRowDto.Row = domain.Row.ToDto();
+      }
+
       return organisableCdsWorksheetRowDto;
     }
   }
