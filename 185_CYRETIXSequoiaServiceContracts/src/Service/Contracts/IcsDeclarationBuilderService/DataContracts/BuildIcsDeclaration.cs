@@ -9,6 +9,8 @@ namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationBuilderService.DataCon
     /// <summary>
     /// The build ICS declaration request.
     /// </summary>
+    [DataContract]
+    [ProtoContract]
     public class BuildIcsDeclarationRequest
     {
         /// <summary>
