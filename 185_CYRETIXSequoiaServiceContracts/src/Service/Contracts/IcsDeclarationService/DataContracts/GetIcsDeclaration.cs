@@ -7,6 +7,8 @@ namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.DataContracts
     /// <summary>
     /// The get ICS declaration request.
     /// </summary>
+    [DataContract]
+    [ProtoContract]
     public class GetIcsDeclarationRequest
     {
         /// <summary>
