@@ -9,6 +9,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.DataContracts
     /// <summary>
     /// The get ICS declaration error response.
     /// </summary>
+    [ProtoContract]
     public class GetIcsDeclarationErrorResponse
     {
         /// <summary>
@@ -22,6 +23,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.IcsDeclarationService.DataContracts
     /// <summary>
     /// The get ICS declaration error request.
     /// </summary>
+    [ProtoContract]
     public class GetIcsDeclarationErrorRequest
     {
         /// <summary>
