@@ -3,6 +3,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts
     using System.Runtime.Serialization;
     using ProtoBuf;
 
+    [ProtoContract]
     public class GetDeclarationStatusResponse
     {
         [DataMember]
