@@ -4,6 +4,8 @@ using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 
 namespace CYRETIX.Sequoia.Service.Contracts.EntityLinkingService.DataContracts
 {
+    [DataContract]
+    [ProtoContract]
     public class GetQuanebexInventoryAssociatedToAgentInventoryResponse
     {
         [DataMember]
