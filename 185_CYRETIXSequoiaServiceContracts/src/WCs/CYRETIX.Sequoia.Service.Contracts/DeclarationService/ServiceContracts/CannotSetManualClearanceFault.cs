@@ -8,7 +8,9 @@ namespace CYRETIX.Sequoia.Service.Contracts.DeclarationService.ServiceContracts
     [ProtoContract]
     public class CannotSetManualClearanceFault
     {
-        public List<string> Errors { get; }
+        [DataMember]
+        [ProtoMember(1)]
+        public List<string> Errors { get; private set; }
 
         public CannotSetManualClearanceFault(List<string> errors)
         {
