@@ -22,6 +22,8 @@ namespace CYRETIX.Sequoia.Service.Contracts.MessageLogService.DataContracts
     /// <summary>
     /// Represents the data contract expressing the response to a <see cref="UpdateMessageLogRequest"/>.
     /// </summary>
+    [DataContract]
+    [ProtoContract]
     public class UpdateMessageLogResponse
     {
         /// <summary>
