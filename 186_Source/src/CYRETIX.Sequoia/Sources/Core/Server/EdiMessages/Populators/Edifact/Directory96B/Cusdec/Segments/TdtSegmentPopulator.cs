@@ -91,7 +91,10 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory96B.Cusdec.Seg
 
             segment.Qualifier = "12";
             segment.IdentityOfMeansOfTransport = declarationHeader.DepartureTransportIdentity;
-            segment.NationalityOfMeansOfTransport = declarationHeader.DepartureTransportCountry.EuCode;
+            if (!BusinessObjectFunctions.IsBusinessObjectNull(declarationHeader.DepartureTransportCountry))
+            {
+                segment.NationalityOfMeansOfTransport = declarationHeader.DepartureTransportCountry.EuCode;
+            }
         }
 
         internal static void PopulateDepartureTransportDetails(Cusdec044Message message, NctsUnloadingRemarksHeader unloadingRemarks)
