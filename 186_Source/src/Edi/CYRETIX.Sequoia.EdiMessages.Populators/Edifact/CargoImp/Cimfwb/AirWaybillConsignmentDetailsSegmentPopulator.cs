@@ -26,7 +26,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.CargoImp.Cimfwb
             segment.AirportCityOfDestination = header.Routing.DestinationPort;
             segment.NumberOfPieces = header.RatingDetail.TotalPieces.Value.ToString(CultureInfo.InvariantCulture);
             segment.WeightCode = header.RatingDetail.RatingDetail1.UnitOfMeasure;
-            segment.Weight = header.RatingDetail.TotalGrossWeight.Value.ToString("0.0");
+            segment.Weight = header.RatingDetail.TotalGrossWeight.Value.ToString("0.0", CultureInfo.InvariantCulture);
 
             var densityGroup = header.FwbData?.AirWaybillConsignmentDetailsFwbData?.DensityGroup;
             if (densityGroup != null)

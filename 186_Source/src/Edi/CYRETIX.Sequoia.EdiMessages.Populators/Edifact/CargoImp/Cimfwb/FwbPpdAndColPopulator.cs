@@ -1,5 +1,6 @@
 using CYRETIX.Sequoia.Common.Domain.Entities.AirwayBill;
 using CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb;
+using System.Globalization;
 
 
 namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.CargoImp.Cimfwb
@@ -18,32 +19,32 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.CargoImp.Cimfwb
         {
             if (charges.PrepaidWeightCharge != null)
             {
-                prepaidChargeSummarySegment.TotalWeightCharge = charges.PrepaidWeightCharge.Value.ToString("0.00");
+                prepaidChargeSummarySegment.TotalWeightCharge = charges.PrepaidWeightCharge.Value.ToString("0.00", CultureInfo.InvariantCulture);
             }
 
             if (charges.PrepaidValuationCharge != null)
             {
-                prepaidChargeSummarySegment.ValuationCharge = charges.PrepaidValuationCharge.Value.ToString("0.00");
+                prepaidChargeSummarySegment.ValuationCharge = charges.PrepaidValuationCharge.Value.ToString("0.00", CultureInfo.InvariantCulture);
             }
 
             if (charges.PrepaidTax != null)
             {
-                prepaidChargeSummarySegment.Tax = charges.PrepaidTax.Value.ToString("0.00");
+                prepaidChargeSummarySegment.Tax = charges.PrepaidTax.Value.ToString("0.00", CultureInfo.InvariantCulture);
             }
 
             if (charges.PrepaidTotalOtherChargesDueAgent != null)
             {
-                prepaidChargeSummarySegment.TotalOtherChargesDueAgent = charges.PrepaidTotalOtherChargesDueAgent.Value.ToString("0.00");
+                prepaidChargeSummarySegment.TotalOtherChargesDueAgent = charges.PrepaidTotalOtherChargesDueAgent.Value.ToString("0.00", CultureInfo.InvariantCulture);
             }
 
             if (charges.PrepaidTotalOtherChargesDueCarrier != null)
             {
-                prepaidChargeSummarySegment.TotalOtherChargesDueCarrier = charges.PrepaidTotalOtherChargesDueCarrier.Value.ToString("0.00");
+                prepaidChargeSummarySegment.TotalOtherChargesDueCarrier = charges.PrepaidTotalOtherChargesDueCarrier.Value.ToString("0.00", CultureInfo.InvariantCulture);
             }
 
             if (charges.TotalPrepaid != null)
             {
-                prepaidChargeSummarySegment.ChargeSummaryTotal = charges.TotalPrepaid.Value.ToString("0.00");
+                prepaidChargeSummarySegment.ChargeSummaryTotal = charges.TotalPrepaid.Value.ToString("0.00", CultureInfo.InvariantCulture);
             }
         }
 
@@ -56,32 +57,32 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.CargoImp.Cimfwb
         {
             if (charges.CollectWeightCharge != null)
             {
-                collectChargeSummarySegment.TotalWeightCharge = charges.CollectWeightCharge.Value.ToString("0.00");
+                collectChargeSummarySegment.TotalWeightCharge = charges.CollectWeightCharge.Value.ToString("0.00", CultureInfo.InvariantCulture);
             }
 
             if (charges.CollectValuationCharge != null)
             {
-                collectChargeSummarySegment.ValuationCharge = charges.CollectValuationCharge.Value.ToString("0.00");
+                collectChargeSummarySegment.ValuationCharge = charges.CollectValuationCharge.Value.ToString("0.00", CultureInfo.InvariantCulture);
             }
 
             if (charges.CollectTax != null)
             {
-                collectChargeSummarySegment.Tax = charges.CollectTax.Value.ToString("0.00");
+                collectChargeSummarySegment.Tax = charges.CollectTax.Value.ToString("0.00", CultureInfo.InvariantCulture);
             }
 
             if (charges.CollectTotalOtherChargesDueAgent != null)
             {
-                collectChargeSummarySegment.TotalOtherChargesDueAgent = charges.CollectTotalOtherChargesDueAgent.Value.ToString("0.00");
+                collectChargeSummarySegment.TotalOtherChargesDueAgent = charges.CollectTotalOtherChargesDueAgent.Value.ToString("0.00", CultureInfo.InvariantCulture);
             }
 
             if (charges.CollectTotalOtherChargesDueCarrier != null)
             {
-                collectChargeSummarySegment.TotalOtherChargesDueCarrier = charges.CollectTotalOtherChargesDueCarrier.Value.ToString("0.00");
+                collectChargeSummarySegment.TotalOtherChargesDueCarrier = charges.CollectTotalOtherChargesDueCarrier.Value.ToString("0.00", CultureInfo.InvariantCulture);
             }
 
             if (charges.TotalCollect != null)
             {
-                collectChargeSummarySegment.ChargeSummaryTotal = charges.TotalCollect.Value.ToString("0.00");
+                collectChargeSummarySegment.ChargeSummaryTotal = charges.TotalCollect.Value.ToString("0.00", CultureInfo.InvariantCulture);
             }
         }
     }
