@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.Directory96B.Cusdec.Seg
             }
 
             Directory96BLocSegment locSegment = message.AddPlace();
-            locSegment.LocationIdentification.PlaceIdentification = "EN";
+            locSegment.Language = "EN";
             locSegment.LocationQualifier = "58";
             locSegment.LocationIdentification.Place = declarationHeader.PlaceOfUnloadingCode;
         }
