@@ -26,7 +26,8 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.CargoImp.Cimfwb
       }
 
       var ratingDetail = airWaybillHeader.RatingDetail;
-      var natureAndQuantityOfGoods = string.IsNullOrEmpty(airWaybillHeader.NatureAndQuantityOfGoods) ? string.Empty : airWaybillHeader.NatureAndQuantityOfGoods.Length <= 240 ? RemoveInvalidCharacters(airWaybillHeader.NatureAndQuantityOfGoods) : RemoveInvalidCharacters(airWaybillHeader.NatureAndQuantityOfGoods).Substring(0, 240);
+      var natureAndQuantityOfGoods = string.IsNullOrEmpty(airWaybillHeader.NatureAndQuantityOfGoods) ? string.Empty : RemoveInvalidCharacters(airWaybillHeader.NatureAndQuantityOfGoods);
+      natureAndQuantityOfGoods = natureAndQuantityOfGoods.Length <= 240 ? natureAndQuantityOfGoods : natureAndQuantityOfGoods.Substring(0, 240);
       var isConsolidation = ((IEntityIdentifier)airWaybillHeader.Parent).EntityType.Equals(typeof(IConsolidation).Name);
 
       SetRatingLines(segment, ratingDetail, natureAndQuantityOfGoods, isConsolidation);
@@ -184,7 +185,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators.Edifact.CargoImp.Cimfwb
       {
         rateLineContainer.CommodityItemNumberDetails = new CommodityItemNumberDetailsElement(ratingLine.Commodity);
       }
-      else if (RegexLibrary.TestValid("^[A-Z]{1}[0-9]{0,3}$", ratingLine.Commodity))
+      else if (RegexLibrary.TestValid("^[A-Z]{1}[0-9]{1,3}$", ratingLine.Commodity))
       {
         var tariffValue = int.Parse(ratingLine.Commodity.Substring(1, ratingLine.Commodity.Length - 1));
         rateLineContainer.CommodityItemNumberDetails = new CommodityItemNumberDetailsElement(Convert.ToChar(ratingLine.Commodity.Substring(0, 1)), tariffValue);
