@@ -61,6 +61,7 @@ namespace FensaFen.UI.WinForms.DevExpressControls {
       }
 
       lEditor = pColumn.ColumnEdit;
+      this.SetControlEditability(lEditor, lConverter.Editability);
 
       // Sync Readonly Prop
       pColumn.OptionsColumn.ReadOnly = lEditor.ReadOnly;
