@@ -40,6 +40,7 @@ namespace FensaFen.UI.WinForms.DevExpressControls {
     public override void UnInitializeControl(Control pControl) {
       GridLookUpEdit gli = (GridLookUpEdit) pControl;
       gli.CloseUp -=new CloseUpEventHandler(CloseUpHandler);
+      base.UnInitializeControl(pControl);
     }
 
     internal static void ConfigureGridLookUpEdit(ListConverter listConverter, RepositoryItemGridLookUpEdit properties) {

@@ -56,6 +56,7 @@ namespace FensaFen.UI.WinForms.DevExpressControls {
     public override void UnInitializeControl(Control pControl) {
       LookUpEdit lue = (LookUpEdit) pControl;
       lue.CloseUp -= new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.CloseUpHandler);
+      base.UnInitializeControl(pControl);
     } 
 
     /// <summary>
