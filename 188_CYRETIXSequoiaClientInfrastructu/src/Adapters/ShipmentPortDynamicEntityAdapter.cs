@@ -77,7 +77,8 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Adapters
 
         public void ApplyAdaptedProperties(IList<DynamicEntity> entities)
         {
-            ApplyAdaptedProperties(new EntityList<DynamicEntity>(entities));
+            var entityList = entities as EntityList<DynamicEntity>;
+            ApplyAdaptedProperties(entityList ?? new EntityList<DynamicEntity>(entities));
         }
 
       
