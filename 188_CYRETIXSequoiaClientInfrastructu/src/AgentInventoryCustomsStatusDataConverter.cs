@@ -51,7 +51,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.DataConverters {
         }
 
         private static string GetFormattedCustomsStatus(IAgentInventoryListItem agentInventoryListItem) {
-            if (string.IsNullOrEmpty(agentInventoryListItem.CustomsSummaryText)) {
+            if (string.IsNullOrEmpty(agentInventoryListItem.CustomsStatusCode)) {
                 return string.Empty;
             }
 
