@@ -42,8 +42,8 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
         public void SetContents(Entity entity)
         {
             BoundEntity = entity.IsNullEntity
-                              ? BoundEntity.PersistenceManager.GetNullEntity(entity.GetType())
-                              : BoundEntity.PersistenceManager.GetEntity(entity.PrimaryKey);
+                              ? (BoundEntity ?? entity).PersistenceManager.GetNullEntity(entity.GetType())
+                              : (BoundEntity ?? entity).PersistenceManager.GetEntity(entity.PrimaryKey);
         }
 
         private void KeyPressEventHandler(object sender, KeyPressEventArgs e)

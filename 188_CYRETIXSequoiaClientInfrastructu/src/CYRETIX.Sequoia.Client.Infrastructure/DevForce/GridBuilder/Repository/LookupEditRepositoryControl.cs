@@ -54,8 +54,8 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder.Repository
         public void SetContents(Entity entity)
         {
             BoundEntity = entity.IsNullEntity
-                          ? BoundEntity.PersistenceManager.GetNullEntity(entity.GetType())
-                          : BoundEntity.PersistenceManager.GetEntity(((ICommonEntity)entity).PrimaryKey);
+                          ? (BoundEntity ?? entity).PersistenceManager.GetNullEntity(entity.GetType())
+                          : (BoundEntity ?? entity).PersistenceManager.GetEntity(((ICommonEntity)entity).PrimaryKey);
         }
 
         private void KeyPressEventHandler(object sender, KeyPressEventArgs e)
