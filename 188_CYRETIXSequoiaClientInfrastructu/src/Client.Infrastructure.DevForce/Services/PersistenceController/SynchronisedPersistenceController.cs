@@ -86,7 +86,10 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
 
 		private void SyncTriggerTableUpdated(object state)
 		{
-			ThrowIfDisposed();
+			if (m_Disposed)
+			{
+				return;
+			}
 
 			var query = new RdbQuery(m_BaseQuery.EntityType);
 
