@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.DataConverters
 
             return decimalValue.Value - Math.Floor(decimalValue.Value) == 0 ?
                 string.Format("{0:F" + m_NumberOfDecimalPlace + "}", decimalValue.Value) : 
-                Math.Round(decimalValue.Value, m_NumberOfDecimalPlace).ToString(CultureInfo.InvariantCulture);
+                Math.Round(decimalValue.Value, m_NumberOfDecimalPlace).ToString(CultureInfo.CurrentCulture);
         }
     }
 }
