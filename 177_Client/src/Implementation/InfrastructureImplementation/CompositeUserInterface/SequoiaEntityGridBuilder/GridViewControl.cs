@@ -481,7 +481,8 @@ using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
 
             for (int columnCount = gridView.FocusedColumn.VisibleIndex + 1; columnCount < gridView.VisibleColumns.Count; columnCount++)
             {
-                if (gridView.VisibleColumns[columnCount].ColumnEdit.ReadOnly == false)
+                if (gridView.VisibleColumns[columnCount].ColumnEdit == null ||
+                    gridView.VisibleColumns[columnCount].ColumnEdit.ReadOnly == false)
                 {
                     return false;
                 }
@@ -768,7 +769,7 @@ using CYRETIX.Sequoia.Composite.WinForms.CommandBinders;
             for (int colCount = 0; colCount < childView.VisibleColumns.Count; colCount++)
             {
                 childView.FocusedColumn = childView.VisibleColumns[colCount];
-                if (childView.VisibleColumns[colCount].ColumnEdit.ReadOnly == false)
+                if (childView.VisibleColumns[colCount].ColumnEdit != null && childView.VisibleColumns[colCount].ColumnEdit.ReadOnly == false)
                 {
                     break;
                 }

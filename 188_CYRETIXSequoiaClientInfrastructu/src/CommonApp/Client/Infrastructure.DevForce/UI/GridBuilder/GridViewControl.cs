@@ -249,7 +249,8 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder
 
             for (int visibleColumnControlIdx = gridView.FocusedColumn.VisibleIndex + 1; visibleColumnControlIdx < gridView.VisibleColumns.Count; visibleColumnControlIdx++)
             {
-                if (gridView.VisibleColumns[visibleColumnControlIdx].ColumnEdit.ReadOnly == false)
+                if (gridView.VisibleColumns[visibleColumnControlIdx].ColumnEdit == null ||
+                    gridView.VisibleColumns[visibleColumnControlIdx].ColumnEdit.ReadOnly == false)
                 {
                     return false;
                 }
@@ -362,7 +363,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder
 
         private void SetFocusFirstEditableColumn()
         {
-            for (var columnIndex = 0; columnIndex < m_GridView.Columns.Count; columnIndex++)
+            for (var columnIndex = 0; columnIndex < m_GridView.VisibleColumns.Count; columnIndex++)
             {
                 if (m_GridView.VisibleColumns[columnIndex].OptionsColumn.TabStop && m_GridView.VisibleColumns[columnIndex].ColumnEdit != null)
                 {
@@ -444,10 +445,10 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder
                 return;
             }
 
-            for (int columIndex = 0; columIndex < childView.Columns.Count; columIndex++)
+            for (int columIndex = 0; columIndex < childView.VisibleColumns.Count; columIndex++)
             {
                 childView.FocusedColumn = childView.VisibleColumns[columIndex];
-                if (childView.Columns[columIndex].ColumnEdit.ReadOnly == false)
+                if (childView.VisibleColumns[columIndex].ColumnEdit != null && childView.VisibleColumns[columIndex].ColumnEdit.ReadOnly == false)
                 {
                     break;
                 }
