@@ -105,6 +105,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
             {
                 Logger.ErrorFormat("Target Invocation Exception: ", accessViolation);
                 NotifyUser(Resources.SendMessageServiceUnableToCommunicateWithServerCaption, Resources.SendMessageServiceOrchestrationEngineServiceUnavailableMessage, Resources.SendMessageServiceTargetInvocationExceptionFriendlyMessage);
+                return false;
             }
             catch (Exception generalException)
             {
