@@ -215,7 +215,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder
         {
             if (maskType == CYRETIXMaskType.None)
             {
-                MaskType = MaskType.Numeric;
+                MaskType = MaskType.None;
             }
             else if (maskType == CYRETIXMaskType.RegEx)
             {
