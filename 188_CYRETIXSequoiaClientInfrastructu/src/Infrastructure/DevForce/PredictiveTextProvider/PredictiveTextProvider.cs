@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.PredictiveTextProvider
         /// </summary>
         public void QueryForMruList(string queryText)
         {
-            var query = QueryProvider(queryText);
+            var query = QueryProvider != null ? QueryProvider(queryText) : EntityQuery;
             m_LastQueryId = Guid.NewGuid();
             Manager.FetchEntitiesAsync<TEntityType>(query, m_LastQueryId, OnFetchSuccess, OnFetchFail);
         }
@@ -170,7 +170,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.PredictiveTextProvider
                 return;
             }
 
-            if (entities.Count > 0)
+            if (entities.Count > 0 && ControlManager != null)
             {
                 ControlManager.UpdatePredictiveTextSuggestions(entities);
             }
