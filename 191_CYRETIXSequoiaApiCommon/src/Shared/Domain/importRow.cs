@@ -1231,6 +1231,11 @@ namespace CYRETIX.Sequoia.Api.Common.Domain
 			}
 		}
 		
+		public bool ShouldSerializeTaxAmount()
+		{
+			return TaxAmount != null;
+		}
+		
 		/// <remarks/>
 		[System.Xml.Serialization.XmlElementAttribute(Order=81, ElementName = "vatRateOverrideCode")]
 		public string VatRateOverrideCode {
@@ -1284,6 +1289,11 @@ namespace CYRETIX.Sequoia.Api.Common.Domain
 			set {
 				this.vatAmountFieldSpecified = value;
 			}
+		}
+		
+		public bool ShouldSerializeVatAmount()
+		{
+			return VatAmount != null;
 		}
 		
 		public bool ShouldSerializeTotalValue()
