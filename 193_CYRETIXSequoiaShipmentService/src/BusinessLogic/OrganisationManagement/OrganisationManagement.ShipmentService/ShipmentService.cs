@@ -202,7 +202,7 @@ namespace CYRETIX.Sequoia.ShipmentService
             var consignmentShipmentTypeId = Guid.Parse("FD44801B-35ED-47BA-BEBA-9E3F00A74B2E");
             consignmentRole = consignmentShipmentTypeId.Equals(shipment.ShipmentTypeId) ? "EA" : "EO";
 
-            var roleInformation = GetRoleData(userInformation, consignmentRole);
+            var roleInformation = userInformation != null ? GetRoleData(userInformation, consignmentRole) : null;
 
             //Find the matching cds declaration and then the Job linked to it 
             var sequoiaQuery = new SequoiaQuery(string.Format("[DeclarationUcr] = '{0}'", request.Ucr?.Replace("'", "''")));
@@ -235,7 +235,7 @@ namespace CYRETIX.Sequoia.ShipmentService
             reportReferenceData.PrintClientName = roleInformation?.PrintClientName;
             reportReferenceData.ReportDataSource = m_XmlSerialisation.SerializeObjectToXml(reportData);
             reportReferenceData.ReportName = "CdsFinalisationErrorReport";
-            reportReferenceData.SiteId = (userInformation?.SiteId).Value;
+            reportReferenceData.SiteId = (userInformation?.SiteId).GetValueOrDefault();
             reportReferenceData.UserId = providerIdToUse;
             reportReferenceData.PrintLandscape = false; 
 
