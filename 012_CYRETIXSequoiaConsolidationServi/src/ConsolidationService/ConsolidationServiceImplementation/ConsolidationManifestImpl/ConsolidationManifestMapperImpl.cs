@@ -153,34 +153,42 @@ namespace CYRETIX.Sequoia.ConsolidationService.ConsolidationManifestImpl
         {
             if (shipment.Consignor != null)
             {
-                var consignorAddress = shipment.Consignor.Addresses.FirstOrDefault(x => x.IsAirWaybill) ?? shipment.Consignor.Addresses.First(x => x.IsPrimaryAddress);
+                var consignorAddress = shipment.Consignor.Addresses.FirstOrDefault(x => x.IsAirWaybill) ?? shipment.Consignor.Addresses.FirstOrDefault(x => x.IsPrimaryAddress);
 
                 consolidationManifestShipment.ShipperName = shipment.Consignor.Name;
-                consolidationManifestShipment.ShipperStreet1 = consignorAddress.Street1;
-                consolidationManifestShipment.ShipperStreet2 = consignorAddress.Street2;
-                consolidationManifestShipment.ShipperStreet3 = consignorAddress.Street3;
-                consolidationManifestShipment.ShipperCity = consignorAddress.City;
-                consolidationManifestShipment.ShipperState = consignorAddress.State;
-                consolidationManifestShipment.ShipperPostCode = consignorAddress.PostCode;
-                consolidationManifestShipment.ShipperCountryCode = consignorAddress.CountryCode;
-                consolidationManifestShipment.ShipperTraderIdentifier = consignorAddress.TraderIdentifier;
-                consolidationManifestShipment.ShipperContactDetail = GetContactDetailFromAccountAddress(consignorAddress);
+
+                if (consignorAddress != null)
+                {
+                    consolidationManifestShipment.ShipperStreet1 = consignorAddress.Street1;
+                    consolidationManifestShipment.ShipperStreet2 = consignorAddress.Street2;
+                    consolidationManifestShipment.ShipperStreet3 = consignorAddress.Street3;
+                    consolidationManifestShipment.ShipperCity = consignorAddress.City;
+                    consolidationManifestShipment.ShipperState = consignorAddress.State;
+                    consolidationManifestShipment.ShipperPostCode = consignorAddress.PostCode;
+                    consolidationManifestShipment.ShipperCountryCode = consignorAddress.CountryCode;
+                    consolidationManifestShipment.ShipperTraderIdentifier = consignorAddress.TraderIdentifier;
+                    consolidationManifestShipment.ShipperContactDetail = GetContactDetailFromAccountAddress(consignorAddress);
+                }
             }
 
             if (shipment.Consignee != null)
             {
-                var consigneeAddress = shipment.Consignee.Addresses.FirstOrDefault(x => x.IsAirWaybill) ?? shipment.Consignee.Addresses.First(x => x.IsPrimaryAddress);
+                var consigneeAddress = shipment.Consignee.Addresses.FirstOrDefault(x => x.IsAirWaybill) ?? shipment.Consignee.Addresses.FirstOrDefault(x => x.IsPrimaryAddress);
 
                 consolidationManifestShipment.ConsigneeName = shipment.Consignee.Name;
-                consolidationManifestShipment.ConsigneeStreet1 = consigneeAddress.Street1;
-                consolidationManifestShipment.ConsigneeStreet2 = consigneeAddress.Street2;
-                consolidationManifestShipment.ConsigneeStreet3 = consigneeAddress.Street3;
-                consolidationManifestShipment.ConsigneeCity = consigneeAddress.City;
-                consolidationManifestShipment.ConsigneeState = consigneeAddress.State;
-                consolidationManifestShipment.ConsigneePostCode = consigneeAddress.PostCode;
-                consolidationManifestShipment.ConsigneeCountryCode = consigneeAddress.CountryCode;
-                consolidationManifestShipment.ConsigneeTraderIdentifier = consigneeAddress.TraderIdentifier;
-                consolidationManifestShipment.ConsigneeContactDetail = GetContactDetailFromAccountAddress(consigneeAddress);
+
+                if (consigneeAddress != null)
+                {
+                    consolidationManifestShipment.ConsigneeStreet1 = consigneeAddress.Street1;
+                    consolidationManifestShipment.ConsigneeStreet2 = consigneeAddress.Street2;
+                    consolidationManifestShipment.ConsigneeStreet3 = consigneeAddress.Street3;
+                    consolidationManifestShipment.ConsigneeCity = consigneeAddress.City;
+                    consolidationManifestShipment.ConsigneeState = consigneeAddress.State;
+                    consolidationManifestShipment.ConsigneePostCode = consigneeAddress.PostCode;
+                    consolidationManifestShipment.ConsigneeCountryCode = consigneeAddress.CountryCode;
+                    consolidationManifestShipment.ConsigneeTraderIdentifier = consigneeAddress.TraderIdentifier;
+                    consolidationManifestShipment.ConsigneeContactDetail = GetContactDetailFromAccountAddress(consigneeAddress);
+                }
             }
 
             consolidationManifestShipment.Description = shipment.GoodsDescription;
@@ -268,34 +276,42 @@ namespace CYRETIX.Sequoia.ConsolidationService.ConsolidationManifestImpl
             if (consolidation.ConsignorAccount != null)
             {
                 var consignorAddress = consolidation.ConsignorAccount.Addresses.FirstOrDefault(x => x.IsAirWaybill) ?? 
-                    consolidation.ConsignorAccount.Addresses.First(x => x.IsPrimaryAddress);
+                    consolidation.ConsignorAccount.Addresses.FirstOrDefault(x => x.IsPrimaryAddress);
                 consolidationManifest.ShipperName = consolidation.ConsignorAccount.Name;
-                consolidationManifest.ShipperStreet1 = consignorAddress.Street1;
-                consolidationManifest.ShipperStreet2 = consignorAddress.Street2;
-                consolidationManifest.ShipperStreet3 = consignorAddress.Street3;
-                consolidationManifest.ShipperCity = consignorAddress.City;
-                consolidationManifest.ShipperState = consignorAddress.State;
-                consolidationManifest.ShipperPostCode = consignorAddress.PostCode;
-                consolidationManifest.ShipperCountryCode = consignorAddress.CountryCode;
-                consolidationManifest.ShipperTraderIdentifier = consignorAddress.TraderIdentifier;
-                consolidationManifest.ShipperContactDetail = GetContactDetailFromAccountAddress(consignorAddress);
+
+                if (consignorAddress != null)
+                {
+                    consolidationManifest.ShipperStreet1 = consignorAddress.Street1;
+                    consolidationManifest.ShipperStreet2 = consignorAddress.Street2;
+                    consolidationManifest.ShipperStreet3 = consignorAddress.Street3;
+                    consolidationManifest.ShipperCity = consignorAddress.City;
+                    consolidationManifest.ShipperState = consignorAddress.State;
+                    consolidationManifest.ShipperPostCode = consignorAddress.PostCode;
+                    consolidationManifest.ShipperCountryCode = consignorAddress.CountryCode;
+                    consolidationManifest.ShipperTraderIdentifier = consignorAddress.TraderIdentifier;
+                    consolidationManifest.ShipperContactDetail = GetContactDetailFromAccountAddress(consignorAddress);
+                }
             }
 
             //Map the Consignee parts
             if (consolidation.ConsigneeAccount != null)
             {
                 var consigneeAddress = consolidation.ConsigneeAccount.Addresses.FirstOrDefault(x => x.IsAirWaybill) ??
-                    consolidation.ConsigneeAccount.Addresses.First(x => x.IsPrimaryAddress);
+                    consolidation.ConsigneeAccount.Addresses.FirstOrDefault(x => x.IsPrimaryAddress);
                 consolidationManifest.ConsigneeName = consolidation.ConsigneeAccount.Name;
-                consolidationManifest.ConsigneeStreet1 = consigneeAddress.Street1;
-                consolidationManifest.ConsigneeStreet2 = consigneeAddress.Street2;
-                consolidationManifest.ConsigneeStreet3 = consigneeAddress.Street3;
-                consolidationManifest.ConsigneeCity = consigneeAddress.City;
-                consolidationManifest.ConsigneeState = consigneeAddress.State;
-                consolidationManifest.ConsigneePostCode = consigneeAddress.PostCode;
-                consolidationManifest.ConsigneeCountryCode = consigneeAddress.CountryCode;
-                consolidationManifest.ConsigneeTraderIdentifier = consigneeAddress.TraderIdentifier;
-                consolidationManifest.ConsigneeContactDetail = GetContactDetailFromAccountAddress(consigneeAddress);
+
+                if (consigneeAddress != null)
+                {
+                    consolidationManifest.ConsigneeStreet1 = consigneeAddress.Street1;
+                    consolidationManifest.ConsigneeStreet2 = consigneeAddress.Street2;
+                    consolidationManifest.ConsigneeStreet3 = consigneeAddress.Street3;
+                    consolidationManifest.ConsigneeCity = consigneeAddress.City;
+                    consolidationManifest.ConsigneeState = consigneeAddress.State;
+                    consolidationManifest.ConsigneePostCode = consigneeAddress.PostCode;
+                    consolidationManifest.ConsigneeCountryCode = consigneeAddress.CountryCode;
+                    consolidationManifest.ConsigneeTraderIdentifier = consigneeAddress.TraderIdentifier;
+                    consolidationManifest.ConsigneeContactDetail = GetContactDetailFromAccountAddress(consigneeAddress);
+                }
             }
         }
 

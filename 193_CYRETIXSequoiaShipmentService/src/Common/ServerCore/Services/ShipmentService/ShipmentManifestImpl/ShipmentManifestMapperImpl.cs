@@ -188,32 +188,40 @@ namespace CYRETIX.Sequoia.ShipmentService.ShipmentManifestImpl
             {
                 var shipperAccountAddress =
                     shipment.Consignor.Addresses.FirstOrDefault(x => x.IsAirWaybill) ??
-                    shipment.Consignor.Addresses.First(x => x.IsPrimaryAddress);
+                    shipment.Consignor.Addresses.FirstOrDefault(x => x.IsPrimaryAddress);
 
                 shipmentManifest.ShipperName = shipment.Consignor.Name;
-                shipmentManifest.ShipperStreet1 = shipperAccountAddress.Street1;
-                shipmentManifest.ShipperStreet2 = shipperAccountAddress.Street2;
-                shipmentManifest.ShipperStreet3 = shipperAccountAddress.Street3;
-                shipmentManifest.ShipperCity = shipperAccountAddress.City;
-                shipmentManifest.ShipperState = shipperAccountAddress.State;
-                shipmentManifest.ShipperPostCode = shipperAccountAddress.PostCode;
-                shipmentManifest.ShipperCountryCode = shipperAccountAddress.CountryCode;
+
+                if (shipperAccountAddress != null)
+                {
+                    shipmentManifest.ShipperStreet1 = shipperAccountAddress.Street1;
+                    shipmentManifest.ShipperStreet2 = shipperAccountAddress.Street2;
+                    shipmentManifest.ShipperStreet3 = shipperAccountAddress.Street3;
+                    shipmentManifest.ShipperCity = shipperAccountAddress.City;
+                    shipmentManifest.ShipperState = shipperAccountAddress.State;
+                    shipmentManifest.ShipperPostCode = shipperAccountAddress.PostCode;
+                    shipmentManifest.ShipperCountryCode = shipperAccountAddress.CountryCode;
+                }
             }
 
             if (shipment.Consignee != null)
             {
                 var consigneeAccountAddress =
                     shipment.Consignee.Addresses.FirstOrDefault(x => x.IsAirWaybill) ??
-                    shipment.Consignee.Addresses.First(x => x.IsPrimaryAddress);
+                    shipment.Consignee.Addresses.FirstOrDefault(x => x.IsPrimaryAddress);
 
                 shipmentManifest.ConsigneeName = shipment.Consignee.Name;
-                shipmentManifest.ConsigneeStreet1 = consigneeAccountAddress.Street1;
-                shipmentManifest.ConsigneeStreet2 = consigneeAccountAddress.Street2;
-                shipmentManifest.ConsigneeStreet3 = consigneeAccountAddress.Street3;
-                shipmentManifest.ConsigneeCity = consigneeAccountAddress.City;
-                shipmentManifest.ConsigneeState = consigneeAccountAddress.State;
-                shipmentManifest.ConsigneePostCode = consigneeAccountAddress.PostCode;
-                shipmentManifest.ConsigneeCountryCode = consigneeAccountAddress.CountryCode;
+
+                if (consigneeAccountAddress != null)
+                {
+                    shipmentManifest.ConsigneeStreet1 = consigneeAccountAddress.Street1;
+                    shipmentManifest.ConsigneeStreet2 = consigneeAccountAddress.Street2;
+                    shipmentManifest.ConsigneeStreet3 = consigneeAccountAddress.Street3;
+                    shipmentManifest.ConsigneeCity = consigneeAccountAddress.City;
+                    shipmentManifest.ConsigneeState = consigneeAccountAddress.State;
+                    shipmentManifest.ConsigneePostCode = consigneeAccountAddress.PostCode;
+                    shipmentManifest.ConsigneeCountryCode = consigneeAccountAddress.CountryCode;
+                }
             }
         }
 
