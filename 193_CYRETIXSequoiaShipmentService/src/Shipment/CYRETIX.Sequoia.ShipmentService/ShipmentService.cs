@@ -282,6 +282,7 @@ namespace CYRETIX.Sequoia.ShipmentService
             if (ucrBlocksOnShipment)
             {
                 shipment.ShipmentState |= ShipmentState.RequireFinalisation;
+                shipmentClientParty.Execute(new UpdateShipmentUseCase(shipment));
                 PublishShipmentUpdated(
                     new ShipmentUpdateNotification
                         {
@@ -311,6 +312,7 @@ namespace CYRETIX.Sequoia.ShipmentService
             if (ducrBlocksOnShipment)
             {
                 shipment.ShipmentState |= ShipmentState.RequireFinalisation;
+                shipmentClientParty.Execute(new UpdateShipmentUseCase(shipment));
                 PublishShipmentUpdated(
                     new ShipmentUpdateNotification
                         {
@@ -424,7 +426,7 @@ namespace CYRETIX.Sequoia.ShipmentService
                                           UcrType = UcrType.ShipmentUcr,
                                           SiteId = shipment.LocationCode
                                                             .Split('_')
-                                                            .Single(),
+                                                            .First(),
                                           Header =
                                               new CYRETIXUnComBeginDocumentHeader
                                                   {
