@@ -11,6 +11,10 @@ namespace CYRETIX.Sequoia.Log4netAppenders.Trace
     {
         private static readonly TraceListener m_TraceListener = new Log4netTraceListener(LogManager.GetLogger(typeof(System.Diagnostics.Trace)));
 
+        static TraceAppender()
+        {
+        }
+
         protected override void Append(LoggingEvent loggingEvent)
         {
         }
