@@ -124,8 +124,18 @@ namespace CYRETIX.Sequoia.ReferenceData.Scheduler.Contracts.Domain
         /// </summary>
         private void SetNextOccurrenceDateTime(Object state)
         {
-            SetNextOccurrenceDateTime();
-            ((ManualResetEvent)state).Set();
+            try
+            {
+                SetNextOccurrenceDateTime();
+            }
+            catch (Exception ex)
+            {
+                Trace.WriteLine(string.Format("Error setting the next occurrence date time:[{0}]", ex.Message));
+            }
+            finally
+            {
+                ((ManualResetEvent)state).Set();
+            }
         }
 
         /// <summary>
