@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.DataProviders.Ics.PetaPoco {
                                DeclarantId = result.DeclarantId,
                                ModifiedByUserId = result.ModifiedByUserId,
                                TransportDocumentReferenceNumber = result.TransportDocumentReferenceNumber,
-                               Houses = templateHouseDataList.Cast<IIcsDeclarationHouseData>().ToList()
+                               Houses = templateHouseDataList == null ? null : templateHouseDataList.Cast<IIcsDeclarationHouseData>().ToList()
                            };
             }
         }
