@@ -56,10 +56,10 @@ namespace CYRETIX.Sequoia.DataProviders.Ics.PetaPoco.SerialisableConcreteTypes.M
         {
             var amendment = new SerialisableIcsAmendmentQuery();
 
+            amendment.Reference = data.Reference;
+
             if (data.AdditionalInformation != null)
             {
-                amendment.Reference = data.Reference;
-
                 var amendmentAdditionalInformations = new List<SerialisableIcsAmendmentQueryAdditionalInformation>();
 
                 foreach (var amendmentAdditionalInformation in data.AdditionalInformation)
@@ -95,10 +95,10 @@ namespace CYRETIX.Sequoia.DataProviders.Ics.PetaPoco.SerialisableConcreteTypes.M
         {
             var clarification = new SerialisableIcsClarificationQuery();
 
+            clarification.Reference = data.Reference;
+
             if (data.AdditionalInformation != null)
             {
-                clarification.Reference = data.Reference;
-
                 var clarificationAdditionalInformations = new List<SerialisableIcsClarificationQueryAdditionalInformation>();
 
                 foreach (var clarificationAdditionalInformation in data.AdditionalInformation)
@@ -132,10 +132,10 @@ namespace CYRETIX.Sequoia.DataProviders.Ics.PetaPoco.SerialisableConcreteTypes.M
         {
             var document = new SerialisableIcsDocumentQuery();
 
+            document.Reference = data.Reference;
+
             if (data.AdditionalInformation != null)
             {
-                document.Reference = data.Reference;
-
                 var documentAdditionalInformations = new List<SerialisableIcsDocumentQueryAdditionalInformation>();
 
                 foreach (var documentAdditionalInformation in data.AdditionalInformation)
@@ -223,7 +223,9 @@ namespace CYRETIX.Sequoia.DataProviders.Ics.PetaPoco.SerialisableConcreteTypes.M
 
                 foreach (var serialisableQueryAdditionalInformation in serialisableAmendment.AdditionalInformation)
                 {
-                    data.AdditionalInformation.Add(serialisableQueryAdditionalInformation.ToData());
+                    data.AdditionalInformation.Add(serialisableQueryAdditionalInformation != null
+                                                   ? serialisableQueryAdditionalInformation.ToData()
+                                                   : null);
                 }
             }
 
@@ -287,7 +289,9 @@ namespace CYRETIX.Sequoia.DataProviders.Ics.PetaPoco.SerialisableConcreteTypes.M
 
                 foreach (var serialisableQueryAdditionalInformation in serialisableDocument.AdditionalInformation)
                 {
-                    data.AdditionalInformation.Add(serialisableQueryAdditionalInformation.ToData());
+                    data.AdditionalInformation.Add(serialisableQueryAdditionalInformation != null
+                                                   ? serialisableQueryAdditionalInformation.ToData()
+                                                   : null);
                 }
             }
 
