@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.Api.Contracts.ServiceContracts
     /// <summary>
     /// Provide Contract between Sequoia.Api client and Service
     /// </summary>
-    [ServiceContract]
+    [ServiceContract(SessionMode = SessionMode.Required)]
     public interface ISequoiaApiService
     {
         #region Authentication methods
