@@ -25,6 +25,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Send
 		#region Fields
 		int m_SubordinateRecordIndex;
 		Guid[] m_SubordinateRecordIds;
+		bool m_HouseNotDeleted;
+		CodeActivity MarkHouseNotDeleted;
 
 		ThrowActivity ThrowAfterLogging;
 		PublishNotificationActivity PublishAgentFrxToCcsukFailed;
@@ -93,7 +95,13 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Send
 
 		void SetMasterRecordAsLastRecordToDelete(object sender, EventArgs e)
 		{
-			FinalRecordToDelete = this.Entity; 
+			if (!m_HouseNotDeleted)
+				FinalRecordToDelete = this.Entity; 
+		}
+
+		void MarkHouseAsNotDeleted(object sender, EventArgs e)
+		{
+			m_HouseNotDeleted = true;
 		}
 
 		void CheckForMasterWithoutHousesAndMarkForDeletion(object sender, EventArgs e)
@@ -136,6 +144,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Send
 			RuleConditionReference ruleconditionreference5 = new RuleConditionReference();
 			ActivityBind activitybind18 = new ActivityBind();
 			SetSuperiorRecordToDeleteIfOrphaned = new CodeActivity();
+			MarkHouseNotDeleted = new CodeActivity();
 			LogMessageNotSentForHouseRecord = new EnterpriseLibraryLogTextActivity();
 			NotifyHouseRecordDeleted = new PublishGlobalNotificationActivity();
 			DeleteHouseRecord = new DeleteAgentInventoryActivity();
@@ -204,9 +213,15 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Send
 			ConsignmentIsHouseRecord.Condition = ruleconditionreference1;
 			ConsignmentIsHouseRecord.Name = "ConsignmentIsHouseRecord";
 			// 
+			// MarkHouseNotDeleted
+			// 
+			MarkHouseNotDeleted.Name = "MarkHouseNotDeleted";
+			MarkHouseNotDeleted.ExecuteCode += new EventHandler(MarkHouseAsNotDeleted);
+			// 
 			// MessageNotSentForHouse
 			// 
 			MessageNotSentForHouse.Activities.Add(LogMessageNotSentForHouseRecord);
+			MessageNotSentForHouse.Activities.Add(MarkHouseNotDeleted);
 			MessageNotSentForHouse.Name = "MessageNotSentForHouse";
 			// 
 			// MessageSentOkForHouse
