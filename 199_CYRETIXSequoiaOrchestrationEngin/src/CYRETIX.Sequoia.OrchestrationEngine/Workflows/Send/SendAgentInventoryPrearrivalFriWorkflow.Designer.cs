@@ -121,7 +121,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Send
             // 
             // CreateAgentInventoryModifiedEventPayload
             // 
-            activitybind22.Name = "UpdateToPrearrivalCreated";
+            activitybind22.Name = "UpdateHouseAgentInventoryStatus";
             activitybind22.Path = "AgentInventory";
             this.CreateAgentInventoryModifiedEventPayload.Name = "CreateAgentInventoryModifiedEventPayload";
             this.CreateAgentInventoryModifiedEventPayload.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Agent.CreateAgentInventoryModifiedActivity.AgentInventorySummaryProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind22)));
