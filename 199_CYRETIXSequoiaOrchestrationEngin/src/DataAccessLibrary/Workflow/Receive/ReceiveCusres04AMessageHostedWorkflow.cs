@@ -430,8 +430,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Receive
             // 
             // UpdateStatusOnLinkedAgentInventory
             // 
-            activitybind1.Name = "LookupOriginatingObject";
-            activitybind1.Path = "OriginalBusinessObjectSummary.Id";
+            activitybind1.Name = "FindAgentInventoryRecord";
+            activitybind1.Path = "AgentInventorySummary.Id";
             this.UpdateStatusOnLinkedAgentInventory.InventoryStatus = CYRETIX.Sequoia.DirectDataAccess.InventoryStatusEnum.Error;
             this.UpdateStatusOnLinkedAgentInventory.Name = "UpdateStatusOnLinkedAgentInventory";
             this.UpdateStatusOnLinkedAgentInventory.SetBinding(CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.CargoImp.Fsn.UpdateStatusOnAgentInventoryActivity.BusinessObjectIdProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind1)));
