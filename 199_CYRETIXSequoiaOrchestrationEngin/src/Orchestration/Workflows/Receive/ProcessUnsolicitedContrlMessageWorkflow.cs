@@ -181,17 +181,16 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Receive
 
 			var originalDepHeader = GetOriginatingBusinessObject.OriginalBusinessObjectSummary.GetBusinessObject(persistenceManager) as DepHeader;
 
-			ConsignmentReference = string.Empty;
+			ConsignmentReference = string.IsNullOrEmpty(originalDepHeader.DeclarationUcrPartNumber)
+			                       	? originalDepHeader.DeclarationUcr
+			                       	: string.Format(CultureInfo.InvariantCulture, "{0}-{1}",
+			                       	                originalDepHeader.DeclarationUcr, originalDepHeader.DeclarationUcrPartNumber);
 			JobReference = string.Empty;
 
 			if (BusinessObjectFunctions.IsBusinessObjectNull(originalDepHeader.Declaration.JobHeader))
 				return;
 
 			JobReference = originalDepHeader.Declaration.JobHeader.JobReference;
-			ConsignmentReference = string.IsNullOrEmpty(originalDepHeader.DeclarationUcrPartNumber)
-			                       	? originalDepHeader.DeclarationUcr
-			                       	: string.Format(CultureInfo.InvariantCulture, "{0}-{1}",
-			                       	                originalDepHeader.DeclarationUcr, originalDepHeader.DeclarationUcrPartNumber);
 		}
 
 		/// <summary>
