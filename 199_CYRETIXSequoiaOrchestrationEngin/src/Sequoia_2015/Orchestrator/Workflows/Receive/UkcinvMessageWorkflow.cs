@@ -330,6 +330,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Receive
             this.CustomsResponseCodeIsNot102.Activities.Add(this.UpdateDepHeaderFromResponse);
             this.CustomsResponseCodeIsNot102.Activities.Add(this.UpdateDepState);
             this.CustomsResponseCodeIsNot102.Activities.Add(this.GetDeclarationFromDepHeader);
+            this.CustomsResponseCodeIsNot102.Activities.Add(this.UpdateDeclarationStatusIfOle);
             this.CustomsResponseCodeIsNot102.Name = "CustomsResponseCodeIsNot102";
             // 
             // CustomsResponseCodeIs102
@@ -391,7 +392,6 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Receive
             // 
             // AnotherObjectType
             // 
-            this.AnotherObjectType.Activities.Add(this.UpdateDeclarationStatusIfOle);
             this.AnotherObjectType.Name = "AnotherObjectType";
             // 
             // DepHeaderType
