@@ -475,7 +475,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet.TransitionalData
                 aiStatement.Text = metaDataValue.Text;
             }
 
-            if (firstRow.ItemThirdQuantity != null)
+            if (firstRow.ItemThirdQuantity != null && item.ThirdQuantity == null)
             {
                 item.ThirdQuantity = Convert.ToDouble(firstRow.ItemThirdQuantity);
             }

@@ -82,8 +82,8 @@ namespace CYRETIX.Sequoia.WorksheetService.WorksheetImpl
 
             RecalculateHeaderTotal(declaration);
             AddWarehouseDetails(declaration, groupedItemRows);
-            SanitiseHeaderParties(declaration);
             CalculateInsuranceAmountAndCurrency(declaration);
+            SanitiseHeaderParties(declaration);
         }
 
         private void CalculateInsuranceAmountAndCurrency(IGbDeclaration declaration)
@@ -388,7 +388,7 @@ namespace CYRETIX.Sequoia.WorksheetService.WorksheetImpl
 
             item.ItemPrice = itemPrice;
 
-            if (firstRow.ItemThirdQuantity.HasValue)
+            if (firstRow.ItemThirdQuantity.HasValue && item.ThirdQuantity == null)
             {
                 item.ThirdQuantity = firstRow.ItemThirdQuantity;
             }
@@ -808,7 +808,7 @@ namespace CYRETIX.Sequoia.WorksheetService.WorksheetImpl
 
                 var groupedRowsByPackageKind = rowsToApply.Where(y => y.PackageKind == kind).ToList();
 
-                var existingPackages = item.Packages.Where(package => package.Kind != null &&
+                var existingPackages = item.Packages.Where(package => package.Kind != null && packageKind != null &&
                                                                       packageKind.Code.Equals(package.Kind.Code, StringComparison.InvariantCultureIgnoreCase) &&
                                                                       package.Marks != null && groupedRowsByPackageKind.Any(x => x.PackagesMarksAndNumbers != null && x.PackagesMarksAndNumbers.ToUpper() == package.Marks.ToUpper()))
                     .DefaultIfEmpty().FirstOrDefault();
