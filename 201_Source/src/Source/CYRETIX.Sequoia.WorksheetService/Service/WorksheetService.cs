@@ -278,7 +278,7 @@ namespace CYRETIX.Sequoia.WorksheetService
 
             IList<IWorksheetRow> existingWorksheetRow = m_WorksheetDataProvider.GetWorksheetRows(worksheetReference);
 
-            if (existingWorksheetRow.Any() && worksheetRowsToUpdate.Any())
+            if (existingWorksheetRow.Any())
             {
                 foreach (IWorksheetRow worksheetRow in existingWorksheetRow)
                 {
