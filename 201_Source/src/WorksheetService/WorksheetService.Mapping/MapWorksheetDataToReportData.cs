@@ -400,7 +400,7 @@ namespace CYRETIX.Sequoia.WorksheetService.Mapping
                 }
                 else
                 {
-                    var denominatorForRatioCalculation = dataObject.Type.StartsWith("I") ? itemPrice : statVal;
+                    var denominatorForRatioCalculation = dataObject.Type != null && dataObject.Type.StartsWith("I") ? itemPrice : statVal;
 
                     if (denominatorForRatioCalculation.HasValue && denominatorForRatioCalculation.Value != 0)
                     {
