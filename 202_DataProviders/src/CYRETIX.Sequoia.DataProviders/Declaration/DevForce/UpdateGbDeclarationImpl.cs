@@ -341,7 +341,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
         private void MapAiStatements(IList<IGbDeclarationAiStatement> updatedAiStatements, IAiStatementContainer aiStatementContainer)
         {
-            var idsToDelete = aiStatementContainer.AiStatements.Select(x => x.AIStatementID).Except(updatedAiStatements.Select(x => x.Id)).ToList();
+            var idsToDelete = aiStatementContainer.AiStatements.Select(x => x.AIStatementID).Except((updatedAiStatements ?? new List<IGbDeclarationAiStatement>()).Select(x => x.Id)).ToList();
 
             aiStatementContainer.DeleteAiStatements(idsToDelete);
             
@@ -382,7 +382,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
         private void MapDocuments(IList<IGbDeclarationDocument> updatedDocuments, IDocumentContainer documentContainer)
         {
-            var idsToDelete = documentContainer.Documents.Select(x => x.DocumentID).Except(updatedDocuments.Select(x => x.Id)).ToList();
+            var idsToDelete = documentContainer.Documents.Select(x => x.DocumentID).Except((updatedDocuments ?? new List<IGbDeclarationDocument>()).Select(x => x.Id)).ToList();
 
             documentContainer.DeleteDocuments(idsToDelete);
             
@@ -671,7 +671,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
         private void MapPackages(Item itemToUpdate, IGbDeclarationItem updatedItem)
         {
             var idsToDelete =
-                itemToUpdate.Packages.Select(x => x.PackageID).Except(updatedItem.Packages.Select(x => x.Id)).ToList();
+                itemToUpdate.Packages.Select(x => x.PackageID).Except((updatedItem.Packages ?? new List<IGbDeclarationPackage>()).Select(x => x.Id)).ToList();
             itemToUpdate.DeletePackages(idsToDelete);
 
             if (updatedItem.Packages != null)
@@ -713,7 +713,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
         {
             var idsToDelete =
                 itemToUpdate.PreviousDocuments.Select(x => x.PreviousDocumentID).Except(
-                    updatedItem.PreviousDocuments.Select(x => x.Id)).ToList();
+                    (updatedItem.PreviousDocuments ?? new List<IGbDeclarationPreviousDocument>()).Select(x => x.Id)).ToList();
             itemToUpdate.DeletePreviousDocuments(idsToDelete);
 
             if (updatedItem.PreviousDocuments != null)
