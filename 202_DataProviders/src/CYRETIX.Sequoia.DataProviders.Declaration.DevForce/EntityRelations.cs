@@ -608,7 +608,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
                         DeclarationDataRow.PreClearanceDeclarationStatusIDEntityColumn}, false, "DeclarationStatus_Declaration_1");
             EntityRelations.DeclarationType_AllowedCpc = new FensaFen.Persistence.EntityRelation(new FensaFen.Persistence.EntityColumn[] {
                         DeclarationTypeDataRow.DeclarationTypeIDEntityColumn}, new FensaFen.Persistence.EntityColumn[] {
-                        AllowedCpcDataRow.CpcCodeDeclarationTypeIDEntityColumn}, false, "DeclarationType_AllowedCpc");
+                        AllowedCpcDataRow.DeclarationTypeIDEntityColumn}, false, "DeclarationType_AllowedCpc");
             EntityRelations.DeclarationType_AllowedSubDivision = new FensaFen.Persistence.EntityRelation(new FensaFen.Persistence.EntityColumn[] {
                         DeclarationTypeDataRow.DeclarationTypeIDEntityColumn}, new FensaFen.Persistence.EntityColumn[] {
                         AllowedSubDivisionDataRow.DeclarationTypeIDEntityColumn}, false, "DeclarationType_AllowedSubDivision");

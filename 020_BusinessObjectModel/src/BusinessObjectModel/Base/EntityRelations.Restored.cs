@@ -222,7 +222,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             DeclarationItem_ValuationAdjustment = Make("DeclarationItem_ValuationAdjustment", typeof(ValuationAdjustment), "ValuationAdjustmentID", typeof(DeclarationItem), "ValuationAdjustmentID");
             DeclarationItem_ValuationMethod = Make("DeclarationItem_ValuationMethod", typeof(ValuationMethod), "ValuationMethodID", typeof(DeclarationItem), "ValuationMethodID");
             DeclarationStatus_Declaration_1 = Make("DeclarationStatus_Declaration_1", typeof(DeclarationStatus), "DeclarationStatusID", typeof(Declaration), "PreClearanceDeclarationStatusID");
-            DeclarationType_AllowedCpc = Make("DeclarationType_AllowedCpc", typeof(DeclarationType), "DeclarationTypeID", typeof(AllowedCpc), "CpcCodeDeclarationTypeID");
+            DeclarationType_AllowedCpc = Make("DeclarationType_AllowedCpc", typeof(DeclarationType), "DeclarationTypeID", typeof(AllowedCpc), "DeclarationTypeID");
             DeclarationType_AllowedSubDivision = Make("DeclarationType_AllowedSubDivision", typeof(DeclarationType), "DeclarationTypeID", typeof(AllowedSubDivision), "DeclarationTypeID");
             DeclarationType_FecInstructionDeclarationType = Make("DeclarationType_FecInstructionDeclarationType", typeof(DeclarationType), "DeclarationTypeID", typeof(FecInstructionDeclarationType), "DeclarationTypeID");
             DeclarationType_OfflineImport = Make("DeclarationType_OfflineImport", typeof(DeclarationType), "DeclarationTypeID", typeof(OfflineImport), "DeclarationSubTypeID");

@@ -228,10 +228,10 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             {
 
                 if ( value == null) {
-                    SetNull(CpcCodeDeclarationTypeIDColumn);
+                    SetNull(DeclarationTypeIDColumn);
                 }
                 else {
-                    SetColumnValue(CpcCodeDeclarationTypeIDColumn, value, value.DeclarationTypeIDColumn);
+                    SetColumnValue(DeclarationTypeIDColumn, value, value.DeclarationTypeIDColumn);
                 }
 
                 OnPropertyChanged(new PropertyChangedEventArgs("DeclarationType"));

@@ -269,10 +269,10 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 
         private void SetDeclarationTypeImpl(DeclarationType value) {
             if ((value == null)) {
-                this.SetNull(this.CpcCodeDeclarationTypeIDColumn);
+                this.SetNull(this.DeclarationTypeIDColumn);
             }
             else {
-                this.SetColumnValue(this.CpcCodeDeclarationTypeIDColumn, value, value.DeclarationTypeIDColumn);
+                this.SetColumnValue(this.DeclarationTypeIDColumn, value, value.DeclarationTypeIDColumn);
             }
             OnPropertyChanged((new PropertyChangedEventArgs(("DeclarationType"))));
         }
