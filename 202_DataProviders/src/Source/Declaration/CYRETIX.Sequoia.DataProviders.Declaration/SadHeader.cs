@@ -399,7 +399,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce
 				throw new InvalidOperationException("Maximum number of Routing Countries reached");
 			}
 			var item = Itinerary.Create(this);
-			item.ItineraryNumber = Itineraries.Count;
+			item.ItineraryNumber = Math.Max(Itineraries.Count, Itineraries.Where(x => x != item).Select(x => x.ItineraryNumber).DefaultIfEmpty(-1).Max() + 1);
 			return item;
 		}
 
