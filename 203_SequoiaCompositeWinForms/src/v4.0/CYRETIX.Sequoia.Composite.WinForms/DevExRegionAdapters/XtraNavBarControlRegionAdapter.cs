@@ -122,7 +122,8 @@ namespace CYRETIX.Sequoia.Composite.WinForms.DevExRegionAdapters
 
                 if (region != null)
                 {
-                    tabControl.ActiveGroupChanged -= OnActiveGroupChanged;
+                    if (tabControl != null)
+                        tabControl.ActiveGroupChanged -= OnActiveGroupChanged;
                     region.ActiveViews.CollectionChanged -= OnActiveViewsChanged;
                     region.Views.CollectionChanged -= OnViewsChanged;
                 }
@@ -194,7 +195,6 @@ namespace CYRETIX.Sequoia.Composite.WinForms.DevExRegionAdapters
                 var container = CreateNavBarGroupControlContainer(view, caption);
 
                 selector.Controls.Add(container);
-                selector.Groups.Add(group);
 
                 group.Caption = caption;
                 group.ControlContainer = container;
