@@ -107,9 +107,13 @@ namespace CYRETIX.Sequoia.Composite.WinForms.DevExRegionAdapters
                 XtraTabControl tabControl = GetSelector();
                 IRegion region = GetRegion();
 
-                if (region != null)
+                if (tabControl != null)
                 {
                     tabControl.SelectedPageChanged -= OnSelectedTabChanged;
+                }
+
+                if (region != null)
+                {
                     region.ActiveViews.CollectionChanged -= OnActiveViewsChanged;
                     region.Views.CollectionChanged -= OnViewsChanged;
                 }
