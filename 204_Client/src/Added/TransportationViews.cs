@@ -360,6 +360,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
     {
         private ICollectionDeliveryNoteSelectionPresenter m_Presenter;
         private string m_Caption;
+        private Control m_Grid;
 
         public CollectionDeliveryNoteSelectionView(IUnityContainer unityContainer)
             : base(unityContainer, "Collection / Delivery Notes", "view://collectionDeliveryNoteSelection", new Size(640, 400))
@@ -381,7 +382,17 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 
         public void SetGrid(object controlToHost)
         {
-            HostView(controlToHost as Control);
+            if (m_Grid != null)
+                Controls.Remove(m_Grid);
+            m_Grid = controlToHost as Control;
+            if (m_Grid == null)
+                return;
+            Body.Dock = DockStyle.Top;
+            Body.AutoSize = true;
+            Body.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            m_Grid.Dock = DockStyle.Fill;
+            Controls.Add(m_Grid);
+            Controls.SetChildIndex(m_Grid, Controls.GetChildIndex(Body));
         }
 
         public void SetDialogTitleText(string caption, string description)
