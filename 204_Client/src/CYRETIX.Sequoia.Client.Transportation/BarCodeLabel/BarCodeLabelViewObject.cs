@@ -291,7 +291,9 @@ namespace CYRETIX.Sequoia.Client.Transportation.BarCodeLabel
             }
 
             BarcodeText = string.Format("{0}{1}00000", m_Mawp, m_Mawn);
-            FormattedAirWaybillNumber = string.Format("{0} - {1} {2}", m_Mawp, m_Mawn.Substring(0, 4), m_Mawn.Substring(4));
+            FormattedAirWaybillNumber = m_Mawn.Length < 4
+                ? string.Format("{0} - {1}", m_Mawp, m_Mawn)
+                : string.Format("{0} - {1} {2}", m_Mawp, m_Mawn.Substring(0, 4), m_Mawn.Substring(4));
         }
 
         private void RaisePropertyChanged(string propertyName)
