@@ -607,6 +607,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
                 viewObject.ScreeningMethodLookup = method.ScreeningMethodLookup;
                 viewObject.OtherScreeningMethod = method.OtherScreeningMethod;
                 ScreeningMethods.Add(viewObject);
+                viewObject.PropertyChanged += OnPropertyChanged;
             }
         }
 
@@ -618,6 +619,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
                 var viewObject = new RegulatedEntityViewObject();
                 LoadRegulatedEntity(viewObject, entity);
                 OtherRegulatedEntities.Add(viewObject);
+                viewObject.PropertyChanged += OnPropertyChanged;
             }
         }
 
