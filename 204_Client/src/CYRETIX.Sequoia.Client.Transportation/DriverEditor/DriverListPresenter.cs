@@ -203,6 +203,8 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
                                 m_DriverDetails.Add(driverDetail);
                             }
 
+                            View.SetListView((System.Windows.Forms.Control)m_ListPresenter.View);
+
                             if (m_FirstLoading)
                             {
                                 m_ListPresenter.MoveFirst();
