@@ -405,6 +405,11 @@ namespace CYRETIX.Sequoia.Client.Transportation.OceanDocumentation
                 sb.AppendLine(lines[rowIndex]);
             }
 
+            if (sb.Length > 0)
+            {
+                sb.Length -= Environment.NewLine.Length;
+            }
+
             var newSelectionStart = this.CalcSelectedIndex(sb.ToString(), currentPosition);
 
             this.BeginInvoke(new MethodInvoker(() => { memoEdit.SelectionStart = newSelectionStart; }));
