@@ -261,6 +261,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillText
                         }
 
                         m_ListPresenter.IsBusy = false;
+                        View.SetListView((Control)m_ListPresenter.View);
                     }
                     catch (Exception ex)
                     {
