@@ -150,8 +150,6 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillStock
 
 		private void RefreshData()
 		{
-			StatusBarProgress.Stopped = false;
-			m_AirWaybillStockList.Clear();
 			if (m_BackgroundWorker == null)
 			{
 				m_BackgroundWorker = BackgroundWorkerProvider.GetNewBackgroundWorker();
@@ -162,7 +160,13 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillStock
 			if (m_BackgroundWorker.IsBusy)
 			{
 				m_BackgroundWorker.CancelAsync();
+				while (m_BackgroundWorker.IsBusy)
+				{
+					Application.DoEvents();
+				}
 			}
+			StatusBarProgress.Stopped = false;
+			m_AirWaybillStockList.Clear();
 			m_BackgroundWorker.RunWorkerAsync();
 			while (m_BackgroundWorker.IsBusy)
 			{
@@ -189,14 +193,17 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillStock
 				IList<IAirWaybillStockListItem> newItems = m_TransportationServiceClient.GetAirWaybillStockList(startingRecord);
 				if (!newItems.Any())
 					return;
+				var batch = new List<AirWaybillStockListItemViewObject>();
 				foreach (var item in newItems)
 				{
 					var airWaybillStockListItemViewObject = new AirWaybillStockListItemViewObject();
 					airWaybillStockListItemViewObject.InjectFrom(item);
-					m_AirWaybillStockList.Add(airWaybillStockListItemViewObject);
+					batch.Add(airWaybillStockListItemViewObject);
 				}
 				if (View is Control ct)
-					ct.BeginInvoke((MethodInvoker) (() => { m_BindingSource.ResetBindings(false); }));
+					ct.BeginInvoke((MethodInvoker) (() => { m_AirWaybillStockList.AddRange(batch); m_BindingSource.ResetBindings(false); }));
+				else
+					m_AirWaybillStockList.AddRange(batch);
 				startingRecord = Convert.ToInt64(newItems.Last().StockRecordKey);
 
 			}
