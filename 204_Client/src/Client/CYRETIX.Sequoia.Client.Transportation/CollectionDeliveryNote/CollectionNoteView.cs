@@ -108,11 +108,14 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
         /// <param name="cancel">True if the closing process should be interrupted; false if the closing can continue.</param>
         public void HostClosing(ref bool cancel)
         {
-            UnbindCommands();
-
             if (m_Presenter != null)
             {
                 m_Presenter.HostClosing(ref cancel);
+            }
+
+            if (!cancel)
+            {
+                UnbindCommands();
             }
         }
 
