@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillText
 
 		private void AirWaybillTextDeletedHandler(IEntityIdentifier airWaybillTextIdentifier)
 		{
-			if (airWaybillTextIdentifier.Id == m_ViewObject.WrappedEntity.Id)
+			if (m_ViewObject != null && airWaybillTextIdentifier.Id == m_ViewObject.WrappedEntity.Id)
 			{
 				m_Deleting = true;
 				m_EventAggregator.GetEvent<CloseViewEvent>().Publish(m_View);

@@ -127,7 +127,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
 
         private void DriverDeletedEventHandler(IEntityIdentifier identifier)
         {
-            if (identifier.Id == m_ViewObject.WrappedEntity.Id)
+            if (m_ViewObject != null && identifier.Id == m_ViewObject.WrappedEntity.Id)
             {
                 m_Deleting = true;
                 m_EventAggregator.GetEvent<CloseViewEvent>().Publish(m_DriverView);
@@ -396,7 +396,17 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
 
             Logger.Debug(x => x.Message("View is valid"));
 
-            IList<string> errorsToReturn = DoCustomValidation();
+            IList<string> errorsToReturn;
+            try
+            {
+                errorsToReturn = DoCustomValidation();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(x => x.Message("An unexpected error occured while validating driver data").Exception(ex));
+                ShowErrors(new[] { "An error occured when validating driver data" });
+                return false;
+            }
 
             IList<IValidationError> errorList =
                 m_ViewObject.Validate(
@@ -417,9 +427,18 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
             }
 
             IDriverDetail returnedDriver;
-            returnedDriver = m_ViewObject.WrappedEntity.Id == Guid.Empty ? 
-                m_TransportationServiceClient.AddDriver((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IDriverDetail)m_ViewObject.WrappedEntity) :
-                m_TransportationServiceClient.UpdateDriver((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IDriverDetail)m_ViewObject.WrappedEntity);
+            try
+            {
+                returnedDriver = m_ViewObject.WrappedEntity.Id == Guid.Empty ? 
+                    m_TransportationServiceClient.AddDriver((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IDriverDetail)m_ViewObject.WrappedEntity) :
+                    m_TransportationServiceClient.UpdateDriver((CYRETIX.Sequoia.Common.Domain.Entities.Transportation.IDriverDetail)m_ViewObject.WrappedEntity);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(x => x.Message("An unexpected error occured while saving driver data").Exception(ex));
+                ShowErrors(new[] { "An error occured when saving driver data" });
+                return false;
+            }
             m_ViewObject.WrappedEntity.Id = returnedDriver.Id;
             m_EventAggregator.GetEvent<DriverAddedEvent>().Publish(m_ViewObject.WrappedEntity);
             m_ViewObject.IsDirty = false;
