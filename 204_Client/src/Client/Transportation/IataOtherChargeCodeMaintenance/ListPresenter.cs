@@ -211,6 +211,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.IataOtherChargeCodeMaintenance
                         m_FirstLoading = false;
                     }
                     m_ListPresenter.IsBusy = false;
+                    View.SetListView((System.Windows.Forms.Control)m_ListPresenter.View);
                 }
                 catch (Exception exc)
                 {
