@@ -111,8 +111,9 @@ namespace CYRETIX.Sequoia.Client.Transportation.DriverEditor
             }
 
             using (var memory = new MemoryStream(photo))
+            using (var image = new Bitmap(memory))
             {
-                return new Bitmap(memory);    
+                return new Bitmap(image);    
             }
         }
 
