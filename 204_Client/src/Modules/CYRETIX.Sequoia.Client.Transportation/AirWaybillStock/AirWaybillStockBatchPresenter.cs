@@ -159,7 +159,11 @@ namespace CYRETIX.Sequoia.Client.Transportation.AirWaybillStock
             }
             else
             {
-                lastNumber = int.Parse(airWaybillBatch.LastAirWaybillNumber);
+                if (!int.TryParse(airWaybillBatch.LastAirWaybillNumber, out lastNumber))
+                {
+                    m_ValidationDialogService.CheckAndNotify(new List<Common.Validation.IFailedValidationResult> { new Common.Validation.FailedValidationResult { ErrorMessage = "LastAirWaybillNumber must be a valid integer", ErrorType = Common.Validation.FailedValidationType.Exception } });
+                    return false;
+                }
 
                 if (lastNumber <= 0)
                 {
