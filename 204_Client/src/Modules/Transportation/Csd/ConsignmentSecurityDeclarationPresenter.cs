@@ -636,6 +636,11 @@ namespace CYRETIX.Sequoia.Client.Transportation.Csd
                             return;
                         }
 
+                        if (m_ViewObject == null)
+                        {
+                            return;
+                        }
+
                         var result = (IConsignmentSecurityDeclaration)args.Result;
 
                         m_ViewObject.Load(result);
