@@ -206,11 +206,14 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
 
         public void HostClosing(ref bool cancel)
         {
-            UnbindCommands();
-
             if (m_Presenter != null)
             {
                 m_Presenter.HostClosing(ref cancel);
+            }
+
+            if (!cancel)
+            {
+                UnbindCommands();
             }
         }
 
