@@ -251,7 +251,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote
                 m_NoteList.Remove(toDelete);
             }
 
-            m_RowBindingList.ResetBindings(false);
+            m_RowBindingList?.ResetBindings(false);
         }
 
         private void FetchData()
