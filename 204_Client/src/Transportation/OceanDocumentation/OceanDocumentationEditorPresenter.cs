@@ -172,6 +172,9 @@ namespace CYRETIX.Sequoia.Client.Transportation.OceanDocumentation
 
 		private void AfterFetchDataAsync(object sender, RunWorkerCompletedEventArgs args)
 		{
+			if (m_ViewObject == null)
+				return;
+
 			if (args.Error != null)
 			{
 				View.ActivityName = Properties.Resources.OceanDocumentEditorErrorActivityName;
