@@ -215,6 +215,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.VehicleRegistration
 						}
 
 						m_ListPresenter.IsBusy = false;
+						View.SetListView((System.Windows.Forms.Control)m_ListPresenter.View);
 					}
 					catch (Exception ex)
 					{
