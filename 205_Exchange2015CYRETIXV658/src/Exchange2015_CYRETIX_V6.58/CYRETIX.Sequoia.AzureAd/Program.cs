@@ -45,6 +45,16 @@ namespace CYRETIX.Sequoia.EP.AzureAd
 					break;
 				}
 
+				if (secretKeyKey.Key == ConsoleKey.Backspace)
+				{
+					if (!string.IsNullOrEmpty(secretKey))
+					{
+						secretKey = secretKey.Substring(0, secretKey.Length - 1);
+					}
+
+					continue;
+				}
+
 				secretKey += secretKeyKey.KeyChar;
 			}
 
