@@ -54,14 +54,22 @@ namespace CYRETIX.Sequoia.Service.Common.PerformanceCounters
                 "A correlation Id has been set for operation:[{0}] with a value of [{1}]",
                 operationName,
                 correlationId);
-            IncrementCounters(correlationId, _performanceCounters[operationName]);
+            List<IPerformanceCounter> operationCounters;
+            lock(SyncRoot)
+            {
+                operationCounters = _performanceCounters[operationName];
+            }
+            IncrementCounters(correlationId, operationCounters);
             return correlationId;
         }
 
         private void SetPerformanceCounters(string operationName)
         {
-            if(_performanceCounters.ContainsKey(operationName))
-                return;
+            lock(SyncRoot)
+            {
+                if(_performanceCounters.ContainsKey(operationName))
+                    return;
+            }
 
             var counters =
                 _performanceCounterManager.PerformanceCountersRepository.PerformanceCounters.Where(
@@ -134,14 +142,16 @@ namespace CYRETIX.Sequoia.Service.Common.PerformanceCounters
 
             Logger.TraceFormat("A correlation value of [{0}[ was found on the return call", correlationState);
             var correlationId = new Guid(correlationState.ToString());
-            if(_correlationList.ContainsKey(correlationId) == false)
-                return;
-
-            DecrementCounters(_performanceCounters[operationName]);
+            List<IPerformanceCounter> correlatedCounters;
             lock(_correlationList)
             {
+                if(_correlationList.TryGetValue(correlationId, out correlatedCounters) == false)
+                    return;
+
                 _correlationList.Remove(correlationId);
             }
+
+            DecrementCounters(correlatedCounters);
         }
 
         private static void DecrementCounters(List<IPerformanceCounter> performanceCounters)
