@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.Service.Common.Worksheet
             if (string.IsNullOrEmpty(partyObjectPropertyToLookup)) {
                 return null;
             }
-            var ass = m_LookupService.GetSingleLookup<IAccountLookup>(string.Format("{0} = '{1}' and IsActive = true", lookupClause, partyObjectPropertyToLookup));
+            var ass = m_LookupService.GetSingleLookup<IAccountLookup>(string.Format("{0} = '{1}' and IsActive = true", lookupClause, EscapeFilterValue(partyObjectPropertyToLookup)));
             if (ass == null) {
                 Logger.Warn(string.Format("No CRM account exists in Sequoia matching : [{0}] with : {1}", lookupClause, partyObjectPropertyToLookup));
             }
@@ -69,12 +69,17 @@ namespace CYRETIX.Sequoia.Service.Common.Worksheet
 
         protected IAccountLookup MapSupplier(Api.Common.Domain.accountIdentityType customerIdentityType)
         {
-            var supplier = m_LookupService.GetSingleLookup<IAccountLookup>(string.Format("ShortCode = '{0}' and IsActive = true", customerIdentityType.Item));
+            var supplier = m_LookupService.GetSingleLookup<IAccountLookup>(string.Format("ShortCode = '{0}' and IsActive = true", EscapeFilterValue(customerIdentityType.Item)));
             if (supplier != null) {
                 return supplier;
             }
             Logger.Debug(x => x.Message(string.Format("No CRM account exists mathing ShortCode: [{0}]", customerIdentityType.Item)));
             return null;
+        }
+
+        private static string EscapeFilterValue(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
         }
 
         protected void MapProcedureCodes(List<string> additionalProcedureCodes, ICdsWorksheetRow domainItem)
