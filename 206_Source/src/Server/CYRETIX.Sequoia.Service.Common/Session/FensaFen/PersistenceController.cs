@@ -94,6 +94,10 @@ namespace CYRETIX.Sequoia.Service.Common.Session.FensaFen
             {
                 PersistenceManager.RollbackCheckpoints();
             }
+            lock (m_SyncRoot)
+            {
+                m_SendMessageRequests.Clear();
+            }
             Logger.DebugFormat("Transaction has timed out id:[{0}]. Persistence Manager Checkpoints have been rolled back", TransactionId);
             if (TransactionTimedOut != null)
             {
@@ -191,6 +195,10 @@ namespace CYRETIX.Sequoia.Service.Common.Session.FensaFen
             if (!string.IsNullOrEmpty(TransactionId))
             {
                 StopTransacionTimer();
+                lock (m_SyncRoot)
+                {
+                    m_SendMessageRequests.Clear();
+                }
 
                 if (TransactionCompleted != null)
                 {
@@ -253,7 +261,7 @@ namespace CYRETIX.Sequoia.Service.Common.Session.FensaFen
 
                 if (commonEntity == null)
                 {
-                    return;
+                    continue;
                 }
 
                 bool setCreator = false;
