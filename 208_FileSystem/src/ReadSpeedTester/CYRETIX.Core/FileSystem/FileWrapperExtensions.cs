@@ -22,10 +22,11 @@ namespace CYRETIX.Core.FileSystem
             Logger.Debug(x => x.Message(
                 "Attempting to open {0} with an exclusive lock. Timeout set for {1}ms",
                 file.FileName, timeout.TotalMilliseconds));
+            var cts = new CancellationTokenSource();
             var task = Task.Factory.StartNew(
                 () =>
                     {
-                        while (true)
+                        while (!cts.IsCancellationRequested)
                         {
                             try
                             {
@@ -50,9 +51,12 @@ namespace CYRETIX.Core.FileSystem
                         }
                     });
             if (!Task.WaitAll(new[] { task }, timeout))
+            {
+                cts.Cancel();
                 throw new IOException(string.Format(
                     "Unable to open the file {0} after {1}ms",
                     file.FileName, timeout.TotalMilliseconds));
+            }
         }
     }
 }
