@@ -3,7 +3,7 @@ using PetaPoco;
 
 namespace CYRETIX.Sequoia.DataProviders.Transportation.PetaPoco.Domain
 {
-    [TableName("[Transportation].[FreightStatusUpdate]"), PrimaryKey("[FreightStatusUpdateID]", autoIncrement = false)]
+    [TableName("[Transportation].[FreightStatusUpdate]"), PrimaryKey("FreightStatusUpdateID", autoIncrement = false)]
     public class FreightStatusUpdatePoco
     {
         [Column("FreightStatusUpdateID")]
