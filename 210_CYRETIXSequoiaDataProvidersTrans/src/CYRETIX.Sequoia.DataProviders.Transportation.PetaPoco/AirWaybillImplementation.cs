@@ -474,9 +474,24 @@ namespace CYRETIX.Sequoia.DataProviders.Transportation.PetaPoco
 
         private void DeleteAirWaybillSubordinateData(IDatabase database, Guid airWaybillId)
         {
+            var fwbInformation = database.SingleOrDefault<AirWaybillFwbInformationPoco>("WHERE [AirWaybillID] = @0", airWaybillId);
             database.Execute("DELETE FROM Transportation.AirWaybillOtherCharge WHERE AirWaybillID = @0", airWaybillId);
             database.Execute("DELETE FROM Transportation.AirWaybillRatingLine WHERE AirWaybillID = @0", airWaybillId);
             database.Execute("DELETE FROM Transportation.AirWaybillFwbInformation WHERE AirWaybillID = @0", airWaybillId);
+            if (fwbInformation != null)
+            {
+                DeleteAirWaybillFwbAddress(database, fwbInformation.ShipperId);
+                DeleteAirWaybillFwbAddress(database, fwbInformation.ConsigneeId);
+                DeleteAirWaybillFwbAddress(database, fwbInformation.AlsoNotifyId);
+            }
+        }
+
+        private void DeleteAirWaybillFwbAddress(IDatabase database, Guid? airWaybillFwbAddressId)
+        {
+            if (airWaybillFwbAddressId.HasValue)
+            {
+                database.Delete<AirWaybillFwbAddressPoco>(airWaybillFwbAddressId.Value);
+            }
         }
     }
 }
