@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.DataProviders.Transportation.PetaPoco
                 {
                     using (database.Enlist())
                     {
-                        var poco = database.Fetch<AirWaybillStockViewPoco>(GetWhereClause(airWaybillStockIdList));
+                        var poco = database.Fetch<AirWaybillStockViewPoco>(GetWhereClauseForDelete(airWaybillStockIdList));
 
                         if (poco == null || !poco.Any())
                         {
