@@ -274,6 +274,10 @@ namespace CYRETIX.Sequoia.ReferenceDataService
             Logger.Debug(x => x.Message("Getting QUASALIX Supervising Office record with ID [{0}]", request.QuasalixSupervisingOfficeId));
             
             var quasalixSupervisingOfficeData = m_ReferenceDataProvider.GetQuasalixSupervisingOffice(request.QuasalixSupervisingOfficeId);
+            if(quasalixSupervisingOfficeData == null)
+            {
+                return new GetQuasalixSupervisingOfficeResponse { QuasalixSupervisingOffice = null };
+            }
 
             var quasalixSupervisingOfficeDto = new QuasalixSupervisingOfficeDto();
             quasalixSupervisingOfficeDto.InjectFrom(quasalixSupervisingOfficeData);
