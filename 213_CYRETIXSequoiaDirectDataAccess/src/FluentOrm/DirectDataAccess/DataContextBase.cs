@@ -30,11 +30,16 @@ namespace CYRETIX.Sequoia.DirectDataAccess
 
 		public void SaveChanges(DbTransaction transaction)
 		{
-			using (var connection = m_DbBrovider.CreateConnection())
+			var isLocalTransaction = (transaction == null);
+			using (var localConnection = isLocalTransaction ? m_DbBrovider.CreateConnection() : null)
 			{
-				connection.ConnectionString = m_ConnectionString;
-				connection.Open();
-				var isLocalTransaction = (transaction == null);
+				var connection = isLocalTransaction ? localConnection : transaction.Connection;
+				if (isLocalTransaction)
+				{
+					connection.ConnectionString = m_ConnectionString;
+					connection.Open();
+				}
+				var pendingRows = m_Rows.ToArray();
 
 				try
 				{
@@ -55,6 +60,8 @@ namespace CYRETIX.Sequoia.DirectDataAccess
 					if (isLocalTransaction)
 					{
 						Logger.Debug("A local transaction was in use and will be rolled back");
+						m_Rows.Clear();
+						foreach (var pendingRow in pendingRows) m_Rows.Enqueue(pendingRow);
                         transaction.Rollback();
 					}
 					throw;
