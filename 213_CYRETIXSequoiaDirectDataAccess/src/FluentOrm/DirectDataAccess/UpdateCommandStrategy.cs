@@ -39,7 +39,7 @@ namespace CYRETIX.Sequoia.DirectDataAccess
                     }
                     catch (Exception ex)
                     {
-                        if (executionCounter < 4 && !string.IsNullOrEmpty(ex.Message) && ex.Message.ToLower().Contains("deadlock"))
+                        if (transaction == null && executionCounter < 4 && !string.IsNullOrEmpty(ex.Message) && ex.Message.ToLower().Contains("deadlock"))
                         {
                             executionCounter++;
                             Logger.Warn(x => x.Message("Retrying command in half a second after deadlock encountered. Attempt: #{0}", executionCounter));
