@@ -65,6 +65,11 @@ namespace CYRETIX.Sequoia.Common.Lookup
         {
             IUnLocationLookup loc = DoLookupSingleEntityViaCache<IUnLocationLookup>(location, "IataPortCode");
 
+            if (loc == null)
+            {
+                return null;
+            }
+
             ISequoiaQuery query = new SequoiaQuery(
                                       string.Format("Role = '{0}' And UnLocationId = '{1}'",
                                                     EscapeQueryValue(badgeCode),
