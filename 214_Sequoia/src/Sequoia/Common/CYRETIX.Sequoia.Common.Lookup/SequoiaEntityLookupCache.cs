@@ -44,32 +44,26 @@ namespace CYRETIX.Sequoia.Common.Lookup
             IDictionary<string, string> queryCache;
             string dynamicQueryString;
 
-            if (!m_CachedQueries.TryGetValue(typeof(T), out queryCache))
+            lock (m_CachedQueries)
             {
-                lock (m_CachedQueries)
+                if (!m_CachedQueries.TryGetValue(typeof(T), out queryCache))
                 {
-                    if (!m_CachedQueries.TryGetValue(typeof(T), out queryCache))
-                    {
-                        queryCache = new Dictionary<string, string>();
-                        m_CachedQueries.Add(typeof(T), queryCache);
-                    }
+                    queryCache = new Dictionary<string, string>();
+                    m_CachedQueries.Add(typeof(T), queryCache);
                 }
             }
 
-            if (!queryCache.TryGetValue(filterQuery.QueryValue, out dynamicQueryString))
+            lock (queryCache)
             {
-                lock (queryCache)
+                if (!queryCache.TryGetValue(filterQuery.QueryValue, out dynamicQueryString))
                 {
-                    if (!queryCache.TryGetValue(filterQuery.QueryValue, out dynamicQueryString))
+                    dynamicQueryString = CyretixCriteriaToWhereClauseHelper.GetDynamicLinqWhere(DevExpress.Data.Filtering.CriteriaOperator.Parse(filterQuery.QueryValue));
+                    if (queryCache.Count > 99)
                     {
-                        dynamicQueryString = CyretixCriteriaToWhereClauseHelper.GetDynamicLinqWhere(DevExpress.Data.Filtering.CriteriaOperator.Parse(filterQuery.QueryValue));
-                        if (queryCache.Count > 99)
-                        {
-                            var itemToRemove = queryCache.First();
-                            queryCache.Remove(itemToRemove);
-                        }
-                        queryCache.Add(filterQuery.QueryValue, dynamicQueryString);
+                        var itemToRemove = queryCache.First();
+                        queryCache.Remove(itemToRemove);
                     }
+                    queryCache.Add(filterQuery.QueryValue, dynamicQueryString);
                 }
             }
 
@@ -81,20 +75,23 @@ namespace CYRETIX.Sequoia.Common.Lookup
         {
             var entityType = typeof(TSequoiaEntity);
 
-            IList<ISequoiaEntity> cacheEntry;
-            if (!m_Cache.TryGetValue(entityType, out cacheEntry))
+            lock (m_Cache)
             {
-                return new List<ISequoiaEntity>();
-            }
+                IList<ISequoiaEntity> cacheEntry;
+                if (!m_Cache.TryGetValue(entityType, out cacheEntry))
+                {
+                    return new List<ISequoiaEntity>();
+                }
 
-            var query = GetQuery<TSequoiaEntity>(filterQuery);
-            if (string.IsNullOrEmpty(query))
-            {
-                return cacheEntry;
-            }
+                var query = GetQuery<TSequoiaEntity>(filterQuery);
+                if (string.IsNullOrEmpty(query))
+                {
+                    return cacheEntry.ToList();
+                }
 
-            var filteredCacheEntry = cacheEntry.Cast<TSequoiaEntity>().AsQueryable().Where(query).Cast<ISequoiaEntity>().ToList();
-            return filteredCacheEntry;
+                var filteredCacheEntry = cacheEntry.Cast<TSequoiaEntity>().AsQueryable().Where(query).Cast<ISequoiaEntity>().ToList();
+                return filteredCacheEntry;
+            }
 
         }
 
@@ -150,14 +147,17 @@ namespace CYRETIX.Sequoia.Common.Lookup
         {
             var entityType = typeof (TSequoiaEntity);
 
-            IList<ISequoiaEntity> cacheEntry;
-            if (!m_Cache.TryGetValue(entityType, out cacheEntry))
+            lock (m_Cache)
             {
-                // If there aren't any entries for this type in the cache, then it is empty
-                return true;
-            }
+                IList<ISequoiaEntity> cacheEntry;
+                if (!m_Cache.TryGetValue(entityType, out cacheEntry))
+                {
+                    // If there aren't any entries for this type in the cache, then it is empty
+                    return true;
+                }
 
-            return cacheEntry.Count == 0;
+                return cacheEntry.Count == 0;
+            }
         }
 
         public void InvalidateAll()
