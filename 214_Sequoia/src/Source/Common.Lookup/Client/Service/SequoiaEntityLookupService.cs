@@ -47,24 +47,21 @@ namespace CYRETIX.Sequoia.Common.Lookup
         private bool CacheIsEmpty(Type entityType)
         {
             Func<bool> isCacheEmptyDelegate;
-            if (!m_CacheIsEmptyDelegates.TryGetValue(entityType.AssemblyQualifiedName, out isCacheEmptyDelegate))
+            lock (m_CacheIsEmptyDelegates)
             {
-                lock (m_CacheIsEmptyDelegates)
+                if (!m_CacheIsEmptyDelegates.TryGetValue(entityType.AssemblyQualifiedName, out isCacheEmptyDelegate))
                 {
-                    if (!m_CacheIsEmptyDelegates.TryGetValue(entityType.AssemblyQualifiedName, out isCacheEmptyDelegate))
-                    {
-                        MethodInfo cachetymptyMethodInfo = Cache
-                                                            .GetType()
-                                                            .GetMethod("IsCacheEmpty", BindingFlags.Instance | BindingFlags.Public)
-                                                            .MakeGenericMethod(entityType);
+                    MethodInfo cachetymptyMethodInfo = Cache
+                                                        .GetType()
+                                                        .GetMethod("IsCacheEmpty", BindingFlags.Instance | BindingFlags.Public)
+                                                        .MakeGenericMethod(entityType);
 
-                        isCacheEmptyDelegate = (Func<bool>)
-                                               Delegate.CreateDelegate(typeof(Func<bool>),
-                                                                       Cache,
-                                                                       cachetymptyMethodInfo);
+                    isCacheEmptyDelegate = (Func<bool>)
+                                           Delegate.CreateDelegate(typeof(Func<bool>),
+                                                                   Cache,
+                                                                   cachetymptyMethodInfo);
 
-                        m_CacheIsEmptyDelegates.Add(entityType.AssemblyQualifiedName, isCacheEmptyDelegate);
-                    }
+                    m_CacheIsEmptyDelegates.Add(entityType.AssemblyQualifiedName, isCacheEmptyDelegate);
                 }
             }
 
@@ -75,23 +72,20 @@ namespace CYRETIX.Sequoia.Common.Lookup
         {
             Func<ISequoiaQuery, IEnumerable<ISequoiaEntity>> getFromCacheDelegate;
 
-            if (!m_GetFromCacheDelegates.TryGetValue(entityType.AssemblyQualifiedName, out getFromCacheDelegate))
+            lock (m_GetFromCacheDelegates)
             {
-                lock (m_GetFromCacheDelegates)
+                if (!m_GetFromCacheDelegates.TryGetValue(entityType.AssemblyQualifiedName, out getFromCacheDelegate))
                 {
-                    if (!m_GetFromCacheDelegates.TryGetValue(entityType.AssemblyQualifiedName, out getFromCacheDelegate))
-                    {
-                        MethodInfo getFromCacheMethodInfo = Cache
-                                                            .GetType()
-                                                            .GetMethod("Lookup", BindingFlags.Instance | BindingFlags.Public)
-                                                            .MakeGenericMethod(entityType);
-                        getFromCacheDelegate = (Func<ISequoiaQuery, IEnumerable<ISequoiaEntity>>)
-                                               Delegate.CreateDelegate(typeof(Func<ISequoiaQuery, IEnumerable<ISequoiaEntity>>),
-                                                                       Cache,
-                                                                       getFromCacheMethodInfo);
+                    MethodInfo getFromCacheMethodInfo = Cache
+                                                        .GetType()
+                                                        .GetMethod("Lookup", BindingFlags.Instance | BindingFlags.Public)
+                                                        .MakeGenericMethod(entityType);
+                    getFromCacheDelegate = (Func<ISequoiaQuery, IEnumerable<ISequoiaEntity>>)
+                                           Delegate.CreateDelegate(typeof(Func<ISequoiaQuery, IEnumerable<ISequoiaEntity>>),
+                                                                   Cache,
+                                                                   getFromCacheMethodInfo);
 
-                        m_GetFromCacheDelegates.Add(entityType.AssemblyQualifiedName, getFromCacheDelegate);
-                    }
+                    m_GetFromCacheDelegates.Add(entityType.AssemblyQualifiedName, getFromCacheDelegate);
                 }
             }
 
