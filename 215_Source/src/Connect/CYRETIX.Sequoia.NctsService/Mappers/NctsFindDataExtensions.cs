@@ -8,6 +8,7 @@ namespace CYRETIX.Sequoia.NctsService.Mappers
 
     using Omu.ValueInjecter;
     using System;
+    using System.Globalization;
     using System.Reflection;
     using System.Text.RegularExpressions;
 
@@ -61,10 +62,10 @@ namespace CYRETIX.Sequoia.NctsService.Mappers
             var currencyCode = match.Value.Substring(currencyCodeStartIndex);
             var initialDigitIndex = currencyCode.Substring(currencyCode.Length - 1);
 
-            var amountValue = data.GuaranteeDetail.IndexOf(initialDigitIndex, StringComparison.Ordinal);
+            var amountValue = data.GuaranteeDetail.IndexOf(initialDigitIndex, currencyCodeStartIndex + 2, StringComparison.Ordinal);
 
             decimal amount;
-            domain.GuaranteeAmount = decimal.TryParse(data.GuaranteeDetail.Substring(0, amountValue - 2), out amount) ? amount : 0.00M;
+            domain.GuaranteeAmount = decimal.TryParse(data.GuaranteeDetail.Substring(0, amountValue - 2), NumberStyles.Number, CultureInfo.InvariantCulture, out amount) ? amount : 0.00M;
 
             if (data.GuaranteeDetail.Length != amountValue)
             {
