@@ -351,7 +351,7 @@ namespace CYRETIX.Sequoia.NctsService
                                                                                   NctsRequestActionQuery.Fields.MovementReferenceNumber
                                                                               },
                                                                           new NctsRequestActionQuery.Relations[] { NctsRequestActionQuery.Relations.NctsAuditEntityUsingAuditNctsAuditQuery },
-                                                                          new NctsRequestActionQueryGetByIdCriteria(request.LocalReferenceNumber));
+                                                                          new NctsRequestActionQueryGetByIdCriteria(arrival.Id));
 
             var response = new GetNctsArrivalByLocalReferenceNumberResponse
                                 {
@@ -403,7 +403,7 @@ namespace CYRETIX.Sequoia.NctsService
                                                                                    NctsRequestActionQuery.Fields.MovementReferenceNumber
                                                                                },
                                                                                    new NctsRequestActionQuery.Relations[] { NctsRequestActionQuery.Relations.NctsAuditEntityUsingAuditNctsAuditQuery },
-                                                                        new NctsRequestActionQueryGetByIdCriteria(request.LocalReferenceNumber));
+                                                                        new NctsRequestActionQueryGetByIdCriteria(unloadingRemarks.Id));
 
             var response = new GetNctsUnloadingRemarksByLocalReferenceNumberResponse
             {
@@ -488,9 +488,9 @@ namespace CYRETIX.Sequoia.NctsService
                 {
                     profileAssociatedToUser.Profile.Name = defaultProfileForUser.Profile.Name;
                 }
-                else
+                else if (defaultProfileForUser != null)
                 {
-                    var concatonatedString = string.Format("{0}({1}-->{2}/{3}-->{4}/{5})",
+                    var concatonatedString = string.Format("{0}({1}-->{2}/{3}-->{4})",
                                                            profileAssociatedToUser.Profile.Name,
                                                            defaultProfileForUser.Profile.CountryOfDepartureReferenceData.ShortDescriptor,
                                                            defaultProfileForUser.Profile.CountryOfDestinationReferenceData.ShortDescriptor,
@@ -546,7 +546,7 @@ namespace CYRETIX.Sequoia.NctsService
 
             foreach (NctsUserProfile n in fallbackProfiles)
             {
-                var concatonatedString = string.Format("{0}({1}-->{2}/{3}-->{4}/{5})",
+                var concatonatedString = string.Format("{0}({1}-->{2}/{3}-->{4})",
                                                            n.Profile.Name,
                                                            defaultProfileForUser.Profile.CountryOfDepartureReferenceData.ShortDescriptor,
                                                            defaultProfileForUser.Profile.CountryOfDestinationReferenceData.ShortDescriptor,
