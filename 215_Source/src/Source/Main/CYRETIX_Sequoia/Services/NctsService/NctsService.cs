@@ -76,18 +76,14 @@ namespace CYRETIX.Sequoia.NctsService
                     return;
                 }
 
+                var additionalInformation = potentialAmount.Value.ToString("N2") + "GBP" + nctsTransitGuarantee.GuaranteeReference;
+
                 // Perform checking to see if the involved information has changed before saving
-                if (HasGuaranteeReferenceChangedSinceLastSave(nctsTransitGuarantee.GuaranteeReference, specialMentionOfInterest.AdditionalInformation))
+                if (specialMentionOfInterest.AdditionalInformation != additionalInformation)
                 {
-                    specialMentionOfInterest.AdditionalInformation = potentialAmount.Value.ToString("N2") + "GBP" + nctsTransitGuarantee.GuaranteeReference;
+                    specialMentionOfInterest.AdditionalInformation = additionalInformation;
                     m_DataProvider.SaveSpecialMention(specialMentionOfInterest);
                 }
-        }
-
-        private bool HasGuaranteeReferenceChangedSinceLastSave(string guaranteeReference, string additionalInformation)
-        {
-            // Determine if the referefence is in the given string -- as a result, has it changed?
-            return additionalInformation.Contains(guaranteeReference);
         }
 
         private void CreateNewSpecialMention(INctsDeclarationItemData item1, Nullable<decimal> potentialAmount, INctsTransitGuaranteeData nctsTransitGuarantee)
