@@ -225,9 +225,9 @@ namespace CYRETIX.Sequoia.NctsService.Impl
                 
                 if (declaration == null)
                 {
-                    //we cannot find the declaration so just return the empty Movement guarantee items list.
-                    Logger.Debug(x => x.Message("No declaration found, returning empty list."));
-                    return guaranteeItems;
+                    //we cannot find the declaration so skip it and continue with the remaining declarations.
+                    Logger.Debug(x => x.Message("No declaration found, skipping."));
+                    continue;
                 }
 
                 //check its an OLE decl prior to building items
@@ -254,9 +254,9 @@ namespace CYRETIX.Sequoia.NctsService.Impl
 
                 if (declaration == null)
                 {
-                    //we cannot find the declaration so just return the empty Movement guarantee items list.
-                    Logger.Debug(x => x.Message("No CDS declaration found, returning empty list."));
-                    return guaranteeItems;
+                    //we cannot find the declaration so skip it and continue with the remaining declarations.
+                    Logger.Debug(x => x.Message("No CDS declaration found, skipping."));
+                    continue;
                 }
 
                 //Build movement Guarantee items and add them to overall item list
