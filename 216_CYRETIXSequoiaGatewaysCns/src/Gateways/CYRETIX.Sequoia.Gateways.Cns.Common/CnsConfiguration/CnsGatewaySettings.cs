@@ -364,7 +364,14 @@ namespace CYRETIX.Sequoia.Gateways.Cns.Common.CnsConfiguration
             m_ReloadTimer.Dispose();
             m_ReloadTimer = null;
 
-            ReadSettings();
+            try
+            {
+                ReadSettings();
+            }
+            catch (Exception e)
+            {
+                Logger.Error("An unexpected error occured when reloading the configuration file", e);
+            }
         }
 
         #endregion File Watching Helpers Methods
