@@ -1,6 +1,7 @@
 namespace CYRETIX.Sequoia.DataProviders.ListData.PetaPoco
 {
     using System;
+    using System.Globalization;
     using System.Reflection;
     using System.Threading;
     using CYRETIX.Common.Logging;
@@ -100,7 +101,7 @@ namespace CYRETIX.Sequoia.DataProviders.ListData.PetaPoco
                 m_ModifiedOnQuery =
                     string.Format(
                         m_BaseQuery.ToLower().Contains(" where ") ? "{0} AND ModifiedOn > '{1}'" : "{0} WHERE ModifiedOn > '{1}'",
-                        m_BaseQuery, m_LastQueryTime.ToString("yyyy-MMM-dd HH:mm:ss"));
+                        m_BaseQuery, m_LastQueryTime.ToString("yyyy-MMM-dd HH:mm:ss", CultureInfo.InvariantCulture));
             }
 
             else
@@ -108,7 +109,7 @@ namespace CYRETIX.Sequoia.DataProviders.ListData.PetaPoco
                 m_ModifiedOnQuery =
                     string.Format(
                         m_UpdateQueryFilter.ToLower().Contains(" where ") ? "{0} AND ModifiedOn > '{1}'" : "{0} WHERE ModifiedOn > '{1}'",
-                        m_UpdateQueryFilter, m_LastQueryTime.ToString("yyyy-MMM-dd HH:mm:ss"));
+                        m_UpdateQueryFilter, m_LastQueryTime.ToString("yyyy-MMM-dd HH:mm:ss", CultureInfo.InvariantCulture));
             }
 
 
@@ -131,22 +132,29 @@ namespace CYRETIX.Sequoia.DataProviders.ListData.PetaPoco
                 exceptionApplies = true;
             }
 
-            if (exceptionApplies)
+            try
             {
-                m_ModifiedOnQuery = realModifyQuery;
-                m_LastQueryTime = realLastQueryTime;
-                Logger.InfoFormat("Retrying in {0} seconds...", m_PollInterval);
-            }
-            else
-            {
-                Logger.Trace("Fetch entities completed, restarting timer");
-                m_NotifyEntityPollingSuccessCallback(this);
-                if (realModifyQueryApplies && updatedCount > 0)
+                if (exceptionApplies)
                 {
-                    PublicationClient.Instance.BroadCastListUpdate(string.Format("{0}_Updated", m_ListName), realLastQueryTime);
+                    m_ModifiedOnQuery = realModifyQuery;
+                    m_LastQueryTime = realLastQueryTime;
+                    Logger.InfoFormat("Retrying in {0} seconds...", m_PollInterval);
                 }
+                else
+                {
+                    Logger.Trace("Fetch entities completed, restarting timer");
+                    m_NotifyEntityPollingSuccessCallback(this);
+                    if (realModifyQueryApplies && updatedCount > 0)
+                    {
+                        PublicationClient.Instance.BroadCastListUpdate(string.Format("{0}_Updated", m_ListName), realLastQueryTime);
+                    }
+                }
+                FlushCache();
             }
-            FlushCache();
+            catch (Exception ex)
+            {
+                Logger.Warn(x => x.Message("Post-poll processing failed for EntityType:[{0}]:", m_CachedEntityType).Exception(ex));
+            }
             StartTimer();
         }
 
