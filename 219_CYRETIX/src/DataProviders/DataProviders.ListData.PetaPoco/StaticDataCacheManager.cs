@@ -75,7 +75,7 @@ namespace CYRETIX.Sequoia.DataProviders.ListData.PetaPoco
                 cacheData.Locker.EnterWriteLock();
 
                 TContract[] purgedList = cacheData.SortedList.Values.AsQueryable().Where(dlinqQueryFilter).ToArray();
-                foreach (var contract in cacheData.SortedList.Select(x => x.Value).Except(purgedList))
+                foreach (var contract in purgedList)
                 {
                     Logger.Debug(
                         x =>
@@ -110,7 +110,13 @@ namespace CYRETIX.Sequoia.DataProviders.ListData.PetaPoco
 
         private void PurgeRecentChangeCacheOfOldRecords(DateTime timeRecordsValidFrom)
         {
-            foreach (var cacheOfCaches in m_RecentChangeCacheRepository)
+            KeyValuePair<string, object>[] recentChangeCaches;
+            lock (m_RecentChangeCacheRepository)
+            {
+                recentChangeCaches = m_RecentChangeCacheRepository.ToArray();
+            }
+
+            foreach (var cacheOfCaches in recentChangeCaches)
             {
                 var contractType = Type.GetType(cacheOfCaches.Key + ", CYRETIX.Sequoia.Service.Contracts");
                 MethodInfo methodInfo =
