@@ -142,7 +142,7 @@ namespace CYRETIX.Sequoia.Controls.Wpf.PdfControl
 
             #endregion
 
-            LoadFile(fileName);
+            return LoadFile(fileName);
          }
          catch (IOException ex)
          {
