@@ -675,7 +675,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobEditor
         {
             JobEditorHostView.Validate();
 
-            if (PersistenceController.HasChanges || m_PagePresenters.Any(x => x.IsDirty))
+            if (PersistenceController.HasChanges || (m_PagePresenters != null && m_PagePresenters.Any(x => x.IsDirty)))
             {
                 switch (MessageBoxService.PromptSave(string.Format("{0} - {1}",
                                                                 m_JobHeader.JobType.Description,
