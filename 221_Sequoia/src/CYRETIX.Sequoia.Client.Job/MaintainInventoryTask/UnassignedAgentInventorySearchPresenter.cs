@@ -238,6 +238,16 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainInventoryTask
 
         private void FindUnassignedAgentInventoryRecordsCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                m_IsSearching = false;
+                if (m_EntitySearchHostPresenter != null)
+                    m_EntitySearchHostPresenter.ToggleSearchEnabled(true);
+                m_StatusBarProgress.Stopped = true;
+                m_StatusBarRecords.Caption = string.Empty;
+                m_MessageBoxService.Alert("Search", e.Error.Message);
+                return;
+            }
             m_ListPresenter.MoveFirst();
             if (m_EntitySearchHostPresenter != null)
                 m_EntitySearchHostPresenter.ToggleSearchEnabled(true);
@@ -299,7 +309,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainInventoryTask
 
         private void FindUnassignedAgentInventoryRecords(object sender, DoWorkEventArgs e)
         {            
-            m_BindingList.Clear();
+            ((Control)m_ListPresenter.View).Invoke(new MethodInvoker(() => m_BindingList.Clear()));
 
             var query = e.Argument as ISequoiaQuery;
 
@@ -323,18 +333,22 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainInventoryTask
                 next = result.IsLastPage;
                 pageNumber++;
 
-                m_BindingList.RaiseListChangedEvents = false;
+                var newRecords = new List<UnassignedAgentInventoryViewObject>();
 
                 foreach (var unassignedAgentInventory in result.UnassignedAgentInventories)
                 {
                     var newRecord = new UnassignedAgentInventoryViewObject(unassignedAgentInventory);
-                    m_BindingList.Add(newRecord);                    
+                    newRecords.Add(newRecord);                    
                 }
 
-                m_BindingList.RaiseListChangedEvents = true;
-
-                ((Control)m_ListPresenter.View).BeginInvoke(new MethodInvoker(() =>
+                ((Control)m_ListPresenter.View).Invoke(new MethodInvoker(() =>
                 {
+                    m_BindingList.RaiseListChangedEvents = false;
+                    foreach (var record in newRecords)
+                    {
+                        m_BindingList.Add(record);
+                    }
+                    m_BindingList.RaiseListChangedEvents = true;
                     BindingSource.ResetBindings(false);
                 }));
             
