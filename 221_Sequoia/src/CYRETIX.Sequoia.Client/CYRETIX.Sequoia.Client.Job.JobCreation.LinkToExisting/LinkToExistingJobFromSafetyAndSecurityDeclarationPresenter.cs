@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
             (obj, e) => e.Result = m_JobServiceClient.GetJobsNotAssociatedWithSafetyAndSecurityDeclarations(),
             (obj, e) => 
                {
-                  var unassignedJobs = e.Result as IList<UnassignedJobBySafetyAndSecurityDeclaration>;
+                  var unassignedJobs = e.Error == null ? e.Result as IList<UnassignedJobBySafetyAndSecurityDeclaration> : null;
 
                   if (unassignedJobs != null)
                   {
@@ -144,7 +144,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
                   }
                
                   m_IsJobsListGenerating = false;
-                  m_HasJobsListAlreadyBeenGenerated = true;
+                  m_HasJobsListAlreadyBeenGenerated = e.Error == null;
 
                   m_GridPresenter.IsBusy = false;
                }

@@ -121,7 +121,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
                     },
                 (obj, e) =>
                     {
-                        var result = e.Result as IList<UnassignedJobsByDeclaration>;
+                        var result = e.Error == null ? e.Result as IList<UnassignedJobsByDeclaration> : null;
                         if (result == null || !result.Any())
                         {
                             this.m_IsJobsListGenerating = false;
