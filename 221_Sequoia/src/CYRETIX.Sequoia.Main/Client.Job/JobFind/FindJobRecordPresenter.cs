@@ -281,12 +281,11 @@ namespace CYRETIX.Sequoia.Client.Job.JobFind
                     break;
                 }
 
-                foreach (var row in list)
-                {
-                    m_BindingList.Add(row);
-                }
-
-                ((Control)m_ListPresenter.View).BeginInvoke((MethodInvoker)(() => {
+                ((Control)m_ListPresenter.View).Invoke((MethodInvoker)(() => {
+                    foreach (var row in list)
+                    {
+                        m_BindingList.Add(row);
+                    }
                     BindingSource.ResetBindings(false);
                 }));
 
@@ -304,6 +303,12 @@ namespace CYRETIX.Sequoia.Client.Job.JobFind
                 m_QueryPresenter.ToggleSearchEnabled(true);
             }
             StatusBarProgress.Stopped = true;
+            if (e.Error != null)
+            {
+                StatusBarRecords.Caption = "Search failed";
+                m_MessageBoxService.Alert("Find Job", e.Error.Message, null);
+                return;
+            }
             StatusBarRecords.Caption =
                 String.Format("Total records returned = {0}", m_BindingList.Count);
             
