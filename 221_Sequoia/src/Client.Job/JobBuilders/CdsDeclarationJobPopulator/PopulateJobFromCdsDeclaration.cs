@@ -54,7 +54,10 @@ namespace CYRETIX.Sequoia.Client.Job.JobBuilders.CdsDeclarationJobPopulator
             {
                 jobHeader.Packages = cdsDeclaration.TotalPackages;
             }
-            jobHeader.GoodsDescription = cdsDeclaration.DeclarationItems[0].GoodsDescription;
+            if (cdsDeclaration.DeclarationItems.Any())
+            {
+                jobHeader.GoodsDescription = cdsDeclaration.DeclarationItems[0].GoodsDescription;
+            }
             var identifier = m_DomainEntitiesProvider.MakeEntityIdentifier<ICdsDeclaration>(cdsDeclaration.Id);
             var jobAssociation = m_CdsDeclarationService.GetJobAssociationInformation(identifier);
             if (jobAssociation == null)

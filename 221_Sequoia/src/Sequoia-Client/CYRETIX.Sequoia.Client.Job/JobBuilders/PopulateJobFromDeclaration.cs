@@ -28,7 +28,10 @@ namespace CYRETIX.Sequoia.Client.Job.JobBuilders
             }
             if (objectsToCreateJobFrom.SadHeader.IsNull())return;
             jobHeader.Packages = objectsToCreateJobFrom.SadHeader.TotalPackages;
-            jobHeader.GoodsDescription = objectsToCreateJobFrom.SadHeader.DeclarationItems[0].GoodsDescription;
+            if (objectsToCreateJobFrom.SadHeader.DeclarationItems.Any())
+            {
+                jobHeader.GoodsDescription = objectsToCreateJobFrom.SadHeader.DeclarationItems[0].GoodsDescription;
+            }
 
             PopulateParties(jobHeader, objectsToCreateJobFrom);
 
