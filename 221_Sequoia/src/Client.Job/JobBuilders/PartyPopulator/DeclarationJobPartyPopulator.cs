@@ -200,7 +200,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobBuilders.PartyPopulator
             string jobHeaderEori, 
             ICdsDeclarationParty party, IPersistenceController persistenceController)
         {
-            if (jobHeaderEori.Equals(party.IdentificationNumber))
+            if (string.Equals(jobHeaderEori, party.IdentificationNumber))
             {
                 return null;
             }
