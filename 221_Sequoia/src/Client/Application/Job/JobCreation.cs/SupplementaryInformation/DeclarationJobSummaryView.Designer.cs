@@ -121,9 +121,9 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.SupplementaryInformation
             this.tlpDeclarationInformation.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tlpDeclarationInformation.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 37F));
             this.tlpDeclarationInformation.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tlpDeclarationInformation.Controls.Add(this.lblMucr, 0, 0);
-            this.tlpDeclarationInformation.Controls.Add(this.txtDucr, 0, 0);
-            this.tlpDeclarationInformation.Controls.Add(this.txtMucr, 1, 0);
+            this.tlpDeclarationInformation.Controls.Add(this.lblMucr, 2, 0);
+            this.tlpDeclarationInformation.Controls.Add(this.txtDucr, 1, 0);
+            this.tlpDeclarationInformation.Controls.Add(this.txtMucr, 3, 0);
             this.tlpDeclarationInformation.Controls.Add(this.lblDucr, 0, 0);
             this.tlpDeclarationInformation.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpDeclarationInformation.Location = new System.Drawing.Point(0, 0);
