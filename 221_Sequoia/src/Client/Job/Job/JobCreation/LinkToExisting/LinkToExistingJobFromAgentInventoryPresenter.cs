@@ -168,6 +168,12 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
             m_GridPresenter.MoveFirst();
             m_EntitySearchHostPresenter?.ToggleSearchEnabled(true);
             m_StatusBarProgress.Stopped = true;
+            if (e.Error != null)
+            {
+                m_IsSearching = false;
+                m_StatusBarRecords.Caption = string.Format("Search failed: {0}", e.Error.Message);
+                return;
+            }
             m_StatusBarRecords.Caption = string.Format("Total records returned = {0}", m_BindingList.Count);
         }
 
@@ -175,7 +181,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
 
         private void FindExistingJobRecords(object sender, DoWorkEventArgs e)
         {
-            m_BindingList.Clear();
+            ((Control)m_GridPresenter.View).Invoke(new MethodInvoker(() => m_BindingList.Clear()));
             
             var query = e.Argument as ISequoiaQuery;
             if (query == null)
@@ -197,18 +203,21 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
                     result = JobServiceClient.FindJobsNotLinkedToAgentInventory(query, pageNo);
                     pageNo++;
 
-                    m_BindingList.RaiseListChangedEvents = false;
-
-                    foreach (var unassignedJobHeader in result.UnassignedJobHeaders)
+                    ((Control)m_GridPresenter.View).Invoke(new MethodInvoker(() =>
                     {
-                        var jobByAgentInventoryViewObject = new UnassignedJobByAgentInventoryViewObject(unassignedJobHeader);
-                        m_BindingList.Add(jobByAgentInventoryViewObject);
-                    }
+                        m_BindingList.RaiseListChangedEvents = false;
+
+                        foreach (var unassignedJobHeader in result.UnassignedJobHeaders)
+                        {
+                            var jobByAgentInventoryViewObject = new UnassignedJobByAgentInventoryViewObject(unassignedJobHeader);
+                            m_BindingList.Add(jobByAgentInventoryViewObject);
+                        }
+
+                        m_BindingList.RaiseListChangedEvents = true;
+                    }));
 
                     m_IsAgentInventoryListGenerating = false;
                     m_HasAgentInventoryListAlreadyBeenGenerated = true;
-
-                    m_BindingList.RaiseListChangedEvents = true;
                 }
                 catch (Exception exception)
                 {
