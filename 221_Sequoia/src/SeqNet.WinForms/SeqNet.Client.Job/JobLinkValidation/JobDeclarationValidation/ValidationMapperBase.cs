@@ -17,14 +17,14 @@ namespace CYRETIX.Sequoia.Client.Job.JobLinkValidation.JobDeclarationValidation
                 #endregion
 
                 #region Job Header Info
-            ,JobHeaderConsignorName = jobHeaderToMap.Consignor.Account.Name,
-            JobHeaderConsignorPrimaryAddressStreet1 = jobHeaderToMap.Consignor.PrimaryAddress.Street1,
-            JobCityStateConsignor = FormatValues(jobHeaderToMap.Consignor.PrimaryAddress.City, jobHeaderToMap.Consignor.PrimaryAddress.State),
-            JobHeaderConsignorPrimaryAddressPostCode = jobHeaderToMap.Consignor.PrimaryAddress.PostCode,
-            JobHeaderConsigneeName = jobHeaderToMap.Consignee.Account.Name,
-            JobHeaderConsigneePrimaryAddressStreet1 = jobHeaderToMap.Consignee.PrimaryAddress.Street1,
-            JobCityStateConsignee = FormatValues(jobHeaderToMap.Consignee.PrimaryAddress.City, jobHeaderToMap.Consignee.PrimaryAddress.State),
-            JobHeaderConsigneePrimaryAddressPostCode = jobHeaderToMap.Consignee.PrimaryAddress.PostCode
+            ,JobHeaderConsignorName = jobHeaderToMap.Consignor?.Account.Name,
+            JobHeaderConsignorPrimaryAddressStreet1 = jobHeaderToMap.Consignor?.PrimaryAddress.Street1,
+            JobCityStateConsignor = jobHeaderToMap.Consignor == null ? null : FormatValues(jobHeaderToMap.Consignor.PrimaryAddress.City, jobHeaderToMap.Consignor.PrimaryAddress.State),
+            JobHeaderConsignorPrimaryAddressPostCode = jobHeaderToMap.Consignor?.PrimaryAddress.PostCode,
+            JobHeaderConsigneeName = jobHeaderToMap.Consignee?.Account.Name,
+            JobHeaderConsigneePrimaryAddressStreet1 = jobHeaderToMap.Consignee?.PrimaryAddress.Street1,
+            JobCityStateConsignee = jobHeaderToMap.Consignee == null ? null : FormatValues(jobHeaderToMap.Consignee.PrimaryAddress.City, jobHeaderToMap.Consignee.PrimaryAddress.State),
+            JobHeaderConsigneePrimaryAddressPostCode = jobHeaderToMap.Consignee?.PrimaryAddress.PostCode
                 #endregion
 
                 #region Declaration Info
