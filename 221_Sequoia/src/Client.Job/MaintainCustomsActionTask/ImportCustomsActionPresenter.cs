@@ -664,7 +664,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainCustomsActionTask
 				Logger.Error(x => x.Message("Unable to fetch external references").Exception(ex));
 			}
 
-			return null;
+			return new List<string>();
 		}
 
 		private string FormatMissingCodesMessage(IList<string> missingCodes)

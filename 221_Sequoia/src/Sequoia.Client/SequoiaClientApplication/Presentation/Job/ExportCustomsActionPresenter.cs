@@ -645,7 +645,7 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainNonInventoryLinkedCustomsActionTask
             {
                 Logger.Error(x => x.Message("Unable to fetch external references").Exception(ex));
             }
-            return null;
+            return new List<string>();
         }
 
         private string FormatMissingCodesMessage(IList<string> missingCodes)
