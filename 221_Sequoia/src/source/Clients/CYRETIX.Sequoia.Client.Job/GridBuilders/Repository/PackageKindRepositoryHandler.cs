@@ -17,7 +17,7 @@ namespace CYRETIX.Sequoia.Client.Job.GridBuilders.Repository
             ShowPlaceHolders = false;
             UseMaskAsDisplayFormat = true;
             EntityType = typeof(IPackageKindLookup);
-            Query = "([Code] Like '%{0}%' OR [Description] Like '%{0}%' AND [Id] <> '1A87174B-99BE-4B03-B5AB-9E1EC435FD78')";
+            Query = "(([Code] Like '%{0}%' OR [Description] Like '%{0}%') AND [Id] <> '1A87174B-99BE-4B03-B5AB-9E1EC435FD78')";
             FilterColumns = new[] { "Code", "Description" };
             Title = "Package Kind";
             Description = "Search for a Package Kind by Code or Description";
