@@ -29,6 +29,9 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.RelationshipControl
         [DllImport("User32.dll")]
         internal static extern IntPtr GetDCEx(IntPtr hWnd, IntPtr hRgn, int flags);
 
+        [DllImport("User32.dll")]
+        internal static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
         public IRelationshipLookupControlPresenter Presenter { get; set; }
 
         public RelationshipLookupControl()
@@ -54,12 +57,20 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.RelationshipControl
             base.OnPaint(e);
             IntPtr hdc = Handle;
             IntPtr rgn = IntPtr.Zero;
-            using (Graphics g = Graphics.FromHdc(GetDCEx(hdc, rgn, DCX_WINDOW | DCX_CACHE | DCX_LOCKWINDOWUPDATE)))
+            IntPtr windowDc = GetDCEx(hdc, rgn, DCX_WINDOW | DCX_CACHE | DCX_LOCKWINDOWUPDATE);
+            try
             {
-                Rectangle rc = new Rectangle(0, 0, Width - 1, Height - 1);
-                Pen pnBorder = new Pen(
-                    CommonSkins.GetSkin(pucDropDownControl.LookAndFeel)[CommonSkins.SkinTextBorder].Border.All);
-                g.DrawRectangle(pnBorder, rc);
+                using (Graphics g = Graphics.FromHdc(windowDc))
+                {
+                    Rectangle rc = new Rectangle(0, 0, Width - 1, Height - 1);
+                    Pen pnBorder = new Pen(
+                        CommonSkins.GetSkin(pucDropDownControl.LookAndFeel)[CommonSkins.SkinTextBorder].Border.All);
+                    g.DrawRectangle(pnBorder, rc);
+                }
+            }
+            finally
+            {
+                ReleaseDC(hdc, windowDc);
             }
         }
 
