@@ -367,7 +367,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.ImportWorksheet
 
             private void OnBackgroundWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
             {
-                var translators = e.Result as List<ITranslatorSummary> ?? new List<ITranslatorSummary>();
+                var translators = (e.Error == null ? e.Result as List<ITranslatorSummary> : null) ?? new List<ITranslatorSummary>();
                 ModalView.SetTranslatorListSource(translators);
                 ModalView.TranslatorChanging(false);
             }
