@@ -215,7 +215,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.DataModel
             if (errors.Any())
             {
                 var firstError = errors.First();
-                info.ErrorType = firstError.ErrorType == ValidationLevel.Warn ? ErrorType.Critical : ErrorType.Warning;
+                info.ErrorType = firstError.ErrorType == ValidationLevel.Warn ? ErrorType.Warning : ErrorType.Critical;
                 info.ErrorText = firstError.ErrorMessage;
             }
 
