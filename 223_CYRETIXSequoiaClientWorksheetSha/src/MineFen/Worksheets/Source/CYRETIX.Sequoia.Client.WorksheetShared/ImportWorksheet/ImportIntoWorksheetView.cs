@@ -31,6 +31,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.ImportWorksheet
 		private bool m_IsShowingBusy = false;
 		private readonly Bitmap m_Bitmap;
 		private readonly List<ITranslatorSummary> m_TranslatorNames = new List<ITranslatorSummary>();
+		private BindingSource m_TranslatorBindingSource;
 
 		public ImportIntoWorksheetView()
 		{
@@ -45,7 +46,8 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.ImportWorksheet
 		{
 			ListConverter lueBinding = new ListConverter(typeof (ITranslatorSummary), Editability.Editable);
 			cbmWorksheet.Descriptors.Add(new ControlBindingDescriptor(lueTranslator, typeof(ImportWorksheetViewObject), Utilities.GetMemberName<ImportWorksheetViewObject>(x => x.TranslatorName), lueBinding));
-			lueBinding.ListSource = new BindingSource(m_TranslatorNames, string.Empty);
+			m_TranslatorBindingSource = new BindingSource(m_TranslatorNames, string.Empty);
+			lueBinding.ListSource = m_TranslatorBindingSource;
 			lueBinding.DisplayMember = Utilities.GetMemberName<ITranslatorSummary>(x => x.TranslatorDescription);
 			lueBinding.ValueMember = Utilities.GetMemberName<ITranslatorSummary>(x => x.TranslatorName);
 
@@ -146,6 +148,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.ImportWorksheet
 		{
 			m_TranslatorNames.Clear();
 			m_TranslatorNames.AddRange(translatorNames);
+			m_TranslatorBindingSource.ResetBindings(false);
 		}
 
 		public IViewInfo GetViewInfo()
