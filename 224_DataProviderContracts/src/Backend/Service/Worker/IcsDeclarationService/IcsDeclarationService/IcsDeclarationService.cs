@@ -199,7 +199,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
 
             declarationToCreate.DeclarationStatus = IcsDeclarationStatus.Created;
 
-            declarationToCreate.StatusDateTimeUtc = DateTime.Now;
+            declarationToCreate.StatusDateTimeUtc = DateTime.UtcNow;
 
             Logger.Debug(
                 x => x.Message(
