@@ -121,6 +121,11 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
 		private static void MapIcsDeclarationFromTemplateItemData(IIcsDeclaration icsDeclaration,
 			IIcsDeclarationTemplateData localIcsDeclarationTemplateData)
 		{
+			if (icsDeclaration.Consignment == null || localIcsDeclarationTemplateData.HouseData == null)
+			{
+				return;
+			}
+
 			foreach (var localTemplateHouseData in localIcsDeclarationTemplateData.HouseData)
 			{
 				var icsHouseConsignment =
