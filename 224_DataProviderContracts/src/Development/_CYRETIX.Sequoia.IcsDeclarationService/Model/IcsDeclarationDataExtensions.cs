@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationService.Model
                                  DeclarantAccountId = from.Declaration?.Declarant?.
                                                            AssociatedAccountId,
                                  HouseData = from.Declaration?.Consignment?.
-                                                  HouseConsignments.Select(x => x.
+                                                  HouseConsignments?.Select(x => x.
                                                            ToHouseConsignmentData()).
                                                            ToList()
                              };
