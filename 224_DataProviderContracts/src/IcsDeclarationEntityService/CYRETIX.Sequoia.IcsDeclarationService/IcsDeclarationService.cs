@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationService
             }
 
             declarationToSave.DeclarationStatus = IcsDeclarationStatus.Updated;
-            declarationToSave.StatusDateTimeUtc = DateTime.Now;
+            declarationToSave.StatusDateTimeUtc = DateTime.UtcNow;
 
             var icsDeclaration = declarationToSave.ToData();
 
