@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.CrmService.Model
             return accountData;
         }
 
-        public static IAccountData ToData(this IAccount account)
+        public static IAccountData ToData(this IAccount account, ISequoiaEntityLookupServerService lookupService)
         {
             IAccountData accountData = new AccountData();
             accountData.InjectFrom(account);
@@ -88,7 +88,10 @@ namespace CYRETIX.Sequoia.CrmService.Model
                                                   IAccountAddressData accountAddressData = new AccountAddressData();
                                                   accountAddressData.InjectFrom(accountAddress);
                                                   accountAddressData.AccountAddressId = accountAddress.Id;
-                                                  if (account.CountryId != null)
+                                                  ICountryLookup countryLookup = string.IsNullOrEmpty(accountAddress.CountryCode) ? null : lookupService.GetCountryByIsoCode(accountAddress.CountryCode);
+                                                  if (countryLookup != null)
+                                                      accountAddressData.CountryId = countryLookup.Id;
+                                                  else if (account.CountryId != null)
                                                       accountAddressData.CountryId = account.CountryId.Value;
 
                                                   accountData.Addresses.Add(accountAddressData);

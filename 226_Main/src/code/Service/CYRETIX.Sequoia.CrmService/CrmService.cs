@@ -86,7 +86,7 @@ namespace CYRETIX.Sequoia.CrmService
             var accountRequest = CYRETIX.Sequoia.Service.Contracts.CrmService.Mappers.AccountDtoMapper.ToDomain(request.Account, DomainEntitiesProvider);
 
 
-            var accoundDataToUpdate = accountRequest.ToData();
+            var accoundDataToUpdate = accountRequest.ToData(m_LookupServerService);
 
             Logger.Debug(x => x.Message(string.Format("Invoking data provider to GetAccount with ID: [{0}]", accoundDataToUpdate.AccountId)));
 
