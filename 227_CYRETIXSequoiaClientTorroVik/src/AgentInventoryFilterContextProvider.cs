@@ -41,6 +41,10 @@ namespace CYRETIX.Sequoia.Client.TorroVik.TorroVikMainPage
                 }
                 sql.AppendFormat(@"[AgentCode] = '{0}'", badgeCode == null ? null : badgeCode.Replace("'", "''"));
             }
+            if (sql.Length == 1)
+            {
+                sql.Append("1 = 0");
+            }
             sql.Append(")");
             return new SequoiaQuery(sql.ToString());
         }

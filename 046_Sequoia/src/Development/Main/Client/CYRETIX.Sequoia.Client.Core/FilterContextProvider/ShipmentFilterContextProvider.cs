@@ -66,6 +66,11 @@ namespace CYRETIX.Sequoia.Client.Core.FilterContextProvider
                 shipmentTypeWhereClause.AppendFormat("[ShipmentTypeID] = '{0}'", typeId);
             }
 
+            if (shipmentTypeWhereClause.Length == 1)
+            {
+                shipmentTypeWhereClause.Append("1 = 0");
+            }
+
             shipmentTypeWhereClause.Append(")");
 
             return new SequoiaQuery(shipmentTypeWhereClause.ToString());
