@@ -211,6 +211,12 @@ namespace CYRETIX.Sequoia.Client.TorroVik.CcsukInventoryFindPage
             QueryPresenter?.ToggleSearchEnabled(true);
             StatusBarProgress.Stopped = true;
 
+            if (e.Error != null)
+            {
+                StatusBarRecords.Caption = e.Error.Message;
+                return;
+            }
+
             StatusBarRecords.Caption = string.Format(
                 Resources.FindAgentInventoryRecordsReturnedCaption,
                 m_BindingList.Count);
@@ -238,17 +244,19 @@ namespace CYRETIX.Sequoia.Client.TorroVik.CcsukInventoryFindPage
                 //  end of data
                 if (!results.Any()) return;
 
+                var batch = new List<AgentInventoryListViewObject>();
                 foreach (var agentInventory in results)
                 {
                     var agentInventoryListViewObject = new AgentInventoryListViewObject();
 
                     agentInventoryListViewObject.InjectFrom(agentInventory);
-                    m_BindingList.Add(agentInventoryListViewObject);
+                    batch.Add(agentInventoryListViewObject);
                 }
 
                 //  trigger the UI to update, this synces the UI with the binding list
-                ((Control)ListPresenter.View).BeginInvoke(new MethodInvoker(() =>
+                ((Control)ListPresenter.View).Invoke(new MethodInvoker(() =>
                 {
+                    m_BindingList.AddRange(batch);
                     BindingSource.ResetBindings(false);
                 }));
 
