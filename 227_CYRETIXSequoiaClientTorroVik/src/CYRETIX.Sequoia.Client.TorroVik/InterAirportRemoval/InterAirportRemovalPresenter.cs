@@ -383,7 +383,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.InterAirportRemoval
         /// <returns>TRUE - if the screen can close</returns>
         private bool CheckForChanges()
         {
-            if (!View.Validate())
+            if (!View.Validate() && ViewObject.HasChanges)
                 return false;
 
             if (!ViewObject.HasChanges)

@@ -159,7 +159,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.RequestToRenominate
 
         private bool CheckForChanges()
         {
-            if (!View.Validate())
+            if (!View.Validate() && PersistenceController.HasChanges)
                 return true;
 
             if (!PersistenceController.HasChanges)
