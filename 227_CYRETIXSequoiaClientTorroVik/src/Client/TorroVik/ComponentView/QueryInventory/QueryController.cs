@@ -86,6 +86,10 @@ namespace CYRETIX.Sequoia.Client.TorroVik.QueryInventory
             }
             var senderBadge = m_SenderRole.Settings.Badges.FirstOrDefault(bdg => bdg.BadgeGateways
                                                                                     .Any(x => x.Gateway == GatewayDataRow.CCSUK(m_SenderRole.PersistenceManager)));
+            if (senderBadge == null)
+            {
+                return string.Empty;
+            }
             return senderBadge.Role + senderBadge.UnLocation.IataPortCode;
         }
 
