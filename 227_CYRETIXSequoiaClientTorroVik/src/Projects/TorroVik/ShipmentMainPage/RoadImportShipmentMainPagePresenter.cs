@@ -249,6 +249,9 @@ namespace CYRETIX.Sequoia.Client.TorroVik.ShipmentMainPage
 
         private void DeleteShipmentCommandHandler(IEnumerable<object> obj)
         {
+            if (ListPresenter.SelectedRows.Count == 0)
+                return;
+
             if (ListPresenter.SelectedRows.Count > 1)
             {
                 MessageBoxService.Alert(Client.Core.Properties.Resources.DeleteShipmentCaption,
