@@ -51,6 +51,11 @@ namespace CYRETIX.Sequoia.Client.TorroVik.TextMessagingPage
                 stringBuilder.AppendFormat("[{0}] = '{1}'", fieldName, escapedBadgeCode);
             }
 
+            if (stringBuilder.Length == 1)
+            {
+                stringBuilder.Append("1 = 0");
+            }
+
             stringBuilder.Append(")");
 
             return new SequoiaQuery(stringBuilder.ToString());
