@@ -281,7 +281,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik
             m_Container.RegisterType<Infrastructure.DevForce.GridBuilder.IGridView<Consolidation>, Infrastructure.DevForce.GridBuilder.GridViewControl<Consolidation>>();
             m_Container.RegisterType<Infrastructure.DevForce.GridBuilder.IGridPresenter<Client.Core.ConsolidationMainPage.ConsolidationListViewObject>, Infrastructure.DevForce.GridBuilder.GridPresenter<Client.Core.ConsolidationMainPage.ConsolidationListViewObject>>();
             m_Container.RegisterType<Infrastructure.DevForce.GridBuilder.IGridView<Client.Core.ConsolidationMainPage.ConsolidationListViewObject>, Infrastructure.DevForce.GridBuilder.GridViewControl<Client.Core.ConsolidationMainPage.ConsolidationListViewObject>>();
-            m_Container.RegisterType<Client.Infrastructure.Services.ILiveListBindingSourceManagerBehaviour<Client.Data.Contracts.Domain.ListItems.IConsolidationListItem, Core.ConsolidationMainPage.ConsolidationListViewObject>, Client.Infrastructure.BindingSourceManagers.PubSubBindingSourceManagerOnObjectDeletedBehaviour<Shipment, Client.Data.Contracts.Domain.ListItems.IConsolidationListItem, Core.ConsolidationMainPage.ConsolidationListViewObject>>();
+            m_Container.RegisterType<Client.Infrastructure.Services.ILiveListBindingSourceManagerBehaviour<Client.Data.Contracts.Domain.ListItems.IConsolidationListItem, Core.ConsolidationMainPage.ConsolidationListViewObject>, Client.Infrastructure.BindingSourceManagers.PubSubBindingSourceManagerOnObjectDeletedBehaviour<Consolidation, Client.Data.Contracts.Domain.ListItems.IConsolidationListItem, Core.ConsolidationMainPage.ConsolidationListViewObject>>();
 
         }
         private void RegisterCommands()
