@@ -126,6 +126,17 @@ namespace Backend.Tests.ApiCommon
             Assert.Empty(failures);
         }
 
+        // Like every other optional amount of the row, a tax or VAT amount that is not set is left out rather than written as nil
+        [Fact]
+        public void WorksheetImportRowLeavesOutTaxAndVatAmountsThatAreNotSet()
+        {
+            RoundTrip(new importRow { LineNumber = "1" }, out var xml);
+
+            Assert.True(HasElement(xml, "lineNumber", "1"));
+            Assert.False(HasElement(xml, "taxAmount", string.Empty));
+            Assert.False(HasElement(xml, "vatAmount", string.Empty));
+        }
+
         [Fact]
         public void FwbChargeDeclarationsTellADeclaredValueFromNoValue()
         {

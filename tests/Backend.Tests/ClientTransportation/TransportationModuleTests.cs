@@ -3,18 +3,27 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.ServiceModel;
+using System.Threading;
 using System.Windows.Forms;
+using CYRETIX.Sequoia.Client.Infrastructure.Events;
+using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Transportation;
 using CYRETIX.Sequoia.Client.Transportation.AuthorisationProviders;
 using CYRETIX.Sequoia.Client.Transportation.BarcodeLabelReport;
+using CYRETIX.Sequoia.Client.Transportation.CollectionDeliveryNote;
+using CYRETIX.Sequoia.Client.Transportation.DriverEditor;
 using CYRETIX.Sequoia.Client.Transportation.VehicleRegistration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Entities.Transportation;
+using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.EnterpriseLibrary;
+using CYRETIX.Sequoia.Controls.WinForms;
+using CYRETIX.Sequoia.Server.Client.TransportationService;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Xunit;
@@ -111,6 +120,73 @@ namespace Backend.Tests.ClientTransportation
             }
         }
 
+        // A new driver is typed in and saved while the transportation service cannot be reached: the editor tells the user
+        // that the driver could not be saved, and the save command does not fail
+        [Fact]
+        public void DriverSavedWhileTheServiceIsUnreachableIsReportedNotThrown()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var client = Fake<ITransportationServiceClient>(calls, call => call.MethodName == "GetDriverIdentificationTypes" ? new List<string>()
+                : call.MethodName == "GetDriversByName" ? throw new EndpointNotFoundException("No transportation service") : (object)null);
+            var presenter = Create<DriverEditorPresenter>(calls, null, client, new EventAggregator(), new DelegateCommandFactory(new UnityContainer()),
+                Fake<IDriverDetailsView>(calls, call => call.MethodName == "Validate" ? (object)true : null),
+                Fake<IDomainEntitiesProvider>(calls, call => call.MethodName == "CreateSequoiaEntity" ? Fake<IDriverDetail>(calls) : null));
+
+            StartOnThePool(presenter.NewEntity);
+            var driver = (DriverEditorViewObject)WaitFor(calls, "SetBindingSource").Args[0];
+            driver.Name = "Ann Driver";
+
+            Assert.Null(Record.Exception(() => presenter.SaveCommand.Execute(null)));
+            Assert.Contains(calls, x => x.MethodName == "CheckAndNotify");
+        }
+
+        // A collection note is deleted while the collection notes list of its shipment still fetches the notes: the list
+        // takes the event without failing
+        [Fact]
+        public void CollectionNoteDeletedWhileTheNotesAreFetchedIsTaken()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var events = new EventAggregator();
+            using (var fetched = new ManualResetEventSlim())
+            {
+                var client = Fake<ITransportationServiceClient>(calls, call => call.MethodName == "GetCollectionDeliveryNotes" && fetched.Wait(10000)
+                    ? new List<ICollectionDeliveryNoteSummary>() : null);
+                var presenter = Create<CollectionDeliveryNoteSelectionPresenter>(calls, null, events,
+                    Fake<CYRETIX.Sequoia.Server.Client.IServiceClientFactory>(calls, call => call.MethodName == "GetServiceClient" ? client : null));
+                StartOnThePool(() => presenter.OpenSelectionPresenter(Fake<IEntityIdentifier>(calls), NoteTypeEnum.Collection));
+
+                var error = Record.Exception(() => events.GetEvent<CollectionNoteDeletedEvent>().Publish(Fake<IEntityIdentifier>(calls)));
+                fetched.Set();
+
+                Assert.Null(error);
+                WaitFor(calls, "SetGrid");
+                GC.KeepAlive(presenter);
+            }
+        }
+
+        // The vehicle registrations list cannot fetch them and shows the error view; its retry fetches them, and the list
+        // shows them in its grid again
+        [Fact]
+        public void VehicleListRetriedAfterAFailedFetchShowsTheGridAgain()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var fetches = 0;
+            var client = Fake<ITransportationServiceClient>(calls, call => call.MethodName != "GetVehicleRegistrations" ? null
+                : Interlocked.Increment(ref fetches) == 1 ? throw new EndpointNotFoundException("No transportation service") : new List<IVehicleRegistration>());
+            using (var grid = new GridViewControl<IVehicleRegistration>(null, null))
+            using (var errorView = new ErrorView())
+            {
+                var presenter = Create<VehicleRegistrationListPresenter>(calls, call => call.MethodName == "get_View" ? grid : call.MethodName == "GetServiceClient" ? client : null,
+                    errorView, new EventAggregator(), new DelegateCommandFactory(new UnityContainer()));
+
+                StartOnThePool(presenter.LoadStaticDataList);
+                Assert.Same(errorView, WaitFor(calls, "SetListView", 2).Args[0]);
+                StartOnThePool(() => errorView.RetryCommand.Execute(null));
+
+                Assert.Same(grid, WaitFor(calls, "SetListView", 3).Args[0]);
+            }
+        }
+
         public interface IClient
         {
         }
@@ -134,6 +210,44 @@ namespace Backend.Tests.ClientTransportation
             public ICredential Credential { get; private set; }
 
             public IDomainEntitiesProvider Entities { get; private set; }
+        }
+
+        // The presenter made with the instances given and a recorder (with the answer given) for each other interface it takes
+        private static T Create<T>(List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer, params object[] instances)
+        {
+            var constructor = typeof(T).GetConstructors().Single();
+            return (T)constructor.Invoke(constructor.GetParameters()
+                .Select(x => instances.FirstOrDefault(x.ParameterType.IsInstanceOfType) ?? Fake(x.ParameterType, calls, answer)).ToArray());
+        }
+
+        // Starts what runs a background worker so that the worker completes on the thread pool: Mono's WinForms context, which
+        // a control made on this thread installs, hands every completion to the thread that made the first such context
+        private static void StartOnThePool(Action start)
+        {
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                start();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        // The count-th call of the name, once a background worker has made it
+        private static IMethodCallMessage WaitFor(List<IMethodCallMessage> calls, string methodName, int count = 1)
+        {
+            IMethodCallMessage call = null;
+            Assert.True(SpinWait.SpinUntil(() =>
+            {
+                lock (calls)
+                {
+                    return (call = calls.Where(x => x.MethodName == methodName).Skip(count - 1).FirstOrDefault()) != null;
+                }
+            }, 10000));
+            return call;
         }
 
         // A property bag behind an interface's getters and setters

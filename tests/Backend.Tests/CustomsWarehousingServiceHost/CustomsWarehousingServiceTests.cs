@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization;
 using Castle.DynamicProxy;
 using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+using CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco;
+using CYRETIX.Sequoia.Service.Contracts.CommonDto.Dto;
 using CYRETIX.Sequoia.Service.Contracts.Events.Dto;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.Dto;
@@ -35,6 +39,7 @@ namespace Backend.Tests.CustomsWarehousingServiceHost
             public readonly Dictionary<Guid, IExternalRemovalHeaderData> Headers = new Dictionary<Guid, IExternalRemovalHeaderData>();
             public readonly List<IExternalRemovalHeaderData> Updated = new List<IExternalRemovalHeaderData>();
             public readonly List<IExternalRemovalHeaderData> Created = new List<IExternalRemovalHeaderData>();
+            public readonly List<IStockRemovalFindData> Removals = new List<IStockRemovalFindData>();
 
             public void Intercept(IInvocation invocation)
             {
@@ -46,6 +51,9 @@ namespace Backend.Tests.CustomsWarehousingServiceHost
                         return;
                     case "UpdateExternalRemovalHeaderData":
                         Updated.Add((IExternalRemovalHeaderData)invocation.Arguments[0]);
+                        return;
+                    case "FindStockRemovals":
+                        invocation.ReturnValue = Removals;
                         return;
                     case "CreateExternalRemovalData":
                         Created.Add((IExternalRemovalHeaderData)invocation.Arguments[0]);
@@ -105,6 +113,26 @@ namespace Backend.Tests.CustomsWarehousingServiceHost
             Assert.Equal(headerId, updated.ExternalRemovalHeaderId);
             Assert.Equal("renamed.sdf", updated.DataFileName);
             Assert.Equal(headerId, response.ExternalRemovalHeader.ExternalRemovalHeaderId);
+        }
+
+        [Fact]
+        public void AFoundStockRemovalReachesTheClientWithItsDepositor()
+        {
+            var data = new WarehousingData();
+            data.Removals.Add(new StockRemovalFindData { RemovalId = Guid.NewGuid(), StockRemovalReference = "R1", Depositor = "ACME BONDED" });
+
+            var response = Service(data).FindStockRemovals(new FindStockRemovalsRequest { Query = new SequoiaQueryDto { Name = "removals" } });
+
+            // the client receives the response through WCF's data contract serializer
+            var serializer = new DataContractSerializer(typeof(FindStockRemovalsResponse));
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, response);
+            stream.Position = 0;
+            var received = (FindStockRemovalsResponse)serializer.ReadObject(stream);
+
+            var removal = Assert.Single(received.FindResults);
+            Assert.Equal("R1", removal.StockRemovalReference);
+            Assert.Equal("ACME BONDED", removal.Depositor);
         }
     }
 }

@@ -14,6 +14,7 @@ using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Identity;
 using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DeclarationService.LicenseCheck;
 using CYRETIX.Sequoia.Legacy.Contracts.OrchestrationEngine;
 using CYRETIX.Sequoia.Server.Client;
@@ -64,6 +65,14 @@ namespace Backend.Tests.DeclarationServiceHost
                     wrapper.Channel.ArriveRoadDeclarations(request);
                 }
             }
+
+            public void SetManualClearance(SetManualClearanceStateRequest request)
+            {
+                using (ServiceClientWrapper<IDeclarationService> wrapper = GetDisposableProxy())
+                {
+                    wrapper.Channel.SetManualClearanceState(request);
+                }
+            }
         }
 
         private static string FreeAddress()
@@ -73,6 +82,26 @@ namespace Backend.Tests.DeclarationServiceHost
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return "http://localhost:" + port + "/Sequoia/DeclarationService";
+        }
+
+        // the declaration service as its host builds it from the container, on the given data provider, lookup and client factory
+        private static ServiceHost HostDeclarationService(string address, IInterceptor dataProvider, IInterceptor lookup, IInterceptor clientFactory)
+        {
+            var container = new UnityContainer();
+            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<IDeclarationDataProvider>(dataProvider));
+            container.RegisterInstance<IDomainEntitiesProvider>(new DomainEntitiesProvider(new UnityContainer()));
+            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<ISequoiaEntityLookupService>(lookup));
+            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<ISequoiaEntityLookupServerService>(new Recorder(x => null)));
+            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<ILicenseChecker>(new Recorder(x => null)));
+            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<IXmlSerialization>(new Recorder(x => null)));
+            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<IClientIdentityService>(new Recorder(x => "Tests")));
+            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<IServiceClientFactory>(clientFactory));
+            container.RegisterType(typeof(IDeclarationService), typeof(CYRETIX.Sequoia.DeclarationService.DeclarationService));
+
+            var host = new UnityServiceHost(container, typeof(CYRETIX.Sequoia.DeclarationService.DeclarationService));
+            host.AddServiceEndpoint(typeof(IDeclarationService), new BasicHttpBinding(), address);
+            host.Open();
+            return host;
         }
 
         [Fact]
@@ -88,22 +117,9 @@ namespace Backend.Tests.DeclarationServiceHost
             });
             var dataProvider = new Recorder(x => x.Method.Name == "GetDeclarationType" ? "IMP" : null);
             var orchestration = new Recorder(x => null);
-            var container = new UnityContainer();
-            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<IDeclarationDataProvider>(dataProvider));
-            container.RegisterInstance<IDomainEntitiesProvider>(new DomainEntitiesProvider(new UnityContainer()));
-            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<ISequoiaEntityLookupService>(lookup));
-            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<ISequoiaEntityLookupServerService>(new Recorder(x => null)));
-            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<ILicenseChecker>(new Recorder(x => null)));
-            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<IXmlSerialization>(new Recorder(x => null)));
-            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<IClientIdentityService>(new Recorder(x => "Tests")));
-            container.RegisterInstance(Proxies.CreateInterfaceProxyWithoutTarget<IServiceClientFactory>(new Recorder(
-                x => Proxies.CreateInterfaceProxyWithoutTarget<IOrchestrationServiceClient>(orchestration))));
-            container.RegisterType(typeof(IDeclarationService), typeof(CYRETIX.Sequoia.DeclarationService.DeclarationService));
-
             var address = FreeAddress();
-            var host = new UnityServiceHost(container, typeof(CYRETIX.Sequoia.DeclarationService.DeclarationService));
-            host.AddServiceEndpoint(typeof(IDeclarationService), new BasicHttpBinding(), address);
-            host.Open();
+            var host = HostDeclarationService(address, dataProvider, lookup, new Recorder(
+                x => Proxies.CreateInterfaceProxyWithoutTarget<IOrchestrationServiceClient>(orchestration)));
             try
             {
                 var userId = Guid.NewGuid();
@@ -121,6 +137,35 @@ namespace Backend.Tests.DeclarationServiceHost
                 Assert.Equal(new object[] { declarationId, userId, arrivedSubDivisionId, countryId, "AB12 CDE" }, new[] { arrival[0], arrival[1], arrival[2], arrival[3], arrival[4] });
                 var send = Assert.Single(orchestration.Calls, x => x.Item1 == "InvokeServerProcess").Item2;
                 Assert.Equal(declarationId, ((IUniqueIdentifier)send[0]).Id);
+            }
+            finally
+            {
+                host.Abort();
+            }
+        }
+
+        [Fact]
+        public void AManualClearanceTheServiceRefusesReachesTheClientWithItsReasons()
+        {
+            Func<IInvocation, object> defaults = x => x.Method.ReturnType.IsValueType ? Activator.CreateInstance(x.Method.ReturnType) : null;
+            var draftDeclaration = Proxies.CreateInterfaceProxyWithoutTarget<IGbDeclarationData>(new Recorder(x => x.Method.Name == "get_DeclarationStatus" ? "Draft" : defaults(x)));
+            var importType = Proxies.CreateInterfaceProxyWithoutTarget<IDeclarationTypeLookup>(new Recorder(x => x.Method.Name == "get_IsImport" ? true : defaults(x)));
+            var address = FreeAddress();
+            var host = HostDeclarationService(address, new Recorder(x => x.Method.Name == "GetGbDeclaration" ? draftDeclaration : defaults(x)),
+                new Recorder(x => new List<ISequoiaEntity> { importType }),
+                new Recorder(x => Proxies.CreateInterfaceProxyWithoutTarget(x.GetConcreteMethod().ReturnType, new Recorder(defaults))));
+            try
+            {
+                var fault = Assert.Throws<FaultException<CannotSetManualClearanceFault>>(() =>
+                    new DeclarationServiceClient(address) { Credential = new SequoiaCredential { UserId = Guid.NewGuid() } }.SetManualClearance(new SetManualClearanceStateRequest
+                    {
+                        DeclarationIdentifier = new EntityIdentifierDto { EntityId = Guid.NewGuid(), EntityType = "IGbDeclaration" },
+                        IsCleared = true,
+                    }));
+
+                // the clients show these reasons (ManualClearanceController, ImportCustomsActionPresenter: e.Detail.Errors.Select)
+                Assert.NotNull(fault.Detail.Errors);
+                Assert.StartsWith("Cannot set ManuallyCleared to true when in an invalid state", Assert.Single(fault.Detail.Errors));
             }
             finally
             {

@@ -12,28 +12,20 @@ namespace Backend.Tests.EdiMessagesPopulators
 {
     public class CimFwbMessagePopulatorTests
     {
-        [Fact]
-        public void AirWaybillBecomesAnFwbWithItsLinesInFwbOrder()
+        // an air waybill of a shipment with the parties, routing, rating, signature and FWB sender reference of a plain FWB
+        private static AirWaybillHeader FwbAirWaybill()
         {
-            var header = new AirWaybillHeader
+            return new AirWaybillHeader
             {
                 Parent = new EntityIdentifier { EntityType = "IShipment" },
                 AirWaybillPrefix = "125",
                 AirWaybillMaster = "12345675",
                 Airport = "LHR",
                 AgentIataCode = "1234567",
-                IssuingCarrierAgentFwbName = "Agent Ltd",
-                IssuingCarrierAgentPlaceFwbName = "London",
                 Shipper = new AirWaybillAddress { FwbData = new FwbAddress { Name = "Shipper", Street = "1 High St", Place = "London", Country = "GB" } },
                 Consignee = new AirWaybillAddress { FwbData = new FwbAddress { Name = "Consignee", Street = "2 Main St", Place = "New York", Country = "US" } },
-                Routing = new Routing
-                {
-                    DestinationPort = "JFK", FirstCarrier = "BA", FirstDestinationPort = "JFK", Currency = "GBP",
-                    WeightValuationIndicator = true, OtherChargesIndicator = false, ValueForCustoms = 150m, ReferenceNumber = "REF-1/2"
-                },
+                Routing = new Routing { DestinationPort = "JFK", FirstCarrier = "BA", FirstDestinationPort = "JFK", Currency = "GBP" },
                 RatingDetail = new RatingDetail { TotalPieces = 2, TotalGrossWeight = 10.5m, RatingDetail1 = new RatingDetailLine { UnitOfMeasure = "K" } },
-                SpecialHandling = new SpecialHandling { SpecialHandlingCode1 = "EAP", SpecialHandlingCode2 = "SPX" },
-                Charges = new Charges { PrepaidWeightCharge = 12.5m, TotalPrepaid = 12.5m },
                 SignatureDetails = new SignatureDetail { CompanyName = "Shipper", Date = "11 Dec 2026", Place = "London", SignedBy = "JS" },
                 FwbData = new FwbData
                 {
@@ -44,11 +36,26 @@ namespace Backend.Tests.EdiMessagesPopulators
                     },
                     OtherChargesFwbData = new FwbOtherCharge
                     {
-                        OtherChargesIndicator = true,
                         OtherChargeItems = new List<IFwbOtherChargeItem> { new FwbOtherChargeItem { OtherChargeCode = "AW", EntitlementCode = "Carrier", ChargeAmount = 5m } }
                     }
                 }
             };
+        }
+
+        [Fact]
+        public void AirWaybillBecomesAnFwbWithItsLinesInFwbOrder()
+        {
+            var header = FwbAirWaybill();
+            header.IssuingCarrierAgentFwbName = "Agent Ltd";
+            header.IssuingCarrierAgentPlaceFwbName = "London";
+            header.Routing = new Routing
+            {
+                DestinationPort = "JFK", FirstCarrier = "BA", FirstDestinationPort = "JFK", Currency = "GBP",
+                WeightValuationIndicator = true, OtherChargesIndicator = false, ValueForCustoms = 150m, ReferenceNumber = "REF-1/2"
+            };
+            header.SpecialHandling = new SpecialHandling { SpecialHandlingCode1 = "EAP", SpecialHandlingCode2 = "SPX" };
+            header.Charges = new Charges { PrepaidWeightCharge = 12.5m, TotalPrepaid = 12.5m };
+            header.FwbData.OtherChargesFwbData.OtherChargesIndicator = true;
             var fwb = new FwbMessage(new EdiCharacterSetA()) { MessageId = "MSG0001", SenderAddress = "SENDER", RecipientAddress = "RECIPIENT" };
 
             new CimFwbMessagePopulator(null).Populate(fwb, header);
@@ -65,6 +72,19 @@ namespace Backend.Tests.EdiMessagesPopulators
                 Assert.True(found >= 0, expected + " missing after position " + position + " in " + edifact);
                 position = found + expected.Length;
             }
+        }
+
+        // A goods description over 240 characters that is within 240 once its slashes are removed is sent whole (11 lines of 20 and one of 16)
+        [Fact]
+        public void GoodsDescriptionWithinTheLimitOnceItsSlashesAreRemovedGoesWholeIntoTheRateLines()
+        {
+            var header = FwbAirWaybill();
+            header.NatureAndQuantityOfGoods = new string('A', 236) + "//////";
+            var fwb = new FwbMessage(new EdiCharacterSetA()) { MessageId = "MSG0001", SenderAddress = "SENDER", RecipientAddress = "RECIPIENT" };
+
+            new CimFwbMessagePopulator(null).Populate(fwb, header);
+
+            Assert.Contains("/12/NG/" + new string('A', 16) + ":", fwb.MessageBuild());
         }
     }
 }

@@ -1,10 +1,17 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using Castle.DynamicProxy;
 using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
+using CYRETIX.Sequoia.DataProvider.Contracts;
+using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.CustomsTariffService;
+using CYRETIX.Sequoia.Service.Contracts.CommonDto.Dto;
 using CYRETIX.Sequoia.Service.Contracts.CustomsTariffService.DataContracts;
 using CYRETIX.Sequoia.Service.Contracts.NctsService.DataContracts;
+using Microsoft.Practices.Unity;
 using Xunit;
 
 namespace Backend.Tests.NctsService
@@ -57,6 +64,30 @@ namespace Backend.Tests.NctsService
             Assert.Null(response.DutyRatePercentage);
             Assert.Null(response.VatRatePercentage);
             Assert.Equal(new[] { "Commodity details could not be found for commodity code [8471300000]" }, response.Warnings);
+        }
+
+        [Fact]
+        public void AFoundMovementSplitsItsGuaranteeDetailIntoAmountAndReferenceOnAServerWithACommaCulture()
+        {
+            // amount, currency (its last letter also comes earlier in it) and reference, as the NCTS find view holds them
+            var found = Proxy<INctsFindData>(call => call.Method.Name == "get_GuaranteeDetail" ? "1234.50SLLGUAR1" : null);
+            var data = Proxy<INctsDataProvider>(call => call.Method.Name == "GetMatchingRecords" ? new List<INctsFindData> { found } : null);
+            var service = new global::CYRETIX.Sequoia.NctsService.NctsService(
+                null, null, new DomainEntitiesProvider(new UnityContainer()), null, null, null, data, null, null);
+
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var record = Assert.Single(service.FindMatchingRecords(new FindMatchingRecordsRequest { Query = new SequoiaQueryDto { QueryGroupDtos = new List<QueryGroupDto>() } }).NctsRecords);
+
+                Assert.Equal<decimal?>(1234.50m, record.GuaranteeAmount);
+                Assert.Equal("GUAR1", record.GuaranteeReference);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using CYRETIX.Sequoia.Service.Common.Session.FensaFen;
 using FensaFen.Persistence;
 using Xunit;
+using CYRETIXBusinessObject = CYRETIX.Sequoia.BusinessObjectModel.CYRETIXBusinessObject;
+using FennoVioMessageService = CYRETIX.Sequoia.Service.Common.Services.FennoVioMessageService;
 
 namespace Backend.Tests.ServiceCommon
 {
@@ -20,6 +23,28 @@ namespace Backend.Tests.ServiceCommon
                 get { return (string)this["Text"]; }
                 set { this["Text"] = value; }
             }
+        }
+
+        public class MessageSubject : CYRETIXBusinessObject
+        {
+            protected MessageSubject(DataRowBuilder pRowBuilder) : base(pRowBuilder) { }
+        }
+
+        private sealed class RecordingMessageService : FennoVioMessageService
+        {
+            public readonly List<string> SentUris = new List<string>();
+
+            public bool Send(CYRETIXBusinessObject businessObject, string processUri, PersistenceManager persistenceManager)
+            {
+                SentUris.Add(processUri);
+                return true;
+            }
+
+            public bool Send(CYRETIXBusinessObject businessObject, string gateway, string messageType, PersistenceManager persistenceManager) { throw new NotSupportedException(); }
+
+            public bool Send(CYRETIXBusinessObject businessObject, string gateway, string messageType, string messageSubType, PersistenceManager persistenceManager) { throw new NotSupportedException(); }
+
+            public bool Send(Guid primaryKey, Type businessObjectType, string processUri, PersistenceManager persistenceManager) { throw new NotSupportedException(); }
         }
 
         private static Note AddNote(PersistenceManager manager, string text)
@@ -56,6 +81,26 @@ namespace Backend.Tests.ServiceCommon
                 Assert.Equal(DataRowState.Unchanged, notes[0].RowState);
                 Assert.False(manager.IsCheckpointing);
             }
+        }
+
+        [Fact]
+        public void MessagesQueuedInARolledBackTransactionAreNotSentByTheNextCommit()
+        {
+            var manager = new PersistenceManager();
+            var subject = manager.CreateEntity<MessageSubject>();
+            var messageService = new RecordingMessageService();
+
+            using (var controller = new PersistenceController(manager, "transaction-2"))
+            {
+                controller.SendMessage(new SendMessageRequest(messageService, subject, "process://rolled-back"));
+                controller.RollbackTransactions();
+
+                controller.BeginTransaction();
+                controller.SendMessage(new SendMessageRequest(messageService, subject, "process://committed"));
+                controller.CommitTransactions();
+            }
+
+            Assert.Equal(new[] { "process://committed" }, messageService.SentUris);
         }
     }
 }

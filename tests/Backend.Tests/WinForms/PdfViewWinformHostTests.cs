@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text;
 using CYRETIX.Sequoia.Controls.Wpf.PdfControl;
 using Xunit;
 
@@ -25,6 +26,18 @@ namespace Backend.Tests.WinForms
       }
       File.Delete(pdf);
       File.Delete(text);
+    }
+
+    [Fact]
+    public void LoadsAPdfFromAStreamThroughACachedFile()
+    {
+      var cached = Path.GetTempFileName();
+      using (var host = new PdfViewWinformHost())
+      using (var pdf = new MemoryStream(Encoding.ASCII.GetBytes(TwoPagePdf)))
+      {
+        Assert.True(host.LoadFile(pdf, cached));
+      }
+      File.Delete(cached);
     }
   }
 }

@@ -8,6 +8,7 @@ using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
 using CYRETIX.Sequoia.Common.Types;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.Service.Contracts.WorksheetService.DataContracts;
+using CYRETIX.Sequoia.Service.Contracts.WorksheetService.Dto;
 using CYRETIX.Sequoia.WorksheetService.Mapping;
 using CYRETIX.Sequoia.WorksheetService.Proxies;
 using Microsoft.Practices.Unity;
@@ -22,6 +23,8 @@ namespace Backend.Tests.Worksheets
         {
             private readonly IWorksheetHeader m_Worksheet;
             public readonly List<string> Calls = new List<string>();
+            public IList<IWorksheetRow> Rows;
+            public IList<ITransitionalData> TransitionalData;
 
             public DataProvider(IWorksheetHeader worksheet) : base(typeof(IWorksheetDataProvider)) => m_Worksheet = worksheet;
 
@@ -31,6 +34,8 @@ namespace Backend.Tests.Worksheets
                 Calls.Add(call.MethodName);
                 var returnType = ((MethodInfo)call.MethodBase).ReturnType;
                 object result = call.MethodName == "GetWorksheet" ? m_Worksheet
+                    : call.MethodName == "GetWorksheetRows" ? Rows
+                    : call.MethodName == "GetTransitionalDataForWorksheet" ? (object)TransitionalData
                     : returnType.IsValueType && returnType != typeof(void) ? Activator.CreateInstance(returnType) : null;
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
             }
@@ -64,6 +69,24 @@ namespace Backend.Tests.Worksheets
             Assert.Single(publisher.Published);
             Assert.StartsWith("worksheetFinalised:", publisher.Published[0]);
             Assert.Contains("WS-1", publisher.Published[0]);
+        }
+
+        [Fact]
+        public void UpdateWorksheet_with_no_rows_left_keeps_the_rows_a_declaration_was_built_from()
+        {
+            var domainEntities = new DomainEntitiesProvider(new UnityContainer());
+            var row = domainEntities.CreateSequoiaEntity<IWorksheetRow>();
+            row.LineNumber = 1;
+            var declared = domainEntities.CreateSequoiaEntity<ITransitionalData>();
+            declared.LineNumber = 1;
+            var dataProvider = new DataProvider(null) { Rows = new List<IWorksheetRow> { row }, TransitionalData = new List<ITransitionalData> { declared } };
+            var service = new CYRETIX.Sequoia.WorksheetService.WorksheetService(domainEntities, (IWorksheetDataProvider)dataProvider.GetTransparentProxy(),
+                null, null, null, null, new Publisher(), null, null, null);
+
+            var response = service.UpdateWorksheet(new UpdateWorksheetRequest { WorksheetHeader = new WorksheetHeaderDto { WorksheetReference = "WS-1" } });
+
+            Assert.Single(response.Errors);
+            Assert.DoesNotContain("UpdateWorksheet", dataProvider.Calls);
         }
 
         [Fact]
