@@ -94,10 +94,7 @@ namespace CYRETIX.Sequoia.Service.Common.Session.FensaFen
             {
                 PersistenceManager.RollbackCheckpoints();
             }
-            lock (m_SyncRoot)
-            {
-                m_SendMessageRequests.Clear();
-            }
+            DiscardQueuedMessages();
             Logger.DebugFormat("Transaction has timed out id:[{0}]. Persistence Manager Checkpoints have been rolled back", TransactionId);
             if (TransactionTimedOut != null)
             {
@@ -166,6 +163,14 @@ namespace CYRETIX.Sequoia.Service.Common.Session.FensaFen
             }
         }
 
+        private void DiscardQueuedMessages()
+        {
+            lock (m_SyncRoot)
+            {
+                m_SendMessageRequests.Clear();
+            }
+        }
+
         private bool Send(SendMessageRequest sendMessageRequest)
         {
             switch (sendMessageRequest.SendMessageRequestType)
@@ -195,10 +200,7 @@ namespace CYRETIX.Sequoia.Service.Common.Session.FensaFen
             if (!string.IsNullOrEmpty(TransactionId))
             {
                 StopTransacionTimer();
-                lock (m_SyncRoot)
-                {
-                    m_SendMessageRequests.Clear();
-                }
+                DiscardQueuedMessages();
 
                 if (TransactionCompleted != null)
                 {
