@@ -1,8 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Reflection;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
@@ -21,34 +17,15 @@ namespace Backend.Tests.Worksheets
 {
     public class DeclarationBuilderTests
     {
-        // answers the named methods with the given values and every other call with a default value
-        private class Answering : RealProxy
-        {
-            private readonly Dictionary<string, object> m_Answers;
-
-            public Answering(Type type, Dictionary<string, object> answers) : base(type) => m_Answers = answers;
-
-            public static T Of<T>(Dictionary<string, object> answers = null) => (T)new Answering(typeof(T), answers ?? new Dictionary<string, object>()).GetTransparentProxy();
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                var returnType = ((MethodInfo)call.MethodBase).ReturnType;
-                object result = m_Answers.TryGetValue(call.MethodName, out var answer) ? answer
-                    : returnType.IsValueType && returnType != typeof(void) ? Activator.CreateInstance(returnType) : null;
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         [Fact]
         public void Build_gives_an_item_the_third_quantity_of_all_its_rows()
         {
             var domainEntities = new DomainEntitiesProvider(new UnityContainer());
-            var tariff = Answering.Of<ICustomsTariffServiceClient>(new Dictionary<string, object>
+            var tariff = AnsweringProxy.For<ICustomsTariffServiceClient>(new Dictionary<string, object>
             {
                 ["GetCommoditySupplementaryUnits"] = new GetCommoditySupplementaryUnitsResponse { CommoditySupplementaryUnits = new CommoditySupplementaryUnitsDto { ThirdQuantityUnits = "LTR" } }
             });
-            var serviceClients = Answering.Of<IServiceClientFactory>(new Dictionary<string, object> { ["GetServiceClient"] = tariff });
+            var serviceClients = AnsweringProxy.For<IServiceClientFactory>(new Dictionary<string, object> { ["GetServiceClient"] = tariff });
             var declaration = domainEntities.CreateSequoiaEntity<IGbDeclaration>();
             declaration.DeclarationType = domainEntities.CreateSequoiaEntity<IDeclarationTypeLookup>();
             declaration.DeclarationType.Code = "EXD";
@@ -61,7 +38,7 @@ namespace Backend.Tests.Worksheets
                 row.ItemThirdQuantity = thirdQuantity;
                 rows.Add(row);
             }
-            var builder = new DeclarationBuilder(domainEntities, Answering.Of<ISequoiaEntityLookupService>(), Answering.Of<IWorksheetDataProvider>(), serviceClients);
+            var builder = new DeclarationBuilder(domainEntities, AnsweringProxy.For<ISequoiaEntityLookupService>(), AnsweringProxy.For<IWorksheetDataProvider>(), serviceClients);
 
             builder.Build(declaration, new List<List<IWorksheetRow>> { rows });
 
