@@ -61,12 +61,12 @@ namespace CYRETIX.Sequoia.DataProviders.JobAssociation.PetaPoco
                                                                                      INNER JOIN Job.Job J ON J.JobID = JH.JobID	
                                                                                      INNER JOIN Job.JobTaskServiceLine JSL ON JSL.JobID=J.JobID
                                                                                      INNER JOIN Job.JobTask ST on ST.JobTaskId = JSL.JobTaskId
-                                                                                     WHERE JSL.IsApplicable =  1 AND JH.JobHeaderID = @0
+                                                                                     WHERE JSL.IsApplicable =  1 AND JSL.ServiceLineID = JH.ServiceLineID AND JH.JobHeaderID = @0
                                                                                      UNION ALL SELECT J.JobID,ServiceLineID,ST.JobTaskID,J.DefaultDisplayLocation FROM Job.JobHeader JH 
                                                                                      INNER JOIN Job.Job J ON J.JobID = JH.JobID
                                                                                      INNER JOIN Job.JobTaskServiceLine JSL ON JSL.JobID=J.JobID
                                                                                      INNER JOIN Job.JobTask ST on ST.JobTaskId = JSL.JobTaskId
-                                                                                     AND JH.ServiceLineID =-1 WHERE JSL.IsApplicable =  1 AND JH.JobHeaderID = @0", headerId);
+                                                                                     AND JH.ServiceLineID =-1 WHERE JSL.IsApplicable =  1 AND JH.JobHeaderID = @0", headerId).ToList();
 
                 if (serviceMappings != null)
                 {
