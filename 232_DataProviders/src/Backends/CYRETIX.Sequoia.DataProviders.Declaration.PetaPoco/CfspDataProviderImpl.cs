@@ -212,7 +212,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco
                         if (!frontierSummaryIds.Any())
                         {
                             m_Logger.Debug(string.Format("No CFSP Frontier Summary records found to link to FSD Declaration with ID [{0}]",fsdDeclarationId));
-                            return;
+                            continue;
                         }
 
                         m_Logger.Debug(x => x.Message("Associating {0} CFSP Frontier Summary records with FSD Declaration with ID [{1}]", frontierSummaryIds.Count, fsdDeclarationId));
@@ -248,7 +248,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco
                         if (!supplementarySummaryIds.Any())
                         {
                             m_Logger.Debug(string.Format("No CFSP Supplementary Summary records found to link to FSD Declaration with ID [{0}]", fsdDeclarationId));
-                            return;
+                            continue;
                         }
 
                         m_Logger.Debug(x => x.Message("Associating {0} CFSP Supplementary Summary records with FSD Declaration with ID [{1}]", supplementarySummaryIds.Count, fsdDeclarationId));
@@ -284,7 +284,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco
                         if (!supplementarySummaryIds.Any())
                         {
                             m_Logger.Debug(string.Format("No CFSP Orphaned Supplementary Summary records found to link to FSD Declaration with ID [{0}]", fsdDeclarationId));
-                            return;
+                            continue;
                         }
 
                         m_Logger.Debug(x => x.Message("Associating {0} CFSP Orphaned Supplementary Summary records with FSD Declaration with ID [{1}]", supplementarySummaryIds.Count, fsdDeclarationId));
