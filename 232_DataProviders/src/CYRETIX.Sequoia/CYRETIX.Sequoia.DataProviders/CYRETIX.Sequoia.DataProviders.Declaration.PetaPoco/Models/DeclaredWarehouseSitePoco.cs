@@ -5,7 +5,7 @@ using PetaPoco;
 namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco.Models
 {
     [TableName("[Declaration].[DeclaredWarehouseSite]")]
-    [PrimaryKey("DeclaredWarehouseSiteId", AutoIncrement = false)]
+    [PrimaryKey("DeclarationWarehouseSiteID", AutoIncrement = false)]
     public class DeclaredWarehouseSitePoco
     {
         [Column("DeclarationWarehouseSiteID")]
