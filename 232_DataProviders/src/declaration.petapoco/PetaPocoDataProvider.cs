@@ -34,7 +34,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.PetaPoco
     {
       m_Logger.Debug(x => x.Message("Request made to update Declaration Amendment for declaration Id: [{0}]", declarationId));
 
-      Sql query = Sql.Builder.Select("*")
+      Sql query = Sql.Builder.Select("[DAM].*")
         .From("[Declaration].[Amendment] DAM")
         .InnerJoin("[Declaration].[SadHeader] [DAS]").On("[DAS].[SadHeaderID] = [DAM].[SadHeaderID]")
         .InnerJoin("[Declaration].[Declaration] [DAD]").On("[DAD].[DeclarationID] = [DAS].[DeclarationID]")
