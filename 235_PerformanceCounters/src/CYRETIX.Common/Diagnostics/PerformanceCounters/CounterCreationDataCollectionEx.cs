@@ -62,12 +62,30 @@ namespace CYRETIX.Common.PerformanceCounters
                 {
                     CounterName = counterCreationDataEx.CounterCreationData.CounterName + " base",
                     CounterHelp = counterCreationDataEx.CounterCreationData.CounterHelp + " base",
-                    CounterType = PerformanceCounterType.AverageBase
+                    CounterType = GetBaseCounterType(counterCreationDataEx.CounterCreationData.CounterType)
                 };
 
                 counterCreationDataEx.BaseCounterCreationData = counterCreationDataBase;
 
                 m_CounterCreationDataCollection.Add(counterCreationDataBase);
+            }
+        }
+
+        private static PerformanceCounterType GetBaseCounterType(PerformanceCounterType counterType)
+        {
+            switch (counterType)
+            {
+                case PerformanceCounterType.CounterMultiTimer:
+                case PerformanceCounterType.CounterMultiTimerInverse:
+                case PerformanceCounterType.CounterMultiTimer100Ns:
+                case PerformanceCounterType.CounterMultiTimer100NsInverse:
+                    return PerformanceCounterType.CounterMultiBase;
+                case PerformanceCounterType.RawFraction:
+                    return PerformanceCounterType.RawBase;
+                case PerformanceCounterType.SampleFraction:
+                    return PerformanceCounterType.SampleBase;
+                default:
+                    return PerformanceCounterType.AverageBase;
             }
         }
 
