@@ -21,8 +21,8 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
         public ClientNotesEditorView()
         {
             rtbClientNote = new RichTextBox { Dock = DockStyle.Fill, Name = "rtbClientNote" };
-            cboAlertLevel = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top, Name = "cboAlertLevel" };
-            clbAlertTypes = new CheckedListBox { Dock = DockStyle.Right, Width = 180, CheckOnClick = true, Name = "clbAlertTypes" };
+            cboAlertLevel = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top, Name = "cboAlertLevel", FormattingEnabled = true };
+            clbAlertTypes = new CheckedListBox { Dock = DockStyle.Right, Width = 180, CheckOnClick = true, Name = "clbAlertTypes", FormattingEnabled = true };
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.Add(new SimpleButton { Text = "Cancel", DialogResult = DialogResult.Cancel, Width = 75 });
             buttons.Controls.Add(new SimpleButton { Text = "OK", DialogResult = DialogResult.OK, Width = 75 });
