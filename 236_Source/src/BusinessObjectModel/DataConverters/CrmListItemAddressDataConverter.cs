@@ -24,7 +24,11 @@ namespace CYRETIX.Sequoia.Client.Crm.DataConverters
 			if ( pValue is string )
 				return pValue;
 
-			return GetFormattedCrmListItemAddress.Build( pValue as CrmListViewObject );
+			CrmListViewObject crmListItem = pValue as CrmListViewObject;
+			if ( crmListItem == null )
+				return string.Empty;
+
+			return GetFormattedCrmListItemAddress.Build( crmListItem );
 		}
 
 		#region IGridDataConverter Members
