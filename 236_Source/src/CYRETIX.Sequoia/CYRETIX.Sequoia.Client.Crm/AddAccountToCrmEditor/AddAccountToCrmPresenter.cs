@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.Client.Crm.AddAccountToCrmEditor
         {
             if (ValidateAndSave())
             {
-                if(m_RequireDialogOutput)
+                if(m_RequireDialogOutput && m_AccountId != Guid.Empty)
                 {
                     var account = m_Account;
 
@@ -356,7 +356,7 @@ namespace CYRETIX.Sequoia.Client.Crm.AddAccountToCrmEditor
         private bool ValidateAndSave()
         {
             var validationResult = CanSaveAndSend();
-            if (validationResult == ContinueSaveResult.RequiredFieldsMissing)
+            if (validationResult != ContinueSaveResult.Ok && validationResult != ContinueSaveResult.DontSave)
                 return false;
 
             return validationResult != ContinueSaveResult.Ok || PersistenceController.SaveChanges();
