@@ -316,8 +316,10 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
                     }
 
                     // Save changes to product
+                    ProductToManage.UpdateWrappedEntity();
                     if (ValidateProduct())
                     {
+                        m_ChangedAccepted = true;
                         AcceptCommand.Execute(null);
                         return;
                     }
