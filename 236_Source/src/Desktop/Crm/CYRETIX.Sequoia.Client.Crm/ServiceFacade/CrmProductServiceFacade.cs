@@ -61,6 +61,7 @@ namespace CYRETIX.Sequoia.Client.Crm.ServiceFacade
             catch (Exception e)
             {
                 m_Logger.ErrorFormat("Failed to Create Product", e);
+                throw;
             }
         }
 
@@ -76,6 +77,7 @@ namespace CYRETIX.Sequoia.Client.Crm.ServiceFacade
             catch(Exception e)
             {
                 m_Logger.ErrorFormat("Failed to Delete Product", e);
+                throw;
             }
         }
 
@@ -96,6 +98,7 @@ namespace CYRETIX.Sequoia.Client.Crm.ServiceFacade
             catch(Exception e)
             {
                 m_Logger.ErrorFormat("Failed to Update Product",e);
+                throw;
             }
         }
 
