@@ -209,7 +209,8 @@ namespace CYRETIX.Sequoia.Client.Crm.AccountParty
 
                     if (AuthorisationService.IsAuthorised("action://crm/accountEditor/createAmendRecord", null))
                     {
-                        if (ValidateAccountRelationship(accountRelationship))
+                        if (ValidateAccountRelationship(accountRelationship) &&
+                            InvokeAddAccountRelationship(new AccountRelationshipAddedEventArgs(accountRelationship)))
                         {
                             AcceptCommand.Execute(null);
                         }
