@@ -277,9 +277,11 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
                     break;
                 }
 
-                m_BindingList.AddRange(productList);
-
-                ((Control)ListPresenter.View).BeginInvoke(new MethodInvoker(() => BindingSource.ResetBindings(false)));
+                ((Control)ListPresenter.View).Invoke(new MethodInvoker(() =>
+                {
+                    m_BindingList.AddRange(productList);
+                    BindingSource.ResetBindings(false);
+                }));
 
                 lastProductProcessed = productList.Last().CustomerShortCode +
                                        productList.Last().ProductCode +
@@ -460,6 +462,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
                 {
                     m_UpdatedProducts.RemoveAll(x => x.ProductCode == productSummary.ProductCode);
                     m_DeletedProducts.Add(productSummary.Id);
+                    IsDirty = true;
                 }
                 else
                 {
