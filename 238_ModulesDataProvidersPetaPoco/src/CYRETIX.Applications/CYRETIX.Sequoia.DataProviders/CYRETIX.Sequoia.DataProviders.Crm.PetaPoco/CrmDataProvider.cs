@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco
                     {
                         AccountIAccountId = x.AccountId,
                         CdsDeclarationItemFavouriteId = x.CdsDeclarationItemFavouriteId,
-                        CommodityAdditionalCodes = x.CommodityAdditionalCodes == null ? new List<string>() : x.CommodityAdditionalCodes.Split(',').ToList(),
+                        CommodityAdditionalCodes = string.IsNullOrEmpty(x.CommodityAdditionalCodes) ? new List<string>() : x.CommodityAdditionalCodes.Split(',').ToList(),
                         CommodityCode = x.CommodityCode,
                         CountryOfPreferentialOrigin = x.CountryOfPreferentialOrigin,
                         DestinationCountry = x.DestinationCountry,
@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco
                         OriginCountry = x.OriginCountry,
                         Preference = x.Preference,
                         ProcedureCode = x.ProcedureCode,
-                        ProcedureAdditionalCodes = x.ProcedureAdditionalCodes == null ? new List<string>() : x.ProcedureAdditionalCodes.Split(',').ToList()
+                        ProcedureAdditionalCodes = string.IsNullOrEmpty(x.ProcedureAdditionalCodes) ? new List<string>() : x.ProcedureAdditionalCodes.Split(',').ToList()
                     }).Cast<ICdsDeclarationItemFavouriteData>().ToList();
                 }
             }
