@@ -73,6 +73,7 @@ namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco
 
 
 				using (var database = m_DatabaseProvider.GetDatabase())
+				using (var transaction = database.GetTransaction())
 				{
 					Logger.Debug(x => x.Message("Invoking database to delete Email reports associated with AccountID: [{0}]", accountId));
 
@@ -80,6 +81,7 @@ namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco
 
 					if (!pocos.Any())
 					{
+						transaction.Complete();
 						return;
 					}
 
@@ -96,6 +98,8 @@ namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco
 							database.Insert(associatedReportPoco);
 						}
 					}
+
+					transaction.Complete();
 				}
 			}
 			catch(Exception e)
