@@ -79,13 +79,13 @@ namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco.Models
       public string SearchHash { get; set; }
 
       [Column("TraderIdentifier")]
-      private string TraderIdentifier { get; set; }
+      public string TraderIdentifier { get; set; }
 
       [Column("ContactName")]
-      private string ContactName { get; set; }
+      public string ContactName { get; set; }
 
       [Column("Email")]
-      private string Email { get; set; }
+      public string Email { get; set; }
 
       [Column("RowVersion")]
       public int RowVersion { get; set; }
