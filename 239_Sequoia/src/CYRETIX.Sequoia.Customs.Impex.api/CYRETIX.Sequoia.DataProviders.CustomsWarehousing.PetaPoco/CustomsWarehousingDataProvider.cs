@@ -181,6 +181,11 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
 
                     stockDeclarationToUpdate.InjectFrom(stockDeclaration);
 
+                    if (stockDeclaration.Consignor != null)
+                    {
+                        stockDeclarationToUpdate.ConsignorId = stockDeclaration.Consignor.StockPartyId;
+                    }
+
                     database.Update(stockDeclarationToUpdate);
                 }
             }
