@@ -154,7 +154,7 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
                                 string.Format("No Stock Removal records found to link to FSD Declaration with ID [{0}]",
                                 finalSupplementaryDeclarationId));
 
-                            return;
+                            continue;
                         }
 
                         //Chunk the stock removal ids into 2000 (parameter limit for one update)
