@@ -56,6 +56,7 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
             catch (Exception ex)
             {
                 Logger.Error(x => x.Message("An unexpected error occured whilst trying to update the removal state to 'Finalised' for removalId(s): [{0}]", string.Join(", ", removalIds)).Exception(ex));
+                throw;
             }
         }
 
@@ -96,6 +97,7 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
             catch (Exception ex)
             {
                 Logger.Error(x => x.Message("An unexpected error occured whilst trying to Unlink removals from DeclarationID: [{0}]", declarationIdentifier.Id).Exception(ex));
+                throw;
             }
         }
     }
