@@ -138,6 +138,7 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
                 {
                     var newAssociatedStockDeclarationPoco = stockDeclarationData.AssociatedStockDeclarationData.ToPoco();
                     newAssociatedStockDeclarationPoco.AssociatedStockDeclarationId = stockDeclarationData.AssociatedStockDeclarationData.AssociatedStockDeclarationId == Guid.Empty ? GuidComb.NewComb() : stockDeclarationData.AssociatedStockDeclarationData.AssociatedStockDeclarationId;
+                    newAssociatedStockDeclarationPoco.StockDeclarationId = stockDeclarationData.StockDeclarationId;
 
                     Logger.Trace(x => x.Message("Inserting new AssociatedStockDeclarationData ID [{0}]", newAssociatedStockDeclarationPoco.AssociatedStockDeclarationId));
                     database.Insert(newAssociatedStockDeclarationPoco);
@@ -293,6 +294,7 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
                     var newAiStatementPoco = new StockItemAiStatementPoco();
                     newAiStatementPoco.InjectFrom(currentAiStatement);
                     newAiStatementPoco.StockItemAiStatementId = currentAiStatement.StockItemAiStatementId == Guid.Empty ? GuidComb.NewComb() : currentAiStatement.StockItemAiStatementId;
+                    newAiStatementPoco.StockItemId = stockItem.StockItemId;
 
 
                     Logger.Trace(x => x.Message("Inserting new StockItemAiStatement ID [{0}]", newAiStatementPoco.StockItemAiStatementId));
@@ -333,6 +335,7 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
                     var newDocumentPoco = new StockItemDocumentPoco();
                     newDocumentPoco.InjectFrom(currentDocument);
                     newDocumentPoco.StockItemDocumentId = currentDocument.StockItemDocumentId == Guid.Empty ? GuidComb.NewComb() : currentDocument.StockItemDocumentId;
+                    newDocumentPoco.StockItemId = stockItem.StockItemId;
 
                     Logger.Trace(x => x.Message("Inserting new StockItemDocument ID [{0}]", newDocumentPoco.StockItemDocumentId));
                     database.Insert(newDocumentPoco);
