@@ -286,7 +286,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
 
                 #endregion Instrumenting code
 
-                return null;
+                return new GetQuanebexInventoryIdentifierRelatedToCollectionNoteResponse();
             }
 
             #region Instrumenting code
@@ -325,7 +325,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
 
                 #endregion Instrumenting code
 
-                return null;
+                return new GetAgentInventoryIdentifierRelatedToCollectionNoteResponse();
             }
 
             #region Instrumenting code
