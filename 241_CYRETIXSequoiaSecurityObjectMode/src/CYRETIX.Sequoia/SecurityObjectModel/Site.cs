@@ -141,7 +141,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 
             if (result == 0)
             {
-                result = 1;
+                result = SiteID.CompareTo(targetEntity.SiteID);
             }
 
             return result;
