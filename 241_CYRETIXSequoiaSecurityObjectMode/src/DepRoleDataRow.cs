@@ -544,10 +544,8 @@ namespace CYRETIX.Sequoia.SecurityObjectModel {
 			return GetChild<CYRETIX.Sequoia.SecurityObjectModel.DepRoleSetting>(EntityRelations.DepRole_DepRoleSetting, PersistenceManager.DefaultQueryStrategy);
 		}
 		private void SetSettingsImpl(CYRETIX.Sequoia.SecurityObjectModel.DepRoleSetting value) {
-			if (value == null) {
-				SetNull(RoleIDColumn);
-			} else {
-				SetColumnValue(RoleIDColumn, value, value.RoleIDColumn);
+			if (value != null) {
+				value[value.RoleIDColumn] = RoleID;
 			}
 			OnPropertyChanged(new PropertyChangedEventArgs("Settings"));
 		}
