@@ -326,7 +326,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 
 		public void RemoveDefaultBadge()
 		{
-			DefaultBadge.Delete();
+			DefaultBadgeID = null;
 		}
 	}
 }
