@@ -114,12 +114,10 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
 
             var compare = this.RoleName.CompareTo(myOther.RoleName);
 
-            // sort greater in ascending order
-            // ie customer roles are sorted after other roles if we are
-            // sorting graphs of mix'n'match roles
+            // roles with the same name are ordered by their identifier
             if (compare == 0)
             {
-                compare = 1;
+                compare = Comparer<object>.Default.Compare(this.RoleID, myOther.RoleID);
             }
             return compare;
         }
