@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel.Validation.JobReferenceFormatValid
                 return null;
             }
 
-            if (objectToTest.NextJobNumber.Value < 0)
+            if (objectToTest.NextJobNumber.Value <= 0)
             {
                 return new FailedValidationDetail()
                            {
