@@ -192,6 +192,10 @@ namespace CYRETIX.Sequoia.DataProviders.AgentInventory.DevForce
             var transactionSettings = new TransactionSettings(UseDTCOption.Disabled, isolationLevel, new TimeSpan(0, 1, 0));
             persistenceManager.DefaultSaveOptions.TransactionSettings = transactionSettings;
             persistenceManager.DefaultSaveOptions.IsTransactional = isolationLevel == IsolationLevel.ReadCommitted;
+            if (isolationLevel != IsolationLevel.ReadCommitted)
+            {
+                persistenceManager.DefaultQueryStrategy = new QueryStrategy(QueryStrategy.Normal, transactionSettings);
+            }
 
             return persistenceManager;
         }
