@@ -21,7 +21,7 @@ namespace CYRETIX.Sequoia.Common.AopPatterns.Common
             if (propertyChanged == null) return;
 
             //The Event as defined in most IL is a private field
-            FieldInfo eventAsField = objectToRaiseEventOn.GetType().GetField(propertyChanged.Name, BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo eventAsField = propertyChanged.DeclaringType.GetField(propertyChanged.Name, BindingFlags.NonPublic | BindingFlags.Instance);
             if (eventAsField == null) return;
 
             //Get the value for the event field
