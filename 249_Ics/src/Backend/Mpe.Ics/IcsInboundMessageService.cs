@@ -121,6 +121,7 @@ namespace CYRETIX.Sequoia.Mpe.Ics
                 Logger.Error(x => x.Message(string.Format("An unexpected error occurred when attempting to UpdateIcsDeclarationLocally on ICS Declaration service for LRN: [{0}] ",
                                        statusUpdateNotification.LocalReferenceNumber))
                                    .Exception(e));
+                throw;
             }
 
             var payload = new IcsDeclarationStatusUpdateEventPayload
