@@ -100,7 +100,7 @@ namespace CYRETIX.Sequoia.Mpe.Ics.MessageHandlers
         }
         private bool TryGetLocallyStoredDeclarationInformation(string localReferenceNumber, out IcsDeclarationInformation matchingIcsDeclaration)
         {
-            var icsDeclarationInformation = m_IcsDeclarationService.GetIcsDeclarations((ISequoiaQuery)new SequoiaQuery(string.Format("LocalReferenceNumber = '{0}'", localReferenceNumber)));
+            var icsDeclarationInformation = m_IcsDeclarationService.GetIcsDeclarations((ISequoiaQuery)new SequoiaQuery(string.Format("LocalReferenceNumber = '{0}'", (localReferenceNumber ?? string.Empty).Replace("'", "''"))));
             matchingIcsDeclaration = icsDeclarationInformation.FirstOrDefault();
             return matchingIcsDeclaration == null;
         }

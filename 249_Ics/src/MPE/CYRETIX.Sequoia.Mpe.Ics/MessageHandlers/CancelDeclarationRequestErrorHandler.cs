@@ -96,7 +96,7 @@ namespace CYRETIX.Sequoia.Mpe.Ics.MessageHandlers
         private Boolean TryGetLocallyStoredDeclarationInformation(String localReferenceNumber, out IcsDeclarationInformation matchingIcsDeclaration)
         {
             //Get the corresponding movement reference number from database
-            List<IcsDeclarationInformation> declarations = m_IcsDeclarationService.GetIcsDeclarations(new SequoiaQuery(String.Format("LocalReferenceNumber = '{0}'", localReferenceNumber)));
+            List<IcsDeclarationInformation> declarations = m_IcsDeclarationService.GetIcsDeclarations(new SequoiaQuery(String.Format("LocalReferenceNumber = '{0}'", (localReferenceNumber ?? String.Empty).Replace("'", "''"))));
 
             matchingIcsDeclaration = declarations.FirstOrDefault();
 

@@ -94,7 +94,7 @@ namespace CYRETIX.Sequoia.Mpe.Ics.MessageHandlers
 
         private bool TryGetLocallyStoredDeclarationInformation(string localReferenceNumber, out IcsDeclarationInformation matchingIcsDeclaration)
         {
-            var query = new SequoiaQuery(string.Format("LocalReferenceNumber = '{0}'", localReferenceNumber));
+            var query = new SequoiaQuery(string.Format("LocalReferenceNumber = '{0}'", (localReferenceNumber ?? string.Empty).Replace("'", "''")));
             var matchingIcsDeclarations = m_IcsDeclarationService.GetIcsDeclarations(query);
             
             matchingIcsDeclaration = matchingIcsDeclarations.FirstOrDefault();
