@@ -163,6 +163,9 @@ namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Cds
             CommodityAdditionalCodes = new List<ICdsCommodityAdditionalCode>();
             AdditionalProcedureCodes = new List<ICdsProcedureCode>();
             PreviousDocuments = new List<ICdsPreviousDocument>();
+            Containers = new List<ICdsContainer>();
+            FiscalReferences = new List<ICdsFiscalReference>();
+            SupplyChainActors = new List<ICdsSupplyChainActor>();
             Packages = new List<ICdsPackage>();
             AdditionsAndDeductions = new List<ICdsAdditionsDeductions>();
             AdditionalInformation = new List<ICdsAdditionalInformation>();
