@@ -100,7 +100,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Worksheet
         public decimal? ItemThirdQuantity { get; set; }
         [StringLength(7)]
         public string ValuationAdjustmentCode { get; set; }
-        [StringLength(7)]
+        [RegularExpression(@"^.{0,7}$")]
         public decimal? ValuationAdjustmentPercentage { get; set; }
         public decimal? ItemStatisticalValue { get; set; }
         /// <summary>
