@@ -181,10 +181,11 @@ namespace CYRETIX.Sequoia.Toolbox.MessageReprocessAddin.MessageLogReprocess
 					return;
 				}
 
-				m_RecordsToShow.AddRange(arg.Query.Skip(i).Take(10000));
+				var batch = arg.Query.Skip(i).Take(10000).ToList();
 
 				View.BeginInvoke(new MethodInvoker(() =>
 				{
+					m_RecordsToShow.AddRange(batch);
 					m_ViewBindingSource.ResetBindings(false);
 					MessageReprocessMessageLogView.SetPaging(i, arg.Count);
 				}));
