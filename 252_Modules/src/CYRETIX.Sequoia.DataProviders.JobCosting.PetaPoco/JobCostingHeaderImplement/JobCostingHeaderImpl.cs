@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.JobCostingHeaderImpl
                                             .On("[Accr].[AccrualID] = [Ac].[AccrualID]")
                                         .LeftJoin("[JobCosting].[Sale]")
                                             .On("[Sale].[ChargeLineID] = [ChargeLine].[ChargeLineID] AND Sale.IsDeleted=0")
-						.Where("[JCH].JobCostingHeaderID = @0", jobCostingHeaderId);
+						.Where("[JCH].JobCostingHeaderID = @0 AND [JCH].[IsDeleted] = 0", jobCostingHeaderId);
 
                   
 
