@@ -200,7 +200,7 @@ namespace CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.SalesInvoiceImplemen
                     {
                         var parentSalesView = database.Fetch<SaleParentViewPoco>("WHERE [ChargeLineId] in (@0)", chunk);
 
-                        foreach (var chargeLineData in salesInvoiceData.ChargeLines)
+                        foreach (var chargeLineData in salesInvoiceData.ChargeLines.Where(x => chunk.Contains(x.ChargeLineId)))
                         {
                             var parent = parentSalesView.FirstOrDefault(x => x.ChargeLineId == chargeLineData.ChargeLineId);
                             chargeLineData.JobReference = parent?.JobReference;
