@@ -144,9 +144,12 @@ namespace CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco
                     {
                         using (db.Enlist())
                         {
-                            var sql = Sql.Builder.Append("DELETE FROM [JobCosting].[ActualCost]")
-                                .Where("ActualCostID IN (@0)", oldActualsToDelete);
-                            db.Execute(sql);
+                            foreach (var innerService in GroupIdsIntoChunks.GroupIdsIntoChunksOf2000(oldActualsToDelete.ToList()))
+                            {
+                                var sql = Sql.Builder.Append("DELETE FROM [JobCosting].[ActualCost]")
+                                    .Where("ActualCostID IN (@0)", innerService);
+                                db.Execute(sql);
+                            }
                         }
                     }
                 }
