@@ -321,7 +321,10 @@ namespace CYRETIX.Sequoia.DataProviders.JobCosting.PetaPoco.TransferBatchImpleme
             transferBatchData = CreateTransferBatchData(transferBatchPoco);
           }
 
-          transferBatchData.TransferBatchHistory.Add(CreateHistoryData(historyPoco));
+          if (historyPoco != null && historyPoco.TransferBatchHistoryId != Guid.Empty)
+          {
+            transferBatchData.TransferBatchHistory.Add(CreateHistoryData(historyPoco));
+          }
 
           return transferBatchPoco;
 
