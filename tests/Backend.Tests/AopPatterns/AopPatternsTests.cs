@@ -1,8 +1,10 @@
 using System;
+using System.ComponentModel;
 using System.Reflection;
 using System.Transactions;
 using CYRETIX.Sequoia.Api.Contracts.DataContracts.Request;
 using CYRETIX.Sequoia.Common.AopPatterns.Aspects;
+using CYRETIX.Sequoia.Common.AopPatterns.Common;
 using CYRETIX.Sequoia.Common.AopPatterns.LicenseCheckerAttribute;
 using PostSharp.Aspects;
 using Xunit;
@@ -45,6 +47,27 @@ namespace Backend.Tests.AopPatterns
 
             Assert.Throws<InvalidOperationException>(() => aspect.OnInvoke(call(() => { throw new InvalidOperationException(); })));
             Assert.Equal(TransactionStatus.Aborted, status);
+        }
+
+        private class NotifyingBase : INotifyPropertyChanged
+        {
+            public event PropertyChangedEventHandler PropertyChanged;
+        }
+
+        private class NotifyingRow : NotifyingBase
+        {
+        }
+
+        [Fact]
+        public void NotifyRaisesPropertyChangedDeclaredInABaseClass()
+        {
+            var row = new NotifyingRow();
+            string changed = null;
+            row.PropertyChanged += (s, e) => changed = e.PropertyName;
+
+            ReflectivelyRaisePropertyChanged.Notify(row, "Status");
+
+            Assert.Equal("Status", changed);
         }
     }
 }

@@ -28,6 +28,24 @@ namespace Backend.Tests.Crm
             public string DisplayName { get; set; }
         }
 
+        private class ItemFavourite : ICdsDeclarationItemFavouriteData
+        {
+            public Guid CdsDeclarationItemFavouriteId { get; set; }
+            public Guid AccountIAccountId { get; set; }
+            public string CommodityCode { get; set; }
+            public IList<string> CommodityAdditionalCodes { get; set; }
+            public string GoodsDescription { get; set; }
+            public string ProcedureCode { get; set; }
+            public IList<string> ProcedureAdditionalCodes { get; set; }
+            public string Preference { get; set; }
+            public string OriginCountry { get; set; }
+            public string CountryOfPreferentialOrigin { get; set; }
+            public string DispatchCountry { get; set; }
+            public string DestinationCountry { get; set; }
+            public bool IsImport { get; set; }
+            public bool IsExport { get; set; }
+        }
+
         [Fact]
         public void ReplacedEmailReportsComeBackWithTheirReportTypesForTheirAccountOnly()
         {
@@ -61,6 +79,29 @@ namespace Backend.Tests.Crm
             Assert.NotEqual(Guid.Empty, report.CrmEmailReportId);
             Assert.Equal(new[] { "C88", "TAD" }, report.AssociatedReports.Select(x => x.Code).OrderBy(x => x));
             Assert.Equal("other@example.com", Assert.Single(provider.GetEmailReports(otherAccount)).EmailTo);
+        }
+
+        [Fact]
+        public void ItemFavouriteSavedWithoutAdditionalCodesComesBackWithNone()
+        {
+            var databases = new SqliteDatabaseProvider("Crm");
+            using (var db = databases.GetDatabase())
+            {
+                db.Execute("CREATE TABLE [Crm].[CdsDeclarationItemFavourite] (CdsDeclarationItemFavouriteID GUID, AccountID GUID, CommodityCode TEXT, CommodityAdditionalCodes TEXT, GoodsDescription TEXT, " +
+                           "ProcedureCode TEXT, ProcedureAdditionalCodes TEXT, Preference TEXT, OriginCountry TEXT, CountryOfPreferentialOrigin TEXT, DispatchCountry TEXT, DestinationCountry TEXT, IsImport INT, IsExport INT)");
+            }
+
+            var provider = new CrmDataProvider(null, databases);
+            var account = Guid.NewGuid();
+            provider.CreateCdsDeclarationItemFavourite(new ItemFavourite
+            {
+                CdsDeclarationItemFavouriteId = Guid.NewGuid(), AccountIAccountId = account, CommodityCode = "0101210000", GoodsDescription = "Horses", ProcedureCode = "4000",
+                CommodityAdditionalCodes = new List<string>(), ProcedureAdditionalCodes = new List<string> { "000" }, IsImport = true
+            });
+
+            var favourite = Assert.Single(provider.GetCdsDeclarationItemFavourites(account));
+            Assert.Empty(favourite.CommodityAdditionalCodes);
+            Assert.Equal(new[] { "000" }, favourite.ProcedureAdditionalCodes);
         }
     }
 }

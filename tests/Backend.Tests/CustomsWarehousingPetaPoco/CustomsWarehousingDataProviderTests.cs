@@ -63,5 +63,26 @@ namespace Backend.Tests.CustomsWarehousingPetaPoco
             Assert.Equal(new[] { first, second }.OrderBy(x => x),
                          provider.GetAllRemovalsInState(StockRemovalState.NotProcessed, StockRemovalState.GroupingError).Select(x => x.StockRemovalId).OrderBy(x => x));
         }
+
+        [Fact]
+        public void RemovalsOfLaterDeclarationsAreLinkedToTheFinalSupplementaryDeclarationWhenTheFirst2000HaveNone()
+        {
+            var provider = new CustomsWarehousingDataProvider(null, m_Databases, null);
+            var removal = AddRemoval(StockRemovalState.Finalised);
+            var declarations = Enumerable.Range(0, 2001).Select(_ => Guid.NewGuid()).ToList();
+            var fsd = Guid.NewGuid();
+            using (var db = m_Databases.GetDatabase())
+            {
+                db.Execute("ALTER TABLE [CustomsWarehouse].[StockRemoval] ADD COLUMN FsdDeclarationID GUID");
+                db.Execute("UPDATE [CustomsWarehouse].[StockRemoval] SET DeclarationID = @0 WHERE StockRemovalID = @1", declarations.Last(), removal);
+            }
+
+            provider.LinkFinalSupplementaryDeclarationWithStockRemovals(fsd, declarations);
+
+            using (var db = m_Databases.GetDatabase())
+            {
+                Assert.Equal(fsd, db.ExecuteScalar<Guid>("SELECT FsdDeclarationID FROM [CustomsWarehouse].[StockRemoval] WHERE StockRemovalID = @0", removal));
+            }
+        }
     }
 }

@@ -85,5 +85,64 @@ namespace Backend.Tests.JobCosting
             var none = lines.Single(x => x.ChargeLineId == neither);
             Assert.True(none.AccrualData == null && none.SaleData == null);
         }
+
+        [Fact]
+        public void AHeaderDeletedByDeleteJobCostingHeaderIsNotReturned()
+        {
+            // DeleteJobCostingHeader only sets IsDeleted on the header row
+            using (var db = m_Databases.GetDatabase())
+            {
+                db.Execute("CREATE TABLE [JobCosting].[JobCostingHeader] (JobCostingHeaderID GUID, IsDeleted INT)");
+                db.Execute("INSERT INTO [JobCosting].[JobCostingHeader] VALUES (@0, 1)", m_Header);
+            }
+
+            Assert.Null(new DataProvider(m_Databases, null).GetJobCostingHeader(m_Header));
+        }
+
+        [Fact]
+        public void AConsolidatedInvoiceKeepsTheReferencesOfChargeLinesPastTheFirst2000()
+        {
+            var invoice = Guid.NewGuid();
+            using (var db = m_Databases.GetDatabase())
+            {
+                db.Execute("CREATE TABLE [JobCosting].[SalesInvoice] (SalesInvoiceID GUID, IsConsolidated INT, IsDeleted INT)");
+                db.Execute("ALTER TABLE [JobCosting].[Sale] ADD COLUMN SalesInvoiceID GUID");
+                db.Execute("CREATE TABLE [JobCosting].[SaleParentView] (SaleId GUID, ChargeLineId GUID, JobCostingHeaderID GUID, InvoiceNumber TEXT, JobReference TEXT, OtherReference TEXT)");
+                db.Execute("INSERT INTO [JobCosting].[SalesInvoice] VALUES (@0, 1, 0)", invoice);
+                using (var transaction = db.GetTransaction())
+                {
+                    for (var i = 0; i < 2001; i++)
+                    {
+                        Guid chargeLine = Guid.NewGuid(), sale = Guid.NewGuid();
+                        db.Execute("INSERT INTO [JobCosting].[ChargeLine] VALUES (@0, @1, 0)", chargeLine, m_Header);
+                        db.Execute("INSERT INTO [JobCosting].[Sale] VALUES (@0, @1, 0, @2)", sale, chargeLine, invoice);
+                        db.Execute("INSERT INTO [JobCosting].[SaleParentView] VALUES (@0, @1, @2, NULL, 'JOB1', 'REF1')", sale, chargeLine, m_Header);
+                    }
+                    transaction.Complete();
+                }
+            }
+
+            var lines = new DataProvider(m_Databases, null).GetSalesInvoiceById(invoice).ChargeLines;
+
+            Assert.Equal(2001, lines.Count);
+            Assert.All(lines, x => Assert.Equal("JOB1", x.JobReference));
+        }
+
+        [Fact]
+        public void ATransferBatchWithoutHistoryHasAnEmptyHistory()
+        {
+            var batch = Guid.NewGuid();
+            using (var db = m_Databases.GetDatabase())
+            {
+                db.Execute("CREATE TABLE [JobCosting].[TransferBatch] (TransferBatchID GUID, BatchReference TEXT)");
+                db.Execute("CREATE TABLE [JobCosting].[TransferBatchHistory] (TransferBatchHistoryID GUID, TransferBatchID GUID, TransferInformation TEXT)");
+                db.Execute("INSERT INTO [JobCosting].[TransferBatch] VALUES (@0, 'B1')", batch);
+            }
+
+            var transferBatch = new DataProvider(m_Databases, null).GetTransferBatchById(batch);
+
+            Assert.Equal("B1", transferBatch.BatchReference);
+            Assert.Empty(transferBatch.TransferBatchHistory);
+        }
     }
 }
