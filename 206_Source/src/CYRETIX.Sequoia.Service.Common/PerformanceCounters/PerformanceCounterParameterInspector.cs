@@ -32,13 +32,14 @@ namespace CYRETIX.Sequoia.Service.Common.PerformanceCounters
             // performance counter manager
 
             var correlationId = Guid.Empty;
+            List<IPerformanceCounter> operationCounters;
 
             try
             {
                 if (_ignorePerformanceCounters || !SetPerformanceCounterManager())
                     return null;
 
-                SetPerformanceCounters(operationName);
+                operationCounters = GetPerformanceCounters(operationName);
             }
             catch(Exception x)
             {
@@ -54,21 +55,17 @@ namespace CYRETIX.Sequoia.Service.Common.PerformanceCounters
                 "A correlation Id has been set for operation:[{0}] with a value of [{1}]",
                 operationName,
                 correlationId);
-            List<IPerformanceCounter> operationCounters;
-            lock(SyncRoot)
-            {
-                operationCounters = _performanceCounters[operationName];
-            }
             IncrementCounters(correlationId, operationCounters);
             return correlationId;
         }
 
-        private void SetPerformanceCounters(string operationName)
+        private List<IPerformanceCounter> GetPerformanceCounters(string operationName)
         {
+            List<IPerformanceCounter> registered;
             lock(SyncRoot)
             {
-                if(_performanceCounters.ContainsKey(operationName))
-                    return;
+                if(_performanceCounters.TryGetValue(operationName, out registered))
+                    return registered;
             }
 
             var counters =
@@ -77,10 +74,11 @@ namespace CYRETIX.Sequoia.Service.Common.PerformanceCounters
                     ToList();
             lock(SyncRoot)
             {
-                if(_performanceCounters.ContainsKey(operationName))
-                    return;
+                if(_performanceCounters.TryGetValue(operationName, out registered))
+                    return registered;
 
                 _performanceCounters.Add(operationName, counters);
+                return counters;
             }
         }
 
