@@ -74,6 +74,7 @@ namespace CYRETIX.Sequoia.Common.Lookup
             where TSequoiaEntity : ISequoiaEntity
         {
             var entityType = typeof(TSequoiaEntity);
+            List<ISequoiaEntity> cacheEntrySnapshot;
 
             lock (m_Cache)
             {
@@ -83,15 +84,17 @@ namespace CYRETIX.Sequoia.Common.Lookup
                     return new List<ISequoiaEntity>();
                 }
 
-                var query = GetQuery<TSequoiaEntity>(filterQuery);
-                if (string.IsNullOrEmpty(query))
-                {
-                    return cacheEntry.ToList();
-                }
-
-                var filteredCacheEntry = cacheEntry.Cast<TSequoiaEntity>().AsQueryable().Where(query).Cast<ISequoiaEntity>().ToList();
-                return filteredCacheEntry;
+                cacheEntrySnapshot = cacheEntry.ToList();
             }
+
+            var query = GetQuery<TSequoiaEntity>(filterQuery);
+            if (string.IsNullOrEmpty(query))
+            {
+                return cacheEntrySnapshot;
+            }
+
+            var filteredCacheEntry = cacheEntrySnapshot.Cast<TSequoiaEntity>().AsQueryable().Where(query).Cast<ISequoiaEntity>().ToList();
+            return filteredCacheEntry;
 
         }
 
