@@ -117,7 +117,7 @@ namespace CYRETIX.Sequoia.SecurityObjectModel
             // roles with the same name are ordered by their identifier
             if (compare == 0)
             {
-                compare = Comparer<object>.Default.Compare(this.RoleID, myOther.RoleID);
+                compare = this.RoleID.CompareTo(myOther.RoleID);
             }
             return compare;
         }
