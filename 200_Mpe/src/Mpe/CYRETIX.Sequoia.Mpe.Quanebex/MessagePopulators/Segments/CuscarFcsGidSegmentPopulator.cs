@@ -1,4 +1,3 @@
-using System;
 using System.Globalization;
 using CYRETIX.Sequoia.Common.Domain.Entities.Quanebex;
 using CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.Cuscar;
