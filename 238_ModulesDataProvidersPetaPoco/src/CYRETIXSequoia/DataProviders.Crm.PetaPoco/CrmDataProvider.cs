@@ -102,9 +102,8 @@ namespace CYRETIX.Sequoia.DataProviders.Crm.PetaPoco
                 using (var database = m_DatabaseProvider.GetDatabase())
                 using (database.Enlist())
                 {
-                    var query = sequoiaQuery.QueryValue.StartsWith("WHERE", true, CultureInfo.InvariantCulture) ?
-                        string.Format("SELECT TOP 1000 * FROM [Crm].[ListProductView] WHERE ({0})", sequoiaQuery.QueryValue.Substring(5)) :
-                        string.Format("SELECT TOP 1000 * FROM [Crm].[ListProductView] WHERE ({0})", sequoiaQuery.QueryValue);
+                    var query = string.Format("SELECT TOP 1000 * FROM [Crm].[ListProductView] WHERE ({0})",
+                        sequoiaQuery.QueryValue.StartsWith("WHERE", true, CultureInfo.InvariantCulture) ? sequoiaQuery.QueryValue.Substring(5) : sequoiaQuery.QueryValue);
 
                     var sql = Sql.Builder.Append(query);
                     sql.Append(" AND [IsActive] = @0", true);
