@@ -252,10 +252,12 @@ namespace CYRETIX.Archiving.ServiceInterface.NctsDataArchiver
                 var jobId = m_SequoiaDataProvider.GetJobIdLinkedToAgentInventory( agentInventoryId );
 
                 ArchiveDataPoco archiveData;
+                var jobAlreadyArchived = false;
 
                 if ( jobId.HasValue )
                 {
-                    if ( !archivedJobs.TryGetValue( jobId.Value, out archiveData ) )
+                    jobAlreadyArchived = archivedJobs.TryGetValue( jobId.Value, out archiveData );
+                    if ( !jobAlreadyArchived )
                     {
                         archiveData = m_SequoiaDataProvider.GetArchivableJob( jobId.Value );
 
@@ -303,7 +305,7 @@ namespace CYRETIX.Archiving.ServiceInterface.NctsDataArchiver
                     CreatedOn = movement.CreatedOn
                 };
 
-                if ( !archives.Any( archive => ReferenceEquals( archive, archiveData ) ) )
+                if ( !jobAlreadyArchived )
                     archives.Add( archiveData );
             }
 
