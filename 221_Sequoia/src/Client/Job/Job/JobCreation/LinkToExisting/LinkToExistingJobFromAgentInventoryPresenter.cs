@@ -214,6 +214,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
                         }
 
                         m_BindingList.RaiseListChangedEvents = true;
+                        BindingSource.ResetBindings(false);
                     }));
 
                     m_IsAgentInventoryListGenerating = false;
@@ -224,7 +225,6 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
                     Logger.Error(x => x.Message("An unexpected error occurred. See error logs", new object[0]).Exception(exception));
 					throw;
                 }
-                ((Control)m_GridPresenter.View).BeginInvoke(new MethodInvoker(() => BindingSource.ResetBindings(false)));
             } while (!result.IsLastPage);
             m_IsSearching = false;
         }
