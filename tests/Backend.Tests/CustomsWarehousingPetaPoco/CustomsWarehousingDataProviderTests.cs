@@ -22,7 +22,7 @@ namespace Backend.Tests.CustomsWarehousingPetaPoco
                 db.Execute("CREATE TABLE [CustomsWarehouse].[StockItem] (StockItemID GUID, StockHeaderID GUID)");
                 db.Execute("CREATE TABLE [CustomsWarehouse].[StockParty] (StockPartyID GUID, AccountID GUID)");
                 db.Execute("CREATE TABLE [CustomsWarehouse].[StockRemoval] (StockRemovalID GUID, StockItemID GUID, RemovalCustomerID GUID, " +
-                           "WarehouseValueCurrencyID GUID, RemovalStateID GUID, DeclarationID GUID, TimeFinalised DATETIME, ModifiedOn DATETIME, ExceptionMessage TEXT)");
+                           "WarehouseValueCurrencyID GUID, RemovalStateID GUID, DeclarationID GUID, TimeFinalised DATETIME, ModifiedOn DATETIME, ExceptionMessage TEXT, FsdDeclarationID GUID)");
                 foreach (StockRemovalState state in Enum.GetValues(typeof(StockRemovalState)))
                 {
                     db.Execute("INSERT INTO [CustomsWarehouse].[RemovalState] VALUES (@0)", state.ToId());
@@ -73,7 +73,6 @@ namespace Backend.Tests.CustomsWarehousingPetaPoco
             var fsd = Guid.NewGuid();
             using (var db = m_Databases.GetDatabase())
             {
-                db.Execute("ALTER TABLE [CustomsWarehouse].[StockRemoval] ADD COLUMN FsdDeclarationID GUID");
                 db.Execute("UPDATE [CustomsWarehouse].[StockRemoval] SET DeclarationID = @0 WHERE StockRemovalID = @1", declarations.Last(), removal);
             }
 
