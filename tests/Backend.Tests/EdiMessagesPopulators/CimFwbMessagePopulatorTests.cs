@@ -48,11 +48,9 @@ namespace Backend.Tests.EdiMessagesPopulators
             var header = FwbAirWaybill();
             header.IssuingCarrierAgentFwbName = "Agent Ltd";
             header.IssuingCarrierAgentPlaceFwbName = "London";
-            header.Routing = new Routing
-            {
-                DestinationPort = "JFK", FirstCarrier = "BA", FirstDestinationPort = "JFK", Currency = "GBP",
-                WeightValuationIndicator = true, OtherChargesIndicator = false, ValueForCustoms = 150m, ReferenceNumber = "REF-1/2"
-            };
+            header.Routing.WeightValuationIndicator = true;
+            header.Routing.ValueForCustoms = 150m;
+            header.Routing.ReferenceNumber = "REF-1/2";
             header.SpecialHandling = new SpecialHandling { SpecialHandlingCode1 = "EAP", SpecialHandlingCode2 = "SPX" };
             header.Charges = new Charges { PrepaidWeightCharge = 12.5m, TotalPrepaid = 12.5m };
             header.FwbData.OtherChargesFwbData.OtherChargesIndicator = true;
