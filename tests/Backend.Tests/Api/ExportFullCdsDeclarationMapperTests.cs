@@ -1,10 +1,8 @@
-using System;
 using System.Collections.Generic;
 using CYRETIX.Sequoia.Api.Common.Domain.Cds.Declaration;
 using CYRETIX.Sequoia.Api.Services.Requests.CdsDeclaration;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
-using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
 using Microsoft.Practices.Unity;
 using Xunit;
@@ -13,15 +11,6 @@ namespace Backend.Tests.Api
 {
     public class ExportFullCdsDeclarationMapperTests
     {
-        /// <summary>A lookup service without reference data: no account, declaration type or exchange rate matches.</summary>
-        private class EmptyLookupService : ISequoiaEntityLookupService
-        {
-            public IEnumerable<ISequoiaEntity> Lookup(Type entityType, ISequoiaQuery filterQuery)
-            {
-                return new ISequoiaEntity[0];
-            }
-        }
-
         [Fact]
         public void AutoCalculatedStatisticalValueOfASterlingDeclarationWithoutAnInvoiceAmountIsLeftEmpty()
         {
@@ -34,7 +23,9 @@ namespace Backend.Tests.Api
             };
             declaration.items.Add(new cdsExportFullDeclarationItem { itemNumber = "1", commodityCode = "8471300000", itemPrice = 250, itemPriceSpecified = true });
 
-            var mapped = new ExportFullCdsDeclarationMapper(new EmptyLookupService(), new DomainEntitiesProvider(new UnityContainer())).MapDeclaration(declaration);
+            // a lookup service without reference data: no account, declaration type or exchange rate matches
+            var noLookups = AnsweringProxy.For<ISequoiaEntityLookupService>(new Dictionary<string, object> { ["Lookup"] = new ISequoiaEntity[0] });
+            var mapped = new ExportFullCdsDeclarationMapper(noLookups, new DomainEntitiesProvider(new UnityContainer())).MapDeclaration(declaration);
 
             var item = Assert.Single(mapped.DeclarationItems);
             Assert.Equal(250m, item.ItemPrice.Value);

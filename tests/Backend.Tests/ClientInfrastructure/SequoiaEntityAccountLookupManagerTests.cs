@@ -6,7 +6,6 @@ using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
-using CYRETIX.Sequoia.Common.Domain.Entities.Query;
 using Xunit;
 
 namespace Backend.Tests.ClientInfrastructure
@@ -34,15 +33,6 @@ namespace Backend.Tests.ClientInfrastructure
             public event PropertyChangedEventHandler PropertyChanged;
         }
 
-        // No account's short code starts with what was typed
-        private class Accounts : ISequoiaEntityLookupService
-        {
-            public IEnumerable<ISequoiaEntity> Lookup(Type entityType, ISequoiaQuery filterQuery)
-            {
-                return new ISequoiaEntity[0];
-            }
-        }
-
         // The user closes the account lookup dialog without choosing
         private class Dialogs : ILookupDialogService
         {
@@ -68,7 +58,9 @@ namespace Backend.Tests.ClientInfrastructure
         {
             var consignee = new Consignee();
             var dialogs = new Dialogs();
-            var manager = new SequoiaEntityAccountLookupManager(dialogs, new Accounts());
+            // No account's short code starts with what was typed
+            var accounts = AnsweringProxy.For<ISequoiaEntityLookupService>(new Dictionary<string, object> { ["Lookup"] = new ISequoiaEntity[0] });
+            var manager = new SequoiaEntityAccountLookupManager(dialogs, accounts);
             manager.Setup(consignee, nameof(Consignee.Account), nameof(Consignee.AccountDisplay), nameof(Consignee.AccountId));
 
             consignee.AccountDisplay = "Acme [";
