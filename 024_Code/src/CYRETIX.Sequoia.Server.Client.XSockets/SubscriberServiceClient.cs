@@ -34,7 +34,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
         private bool m_LoggingOn;
 
         private IXSocketClient m_XSocketClient;
-        private volatile bool m_Rtorlelixing;
+        private volatile bool m_Reconnecting;
         private Timer m_ServerConnectedTimer;
         private Timer m_KeepAliveTimer;
         private bool m_Disposed;
@@ -92,29 +92,29 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
                         return;
                     }
                     m_LoggingOn = true;
-                    DestroyRtorlelixTimer();
+                    DestroyReconnectTimer();
                     DisconnectExstingClient();
                     ConnectXSocketClient();
                     if (IsXSocketConnected(MethodBase.GetCurrentMethod().Name))
                     {
                         m_XSocketClient.Send(ServicePrincipal, Utilities.GetMemberName<ISubscriberAuthenticationService>(_ => _.LogOn(null)), OnLogOnSent);
-                        m_Rtorlelixing = false;
-                        DestroyRtorlelixTimer();
+                        m_Reconnecting = false;
+                        DestroyReconnectTimer();
                         ThreadPool.QueueUserWorkItem(ProcessPendingSubscriptionRequests);
                         StartKeepAliveTimer();
                         Connected?.Invoke();
                     }
                     else
                     {
-                        m_Rtorlelixing = false;
-                        StartRtorlelixTimer();
+                        m_Reconnecting = false;
+                        StartReconnectTimer();
                     }
                 }
                 catch (Exception exception)
                 {
                     Logger.Error(_ => _.Message("Error while performing LogOn").Exception(exception));
-                    m_Rtorlelixing = false;
-                    StartRtorlelixTimer();
+                    m_Reconnecting = false;
+                    StartReconnectTimer();
                 }
                 finally
                 {
@@ -189,14 +189,14 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
             m_XSocketClient = null;
         }
 
-        private void StartRtorlelixTimer()
+        private void StartReconnectTimer()
         {
-            if (m_Rtorlelixing)
+            if (m_Reconnecting)
             {
                 return;
             }
-            m_Rtorlelixing = true;
-            DestroyRtorlelixTimer();
+            m_Reconnecting = true;
+            DestroyReconnectTimer();
             if (m_Disposed)
             {
                 return;
@@ -204,7 +204,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
             if (m_XSocketClient != null && m_XSocketClient.IsConnected)
             {
                 Logger.Debug(x => x.Message("XSocketClient is connected; no need to re-connect"));
-                m_Rtorlelixing = false;
+                m_Reconnecting = false;
                 return;
             }
             m_ServerConnectedTimer = new Timer(OnServerConnectedTimerTick, null, TimeSpan.FromSeconds(ServerConnectedCheckIntervalSeconds), TimeSpan.FromSeconds(ServerConnectedCheckIntervalSeconds));
@@ -215,7 +215,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
             if (m_XSocketClient != null && m_XSocketClient.IsConnected)
             {
                 Logger.Debug(x => x.Message("XSocketClient is connected; cancelling re-connect"));
-                DestroyRtorlelixTimer();
+                DestroyReconnectTimer();
                 return;
             }
             Logger.Info(_ => _.Message("Attempting to rtorlelix to subscription service"));
@@ -338,7 +338,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
                 var client = m_XSocketClient;
                 if (IsXSocketConnected(MethodBase.GetCurrentMethod().Name))
                 {
-                    DestroyRtorlelixTimer();
+                    DestroyReconnectTimer();
                     StopKeepAliveTimer();
                     client.Send(ServicePrincipal, Utilities.GetMemberName<ISubscriberAuthenticationService>(_ => _.LogOff(null)), OnLogOffSent);
                 }
@@ -360,7 +360,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
             m_XSocketClient = null;
         }
 
-        private void DestroyRtorlelixTimer()
+        private void DestroyReconnectTimer()
         {
             if (m_ServerConnectedTimer != null)
             {
@@ -402,11 +402,11 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
 
         private void Rtorlelix()
         {
-            if (m_Rtorlelixing)
+            if (m_Reconnecting)
             {
                 return;
             }
-            StartRtorlelixTimer();
+            StartReconnectTimer();
         }
 
         private void Subscribe(SubscriptionInformation information)
@@ -530,7 +530,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
         public void HostClosed()
         {
             Logger.Debug("Host closed invoked.");
-            DestroyRtorlelixTimer();
+            DestroyReconnectTimer();
             StopKeepAliveTimer();
             Dispose();
         }

@@ -16,7 +16,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
         #region Private Fields
 
         private CcsukGatewayController m_Controller;
-        private Timer m_RtorlelixTimer;
+        private Timer m_ReconnectTimer;
         private GatewaySettings m_Settings;
         #endregion
         #region Main Entry point
@@ -54,7 +54,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
 
         private void ReStartGateway(object state)
         {
-            StopRtorlelixTimer();
+            StopReconnectTimer();
             CreateController();
 
             Logger.Info("Starting gateway...");
@@ -163,28 +163,28 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
                     break;
                 case CcsukGatewayStatus.Faulted:
                     Logger.Info(x=>x.Message("Detected a state that requires the gateway controller to be recreated:[{0}]", ccsukGatewayStatus));
-                    StartRtorlelixTimer();
+                    StartReconnectTimer();
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("ccsukGatewayStatus");
             }
         }
 
-        private void StartRtorlelixTimer()
+        private void StartReconnectTimer()
         {
-            StopRtorlelixTimer();
+            StopReconnectTimer();
 
             int milliseconds = Convert.ToInt32(TimeSpan.FromSeconds(m_Settings.ConnectionRetryInterval).TotalMilliseconds);
             Logger.Info(x=>x.Message("Will rtorlelix in {0}ms", milliseconds));
-            m_RtorlelixTimer = new Timer(ReStartGateway, null, milliseconds, Timeout.Infinite);
+            m_ReconnectTimer = new Timer(ReStartGateway, null, milliseconds, Timeout.Infinite);
         }
 
-        private void StopRtorlelixTimer()
+        private void StopReconnectTimer()
         {
-            if (m_RtorlelixTimer != null)
+            if (m_ReconnectTimer != null)
             {
-                m_RtorlelixTimer.Dispose();
-                m_RtorlelixTimer = null;
+                m_ReconnectTimer.Dispose();
+                m_ReconnectTimer = null;
             }
         }
         #endregion

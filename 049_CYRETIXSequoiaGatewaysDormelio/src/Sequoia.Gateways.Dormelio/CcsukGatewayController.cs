@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
         private MessageQueueWrapper<string> m_OutboundMessageQueue;
         private readonly object m_SyncObject = new Object();
         private CcsukGatewayStatus m_CcsukGatewayStatus;
-        private Timer m_RtorlelixTimer;
+        private Timer m_ReconnectTimer;
 
         protected MessageQueueWrapper<CargoMessage> InboundMessageQueue
         {
@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
             m_Settings = settings;         
             Status = GatewayStatus.NotRunning;
 
-            Logger.InfoFormat("Rtorlelix poll interval set to {0} seconds", CcsukGatewayController.GetRtorlelixInterval());
+            Logger.InfoFormat("Rtorlelix poll interval set to {0} seconds", CcsukGatewayController.GetReconnectInterval());
 
             Logger.Info("Creating Send Channel");
             InitialiseSendChannel();
@@ -176,20 +176,20 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
                     break;
                 case SendChannelStatus.Connected:
                     SetStatus(GatewayStatus.SendChannelConnected);
-                    StopRtorlelixTimer();
+                    StopReconnectTimer();
                     m_SendChannel.SendHandshake();
                     break;
                 case SendChannelStatus.ConnectionFailed:
                     SetStatus(GatewayStatus.SendChannelConnectionFailed);
                     m_SendChannel.Terminate();
-                    SetupRtorlelixTimer();
+                    SetupReconnectTimer();
                     break;
                 case SendChannelStatus.SendingHandshake:
                     SetStatus(GatewayStatus.SendingHandshake);
                     break;
                 case SendChannelStatus.HandshakeSent:
                     SetStatus(GatewayStatus.AwaitingHandshakeResponse);
-                    SetupRtorlelixTimer();
+                    SetupReconnectTimer();
                     break;
                 case SendChannelStatus.ConnectionLost:
                     SetStatus(GatewayStatus.SendChannelConnectionLost);
@@ -226,40 +226,40 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
             }
         }
 
-        private void StopRtorlelixTimer()
+        private void StopReconnectTimer()
         {
-            if (m_RtorlelixTimer != null)
+            if (m_ReconnectTimer != null)
             {
-                m_RtorlelixTimer.Dispose();
-                m_RtorlelixTimer = null;
+                m_ReconnectTimer.Dispose();
+                m_ReconnectTimer = null;
             }
         }
 
 
 
-        private void SetupRtorlelixTimer()
+        private void SetupReconnectTimer()
         {
-            int interval = CcsukGatewayController.GetRtorlelixInterval();
+            int interval = CcsukGatewayController.GetReconnectInterval();
             
             var span = new TimeSpan(0, 0, 0, interval);
 
-            StopRtorlelixTimer();
-            this.m_RtorlelixTimer = new Timer(new TimerCallback(this.RetryConnectionCallback), null, span, span);
+            StopReconnectTimer();
+            this.m_ReconnectTimer = new Timer(new TimerCallback(this.RetryConnectionCallback), null, span, span);
         }
 
-        private static int GetRtorlelixInterval()
+        private static int GetReconnectInterval()
         {
-            if (Properties.Settings.Default.RtorlelixTimeout < 60)
+            if (Properties.Settings.Default.ReconnectTimeout < 60)
             {
                 return 60;
             }
-            return Properties.Settings.Default.RtorlelixTimeout;
+            return Properties.Settings.Default.ReconnectTimeout;
         }
 
         private void RetryConnectionCallback(object state)
         {
             Logger.Info("Attempting to rtorlelix...");
-            StopRtorlelixTimer();
+            StopReconnectTimer();
             try
             {
                 m_SendChannel.Terminate();
@@ -284,7 +284,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
                     break;
                 case ReceiveChannelStatus.HandshakeResponseReceived:
                     SetStatus(GatewayStatus.HandshakeResponseReceived);
-                    StopRtorlelixTimer();
+                    StopReconnectTimer();
                     m_SendChannel.SendLogonRequest();
                     break;
                 case ReceiveChannelStatus.StartingReceive:
@@ -414,7 +414,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
 
             if (disposing)
             {
-                StopRtorlelixTimer();
+                StopReconnectTimer();
                 DetachFromMessageQueues();
                 Stop();
             }

@@ -25,9 +25,9 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("120")]
-        public int RtorlelixTimeout {
+        public int ReconnectTimeout {
             get {
-                return ((int)(this["RtorlelixTimeout"]));
+                return ((int)(this["ReconnectTimeout"]));
             }
         }
         

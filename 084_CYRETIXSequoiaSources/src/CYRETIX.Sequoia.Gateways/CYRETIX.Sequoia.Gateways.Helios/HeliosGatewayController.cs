@@ -88,7 +88,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
         private readonly IList<IAcknowledgeNotification> m_NotificationAcknowledgers;
         private readonly IMailboxAcknowledger m_MailboxAcknowledger;
         private readonly IMailboxReprocessor m_MailboxReprocessor;
-        private bool m_WebSocketInRtorlelixState;
+        private bool m_WebSocketInReconnectState;
         private bool m_InitialWebSocketConnectionComplete;
         private readonly IHeliosMessageCorrelator m_MessageCorrelator;
         private readonly IList<string> m_ValidationRuleExpiredEventNotifications = new List<string>();
@@ -268,7 +268,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
 
                     if (m_InitialWebSocketConnectionComplete)
                     {
-                        m_WebSocketInRtorlelixState = true;
+                        m_WebSocketInReconnectState = true;
                     }
                 }
                 else
@@ -290,7 +290,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
         private async void OnWebSocketDisconnected(object sender, CloseEventArgs e)
         {
             Logger.Info(x => x.Message("Web socket disconnected with the following reason: [{0}] and code: [{1}]", e.Reason, e.Code));
-            m_WebSocketInRtorlelixState = true;
+            m_WebSocketInReconnectState = true;
             await ConnectToWebSocket();
         }
 
@@ -343,7 +343,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
 
             var webSocketEventWaitTime = TimeSpan.FromSeconds(10);
 
-            if (m_WebSocketInRtorlelixState)
+            if (m_WebSocketInReconnectState)
             {
                 webSocketEventWaitTime = TimeSpan.FromSeconds(Random.Next(60, 300)); /*1-5 mins*/
                 Logger.Info(x => x.Message("As the Helios web socket is in a failed state, setting web socket test wait timer to {0}ms", webSocketEventWaitTime.TotalMilliseconds));
@@ -391,12 +391,12 @@ namespace CYRETIX.Sequoia.Gateways.Helios
                     return;
                 }
 
-                if (m_WebSocketInRtorlelixState)
+                if (m_WebSocketInReconnectState)
                 {
                     Logger.Info("The web socket is no longer in a failed state. Invoking Helios to retrieve any unread messages which might have been missed during the downtime.");
 
                     FetchUnreadHeliosMessages().Wait();
-                    m_WebSocketInRtorlelixState = false;
+                    m_WebSocketInReconnectState = false;
 
                     m_InitialWebSocketConnectionComplete = true;
                 }
@@ -425,13 +425,13 @@ namespace CYRETIX.Sequoia.Gateways.Helios
                 }
                 else
                 {
-                    if (m_WebSocketInRtorlelixState)
+                    if (m_WebSocketInReconnectState)
                     {
                         Logger.Warn(x => x.Message("The Helios web socket is still in a failed state. Helios will currently not be able to pass notifications to Sequoia. The gateway will continue to rtorlelix until the issue has been resolved."));
                     }
                     else
                     {
-                        m_WebSocketInRtorlelixState = true;
+                        m_WebSocketInReconnectState = true;
                         Logger.Warn(x => x.Message("The Helios web socket did not receive a valid test notification within the alloted period. Helios will currently not be able to pass notifications to Sequoia. The Helios gateway is now in a faulted state and will continue to attempt to recover."));
                     }
 
