@@ -141,7 +141,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
         {
             if (!IsXSocketConnected(MethodBase.GetCurrentMethod().Name))
             {
-                Rtorlelix();
+                Reconnect();
             }
         }
 
@@ -394,13 +394,13 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
                 m_SubscriptionInformation.TryTake(out information);
                 m_SubscriptionInformation.Add(subsctiptionInformation);
                 //Try and re-connect spawning a thread to do so.
-                Rtorlelix();
+                Reconnect();
                 return;
             }
             Subscribe(subsctiptionInformation);
         }
 
-        private void Rtorlelix()
+        private void Reconnect()
         {
             if (m_Reconnecting)
             {
@@ -470,7 +470,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
                 m_SubscriptionInformation.TryTake(out information);
                 m_SubscriptionInformation.Add(subsctiptionInformation);
                 //Rtorlelix on fresh thread. When connected and pending events are processed, this request should be included
-                Rtorlelix();
+                Reconnect();
                 return;
             }
             Logger.Debug(x => x.Message("Connection is active. Unsubscribing"));

@@ -180,7 +180,7 @@ namespace CYRETIX.Sequoia.EP.StandardEventReaders.EmailReader
             {
                 Logger.Error(x => x.Message("The following Exception occurred while trying to Discard Message :{0}", ex.InnerException.Message));
                 Logger.Info("Rtorlelixing and retrying...");
-                this.RtorlelixAndDequeueEmail(client, messageIndex);
+                this.ReconnectAndDequeueEmail(client, messageIndex);
 
                 Logger.Info("Throwing exception to terminate this process as client could be unusable.");
                 throw;
@@ -190,14 +190,14 @@ namespace CYRETIX.Sequoia.EP.StandardEventReaders.EmailReader
                 Logger.Error(x => x.Message("An exception occured when attempting to discard an email message!").Exception(ex));
                 Logger.Info("Rtorlelixing and retrying...");
 
-                this.RtorlelixAndDequeueEmail(client, messageIndex);
+                this.ReconnectAndDequeueEmail(client, messageIndex);
 
                 Logger.Info("Throwing exception to terminate this process as client could be unusable.");
                 throw;
             }
         }
 
-        private void RtorlelixAndDequeueEmail(IPop3MailClient client, int messageIndex)
+        private void ReconnectAndDequeueEmail(IPop3MailClient client, int messageIndex)
         {
             try
             {

@@ -509,7 +509,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationFindPage
 
 		private void RetryCommandHandler(object args)
 		{
-			m_PersistenceController.Rtorlelix();
+			m_PersistenceController.Reconnect();
 		}
 
 		protected void OnHostClosed()

@@ -266,7 +266,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         /// <summary>
         /// Rtorlelix entities that have been disconnected from database and need to be rtorlelixed.
         /// </summary>
-        void Rtorlelix();
+        void Reconnect();
 
         void RemoveEntities(IEnumerable entities);
     }

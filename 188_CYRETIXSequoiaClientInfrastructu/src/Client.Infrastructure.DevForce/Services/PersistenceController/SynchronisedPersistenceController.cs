@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
 			m_SynchronizationContext = SynchronizationContext.Current;
 			Entities = new EntityList<TEntity>();
 
-			Rtorlelix();
+			Reconnect();
 			HookupPersistenceManager();
 			InitialiseSyncTrigger();
 		}
@@ -106,7 +106,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
 		private void RefreshData(RdbQuery query)
 		{
 			m_LastQueryTime = DateTime.Now;
-			Rtorlelix();
+			Reconnect();
 
 			m_QueryId = Guid.NewGuid();
 
@@ -236,7 +236,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
 				updateFailed(this, exception);
 			}
 
-			Rtorlelix();
+			Reconnect();
 
 			EventAggregator.GetEvent<BusinessObjectServerConnectionStatusEvent>().Publish("Disconnected");
 		}

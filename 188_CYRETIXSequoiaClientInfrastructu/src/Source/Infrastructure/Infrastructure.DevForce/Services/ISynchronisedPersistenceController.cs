@@ -41,6 +41,6 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         /// <summary>
         /// Rtorlelixs to the server if the connection was lost.
         /// </summary>
-        void Rtorlelix();
+        void Reconnect();
     }
 }

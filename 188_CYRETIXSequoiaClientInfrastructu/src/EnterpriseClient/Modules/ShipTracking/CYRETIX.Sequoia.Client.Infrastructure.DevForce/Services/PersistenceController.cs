@@ -122,7 +122,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         /// <summary>
         /// Re-connects to the EntityServer.
         /// </summary>
-        public void Rtorlelix()
+        public void Reconnect()
         {
             var retry = false;
             for (int i = 0; i < 3; i++)
@@ -302,7 +302,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         /// <returns>The specified entity list.</returns>
         public IList<TEntity> FetchEntities<TEntity>() where TEntity : Entity
         {
-            Rtorlelix();
+            Reconnect();
             return m_PersistenceManager.GetEntities<TEntity>();
         }
 
@@ -314,7 +314,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         /// <returns>The specified entity list.</returns>
         public IList<TEntity> FetchEntities<TEntity>(IEntityQuery entityQuery) where TEntity : Entity
         {
-            Rtorlelix();
+            Reconnect();
             return m_PersistenceManager.GetEntities<TEntity>(entityQuery);
         }
 
@@ -326,7 +326,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         /// <returns>The specified entity list.</returns>
         public IList<TEntity> FetchEntities<TEntity>(PrimaryKeyList primaryKeyList) where TEntity : Entity
         {
-            Rtorlelix();
+            Reconnect();
             return m_PersistenceManager.GetEntities<TEntity>(primaryKeyList);
         }
 
@@ -338,7 +338,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         /// <returns>The specified entity list.</returns>
         public IList<TEntity> FetchEntities<TEntity>(QueryStrategy queryStrategy) where TEntity : Entity
         {
-            Rtorlelix();
+            Reconnect();
             return m_PersistenceManager.GetEntities<TEntity>(queryStrategy);
         }
 
@@ -350,7 +350,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         /// <returns>The specified entity list.</returns>
         public IList<TEntity> FetchEntities<TEntity>(DataRowState rowState) where TEntity : Entity
         {
-            Rtorlelix();
+            Reconnect();
             return m_PersistenceManager.GetEntities<TEntity>(rowState);
         }
 
@@ -363,7 +363,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         /// <returns>The specified entity list.</returns>
         public IList<TEntity> FetchEntities<TEntity>(IEntityQuery entityQuery, QueryStrategy queryStrategy) where TEntity : Entity
         {
-            Rtorlelix();
+            Reconnect();
             return m_PersistenceManager.GetEntities<TEntity>(entityQuery, queryStrategy);
         }
 
@@ -379,7 +379,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
             QueryStrategy queryStrategy)
             where TEntity : Entity
         {
-            Rtorlelix();
+            Reconnect();
             return m_PersistenceManager.GetEntities<TEntity>(primaryKeyList, queryStrategy);
         }
 
@@ -421,7 +421,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         public void FetchEntitiesAsync<TEntity>(IEntityQuery query, Guid syncId, FetchDataAsyncSuccessfulDelegate successCallback, FetchDataAsyncFailedDelegate failCallback, QueryStrategy queryStrategy) where TEntity : Entity
         {
             m_AsyncMarkerManager.AddSyncId(syncId, successCallback, failCallback);
-            Rtorlelix();
+            Reconnect();
             m_PersistenceManager.GetEntitiesAsync<TEntity>(query, queryStrategy, syncId, -1);
         }
 
@@ -436,7 +436,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         public void FetchEntitiesAsync(IEntityQuery query, Guid syncId, FetchDataAsyncSuccessfulDelegate successCallback, FetchDataAsyncFailedDelegate failCallback, QueryStrategy queryStrategy)
         {
             m_AsyncMarkerManager.AddSyncId(syncId, successCallback, failCallback);
-            Rtorlelix();
+            Reconnect();
             m_PersistenceManager.GetEntitiesAsync(query, queryStrategy, syncId);
         }
 
@@ -500,7 +500,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
             {
                 if (!m_PersistenceManager.IsConnected)
                 {
-                    Rtorlelix();
+                    Reconnect();
                     if (!m_PersistenceManager.IsConnected)
                     {
                         return false;
