@@ -25,10 +25,10 @@ namespace CYRETIX.Sequoia.Mpe.Helios
             NotifyAllUsers(toastNotification);
         }
 
-        private void HandleWebsocketRtorlelixed()
+        private void HandleWebsocketReconnected()
         {
             Logger.Info(x => x.Message("The Helios gateway reports that its web socket is connected again. Notifying all users"));
-            NotifyAllUsers(CreateToastNotification(Resources.ToastNotificationHandler_HandleWebsocketRtorlelixed_Message, ToastIconType.Info));
+            NotifyAllUsers(CreateToastNotification(Resources.ToastNotificationHandler_HandleWebsocketReconnected_Message, ToastIconType.Info));
         }
 
         private IToastNotification CreateToastNotification(string message, ToastIconType iconType)

@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.Mpe.Helios
                     HandleWebsocketDisconnected(messagePayload);
                     break;
                 case "WebsocketRtorlelixed":
-                    HandleWebsocketRtorlelixed();
+                    HandleWebsocketReconnected();
                     break;
             }
         }

@@ -297,9 +297,9 @@ namespace CYRETIX.Sequoia.Mpe.Cds.Properties
         /// <summary>
         ///   Looks up a localized resource of type System.String.
         /// </summary>
-        public static string ToastNotificationHandler_HandleWebsocketRtorlelixed_Message {
+        public static string ToastNotificationHandler_HandleWebsocketReconnected_Message {
             get {
-                return ResourceManager.GetString("ToastNotificationHandler_HandleWebsocketRtorlelixed_Message", resourceCulture);
+                return ResourceManager.GetString("ToastNotificationHandler_HandleWebsocketReconnected_Message", resourceCulture);
             }
         }
     }

@@ -276,7 +276,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
                     Logger.Trace(x => x.Message("Web Socket is connected"));
                     if (m_ConnectionRetryCounter >= m_RetriesUntilUserNotifiedWebsocketIsDown)
                     {
-                        NotifyWebsocketRtorlelixed();
+                        NotifyWebsocketReconnected();
                     }
 
                     m_ConnectionRetryCounter = 0;
@@ -298,7 +298,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
         {
         }
 
-        private void NotifyWebsocketRtorlelixed()
+        private void NotifyWebsocketReconnected()
         {
         }
 

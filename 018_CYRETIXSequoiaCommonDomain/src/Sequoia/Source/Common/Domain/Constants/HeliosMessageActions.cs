@@ -3,7 +3,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Constants
     public class HeliosMessageActions
     {
         public const string WebsocketDisconnected = "WebsocketDisconnected";
-        public const string WebsocketRtorlelixed = "WebsocketRtorlelixed";
+        public const string WebsocketReconnected = "WebsocketRtorlelixed";
         public const string SendCdsDeclaration = "SendCdsDeclaration";
         public const string DeleteCdsDeclaration = "DeleteCdsDeclaration";
         public const string GetCdsNotification = "GetMessageByLrnAndId";
