@@ -30,7 +30,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
             get { return m_ClientIdentityService.ClientName; }
         }
 
-        public event Action ServictorleLixed;
+        public event Action ServiceConnected;
 
         public event Action ServiceDisconnected;
 
@@ -52,7 +52,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
         private void Connected()
         {
             Logger.Debug("SubscriptionService: SubscriptionService Connected Signal received. Registering existing subscriptions");
-            InvokeServictorleLixed();
+            InvokeServiceConnected();
             RegisterEvents();
             UnRegisterEvents();
         }
@@ -230,16 +230,16 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
             }
         }
 
-        private void InvokeServictorleLixed()
+        private void InvokeServiceConnected()
         {
             try
             {
-                if (ServictorleLixed != null)
-                    ServictorleLixed();
+                if (ServiceConnected != null)
+                    ServiceConnected();
             }
             catch (Exception e)
             {
-                Logger.Error("SubscriptionService: Error while signalling ServictorleLixed", e);
+                Logger.Error("SubscriptionService: Error while signalling ServiceConnected", e);
                 throw;
             }
         }

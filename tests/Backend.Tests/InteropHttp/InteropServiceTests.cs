@@ -73,7 +73,7 @@ namespace Backend.Tests.InteropHttp
             }
 
 #pragma warning disable 67
-            public event Action ServictorleLixed;
+            public event Action ServiceConnected;
 
             public event Action ServiceDisconnected;
 #pragma warning restore 67

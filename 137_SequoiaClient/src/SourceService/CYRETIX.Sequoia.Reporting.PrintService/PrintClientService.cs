@@ -326,9 +326,9 @@ namespace CYRETIX.Sequoia.Reporting.PrintService
                 }
             }
             m_IsConnectedToSubscriptionService = true;
-            if (SubscriptionServictorleLixed != null)
+            if (SubscriptionServiceConnected != null)
             {
-                SubscriptionServictorleLixed(null, EventArgs.Empty);
+                SubscriptionServiceConnected(null, EventArgs.Empty);
             }
         }
 
@@ -597,7 +597,7 @@ namespace CYRETIX.Sequoia.Reporting.PrintService
         public event EventHandler<PrintedEventArgs> Printed;
         public event EventHandler<PrintJobArrivedEventArgs> PrintJobArrived;
         public event EventHandler Connecting;
-        public event EventHandler SubscriptionServictorleLixed;
+        public event EventHandler SubscriptionServiceConnected;
         public event EventHandler SubscriptionServiceDisconnected;
         #endregion
     }

@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.EP.Processor
         private void Subscribe()
         {
             Logger.Debug(x => x.Message("Starting up a pub/sub event subscription for event [{0}]", EventName));
-            m_SubscriptionService.ServictorleLixed += new Action(SubscriptionService_ServictorleLixed);
+            m_SubscriptionService.ServiceConnected += new Action(SubscriptionService_ServiceConnected);
             m_SubscriptionService.ServiceDisconnected += new Action(SubscriptionService_ServiceDisconnected);
 
             // Construct the event data
@@ -127,9 +127,9 @@ namespace CYRETIX.Sequoia.EP.Processor
         }
 
         /// <summary>
-        /// Handles the ServictorleLixed event of the SubscriptionService.
+        /// Handles the ServiceConnected event of the SubscriptionService.
         /// </summary>
-        private void SubscriptionService_ServictorleLixed()
+        private void SubscriptionService_ServiceConnected()
         {
             Logger.Info("Connected to the publication service.");
         }

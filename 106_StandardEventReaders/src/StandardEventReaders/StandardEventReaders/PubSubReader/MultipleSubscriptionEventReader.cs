@@ -41,7 +41,7 @@ namespace CYRETIX.Sequoia.EP.StandardEventReaders.PubSubReader
         {
             Logger.Debug(x => x.Message("Starting up a pub/sub event subscription reader for events [{0}]", string.Join(", ", this.m_Configuration.EventNames)));
 
-            this.m_SubscriptionService.ServictorleLixed+=SubscriptionService_ServictorleLixed;
+            this.m_SubscriptionService.ServiceConnected+=SubscriptionService_ServiceConnected;
             this.m_SubscriptionService.ServiceDisconnected += SubscriptionService_ServiceDisconnected;
 
             //subscribe to all events
@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.EP.StandardEventReaders.PubSubReader
             Logger.Warn("Disconnected from publication service.");
         }
 
-        void SubscriptionService_ServictorleLixed()
+        void SubscriptionService_ServiceConnected()
         {
             Logger.Info("Connected to the publication service.");
         }

@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.EP.StandardEventReaders.PubSubReader
         public void Start()
         {
             Logger.Debug(x => x.Message("Starting up a pub/sub event subscription reader for event [{0}]", this.m_Configuration.EventName));
-            m_SubscriptionService.ServictorleLixed+=SubscriptionService_ServictorleLixed;
+            m_SubscriptionService.ServiceConnected+=SubscriptionService_ServiceConnected;
             m_SubscriptionService.ServiceDisconnected += SubscriptionService_ServiceDisconnected;
             m_SubscriptionServiceToken = new SubscriptionServiceToken(m_Configuration.EventName);
             SubscribeToEvent(m_SubscriptionServiceToken, EventRecieved);
@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.EP.StandardEventReaders.PubSubReader
             Logger.Warn("Disconnected from publication service.");            
         }
 
-        void SubscriptionService_ServictorleLixed()
+        void SubscriptionService_ServiceConnected()
         {
             Logger.Info("Connected to the publication service.");
         }

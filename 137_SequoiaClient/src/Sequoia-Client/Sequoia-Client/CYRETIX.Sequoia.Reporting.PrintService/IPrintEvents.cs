@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.Reporting.PrintService
         event EventHandler<PrintJobArrivedEventArgs> PrintJobArrived;
 
         event EventHandler Connecting;
-        event EventHandler SubscriptionServictorleLixed;
+        event EventHandler SubscriptionServiceConnected;
         event EventHandler SubscriptionServiceDisconnected;
     }
 }

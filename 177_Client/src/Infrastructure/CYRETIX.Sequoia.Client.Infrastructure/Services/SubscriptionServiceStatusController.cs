@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
         public SubscriptionServiceStatusController(ISubscriptionService subscriptionService)
         {
             m_SubscriptionService = subscriptionService;
-            m_SubscriptionService.ServictorleLixed += SubscriptionServiceServictorleLixed;
+            m_SubscriptionService.ServiceConnected += SubscriptionServiceServiceConnected;
             m_SubscriptionService.ServiceDisconnected += SubscriptionServiceServiceDisconnected;
             m_Timer = new Timer(300000){Enabled = false}; // 5 mins
             m_Timer.Elapsed += TimerElapsed;
@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
             if(StatusChanged != null) StatusChanged(this, new EventArgs<object>("Disconnected"));
         }
 
-        private void SubscriptionServiceServictorleLixed()
+        private void SubscriptionServiceServiceConnected()
         {
             m_Timer.Enabled = false;
             UpdateGoStatus();
@@ -152,7 +152,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
 
         public void Dispose()
         {
-            m_SubscriptionService.ServictorleLixed -= SubscriptionServiceServictorleLixed;
+            m_SubscriptionService.ServiceConnected -= SubscriptionServiceServiceConnected;
             m_SubscriptionService.ServiceDisconnected -= SubscriptionServiceServiceDisconnected;
             m_StatusBarItem.Dispose();
             m_Timer.Dispose();

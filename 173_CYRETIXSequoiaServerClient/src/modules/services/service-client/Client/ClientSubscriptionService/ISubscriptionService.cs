@@ -31,7 +31,7 @@ namespace CYRETIX.Sequoia.Server.Client.ClientSubscriptionService
         /// <summary>
         /// An event that fires when the client resconnects to the service host
         /// </summary>
-        event Action ServictorleLixed;
+        event Action ServiceConnected;
 
         /// <summary>
         /// An event that fires when the client disconnects from the service host

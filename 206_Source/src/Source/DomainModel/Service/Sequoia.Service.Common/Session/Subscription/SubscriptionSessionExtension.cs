@@ -109,7 +109,7 @@ namespace CYRETIX.Sequoia.Service.Common.Session.Subscription
 				return;
 			}
 
-			this.m_SubscriptionService.ServictorleLixed -= this.OnSubscriptionServiceServictorleLixed;
+			this.m_SubscriptionService.ServiceConnected -= this.OnSubscriptionServiceServiceConnected;
 			this.m_SubscriptionService.ServiceDisconnected -= this.OnSubscriptionServiceServiceDisconnected;
 			this.m_SubscriptionService.HostClosed();
 			this.m_SubscriptionService.Dispose();
@@ -159,7 +159,7 @@ namespace CYRETIX.Sequoia.Service.Common.Session.Subscription
 					this.m_SubscriptionService.Subscribe(subscriptionServiceToken, callback);
 				}
 
-				this.m_SubscriptionService.ServictorleLixed += this.OnSubscriptionServiceServictorleLixed;
+				this.m_SubscriptionService.ServiceConnected += this.OnSubscriptionServiceServiceConnected;
 				this.m_SubscriptionService.ServiceDisconnected += this.OnSubscriptionServiceServiceDisconnected;
 			}
 			catch (Exception ex)
@@ -181,7 +181,7 @@ namespace CYRETIX.Sequoia.Service.Common.Session.Subscription
 			}
 		}
 
-		private void OnSubscriptionServiceServictorleLixed()
+		private void OnSubscriptionServiceServiceConnected()
 		{
 			Logger.Info("Connected to the publication service.");
 		}

@@ -97,7 +97,7 @@ namespace CYRETIX.Sequoia.Api.Publication
                     m_SubscriptionService.Subscribe(eventToken, callback);
                 }
 
-                m_SubscriptionService.ServictorleLixed += OnSubscriptionServiceServictorleLixed;
+                m_SubscriptionService.ServiceConnected += OnSubscriptionServiceServiceConnected;
                 m_SubscriptionService.ServiceDisconnected += OnSubscriptionServiceServiceDisconnected;
             }
             catch (Exception ex)
@@ -118,7 +118,7 @@ namespace CYRETIX.Sequoia.Api.Publication
             }
         }
 
-        void OnSubscriptionServiceServictorleLixed ()
+        void OnSubscriptionServiceServiceConnected ()
         {
             Logger.Info("Connected to the publication service.");
         }
@@ -178,7 +178,7 @@ namespace CYRETIX.Sequoia.Api.Publication
 
                 if (m_SubscriptionService == null) return;
                 
-                m_SubscriptionService.ServictorleLixed -= OnSubscriptionServiceServictorleLixed;
+                m_SubscriptionService.ServiceConnected -= OnSubscriptionServiceServiceConnected;
                 m_SubscriptionService.ServiceDisconnected -= OnSubscriptionServiceServiceDisconnected;
                 m_SubscriptionService.HostClosed();
                 m_SubscriptionService.Dispose();
