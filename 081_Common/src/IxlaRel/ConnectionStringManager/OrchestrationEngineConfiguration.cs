@@ -38,13 +38,13 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         public override void SetCachingDatabaseFromConnectionString(string connectionString)
         {
             base.SetCachingDatabaseFromConnectionString(connectionString);
-            SequoiaCachingConnectionStringElement.UpdattorleLixionString(connectionString.Replace("Provider=SQLOLEDB.1;", String.Empty));
+            SequoiaCachingConnectionStringElement.UpdateConnectionString(connectionString.Replace("Provider=SQLOLEDB.1;", String.Empty));
         }
 
         public override void SetSequoiaDatabaseFromConnectionString(string connectionString)
         {
             base.SetSequoiaDatabaseFromConnectionString(connectionString);
-            SequoiaDatabaseRdbKeyElement.UpdattorleLixionString(connectionString);
+            SequoiaDatabaseRdbKeyElement.UpdateConnectionString(connectionString);
         }
     }
 }

@@ -40,7 +40,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         {
             base.SetSequoiaDatabaseFromConnectionString(connectionString);
 
-            SequoiaDatabaseRdbKeyElement.UpdattorleLixionString(connectionString);
+            SequoiaDatabaseRdbKeyElement.UpdateConnectionString(connectionString);
 
         }
     }

@@ -15,17 +15,17 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 
         public PetaPocoDataWarehouseDbConnectionStringElementManager(XDocument document, string key, string defaultValue, string defaultProvider)
         {
-            GetOrCreattorleLixionStringElement(document, key, defaultValue, defaultProvider);
+            GetOrCreateConnectionStringElement(document, key, defaultValue, defaultProvider);
         }
 
-        private void GetOrCreattorleLixionStringElement(XDocument document, string key, string defaultValue, string defaultProvider)
+        private void GetOrCreateConnectionStringElement(XDocument document, string key, string defaultValue, string defaultProvider)
         {
             ConnectionStringElement = (from x in document.Descendants("connectionStrings").Descendants("add") where x.Attribute("name").Value == key select x).FirstOrDefault();
             if (ConnectionStringElement == null)
-                ConnectionStringElement = MaktorleLixionStringElement(document, key, defaultValue, defaultProvider);
+                ConnectionStringElement = MakeConnectionStringElement(document, key, defaultValue, defaultProvider);
         }
 
-        private XElement MaktorleLixionStringElement(XDocument doc, string key, string defaultValue, string defaultProvider)
+        private XElement MakeConnectionStringElement(XDocument doc, string key, string defaultValue, string defaultProvider)
         {
             Logger.Debug(x => x.Message("Creating new RDB key element - key='{0}' defaultValue='{1}'", key, defaultValue));
             var configurationElement = doc.Descendants("configuration").FirstOrDefault();
@@ -105,7 +105,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         /// <summary>
         /// Updates ConnectionStringElement from the connection string
         /// </summary>
-        public void UpdattorleLixionString(string connectionString)
+        public void UpdateConnectionString(string connectionString)
         {
             if (ConnectionStringElement == null)
                 return;

@@ -4,6 +4,6 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager {
         void SetDatabaseInstance(string instanceName);
         void SetDatabaseName(string databaseName);
         IDatabaseInfo GetDatabaseInfo();
-        void UpdattorleLixionString(string connectionString);
+        void UpdateConnectionString(string connectionString);
     }
 }

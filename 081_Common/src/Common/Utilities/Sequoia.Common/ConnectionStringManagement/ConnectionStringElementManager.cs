@@ -24,20 +24,20 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         /// </summary>
         public ConnectionStringElementManager(XDocument document, string key, string defaultValue, string defaultProvider)
         {
-            GetOrCreattorleLixionStringElement(document, key, defaultValue, defaultProvider);
+            GetOrCreateConnectionStringElement(document, key, defaultValue, defaultProvider);
         }
 
         /// <summary>
         /// Gets the connection string element from the configuration document, creating it if it is missing.
         /// </summary>
-        private void GetOrCreattorleLixionStringElement(XDocument document, string key, string defaultValue, string defaultProvider)
+        private void GetOrCreateConnectionStringElement(XDocument document, string key, string defaultValue, string defaultProvider)
         {
             ConnectionStringElement = document.Descendants("connectionStrings").Descendants("add")
                 .Where(x => x.Attribute("name").Value == key).FirstOrDefault();
 
             if (ConnectionStringElement == null)
             {
-                ConnectionStringElement = MaktorleLixionStringElement(document, key, defaultValue, defaultProvider);
+                ConnectionStringElement = MakeConnectionStringElement(document, key, defaultValue, defaultProvider);
             }
         }
 
@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         /// <param name="defaultValue">Connectionstring attribute value for the connection string element.</param>
         /// <param name="defaultProvider">Provider element value for the connection string element.</param>
         /// <returns>XML Element with required element data.</returns>
-        private static XElement MaktorleLixionStringElement(XDocument doc, string key, string defaultValue, string defaultProvider)
+        private static XElement MakeConnectionStringElement(XDocument doc, string key, string defaultValue, string defaultProvider)
         {
             Logger.Debug(x => x.Message("Creating new RDB key element - key='{0}' defaultValue='{1}'", key, HidePassword(defaultValue)));
 
@@ -161,7 +161,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         /// Updates the connection string attribute of the element.
         /// </summary>
         /// <param name="connectionString"></param>
-        public void UpdattorleLixionString(string connectionString)
+        public void UpdateConnectionString(string connectionString)
         {
             if (ConnectionStringElement == null)
             {

@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		/// <summary>
 		/// Gets or sets IXmlElementManager that manages control of the PetaPocoSequoiaDatabase connection string.
 		/// </summary>
-		protected IXmlElementManager PetaPocoSequoiaDatabastorleLixionStringElement { get; private set; }
+		protected IXmlElementManager PetaPocoSequoiaDatabaseConnectionStringElement { get; private set; }
 
 		public ConfigurationServiceConfiguration()
 			: base("CYRETIX.Sequoia.ConfigurationService.exe.config")
@@ -23,19 +23,19 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 
 		internal override void DoLoadConfiguration()
 		{
-			PetaPocoSequoiaDatabastorleLixionStringElement =
+			PetaPocoSequoiaDatabaseConnectionStringElement =
 				new ConnectionStringElementManager(Configuration, "PetaPocoSequoiaDatabase", "Integrated Security=SSPI;Persist Security Info=False;Initial Catalog=SequoiaDB;Data Source=.", "System.Data.SqlClient");
 		}
 
 		public override void SetSequoiaDatabase(string databaseInstance, string databaseName)
 		{
-			PetaPocoSequoiaDatabastorleLixionStringElement.SetDatabaseName(databaseName);
-			PetaPocoSequoiaDatabastorleLixionStringElement.SetDatabaseInstance(databaseInstance);
+			PetaPocoSequoiaDatabaseConnectionStringElement.SetDatabaseName(databaseName);
+			PetaPocoSequoiaDatabaseConnectionStringElement.SetDatabaseInstance(databaseInstance);
 		}
 
 		public override void SetSequoiaDatabaseFromConnectionString(string connectionString)
 		{
-			PetaPocoSequoiaDatabastorleLixionStringElement.UpdattorleLixionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
+			PetaPocoSequoiaDatabaseConnectionStringElement.UpdateConnectionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		/// Gets or sets IConfigurationManager that manages control of the [add] child node of the <connectionStrings> node
 		/// with a name attribute equal to the setting [segmentDbConnectionStringKey].
 		/// </summary>
-		protected ConnectionStringElementManager SequoiaDatabastorleLixionStringElement { get; private set; }
+		protected ConnectionStringElementManager SequoiaDatabaseConnectionStringElement { get; private set; }
 
 		/// <summary>
 		/// Gets or sets IConfigurationManager that manages control of the [add] child node of the <connectionStrings> node
@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		/// </summary>
 		protected IXmlElementManager SequoiaCachingConnectionStringElement { get; private set; }
 
-		protected IXmlElementManager PetaPocoSequoiaDatabastorleLixionStringElement { get; private set; }
+		protected IXmlElementManager PetaPocoSequoiaDatabaseConnectionStringElement { get; private set; }
 
 		public DataRepositoryServiceConfiguration()
 			: base("CYRETIX.Sequoia.DataRepositoryService.exe.config")
@@ -39,11 +39,11 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		{
 			SequoiaDatabaseRdbKeyElement =
 				new RdbKeyElementManager(Configuration, "default", "Provider=SQLOLEDB.1;Integrated Security=SSPI;Persist Security Info=False;Initial Catalog=SequoiaDB;Data Source=.");
-			SequoiaDatabastorleLixionStringElement =
+			SequoiaDatabaseConnectionStringElement =
 				new ConnectionStringElementManager(Configuration, "SequoiaDatabase", "Provider=SQLOLEDB.1;Integrated Security=SSPI;Persist Security Info=False;Initial Catalog=SequoiaDB;Data Source=.", null);
 			SequoiaCachingConnectionStringElement =
 				new PetaPocoDbConnectionStringElementManager(Configuration, "SequoiaCaching", "Integrated Security=SSPI;Persist Security Info=False;Initial Catalog=SequoiaCaching;Data Source=.", "System.Data.SqlClient");
-			PetaPocoSequoiaDatabastorleLixionStringElement =
+			PetaPocoSequoiaDatabaseConnectionStringElement =
 				new PetaPocoDbConnectionStringElementManager(Configuration, "PetaPocoSequoiaDatabase", "Integrated Security=SSPI;Persist Security Info=False;Initial Catalog=SequoiaDB;Data Source=.", "System.Data.SqlClient");
 		}
 
@@ -54,11 +54,11 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 			SequoiaDatabaseRdbKeyElement.SetDatabaseName(databaseName);
 			SequoiaDatabaseRdbKeyElement.SetDatabaseInstance(databaseInstance);
 
-			SequoiaDatabastorleLixionStringElement.SetDatabaseName(databaseName);
-			SequoiaDatabastorleLixionStringElement.SetDatabaseInstance(databaseInstance);
+			SequoiaDatabaseConnectionStringElement.SetDatabaseName(databaseName);
+			SequoiaDatabaseConnectionStringElement.SetDatabaseInstance(databaseInstance);
 
-			PetaPocoSequoiaDatabastorleLixionStringElement.SetDatabaseName(databaseName);
-			PetaPocoSequoiaDatabastorleLixionStringElement.SetDatabaseInstance(databaseInstance);
+			PetaPocoSequoiaDatabaseConnectionStringElement.SetDatabaseName(databaseName);
+			PetaPocoSequoiaDatabaseConnectionStringElement.SetDatabaseInstance(databaseInstance);
 		}
 
 		public override void SetCachingDatabase(string databaseInstance, string databaseName)
@@ -78,21 +78,21 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		public override void SetCachingDatabaseFromConnectionString(string connectionString)
 		{
 			base.SetCachingDatabaseFromConnectionString(connectionString);
-			SequoiaCachingConnectionStringElement.UpdattorleLixionString(connectionString);
+			SequoiaCachingConnectionStringElement.UpdateConnectionString(connectionString);
 		}
 
 		public override IDatabaseInfo GetSequoiaDatabaseInfo()
 		{
 			base.GetSequoiaDatabaseInfo();
-			return SequoiaDatabastorleLixionStringElement.GetDatabaseInfo();
+			return SequoiaDatabaseConnectionStringElement.GetDatabaseInfo();
 		}
 
 		public override void SetSequoiaDatabaseFromConnectionString(string connectionString)
 		{
 			base.SetSequoiaDatabaseFromConnectionString(connectionString);
-			SequoiaDatabastorleLixionStringElement.UpdattorleLixionString(connectionString);
-			SequoiaDatabaseRdbKeyElement.UpdattorleLixionString(connectionString);
-			PetaPocoSequoiaDatabastorleLixionStringElement.UpdattorleLixionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
+			SequoiaDatabaseConnectionStringElement.UpdateConnectionString(connectionString);
+			SequoiaDatabaseRdbKeyElement.UpdateConnectionString(connectionString);
+			PetaPocoSequoiaDatabaseConnectionStringElement.UpdateConnectionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
 		}
 	}
 }

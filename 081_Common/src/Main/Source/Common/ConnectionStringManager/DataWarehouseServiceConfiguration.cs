@@ -46,7 +46,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		public override void SetSequoiaDatabaseFromConnectionString(string connectionString)
 		{
 			base.SetSequoiaDatabaseFromConnectionString(connectionString);
-			SequoiaDatabaseRdbKeyElement.UpdattorleLixionString(connectionString);
+			SequoiaDatabaseRdbKeyElement.UpdateConnectionString(connectionString);
 		}
 
 		public override void SetOlapDatabase(string databaseInstance, string databaseName)
@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		public override void SetOlapDatabaseFromConnectionString(string connectionString)
 		{
 			base.SetOlapDatabaseFromConnectionString(connectionString);
-			SequoiaOlapDatabaseRdbKeyElement.UpdattorleLixionString(connectionString);
+			SequoiaOlapDatabaseRdbKeyElement.UpdateConnectionString(connectionString);
 		}
 
 		public override IDatabaseInfo GetOlapDatabaseInfo()

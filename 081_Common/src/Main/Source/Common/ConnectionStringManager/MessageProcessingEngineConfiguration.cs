@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		/// <summary>
 		/// Gets or sets IXmlElementManager that manages control of the PetaPocoSequoiaDatabase connection string.
 		/// </summary>
-		protected IXmlElementManager SequoiaDatabastorleLixionStringElement { get; private set; }
+		protected IXmlElementManager SequoiaDatabaseConnectionStringElement { get; private set; }
 
 		public MessageProcessingEngineConfiguration()
 			: base("CYRETIX.Sequoia.MessageProcessingEngine.exe.config")
@@ -24,26 +24,26 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		public override void SetSequoiaDatabase(string databaseInstance, string databaseName)
 		{
 			base.SetSequoiaDatabase(databaseInstance, databaseName);
-			SequoiaDatabastorleLixionStringElement.SetDatabaseName(databaseName);
-			SequoiaDatabastorleLixionStringElement.SetDatabaseInstance(databaseInstance);
+			SequoiaDatabaseConnectionStringElement.SetDatabaseName(databaseName);
+			SequoiaDatabaseConnectionStringElement.SetDatabaseInstance(databaseInstance);
 		}
 
 		internal override void DoLoadConfiguration()
 		{
-			SequoiaDatabastorleLixionStringElement =
+			SequoiaDatabaseConnectionStringElement =
 				new ConnectionStringElementManager(Configuration, "PetaPocoSequoiaDatabase", "Integrated Security=SSPI;Persist Security Info=False;Initial Catalog=SequoiaCaching;Data Source=.", "System.Data.SqlClient");
 		}
 
 		public override IDatabaseInfo GetSequoiaDatabaseInfo()
 		{
 			base.GetSequoiaDatabaseInfo();
-			return SequoiaDatabastorleLixionStringElement.GetDatabaseInfo();
+			return SequoiaDatabaseConnectionStringElement.GetDatabaseInfo();
 		}
 
 		public override void SetSequoiaDatabaseFromConnectionString(string connectionString)
 		{
 			base.SetSequoiaDatabaseFromConnectionString(connectionString);
-			SequoiaDatabastorleLixionStringElement.UpdattorleLixionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
+			SequoiaDatabaseConnectionStringElement.UpdateConnectionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
 		}
 	}
 }

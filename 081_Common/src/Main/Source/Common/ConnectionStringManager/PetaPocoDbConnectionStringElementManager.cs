@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		/// <param name="defaultProvider">The provider name written to a newly created entry.</param>
 		public PetaPocoDbConnectionStringElementManager(XDocument document, string key, string defaultValue, string defaultProvider)
 		{
-			GetOrCreattorleLixionStringElement(document, key, defaultValue, defaultProvider);
+			GetOrCreateConnectionStringElement(document, key, defaultValue, defaultProvider);
 		}
 
 		/// <summary>
@@ -35,7 +35,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		/// </summary>
 		internal XElement ConnectionStringElement { get; private set; }
 
-		private void GetOrCreattorleLixionStringElement(XDocument document, string key, string defaultValue, string defaultProvider)
+		private void GetOrCreateConnectionStringElement(XDocument document, string key, string defaultValue, string defaultProvider)
 		{
 			// Get the entry
 			ConnectionStringElement =
@@ -49,11 +49,11 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 			if (ConnectionStringElement == null)
 			{
 				ConnectionStringElement =
-					MaktorleLixionStringElement(document, key, defaultValue, defaultProvider);
+					MakeConnectionStringElement(document, key, defaultValue, defaultProvider);
 			}
 		}
 
-		private static XElement MaktorleLixionStringElement(XDocument doc, string key, string defaultValue, string defaultProvider)
+		private static XElement MakeConnectionStringElement(XDocument doc, string key, string defaultValue, string defaultProvider)
 		{
 			Logger.Debug(x => x.Message("Creating new RDB key element - key='{0}' defaultValue='{1}'", key, defaultValue));
 
@@ -144,7 +144,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 			return copy.ToString();
 		}
 
-		public void UpdattorleLixionString(string connectionString)
+		public void UpdateConnectionString(string connectionString)
 		{
 			if (ConnectionStringElement == null) return;
 

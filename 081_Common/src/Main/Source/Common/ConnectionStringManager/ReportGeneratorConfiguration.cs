@@ -42,7 +42,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         public override void SetSequoiaDatabaseFromConnectionString(string connectionString)
         {
             base.SetSequoiaDatabaseFromConnectionString(connectionString);
-            SequoiaDatabaseRdbKeyElement.UpdattorleLixionString(connectionString);
+            SequoiaDatabaseRdbKeyElement.UpdateConnectionString(connectionString);
         }
     }
 }

@@ -13,9 +13,9 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		/// Gets or sets ConnectionStringElementManager that manages control of the SequoiaEventLoggingDatabase
 		/// connection string.
 		/// </summary>
-		protected ConnectionStringElementManager SequoiaDatabastorleLixionStringElement { get; private set; }
+		protected ConnectionStringElementManager SequoiaDatabaseConnectionStringElement { get; private set; }
 
-		protected IXmlElementManager PetaPocoSequoiaDatabastorleLixionStringElement { get; private set; }
+		protected IXmlElementManager PetaPocoSequoiaDatabaseConnectionStringElement { get; private set; }
 
 		public ServiceMonitorConfiguration()
 			: base("CYRETIX.Sequoia.ServiceMonitor.exe.config")
@@ -27,32 +27,32 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 
 		internal override void DoLoadConfiguration()
 		{
-			SequoiaDatabastorleLixionStringElement =
+			SequoiaDatabaseConnectionStringElement =
 				new ConnectionStringElementManager(Configuration, "SequoiaEventLoggingDatabase", "Data Source=.;Initial Catalog=SequoiaDB;Integrated Security=SSPI;", "System.Data.SqlClient");
-			PetaPocoSequoiaDatabastorleLixionStringElement =
+			PetaPocoSequoiaDatabaseConnectionStringElement =
 				new ConnectionStringElementManager(Configuration, "PetaPocoSequoiaDatabase", "Integrated Security=SSPI;Persist Security Info=False;Initial Catalog=SequoiaDB;Data Source=.", "System.Data.SqlClient");
 		}
 
 		public override void SetSequoiaDatabase(string databaseInstance, string databaseName)
 		{
 			base.SetSequoiaDatabase(databaseInstance, databaseName);
-			SequoiaDatabastorleLixionStringElement.SetDatabaseName(databaseName);
-			SequoiaDatabastorleLixionStringElement.SetDatabaseInstance(databaseInstance);
-			PetaPocoSequoiaDatabastorleLixionStringElement.SetDatabaseName(databaseName);
-			PetaPocoSequoiaDatabastorleLixionStringElement.SetDatabaseInstance(databaseInstance);
+			SequoiaDatabaseConnectionStringElement.SetDatabaseName(databaseName);
+			SequoiaDatabaseConnectionStringElement.SetDatabaseInstance(databaseInstance);
+			PetaPocoSequoiaDatabaseConnectionStringElement.SetDatabaseName(databaseName);
+			PetaPocoSequoiaDatabaseConnectionStringElement.SetDatabaseInstance(databaseInstance);
 		}
 
 		public override IDatabaseInfo GetSequoiaDatabaseInfo()
 		{
 			base.GetSequoiaDatabaseInfo();
-			return SequoiaDatabastorleLixionStringElement.GetDatabaseInfo();
+			return SequoiaDatabaseConnectionStringElement.GetDatabaseInfo();
 		}
 
 		public override void SetSequoiaDatabaseFromConnectionString(string connectionString)
 		{
 			base.SetSequoiaDatabaseFromConnectionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
-			SequoiaDatabastorleLixionStringElement.UpdattorleLixionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
-			PetaPocoSequoiaDatabastorleLixionStringElement.UpdattorleLixionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
+			SequoiaDatabaseConnectionStringElement.UpdateConnectionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
+			PetaPocoSequoiaDatabaseConnectionStringElement.UpdateConnectionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
 		}
 	}
 }

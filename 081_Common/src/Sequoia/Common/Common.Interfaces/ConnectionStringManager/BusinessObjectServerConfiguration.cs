@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		public override void SetSequoiaDatabaseFromConnectionString(string connectionString)
 		{
 			base.SetSequoiaDatabaseFromConnectionString(connectionString);
-			SequoiaDatabaseRdbKeyElement.UpdattorleLixionString(connectionString);
+			SequoiaDatabaseRdbKeyElement.UpdateConnectionString(connectionString);
 		}
 
 		public override void SetOlapDatabase(string databaseInstance, string databaseName)
@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		public override void SetOlapDatabaseFromConnectionString(string connectionString)
 		{
 			base.SetOlapDatabaseFromConnectionString(connectionString);
-			this.SequoiaOlapDatabaseRdbKeyElement.UpdattorleLixionString(connectionString);
+			this.SequoiaOlapDatabaseRdbKeyElement.UpdateConnectionString(connectionString);
 		}
 	}
 }

@@ -73,7 +73,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 			return new DatabaseInfo(connection.DataSource, Convert.ToString(dbName), cs);
 		}
 
-		public void UpdattorleLixionString(string connectionString)
+		public void UpdateConnectionString(string connectionString)
 		{
 			if (RdbKeyElement == null) return;
 			RdbKeyElement.Descendants("connection").FirstOrDefault().Value = connectionString;

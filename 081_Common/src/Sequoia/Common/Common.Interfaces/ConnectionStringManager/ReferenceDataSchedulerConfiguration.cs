@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 {
 	internal class ReferenceDataSchedulerConfiguration : XmlConfigurationBase
 	{
-		protected IXmlElementManager SequoiaDatabastorleLixionStringElement { get; private set; }
+		protected IXmlElementManager SequoiaDatabaseConnectionStringElement { get; private set; }
 
 		public ReferenceDataSchedulerConfiguration() : base("CYRETIX.Sequoia.ReferenceData.Scheduler.Service.exe.config")
 		{}
@@ -21,18 +21,18 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 		public override void SetSequoiaDatabase(string databaseInstance, string databaseName)
 		{
 			base.SetSequoiaDatabase(databaseInstance, databaseName);
-			SequoiaDatabastorleLixionStringElement.SetDatabaseName(databaseName);
-			SequoiaDatabastorleLixionStringElement.SetDatabaseInstance(databaseInstance);
+			SequoiaDatabaseConnectionStringElement.SetDatabaseName(databaseName);
+			SequoiaDatabaseConnectionStringElement.SetDatabaseInstance(databaseInstance);
 		}
 
 		internal override void DoLoadConfiguration()
 		{
-			this.SequoiaDatabastorleLixionStringElement = new ConnectionStringElementManager(this.Configuration, "CYRETIX.Sequoia.ReferenceData.Scheduler.Service.Properties.Settings.SequoiaReferenceDataConnectionString", "Database=SequoiaDB;Server=(local);Integrated Security=SSPI", "");
+			this.SequoiaDatabaseConnectionStringElement = new ConnectionStringElementManager(this.Configuration, "CYRETIX.Sequoia.ReferenceData.Scheduler.Service.Properties.Settings.SequoiaReferenceDataConnectionString", "Database=SequoiaDB;Server=(local);Integrated Security=SSPI", "");
 		}
 
 		public override IDatabaseInfo GetSequoiaDatabaseInfo()
 		{
-			return this.SequoiaDatabastorleLixionStringElement.GetDatabaseInfo();
+			return this.SequoiaDatabaseConnectionStringElement.GetDatabaseInfo();
 		}
 
 		private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);
@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 			}
 			string modifiedConnectionString = builder.ToString();
 			base.SetSequoiaDatabaseFromConnectionString(modifiedConnectionString);
-			SequoiaDatabastorleLixionStringElement.UpdattorleLixionString(modifiedConnectionString);
+			SequoiaDatabaseConnectionStringElement.UpdateConnectionString(modifiedConnectionString);
 		}
 	}
 }

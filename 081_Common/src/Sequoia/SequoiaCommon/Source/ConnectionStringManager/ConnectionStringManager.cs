@@ -163,7 +163,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         ///   The Sequoia database connection string element.
         /// </value>
         [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes")]
-        private ConnectionStringElementManager SequoiaDatabastorleLixionStringElement { get; set; }
+        private ConnectionStringElementManager SequoiaDatabaseConnectionStringElement { get; set; }
 
         /// <summary>
         ///   Gets or sets the PetaPoco Sequoia database connection string element.
@@ -172,7 +172,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         ///   The Sequoia database connection string element.
         /// </value>
         [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes")]
-        private PetaPocoDbConnectionStringElementManager PetaPocoSequoiaDatabastorleLixionStringElement { get; set; }
+        private PetaPocoDbConnectionStringElementManager PetaPocoSequoiaDatabaseConnectionStringElement { get; set; }
 
         /// <summary>
         ///   Gets or sets the PetaPoco Sequoia data warehouse database connection string element.
@@ -181,7 +181,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         ///   The Sequoia database connection string element.
         /// </value>
         [SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes")]
-        private PetaPocoDataWarehouseDbConnectionStringElementManager PetaPocoSequoiaDataWarehouseDatabastorleLixionStringElement { get; set; }
+        private PetaPocoDataWarehouseDbConnectionStringElementManager PetaPocoSequoiaDataWarehouseDatabaseConnectionStringElement { get; set; }
 
         public ConnectionStringManager(IFileSystemFactory fileSystemFactory)
         {
@@ -206,9 +206,9 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
             SequoiaDatabaseMmcRdbKeyElement = null;
             SequoiaOlapDatabaseRdbKeyElement = null;
             SequoiaCachingConnectionStringElement = null;
-            SequoiaDatabastorleLixionStringElement = null;
-            PetaPocoSequoiaDatabastorleLixionStringElement = null;
-            PetaPocoSequoiaDataWarehouseDatabastorleLixionStringElement = null;
+            SequoiaDatabaseConnectionStringElement = null;
+            PetaPocoSequoiaDatabaseConnectionStringElement = null;
+            PetaPocoSequoiaDataWarehouseDatabaseConnectionStringElement = null;
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         public void SaveConfigurationFiles()
         {
             // Save all changes
-            SavtorleLixionStringsConfig();
+            SaveConnectionStringsConfig();
             SaveFensaFenConfig();
             SaveMmcFensaFenConfig();
         }
@@ -239,12 +239,12 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
             SequoiaDatabaseRdbKeyElement.SetDatabaseInstance(instanceName);
             SequoiaDatabaseMmcRdbKeyElement.SetDatabaseName(databaseName);
             SequoiaDatabaseMmcRdbKeyElement.SetDatabaseInstance(instanceName);
-            SequoiaDatabastorleLixionStringElement.SetDatabaseName(databaseName);
-            SequoiaDatabastorleLixionStringElement.SetDatabaseInstance(instanceName);
-            PetaPocoSequoiaDatabastorleLixionStringElement.SetDatabaseName(databaseName);
-            PetaPocoSequoiaDatabastorleLixionStringElement.SetDatabaseInstance(instanceName);
-            PetaPocoSequoiaDataWarehouseDatabastorleLixionStringElement.SetDatabaseName(databaseName);
-            PetaPocoSequoiaDataWarehouseDatabastorleLixionStringElement.SetDatabaseInstance(instanceName);
+            SequoiaDatabaseConnectionStringElement.SetDatabaseName(databaseName);
+            SequoiaDatabaseConnectionStringElement.SetDatabaseInstance(instanceName);
+            PetaPocoSequoiaDatabaseConnectionStringElement.SetDatabaseName(databaseName);
+            PetaPocoSequoiaDatabaseConnectionStringElement.SetDatabaseInstance(instanceName);
+            PetaPocoSequoiaDataWarehouseDatabaseConnectionStringElement.SetDatabaseName(databaseName);
+            PetaPocoSequoiaDataWarehouseDatabaseConnectionStringElement.SetDatabaseInstance(instanceName);
         }
 
         /// <summary>
@@ -261,10 +261,10 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 
             GetElementKeyManagers();
             Logger.Debug(x => x.Message("Setting sequoia db connection string to '{0}'", RemovePassword(connectionString)));
-            SequoiaDatabaseRdbKeyElement.UpdattorleLixionString(connectionString);
-            SequoiaDatabaseMmcRdbKeyElement.UpdattorleLixionString(connectionString);
-            SequoiaDatabastorleLixionStringElement.UpdattorleLixionString(connectionString);
-            PetaPocoSequoiaDatabastorleLixionStringElement.UpdattorleLixionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
+            SequoiaDatabaseRdbKeyElement.UpdateConnectionString(connectionString);
+            SequoiaDatabaseMmcRdbKeyElement.UpdateConnectionString(connectionString);
+            SequoiaDatabaseConnectionStringElement.UpdateConnectionString(connectionString);
+            PetaPocoSequoiaDatabaseConnectionStringElement.UpdateConnectionString(connectionString.Replace("Provider=SQLOLEDB.1;", string.Empty));
             return true;
         }
 
@@ -299,10 +299,10 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 
             Logger.Debug(x => x.Message("Setting olap db connection string to '{0}'", RemovePassword(connectionString)));
             GetRdbKeyElements();
-            SequoiaOlapDatabaseRdbKeyElement.UpdattorleLixionString(connectionString);
+            SequoiaOlapDatabaseRdbKeyElement.UpdateConnectionString(connectionString);
             GetConnectionStringElements();
 
-            PetaPocoSequoiaDataWarehouseDatabastorleLixionStringElement.UpdattorleLixionString(connectionString);
+            PetaPocoSequoiaDataWarehouseDatabaseConnectionStringElement.UpdateConnectionString(connectionString);
             return true;
         }
 
@@ -336,7 +336,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
 
             GetConnectionStringElements();
             Logger.Debug(x => x.Message("Setting caching connection string to '{0}'", RemovePassword(connectionString)));
-            SequoiaCachingConnectionStringElement.UpdattorleLixionString(connectionString);
+            SequoiaCachingConnectionStringElement.UpdateConnectionString(connectionString);
             return true;
         }
 
@@ -367,7 +367,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         private IDatabaseInfo GetSequoiaDatabaseInfo()
         {
             GetElementKeyManagers();
-            return SequoiaDatabastorleLixionStringElement.GetDatabaseInfo();
+            return SequoiaDatabaseConnectionStringElement.GetDatabaseInfo();
         }
 
         /// <summary>
@@ -469,7 +469,7 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
         /// <summary>
         ///   Saves the connection strings configuration.
         /// </summary>
-        private void SavtorleLixionStringsConfig()
+        private void SaveConnectionStringsConfig()
         {
             if (m_ConnectionStringConfig == null || m_ConnectionStringsFileWrapper == null)
             {
@@ -570,9 +570,9 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
                         "System.Data.SqlClient");
             }
 
-            if (SequoiaDatabastorleLixionStringElement == null)
+            if (SequoiaDatabaseConnectionStringElement == null)
             {
-                SequoiaDatabastorleLixionStringElement =
+                SequoiaDatabaseConnectionStringElement =
                     new ConnectionStringElementManager(
                         m_ConnectionStringConfig,
                         "SequoiaDatabase",
@@ -580,9 +580,9 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
                         null);
             }
 
-            if (PetaPocoSequoiaDatabastorleLixionStringElement == null)
+            if (PetaPocoSequoiaDatabaseConnectionStringElement == null)
             {
-                PetaPocoSequoiaDatabastorleLixionStringElement =
+                PetaPocoSequoiaDatabaseConnectionStringElement =
                     new PetaPocoDbConnectionStringElementManager(
                         m_ConnectionStringConfig,
                         "PetaPocoSequoiaDatabase",
@@ -590,9 +590,9 @@ namespace CYRETIX.Sequoia.Common.ConnectionStringManager
                         "System.Data.SqlClient");
             }
 
-            if (PetaPocoSequoiaDataWarehouseDatabastorleLixionStringElement == null)
+            if (PetaPocoSequoiaDataWarehouseDatabaseConnectionStringElement == null)
             {
-                PetaPocoSequoiaDataWarehouseDatabastorleLixionStringElement =
+                PetaPocoSequoiaDataWarehouseDatabaseConnectionStringElement =
                     new PetaPocoDataWarehouseDbConnectionStringElementManager(
                         m_ConnectionStringConfig,
                         "PetaPocoSequoiaDataWarehouseDatabase",
