@@ -10,6 +10,6 @@ namespace CYRETIX.Sequoia.Server.Installer
         /// </summary>
         /// <param name="connectionString">A connection string to validate against.</param>
         /// <returns>True if the connection string is valid, false otherwise.</returns>
-        bool ValidattorleLixionString(string connectionString);
+        bool ValidateConnectionString(string connectionString);
     }
 }

@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.Server.Installer
 {
 	public class ConnectionStringValidator : IConnectionStringValidator
 	{
-		public bool ValidattorleLixionString(string connectionString)
+		public bool ValidateConnectionString(string connectionString)
 		{
 			try
 			{

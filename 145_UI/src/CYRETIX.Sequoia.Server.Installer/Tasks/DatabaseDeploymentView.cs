@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
         private bool m_IsBusy;
 
         private IContainer components;
-        private CyretixButtonEdit btorleLixionString;
+        private CyretixButtonEdit beConnectionString;
         private CyretixLabelControl labelControl11;
         private CyretixLabelControl lblDataPath;
         private CyretixTextEdit txtDataPath;
@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
 
         public void SetupBindings(IInstallationMetaData installationMetaData, DatabaseViewType databaseViewType)
         {
-            this.btorleLixionString.DataBindings.Clear();
+            this.beConnectionString.DataBindings.Clear();
             this.txtDataPath.DataBindings.Clear();
             this.chkBackup.DataBindings.Clear();
             this.beBackupLocation.DataBindings.Clear();
@@ -93,14 +93,14 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
             switch (databaseViewType)
             {
                 case DatabaseViewType.SequoiaDb:
-                    this.btorleLixionString.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaDbConfigurationConnectionString));
+                    this.beConnectionString.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaDbConfigurationConnectionString));
                     this.txtDataPath.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaDbConfigurationFileLocation));
                     this.chkBackup.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaDbConfigurationBackup));
                     this.beBackupLocation.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaDbConfigurationBackupFileLocation));
                     this.chkDoNotTrustServerCertificate.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaDbDoNotTrustServerCertificate));
                     break;
                 case DatabaseViewType.SequoiaCaching:
-                    this.btorleLixionString.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaCachingConnectionString));
+                    this.beConnectionString.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaCachingConnectionString));
                     this.txtDataPath.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaCachingFileLocation));
                     this.chkDoNotTrustServerCertificate.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaCachingDbDoNotTrustServerCertificate));
                     this.chkBackup.Visible = false;
@@ -110,7 +110,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
                     this.lblBackupLocation.Visible = false;
                     break;
                 case DatabaseViewType.SequoiaDataWarehouse:
-                    this.btorleLixionString.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaWarehouseDbConfigurationConnectionString));
+                    this.beConnectionString.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaWarehouseDbConfigurationConnectionString));
                     this.txtDataPath.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.SequoiaWarehouseDbConfigurationFileLocation));
                     this.chkDoNotTrustServerCertificate.DataBindings.Add("EditValue", data, Utilities.GetMemberName<IInstallationMetaData>(x => x.WarehouseDbDoNotTrustServerCertificate));
                     this.chkBackup.Visible = false;
@@ -141,7 +141,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
             this.SafeInvokeAsync(new Action(() =>
             {
                 txtDataPath.Properties.ReadOnly = !isEditable;
-                btorleLixionString.Properties.ReadOnly = !isEditable;
+                beConnectionString.Properties.ReadOnly = !isEditable;
             }));
         }
 
@@ -175,8 +175,8 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
 
         private void OnConnectionStringButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            IConnectionStringProvider connectionStringProvider = ConnectionStringProviderFactory.GetConnectionStringProviderFromConnectionString(btorleLixionString.Text);
-            connectionStringProvider.ConnectionString = btorleLixionString.Text;
+            IConnectionStringProvider connectionStringProvider = ConnectionStringProviderFactory.GetConnectionStringProviderFromConnectionString(beConnectionString.Text);
+            connectionStringProvider.ConnectionString = beConnectionString.Text;
 
             if (!connectionStringProvider.IsConnectionStringValid)
             {
@@ -188,7 +188,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
 
             if (ConnectionStringPrompt.Show(connectionStringProvider))
             {
-                btorleLixionString.Text = connectionStringProvider.ConnectionString;
+                beConnectionString.Text = connectionStringProvider.ConnectionString;
             }
         }
 
@@ -229,7 +229,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
 
         private void InitializeComponent()
         {
-            this.btorleLixionString = new CyretixButtonEdit();
+            this.beConnectionString = new CyretixButtonEdit();
             this.labelControl11 = new CyretixLabelControl();
             this.lblDataPath = new CyretixLabelControl();
             this.txtDataPath = new CyretixTextEdit();
@@ -243,7 +243,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
             this.lblBusyText = new CyretixLabelControl();
             this.pnlBusy = new PanelControl();
             this.chkDoNotTrustServerCertificate = new CyretixCheckEdit();
-            ((ISupportInitialize)this.btorleLixionString.Properties).BeginInit();
+            ((ISupportInitialize)this.beConnectionString.Properties).BeginInit();
             ((ISupportInitialize)this.txtDataPath.Properties).BeginInit();
             this.tableLayoutPanel1.SuspendLayout();
             ((ISupportInitialize)this.memDisplayText.Properties).BeginInit();
@@ -255,16 +255,16 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
             ((ISupportInitialize)this.chkDoNotTrustServerCertificate.Properties).BeginInit();
             this.SuspendLayout();
             //
-            // btorleLixionString
+            // beConnectionString
             //
-            this.btorleLixionString.Anchor = AnchorStyles.Left | AnchorStyles.Right;
-            this.tableLayoutPanel1.SetColumnSpan(this.btorleLixionString, 2);
-            this.btorleLixionString.Location = new System.Drawing.Point(123, 30);
-            this.btorleLixionString.Name = "btorleLixionString";
-            this.btorleLixionString.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
-            this.btorleLixionString.Size = new System.Drawing.Size(498, 20);
-            this.btorleLixionString.TabIndex = 3;
-            this.btorleLixionString.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnConnectionStringButtonClick);
+            this.beConnectionString.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+            this.tableLayoutPanel1.SetColumnSpan(this.beConnectionString, 2);
+            this.beConnectionString.Location = new System.Drawing.Point(123, 30);
+            this.beConnectionString.Name = "beConnectionString";
+            this.beConnectionString.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
+            this.beConnectionString.Size = new System.Drawing.Size(498, 20);
+            this.beConnectionString.TabIndex = 3;
+            this.beConnectionString.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnConnectionStringButtonClick);
             //
             // labelControl11
             //
@@ -301,7 +301,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120F));
             this.tableLayoutPanel1.Controls.Add(this.chkDoNotTrustServerCertificate, 1, 5);
-            this.tableLayoutPanel1.Controls.Add(this.btorleLixionString, 1, 1);
+            this.tableLayoutPanel1.Controls.Add(this.beConnectionString, 1, 1);
             this.tableLayoutPanel1.Controls.Add(this.labelControl11, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.txtDataPath, 1, 2);
             this.tableLayoutPanel1.Controls.Add(this.lblDataPath, 0, 2);
@@ -432,7 +432,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
             this.Controls.Add(this.btnRetry);
             this.Name = "DatabaseDeploymentView";
             this.Size = new System.Drawing.Size(630, 561);
-            ((ISupportInitialize)this.btorleLixionString.Properties).EndInit();
+            ((ISupportInitialize)this.beConnectionString.Properties).EndInit();
             ((ISupportInitialize)this.txtDataPath.Properties).EndInit();
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();

@@ -77,7 +77,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Properties
         public static Bitmap Component => ((Bitmap)(ResourceManager.GetObject("Component", resourceCulture)));
         public static Bitmap cross => ((Bitmap)(ResourceManager.GetObject("cross", resourceCulture)));
         public static Bitmap Database => ((Bitmap)(ResourceManager.GetObject("Database", resourceCulture)));
-        public static string DatabastorleLixionStringNotFoundErrorMessage => ResourceManager.GetString("DatabastorleLixionStringNotFoundErrorMessage", resourceCulture);
+        public static string DatabaseConnectionStringNotFoundErrorMessage => ResourceManager.GetString("DatabaseConnectionStringNotFoundErrorMessage", resourceCulture);
         public static string DatabaseDeploymentFailureXErrorMessage => ResourceManager.GetString("DatabaseDeploymentFailureXErrorMessage", resourceCulture);
         public static string DatabaseDeploymentMissingFileXErrorMessage => ResourceManager.GetString("DatabaseDeploymentMissingFileXErrorMessage", resourceCulture);
         public static Bitmap DatabaseEdit => ((Bitmap)(ResourceManager.GetObject("DatabaseEdit", resourceCulture)));

@@ -17,7 +17,7 @@ namespace CYRETIX.Sequoia.Diagnostics.DiagnosticTests
 
                 if (!File.Exists("fensafen.ibconfig")) return TestResult.Fail("fensafen.ibconfig not found");
                 string connString;
-                var parseResult = ParstorleLixionStringFromIbConfig(out connString);
+                var parseResult = ParseConnectionStringFromIbConfig(out connString);
                 if (string.IsNullOrEmpty(connString)) return parseResult;
                 using (var myConnection = new OleDbConnection(connString))
                 {
@@ -31,7 +31,7 @@ namespace CYRETIX.Sequoia.Diagnostics.DiagnosticTests
             }
         }
 
-        private static TestResult ParstorleLixionStringFromIbConfig(out string connectionString)
+        private static TestResult ParseConnectionStringFromIbConfig(out string connectionString)
         {
             connectionString = string.Empty;
 

@@ -92,7 +92,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataDeploymentTask.SubTasks
 
         private void ComputeHashes(IInstallationMetaData metaData)
         {
-            using (var db = m_DatabaseProvider.GetDatabase(SanitistorleLixionString(metaData.SequoiaDbConfigurationConnectionString), "System.Data.SqlClient"))
+            using (var db = m_DatabaseProvider.GetDatabase(SanitiseConnectionString(metaData.SequoiaDbConfigurationConnectionString), "System.Data.SqlClient"))
             {
                 using (db.Enlist())
                 {
@@ -128,7 +128,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataDeploymentTask.SubTasks
             }
         }
 
-        private string SanitistorleLixionString(string connectionString)
+        private string SanitiseConnectionString(string connectionString)
         {
             var connectionStringElements = connectionString.Split(';');
 

@@ -29,7 +29,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.OrganisationTask
             {
                 var installationMetaData = (IInstallationMetaData)stateBag["InstallationMetaDataKey"];
 
-                using (var database = m_DatabaseProvider.GetDatabase(SanitistorleLixionString(installationMetaData.SequoiaDbConfigurationConnectionString), "System.Data.SqlClient"))
+                using (var database = m_DatabaseProvider.GetDatabase(SanitiseConnectionString(installationMetaData.SequoiaDbConfigurationConnectionString), "System.Data.SqlClient"))
                 {
                     using (database.Enlist())
                     {
@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.OrganisationTask
             }
         }
 
-        private string SanitistorleLixionString(string connectionString)
+        private string SanitiseConnectionString(string connectionString)
         {
             var connectionStringElements = connectionString.Split(new[] { ';' });
 

@@ -214,7 +214,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
         protected bool CheckDatabaseExists(
             string connectionString)
         {
-            return m_ConnectionStringValidator.ValidattorleLixionString(connectionString);
+            return m_ConnectionStringValidator.ValidateConnectionString(connectionString);
         }
 
         private void SubscribeToEvents()

@@ -2,7 +2,7 @@ using CYRETIX.Sequoia.Common.ConnectionStringManager;
 
 namespace CYRETIX.Sequoia.Server.Installer.Tasks
 {
-    internal interface IOldVersionCompatibltorleLixionStringManager
+    internal interface IOldVersionCompatibleConnectionStringManager
     {
         IDatabaseInfo SequoiaDatabaseInfo { get; }
         IDatabaseInfo CachingDatabaseInfo { get; }

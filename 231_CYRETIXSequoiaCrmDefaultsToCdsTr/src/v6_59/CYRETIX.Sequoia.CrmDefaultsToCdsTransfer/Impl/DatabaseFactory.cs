@@ -23,14 +23,14 @@ namespace CYRETIX.Sequoia.CrmDefaultsToCdsTransfer.Impl
 
         public IDatabase GetDatabase()
         {
-            var databastorleLixionString = m_ConnectionStringProvider.GetConnectionString();
-            if (string.IsNullOrEmpty(databastorleLixionString))
+            var databaseConnectionString = m_ConnectionStringProvider.GetConnectionString();
+            if (string.IsNullOrEmpty(databaseConnectionString))
             {
                 Logger.Error(x => x.Message("Unable to create Sequoia database connection, connection string is empty"));
                 return null;
             }
 
-            IDatabase database = new Database(databastorleLixionString, "System.Data.SqlClient");
+            IDatabase database = new Database(databaseConnectionString, "System.Data.SqlClient");
             return database;
         }
     }

@@ -54,7 +54,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine
     public class OrchestrationService : IOrchestrationService, IDisposable
     {
         private const string ConfigElementName = "hostingWorkflowRuntime";
-        private const string WorkflowPersistenceDatabastorleLixionName = "WfPersistenceDatabase";
+        private const string WorkflowPersistenceDatabaseConnectionName = "WfPersistenceDatabase";
         private static readonly ILoggingService Logger =
             new LoggerFactory().GetLoggingService(typeof(OrchestrationService));
         private readonly IUnityContainer m_WorkflowContainer; //holds our resolved dependencies
@@ -141,7 +141,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine
         {
             using (new Tracer("TraceListener"))
             {
-                var workflowPersistenceStore = ConfigurationManager.ConnectionStrings[WorkflowPersistenceDatabastorleLixionName];
+                var workflowPersistenceStore = ConfigurationManager.ConnectionStrings[WorkflowPersistenceDatabaseConnectionName];
                 if (workflowPersistenceStore != null)
                 {
                     var sqlTrackingService = new SqlTrackingService(workflowPersistenceStore.ConnectionString);

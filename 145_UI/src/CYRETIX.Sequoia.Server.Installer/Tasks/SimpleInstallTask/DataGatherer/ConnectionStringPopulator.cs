@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
 
             Logger.Debug("Checking for a previous version...");
 
-            var oldConnectionStringManagerFactory = new OldVersionCompatibltorleLixionStringManager(m_FileSystemFactory);
+            var oldConnectionStringManagerFactory = new OldVersionCompatibleConnectionStringManager(m_FileSystemFactory);
             IDatabaseInfo sequoiaDatabaseInfo, cachingDatabaseInfo, olapDatabaseInfo;
 
             if (oldConnectionStringManagerFactory.IsOldVersion(serverDirectory))
@@ -81,11 +81,11 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
             }
 
             Logger.Debug("About to get SequoiaDB connection string");
-            installationMetaData.SequoiaDbConfigurationConnectionString = SetConnectionString(dataGathererProlems, PopulattorleLixionString(sequoiaDatabaseInfo));
+            installationMetaData.SequoiaDbConfigurationConnectionString = SetConnectionString(dataGathererProlems, PopulateConnectionString(sequoiaDatabaseInfo));
             Logger.Debug("About to get SequoiaCacheDB connection string");
-            installationMetaData.SequoiaCachingConnectionString = SetConnectionString(dataGathererProlems, PopulattorleLixionString(cachingDatabaseInfo));
+            installationMetaData.SequoiaCachingConnectionString = SetConnectionString(dataGathererProlems, PopulateConnectionString(cachingDatabaseInfo));
             Logger.Debug("About to get SequoiaWhDB cache connection string");
-            installationMetaData.SequoiaWarehouseDbConfigurationConnectionString = SetConnectionString(dataGathererProlems, PopulattorleLixionString(olapDatabaseInfo));
+            installationMetaData.SequoiaWarehouseDbConfigurationConnectionString = SetConnectionString(dataGathererProlems, PopulateConnectionString(olapDatabaseInfo));
             SetServerCertificateTrustFromPreviousInstallation(serverDirectory, installationMetaData);
 
             return dataGathererProlems;
@@ -207,7 +207,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
             return false;
         }
 
-        private string PopulattorleLixionString(IDatabaseInfo databaseInfo)
+        private string PopulateConnectionString(IDatabaseInfo databaseInfo)
         {
             if (databaseInfo == null)
             {

@@ -106,7 +106,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
             {
                 Logger.Debug(x => x.Message("SequoiaDbConfigurationConnectionString in metadata is empty"));
                 ErrorDetails.Add(new ErrorDetail(InstallStateEnum.Error,
-                    Resources.DatabastorleLixionStringNotFoundErrorMessage));
+                    Resources.DatabaseConnectionStringNotFoundErrorMessage));
                 State = InstallStateEnum.Error;
                 return;
             }

@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks.Merg
                 XDocument drsDocument = GetXDocument(dataRepositoryServiceConfiguration.FullName);
 
                
-                MergtorleLixionStrings(installationDirectory, drsDocument, installerPath);
+                MergeConnectionStrings(installationDirectory, drsDocument, installerPath);
                 MergeApplicationSettings(installationDirectory, drsDocument, installerPath);
 
                 return errorList;
@@ -161,7 +161,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks.Merg
         }
 
 
-        private void MergtorleLixionStrings(IDirectoryWrapper installationDirectory, XDocument drsDocument, string installerPath)
+        private void MergeConnectionStrings(IDirectoryWrapper installationDirectory, XDocument drsDocument, string installerPath)
         {
             XElement drsConnectionStringElement = (from x in drsDocument.Descendants("connectionStrings")
                                                    select x).FirstOrDefault();

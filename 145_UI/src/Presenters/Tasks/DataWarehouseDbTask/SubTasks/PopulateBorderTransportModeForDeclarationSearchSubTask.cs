@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataWarehouseDbTask.SubTasks
 	        ErrorDetails.Clear();
 	        m_MetaData = (IInstallationMetaData)setupStateBag["InstallationMetaDataKey"];
 
-	        using (var dataWarehouseDb = m_DatabaseProvider.GetDatabase(SanitistorleLixionString(m_MetaData.SequoiaWarehouseDbConfigurationConnectionString), "System.Data.SqlClient"))
+	        using (var dataWarehouseDb = m_DatabaseProvider.GetDatabase(SanitiseConnectionString(m_MetaData.SequoiaWarehouseDbConfigurationConnectionString), "System.Data.SqlClient"))
             {
 	            Logger.Debug(x => x.Message("Forcing DataWarehouseDB connection to stay alive"));
                 dataWarehouseDb.KeepConnectionAlive = true;
@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataWarehouseDbTask.SubTasks
                 {
 					if (HasBorderTransportModeAlreadyBeenMappedToSequoiaDataWarehouseDb(dataWarehouseDb)) return;
 
-					using (var sequoiaDb = m_DatabaseProvider.GetDatabase(SanitistorleLixionString(m_MetaData.SequoiaDbConfigurationConnectionString), "System.Data.SqlClient"))
+					using (var sequoiaDb = m_DatabaseProvider.GetDatabase(SanitiseConnectionString(m_MetaData.SequoiaDbConfigurationConnectionString), "System.Data.SqlClient"))
 		            {
 			            sequoiaDb.CommandTimeout = 600;
 			            
@@ -97,7 +97,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataWarehouseDbTask.SubTasks
 	        if(State == InstallStateEnum.Executing) State = InstallStateEnum.OK;
         }
 
-        private string SanitistorleLixionString(string connectionString)
+        private string SanitiseConnectionString(string connectionString)
         {
             var connectionStringElements = connectionString.Split(';');
             Logger.Debug(x=>x.Message("There are {0} elements in the connection string", connectionStringElements.Length));

@@ -83,7 +83,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.SubTasks
             if (string.IsNullOrEmpty(metadata.SequoiaWarehouseDbConfigurationConnectionString))
             {
                 Logger.Debug(x => x.Message("SequoiaWarehouseDbConfigurationConnectionString in metadata is empty"));
-                ErrorDetails.Add(new ErrorDetail(InstallStateEnum.Error, Resources.DatabastorleLixionStringNotFoundErrorMessage));
+                ErrorDetails.Add(new ErrorDetail(InstallStateEnum.Error, Resources.DatabaseConnectionStringNotFoundErrorMessage));
                 State = InstallStateEnum.Error;
                 return;
             }

@@ -13,7 +13,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
     /// <summary>
     /// The <see cref="IConnectionStringManager"/> implementation for old version Sequoia
     /// </summary>
-    public class OldVersionCompatibltorleLixionStringManager : IOldVersionCompatibltorleLixionStringManager
+    public class OldVersionCompatibleConnectionStringManager : IOldVersionCompatibleConnectionStringManager
     {
         private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);
 
@@ -58,7 +58,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks
             get { return GetPetaPocoSequoiaDatabaseInfo(); }
         }
 
-        public OldVersionCompatibltorleLixionStringManager(IFileSystemFactory fileSystemFactory)
+        public OldVersionCompatibleConnectionStringManager(IFileSystemFactory fileSystemFactory)
         {
             m_FileSystemFactory = fileSystemFactory;
         }

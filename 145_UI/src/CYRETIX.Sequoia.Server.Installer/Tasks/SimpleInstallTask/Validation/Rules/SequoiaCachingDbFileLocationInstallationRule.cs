@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.Validation.Ru
         public IBrokenValidationRule ExecuteRule(IInstallationMetaData installationMetaData)
         {
             if (string.IsNullOrEmpty(installationMetaData.SequoiaCachingConnectionString) ||
-                m_ConnectionStringValidator.ValidattorleLixionString(installationMetaData.SequoiaCachingConnectionString))
+                m_ConnectionStringValidator.ValidateConnectionString(installationMetaData.SequoiaCachingConnectionString))
             {
                 return null;
             }

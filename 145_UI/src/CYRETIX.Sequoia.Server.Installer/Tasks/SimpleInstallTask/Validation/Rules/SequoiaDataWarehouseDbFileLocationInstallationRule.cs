@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.Validation.Ru
         public IBrokenValidationRule ExecuteRule(IInstallationMetaData installationMetaData)
         {
             if (string.IsNullOrEmpty(installationMetaData.SequoiaWarehouseDbConfigurationConnectionString) ||
-                m_ConnectionStringValidator.ValidattorleLixionString(installationMetaData.SequoiaWarehouseDbConfigurationConnectionString))
+                m_ConnectionStringValidator.ValidateConnectionString(installationMetaData.SequoiaWarehouseDbConfigurationConnectionString))
             {
                 return null;
             }

@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.Validation.Ru
         public IBrokenValidationRule ExecuteRule(IInstallationMetaData installationMetaData)
         {
             if (string.IsNullOrEmpty(installationMetaData.SequoiaDbConfigurationConnectionString) || 
-                m_ConnectionStringValidator.ValidattorleLixionString(installationMetaData.SequoiaDbConfigurationConnectionString))
+                m_ConnectionStringValidator.ValidateConnectionString(installationMetaData.SequoiaDbConfigurationConnectionString))
             {
                 return null;
             }

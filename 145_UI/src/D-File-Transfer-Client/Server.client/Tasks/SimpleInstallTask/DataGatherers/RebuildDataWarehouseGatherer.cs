@@ -76,11 +76,11 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
             }
 
 
-            IOldVersionCompatibltorleLixionStringManager oldVersionCompatibltorleLixionStringManager = new OldVersionCompatibltorleLixionStringManager(m_FileSystemFactory);
-            if (oldVersionCompatibltorleLixionStringManager.IsOldVersion(m_ServerDirectoryName))
+            IOldVersionCompatibleConnectionStringManager oldVersionCompatibleConnectionStringManager = new OldVersionCompatibleConnectionStringManager(m_FileSystemFactory);
+            if (oldVersionCompatibleConnectionStringManager.IsOldVersion(m_ServerDirectoryName))
             {
-                oldVersionCompatibltorleLixionStringManager.LoadConfigurationFiles(m_ServerDirectoryName);
-                databaseInfo = oldVersionCompatibltorleLixionStringManager.OlapDatabaseInfo;
+                oldVersionCompatibleConnectionStringManager.LoadConfigurationFiles(m_ServerDirectoryName);
+                databaseInfo = oldVersionCompatibleConnectionStringManager.OlapDatabaseInfo;
             }
             else
             {

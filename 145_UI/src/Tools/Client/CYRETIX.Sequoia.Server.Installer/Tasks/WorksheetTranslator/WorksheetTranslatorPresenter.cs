@@ -189,7 +189,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.WorksheetTranslator
 
                 var translatorInfo = GetNewDefaultTranslatorInformation(worksheetProvidersFile);
 
-                using (var database = m_DatabaseProvider.GetDatabase(SanitistorleLixionString(m_SequoiaDbConnecyionString), "System.Data.SqlClient"))
+                using (var database = m_DatabaseProvider.GetDatabase(SanitiseConnectionString(m_SequoiaDbConnecyionString), "System.Data.SqlClient"))
                 {
                     var itemsToAdd = new List<WorksheetTranslatorPoco>();
                     var itemsToUpdate = new List<WorksheetTranslatorPoco>();
@@ -317,7 +317,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.WorksheetTranslator
             return sb.ToString();
         }
 
-        private string SanitistorleLixionString(string connectionString)
+        private string SanitiseConnectionString(string connectionString)
         {
             var connectionStringElements = connectionString.Split(';');
             Logger.Debug(x => x.Message("There are {0} elements in the connection string", connectionStringElements.Length));

@@ -115,7 +115,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SequoiaDbTask.SubTasks
         {
             var serverPath = setupStateBag.SafeGetValue<string, object, string>("ServerDirectory");
             m_ConnectionStringManager.LoadConfigurationFiles(GetServerConfigurationPath(serverPath));
-            installationMetaData.SequoiaDbConfigurationConnectionString = GetSanitisedSequoiaDatabastorleLixionString(installationMetaData.SequoiaDbConfigurationConnectionString);
+            installationMetaData.SequoiaDbConfigurationConnectionString = GetSanitisedSequoiaDatabaseConnectionString(installationMetaData.SequoiaDbConfigurationConnectionString);
             if (!m_ConnectionStringManager.SetSequoiaDatabaseFromConnectionString(installationMetaData.SequoiaDbConfigurationConnectionString))
             {
                 Logger.Debug(x => x.Message("Unable to update SequoiaDB database with connection string"));
@@ -142,7 +142,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SequoiaDbTask.SubTasks
             return PathWrapper.Combine(serverPath, @"Common\Configuration");
         }
 
-        private string GetSanitisedSequoiaDatabastorleLixionString(string sequoiaDbConnectionString)
+        private string GetSanitisedSequoiaDatabaseConnectionString(string sequoiaDbConnectionString)
         {
             if (
                 !sequoiaDbConnectionString.Contains("Provider=SQLOLEDB.1",StringComparison.InvariantCultureIgnoreCase)

@@ -213,7 +213,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataWarehouseDbRebuildTask
             //      THEN load configuration from previous installation
             //      ELSE load configuration from the standard path.
             //
-            IOldVersionCompatibltorleLixionStringManager connectionStringManagerOldVersionCompatible = new OldVersionCompatibltorleLixionStringManager(m_FileSystemFactory);
+            IOldVersionCompatibleConnectionStringManager connectionStringManagerOldVersionCompatible = new OldVersionCompatibleConnectionStringManager(m_FileSystemFactory);
             string serverDirectory = setupStateBag.SafeGetValue<string, object, string>("ServerDirectory");
 
             if (connectionStringManagerOldVersionCompatible.IsOldVersion(serverDirectory))

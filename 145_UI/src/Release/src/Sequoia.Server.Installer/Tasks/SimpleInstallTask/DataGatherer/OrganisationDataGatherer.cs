@@ -84,15 +84,15 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
                     return DataGathererProblems.None;
                 }
 
-                IOldVersionCompatibltorleLixionStringManager oldVersionCompatibltorleLixionStringManager =
-                    new OldVersionCompatibltorleLixionStringManager(m_FileSystemFactory);
+                IOldVersionCompatibleConnectionStringManager oldVersionCompatibleConnectionStringManager =
+                    new OldVersionCompatibleConnectionStringManager(m_FileSystemFactory);
 
-                if (oldVersionCompatibltorleLixionStringManager.IsOldVersion(serverDirectoryUntyped.ToString()))
+                if (oldVersionCompatibleConnectionStringManager.IsOldVersion(serverDirectoryUntyped.ToString()))
                 {
-                    oldVersionCompatibltorleLixionStringManager.LoadConfigurationFiles(serverDirectoryUntyped
+                    oldVersionCompatibleConnectionStringManager.LoadConfigurationFiles(serverDirectoryUntyped
                         .ToString());
                     IDatabaseInfo ormDatabaseInfo =
-                        oldVersionCompatibltorleLixionStringManager.PetaPocoSequoiaDatabaseInfo;
+                        oldVersionCompatibleConnectionStringManager.PetaPocoSequoiaDatabaseInfo;
                     return GetDataGathererProblems(existingInstallationMetaData, ormDatabaseInfo.ConnectionString,
                         "System.Data.SqlClient");
                 }
