@@ -39,7 +39,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
                 var service = m_UnityContainer.Resolve<IWorksheetServiceClient>();
                 if (service == null)
                 {
-                    throw new InvalidOperationException(Resources.ClientWorksheetServictorleLixionErrorMessage);
+                    throw new InvalidOperationException(Resources.ClientWorksheetServiceConnectionErrorMessage);
                 }
 
                 return WorksheetHeaderDtoMapper.ToDomain(service.GetWorksheet(new GetWorksheetRequest { WorksheetReference = worksheetReference }).WorksheetHeader, m_DomainEntitiesProvider);
@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
             var service = m_UnityContainer.Resolve<IWorksheetServiceClient>();
             if (service == null)
             {
-                return new ClientServiceSaveResult(new List<string>{Resources.ClientWorksheetServictorleLixionErrorMessage});
+                return new ClientServiceSaveResult(new List<string>{Resources.ClientWorksheetServiceConnectionErrorMessage});
             }
 
             var request = new UpdateWorksheetRequest
@@ -93,7 +93,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
             
             if (service == null)
             {
-                errors.Add(Resources.ClientWorksheetServictorleLixionErrorMessage);
+                errors.Add(Resources.ClientWorksheetServiceConnectionErrorMessage);
                 return translatorSummaries;
             }
 
@@ -125,7 +125,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
             var service = m_UnityContainer.Resolve<IWorksheetServiceClient>();
             if (service == null)
             {
-                errors.Add(Resources.ClientWorksheetServictorleLixionErrorMessage);
+                errors.Add(Resources.ClientWorksheetServiceConnectionErrorMessage);
                 return;
             }
 
@@ -171,7 +171,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
             var service = m_UnityContainer.Resolve<IWorksheetServiceClient>();
             if (service == null)
             {
-                errors.Add(Resources.ClientWorksheetServictorleLixionErrorMessage);
+                errors.Add(Resources.ClientWorksheetServiceConnectionErrorMessage);
                 return;
             }
 
@@ -197,7 +197,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
             var service = m_UnityContainer.Resolve<IWorksheetServiceClient>();
             if (service == null)
             {
-                errors.Add(Resources.ClientWorksheetServictorleLixionErrorMessage);
+                errors.Add(Resources.ClientWorksheetServiceConnectionErrorMessage);
                 return false;
             }
 
@@ -222,7 +222,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
             var service = m_UnityContainer.Resolve<IWorksheetServiceClient>();
             if (service == null)
             {
-                errors.Add(Resources.ClientWorksheetServictorleLixionErrorMessage);
+                errors.Add(Resources.ClientWorksheetServiceConnectionErrorMessage);
                 return false;
             }
 
@@ -249,7 +249,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
 
             if (service == null)
             {
-                errors.Add(Resources.ClientWorksheetServictorleLixionErrorMessage);
+                errors.Add(Resources.ClientWorksheetServiceConnectionErrorMessage);
                 return transitionalRowItems;
             }
 

@@ -5,6 +5,6 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.Factory
         FensaFen.Persistence.PersistenceManager CreatePersistenceManager();
 
         FensaFen.Persistence.PersistenceManager CreatePersistenceManager(
-            PersistenctorleLixion typeOfConnection);
+            PersistenceConnection typeOfConnection);
     }
 }

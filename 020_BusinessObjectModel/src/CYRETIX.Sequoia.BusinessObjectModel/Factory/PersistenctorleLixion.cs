@@ -5,7 +5,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.Factory
     /// of connection required when creating a persistence
     /// manager
     /// </summary>
-    public enum PersistenctorleLixion
+    public enum PersistenceConnection
     {
         Default = 0,
         DocumentStore = 1,

@@ -86,7 +86,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
 
 			var superTip = new SuperToolTip();
 			var superToolTipSetupArgs = new SuperToolTipSetupArgs();
-			superToolTipSetupArgs.Title.Text = Resources.DatabastorleLixionCaption;
+			superToolTipSetupArgs.Title.Text = Resources.DatabaseConnectionCaption;
 			superToolTipSetupArgs.Contents.Text = Resources.ConnectedStatusText;
 			superTip.Setup(superToolTipSetupArgs);
 
@@ -106,7 +106,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
 
 				var superTip = new SuperToolTip();
 				var superToolTipSetupArgs = new SuperToolTipSetupArgs();
-				superToolTipSetupArgs.Title.Text = Resources.DatabastorleLixionCaption;
+				superToolTipSetupArgs.Title.Text = Resources.DatabaseConnectionCaption;
 				superToolTipSetupArgs.Contents.Text = Resources.RtorlelixingStatusText;
 				superToolTipSetupArgs.ShowFooterSeparator = true;
 				superTip.Setup(superToolTipSetupArgs);
@@ -125,7 +125,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
 
 			var superTip = new SuperToolTip();
 			var superToolTipSetupArgs = new SuperToolTipSetupArgs();
-			superToolTipSetupArgs.Title.Text = Resources.DatabastorleLixionCaption;
+			superToolTipSetupArgs.Title.Text = Resources.DatabaseConnectionCaption;
 			superToolTipSetupArgs.Contents.Text = Resources.DisconnectedStatusText;
 			superToolTipSetupArgs.ShowFooterSeparator = true;
 			superTip.Setup(superToolTipSetupArgs);

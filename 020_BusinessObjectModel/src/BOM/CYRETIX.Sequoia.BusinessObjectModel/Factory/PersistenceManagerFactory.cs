@@ -40,10 +40,10 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.Factory
             return new PersistenceManager();
         }
 
-        public PersistenceManager CreatePersistenceManager(PersistenctorleLixion typeOfConnection)
+        public PersistenceManager CreatePersistenceManager(PersistenceConnection typeOfConnection)
         {
             var persistenceManager = GetPersistenceManager(
-                typeOfConnection == PersistenctorleLixion.DocumentStore ? "SequoiaDocuments" : "default");
+                typeOfConnection == PersistenceConnection.DocumentStore ? "SequoiaDocuments" : "default");
 
             var credentials = new LoginCredential(string.Empty, string.Empty, string.Empty);
             persistenceManager.Login(credentials);

@@ -39,11 +39,11 @@ namespace CYRETIX.Sequoia.Common.PetaPoco {
     /// <summary>Opens the databases of <see cref="PetaPocoDatabase"/>.</summary>
     public static class DatabaseProvider {
         /// <summary>The database of the named connection string of the program's configuration.</summary>
-        public static Database MaktorleLixion(string connectionStringName) {
+        public static Database MakeConnection(string connectionStringName) {
             return new Database(connectionStringName);
         }
 
-        public static Database MaktorleLixion(string connectionString, string providerName) {
+        public static Database MakeConnection(string connectionString, string providerName) {
             return new Database(connectionString, providerName);
         }
     }

@@ -10,12 +10,12 @@ namespace CYRETIX.Sequoia.Common.PetaPoco
 
         public PetaPocoDatabase(string databaseName)
         {
-            m_Database = DatabaseProvider.MaktorleLixion(databaseName);
+            m_Database = DatabaseProvider.MakeConnection(databaseName);
         }
 
         public PetaPocoDatabase(string connectionString, string providerName)
         {
-            m_Database = DatabaseProvider.MaktorleLixion(connectionString, providerName);
+            m_Database = DatabaseProvider.MakeConnection(connectionString, providerName);
         }
 
         public void Dispose()

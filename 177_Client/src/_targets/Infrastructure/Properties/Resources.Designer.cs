@@ -351,9 +351,9 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Database connection unavailable.
         /// </summary>
-        public static string DatabastorleLixionCaption {
+        public static string DatabaseConnectionCaption {
             get {
-                return ResourceManager.GetString("DatabastorleLixionCaption", resourceCulture);
+                return ResourceManager.GetString("DatabaseConnectionCaption", resourceCulture);
             }
         }
         

@@ -253,9 +253,9 @@ namespace CYRETIX.Sequoia.Client.Worksheet.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Unable to connect to server..
         /// </summary>
-        internal static string ClientWorksheetServictorleLixionErrorMessage {
+        internal static string ClientWorksheetServiceConnectionErrorMessage {
             get {
-                return ResourceManager.GetString("ClientWorksheetServictorleLixionErrorMessage", resourceCulture);
+                return ResourceManager.GetString("ClientWorksheetServiceConnectionErrorMessage", resourceCulture);
             }
         }
         

@@ -103,14 +103,14 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
                 yield return result;
             }
 
-            result = ValidattorleLixionRetryIntervalInRange(settingsToValidate);
+            result = ValidateConnectionRetryIntervalInRange(settingsToValidate);
             if (result != null)
             {
                 yield return result;
             }
         }
 
-        private static IFailedValidationResult ValidattorleLixionRetryIntervalInRange(CcsukGatewaySettings settingsToValidate)
+        private static IFailedValidationResult ValidateConnectionRetryIntervalInRange(CcsukGatewaySettings settingsToValidate)
         {
             if (settingsToValidate.ConnectionRetryInterval.IsBetween(ConnectionRetryIntervalLowerBounds, ConnectionRetryIntervalUpperBounds))
             {
@@ -120,7 +120,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio.Common.CcsukConfiguration
             return new FailedValidationResult
             {
                 ErrorMessage = Resources.DormelioGatewaySettingsConnectionRetryIntervalRangeMessage,
-                RuleName = "ValidattorleLixionRetryIntervalInRange"
+                RuleName = "ValidateConnectionRetryIntervalInRange"
             };
         }
 

@@ -97,7 +97,7 @@ namespace CYRETIX.Sequoia.Mpe.Helios
                     switch (e.ArrivedContent.CommunicationType)
                     {
                         case MessageCommunicationType.ConnectionStatusNotification:
-                            HandltorleLixionStatusMessage(messagePayload);
+                            HandleConnectionStatusMessage(messagePayload);
                             break;
                         case MessageCommunicationType.Notification:
                             HandleHeliosNotification(messagePayload);
@@ -126,7 +126,7 @@ namespace CYRETIX.Sequoia.Mpe.Helios
             }
         }
 
-        private void HandltorleLixionStatusMessage(HeliosMessagePayload messagePayload)
+        private void HandleConnectionStatusMessage(HeliosMessagePayload messagePayload)
         {
             Logger.Debug(x => x.Message("Passing Connection Status message to Toast Notification handler"));
             m_ToastNotificationHandler.ProcessConnectionStatusMessage(messagePayload);
