@@ -107,7 +107,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
 				var superTip = new SuperToolTip();
 				var superToolTipSetupArgs = new SuperToolTipSetupArgs();
 				superToolTipSetupArgs.Title.Text = Resources.DatabaseConnectionCaption;
-				superToolTipSetupArgs.Contents.Text = Resources.RtorlelixingStatusText;
+				superToolTipSetupArgs.Contents.Text = Resources.ReconnectingStatusText;
 				superToolTipSetupArgs.ShowFooterSeparator = true;
 				superTip.Setup(superToolTipSetupArgs);
 

@@ -125,7 +125,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Services
                     },
                     Contents =
                     {
-                        Text = Properties.Resources.RtorlelixingStatusText
+                        Text = Properties.Resources.ReconnectingStatusText
                     },
                     ShowFooterSeparator = true
                 };

@@ -1208,11 +1208,11 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Attempting to rtorlelix....
+        ///   Looks up a localized string similar to Attempting to reconnect....
         /// </summary>
-        public static string RtorlelixingStatusText {
+        public static string ReconnectingStatusText {
             get {
-                return ResourceManager.GetString("RtorlelixingStatusText", resourceCulture);
+                return ResourceManager.GetString("ReconnectingStatusText", resourceCulture);
             }
         }
         
