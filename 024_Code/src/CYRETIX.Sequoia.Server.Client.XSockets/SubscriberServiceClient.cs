@@ -218,7 +218,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
                 DestroyReconnectTimer();
                 return;
             }
-            Logger.Info(_ => _.Message("Attempting to rtorlelix to subscription service"));
+            Logger.Info(_ => _.Message("Attempting to reconnect to subscription service"));
             LogOn();
         }
 
@@ -464,12 +464,12 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
             };
             if (!IsXSocketConnected(MethodBase.GetCurrentMethod().Name))
             {
-                Logger.Debug(x => x.Message("Determined that connection is not active. Rtorlelixing to unsubscribe"));
+                Logger.Debug(x => x.Message("Determined that connection is not active. Reconnecting to unsubscribe"));
                 SubscriptionInformation information;
                 //Remove sbuscribe
                 m_SubscriptionInformation.TryTake(out information);
                 m_SubscriptionInformation.Add(subsctiptionInformation);
-                //Rtorlelix on fresh thread. When connected and pending events are processed, this request should be included
+                //Reconnect on fresh thread. When connected and pending events are processed, this request should be included
                 Reconnect();
                 return;
             }

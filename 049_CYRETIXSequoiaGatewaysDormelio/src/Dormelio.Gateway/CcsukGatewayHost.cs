@@ -175,7 +175,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
             StopReconnectTimer();
 
             int milliseconds = Convert.ToInt32(TimeSpan.FromSeconds(m_Settings.ConnectionRetryInterval).TotalMilliseconds);
-            Logger.Info(x=>x.Message("Will rtorlelix in {0}ms", milliseconds));
+            Logger.Info(x=>x.Message("Will reconnect in {0}ms", milliseconds));
             m_ReconnectTimer = new Timer(ReStartGateway, null, milliseconds, Timeout.Infinite);
         }
 

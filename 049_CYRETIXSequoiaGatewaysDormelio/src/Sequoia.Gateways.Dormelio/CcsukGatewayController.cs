@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
             m_Settings = settings;         
             Status = GatewayStatus.NotRunning;
 
-            Logger.InfoFormat("Rtorlelix poll interval set to {0} seconds", CcsukGatewayController.GetReconnectInterval());
+            Logger.InfoFormat("Reconnect poll interval set to {0} seconds", CcsukGatewayController.GetReconnectInterval());
 
             Logger.Info("Creating Send Channel");
             InitialiseSendChannel();
@@ -258,7 +258,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
 
         private void RetryConnectionCallback(object state)
         {
-            Logger.Info("Attempting to rtorlelix...");
+            Logger.Info("Attempting to reconnect...");
             StopReconnectTimer();
             try
             {

@@ -106,19 +106,19 @@ namespace CYRETIX.Sequoia.Api.IntermediaryService.ServiceClient
             {
                 if (m_AutoLogon)
                 {
-                    Logger.Debug("Proxy has reset. Attempting to rtorlelix");
+                    Logger.Debug("Proxy has reset. Attempting to reconnect");
 
                     var apiService = DuplexServiceClient.GetProxy();
                     apiService.Logon(
                         new SequoiaLogonRequest { UserName = m_UserName, Password = m_Password });
 
-                    Logger.Debug("Proxy has been recreated and rtorlelixed.");
+                    Logger.Debug("Proxy has been recreated and reconnected.");
                 }
             }
             catch (Exception ex)
             {
                 Logger.ErrorFormat(
-                    "Excepion while rtorlelixing to API service: {0}", ex, ex.Message);
+                    "Excepion while reconnecting to API service: {0}", ex, ex.Message);
             }
         }
 

@@ -163,7 +163,7 @@ namespace CYRETIX.Common.EmailAzure.Pop3
             {
                 // Due to AZURE-126 is where we force a user logout/login, we must re-establish this connection so that we can catch the message in order to delete it.
                 // To be honest, the m_UnreadMessages must be being used as a collection cache so that we don't retrieve everything from AZURE each time
-                Logger.Debug(x => x.Message("No unread messages found. Going to assume this is because we have tried to rtorlelix to the {0}", new object[] { nameof(IPop3MailClient) }));
+                Logger.Debug(x => x.Message("No unread messages found. Going to assume this is because we have tried to reconnect to the {0}", new object[] { nameof(IPop3MailClient) }));
                 SetInboxMessageCollectionFromUserContextAndMessageIsFromEdcs();
                 m_UnreadMessages = GetAllHmceEdcsResponseMessagesUnreadMessages();
                 message = m_UnreadMessages[messageNumber];

@@ -262,7 +262,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
                     m_ConnectionRetryCounter++;
                     if (m_ConnectionRetryCounter >= m_RetriesUntilUserNotifiedWebsocketIsDown)
                     {
-                        Logger.Warn(x => x.Message("Web Socket still not connected after {0} rtorlelixion attempts", m_ConnectionRetryCounter));
+                        Logger.Warn(x => x.Message("Web Socket still not connected after {0} reconnection attempts", m_ConnectionRetryCounter));
                         NotifyWebsocketDisconnected();
                     }
 
@@ -427,7 +427,7 @@ namespace CYRETIX.Sequoia.Gateways.Helios
                 {
                     if (m_WebSocketInReconnectState)
                     {
-                        Logger.Warn(x => x.Message("The Helios web socket is still in a failed state. Helios will currently not be able to pass notifications to Sequoia. The gateway will continue to rtorlelix until the issue has been resolved."));
+                        Logger.Warn(x => x.Message("The Helios web socket is still in a failed state. Helios will currently not be able to pass notifications to Sequoia. The gateway will continue to reconnect until the issue has been resolved."));
                     }
                     else
                     {

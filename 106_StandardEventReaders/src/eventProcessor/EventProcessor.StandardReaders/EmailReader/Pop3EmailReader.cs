@@ -179,7 +179,7 @@ namespace CYRETIX.Sequoia.EP.StandardEventReaders.EmailReader
             catch (AggregateException ex)
             {
                 Logger.Error(x => x.Message("The following Exception occurred while trying to Discard Message :{0}", ex.InnerException.Message));
-                Logger.Info("Rtorlelixing and retrying...");
+                Logger.Info("Reconnecting and retrying...");
                 this.ReconnectAndDequeueEmail(client, messageIndex);
 
                 Logger.Info("Throwing exception to terminate this process as client could be unusable.");
@@ -188,7 +188,7 @@ namespace CYRETIX.Sequoia.EP.StandardEventReaders.EmailReader
             catch (Exception ex)
             {
                 Logger.Error(x => x.Message("An exception occured when attempting to discard an email message!").Exception(ex));
-                Logger.Info("Rtorlelixing and retrying...");
+                Logger.Info("Reconnecting and retrying...");
 
                 this.ReconnectAndDequeueEmail(client, messageIndex);
 

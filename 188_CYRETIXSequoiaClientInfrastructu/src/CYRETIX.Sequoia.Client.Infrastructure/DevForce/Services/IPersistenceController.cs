@@ -264,7 +264,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         void RejectChanges();
 
         /// <summary>
-        /// Rtorlelix entities that have been disconnected from database and need to be rtorlelixed.
+        /// Reconnect entities that have been disconnected from database and need to be reconnected.
         /// </summary>
         void Reconnect();
 

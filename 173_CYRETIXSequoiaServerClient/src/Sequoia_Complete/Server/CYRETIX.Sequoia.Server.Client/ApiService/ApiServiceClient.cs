@@ -121,16 +121,16 @@ namespace CYRETIX.Sequoia.Server.Client.ApiService
             {
                 if (m_AutoLogon)
                 {
-                    Logger.Debug("Proxy has reset. Attempting to rtorlelix");
+                    Logger.Debug("Proxy has reset. Attempting to reconnect");
 
                     var request = new SequoiaLogonRequest { UserName = m_UserName, Password = m_Password };
                     GetProxy().Logon(request);
-                    Logger.Debug("Proxy has been recreated and rtorlelixed.");
+                    Logger.Debug("Proxy has been recreated and reconnected.");
                 }
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Exception while rtorlelixing to API service: {0}", ex, ex.Message);
+                Logger.ErrorFormat("Exception while reconnecting to API service: {0}", ex, ex.Message);
             }
         }
     }

@@ -39,7 +39,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
         event Action<UpdateState> UpdatingEntities;
 
         /// <summary>
-        /// Rtorlelixs to the server if the connection was lost.
+        /// Reconnects to the server if the connection was lost.
         /// </summary>
         void Reconnect();
     }

@@ -133,10 +133,10 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
                     System.Threading.Thread.Sleep(150);
                 }
 
-                Logger.Debug(x => x.Message("Checking if persistence manager rtorlelix is required", new object[0]));
+                Logger.Debug(x => x.Message("Checking if persistence manager reconnect is required", new object[0]));
                 if (!m_PersistenceManager.IsConnected)
                 {
-                    Logger.Info(x => x.Message("Rtorlelix is required. Attempting to rtorlelix"));
+                    Logger.Info(x => x.Message("Reconnect is required. Attempting to reconnect"));
                     m_PersistenceManager.Connect();
                     if (!m_PersistenceManager.IsConnected)
                     {
