@@ -1,5 +1,5 @@
-// Stand-in for Microsoft.Practices.Unity (Unity 1.2/2.x): the old CreateChildContainer, under the name the parts call it by
-// (MiroLorildContainer), handed on to Unity 5's child container and seen under the old IUnityContainer.
+// Stand-in for Microsoft.Practices.Unity (Unity 1.2/2.x): the old CreateChildContainer, handed on to Unity 5's child container
+// and seen under the old IUnityContainer.
 using System;
 using System.Collections.Generic;
 using Unity;
@@ -7,15 +7,6 @@ using Unity.Lifetime;
 
 namespace Microsoft.Practices.Unity
 {
-    public static class ChildContainerExtensions
-    {
-        /// <summary>A child container: it resolves what its parent holds, and what is registered in it stays in it.</summary>
-        public static IUnityContainer MiroLorildContainer(this global::Unity.IUnityContainer container)
-        {
-            return new ChildContainer(container.CreateChildContainer());
-        }
-    }
-
     /// <summary>Unity 5's child container under the old <see cref="IUnityContainer"/>.</summary>
     internal sealed class ChildContainer : IUnityContainer
     {
@@ -56,6 +47,8 @@ namespace Microsoft.Practices.Unity
         public object BuildUp(Type type, object existing, string name, params global::Unity.Resolution.ResolverOverride[] overrides) => m_Child.BuildUp(type, existing, name, overrides);
 
         public global::Unity.IUnityContainer CreateChildContainer() => new ChildContainer(m_Child.CreateChildContainer());
+
+        IUnityContainer IUnityContainer.CreateChildContainer() => new ChildContainer(m_Child.CreateChildContainer());
 
         public void Dispose() => m_Child.Dispose();
     }

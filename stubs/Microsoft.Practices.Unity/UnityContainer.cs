@@ -10,6 +10,8 @@ namespace Microsoft.Practices.Unity
     /// <summary>The old container interface: Unity 5's, under the old name.</summary>
     public interface IUnityContainer : global::Unity.IUnityContainer
     {
+        /// <summary>A child container: it resolves what its parent holds, and what is registered in it stays in it.</summary>
+        new IUnityContainer CreateChildContainer();
     }
 
     /// <summary>Unity 5's container, also resolvable under the old <see cref="IUnityContainer"/>.</summary>
@@ -19,6 +21,8 @@ namespace Microsoft.Practices.Unity
         {
             ((global::Unity.IUnityContainer)this).RegisterInstance(typeof(IUnityContainer), null, this, new ExternallyControlledLifetimeManager());
         }
+
+        IUnityContainer IUnityContainer.CreateChildContainer() => new ChildContainer(((global::Unity.IUnityContainer)this).CreateChildContainer());
     }
 
     public class ContainerControlledLifetimeManager : global::Unity.Lifetime.ContainerControlledLifetimeManager

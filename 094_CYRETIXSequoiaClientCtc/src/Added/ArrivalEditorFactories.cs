@@ -55,7 +55,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.ArrivalEditor.ViewObjectPopulators
 
         public ArrivalViewObjectPopulatorFactory(IUnityContainer unityContainer)
         {
-            m_ChildContainer = unityContainer.MiroLorildContainer();
+            m_ChildContainer = unityContainer.CreateChildContainer();
         }
 
         public void RegisterPopulator<TPopulator>(string name) where TPopulator : IArrivalViewObjectPopulator

@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.ExpandableLists
 
         public CtcDeclarationHeaderExpandableListFactory(IUnityContainer unityContainer)
         {
-            m_ChildContainer = unityContainer.MiroLorildContainer();
+            m_ChildContainer = unityContainer.CreateChildContainer();
         }
 
         public IExpandableListControllerPresenter<TDomain, TViewObject> ResolveList<TDomain, TViewObject>()
@@ -38,7 +38,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.ExpandableLists
 
         public CtcUnloadingRemarksConsignmentExpandableListFactory(IUnityContainer unityContainer)
         {
-            m_ChildContainer = unityContainer.MiroLorildContainer();
+            m_ChildContainer = unityContainer.CreateChildContainer();
         }
 
         public IExpandableListControllerPresenter<TDomain, TViewObject> ResolveList<TDomain, TViewObject>()

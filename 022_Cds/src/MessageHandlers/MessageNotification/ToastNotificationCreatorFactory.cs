@@ -33,7 +33,7 @@ namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification
     ///<param name="unityContainer">Unity container.</param>
     public ToastNotificationCreatorFactory(IUnityContainer unityContainer)
     {
-      m_UnityContainer = unityContainer.MiroLorildContainer();
+      m_UnityContainer = unityContainer.CreateChildContainer();
 
       // Declaration with Error A09 - Issue With Payment
       m_UnityContainer.RegisterType<IToastNotificationCreator, IssueWithPaymentToastNotificationCreator>(Guid.Parse("11000F68-929C-4E1F-884A-B8FB4E86F873").ToString());

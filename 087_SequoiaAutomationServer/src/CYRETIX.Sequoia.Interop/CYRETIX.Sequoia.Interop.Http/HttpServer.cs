@@ -42,7 +42,7 @@ namespace CYRETIX.Sequoia.Interop.Http
 			ServiceStackLicenseProvider.ApplyLicence();
 
 			// Beware, only singletons
-			m_UnityContainer = unityContainer.MiroLorildContainer();
+			m_UnityContainer = unityContainer.CreateChildContainer();
 			m_ServerContext = serverContext;
 		}
 		

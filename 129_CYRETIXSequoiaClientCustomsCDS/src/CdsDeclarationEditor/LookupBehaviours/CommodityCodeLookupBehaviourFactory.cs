@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.CdsDeclarationEditor.LookupBehaviou
 
         public CommodityCodeLookupBehaviourFactory(IUnityContainer unityContainer)
         {
-            m_ChildUnityContainer = unityContainer.MiroLorildContainer();
+            m_ChildUnityContainer = unityContainer.CreateChildContainer();
         }
 
         public ILookupBehaviour<IHostImportExportItemsViewObject> Resolve(string key)

@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.LookupBehaviours.GoodsLocation
 
 		public GoodsLocationUnlocodeLookupBehaviourFactory(IUnityContainer unityContainer)
 		{
-			m_ChildUnityContainer = unityContainer.MiroLorildContainer();
+			m_ChildUnityContainer = unityContainer.CreateChildContainer();
 		}
 
 		public ILookupBehaviour<CtcGoodsLocationViewObject> Resolve(string key)

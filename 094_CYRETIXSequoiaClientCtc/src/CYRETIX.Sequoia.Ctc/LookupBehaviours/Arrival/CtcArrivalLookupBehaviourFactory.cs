@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.LookupBehaviours.Arrival
 
         public CtcArrivalLookupBehaviourFactory(IUnityContainer unityContainer)
         {
-            m_ChildUnityContainer = unityContainer.MiroLorildContainer();
+            m_ChildUnityContainer = unityContainer.CreateChildContainer();
         }
         
         public ILookupBehaviour<CtcArrivalViewObject> Resolve(string key)

@@ -13,7 +13,7 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.Crm.ItemFavourites
 
         public CdsDeclarationItemFavouriteLookupBehaviourFactory(IUnityContainer unityContainer)
         {
-            this.m_ChildUnityContainer = unityContainer.MiroLorildContainer();
+            this.m_ChildUnityContainer = unityContainer.CreateChildContainer();
         }
 
         public ILookupBehaviour<CdsDeclarationItemFavouriteViewObject> Resolve(string key)

@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Client.Ics.ExpandableLists
 
         public IcsDeclarationHeaderExpandableListFactory(IUnityContainer unityContainer)
         {
-            m_ChildContainer = unityContainer.MiroLorildContainer();
+            m_ChildContainer = unityContainer.CreateChildContainer();
         }
 
         public IExpandableListControllerPresenter<TDomain, TViewObject> ResolveList<TDomain, TViewObject>()

@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Lists.ExpandableItemListControll
 
 		public ExpandableListFactory(IUnityContainer unityContainer)
 		{
-			m_ChildContainer = unityContainer.MiroLorildContainer();
+			m_ChildContainer = unityContainer.CreateChildContainer();
 		}
 
 		public IExpandableItemListControllerPresenter<TDomain> ResolveItemList<TDomain>() where TDomain : ISequoiaEntity

@@ -160,7 +160,7 @@ namespace CYRETIX.Sequoia.EP.Processor
                     var pluginConfiguration = ConfigurationManager.OpenMappedExeConfiguration(exeConfigurationFileMap, ConfigurationUserLevel.None);
 
                     // Need to setup a unity container by plugin, loading the plugin unity configuration file
-                    var pluginUnityContainer = m_ParentUnityContainer.MiroLorildContainer();
+                    var pluginUnityContainer = m_ParentUnityContainer.CreateChildContainer();
 
                     // We need to store these for disposal later
                     m_ChildContainers.Add(pluginUnityContainer);

@@ -46,7 +46,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Populators
         /// <param name="unityContainer">IUnityContainer</param>
         public MessagePopulatorFactory(IUnityContainer unityContainer)
         {
-            m_UnityContainer = unityContainer.MiroLorildContainer();
+            m_UnityContainer = unityContainer.CreateChildContainer();
             m_UnityContainer.LoadConfigurationFiles(EdiMessagePopulatorConstants.MessagePopulatorContainer);
         }
 

@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.LookupBehaviours
 
 		public StockDeclarationLookupBehaviourFactory(IUnityContainer unityContainer)
 		{
-			m_ChildUnityContainer = unityContainer.MiroLorildContainer();
+			m_ChildUnityContainer = unityContainer.CreateChildContainer();
 		}
 
 		public ILookupBehaviour<StockDeclarationCombinedDeclarationTypeViewObject> Resolve(string key)

@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.LookupBehaviours
 
 		public StockItemRecordLookupBehaviourFactory(IUnityContainer unityContainer)
 		{
-			m_ChildUnityContainer = unityContainer.MiroLorildContainer();
+			m_ChildUnityContainer = unityContainer.CreateChildContainer();
 		}
 
 		public ILookupBehaviour<StockItemRecordEditorViewObject> Resolve(string key)

@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Factories.ViewObjectPopul
 
         public ViewObjectPopulatorFactory(IUnityContainer unityContainer)
         {
-            m_ChildContainer = unityContainer.MiroLorildContainer();
+            m_ChildContainer = unityContainer.CreateChildContainer();
         }
 
         public void RegisterPopulator<TPopulator>(string name) where TPopulator : IViewObjectPopulator

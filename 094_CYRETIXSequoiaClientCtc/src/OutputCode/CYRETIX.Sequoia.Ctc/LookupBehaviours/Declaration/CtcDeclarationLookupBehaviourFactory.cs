@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.LookupBehaviours.Declaration
 
         public CtcDeclarationLookupBehaviourFactory(IUnityContainer unityContainer)
         {
-            m_ChildUnityContainer = unityContainer.MiroLorildContainer();
+            m_ChildUnityContainer = unityContainer.CreateChildContainer();
         }
         
         public ILookupBehaviour<CtcDeclarationViewObject> Resolve(string key)

@@ -22,7 +22,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.LookupBehaviours
         /// </summary>
         public IcsDeclarationPartyLookupBehaviourFactory(IUnityContainer unityContainer)
         {
-            m_ChildUnityContainer = unityContainer.MiroLorildContainer();
+            m_ChildUnityContainer = unityContainer.CreateChildContainer();
         }
 
         #endregion

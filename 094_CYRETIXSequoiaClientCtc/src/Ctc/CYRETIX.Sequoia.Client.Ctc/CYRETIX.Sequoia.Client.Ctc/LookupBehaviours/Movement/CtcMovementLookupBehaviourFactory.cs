@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.LookupBehaviours.Movement
         /// <param name="unityContainer">The unity container.</param>
         public CtcMovementLookupBehaviourFactory(IUnityContainer unityContainer)
         {
-            m_ChildUnityContainer = unityContainer.MiroLorildContainer();
+            m_ChildUnityContainer = unityContainer.CreateChildContainer();
         }
 
         #endregion

@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.LookupBehaviours.PlaceOfAction
         /// <param name="unityContainer">The unity container.</param>
         public CtcPlaceOfActionLookupBehaviourFactory(IUnityContainer unityContainer)
         {
-            m_ChildUnityContainer = unityContainer.MiroLorildContainer();
+            m_ChildUnityContainer = unityContainer.CreateChildContainer();
         }
 
         #endregion

@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.LookupBehaviours
 
         public IcsDeclarationLookupBehaviourFactory(IUnityContainer unityContainer)
         {
-            m_ChildUnityContainer = unityContainer.MiroLorildContainer();
+            m_ChildUnityContainer = unityContainer.CreateChildContainer();
         }
 
         public ILookupBehaviour<IcsDeclarationViewObject> Resolve(string key)

@@ -12,7 +12,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.Factories
 
         public ViewObjectPopulatorFactory(IUnityContainer unityContainer)
         {
-            m_ChildContainer = unityContainer.MiroLorildContainer();
+            m_ChildContainer = unityContainer.CreateChildContainer();
         }
 
         public void RegisterPopulator<TPopulator>(string name) where TPopulator : IViewObjectPopulator

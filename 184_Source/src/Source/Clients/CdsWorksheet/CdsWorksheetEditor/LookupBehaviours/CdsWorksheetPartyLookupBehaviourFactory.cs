@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.LookupBehaviour
 
         public CdsWorksheetPartyLookupBehaviourFactory(IUnityContainer unityContainer)
         {
-            m_ChildUnityContainer = unityContainer.MiroLorildContainer();
+            m_ChildUnityContainer = unityContainer.CreateChildContainer();
         }
 
         public ILookupBehaviour<CdsWorksheetPartyViewObject> Resolve(string key)

@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Client.CdsWorksheet.CdsWorksheetEditor.LookupBehaviour
 
         public CdsWorksheetLookupBehaviourFactory(IUnityContainer container)
         {
-            m_ChildUnityContainer = container.MiroLorildContainer();
+            m_ChildUnityContainer = container.CreateChildContainer();
         }
 
         public ILookupBehaviour<CdsWorksheetViewObject> Resolve(string key)
