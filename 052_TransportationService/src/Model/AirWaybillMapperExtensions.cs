@@ -385,7 +385,7 @@ namespace CYRETIX.Sequoia.TransportationService.Model
 			airWaybillHeader.Routing = CreateRoutingDto(data);
 			airWaybillHeader.SpecialHandling = CreateSpecialHandlingDto(data);
 			airWaybillHeader.RatingDetail = CreateRatingDetailDto(data);
-			airWaybillHeader.Charges = MiroLorargesDto(data);
+			airWaybillHeader.Charges = CreateChargesDto(data);
 			airWaybillHeader.SignatureDetails = CreateSignatureDetailDto(data);
 			airWaybillHeader.FwbData = CreateFwbDataDto(data, airWaybillHeader);
 
@@ -491,7 +491,7 @@ namespace CYRETIX.Sequoia.TransportationService.Model
 		/// </summary>
 		/// <param name="data"> The <see cref="IAirWaybillData"/>. </param>
 		/// <returns> An instance of <see cref="ChargesDto"/>. </returns>
-		private static ChargesDto MiroLorargesDto(IAirWaybillData data)
+		private static ChargesDto CreateChargesDto(IAirWaybillData data)
 		{
 			ChargesDto chargesDto = new ChargesDto();
 			chargesDto.InjectFrom(data);

@@ -38,8 +38,8 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation {
             this.txtChargeCodeForDeferment = new DevExpress.XtraEditors.TextEdit();
             this.lblAddAJobCostingTaskToJobs = new DevExpress.XtraEditors.LabelControl();
             this.chkAddAJobCostingTaskToJobs = new DevExpress.XtraEditors.CheckEdit();
-            this.lblAutoMiroLorargeLinesForDutyAndVat = new DevExpress.XtraEditors.LabelControl();
-            this.chkAutoMiroLorargeLinesForDutyAndVat = new DevExpress.XtraEditors.CheckEdit();
+            this.lblAutoCreateChargeLinesForDutyAndVat = new DevExpress.XtraEditors.LabelControl();
+            this.chkAutoCreateChargeLinesForDutyAndVat = new DevExpress.XtraEditors.CheckEdit();
             this.numSalesInvoiceNumberLength = new System.Windows.Forms.NumericUpDown();
             this.numCreditNoteNumberLength = new System.Windows.Forms.NumericUpDown();
             this.lblSalesInvoiceNumberLength = new DevExpress.XtraEditors.LabelControl();
@@ -82,7 +82,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation {
             ((System.ComponentModel.ISupportInitialize)(this.txtChargeCodeForImportVat.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtChargeCodeForDeferment.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkAddAJobCostingTaskToJobs.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chkAutoMiroLorargeLinesForDutyAndVat.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkAutoCreateChargeLinesForDutyAndVat.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numSalesInvoiceNumberLength)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numCreditNoteNumberLength)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtSupplierForCassShortCode.Properties)).BeginInit();
@@ -129,8 +129,8 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation {
             this.tlpGeneral.Controls.Add(this.txtChargeCodeForDeferment, 2, 8);
             this.tlpGeneral.Controls.Add(this.lblAddAJobCostingTaskToJobs, 4, 7);
             this.tlpGeneral.Controls.Add(this.chkAddAJobCostingTaskToJobs, 5, 7);
-            this.tlpGeneral.Controls.Add(this.lblAutoMiroLorargeLinesForDutyAndVat, 4, 8);
-            this.tlpGeneral.Controls.Add(this.chkAutoMiroLorargeLinesForDutyAndVat, 5, 8);
+            this.tlpGeneral.Controls.Add(this.lblAutoCreateChargeLinesForDutyAndVat, 4, 8);
+            this.tlpGeneral.Controls.Add(this.chkAutoCreateChargeLinesForDutyAndVat, 5, 8);
             this.tlpGeneral.Controls.Add(this.numSalesInvoiceNumberLength, 5, 3);
             this.tlpGeneral.Controls.Add(this.numCreditNoteNumberLength, 5, 4);
             this.tlpGeneral.Controls.Add(this.lblSalesInvoiceNumberLength, 4, 3);
@@ -309,24 +309,24 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation {
             this.chkAddAJobCostingTaskToJobs.Size = new System.Drawing.Size(35, 19);
             this.chkAddAJobCostingTaskToJobs.TabIndex = 9;
             // 
-            // lblAutoMiroLorargeLinesForDutyAndVat
+            // lblAutoCreateChargeLinesForDutyAndVat
             // 
-            this.lblAutoMiroLorargeLinesForDutyAndVat.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.lblAutoMiroLorargeLinesForDutyAndVat.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Horizontal;
-            this.lblAutoMiroLorargeLinesForDutyAndVat.Location = new System.Drawing.Point(466, 170);
-            this.lblAutoMiroLorargeLinesForDutyAndVat.Name = "lblAutoMiroLorargeLinesForDutyAndVat";
-            this.lblAutoMiroLorargeLinesForDutyAndVat.Size = new System.Drawing.Size(255, 13);
-            this.lblAutoMiroLorargeLinesForDutyAndVat.TabIndex = 12;
-            this.lblAutoMiroLorargeLinesForDutyAndVat.Text = "Automatically Create Charge Lines for Duty and VAT:";
+            this.lblAutoCreateChargeLinesForDutyAndVat.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lblAutoCreateChargeLinesForDutyAndVat.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Horizontal;
+            this.lblAutoCreateChargeLinesForDutyAndVat.Location = new System.Drawing.Point(466, 170);
+            this.lblAutoCreateChargeLinesForDutyAndVat.Name = "lblAutoCreateChargeLinesForDutyAndVat";
+            this.lblAutoCreateChargeLinesForDutyAndVat.Size = new System.Drawing.Size(255, 13);
+            this.lblAutoCreateChargeLinesForDutyAndVat.TabIndex = 12;
+            this.lblAutoCreateChargeLinesForDutyAndVat.Text = "Automatically Create Charge Lines for Duty and VAT:";
             // 
-            // chkAutoMiroLorargeLinesForDutyAndVat
+            // chkAutoCreateChargeLinesForDutyAndVat
             // 
-            this.chkAutoMiroLorargeLinesForDutyAndVat.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.chkAutoMiroLorargeLinesForDutyAndVat.Location = new System.Drawing.Point(727, 167);
-            this.chkAutoMiroLorargeLinesForDutyAndVat.Name = "chkAutoMiroLorargeLinesForDutyAndVat";
-            this.chkAutoMiroLorargeLinesForDutyAndVat.Properties.Caption = "";
-            this.chkAutoMiroLorargeLinesForDutyAndVat.Size = new System.Drawing.Size(35, 19);
-            this.chkAutoMiroLorargeLinesForDutyAndVat.TabIndex = 13;
+            this.chkAutoCreateChargeLinesForDutyAndVat.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.chkAutoCreateChargeLinesForDutyAndVat.Location = new System.Drawing.Point(727, 167);
+            this.chkAutoCreateChargeLinesForDutyAndVat.Name = "chkAutoCreateChargeLinesForDutyAndVat";
+            this.chkAutoCreateChargeLinesForDutyAndVat.Properties.Caption = "";
+            this.chkAutoCreateChargeLinesForDutyAndVat.Size = new System.Drawing.Size(35, 19);
+            this.chkAutoCreateChargeLinesForDutyAndVat.TabIndex = 13;
             // 
             // numSalesInvoiceNumberLength
             // 
@@ -721,7 +721,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation {
             ((System.ComponentModel.ISupportInitialize)(this.txtChargeCodeForImportVat.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtChargeCodeForDeferment.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkAddAJobCostingTaskToJobs.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chkAutoMiroLorargeLinesForDutyAndVat.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkAutoCreateChargeLinesForDutyAndVat.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numSalesInvoiceNumberLength)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numCreditNoteNumberLength)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtSupplierForCassShortCode.Properties)).EndInit();
@@ -756,7 +756,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation {
         private DevExpress.XtraEditors.TextEdit txtNextSalesInvoiceNumberToUse;
         private DevExpress.XtraEditors.LabelControl lblNextCreditNoteNumberToUse;
         private DevExpress.XtraEditors.TextEdit txtNextCreditNoteNumberToUse;
-        private DevExpress.XtraEditors.LabelControl lblAutoMiroLorargeLinesForDutyAndVat;
+        private DevExpress.XtraEditors.LabelControl lblAutoCreateChargeLinesForDutyAndVat;
         private DevExpress.XtraEditors.LabelControl lblChargeCodeForImportDuty;
         private DevExpress.XtraEditors.TextEdit txtChargeCodeForImportDuty;
         private DevExpress.XtraEditors.LabelControl lblChargeCodeForImportVat;
@@ -767,7 +767,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation {
         private DevExpress.XtraEditors.LabelControl lblSupplierForCassShortCode;
         private DevExpress.XtraEditors.TextEdit txtSupplierForCustomsRevenueShortCode;
         private DevExpress.XtraEditors.TextEdit txtSupplierForCassShortCode;
-        private DevExpress.XtraEditors.CheckEdit chkAutoMiroLorargeLinesForDutyAndVat;
+        private DevExpress.XtraEditors.CheckEdit chkAutoCreateChargeLinesForDutyAndVat;
         private DevExpress.XtraEditors.CheckEdit chkAddAJobCostingTaskToJobs;
         private System.Windows.Forms.TableLayoutPanel tlpAccountingSystem;
         private DevExpress.XtraEditors.LabelControl lblAccountingSystem;

@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation {
                                                          false,
                                                          DataSourceUpdateMode.OnPropertyChanged);
 
-            chkAutoMiroLorargeLinesForDutyAndVat.DataBindings.Add(Utilities.GetMemberName<CheckEdit>(x => x.EditValue),
+            chkAutoCreateChargeLinesForDutyAndVat.DataBindings.Add(Utilities.GetMemberName<CheckEdit>(x => x.EditValue),
                                                                    bindingSource,
                                                                    Utilities.GetMemberName<JobCostingConfigurationViewObject>(x => x.CreateDutyVatChargeLines),
                                                                    false,

@@ -98,14 +98,14 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
             if (configurationData == null) return;
             var chargeLineData = taxlineConfigurationDataGatherer.GatherRequiredChargeLineData(cdsTaxDetails, configurationData.DefermentNumber);
 
-            if (!IsGatheredDataValidToMiroLorargeLines(chargeLineData, configurationData)) return;
+            if (!IsGatheredDataValidToCreateChargeLines(chargeLineData, configurationData)) return;
             
             m_JobHeaderIdentifier = chargeLineData.RelatedJobHeaderIdentifier;
             // create/update charge lines and job costing
             GenerateChargeLinesAndPublishUpdateMessage(chargeLineData, configurationData);
         }
 
-        private bool IsGatheredDataValidToMiroLorargeLines(DeclarationDutyAndVatChargeLineData chargeLineData, TaxChargeLineConfigurationData configurationData)
+        private bool IsGatheredDataValidToCreateChargeLines(DeclarationDutyAndVatChargeLineData chargeLineData, TaxChargeLineConfigurationData configurationData)
         {
             if (chargeLineData == null)
                 return false;
@@ -157,10 +157,10 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
 
         private void CreateNewSaleAndAccrualChargeLine(IJobCostingChargeCodeLookup chargeCode, decimal? amount, IAccountLookup supplier, ICurrencyLookup gbpCurrencyLookup)
         {
-            MiroLorargeLineWithSaleAndAccrual(chargeCode, amount, amount, supplier, gbpCurrencyLookup);
+            CreateChargeLineWithSaleAndAccrual(chargeCode, amount, amount, supplier, gbpCurrencyLookup);
         }
 
-        private void MiroLorargeLineWithSaleAndAccrual(IJobCostingChargeCodeLookup chargeCode, decimal? saleAmount, decimal? accrualAmount, IAccountLookup supplier, ICurrencyLookup gbpCurrencyLookup)
+        private void CreateChargeLineWithSaleAndAccrual(IJobCostingChargeCodeLookup chargeCode, decimal? saleAmount, decimal? accrualAmount, IAccountLookup supplier, ICurrencyLookup gbpCurrencyLookup)
         {
             if ((!saleAmount.HasValue || saleAmount == decimal.Zero) && (!accrualAmount.HasValue || accrualAmount == decimal.Zero))
                 return;
@@ -237,7 +237,7 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
             if (!dutyVatAdvancementFee.HasValue || dutyVatAdvancementFee.Value <= decimal.Zero)
                 return;
 
-            MiroLorargeLineSale(configurationData.DefermentAdvancementFeeChargeCode, dutyVatAdvancementFee, chargeLineData.GbpCurrency, GetZeroRatedVatCodeId());
+            CreateChargeLineSale(configurationData.DefermentAdvancementFeeChargeCode, dutyVatAdvancementFee, chargeLineData.GbpCurrency, GetZeroRatedVatCodeId());
         }
 
         private decimal? CalculateDutyVatAdvancementFee(DeclarationDutyAndVatChargeLineData chargeLineData)
@@ -319,7 +319,7 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
 
             if (chargeLineSaleWithMatchingCharge == null && chargeLineAccrualWithMatchingCharge == null)
             {
-                MiroLorargeLineWithSaleAndAccrual(chargeCode, remainingSaleChargeAmount, remainingAccrualChargeAmount, supplier, gbpCurrencyLookup);
+                CreateChargeLineWithSaleAndAccrual(chargeCode, remainingSaleChargeAmount, remainingAccrualChargeAmount, supplier, gbpCurrencyLookup);
             }
             else
             {
@@ -340,7 +340,7 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
 
             if (chargeLineSaleWithMatchingCharge == null)
             {
-                MiroLorargeLineSale(chargeCode, remainingSaleChargeAmount, gbpCurrencyLookup, GetZeroRatedVatCodeId());
+                CreateChargeLineSale(chargeCode, remainingSaleChargeAmount, gbpCurrencyLookup, GetZeroRatedVatCodeId());
             }
             else
             {
@@ -421,7 +421,7 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
 
             if (chargeLineSale == null)
             {
-                MiroLorargeLineSale(chargeCode, saleAmount, gbpCurrencyLookup, vatCodeId);
+                CreateChargeLineSale(chargeCode, saleAmount, gbpCurrencyLookup, vatCodeId);
                 return;
             }
 
@@ -429,7 +429,7 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
 
         }
 
-        private void MiroLorargeLineSale(IJobCostingChargeCodeLookup chargeCode, decimal? amount, ICurrencyLookup gbpCurrencyLookup, Guid vatCodeId)
+        private void CreateChargeLineSale(IJobCostingChargeCodeLookup chargeCode, decimal? amount, ICurrencyLookup gbpCurrencyLookup, Guid vatCodeId)
         {
             if (!amount.HasValue || amount.Value == decimal.Zero) return;
             if (m_JobCostingHeader == null)
@@ -503,13 +503,13 @@ namespace CYRETIX.Sequoia.JobCostingService.GenerateTaxlineChargesImplementation
 
             if (chargeLineAccrual == null)
             {
-                MiroLorargeLineAccrual(chargeCode, accrualAmount, supplier, gbpCurrencyLookup, vatCodeId);
+                CreateChargeLineAccrual(chargeCode, accrualAmount, supplier, gbpCurrencyLookup, vatCodeId);
                 return;
             }
             UpdateAccrualOnExistingChargeLine(chargeLineAccrual, accrualAmount, vatCodeId, gbpCurrencyLookup);
         }
 
-        private void MiroLorargeLineAccrual(IJobCostingChargeCodeLookup chargeCode, decimal? amount, IAccountLookup supplier, ICurrencyLookup gbpCurrencyLookup, Guid vatCodeId)
+        private void CreateChargeLineAccrual(IJobCostingChargeCodeLookup chargeCode, decimal? amount, IAccountLookup supplier, ICurrencyLookup gbpCurrencyLookup, Guid vatCodeId)
         {
             if (!amount.HasValue || amount.Value == decimal.Zero) return;
 

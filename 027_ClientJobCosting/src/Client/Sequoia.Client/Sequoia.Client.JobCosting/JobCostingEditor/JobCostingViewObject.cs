@@ -150,7 +150,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
 			var i = 0;
 			foreach (var chargeLine in jobCostingHeader.ChargeLines.OrderBy(x => x.DisplayOrder))
 			{
-				MiroLorargeLine(chargeLine, i);
+				CreateChargeLine(chargeLine, i);
 				i++;
 			}
 
@@ -257,7 +257,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
 			var displayIndex = 0;
 			foreach (var chargeLine in chargeLines.OrderBy(x => x.DisplayOrder))
 			{
-				MiroLorargeLine(chargeLine, displayIndex);
+				CreateChargeLine(chargeLine, displayIndex);
 				displayIndex++;
 			}
 
@@ -286,7 +286,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
 			var displayIndex = ChargeList == null || !ChargeList.Any() ? 0 : ChargeList.Count;
 			foreach (var chargeLine in chargeLines.OrderBy(x => x.DisplayOrder) )
 			{
-				MiroLorargeLine(chargeLine, displayIndex);
+				CreateChargeLine(chargeLine, displayIndex);
 				displayIndex++;
 			}
 		}
@@ -311,7 +311,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
 			}
 		}
 
-		private void MiroLorargeLine(IChargeLine chargeLine, int displayIndex)
+		private void CreateChargeLine(IChargeLine chargeLine, int displayIndex)
 		{
 			var viewModelChargeLine = new JobCostingChargeLineViewObject(
 				m_DomainEntitiesProvider,

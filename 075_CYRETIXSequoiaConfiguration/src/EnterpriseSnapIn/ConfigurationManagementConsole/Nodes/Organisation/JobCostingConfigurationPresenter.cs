@@ -129,7 +129,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation
             {
                 return false;
             }            
-            if(!IsMiroLorargeLinesValid())
+            if(!IsCreateChargeLinesValid())
             {
                 return false;
             }
@@ -167,7 +167,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation
         /// Returns true if the not the case where : we CreateDutyAndvatChargeLines is check and SupplierForCustomsRevenue or DefermentNumber or DutyChargeCode or Vat Charge code is null
         /// otherwise returns false
         /// </summary>
-        private bool IsMiroLorargeLinesValid()
+        private bool IsCreateChargeLinesValid()
         {
             if (m_ViewObject.CreateDutyVatChargeLines)
             {
