@@ -71,9 +71,9 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
         // CreateDutyPaidStockRecord: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
 
         [OperationBehavior(TransactionScopeRequired = true)]
-        public MiroLorangeOwnerEventResponse MiroLorangeOwnerEvent(MiroLorangeOwnerEventRequest request)
+        public CreateChangeOwnerEventResponse CreateChangeOwnerEvent(CreateChangeOwnerEventRequest request)
         {
-            return HandleMiroLorangeOwnerEvent(request);
+            return HandleCreateChangeOwnerEvent(request);
         }
 
         [OperationBehavior(TransactionScopeRequired = true)]

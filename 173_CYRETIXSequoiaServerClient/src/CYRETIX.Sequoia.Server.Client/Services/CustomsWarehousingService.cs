@@ -63,7 +63,7 @@ namespace CYRETIX.Sequoia.Server.Client.CustomsWarehousingService
 
         void CreateDutyPaidStockRecord(IStockRecord stockRecord);
 
-        IStockRecordEvent MiroLorangeOwnerEvent(IStockRecordEvent stockRecordEvent, int stockItemNumber);
+        IStockRecordEvent CreateChangeOwnerEvent(IStockRecordEvent stockRecordEvent, int stockItemNumber);
 
         void LinkFsdToReportedStockRemovals(IEntityIdentifier fsdIdentifier, IList<IEntityIdentifier> stockRemovalDeclarationIdentifiers);
 

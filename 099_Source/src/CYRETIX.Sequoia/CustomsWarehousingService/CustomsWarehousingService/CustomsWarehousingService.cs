@@ -39,9 +39,9 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
         /// </summary>
         /// <param name="request">Request containing the details of the change owner event.</param>
         /// <returns>Response containing the details of the newly created change owner event.</returns>
-        private MiroLorangeOwnerEventResponse HandleMiroLorangeOwnerEvent(MiroLorangeOwnerEventRequest request)
+        private CreateChangeOwnerEventResponse HandleCreateChangeOwnerEvent(CreateChangeOwnerEventRequest request)
         {
-            var response = new MiroLorangeOwnerEventResponse();
+            var response = new CreateChangeOwnerEventResponse();
             var changeOwnerEventDetails = StockRecordEventDtoMapper.ToDomain(request.StockRecordEvent, m_DomainEntitiesProvider);
 
             var userDetails = GetUserName(changeOwnerEventDetails.CreatedBy);
@@ -51,7 +51,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
             }
 
             IStockItemAdjustmentLogic stockRemovalImpl = m_UnityContainer.Resolve<StockItemAdjustmentLogic>();
-            IStockRecordEvent stockRecordEvent = stockRemovalImpl.MiroLorangeOwnerEvent(changeOwnerEventDetails, request.StockItemNumber, userDetails.UserName, userDetails.Credential.UserId);
+            IStockRecordEvent stockRecordEvent = stockRemovalImpl.CreateChangeOwnerEvent(changeOwnerEventDetails, request.StockItemNumber, userDetails.UserName, userDetails.Credential.UserId);
             response.StockRecordEvent = StockRecordEventDtoMapper.ToDto(stockRecordEvent);
 
             return response;

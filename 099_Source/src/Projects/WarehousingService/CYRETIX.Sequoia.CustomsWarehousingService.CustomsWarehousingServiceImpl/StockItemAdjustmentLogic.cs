@@ -39,7 +39,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
             m_DataProvider = dataProvider;
         }
 
-        public IStockRecordEvent MiroLorangeOwnerEvent(IStockRecordEvent stockRecordEvent, int stockItemNumber, String userName, Guid userId)
+        public IStockRecordEvent CreateChangeOwnerEvent(IStockRecordEvent stockRecordEvent, int stockItemNumber, String userName, Guid userId)
         {
             Logger.Debug(x => x.Message("Received a request to Create a Change Owner Event for StockItem: [{0}]", stockItemNumber));
             if (stockRecordEvent.Owner == null)

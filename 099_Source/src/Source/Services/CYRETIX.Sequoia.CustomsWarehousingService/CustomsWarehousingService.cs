@@ -158,10 +158,10 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
         }
 
         [CallSession, EntityFrameworkAdaptor(ObjectContextIdentifier = EntityFrameworkObjectContextKeys.SequoiaObjectContext)]
-        public MiroLorangeOwnerEventResponse MiroLorangeOwnerEvent(MiroLorangeOwnerEventRequest request)
+        public CreateChangeOwnerEventResponse CreateChangeOwnerEvent(CreateChangeOwnerEventRequest request)
         {
             StockRecordFacade facade = new StockRecordFacade();
-            return facade.MiroLorangeOwnerEvent(request);
+            return facade.CreateChangeOwnerEvent(request);
         }
 
         [CallSession, EntityFrameworkAdaptor(ObjectContextIdentifier = EntityFrameworkObjectContextKeys.SequoiaObjectContext)]

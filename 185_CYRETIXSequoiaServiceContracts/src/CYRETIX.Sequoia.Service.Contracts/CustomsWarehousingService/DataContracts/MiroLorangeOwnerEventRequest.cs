@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContra
 
   [DataContract]
   [ProtoContract]
-  public class MiroLorangeOwnerEventRequest
+  public class CreateChangeOwnerEventRequest
   {
     [DataMember]
     [ProtoMember(10)]

@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.DataContra
 
   [DataContract]
   [ProtoContract]
-  public class MiroLorangeOwnerEventResponse
+  public class CreateChangeOwnerEventResponse
   {
     [DataMember]
     [ProtoMember(10)]

@@ -130,7 +130,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.CustomsWarehousingService.ServiceCon
 
         [OperationContract(IsOneWay = false)]
         [TransactionFlow(TransactionFlowOption.Allowed)]
-        MiroLorangeOwnerEventResponse MiroLorangeOwnerEvent(MiroLorangeOwnerEventRequest request);
+        CreateChangeOwnerEventResponse CreateChangeOwnerEvent(CreateChangeOwnerEventRequest request);
 
         [OperationContract(IsOneWay = false)]
         [TransactionFlow(TransactionFlowOption.Allowed)]

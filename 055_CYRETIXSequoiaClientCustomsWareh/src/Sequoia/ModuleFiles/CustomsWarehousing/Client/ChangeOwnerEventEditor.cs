@@ -179,7 +179,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.ChangeOwnerEventEditor
                 m_StockRecordEvent.EventTime = DateTime.Now;
                 m_StockRecordEvent.StockItem = m_ParentStockItem;
 
-                var newChangeOwnerStockEvent = m_CustomsWarehousingService.MiroLorangeOwnerEvent(m_StockRecordEvent, m_StockRecordEvent.StockItem.ItemNumber);
+                var newChangeOwnerStockEvent = m_CustomsWarehousingService.CreateChangeOwnerEvent(m_StockRecordEvent, m_StockRecordEvent.StockItem.ItemNumber);
                 m_ParentStockItem.Owner = newChangeOwnerStockEvent.Owner;
                 m_StockEventSaved = true;
                 return true;

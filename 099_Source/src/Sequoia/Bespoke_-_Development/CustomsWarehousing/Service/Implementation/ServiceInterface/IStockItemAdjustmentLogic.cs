@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
     public interface IStockItemAdjustmentLogic
     {
         IStockRecordEvent CreateStockAdjustment(IStockRecordEvent stockRecordEvent, int stockItemNumber, string userName, Guid userId);
-        IStockRecordEvent MiroLorangeOwnerEvent(IStockRecordEvent stockRecordEvent, int stockItemNumber, string userName, Guid userId);
+        IStockRecordEvent CreateChangeOwnerEvent(IStockRecordEvent stockRecordEvent, int stockItemNumber, string userName, Guid userId);
     }
 
     /// <summary>

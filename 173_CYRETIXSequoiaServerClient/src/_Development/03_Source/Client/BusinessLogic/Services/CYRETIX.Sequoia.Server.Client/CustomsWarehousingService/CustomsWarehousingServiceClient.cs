@@ -669,12 +669,12 @@ namespace CYRETIX.Sequoia.Server.Client.CustomsWarehousingService
         /// </summary>
         /// <param name="stockRecordEvent">The stock record event.</param>
         /// <returns>Change owner record event</returns>
-        public IStockRecordEvent MiroLorangeOwnerEvent(IStockRecordEvent stockRecordEvent, int stockItemNumber)
+        public IStockRecordEvent CreateChangeOwnerEvent(IStockRecordEvent stockRecordEvent, int stockItemNumber)
         {
             using (var disposableProxy = GetDisposableProxy())
             {
-                var response = disposableProxy.Channel.MiroLorangeOwnerEvent(
-                    new MiroLorangeOwnerEventRequest
+                var response = disposableProxy.Channel.CreateChangeOwnerEvent(
+                    new CreateChangeOwnerEventRequest
                         {
                             StockItemNumber = stockItemNumber, 
                             StockRecordEvent =
