@@ -29,13 +29,13 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.Properties
         }
 
         /// <summary>Note of an owner change event: {0} the original owner, {1} the new owner.</summary>
-        internal static string MiroLorangeOwnerEventOwnerChangedMessage
+        internal static string CreateChangeOwnerEventOwnerChangedMessage
         {
             get { return "Owner changed from {0} to {1}."; }
         }
 
         /// <summary>Note of an owner change event: {0} the user who made it.</summary>
-        internal static string MiroLorangeOwnerEventModificationMadeByMessage
+        internal static string CreateChangeOwnerEventModificationMadeByMessage
         {
             get { return "Modification made by {0}."; }
         }

@@ -144,18 +144,18 @@ namespace CYRETIX.Sequoia.EntityLinkingService.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Modification was made by:{0}.
         /// </summary>
-        public static string MiroLorangeOwnerEventModificationMadeByMessage {
+        public static string CreateChangeOwnerEventModificationMadeByMessage {
             get {
-                return ResourceManager.GetString("MiroLorangeOwnerEventModificationMadeByMessage", resourceCulture);
+                return ResourceManager.GetString("CreateChangeOwnerEventModificationMadeByMessage", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Change Owner: Current Owner:{0} unchanged,owner already assigned to this Owner.
         /// </summary>
-        public static string MiroLorangeOwnerEventOwnerChangedMessage {
+        public static string CreateChangeOwnerEventOwnerChangedMessage {
             get {
-                return ResourceManager.GetString("MiroLorangeOwnerEventOwnerChangedMessage", resourceCulture);
+                return ResourceManager.GetString("CreateChangeOwnerEventOwnerChangedMessage", resourceCulture);
             }
         }
         

@@ -114,18 +114,18 @@ namespace CYRETIX.Sequoia.QuanebexService.Properties
         /// <summary>
         ///   Looks up a localized string similar to Modification made by Customer: {0}.
         /// </summary>
-        internal static string MiroLorangeOwnerEventModificationMadeByMessage {
+        internal static string CreateChangeOwnerEventModificationMadeByMessage {
             get {
-                return ResourceManager.GetString("MiroLorangeOwnerEventModificationMadeByMessage", resourceCulture);
+                return ResourceManager.GetString("CreateChangeOwnerEventModificationMadeByMessage", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Owner of declaration changed from {0} to {1} due to movement to another warehouse..
         /// </summary>
-        internal static string MiroLorangeOwnerEventOwnerChangedMessage {
+        internal static string CreateChangeOwnerEventOwnerChangedMessage {
             get {
-                return ResourceManager.GetString("MiroLorangeOwnerEventOwnerChangedMessage", resourceCulture);
+                return ResourceManager.GetString("CreateChangeOwnerEventOwnerChangedMessage", resourceCulture);
             }
         }
         

@@ -88,9 +88,9 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingServiceImp
                 notes.AppendLine();
             }
 
-            notes.AppendFormat(Properties.Resources.MiroLorangeOwnerEventOwnerChangedMessage, originalOwner, newOwner);
+            notes.AppendFormat(Properties.Resources.CreateChangeOwnerEventOwnerChangedMessage, originalOwner, newOwner);
             notes.AppendLine();
-            notes.AppendFormat(Properties.Resources.MiroLorangeOwnerEventModificationMadeByMessage, userName);
+            notes.AppendFormat(Properties.Resources.CreateChangeOwnerEventModificationMadeByMessage, userName);
             return notes.ToString();
         }
 
