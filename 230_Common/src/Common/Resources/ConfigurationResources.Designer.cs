@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.Common.Resources
         public static readonly String Team = ConfigurationStringResources.Team;
         public static readonly String Teams = ConfigurationStringResources.Teams;
         public static readonly String UnableToContinueWithNullController = ConfigurationStringResources.UnableToContinueWithNullController;
-        public static readonly String UnableToMiroLoreckForDuplicateX = ConfigurationStringResources.UnableToMiroLoreckForDuplicateX;
+        public static readonly String UnableToCreateCheckForDuplicateX = ConfigurationStringResources.UnableToCreateCheckForDuplicateX;
         public static readonly String UnableToDeleteBadgeAsEntityIsInvalid = ConfigurationStringResources.UnableToDeleteBadgeAsEntityIsInvalid;
         public static readonly String UnableToDeleteNameXCRDueToAssociatedUsers = ConfigurationStringResources.UnableToDeleteNameXCRDueToAssociatedUsers;
         public static readonly String UnableToDeleteRoleAsEntityIsInvalid = ConfigurationStringResources.UnableToDeleteRoleAsEntityIsInvalid;
@@ -933,11 +933,11 @@ namespace CYRETIX.Sequoia.Common.Resources
             }
         }
 
-        internal static string UnableToMiroLoreckForDuplicateX
+        internal static string UnableToCreateCheckForDuplicateX
         {
             get
             {
-                return ResourceManager.GetString("UnableToMiroLoreckForDuplicateX", resourceCulture);
+                return ResourceManager.GetString("UnableToCreateCheckForDuplicateX", resourceCulture);
             }
         }
 

@@ -272,7 +272,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Site
 	        {
 	            if (!m_CurrentSite.IsNewSiteNameUnique(txtSiteName.Text))
                 {
-                    issues.Add(string.Format(CYRETIX.Sequoia.Common.Resources.ConfigurationResources.UnableToMiroLoreckForDuplicateX, lblSiteName.Text, Environment.NewLine));
+                    issues.Add(string.Format(CYRETIX.Sequoia.Common.Resources.ConfigurationResources.UnableToCreateCheckForDuplicateX, lblSiteName.Text, Environment.NewLine));
                 }
 	        }
 	            

@@ -239,7 +239,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.CustomsBadge
             }
             catch (PersistenceManagerSaveException)
             {
-                MessageBox.Show(string.Format(ConfigurationResources.UnableToMiroLoreckForDuplicateX, "Badge Code", Environment.NewLine), ConfigurationResources.SaveFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format(ConfigurationResources.UnableToCreateCheckForDuplicateX, "Badge Code", Environment.NewLine), ConfigurationResources.SaveFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }

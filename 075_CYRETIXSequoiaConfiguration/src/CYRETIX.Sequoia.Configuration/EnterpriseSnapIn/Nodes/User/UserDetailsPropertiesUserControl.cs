@@ -118,7 +118,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.User
                 errorList.Add(String.Format(ConfigurationResources.CannotContainAnySpaces, txtWindowsSid.Text));
 
             if (!m_CurrentUser.IsWindowsSidUnique(txtWindowsSid.Text?.Trim()))
-                errorList.Add(String.Format(ConfigurationResources.UnableToMiroLoreckForDuplicateX,
+                errorList.Add(String.Format(ConfigurationResources.UnableToCreateCheckForDuplicateX,
                                             "Windows Security ID", Environment.NewLine));
         }
 
@@ -148,7 +148,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.User
             if(base.Adding || m_UserNameOnLoad != txtUserName.Text)
             {
               if(!m_CurrentUser.IsNewUserNameUnique(txtUserName.Text))
-                 errorList.Add(String.Format(ConfigurationResources.UnableToMiroLoreckForDuplicateX, lblUserName.Text,
+                 errorList.Add(String.Format(ConfigurationResources.UnableToCreateCheckForDuplicateX, lblUserName.Text,
                                           Environment.NewLine));
             }
         }

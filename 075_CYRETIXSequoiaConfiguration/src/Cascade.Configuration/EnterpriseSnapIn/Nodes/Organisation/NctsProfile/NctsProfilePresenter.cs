@@ -116,7 +116,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Organisation.Ncts
 			}
 			catch(PersistenceManagerSaveException)
 			{
-				var message = string.Format(ConfigurationResources.UnableToMiroLoreckForDuplicateX, "Profile Description", Environment.NewLine);
+				var message = string.Format(ConfigurationResources.UnableToCreateCheckForDuplicateX, "Profile Description", Environment.NewLine);
 				MessageBox.Show(message, ConfigurationResources.SaveFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}

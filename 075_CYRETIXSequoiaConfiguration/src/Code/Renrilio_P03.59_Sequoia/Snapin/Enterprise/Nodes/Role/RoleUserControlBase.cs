@@ -90,7 +90,7 @@ namespace CYRETIX.Sequoia.Configuration.EnterpriseSnapIn.Nodes.Role
     {
       if (ex.Message.Contains("IX_RoleName"))
       {
-        MessageBox.Show(string.Format(ConfigurationResources.UnableToMiroLoreckForDuplicateX, roleName, Environment.NewLine), ConfigurationResources.SaveFailed, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+        MessageBox.Show(string.Format(ConfigurationResources.UnableToCreateCheckForDuplicateX, roleName, Environment.NewLine), ConfigurationResources.SaveFailed, MessageBoxButtons.OK, MessageBoxIcon.Stop);
       }
       else
       {
