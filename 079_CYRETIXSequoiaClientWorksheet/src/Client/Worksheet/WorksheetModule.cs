@@ -101,7 +101,7 @@ namespace CYRETIX.Sequoia.Client.Worksheet
 
             UnityContainer.RegisterType<IDeleteWorksheetController, DeleteWorksheetController>("deleteChiefWorksheet");
             UnityContainer.RegisterType<IFinaliseWorksheetController, FinaliseWorksheetController>("chiefWorksheetFinalisation");
-            UnityContainer.RegisterType<ICreateWorksheetController, CreateWorksheetController>("miroLoriefWorksheet");
+            UnityContainer.RegisterType<ICreateWorksheetController, CreateWorksheetController>("createChiefWorksheet");
             UnityContainer.RegisterType<IWorksheetEditorPresenter, WorksheetEditorPresenter>();
             UnityContainer.RegisterType<IWorksheetEditorView, WorksheetEditorView>();
             UnityContainer.RegisterType<ISequoiaEntityGridBuilder, ExportWorksheetRowGridBuilder>(GridBuilderNames.ExportRowGridBuilderName);

@@ -11,6 +11,6 @@ namespace CYRETIX.Sequoia.Client.Worksheet.Constants
         internal const string AvailableWorksheetLookupDeclarationTypeParamaterName = "DeclarationType";
         internal const string AvailableWorksheetLookupCustomerParamaterName = "Customer";
         internal const string ChiefWorksheetFinalisation = "chiefWorksheetFinalisation";
-        internal const string MiroLoriefWorksheet = "miroLoriefWorksheet";
+        internal const string CreateChiefWorksheet = "createChiefWorksheet";
     }
 }

@@ -4,7 +4,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.Constants
     {
         public const string ImportChiefWorksheet = "importChiefWorksheet";
         public const string CreateCdsWorksheet = "createCdsWorksheet";
-        public const string MiroLoriefWorksheet = "miroLoriefWorksheet";
+        public const string CreateChiefWorksheet = "createChiefWorksheet";
         public const string DeleteCdsWorksheet = "deleteCdsWorksheet";
         public const string DeleteChiefWorksheet = "deleteChiefWorksheet";
         public const string ImportCdsWorksheet = "importCdsWorksheet";

@@ -125,7 +125,7 @@ namespace CYRETIX.Sequoia.Client.WorksheetShared.CreateWorksheet
                 return;
             }
 
-            var controller = (m_ViewObject.WorksheetType == "Import" || m_ViewObject.WorksheetType == "Export") ? m_Container.SafeResolve<ICreateWorksheetController>("miroLoriefWorksheet") : m_Container.SafeResolve<ICreateWorksheetController>("createCdsWorksheet");
+            var controller = (m_ViewObject.WorksheetType == "Import" || m_ViewObject.WorksheetType == "Export") ? m_Container.SafeResolve<ICreateWorksheetController>("createChiefWorksheet") : m_Container.SafeResolve<ICreateWorksheetController>("createCdsWorksheet");
 
             var creationArgs = new WorksheetCreationArgs(m_ViewObject.Reference, m_ViewObject.WorksheetType, ((AccountDataRow)m_ViewObject.Customer).Name, ((AccountDataRow)m_ViewObject.Customer).ShortCode);
             m_WorksheetIdentifier = controller.CreateWorksheet(creationArgs);
