@@ -21,23 +21,23 @@ using FensaFen.Persistence;
 namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.CargoImp.Fsa
 {
     [ExceptionHandlerActivityAspect]
-    [ActivityValidator(typeof(MiroLorildGenralMessagesForFsaMessageValidator))]
-    public class MiroLorildGenralMessagesForFsaMessageActivity : Activity
+    [ActivityValidator(typeof(CreateChildGenralMessagesForFsaMessageValidator))]
+    public class CreateChildGenralMessagesForFsaMessageActivity : Activity
     {
         private const string m_CyretixMessageIdStart = "CYRETIX";
 
         #region Public Dependency Properties
 
-        public static readonly DependencyProperty AirportCodeProperty = DependencyProperty.Register(Utilities.GetMemberName<MiroLorildGenralMessagesForFsaMessageActivity>(thisActivity => thisActivity.AirportCode), typeof(string), typeof(MiroLorildGenralMessagesForFsaMessageActivity));
-        public static readonly DependencyProperty AirWaybillNumberProperty = DependencyProperty.Register(Utilities.GetMemberName<MiroLorildGenralMessagesForFsaMessageActivity>(thisActivity => thisActivity.AirWaybillNumber), typeof(string), typeof(MiroLorildGenralMessagesForFsaMessageActivity));
-        public static readonly DependencyProperty RecipientAddressProperty = DependencyProperty.Register(Utilities.GetMemberName<MiroLorildGenralMessagesForFsaMessageActivity>(thisActivity => thisActivity.RecipientAddress), typeof(string), typeof(MiroLorildGenralMessagesForFsaMessageActivity));
-        public static readonly DependencyProperty SenderAddressProperty = DependencyProperty.Register(Utilities.GetMemberName<MiroLorildGenralMessagesForFsaMessageActivity>(thisActivity => thisActivity.SenderAddress), typeof(string), typeof(MiroLorildGenralMessagesForFsaMessageActivity));
-        public static readonly DependencyProperty ShedCodeProperty = DependencyProperty.Register(Utilities.GetMemberName<MiroLorildGenralMessagesForFsaMessageActivity>(thisActivity => thisActivity.ShedCode), typeof(string), typeof(MiroLorildGenralMessagesForFsaMessageActivity));
+        public static readonly DependencyProperty AirportCodeProperty = DependencyProperty.Register(Utilities.GetMemberName<CreateChildGenralMessagesForFsaMessageActivity>(thisActivity => thisActivity.AirportCode), typeof(string), typeof(CreateChildGenralMessagesForFsaMessageActivity));
+        public static readonly DependencyProperty AirWaybillNumberProperty = DependencyProperty.Register(Utilities.GetMemberName<CreateChildGenralMessagesForFsaMessageActivity>(thisActivity => thisActivity.AirWaybillNumber), typeof(string), typeof(CreateChildGenralMessagesForFsaMessageActivity));
+        public static readonly DependencyProperty RecipientAddressProperty = DependencyProperty.Register(Utilities.GetMemberName<CreateChildGenralMessagesForFsaMessageActivity>(thisActivity => thisActivity.RecipientAddress), typeof(string), typeof(CreateChildGenralMessagesForFsaMessageActivity));
+        public static readonly DependencyProperty SenderAddressProperty = DependencyProperty.Register(Utilities.GetMemberName<CreateChildGenralMessagesForFsaMessageActivity>(thisActivity => thisActivity.SenderAddress), typeof(string), typeof(CreateChildGenralMessagesForFsaMessageActivity));
+        public static readonly DependencyProperty ShedCodeProperty = DependencyProperty.Register(Utilities.GetMemberName<CreateChildGenralMessagesForFsaMessageActivity>(thisActivity => thisActivity.ShedCode), typeof(string), typeof(CreateChildGenralMessagesForFsaMessageActivity));
 
         /// <summary>
         /// Source ERTS Inventory.
         /// </summary>
-        public static readonly DependencyProperty SourceErtsInventoryProperty = DependencyProperty.Register(Utilities.GetMemberName<MiroLorildGenralMessagesForFsaMessageActivity>(thisActivity => thisActivity.SourceErtsInventory), typeof(BusinessObjectSummary), typeof(MiroLorildGenralMessagesForFsaMessageActivity));
+        public static readonly DependencyProperty SourceErtsInventoryProperty = DependencyProperty.Register(Utilities.GetMemberName<CreateChildGenralMessagesForFsaMessageActivity>(thisActivity => thisActivity.SourceErtsInventory), typeof(BusinessObjectSummary), typeof(CreateChildGenralMessagesForFsaMessageActivity));
 
         #endregion
 
@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
         }
         #endregion
 
-        public MiroLorildGenralMessagesForFsaMessageActivity() : base()
+        public CreateChildGenralMessagesForFsaMessageActivity() : base()
         {
             InitializeComponent();
             NewGenralMessages = new List<MessageMessageLogHolder>();
@@ -356,20 +356,20 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
         [System.Diagnostics.DebuggerNonUserCode]
         private void InitializeComponent()
         {
-            this.Name = "MiroLorildGenralMessagesForFsaMessageActivity";
+            this.Name = "CreateChildGenralMessagesForFsaMessageActivity";
         }
 
         /// <summary>
         /// Class used for validation of activity design.
         /// </summary>
         [ActivityValidatorAspect]
-        private class MiroLorildGenralMessagesForFsaMessageValidator : ActivityValidator
+        private class CreateChildGenralMessagesForFsaMessageValidator : ActivityValidator
         {
             public override ValidationErrorCollection ValidateProperties(ValidationManager manager, object obj)
             {
-                var activity = obj as MiroLorildGenralMessagesForFsaMessageActivity;
+                var activity = obj as CreateChildGenralMessagesForFsaMessageActivity;
                 if (activity == null)
-                    throw new InvalidOperationException(string.Format(WorkflowStringResources.InvalidActivityType, obj.GetType(), typeof(MiroLorildGenralMessagesForFsaMessageActivity)));
+                    throw new InvalidOperationException(string.Format(WorkflowStringResources.InvalidActivityType, obj.GetType(), typeof(CreateChildGenralMessagesForFsaMessageActivity)));
 
                 var errors = base.ValidateProperties(manager, obj);
 
@@ -386,7 +386,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
                 return errors;
             }
 
-            private static void CheckAirwayBillNumber(MiroLorildGenralMessagesForFsaMessageActivity activity, ICollection<ValidationError> errors)
+            private static void CheckAirwayBillNumber(CreateChildGenralMessagesForFsaMessageActivity activity, ICollection<ValidationError> errors)
             {
                 if (string.IsNullOrEmpty(activity.AirWaybillNumber) && activity.GetBinding(AirWaybillNumberProperty) == null)
                 {
@@ -397,7 +397,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
                 }
             }
 
-            private static void CheckAirportCode(MiroLorildGenralMessagesForFsaMessageActivity activity, ICollection<ValidationError> errors)
+            private static void CheckAirportCode(CreateChildGenralMessagesForFsaMessageActivity activity, ICollection<ValidationError> errors)
             {
                 if (string.IsNullOrEmpty(activity.AirportCode) && activity.GetBinding(AirportCodeProperty) == null)
                 {
@@ -408,7 +408,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
                 }
             }
 
-            private static void CheckRecipientAddress(MiroLorildGenralMessagesForFsaMessageActivity activity, ICollection<ValidationError> errors)
+            private static void CheckRecipientAddress(CreateChildGenralMessagesForFsaMessageActivity activity, ICollection<ValidationError> errors)
             {
                 if (string.IsNullOrEmpty(activity.RecipientAddress) && activity.GetBinding(RecipientAddressProperty) == null)
                 {
@@ -419,7 +419,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
                 }
             }
 
-            private static void CheckSenderAddress(MiroLorildGenralMessagesForFsaMessageActivity activity, ICollection<ValidationError> errors)
+            private static void CheckSenderAddress(CreateChildGenralMessagesForFsaMessageActivity activity, ICollection<ValidationError> errors)
             {
                 if (string.IsNullOrEmpty(activity.SenderAddress) && activity.GetBinding(SenderAddressProperty) == null)
                 {
@@ -430,7 +430,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
                 }
             }
 
-            private static void CheckShedCode(MiroLorildGenralMessagesForFsaMessageActivity activity, ICollection<ValidationError> errors)
+            private static void CheckShedCode(CreateChildGenralMessagesForFsaMessageActivity activity, ICollection<ValidationError> errors)
             {
                 if (string.IsNullOrEmpty(activity.ShedCode) && activity.GetBinding(ShedCodeProperty) == null)
                 {
@@ -441,7 +441,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
                 }
             }
 
-            private static void CheckSourceErtsInventory(MiroLorildGenralMessagesForFsaMessageActivity activity, ICollection<ValidationError> errors)
+            private static void CheckSourceErtsInventory(CreateChildGenralMessagesForFsaMessageActivity activity, ICollection<ValidationError> errors)
             {
                 if (activity.SourceErtsInventory == null && activity.GetBinding(SourceErtsInventoryProperty) == null)
                 {

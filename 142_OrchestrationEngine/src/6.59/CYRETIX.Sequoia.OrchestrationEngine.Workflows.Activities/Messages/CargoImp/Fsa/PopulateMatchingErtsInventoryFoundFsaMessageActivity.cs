@@ -360,7 +360,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
         {
             this.NewGenralMessages =
                 new List<MessageMessageLogHolder>(
-                    this.MiroLorildGenralMessagesForFsaMessage.NewGenralMessages);
+                    this.CreateChildGenralMessagesForFsaMessage.NewGenralMessages);
         }
 
         /// <summary>
@@ -450,7 +450,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             this.IfNprGreaterThanZero = new IfElseBranchActivity();
             this.AddOsi = new AddOsiToFsaConsignmentActivity();
             this.AddNewGeneralMessagesToCollection = new CodeActivity();
-            this.MiroLorildGenralMessagesForFsaMessage = new MiroLorildGenralMessagesForFsaMessageActivity();
+            this.CreateChildGenralMessagesForFsaMessage = new CreateChildGenralMessagesForFsaMessageActivity();
             this.CheckCustomsStatus = new IfElseActivity();
             this.CheckNfdStatus = new IfElseActivity();
             this.CheckDlvStatus = new IfElseActivity();
@@ -606,9 +606,9 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             ActivityBind12.Name = "PopulateMatchingErtsInventoryFoundFsaMessageActivity";
             ActivityBind12.Path = "SourceFsrMessage.AirWaybillNumber";
             // 
-            // MiroLorildGenralMessagesForFsaMessage
+            // CreateChildGenralMessagesForFsaMessage
             // 
-            this.MiroLorildGenralMessagesForFsaMessage.Name = "MiroLorildGenralMessagesForFsaMessage";
+            this.CreateChildGenralMessagesForFsaMessage.Name = "CreateChildGenralMessagesForFsaMessage";
             // 
             // ActivityBind13
             // 
@@ -624,20 +624,20 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             ActivityBind15.Name = "PopulateMatchingErtsInventoryFoundFsaMessageActivity";
             ActivityBind15.Path = "SourceErtsInventory";
-            this.MiroLorildGenralMessagesForFsaMessage.SetBinding(
-                MiroLorildGenralMessagesForFsaMessageActivity.AirWaybillNumberProperty,
+            this.CreateChildGenralMessagesForFsaMessage.SetBinding(
+                CreateChildGenralMessagesForFsaMessageActivity.AirWaybillNumberProperty,
                 ((ActivityBind)(ActivityBind12)));
-            this.MiroLorildGenralMessagesForFsaMessage.SetBinding(
-                MiroLorildGenralMessagesForFsaMessageActivity.SenderAddressProperty,
+            this.CreateChildGenralMessagesForFsaMessage.SetBinding(
+                CreateChildGenralMessagesForFsaMessageActivity.SenderAddressProperty,
                 ((ActivityBind)(ActivityBind13)));
-            this.MiroLorildGenralMessagesForFsaMessage.SetBinding(
-                MiroLorildGenralMessagesForFsaMessageActivity.ShedCodeProperty,
+            this.CreateChildGenralMessagesForFsaMessage.SetBinding(
+                CreateChildGenralMessagesForFsaMessageActivity.ShedCodeProperty,
                 ((ActivityBind)(ActivityBind14)));
-            this.MiroLorildGenralMessagesForFsaMessage.SetBinding(
-                MiroLorildGenralMessagesForFsaMessageActivity.SourceErtsInventoryProperty,
+            this.CreateChildGenralMessagesForFsaMessage.SetBinding(
+                CreateChildGenralMessagesForFsaMessageActivity.SourceErtsInventoryProperty,
                 ((ActivityBind)(ActivityBind15)));
-            this.MiroLorildGenralMessagesForFsaMessage.SetBinding(
-                MiroLorildGenralMessagesForFsaMessageActivity.AirportCodeProperty,
+            this.CreateChildGenralMessagesForFsaMessage.SetBinding(
+                CreateChildGenralMessagesForFsaMessageActivity.AirportCodeProperty,
                 ((ActivityBind)(ActivityBind11)));
 
             // 
@@ -645,8 +645,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             ActivityBind16.Name = "PopulateMatchingErtsInventoryFoundFsaMessageActivity";
             ActivityBind16.Path = "SourceFsrMessage.SenderAddress";
-            this.MiroLorildGenralMessagesForFsaMessage.SetBinding(
-                MiroLorildGenralMessagesForFsaMessageActivity.RecipientAddressProperty, 
+            this.CreateChildGenralMessagesForFsaMessage.SetBinding(
+                CreateChildGenralMessagesForFsaMessageActivity.RecipientAddressProperty, 
                 ((ActivityBind)(ActivityBind16)));
             // 
             // CheckCustomsStatus
@@ -678,7 +678,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
             // 
             // ElseErtsInventoryHasChildren
             // 
-            this.ElseErtsInventoryHasChildren.Activities.Add(this.MiroLorildGenralMessagesForFsaMessage);
+            this.ElseErtsInventoryHasChildren.Activities.Add(this.CreateChildGenralMessagesForFsaMessage);
             this.ElseErtsInventoryHasChildren.Activities.Add(this.AddNewGeneralMessagesToCollection);
             this.ElseErtsInventoryHasChildren.Name = "ElseErtsInventoryHasChildren";
             // 
@@ -755,8 +755,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Carg
         /// <summary>
         /// Creates the child genral messages for FSA  message.
         /// </summary>
-        private MiroLorildGenralMessagesForFsaMessageActivity
-            MiroLorildGenralMessagesForFsaMessage;
+        private CreateChildGenralMessagesForFsaMessageActivity
+            CreateChildGenralMessagesForFsaMessage;
 
         /// <summary>
         /// Adds the DLV status to FSA consignment.
