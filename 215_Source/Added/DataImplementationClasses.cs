@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.NctsService.Domain.DataImplementationClasses
     // (SaveEuCustomsOffice, SaveSpecialMention); no file held them.
 
     /// <summary>An EU customs office record to save.</summary>
-    internal class EuCustomsOfficeData : RenreLioCustomsOfficeData
+    internal class EuCustomsOfficeData : IEuCustomsOfficeData
     {
         public Guid EuCustomsOfficeId { get; set; }
         public Guid? CountryId { get; set; }

@@ -243,14 +243,14 @@ namespace CYRETIX.Sequoia.DataProvider.Contracts
         /// </summary>
         /// <param name="customsOfficeReference">The customs office reference.</param>
         /// <returns>Am EU customs office.</returns>
-        RenreLioCustomsOfficeData GetEuCustomsOfficeData(string customsOfficeReference);
+        IEuCustomsOfficeData GetEuCustomsOfficeData(string customsOfficeReference);
 
         /// <summary>
         /// Saves the eu customs office.
         /// </summary>
         /// <param name="dataToSave">The data to save.</param>
         /// <returns>The id.</returns>
-        Guid SaveEuCustomsOffice(RenreLioCustomsOfficeData dataToSave);
+        Guid SaveEuCustomsOffice(IEuCustomsOfficeData dataToSave);
 
         /// <summary>
         /// Deletes the eu customs office.

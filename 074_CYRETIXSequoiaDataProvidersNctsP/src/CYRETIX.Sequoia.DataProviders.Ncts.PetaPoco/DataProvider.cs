@@ -388,7 +388,7 @@ namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
             public decimal? PotentialGuaranteeAmount { get; set; }
         }
 
-        class EuCustomsOfficeData : RenreLioCustomsOfficeData
+        class EuCustomsOfficeData : IEuCustomsOfficeData
         {
             public Guid EuCustomsOfficeId { get; set; }
             public Guid? CountryId { get; set; }
@@ -450,7 +450,7 @@ namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
             return nctsErrorResponsePoco;
         }
 
-        public RenreLioCustomsOfficeData GetEuCustomsOfficeData(string customsOfficeReference)
+        public IEuCustomsOfficeData GetEuCustomsOfficeData(string customsOfficeReference)
         {
             using (var database = m_DatabaseProvider.GetDatabase())
             {
@@ -464,7 +464,7 @@ namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
                     return null;
                 }
 
-                RenreLioCustomsOfficeData euCustomsOfficeData = new EuCustomsOfficeData();
+                IEuCustomsOfficeData euCustomsOfficeData = new EuCustomsOfficeData();
                 euCustomsOfficeData.InjectFrom(pocoResult);
 
                 return euCustomsOfficeData;

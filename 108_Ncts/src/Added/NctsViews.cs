@@ -452,7 +452,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
     using DevExpress.XtraEditors;
     using Microsoft.Practices.Unity;
 
-    public class EuCustomsOfficeStaticDataEditorView : BaseAsynchronousDataView, RenreLioCustomsOfficeStaticDataEditorView
+    public class EuCustomsOfficeStaticDataEditorView : BaseAsynchronousDataView, IEuCustomsOfficeStaticDataEditorView
     {
         private static readonly string[] BoundProperties =
         {
@@ -465,7 +465,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
         private readonly SimpleButton m_SaveButton;
         private readonly SimpleButton m_DeleteButton;
         private readonly SimpleButton m_CountryButton;
-        private RenreLioCustomsOfficeStaticDataEditorPresenter m_Presenter;
+        private IEuCustomsOfficeStaticDataEditorPresenter m_Presenter;
 
         public EuCustomsOfficeStaticDataEditorView(IUnityContainer unityContainer) : base(unityContainer)
         {
@@ -485,7 +485,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
             return (TextBox)m_Fields.Controls["txt" + property];
         }
 
-        public void SetPresenter(RenreLioCustomsOfficeStaticDataEditorPresenter presenter)
+        public void SetPresenter(IEuCustomsOfficeStaticDataEditorPresenter presenter)
         {
             m_Presenter = presenter;
             NctsViewLayout.Bind(presenter.NewCommand, m_NewButton);

@@ -245,11 +245,11 @@ namespace CYRETIX.Sequoia.NctsService.Mappers
                                               ISequoiaEntityLookupService lookupService)
         {
             nctsDeclarationDomain.DestinationCustomsOffice = (nctsDeclarationHeader).DestinationCustomsOfficeID.HasValue
-                                        ? lookupService.GetSingleLookup<RenreLioCustomsOfficeLookup>(
+                                        ? lookupService.GetSingleLookup<IEuCustomsOfficeLookup>(
                                             string.Format("Id = '{0}'", (nctsDeclarationHeader).DestinationCustomsOfficeID.Value))
                                         : null;
             nctsDeclarationDomain.DepartureCustomsOffice = (nctsDeclarationHeader).DepartureCustomsOfficeID.HasValue
-                                        ? lookupService.GetSingleLookup<RenreLioCustomsOfficeLookup>(
+                                        ? lookupService.GetSingleLookup<IEuCustomsOfficeLookup>(
                                             string.Format("Id = '{0}'", (nctsDeclarationHeader).DepartureCustomsOfficeID.Value))
                                         : null;
         }

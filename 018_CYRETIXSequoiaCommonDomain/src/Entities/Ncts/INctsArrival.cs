@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Entities.Ncts
         #region Access Properties
         INctsArrivalStatusLookup ArrivalStatus { get; set; }
         INctsMovement NctsMovement { get; set; }
-        RenreLioCustomsOfficeLookup PresentationCustomsOffice { get; set; }
+        IEuCustomsOfficeLookup PresentationCustomsOffice { get; set; }
         string DeclarantTradersIdentity { get; set; }
         string CustomsSubPlace { get; set; }
         string ArrivalNotificationPlace { get; set; }

@@ -3,7 +3,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 
 namespace CYRETIX.Sequoia.Common.Domain.Entities.Ncts
 {
-	public partial interface RenreLioCustomsOffice : ISequoiaEntity, IUniqueIdentifier
+	public partial interface IEuCustomsOffice : ISequoiaEntity, IUniqueIdentifier
 	{
 
 		#region Access Properties

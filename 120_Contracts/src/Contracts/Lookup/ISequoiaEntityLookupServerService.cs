@@ -118,7 +118,7 @@ namespace CYRETIX.Sequoia.Client.Service.Contracts.Lookup
         /// <returns>
         /// The Eu Customs Office Lookup
         /// </returns>
-        RenreLioCustomsOfficeLookup GetEuCustomsOfficeLookupById(Guid id);
+        IEuCustomsOfficeLookup GetEuCustomsOfficeLookupById(Guid id);
 
         /// <summary>
         /// Performs a lookup against the Representation

@@ -246,7 +246,7 @@ namespace CYRETIX.Sequoia.WorksheetService.Mapping
             if (declaration.OfficeOfExitId != null)
             {
                 Logger.Debug(x => x.Message("Looking up eu customs office with id: {0}", declaration.OfficeOfExitId.Value));
-                RenreLioCustomsOfficeLookup euCustomsOffice = m_LookupServiceProxy.GetEuCustomsOfficeLookupById(declaration.OfficeOfExitId.Value);
+                IEuCustomsOfficeLookup euCustomsOffice = m_LookupServiceProxy.GetEuCustomsOfficeLookupById(declaration.OfficeOfExitId.Value);
                 if (euCustomsOffice != null)
                 {
                     dataObject.OfficeOfExit = euCustomsOffice.CustomsOfficeReference;

@@ -229,9 +229,9 @@ namespace CYRETIX.Sequoia.Common.Lookup
         /// </summary>
         /// <param name="id">The Id (unique) of the EuCustomsOffice.</param>
         /// <returns>A EuCustomsOfficeLookup object.</returns>
-        public RenreLioCustomsOfficeLookup GetEuCustomsOfficeLookupById(Guid id)
+        public IEuCustomsOfficeLookup GetEuCustomsOfficeLookupById(Guid id)
         {
-            return DoLookupSingleEntityViaCache<RenreLioCustomsOfficeLookup>(id);
+            return DoLookupSingleEntityViaCache<IEuCustomsOfficeLookup>(id);
         }
 
         /// <summary>

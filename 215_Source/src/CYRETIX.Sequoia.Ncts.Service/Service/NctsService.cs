@@ -78,7 +78,7 @@ namespace CYRETIX.Sequoia.NctsService
             return existingOffice != null;
         }
 
-        private static RenreLioCustomsOfficeData CreateEuOfficeDataFromDomain(RenreLioCustomsOffice euCustomsOffice, ICredential credential)
+        private static IEuCustomsOfficeData CreateEuOfficeDataFromDomain(IEuCustomsOffice euCustomsOffice, ICredential credential)
         {
             var euCustomsOfficeData = new EuCustomsOfficeData();
             euCustomsOfficeData.InjectFrom(euCustomsOffice);
@@ -93,7 +93,7 @@ namespace CYRETIX.Sequoia.NctsService
             return euCustomsOfficeData;
         }
 
-        private static void SetDataObjectValuesToEmptyString(RenreLioCustomsOfficeData customsOfficeData, RenreLioCustomsOffice euCustomsOffice)
+        private static void SetDataObjectValuesToEmptyString(IEuCustomsOfficeData customsOfficeData, IEuCustomsOffice euCustomsOffice)
         {
             if (string.IsNullOrEmpty(euCustomsOffice.MainOfficeReference))
             {

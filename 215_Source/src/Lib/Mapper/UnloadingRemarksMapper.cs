@@ -32,7 +32,7 @@ namespace CYRETIX.Sequoia.NctsService.Mappers
 				to.StateOfSeals = from.StateOfSeals.Value;
 			}
 
-			to.PresentationCustomsOffice = lookupService.GetSingleLookup<CYRETIX.Sequoia.Common.Domain.Entities.Lookup.RenreLioCustomsOfficeLookup>("Id = '{0}'", from.PresentationCustomsOfficeId);
+			to.PresentationCustomsOffice = lookupService.GetSingleLookup<CYRETIX.Sequoia.Common.Domain.Entities.Lookup.IEuCustomsOfficeLookup>("Id = '{0}'", from.PresentationCustomsOfficeId);
 			to.UnloadingDate = from.UnloadingDate;
 			to.UnloadingRemarks = from.UnloadingRemarks;
 

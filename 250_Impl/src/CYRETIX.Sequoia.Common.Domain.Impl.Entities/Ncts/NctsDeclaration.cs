@@ -22,10 +22,10 @@ namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ncts
         public DateTime? ControlDateLimit { get; set; }
         public ICountryLookup BorderTransportCountry { get; set; }
         public ITransportModeLookup BorderTransportMode { get; set; }
-        public RenreLioCustomsOfficeLookup DepartureCustomsOffice { get; set; }
+        public IEuCustomsOfficeLookup DepartureCustomsOffice { get; set; }
         public ICountryLookup DepartureTransportCountry { get; set; }
         public ICountryLookup DestinationCountry { get; set; }
-        public RenreLioCustomsOfficeLookup DestinationCustomsOffice { get; set; }
+        public IEuCustomsOfficeLookup DestinationCustomsOffice { get; set; }
         public ICountryLookup DispatchCountry { get; set; }
         public ITransportModeLookup InlandTransportMode { get; set; }
         public INctsProcedureTypeLookup ProcedureType { get; set; }

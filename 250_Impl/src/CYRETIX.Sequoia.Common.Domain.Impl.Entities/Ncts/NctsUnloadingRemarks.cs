@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ncts
         public CYRETIX.Sequoia.Common.Domain.Entities.ISequoiaEntity Parent { get; set; }
         public INctsMovement Movement { get; set; }
         public ICountryLookup NationalityOfMeansOfTransportAtDeparture { get; set; }
-        public RenreLioCustomsOfficeLookup PresentationCustomsOffice { get; set; }
+        public IEuCustomsOfficeLookup PresentationCustomsOffice { get; set; }
         public INctsParty DestinationTrader { get; set; }
         public Guid NctsDeclarationId { get; set; }
         public string IdentityOfMeansOfTransportAtDeparture { get; set; }

@@ -28,7 +28,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Entities.Declaration
         string SecondDefermentPrefix { get; set; }
         IMethodOfPaymentLookup TransportMethodOfPayment { get; set; }
         IBadgeLookup DeclarantBadge { get; set; }
-        RenreLioCustomsOfficeLookup OfficeOfExit { get; set; }
+        IEuCustomsOfficeLookup OfficeOfExit { get; set; }
         ICountryLookup DispatchCountry { get; set; }
         ICountryLookup DestinationCountry { get; set; }
         ICountryLookup TransportCountry { get; set; }

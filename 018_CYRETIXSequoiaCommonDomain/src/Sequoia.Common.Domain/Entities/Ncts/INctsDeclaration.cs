@@ -119,7 +119,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Entities.Ncts
         /// <value>
         /// The departure customs office.
         /// </value>
-        CYRETIX.Sequoia.Common.Domain.Entities.Lookup.RenreLioCustomsOfficeLookup DepartureCustomsOffice { get; set; }
+        CYRETIX.Sequoia.Common.Domain.Entities.Lookup.IEuCustomsOfficeLookup DepartureCustomsOffice { get; set; }
 
         /// <summary>
         /// Gets or sets the departure transport country.
@@ -143,7 +143,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Entities.Ncts
         /// <value>
         /// The destination customs office.
         /// </value>
-        CYRETIX.Sequoia.Common.Domain.Entities.Lookup.RenreLioCustomsOfficeLookup DestinationCustomsOffice { get; set; }
+        CYRETIX.Sequoia.Common.Domain.Entities.Lookup.IEuCustomsOfficeLookup DestinationCustomsOffice { get; set; }
 
         /// <summary>
         /// Gets or sets the dispatch country.

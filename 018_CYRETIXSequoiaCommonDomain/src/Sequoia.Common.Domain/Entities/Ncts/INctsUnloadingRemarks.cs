@@ -23,7 +23,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Entities.Ncts
         /// <summary>
         /// Gets or sets the presentation office.
         /// </summary>
-        CYRETIX.Sequoia.Common.Domain.Entities.Lookup.RenreLioCustomsOfficeLookup PresentationCustomsOffice { get; set; }
+        CYRETIX.Sequoia.Common.Domain.Entities.Lookup.IEuCustomsOfficeLookup PresentationCustomsOffice { get; set; }
 
         /// <summary>
         /// Gets or sets the destination trader.

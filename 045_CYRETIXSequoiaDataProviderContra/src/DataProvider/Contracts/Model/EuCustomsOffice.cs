@@ -2,7 +2,7 @@ namespace CYRETIX.Sequoia.DataProvider.Contracts.Model
 {
     using System;
 
-    public interface  RenreLioCustomsOfficeData
+    public interface  IEuCustomsOfficeData
     {
         Guid EuCustomsOfficeId { get; set; }
         Guid? CountryId { get; set; }

@@ -3,7 +3,7 @@ using CYRETIX.Sequoia.Composite.WinForms.Events;
 
 namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
 {
-    public interface RenreLioCustomsOfficeStaticDataEditorPresenter : IStaticDataEditorPresenter, IBaseAsynchronousDataViewPresenter
+    public interface IEuCustomsOfficeStaticDataEditorPresenter : IStaticDataEditorPresenter, IBaseAsynchronousDataViewPresenter
     {
         ICommand LookupCountryCommand { get; }
         ICommand SaveCommand { get; }

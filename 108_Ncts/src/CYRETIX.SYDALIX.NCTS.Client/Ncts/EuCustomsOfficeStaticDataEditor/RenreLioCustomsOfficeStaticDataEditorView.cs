@@ -3,10 +3,10 @@ using CYRETIX.Sequoia.Composite.WinForms.Views;
 
 namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
 {
-    public interface RenreLioCustomsOfficeStaticDataEditorView : IBaseAsynchronousDataView, INotifyWindowClosed,
+    public interface IEuCustomsOfficeStaticDataEditorView : IBaseAsynchronousDataView, INotifyWindowClosed,
         INotifyWindowClosing, ISequoiaView
     {
-        void SetPresenter(RenreLioCustomsOfficeStaticDataEditorPresenter presenter);
+        void SetPresenter(IEuCustomsOfficeStaticDataEditorPresenter presenter);
         void SetBindingSource(EuCustomsOfficeViewObject viewObject);
         void ToggleCustomsOfficeReferenceReadOnly(bool isReadOnly);
         bool Validate();

@@ -6,7 +6,7 @@ using CYRETIX.Sequoia.BusinessObjectModel;
 using CYRETIX.Sequoia.Common.Domain.Entities;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
-using RenreLioCustomsOffice = CYRETIX.Sequoia.Common.Domain.Entities.Ncts.RenreLioCustomsOffice;
+using IEuCustomsOffice = CYRETIX.Sequoia.Common.Domain.Entities.Ncts.IEuCustomsOffice;
 
 namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
 {
@@ -23,7 +23,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
         /// <summary>
         /// Strongly typed handle to the wrapped business object (note: singular, not a list)
         /// </summary>
-        public RenreLioCustomsOffice WrappedEntity { get; private set; }
+        public IEuCustomsOffice WrappedEntity { get; private set; }
 
         /// <summary>
         /// The unique ID of the wrapped business object
@@ -197,7 +197,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
             }
         }
 
-        public void ResetViewObject(RenreLioCustomsOffice euCustomsOffice)
+        public void ResetViewObject(IEuCustomsOffice euCustomsOffice)
         {
             WrappedEntity = euCustomsOffice;
             m_CountryCodeDisplayValue = WrappedEntity.CountryLookup == null ? null : WrappedEntity.CountryLookup.IsoCode;

@@ -31,13 +31,13 @@ using Microsoft.Practices.Composite.Events;
 
 namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
 {
-    public class EuCustomsOfficeStaticDataEditorPresenter : RenreLioCustomsOfficeStaticDataEditorPresenter
+    public class EuCustomsOfficeStaticDataEditorPresenter : IEuCustomsOfficeStaticDataEditorPresenter
     {
         private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(MethodInfo.GetCurrentMethod().DeclaringType);
 
         #region Private Fields
 
-        private readonly RenreLioCustomsOfficeStaticDataEditorView m_View;
+        private readonly IEuCustomsOfficeStaticDataEditorView m_View;
         private readonly IDelegateCommandFactory m_CommandFactory;
         private readonly IServiceClientFactory m_ServiceClientFactory;
         private readonly IUserInfoService m_UserInfoService;
@@ -131,7 +131,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
         /// <param name="domainEntitiesProvider">Domain Entities Provider</param>
         /// <param name="validationDialogService">Validation Dialog Service</param>
         public EuCustomsOfficeStaticDataEditorPresenter
-                (RenreLioCustomsOfficeStaticDataEditorView view,
+                (IEuCustomsOfficeStaticDataEditorView view,
                  IDelegateCommandFactory commandFactory,
                  IServiceClientFactory serviceClientFactory, 
                  IUserInfoService userInfoService,
@@ -243,7 +243,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
 
             try
             {
-                NctsServiceClient.DeleteEuCustomsOffice(m_DomainEntitiesProvider.MakeEntityIdentifier<RenreLioCustomsOffice>(m_ViewObject.WrappedEntityId));
+                NctsServiceClient.DeleteEuCustomsOffice(m_DomainEntitiesProvider.MakeEntityIdentifier<IEuCustomsOffice>(m_ViewObject.WrappedEntityId));
             }
             catch (Exception ex)
             {
@@ -381,7 +381,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
         public void NewEntity()
         {
             m_View.ToggleCustomsOfficeReferenceReadOnly(false);
-            m_ViewObject.ResetViewObject(m_DomainEntitiesProvider.CreateSequoiaEntity<RenreLioCustomsOffice>());
+            m_ViewObject.ResetViewObject(m_DomainEntitiesProvider.CreateSequoiaEntity<IEuCustomsOffice>());
             m_View.SetBindingSource(m_ViewObject);
         }
 
@@ -409,7 +409,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.EuCustomsOfficeStaticDataEditor
                         }
                         else
                         {
-                            var customsOffice = args.Result as RenreLioCustomsOffice;
+                            var customsOffice = args.Result as IEuCustomsOffice;
 
                             if (customsOffice == null)
                             {

@@ -202,14 +202,14 @@ namespace CYRETIX.Sequoia.Api.Mapping
             return serviceDomainNctsTransitOffice;
         }
 
-        private RenreLioCustomsOfficeLookup GetEuCustomsOfficeLookup(string customsOfficeReference)
+        private IEuCustomsOfficeLookup GetEuCustomsOfficeLookup(string customsOfficeReference)
         {
             if (string.IsNullOrEmpty(customsOfficeReference))
             {
                 return null;
             }
 
-            return m_LookupService.GetSingleLookup<RenreLioCustomsOfficeLookup>($"[CustomsOfficeReference]='{MappingHelperMethods.EscapeQuotes(customsOfficeReference)}'");
+            return m_LookupService.GetSingleLookup<IEuCustomsOfficeLookup>($"[CustomsOfficeReference]='{MappingHelperMethods.EscapeQuotes(customsOfficeReference)}'");
         }
 
         private IList<INctsDeclarationGuarantee> GetDeclarationGuarantees(IList<nctsGuarantee> apiNctsGuarantees)

@@ -481,7 +481,7 @@ namespace CYRETIX.Sequoia.Server.Client.NctsService
             }
         }
 
-        public IEntityIdentifier CreateEuCustomsOffice(RenreLioCustomsOffice euCustomsOffice)
+        public IEntityIdentifier CreateEuCustomsOffice(IEuCustomsOffice euCustomsOffice)
         {
             using (var proxy = GetDisposableProxy())
             {
@@ -494,7 +494,7 @@ namespace CYRETIX.Sequoia.Server.Client.NctsService
             }
         }
 
-        public void UpdateEuCustomsOffice(RenreLioCustomsOffice euCustomsOffice)
+        public void UpdateEuCustomsOffice(IEuCustomsOffice euCustomsOffice)
         {
             using (var proxy = GetDisposableProxy())
             {
@@ -505,7 +505,7 @@ namespace CYRETIX.Sequoia.Server.Client.NctsService
             }
         }
 
-        public RenreLioCustomsOffice GetEuCustomsOffice(string customsOfficeReference)
+        public IEuCustomsOffice GetEuCustomsOffice(string customsOfficeReference)
         {
             using (var proxy = GetDisposableProxy())
             {

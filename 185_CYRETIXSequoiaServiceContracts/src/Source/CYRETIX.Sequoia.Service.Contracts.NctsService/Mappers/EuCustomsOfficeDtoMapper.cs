@@ -11,9 +11,9 @@ namespace CYRETIX.Sequoia.Service.Contracts.NctsService.Mappers
 {
 	public static class EuCustomsOfficeDtoMapper
 	{
-		public static RenreLioCustomsOffice ToDomain(this EuCustomsOfficeDto dto, IDomainEntitiesProvider domainEntitiesProvider)
+		public static IEuCustomsOffice ToDomain(this EuCustomsOfficeDto dto, IDomainEntitiesProvider domainEntitiesProvider)
 		{
-			var domain = domainEntitiesProvider.CreateSequoiaEntity<RenreLioCustomsOffice>(dto.EuCustomsOfficeId);
+			var domain = domainEntitiesProvider.CreateSequoiaEntity<IEuCustomsOffice>(dto.EuCustomsOfficeId);
 			domain.InjectFrom(dto);
 
 			if (dto.CountryLookup != null)
@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.NctsService.Mappers
 			return domain;
 		}
 
-		public static EuCustomsOfficeDto ToDto(this RenreLioCustomsOffice domain)
+		public static EuCustomsOfficeDto ToDto(this IEuCustomsOffice domain)
 		{
 			var dto = new EuCustomsOfficeDto();
 			dto.InjectFrom(domain);

@@ -20,7 +20,7 @@ namespace CYRETIX.Sequoia.NctsService.Mappers
             domain.ArrivalStatus = lookupService.GetSingleLookup<INctsArrivalStatusLookup>("Id = '{0}'", from.ArrivalStatus);
             domain.NctsMovement = NctsMovementMapper.ToDomain(from.NctsMovementData, domainEntitiesProvider, lookupService);
             if (from.PresentationCustomsOfficeId.HasValue)
-                domain.PresentationCustomsOffice = lookupService.GetSingleLookup<RenreLioCustomsOfficeLookup>("Id = '{0}'", from.PresentationCustomsOfficeId.Value);
+                domain.PresentationCustomsOffice = lookupService.GetSingleLookup<IEuCustomsOfficeLookup>("Id = '{0}'", from.PresentationCustomsOfficeId.Value);
             domain.DeclarantTradersIdentity = from.DeclarantTradersIdentity;
             domain.CustomsSubPlace = from.CustomsSubPlace;
             domain.ArrivalNotificationPlace = from.ArrivalNotificationPlace;

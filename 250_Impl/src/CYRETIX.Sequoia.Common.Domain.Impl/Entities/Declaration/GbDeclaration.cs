@@ -203,7 +203,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Declaration
         /// <value>
         /// The exit office.
         /// </value>
-        public RenreLioCustomsOfficeLookup OfficeOfExit { get; set; }
+        public IEuCustomsOfficeLookup OfficeOfExit { get; set; }
 
         /// <summary>
         /// Gets or sets the country from which the goods are consigned.

@@ -151,7 +151,7 @@ namespace CYRETIX.Sequoia.DeclarationService.DeclarationServiceImpl
 
       mappedExportDeclaration.DispatchCountry = GetCountry(exportDeclaration.dispatchCountry);
       mappedExportDeclaration.DestinationCountry = GetCountry(exportDeclaration.destinationCountry);
-      mappedExportDeclaration.OfficeOfExit = m_LookupService.GetSingleLookup<RenreLioCustomsOfficeLookup>("CustomsOfficeReference = '{0}'", exportDeclaration.customsOfficeOfExit);
+      mappedExportDeclaration.OfficeOfExit = m_LookupService.GetSingleLookup<IEuCustomsOfficeLookup>("CustomsOfficeReference = '{0}'", exportDeclaration.customsOfficeOfExit);
       mappedExportDeclaration.TransportMethodOfPayment = m_LookupService.GetSingleLookup<IMethodOfPaymentLookup>("Code = '{0}'", exportDeclaration.transportChargesPaymentMethod);
 
       if (exportDeclaration.goodsDepartureInlandSpecified)

@@ -138,7 +138,7 @@ namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
             }
         }
 
-        public Guid SaveEuCustomsOffice(RenreLioCustomsOfficeData dataToSave)
+        public Guid SaveEuCustomsOffice(IEuCustomsOfficeData dataToSave)
         {
             using (var database = m_DatabaseProvider.GetDatabase())
             {
@@ -152,7 +152,7 @@ namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
             }
         }
 
-        private Guid UpdateExistingEuCustomsOffice(RenreLioCustomsOfficeData euCustomsOfficeDataToSave, IDatabase database)
+        private Guid UpdateExistingEuCustomsOffice(IEuCustomsOfficeData euCustomsOfficeDataToSave, IDatabase database)
         {
             Logger.Debug(x => x.Message("About to update EU Customs Office Data"));
             var poco = database.Fetch<EuCustomsOfficePoco>("WHERE [EuCustomsOfficeID] = @0", euCustomsOfficeDataToSave.EuCustomsOfficeId).FirstOrDefault();
@@ -171,7 +171,7 @@ namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
             return poco.EuCustomsOfficeId;
         }
 
-        private void UpdatePocoFromDataObject(EuCustomsOfficePoco poco, RenreLioCustomsOfficeData euCustomsOfficeDataToSave)
+        private void UpdatePocoFromDataObject(EuCustomsOfficePoco poco, IEuCustomsOfficeData euCustomsOfficeDataToSave)
         {
             poco.CustomsOfficeReference = euCustomsOfficeDataToSave.CustomsOfficeReference;
             poco.MainOfficeReference = euCustomsOfficeDataToSave.MainOfficeReference;
@@ -192,7 +192,7 @@ namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
             poco.RowVersion = euCustomsOfficeDataToSave.RowVersion + 1;
         }
 
-        private Guid SaveNewEuCustomsOfficeData(RenreLioCustomsOfficeData euCustomsOfficeDataToSave, IDatabase database)
+        private Guid SaveNewEuCustomsOfficeData(IEuCustomsOfficeData euCustomsOfficeDataToSave, IDatabase database)
         {
             Logger.Debug(x => x.Message("About to add EU Customs Office data"));
 

@@ -300,20 +300,20 @@ namespace CYRETIX.Sequoia.Server.Client.NctsService
         /// <returns>
         /// The <see cref="IEntityIdentifier"/>.
         /// </returns>
-        IEntityIdentifier CreateEuCustomsOffice(RenreLioCustomsOffice euCustomsOffice);
+        IEntityIdentifier CreateEuCustomsOffice(IEuCustomsOffice euCustomsOffice);
 
         /// <summary>
         /// Updates an existing EU customs office.
         /// </summary>
         /// <param name="euCustomsOffice">The EU customs office.</param>
-        void UpdateEuCustomsOffice(RenreLioCustomsOffice euCustomsOffice);
+        void UpdateEuCustomsOffice(IEuCustomsOffice euCustomsOffice);
 
         /// <summary>
         /// Gets the EU customs office.
         /// </summary>
         /// <param name="customsOfficeReference">The entity identifier.</param>
         /// <returns>The EU customs office.</returns>
-        RenreLioCustomsOffice GetEuCustomsOffice(string customsOfficeReference);
+        IEuCustomsOffice GetEuCustomsOffice(string customsOfficeReference);
 
         /// <summary>
         /// Deletes an EU customs office.

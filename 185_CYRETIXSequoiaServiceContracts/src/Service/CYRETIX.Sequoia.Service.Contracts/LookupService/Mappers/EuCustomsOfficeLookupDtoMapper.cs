@@ -7,7 +7,7 @@ namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers
 {
     public static class EuCustomsOfficeLookupDtoMapper
     {
-        public static EuCustomsOfficeLookupDto ToDto(this RenreLioCustomsOfficeLookup domain)
+        public static EuCustomsOfficeLookupDto ToDto(this IEuCustomsOfficeLookup domain)
         {
             var ret = new EuCustomsOfficeLookupDto();
             ret.InjectFrom(domain);
@@ -15,9 +15,9 @@ namespace CYRETIX.Sequoia.Service.Contracts.LookupService.Mappers
             return ret;
         }
 
-        public static RenreLioCustomsOfficeLookup ToDomain(this EuCustomsOfficeLookupDto euCustomsOfficeLookupDto, IDomainEntitiesProvider domainEntitiesProvider)
+        public static IEuCustomsOfficeLookup ToDomain(this EuCustomsOfficeLookupDto euCustomsOfficeLookupDto, IDomainEntitiesProvider domainEntitiesProvider)
         {
-            var euCustomsOfficeLookup = domainEntitiesProvider.CreateSequoiaEntity<RenreLioCustomsOfficeLookup>(euCustomsOfficeLookupDto.Id);
+            var euCustomsOfficeLookup = domainEntitiesProvider.CreateSequoiaEntity<IEuCustomsOfficeLookup>(euCustomsOfficeLookupDto.Id);
             euCustomsOfficeLookup.InjectFrom(euCustomsOfficeLookupDto);
             return euCustomsOfficeLookup;
         }

@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.NctsService
         public CreateEuCustomsOfficeResponse CreateEuCustomsOffice(CreateEuCustomsOfficeRequest request)
         {
             Logger.Debug(x => x.Message("Received a request to create new EU Customs Office."));
-            RenreLioCustomsOffice euCustomsOffice = request.EuCustomsOffice.ToDomain(m_DomainEntitiesProvider);
+            IEuCustomsOffice euCustomsOffice = request.EuCustomsOffice.ToDomain(m_DomainEntitiesProvider);
 
             if (DoesEuCustomsOfficeExist(euCustomsOffice.CustomsOfficeReference))
             {
@@ -126,7 +126,7 @@ namespace CYRETIX.Sequoia.NctsService
             ICredential userCredential = GetCredentialFromOperationContext(OperationContext.Current);
 
             Logger.Debug(x => x.Message("Mapping to data object."));
-            RenreLioCustomsOfficeData euOfficeData = CreateEuOfficeDataFromDomain(euCustomsOffice, userCredential);
+            IEuCustomsOfficeData euOfficeData = CreateEuOfficeDataFromDomain(euCustomsOffice, userCredential);
 
             Logger.Debug(x => x.Message("Calling DataProvider to save EU Customs Office with the reference:[{0}].", euCustomsOffice.CustomsOfficeReference));
             Guid euOfficeId = m_DataProvider.SaveEuCustomsOffice(euOfficeData);
@@ -134,23 +134,23 @@ namespace CYRETIX.Sequoia.NctsService
             Logger.Debug(x => x.Message("New EU office is created with the Id:[{0}]", euOfficeId));
 
             Logger.Debug(x => x.Message("Invalidating EuCustomsOfficeLookup cache."));
-            PublishPubSubEventToInvalidateLookupCache<Common.Domain.Entities.Lookup.RenreLioCustomsOfficeLookup>();
+            PublishPubSubEventToInvalidateLookupCache<Common.Domain.Entities.Lookup.IEuCustomsOfficeLookup>();
 
             return new CreateEuCustomsOfficeResponse
                        {
-                           EuCustomsOfficeIdentifier = m_DomainEntitiesProvider.MakeEntityIdentifier<RenreLioCustomsOffice>(euOfficeId).ToDto()
+                           EuCustomsOfficeIdentifier = m_DomainEntitiesProvider.MakeEntityIdentifier<IEuCustomsOffice>(euOfficeId).ToDto()
                        };
         }
 
         public UpdateEuCustomsOfficeResponse UpdateEuCustomsOffice(UpdateEuCustomsOfficeRequest request)
         {
             Logger.Debug(x => x.Message("Received a request to update an Eu Customs office"));
-            RenreLioCustomsOffice euCustomsOffice = request.EuCustomsOffice.ToDomain(m_DomainEntitiesProvider);
+            IEuCustomsOffice euCustomsOffice = request.EuCustomsOffice.ToDomain(m_DomainEntitiesProvider);
 
             euCustomsOffice.Id = request.EuCustomsOffice.EuCustomsOfficeId;
 
             // set additional properties for data object
-            RenreLioCustomsOfficeData euCustomsOfficeData = new EuCustomsOfficeData();
+            IEuCustomsOfficeData euCustomsOfficeData = new EuCustomsOfficeData();
             euCustomsOfficeData.InjectFrom(euCustomsOffice);
             euCustomsOfficeData.EuCustomsOfficeId = euCustomsOffice.Id;
             if (euCustomsOffice.CountryLookup != null)
@@ -167,7 +167,7 @@ namespace CYRETIX.Sequoia.NctsService
 
             m_DataProvider.SaveEuCustomsOffice(euCustomsOfficeData);
 
-            PublishPubSubEventToInvalidateLookupCache<Common.Domain.Entities.Lookup.RenreLioCustomsOfficeLookup>();
+            PublishPubSubEventToInvalidateLookupCache<Common.Domain.Entities.Lookup.IEuCustomsOfficeLookup>();
 
             return new UpdateEuCustomsOfficeResponse();
         }

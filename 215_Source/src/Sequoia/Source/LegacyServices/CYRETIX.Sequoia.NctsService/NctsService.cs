@@ -32,7 +32,7 @@ namespace CYRETIX.Sequoia.NctsService
                 return new GetEuCustomsOfficeResponse();
             }
 
-            RenreLioCustomsOfficeData euCustomsOfficeData = m_DataProvider.GetEuCustomsOfficeData(request.CustomsOfficeReference);
+            IEuCustomsOfficeData euCustomsOfficeData = m_DataProvider.GetEuCustomsOfficeData(request.CustomsOfficeReference);
 
             if (euCustomsOfficeData == null)
             {
@@ -42,7 +42,7 @@ namespace CYRETIX.Sequoia.NctsService
             }
 
 
-            RenreLioCustomsOffice euCustomsOffice = euCustomsOfficeData.ToDomain(m_DomainEntitiesProvider, m_LookupService);
+            IEuCustomsOffice euCustomsOffice = euCustomsOfficeData.ToDomain(m_DomainEntitiesProvider, m_LookupService);
             return new GetEuCustomsOfficeResponse
                        {
                            EuCustomsOffice = EuCustomsOfficeDtoMapper.ToDto(euCustomsOffice)

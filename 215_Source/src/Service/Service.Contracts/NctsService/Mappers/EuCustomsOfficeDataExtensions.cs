@@ -9,12 +9,12 @@ namespace CYRETIX.Sequoia.NctsService.Mappers
 {
     internal static class EuCustomsOfficeDataExtensions
     {
-        internal static RenreLioCustomsOffice ToDomain(
-            this RenreLioCustomsOfficeData data, 
+        internal static IEuCustomsOffice ToDomain(
+            this IEuCustomsOfficeData data, 
             IDomainEntitiesProvider domainEntitiesProvider, 
             ISequoiaEntityLookupService lookupService)
         {
-            var euCustomsOffice = domainEntitiesProvider.CreateSequoiaEntity<RenreLioCustomsOffice>(data.EuCustomsOfficeId);
+            var euCustomsOffice = domainEntitiesProvider.CreateSequoiaEntity<IEuCustomsOffice>(data.EuCustomsOfficeId);
             euCustomsOffice.InjectFrom(data);
             euCustomsOffice.Id = data.EuCustomsOfficeId;
 

@@ -4,7 +4,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Ncts;
 using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ncts {
-    public class EuCustomsOffice : RenreLioCustomsOffice {
+    public class EuCustomsOffice : IEuCustomsOffice {
         public Guid Id { get; set; }
         public ISequoiaEntity Parent { get; set; }
         public string CustomsOfficeReference { get; set; }

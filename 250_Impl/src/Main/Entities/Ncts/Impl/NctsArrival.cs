@@ -13,7 +13,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Ncts {
         public ISequoiaEntity Parent { get; set; }
         public INctsArrivalStatusLookup ArrivalStatus { get; set; }
         public INctsMovement NctsMovement { get; set; }
-        public RenreLioCustomsOfficeLookup PresentationCustomsOffice { get; set; }
+        public IEuCustomsOfficeLookup PresentationCustomsOffice { get; set; }
         public string DeclarantTradersIdentity { get; set; }
         public string CustomsSubPlace { get; set; }
         public string ArrivalNotificationPlace { get; set; }

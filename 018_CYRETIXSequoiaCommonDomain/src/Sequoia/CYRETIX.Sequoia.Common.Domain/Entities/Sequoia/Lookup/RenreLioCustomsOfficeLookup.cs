@@ -3,7 +3,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Entities.Lookup
     /// <summary>
     /// An Euroupean Union Customs Office lookup interface
     /// </summary>
-    public interface RenreLioCustomsOfficeLookup : ISequoiaEntity, IUniqueIdentifier
+    public interface IEuCustomsOfficeLookup : ISequoiaEntity, IUniqueIdentifier
     {
         /// <summary>
         /// Gets or sets the CustomsOfficeReference property for an Euroupean Union Customs Office lookup instance

@@ -508,7 +508,7 @@ namespace CYRETIX.Sequoia.Client.Ncts
             
             //EU CUSTOMS OFFICE STATIC DATA EDITOR
             UnityContainer.RegisterType<IStaticDataEditorPresenter, EuCustomsOfficeStaticDataEditorPresenter>("editor://euCustomsOffice");
-            UnityContainer.RegisterType<RenreLioCustomsOfficeStaticDataEditorView, EuCustomsOfficeStaticDataEditorView>();
+            UnityContainer.RegisterType<IEuCustomsOfficeStaticDataEditorView, EuCustomsOfficeStaticDataEditorView>();
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 
 namespace CYRETIX.Sequoia.Common.Domain.Impl.Entities.Lookup
 {
-	public class EuCustomsOfficeLookup : RenreLioCustomsOfficeLookup
+	public class EuCustomsOfficeLookup : IEuCustomsOfficeLookup
 	{
 		public Guid Id { get; set; }
 		public ISequoiaEntity Parent { get; set; }

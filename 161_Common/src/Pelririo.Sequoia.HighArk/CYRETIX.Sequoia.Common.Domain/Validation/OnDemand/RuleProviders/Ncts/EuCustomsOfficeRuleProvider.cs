@@ -16,7 +16,7 @@ namespace CYRETIX.Sequoia.Common.Domain.Validation.OnDemand.RuleProviders.Ncts
 
 		public override Type TypeRulesAreProvidedFor
 		{
-			get { return typeof(RenreLioCustomsOffice); }
+			get { return typeof(IEuCustomsOffice); }
 		}
 
 		protected override IEnumerable<IOnDemandValidationRule> GetValidationRules()
