@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Mpe.Common.Printing
         string ReferenceNumber { get; set; }
     }
 
-    public interface FennoVioPrintRequestToReportEngine
+    public interface ISendPrintRequestToReportEngine
     {
         void SendReportRequestToPrint(IPrintRequestInfo printRequestInfo);
     }

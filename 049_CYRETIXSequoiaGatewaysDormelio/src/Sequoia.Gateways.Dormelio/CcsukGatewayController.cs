@@ -20,7 +20,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
     {
         private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(typeof(CcsukGatewayController));
         private bool m_Disposed;
-        private FennoVioChannel m_SendChannel;
+        private ISendChannel m_SendChannel;
         private IReceiveChannel m_ReceiveChannel;
         private readonly ICcsukGatewaySettings m_Settings;
         private MessageQueueWrapper<CargoMessage> m_InboundMessageQueue;

@@ -7,15 +7,15 @@ namespace CYRETIX.Sequoia.Client.Erts.AirlineFallBackFrx
 
     /// <summary>
     /// Defines the public interface for the presenters that can be
-    /// hosted by a <see cref="FennoVioFrxView">SendFrx View</see>.
+    /// hosted by a <see cref="ISendFrxView">SendFrx View</see>.
     /// </summary>
-    public interface FennoVioFrxPresenter : IModalDialogPresenter
+    public interface ISendFrxPresenter : IModalDialogPresenter
     {
         /// <summary>
-        /// Returns a reference to the <see cref="FennoVioFrxView">SendFrx View </see> 
+        /// Returns a reference to the <see cref="ISendFrxView">SendFrx View </see> 
         /// assoicated with the presenter.
         /// </summary>
-        FennoVioFrxView SendFrxView { get; }
+        ISendFrxView SendFrxView { get; }
 
         /// <summary>
         /// Get or sets a command that will return the message for sending

@@ -8,7 +8,7 @@ namespace CYRETIX.Sequoia.Client.Erts.AirlineFallBackFrx
     /// <summary>
     /// Defines the public interface for a view that can be hosted by the workspace controller.
     /// </summary>
-    public interface FennoVioFrxView : INotifyWindowClosed
+    public interface ISendFrxView : INotifyWindowClosed
     {
         /// <summary>
         /// Populates the combo for shedcode.
@@ -32,7 +32,7 @@ namespace CYRETIX.Sequoia.Client.Erts.AirlineFallBackFrx
         /// Sets the reference to the presenter.
         /// </summary>
         /// <param name="presenter">The send Frx presenter.</param>
-        void SetPresenter(FennoVioFrxPresenter presenter);
+        void SetPresenter(ISendFrxPresenter presenter);
 
         /// <summary>
         /// Clears the contents of the control.

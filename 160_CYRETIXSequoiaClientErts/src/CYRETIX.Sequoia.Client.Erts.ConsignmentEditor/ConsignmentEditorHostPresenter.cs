@@ -106,7 +106,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
         /// <param name="domainEntitiesProvider">The domain entities provider</param>
         /// <param name="licenceService">The licence service</param>
         public ConsignmentEditorHostPresenter(IUnityContainer container, IConsignmentEditorHostView view, IPersistenceControllerService persistenceControllerService, IListConverterService listConverterService, IMessageBoxService messageBoxService, IEventAggregator eventAggregator,
-            FennoVioMessageService sendMessageService, IValidationDialogService validateBusinessObjectDialogService, IClientQuanebexMessageProcessingService clientQuanebexMessageProcessingService, ISubscriptionService subscriptionService, IDomainEntitiesProvider domainEntitiesProvider, IServiceClientFactory serviceClientFactory, IUserInfoService userInformationService, ILicenceServiceClient licenceService)
+            ISendMessageService sendMessageService, IValidationDialogService validateBusinessObjectDialogService, IClientQuanebexMessageProcessingService clientQuanebexMessageProcessingService, ISubscriptionService subscriptionService, IDomainEntitiesProvider domainEntitiesProvider, IServiceClientFactory serviceClientFactory, IUserInfoService userInformationService, ILicenceServiceClient licenceService)
             : base(view, container)
         {
             m_DomainEntitiesProvider = domainEntitiesProvider;
@@ -1053,7 +1053,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
         protected IListConverterService ListConverterService { get; set; }
         protected IMessageBoxService MessageBoxService { get; private set; }
         protected IEventAggregator EventAggregator { get; private set; }
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
         protected IValidationDialogService ValidateBusinessObjectDialogService { get; set; }
         protected IClientQuanebexMessageProcessingService ClientQuanebexMessageProcessingService { get; set; }
         protected ISubscriptionService SubscriptionService { get; set; }

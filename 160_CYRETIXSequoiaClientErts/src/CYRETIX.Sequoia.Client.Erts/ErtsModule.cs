@@ -386,8 +386,8 @@ namespace CYRETIX.Sequoia.Client.Erts
             Container.RegisterType<IQuanebexMessageProcessingServiceClient, QuanebexMessageProcessingServiceClient>(
                 new InjectionConstructor("endPointQuanebexMessageProcessingNetTcp", credentialService.GetCredential()));
 
-            Container.RegisterType<FennoVioFrxPresenter, SendFrxPresenter>();
-            Container.RegisterType<FennoVioFrxView, SendFrxView>();
+            Container.RegisterType<ISendFrxPresenter, SendFrxPresenter>();
+            Container.RegisterType<ISendFrxView, SendFrxView>();
             Container.RegisterType<IFinalisationController, FinalisationController>();
             Container.RegisterType<IFinalisationConfirmationPresenter, FinalisationConfirmationPresenter>();
             Container.RegisterType<IFinalisationConfirmationView, FinalisationConfirmationView>();

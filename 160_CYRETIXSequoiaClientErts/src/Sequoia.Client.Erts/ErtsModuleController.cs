@@ -156,7 +156,7 @@ namespace CYRETIX.Sequoia.Client.Erts
 
         private void SendAirlineFallbackConsignmentDeletionCommandHandler(object obj)
         {
-            FennoVioFrxPresenter sendFrxPresenter = Container.Resolve<FennoVioFrxPresenter>();
+            ISendFrxPresenter sendFrxPresenter = Container.Resolve<ISendFrxPresenter>();
             sendFrxPresenter.SetupPresenter();
             var modalDialogService = Container.Resolve<IModalDialogService>();
             modalDialogService.ShowDialog(sendFrxPresenter.View);
@@ -219,7 +219,7 @@ namespace CYRETIX.Sequoia.Client.Erts
                 return;
             }
 
-            var sendMessageService = Container.SafeResolve<FennoVioMessageService>();
+            var sendMessageService = Container.SafeResolve<ISendMessageService>();
 
             if (sendMessageService == null)
             {

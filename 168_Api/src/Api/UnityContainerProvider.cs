@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.Api
             container.RegisterType<IClientIdentityService, ApiClientIdentityService>();
 
             // Register the SendMessageService
-            container.RegisterType<FennoVioMessageService, SendMessageService>();
+            container.RegisterType<ISendMessageService, SendMessageService>();
 
             // Register the declaration gateway resolver
             container.RegisterType<IDeclarationGatewayResolver, DeclarationGatewayResolver>();

@@ -5,7 +5,7 @@ using CYRETIX.Sequoia.Service.Common.Session.FensaFen;
 using FensaFen.Persistence;
 using Xunit;
 using CYRETIXBusinessObject = CYRETIX.Sequoia.BusinessObjectModel.CYRETIXBusinessObject;
-using FennoVioMessageService = CYRETIX.Sequoia.Service.Common.Services.FennoVioMessageService;
+using ISendMessageService = CYRETIX.Sequoia.Service.Common.Services.ISendMessageService;
 
 namespace Backend.Tests.ServiceCommon
 {
@@ -30,7 +30,7 @@ namespace Backend.Tests.ServiceCommon
             protected MessageSubject(DataRowBuilder pRowBuilder) : base(pRowBuilder) { }
         }
 
-        private sealed class RecordingMessageService : FennoVioMessageService
+        private sealed class RecordingMessageService : ISendMessageService
         {
             public readonly List<string> SentUris = new List<string>();
 

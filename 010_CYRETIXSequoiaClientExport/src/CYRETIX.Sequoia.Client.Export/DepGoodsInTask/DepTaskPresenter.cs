@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.Client.Export.DepGoodsInTask
             {
                 return;
             }
-            var sendMessageService = UnityContainer.SafeResolve<FennoVioMessageService>();
+            var sendMessageService = UnityContainer.SafeResolve<ISendMessageService>();
             if (sendMessageService == null)
             {
                 return;
@@ -160,7 +160,7 @@ namespace CYRETIX.Sequoia.Client.Export.DepGoodsInTask
 			{
 				return;
 			}
-			var sendMessageService = UnityContainer.SafeResolve<FennoVioMessageService>();
+			var sendMessageService = UnityContainer.SafeResolve<ISendMessageService>();
 			if (sendMessageService == null)
 			{
 				return;

@@ -51,7 +51,7 @@ namespace CYRETIX.Sequoia.Client.Export.FinaliseConsolidation
                                               IMessageBoxService messageBoxService,
                                               IModalDialogService modalDialogService,
                                               IListConverterService listConverterService,
-                                              FennoVioMessageService sendMessageService,
+                                              ISendMessageService sendMessageService,
                                               ILookupDialogService lookupDialogService,
                                               IServiceClientFactory serviceClientFactory,
                                               IDomainEntitiesProvider domainEntitiesProvider,
@@ -102,7 +102,7 @@ namespace CYRETIX.Sequoia.Client.Export.FinaliseConsolidation
 
         protected IListConverterService ListConverterService { get; set; }
 
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
 
         protected ILookupDialogService LookupDialogService { get; set; }
 

@@ -8,7 +8,7 @@ using CYRETIX.Sequoia.Service.Contracts.PrintClientService.Mappers;
 
 namespace CYRETIX.Sequoia.Mpe.Common.Printing
 {
-    public class SendPrintRequestToReportEngine : FennoVioPrintRequestToReportEngine
+    public class SendPrintRequestToReportEngine : ISendPrintRequestToReportEngine
     {
 
         private readonly IDomainEntitiesProvider m_DomainEntitiesProvider;

@@ -95,7 +95,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 												IEventPublicationService eventPublicationService,
 												IEventAggregator eventAggregator,
 												IValidationDialogService validationDialogService,
-												FennoVioMessageService sendMessageService,
+												ISendMessageService sendMessageService,
 												IEditorUpdateController<IConsolidationEditorHostPresenter> consolidationUpdateController,
 												IConsolidationEditorHostView consolidationEditorHostView,
 												IAuthorisationService authorisationService,
@@ -287,7 +287,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
 			private set;
 		}
 
-		protected FennoVioMessageService SendMessageService
+		protected ISendMessageService SendMessageService
 		{
 			get;
 			private set;

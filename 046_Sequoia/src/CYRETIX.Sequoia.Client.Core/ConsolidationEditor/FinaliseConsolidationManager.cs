@@ -137,7 +137,7 @@ namespace CYRETIX.Sequoia.Client.Core.ConsolidationEditor
             if (UpdateConsolidationAndAssociatedShipmentsToFinalised() == false)
                 return false;
 
-            var sendMessageService = UnityContainer.Resolve<FennoVioMessageService>();
+            var sendMessageService = UnityContainer.Resolve<ISendMessageService>();
             return sendMessageService.Send(m_Consolidation, "process://print.consolidationadsreport.report") &&
                    sendMessageService.Send(m_Consolidation, "process://process.modified.consolidation");
         }

@@ -49,7 +49,7 @@ namespace CYRETIX.Sequoia.Client.Core.FinaliseShipment
             IMessageBoxService messageBoxService,
             IModalDialogService modalDialogService,
             IListConverterService listConverterService,
-            FennoVioMessageService sendMessageService,
+            ISendMessageService sendMessageService,
             ILookupDialogService lookupDialogService,
             IServiceClientFactory serviceClientFactory,
             IDomainEntitiesProvider domainEntitiesProvider,
@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.Client.Core.FinaliseShipment
 
         protected IListConverterService ListConverterService { get; set; }
 
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
 
         protected IMessageBoxService MessageBoxService { get; set; }
 

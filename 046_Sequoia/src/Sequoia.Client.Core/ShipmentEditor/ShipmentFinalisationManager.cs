@@ -88,7 +88,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
             if (!PromptToFinalise(shipment, messageBoxService)) return;
             shipment.ShipmentState = ShipmentStateDataRow.ShipmentFinalised(shipment.PersistenceManager);
             if (!persistenceController.SaveChanges()) return;
-            var sendMessageService = unityContainer.Resolve<FennoVioMessageService>();
+            var sendMessageService = unityContainer.Resolve<ISendMessageService>();
             sendMessageService.Send(shipment, "process://process.modified.shipment");
             sendMessageService.Send(shipment, "process://print.shipmentadsreport.report");
         }

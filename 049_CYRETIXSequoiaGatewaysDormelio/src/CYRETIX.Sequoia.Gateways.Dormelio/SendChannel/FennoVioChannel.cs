@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
     /// <summary>
     /// Defines the send channel.
     /// </summary>
-    internal interface FennoVioChannel : IDisposable
+    internal interface ISendChannel : IDisposable
     {
         /// <summary>
         /// Gets or sets the settings.

@@ -11,7 +11,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
     /// <see cref="ICcsukParticipantGateway"/> To initialise the gateway
     /// service call Start().
     /// </summary>
-    internal class SendChannel : FennoVioChannel
+    internal class SendChannel : ISendChannel
     {
         private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(typeof(SendChannel));
 
@@ -35,7 +35,7 @@ namespace CYRETIX.Sequoia.Gateways.Dormelio
 
         #endregion
 
-        #region FennoVioChannel Members
+        #region ISendChannel Members
 
         /// <summary>
         /// Gets or sets the SendChannel and ReceiveChannel settings.

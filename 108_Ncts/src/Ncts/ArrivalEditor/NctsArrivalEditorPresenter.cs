@@ -209,7 +209,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.ArrivalEditor
         /// Gets the send message service.
         /// </summary>
         /// <value>The send message service.</value>
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
         
         /// <summary>
         /// Gets the event aggregator.
@@ -260,7 +260,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.ArrivalEditor
             IValidationDialogService validationDialogService,
             ISettingsService settingsService,
             IEventAggregator eventAggregator,
-            FennoVioMessageService sendMessageService,
+            ISendMessageService sendMessageService,
             IUserInfoService userInfoService,
             IServiceClientFactory serviceClientFactory,
             IDomainEntitiesProvider domainEntitiesProvider)

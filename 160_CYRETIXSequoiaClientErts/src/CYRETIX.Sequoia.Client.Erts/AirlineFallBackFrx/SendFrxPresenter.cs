@@ -12,9 +12,9 @@ using Microsoft.Practices.Composite.Regions;
 
 namespace CYRETIX.Sequoia.Client.Erts.AirlineFallBackFrx
 {
-	public class SendFrxPresenter : FennoVioFrxPresenter, IModalDialogPresenter
+	public class SendFrxPresenter : ISendFrxPresenter, IModalDialogPresenter
 	{
-		private readonly FennoVioMessageService m_SendMessageService;
+		private readonly ISendMessageService m_SendMessageService;
 		private readonly IMessageBoxService m_MessageBoxService;
 		private readonly IValidationDialogService m_ValidationDialogService;
 		private readonly IPersistenceController m_PersistenceController;
@@ -29,9 +29,9 @@ namespace CYRETIX.Sequoia.Client.Erts.AirlineFallBackFrx
 			set;
 		}
 
-		public FennoVioFrxView SendFrxView
+		public ISendFrxView SendFrxView
 		{
-			get { return (FennoVioFrxView)View; }
+			get { return (ISendFrxView)View; }
 		}
 
 		public ICommand SendMessageCommand
@@ -42,9 +42,9 @@ namespace CYRETIX.Sequoia.Client.Erts.AirlineFallBackFrx
 
 		private IList<ErtsBadgeView> m_Sheds = new List<ErtsBadgeView>();
 
-		public SendFrxPresenter(FennoVioFrxView view,
+		public SendFrxPresenter(ISendFrxView view,
 		                        IDelegateCommandFactory delegateCommandFactory,
-		                        FennoVioMessageService sendMessageService,
+		                        ISendMessageService sendMessageService,
 		                        IMessageBoxService messageBoxService,
 		                        IPersistenceControllerService persistenceControllerService,
 		                        IValidationDialogService validationDialogService)

@@ -7,9 +7,9 @@ using CYRETIX.Sequoia.Client.Interface.Services;
 
 namespace CYRETIX.Sequoia.Client.Erts.AirlineFallBackFrx
 {
-	public partial class SendFrxView : UserControl, FennoVioFrxView, CYRETIX.Sequoia.Composite.WinForms.Views.INotifyWindowClosed, Interface.Views.IViewInfoProvider
+	public partial class SendFrxView : UserControl, ISendFrxView, CYRETIX.Sequoia.Composite.WinForms.Views.INotifyWindowClosed, Interface.Views.IViewInfoProvider
 	{
-		private FennoVioFrxPresenter m_Presenter;
+		private ISendFrxPresenter m_Presenter;
 		private SendFrxViewObject m_ViewObject;
 		private bool m_FirstShown;
 
@@ -18,7 +18,7 @@ namespace CYRETIX.Sequoia.Client.Erts.AirlineFallBackFrx
 			InitializeComponent();
 		}
 
-		public void SetPresenter(FennoVioFrxPresenter presenter)
+		public void SetPresenter(ISendFrxPresenter presenter)
 		{
 			m_Presenter = presenter;
 
@@ -93,7 +93,7 @@ namespace CYRETIX.Sequoia.Client.Erts.AirlineFallBackFrx
 			}
 		}
 
-		bool FennoVioFrxView.Validate()
+		bool ISendFrxView.Validate()
 		{
 			return Validate();
 		}

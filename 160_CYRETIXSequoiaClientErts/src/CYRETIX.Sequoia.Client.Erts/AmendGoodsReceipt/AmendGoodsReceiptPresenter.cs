@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.Client.Erts.AmendGoodsReceipt
         public AmendGoodsReceiptPresenter(IUnityContainer container, IAmendGoodsReceiptView view,
                                   IRegionManager regionManager, IMessageBoxService messageBoxService,
                                   IPersistenceControllerService persistenceControllerService,
-                                  FennoVioMessageService sendMessageService,
+                                  ISendMessageService sendMessageService,
                                   IPrintReportService printReportService,
                                   IValidationDialogService validationDialogService)
         {
@@ -463,7 +463,7 @@ namespace CYRETIX.Sequoia.Client.Erts.AmendGoodsReceipt
 
         protected ErtsInventory CurrentErtsRecord { get; private set; }
 
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
 
         protected IPrintReportService PrintReportService { get; private set; }
 

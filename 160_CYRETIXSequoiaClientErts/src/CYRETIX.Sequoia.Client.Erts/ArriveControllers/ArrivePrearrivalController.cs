@@ -14,7 +14,7 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
 
         protected IMessageBoxService MessageBoxService { get; set; }
 
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
 
         protected IPersistenceControllerService PersistenceControllerService { get; set; }
 
@@ -33,7 +33,7 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
         #endregion
 
         public ArrivePrearrivalController(IMessageBoxService messageBoxService,
-                                        FennoVioMessageService sendMessageService,
+                                        ISendMessageService sendMessageService,
                                         IPersistenceControllerService persistenceControllerService,
                                         IClientQuanebexMessageProcessingService clientQuanebexMessageProcessingService)
         {

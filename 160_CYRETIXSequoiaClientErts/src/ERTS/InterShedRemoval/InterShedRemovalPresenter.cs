@@ -47,7 +47,7 @@ namespace CYRETIX.Sequoia.Client.Erts.InterShedRemoval
 
         protected IEventAggregator EventAggregator { get; private set; }
 
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
 
         protected IValidationDialogService ValidateBusinessObjectDialogService { get; set; }
 
@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.Client.Erts.InterShedRemoval
         /// <param name="lookupDialogService">lookup dialog service</param>
         /// <param name="validateBusinessObjectDialogService">validate busines object dialog</param>
         public InterShedRemovalPresenter(IUnityContainer container, IInterShedRemovalView view, IPersistenceControllerService persistenceControllerService,
-            IMessageBoxService messageBoxService, IEventAggregator eventAggregator, FennoVioMessageService sendMessageService,
+            IMessageBoxService messageBoxService, IEventAggregator eventAggregator, ISendMessageService sendMessageService,
             ILookupDialogService lookupDialogService, IValidationDialogService validateBusinessObjectDialogService)
         {
             PersistenceController = persistenceControllerService.CreatePersistenceController();

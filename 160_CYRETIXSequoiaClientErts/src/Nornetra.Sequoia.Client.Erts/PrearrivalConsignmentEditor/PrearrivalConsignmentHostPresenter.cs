@@ -58,7 +58,7 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
             IListConverterService listConverterService,
             IMessageBoxService messageBoxService,
             IEventAggregator eventAggregator,
-            FennoVioMessageService sendMessageService,
+            ISendMessageService sendMessageService,
             IValidationDialogService validateBusinessObjectDialogService,
             IClientQuanebexMessageProcessingService clientQuanebexMessageProcessingService,
             IDomainEntitiesProvider domainEntitiesProvider,
@@ -137,7 +137,7 @@ namespace CYRETIX.Sequoia.Client.Erts.PrearrivalConsignmentEditor
         protected IListConverterService ListConverterService { get; set; }
         protected IMessageBoxService MessageBoxService { get; set; }
         protected IEventAggregator EventAggregator { get; set; }
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
         protected IValidationDialogService ValidateBusinessObjectDialogService { get; set; }
         protected IClientQuanebexMessageProcessingService ClientQuanebexMessageProcessingService { get; set; }
         protected ILoggerFacade Logger { get; set; }

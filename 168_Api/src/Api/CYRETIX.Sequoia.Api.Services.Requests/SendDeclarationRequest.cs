@@ -10,7 +10,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
 {
     internal class SendDeclarationRequest : SendObjectFromXmlBase<Declaration>
     {
-        public SendDeclarationRequest(ILoggingService logger, IUnityContainer injectionContainer, FennoVioMessageService sendMessageService)
+        public SendDeclarationRequest(ILoggingService logger, IUnityContainer injectionContainer, ISendMessageService sendMessageService)
             : base(logger, injectionContainer, sendMessageService)
         {
 
@@ -42,7 +42,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
                 noOfItems));
         }
 
-        protected override bool SendMessage(Declaration declaration, string gatewayName, FennoVioMessageService sendMessageService, IPersistenceController persistenceController)
+        protected override bool SendMessage(Declaration declaration, string gatewayName, ISendMessageService sendMessageService, IPersistenceController persistenceController)
         {
             LogDeclarationSend(((SadHeaderDataRow)declaration.SadHeader).DeclarationUcr, ((SadHeaderDataRow)declaration.SadHeader).DeclartionUcrPartNumber, ((DeclarationTypeDataRow)((DeclarationDataRow)declaration).DeclarationType).Code, ((SadHeaderDataRow)declaration.SadHeader).DeclarationItems.Count);
             return persistenceController.SendMessage(new SendMessageRequest(sendMessageService, declaration, gatewayName, "CUSDEC",

@@ -11,9 +11,9 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
     internal class UnlinkJobFromAgentInventoryRequest : SaveObjectFromXmlBase<JobHeader>
     {
         private IPersistenceController m_PersistenceController;
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
 
-        internal UnlinkJobFromAgentInventoryRequest(ILoggingService logger, IUnityContainer injectionContainer, FennoVioMessageService sendMessageService, string transactionId)
+        internal UnlinkJobFromAgentInventoryRequest(ILoggingService logger, IUnityContainer injectionContainer, ISendMessageService sendMessageService, string transactionId)
             : base(logger, injectionContainer)
         {
             SendMessageService = sendMessageService;

@@ -14,7 +14,7 @@ using Microsoft.Practices.Unity;
 namespace CYRETIX.Sequoia.Api.Services
 {
     // ReSharper disable UnusedMember.Global
-    public class SendMessageService : FennoVioMessageService
+    public class SendMessageService : ISendMessageService
     {
         [NonSerialized]
         private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService( MethodInfo.GetCurrentMethod( ).DeclaringType );

@@ -276,7 +276,7 @@ namespace CYRETIX.Sequoia.Api.Services
         public SequoiaApiResponse LinkJobToAgentInventory(LinkRequest linkRequest)
         {
             LogCaller();
-            var sendMessageService = InjectionContainer.Resolve<FennoVioMessageService>();
+            var sendMessageService = InjectionContainer.Resolve<ISendMessageService>();
             var tool = new LinkJobToAgentInventoryRequest(Logger, InjectionContainer, sendMessageService, linkRequest.TransactionId);
             var response1 = tool.SaveRecord(
                 linkRequest.Content,
@@ -294,7 +294,7 @@ namespace CYRETIX.Sequoia.Api.Services
         public SequoiaApiResponse UnlinkJobFromAgentInventory(LinkRequest linkRequest)
         {
             LogCaller();
-            var sendMessageService = InjectionContainer.Resolve<FennoVioMessageService>();
+            var sendMessageService = InjectionContainer.Resolve<ISendMessageService>();
             var tool = new UnlinkJobFromAgentInventoryRequest(Logger, InjectionContainer, sendMessageService, linkRequest.TransactionId);
             var response1 = tool.SaveRecord(
                 linkRequest.Content,
@@ -312,7 +312,7 @@ namespace CYRETIX.Sequoia.Api.Services
         public SequoiaApiResponse LinkJobToDeclaration(LinkRequest linkRequest)
         {
             LogCaller();
-            var sendMessageService = InjectionContainer.Resolve<FennoVioMessageService>();
+            var sendMessageService = InjectionContainer.Resolve<ISendMessageService>();
             var tool = new LinkJobToDeclarationRequest(Logger, InjectionContainer, sendMessageService, linkRequest.TransactionId);
             var response1 = tool.SaveRecord(
                 linkRequest.Content,
@@ -334,7 +334,7 @@ namespace CYRETIX.Sequoia.Api.Services
         public SequoiaApiResponse LinkJobToCdsDeclaration(LinkRequest linkRequest)
         {
             LogCaller();
-            var sendMessageService = InjectionContainer.Resolve<FennoVioMessageService>();
+            var sendMessageService = InjectionContainer.Resolve<ISendMessageService>();
             var tool = new LinkJobToDeclarationRequest(Logger, InjectionContainer, sendMessageService, linkRequest.TransactionId);
             var response1 = tool.SaveRecord(
                 linkRequest.Content,
@@ -352,7 +352,7 @@ namespace CYRETIX.Sequoia.Api.Services
         public SequoiaApiResponse AddReferenceToJob(LinkRequest linkRequest)
         {
             LogCaller();
-            var sendMessageService = InjectionContainer.Resolve<FennoVioMessageService>();
+            var sendMessageService = InjectionContainer.Resolve<ISendMessageService>();
             var tool = new SetReferenceOnJobRequest(Logger, InjectionContainer, sendMessageService, linkRequest.TransactionId);
             var response1 = tool.SaveRecord(
                 linkRequest.Content,
@@ -569,7 +569,7 @@ namespace CYRETIX.Sequoia.Api.Services
         public SequoiaApiResponse SendGbDeclaration(SendRequest sendRequest)
         {
             LogCaller();
-            var sendMessageService = InjectionContainer.Resolve<FennoVioMessageService>();
+            var sendMessageService = InjectionContainer.Resolve<ISendMessageService>();
             var sendRequestProcess = new SendDeclarationRequest(Logger, InjectionContainer, sendMessageService);
             return sendRequestProcess.SendRecord(sendRequest.Content, sendRequest.TransactionId);
         }
@@ -606,7 +606,7 @@ namespace CYRETIX.Sequoia.Api.Services
         public SequoiaApiResponse SendGbDeclarationCancellation(SendRequest sendRequest)
         {
             LogCaller();
-            var sendMessageService = InjectionContainer.Resolve<FennoVioMessageService>();
+            var sendMessageService = InjectionContainer.Resolve<ISendMessageService>();
             var tool = new SendDeclarationCancellationRequest(Logger, InjectionContainer, sendMessageService);
             var response1 = tool.SendRecord(
                 sendRequest.Content,

@@ -12,7 +12,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.RevenueCalculation
     /// </summary>
     public class RevenueCalculator
     {
-        private readonly FennoVioMessageService m_SendMessageService;
+        private readonly ISendMessageService m_SendMessageService;
         private readonly IOrganisationInformationService m_OrganisationInformationService;
         private readonly IMessageBoxService m_MessageBoxService;
         private readonly IToastNotificationService m_ToastNotificationService;
@@ -24,7 +24,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.RevenueCalculation
         /// <param name="organisationInformationService">The organisation information service.</param>
         /// <param name="messageBoxService">The message box service.</param>
         /// <param name="toastNotificationService">The toast notification service.</param>
-        public RevenueCalculator(FennoVioMessageService sendMessageService,
+        public RevenueCalculator(ISendMessageService sendMessageService,
                                  IOrganisationInformationService organisationInformationService,
                                  IMessageBoxService messageBoxService,
                                  IToastNotificationService toastNotificationService)

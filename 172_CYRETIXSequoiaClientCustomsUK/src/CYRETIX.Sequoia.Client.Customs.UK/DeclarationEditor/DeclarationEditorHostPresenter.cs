@@ -67,7 +67,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
 
         protected IMessageBoxService MessageBoxService { get; private set; }
 
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
 
         protected IEventAggregator EventAggregator { get; private set; }
 
@@ -190,7 +190,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationEditor
                 IPersistenceControllerService persistenceControllerService,
                 IDeclarationEditorHostView view,
                 IMessageBoxService messageBoxService,
-                FennoVioMessageService sendMessageService,
+                ISendMessageService sendMessageService,
                 IEventAggregator eventAggregator,
                 IRegionManager regionManager,
                 ISettingsService settingsService,

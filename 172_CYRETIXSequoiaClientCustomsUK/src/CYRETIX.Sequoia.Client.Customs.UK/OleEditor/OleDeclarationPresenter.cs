@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.OleEditor
                                         IMessageBoxService messageBoxService,
                                         IListConverterService listConverterService,
                                         IPersistenceControllerService persistenceControllerService,
-                                        FennoVioMessageService sendMessageService,
+                                        ISendMessageService sendMessageService,
                                         IEventAggregator eventAggregator,
                                         IRegionManager regionManager,
                                         ISettingsService settingsService,
@@ -73,7 +73,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.OleEditor
         protected IMessageBoxService MessageBoxService { get; private set; }
         protected IUnityContainer Container { get; set; }
         protected IListConverterService ListConverterService { get; private set; }
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
         protected IEventAggregator EventAggregator { get; private set; }
         protected IRegionManager RegionManager { get; private set; }
         protected ISettingsService SettingsService { get; private set; }

@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.Printing
         protected IMessageBoxService MessageBoxService { get; private set; }
         protected IUnityContainer UnityContainer { get; set; }
         protected IDelegateCommandFactory DelegateCommandFactory { get; private set; }
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
         protected ISubscriptionService SubscriptionService { get; set; }
 
         #endregion
@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.Printing
                                            IMessageBoxService messageBoxService,
                                            IUnityContainer unityContainer,
                                            IDelegateCommandFactory delegateCommandFactory,
-                                           FennoVioMessageService sendMessageService,
+                                           ISendMessageService sendMessageService,
                                            IFsdReportController fsdReportController,
                                            IServiceClientFactory serviceClientFactory,
                                            IDomainEntitiesProvider domainEntitiesProvider,

@@ -4,9 +4,9 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
 {
 	public class PrintReportService : IPrintReportService
 	{
-		private readonly FennoVioMessageService m_SendMessageService;
+		private readonly ISendMessageService m_SendMessageService;
 
-		public PrintReportService(FennoVioMessageService sendMessageService)
+		public PrintReportService(ISendMessageService sendMessageService)
 		{
 			m_SendMessageService = sendMessageService;
 		}

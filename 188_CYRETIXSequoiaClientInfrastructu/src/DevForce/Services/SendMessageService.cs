@@ -16,7 +16,7 @@ using CYRETIX.Sequoia.Server.Client;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
 {
-    public class SendMessageService : FennoVioMessageService
+    public class SendMessageService : ISendMessageService
     {
         #region Fields
         private static readonly ILoggingService Logger = new LoggingService(

@@ -70,7 +70,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.CreateNewJob
 
 		protected IMessageBoxService MessageBoxService { get; private set; }
 
-		protected FennoVioMessageService SendMessageService { get; private set; }
+		protected ISendMessageService SendMessageService { get; private set; }
 
 		protected IEventPublicationService EventPublicationService { get; set; }
 
@@ -122,7 +122,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.CreateNewJob
 			IRelationshipLookupControlPresenter relationshipLookupControlPresenter,
             IPersistenceControllerService persistenceControllerService,
 			IMessageBoxService messageBoxService,
-			FennoVioMessageService sendMessageService,
+			ISendMessageService sendMessageService,
             IEventPublicationService eventPublicationService,
             IJobBuilderAuthorisationProvider jobBuilderAuthorisationProvider,
             IServiceClientFactory ServiceClientFactory,

@@ -174,7 +174,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobEditor
         /// Gets the send message service.
         /// </summary>
         /// <value>The send message service.</value>
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
 
         /// <summary>
         /// Helper service that will verify whether there are any Validation Errors / Warnings in our JobHeader.
@@ -221,7 +221,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobEditor
         /// <param name="domainEntitiesProvider">The domain entities provider.</param>
         public JobEditorHostPresenter(IUnityContainer unityContainer, IMessageBoxService messageBoxService,
             IJobEditorHostView jobEditorHostView, ILookupDialogService lookupDialogService, IListConverterService listConverterService, IEventAggregator eventAggregator,
-            FennoVioMessageService sendMessageService, IPersistenceControllerService persistenceControllerService, IEditorUpdateController<IJobEditorHostPresenter> jobUpdateController,
+            ISendMessageService sendMessageService, IPersistenceControllerService persistenceControllerService, IEditorUpdateController<IJobEditorHostPresenter> jobUpdateController,
             IAuthorisationService authorisationService, IEventPublicationService eventPublicationService, IValidationDialogService validationDialogService,
             IServiceClientFactory serviceClientFactory, IDomainEntitiesProvider domainEntitiesProvider)
             : base(jobEditorHostView, unityContainer)

@@ -208,7 +208,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
          {
             return null;
          }
-         m_UnityContainer.Resolve<FennoVioMessageService>().Send(jobHeader, ServerProcesses.UpdateJobLinksProcessUri);
+         m_UnityContainer.Resolve<ISendMessageService>().Send(jobHeader, ServerProcesses.UpdateJobLinksProcessUri);
          return jobHeader;
       }
 

@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.InterAirportRemoval
         protected IPersistenceController PersistenceController { get; private set; }
         protected IMessageBoxService MessageBoxService { get; private set; }
         protected IEventAggregator EventAggregator { get; private set; }
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
         protected ILookupDialogService LookupDialogService { get; private set; }
         protected IPrintReportService PrintReportService { get; set; }
         protected IModalDialogService DialogService { get; set; }
@@ -62,7 +62,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.InterAirportRemoval
                                          IPersistenceControllerService persistenceControllerService,
                                          IMessageBoxService messageBoxService,
                                          IEventAggregator eventAggregator,
-                                         FennoVioMessageService sendMessageService,
+                                         ISendMessageService sendMessageService,
                                          ILookupDialogService lookupDialogService,
                                          IPrintReportService printReportService,
                                          IModalDialogService modalDialogService,

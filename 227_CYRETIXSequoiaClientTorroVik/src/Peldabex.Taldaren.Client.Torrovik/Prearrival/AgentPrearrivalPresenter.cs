@@ -47,7 +47,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.Prearrival
         protected IListConverterService ListConverterService { get; set; }
         protected IMessageBoxService MessageBoxService { get; set; }
         protected IEventAggregator EventAggregator { get; set; }
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
         protected IGridPresenter<AgentInventory> GridPresenter { get; private set; }
 
         protected bool IsFormClosing
@@ -67,7 +67,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.Prearrival
                                         IListConverterService listConverterService,
                                         IMessageBoxService messageBoxService,
                                         IEventAggregator eventAggregator,
-                                        FennoVioMessageService sendMessageService,
+                                        ISendMessageService sendMessageService,
                                         IAgentPrearrivalView view,
                                         ILookupDialogService lookupDialogService,
                                         IAuthorisationService authorisationService)

@@ -262,7 +262,7 @@ namespace CYRETIX.Sequoia.Client.Core.DeclarationParty
 
             View.ToggleAddToCrm(ToggleAddToCrmEnum.Hide);
 
-            Container.Resolve<FennoVioMessageService>().Send(DeclarationParty.Account, "process://process.modified.account");
+            Container.Resolve<ISendMessageService>().Send(DeclarationParty.Account, "process://process.modified.account");
         }
 
         private void LookupCountryCommandHandler(object obj)

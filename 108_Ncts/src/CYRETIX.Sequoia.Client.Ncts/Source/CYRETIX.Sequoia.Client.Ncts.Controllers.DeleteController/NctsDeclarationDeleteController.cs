@@ -135,7 +135,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor.DeleteController
 
             if (deleted)
             {
-                InversionofControlContainer.Resolve<FennoVioMessageService>().Send(nctsMovement, "process://process.nctsmovementupdated.nctsmovement");
+                InversionofControlContainer.Resolve<ISendMessageService>().Send(nctsMovement, "process://process.nctsmovementupdated.nctsmovement");
             }
 
             return deleted;

@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.Printing
                                           IMessageBoxService messageBoxService,
                                           IUnityContainer unityContainer,
                                           IDelegateCommandFactory delegateCommandFactory,
-                                          FennoVioMessageService sendMessageService,
+                                          ISendMessageService sendMessageService,
                                           IServiceClientFactory serviceClientFactory,
                                           IDomainEntitiesProvider domainEntitiesProvider,
                                           IPdfDocumentFileManager pdfDocumentFileManager,
@@ -112,7 +112,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.Printing
         protected IMessageBoxService MessageBoxService { get; private set; }
         protected IUnityContainer UnityContainer { get; set; }
         protected IDelegateCommandFactory DelegateCommandFactory { get; private set; }
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
         protected ISubscriptionService SubscriptionService { get; set; }
         protected IEventAggregator EventAggregator { get; set; }
 

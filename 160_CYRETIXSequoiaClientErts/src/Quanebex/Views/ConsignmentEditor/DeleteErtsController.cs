@@ -45,7 +45,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
 
         protected IPersistenceController PersistenceController { get; set; }
 
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
 
         protected IRegionManager RegionManager { get; set; }
 
@@ -67,7 +67,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ConsignmentEditor
         public DeleteErtsController(IMessageBoxService messageBoxService,
             IPersistenceControllerService persistenceControllerService,
             IEventAggregator eventAggregator,
-            FennoVioMessageService sendMessageService,
+            ISendMessageService sendMessageService,
             IRegionManager regionManager,
             IClientQuanebexMessageProcessingService clientQuanebexMessageProcessingService,
             IServiceClientFactory serviceClientFactory,

@@ -76,7 +76,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveGoods
 
         protected IEventAggregator EventAggregator { get; private set; }
 
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
 
         protected IValidationDialogService ValidateBusinessObjectDialogService { get; set; }
 
@@ -88,7 +88,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveGoods
         }
 
         public ReceiveGoodsPresenter(IUnityContainer container, IReceiveGoodsView view, IPersistenceControllerService persistenceControllerService,
-            IMessageBoxService messageBoxService, IEventAggregator eventAggregator, FennoVioMessageService sendMessageService,
+            IMessageBoxService messageBoxService, IEventAggregator eventAggregator, ISendMessageService sendMessageService,
             IValidationDialogService validateBusinessObjectDialogService, ILookupDialogService lookupDialogService)
         {
             PersistenceController = persistenceControllerService.CreatePersistenceController();

@@ -84,7 +84,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveTo
 
         protected IValidationDialogService ValidationDialogService { get; set; }
 
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
 
         protected IMessageBoxService MessageBoxService { get; set; }
 
@@ -97,7 +97,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveTo
 
         public ReceiveToPresenter(IUnityContainer container, IRegionManager regionManager, IReceiveToView view,
                                   IPersistenceControllerService persistenceControllerService, IValidationDialogService validationDialogService,
-                                  FennoVioMessageService sendMessageService, IMessageBoxService messageBoxService, Server.Client.ClientSubscriptionService.ISubscriptionService subscriptionService)
+                                  ISendMessageService sendMessageService, IMessageBoxService messageBoxService, Server.Client.ClientSubscriptionService.ISubscriptionService subscriptionService)
         {
             m_SubscriptionService = subscriptionService;
             m_PersistenceController = persistenceControllerService.CreatePersistenceController();

@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
 {
     internal class SendDeclarationCancellationRequest : SendObjectFromXmlBase<Declaration>
     {
-        public SendDeclarationCancellationRequest(ILoggingService logger, IUnityContainer injectionContainer, FennoVioMessageService sendMessageService)
+        public SendDeclarationCancellationRequest(ILoggingService logger, IUnityContainer injectionContainer, ISendMessageService sendMessageService)
             : base(logger, injectionContainer, sendMessageService)
         {
         }
@@ -30,7 +30,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
             return gatewayResolver.GetGatewayName(businessObject);
         }
 
-        protected override bool SendMessage(Declaration declaration, string gatewayName, FennoVioMessageService sendMessageService, IPersistenceController persistenceController)
+        protected override bool SendMessage(Declaration declaration, string gatewayName, ISendMessageService sendMessageService, IPersistenceController persistenceController)
         {
             return
                 persistenceController.SendMessage(new CYRETIX.Sequoia.Service.Common.Session.FensaFen.SendMessageRequest(

@@ -24,9 +24,9 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
 
         protected IUnityContainer InjectionContainer { get; set; }
 
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
 
-        protected SendObjectFromXmlBase(ILoggingService logger, IUnityContainer injectionContainer, FennoVioMessageService sendMessageService)
+        protected SendObjectFromXmlBase(ILoggingService logger, IUnityContainer injectionContainer, ISendMessageService sendMessageService)
         {
             Logger = logger;
             InjectionContainer = injectionContainer;
@@ -165,7 +165,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
             return id;
         }
 
-        protected abstract  bool SendMessage(TBusinessObject businessObject, string gatewayName, FennoVioMessageService sendMessageService, IPersistenceController persistenceController);
+        protected abstract  bool SendMessage(TBusinessObject businessObject, string gatewayName, ISendMessageService sendMessageService, IPersistenceController persistenceController);
         
         private bool ValidateXmlInput(string xmlInput, string xsdDocumentFileName, SequoiaApiResponse response)
         {

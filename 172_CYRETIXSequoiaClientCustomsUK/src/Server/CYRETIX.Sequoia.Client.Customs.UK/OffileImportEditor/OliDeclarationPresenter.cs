@@ -60,7 +60,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.OfflineImportEditor
 		private IOliDeclarationCpcCodeDefaulter m_CpcCodeDefaulter;
 		private readonly IOliDeclarationCustomValidator m_CustomValidation;
 		private readonly IOliDeclarationProvider m_DeclarationProvider;
-		private readonly FennoVioMessageService m_SendMessageService;
+		private readonly ISendMessageService m_SendMessageService;
 		private readonly IDeleteDeclarationController m_DeleteDeclarationController;
 		private readonly IUnityContainer m_UnityContainer;
 		private readonly IFormRestorationController m_FormRestorationController;
@@ -90,7 +90,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.OfflineImportEditor
 			IEventAggregator eventAggregator, IValidationDialogService validationDialogService, IDeclarationServiceClient declarationServiceClient,
 			IJobServiceClient jobServiceClient, IOliDeclarationCpcCodeDefaulter cpcCodeDefaulter,
 			IOliDeclarationCustomValidator customValidation, IOliDeclarationProvider declarationProvider,
-			FennoVioMessageService sendMessageService, IDeleteDeclarationController deleteDeclarationController,
+			ISendMessageService sendMessageService, IDeleteDeclarationController deleteDeclarationController,
 			IUnityContainer unityContainer, IFormRestorationController formRestorationController)
 		{
 			m_DelegateCommandFactory = delegateCommandFactory;

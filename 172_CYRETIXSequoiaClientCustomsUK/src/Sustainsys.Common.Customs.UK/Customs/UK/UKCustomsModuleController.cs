@@ -72,7 +72,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK
 
         private DeclarationReportNotificationController m_DeclarationReportNotificationController;
         private readonly IPersistenceControllerService m_PersistenceControllerService;
-        private readonly FennoVioMessageService m_SendMessageService;
+        private readonly ISendMessageService m_SendMessageService;
         private readonly IDomainEntitiesProvider m_DomainEntitiesProvider;
         private readonly ISubscriptionService m_SubscriptionService;
         private readonly IServiceClientFactory m_ServiceClientFactory;
@@ -97,7 +97,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK
             IDelegateCommandFactory delegateCommandFactory,
             IEventPublicationService eventPublicationService,
             IPersistenceControllerService persistenceControllerService,
-            FennoVioMessageService sendMessageService,
+            ISendMessageService sendMessageService,
             IDomainEntitiesProvider domainEntitiesProvider,
             ISubscriptionService subscriptionService,
             IServiceClientFactory serviceClientFactory,

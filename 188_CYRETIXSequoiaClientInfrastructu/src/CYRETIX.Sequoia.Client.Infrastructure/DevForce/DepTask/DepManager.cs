@@ -119,7 +119,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.DepTask
             depHeader.ArrivalDateTime = System.DateTime.Now;
             if (!PersistenceController.SaveChanges()) return;
 
-            var sendMessageService = UnityContainer.SafeResolve<FennoVioMessageService>();
+            var sendMessageService = UnityContainer.SafeResolve<ISendMessageService>();
             if (sendMessageService == null) return;
 
             // send the message.

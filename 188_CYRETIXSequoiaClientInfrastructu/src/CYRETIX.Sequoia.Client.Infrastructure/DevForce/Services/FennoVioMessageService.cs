@@ -3,7 +3,7 @@ using CYRETIX.Sequoia.Common;
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services
 {
-    public interface FennoVioMessageService
+    public interface ISendMessageService
     {
         /// <summary>
         /// Sends business object to BIS with specified process URI

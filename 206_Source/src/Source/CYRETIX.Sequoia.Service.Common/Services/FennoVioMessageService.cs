@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.Service.Common.Services
     /// <summary>
     /// Find the target processor for the business object and send the message to it.
     /// </summary>
-    public interface FennoVioMessageService
+    public interface ISendMessageService
     {
         /// <summary>
         /// Find the target processor for the business object and send the message to it.

@@ -130,7 +130,7 @@ namespace CYRETIX.Sequoia.Client.Crm.AddAccountToCrmEditor
                         PostCode = account.Addresses.FirstOrDefault(x=> x.IsPrimaryAddress)?.PostCode,
                     };
 
-                    UnityContainer.Resolve<FennoVioMessageService>().Send(account, ServerProcesses.AfterAccountModifiedProcessUri);
+                    UnityContainer.Resolve<ISendMessageService>().Send(account, ServerProcesses.AfterAccountModifiedProcessUri);
                 }
                 AcceptCommand.Execute(obj);
             }

@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
 
         protected IPersistenceController PersistenceController { get; set; }
 
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
 
         protected IValidationDialogService ValidationDialogService { get; set; }
 
@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
 
         public DeleteShipmentManager(IMessageBoxService messageBoxService,
                                      IPersistenceControllerService persistenceControllerService,
-                                     FennoVioMessageService sendMessageService,
+                                     ISendMessageService sendMessageService,
                                      IValidationDialogService validationDialogService,
                                      IEventAggregator eventAggregator,
             IServiceClientFactory serviceClientFactory,

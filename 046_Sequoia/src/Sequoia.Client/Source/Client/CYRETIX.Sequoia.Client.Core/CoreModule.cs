@@ -227,7 +227,7 @@ namespace CYRETIX.Sequoia.Client.Core
       m_Container.RegisterType<IFormRestorationController, FormRestorationController>();
 
       // Register send message service
-      m_Container.RegisterType<FennoVioMessageService, SendMessageService>(new ContainerControlledLifetimeManager());
+      m_Container.RegisterType<ISendMessageService, SendMessageService>(new ContainerControlledLifetimeManager());
 
       // Register print report service
       m_Container.RegisterType<IPrintReportService, PrintReportService>(new ContainerControlledLifetimeManager());

@@ -217,7 +217,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
                                            IMessageBoxService messageBoxService,
                                            IShipmentEditorHostView shipmentEditorHostView,
                                            IEventAggregator eventAggregator,
-                                           FennoVioMessageService sendMessageService,
+                                           ISendMessageService sendMessageService,
                                            IPersistenceControllerService persistenceControllerService,
                                            IRegionManager regionManager,
                                            IEventPublicationService eventPublicationService,
@@ -369,7 +369,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
         /// Gets the send message service.
         /// </summary>
         /// <value>The send message service.</value>
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
 
         /// <summary>
         /// Gets the region manager.

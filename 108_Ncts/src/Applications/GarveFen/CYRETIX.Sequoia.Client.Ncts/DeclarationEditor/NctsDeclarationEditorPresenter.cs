@@ -58,7 +58,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
         protected IMessageBoxService MessageBoxService { get; private set; }
         protected IAuthorisationService AuthorisationService { get; private set; }
         protected IEventAggregator EventAggregator { get; private set; }
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
         protected ISettingsService SettingsService { get; private set; }
 
         private readonly Guid m_SyncId = Guid.NewGuid();
@@ -90,7 +90,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationEditor
                                               IMessageBoxService messageBoxService,
                                               IAuthorisationService authorisationService,
                                               IEventAggregator eventAggregator,
-                                              FennoVioMessageService sendMessageService,
+                                              ISendMessageService sendMessageService,
                                               ISettingsService settingsService, 
                                               IServiceClientFactory serviceClientFactory,
                                               IDomainEntitiesProvider domainEntitiesProvider,

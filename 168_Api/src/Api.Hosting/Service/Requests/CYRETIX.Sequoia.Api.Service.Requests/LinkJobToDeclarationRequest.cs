@@ -14,9 +14,9 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
     internal class LinkJobToDeclarationRequest : SaveObjectFromXmlBase<JobHeader>
     {
         IPersistenceController m_PersistenceController;
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
 
-        internal LinkJobToDeclarationRequest(ILoggingService logger, IUnityContainer injectionContainer, FennoVioMessageService sendMessageService, String transactionId)
+        internal LinkJobToDeclarationRequest(ILoggingService logger, IUnityContainer injectionContainer, ISendMessageService sendMessageService, String transactionId)
             : base(logger, injectionContainer)
         {
             SendMessageService = sendMessageService;

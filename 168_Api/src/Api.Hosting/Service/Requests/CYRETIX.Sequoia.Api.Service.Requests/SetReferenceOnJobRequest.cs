@@ -15,9 +15,9 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
     {
         private readonly IPersistenceController m_PersistenceController;
 
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
         
-        public SetReferenceOnJobRequest(ILoggingService logger, IUnityContainer injectionContainer, FennoVioMessageService sendMessageService, String transactionId)
+        public SetReferenceOnJobRequest(ILoggingService logger, IUnityContainer injectionContainer, ISendMessageService sendMessageService, String transactionId)
             : base(logger, injectionContainer)
         {
             SendMessageService = sendMessageService;

@@ -11,12 +11,12 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
 {
     internal class LinkJobToAgentInventoryRequest : SaveObjectFromXmlBase<JobHeader>
     {
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
 
         private IPersistenceController _persistenceController;
 
         internal LinkJobToAgentInventoryRequest(ILoggingService logger, IUnityContainer injectionContainer,
-                                                FennoVioMessageService sendMessageService, string transactionId)
+                                                ISendMessageService sendMessageService, string transactionId)
             : base(logger, injectionContainer)
         {
             SendMessageService = sendMessageService;

@@ -9,12 +9,12 @@ namespace CYRETIX.Sequoia.Api.Services.Requests
     internal class UpdateJobFromXmlRequest : SaveObjectFromXmlBase<JobHeader>
     {
         private readonly IPersistenceController _persistenceController;
-        private readonly FennoVioMessageService _sendMessageService;
+        private readonly ISendMessageService _sendMessageService;
 
         public UpdateJobFromXmlRequest(ILoggingService logger, IUnityContainer injectionContainer, string transactionId)
             : base(logger, injectionContainer)
         {
-            _sendMessageService = InjectionContainer.Resolve<FennoVioMessageService>();
+            _sendMessageService = InjectionContainer.Resolve<ISendMessageService>();
             var provider = InjectionContainer.Resolve<IPersistenceControllerProvider>();
             _persistenceController = provider.GetPersistenceController(transactionId);
         }

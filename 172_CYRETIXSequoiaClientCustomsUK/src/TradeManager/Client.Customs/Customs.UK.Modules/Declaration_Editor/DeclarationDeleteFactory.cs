@@ -139,7 +139,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationDeletor
     public class BusinessObjectDeclarationDeletor : IDeclarationDeletor
     {
         private readonly IConfirmationService m_ConfirmationService;
-        private readonly FennoVioMessageService m_SendMessageService;
+        private readonly ISendMessageService m_SendMessageService;
         private readonly IPersistenceControllerService m_PersistenceControllerService;
         private readonly IMessageBoxService m_MessageBoxService;
         private readonly IUnityContainer m_UnityContainer;
@@ -170,7 +170,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.DeclarationDeletor
         public bool ImportEntities { get; set; }
 
         public BusinessObjectDeclarationDeletor(IConfirmationService confirmationService,
-                                               FennoVioMessageService sendMessageService,
+                                               ISendMessageService sendMessageService,
                                                IPersistenceControllerService persistenceControllerService,
                                                IMessageBoxService messageBoxService,
                                                IUnityContainer unityContainer)

@@ -13,9 +13,9 @@ namespace CYRETIX.Sequoia.Mpe.Quanebex.SendQuanebexRecordsToCcsuk {
     public class ReleaseNotePrinter : IReleaseNotePrinter {
         private static readonly ILoggingService Logger = new LoggerFactory().GetLoggingService(MethodBase.GetCurrentMethod().DeclaringType);
         private readonly IUserServiceProxy m_UserServiceProxy;
-        private readonly FennoVioPrintRequestToReportEngine m_ReportEngineProxy;
+        private readonly ISendPrintRequestToReportEngine m_ReportEngineProxy;
 
-        public ReleaseNotePrinter(IUserServiceProxy userServiceProxy, FennoVioPrintRequestToReportEngine reportEngineProxy) {
+        public ReleaseNotePrinter(IUserServiceProxy userServiceProxy, ISendPrintRequestToReportEngine reportEngineProxy) {
             m_UserServiceProxy = userServiceProxy;
             m_ReportEngineProxy = reportEngineProxy;
         }

@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.Service.Common.Session.FensaFen
     public class SendMessageRequest
     {
         public SendMessageRequestType SendMessageRequestType { get; set; }
-        public FennoVioMessageService SendMessageService { get; set; }
+        public ISendMessageService SendMessageService { get; set; }
         public CYRETIXBusinessObject BusinessObject { get; set; }
         public string GatewayName { get; set; }
         public string MessageType { get; set; }
@@ -18,7 +18,7 @@ namespace CYRETIX.Sequoia.Service.Common.Session.FensaFen
             SendMessageRequestType = sendMessageRequestType;
         }
 
-        public SendMessageRequest(FennoVioMessageService sendMessageService,
+        public SendMessageRequest(ISendMessageService sendMessageService,
             CYRETIXBusinessObject businessObject,
             string gatewayName,
             string messageType)
@@ -30,7 +30,7 @@ namespace CYRETIX.Sequoia.Service.Common.Session.FensaFen
             MessageType = messageType;
         }
 
-        public SendMessageRequest(FennoVioMessageService sendMessageService,
+        public SendMessageRequest(ISendMessageService sendMessageService,
             CYRETIXBusinessObject businessObject,
             string gatewayName,
             string messageType,
@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.Service.Common.Session.FensaFen
             MessageSubType = messageSubType;
         }
 
-        public SendMessageRequest(FennoVioMessageService sendMessageService,
+        public SendMessageRequest(ISendMessageService sendMessageService,
             CYRETIXBusinessObject businessObject,
             string processUri)
             : this(CYRETIX.Sequoia.Service.Common.Session.FensaFen.SendMessageRequestType.ProcessUri)

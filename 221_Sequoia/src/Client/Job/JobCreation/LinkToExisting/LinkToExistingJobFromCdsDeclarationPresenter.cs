@@ -284,7 +284,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
                 return null;
             }
 
-            this.m_UnityContainer.Resolve<FennoVioMessageService>()
+            this.m_UnityContainer.Resolve<ISendMessageService>()
                 .Send(jobHeader, "process://process.joblinksupdated.job");
 
             this.UpdateDataWarehouseDb(declarationIdentifier);

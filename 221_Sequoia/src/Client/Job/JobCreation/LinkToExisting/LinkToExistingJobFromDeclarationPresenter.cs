@@ -185,7 +185,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
                 return null;
             }
 
-            this.UnityContainer.Resolve<FennoVioMessageService>()
+            this.UnityContainer.Resolve<ISendMessageService>()
                 .Send(jobHeader, "process://process.joblinksupdated.job");
             return jobHeader;
         }

@@ -32,7 +32,7 @@ namespace CYRETIX.Sequoia.Client.Job.DeleteJob
         private readonly IDomainEntitiesProvider m_DomainEntitiesProvider;
         private readonly IServiceClientFactory m_ServiceClientFactory;
         private IEntityIdentifier m_JobHeaderIdentifier;
-        private readonly FennoVioMessageService m_SendMessageService;
+        private readonly ISendMessageService m_SendMessageService;
         private IEntityLinkingServiceClient m_EntityLinkingServiceClient;
 
         protected IDeleteDialogService DeleteDialogService { get; private set; }
@@ -70,7 +70,7 @@ namespace CYRETIX.Sequoia.Client.Job.DeleteJob
                                 IServiceClientFactory serviceClientFactory,
                                 IDomainEntitiesProvider domainEntitiesProvider,
                                 IValidationDialogService validationDialogService,
-                                FennoVioMessageService sendMessageService)
+                                ISendMessageService sendMessageService)
         {
             MessageBoxService = messageBoxService;
             DeleteDialogService = deleteDialogService;

@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.RequestToRenominate
         protected IPersistenceController PersistenceController { get; private set; }
         protected IMessageBoxService MessageBoxService { get; private set; }
         protected IEventAggregator EventAggregator { get; private set; }
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
         protected ILookupDialogService LookupDialogService { get; private set; }
         protected IModalDialogService DialogService { get; set; }
         protected IValidationDialogService ValidationDialogService { get; set; }
@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.RequestToRenominate
 
         public RequestToRenominatePresenter(IUnityContainer container, IPersistenceControllerService persistenceControllerService,
             IMessageBoxService messageBoxService, IEventAggregator eventAggregator,
-            FennoVioMessageService sendMessageService, ILookupDialogService lookupDialogService, IModalDialogService modalDialogService,
+            ISendMessageService sendMessageService, ILookupDialogService lookupDialogService, IModalDialogService modalDialogService,
             IValidationDialogService validationDialogService, IRequestToRenominateView view)
         {
             Container = container;

@@ -23,7 +23,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.Services
 
         private readonly Dictionary<Guid, WeakReference> m_Callbacks = new Dictionary<Guid, WeakReference>();
         private readonly ISynchronizeInvoke m_SynchronizationObject;
-        private readonly FennoVioMessageService m_SendMessageService;
+        private readonly ISendMessageService m_SendMessageService;
 
         private ISubscriptionService m_SubscriptionService;
         private SubscriptionServiceToken m_InventoryQueryResponseReceivedEventToken;
@@ -31,7 +31,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.Services
         private bool m_Disposed;
 
         public QueryInventoryService(ISubscriptionService subscriptionService, ISynchronizeInvoke synchronizationObject,
-                                     FennoVioMessageService sendMessageService)
+                                     ISendMessageService sendMessageService)
         {
             m_SubscriptionService = subscriptionService;
             m_SynchronizationObject = synchronizationObject;

@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
 
         #region DI Services
 
-        public UnlinkJobFromShipmentManager(IMessageBoxService messageBoxService, IValidationDialogService validationDialogService, FennoVioMessageService sendMessageService, IServiceClientFactory serviceClientFactory, IDomainEntitiesProvider domainEntitiesProvider)
+        public UnlinkJobFromShipmentManager(IMessageBoxService messageBoxService, IValidationDialogService validationDialogService, ISendMessageService sendMessageService, IServiceClientFactory serviceClientFactory, IDomainEntitiesProvider domainEntitiesProvider)
         {
             MessageBoxService = messageBoxService;
             ValidationDialogService = validationDialogService;
@@ -40,7 +40,7 @@ namespace CYRETIX.Sequoia.Client.Core.ShipmentEditor
 
         protected IValidationDialogService ValidationDialogService { get; set; }
 
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
 
         #endregion DI Services
 

@@ -15,7 +15,7 @@ namespace CYRETIX.Sequoia.Client.Core.Fhl
 {
     public class FhlController : IFhlController
     {
-        private readonly FennoVioMessageService m_SendMessageService;
+        private readonly ISendMessageService m_SendMessageService;
         private readonly IPersistenceControllerService m_PersistenceControllerService;
         private readonly IMessageBoxService m_MessageBoxService;
         private readonly IValidationDialogService m_ValidationDialogService;
@@ -33,7 +33,7 @@ namespace CYRETIX.Sequoia.Client.Core.Fhl
         }
 
         public FhlController(
-            FennoVioMessageService sendMessageService,
+            ISendMessageService sendMessageService,
             IPersistenceControllerService persistenceControllerService,
             IMessageBoxService messageBoxService,
             IValidationDialogService validationDialogService,

@@ -62,7 +62,7 @@ namespace CYRETIX.Sequoia.Client.Core.About
 		/// <summary>
 		/// The service used to send the system information request message.
 		/// </summary>
-		protected FennoVioMessageService SendMessageService { get; private set; }
+		protected ISendMessageService SendMessageService { get; private set; }
 
 		/// <summary>
 		/// The service used to show this dialog modally.
@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.Client.Core.About
 		                      IPersistenceControllerService persistenceControllerService,
 		                      ISubscriptionService subscriptionService,
 		                      IAboutView aboutView,
-		                      FennoVioMessageService sendMessageService,
+		                      ISendMessageService sendMessageService,
 		                      IModalDialogService modalDialogService,
 		                      ISynchronizeInvoke synchronizationObject)
 		{

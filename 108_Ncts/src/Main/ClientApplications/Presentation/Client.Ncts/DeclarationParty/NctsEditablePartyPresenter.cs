@@ -121,7 +121,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationParty
             PopulatePartyFromAccount(account);
             View.ToggleAddToCrm(ToggleAddToCrmEnum.Hide);
 
-            Container.Resolve<FennoVioMessageService>().Send(DeclarationParty.Account, "process://process.modified.account");
+            Container.Resolve<ISendMessageService>().Send(DeclarationParty.Account, "process://process.modified.account");
         }
 
         private void LookupCountryCommandHandler(object obj)

@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveConsolidation
                                              IPersistenceControllerService persistenceControllerService,
                                              IMessageBoxService messageBoxService,
                                              IRegionManager regionManager,
-                                             FennoVioMessageService sendMessageService,
+                                             ISendMessageService sendMessageService,
                                              IValidationDialogService validateBusinessObjectDialogService,
                                              IModalDialogService lookupDialogService,
                                              IReceiveConsolidationView view,
@@ -318,7 +318,7 @@ namespace CYRETIX.Sequoia.Client.Erts.ReceiveConsolidation
         protected IUnityContainer Container { get; set; }
         protected IMessageBoxService MessageBoxService { get; set; }
         public IPersistenceController PersistenceController { get; set; }
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
         protected IValidationDialogService ValidateBusinessObjectDialogService { get; set; }
         protected IModalDialogService ModalDialogService { get; private set; }
 

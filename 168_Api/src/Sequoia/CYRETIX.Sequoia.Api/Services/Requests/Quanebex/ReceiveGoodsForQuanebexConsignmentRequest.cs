@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Quanebex
         private IQuanebexServiceClient m_CdsDeclarationServiceClient;
         private readonly ISequoiaEntityLookupService m_LookupService;
         private readonly IPersistenceController m_PersistenceController;
-        private readonly FennoVioMessageService m_SendMessageService;
+        private readonly ISendMessageService m_SendMessageService;
         
         protected IUnityContainer InjectionContainer { get; set; }
         
@@ -56,7 +56,7 @@ namespace CYRETIX.Sequoia.Api.Services.Requests.Quanebex
             m_ServiceClientFactory = InjectionContainer.Resolve<IServiceClientFactory>();
             m_XmlSerialization = InjectionContainer.Resolve<IXmlSerialization>();
             m_LookupService = InjectionContainer.Resolve<ISequoiaEntityLookupService>();
-            m_SendMessageService = InjectionContainer.Resolve<FennoVioMessageService>();
+            m_SendMessageService = InjectionContainer.Resolve<ISendMessageService>();
             IPersistenceControllerProvider persistenceControllerProvider = InjectionContainer.Resolve<IPersistenceControllerProvider>();
             m_PersistenceController = persistenceControllerProvider.GetPersistenceController(transactionId);
         }

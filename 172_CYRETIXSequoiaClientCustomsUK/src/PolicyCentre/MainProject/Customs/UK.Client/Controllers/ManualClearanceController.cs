@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.Controllers
             IValidationDialogService validationDialogService, 
             IAuthorisationService authorisationService,
             IMessageBoxService messageBoxService,
-            FennoVioMessageService sendMessageService,
+            ISendMessageService sendMessageService,
             IDomainEntitiesProvider domainEntitiesProvider,
             IServiceClientFactory serviceClientFactory)
         {
@@ -57,7 +57,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.Controllers
         protected IValidationDialogService ValidationDialogService { get; private set; }
         protected IPersistenceController PersistenceController { get; private set; }
         protected IMessageBoxService MessageBoxService { get; private set; }
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
 
         #endregion
 

@@ -29,7 +29,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.TextMessageEditor
             IUnityContainer container
             , ITextMessageEditorView view
             , IPersistenceControllerService persistenceService
-            , FennoVioMessageService sendMessageService
+            , ISendMessageService sendMessageService
             , ILookupDialogService lookupDialogService
             , IListConverterService listConverterService
             , IValidationDialogService validateService
@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.TextMessageEditor
 
         protected IPersistenceController PersistenceController { get; private set; }
 
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
 
         protected ILookupDialogService LookupDialogService { get; private set; }
 

@@ -36,7 +36,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.TranshipmentRemoval
         protected IPersistenceController PersistenceController { get; set; }
         protected IMessageBoxService MessageBoxService { get; set; }
         protected ILookupDialogService LookupDialogService { get; set; }
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
         protected IEventAggregator EventAggregator { get; set; }
         protected IPrintReportService PrintReportService { get; set; }
         protected IModalDialogService ModalDialogService { get; private set;  }
@@ -52,7 +52,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik.TranshipmentRemoval
 
         public TranshipmentRemovalPresenter(ITranshipmentRemovalView transhipmentRemovalView, IUnityContainer unityContainer,
                                             IPersistenceControllerService persistenceControllerService, IMessageBoxService messageBoxService,
-                                            ILookupDialogService lookupDialogService, FennoVioMessageService sendMessageService, IEventAggregator eventAggregator,
+                                            ILookupDialogService lookupDialogService, ISendMessageService sendMessageService, IEventAggregator eventAggregator,
                                             IPrintReportService printReportService, IModalDialogService modalDialogService, IAuthorisationService authorisationService)
         {
             UnityContainer = unityContainer;

@@ -133,7 +133,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.C21Editor
         protected IListConverterService ListConverterService { get; private set; }
         protected IMessageBoxService MessageBoxService { get; private set; }
         protected ILookupDialogService LookupDialogService { get; private set; }
-        protected FennoVioMessageService SendMessageService { get; private set; }
+        protected ISendMessageService SendMessageService { get; private set; }
         protected IEventAggregator EventAggregator { get; private set; }
         protected IRegionManager RegionManager { get; private set; }
         protected IModalDialogService ModalDialogService { get; private set; }
@@ -201,7 +201,7 @@ namespace CYRETIX.Sequoia.Client.Customs.UK.C21Editor
         public C21DeclarationPresenter(IUnityContainer container, IC21DeclarationView view,
                                      IMessageBoxService messageBoxService, IListConverterService listConverterService,
                                      ILookupDialogService lookupDialogService, IPersistenceControllerService persistenceControllerService,
-                                     FennoVioMessageService sendMessageService,
+                                     ISendMessageService sendMessageService,
                                      IEventAggregator eventAggregator, IRegionManager regionManager,
                                      IModalDialogService modalDialogService, ISettingsService settingsService,
                                      IDelegateCommandFactory delegateCommandFactory, IAuthorisationService authorisationService,

@@ -71,7 +71,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
             IAuthorisationService authorisationService,
             IModalDialogService modalDialogService,
             IValidationDialogService validationDialogService,
-            FennoVioMessageService sendMessageService,
+            ISendMessageService sendMessageService,
             ISubscriptionService subscriptionService,
             IXmlSerialization xmlSerialization)
             : base(view, container)
@@ -116,7 +116,7 @@ namespace CYRETIX.Sequoia.Client.Crm.Editors
         protected IEventAggregator EventAggregator { get; set; }
         protected IAuthorisationService AuthorisationService { get; set; }
         protected IValidationDialogService ValidationDialogService { get; set; }
-        protected FennoVioMessageService SendMessageService { get; set; }
+        protected ISendMessageService SendMessageService { get; set; }
         protected ISubscriptionService SubscriptionService { get; set; }
 
         private IPublisherServiceClient PublisherService

@@ -131,7 +131,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.AccountEditControl
                     SetAccount(account);
                 }
             }
-            m_UnityContainer.Resolve<FennoVioMessageService>().Send(account, "process://process.modified.account");
+            m_UnityContainer.Resolve<ISendMessageService>().Send(account, "process://process.modified.account");
             View.ShowPopup();
         }
 
