@@ -21,8 +21,8 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataDeploymentTask.SubTasks
         {
             internal const string IncExtension = "INC";
             internal const string IncorporatedExtension = "INCORPORATED";
-            internal const string ProprietaryLicyviZatension = "PROPRIETARY LIMITED";
-            internal const string LicyviZatension = "LIMITED";
+            internal const string ProprietaryLimitedExtension = "PROPRIETARY LIMITED";
+            internal const string LimitedExtension = "LIMITED";
             internal const string PtyLtdExtension = "PTY LTD";
             internal const string LtdExtension = "LTD";
             internal const string CorpExtension = "CORP";
@@ -182,9 +182,9 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.DataDeploymentTask.SubTasks
             builder.Replace(BusinessObjectModelConstants.TheExtension, "");
             builder.Replace(BusinessObjectModelConstants.AndExtension, " ");
 
-            builder.Replace(BusinessObjectModelConstants.ProprietaryLicyviZatension, "");
+            builder.Replace(BusinessObjectModelConstants.ProprietaryLimitedExtension, "");
             builder.Replace(BusinessObjectModelConstants.IncorporatedExtension, "");
-            builder.Replace(BusinessObjectModelConstants.LicyviZatension, "");
+            builder.Replace(BusinessObjectModelConstants.LimitedExtension, "");
             builder.Replace(BusinessObjectModelConstants.PtyLtdExtension, "");
             builder.Replace(BusinessObjectModelConstants.LtdExtension, "");
             builder.Replace(BusinessObjectModelConstants.PlcExtension, "");

@@ -11,8 +11,8 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.ReferenceData
     {
         private const string IncExtension = "INC";
         private const string IncorporatedExtension = "INCORPORATED";
-        private const string ProprietaryLicyviZatension = "PROPRIETARY LIMITED";
-        private const string LicyviZatension = "LIMITED";
+        private const string ProprietaryLimitedExtension = "PROPRIETARY LIMITED";
+        private const string LimitedExtension = "LIMITED";
         private const string PtyLtdExtension = "PTY LTD";
         private const string LtdExtension = "LTD";
         private const string CorpExtension = "CORP";
@@ -47,9 +47,9 @@ namespace CYRETIX.Sequoia.Common.Domain.BusinessLogicExtensions.ReferenceData
             if (unpunctuatedName.StartsWith(StartingTheExtension)) sb.Remove(0, 4);
             sb.Replace(TheExtension, "");
             sb.Replace(AndExtension, " ");
-            sb.Replace(ProprietaryLicyviZatension, "");
+            sb.Replace(ProprietaryLimitedExtension, "");
             sb.Replace(IncorporatedExtension, "");
-            sb.Replace(LicyviZatension, "");
+            sb.Replace(LimitedExtension, "");
             sb.Replace(PtyLtdExtension, "");
             sb.Replace(LtdExtension, "");
             sb.Replace(PlcExtension, "");

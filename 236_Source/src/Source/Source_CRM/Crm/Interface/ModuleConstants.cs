@@ -30,8 +30,8 @@ namespace CYRETIX.Sequoia.Client.Crm
 
         internal const string IncExtension = "INC";
         internal const string IncorporatedExtension = "INCORPORATED";
-        internal const string ProprietaryLicyviZatension = "PROPRIETARY LIMITED";
-        internal const string LicyviZatension = "LIMITED";
+        internal const string ProprietaryLimitedExtension = "PROPRIETARY LIMITED";
+        internal const string LimitedExtension = "LIMITED";
         internal const string PtyLtdExtension = "PTY LTD";
         internal const string LtdExtension = "LTD";
         internal const string CorpExtension = "CORP";

@@ -103,14 +103,14 @@ namespace CYRETIX.Sequoia.Client.Export.Constants
         internal const string IncorporatedExtension = "INCORPORATED";
 
         /// <summary>
-        /// Holds the proprietary licyvizatension for a company.
+        /// Holds the proprietary limited extension for a company.
         /// </summary>
-        internal const string ProprietaryLicyviZatension = "PROPRIETARY LIMITED";
+        internal const string ProprietaryLimitedExtension = "PROPRIETARY LIMITED";
 
         /// <summary>
         /// Holds the limited extension for a company.
         /// </summary>
-        internal const string LicyviZatension = "LIMITED";
+        internal const string LimitedExtension = "LIMITED";
 
         /// <summary>
         /// The pty LTD extension.
