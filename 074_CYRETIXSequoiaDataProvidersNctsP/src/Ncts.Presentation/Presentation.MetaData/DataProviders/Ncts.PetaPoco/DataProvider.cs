@@ -27,9 +27,9 @@ namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
                     var sql = Sql.Builder.Select("*").From("[Ncts].[SpecialMention]")
                                                         .Where("[SpecialMentionID] = @0", specialMentionId);
 
-                    var spallion = database.FirstOrDefault<SpecialMentionPoco>(sql);
+                    var specialMention = database.FirstOrDefault<SpecialMentionPoco>(sql);
 
-                    if(spallion == null)
+                    if(specialMention == null)
                     {
                         Logger.Debug(x => x.Message("Unable to delete special mention as SpecialMentionId: [{0}] cannot be found in database", specialMentionId));
                         return;
@@ -37,7 +37,7 @@ namespace CYRETIX.Sequoia.DataProviders.Ncts.PetaPoco
 
                     database.Execute("Delete from Ncts.SpecialMention Where SpecialMentionID = @0", specialMentionId);
                     
-                    UpdateDeclarationItemRowVersion(spallion, database);
+                    UpdateDeclarationItemRowVersion(specialMention, database);
                 }
             }
             catch (Exception ex)
