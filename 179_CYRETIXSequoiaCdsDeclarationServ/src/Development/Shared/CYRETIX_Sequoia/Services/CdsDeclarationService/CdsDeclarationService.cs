@@ -345,7 +345,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
         /// <param name="objectToValidate">The object to validate.</param>
         private IList<string> ValidateCdsOfflineImportDeclaration(ICdsOfflineImportDeclaration objectToValidate)
         {
-            IList<string> harvardErrors = new List<string>();
+            IList<string> errorMessages = new List<string>();
 
             var validationContext = new ValidationContext
                                         {
@@ -357,10 +357,10 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
             IList<IValidationError> validationErrors = objectToValidate.Validate(validationContext).ToList();
             foreach (IValidationError error in validationErrors)
             {
-                harvardErrors.Add(error.ErrorMessage);
+                errorMessages.Add(error.ErrorMessage);
             }
 
-            return harvardErrors;
+            return errorMessages;
 
         }
 
