@@ -27,9 +27,9 @@ namespace CYRETIX.Sequoia.Common.Edi
 
             var rawMessage = TranslateMessageToCharacterSetA(characterSetToUse, message);
 
-            var zaxxonCharacterSet = new EdiCharacterSetA();
+            var characterSetA = new EdiCharacterSetA();
 
-            m_EscapedIS4 = zaxxonCharacterSet.EscapeCharacter + zaxxonCharacterSet.IS4.ToString(CultureInfo.InvariantCulture);
+            m_EscapedIS4 = characterSetA.EscapeCharacter + characterSetA.IS4.ToString(CultureInfo.InvariantCulture);
             // Have to replace the escape character first, because escaped IS4 becomes our segment separator
             // We're using 0x1A
             m_EscapedIS4PlaceHolder = System.Convert.ToString((char)0x1A) + System.Convert.ToString((char)0x1A);
@@ -55,15 +55,15 @@ namespace CYRETIX.Sequoia.Common.Edi
             var characterSetToUse = DetermineCharacterSet(message.Substring(0, 8));
 
             var rawMessage = TranslateMessageToCharacterSetA(characterSetToUse, message);
-            var zaxxonCharacterSet = new EdiCharacterSetA();
+            var characterSetA = new EdiCharacterSetA();
 
-            m_EscapedIS4 = zaxxonCharacterSet.EscapeCharacter + zaxxonCharacterSet.IS4.ToString(CultureInfo.InvariantCulture);
+            m_EscapedIS4 = characterSetA.EscapeCharacter + characterSetA.IS4.ToString(CultureInfo.InvariantCulture);
             // Have to replace the escape character first, because escaped IS4 becomes our segment separator
             // We're using 0x1A
             m_EscapedIS4PlaceHolder = System.Convert.ToString((char)0x1A) + System.Convert.ToString((char)0x1A);
             var segments = rawMessage.Replace(m_EscapedIS4, m_EscapedIS4PlaceHolder).Split(new[] { new EdiCharacterSetA().IS4 }, StringSplitOptions.RemoveEmptyEntries);
 
-            return GetCargoImpDisplayText(segments, zaxxonCharacterSet);
+            return GetCargoImpDisplayText(segments, characterSetA);
 
         }
 
