@@ -19,10 +19,10 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.QueryEditor.Controls
 											}
 											
 											RepositoryItemLookUpEdit backingLookUpEdit = ( (DevExpress.XtraEditors.LookUpEdit) sender ).Properties;
-                                            var iblengine = new BindableList<T>();
-                                            iblengine.AddRange( persistenceController.FetchEntities<T>( rdbQuery ) );
-                                            backingLookUpEdit.DataSource = iblengine;
-                                            lookUpEdit.DataSource = iblengine;
+                                            var entities = new BindableList<T>();
+                                            entities.AddRange( persistenceController.FetchEntities<T>( rdbQuery ) );
+                                            backingLookUpEdit.DataSource = entities;
+                                            lookUpEdit.DataSource = entities;
                                         };
         }
     }
