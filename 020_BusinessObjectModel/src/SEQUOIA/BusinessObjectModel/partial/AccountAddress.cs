@@ -185,27 +185,27 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
 
         private static string RemoveBusinessExtensions(string unpunctuatedName)
         {
-            var quip = new StringBuilder(unpunctuatedName.ToUpper());
+            var builder = new StringBuilder(unpunctuatedName.ToUpper());
 
             if (unpunctuatedName.ToUpper().EndsWith("INC"))
-                quip.Remove(quip.Length - 3, 3);
+                builder.Remove(builder.Length - 3, 3);
 
-            quip.Replace(" THE ", "");
-            quip.Replace(" AND ", "");
-            quip.Replace("PROPRIETARY LIMITED", "");
-            quip.Replace("INCORPORATED", "");
-            quip.Replace("LIMITED", "");
-            quip.Replace("PTY LTD", "");
-            quip.Replace("LTD", "");
-            quip.Replace(" PLC", "");
+            builder.Replace(" THE ", "");
+            builder.Replace(" AND ", "");
+            builder.Replace("PROPRIETARY LIMITED", "");
+            builder.Replace("INCORPORATED", "");
+            builder.Replace("LIMITED", "");
+            builder.Replace("PTY LTD", "");
+            builder.Replace("LTD", "");
+            builder.Replace(" PLC", "");
 
-            if (quip.ToString().EndsWith("CORP"))
-                quip.Remove(quip.Length - 4, 4);
+            if (builder.ToString().EndsWith("CORP"))
+                builder.Remove(builder.Length - 4, 4);
 
-            while (quip.ToString().Contains("  "))
-                quip.Replace("  ", " ");
+            while (builder.ToString().Contains("  "))
+                builder.Replace("  ", " ");
 
-            return quip.ToString().Trim();
+            return builder.ToString().Trim();
         }
 
         internal static AccountAddress Create(Account ownerAccount)
