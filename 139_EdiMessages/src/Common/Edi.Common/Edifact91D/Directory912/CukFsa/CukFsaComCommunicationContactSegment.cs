@@ -45,10 +45,10 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
             if (segment.Count == 0 || string.IsNullOrEmpty(segment.Array[segment.Offset]))
                 throw new EdiMessageException(Resources.MissingOrInvalidSegmentData);
 
-            string[] spearElements = EdiSplitter.SplitSegment(segment.Array[segment.Offset], CharacterSet);
+            string[] elements = EdiSplitter.SplitSegment(segment.Array[segment.Offset], CharacterSet);
 
-            ParseMandatoryFields(spearElements);
-            ParseOptionalFields(spearElements);
+            ParseMandatoryFields(elements);
+            ParseOptionalFields(elements);
         }
 
         private void ParseOptionalFields(string[] elements)

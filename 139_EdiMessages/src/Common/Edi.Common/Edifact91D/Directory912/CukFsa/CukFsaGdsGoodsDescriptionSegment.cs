@@ -181,12 +181,12 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
 
         private void ProcessGdsSegment(string segment)
         {
-            string[] spearElements = EdiSplitter.SplitSegmentExact(segment, CharacterSet, 2);
+            string[] elements = EdiSplitter.SplitSegmentExact(segment, CharacterSet, 2);
 
-            if(string.IsNullOrEmpty(spearElements[1]))
+            if(string.IsNullOrEmpty(elements[1]))
                 throw new EdiMessageException(string.Format(CultureInfo.InvariantCulture, Resources.XComponentIsInvalidForYSegment, "C511", "GDS"));
 
-            m_ItemQualifier = spearElements[1];
+            m_ItemQualifier = elements[1];
         }
     }
 }

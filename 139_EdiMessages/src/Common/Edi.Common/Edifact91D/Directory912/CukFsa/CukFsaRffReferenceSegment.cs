@@ -48,13 +48,13 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
             if (segment.Count == 0)
                 throw new EdiMessageException(Resources.MissingOrInvalidSegmentData);
 
-            string[] spearElements = EdiSplitter.SplitSegment(segment.Array[segment.Offset], CharacterSet);
+            string[] elements = EdiSplitter.SplitSegment(segment.Array[segment.Offset], CharacterSet);
 
-            if(spearElements.Length < 2)
+            if(elements.Length < 2)
                 throw new EdiMessageException(Resources.MissingOrInvalidSegmentData);
 
-            ParseMandatoryFields(spearElements);
-            ParseDateTimePeriod(spearElements);
+            ParseMandatoryFields(elements);
+            ParseDateTimePeriod(elements);
         }
 
         private void ParseMandatoryFields(string[] elements)

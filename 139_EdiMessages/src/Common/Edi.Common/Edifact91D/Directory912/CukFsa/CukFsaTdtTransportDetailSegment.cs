@@ -135,13 +135,13 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
 
         private void ProcessTdtSegment(string segment)
         {
-            string[] spearElements = EdiSplitter.SplitSegment(segment, CharacterSet);
+            string[] elements = EdiSplitter.SplitSegment(segment, CharacterSet);
 
-            PopulateMandatorySegments(spearElements);
-            PopulateOptionalConveyance(spearElements);
-            PopulateOptionalTransportMode(spearElements);
-            PopulateCarrierDetail(spearElements);
-            ParseDateTimePeriod(spearElements);
+            PopulateMandatorySegments(elements);
+            PopulateOptionalConveyance(elements);
+            PopulateOptionalTransportMode(elements);
+            PopulateCarrierDetail(elements);
+            ParseDateTimePeriod(elements);
         }
 
         private void ParseDateTimePeriod(string[] elements)

@@ -55,11 +55,11 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.CukFsa
             if (segment.Count == 0)
                 throw new EdiMessageException(Resources.MissingOrInvalidSegmentData);
 
-            string[] spearElements = EdiSplitter.SplitSegment(segment.Array[segment.Offset], CharacterSet);
+            string[] elements = EdiSplitter.SplitSegment(segment.Array[segment.Offset], CharacterSet);
 
-            for (int i = 1; i < spearElements.Length; i++)
+            for (int i = 1; i < elements.Length; i++)
             {
-                ParseElement(EdiSplitter.SplitElement(spearElements[i], CharacterSet));
+                ParseElement(EdiSplitter.SplitElement(elements[i], CharacterSet));
             }
         }
 
