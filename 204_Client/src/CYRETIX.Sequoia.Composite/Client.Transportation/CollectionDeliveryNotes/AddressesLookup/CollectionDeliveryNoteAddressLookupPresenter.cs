@@ -95,12 +95,12 @@ namespace CYRETIX.Sequoia.Client.Transportation.AddressesLookup
             }
             else
             {
-                var bounceView = (IBaseAsynchronousDataView)m_LookupView;
-                bounceView.ErrorCode = "790003";
-                bounceView.ActivityName = "Lookup Collection / Delivery Note Addresses";
-                bounceView.ErrorMessage = m_ErrorMessage;
-                bounceView.RetryText = "Retry";
-                bounceView.IsError = true;
+                var asynchronousView = (IBaseAsynchronousDataView)m_LookupView;
+                asynchronousView.ErrorCode = "790003";
+                asynchronousView.ActivityName = "Lookup Collection / Delivery Note Addresses";
+                asynchronousView.ErrorMessage = m_ErrorMessage;
+                asynchronousView.RetryText = "Retry";
+                asynchronousView.IsError = true;
             }
         }
 
@@ -233,12 +233,12 @@ namespace CYRETIX.Sequoia.Client.Transportation.AddressesLookup
                         }
                         catch (Exception exception)
                         {
-                            var bounceView = (IBaseAsynchronousDataView)m_LookupView;
-                            bounceView.ErrorCode = "790004";
-                            bounceView.ActivityName = "Lookup Collection / Delivery Note Addresses";
-                            bounceView.ErrorMessage = exception.Message;
-                            bounceView.RetryText = "Retry";
-                            bounceView.IsError = true;
+                            var asynchronousView = (IBaseAsynchronousDataView)m_LookupView;
+                            asynchronousView.ErrorCode = "790004";
+                            asynchronousView.ActivityName = "Lookup Collection / Delivery Note Addresses";
+                            asynchronousView.ErrorMessage = exception.Message;
+                            asynchronousView.RetryText = "Retry";
+                            asynchronousView.IsError = true;
                             ((IBaseAsynchronousDataView)m_LookupView).IsBusy = false;
                         }
                     });
@@ -272,12 +272,12 @@ namespace CYRETIX.Sequoia.Client.Transportation.AddressesLookup
                         }
                         catch (Exception exception)
                         {
-                            var bounceView = (IBaseAsynchronousDataView)m_LookupView;
-                            bounceView.ErrorCode = "790005";
-                            bounceView.ActivityName = "Lookup Collection / Delivery Note Addresses";
-                            bounceView.ErrorMessage = exception.Message;
-                            bounceView.RetryText = "Retry";
-                            bounceView.IsError = true;
+                            var asynchronousView = (IBaseAsynchronousDataView)m_LookupView;
+                            asynchronousView.ErrorCode = "790005";
+                            asynchronousView.ActivityName = "Lookup Collection / Delivery Note Addresses";
+                            asynchronousView.ErrorMessage = exception.Message;
+                            asynchronousView.RetryText = "Retry";
+                            asynchronousView.IsError = true;
 
                             // Stop the busy indicator in case the user wants to carry on using the lookup
                             m_LookupView.SetResultsBusy = false;
