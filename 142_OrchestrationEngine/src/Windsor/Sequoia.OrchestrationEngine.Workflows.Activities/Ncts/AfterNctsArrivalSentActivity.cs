@@ -65,15 +65,15 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Ncts
             #region ValidateProperties
             public override ValidationErrorCollection ValidateProperties(ValidationManager manager, object obj)
             {
-                AfterNctsArrivalSentActivity cameraAccessControlWorkflow = obj as AfterNctsArrivalSentActivity;
-                if (cameraAccessControlWorkflow == null)
+                AfterNctsArrivalSentActivity activity = obj as AfterNctsArrivalSentActivity;
+                if (activity == null)
                     throw new InvalidOperationException(string.Format(WorkflowStringResources.InvalidActivityType, obj.GetType(), typeof(AfterNctsArrivalSentActivity)));
 
                 ValidationErrorCollection errors = base.ValidateProperties(manager, obj);
 
-                if (cameraAccessControlWorkflow.Parent != null)
+                if (activity.Parent != null)
                 {
-                    CheckNctsArrivalId(cameraAccessControlWorkflow, errors);
+                    CheckNctsArrivalId(activity, errors);
                 }
 
                 return errors;

@@ -65,15 +65,15 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Ncts
             #region ValidateProperties
             public override ValidationErrorCollection ValidateProperties(ValidationManager manager, object obj)
             {
-                AfterNctsDeclarationSentActivity cameraAccessControlWorkflow = obj as AfterNctsDeclarationSentActivity;
-                if (cameraAccessControlWorkflow == null)
+                AfterNctsDeclarationSentActivity activity = obj as AfterNctsDeclarationSentActivity;
+                if (activity == null)
                     throw new InvalidOperationException(string.Format(WorkflowStringResources.InvalidActivityType, obj.GetType(), typeof(AfterNctsDeclarationSentActivity)));
                 
                 ValidationErrorCollection errors = base.ValidateProperties(manager, obj);
                 
-                if (cameraAccessControlWorkflow.Parent != null)
+                if (activity.Parent != null)
                 {
-                    CheckNctsDeclarationId(cameraAccessControlWorkflow, errors);
+                    CheckNctsDeclarationId(activity, errors);
                 }
                 
                 return errors;
