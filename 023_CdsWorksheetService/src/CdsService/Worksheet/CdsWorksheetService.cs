@@ -74,7 +74,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
             }
         }
 
-        // MapOrganisedWorksheetRowsToCdsDeclaration: another contract version (saves rows as MD for a declaration id); the built copy is in Common/CYRETIX.Sequoia.CdsWorksheetService/CdsWorksheetService.2.cs
+        // MapOrganisedWorksheetRowsToCdsDeclaration: another contract version (saves rows as MD for a declaration id); the built copy is in Common/CYRETIX.Sequoia.CdsWorksheetService/CdsWorksheetService.GetWorksheetAndMapRows.cs
 
         private IList<ICdsWorksheetHeaderData>
             GetAssociatedWorksheetHeaders(IList<IOrganisedCdsWorksheetItem> rowItems)
@@ -98,7 +98,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
             return headerData;
         }
 
-        // GetCdsWorksheet: another contract version (header id on the request); the built copy is in Common/CYRETIX.Sequoia.CdsWorksheetService/CdsWorksheetService.2.cs
+        // GetCdsWorksheet: another contract version (header id on the request); the built copy is in Common/CYRETIX.Sequoia.CdsWorksheetService/CdsWorksheetService.GetWorksheetAndMapRows.cs
 
         private AccountLookupDto LookupCustomer(Guid customerId)
         {

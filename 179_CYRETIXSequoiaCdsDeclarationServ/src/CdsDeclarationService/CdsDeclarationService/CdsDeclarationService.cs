@@ -336,7 +336,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
         #endregion
 
         #region Import
-        // SaveDeclaration: duplicate of the copy in Services/CdsDeclarationService/CdsDeclarationService.2.cs (this one is another version), which builds
+        // SaveDeclaration: duplicate of the copy in Services/CdsDeclarationService/CdsDeclarationService.SaveAndGetDeclaration.cs (this one is another version), which builds
 
         private void CallHeliosGatewayToUpsertDeclaration(ICdsDeclaration declarationToSave)
         {

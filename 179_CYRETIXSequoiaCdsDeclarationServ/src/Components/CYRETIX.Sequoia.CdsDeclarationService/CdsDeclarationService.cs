@@ -29,9 +29,9 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 
     public partial class CdsDeclarationService : ICdsDeclarationService
     {
-        // DeleteCdsUploadDocument: duplicate of the copy in CdsDeclarationService/CdsDeclarationService.2.cs (this one is another version), which builds
+        // DeleteCdsUploadDocument: duplicate of the copy in CdsDeclarationService/CdsDeclarationService.TemplatesAndDocumentUploads.cs (this one is another version), which builds
 
-        // UpdateDocumentUploadStatus: duplicate of the copy in CdsDeclarationService/CdsDeclarationService.2.cs (this one is another version), which builds
+        // UpdateDocumentUploadStatus: duplicate of the copy in CdsDeclarationService/CdsDeclarationService.TemplatesAndDocumentUploads.cs (this one is another version), which builds
 
         // GetCfspDeclarations: duplicate of the copy in CdsDeclarationServiceProject/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 

@@ -42,7 +42,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// </summary>
         public SequoiaApiResponse CreateIcs2EnsDeclaration(CreateRequest createRequest)
         {
-            return CreateIcs2EnsDeclarationFromXml(createRequest); // CreateIcs2EnsDeclaration: built from src/Api/Services/SequoiaApiServiceBase.2.cs
+            return CreateIcs2EnsDeclarationFromXml(createRequest); // CreateIcs2EnsDeclaration: built from src/Api/Services/SequoiaApiServiceBase.FwbFhlAndXmlDeclarations.cs
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// </summary>
         public SequoiaApiResponse GetIcs2EnsDeclaration(GetSpecificRecordRequest getRequest)
         {
-            return GetIcs2EnsDeclarationFromXml(getRequest); // GetIcs2EnsDeclaration: built from src/Api/Services/SequoiaApiServiceBase.2.cs
+            return GetIcs2EnsDeclarationFromXml(getRequest); // GetIcs2EnsDeclaration: built from src/Api/Services/SequoiaApiServiceBase.FwbFhlAndXmlDeclarations.cs
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// </summary>
         public SequoiaApiResponse SendIcs2EnsDeclaration(SendRequest sendRequest)
         {
-            return SendIcs2EnsDeclarationFromXml(sendRequest); // SendIcs2EnsDeclaration: built from src/Api/Services/SequoiaApiServiceBase.2.cs
+            return SendIcs2EnsDeclarationFromXml(sendRequest); // SendIcs2EnsDeclaration: built from src/Api/Services/SequoiaApiServiceBase.FwbFhlAndXmlDeclarations.cs
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// </summary>
         public SequoiaApiResponse UpdateIcs2EnsDeclaration(UpdateRequest updateRequest)
         {
-            return UpdateIcs2EnsDeclarationFromXml(updateRequest); // UpdateIcs2EnsDeclaration: built from src/Api/Services/SequoiaApiServiceBase.2.cs
+            return UpdateIcs2EnsDeclarationFromXml(updateRequest); // UpdateIcs2EnsDeclaration: built from src/Api/Services/SequoiaApiServiceBase.FwbFhlAndXmlDeclarations.cs
         }
 
         #endregion
@@ -102,7 +102,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="createRequest">The create request.</param>
         public SequoiaApiResponse CreateCdsImportFullDeclaration(CreateRequest createRequest)
         {
-            return CreateImportFullCdsDeclarationFromXml(createRequest); // CreateCdsImportFullDeclaration: built from src/Api/Services/SequoiaApiServiceBase.2.cs
+            return CreateImportFullCdsDeclarationFromXml(createRequest); // CreateCdsImportFullDeclaration: built from src/Api/Services/SequoiaApiServiceBase.FwbFhlAndXmlDeclarations.cs
         }
 
         /// <summary>

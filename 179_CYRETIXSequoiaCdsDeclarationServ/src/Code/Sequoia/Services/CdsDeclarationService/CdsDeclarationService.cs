@@ -177,7 +177,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
 
         // DeleteCdsDeclarationTemplate: duplicate of the copy in CYRETIX.Sequoia.Server.CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
 
-        // GetCdsDeclarationTemplate: duplicate of the copy in CdsDeclarationService/CdsDeclarationService.2.cs (this one is another version), which builds
+        // GetCdsDeclarationTemplate: duplicate of the copy in CdsDeclarationService/CdsDeclarationService.TemplatesAndDocumentUploads.cs (this one is another version), which builds
         #endregion
         #endregion
     }
