@@ -1,4 +1,4 @@
-// Written for the build: the extension form of the command binders that CtcDeclarationItemView (its .part18 piece) calls
+// Written for the build: the extension form of the command binders that CtcDeclarationItemView (its HandlersAndGrids piece) calls
 // (btn.Bind(command), be.BindButtonClicked(command, x => …), …). No file of the first commit holds them; each hands on to the
 // binder of 203 (BarItemClickedCommandBinder, ButtonEditLookupKeyPressCommandBinder) or, for a ButtonEdit's button click,
 // runs the command with the parameter the expression gives, as those binders do.
