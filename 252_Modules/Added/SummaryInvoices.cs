@@ -1,4 +1,4 @@
-// Written for the build: the summary-invoice members of IJobCostingDataProvider (issue 28666), which no file of the
+// Written for the build: the summary-invoice members of IJobCostingDataProvider (its "Summary Invoice Process Batch"), which no file of the
 // first commit implements and no caller reaches yet. A summary invoice is a consolidated sales invoice
 // (ISalesInvoiceData.IsConsolidated), so it is read and saved as a sales invoice. The [JobCosting] tables hold no link
 // from a summary to other sales invoices, so the two lists that would need one are not supported.
