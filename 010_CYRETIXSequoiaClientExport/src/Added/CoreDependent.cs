@@ -72,7 +72,7 @@ namespace CYRETIX.Sequoia.Client.Export.ShipmentMainPage
             set
             {
                 var source = value as BindingSource;
-                m_BindingSource.DataSource = source ?? (object)value;
+                m_BindingSource.DataSource = source ?? value;
                 BindLabel(lblReference, nameof(ShipmentListViewObject.ShipmentReference));
                 BindLabel(lblMaster, nameof(ShipmentListViewObject.Master));
                 BindLabel(lblHouse, nameof(ShipmentListViewObject.House));
@@ -114,7 +114,7 @@ namespace CYRETIX.Sequoia.Client.Export.ConsolidationMainPage
             set
             {
                 var source = value as BindingSource;
-                m_BindingSource.DataSource = source ?? (object)value;
+                m_BindingSource.DataSource = source ?? value;
                 lblReference.DataBindings.Clear();
                 lblReference.DataBindings.Add("Text", m_BindingSource, nameof(ConsolidationListViewObject.ConsolidationReference), true);
                 lblMaster.DataBindings.Clear();

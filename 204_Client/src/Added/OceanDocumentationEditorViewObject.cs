@@ -270,7 +270,7 @@ namespace CYRETIX.Sequoia.Client.Transportation.OceanDocumentation
 
         IList<IValidationError> ISequoiaEntityWrapper.Validate(ValidationContext context, ISynchronizeInvoke uiContext)
         {
-            return Validate(context, (object)uiContext);
+            return Validate(context, uiContext);
         }
 
         /// <summary>Validates the wrapped entity once; the presenters hand in their view, which is told on its own thread when it is a control.</summary>

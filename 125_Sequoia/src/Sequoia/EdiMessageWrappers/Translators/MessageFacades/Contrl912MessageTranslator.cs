@@ -73,7 +73,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Translators.MessageFacades
                                              new XElement("title",
                                                           new XAttribute("recipient", containsRecipient ? recipient : string.Empty),
                                                           new XAttribute("sender", containsSender ? sender : string.Empty),
-                                                          new XAttribute("originalMessage", contrlMessage.MessageResponses.Count > 0 ? (object)contrlMessage.MessageResponses[0].MessageTypeIdentifier : string.Empty),
+                                                          new XAttribute("originalMessage", contrlMessage.MessageResponses.Count > 0 ? contrlMessage.MessageResponses[0].MessageTypeIdentifier : string.Empty),
                                                           new XAttribute("messageId", contrlMessage.InterchangeResponse.ControlReference),
                                                           new XAttribute("jobReference", containsJobRef && !string.IsNullOrEmpty(jobReference) ? jobReference : string.Empty),
                                                           new XAttribute("consignmentReference", containsConsignRef && !string.IsNullOrEmpty(consignmentReference) ? consignmentReference : string.Empty),

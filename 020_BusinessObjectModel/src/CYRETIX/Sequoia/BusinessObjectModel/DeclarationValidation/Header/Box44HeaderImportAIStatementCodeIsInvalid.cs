@@ -32,7 +32,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.DeclarationValidation.Header
             }
 
             InvalidMessage = string.Format("{0} AI Statement Code [44] is not recognised.",
-                BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.AIStatementCode) ? null : (object)objectToValidate.AIStatementCode.Code);
+                BusinessObjectFunctions.IsBusinessObjectNull(objectToValidate.AIStatementCode) ? null : objectToValidate.AIStatementCode.Code);
             return false;
         }
     }
