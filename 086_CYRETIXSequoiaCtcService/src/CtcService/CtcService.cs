@@ -534,7 +534,7 @@ namespace CYRETIX.Sequoia.CtcService
                     ModifiedBy = pagedResult.ModifiedBy,
                     ModifiedOn = pagedResult.ModifiedOn,
                     MovementReferenceNumber = pagedResult.MovementReferenceNumber,
-                    Procedure = pagedResult.IsSimplified == null ? (string)null : pagedResult.IsSimplified == false ? "Normal" : "Simplified",
+                    Procedure = pagedResult.IsSimplified == null ? null : pagedResult.IsSimplified == false ? "Normal" : "Simplified",
                     Status = pagedResult.StatusCodeDescription,
                     StatusDateTime = pagedResult.StatusDateTimeUtc,
                     TotalGrossMass = pagedResult.TotalGrossMass,
@@ -545,7 +545,7 @@ namespace CYRETIX.Sequoia.CtcService
                     IntoTransitDateTime = pagedResult.IntoTransitDateTime,
                     DepartureCustomsOffice = pagedResult.DepartureCustomsOffice,
                     DestinationCustomsOffice = pagedResult.DestinationCustomsOffice,
-                    ExternalReferences = (IList<CtcMovementExternalReferenceDto>)ExternalReferenceToDtoMapper.ToDtoList(pagedResult.ExternalReferences)
+                    ExternalReferences = ExternalReferenceToDtoMapper.ToDtoList(pagedResult.ExternalReferences)
                 };
                 return item;
             }

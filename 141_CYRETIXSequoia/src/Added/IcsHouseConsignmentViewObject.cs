@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.Client.Ics.DeclarationEditor.ViewObjects
             Buyer = new IcsPartyViewObject(WrappedEntity.GoodsShipment.Buyer, IcsPartyType.Buyer);
             Seller = new IcsPartyViewObject(WrappedEntity.GoodsShipment.Seller, IcsPartyType.Seller);
 
-            foreach (var item in (IEnumerable<IIcsHouseConsignmentItem>)WrappedEntity.Items ?? Enumerable.Empty<IIcsHouseConsignmentItem>())
+            foreach (var item in WrappedEntity.Items ?? Enumerable.Empty<IIcsHouseConsignmentItem>())
             {
                 Items.Add(new IcsHouseConsignmentItemViewObject(item));
             }
