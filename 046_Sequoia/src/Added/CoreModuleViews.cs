@@ -169,6 +169,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookupDialog
 namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityNonSearchableLookupDialog
 {
     using CYRETIX.Sequoia.Client.Core.Added;
+    using CYRETIX.Sequoia.Client.Core.Constants;
 
     public class SequoiaEntityNoSearchableLookukContentView : LookupContentViewBase, ISequoiaEntityNonSearchableLookupView
     {
@@ -239,9 +240,9 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityNonSearchableLookup
             NamedParameters.TryGetValue("Description", out value);
             LookupContentView.SetDialogTitleAndDescription(title, value as string);
             NamedParameters.TryGetValue("Height", out value);
-            var height = value is int && (int)value >= 100 ? (int)value : 470;
+            var height = value is int && (int)value >= 100 ? (int)value : ModuleConstants.DefaultLookupDialogHeight;
             NamedParameters.TryGetValue("Width", out value);
-            LookupContentView.SetDialogSize(height, value is int && (int)value >= 100 ? (int)value : 292);
+            LookupContentView.SetDialogSize(height, value is int && (int)value >= 100 ? (int)value : ModuleConstants.DefaultLookupDialogWidth);
             NamedParameters.TryGetValue("SkinName", out value);
             if (!string.IsNullOrEmpty(value as string)) LookupContentView.SetSkinName((string)value);
             RefreshData();
