@@ -1,5 +1,5 @@
 // The bodies of four QuanebexService operations that the public members in
-// src/Source/Services/QuanebexService/QuanebexService.cs hand on to and that no file holds,
+// src/Source/Services/QuanebexService/QuanebexService.Finalisation.cs hand on to and that no file holds,
 // written from those callers, IQuanebexDataProvider (045) and the contracts in 185.
 using System.Linq;
 using CYRETIX.Common;

@@ -236,15 +236,15 @@ namespace CYRETIX.Sequoia.ConsolidationService
             }
         }
 
-        // GetConsolidation: built from src/Services/Consolidation/Host/ConsolidationService.cs (FetchConsolidation)
+        // GetConsolidation: built from src/Services/Consolidation/Host/ConsolidationService.RetrievalAndManifest.cs (FetchConsolidation)
 
-        // GetConsolidationBySequoiaQuery: built from src/Services/Consolidation/Host/ConsolidationService.cs (FetchConsolidationsByQuery)
+        // GetConsolidationBySequoiaQuery: built from src/Services/Consolidation/Host/ConsolidationService.RetrievalAndManifest.cs (FetchConsolidationsByQuery)
 
-        // GetConfiguration: built from src/Services/Consolidation/Host/ConsolidationService.cs (FetchConfiguration)
+        // GetConfiguration: built from src/Services/Consolidation/Host/ConsolidationService.RetrievalAndManifest.cs (FetchConfiguration)
 
-        // PrintManifest: built from src/Services/Consolidation/Host/ConsolidationService.cs (HandlePrintManifest)
+        // PrintManifest: built from src/Services/Consolidation/Host/ConsolidationService.RetrievalAndManifest.cs (HandlePrintManifest)
 
-        // GenerateManifest: built from src/Services/Consolidation/Host/ConsolidationService.cs (HandleGenerateManifest)
+        // GenerateManifest: built from src/Services/Consolidation/Host/ConsolidationService.RetrievalAndManifest.cs (HandleGenerateManifest)
 
         /// <summary>
         /// Gets the most prohibitive community transit status of the shipments associated to a consolidation.
@@ -271,9 +271,9 @@ namespace CYRETIX.Sequoia.ConsolidationService
             return new GetCtStatusResponse { CommunityTransitLookup = ctLookup != null ? ctLookup.ToDto() : null };
         }
 
-        // PrintOceanConsolidationManifest: built from src/Source/CYRETIX.Sequoia.ConsolidationService/ConsolidationService.cs (HandlePrintOceanConsolidationManifest)
+        // PrintOceanConsolidationManifest: built from src/Source/CYRETIX.Sequoia.ConsolidationService/ConsolidationService.CreateAndUpdate.cs (HandlePrintOceanConsolidationManifest)
 
-        // GenerateOceanConsolidationManifest: built from src/Source/CYRETIX.Sequoia.ConsolidationService/ConsolidationService.cs (HandleGenerateOceanConsolidationManifest)
+        // GenerateOceanConsolidationManifest: built from src/Source/CYRETIX.Sequoia.ConsolidationService/ConsolidationService.CreateAndUpdate.cs (HandleGenerateOceanConsolidationManifest)
 
         #endregion
     }

@@ -1,5 +1,5 @@
 // Written for the build: IJobCostingService.CreateSummarySalesInvoice, which no piece of this version implements (the
-// only body, in src/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs, is of another version: its request
+// only body, in src/CYRETIX.Sequoia.JobCostingService/JobCostingService.EventPublishing.cs, is of another version: its request
 // members and CreateSummarySalesInvoiceImpl are in no file, and nothing in the data provider creates a summary invoice).
 // The operation answers with a fault that says so, rather than with an invoice it cannot make.
 using System.ServiceModel;

@@ -27,17 +27,17 @@ namespace CYRETIX.Sequoia.JobCostingService
 {
     public partial class JobCostingService : IJobCostingService
     {
-        // AddTermsOfPayment, GetVatCodes, GetVatCode, UpdateVatCode, AddVatCode: copies of another version (domain objects in the requests and responses); the ones that build are in src/13-client-case-study/src/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs
+        // AddTermsOfPayment, GetVatCodes, GetVatCode, UpdateVatCode, AddVatCode: copies of another version (domain objects in the requests and responses); the ones that build are in src/13-client-case-study/src/CYRETIX.Sequoia.JobCostingService/JobCostingService.TermsAndVatCodes.cs
 
         #region CrmJobCostingDefaults
 
-        // GetCrmJobCostingDefault, SaveCrmJobCostingDefault: copies of another version (domain objects in the requests and responses); the ones that build are in src/13-client-case-study/src/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs
+        // GetCrmJobCostingDefault, SaveCrmJobCostingDefault: copies of another version (domain objects in the requests and responses); the ones that build are in src/13-client-case-study/src/CYRETIX.Sequoia.JobCostingService/JobCostingService.TermsAndVatCodes.cs
 
         #endregion CrmJobCostingDefaults
 
         #region JobCostingHeader
 
-        // SaveJobCostingHeader: copies of another version (domain objects in the requests and responses); the ones that build are in src/Sources/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs
+        // SaveJobCostingHeader: copies of another version (domain objects in the requests and responses); the ones that build are in src/Sources/CYRETIX.Sequoia.JobCostingService/JobCostingService.CostingCache.cs
 
         private bool ParentEntityStillExists(IEntityIdentifier parentIdentifier)
         {
@@ -238,7 +238,7 @@ namespace CYRETIX.Sequoia.JobCostingService
 
         #region JobCostingEnterpriseConfiguration
 
-        // GetEnterpriseConfiguration: copies of another version (domain objects in the requests and responses); the ones that build are in src/Sources/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs
+        // GetEnterpriseConfiguration: copies of another version (domain objects in the requests and responses); the ones that build are in src/Sources/CYRETIX.Sequoia.JobCostingService/JobCostingService.CostingCache.cs
 
         #endregion JobCostingEnterpriseConfiguration
     }

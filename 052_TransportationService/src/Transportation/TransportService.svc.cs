@@ -32,9 +32,9 @@ namespace CYRETIX.Sequoia.TransportationService
     {
         #region IATA OCC
 
-        // CreateIataOtherChargeCodeMaintenance: another version; the copy that builds is in TransportationService/TransportService.cs.
+        // CreateIataOtherChargeCodeMaintenance: another version; the copy that builds is in src/TransportationService/TransportService.AirWaybills.cs.
 
-        // UpdateIataOtherChargeCodeMaintenance: another version; the copy that builds is in TransportationService/TransportService.cs.
+        // UpdateIataOtherChargeCodeMaintenance: another version; the copy that builds is in src/TransportationService/TransportService.AirWaybills.cs.
 
         // DeleteIataOtherChargeCodeMaintenance: another version; the copy that builds is in CYRETIX.Sequoia.TransportationService.cs.
 

@@ -95,8 +95,8 @@ namespace CYRETIX.Sequoia.QuanebexService
       m_SequoiaEntityLookupService = sequoiaEntityLookupService;
     }
 
-    // UpdatePreArrivalArrivedStatus, GetInventory: built from src/Source/Services/QuanebexService/QuanebexService/QuanebexService.cs
-    // UnlockInventory, UpdateInventory: built from src/CYRETIX_Sequoia/CYRETIX.Sequoia.QuanebexService/QuanebexService.cs
+    // UpdatePreArrivalArrivedStatus, GetInventory: built from src/Source/Services/QuanebexService/QuanebexService/QuanebexService.InventoryReceipts.cs
+    // UnlockInventory, UpdateInventory: built from src/CYRETIX_Sequoia/CYRETIX.Sequoia.QuanebexService/QuanebexService.ReleaseNotes.cs
 
     [SequoiaPerformanceCounters]
     public DeleteInventoryResponse DeleteInventory(DeleteInventoryRequest request)
@@ -113,7 +113,7 @@ namespace CYRETIX.Sequoia.QuanebexService
       return response;
     }
 
-    // CreateReleaseNote: built from src/CYRETIX_Sequoia/CYRETIX.Sequoia.QuanebexService/QuanebexService.cs
+    // CreateReleaseNote: built from src/CYRETIX_Sequoia/CYRETIX.Sequoia.QuanebexService/QuanebexService.ReleaseNotes.cs
 
     private bool DeterminePiecesAvailableToRelease(IQuanebexInventory quanebexInventory)
     {
@@ -130,9 +130,9 @@ namespace CYRETIX.Sequoia.QuanebexService
       return quanebexInventory.PiecesExpected > totalPiecesReleased;
     }
 
-    // GetReleaseNoteReportData: built from src/CYRETIX_Sequoia/CYRETIX.Sequoia.QuanebexService/QuanebexService.cs
+    // GetReleaseNoteReportData: built from src/CYRETIX_Sequoia/CYRETIX.Sequoia.QuanebexService/QuanebexService.ReleaseNotes.cs
 
-        // UpdateReleaseNotePrinted: built from src/CYRETIX_Sequoia/CYRETIX.Sequoia.QuanebexService/QuanebexService.cs
+        // UpdateReleaseNotePrinted: built from src/CYRETIX_Sequoia/CYRETIX.Sequoia.QuanebexService/QuanebexService.ReleaseNotes.cs
 
         /// <summary>
         /// Sets the warehouse location details.
@@ -358,6 +358,6 @@ namespace CYRETIX.Sequoia.QuanebexService
             throw new InvalidOperationException(string.Format("Error while creating release note {0}", string.Join("; ", errors)));
         }
 
-        // CreateQuanebexInventoryConsignment, GetQuanebexInventoryByNaturalKey, MaintainSplits, ConvertToConsolidation: built from src/QUANEBEX/QuanebexService/QuanebexService.cs
+        // CreateQuanebexInventoryConsignment, GetQuanebexInventoryByNaturalKey, MaintainSplits, ConvertToConsolidation: built from src/QUANEBEX/QuanebexService/QuanebexService.Consignments.cs
   }
 }

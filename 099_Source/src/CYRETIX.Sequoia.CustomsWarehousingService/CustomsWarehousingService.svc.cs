@@ -58,17 +58,17 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
 
         #region Implementation of ICustomsWarehousingService
 
-        // GetRemovalsAssociatedToDeclaration: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
+        // GetRemovalsAssociatedToDeclaration: built from src/CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.RemovalsAndReports.cs
 
-        // FinaliseRemovalsAssociatedToDeclaration: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
+        // FinaliseRemovalsAssociatedToDeclaration: built from src/CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.RemovalsAndReports.cs
 
-        // UnlinkRemovalsFromDeclaration: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
+        // UnlinkRemovalsFromDeclaration: built from src/CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.RemovalsAndReports.cs
 
-        // GetDutyVatLiabilityReport: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
+        // GetDutyVatLiabilityReport: built from src/CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.RemovalsAndReports.cs
 
-        // GetAuditReport: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
+        // GetAuditReport: built from src/CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.RemovalsAndReports.cs
 
-        // CreateDutyPaidStockRecord: built from CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
+        // CreateDutyPaidStockRecord: built from src/CYRETIX.Sequoia.CustomsWarehousing/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.RemovalsAndReports.cs
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public CreateChangeOwnerEventResponse CreateChangeOwnerEvent(CreateChangeOwnerEventRequest request)

@@ -197,8 +197,8 @@ namespace CYRETIX.Sequoia.DeclarationService
             return null;
         }
 
-        // CreateOfflineImportDeclaration: an empty copy of the one in Sequoia/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
+        // CreateOfflineImportDeclaration: an empty copy of the one in src/Sequoia/CYRETIX.Sequoia.DeclarationService/DeclarationService.OfflineImportAndCfsp.cs, which builds
 
-        // UpdateOfflineImportDeclaration: an empty copy of the one in Sequoia/CYRETIX.Sequoia.DeclarationService/DeclarationService.cs, which builds
+        // UpdateOfflineImportDeclaration: an empty copy of the one in src/Sequoia/CYRETIX.Sequoia.DeclarationService/DeclarationService.OfflineImportAndCfsp.cs, which builds
     }
 }

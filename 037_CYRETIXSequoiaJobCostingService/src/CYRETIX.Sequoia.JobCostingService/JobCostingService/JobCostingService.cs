@@ -163,17 +163,17 @@ namespace CYRETIX.Sequoia.JobCostingService
         #region Methods
 
         #region ChargeCodes
-        // AddChargeCode, GetChargeCode, GetChargeCodes, UpdateChargeCode: copies of another version (other request members); the ones that build are in src/SALES/Service/JobCostingService/JobCostingService.cs
+        // AddChargeCode, GetChargeCode, GetChargeCodes, UpdateChargeCode: copies of another version (other request members); the ones that build are in src/SALES/Service/JobCostingService/JobCostingService.ChargeCodesAndRates.cs
         #endregion
 
         #region Exchange Rates
 
-        // GetExchangeRates, GetExchangeRate, UpdateExchangeRate, AddExchangeRate: copies of another version (other request members); the ones that build are in src/SALES/Service/JobCostingService/JobCostingService.cs
+        // GetExchangeRates, GetExchangeRate, UpdateExchangeRate, AddExchangeRate: copies of another version (other request members); the ones that build are in src/SALES/Service/JobCostingService/JobCostingService.ChargeCodesAndRates.cs
         #endregion
 
         #region Terms of payment
 
-        // GetAllTermsOfPayment, GetTermsOfPayment, UpdateTermsOfPayment: copies of another version (other request members); the ones that build are in src/13-client-case-study/src/CYRETIX.Sequoia.JobCostingService/JobCostingService.cs
+        // GetAllTermsOfPayment, GetTermsOfPayment, UpdateTermsOfPayment: copies of another version (other request members); the ones that build are in src/13-client-case-study/src/CYRETIX.Sequoia.JobCostingService/JobCostingService.TermsAndVatCodes.cs
         #endregion
 	
         #endregion

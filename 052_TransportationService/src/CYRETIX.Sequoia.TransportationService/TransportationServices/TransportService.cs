@@ -227,7 +227,7 @@ namespace CYRETIX.Sequoia.TransportationService
 
         #region Collection Note Methods
 
-        // CreateCollectionNote: another version; the copy that builds is in Main/TransportationService/TransportService.cs.
+        // CreateCollectionNote: another version; the copy that builds is in src/Main/TransportationService/TransportService.CollectionDeliveryNotes.cs.
 
         /// <summary>
         /// Link Collection Note to Parent Entity
@@ -264,7 +264,7 @@ namespace CYRETIX.Sequoia.TransportationService
 
         #region Delivery Note Methods
 
-        // CreateDeliveryNote: another version; the copy that builds is in Main/TransportationService/TransportService.cs.
+        // CreateDeliveryNote: another version; the copy that builds is in src/Main/TransportationService/TransportService.CollectionDeliveryNotes.cs.
 
         /// <summary>
         /// Link the Delivery Note to a Parent Entity
@@ -301,9 +301,9 @@ namespace CYRETIX.Sequoia.TransportationService
             }
         }
 
-        // GetCollectionNote: another version; the copy that builds is in Main/TransportationService/TransportService.cs.
+        // GetCollectionNote: another version; the copy that builds is in src/Main/TransportationService/TransportService.CollectionDeliveryNotes.cs.
 
-        // GetDeliveryNote: another version; the copy that builds is in Main/TransportationService/TransportService.cs.
+        // GetDeliveryNote: another version; the copy that builds is in src/Main/TransportationService/TransportService.CollectionDeliveryNotes.cs.
 
         #endregion
     }

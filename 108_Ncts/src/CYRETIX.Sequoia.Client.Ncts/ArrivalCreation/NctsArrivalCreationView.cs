@@ -8,7 +8,7 @@ using FensaFen.UI.WinForms;
 
 namespace CYRETIX.Sequoia.Client.Ncts.ArrivalCreation
 {
-    // INctsArrivalCreationView: built from Ncts/Source/Ncts.Client/NctsArrivalCreationPresenter.cs (same members, with the view interfaces the presenter uses)
+    // INctsArrivalCreationView: built from src/Ncts/Source/Ncts.Client/INctsArrivalCreationPresenter.cs (same members, with the view interfaces the presenter uses)
 
     public partial class NctsArrivalCreationView : DevExpress.XtraEditors.XtraUserControl, INctsArrivalCreationView, CYRETIX.Sequoia.Composite.WinForms.Views.INotifyWindowClosed, IViewInfoProvider
     {

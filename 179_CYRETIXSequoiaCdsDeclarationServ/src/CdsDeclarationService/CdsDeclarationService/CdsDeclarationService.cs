@@ -332,7 +332,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationService
         #endregion
 
         #region Export
-        // GetDeclaration: duplicate of the copy in Sequoia/Services/CdsDeclarationService/CdsDeclarationService.cs (this one is another version), which builds
+        // GetDeclaration: duplicate of the copy in src/Sequoia/Services/CdsDeclarationService/CdsDeclarationService.MappingAndBadges.cs (this one is another version), which builds
         #endregion
 
         #region Import

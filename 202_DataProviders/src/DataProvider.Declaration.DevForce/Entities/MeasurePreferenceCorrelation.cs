@@ -6,7 +6,7 @@ namespace CYRETIX.Sequoia.DataProviders.Declaration.DevForce {
     using FensaFen.Persistence.Rdb;
     using FensaFen.Util;
 
-    // MeasurePreferenceCorrelationDataRow: built from the fuller copy (with its relations) in Sequoia/DataProviders/Declaration/DevForce/MeasurePreferenceCorrelation.cs
+    // MeasurePreferenceCorrelationDataRow: built from the fuller copy (with its relations) in src/Sequoia/DataProviders/Declaration/DevForce/MeasurePreferenceCorrelationDataRow.cs
     /// <summary>
     /// Entity class which represents the primary data store for the <b>MeasurePreferenceCorrelation</b> table.
     /// </summary>

@@ -63,7 +63,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return response;
         }
 
-        // GetShipmentAssociatedToJob: built from CYRETIX.Common/Sequoia/EntityLinkingService/EntityLinkingService.cs
+        // GetShipmentAssociatedToJob: built from src/CYRETIX.Common/Sequoia/EntityLinkingService/EntityLinkingService.JobAndShipmentLinks.cs
         /// <summary>
         /// Gets the Link to the job costing Header .
         /// </summary>

@@ -89,8 +89,8 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
 			get { return m_UserService ?? (m_UserService = m_ServiceClientFactory.GetServiceClient<IUserServiceClient>()); }
 		}
 
-		// CreateCdsWorksheet, ToggleFinalise, UpdateCdsWorksheet: another contract version (client interface rows); the built copies are in CYRETIX.Sequoia/source/CYRETIX.Sequoia.Service.Background.Services/CdsWorksheetService/CdsWorksheetService.cs
-		// DeleteCdsWorksheet: another contract version; the built copy is in CYRETIX.Sequoia/source/CYRETIX.Sequoia.Service.Background.Services/CdsWorksheetService/CdsWorksheetService.cs
+		// CreateCdsWorksheet, ToggleFinalise, UpdateCdsWorksheet: another contract version (client interface rows); the built copies are in src/CYRETIX.Sequoia/source/CYRETIX.Sequoia.Service.Background.Services/CdsWorksheetService/CdsWorksheetService.WorksheetMaintenance.cs
+		// DeleteCdsWorksheet: another contract version; the built copy is in src/CYRETIX.Sequoia/source/CYRETIX.Sequoia.Service.Background.Services/CdsWorksheetService/CdsWorksheetService.WorksheetMaintenance.cs
 
 		private void DoDeleteCdsWorksheet(DataModel.ICdsWorksheetHeaderData worksheetToDelete)
 		{
@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
 			m_WorksheetDataProvider.DeleteCdsWorksheet(worksheetToDelete.WorksheetHeaderId, SetWorksheetReferenceToDeletedFormat());
 		}
 		
-		// ImportCdsWorksheet: another contract version (Koogra workbook, TranslateExecutor); the built copy is in Common/CYRETIX.Sequoia.CdsWorksheetService/CdsWorksheetService.cs
+		// ImportCdsWorksheet: another contract version (Koogra workbook, TranslateExecutor); the built copy is in src/Common/CYRETIX.Sequoia.CdsWorksheetService/CdsWorksheetService.WorksheetImport.cs
 
 		private string GetWorksheetType(WorksheetTypeEnum requestWorksheetType)
 		{
@@ -119,7 +119,7 @@ namespace CYRETIX.Sequoia.CdsWorksheetService
 			}
 		}
 
-		// GetTransitionalData, DeleteTransitionalRows: another contract version (paged dashboard data); the built copies are in CDS/WorksheetService/CdsWorksheetService.cs
+		// GetTransitionalData, DeleteTransitionalRows: another contract version (paged dashboard data); the built copies are in src/CDS/WorksheetService/CdsWorksheetService.TransitionalData.cs
 
 	}
 }

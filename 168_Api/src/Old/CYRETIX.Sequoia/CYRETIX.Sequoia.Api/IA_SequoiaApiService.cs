@@ -111,7 +111,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="createRequest">The create request.</param>
         public SequoiaApiResponse CreateCdsImportSupplementaryDeclaration(CreateRequest createRequest)
         {
-            return CreateCdsDeclarationFromXml(createRequest); // CreateCdsImportSupplementaryDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
+            return CreateCdsDeclarationFromXml(createRequest); // CreateCdsImportSupplementaryDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.FromXmlHelpers.cs
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="createRequest">The create request.</param>
         public SequoiaApiResponse CreateCdsImportSimplifiedDeclaration(CreateRequest createRequest)
         {
-            return CreateCdsFrontierDeclarationFromXml(createRequest); // CreateCdsImportSimplifiedDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
+            return CreateCdsFrontierDeclarationFromXml(createRequest); // CreateCdsImportSimplifiedDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.FromXmlHelpers.cs
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="createRequest">The create request.</param>
         public SequoiaApiResponse CreateCdsImportClearanceRequestDeclaration(CreateRequest createRequest)
         {
-            return CreateCdsClearanceRequestFromXml(createRequest); // CreateCdsImportClearanceRequestDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
+            return CreateCdsClearanceRequestFromXml(createRequest); // CreateCdsImportClearanceRequestDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.FromXmlHelpers.cs
         }
 
        /// <summary>
@@ -160,7 +160,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="createRequest">The create request.</param>
         public SequoiaApiResponse CreateCdsExportDeclaration(CreateRequest createRequest)
         {
-            return CreateCdsDeclarationXBorderFromXml(createRequest); // CreateCdsExportDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
+            return CreateCdsDeclarationXBorderFromXml(createRequest); // CreateCdsExportDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.FromXmlHelpers.cs
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="createRequest">The create request.</param>
         public SequoiaApiResponse CreateCdsImportC21EidrDeclaration(CreateRequest createRequest)
         {
-            return CreateEidrDeclarationFromXml(createRequest); // CreateCdsImportC21EidrDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
+            return CreateEidrDeclarationFromXml(createRequest); // CreateCdsImportC21EidrDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.FromXmlHelpers.cs
         }
         #endregion
 
@@ -208,7 +208,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="updateRequest">The update request.</param>
         public SequoiaApiResponse UpdateCdsImportFullDeclaration(UpdateRequest updateRequest)
         {
-            return UpdateCdsDeclarationFromXml(updateRequest); // UpdateCdsImportFullDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
+            return UpdateCdsDeclarationFromXml(updateRequest); // UpdateCdsImportFullDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.FromXmlHelpers.cs
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="updateRequest">The update request.</param>
         public SequoiaApiResponse UpdateCdsImportSupplementaryDeclaration(UpdateRequest updateRequest)
         {
-            return UpdateCdsSupplementaryDeclarationFromXml(updateRequest); // UpdateCdsImportSupplementaryDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
+            return UpdateCdsSupplementaryDeclarationFromXml(updateRequest); // UpdateCdsImportSupplementaryDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.FromXmlHelpers.cs
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="updateRequest">The update request.</param>
         public SequoiaApiResponse UpdateCdsImportSimplifiedDeclaration(UpdateRequest updateRequest)
         {
-            return UpdateCdsFrontierDeclarationFromXml(updateRequest); // UpdateCdsImportSimplifiedDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
+            return UpdateCdsFrontierDeclarationFromXml(updateRequest); // UpdateCdsImportSimplifiedDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.FromXmlHelpers.cs
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="updateRequest">The update request.</param>
         public SequoiaApiResponse UpdateCdsImportClearanceDeclaration(UpdateRequest updateRequest)
         {
-            return UpdateCdsClearanceRequestFromXml(updateRequest); // UpdateCdsImportClearanceDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
+            return UpdateCdsClearanceRequestFromXml(updateRequest); // UpdateCdsImportClearanceDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.FromXmlHelpers.cs
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace CYRETIX.Sequoia.Api.Services
         /// <param name="updateRequest">The update request.</param>
         public SequoiaApiResponse UpdateCdsImportC21EidrDeclaration(UpdateRequest updateRequest)
         {
-            return UpdateEidrDeclarationFromXml(updateRequest); // UpdateCdsImportC21EidrDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.cs
+            return UpdateEidrDeclarationFromXml(updateRequest); // UpdateCdsImportC21EidrDeclaration: built from src/src2/Api/Services/Api/SequoiaApiServiceBase.FromXmlHelpers.cs
         }
         #endregion
     }

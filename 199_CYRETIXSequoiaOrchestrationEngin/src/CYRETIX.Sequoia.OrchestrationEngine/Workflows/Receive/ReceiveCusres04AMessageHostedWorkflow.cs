@@ -34,7 +34,7 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Receive
 
 		private MaintainCustomsWarehouseStockActivity MaintainCustomsWarehouseStockActivity;
 		private ShouldPublishDeclarationArrivedNotificationEventActivity ShouldPublishDeclarationArrivedNotificationEventActivity;
-		// the activity fields that InitializeComponent sets: built from DataAccessLibrary/Workflow/Receive/ReceiveCusres04AMessageHostedWorkflow.cs
+		// the activity fields that InitializeComponent sets: built from src/DataAccessLibrary/Workflow/Receive/ReceiveCusres04AMessageHostedWorkflow.Designer.cs
 		/// <summary>
 		/// Gets the Customs status code strings stored on the generated inventory.
 		/// </summary>

@@ -80,12 +80,12 @@ namespace CYRETIX.Sequoia.NctsService
 
         #region Create Declaration
 
-        // CreateDeclaration: another version of this operation (other request/response members); the one that builds is in CYRETIX.Sequoia.Ncts.Service/Service/NctsService.cs
+        // CreateDeclaration: another version of this operation (other request/response members); the one that builds is in src/CYRETIX.Sequoia.Ncts.Service/Service/NctsService.DeclarationCreation.cs
         #endregion
 
         #region Create Movement
 
-        // CreateMovement: another version of this operation (other request/response members); the one that builds is in CYRETIX.Sequoia.Ncts.Service/Service/NctsService.cs
+        // CreateMovement: another version of this operation (other request/response members); the one that builds is in src/CYRETIX.Sequoia.Ncts.Service/Service/NctsService.DeclarationCreation.cs
         #endregion
 
         #region Movement lrn linking
@@ -115,54 +115,54 @@ namespace CYRETIX.Sequoia.NctsService
 
         #region Link Declaration To Movement
 
-        // LinkDeclarationToMovement: another version of this operation (other request/response members); the one that builds is in CYRETIX.Sequoia.Ncts.Service/Service/NctsService.cs
+        // LinkDeclarationToMovement: another version of this operation (other request/response members); the one that builds is in src/CYRETIX.Sequoia.Ncts.Service/Service/NctsService.DeclarationCreation.cs
         #endregion
 
         #region Get Declaration By ID
 
-        // GetDeclarationById: another version of this operation (other request/response members); the one that builds is in CYRETIX.Sequoia.Ncts.Service/Service/NctsService.cs
+        // GetDeclarationById: another version of this operation (other request/response members); the one that builds is in src/CYRETIX.Sequoia.Ncts.Service/Service/NctsService.DeclarationCreation.cs
         #endregion
 
         #region Get Declaration
 
-        // GetDeclaration: another version of this operation (other request/response members); the one that builds is in CYRETIX.Sequoia.Ncts.Service/Service/NctsService.cs
+        // GetDeclaration: another version of this operation (other request/response members); the one that builds is in src/CYRETIX.Sequoia.Ncts.Service/Service/NctsService.DeclarationCreation.cs
         #endregion
 
         #region Get Declaration Status
 
-        // GetDeclarationStatus: another version of this operation (other request/response members); the one that builds is in WcfServices/CYRETIX.Sequoia.NctsService/NctsService.cs
+        // GetDeclarationStatus: another version of this operation (other request/response members); the one that builds is in src/WcfServices/CYRETIX.Sequoia.NctsService/NctsService.AfterSaveHandling.cs
         #endregion
 
         #region Get NCTS Movement Associated Entities
 
-        // GetNctsMovementAssociatedEntities: another version of this operation (other request/response members); the one that builds is in WcfServices/CYRETIX.Sequoia.NctsService/NctsService.cs
+        // GetNctsMovementAssociatedEntities: another version of this operation (other request/response members); the one that builds is in src/WcfServices/CYRETIX.Sequoia.NctsService/NctsService.AfterSaveHandling.cs
         #endregion
 
         #region After Declaration Saved
 
-        // AfterDeclarationSaved: another version of this operation (other request/response members); the one that builds is in WcfServices/CYRETIX.Sequoia.NctsService/NctsService.cs
+        // AfterDeclarationSaved: another version of this operation (other request/response members); the one that builds is in src/WcfServices/CYRETIX.Sequoia.NctsService/NctsService.AfterSaveHandling.cs
 
         #endregion
 
         #region After Arrival Saved
 
-        // AfterArrivalSaved: another version of this operation (other request/response members); the one that builds is in WcfServices/CYRETIX.Sequoia.NctsService/NctsService.cs
+        // AfterArrivalSaved: another version of this operation (other request/response members); the one that builds is in src/WcfServices/CYRETIX.Sequoia.NctsService/NctsService.AfterSaveHandling.cs
         #endregion
 
         #region Get Transit Guarantees
 
-        // GetTransitGuarantees: another version of this operation (other request/response members); the one that builds is in Source/Ncts/CYRETIX.Sequoia.NctsService/NctsService.cs
+        // GetTransitGuarantees: another version of this operation (other request/response members); the one that builds is in src/Source/Ncts/CYRETIX.Sequoia.NctsService/NctsService.TransitGuarantees.cs
         #endregion
 
         #region Get Transit Guarantee
 
-        // GetTransitGuarantee: another version of this operation (other request/response members); the one that builds is in Source/Ncts/CYRETIX.Sequoia.NctsService/NctsService.cs
+        // GetTransitGuarantee: another version of this operation (other request/response members); the one that builds is in src/Source/Ncts/CYRETIX.Sequoia.NctsService/NctsService.TransitGuarantees.cs
 
         #endregion
 
         #region Save Transit Guarantee
 
-        // SaveTransitGuarantee: another version of this operation (other request/response members); the one that builds is in Source/Ncts/CYRETIX.Sequoia.NctsService/NctsService.cs
+        // SaveTransitGuarantee: another version of this operation (other request/response members); the one that builds is in src/Source/Ncts/CYRETIX.Sequoia.NctsService/NctsService.TransitGuarantees.cs
         #endregion
 
         #endregion

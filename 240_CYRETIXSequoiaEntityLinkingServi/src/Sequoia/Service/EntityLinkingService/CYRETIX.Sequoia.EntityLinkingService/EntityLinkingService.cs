@@ -104,7 +104,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             m_LookupServerService = lookupServerService;
         }
 
-        // LinkAgentInventoryToJob: built from Common/Src/Service/Sequoia.EntityLinkingService/EntityLinkingService.cs
+        // LinkAgentInventoryToJob: built from src/Common/Src/Service/Sequoia.EntityLinkingService/EntityLinkingService.IcsCdsLinks.cs
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public LinkJobToDeclarationResponse LinkJobToDeclaration(LinkJobToDeclarationRequest request)
@@ -130,9 +130,9 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return new EntityLinkingServiceImpl.UnlinkJobFromDeclarationImpl(m_DataProvider, GetCredentialFromOperationContext(OperationContext.Current)).UnlinkJobFromDeclaration(request);
         }
 
-        // UnlinkAgentInventoryFromDeclaration: built from CYRETIX.Sequoia.Service.Implementations/EntityLinkingService.cs
+        // UnlinkAgentInventoryFromDeclaration: built from src/CYRETIX.Sequoia.Service.Implementations/EntityLinkingService.JobLinks.cs
 
-        // LinkJobToShipment: built from CYRETIX.Sequoia.Service.Implementations/EntityLinkingService.cs
+        // LinkJobToShipment: built from src/CYRETIX.Sequoia.Service.Implementations/EntityLinkingService.JobLinks.cs
 
         private void ValidateShipment(IShipment shipment, IJobHeader job)
         {
@@ -235,7 +235,7 @@ namespace CYRETIX.Sequoia.EntityLinkingService
             return response;
         }
 
-        // GetJobLinkedToAgentInventory: built from CYRETIX.Sequoia.Service.Implementations/EntityLinkingService.cs
+        // GetJobLinkedToAgentInventory: built from src/CYRETIX.Sequoia.Service.Implementations/EntityLinkingService.JobLinks.cs
 
         [OperationBehavior(TransactionScopeRequired = true)]
         public GetAgentInventoryLinkedToJobResponse GetAgentInventoryLinkedToJob(GetAgentInventoryLinkedToJobRequest request)

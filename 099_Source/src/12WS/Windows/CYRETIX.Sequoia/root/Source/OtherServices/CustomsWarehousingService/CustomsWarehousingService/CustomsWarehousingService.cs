@@ -139,12 +139,12 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService
             m_Credential = GetCredentialFromOperationContext( OperationContext.Current );
         }
 
-        // MaintainStockRecord: built from Sequoia/Source/Service/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
-        // GetStockHeader: built from Sequoia/Source/Service/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
-        // GetAllSitesForWarehouseAuthorisation: built from Sequoia/Source/Service/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
-        // GetWarehouseSite: built from CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
-        // GetStockRecords: built from CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
-        // GetStockRecord: built from CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.cs
+        // MaintainStockRecord: built from src/Sequoia/Source/Service/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.Helpers.cs
+        // GetStockHeader: built from src/Sequoia/Source/Service/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.Helpers.cs
+        // GetAllSitesForWarehouseAuthorisation: built from src/Sequoia/Source/Service/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.Helpers.cs
+        // GetWarehouseSite: built from src/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.StockRecords.cs
+        // GetStockRecords: built from src/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.StockRecords.cs
+        // GetStockRecord: built from src/CYRETIX.Sequoia.CustomsWarehousingService/CustomsWarehousingService.StockRecords.cs
 
         private void HandleAssociatedStockItems(IList<IStockItemData> recordStockItems, GetStockRecordResponse response)
         {
