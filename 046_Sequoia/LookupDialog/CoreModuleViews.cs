@@ -25,7 +25,7 @@ using DevExpress.XtraReports.UI;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
 
-namespace CYRETIX.Sequoia.Client.Core.Added
+namespace CYRETIX.Sequoia.Client.Core.LookupDialog
 {
     /// <summary>The body of the lookup dialogs' content views: a title, a description, the grid and OK/Cancel.</summary>
     public class LookupContentViewBase : XtraUserControl
@@ -110,7 +110,7 @@ namespace CYRETIX.Sequoia.Client.Core.Added
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.LookupDialog
 {
-    using CYRETIX.Sequoia.Client.Core.Added;
+    using CYRETIX.Sequoia.Client.Core.LookupDialog;
 
     public class DefaultLookupContentView : SearchableLookupContentViewBase, IDefaultLookupContentView
     {
@@ -130,7 +130,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.DevForce.LookupDialog
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookupDialog
 {
-    using CYRETIX.Sequoia.Client.Core.Added;
+    using CYRETIX.Sequoia.Client.Core.LookupDialog;
 
     public class DefaultSequoiaEntityLookupContentView : SearchableLookupContentViewBase, ISequoiaEntityDefaultLookupContentView
     {
@@ -168,7 +168,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityLookupDialog
 
 namespace CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityNonSearchableLookupDialog
 {
-    using CYRETIX.Sequoia.Client.Core.Added;
+    using CYRETIX.Sequoia.Client.Core.LookupDialog;
     using CYRETIX.Sequoia.Client.Core.Constants;
 
     public class SequoiaEntityNoSearchableLookukContentView : LookupContentViewBase, ISequoiaEntityNonSearchableLookupView
