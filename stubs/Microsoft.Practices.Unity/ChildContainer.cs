@@ -46,9 +46,9 @@ namespace Microsoft.Practices.Unity
 
         public object BuildUp(Type type, object existing, string name, params global::Unity.Resolution.ResolverOverride[] overrides) => m_Child.BuildUp(type, existing, name, overrides);
 
-        public global::Unity.IUnityContainer CreateChildContainer() => new ChildContainer(m_Child.CreateChildContainer());
+        public IUnityContainer CreateChildContainer() => new ChildContainer(m_Child.CreateChildContainer());
 
-        IUnityContainer IUnityContainer.CreateChildContainer() => new ChildContainer(m_Child.CreateChildContainer());
+        global::Unity.IUnityContainer global::Unity.IUnityContainer.CreateChildContainer() => CreateChildContainer();
 
         public void Dispose() => m_Child.Dispose();
     }
