@@ -9,7 +9,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel.AgentInventoryValidation
 	{
 		public string InvalidMessage
 		{
-			get { return BusinessObjectStringResources.AgentInventoryRuleFlightDateMustBeWithinFourDaysInvalidMessage; }
+			get { return BusinessObjectStringResources.HouseAirWaybillReferencesBeProvidedInFullInvalidMessage; }
 		}
 		public int RuleType
 		{
