@@ -28,9 +28,9 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
 
     private void AppendAnyDepartureOrArrivalInformation(StringBuilder reportText) {
       if (!string.IsNullOrEmpty(DepartureDayChangeIndicator))
-        AppendAdjustmentInformation(reportText, DepartureTimeTypeIndicator, DepartureDayChangeIndicator, "departure");
+        AppendAdjustmentInformation(reportText, DepartureTimeTypeIndicator, DepartureDayChangeIndicator, DepartureTime, "departure");
       else if (!string.IsNullOrEmpty(ArrivalDayChangeIndicator))
-        AppendAdjustmentInformation(reportText, ArrivalTimeTypeIndicator, ArrivalDayChangeIndicator, "arrival");
+        AppendAdjustmentInformation(reportText, ArrivalTimeTypeIndicator, ArrivalDayChangeIndicator, ArrivalTime, "arrival");
     }
 
     private string GetStatusTypeAction() {
@@ -56,11 +56,11 @@ namespace CYRETIX.Sequoia.BusinessObjectModel {
       return statusTypeAction;
     }
 
-    private void AppendAdjustmentInformation(StringBuilder builder, string timeTypeIndicator, string dayChangeIndicator, string arrivalOrDeparture) {
-      if (string.IsNullOrEmpty(Time)) {
+    private void AppendAdjustmentInformation(StringBuilder builder, string timeTypeIndicator, string dayChangeIndicator, string time, string arrivalOrDeparture) {
+      if (string.IsNullOrEmpty(time)) {
         builder.Append(string.Format("{0} {1} {2}\r\n", MovementType(timeTypeIndicator, arrivalOrDeparture), AdjustedDay(dayChangeIndicator), Month));
       } else {
-        builder.Append(string.Format("{0} {1} {2} at {3}\r\n", MovementType(timeTypeIndicator, arrivalOrDeparture), AdjustedDay(dayChangeIndicator), Month, Time));
+        builder.Append(string.Format("{0} {1} {2} at {3}\r\n", MovementType(timeTypeIndicator, arrivalOrDeparture), AdjustedDay(dayChangeIndicator), Month, time));
       }
     }
   }
