@@ -166,7 +166,7 @@ namespace CYRETIX.Sequoia.JobService
             ValidationResults validationResults = request.ValidateRequest(new Dictionary<ValidationRuleKeys, object>(0), new GetJobRequestValidationStrategy());
             CreateAndThrowExceptionOnInvalidValidationResults(validationResults);
 
-            IJobHeader jobHeader = m_DomainEntitiesProvider.GetNewJobHeader();
+            IJobHeader jobHeader = DataProvider.GetJobHeader(request.Id, false, false);
             var jobEntries = m_DomainEntitiesProvider.GetNewJobEntryCollection(jobHeader);
             var refreshResult = GetRefreshedData(jobHeader, jobEntries);
 
