@@ -620,7 +620,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             UnLocation_DeliveryNote_1 = Make("UnLocation_DeliveryNote_1", typeof(UnLocation), "UnLocationID", typeof(DeliveryNote), "OriginID");
             UnLocation_ErtsInventory = Make("UnLocation_ErtsInventory", typeof(UnLocation), "UnLocationID", typeof(ErtsInventory), "OriginUnLocationID");
             UnLocation_ErtsInventory_1 = Make("UnLocation_ErtsInventory_1", typeof(UnLocation), "UnLocationID", typeof(ErtsInventory), "DestinationUnLocationID");
-            UnLocation_GoodsLocation = Make("UnLocation_GoodsLocation", typeof(GoodsLocation), "UnLocationID", typeof(UnLocation), "UnLocationID");
+            UnLocation_GoodsLocation = Make("UnLocation_GoodsLocation", typeof(UnLocation), "UnLocationID", typeof(GoodsLocation), "GoodsLocationID");
             UnLocation_ModifiedBy = Make("UnLocation_ModifiedBy", typeof(User), "AirTransportZoneID", typeof(UnLocation), "AirTransportZoneID");
             UnLocation_Removal = Make("UnLocation_Removal", typeof(UnLocation), "UnLocationID", typeof(Removal), "DestinationLocationID");
             UnLocation_Removal_1 = Make("UnLocation_Removal_1", typeof(UnLocation), "UnLocationID", typeof(Removal), "TranshipmentShipmentPortID");
