@@ -68,6 +68,32 @@ namespace Backend.Tests.BusinessObjectModel
         }
 
         [Fact]
+        public void TheOceanPortLookupOffersTheNonLocalOceanPortsAndTheSouLocation()
+        {
+            var manager = new PersistenceManager();
+            var query = GoodsLocationQueries.GetOceanLocationOfGoodsPortsLookupQuery();
+
+            Assert.True(query.Matches(NewGoodsLocation(manager, "FXT", false, true)));
+            Assert.True(query.Matches(NewGoodsLocation(manager, "SOU", false, false)));
+            Assert.False(query.Matches(NewGoodsLocation(manager, "LHR", false, false)));
+            Assert.False(query.Matches(NewGoodsLocation(manager, "FXT", true, true)));
+        }
+
+        private static GoodsLocation NewGoodsLocation(PersistenceManager manager, string code, bool isLocalClearanceOffice, bool isOceanPort)
+        {
+            var port = manager.CreateEntity<UnLocation>();
+            port["UnLocationID"] = Guid.NewGuid();
+            port.AddToManager();
+            port["IsOceanPort"] = isOceanPort;
+            var location = manager.CreateEntity<GoodsLocation>();
+            location["GoodsLocationID"] = port.UnLocationID;
+            location.AddToManager();
+            location["Code"] = code;
+            location["IsLocalClearanceOffice"] = isLocalClearanceOffice;
+            return location;
+        }
+
+        [Fact]
         public void ClearingTheFullAirWaybillNumberClearsItsPrefixAndMaster()
         {
             var manager = new PersistenceManager();
