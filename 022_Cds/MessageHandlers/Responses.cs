@@ -226,7 +226,7 @@ namespace CYRETIX.Sequoia.Mpe.Cds.MessageHandlers
                 m_CdsDeclarationService.UpdateDocumentUploadStatus(
                     localReferenceNumber,
                     filename,
-                    CdsDocumentUploadStatusEnum.UploadedAccepted,
+                    CdsDocumentUploadStatusEnum.Failed,
                     null,
                     DateTime.Now,
                     documentFilename
