@@ -109,7 +109,7 @@ namespace CYRETIX.Sequoia.DataProvider.Contracts.Model
         /// Gets or sets the house items.
         /// </summary>
         /// <value>The house items.</value>
-        IList<IIcsDeclarationHouseData> HouseItems { get; set; }
+        IList<IIcsDeclarationHouseItemData> HouseItems { get; set; }
     }
 
     /// <summary>

@@ -9,6 +9,6 @@ namespace CYRETIX.Sequoia.DataProviders.Ics.PetaPoco.Model
         public int HouseNumber { get; set; }
         public Guid? BuyerId { get; set; }
         public Guid? SellerId { get; set; }
-        public IList<IIcsDeclarationHouseData> HouseItems { get; set; }
+        public IList<IIcsDeclarationHouseItemData> HouseItems { get; set; }
     }
 }

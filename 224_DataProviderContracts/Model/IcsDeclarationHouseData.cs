@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.IcsDeclarationService.Model
         /// <summary>
         ///   Gets or sets the ICS Declaration items 
         /// </summary>
-        public IList<IIcsDeclarationHouseData> HouseItems { get; set; }
+        public IList<IIcsDeclarationHouseItemData> HouseItems { get; set; }
 
         #endregion
     }
