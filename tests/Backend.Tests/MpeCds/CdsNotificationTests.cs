@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml.Serialization;
 using CYRETIX.Sequoia.Common.Domain;
 using CYRETIX.Sequoia.Common.Domain.Enum;
@@ -8,7 +10,11 @@ using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
 using CYRETIX.Sequoia.Mpe.Cds.DuplicateMessageDetection;
+using CYRETIX.Sequoia.Mpe.Cds.MessageHandlers;
 using CYRETIX.Sequoia.Mpe.Cds.MessageHandlers.MessageNotification;
+using CYRETIX.Sequoia.Server.Client;
+using CYRETIX.Sequoia.Server.Client.CdsService;
+using Castle.DynamicProxy;
 using Microsoft.Practices.Unity;
 using Xunit;
 
@@ -69,6 +75,38 @@ namespace Backend.Tests.MpeCds
             Assert.Equal(2, read.MetaData.Count);
             Assert.Null(read.GetMetaDataValue("UserIds"));
             Assert.Equal(MessageCommunicationType.Notification, read.CommunicationType);
+        }
+
+        private sealed class Calls : IInterceptor
+        {
+            private readonly Func<IInvocation, object> m_Answer;
+            public readonly List<IInvocation> Made = new List<IInvocation>();
+
+            public Calls(Func<IInvocation, object> answer = null) { m_Answer = answer; }
+
+            public void Intercept(IInvocation invocation)
+            {
+                Made.Add(invocation);
+                invocation.ReturnValue = m_Answer?.Invoke(invocation);
+            }
+        }
+
+        [Fact]
+        public void AnUploadThatHeliosCouldNotPassOnIsMarkedFailed()
+        {
+            // Helios answers the request to upload a document with an error: the document's upload did not go through
+            var proxies = new ProxyGenerator();
+            var cdsService = new Calls();
+            var cdsServiceClient = proxies.CreateInterfaceProxyWithoutTarget<ICdsDeclarationServiceClient>(cdsService);
+            var factory = proxies.CreateInterfaceProxyWithoutTarget<IServiceClientFactory>(new Calls(call => call.Method.ReturnType == typeof(ICdsDeclarationServiceClient) ? cdsServiceClient : null));
+            var payload = new HeliosMessagePayload { MessageType = HeliosMessageType.Cds, MessageAction = "UploadDocument" };
+            payload.AddMetaDataValue("LocalReferenceNumber", "LRN-7");
+            payload.AddMetaDataValue("OriginalFileName", "invoice.pdf");
+
+            new UploadDocumentRequestErrorHandler(factory, null, null, new UnityContainer()).HandleMessage(payload);
+
+            var update = cdsService.Made.Single(c => c.Method.Name == "UpdateDocumentUploadStatus").Arguments;
+            Assert.Equal(new object[] { "LRN-7", "invoice.pdf", CdsDocumentUploadStatusEnum.Failed }, update.Take(3));
         }
     }
 }
