@@ -42,6 +42,12 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.BuildFromWarehouseStock.S
                 return hash;
             }
 
+            public object GenerateKeyForImports()
+            {
+                return (CommodityCode ?? string.Empty, CommodityAdditionalCode ?? string.Empty, ProcedureCode ?? string.Empty, ProcedureAdditionalCode ?? string.Empty, OriginCountry ?? string.Empty,
+                    PreferentialOriginCountry ?? string.Empty, PreferenceCode ?? string.Empty, Quota ?? string.Empty, ValuationMethodCode ?? string.Empty, ValuationIndicators);
+            }
+
             private int GenerateHash(string value)
             {
                 return value == null ? string.Empty.GetHashCode() : value.GetHashCode();

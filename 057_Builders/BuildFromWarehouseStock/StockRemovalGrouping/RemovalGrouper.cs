@@ -25,7 +25,7 @@ namespace CYRETIX.Sequoia.CdsDeclarationBuilderService.BuildFromWarehouseStock.S
             Logger.Debug("Grouping removals using hash specific to Imports");
 
             List<List<IStockRemoval>> removalGroups = flattenedRemovals
-                .GroupBy(x => x.GenerateHashForImports(), (x, y) => y.Select(z => z.Removal).ToList()).ToList();
+                .GroupBy(x => x.GenerateKeyForImports(), (x, y) => y.Select(z => z.Removal).ToList()).ToList();
 
             Logger.Debug("Finished grouping removals by hash");
             Logger.Debug("Grouping removals into a list of IRemovalDeclarationItem");
