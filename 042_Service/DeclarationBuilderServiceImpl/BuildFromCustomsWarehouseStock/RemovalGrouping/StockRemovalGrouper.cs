@@ -52,13 +52,13 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
             {
                 Logger.Debug("Grouping removals using hash specific to Exports");
 
-                groupedCollection = flattenedRemovals.GroupBy(x => x.GenerateHashForExports(), (x, y) => y.Select(z => z.Removal).ToList()).ToList();
+                groupedCollection = flattenedRemovals.GroupBy(x => x.GenerateKeyForExports(), (x, y) => y.Select(z => z.Removal).ToList()).ToList();
             }
             else
             {
                 Logger.Debug("Grouping removals using hash specific to Imports");
 
-                groupedCollection = flattenedRemovals.GroupBy(x => x.GenerateHashForImports(), (x, y) => y.Select(z => z.Removal).ToList()).ToList();
+                groupedCollection = flattenedRemovals.GroupBy(x => x.GenerateKeyForImports(), (x, y) => y.Select(z => z.Removal).ToList()).ToList();
             }
 
             Logger.Debug("Finished grouping removals by hash");
@@ -193,6 +193,19 @@ namespace CYRETIX.Sequoia.DeclarationBuilderService.DeclarationBuilderServiceImp
 
                     return hash;
                 }
+            }
+
+            internal object GenerateKeyForExports()
+            {
+                return (OwnerShortCode ?? string.Empty, DestinationCountry ?? string.Empty, CommodityCode ?? string.Empty, CommodityAdditionalCode ?? string.Empty, OriginCountry ?? string.Empty,
+                    CpcCode ?? string.Empty, WarehouseIdentifier ?? string.Empty, CurrencyCode ?? string.Empty, RemovalDate.Date);
+            }
+
+            internal object GenerateKeyForImports()
+            {
+                return (OwnerShortCode ?? string.Empty, DestinationCountry ?? string.Empty, CommodityCode ?? string.Empty, CommodityAdditionalCode ?? string.Empty, OriginCountry ?? string.Empty,
+                    PreferenceCode ?? string.Empty, CpcCode ?? string.Empty, Quota ?? string.Empty, WarehouseIdentifier ?? string.Empty, CurrencyCode ?? string.Empty, ValuationMethodCode ?? string.Empty,
+                    ValuationAdjustmentCode ?? string.Empty, ValuationAdjustmentPercentage, VatRate ?? string.Empty, RemovalDate.Date);
             }
 
             private int GenerateHash(string value)
