@@ -105,7 +105,7 @@ namespace CYRETIX.Sequoia.Common.CommonCaching
             {
                 return false;
             }
-            if (m_CacheManager[key] != match)
+            if (!Equals(m_CacheManager[key], match))
             {
                 return false;
             }
