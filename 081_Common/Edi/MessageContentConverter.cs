@@ -23,7 +23,7 @@ namespace CYRETIX.Sequoia.Common.Edi
 
             // Determine the character set we're using for this message
             // It'll always be the first 8 characters
-            var characterSetToUse = DetermineCharacterSet(message.Substring(0, 8));
+            var characterSetToUse = DetermineCharacterSet(message.Substring(0, Math.Min(8, message.Length)));
 
             var rawMessage = TranslateMessageToCharacterSetA(characterSetToUse, message);
 
@@ -52,7 +52,7 @@ namespace CYRETIX.Sequoia.Common.Edi
 
             // Determine the character set we're using for this message
             // It'll always be the first 8 characters
-            var characterSetToUse = DetermineCharacterSet(message.Substring(0, 8));
+            var characterSetToUse = DetermineCharacterSet(message.Substring(0, Math.Min(8, message.Length)));
 
             var rawMessage = TranslateMessageToCharacterSetA(characterSetToUse, message);
             var characterSetA = new EdiCharacterSetA();
