@@ -22,5 +22,15 @@ namespace Backend.Tests.SequoiaCommon
             Assert.True(cache.Unlock(token));
             Assert.Equal("third", cache.Get<string>("job"));
         }
+
+        [Fact]
+        public void UpdateOnlyIfValueMatchUpdatesWhenTheMatchIsAnEqualValue()
+        {
+            var cache = DataCacheFactory.Instance.GetDataCache("DataCacheTests-" + Guid.NewGuid());
+            cache.Add("mucr", 1);
+            Assert.True(cache.Add("mucr", 2, new CacheAddOptions { UpdateType = CacheInsertType.UpdateOnlyIfValueMatch, Match = 1 }));
+            Assert.False(cache.Add("mucr", 3, new CacheAddOptions { UpdateType = CacheInsertType.UpdateOnlyIfValueMatch, Match = 1 }));
+            Assert.Equal(2, cache.Get<int>("mucr"));
+        }
     }
 }
