@@ -29,7 +29,7 @@ namespace CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods
 
 			data.StockRemovalId = (stockRemoval.Id.Equals(Guid.Empty) ? GuidComb.NewComb() : stockRemoval.Id);
 			data.RemovalState = stockRemoval.DutyPaid ? StockRemovalState.Finalised.ToId()
-				                    : cpcCodeLookup.IsImport ? StockRemovalState.AwaitingExportDetails.ToId()
+				                    : cpcCodeLookup.IsExport ? StockRemovalState.AwaitingExportDetails.ToId()
 					                      : StockRemovalState.NotProcessed.ToId();
 			data.StockItemId = parentStockItem.StockItemId;
 			data.RemovalQuantity = stockRemoval.Quantity;
