@@ -21,6 +21,8 @@ namespace CYRETIX.Sequoia.EP.StandardEventReaders.EmailReader
         private readonly IPop3MailClient m_MailClient;
         private Pop3EmailReaderCfg m_Configuration;
         private IWrappedTimer m_Timer;
+        private readonly object m_TimerLock = new object();
+        private bool m_Stopped;
 
         public Pop3EmailReader(IPop3MailClient mailClient)
         {
@@ -47,12 +49,20 @@ namespace CYRETIX.Sequoia.EP.StandardEventReaders.EmailReader
 
         public void Start()
         {
-            this.StartTimer();
+            lock (this.m_TimerLock)
+            {
+                this.m_Stopped = false;
+                this.StartTimer();
+            }
         }
 
         public void Stop()
         {
-            this.StopTimer();
+            lock (this.m_TimerLock)
+            {
+                this.m_Stopped = true;
+                this.StopTimer();
+            }
         }
 
         private void StopTimer()
@@ -95,7 +105,13 @@ namespace CYRETIX.Sequoia.EP.StandardEventReaders.EmailReader
             }
             finally
             {
-                this.StartTimer();
+                lock (this.m_TimerLock)
+                {
+                    if (!this.m_Stopped)
+                    {
+                        this.StartTimer();
+                    }
+                }
             }
         }
 
