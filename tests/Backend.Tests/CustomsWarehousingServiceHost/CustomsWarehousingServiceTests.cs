@@ -1,10 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using Castle.DynamicProxy;
+using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Entities;
+using CYRETIX.Sequoia.Common.Domain.Entities.CustomsWarehouse;
+using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
+using CYRETIX.Sequoia.DataProvider.Contracts.Enums;
+using CYRETIX.Sequoia.DataProvider.Contracts.ExtensionMethods;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
 using CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco;
 using CYRETIX.Sequoia.Service.Contracts.CommonDto.Dto;
@@ -65,6 +74,29 @@ namespace Backend.Tests.CustomsWarehousingServiceHost
             }
         }
 
+        // answers each getter from the values given, else with the type's default
+        private sealed class Values : IInterceptor
+        {
+            private readonly Dictionary<string, object> m_Values;
+
+            public Values(Dictionary<string, object> values)
+            {
+                m_Values = values;
+            }
+
+            public void Intercept(IInvocation invocation)
+            {
+                var type = invocation.Method.ReturnType;
+                invocation.ReturnValue = m_Values.TryGetValue(invocation.Method.Name.Replace("get_", ""), out var value) ? value
+                    : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+            }
+        }
+
+        private static T StandIn<T>(Dictionary<string, object> values = null) where T : class
+        {
+            return new ProxyGenerator().CreateInterfaceProxyWithoutTarget<T>(new Values(values ?? new Dictionary<string, object>()));
+        }
+
         private static CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingService Service(WarehousingData data)
         {
             var dataProvider = new ProxyGenerator().CreateInterfaceProxyWithoutTarget<ICustomsWarehousingDataProvider>(data);
@@ -113,6 +145,25 @@ namespace Backend.Tests.CustomsWarehousingServiceHost
             Assert.Equal(headerId, updated.ExternalRemovalHeaderId);
             Assert.Equal("renamed.sdf", updated.DataFileName);
             Assert.Equal(headerId, response.ExternalRemovalHeader.ExternalRemovalHeaderId);
+        }
+
+        [Fact]
+        public void ANewRemovalUnderAnImportCodeIsLeftForItsDeclarationAndOneUnderAnExportCodeAwaitsExportDetails()
+        {
+            Guid NewRemovalState(bool isImport, bool isExport)
+            {
+                var cpc = StandIn<ICpcCodeLookup>(new Dictionary<string, object> { { "IsImport", isImport }, { "IsExport", isExport } });
+                var removal = StandIn<IStockRemoval>(new Dictionary<string, object> { { "CpcCode", "4071000" }, { "Customer", StandIn<IStockParty>() } });
+                var lookupService = StandIn<ISequoiaEntityLookupService>(new Dictionary<string, object> { { "Lookup", new ISequoiaEntity[] { cpc } } });
+                var toData = typeof(CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingService).Assembly
+                    .GetType("CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods.StockRemovalMapper")
+                    .GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Single(x => x.Name == "ToData" && x.GetParameters()[0].ParameterType == typeof(IStockRemoval));
+                var data = (IStockRemovalData)toData.Invoke(null, new object[] { removal, StandIn<IStockRecordItemData>(), StandIn<ICredential>(), lookupService });
+                return data.RemovalState;
+            }
+
+            Assert.Equal(StockRemovalState.NotProcessed.ToId(), NewRemovalState(true, false));
+            Assert.Equal(StockRemovalState.AwaitingExportDetails.ToId(), NewRemovalState(false, true));
         }
 
         [Fact]
