@@ -112,8 +112,8 @@ namespace CYRETIX.Sequoia.Client.Customs.CDS.SafetyAndSecurity.ViewObjects
         {
             get { return m_WrappedEntity?.ShortCode; }
             set {
-                    OnPropertyChanged("ShortCode");
                 m_WrappedEntity.ShortCode = value;
+                OnPropertyChanged("ShortCode");
             }
         }
 
