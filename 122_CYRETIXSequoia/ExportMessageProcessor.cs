@@ -632,11 +632,6 @@ namespace CYRETIX.Sequoia.Mpe.Exports
                 throw new InvalidOperationException("CDS Offline Export Declaration was not found");
             }
 
-            Logger.Debug(x => x.Message("Invoking CdsDeclarationServiceClient to update status to Submitting for Offline Export declaration: [{0}]", offlineExportDeclaration.UniqueConsignmentReference));
-
-			offlineExportDeclaration.DeclarationStatus.Id = Guid.Parse("180727DF-221C-4AC2-8F46-A8A5009ABBD6");
-			CdsDeclarationServiceClient.SaveOfflineExportDeclaration(offlineExportDeclaration);
-
             Logger.Debug(x => x.Message("Building up ExportOleMessage for Offline Export declaration: [{0}]", offlineExportDeclaration.UniqueConsignmentReference));
 
             var message = new ExportOleMessage
@@ -656,6 +651,11 @@ namespace CYRETIX.Sequoia.Mpe.Exports
             {
                 throw new InvalidOperationException("Cannot send message, invalid UCR provided");
             }
+
+            Logger.Debug(x => x.Message("Invoking CdsDeclarationServiceClient to update status to Submitting for Offline Export declaration: [{0}]", offlineExportDeclaration.UniqueConsignmentReference));
+
+			offlineExportDeclaration.DeclarationStatus.Id = Guid.Parse("180727DF-221C-4AC2-8F46-A8A5009ABBD6");
+			CdsDeclarationServiceClient.SaveOfflineExportDeclaration(offlineExportDeclaration);
 
             var heliosExportOleMessage = Newtonsoft.Json.JsonConvert.SerializeObject(message);
             var userId = GetCredentialFromOperationContext(OperationContext.Current)?.UserId;
