@@ -225,6 +225,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationCreation
             CreationView.RefreshProcedureTypeList(m_ProcedureTypeBindingSource.Count);
 
             UpdateListWithRemainingProcedureType();
+            m_ProcedureTypeBindingSource.ResetBindings(false);
         }
 
         private void UpdateListWithRemainingProcedureType()
@@ -252,7 +253,6 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationCreation
                 new ProcedureTypeViewObject(
                     PersistenceController.CreateEntity<ProcedureType>(
                         pm => ProcedureTypeDataRow.Normal(pm)));
-            m_ProcedureTypeBindingSource.ResetBindings(false);
             m_ProcedureTypeViewObjects?.Add(normalProcedureTypeViewObject);
 
             if (m_NewRecord.NctsProfile.AuthorisedConsignor)
@@ -267,6 +267,7 @@ namespace CYRETIX.Sequoia.Client.Ncts.DeclarationCreation
             {
                 return;
             }
+            m_ProcedureTypeBindingSource.ResetBindings(false);
 
             if (m_ProcedureTypeViewObjects?.Count != 1)
             {
