@@ -108,10 +108,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
 
             if (!string.IsNullOrEmpty(nctsCtcMessage.Message.CancellationDecision.ReasonLanguage))
             {
-                var ftxSegmentFcnReasonLang = messageToPopulate.AddFreeTextSegment();
-
-                ftxSegmentFcnReasonLang.SubjectQualifier = "ABY";
-                ftxSegmentFcnReasonLang.AddFreeText(nctsCtcMessage.Message.CancellationDecision.ReasonLanguage);
+                ftxSegmentFcnReason.Language = nctsCtcMessage.Message.CancellationDecision.ReasonLanguage;
             }
         }
 
