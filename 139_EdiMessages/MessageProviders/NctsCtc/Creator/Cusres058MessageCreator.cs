@@ -44,7 +44,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
 
             if (!string.IsNullOrEmpty(nctsCtcMessage.Message.UnloadingRemarksRejection.ReasonLanguage))
             {
-                ediMessageReasonSegment.AddFreeText(nctsCtcMessage.Message.UnloadingRemarksRejection.ReasonLanguage);
+                ediMessageReasonSegment.Language = nctsCtcMessage.Message.UnloadingRemarksRejection.ReasonLanguage;
             }
 
             MapUnloadingRemarksRejectionErrors(nctsCtcMessage.Message.UnloadingRemarksRejection, cusresMessage);
