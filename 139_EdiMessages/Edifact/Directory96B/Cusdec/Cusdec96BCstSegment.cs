@@ -267,6 +267,8 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusdec
 
             segment.Append(m_GoodsDescription.BuildSegment());
 
+            segment.Append(m_CommercialInvoice.BuildSegment());
+
             AddFtxSegment(segment);
 
             AddLocSegments(segment);
