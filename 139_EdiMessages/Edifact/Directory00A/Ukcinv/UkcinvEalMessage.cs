@@ -462,6 +462,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory00A.Ukcinv
             switch (segmentSubType)
             {
                 case "ABO":
+                    RffUcr.ParseSegment(segment);
                     RffDeclarationUcr.ParseSegment(segment);
                     break;
                 case "RENSAVIA":
