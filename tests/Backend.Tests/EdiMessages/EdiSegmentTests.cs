@@ -151,5 +151,15 @@ namespace Backend.Tests.EdiMessages
             Assert.Equal("GB", country.TermsQualifier);
             Assert.Null(country.TermsOfDelivery);
         }
+
+        // A goods item's commercial invoice free text, read from a message, is built back with the item
+        [Fact]
+        public void CstItemBuildsTheCommercialInvoiceItParsed()
+        {
+            var item = new Cusdec96BMessage(new EdiCharacterSetA()).AddItem();
+            item.ParseSegment(new ArraySegment<string>(new[] { "CST+1", "FTX+AAA+++Machine parts", "FTX+IND+++INV-0042" }));
+
+            Assert.Equal("CST+1'FTX+AAA+++Machine parts'FTX+IND+++INV-0042'", item.BuildSegment());
+        }
     }
 }

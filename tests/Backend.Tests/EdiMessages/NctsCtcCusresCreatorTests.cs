@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusres;
+using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusres.NctsCtc;
+using CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator;
+using Xunit;
+
+namespace Backend.Tests.EdiMessages
+{
+    public class NctsCtcCusresCreatorTests
+    {
+        private static NctsCtcResponseMessage NewResponse(NctsMovementMessageResponse message)
+        {
+            message.MessageName = "CC009A";
+            message.MovementReferenceNumber = "21GB0000000000001";
+            return new NctsCtcResponseMessage { Message = message };
+        }
+
+        // The reason language of a cancellation decision or an unloading remarks rejection is the language of the
+        // reason free text, not more reason text
+        [Fact]
+        public void AReasonLanguageIsTheLanguageOfTheReasonFreeText()
+        {
+            var cancellation = (Cusres96BMessage)new Cusres009MessageCreator().Create(NewResponse(new NctsMovementMessageResponse
+            {
+                CancellationDecision = new NctsMessageNotificationCancellationDecision { Reason = "Goods not presented", ReasonLanguage = "EN" }
+            }));
+            var reasons = cancellation.FreeTextDetails;
+            Assert.Single(reasons);
+            Assert.Equal("ABY", reasons[0].SubjectQualifier);
+            Assert.Equal("EN", reasons[0].Language);
+
+            var rejection = (Cusres96BMessage)new Cusres058MessageCreator().Create(NewResponse(new NctsMovementMessageResponse
+            {
+                UnloadingRemarksRejection = new NctsMessageNotificationUnloadingRemarksRejection
+                {
+                    Reason = "Seals broken", ReasonLanguage = "EN", Errors = new List<NctsMessageNotificationInternalFunctionalError>()
+                }
+            }));
+            var reason = rejection.FreeTextDetails[0];
+            Assert.Equal(new[] { "Seals broken" }, reason.FreeTextLines);
+            Assert.Equal("EN", reason.Language);
+        }
+    }
+}
