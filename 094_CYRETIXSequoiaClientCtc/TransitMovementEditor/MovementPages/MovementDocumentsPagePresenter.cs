@@ -13,6 +13,7 @@ using CYRETIX.Sequoia.Client.Infrastructure.Events;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc;
+using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Arrival;
 using CYRETIX.Sequoia.Common.Domain.Entities.Ctc.Declaration;
 using CYRETIX.Sequoia.Common.Domain.Entities.DocumentStore;
 using CYRETIX.Sequoia.Common.Domain.Events;
@@ -247,7 +248,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.TransitMovementEditor.MovementPages
                     if (m_ViewObject.ArrivalSummary != null && m_ViewObject.ArrivalSummary.ArrivalId != Guid.Empty)
                     {
                         entityIdentifiers.Add(
-                            m_DomainEntitiesProvider.MakeEntityIdentifier<ICtcDeclaration>(m_ViewObject.ArrivalSummary.ArrivalId));
+                            m_DomainEntitiesProvider.MakeEntityIdentifier<ICtcArrival>(m_ViewObject.ArrivalSummary.ArrivalId));
                     }
 
                     e.Result = m_DocumentStoreServiceClient.GetDocumentMetaData(entityIdentifiers);
