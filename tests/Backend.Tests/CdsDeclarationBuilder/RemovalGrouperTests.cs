@@ -31,7 +31,7 @@ namespace Backend.Tests.CdsDeclarationBuilder
             Assert.Equal(2, groups.Count);
         }
 
-        private static string[] TwoCommodityCodesOfOneHash()
+        internal static string[] TwoCommodityCodesOfOneHash()
         {
             var seen = new Dictionary<int, string>();
             for (var i = 0; ; i++)

@@ -74,29 +74,6 @@ namespace Backend.Tests.CustomsWarehousingServiceHost
             }
         }
 
-        // answers each getter from the values given, else with the type's default
-        private sealed class Values : IInterceptor
-        {
-            private readonly Dictionary<string, object> m_Values;
-
-            public Values(Dictionary<string, object> values)
-            {
-                m_Values = values;
-            }
-
-            public void Intercept(IInvocation invocation)
-            {
-                var type = invocation.Method.ReturnType;
-                invocation.ReturnValue = m_Values.TryGetValue(invocation.Method.Name.Replace("get_", ""), out var value) ? value
-                    : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
-            }
-        }
-
-        private static T StandIn<T>(Dictionary<string, object> values = null) where T : class
-        {
-            return new ProxyGenerator().CreateInterfaceProxyWithoutTarget<T>(new Values(values ?? new Dictionary<string, object>()));
-        }
-
         private static CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingService Service(WarehousingData data)
         {
             var dataProvider = new ProxyGenerator().CreateInterfaceProxyWithoutTarget<ICustomsWarehousingDataProvider>(data);
@@ -152,13 +129,13 @@ namespace Backend.Tests.CustomsWarehousingServiceHost
         {
             Guid NewRemovalState(bool isImport, bool isExport)
             {
-                var cpc = StandIn<ICpcCodeLookup>(new Dictionary<string, object> { { "IsImport", isImport }, { "IsExport", isExport } });
-                var removal = StandIn<IStockRemoval>(new Dictionary<string, object> { { "CpcCode", "4071000" }, { "Customer", StandIn<IStockParty>() } });
-                var lookupService = StandIn<ISequoiaEntityLookupService>(new Dictionary<string, object> { { "Lookup", new ISequoiaEntity[] { cpc } } });
+                var cpc = AnsweringProxy.For<ICpcCodeLookup>(new Dictionary<string, object> { { "get_IsImport", isImport }, { "get_IsExport", isExport } });
+                var removal = AnsweringProxy.For<IStockRemoval>(new Dictionary<string, object> { { "get_CpcCode", "4071000" }, { "get_Customer", AnsweringProxy.For<IStockParty>() } });
+                var lookupService = AnsweringProxy.For<ISequoiaEntityLookupService>(new Dictionary<string, object> { { "Lookup", new ISequoiaEntity[] { cpc } } });
                 var toData = typeof(CYRETIX.Sequoia.CustomsWarehousingService.CustomsWarehousingService).Assembly
                     .GetType("CYRETIX.Sequoia.CustomsWarehousingService.ExtensionMethods.StockRemovalMapper")
                     .GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Single(x => x.Name == "ToData" && x.GetParameters()[0].ParameterType == typeof(IStockRemoval));
-                var data = (IStockRemovalData)toData.Invoke(null, new object[] { removal, StandIn<IStockRecordItemData>(), StandIn<ICredential>(), lookupService });
+                var data = (IStockRemovalData)toData.Invoke(null, new object[] { removal, AnsweringProxy.For<IStockRecordItemData>(), AnsweringProxy.For<ICredential>(), lookupService });
                 return data.RemovalState;
             }
 

@@ -24,7 +24,7 @@ namespace Backend.Tests.DeclarationBuilderService
             information.DeclarationType.Code = declarationType;
             information.StockRemovalData = domainEntities.CreateSequoiaEntity<IStockRemovalDeclarationBuilderData>();
             information.StockRemovalData.StockHeader = domainEntities.CreateSequoiaEntity<IStockRecord>();
-            information.StockRemovalData.StockHeader.StockItems = TwoCommodityCodesOfOneHash().Select(code =>
+            information.StockRemovalData.StockHeader.StockItems = CdsDeclarationBuilder.RemovalGrouperTests.TwoCommodityCodesOfOneHash().Select(code =>
             {
                 var item = domainEntities.CreateSequoiaEntity<IStockRecordItem>();
                 var removal = domainEntities.CreateSequoiaEntity<IStockRemoval>();
@@ -37,18 +37,6 @@ namespace Backend.Tests.DeclarationBuilderService
             var groups = new StockRemovalGrouper(AnsweringProxy.For<ISequoiaEntityLookupService>()).GroupRemovals(information);
 
             Assert.Equal(2, groups.Count);
-        }
-
-        private static string[] TwoCommodityCodesOfOneHash()
-        {
-            var seen = new Dictionary<int, string>();
-            for (var i = 0; ; i++)
-            {
-                var code = i.ToString("D10");
-                if (seen.TryGetValue(code.GetHashCode(), out var other))
-                    return new[] { other, code };
-                seen[code.GetHashCode()] = code;
-            }
         }
     }
 }
