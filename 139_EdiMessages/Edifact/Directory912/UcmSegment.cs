@@ -85,14 +85,16 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory912
 
         public override void ParseSegment(string segment)
         {
-            var elements = EdiSplitter.SplitSegmentExact(segment, CharacterSet, 7);
-            m_ReferenceNumber = elements[0];
-            m_CommonAccessReference = elements[1];
-            m_MessageType = elements[2];
-            m_VersionNumber = elements[3];
-            m_ReleaseNumber = elements[4];;
-            m_ControllingAgency = elements[5];
-            m_AssignedCode = elements[6];
+            var elements = EdiSplitter.SplitSegmentExact(segment, CharacterSet, 3);
+            var references = EdiSplitter.SplitElementExact(elements[1], CharacterSet, 2);
+            var identifiers = EdiSplitter.SplitElementExact(elements[2], CharacterSet, 5);
+            m_ReferenceNumber = references[0];
+            m_CommonAccessReference = references[1];
+            m_MessageType = identifiers[0];
+            m_VersionNumber = identifiers[1];
+            m_ReleaseNumber = identifiers[2];
+            m_ControllingAgency = identifiers[3];
+            m_AssignedCode = identifiers[4];
         }
     }
 }
