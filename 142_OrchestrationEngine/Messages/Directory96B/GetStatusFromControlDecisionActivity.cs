@@ -64,8 +64,8 @@ namespace CYRETIX.Sequoia.OrchestrationEngine.Workflows.Activities.Messages.Dire
             }
             else
             {
-                MovementStatus = NctsStatusEnum.DeclarationCancelled;
-                DeclarationStatus = NctsDeclarationStatusEnum.DeclarationCancelled;
+                MovementStatus = NctsStatusEnum.DeclarationCancellationRefused;
+                DeclarationStatus = NctsDeclarationStatusEnum.DeclarationCancellationRefused;
             }
             return ActivityExecutionStatus.Closed;
         }
