@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Reflection;
 using CYRETIX.Sequoia.EdiMessages.CargoImp.Fsa;
 using CYRETIX.Sequoia.EdiMessages.CargoImp.Fwb.RateDescriptionElements;
 using CYRETIX.Sequoia.EdiMessages.CargoImp;
@@ -9,6 +10,7 @@ using CYRETIX.Sequoia.EdiMessages.Edifact.Directory96B.Cusdec;
 using CYRETIX.Sequoia.EdiMessages.Edifact;
 using CYRETIX.Sequoia.EdiMessages;
 using Xunit;
+using UcmSegment = CYRETIX.Sequoia.EdiMessages.Edifact.Directory912.UcmSegment;
 
 namespace Backend.Tests.EdiMessages
 {
@@ -160,6 +162,20 @@ namespace Backend.Tests.EdiMessages
             item.ParseSegment(new ArraySegment<string>(new[] { "CST+1", "FTX+AAA+++Machine parts", "FTX+IND+++INV-0042" }));
 
             Assert.Equal("CST+1'FTX+AAA+++Machine parts'FTX+IND+++INV-0042'", item.BuildSegment());
+        }
+
+        // A UCM segment gives the reference and common access reference of its first element and the message identifier's parts of its second
+        [Fact]
+        public void UcmSegmentReadsItsReferenceAndMessageIdentifierComponents()
+        {
+            var ucm = (UcmSegment)Activator.CreateInstance(typeof(UcmSegment), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { new EdiCharacterSetA() }, null);
+            ucm.ParseSegment("UCM+MSG0001:CAR123+CUSDEC:D:96B:UN:EDCS");
+
+            Assert.Equal("MSG0001", ucm.ReferenceNumber);
+            Assert.Equal("CAR123", ucm.CommonAccessReference);
+            Assert.Equal("CUSDEC", ucm.MessageType);
+            Assert.Equal("96B", ucm.ReleaseNumber);
+            Assert.Equal("EDCS", ucm.AssignedCode);
         }
     }
 }
