@@ -35,7 +35,6 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
         public IList<DataGathererProblems> GatherData(IDictionary<string, object> stateBag)
         {
             IList<DataGathererProblems> problems = new List<DataGathererProblems>();
-            problems.Add(DataGathererProblems.ServiceConfiguration);
             InstallType installType;
             try
             {
@@ -44,6 +43,7 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
             catch (Exception)
             {
                 Logger.Debug(x => x.Message("Unable to determine installation type"));
+                problems.Add(DataGathererProblems.ServiceConfiguration);
                 return problems;
             }
             var installationMetaData = (IInstallationMetaData)stateBag["InstallationMetaDataKey"];
