@@ -44,10 +44,10 @@ namespace CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer
             }
 
             IDirectoryWrapper installDirectory = m_FileSystemFactory.GetDirectoryWrapper(serverDirectory);
-            int directoryCount = installDirectory.GetDirectories("*", System.IO.SearchOption.TopDirectoryOnly).Count;
-            int fileCount = installDirectory.GetFiles("*").Count;
             if (installDirectory.Exists)
             {
+                int directoryCount = installDirectory.GetDirectories("*", System.IO.SearchOption.TopDirectoryOnly).Count;
+                int fileCount = installDirectory.GetFiles("*").Count;
                 if ((directoryCount > 10) || (fileCount > 14))
                 {
                     stateBag.Add("InstallType", InstallType.Upgrade);
