@@ -170,7 +170,7 @@ namespace CYRETIX.Sequoia.Reporting.ScheduledReportService.Implementations
                                                        SanitiseString(cdsDeclarationSearch.BuyerName));
             m_ScheduledReportColumnValueRetrievers.Add("Representative Name",
                                                        cdsDeclarationSearch =>
-                                                       SanitiseString(cdsDeclarationSearch.ConsignorName));
+                                                       SanitiseString(cdsDeclarationSearch.RepresentativeName));
             m_ScheduledReportColumnValueRetrievers.Add("Job Reference",
                                                        cdsDeclarationSearch =>
                                                        SanitiseString(cdsDeclarationSearch.JobReference));
