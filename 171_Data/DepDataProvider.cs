@@ -248,7 +248,7 @@ namespace CYRETIX.Sequoia.DataProviders.Dep.PetaPoco
                     poco.DepStateId = new Guid("8738F15B-4F12-43F2-8951-9E8400EA11FA");
                     break;
                 case DepStatus.ArrivalHasBeenNotified:
-                    poco.DepStateId = new Guid("8738F15B-4F12-43F2-8951-9E8400EA11FA");
+                    poco.DepStateId = new Guid("8D23BF1F-C131-40D4-9103-9E8400EA1BC9");
                     break;
                 case DepStatus.TimedOutAwaitingPositiveCustomsStatus:
                     poco.DepStateId = new Guid("49603228-4F58-4255-B390-9E8400EA26A2");
