@@ -67,6 +67,24 @@ namespace Backend.Tests.Dep
             Assert.Null(service.GetDepHeader(new GetDepHeaderRequest { DepHeaderIdentifier = new EntityIdentifierDto { EntityId = Guid.NewGuid() } }).DepHeaderRecord);
         }
 
+        // A header whose arrival has been notified is in the arrival's own DEP state, not in the state of a movement that may proceed
+        [Fact]
+        public void ANotifiedArrivalIsNotStoredAsAMovementThatMayProceed()
+        {
+            var headerId = Guid.NewGuid();
+            using (var db = m_Databases.GetDatabase())
+            {
+                db.Execute("INSERT INTO [Dep].[DepHeader] (DepHeaderID, DepStateID, BadgeID, DeclarationUcr, MovementReference, IsDeleted, CreatedOn, CreatedBy, ModifiedOn, ModifiedBy, RowVersion) VALUES (@0, @1, @1, '9GB123456789000-1', 'MOV1', 0, @2, @1, @2, @1, 0)", headerId, Guid.NewGuid(), DateTime.Now);
+            }
+
+            new DepDataProvider(m_Databases).UpdateDepState(headerId, DepStatus.ArrivalHasBeenNotified);
+
+            using (var db = m_Databases.GetDatabase())
+            {
+                Assert.Equal(new Guid("8d23bf1f-c131-40d4-9103-9e8400ea1bc9"), db.ExecuteScalar<Guid>("SELECT DepStateID FROM [Dep].[DepHeader] WHERE DepHeaderID = @0", headerId));
+            }
+        }
+
         // Two parts of one DUCR arrive, each with its own DEP header and response: the response to the arrival of a part is the
         // one of that part's header, not the most recent header of the DUCR; a DUCR without a part number is found with none
         [Fact]

@@ -1,17 +1,25 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using CYRETIX.Common;
 using CYRETIX.Common.FileSystem;
+using CYRETIX.Sequoia.Common.Domain.Entities.Identity;
+using CYRETIX.Sequoia.Common.Domain.Entities.Query;
+using CYRETIX.Sequoia.Common.Domain.Entities.Reporting;
 using CYRETIX.Sequoia.Common.Domain.Enum;
+using CYRETIX.Sequoia.Common.Domain.Factories;
+using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Cds;
 using CYRETIX.Sequoia.Common.Domain.Impl.Entities.Reporting;
 using CYRETIX.Sequoia.Controls.Wpf.RtfToHtml;
 using CYRETIX.Sequoia.Reporting.ScheduledReportService.Implementations;
+using CYRETIX.Sequoia.Server.Client;
+using CYRETIX.Sequoia.Server.Client.CdsService;
 using Xunit;
 
 namespace Backend.Tests.ScheduledReports
 {
     // The scheduled report service: when the next weekly report is due, which stamped report files the clean-up deletes,
-    // and the HTML signature that the report e-mails carry.
+    // the columns of a declaration search report, and the HTML signature that the report e-mails carry.
     public class ScheduledReportTests
     {
         [Fact]
@@ -56,6 +64,44 @@ namespace Backend.Tests.ScheduledReports
             finally
             {
                 Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>The real file system, with every file and folder asked for in one temporary folder.</summary>
+        private sealed class OneFolder : IFileSystemFactory
+        {
+            private readonly FileSystemFactory m_Real = new FileSystemFactory();
+            public string Folder { get; } = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            public IFileWrapper GetFileWrapper(string fileName) => m_Real.GetFileWrapper(Path.Combine(Folder, fileName.Substring(fileName.LastIndexOfAny(new[] { '\\', '/' }) + 1)));
+            public IDirectoryWrapper GetDirectoryWrapper(string path) => m_Real.GetDirectoryWrapper(Folder);
+            public IFileSystemWatcherWrapper GetFileSystemWatcherWrapper(string path) => throw new NotSupportedException();
+            public IFileSystemWatcherWrapper GetFileSystemWatcherWrapper(string path, string filter) => throw new NotSupportedException();
+        }
+
+        // A declaration search report's Representative Name column holds each declaration's representative
+        [Fact]
+        public void TheRepresentativeNameColumnHoldsTheRepresentativeName()
+        {
+            var page = new FindCdsDeclarationsPage { IsLastPage = true };
+            page.Results.Add(new CdsDeclarationSearch { ConsignorName = "Consignor Ltd", RepresentativeName = "Agent Ltd" });
+            var cds = AnsweringProxy.For<ICdsDeclarationServiceClient>(new Dictionary<string, object> { { "FindDeclarations", page } });
+            var clients = AnsweringProxy.For<IServiceClientFactory>(new Dictionary<string, object> { { "GetServiceClient", cds } });
+            var entities = AnsweringProxy.For<IDomainEntitiesProvider>(new Dictionary<string, object> { { "CreateSequoiaEntity", AnsweringProxy.For<ICredential>() } });
+            var report = new ScheduledReport
+            {
+                UserId = Guid.NewGuid(), Filename = "representatives",
+                SelectedColumns = new List<IScheduledReportColumn> { new ScheduledReportColumn { Name = "Representative Name", Order = 1 } }
+            };
+            var files = new OneFolder();
+            try
+            {
+                var file = new ScheduledDeclarationSearchReportGenerator(clients, entities, files).GenerateReport(report, AnsweringProxy.For<ISequoiaQuery>());
+
+                Assert.Equal(new[] { "\"Representative Name\"", "\"Agent Ltd\"" }, File.ReadAllLines(file.FullName));
+            }
+            finally
+            {
+                Directory.Delete(files.Folder, true);
             }
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using CYRETIX.Common.DataConfiguration;
 using CYRETIX.Common.FileSystem;
+using CYRETIX.Sequoia.Server.Installer;
 using CYRETIX.Sequoia.Server.Installer.DatabaseImpl;
 using CYRETIX.Sequoia.Server.Installer.Tasks.SequoiaDbTask.SubTasks;
 using CYRETIX.Sequoia.Server.Installer.Tasks.SimpleInstallTask.DataGatherer;
@@ -118,6 +119,28 @@ namespace Backend.Tests.ServerInstaller
             {
                 Directory.Delete(server, true);
             }
+        }
+
+        // A fresh install whose server folder is not there yet is a fresh installation, not a failure
+        [Fact]
+        public void AServerFolderThatIsNotThereYetIsAFreshInstallation()
+        {
+            var stateBag = new Dictionary<string, object> { { "ServerDirectory", Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) } };
+
+            Assert.Empty(new InstallationTypeDataGatherer(new FileSystemFactory()).GatherData(stateBag));
+            Assert.Equal(InstallType.Fresh, stateBag["InstallType"]);
+        }
+
+        // The services of an upgrade gathered without a fault give no service configuration problem
+        [Fact]
+        public void ServicesGatheredWithoutAFaultReportNoProblem()
+        {
+            var gatherer = new ServicesDataGatherer(
+                AnsweringProxy.For<IWindowsServiceController>(new Dictionary<string, object> { { "GetInstalledServiceInformation", new List<IWindowsServiceInformation>() } }),
+                AnsweringProxy.For<IEmbeddedInformationProvider>(new Dictionary<string, object> { { "GetServiceInformation", new List<IEmbeddedServiceInformation>() } }));
+            var stateBag = new Dictionary<string, object> { { "InstallType", InstallType.Upgrade }, { "InstallationMetaDataKey", new InstallationMetaData(null) } };
+
+            Assert.Empty(gatherer.GatherData(stateBag));
         }
     }
 }
