@@ -12,19 +12,19 @@ namespace CYRETIX.Sequoia.WcfProxy.ServiceProxies
         [TraceErrors(TagName = Constants.LogTags.CentralInventoryServiceProxy)]
         public void UpdateCentralInventory(UpdateCentralInventoryRequest request)
         {
-            UpdateCentralInventory(request);
+            ServiceChannel.Create<IQuanebexMessageProcessingService>().UpdateCentralInventory(request);
         }
 
         [TraceErrors(TagName = Constants.LogTags.CentralInventoryServiceProxy)]
         public void SendArrivalNotification(SendArrivalRequest request)
         {
-            SendArrivalNotification(request);
+            ServiceChannel.Create<IQuanebexMessageProcessingService>().SendArrivalNotification(request);
         }
 
         [TraceErrors(TagName = Constants.LogTags.CentralInventoryServiceProxy)]
         public UpdateCentralInventoryResponseSync UpdateCentralInventorySync(UpdateCentralInventoryRequestSync request)
         {
-            return UpdateCentralInventorySync(request);
+            return ServiceChannel.Create<IQuanebexMessageProcessingService>().UpdateCentralInventorySync(request);
         }
     }
 }
