@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.LookupService
                         var response = new GetTaxTypeLookupsResponse();
                         response.AddMessageRange(request.Validate());
 
-                        if (response.WarningMessages.Any() || request != null)
+                        if (!response.WarningMessages.Any() && request != null)
                         {
                             return this.ExecuteLookup(response, request);
                         }
@@ -43,7 +43,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetTaxOverrideCodeLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
@@ -59,7 +59,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetMethodOfPaymentLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
@@ -75,7 +75,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetTaxPaymentMethodLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
@@ -91,7 +91,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetDanPrefixLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
@@ -108,7 +108,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetQuasalixSupervisingOfficeLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
@@ -124,7 +124,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetSubDivisionLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
@@ -140,7 +140,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetFecInstructionLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
@@ -156,7 +156,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetOceanCarrierLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
@@ -172,7 +172,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetConsolidationStateLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
@@ -188,7 +188,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetConsolidationTypeLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
@@ -204,7 +204,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetConsolidationCategoryLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
@@ -220,7 +220,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetStockRemovalStateLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
@@ -236,7 +236,7 @@ namespace CYRETIX.Sequoia.LookupService
                                                                                   var response = new GetCpcMeasureGroupLookupsResponse();
                                                                                   response.AddMessageRange(request.Validate());
 
-                                                                                  if (response.WarningMessages.Any() || request != null)
+                                                                                  if (!response.WarningMessages.Any() && request != null)
                                                                                   {
                                                                                       return this.ExecuteLookup(response, request);
                                                                                   }
