@@ -25,9 +25,10 @@ namespace CYRETIX.Sequoia.Server.Client.MessageLogService
             Logger.DebugFormat("Creating a new MessageLogServiceClient using endpoint name:[{0}]", configurationEndPointName );
         }
 
-        public MessageLogServiceClient( string configurationEndPointName, ICredential credential )
+        public MessageLogServiceClient( string configurationEndPointName, ICredential credential, Common.Domain.Factories.IDomainEntitiesProvider domainEntitiesProvider )
             : base( configurationEndPointName, credential)
         {
+            m_DomainEntitiesProvider = domainEntitiesProvider;
             Logger.DebugFormat("Creating a new MessageLogServiceClient using endpoint name:[{0}]", configurationEndPointName);
         }
 
