@@ -153,7 +153,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.BindingSourceManagers
                 return;
             }
 
-            SafeInvoke(() => DoRemoveFromBindingList(keyOfObjectToRemoveFromBindingList));
+            ThreadPool.QueueUserWorkItem(state => DoRemoveFromBindingList(keyOfObjectToRemoveFromBindingList));
         }
 
         private void DoRemoveFromBindingList(Guid keyOfObjectToRemoveFromBindingList)
@@ -636,11 +636,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.BindingSourceManagers
                     StopBinding();
                     if (m_CachedList != null)
                     {
-                        lock (m_CachedList)
-                        {
-                            ClearCachedList();
-                        }
-                        
+                        ClearCachedList();
                     }
                     UiThreadProvider = null;                    
                 }
