@@ -224,11 +224,11 @@ namespace CYRETIX.Sequoia.Client.Transportation.VehicleRegistration
                 switch (result)
                 {
                     case PromptSaveResult.DontSave:
-                        return true;
+                        return false;
                     case PromptSaveResult.Save:
                         return !DoSave();
                     case PromptSaveResult.Cancel:
-                        return false;
+                        return true;
                 }
             }
 
