@@ -261,14 +261,14 @@ namespace CYRETIX.Sequoia.Client.TorroVik.Prearrival
                 switch (MessageBoxService.PromptSend())
                 {
                     case PromptSendResult.No:
-                        return true;
+                        return false;
 
                     case PromptSendResult.Yes:
                         IsFormClosing = false;
                         return !DoSaveAndSend();
 
                     case PromptSendResult.Cancel:
-                        return false;
+                        return true;
                 }
             }
 
