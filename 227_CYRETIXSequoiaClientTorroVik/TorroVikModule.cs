@@ -317,7 +317,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik
 
             // new shipment on ribbon and lists
             CueCommandService.RegisterCommand("action://imports/shipmentEditor/createOceanImportShipment", Properties.Resources.ShipmentMenuOceanImportOptionCaption, null, "CCS-UK Agent", 300, Properties.Resources.ShipmentMenuOceanImportOptionFriendlyDescription, m_Controller.CreateOceanImportShipmentCommand, "subMenu://shipmentMenu", "subMenu://external/shipmentMenu");
-            CueCommandService.RegisterCommand("action://imports/shipmentEditor/createOceanImportShipment", Properties.Resources.ShipmentMenuRoadImportOptionCaption, null, "CCS-UK Agent", 400, Properties.Resources.ShipmentMenuRoadImportOptionFriendlyDescription, m_Controller.CreateRoadImportShipmentCommand, "subMenu://shipmentMenu", "subMenu://external/shipmentMenu");
+            CueCommandService.RegisterCommand("action://imports/shipmentEditor/createRoadImportShipment", Properties.Resources.ShipmentMenuRoadImportOptionCaption, null, "CCS-UK Agent", 400, Properties.Resources.ShipmentMenuRoadImportOptionFriendlyDescription, m_Controller.CreateRoadImportShipmentCommand, "subMenu://shipmentMenu", "subMenu://external/shipmentMenu");
 
             CueCommandService.RegisterCommand(null, Properties.Resources.FindAgentInventoryCaption, null, "CCS-UK Agent", 4, "Find CCS-UK Inventory", m_Controller.ShowInventorySearchCommand, "subMenu://findMenu");
 
