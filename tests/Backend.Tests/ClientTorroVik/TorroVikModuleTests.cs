@@ -5,15 +5,18 @@ using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery;
 using CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.Navigation;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.TorroVik;
+using CYRETIX.Sequoia.Client.TorroVik.Prearrival;
 using CYRETIX.Sequoia.Client.TorroVik.QueryInventory;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
+using FensaFen.Persistence;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Xunit;
@@ -64,6 +67,43 @@ namespace Backend.Tests.ClientTorroVik
             var started = (ConsignmentReference)calls.Single(x => x.MethodName == "StartQuery").Args[0];
             var response = new ResponseConsignment { ShedCode = "ABC", LocationIataCode = "LHR", AirWaybillPrefix = "125", AirWaybillMaster = "12345678", AirWaybillHouse = "HOUSE001" };
             Assert.Equal(response.InventoryReference, started.InventoryReference);
+        }
+
+        // The module puts its ocean and its road import shipment entries in the same shipment menus, each under its own uri
+        [Fact]
+        public void ModuleRegistersTheOceanAndRoadImportShipmentEntriesUnderTheirOwnUris()
+        {
+            var calls = new List<IMethodCallMessage>();
+            CreateContainer(calls).Resolve<TorroVikModule>().Initialize();
+
+            var uris = calls.Where(x => x.MethodName == "RegisterCommand" && x.Args.Last() is string[] && ((string[])x.Args.Last()).Contains("subMenu://shipmentMenu"))
+                .Select(x => (string)x.Args[0]).ToList();
+            Assert.Equal(2, uris.Distinct().Count());
+        }
+
+        // A changed pre-arrival is closed: answering "no" to the send prompt lets the form close unsent, answering "cancel" keeps it
+        // open with the changes
+        [Fact]
+        public void PrearrivalClosesOnNoAndStaysOpenOnCancel()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var answer = PromptSendResult.No;
+            var container = CreateContainer(calls);
+            container.RegisterInstance(Fake<IGridPresenter<CYRETIX.Sequoia.BusinessObjectModel.AgentInventory>>(calls));
+            var persistence = Fake(typeof(IPersistenceController), calls, x => x.MethodName == "get_HasChanges" ? (object)true
+                : x.MethodName == "CreateEntity" ? CYRETIX.Sequoia.BusinessObjectModel.AgentInventory.Create(new PersistenceManager()) : null);
+            var presenter = new AgentPrearrivalPresenter(container, (IPersistenceControllerService)Fake(typeof(IPersistenceControllerService), calls, x => persistence),
+                Fake<IListConverterService>(calls), (IMessageBoxService)Fake(typeof(IMessageBoxService), calls, x => x.MethodName == "PromptSend" ? (object)answer : null),
+                new EventAggregator(), Fake<ISendMessageService>(calls), Fake<IAgentPrearrivalView>(calls), Fake<ILookupDialogService>(calls), Fake<IAuthorisationService>(calls));
+            presenter.CreatePrearrival();
+
+            var cancel = true;
+            presenter.HostClosing(ref cancel);
+            Assert.False(cancel);
+
+            answer = PromptSendResult.Cancel;
+            presenter.HostClosing(ref cancel);
+            Assert.True(cancel);
         }
 
         private static UnityContainer CreateContainer(List<IMethodCallMessage> calls)

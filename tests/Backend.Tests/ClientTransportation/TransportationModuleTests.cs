@@ -187,6 +187,28 @@ namespace Backend.Tests.ClientTransportation
             }
         }
 
+        // A changed vehicle registration is closed: answering "don't save" to the save prompt lets the editor close, answering
+        // "cancel" keeps it open with the changes
+        [Fact]
+        public void VehicleEditorClosesOnDontSaveAndStaysOpenOnCancel()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var answer = PromptSaveResult.DontSave;
+            var presenter = Create<VehicleRegistrationPresenter>(calls, call => call.MethodName == "PromptSave" ? (object)answer : null,
+                new EventAggregator(), new DelegateCommandFactory(new UnityContainer()),
+                Fake<IDomainEntitiesProvider>(calls, call => call.MethodName == "CreateSequoiaEntity" ? Fake<IVehicleRegistration>(calls) : null));
+            presenter.NewEntity();
+            ((VehicleRegistrationViewObject)calls.Single(x => x.MethodName == "SetBindingSource").Args[0]).IsDirty = true;
+
+            var cancel = true;
+            presenter.HostClosing(ref cancel);
+            Assert.False(cancel);
+
+            answer = PromptSaveResult.Cancel;
+            presenter.HostClosing(ref cancel);
+            Assert.True(cancel);
+        }
+
         public interface IClient
         {
         }
