@@ -34,13 +34,13 @@ namespace CYRETIX.Sequoia.Mpe.Quanebex.SendQuanebexRecordsToCcsuk
             {
                 Logger.Debug("Customs status indicates that this record can support splits.");
                 ProcessRecordWhichCanBeSplit(context, messageSender);
-                eventPublisher.PublishToMulticast("cuscarFcsMessageFailed", splitRecord);
+                eventPublisher.PublishToMulticast("cuscarFcsMessageSent", splitRecord);
             }
             else
             {
                 Logger.Debug("Customs status must be empty or 'CX' to allow splits to be created.");
                 ProcessRecordWhichCannotBeSplit(context);
-                eventPublisher.PublishToMulticast("cuscarFcsMessageSent", splitRecord);
+                eventPublisher.PublishToMulticast("cuscarFcsMessageFailed", splitRecord);
             }
             splitRecord.DataModified = false;
         }
