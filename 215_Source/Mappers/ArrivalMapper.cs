@@ -139,16 +139,16 @@ namespace CYRETIX.Sequoia.NctsService.Mappers
         private NctsPartyType GetAccountType(Guid partyTypeId)
         {
             if (partyTypeId == Guid.Parse("8CD548F2-CC25-439D-9540-9F8E00AAAC17"))
-                return NctsPartyType.Trader;
+                return NctsPartyType.Consignor;
 
             if (partyTypeId == Guid.Parse("00D245F2-6ED9-4317-9FC0-9F8E00AAC371"))
-                return NctsPartyType.Representative;
+                return NctsPartyType.Consignee;
 
             if (partyTypeId == Guid.Parse("1DDF5623-E08C-46F3-99BD-9F8E00AACA4B"))
                 return NctsPartyType.Declarant;
 
             if (partyTypeId == Guid.Parse("3590DAB9-114B-4C8E-9382-9F8E00AAFA5A"))
-                return NctsPartyType.Consignor;
+                return NctsPartyType.Destination;
 
             if (partyTypeId == Guid.Parse("AAEFC35E-E2CA-4A15-AB8A-9FE200A20FF1"))
                 return NctsPartyType.Consignee;
