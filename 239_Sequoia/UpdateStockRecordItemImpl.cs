@@ -172,7 +172,7 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
 
         private void ManageRemovals(IDatabase database, IStockRecordItemData stockRecordItemData)
         {
-            var databaseStockRemoval = database.Fetch<StockRemovalPoco>("WHERE [StockItemID] = @0", stockRecordItemData.StockItemId);
+            var databaseStockRemoval = database.Fetch<StockRemovalPoco>("WHERE [StockItemID] = @0 AND [RemovalStateID] <> '976110C4-F7D4-4316-9A3E-920ABFF2F363'", stockRecordItemData.StockItemId);
 
             foreach (var removalData in stockRecordItemData.StockRemovals)
             {
