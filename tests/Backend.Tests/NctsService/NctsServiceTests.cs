@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using Castle.DynamicProxy;
+using CYRETIX.Sequoia.Client.Service.Contracts.Lookup;
+using CYRETIX.Sequoia.Common.Domain.Enum;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.Common.Domain.Impl.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
@@ -64,6 +66,25 @@ namespace Backend.Tests.NctsService
             Assert.Null(response.DutyRatePercentage);
             Assert.Null(response.VatRatePercentage);
             Assert.Equal(new[] { "Commodity details could not be found for commodity code [8471300000]" }, response.Warnings);
+        }
+
+        [Fact]
+        public void AnArrivalAndItsUnloadingRemarksGiveTheirDestinationTraderTheDestinationPartyType()
+        {
+            // the business object model stores an arrival's and an unloading remarks' destination trader with the Destination party type
+            var trader = Proxy<INctsPartyData>(call => call.Method.Name == "get_NctsPartyTypeId" ? (object)new Guid("3590DAB9-114B-4C8E-9382-9F8E00AAFA5A") : null);
+            var movement = Proxy<INctsMovementData>(_ => null);
+            var arrival = Proxy<INctsArrivalData>(call => call.Method.Name == "get_DestinationTrader" ? trader : call.Method.Name == "get_NctsMovementData" ? movement : null);
+            var remarks = Proxy<INctsUnloadingRemarksData>(call => call.Method.Name == "get_DestinationTrader" ? trader : call.Method.Name == "get_NctsMovement" ? movement : null);
+            var data = Proxy<INctsDataProvider>(call => call.Method.Name == "GetNctsArrival" ? arrival : call.Method.Name == "GetNctsUnloadingRemarks" ? (object)remarks : null);
+            var service = new global::CYRETIX.Sequoia.NctsService.NctsService(
+                null, Proxy<ISequoiaEntityLookupService>(_ => null), new DomainEntitiesProvider(new UnityContainer()), null, null, null, data, null, null);
+
+            var arrivalTrader = service.GetNctsArrivalByLocalReferenceNumber(new GetNctsArrivalByLocalReferenceNumberRequest { LocalReferenceNumber = "LRN1" }).NctsArrival.DestinationTrader;
+            var remarksTrader = service.GetNctsUnloadingRemarksByLocalReferenceNumber(new GetNctsUnloadingRemarksByLocalReferenceNumberRequest { LocalReferenceNumber = "LRN1" }).UnloadingRemarks.DestinationTrader;
+
+            Assert.Equal(NctsPartyType.Destination, arrivalTrader.AccountType);
+            Assert.Equal(NctsPartyType.Destination, remarksTrader.AccountType);
         }
 
         [Fact]
