@@ -112,11 +112,11 @@ namespace CYRETIX.Sequoia.Client.Job.JobOpener
             {
                 switch (borderTransportMode.GetValueOrDefault())
                 {
-                    case 1:
+                    case 3:
                         return isImport ? TypeOfJob.ImportRoad : TypeOfJob.ExportRoad;
                     case 4:
                         return isImport ? TypeOfJob.ImportAir : TypeOfJob.ExportAir;
-                    case 3:
+                    case 1:
                         return isImport ? TypeOfJob.ImportSea : TypeOfJob.ExportSea;
                 }
             }
