@@ -48,6 +48,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
 
             this.m_JobServiceClient = serviceClientFactory.GetServiceClient<IJobServiceClient>();
 
+            this.CreateCommands();
             var gridBuilder = unityContainer.Resolve<IGridBuilder>(CYRETIX.Sequoia.Client.Job.Constants.GridBuilderNames.LinkToExistingJobListName);
 
             this.m_GridPresenter = unityContainer.Resolve<IGridPresenter<UnassignedJobsByDeclaration>>();
@@ -58,7 +59,6 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
             this.PageView.Text = Resources.LinkToExistingJobPageViewTabPageCaption;
             this.m_DomainEntitiesProvider = domainEntitiesProvider;
             this.m_ServiceClientFactory = serviceClientFactory;
-            this.CreateCommands();
         }
 
         #endregion

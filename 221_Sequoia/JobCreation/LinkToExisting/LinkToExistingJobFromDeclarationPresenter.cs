@@ -52,6 +52,7 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
         {
             this.UnityContainer = unityContainer;
 
+            this.BindCommands();
             var gridBuilder = this.UnityContainer.Resolve<IGridBuilder>(Constants.GridBuilderNames.LinkToExistingJobListName);
 
             this.m_GridPresenter = unityContainer.Resolve<IGridPresenter<UnassignedJobsByDeclaration>>();
@@ -62,7 +63,6 @@ namespace CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting
             this.PageView.Text = Resources.LinkToExistingJobPageViewTabPageCaption;
 
             this.m_ValidationPresenter = validationPresenter;
-            this.BindCommands();
         }
 
         #region Commands
