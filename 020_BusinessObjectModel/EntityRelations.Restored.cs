@@ -64,7 +64,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
             AgentInventory_AgentInventoryCommunityHandlingCode = Make("AgentInventory_AgentInventoryCommunityHandlingCode", typeof(AgentInventory), "AgentInventoryID", typeof(AgentInventoryCommunityHandlingCode), "AgentInventoryID");
             AgentInventory_AgentInventoryDeclaration = Make("AgentInventory_AgentInventoryDeclaration", typeof(AgentInventory), "AgentInventoryID", typeof(AgentInventoryDeclaration), "AgentInventoryID");
             AgentInventory_JobAgentInventory = Make("AgentInventory_JobAgentInventory", typeof(AgentInventory), "AgentInventoryID", typeof(JobAgentInventory), "AgentInventoryID");
-            AgentInventory_JobTaskStatusAgentInventory = Make("AgentInventory_JobTaskStatusAgentInventory", typeof(JobTaskStatusAgentInventory), "AirCarrierID", typeof(AgentInventory), "CarrierID");
+            AgentInventory_JobTaskStatusAgentInventory = Make("AgentInventory_JobTaskStatusAgentInventory", typeof(AgentInventory), "AgentInventoryID", typeof(JobTaskStatusAgentInventory), "AgentInventoryID");
             AgentInventory_NctsShipmentConsignment = Make("AgentInventory_NctsShipmentConsignment", typeof(AgentInventory), "AgentInventoryID", typeof(NctsShipmentConsignment), "AgentInventoryID");
             Agent_AgentInventory = Make("Agent_AgentInventory", typeof(Agent), "AgentID", typeof(AgentInventory), "NominatedAgentID");
             Agent_AgentInventory_1 = Make("Agent_AgentInventory_1", typeof(Agent), "AgentID", typeof(AgentInventory), "RenominateToAgentID");
