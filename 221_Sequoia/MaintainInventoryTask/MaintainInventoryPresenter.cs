@@ -149,11 +149,12 @@ namespace CYRETIX.Sequoia.Client.Job.MaintainInventoryTask
 				m_SummaryView.Presenter = this;
 				m_SummaryView.Name = TaskName;
 				m_SummaryView.Title = Resources.MaintainInventoryViewTitle;
-				View = m_SummaryView as Control;
-				if (View != null)
-					View.TabIndex = ((JobTaskStatusDataRow)Task).DisplayOrder;
 				m_JobHeader = DataSource as JobHeader;
 			}
+
+			View = m_SummaryView as Control;
+			if (View != null)
+				View.TabIndex = ((JobTaskStatusDataRow)Task).DisplayOrder;
 
 			if (m_JobHeader == null)
 				return;
