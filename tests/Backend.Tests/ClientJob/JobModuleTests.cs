@@ -5,20 +5,31 @@ using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using CYRETIX.Sequoia.BusinessObjectModel;
+using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Job;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.Services;
 using CYRETIX.Sequoia.Client.Infrastructure.Devforce.Job;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
+using CYRETIX.Sequoia.Client.Interface.Job;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.Interface.Views;
 using CYRETIX.Sequoia.Client.Job;
+using CYRETIX.Sequoia.Client.Job.JobCreation;
+using CYRETIX.Sequoia.Client.Job.JobCreation.LinkToExisting;
 using CYRETIX.Sequoia.Client.Job.JobDeclarationLink;
 using CYRETIX.Sequoia.Client.Job.JobPagePresenter;
 using CYRETIX.Sequoia.Client.Job.MaintainCustomsActionTask.Providers;
+using CYRETIX.Sequoia.Client.Job.MaintainInventoryTask;
+using CYRETIX.Sequoia.Common.Domain.Entities.Cds;
+using CYRETIX.Sequoia.Common.Domain.Entities.Lookup;
 using CYRETIX.Sequoia.Common.Domain.Enum;
+using CYRETIX.Sequoia.Common.Domain.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using CYRETIX.Sequoia.Controls.Winforms;
+using CYRETIX.Sequoia.Server.Client;
+using CYRETIX.Sequoia.Server.Client.CdsService;
+using CYRETIX.Sequoia.Server.Client.EntityLinkingService;
 using FensaFen.Persistence;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Regions;
@@ -123,6 +134,93 @@ namespace Backend.Tests.ClientJob
             Assert.Equal("chief row", presenter.GetDialogOutput());
         }
 
+        // Opening a CDS declaration that no job is linked to offers a new job of the declaration's border transport mode:
+        // sea for mode 1, road for mode 3
+        [Fact]
+        public void UnlinkedCdsDeclarationOpensAJobOfItsBorderTransportMode()
+        {
+            Func<int, object> jobTypeFor = mode =>
+            {
+                var calls = new List<IMethodCallMessage>();
+                var declaration = AnsweringProxy.For<ICdsDeclaration>(new Dictionary<string, object> { { "get_BorderTransportMode", mode }, { "get_InternalDeclarationType", AnsweringProxy.For<ICdsInternalDeclarationTypeLookup>() } });
+                var clients = new Dictionary<Type, object>
+                {
+                    { typeof(IEntityLinkingServiceClient), AnsweringProxy.For<IEntityLinkingServiceClient>() },
+                    { typeof(ICdsDeclarationServiceClient), AnsweringProxy.For<ICdsDeclarationServiceClient>(new Dictionary<string, object> { { "GetDeclaration", declaration } }) }
+                };
+                var container = new UnityContainer();
+                container.RegisterInstance(AnsweringProxy.For<IAuthorisationService>(new Dictionary<string, object> { { "IsAuthorised", true } }));
+                container.RegisterInstance((IJobCreationHostPresenter)Fake(typeof(IJobCreationHostPresenter), calls));
+                var factory = Fake(typeof(IServiceClientFactory), calls, call => clients[((System.Reflection.MethodInfo)call.MethodBase).ReturnType]);
+                var opener = (IJobOpener)Activator.CreateInstance(typeof(JobModule).Assembly.GetType("CYRETIX.Sequoia.Client.Job.JobOpener.CdsDeclarationJobOpener"), factory, container);
+
+                opener.OpenJob(AnsweringProxy.For<IEntityIdentifier>(new Dictionary<string, object> { { "get_EntityType", "ICdsDeclaration" } }));
+
+                return calls.Single(x => x.MethodName == "ShowDialog").Args[0];
+            };
+
+            Assert.Equal(TypeOfJob.ExportSea, jobTypeFor(1));
+            Assert.Equal(TypeOfJob.ExportRoad, jobTypeFor(3));
+        }
+
+        // Double-clicking a job in the "link to an existing job" list of a CDS or a CHIEF declaration confirms it, as the
+        // dialog's create button does
+        [Fact]
+        public void DoubleClickingAJobInTheLinkToExistingJobListConfirmsIt()
+        {
+            foreach (var presenterType in new[] { typeof(LinkToExistingJobFromCdsDeclarationPresenter), typeof(LinkToExistingJobFromDeclarationPresenter) })
+            {
+                var calls = new List<IMethodCallMessage>();
+                var container = new UnityContainer();
+                container.RegisterType<IDelegateCommandFactory, DelegateCommandFactory>();
+                container.RegisterInstance<IGridBuilder>("grid://linkToExistingJobList", (IGridBuilder)Fake(typeof(IGridBuilder), calls));
+                container.RegisterInstance((IGridPresenter<UnassignedJobsByDeclaration>)Fake(typeof(IGridPresenter<UnassignedJobsByDeclaration>), calls, call => call.MethodName == "get_View" ? new GridViewControl<UnassignedJobsByDeclaration>(null, null) : null));
+                foreach (var parameter in presenterType.GetConstructors().Single().GetParameters().Where(x => x.ParameterType.IsInterface && !container.IsRegistered(x.ParameterType)))
+                {
+                    container.RegisterInstance(parameter.ParameterType, Fake(parameter.ParameterType, calls));
+                }
+
+                var presenter = (IJobCreationPagePresenter)container.Resolve(presenterType);
+                presenter.HostPresenter = (IJobCreationHostPresenter)Fake(typeof(IJobCreationHostPresenter), calls);
+                var doubleClick = (ICommand)calls.Single(x => x.MethodName == "set_DoubleClickCommand").Args[0];
+
+                Assert.NotNull(doubleClick);
+                doubleClick.Execute(new List<UnassignedJobsByDeclaration>());
+
+                Assert.Contains(calls, x => x.MethodName == "Execute" && Equals(x.Args[0], presenter.PageView.Text));
+            }
+        }
+
+        // An inventory task whose inventory link is removed shows its link view; linked again, it shows its summary view again
+        [Fact]
+        public void InventoryTaskShowsItsSummaryAgainWhenLinkedAfterTheLinkWasRemoved()
+        {
+            var manager = new PersistenceManager();
+            var job = JobHeader.Create(manager);
+            var task = AddTask(manager, job, "jobTask://imports.air.inventoryConsignment", 1);
+            var inventory = NewEntity<CYRETIX.Sequoia.BusinessObjectModel.AgentInventory>(manager, "AgentInventoryID");
+            task.AgentInventory = inventory;
+            var container = new UnityContainer();
+            container.RegisterType<IDelegateCommandFactory, DelegateCommandFactory>();
+            container.RegisterType<IMaintainInventoryLinkTask, TestInventoryLinkView>();
+            container.RegisterType<IMaintainInventorySummaryTask, TestInventorySummaryView>();
+            var calls = new List<IMethodCallMessage>();
+            var presenter = new MaintainInventoryPresenter((ILookupDialogService)Fake(typeof(ILookupDialogService), calls), (IMessageBoxService)Fake(typeof(IMessageBoxService), calls), container, new EventAggregator());
+            presenter.DataSource = job;
+            presenter.Task = task;
+
+            presenter.IsCompleted = false;
+            var summary = presenter.View;
+            task.AgentInventory = manager.GetNullEntity<CYRETIX.Sequoia.BusinessObjectModel.AgentInventory>();
+            presenter.IsCompleted = false;
+            Assert.IsType<TestInventoryLinkView>(presenter.View);
+            task.AgentInventory = inventory;
+            presenter.IsCompleted = false;
+
+            Assert.IsType<TestInventorySummaryView>(summary);
+            Assert.Same(summary, presenter.View);
+        }
+
         private static JobTaskStatus AddTask(PersistenceManager manager, JobHeader job, string taskKey, int displayOrder)
         {
             var task = NewEntity<JobTask>(manager, "JobTaskID");
@@ -157,6 +255,19 @@ namespace Backend.Tests.ClientJob
             public void RefreshView() { }
             public void RemoveTask() { }
             public void OnClosing() { }
+        }
+
+        private class TestInventoryLinkView : Control, IMaintainInventoryLinkTask
+        {
+            public IMaintainInventoryPresenter Presenter { get; set; }
+            public string Title { get; set; }
+            public bool IsComplete { get; set; }
+            public void TearDown() { }
+        }
+
+        private class TestInventorySummaryView : TestInventoryLinkView, IMaintainInventorySummaryTask
+        {
+            public void SetBindingSource(BindingSource bindingSource) { }
         }
 
         private class TestListPresenter : IUnassignedDeclarationListPresenter
