@@ -67,17 +67,6 @@ namespace Backend.Tests.ScheduledReports
             }
         }
 
-        /// <summary>The real file system, with every file and folder asked for in one temporary folder.</summary>
-        private sealed class OneFolder : IFileSystemFactory
-        {
-            private readonly FileSystemFactory m_Real = new FileSystemFactory();
-            public string Folder { get; } = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            public IFileWrapper GetFileWrapper(string fileName) => m_Real.GetFileWrapper(Path.Combine(Folder, fileName.Substring(fileName.LastIndexOfAny(new[] { '\\', '/' }) + 1)));
-            public IDirectoryWrapper GetDirectoryWrapper(string path) => m_Real.GetDirectoryWrapper(Folder);
-            public IFileSystemWatcherWrapper GetFileSystemWatcherWrapper(string path) => throw new NotSupportedException();
-            public IFileSystemWatcherWrapper GetFileSystemWatcherWrapper(string path, string filter) => throw new NotSupportedException();
-        }
-
         // A declaration search report's Representative Name column holds each declaration's representative
         [Fact]
         public void TheRepresentativeNameColumnHoldsTheRepresentativeName()

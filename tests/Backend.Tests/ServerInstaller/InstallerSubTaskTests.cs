@@ -16,17 +16,6 @@ namespace Backend.Tests.ServerInstaller
 {
     public class InstallerSubTaskTests
     {
-        /// <summary>The real file system, but every directory asked for is one temporary folder (the updater asks for System32\drivers\etc).</summary>
-        private sealed class OneFolder : IFileSystemFactory
-        {
-            private readonly FileSystemFactory m_Real = new FileSystemFactory();
-            public string Folder { get; } = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            public IFileWrapper GetFileWrapper(string fileName) => m_Real.GetFileWrapper(fileName);
-            public IDirectoryWrapper GetDirectoryWrapper(string path) => m_Real.GetDirectoryWrapper(Folder);
-            public IFileSystemWatcherWrapper GetFileSystemWatcherWrapper(string path) => throw new NotSupportedException();
-            public IFileSystemWatcherWrapper GetFileSystemWatcherWrapper(string path, string filter) => throw new NotSupportedException();
-        }
-
         // The installer points the server's host name at its address and leaves every other host's line alone
         [Fact]
         public void AddingAnEntryReplacesOnlyTheLinesOfThatHostName()
