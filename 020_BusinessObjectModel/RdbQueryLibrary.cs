@@ -48,6 +48,12 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
                 }
             }
 
+            // Without any badge no badge may match.
+            if (badges.Length == 0)
+            {
+                query.AddClause(EntityPropertyDescriptors.Badge.BadgeID.Name, EntityQueryOp.EQ, Guid.Empty);
+            }
+
             return query;
         }
 
