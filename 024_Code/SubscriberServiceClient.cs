@@ -27,7 +27,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
         private readonly IXSocketClientProvider m_XSocketClientProvider;
         private readonly JsonSerializer m_JsonSerializer;
         private readonly IServiceClientConfiguration m_ServiceClientConfiguration;
-        private readonly ConcurrentBag<SubscriptionInformation> m_SubscriptionInformation;
+        private readonly ConcurrentDictionary<string, SubscriptionInformation> m_SubscriptionInformation;
         private readonly object m_LogonLock;
         private readonly object m_ConnectXSocketLockObject;
 
@@ -48,7 +48,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
 
         public SubscriberServiceClient(IClientIdentityService clientIdentityService, IServiceClientConfigurationProvider serviceClientConfigurationProvider, IXSocketClientProvider xSocketClientProvider)
         {
-            m_SubscriptionInformation = new ConcurrentBag<SubscriptionInformation>();
+            m_SubscriptionInformation = new ConcurrentDictionary<string, SubscriptionInformation>();
             m_LogonLock = new object();
             m_ConnectXSocketLockObject = new object();
             m_XSocketClientProvider = xSocketClientProvider;
@@ -153,7 +153,7 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
 
         private void ProcessPendingSubscriptionRequests(object state)
         {
-            foreach (var subscriptionInformation in m_SubscriptionInformation.ToArray())
+            foreach (var subscriptionInformation in m_SubscriptionInformation.Values)
             {
                 switch (subscriptionInformation.Action)
                 {
@@ -389,10 +389,8 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
             };
             if (!IsXSocketConnected(MethodBase.GetCurrentMethod().Name))
             {
-                SubscriptionInformation information;
-                //Remove previous stale requests if teh bag contains any
-                m_SubscriptionInformation.TryTake(out information);
-                m_SubscriptionInformation.Add(subsctiptionInformation);
+                //Replace a previous stale request for this event if there is one
+                m_SubscriptionInformation[eventName] = subsctiptionInformation;
                 //Try and re-connect spawning a thread to do so.
                 Reconnect();
                 return;
@@ -465,10 +463,8 @@ namespace CYRETIX.Sequoia.Server.Client.XSockets
             if (!IsXSocketConnected(MethodBase.GetCurrentMethod().Name))
             {
                 Logger.Debug(x => x.Message("Determined that connection is not active. Reconnecting to unsubscribe"));
-                SubscriptionInformation information;
-                //Remove sbuscribe
-                m_SubscriptionInformation.TryTake(out information);
-                m_SubscriptionInformation.Add(subsctiptionInformation);
+                //Replace a pending subscribe to this event
+                m_SubscriptionInformation[eventName] = subsctiptionInformation;
                 //Reconnect on fresh thread. When connected and pending events are processed, this request should be included
                 Reconnect();
                 return;
