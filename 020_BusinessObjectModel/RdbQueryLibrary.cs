@@ -839,7 +839,7 @@ namespace CYRETIX.Sequoia.BusinessObjectModel
         {
             if (RegexLibrary.TestValid("^CYRETIX[0-9]{9}$", originalMessageId))
             {
-                return GetMessageLogFromMessageId(Int32.Parse(originalMessageId.Substring(3)));
+                return GetMessageLogFromMessageId(Int32.Parse(originalMessageId.Substring(7)));
             }
             throw new ArgumentException("originalMessageId not in correcty format");
 

@@ -16,5 +16,16 @@ namespace Backend.Tests.BusinessObjectModel
 
             Assert.False(RdbQueryLibrary.ErtsBadgeCodeListQuery(user).Matches(badge));
         }
+
+        // an original message identifier is CYRETIX and the message log's number in nine digits
+        [Fact]
+        public void OriginalMessageLogIsFoundByItsCyretixMessageIdentifier()
+        {
+            var manager = new PersistenceManager();
+            var messageLog = BusinessObjectFunctions.Create<MessageLog>(manager);
+            messageLog["MessageId"] = 123;
+
+            Assert.True(RdbQueryLibrary.GetOriginalMessageLog("CYRETIX000000123").Matches(messageLog));
+        }
     }
 }
