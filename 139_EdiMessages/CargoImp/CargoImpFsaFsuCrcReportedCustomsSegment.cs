@@ -261,6 +261,18 @@ namespace CYRETIX.Sequoia.EdiMessages.CargoImp
 
             returnString.Append(BuildQuantityDetail());
 
+            // Optional movement details: carrier and flight / date / airports of departure and arrival
+            if (!string.IsNullOrEmpty(CarrierCode + FlightNumber + AirportOfDeparture + AirportOfArrival) || MovementDateTime != null)
+            {
+                returnString.Append("/");
+                returnString.Append(CarrierCode);
+                returnString.Append(FlightNumber);
+                returnString.Append("/");
+                returnString.Append(MovementDateTime == null ? null : MovementDateTime.BuildDate());
+                returnString.Append("/");
+                returnString.Append(AirportOfDeparture);
+                returnString.Append(AirportOfArrival);
+            }
 
             return returnString.ToString();
         }

@@ -62,6 +62,15 @@ namespace Backend.Tests.EdiMessages
             Assert.Equal("1839", status.ArrivalTime);
         }
 
+        // A reported-to-customs line keeps its optional carrier, flight, date and airports when it is built
+        [Fact]
+        public void ACrcLineKeepsItsMovementDetails()
+        {
+            var crc = NewConsignment().AddReportedCustoms();
+            crc.ParseLine("CRC/25JUL1200/LHR/T10K100/BA0123/26JUL/LHRJFK");
+            Assert.Equal("CRC/25JUL1200/LHR/T10K100/BA0123/26JUL/LHRJFK", crc.BuildLine());
+        }
+
         private const string FcsEnvelopeStart =
             "UNB+UNOA:2+SENDER:IATA+RECIPIENT:IATA+240101:1200+MSG0001'UNH+MSG0001+CUSCAR:2:912:UN:109501'";
         private const string FcsEnvelopeEnd = "UNT+6+MSG0001'UNZ+1+MSG0001'";
