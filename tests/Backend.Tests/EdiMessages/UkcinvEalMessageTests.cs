@@ -27,5 +27,16 @@ namespace Backend.Tests.EdiMessages
             Assert.Equal("8GB123456789000-ABC", parsed.DeclarationUcr);
             Assert.Equal("2", parsed.DeclarationUcrPartNumber);
         }
+
+        // A transport ID holding a separator that its pattern allows is released in the TDT, so the segment keeps its shape
+        [Fact]
+        public void ATransportIdWithASeparatorIsReleasedInTheTdt()
+        {
+            var tdt = new UkcinvEalMessage(new EdiCharacterSetA()).TdtTransportDetails;
+            tdt.TransportModeCode = "4";
+            tdt.TransportId = "BA123+4:A'B";
+
+            Assert.Equal("TDT+13++4+++++:::BA123?+4?:A?'B'", tdt.BuildSegment());
+        }
     }
 }

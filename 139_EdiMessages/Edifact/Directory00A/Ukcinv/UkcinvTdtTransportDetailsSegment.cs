@@ -102,7 +102,7 @@ namespace CYRETIX.Sequoia.EdiMessages.Edifact.Directory00A.Ukcinv
         segment.Append(CharacterSet.IS1);
         segment.Append(String.Empty);
         segment.Append(CharacterSet.IS1);
-        segment.Append(this.TransportId);
+        segment.Append(CharacterSet.EscapeString(this.TransportId));
         if (!String.IsNullOrEmpty(this.TransportCountry))
         {
           segment.Append(CharacterSet.IS1);
