@@ -139,7 +139,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
 
 			messageToPopulate.TotalGrossMass.TotalMass = nctsCtcMessage.Message.ReleaseForTransit.Declaration.TotalGrossMass == null
 				? string.Empty
-				: string.Format("{0:f3}", nctsCtcMessage.Message.ReleaseForTransit.Declaration.TotalGrossMass.Value);
+				: string.Format(CultureInfo.InvariantCulture, "{0:f3}", nctsCtcMessage.Message.ReleaseForTransit.Declaration.TotalGrossMass.Value);
 			messageToPopulate.TotalGrossMass.WeightQualifier = "AAD";
 
 			if (nctsCtcMessage.Message.ReleaseForTransit.BindingItinerary != null)
@@ -457,7 +457,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
 			{
 				if (goods.Quantity == null) continue;
 				
-				itemToAdd.AddSgiCode(goods.Quantity.Value.ToString("F3"), goods.Code);
+				itemToAdd.AddSgiCode(goods.Quantity.Value.ToString("F3", CultureInfo.InvariantCulture), goods.Code);
 			}
 		}
 
@@ -504,14 +504,14 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
 		{
 			Cusdec96BMeaSegment netMass = itemToAdd.AddNetMass();
 			netMass.WeightQualifier = "AAA";
-			netMass.TotalMass = weightValue.ToString("F3");
+			netMass.TotalMass = weightValue.ToString("F3", CultureInfo.InvariantCulture);
 		}
 
 		private void MapGrossWeight(decimal weightValue, Cusdec96BCstSegment itemToAdd)
 		{
 			Cusdec96BMeaSegment grossMassType = itemToAdd.AddGrossMass();
 			grossMassType.WeightQualifier = "AAB";
-			grossMassType.TotalMass = weightValue.ToString("F3");
+			grossMassType.TotalMass = weightValue.ToString("F3", CultureInfo.InvariantCulture);
 		}
 
 		private void MapItemParty(string partyQualifier, NctsMessageNotificationInternalParty mapPartyFrom, Cusdec96BCstSegment itemToAdd)

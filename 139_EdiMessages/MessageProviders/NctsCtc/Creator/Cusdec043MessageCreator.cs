@@ -105,7 +105,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
                     totalValue: from.Message.UnloadingPermission.Declaration.TotalNumberOfPackages.Value.ToString(CultureInfo.InvariantCulture));
             }
 
-            to.TotalGrossMass.TotalMass = from.Message.UnloadingPermission.Declaration.TotalGrossMass.HasValue ? string.Format("{0:f3}", from.Message.UnloadingPermission.Declaration.TotalGrossMass.Value) : string.Empty;
+            to.TotalGrossMass.TotalMass = from.Message.UnloadingPermission.Declaration.TotalGrossMass.HasValue ? string.Format(CultureInfo.InvariantCulture, "{0:f3}", from.Message.UnloadingPermission.Declaration.TotalGrossMass.Value) : string.Empty;
             to.TotalGrossMass.WeightQualifier = "AAD";
         }
 
@@ -308,7 +308,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
                 if (sensitiveGoodsCode.Quantity.HasValue)
                 {
                     itemToAdd.AddSgiCode(
-                        quantity: sensitiveGoodsCode.Quantity.Value.ToString("F3"),
+                        quantity: sensitiveGoodsCode.Quantity.Value.ToString("F3", CultureInfo.InvariantCulture),
                         code: sensitiveGoodsCode.Code);
                 }
             }
@@ -490,7 +490,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
         {
             var netMassSegment = itemToAdd.AddNetMass();
             netMassSegment.WeightQualifier = "AAA";
-            netMassSegment.TotalMass = weightValue.ToString("F3");
+            netMassSegment.TotalMass = weightValue.ToString("F3", CultureInfo.InvariantCulture);
         }
 
         private void MapGrossWeight(
@@ -499,7 +499,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
         {
             var grossMassSegment = itemToAdd.AddGrossMass();
             grossMassSegment.WeightQualifier = "AAB";
-            grossMassSegment.TotalMass = weightValue.ToString("F3");
+            grossMassSegment.TotalMass = weightValue.ToString("F3", CultureInfo.InvariantCulture);
         }
 
         private void MapGoodsDescription(

@@ -100,7 +100,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
             {
                 if (sgiCode.Quantity != null)
                 {
-                    itemToAdd.AddSgiCode(sgiCode.Quantity.Value.ToString("F3"), sgiCode.Code);
+                    itemToAdd.AddSgiCode(sgiCode.Quantity.Value.ToString("F3", CultureInfo.InvariantCulture), sgiCode.Code);
                 }
             }
         }
@@ -349,7 +349,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
         {
             var gos = itemToAdd.AddGrossMass();
             gos.WeightQualifier = "AAB";  // gross
-            gos.TotalMass = weightValue.ToString("F3");
+            gos.TotalMass = weightValue.ToString("F3", CultureInfo.InvariantCulture);
         }
 
         private void MapNetMass(
@@ -358,7 +358,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
         {
             var gos = itemToAdd.AddNetMass();
             gos.WeightQualifier = "AAA"; // net
-            gos.TotalMass = weightValue.ToString("F3");
+            gos.TotalMass = weightValue.ToString("F3", CultureInfo.InvariantCulture);
         }
 
         private void MapGoodsDescription(NctsMessageNotificationInternalDeclarationItem from, Cusdec96BCstSegment itemToAdd)
@@ -463,7 +463,7 @@ namespace CYRETIX.Sequoia.EdiMessages.MessageProviders.NctsCtc.Creator
             }
             
             to.TotalGrossMass.TotalMass = from.Message.NoReleaseForTransit.Declaration.TotalGrossMass != null
-                                              ? String.Format("{0:f3}",
+                                              ? String.Format(CultureInfo.InvariantCulture, "{0:f3}",
                                                               from.Message.NoReleaseForTransit.Declaration.
                                                                   TotalGrossMass.Value)
                                               : String.Empty;
