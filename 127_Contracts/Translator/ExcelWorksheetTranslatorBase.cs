@@ -18,7 +18,7 @@ namespace CYRETIX.Sequoia.Worksheet.Translators.Translator
                                                                    numberOfDecimalPlaces);
                 return result != null;
             }
-            catch
+            catch (System.ArgumentOutOfRangeException)
             {
                 result = null;
                 return false;
@@ -32,7 +32,7 @@ namespace CYRETIX.Sequoia.Worksheet.Translators.Translator
                 result = WorksheetConversionHelper.ConvertToBoolean(row.Cells[cellNumber].RawValue, rowNumber, cellNumber);
                 return result;
             }
-            catch
+            catch (System.ArgumentOutOfRangeException)
             {
                 result = false;
                 return false;

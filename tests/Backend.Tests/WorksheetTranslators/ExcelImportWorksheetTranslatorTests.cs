@@ -78,5 +78,19 @@ namespace Backend.Tests.WorksheetTranslators
             Assert.Equal(3, row.PackagesNumberOf);
             Assert.Same(worksheet, row.Parent);
         }
+
+        // A row whose gross mass is not a number stops the import with the converter's row and cell message
+        // instead of importing the row without its mass
+        [Fact]
+        public void AnInvalidNumberInARowStopsTheImportWithItsRowAndCell()
+        {
+            var header = Sheet(Cell(0, "Invoice"), Cell(0, "INV1") + Cell(5, "T1"));
+            var rows = Sheet(Cell(0, "Line"), Cell(1, "ORD1") + Cell(7, "12,5kg") + Cell(29, "X"));
+            var provider = new ExcelXlsxImportWorksheetTranslatorProvider(new DomainEntitiesProvider(new UnityContainer()));
+
+            var error = Assert.Throws<InvalidOperationException>(() => provider.GetTranslator(Workbook(header, rows)).TranslateWorksheet());
+
+            Assert.Equal("The value '12,5kg' in row 1, cell 7 is not a valid decimal", error.Message);
+        }
     }
 }
