@@ -30,8 +30,8 @@ namespace CYRETIX.Sequoia.DataProviders.CustomsWarehousing.PetaPoco
             stockHeaderPoco.CreatedBy = createdBy;
             stockHeaderPoco.CreatedOn = createdOn;
 
-            MaintainStockParty(database, stockHeader.Depositor);
-            MaintainStockParty(database, stockHeader.Owner);
+            stockHeaderPoco.DepositorId = MaintainStockParty(database, stockHeader.Depositor)?.StockPartyId ?? stockHeaderPoco.DepositorId;
+            stockHeaderPoco.OwnerId = MaintainStockParty(database, stockHeader.Owner)?.StockPartyId ?? stockHeaderPoco.OwnerId;
             MaintainStockDeclaration(database, stockHeader.StockDeclaration);
             MaintainStockItems(database, stockHeader);
 

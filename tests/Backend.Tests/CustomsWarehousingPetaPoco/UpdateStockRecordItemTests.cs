@@ -45,5 +45,36 @@ namespace Backend.Tests.CustomsWarehousingPetaPoco
                 Assert.Equal(1, db.ExecuteScalar<int>("SELECT COUNT(*) FROM [CustomsWarehouse].[StockRemovalView] WHERE StockRemovalID = @0", removal));
             }
         }
+
+        [Fact]
+        public void UpdatingAStockHeaderWithNewPartiesLinksTheHeaderToThem()
+        {
+            var databases = new SqliteDatabaseProvider("CustomsWarehouse");
+            var header = Guid.NewGuid();
+            using (var db = databases.GetDatabase())
+            {
+                foreach (var type in new[] { typeof(StockHeaderPoco), typeof(StockPartyPoco), typeof(EditableStockItemPoco) })
+                {
+                    var poco = PocoData.ForType(type);
+                    db.Execute($"CREATE TABLE {poco.TableName} ({string.Join(", ", poco.Columns.Keys)})");
+                }
+                db.Execute("INSERT INTO [CustomsWarehouse].[StockHeader] (StockHeaderID, DepositorID, OwnerID) VALUES (@0, @1, @2)", header, Guid.NewGuid(), Guid.NewGuid());
+            }
+
+            new CustomsWarehousingDataProvider(null, databases, null).UpdateStockHeader(new StockHeaderData
+            {
+                StockHeaderId = header,
+                Depositor = new StockPartyData { Name = "New depositor" },
+                Owner = new StockPartyData { Name = "New owner" },
+                StockItems = new List<IStockItemData>()
+            });
+
+            using (var db = databases.GetDatabase())
+            {
+                const string partyName = "SELECT P.Name FROM [CustomsWarehouse].[StockHeader] H JOIN [CustomsWarehouse].[StockParty] P ON P.StockPartyID = H.{0} WHERE H.StockHeaderID = @0";
+                Assert.Equal("New depositor", db.ExecuteScalar<string>(string.Format(partyName, "DepositorID"), header));
+                Assert.Equal("New owner", db.ExecuteScalar<string>(string.Format(partyName, "OwnerID"), header));
+            }
+        }
     }
 }
