@@ -62,6 +62,10 @@ namespace CYRETIX.Sequoia.DataProviders.CdsDeclaration.PetaPoco
             {
                 sequoiaQuery.QueryValue += " AND [IsDeleted] = 0";
             }
+            else
+            {
+                sequoiaQuery.QueryValue = "[IsDeleted] = 0";
+            }
 
             Logger.Debug(x => x.Message("Request to get CDS Offline Declaration Information List using where clause [{0}] received", sequoiaQuery.QueryValue));
             IList<ICdsOfflineDeclarationInformationData> cdsDeclarationInformationDataList = new List<ICdsOfflineDeclarationInformationData>();

@@ -77,6 +77,20 @@ namespace Backend.Tests.CdsDeclarationPetaPoco
         }
 
         [Fact]
+        public void OfflineImportDeclarationInformationForAnEmptyQueryLeavesOutDeletedDeclarations()
+        {
+            var kept = Guid.NewGuid();
+            using (var db = m_Databases.GetDatabase())
+            {
+                db.Execute("CREATE TABLE [Cds].[CdsOfflineImportDeclaration] (CdsOfflineImportDeclarationID GUID, UniqueConsignmentReference TEXT, UniqueConsignmentReferencePart TEXT, " +
+                           "MovementReferenceNumber TEXT, LocalReferenceNumber TEXT, DeclarationType TEXT, AcceptanceDate DATETIME, IsDeleted INT)");
+                db.Execute("INSERT INTO [Cds].[CdsOfflineImportDeclaration] (CdsOfflineImportDeclarationID, IsDeleted) VALUES (@0, 0), (@1, 1)", kept, Guid.NewGuid());
+            }
+
+            Assert.Equal(kept, Assert.Single(Provider().GetCdsOfflineDeclarationInformationDataList(new SequoiaQuery(string.Empty))).DeclarationId);
+        }
+
+        [Fact]
         public void DeclarationInformationCarriesTheFinalSupplementaryDetailsOfEachDeclaration()
         {
             var withFsd = Guid.NewGuid();
