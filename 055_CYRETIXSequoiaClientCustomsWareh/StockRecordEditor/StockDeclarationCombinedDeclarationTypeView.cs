@@ -683,7 +683,7 @@ namespace CYRETIX.Sequoia.Client.CustomsWarehousing.StockRecordEditor
             cboNatureOfTransaction.Properties.Mask.MaskType = MaskType.RegEx;
             cboNatureOfTransaction.Properties.Mask.ShowPlaceHolders = false;
             cboNatureOfTransaction.Properties.Mask.IgnoreMaskBlank = true;
-            cboNatureOfTransaction.Properties.Mask.EditMask = @"([0-9]{0,1})";
+            cboNatureOfTransaction.Properties.Mask.EditMask = @"([0-9]{0,2})";
 
             txtDucr.Properties.Mask.MaskType = MaskType.RegEx;
             txtDucr.Properties.Mask.ShowPlaceHolders = false;
