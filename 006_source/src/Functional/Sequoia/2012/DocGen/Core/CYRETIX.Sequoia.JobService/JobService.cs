@@ -458,7 +458,7 @@ namespace CYRETIX.Sequoia.JobService
         [OperationBehavior(TransactionScopeRequired = true)]
         public UpdateJobResponse UpdateJob(UpdateJobRequest request)
         {
-            var validationResults = request.ValidateRequest(new Dictionary<ValidationRuleKeys, object>(0), new JobValidationStrategy());
+            var validationResults = request.ValidateRequest(new Dictionary<ValidationRuleKeys, object>(0), new UpdateJobRequestValidationStrategy());
             validationResults.AddAll(request.Job.ValidateRequest(new Dictionary<ValidationRuleKeys, object>(0), new JobValidationStrategy()));
             CreateAndThrowExceptionOnInvalidValidationResults(validationResults);
 
