@@ -139,15 +139,15 @@ namespace CYRETIX.Sequoia.CtcService
         {
             try
             {
-                Logger.Debug(x=>x.Message("Invoking Data provider to Delete Declaration Template {0} locally", request.TemplateName));
-                m_DataProvider.DeleteCtcDeclarationTemplate(request.TemplateName);
-
                 Logger.Debug(x=>x.Message("Invoking Helios Gateway Service to Delete Declaration Template {0}", request.TemplateName));
                 DeleteCtcDeclarationTemplateResult result = HeliosGatewayServiceClient.DeleteCtcDeclarationTemplate(request.TemplateName);
                 if (result.Errors.Any())
                 {
                     throw new FaultException<CtcDeclarationTemplateValidationFault>(new CtcDeclarationTemplateValidationFault { ValidationErrors = result.Errors });
                 }
+
+                Logger.Debug(x=>x.Message("Invoking Data provider to Delete Declaration Template {0} locally", request.TemplateName));
+                m_DataProvider.DeleteCtcDeclarationTemplate(request.TemplateName);
                 return new DeleteCtcDeclarationTemplateResponse();
             }
             catch(Exception ex)

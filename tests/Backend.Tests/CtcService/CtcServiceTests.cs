@@ -1,8 +1,12 @@
 using System;
+using System.ServiceModel;
 using Castle.DynamicProxy;
 using CYRETIX.Sequoia.Common.Domain.Factories;
 using CYRETIX.Sequoia.DataProvider.Contracts;
 using CYRETIX.Sequoia.DataProvider.Contracts.Model;
+using CYRETIX.Sequoia.Server.Client;
+using CYRETIX.Sequoia.Server.Client.HeliosGatewayService;
+using CYRETIX.Sequoia.Server.Client.HeliosGatewayService.HeliosContracts;
 using CYRETIX.Sequoia.Service.Contracts.CtcService.DataContracts;
 using Xunit;
 
@@ -55,6 +59,23 @@ namespace Backend.Tests.CtcService
             Assert.Equal("TR-0042", upsertedFor);
             Assert.Equal(movementId, response.MovementId);
             Assert.Throws<InvalidOperationException>(() => service.CreateMovementLocally(new CreateMovementLocallyRequest()));
+        }
+
+        [Fact]
+        public void ATemplateIsDeletedLocallyOnlyOnceHeliosHasDeletedIt()
+        {
+            var deletedLocally = 0;
+            var heliosErrors = new[] { "Template is in use" };
+            var dataProvider = Proxy<ICtcDataProvider>(call => call.Method.Name == "DeleteCtcDeclarationTemplate" ? (object)++deletedLocally : null);
+            var helios = Proxy<IHeliosGatewayServiceClient>(call => new DeleteCtcDeclarationTemplateResult { Errors = heliosErrors });
+            var service = new global::CYRETIX.Sequoia.CtcService.CtcService(null, null, Proxy<IServiceClientFactory>(_ => helios), dataProvider, null, null, null);
+
+            Assert.ThrowsAny<FaultException>(() => service.DeleteCtcDeclarationTemplate(new DeleteCtcDeclarationTemplateRequest { TemplateName = "T1" }));
+            Assert.Equal(0, deletedLocally);
+
+            heliosErrors = new string[0];
+            service.DeleteCtcDeclarationTemplate(new DeleteCtcDeclarationTemplateRequest { TemplateName = "T1" });
+            Assert.Equal(1, deletedLocally);
         }
     }
 }
