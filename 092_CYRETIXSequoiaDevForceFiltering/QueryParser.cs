@@ -291,7 +291,7 @@ namespace CYRETIX.Sequoia.DevForce.Filtering
         /// <returns><see cref="EntityColumn"/> based on the field name.</returns>
         private EntityColumn GetColumn(string fieldName)
         {
-            Type propertyType = m_QueryToUpdate.EntityType.GetProperty(fieldName).PropertyType;
+            Type propertyType = (m_QueryToUpdate.EntityType.GetProperty(fieldName) ?? GetEntityPropertyTypeInfo(fieldName)).PropertyType;
 
             Type t = GetEntityPropertyType(fieldName);
 

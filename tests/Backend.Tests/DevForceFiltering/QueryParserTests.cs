@@ -21,6 +21,11 @@ namespace Backend.Tests.DevForceFiltering
             public int Weight { get { return (int)this["Weight"]; } }
         }
 
+        public class Depot
+        {
+            public int Capacity { get; set; }
+        }
+
         static void Add(PersistenceManager manager, string name, int weight)
         {
             var parcel = manager.CreateEntity<Parcel>();
@@ -63,6 +68,18 @@ namespace Backend.Tests.DevForceFiltering
         {
             // a grid or folder filter negating a group that holds a Like: the group is parsed whole, then negated
             Assert.Equal(new[] { "XYZ2" }, SelectedParcels(new RdbQuery(typeof(Parcel)), "Not ([Name] Like 'AB%' Or [Weight] > 10)"));
+        }
+
+        [Fact]
+        public void AFieldIsComparedWithAFieldOfARelatedEntity()
+        {
+            // a grid filter comparing a column with a related entity's column, named by its dotted path
+            var query = new RdbQuery(typeof(Parcel));
+            new QueryParser().AddFilterClausesToQuery(ref query, "[Weight] > [Depot.Capacity]");
+
+            var column = (EntityColumn)query.Clauses.Single().Value;
+            Assert.Equal("Depot.Capacity", column.ColumnName);
+            Assert.Equal(typeof(int), column.DataType);
         }
     }
 }
