@@ -295,7 +295,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
             BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, btnAddCharge);
             BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, btnDeleteCharge);
             BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, btnNewSalesInvoice);
-            BarItemClickedCommandBinder.Bind(m_Presenter.ApportionCostCommand, btnApportionCost);
+            BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, btnApportionCost);
             BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, contextBtnAdd);
             BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, contextBtnDelete);
             BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, contextBtnNewSalesInvoice);
@@ -304,7 +304,7 @@ namespace CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor
             BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, contextBtnClearAccrual);
             BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, contextBtnAmendSalesInvoice);
             BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, contextBtnOpenPurchaseInvoice);
-            BarItemClickedCommandBinder.Bind(m_Presenter.ApportionCostCommand, contextBtnApportionCost);
+            BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, contextBtnApportionCost);
             BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, contextExportToHtml, x => "HTML," + x.Caption);
             BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, contextExportToPdf, x => "PDF," + x.Caption);
             BarItemClickedCommandBinder.Bind(m_Presenter.PromptReadOnlyCommand, contextExportToRichTextFile, x => "RTF," + x.Caption);

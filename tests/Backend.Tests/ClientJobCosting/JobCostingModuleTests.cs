@@ -8,13 +8,17 @@ using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.Navigation;
 using CYRETIX.Sequoia.Client.Interface.Services;
 using CYRETIX.Sequoia.Client.JobCosting;
+using CYRETIX.Sequoia.Client.JobCosting.Enums;
 using CYRETIX.Sequoia.Client.JobCosting.JobCostingControl;
+using CYRETIX.Sequoia.Client.JobCosting.JobCostingEditor;
 using CYRETIX.Sequoia.Client.JobCosting.SearchProviders;
 using CYRETIX.Sequoia.Client.JobCosting.SalesInvoiceEditor;
 using CYRETIX.Sequoia.Common.Domain.Entities.JobCosting;
+using CYRETIX.Sequoia.Composite.WinForms.Events;
 using CYRETIX.Sequoia.Composite.WinForms.Services;
 using CYRETIX.Sequoia.Server.Client;
 using CYRETIX.Sequoia.Server.Client.JobCostingService;
+using DevExpress.XtraBars;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Xunit;
@@ -58,6 +62,27 @@ namespace Backend.Tests.ClientJobCosting
             Assert.True(container.IsRegistered<ISalesInvoiceEditorView>());
 
             Assert.IsType<JobCostingControlView>(container.Resolve<IJobCostingControlPresenter>().View);
+        }
+
+        // A job costing that is read-only (complete, or held by someone else) answers Apportion Cost, on the bar as in the
+        // charge lines' menu, with the read-only prompt, as it does its other buttons
+        [Fact]
+        public void ApportionCostOnAReadOnlyJobCostingShowsTheReadOnlyPrompt()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var prompts = new List<IMethodCallMessage>();
+            var prompt = Fake<ICommand>(prompts);
+            var presenter = Fake<IJobCostingEditorPresenter>(calls, call => call.MethodName == "get_PromptReadOnlyCommand" ? prompt : null);
+            var view = new JobCostingEditorView(new UnityContainer());
+            view.SetPresenter(presenter);
+
+            view.ToggleReadOnly(ReadOnlyState.ReadOnly);
+            foreach (var button in new[] { "btnApportionCost", "contextBtnApportionCost" })
+            {
+                ((BarItem)typeof(JobCostingEditorView).GetField(button, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view)).PerformClick();
+            }
+
+            Assert.Equal(2, prompts.Count(x => x.MethodName == "Execute"));
         }
 
         private static T Fake<T>(List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer = null)
