@@ -321,7 +321,7 @@ namespace CYRETIX.Sequoia.Client.Ctc.DeclarationEditor.Items
 
                 conditionalControl.SetControlCondition(dataElementViewControlCondition.IsOptional
                                                            ? ControlConditionEnum.Optional
-                                                           : ControlConditionEnum.Mandatory);
+                                                           : dataElementViewControlCondition.IsReadOnly ? ControlConditionEnum.ReadOnly : ControlConditionEnum.Mandatory);
             }
         }
 

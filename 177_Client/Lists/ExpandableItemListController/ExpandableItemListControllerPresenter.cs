@@ -393,6 +393,7 @@ namespace CYRETIX.Sequoia.Client.Infrastructure.Lists.ExpandableItemListControll
 				case ControlConditionEnum.Optional:
 					View.SetCaptionColour(Color.Gray);
 					break;
+				case ControlConditionEnum.ReadOnly:
 				case ControlConditionEnum.Mandatory:
 					View.SetCaptionColour(Color.DimGray);
 					m_GridPresenter.Enabled = false;
