@@ -336,6 +336,7 @@ namespace CYRETIX.Sequoia.Client.TorroVik
             this.PrintConsignmentCommand = commandFactory.CreateDelegateCommand<IList<object>>(PrintConsignmentCommandHandler, "action://imports/ccsukModule/printConsignmentReport");
 
             this.ShowInventorySearchCommand = commandFactory.CreateDelegateCommand<object>(ShowInventorySearchCommandHandler);
+            this.OpenJobCommand = commandFactory.CreateDelegateCommand<object>(OpenJobCommandHandler);
         }
 
         private void ShowInventorySearchCommandHandler(object obj)
@@ -767,6 +768,16 @@ namespace CYRETIX.Sequoia.Client.TorroVik
         {
             CreateShipmentFromShipmentTypeEventArgs eventArgs = new CreateShipmentFromShipmentTypeEventArgs() { ShipmentType = "RoadImportShipment" };
             this.EventAggregator.GetEvent<CreateShipmentFromShipmentTypeEvent>().Publish(eventArgs);		
+        }
+
+        private void OpenJobCommandHandler(object obj)
+        {
+            JobHeader jobHeader = obj as JobHeader;
+
+            if (BusinessObjectFunctions.IsBusinessObjectNull(jobHeader))
+                return;
+
+            EventPublicationService.PublishEvent("event://job/openJob", jobHeader);
         }
 
         private void DisplayShipmentList(INavigationFolderNode targetNode)

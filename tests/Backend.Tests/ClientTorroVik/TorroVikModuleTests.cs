@@ -106,6 +106,24 @@ namespace Backend.Tests.ClientTorroVik
             Assert.True(cancel);
         }
 
+        // The road import shipment list page, reached from the module's navigation, is handed an open command that opens a job
+        [Fact]
+        public void ShipmentListPageIsHandedAnOpenCommandThatOpensTheJob()
+        {
+            var calls = new List<IMethodCallMessage>();
+            var container = CreateContainer(calls);
+            container.Resolve<TorroVikModule>().Initialize();
+            container.RegisterInstance("presenter://roadImportShipmentMainPage", Fake<CYRETIX.Sequoia.Client.TorroVik.ShipmentMainPage.IImportShipmentMainPagePresenter>(calls));
+            var navigate = (ICommand)calls.Single(x => x.MethodName == "Intialise").Args[3];
+
+            navigate.Execute(Fake(typeof(INavigationFolderNode), calls, x => x.MethodName == "get_ViewUri" ? "presenter://roadImportShipmentMainPage" : null));
+            var open = (ICommand)calls.Single(x => x.MethodName == "set_OpenCommand").Args[0];
+            var job = CYRETIX.Sequoia.BusinessObjectModel.JobHeader.Create(new PersistenceManager());
+            open.Execute(job);
+
+            Assert.Contains(calls, x => x.MethodName == "PublishEvent" && (string)x.Args[0] == "event://job/openJob" && x.Args[1] == job);
+        }
+
         private static UnityContainer CreateContainer(List<IMethodCallMessage> calls)
         {
             var container = new UnityContainer();
