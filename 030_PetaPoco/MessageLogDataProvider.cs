@@ -102,7 +102,7 @@ namespace CYRETIX.Sequoia.DataProviders.MessageLog.PetaPoco
         {
             try
             {
-                var messageIdWithoutCYRETIX = messageId.StartsWith("CYRETIX") ? messageId.Substring(3) : messageId;
+                var messageIdWithoutCYRETIX = messageId.StartsWith("CYRETIX") ? messageId.Substring(7) : messageId;
                 var messageIdentifier = int.Parse(messageIdWithoutCYRETIX);
                 using (var database = m_DatabaseProvider.GetDatabase())
                 using (database.Enlist())
