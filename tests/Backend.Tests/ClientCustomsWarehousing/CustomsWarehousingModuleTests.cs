@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using CYRETIX.Sequoia.Client.CustomsWarehousing;
 using CYRETIX.Sequoia.Client.CustomsWarehousing.ChangeOwnerEventEditor;
 using CYRETIX.Sequoia.Client.CustomsWarehousing.LookupBehaviours;
@@ -16,6 +15,7 @@ using CYRETIX.Sequoia.Composite.WinForms.Services;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Xunit;
+using static Backend.Tests.CallRecorder;
 
 namespace Backend.Tests.ClientCustomsWarehousing
 {
@@ -58,38 +58,6 @@ namespace Backend.Tests.ClientCustomsWarehousing
             }
 
             return container;
-        }
-
-        private static object Fake(Type type, List<IMethodCallMessage> calls)
-        {
-            return new Recorder(type, calls).GetTransparentProxy();
-        }
-
-        // An interface whose calls are recorded; it answers a recorder for an interface, the default for a value type and null otherwise
-        private class Recorder : RealProxy
-        {
-            private readonly List<IMethodCallMessage> m_Calls;
-
-            public Recorder(Type type, List<IMethodCallMessage> calls) : base(type)
-            {
-                m_Calls = calls;
-            }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                m_Calls.Add(call);
-
-                var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
-                object result = null;
-                if (returnType != typeof(void))
-                {
-                    result = returnType.IsInterface && !returnType.IsGenericParameter ? Fake(returnType, m_Calls)
-                        : returnType.IsValueType && !returnType.ContainsGenericParameters ? Activator.CreateInstance(returnType) : null;
-                }
-
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Threading;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.Navigation;
@@ -22,6 +21,7 @@ using DevExpress.XtraBars;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Xunit;
+using static Backend.Tests.CallRecorder;
 
 namespace Backend.Tests.ClientJobCosting
 {
@@ -83,49 +83,6 @@ namespace Backend.Tests.ClientJobCosting
             }
 
             Assert.Equal(2, prompts.Count(x => x.MethodName == "Execute"));
-        }
-
-        private static T Fake<T>(List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer = null)
-        {
-            return (T)Fake(typeof(T), calls, answer);
-        }
-
-        private static object Fake(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer)
-        {
-            return new Recorder(type, calls, answer).GetTransparentProxy();
-        }
-
-        // An interface whose calls are recorded; it answers what the test gives, else a recorder for an interface, the default
-        // for a value type and null otherwise
-        private class Recorder : RealProxy
-        {
-            private readonly List<IMethodCallMessage> m_Calls;
-            private readonly Func<IMethodCallMessage, object> m_Answer;
-
-            public Recorder(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer) : base(type)
-            {
-                m_Calls = calls;
-                m_Answer = answer;
-            }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                lock (m_Calls)
-                {
-                    m_Calls.Add(call);
-                }
-
-                var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
-                var result = m_Answer?.Invoke(call);
-                if (result == null && returnType != typeof(void))
-                {
-                    result = returnType.IsInterface && !returnType.IsGenericParameter ? Fake(returnType, m_Calls, null)
-                        : returnType.IsValueType && !returnType.ContainsGenericParameters ? Activator.CreateInstance(returnType) : null;
-                }
-
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
         }
     }
 }

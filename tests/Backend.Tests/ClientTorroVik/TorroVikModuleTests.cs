@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using CYRETIX.Sequoia.BusinessObjectModel.CcsukInventoryQuery;
 using CYRETIX.Sequoia.BusinessObjectModel.DeclarationBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.DevForce.GridBuilder;
@@ -20,6 +19,7 @@ using FensaFen.Persistence;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Xunit;
+using static Backend.Tests.CallRecorder;
 
 namespace Backend.Tests.ClientTorroVik
 {
@@ -144,48 +144,6 @@ namespace Backend.Tests.ClientTorroVik
             }
 
             return container;
-        }
-
-        private static T Fake<T>(List<IMethodCallMessage> calls)
-        {
-            return (T)Fake(typeof(T), calls, null);
-        }
-
-        private static object Fake(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer)
-        {
-            return new Recorder(type, calls, answer).GetTransparentProxy();
-        }
-
-        // An interface whose calls are recorded; it answers a recorder for an interface, the default for a value type and null otherwise
-        private class Recorder : RealProxy
-        {
-            private readonly List<IMethodCallMessage> m_Calls;
-            private readonly Func<IMethodCallMessage, object> m_Answer;
-
-            public Recorder(Type type, List<IMethodCallMessage> calls, Func<IMethodCallMessage, object> answer) : base(type)
-            {
-                m_Calls = calls;
-                m_Answer = answer;
-            }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                lock (m_Calls)
-                {
-                    m_Calls.Add(call);
-                }
-
-                var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
-                var result = m_Answer?.Invoke(call);
-                if (result == null && returnType != typeof(void))
-                {
-                    result = returnType.IsInterface && !returnType.IsGenericParameter ? Fake(returnType, m_Calls, null)
-                        : returnType.IsValueType && !returnType.ContainsGenericParameters ? Activator.CreateInstance(returnType) : null;
-                }
-
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
         }
     }
 }

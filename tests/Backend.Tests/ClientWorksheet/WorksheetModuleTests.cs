@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using CYRETIX.Sequoia.Client.Infrastructure.SequoiaEntityGridBuilder;
 using CYRETIX.Sequoia.Client.Infrastructure.Services;
 using CYRETIX.Sequoia.Client.Interface.Services;
@@ -15,6 +14,7 @@ using CYRETIX.Sequoia.Composite.WinForms.Services;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Xunit;
+using static Backend.Tests.CallRecorder;
 
 namespace Backend.Tests.ClientWorksheet
 {
@@ -48,42 +48,17 @@ namespace Backend.Tests.ClientWorksheet
             {
                 foreach (var parameter in type.GetConstructors().Single().GetParameters().Where(x => x.ParameterType.IsInterface && !container.IsRegistered(x.ParameterType)))
                 {
-                    container.RegisterInstance(parameter.ParameterType, new Recorder(parameter.ParameterType, calls).GetTransparentProxy());
+                    container.RegisterInstance(parameter.ParameterType, Fake(parameter.ParameterType, calls));
                 }
             }
 
             foreach (var type in new[] { typeof(ICredentialService), typeof(IDomainEntitiesProvider) })
             {
-                container.RegisterInstance(type, new Recorder(type, calls).GetTransparentProxy());
+                container.RegisterInstance(type, Fake(type, calls));
             }
 
             return container;
         }
 
-        // An interface whose calls are recorded; it answers a recorder for an interface, the default for a value type and null otherwise
-        private class Recorder : RealProxy
-        {
-            private readonly List<IMethodCallMessage> m_Calls;
-
-            public Recorder(Type type, List<IMethodCallMessage> calls) : base(type)
-            {
-                m_Calls = calls;
-            }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                m_Calls.Add(call);
-                var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
-                object result = null;
-                if (returnType != typeof(void))
-                {
-                    result = returnType.IsInterface && !returnType.IsGenericParameter ? new Recorder(returnType, m_Calls).GetTransparentProxy()
-                        : returnType.IsValueType && !returnType.ContainsGenericParameters ? Activator.CreateInstance(returnType) : null;
-                }
-
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
-        }
     }
 }
